@@ -1,0 +1,129 @@
+extern alias TypeDefinitions;
+
+using DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals;
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Shapes;
+
+using PluginPropertyChangedEventArgs = TypeDefinitions::DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs;
+using PluginProperty = TypeDefinitions::DortaTor.TypeDefinitions.Plugins.PluginProperty;
+using PluginPropertyType = TypeDefinitions::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType;
+using PropertyUpdateDirection = TypeDefinitions::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOperations.SignalAdd
+{
+    /// <summary>
+    /// Outputs the mathematical sum of the input signals.
+    /// </summary>
+    public sealed class SignalAdd : TypeDefinitions::DortaTor.TypeDefinitions.Controls.BaseSigmaStudioControl
+    {
+        private DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals.Minimized _minimized;
+        private readonly Path midImagePath;
+
+        public SignalAdd()
+        {
+            _minimized = new DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals.Minimized();
+            _minimized.SetModuleName(Resources.ModuleName);
+
+            midImagePath = new Path { Data = System.Windows.Media.Geometry.Parse(Resources.PathGeometry) };
+            _minimized.SetImagePath(midImagePath);
+            // Add takes 2 to 15 channels, because a sum needs at least two inputs.
+            _minimized.SetChannelModifiable(true, 2, 15);
+        }
+
+        public override string Name
+        {
+            get
+            {
+                return Resources.Name;
+            }
+        }
+
+        public override Version VersionNumber
+        {
+            get
+            {
+                return new Version(1, 0, 0, 0);
+            }
+        }
+
+        public override void Configure(object sender, PluginPropertyChangedEventArgs args)
+        {
+            base.Configure(sender, args);
+
+            // Only properties owned by this block's Uid are considered.
+            if (args.NewProperties.Any(CheckIfNewPropertiesMatchUid))
+            {
+                foreach (var property in args.NewProperties)
+                {
+                    if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
+                    {
+                        // Unhook before setting the host's value, so the update is not reported
+                        // back to the host as a user edit.
+                        _minimized.ViewModel.PropertyChanged -= ChildPropertyChanged;
+                        _minimized.ViewModel.NumChannels = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        _minimized.ViewModel.PropertyChanged += ChildPropertyChanged;
+                    }
+                }
+            }
+
+            if (args.UpdatedProperties.Any(CheckIfNewPropertiesMatchUid))
+            {
+                foreach (var property in args.UpdatedProperties)
+                {
+                    // The match is a case-insensitive prefix on "channels".
+                    if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
+                    {
+                        _minimized.ViewModel.PropertyChanged -= ChildPropertyChanged;
+                        _minimized.ViewModel.NumChannels = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        _minimized.ViewModel.PropertyChanged += ChildPropertyChanged;
+                    }
+                }
+            }
+        }
+
+        public override object GetView(string theme)
+        {
+            return _minimized;
+        }
+        private string _uid;
+        public override string Uid
+        {
+            get
+            {
+                return _uid;
+            }
+            set
+            {
+                _uid = value;
+            }
+        }
+
+        private void ChildPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            var vm = sender as DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals.MinimizedViewModel;
+            var childEventParent = new PluginPropertyChangedEventArgs();
+
+            // Publishes the channel count chosen in the view to the host, tagged with this block's
+            // Uid.
+            childEventParent.UpdatedProperties.Add(new PluginProperty
+            {
+                Name = "channels",
+                Value = vm.NumChannels,
+                OwnerUid = this.Uid,
+                PropertyType = PluginPropertyType.Int,
+                UpdateDirection = PropertyUpdateDirection.TowardController
+            });
+            NotifyPropertyChanged(childEventParent);
+        }
+
+        /// <summary>
+        /// Returns true when the property belongs to this block.
+        /// </summary>
+        private bool CheckIfNewPropertiesMatchUid(PluginProperty property)
+        {
+            return (property.OwnerUid == this.Uid);
+        }
+    }
+}

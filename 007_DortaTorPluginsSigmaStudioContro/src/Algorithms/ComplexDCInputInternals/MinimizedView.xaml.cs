@@ -1,0 +1,38 @@
+using System.Windows.Controls;
+using System.Windows;
+
+// MVVM binding models
+using DortaTor.Plugins.SigmaStudioControls.Algorithms.ComplexDCInputInternals;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ComplexDCInputInternals
+{
+    public partial class Minimized : UserControl
+    {
+
+        /// <summary>
+        /// A handle to the view model for this control.
+        /// </summary>
+        public MinimizedViewModel ViewModel { get; set; }
+
+        #region constructor
+
+        /// <summary>
+        /// This is the Minimized UI Constructor that initializes the DOM for the minimized UI.
+        /// </summary>
+        public Minimized()
+        {
+            // This is how we draw the XAML. 
+            this.InitializeComponent();
+
+            // Setup our datacontext, the viewmodel that will back the controls on this UI.
+            ViewModel = new MinimizedViewModel();
+            // The view's bindings use the same view model that the plugin control reads and
+            // updates.
+            this.DataContext = ViewModel;
+        }
+
+
+        #endregion constructor
+    }
+
+}

@@ -1,0 +1,35 @@
+using DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Envelope.SignalEnvelopeInternals;
+using DortaTor.Plugins.SigmaStudioUserControls.CompressorPlot;
+using LiveCharts;
+using LiveCharts.Defaults;
+using System.Windows.Controls;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Envelope.SignalEnvelopeInternals
+{
+  /// <summary>
+  /// Interaction logic for Minimized.xaml
+  /// </summary>
+  public partial class Minimized : UserControl
+  {
+
+
+    #region Properties
+    /// <summary>
+    /// Gets and sets the viewmodel
+    /// </summary>
+    public MinimizedViewModel ViewModel { set; get; }
+    #endregion
+
+    /// <summary>
+    /// The view model is created after InitializeComponent and assigned as DataContext, so bindings
+    /// declared in the XAML resolve against it.
+    /// </summary>
+    public Minimized()
+    {
+      InitializeComponent();
+      this.ViewModel = new MinimizedViewModel();
+      this.DataContext = this.ViewModel;
+
+    }
+  }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.ComponentModel;
+using DortaTor.TypeDefinitions.Controls;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Plugins;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
+{
+    /// <summary>
+    /// Panel for the index-selected slewing mux: syncs channel count and custom slew between the
+    /// host and the compact view.
+    /// </summary>
+    public sealed class IndexSelectableSlewingMuxUI : BaseSigmaStudioControl
+    {
+        Algorithms.IndexSelectableSlewingMuxInternals.Minimized _minimizedView;
+        private string _uid;
+
+        #region Contructors
+
+        public IndexSelectableSlewingMuxUI()
+        {
+            _minimizedView = new IndexSelectableSlewingMuxInternals.Minimized();
+            _minimizedView.ViewModel.PropertyChanged += HandleViewModelChanges;
+        }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// UID should be non-null and unique across the design schematic.
+        /// </summary>
+        public override string Uid
+        {
+            set
+            {
+                _uid = value;
+            }
+            get
+            {
+                return _uid;
+            }
+
+        }
+
+        #endregion
+
+
+        #region SigmaStudioControl Overrides
+
+        #region Overrides of BaseSigmaStudioControlView
+
+        /// <summary>
+        /// To be implemented by the derived types. This method is called by SigmaStudio
+        /// when the the SigmaStudio needs to display the UI
+        /// </summary>
+        /// <param name="theme"></param>
+        /// <returns>View to be rendered by SigmaStudio</returns>
+        public override object GetView(string theme)
+        {
+            return _minimizedView;
+        }
+        #endregion
+
+        #region Overrides of BaseSigmaStudioControlUI
+
+        public override string Name
+        {
+            get
+            {
+                return "IndexSelectableSlewingMux";
+            }
+        }
+        public override Version VersionNumber
+        {
+            get
+            {
+                return new Version(1, 0, 0, 0);
+            }
+        }
+
+        /// <summary>
+        /// New properties are applied before updated ones, so an updated value wins when both carry
+        /// the same name.
+        /// </summary>
+        public override void Configure(object sender, PluginPropertyChangedEventArgs args)
+        {
+            base.Configure(sender, args);
+
+            foreach (var newProperty in args.NewProperties)
+            {
+                HandlePropertyChanges(newProperty);
+            }
+
+            foreach (var updatedProperty in args.UpdatedProperties)
+            {
+                HandlePropertyChanges(updatedProperty);
+            }
+        }
+
+        /// <summary>
+        /// Applies one host property with the change handler detached, so host values are not
+        /// echoed back. Names must match exactly here, unlike the substring match in the other
+        /// panels.
+        /// </summary>
+        private void HandlePropertyChanges(PluginProperty property)
+        {
+            _minimizedView.ViewModel.PropertyChanged -= HandleViewModelChanges;
+
+            if (property.Name == "ChannelCount")
+            {
+                _minimizedView.ViewModel.NumChannels = Convert.ToUInt32(property.Value);
+            }
+            if (property.Name == "CustomSlew")
+            {
+                // The host's CustomSlew is held in the view model's Step_Value as a double.
+                _minimizedView.ViewModel.Step_Value = Convert.ToDouble(property.Value);
+            }
+
+            _minimizedView.ViewModel.PropertyChanged += HandleViewModelChanges;
+        }
+        #endregion
+
+        #endregion
+
+        /// <summary>
+        /// Reports user edits to the host, mapping Step_Value back to "CustomSlew". Other property
+        /// names send an empty update.
+        /// </summary>
+        private void HandleViewModelChanges(Object o, PropertyChangedEventArgs pargs)
+        {
+            PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
+
+            if (pargs.PropertyName == "ChannelCount")
+            {
+                args.UpdatedProperties.Add(new PluginProperty() { Name = "ChannelCount", Value = _minimizedView.ViewModel.NumChannels, OwnerUid = Uid });
+            }
+            if (pargs.PropertyName == "Step_Value")
+            {
+                args.UpdatedProperties.Add(new PluginProperty() { Name = "CustomSlew", Value = _minimizedView.ViewModel.Step_Value, OwnerUid = Uid });
+            }
+
+            NotifyPropertyChanged(args);
+        }
+
+
+    }
+}

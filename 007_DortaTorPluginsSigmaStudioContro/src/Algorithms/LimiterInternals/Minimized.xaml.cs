@@ -1,0 +1,43 @@
+using System.Windows;
+using System.Windows.Controls;
+using DortaTor.TypeDefinitions.Controls;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterInternals
+{
+    /// <summary>
+    /// Provides a reduced view for the algorithm block. This class does not provide the underlying view model. The minimized
+    /// must contain the same property / controls as in the extended view.  This class is not meant to
+    /// be instantiated. Use Minimized view instead. 
+    /// </summary>
+    /// <remarks>Upon instantiation, the default value for each field should be set to the same one as in the DSP.</remarks>
+    public partial class Minimized : UserControl
+    {
+        #region Fields
+
+        #endregion
+
+        #region Properties
+        public MinimizedViewModel ViewModel
+        {
+            get;
+            set;
+        }
+        #endregion
+
+        #region Constructor
+        /// <summary>
+        /// The view owns a fresh view model, and LimiterUI reaches it through ViewModel rather than
+        /// through DataContext.
+        /// </summary>
+        public Minimized()
+        {
+            InitializeComponent();
+            // Assigned after InitializeComponent, so XAML bindings resolve only once DataContext
+            // is set on the next line.
+            this.ViewModel = new MinimizedViewModel();
+            this.DataContext = ViewModel;
+        }
+
+        #endregion
+    }
+}

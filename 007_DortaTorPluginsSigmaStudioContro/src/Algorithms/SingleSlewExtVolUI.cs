@@ -1,0 +1,99 @@
+using DortaTor.Plugins.SigmaStudioControls.Algorithms.SingleSlewExtVolInternals;
+using DortaTor.TypeDefinitions.Controls;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Plugins;
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
+{
+    public sealed class SingleSlewExtVolUI : BaseSigmaStudioControl
+    {
+        private Minimized _SSEVminimized;
+        private string _uid;
+
+        public SingleSlewExtVolUI()
+        {
+            _SSEVminimized = new Minimized();
+            _SSEVminimized.ViewModel.PropertyChanged += ViewModelPropertyChanged;
+        }
+
+        public override string Uid
+        {
+            get { return _uid; }
+            set { _uid = value; }
+        }
+
+        public override object GetView(string theme)
+        {
+            return _SSEVminimized;
+        }
+
+        public override string Name => "SingleSlewExtVolUI";
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
+
+        /// <summary>
+        /// Pushes the host's settings into the view model with the change handler unhooked, so
+        /// loading values is not echoed back as user edits.
+        /// </summary>
+        public override void Configure(object sender, PluginPropertyChangedEventArgs args)
+        {
+            base.Configure(sender, args);
+
+            _SSEVminimized.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
+            // Once any property belongs to this Uid, every property in the batch is passed on,
+            // including those of other owners; the view model receives them all by name.
+            if(args.NewProperties.Any(a => a.OwnerUid == Uid))
+            {
+                foreach(PluginProperty property in args.NewProperties)
+                {
+                    _SSEVminimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
+                }
+            }
+
+            if(args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
+            {
+                foreach(PluginProperty property in args.UpdatedProperties)
+                {
+                    _SSEVminimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
+                }
+            }
+            _SSEVminimized.ViewModel.PropertyChanged += ViewModelPropertyChanged;
+        }
+
+        #region EventListeners
+
+        private void ViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            PluginPropertyChangedEventArgs args = null;
+            MinimizedViewModel ssevmvm = sender as MinimizedViewModel;
+
+            if(ssevmvm != null)
+            {
+                // View model properties that have no plugin property of the same name are not
+                // reported. SingleOrDefault throws if two stored properties share a name.
+                PluginProperty pluginProperty = _pluginProperties.SingleOrDefault(t => t.Name == e.PropertyName);
+                if(pluginProperty != null)
+                {
+                    //Get the current value from the UI
+                    PropertyInfo pi = ssevmvm.GetType().GetProperty(e.PropertyName);
+                    pluginProperty.Value = pi.GetValue(ssevmvm);
+
+                    PluginProperty pp = new PluginProperty()
+                    {
+                        Name = pluginProperty.Name,
+                        Value = pluginProperty.Value,
+                        OwnerUid = pluginProperty.OwnerUid
+                    };
+                    args = new PluginPropertyChangedEventArgs();
+                    args.UpdatedProperties.Add(pp);
+                    NotifyPropertyChanged(args);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DortaTor.Plugins.SigmaStudioControls.Platforms.GLXP2159xInternals
+{
+    /// <summary>
+    /// Interaction logic for Minimized.xaml
+    /// </summary>
+    public partial class Minimized : System.Windows.Controls.UserControl
+    {
+        /// <summary>
+        /// Carries no view model or state; the layout comes from the XAML.
+        /// </summary>
+        public Minimized()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,180 @@
+namespace DortaTor.Plugins.SigmaStudioControls.Processors
+{
+    using System;
+    using System.Windows.Media.Animation;
+    using System.ComponentModel;
+    using System.Linq;
+    using DortaTor.TypeDefinitions.Controls;
+    using DortaTor.TypeDefinitions.Events;
+    using DortaTor.TypeDefinitions.Plugins;
+
+    /// <summary>
+    /// Represents the GUL processor configuration
+    /// user control
+    /// </summary>
+    public sealed class GULConfig : BaseSigmaStudioControl
+    {
+        /// <summary>
+        /// Single view instance; its view model is the source of the property changes forwarded to
+        /// the host.
+        /// </summary>
+        private GULInternals.Maximized _view;
+        private string _uid;
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public GULConfig() : base()
+        {
+            this._view = new GULInternals.Maximized();
+            // Subscribed here so that user edits made before any Configure call still reach the
+            // host.
+            this._view.ViewModel.PropertyChanged += ViewPropertyChanged;
+        }
+
+        public override object GetView(string theme)
+        {
+            return this._view;
+        }
+
+        /// <summary>
+        /// Gets or sets the unique identifier that identifies this control
+        /// </summary>
+        public override string Uid
+        {
+            get
+            {
+                return _uid;
+            }
+
+            set
+            {
+                _uid = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets the name that identifies this control
+        /// </summary>
+        public override string Name
+        {
+            get
+            {
+                return "DortaTor.Plugins.SigmaStudioControls.Processors.GULConfig";
+            }
+        }
+        /// <summary>
+        /// Gets the version information associated with this plugin
+        /// </summary>
+        public override Version VersionNumber
+        {
+            get
+            {
+                return new Version(1, 0, 0, 0);
+            }
+        }
+
+        /// <summary>
+        /// Pushes host properties into the view. The handler is detached first so that values set
+        /// here are not echoed back to the host as user edits, then reattached at the end. An
+        /// exception partway through would leave it detached.
+        /// </summary>
+        public override void Configure(object sender, DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args)
+        {
+            base.Configure(sender, args);
+            ((GULInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged -= ViewPropertyChanged;
+            foreach (PluginProperty pp in args.NewProperties)
+            {
+                // New properties: Theme and IsReadOnly are handled specially, and names containing
+                // "_hasDynamicGenerator" are skipped.
+                if (pp.Name == "Theme")
+                {
+                    ((GULInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                }
+                else if (pp.Name == "IsReadOnly")
+                {
+                    ((GULInternals.MaximizedViewModel)this._view.ViewModel).IsEnabled = !Convert.ToBoolean(pp.Value);
+                }
+                else if (!pp.Name.Contains("_hasDynamicGenerator"))
+                {
+                    ((GULInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                    // The toolchain property also carries its list of choices in ItemSource; only
+                    // the string entries are kept.
+                    if (pp.Name == "ADSPSC5XX_Processor_Toolchain")
+                    {
+                        ((GULInternals.MaximizedViewModel)this._view.ViewModel).ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                    }
+                }
+
+            }
+            foreach (PluginProperty pp in args.UpdatedProperties)
+            {
+                // Updated properties have no Theme branch, so a Theme update goes through the
+                // general ConfigureUIFromPlugin path.
+                if (!pp.Name.Contains("_hasDynamicGenerator"))
+                {
+                    // IsReadOnly is inverted, so a read-only value of true disables the panel.
+                    if (pp.Name == "IsReadOnly")
+                    {
+                        ((GULInternals.MaximizedViewModel)this._view.ViewModel).IsEnabled = !Convert.ToBoolean(pp.Value);
+                    }
+                    else
+                    {
+                        ((GULInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                        if (pp.Name == "ADSPSC5XX_Processor_Toolchain")
+                        {
+                            ((GULInternals.MaximizedViewModel)this._view.ViewModel).ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                        }
+                    }
+                }
+
+
+            }
+            ((GULInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged += ViewPropertyChanged;
+
+        }
+
+        /// <summary>
+        /// Mirrors a view model change into the matching host plugin property and raises a
+        /// single-property update owned by this control's Uid.
+        /// </summary>
+        private void ViewPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var gulViewModel = sender as GULInternals.MaximizedViewModel;
+
+            if (gulViewModel != null)
+            {
+                // The configuration file path goes to other plugins as an intra-plugin message
+                // rather than as a host property update.
+                if (e.PropertyName == "ConfigurationFilePath")
+                {
+                    this.NotifyIntraPlugInMessage(new IntraPluginMessageEventArgs("ConfigurationFilePathChanged", gulViewModel.ConfigurationFilePath));
+                    return;
+                }
+                // SingleOrDefault throws if two plugin properties share a name, and yields null
+                // when there is none, in which case the change is ignored.
+                var pluginProperty = _pluginProperties.SingleOrDefault(t => t.Name == e.PropertyName);
+
+                if (pluginProperty != null)
+                {
+                    // Reflection needs a public view model property whose name matches the plugin
+                    // property name exactly.
+                    var property = gulViewModel.GetType().GetProperty(e.PropertyName);
+
+                    pluginProperty.Value = property.GetValue(gulViewModel);
+
+                    var updatedPluginProperty = new PluginProperty
+                    {
+                        Name = pluginProperty.Name,
+                        Value = pluginProperty.Value,
+                        OwnerUid = Uid
+                    };
+                    var metadata = new PluginPropertyChangedEventArgs();
+                    metadata.UpdatedProperties.Add(updatedPluginProperty);
+
+                    NotifyPropertyChanged(metadata);
+                }
+            }
+        }
+    }
+}

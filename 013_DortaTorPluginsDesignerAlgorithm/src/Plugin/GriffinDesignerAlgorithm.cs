@@ -1,0 +1,513 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin;
+using DortaTor.TypeDefinitions.Data;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Parameters;
+using DortaTor.TypeDefinitions.Plugins;
+using Newtonsoft.Json;
+
+namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
+{
+    /// <summary>
+    /// SigmaDesigner Algortihm Plugin Source Code.
+    /// </summary>
+    public sealed class GriffinDesignerAlgorithm : DesignerBaseAlgorithm, ISharcXIAlgorithm, IDesignerPlugin, ISharcDesigner
+    {
+        #region Private Members
+
+        /// <summary>
+        /// Sizes are held as long to match the interface getters, but every assignment goes through
+        /// Convert.ToInt32, so a value above Int32.MaxValue throws OverflowException rather than
+        /// being stored.
+        /// </summary>
+        private long _sizeState32Mem;
+        private long _sizeState32BMem;
+        private long _sizeState32CMem;
+        private long _sizeState48Mem;
+        private long _sizeScratchMemPM;
+        private long _sizeScratchMem;
+        private long _sizeParamMem;
+        private string _cSource;
+        private string _entryPoint;
+        /// <summary>
+        /// Flat list of pairs: an even index holds a library name taken from the property suffix,
+        /// and the next index holds its bytes. Removal depends on this pairing.
+        /// </summary>
+        private readonly ArrayList _embeddedDlbs;
+        private readonly ArrayList _referencedDlbs;
+        /// <summary>
+        /// Flat list of pairs: header name, then its text. Always added and removed two entries at
+        /// a time.
+        /// </summary>
+        private readonly ArrayList _cHeader;
+        #endregion Private Members
+        #region Constructors
+             /// <summary>
+        /// Source Code section
+        /// </summary>
+        public GriffinDesignerAlgorithm()
+        {
+            // Strings start empty rather than null, so the getters return empty text before any
+            // property is set.
+            _cSource = string.Empty;
+            _entryPoint = string.Empty;
+            _embeddedDlbs = new ArrayList();
+            _referencedDlbs = new ArrayList();
+            _cHeader = new ArrayList();
+            // The same event args collects both property groups, and Configure then applies them
+            // to this instance, so the fields are set through the same path the plugin manager
+            // uses.
+            var e = new PluginPropertyChangedEventArgs();
+            AddMemoryProperties(e);
+            AddSourceCodeProperties(e);
+            Configure(this, e);
+        }
+        #endregion Construcotrs
+        #region Interface Implementation Plugins
+
+        public long SizeState32Mem => _sizeState32Mem;
+
+        public long SizeState48Mem => _sizeState48Mem;
+
+        public long SizeParamMem => _sizeParamMem;
+
+        /// <summary>
+        /// The circular, SIMD, external pre-scratch and table memory kinds are fixed at zero. No
+        /// property feeds them.
+        /// </summary>
+        public long SizeCirc32Mem => 0;
+
+        public long SizeCirc48Mem => 0;
+
+        public long SizeScratchMem => _sizeScratchMem;
+
+        public long SizeSIMDCirc32Mem => 0;
+
+        public long SizeScratchExtPreMem => 0;
+
+        public long SizeScratchMemPM => _sizeScratchMemPM;
+
+        public long SizeTableMem => 0;
+
+        public long SizeState32BMem => _sizeState32BMem;
+
+        public long SizeState32CMem => _sizeState32CMem;
+        #endregion Plugins
+        #region Generated Code
+
+        /// <summary>
+        /// The explicit interface member returns empty code. The block's source is exposed through
+        /// CSource instead.
+        /// </summary>
+        string ISharcXIAlgorithm.Code => string.Empty;
+
+        public string CSource => _cSource;
+
+        public EAlgorithmSource SourceType => DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.External;
+
+        /// <summary>
+        /// A new empty collection is built on each read, so items added to it are not kept.
+        /// </summary>
+        public System.Collections.Generic.ICollection<string> Properties => new System.Collections.ObjectModel.Collection<string>();
+        #endregion Generated Code
+        #region Additional Plugins
+
+        /// <summary>
+        /// Gets the name.
+        /// </summary>
+        /// <value>The name.</value>
+        public override string Name => "Griffin D";
+        #endregion Plugins
+
+        /// <summary>
+        /// Gets the versionNumber of the plugin.
+        /// </summary>
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
+        #region Methods
+
+        /// <summary>
+        /// Configures the specified plugin. Every time the plugin
+        /// is modified, new PropertyInfo is generated by the plugin Manager
+        /// and sent back to the plugin to configure itself.
+        /// This method enables properties of one plugins to be configured by another plugin.
+        /// This method is usually used by sender like the Schematic to support
+        /// dynamically configuring a generic plugin.
+        /// </summary>
+        /// <param name="sender">Optional Sender. Sometimes null.
+        /// This is the instance of the plugin creating/modifying this message</param>
+        /// <param name="args">Optional EventArgs. If null, nothing gets configured.
+        /// If not null, then the plugins properties get configured/modified based on the Key/Value pair of the EventArgs</param>
+        public override void Configure(object sender, DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args)
+        {
+            // The base class runs first. Then additions, updates and deletions are applied in that
+            // order, so a name that is both added and deleted in one event ends up cleared.
+            base.Configure(sender, args);
+            ConfigureNewProperties(args);
+            ConfigureUpdatedProperties(args);
+            ConfigureDeletedProperties(args);
+        }
+
+        /// <summary>
+        /// Gets the entry point.
+        /// </summary>
+        public string EntryPoint => _entryPoint;
+
+        /// <summary>
+        /// Gets the ListEmbeddedDLB.
+        /// </summary>
+        public ArrayList EmbeddedDLBs => _embeddedDlbs;
+
+        /// <summary>
+        /// Gets the ListLinkedDLB.
+        /// </summary>
+        public ArrayList ReferencedDLBs => _referencedDlbs;
+
+        /// <summary>
+        /// Gets the ListLinkedDLBFunctions.
+        /// </summary>
+        public ArrayList CHeader => _cHeader;
+
+        /// <summary>
+        /// Gets the DesignerVersion of the plugin.
+        /// </summary>
+        public uint DesignerVersion => 4000;
+        #endregion Private methods
+        /// <summary>
+        /// Configures the specified e.
+        /// </summary>
+        /// <param name="e">The Plugin PropertyChangedEventArgs </param>
+        private void ConfigureNewProperties(DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs e)
+        {
+
+            // Names that match no branch are ignored. A null property value converts to 0 for
+            // sizes and to an empty string for text.
+            foreach (PluginProperty property in e.NewProperties)
+            {
+
+                // Conversion uses the current culture, so a string value is parsed with that
+                // culture's number format. A non-numeric string throws FormatException.
+                if (property.Name == "SizeState32Mem")
+                    {
+                        _sizeState32Mem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "SizeState32BMem")
+                    {
+                        _sizeState32BMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "SizeState32CMem")
+                    {
+                        _sizeState32CMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "SizeState48Mem")
+                    {
+                        _sizeState48Mem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "SizeScratchMemPM")
+                    {
+                        _sizeScratchMemPM = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "SizeScratchMem")
+                    {
+                        _sizeScratchMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "SizeParamMem")
+                    {
+                        _sizeParamMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }               
+                else if (property.Name == "defaultEntry")
+                    {
+                        (_moduleParameters.FirstOrDefault() as HexParameter).Value = Encoding.ASCII.GetBytes(Convert.ToString((property.Value), System.Globalization.CultureInfo.CurrentCulture));
+                    }
+                else if (property.Name == "CSource")
+                    {
+                        _cSource = Convert.ToString(property.Value, System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name == "entrypoint")
+                    {
+                        _entryPoint = Convert.ToString(property.Value, System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                else if (property.Name.StartsWith("CHeaderLink_", StringComparison.InvariantCulture))
+                    {
+                        // The key is the property name with every "CHeaderLink_" removed, for
+                        // example "CHeaderLink_fir.h" gives "fir.h". The value is JSON text that
+                        // is deserialized and turned back into a string.
+                        CHeader.Add(property.Name.Replace("CHeaderLink_",string.Empty));
+                        CHeader.Add(Convert.ToString(JsonConvert.DeserializeObject(Convert.ToString(property.Value, System.Globalization.CultureInfo.CurrentCulture)), System.Globalization.CultureInfo.CurrentCulture));
+                    }                
+                else if (property.Name.StartsWith("DLBLink_", StringComparison.InvariantCulture))
+                    {
+                        // The value is expected to be a JSON byte array, which Json.NET reads from
+                        // a base64 string. The name and the bytes are stored as the next pair.
+                        EmbeddedDLBs.Add(property.Name.Replace("DLBLink_",string.Empty));
+                        var data = JsonConvert.DeserializeObject<byte[]>(Convert.ToString(property.Value, System.Globalization.CultureInfo.CurrentCulture));
+                        EmbeddedDLBs.Add(data);
+                    }
+            }
+        }
+        /// <summary>
+        /// Configures the specified e.
+        /// </summary>
+        /// <param name="e">The Plugin PropertyChangedEventArgs </param>
+        private void ConfigureUpdatedProperties(DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs e)
+        {
+
+            // Updates only replace scalar fields. Header and library links are not handled here,
+            // so changing one means deleting it and adding it again.
+            foreach (PluginProperty property in e.UpdatedProperties)
+            {                
+                    if (property.Name == "SizeState32Mem")
+                    {
+                        _sizeState32Mem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "SizeState32BMem")
+                    {
+                        _sizeState32BMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "SizeState32CMem")
+                    {
+                        _sizeState32CMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "SizeState48Mem")
+                    {
+                        _sizeState48Mem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "SizeScratchMemPM")
+                    {
+                        _sizeScratchMemPM = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "SizeScratchMem")
+                    {
+                        _sizeScratchMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "SizeParamMem")
+                    {
+                        _sizeParamMem = Convert.ToInt32((property.Value), System.Globalization.CultureInfo.CurrentCulture);
+                    }                   
+                    else if (property.Name == "defaultEntry")
+                    {
+                        (_moduleParameters.FirstOrDefault() as HexParameter).Value = Encoding.ASCII.GetBytes(Convert.ToString((property.Value), System.Globalization.CultureInfo.CurrentCulture));
+                    }
+                    else if (property.Name == "CSource")
+                    {
+                        _cSource = Convert.ToString(property.Value, System.Globalization.CultureInfo.CurrentCulture);
+                    }
+                    else if (property.Name == "entrypoint")
+                    {
+                        _entryPoint = Convert.ToString(property.Value, System.Globalization.CultureInfo.CurrentCulture);
+                    }                 
+            }
+        }
+        /// <summary>
+        /// Deletion resets each value to its empty state: 0 for sizes and an empty string for text.
+        /// </summary>
+        private void ConfigureDeletedProperties(DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs e)
+        {
+
+            foreach (PluginProperty property in e.DeletedProperties)
+            {
+                    if (property.Name == "SizeState32Mem")
+                    {
+                        _sizeState32Mem = 0;
+                    }
+                    else if (property.Name == "SizeState32BMem")
+                    {
+                        _sizeState32BMem = 0;
+                    }
+                    else if (property.Name == "SizeState32CMem")
+                    {
+                        _sizeState32CMem = 0;
+                    }
+                    else if (property.Name == "SizeState48Mem")
+                    {
+                        _sizeState48Mem = 0;
+                    }
+                    else if (property.Name == "SizeScratchMemPM")
+                    {
+                        _sizeScratchMemPM = 0;
+                    }
+                    else if (property.Name == "SizeScratchMem")
+                    {
+                        _sizeScratchMem = 0;
+                    }
+                    else if (property.Name == "SizeParamMem")
+                    {
+                        _sizeParamMem = 0;
+                    }                    
+                    else if (property.Name == "defaultEntry")
+                    {
+                        (_moduleParameters.FirstOrDefault() as HexParameter).Value = Array.Empty<byte>();
+                    }
+                    else if (property.Name == "CSource")
+                    {
+                        _cSource = string.Empty;
+                    }
+                    else if (property.Name == "entrypoint")
+                    {
+                        _entryPoint = string.Empty;
+                    }
+                    else if (property.Name.StartsWith("CHeaderLink_", StringComparison.InvariantCulture))
+                    {
+                        var target = property.Name.Replace("CHeaderLink_", string.Empty);
+                        // If several entries match, the last one wins. If none match, delete stays
+                        // 0 and the first pair is removed.
+                        int delete = 0;
+                        for(int i=0; i<CHeader.Count;i++)
+                        {
+                           
+                           if(Convert.ToString(CHeader[i], System.Globalization.CultureInfo.CurrentCulture) == target)
+                            {
+                                delete = i;
+                            }
+                        }
+                        // The second RemoveAt at the same index removes the text that moved down
+                        // into the name's slot. On an empty list this throws
+                        // ArgumentOutOfRangeException.
+                        CHeader.RemoveAt(delete);
+                        CHeader.RemoveAt(delete);
+                    }
+                    else if (property.Name.StartsWith("DLBLink_", StringComparison.InvariantCulture))
+                    {
+                        var target = property.Name.Replace("DLBLink_", string.Empty);
+                        int delete = 0;
+                        for (int i = 0; i < EmbeddedDLBs.Count; i++)
+                        {
+                            
+                            // A byte[] entry converts to its type name, so only the name entries
+                            // can match the target.
+                            if (Convert.ToString(EmbeddedDLBs[i], System.Globalization.CultureInfo.CurrentCulture) == target)
+                            {
+                                delete = i;
+                            }
+                        }
+                        // Removes the name and then its byte array, which has shifted into the
+                        // same index.
+                        EmbeddedDLBs.RemoveAt(delete);
+                        EmbeddedDLBs.RemoveAt(delete);
+                    }               
+            }
+        }
+        /// <summary>
+        /// Adds the plugin properties required by Top.
+        /// </summary>
+        private DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs AddMemoryProperties(DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs e)
+        {
+
+            // Every size is advertised as read-only with a value of 0. The owner is set to this
+            // plugin's Uid.
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeState32Mem",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeState32BMem",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeState32CMem",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeState48Mem",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeScratchMemPM",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeScratchMem",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "SizeParamMem",
+                Value = 0,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            return e;
+        }
+       
+        /// <summary>
+        /// Adds the Source Code section of the plugin properties required by Top.
+        /// </summary>
+        private DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs AddSourceCodeProperties(DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs e)
+        {
+            // The default entry value is this class's own type name. Configure then writes it as
+            // ASCII bytes into the first module parameter.
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "defaultEntry",
+                Value = System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "CSource",
+                Value = string.Empty,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            // These are registered without the "_" suffix, so the prefix checks in Configure do
+            // not match them and they add no list entries.
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "CHeaderLink",
+                Value = string.Empty,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "DLBLink",
+                Value = string.Empty,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            e.NewProperties.Add(new PluginProperty
+            {
+                Name = "entrypoint",
+                Value = string.Empty,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                OwnerUid = this.Uid
+            });
+
+            return e;
+        }
+     }
+                   
+}

@@ -1,0 +1,225 @@
+using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Plugins;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
+namespace DortaTor.Plugins.Algorithms.IO
+{
+    /// <summary>
+    /// Base block that exposes source pins Input_0 to Input_15, each switched on or off by a
+    /// matching editable property "Input0" to "Input15".
+    /// </summary>
+    public abstract class Input0to15Algorithm : BaseAlgorithm
+    {
+        private readonly int _channelOffset = 0;
+
+        private bool _pinsCreated = true;
+        private bool _propertiesUpdated = false;
+
+        /// <summary>
+        /// One flag per pin, indexed by channel number minus _channelOffset. It always holds 16
+        /// entries, and only the first two start as true.
+        /// </summary>
+        private readonly IList<bool> _channelEnabled;
+
+        protected IList<bool> ChannelEnabled { get { return _channelEnabled; } }
+
+        /// <summary>
+        /// Pins are configured before properties so that ProcessProperty can look up each pin's
+        /// definition when the enable properties are applied.
+        /// </summary>
+        public Input0to15Algorithm()
+        {
+            _pinsCreated = true;
+            _channelEnabled = new List<bool>() { true, true, false, false, false, false, false, false, false, false, false, false, false, false, false, false };
+
+            PinChangedEventArgs pinsChanged = new PinChangedEventArgs();
+
+            // Pins are stacked vertically on the right edge. For example, i = 0 gives y ≈ 0.1389
+            // and i = 15 gives 0.1389 + 15 × 0.0529 ≈ 0.9325.
+            for (int i = 0; i < 16; ++i)
+            {
+                pinsChanged.NewPins.Add(new PinDefinition()
+                {
+                    Name = "Input_" + i.ToString(),
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Double,
+                    IsTarget = false,
+                    IsSource = true,
+                    IsEnabled = ChannelEnabled[i - _channelOffset],
+                    ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
+                    type = typeof(IChannel),
+                    RelativePosition = new Position(1.0, 0.1388888888888889 + 0.052910052910052914 * i)
+                });
+            }
+
+            Configure(this, pinsChanged);
+
+            PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
+
+            // The first two inputs start enabled and the rest start disabled, which matches the
+            // initial contents of _channelEnabled.
+            for (int i = 0; i < 2; i++)
+            {
+                ChannelEnabled[i - _channelOffset] = true;
+                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.EditableInstance });
+            }
+
+            for (int i = 2; i < 16; i++)
+            {
+                ChannelEnabled[i - _channelOffset] = false;
+                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + i.ToString(), Value = false, PropertyUsage = EPropertyUsage.EditableInstance });
+            }
+
+            Configure(this, pluginPropertyChangedEventArgs);
+        }
+
+        public override string ComputeReference => string.Empty;
+
+        public override EShapeCategory ShapeCategory => EShapeCategory.Special;
+
+        public override string Caption { get { return "Input0 - Input15"; } }
+
+        public override string TreeHierarchy { get { return "Input"; } }
+
+        public override string Documentation { get { return "Documentation to be added."; } }
+
+
+        public override string UiReference => "DortaTor.Plugins.Toolbox.IO.Input0to15AlgorithmControl";
+
+        public override string DefaultExpandedUiReference => string.Empty;
+
+        public override string Description { get { return "B/N Input [0 - 15]"; } }
+
+        /// <summary>
+        /// Own properties update pin enable states, and pin-creation flags from other owners update
+        /// _pinsCreated. All pin changes are sent together in one notification.
+        /// </summary>
+        public override void Configure(object sender, PluginPropertyChangedEventArgs args)
+        {
+            base.Configure(sender, args);
+
+            PinChangedEventArgs pinsChanged = new PinChangedEventArgs();
+
+            foreach (PluginProperty pluginProperty in args.NewProperties.Where(i => { return i.OwnerUid == Uid; }))
+            {
+                ProcessProperty(pluginProperty, pinsChanged);
+            }
+
+            foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(i => { return i.OwnerUid == Uid; }))
+            {
+                ProcessProperty(pluginProperty, pinsChanged);
+            }
+
+            // This runs after the own-property loops, so a single args instance can carry both
+            // kinds of change.
+            ArgumentsNPropForPinUpdate(args);
+
+            NotifyPinChange(pinsChanged);
+        }
+
+        public override void FinishUpdates()
+        {
+            PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
+
+            pluginPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
+            {
+                OwnerUid = Uid,
+                Name = "PinsCreated",
+                Value = true,
+                PropertyType = EPluginPropertyType.Configuration,
+                UpdateDirection = EPropertyUpdateDirection.Target
+            });
+
+            NotifyPropertyChanged(pluginPropertyChangedEventArgs);
+        }
+
+
+        /// <summary>
+        /// Returns null when _pinsCreated is false. In that case it sets _propertiesUpdated, which
+        /// HandleDelete later reports.
+        /// </summary>
+        public override PluginPropertyChangedEventArgs GetPropertiesToBeUpdated()
+        {
+            PluginPropertyChangedEventArgs args = null;
+
+            if (_pinsCreated)
+            {
+                args = new PluginPropertyChangedEventArgs();
+                args.UpdatedProperties.Add(new PluginProperty()
+                {
+                    Name = nameof(_pinsCreated),
+                    OwnerUid = Uid,
+                    Value = true,
+                    UpdateDirection = EPropertyUpdateDirection.Target,
+                    PropertyType = EPluginPropertyType.Configuration
+                });
+                _propertiesUpdated = false;
+            }
+            else _propertiesUpdated = true;
+
+            return args;
+        }
+
+        /// <summary>
+        /// Reports _propertiesUpdated under the _pinsCreated name, so it is true only if the last
+        /// GetPropertiesToBeUpdated call found no pins created.
+        /// </summary>
+        public override void HandleDelete()
+        {
+            PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty()
+            {
+                Name = nameof(_pinsCreated),
+                OwnerUid = Uid,
+                Value = (_propertiesUpdated ? true : false),
+                UpdateDirection = EPropertyUpdateDirection.Target,
+                PropertyType = EPluginPropertyType.Configuration
+            });
+
+            NotifyPropertyChanged(args);
+        }
+
+
+        /// <summary>
+        /// A name that starts with "Input" in any casing must end in an integer after "Input" is
+        /// removed. Otherwise int.Parse throws, and the removal is case-sensitive.
+        /// </summary>
+        private void ProcessProperty(PluginProperty pluginProperty, PinChangedEventArgs pinsChanged)
+        {
+            if (pluginProperty.Name.StartsWith("Input", StringComparison.InvariantCultureIgnoreCase))
+            {
+                int index = int.Parse(pluginProperty.Name.Replace("Input", string.Empty), CultureInfo.InvariantCulture);
+
+                index = index - _channelOffset;
+
+                // Only the upper bound is checked, so numbers of 16 or more are ignored.
+                if (index < ChannelEnabled.Count)
+                {
+                    ChannelEnabled[index] = Convert.ToBoolean(pluginProperty.Value, CultureInfo.CurrentCulture);
+                    _pinDefinitions[index].IsEnabled = ChannelEnabled[index];
+                    pinsChanged.UpdatedPins.Add(_pinDefinitions[index]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Any property from another owner whose name contains "_pinsCreated" sets the flag. When
+        /// both lists match, the UpdatedProperties value is applied last and wins.
+        /// </summary>
+        private void ArgumentsNPropForPinUpdate(PluginPropertyChangedEventArgs args)
+        {
+            if (args.NewProperties.Any(i => { return i.Name.Contains(nameof(_pinsCreated)) && i.OwnerUid != Uid; }))
+            {
+                _pinsCreated = Convert.ToBoolean(args.NewProperties.First(i => { return i.Name.Contains(nameof(_pinsCreated)) && i.OwnerUid != Uid; }).Value, CultureInfo.CurrentCulture);
+            }
+            if (args.UpdatedProperties.Any(i => { return i.Name.Contains(nameof(_pinsCreated)) && i.OwnerUid != Uid; }))
+            {
+                _pinsCreated = Convert.ToBoolean(args.UpdatedProperties.First(i => { return i.Name.Contains(nameof(_pinsCreated)) && i.OwnerUid != Uid; }).Value, CultureInfo.CurrentCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.Plugins.Channels;
+using System.ComponentModel;
+using System.Globalization;
+using DortaTor.TypeDefinitions;
+using System.IO;
+
+namespace DortaTor.Plugins.Algorithms.MasterControlPort
+{
+    public abstract class MasterControlPortIO : BaseAlgorithm, IOutputMessageEventSource
+    {
+        public event EventHandler<MessageEventArgs> OutputMessagesEvent;
+
+        public MasterControlPortIO()
+        {
+            //Configure the plugin
+            PluginPropertyChangedEventArgs properties = new PluginPropertyChangedEventArgs();
+            properties.NewProperties.Add(new PluginProperty { Name = CHIP_FILENAME, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = CHIP_INDEX, Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_TYPE, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_OPERATION_FREQUENCY, Value = 400, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_IO_PINS, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_OUTPUT_VALUE, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_INPUT_VALUE, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MESSAGING_INPUT_PIN, Value = "MIN", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR_CONTROL, Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR, Value = 100, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_HARDWARE_PROPERTIES_FILENAME, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_ENABLE_INTERRUPTS, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORES, Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_ENABLE_WATCHDOG, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_WATCHDOG_TIMEOUT_MS, Value = 6, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = MESSAGING_STATUS_RETRIEVAL_INTERVAL_SEC, Value = "0", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = SUPPORTED_DATA_FORMATS, Value = String.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Hidden });
+            properties.NewProperties.Add(new PluginProperty
+            {
+                Name = DATABUFFER_REFILL_MODE,
+                Value = "Cyclic",
+                OwnerUid = this.Uid,
+                PropertyUsage = EPropertyUsage.Enum,
+                ItemSource = new List<object>() { "Cyclic", "Single-Pass" }
+            });
+
+            this.Configure(this, properties);
+
+        }
+
+        public override EShapeCategory ShapeCategory => EShapeCategory.RectangularBlockWithProperties;
+
+        public override string ComputeReference => string.Empty;
+
+        public override string Documentation => "<html><body>You can set IO pins to HIGH or LOW, or read their status, from a Master Control Port channel on this page.</body></html>";
+
+        public override string Caption => "MCP";
+
+        public override string Description => "MCP";
+
+        public override string TreeHierarchy => "Algorithms\\Master Control Port \\";
+
+        public override string UiReference => "MasterControlPortViews|MasterControlPortViewModels|MasterControlPortIO.xaml";
+
+        public override string DefaultExpandedUiReference => "";
+
+        public override void HandleDelete()
+        {
+            var properties = new PluginPropertyChangedEventArgs();
+
+            properties.UpdatedProperties.Add(
+                new PluginProperty
+                {
+                    Name = UPDATE_STATUS,
+                    Value = -1,
+                    OwnerUid = Uid,
+                    PropertyType = EPluginPropertyType.Int,
+                    UpdateDirection = EPropertyUpdateDirection.Set
+                });
+            NotifyPropertyChanged(properties);
+        }
+
+        public override void FinishUpdates()
+        {
+            // Update status of Master Control Port channel
+            var properties = new PluginPropertyChangedEventArgs();
+
+            properties.UpdatedProperties.Add(
+                new PluginProperty
+                {
+                    Name = UPDATE_STATUS,
+                    Value = 999,
+                    OwnerUid = Uid,
+                    PropertyType = EPluginPropertyType.Int,
+                    UpdateDirection = EPropertyUpdateDirection.Set
+                });
+
+            NotifyPropertyChanged(properties);
+
+
+            string outputFile = Convert.ToString(_pluginProperties.Single(_ => _.Name.Contains(MASTER_CONTROL_PORT_OUTPUT_VALUE)).Value, CultureInfo.InvariantCulture);
+
+            // Check if the output file exists
+            if (!String.IsNullOrEmpty(outputFile) && !File.Exists(outputFile))
+            {
+                var args = new MessageEventArgs(this.Uid);
+                args.Messages.Add(new Message(outputFile + " file doesn't exist. The MCP channel with uid :" + this.Uid + " will fail"
+                                    , EMessageType.Error));
+                OutputMessagesEvent?.Invoke(this, args);
+            }
+        }
+
+
+
+
+        public override void Configure(object sender, PluginPropertyChangedEventArgs args)
+        {
+            base.Configure(sender, args);
+
+            if (args.UpdatedProperties.Any(_ => _.Name.Contains(UPDATE_STATUS) && _.PropertyType == EPluginPropertyType.Int))
+            {
+                var properties = new PluginPropertyChangedEventArgs();
+
+                if (args.UpdatedProperties.Any(_ => _.Name.Contains(CHIP_INDEX)))
+                {
+                    // Get index of selected property
+                    int chipIndex = Convert.ToInt32(args.UpdatedProperties.Single(_ => _.Name.Contains(CHIP_INDEX)).Value, CultureInfo.InvariantCulture);
+                    properties.UpdatedProperties.Add(
+                        new PluginProperty
+                        {
+                            Name = CHIP_INDEX,
+                            OwnerUid = Uid,
+                            Value = chipIndex
+                        });
+                }
+
+                if (args.UpdatedProperties.Any(_ => _.Name.Contains("_" + Uid.ToString(CultureInfo.InvariantCulture))))
+                {
+                    // Get index of selected property
+                    int index = Convert.ToInt32(args.UpdatedProperties.Single(_ => _.Name.Contains("_" + Uid.ToString(CultureInfo.InvariantCulture))).Value, CultureInfo.InvariantCulture);
+                    properties.UpdatedProperties.Add(
+                        new PluginProperty
+                        {
+                            Name = MASTER_CONTROL_PORT_TYPE,
+                            OwnerUid = Uid,
+                            Value = index
+                        });
+                }
+
+                if (properties.UpdatedProperties.Any())
+                {
+                    this.Configure(this, properties);
+                    this.NotifyPropertyChanged(properties);
+                }
+            }
+
+            if (args.UpdatedProperties.Any(_ => _.OwnerUid == Uid && _.Name == MASTER_CONTROL_PORT_TYPE))
+            {
+                var properties = new PluginPropertyChangedEventArgs();
+
+                properties.UpdatedProperties.Add(
+                    new PluginProperty
+                    {
+                        Name = UPDATE_STATUS,
+                        Value = _pluginProperties.Single(_ => _.Name == MASTER_CONTROL_PORT_TYPE).Value,
+                        OwnerUid = Uid,
+                        PropertyType = EPluginPropertyType.Int,
+                        UpdateDirection = EPropertyUpdateDirection.Set
+                    });
+                NotifyPropertyChanged(properties);
+            }
+        }
+
+        protected void NotifyNegativeOutputMessageEvent(string message)
+        {
+            MessageEventArgs args = new MessageEventArgs(this.Uid);
+            args.Messages.Add(new Message(message, EMessageType.Error));
+            OutputMessagesEvent?.Invoke(this, args);
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using DortaTor.TypeDefinitions.Plugins;
+using System.Collections.ObjectModel;
+
+namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
+{
+    /// <summary>
+    /// Block for the rising one-shot with reset. It has the same structure as the falling-reset
+    /// block.
+    /// </summary>
+    public sealed class SharcXIOneShotRaiseReset : OneShotRaiseReset, ISharcXIAlgorithm, ISharc46xAlgorithm
+    {
+        #region ISharcAlgorithm Members
+
+        string ISharcXIAlgorithm.Code
+        {
+            // Only the XI target passes blockIsDefault true and gets the blank separator line.
+            get { return GetSharcXCode(false, "pins", blockIsDefault: true); }
+        }
+
+        public string CSource
+        {
+            get { return string.Empty; }
+        }
+
+        public long SizeParamMem
+        {
+            get { return 1; }
+        }
+
+        public long SizeState32Mem
+        {
+            // Two 32-bit state words, matching inputState and inputStateSet.
+            get { return 2; }
+        }
+
+        public long SizeState48Mem
+        {
+            get { return 0; }
+        }
+
+        public long SizeCirc32Mem
+        {
+            get { return (0); }
+        }
+
+        public long SizeCirc48Mem
+        {
+            get { return (0); }
+        }
+
+        public long SizeSIMDCirc32Mem
+        {
+            get { return (0); }
+        }
+
+        public long SizeScratchMem
+        {
+            get { return (0); }
+        }
+
+        public long SizeScratchExtPreMem
+        {
+            get { return (0); }
+        }
+
+        public long SizeScratchMemPM
+        {
+            get { return (0); }
+        }
+
+        public long SizeTableMem
+        {
+            get { return 0L; }
+        }
+
+        public long SizeState32BMem
+        {
+            get { return (0); }
+        }
+
+        public long SizeState32CMem
+        {
+            get { return (0); }
+        }
+
+        public EAlgorithmSource SourceType
+        {
+            get { return EAlgorithmSource.Algorithm; }
+        }
+
+        /// <summary>
+        /// List of implementation specific properties
+        /// </summary>
+        public ICollection<string> Properties
+        {
+            get
+            {
+                // A new empty collection is returned per read.
+                return new Collection<string>();
+            }
+        }
+
+        string ISharc46xAlgorithm.Code
+        {
+            // The 46x target receives the same text minus the blank line.
+            get { return GetSharcXCode(true, string.Empty, blockIsDefault: false); }
+        }
+        #endregion ISharcAlgorithm Members
+
+        #region ISignalProcessingElement Members
+
+        /// <summary>
+        /// Get the algorithm type
+        /// </summary>
+        public override EProcessingType ProcessingType
+        {
+            get { return EProcessingType.LowLevelCode; }
+        }
+
+        /// <summary>
+        /// Gets the name.
+        /// </summary>
+        public override string Name
+        {
+            get { return "One Shot Raise Reset"; }
+        }
+
+        /// <summary>
+        /// Gets the version number for this design module
+        /// </summary>
+        public override Version VersionNumber
+        {
+            get { return new Version(1, 0, 0, 0); }
+        }
+        #endregion ISignalProcessingElement Members
+
+        #region ISharcXXXAlgorithm Implementation
+        /// <summary>
+        /// isFirst and external are unused. Pins that are neither Discrete nor Binary targets emit
+        /// nothing.
+        /// </summary>
+        private string GetSharcXCode(bool isFirst, string external, bool blockIsDefault)
+        {
+            StringBuilder builder = new StringBuilder();
+
+            for (int i = 0; i < _pinDefinitions.Count; i++)
+            {
+                // A discrete target pin emits only its label line.
+                if (_pinDefinitions[i].IsTarget && 
+                _pinDefinitions[i].DataType == EDataType.Discrete)
+                {
+                    builder.AppendLine("\t" + "pins." + Uid + "_"+  _pinDefinitions[i].Name + "_In");
+                }
+                // A separate if is used rather than else-if. One DataType per pin means at most
+                // one branch runs.
+                if (_pinDefinitions[i].IsTarget && 
+                    _pinDefinitions[i].DataType == EDataType.Binary)
+                {
+                    // Need to do unique labels for each block throughout design.
+                    builder.AppendLine("\t" + "// In = pins." + Uid + "_" + _pinDefinitions[i].Name + "_In");
+                    builder.AppendLine("\t" + "// Temp = i0, r0");
+                    builder.AppendLine("\t" + "// States = inputState, inputStateSet");
+                    builder.AppendLine("\t" + "// Params = paramaterTable[0]");
+                    builder.AppendLine("\t" + "// Run");
+                    // i0 is set to the start of the parameter table and m0 to zero before the
+                    // reset section.
+                    builder.AppendLine("\t" + "i0 = paramaterTable + 0;");
+                    builder.AppendLine("\t" + "m0 = 0;");
+                    builder.AppendLine("\t" + "// Reset");
+
+                    if (blockIsDefault == true)
+                    {
+                        builder.AppendLine("");
+                    }
+
+                    // The run instructions are the same as in the other one-shot blocks.
+                    builder.AppendLine("\t" + "R0 = R0 - R1, M2 = R1;");
+                    builder.AppendLine("\t" + "I4=r0;");
+                }
+            }
+
+            return builder.ToString();
+        }
+        #endregion ISharcXXXAlgorithm Implementation
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Collections.ObjectModel;
+using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.Plugins;
+
+namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
+{
+    /// <summary>
+    /// Emits C that multiplies all target inputs into the output in pin order.
+    /// </summary>
+    public sealed class SharcXISignalMultiply : SignalMultiplyAlgorithm, ISharcXIAlgorithm, ISharc46xAlgorithm
+    {
+        string ISharcXIAlgorithm.Code
+        {
+            get
+            {
+                return GetCCode();
+            }
+        }
+
+        public string CSource { get { return string.Empty; } }
+        public long SizeState32Mem { get { return 0; } }
+        public long SizeState48Mem { get { return 0; } }
+        /// <summary>
+        /// Uses no parameter or state memory, so every size is zero.
+        /// </summary>
+        public long SizeParamMem { get { return 0; } }
+        public long SizeCirc32Mem { get { return 0; } }
+        public long SizeCirc48Mem { get { return 0; } }
+        public long SizeSIMDCirc32Mem { get { return 0; } }
+        public long SizeScratchMem { get { return 0; } }
+        public long SizeScratchExtPreMem { get { return 0; } }
+        public long SizeScratchMemPM { get { return 0; } }
+        public long SizeTableMem { get { return 0; } }
+        public long SizeState32BMem { get { return 0; } }
+        public long SizeState32CMem { get { return 0; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Code; } }
+        public ICollection<string> Properties { get { return new Collection<string>(); } }
+
+        string ISharc46xAlgorithm.Code
+        {
+            get
+            {
+                return GetCCode();
+            }
+        }
+
+       
+        public override EProcessingType ProcessingType { get { return EProcessingType.Time; } }
+        public override string Name { get { return "Signal Multiply C"; } }
+        public override System.Version VersionNumber { get { return new System.Version(1, 0, 0, 0); } }
+
+        private string GetCCode()
+        {
+            StringBuilder sb = new StringBuilder();
+            // The first target pin assigns the output and later ones multiply into it; with a
+            // single target the output is that input.
+            bool isFirstTarget = true;
+            for (int i = 0; i < _pinDefinitions.Count; i++)
+            {
+                if( _pinDefinitions[i].IsTarget == false )
+                    continue;
+
+                if(isFirstTarget == true)
+                {
+                    sb.AppendLine("self.outputs[] = self.inputs[XI_SignalMultiply" + Uid + "." + _pinDefinitions[i].Name + "];");
+                    isFirstTarget = false;
+                }
+                else
+                {
+                    // No clamp follows, so the product is left unbounded; inputs within [-1, 1]
+                    // keep it within [-1, 1].
+                    sb.AppendLine("self.outputs[] *= self.inputs[XI_SignalMultiply" + Uid + "." + _pinDefinitions[i].Name + "];");
+                    sb.AppendLine("");
+                }
+            }
+            // Bypass is tested after the product is computed, so the output is already written
+            // when it runs.
+            sb.AppendLine("if (self.parameters[XI_SignalMultiply.BYPASS]) {bypass(); return;}");
+          
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using DortaTor.Plugins.Cores.Sharc;
+using DortaTor.Plugins.Cores.Sharc.Enumeration;
+using DortaTor.Plugins.Cores.Sharc.TypeDefinitions;
+using DortaTor.SchematicControls;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Evaluations;
+using DortaTor.TypeDefinitions.Parameters;
+using DortaTor.TypeDefinitions.Platforms;
+using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.TypeDefinitions.Silicon;
+using DortaTor.TypeDefinitions.Utilities;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Xml;
+
+namespace DortaTor.Plugins.Schematics
+{
+    /// <summary>
+    /// This class defines plugin of SHARC Griffin core for SharcXI;
+    /// </summary>
+    public sealed partial class GriffinSchematics : BaseSchematic, INotifyPlugin
+    {
+        private UInt32 _chainCount;
+        private UInt32 _deviceCount;
+        private UInt32 _activeDevice;
+        private UInt32 _busWidth;
+
+        private bool _extendWordLengthEnable;
+
+        private SHARCProtocol _sharcProtocol;
+        private ParameterDictionary _parameters;
+        private String _calibrationbase64string;
+
+        private readonly IDictionary<Int32, Boolean> _gpioPortValues;
+        private IDictionary<Int32, Boolean> _gpioPortDirections;
+
+        private List<SportConfig> _spconfig;
+        private List<SportConfig> _spconfig0;
+        private List<SportConfig> _spconfig1;
+
+        private UInt32 _inputSampleRate = 2u;
+        private UInt32 _outputSampleRate = 1u;
+
+        private ICollection<String> _jtagSpeedOptions;
+        private String _selectedJtagSpeed;
+        private bool _sport0AEnable;
+        private bool _sport0BEnable;
+        private String _sport0AMode;
+        private String _sport0BMode;
+        private UInt32 _sport0AWordLength;
+        private UInt32 _sport0BWordLength;
+        private String _packageString;
+        private String _emulatorCapability;
+        private String _selectedFlashCodeOption;
+        private String _selectedChannel0;
+        private String _selectedChannel1;
+        private UInt32 _referenceIndex;
+
+        private SS4SHEnumerate _enumeration;
+        private SHARCReadDecode _readDecode;
+        /// <summary>
+        /// Auto type-name handling writes type names into the JSON only where the declared type
+        /// differs from the runtime type, and indented formatting keeps the output readable.
+        /// </summary>
+        private readonly JsonSerializerSettings _jsonSettings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto, Formatting = Newtonsoft.Json.Formatting.Indented };
+
+        public GriffinSchematics()
+        {
+            _parameters = new ParameterDictionary();
+
+            _calibrationbase64string = String.Empty;
+
+            _gpioPortValues = new Dictionary<Int32, Boolean>();
+            _gpioPortDirections = new Dictionary<Int32, Boolean>();
+            // Debug-port speed choices are listed from fastest to slowest.
+            _jtagSpeedOptions = new Collection<String>()
+                {
+                    HardCodeStrings.ThirtyMegaHerz,
+                    HardCodeStrings.FifteenMegaHerz,
+                    HardCodeStrings.SevenAndHalfMegaHerz,
+                    HardCodeStrings.ThreeAndQuarterMegaHerz,
+                    HardCodeStrings.TwoMegaHerz,
+                    HardCodeStrings.OneMegaHerz,
+                    HardCodeStrings.HalfMegaHerz,
+                    HardCodeStrings.TwoFiftyKiloHerz,
+                    HardCodeStrings.OneTwentyFiveKiloHerz
+                };
+            _spconfig = new List<SportConfig>();
+            _spconfig0 = new List<SportConfig>();
+            _spconfig1 = new List<SportConfig>();
+
+            // Default layout: 8 chains, 8 devices, device 0 active, 64-bit bus.
+            _chainCount = 8;
+            _deviceCount = 8;
+            _activeDevice = 0;
+            _busWidth = 64;
+
+            _extendWordLengthEnable = false;
+            _emulatorCapability = ReadEmulatorCapability();
+            // Both sample-rate fields start at 0 here, which overrides their field initializers of
+            // 2 and 1; the host receives 0 for both.
+            _inputSampleRate = 0;
+            _outputSampleRate = 0;
+
+            // The GPIO value and direction maps each get 128 entries, keys 0 to 127, all false;
+            // both maps must already be empty, or Add throws on a duplicate key.
+            for (Int32 i = 0; i < 128; i++)
+            {
+                _gpioPortValues.Add(i, false);
+                _gpioPortDirections.Add(i, false);
+            }
+
+            // Emulator capability is read before the property list is built, because the
+            // FlashCodeOptions entry carries this value to the host.
+            _sharcProtocol = new SHARCProtocol(4000, 5);
+            _enumeration = new SS4SHEnumerate();
+
+            // All properties are collected into one change event marked WRITE, so the host gets
+            // the full default set at once.
+            PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ChainCount), OwnerUid = Uid, Value = _chainCount, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => DeviceCount), OwnerUid = Uid, Value = _deviceCount, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ActiveDevice), OwnerUid = Uid, Value = _activeDevice, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => BusWidth), OwnerUid = Uid, Value = _busWidth, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ExtendWordLengthEnable), OwnerUid = Uid, Value = _extendWordLengthEnable, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => WordLength), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+
+            // One FlagIn entry is published per device, named FlagIn0, FlagIn1 and so on; with
+            // _deviceCount at 8 that gives FlagIn0 to FlagIn7. The loop reads _deviceCount, so it
+            // must be set before this point.
+            for (Int32 i = 0; i < _deviceCount; i++)
+            {
+                // The index suffix uses the current culture; for non-negative Int32 values this
+                // yields plain digits.
+                e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => FlagIn) + i.ToString(CultureInfo.CurrentCulture), OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            }
+
+            // SelectedJTAGSpeed goes out as the integer 0, not as a string from _jtagSpeedOptions.
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedJTAGSpeed), OwnerUid = Uid, Value = 0, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => InputSampleRate), OwnerUid = Uid, Value = _inputSampleRate, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => OutputSampleRate), OwnerUid = Uid, Value = _outputSampleRate, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+
+            // Both SPORT config lists are still empty here, so each one is sent as the JSON text
+            // "[]". These calls use JsonConvert's default settings, not _jsonSettings.
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs0), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig0), PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs1), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig1), PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel0), OwnerUid = Uid, Value = "SPORT 0A", PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel1), OwnerUid = Uid, Value = "SPORT 0B", PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            // By default SPORT 0A is enabled and SPORT 0B is disabled, and channel 0 and channel 1
+            // are matched to them by the labels above.
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AEnable), OwnerUid = Uid, Value = true, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BEnable), OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AMode), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BMode), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            // Both SPORT word lengths go out as the unsigned value 3, while the backing fields
+            // stay at 0 until they are set.
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AWordLength), OwnerUid = Uid, Value = 3u, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BWordLength), OwnerUid = Uid, Value = 3u, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => FlashCodeOptions), OwnerUid = Uid, Value = _emulatorCapability, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedFlashCodeOption), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            // ReferenceIndex is sent as the Int32 value 1, but _referenceIndex is still 0 and is a
+            // UInt32.
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ReferenceIndex), OwnerUid = Uid, Value = 1, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+
+            // The calibration entry is keyed by FileUtility.CALIBRATIONBASE64STRING instead of a
+            // property name, and it starts out empty to match _calibrationbase64string.
+            e.NewProperties.Add(new PluginProperty { Name = FileUtility.CALIBRATIONBASE64STRING, OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => PackageString), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+
+            // Every default is handed to the host in one event at the end of construction, so each
+            // field used above must be assigned before this call.
+            Configure(this, e);
+        }
+
+        /// <summary>
+        /// Get name of base schematic object;
+        /// </summary>
+        public override String Name => SharcDefinitions.GRIFFIN;
+
+        /// <summary>
+        /// Get version number of base schematic object;
+        /// </summary>
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+
+using DortaTor.Plugins.Schematics;
+using DortaTor.Plugins.Algorithms.Base;
+using Newtonsoft.Json;
+
+namespace DortaTor.Plugins.Algorithms.SubRoutine
+{
+    /// <summary>
+    /// Each instance draws its own identifier when constructed, so two DM0 helpers never share a
+    /// UniqueID even though their names match.
+    /// </summary>
+    public class ComplexIFFTSubDM0 : ComplexIFFTSubBase
+    {
+        /// <summary>
+        /// Public mutable field that Name returns as it stands, so assigning it renames this
+        /// helper.
+        /// </summary>
+        public string SubroutineNameIfft = "complex_ifft_DM0";
+        private Guid _uniqueID = Guid.NewGuid();
+
+        public override string Name
+        {
+            get { return SubroutineNameIfft; }
+        }
+
+        public override Guid UniqueID
+        {
+            get { return _uniqueID; }
+        }
+    }
+
+    public class ComplexIFFTSubDM1 : ComplexIFFTSubBase
+    {
+        /// <summary>
+        /// Differs from the DM0 variant only in this default name; identifier handling is the same
+        /// per-instance scheme.
+        /// </summary>
+        public string SubroutineNameIfft = "complex_ifft_DM1";
+        private Guid _uniqueID = Guid.NewGuid();
+
+        public override string Name
+        {
+            get { return SubroutineNameIfft; }
+        }
+
+        public override Guid UniqueID
+        {
+            get { return _uniqueID; }
+        }
+    }
+}

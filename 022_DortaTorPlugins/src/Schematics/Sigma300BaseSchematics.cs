@@ -1,0 +1,431 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows;
+using DortaTor.Plugins.Algorithms.MasterControlPort;
+using DortaTor.Plugins.Algorithms.SlewMux;
+using DortaTor.Plugins.Cores.Sigma300;
+using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.CodeGenerator;
+using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
+using DortaTor.TypeDefinitions.DataAccess;
+using DortaTor.TypeDefinitions.Hardware;
+using DortaTor.TypeDefinitions.Helper;
+using DortaTor.TypeDefinitions.Modules;
+using DortaTor.TypeDefinitions.Package;
+using DortaTor.TypeDefinitions.TypeDefinitions;
+using AudioChannels.Plugins.Channels;
+using BaseAlgorithms.Plugins.Algorithms.OutputChannel;
+using BaseAlgorithms.Plugins.Bridges;
+using BaseAlgorithms.Plugins.Bridges.Slew;
+using Newtonsoft.Json;
+using ADAU145XCompiler;
+using DortaTor.TypeDefinitions.Data;
+using DortaTor.TypeDefinitions.Parameters;
+using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.TypeDefinitions.Project;
+using BaseAlgorithms.Properties;
+using Sigma300;
+
+namespace DortaTor.Plugins.Schematics
+{
+	public abstract partial class Sigma300BaseSchematics : BaseSchematic, IDisposable
+	{
+		private Dictionary<string, int> modulePosition;
+
+		private Dictionary<string, int> moduleEnabledPosition;
+
+		private bool isCompileRequired;
+
+		private bool slewDrcInterrupt;
+
+		private bool slewDrcInterruptOrg;
+
+		private bool masterRateHasChanged;
+
+		private bool isLinkRequired;
+
+		private bool isDownloadPending;
+
+		private bool isFrameworkChanged;
+
+		private int currentRateIndex;
+
+		private int previousRateIndex;
+
+		/// <summary>
+		/// The safe-load, memory and register start addresses and lengths are readonly, so they can
+		/// be set only in a constructor and stay fixed for the life of the instance.
+		/// </summary>
+		private readonly uint safeLoadDataStart;
+
+		private readonly uint safeLoadAddressStart;
+
+		private readonly uint safeLoadCountStart;
+
+		private readonly uint programMemoryStart;
+
+		private readonly uint dataMemoryStart;
+
+		private readonly uint registerStart;
+
+		private readonly int safeLoadDataLength;
+
+		private readonly int safeLoadSlotCount;
+
+		private IDictionary<int, bool> setMuteParameters;
+
+		private IDictionary<int, bool> muteParameters;
+
+		private IDictionary<int, bool> maxSlewSpeedParameters;
+
+		private IDictionary<int, bool> fastSlewParameters;
+
+		private IDictionary<int, bool> writeOnlyParameters;
+
+		private IDictionary<int, bool> ignorePackedParameters;
+
+		private IDictionary<int, bool> parametersToRestore;
+
+		private IDictionary<int, bool> nonCachedParameters;
+
+		private IDictionary<int, bool> ParameterListNonCacheableAftersafeload;
+
+		private bool isParameterCacheValid;
+
+		private List<string> moduleNames;
+
+		private IDictionary<string, List<int>> moduleAddressLists;
+
+		private IDictionary<string, int> moduleStartAddresses;
+
+		private IDictionary<string, int> moduleLengths;
+
+		private IDictionary<string, int> moduleRates;
+
+		private Sigma300E2Prom e2Prom;
+
+		/// <summary>
+		/// SafeLoadDataRegs, SafeLoadAddressRegs and MEMORY_PROPERTIES are public mutable fields,
+		/// so code outside this class can replace or change them at any time.
+		/// </summary>
+		public MemoryField SafeLoadDataRegs;
+
+		public MemoryField SafeLoadAddressRegs;
+
+		private ObservableCollection<RealTimeVariantHelper.Mode> rtAfterSafeLoadRange;
+
+		private string newOperationRateTextFnc;
+
+		private int newOperationRateFnc;
+
+		private readonly JsonSerializerSettings parameterJsonSettings;
+
+		private Dictionary<string, bool> moduleEnabledStates;
+
+		private bool disableRegisterDownload;
+
+		private bool disablePLLReset;
+
+		private bool isSelfbootEnabled;
+
+		private bool isCompiling;
+
+		private bool isDownloading;
+
+		private bool isMasterMode;
+
+		private bool isTdmSlave;
+
+		private bool isSlewEnabled;
+
+		private bool isSafeLoadEnabled;
+
+		private bool isMuteEnabled;
+
+		private bool isDebugMode;
+
+		private readonly bool isE2PromSupported;
+
+		private Dictionary<string, string> moduleVariants;
+
+		private Collection<ModuleMemory> moduleMemories;
+
+		public List<int> MEMORY_PROPERTIES;
+
+		/// <summary>
+		/// This is static, so one programmer is shared by every schematic instance in the process
+		/// rather than held per schematic.
+		/// </summary>
+		private static SelfbootProgrammer SelfbootProgrammerForE2Prom;
+
+		private TargetPackage framework;
+
+		private SchematicCompileResult gCompileResult;
+
+		protected Dictionary<string, int> ParameterAddresses;
+
+		private double _slewDelayS;
+
+		private bool recalcSlew;
+
+		private int _minSlewHardwareSampleRate;
+
+		private int _lastSlewHardwareSampleRate;
+
+		private int _numPipelinedSlews;
+
+		private int _LupWeightLast;
+
+		private int _slewBankUntil;
+
+		private string _scratchSlewSharcSampleRateS;
+
+		private string _hardwareSlewSampleRateS;
+
+		private int SlaveModeHardwareSampleRate;
+
+		private int _scratchSlewRateMask;
+
+		private int _scratchSlewRateMaskTRM;
+
+		private int SlewDelayWeight;
+
+		private int _slewDelayCyclesSamples;
+
+		private int _masterSlewRateSetting;
+
+		private int _slewMask;
+
+		private int _slewNumberOfChannels;
+
+		private int _slewSlaveType;
+
+		private int TDMSlaveOutMask;
+
+		private int TDMSlaveBClockStart;
+
+		private int TDMSlaveZeroLengthFS;
+
+		private bool _slewSettingsChanged;
+
+		private TargetPackage _defaultFramework;
+
+		private TargetPackage _loadedFramework;
+
+		private BaseFrameWork _frameWork;
+
+		private Variant usedVariant;
+
+		private readonly BaseChannel mainChannel;
+
+		private MemoryAllocator _memoryAllocator;
+
+		private ProjectInfo _compileProject;
+
+		private IDictionary<string, object> compileFlags;
+
+		private Assembler _assembler;
+
+		/// <summary>
+		/// The fixed address table collections are public and mutable; the untyped ArrayLists carry
+		/// no element type, so readers must cast entries themselves.
+		/// </summary>
+		public HashSet<string> FixedAddressTableModulesList;
+
+		public Dictionary<string, Dictionary<string, IPATParameterProperties>> FixedAddressTableParametersList;
+
+		public ArrayList FixedAddressTableSelectedParams;
+
+		public ArrayList FixedAddressTableSelectedFormats;
+
+		public ArrayList FixedAddressTableAddresses;
+
+		public bool FixedAddressTableEnabled;
+
+		private readonly JsonSerializerSettings jsonSetting;
+
+		private ArrayList _muteMap;
+
+		private ArrayList _scratchList1;
+
+		private readonly ArrayList _adftableaddr;
+
+		/// <summary>
+		/// This flag is readonly and can change only in a constructor.
+		/// </summary>
+		private readonly bool DontrestorefromIpat;
+
+		private Dictionary<int, BlockPortData> inputChannels;
+
+		private Dictionary<int, BlockPortData> outputChannels;
+
+		private List<AssemblyLine> assemblyCode;
+
+		private Dictionary<int, List<int>> LinksTable;
+
+		private int LinksTableSR0;
+
+		private int lastusedRate;
+
+		private int numSafeloadTableEntries;
+
+		private int PackedModeCounter;
+
+		private Hashtable LinkTableAddresses;
+
+		private Hashtable MixerAddressTable;
+
+		private Hashtable ScratchPAddressTable;
+
+		private Hashtable ModuleAddressTable;
+
+		public Hashtable _moduloMapPM;
+
+		private ArrayList AddressesPacketTableSR0Format;
+
+		private ArrayList AddressesPacketTableSR0;
+
+		private ArrayList AddressesPacketTableSR1;
+
+		private ArrayList AddressesPacketTableSR2;
+
+		private bool isFSlessMode;
+
+		private bool isMultiRate;
+
+		private Dictionary<string, long> regAddresses;
+
+		private Dictionary<string, long> regScratchAddresses;
+
+		private int bufferNumber;
+
+		private bool InFineslewMode;
+
+		/// <summary>
+		/// These capability flags are readonly, so a chip's feature set is fixed once the instance
+		/// is constructed.
+		/// </summary>
+		private readonly bool hasLINKDDOMode;
+
+		private readonly bool hasHARDSWITCH;
+
+		private readonly bool HasExtendSRAM;
+
+		private readonly bool hasMasterModeEnabled;
+
+		private readonly bool HasNewExtendedSRAM;
+
+		private readonly bool hasLINKDDFmode;
+
+		private readonly bool hasMemLayoutUpDownMode;
+
+		private readonly bool hasPackedMode;
+
+		protected CoreInformation DspInfo;
+
+		protected string CoreName;
+
+		private int newOperationRateNonFnc;
+
+		private string newOperationRateTextNonFnc;
+
+		private string defaultProgramText;
+
+		private string defaultDataText;
+
+		private ICollection<IParameter> slavemodehardwarerate;
+
+		private int eepromAddress;
+
+		private readonly Dictionary<string, string> eepromParameters;
+
+		private Collection<IPATEntry> fixedAddressTable;
+
+		/// <summary>
+		/// Derived classes must implement the chip-specific steps below; this base class has no
+		/// default for any of them.
+		/// </summary>
+		protected abstract void UpdateDSPInfo();
+
+		/// <summary>
+		/// The register flags arrive as arguments, so an implementation should act on the values
+		/// passed in rather than on any stored state.
+		/// </summary>
+		protected abstract ICollection<DataResult> GetRegisters(bool _disableRegisterDownload, bool _disablePLLReset, bool _isSelfbootEnabled);
+
+		/// <summary>
+		/// Returns the data packs that mute the part, built per sender and per the
+		/// register-download flag; the name indicates no reset is included.
+		/// </summary>
+		protected abstract ICollection<DataResult> MutePartNoReset(string senderUid, bool _disableRegisterDownload);
+
+		/// <summary>
+		/// Returns the data packs that undo the mute, taking the same sender and register-download
+		/// flag as the mute call.
+		/// </summary>
+		protected abstract ICollection<DataResult> UnmutePart(string senderUid, bool _disableRegisterDownload);
+
+		protected abstract void UpdateMPModeRegisters(PluginProperty prop);
+
+		/// <summary>
+		/// Returns the framework that matches the given version and revision.
+		/// </summary>
+		protected abstract BaseFrameWork SetFramework(int version, int revision);
+
+		protected abstract Sigma300E2Prom InitEEPROM();
+
+		/// <summary>
+		/// Fills the header of the given EEPROM image; the write speed is passed in by the caller.
+		/// </summary>
+		protected abstract void GetEEPROMHeader(Sigma300E2Prom eprom, int _eeprom_spi_write_speed);
+
+		protected abstract void GetRegPacksForEEPROM(Sigma300E2Prom eprom);
+
+		protected abstract void UpdateFrameWork(bool multirate);
+
+		protected abstract void UpdateFrameworkProperties();
+
+		/// <summary>
+		/// The code list is passed by reference, so an implementation may replace the list itself,
+		/// not only its contents.
+		/// </summary>
+		protected abstract void AssemblerBuild(ref List<string> codeToCompile);
+
+		/// <summary>
+		/// The program and data buffer methods, plain and selfboot, add their results to the
+		/// collection supplied by the caller.
+		/// </summary>
+		protected abstract void CreateProgramBuffers(ICollection<DataResult> programBuffers);
+
+		protected abstract void CreateDataBuffers(ICollection<DataResult> dataBuffers);
+
+		protected abstract void CreateSelfbootProgramBuffers(ICollection<DataResult> programBuffers);
+
+		protected abstract void CreateSelfbootDataBuffers(ICollection<DataResult> dataBuffers);
+
+		protected abstract AddressInfo CreateAddressInfo(uint address, MEM memory);
+
+		/// <summary>
+		/// Updates the safe-load address pack so that it covers the given number of safe-load
+		/// entries.
+		/// </summary>
+		protected abstract void UpdateSafeLoadAddressLength(DataResult safeloadAddressPack, int numSafeload, AddressInfo addressInfo);
+
+		protected abstract void AddNumSafeLoadToAddressMap(ICollection<IParameter> schematicParameters, IDictionary<string, AddressInfo> addressMap);
+
+		/// <summary>
+		/// Adds the write packs for one numeric parameter at the given address to the caller's
+		/// result collection.
+		/// </summary>
+		protected abstract void CreateNumericParamWritePacks(NumericParameter param, AddressInfo addrInfo, ICollection<DataResult> paramResults);
+
+		/// <summary>
+		/// Does the same for an array parameter, adding to the caller's collection.
+		/// </summary>
+		protected abstract void CreateNumericArrayParamWritePacks(NumericArrayParameter param, AddressInfo addrInfo, ICollection<DataResult> paramResults);
+
+		protected abstract IDictionary<string, double> GetMaxDelayValue();
+	}
+}

@@ -1,0 +1,6 @@
+namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
+{
+    public partial class EditablePageViewModel
+    {
+    }
+}

@@ -1,0 +1,20 @@
+namespace DortaTor.TypeDefinitions.Package
+{
+    /// <summary>
+    /// How a packet is applied on the target, from memory write to delay.
+    /// </summary>
+    public enum EPackageMode
+    {
+        MemWrite,
+        Safeload,
+        ReadRequest,
+        ReadResult,
+        Custom,
+        NonModulo,
+        Delay,
+        Info,
+        RegWrite,
+        HWWrite,
+        HWDelay
+    }
+}

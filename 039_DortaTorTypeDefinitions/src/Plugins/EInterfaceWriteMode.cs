@@ -1,0 +1,12 @@
+namespace DortaTor.TypeDefinitions.Plugins
+{
+    /// <summary>
+    /// When an interface writes: on value change, periodically, or on GPIO trigger.
+    /// </summary>
+    public enum EInterfaceWriteMode
+    {
+        ValueChange,
+        Periodic,
+        GPIOTrigger
+    }
+}

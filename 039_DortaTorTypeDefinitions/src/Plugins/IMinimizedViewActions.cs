@@ -1,0 +1,10 @@
+namespace DortaTor.TypeDefinitions.Plugins
+{
+    /// <summary>
+    /// Closes every open popup of the minimized view.
+    /// </summary>
+    public interface IMinimizedViewActions
+    {
+        void CloseAllActivePopups();
+    }
+}
