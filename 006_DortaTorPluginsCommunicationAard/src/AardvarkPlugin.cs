@@ -139,9 +139,9 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 };
             }
         }
-        public override RaldarenError Connect(EPartProtocol protocol, string deviceUid, int deviceAddress, string pin)
+        public override AdiError Connect(EPartProtocol protocol, string deviceUid, int deviceAddress, string pin)
         {
-            RaldarenError err = new RaldarenError();
+            AdiError err = new AdiError();
 
             if (!IsConnected)
             {

@@ -136,9 +136,9 @@ namespace DortaTor.Components.UndoManagerInternals
         /// </summary>
         /// <param name="commands">The commands to execute</param>
         /// <returns>The status of the overall command. Errors will indicate the situation under which the user has canceled the command or the reason for the failure. Calling this function clears the Redo action list. It does not clear the Undo action list.</returns>
-        public RaldarenError Execute(ICollection<IUndoCommand> commands)
+        public AdiError Execute(ICollection<IUndoCommand> commands)
         {
-            RaldarenError raldarenError;
+            AdiError raldarenError;
             ICollection<IUndoCommand> commandsToAdd;
             UndoManager.ScanRecursiveUndoCommands(commands, out raldarenError, out commandsToAdd);
 
@@ -202,15 +202,15 @@ namespace DortaTor.Components.UndoManagerInternals
         /// </summary>
         /// <param name="command">The command to execute.</param>
         /// <returns>The status of the command. Errors will indicate the situation under which the user has canceled the command or the reason for the failure. Calling this function also clears the Redo action list. It does not clear the Undo action list.</returns>
-        public RaldarenError Execute(IUndoCommand command)
+        public AdiError Execute(IUndoCommand command)
         {
             ICollection<IUndoCommand> dortaTorUndoCommands = new Collection<IUndoCommand>() { command };
             return this.Execute(dortaTorUndoCommands);
         }
 
-        public RaldarenError ExecuteAndAppendToLast(IUndoCommand command)
+        public AdiError ExecuteAndAppendToLast(IUndoCommand command)
         {
-            var raldarenError = new RaldarenError();
+            var raldarenError = new AdiError();
             // If the command fails, nothing is recorded and the redo list is kept.
             if (command.Execute().Errors.Count == 0)
             {
@@ -239,9 +239,9 @@ namespace DortaTor.Components.UndoManagerInternals
             return raldarenError;
         }
 
-        public RaldarenError ExecuteAndInsertToLast(IUndoCommand command)
+        public AdiError ExecuteAndInsertToLast(IUndoCommand command)
         {
-            var raldarenError = new RaldarenError();
+            var raldarenError = new AdiError();
             if (command.Execute().Errors.Count == 0)
             {
                 if (this.undo.Count > 0)
@@ -303,9 +303,9 @@ namespace DortaTor.Components.UndoManagerInternals
         /// This executes the undo command
         /// </summary>
         /// <returns>The status of the command.</returns> 
-        public RaldarenError Undo()
+        public AdiError Undo()
         {
-            var raldarenError = new RaldarenError();
+            var raldarenError = new AdiError();
 
             // Callers must check CanUndo first, because Last() throws InvalidOperationException
             // when the undo list is empty.
@@ -315,7 +315,7 @@ namespace DortaTor.Components.UndoManagerInternals
             // behind.
             foreach (IUndoCommand command in commands.Reverse())
             {
-                RaldarenError currentError = command.Undo();
+                AdiError currentError = command.Undo();
                 // A failure stops the loop unless the failing command is named ExecuteEvenIfError.
                 // A failure from such a command is ignored, and the commands after it in the loop
                 // still run.
@@ -356,9 +356,9 @@ namespace DortaTor.Components.UndoManagerInternals
         /// <param name="commands">A list of commands to be executed</param>
         /// <param name="raldarenError">A return type to indicate if the command configuration has succeeded.</param>
         /// <param name="commandsToAdd">The list of commands to be added, empty when an error occurred. </param>
-        private static void ScanRecursiveUndoCommands(ICollection<IUndoCommand> commands, out RaldarenError raldarenError, out ICollection<IUndoCommand> commandsToAdd)
+        private static void ScanRecursiveUndoCommands(ICollection<IUndoCommand> commands, out AdiError raldarenError, out ICollection<IUndoCommand> commandsToAdd)
         {
-            raldarenError = new RaldarenError();
+            raldarenError = new AdiError();
             commandsToAdd = new Collection<IUndoCommand>();
             var undoCommandsExecute = new Collection<IUndoCommand>();
 
@@ -367,7 +367,7 @@ namespace DortaTor.Components.UndoManagerInternals
             {
                 // Commands run in the given order and stop at the first one that reports errors.
                 // In that case commandsToAdd stays empty, so none of the group is recorded.
-                RaldarenError currentError = command.Execute();
+                AdiError currentError = command.Execute();
                 if (currentError.Errors.Count > 0)
                 {
                     foreach (KeyValuePair<string, string> entry in currentError.Errors)
@@ -403,9 +403,9 @@ namespace DortaTor.Components.UndoManagerInternals
         /// TThis executes the redo command
         /// </summary>
         /// <returns>The status of the command.</returns>
-        public RaldarenError Redo()
+        public AdiError Redo()
         {
-            var raldarenError = new RaldarenError();
+            var raldarenError = new AdiError();
 
             // Callers must check CanRedo first, because Last() throws on an empty redo list.
             ICollection<IUndoCommand> commands = this.redo.Last();
@@ -417,7 +417,7 @@ namespace DortaTor.Components.UndoManagerInternals
                 //// Redo reverses the order of the undo commands
                 foreach (IUndoCommand command in commands.Reverse())
                 {
-                    RaldarenError currentError = command.Execute();
+                    AdiError currentError = command.Execute();
                     // A null Errors collection counts as success here. Undo and Execute read
                     // Errors.Count without this check.
                     if (currentError.Errors != null)
@@ -439,7 +439,7 @@ namespace DortaTor.Components.UndoManagerInternals
             {
                 foreach (IUndoCommand command in commands)
                 {
-                    RaldarenError currentError = command.Execute();
+                    AdiError currentError = command.Execute();
                     if (currentError.Errors != null)
                     {
                         if (currentError.Errors.Count != 0

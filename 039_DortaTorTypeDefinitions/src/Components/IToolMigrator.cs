@@ -1,9 +1,11 @@
 namespace DortaTor.TypeDefinitions.Components
 {
+    using DortaTor.TypeDefinitions.Events;
+
     /// <summary>
     /// Implements the Project Migration for older version(Similar to Hex migration in embedded world)
     /// </summary>
-    public interface IToolMigrator : IBaseComponent
+    public interface IToolMigrator : IBaseComponent, IOutputMessageEventSource
     {
         /// <summary>
         /// This function identifies the dsp action channel module to ensure that if the Dsp connection is directly mapped, then the

@@ -1,8 +1,5 @@
 namespace DortaTor.TypeDefinitions.Data
 {
-	using DortaTor.TypeDefinitions.Analysis;
-	using DortaTor.TypeDefinitions.Constants;
-	using DortaTor.TypeDefinitions.Utilities;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;
 	using System;

@@ -192,9 +192,9 @@ namespace DortaTor.TypeDefinitions.Parameters
         /// Only the name is checked. The prefix goes in front of the message so callers can say
         /// which parameter failed, and "AddParamName" is passed as the error's second argument.
         /// </summary>
-        public RaldarenError Validate(string prefix = "")
+        public AdiError Validate(string prefix = "")
         {
-            var err = new RaldarenError();
+            var err = new AdiError();
 
             if (string.IsNullOrEmpty(this.Name))
             {

@@ -250,9 +250,9 @@ namespace DortaTor.TypeDefinitions.Parameters
         /// <summary>
         /// Only the name is checked, as in the other parameter types.
         /// </summary>
-        public RaldarenError Validate(string prefix = "")
+        public AdiError Validate(string prefix = "")
         {
-            var err = new RaldarenError();
+            var err = new AdiError();
 
             if (string.IsNullOrEmpty(this.Name))
             {

@@ -237,9 +237,9 @@ namespace DortaTor.TypeDefinitions.Parameters
         /// <summary>
         /// Only the name is checked. Length and the bit counts are not checked against Value.
         /// </summary>
-        public RaldarenError Validate(string prefix = "")
+        public AdiError Validate(string prefix = "")
         {
-            var err = new RaldarenError();
+            var err = new AdiError();
 
             if (string.IsNullOrEmpty(this.Name))
             {

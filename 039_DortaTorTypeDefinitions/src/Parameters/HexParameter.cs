@@ -191,9 +191,9 @@ namespace DortaTor.TypeDefinitions.Parameters
         /// <summary>
         /// Only the name is checked. A null or empty Value passes.
         /// </summary>
-        public RaldarenError Validate(string prefix = "")
+        public AdiError Validate(string prefix = "")
         {
-            var err = new RaldarenError();
+            var err = new AdiError();
 
             if (string.IsNullOrEmpty(this.Name))
             {

@@ -276,7 +276,7 @@ namespace DortaTor.TypeDefinitions.Parameters
         {
             // NA means no encoding is defined, so Data becomes empty instead of being passed to
             // the converter.
-            if (_dataFormat == EDataFormat.NA)
+            if (_dataFormat == EDataFormat.TargetDefined)
             {
                 _data = new Collection<byte>();
                 return;

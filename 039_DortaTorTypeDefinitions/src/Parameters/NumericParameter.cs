@@ -46,7 +46,7 @@ namespace DortaTor.TypeDefinitions.Parameters
         public NumericParameter()
         {
             // A new parameter has no value-driven bytes yet; Data stays empty until a format other
-            // than NA is set.
+            // than TargetDefined is set.
             _data = new Collection<byte>();
             _dataEndianness = EDataEndianness.BigEndian;
             Group = string.Empty;
@@ -64,7 +64,7 @@ namespace DortaTor.TypeDefinitions.Parameters
             Group = string.Empty;
             IsModified = true;
 
-            // Value is copied while the format is still NA, so no encoding happens until
+            // Value is copied while the format is still TargetDefined, so no encoding happens until
             // DataFormat is copied below; copying the format earlier would encode once more for
             // nothing.
             Value = sourceParam.Value;
@@ -302,7 +302,7 @@ namespace DortaTor.TypeDefinitions.Parameters
             // The swap flag is true when the requested order differs from the machine's, for
             // example BigEndian on a little-endian machine means swap.
             EDataEndianness test = BitConverter.IsLittleEndian ? EDataEndianness.LittleEndian : EDataEndianness.BigEndian;
-            if (_dataFormat == EDataFormat.NA)
+            if (_dataFormat == EDataFormat.TargetDefined)
             {
                 _data = new Collection<byte>();
                 return;

@@ -23,16 +23,16 @@ namespace DortaTor.TypeDefinitions.Parameters
 
             if (param is NumericParameter numericParameter)
             {
-                // The parameter's own format wins; the default is used only when it is NA. Bytes
+                // The parameter's own format wins; the default is used only when it is TargetDefined. Bytes
                 // are always requested with the swap flag set, whatever the parameter's
                 // endianness.
-                result = numericParameter.DataFormat == EDataFormat.NA
+                result = numericParameter.DataFormat == EDataFormat.TargetDefined
                 ? Data.DataConvert.ConvertToBytes(numericParameter.Value, defaultFormet, true).ToArray()
                 : Data.DataConvert.ConvertToBytes(numericParameter.Value, numericParameter.DataFormat, true).ToArray();
             }
             else if (param is NumericArrayParameter numericArrayParameter)
             {
-                result = numericArrayParameter.DataFormat == EDataFormat.NA
+                result = numericArrayParameter.DataFormat == EDataFormat.TargetDefined
                 ? Data.DataConvert.ConvertToBytes(numericArrayParameter.Values, defaultFormet, true).ToArray()
                 : Data.DataConvert.ConvertToBytes(numericArrayParameter.Values, numericArrayParameter.DataFormat, true).ToArray();
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using Analog.Utility;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Package;
 

@@ -60,7 +60,7 @@ namespace DortaTor.TypeDefinitions.Plugins
                 DisplayText =
                     UnchangedInCodeDesc,
                 PropertyType = EPluginPropertyType.PluginSpecific,
-                PropertyUsage = EPropertyUsage.UiEquation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             base.Configure(this, args);
         }
@@ -114,7 +114,7 @@ namespace DortaTor.TypeDefinitions.Plugins
         /// </summary>
         public string Label { get; private set; }
 
-        public virtual string Description { get; private set; }
+        public virtual string Description { get; }
 
         public virtual IReadOnlyCollection<string> AlternateNames { get; } = null;
         #endregion IPluginIdentifier Specific
@@ -326,7 +326,7 @@ namespace DortaTor.TypeDefinitions.Plugins
                     Name = UnchangedInCode,
                     Value = false,
                     PropertyType = EPluginPropertyType.PluginSpecific,
-                    PropertyUsage = EPropertyUsage.UiEquation,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     OwnerUid =Uid
                 };
                 _pluginProperties.Add(property);

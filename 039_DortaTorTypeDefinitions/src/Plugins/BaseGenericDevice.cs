@@ -1,4 +1,5 @@
 using DortaTor.TypeDefinitions.CodeGenerator;
+using CompileResult = DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 
 namespace DortaTor.TypeDefinitions.Plugins
 {

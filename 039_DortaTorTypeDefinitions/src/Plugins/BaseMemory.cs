@@ -1,4 +1,5 @@
 using DortaTor.TypeDefinitions.CodeGenerator;
+using CompileResult = DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 using System.Collections.Generic;
 
 namespace DortaTor.TypeDefinitions.Plugins

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DortaTor.TypeDefinitions.CodeGenerator;
+using CompileResult = DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 
 namespace DortaTor.TypeDefinitions.Plugins
 {

@@ -126,13 +126,13 @@ namespace DortaTor.TypeDefinitions.Plugins
                 // calls below then return without sending.
                 if (_pinDefinitions.Any(t => t.Name == pinName && t.PinType != EPinType.SPORT))
                 {
-                    // The change type is tested as flags. Unlinked is checked first, so a value
+                    // The change type is tested as flags. "all links removed" is checked first, so a value
                     // with both flags set re-adds the pin.
-                    if ((changeType & EPinLinkChange.Unlinked) > 0)
+                    if ((changeType & EPinLinkChange.AllLinksRemoved) > 0)
                     {
                         pinsToAdd.Add(_pinDefinitions.Single(t => t.Name == pinName && t.PinType != EPinType.SPORT));
                     }
-                    else if ((changeType & EPinLinkChange.Linked) > 0)
+                    else if ((changeType & EPinLinkChange.FirstLinkConnected) > 0)
                     {
                         pinsToRemove.Add(_pinDefinitions.Single(t => t.Name == pinName && t.PinType != EPinType.SPORT));
                     }
@@ -164,7 +164,7 @@ namespace DortaTor.TypeDefinitions.Plugins
                     Value = pin.RelativePosition.X == 0 ? Constants.LEFT_POSITION : Constants.RIGHT_POSITION,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
-                    PropertyUsage = EPropertyUsage.IsFeature | EPropertyUsage.PluginSpecific,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     ItemSource = new List<object> { Constants.RIGHT_POSITION, Constants.LEFT_POSITION }
                 });
 

@@ -28,7 +28,7 @@ namespace DortaTor.TypeDefinitions.Plugins
                 Name = PropertyInfo.SAMPLING_FREQUENCY,
                 Value = PluginDefaults.SamplingFrequency,
                 PropertyType=EPluginPropertyType.PluginSpecific,
-                PropertyUsage = EPropertyUsage.SourceCode | EPropertyUsage.UserSetting
+                PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.UserSetting
             });
             Configure(this, pluginPropertyChangedEventArgs);
         }

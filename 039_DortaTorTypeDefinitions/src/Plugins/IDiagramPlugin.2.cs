@@ -7,7 +7,7 @@ namespace DortaTor.TypeDefinitions.Plugins
     /// <summary>
     /// Base plugin on the diagram: pins, UI, actions and access flags.
     /// </summary>
-    public interface IDiagramPlugin : IPlugin
+    public partial interface IDiagramPlugin : IPlugin
     {
 
         event EventHandler<PinChangedEventArgs> PinChangedEvent;

@@ -1,4 +1,5 @@
 using DortaTor.TypeDefinitions.Dom.SsAppCfgDom.Internals;
+
 using System.Collections.Generic;
 
 namespace DortaTor.TypeDefinitions.Dom.SsAppCfgDom

@@ -1,3 +1,5 @@
+using DortaTor.TypeDefinitions.Properties;
+
 namespace DortaTor.TypeDefinitions.Dom.SsexpDom.Internals
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using DortaTor.TypeDefinitions.Properties;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using DortaTor.TypeDefinitions.Plugins;

@@ -6,7 +6,7 @@ namespace DortaTor.TypeDefinitions
     /// This defines a data type for errors from a plug-in. It allows passing  multiple errors, and it allows specifying the property in
     /// error.
     /// </summary>
-    public sealed class RaldarenError
+    public sealed class AdiError
     {
         #region Members
         /// <summary>
@@ -21,9 +21,9 @@ namespace DortaTor.TypeDefinitions
 
         #region Constructors
         /// <summary>
-        /// Constructor for the <see cref="RaldarenError"/> object.
+        /// Constructor for the <see cref="AdiError"/> object.
         /// </summary>
-        public RaldarenError()
+        public AdiError()
         {
             this._errors = new Dictionary<string, string>();
             this._warnings = new Dictionary<string, string>();
@@ -72,10 +72,10 @@ namespace DortaTor.TypeDefinitions
         }
 
         /// <summary>
-        /// Copy errors and warnings from one <see cref="RaldarenError"/> to this one.
+        /// Copy errors and warnings from one <see cref="AdiError"/> to this one.
         /// </summary>
-        /// <param name="errors"><see cref="RaldarenError"/> with errors and/or warnings.</param>
-        public void CopyErrors(RaldarenError errors)
+        /// <param name="errors"><see cref="AdiError"/> with errors and/or warnings.</param>
+        public void CopyErrors(AdiError errors)
         {
             // Entries from the source replace existing entries with the same key, and the source
             // wins. A null argument throws.

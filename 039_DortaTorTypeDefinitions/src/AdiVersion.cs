@@ -5,7 +5,7 @@ namespace DortaTor.TypeDefinitions
     /// <summary>
     /// A class to encapsulate versions. 
     /// </summary>
-    public sealed class RaldarenVersion
+    public sealed class AdiVersion
     {
         #region Members
         /// <summary>
@@ -19,7 +19,7 @@ namespace DortaTor.TypeDefinitions
         /// Constructor
         /// </summary>
         /// <param name="version">Initial version represented as a string</param>
-        public RaldarenVersion(string version)
+        public AdiVersion(string version)
         {
             // Throws if the string is null or malformed. A string with only two parts, such as
             // "1.2", leaves Build and Revision at -1.
@@ -32,7 +32,7 @@ namespace DortaTor.TypeDefinitions
         /// <param name="minor">Minor version number.</param>
         /// <param name="build">Build number.</param>
         /// <param name="revision">Revision.</param>
-        public RaldarenVersion(int major, int minor, int build, int revision)
+        public AdiVersion(int major, int minor, int build, int revision)
         {
             // Each of the four parts must be zero or greater, otherwise the Version constructor
             // throws.

@@ -1,0 +1,30 @@
+using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace DortaTor.Tests
+{
+    public class TypeDefinitionsTests
+    {
+        private const string Project = @"{""ProjectVersion"":""1.0.0.0"",""Name"":""demo"",
+ ""Diagram"":{""$type"":""DortaTor.TypeDefinitions.Dom.SsprjDom.Internals.SystemShapeModel, DortaTor.TypeDefinitions"",
+  ""Uid"":""System_0"",""WritableShapes"":[{""Uid"":""UIDHERE"",""PluginName"":""P_ADI_1.0.0.0"",""Name"":""P"",
+   ""InterfaceType"":""DortaTor.TypeDefinitions.Plugins.IPlatform"",""Position"":{""X"":1,""Y"":1},""Size"":{""Width"":2,""Height"":2}}]}}";
+
+        private static AdiError Validate(string uid)
+        {
+            var model = JsonConvert.DeserializeObject<SsprjModel>(Project.Replace("UIDHERE", uid), new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto });
+            return model.Validate();
+        }
+
+        [Fact]
+        public void ProjectDocumentValidatesItsShapes()
+        {
+            Assert.True(Validate("Platform_0").Passed);
+            AdiError error = Validate("");
+            Assert.False(error.Passed);
+            Assert.Contains(error.Errors.Values, e => e.Contains("Uid"));
+        }
+    }
+}
