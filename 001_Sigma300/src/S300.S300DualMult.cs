@@ -4,6 +4,7 @@ using Antlr.Runtime;
 using Antlr;
 
 
+namespace Sigma300;
 public partial class S300_S300DualMult : Sigma300.SigmaParser
 {
 	/// <summary>

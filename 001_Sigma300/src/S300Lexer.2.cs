@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300Lexer : Lexer {
 
     // $ANTLR start "DOUBLE"

@@ -3,6 +3,7 @@ using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
 
+namespace Sigma300;
 public partial class S300Lexer : Lexer
 {
     /// <summary>
@@ -135,7 +136,7 @@ public partial class S300Lexer : Lexer
         // This step must come after line 36, because it reads DFA2_transitionS. Each row is
         // unpacked independently with the (count, value) format, and an empty string gives an
         // empty row.
-        DFA2_transition = DFA.UnpackEncodedStringArray( DFA2_transitionS );
+        DFA2_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray( DFA2_transitionS );
 
         // Packed rows for the second automaton. Many entries repeat the same string index, and
         // states given the same index end up with equal transition rows. Empty strings give states
@@ -934,6 +935,6 @@ public partial class S300Lexer : Lexer
         DFA4_special = DFA.UnpackEncodedString(Protection.Strings.Get( 15262 ));
         // This must follow the array built at line 51. Each of its strings unpacks to its own row,
         // so this step yields one row per state in the same order.
-        DFA4_transition = DFA.UnpackEncodedStringArray(DFA4_transitionS);
+        DFA4_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA4_transitionS);
     }
 }

@@ -6,6 +6,7 @@ using ArrayList = System.Collections.ArrayList;
 using IDictionary = System.Collections.IDictionary;
 using DictionaryEntry = System.Collections.DictionaryEntry;
 
+namespace Sigma300;
 public 	partial class S300Lexer : Lexer {
 	/// <summary>
 	/// The token spans a pointer part followed directly by a length part. Both sub-rules must

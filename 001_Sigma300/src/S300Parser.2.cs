@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300Parser : Sigma300.SigmaParser
 {
     /// <summary>
@@ -132,7 +133,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     // Each PushFollow must be paired with this decrement after the sub-rule
                     // returns. Otherwise the follow stack used for error recovery grows and resync
                     // chooses wrong stop tokens.
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)memory_instruction2).Tree);
 
@@ -146,7 +147,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_cond_block_in_statement966);
                     cond_block3 = cond_block();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)cond_block3).Tree);
 
@@ -160,7 +161,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_instruction_in_statement970);
                     instruction4 = instruction();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)instruction4).Tree);
 
@@ -174,7 +175,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_module_in_statement974);
                     module5 = module();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)module5).Tree);
 
@@ -188,7 +189,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_empty_instr_in_statement978);
                     empty_instr6 = empty_instr();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)empty_instr6).Tree);
 
@@ -202,7 +203,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_report_in_statement982);
                     report7 = report();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)report7).Tree);
 
@@ -216,7 +217,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_config_in_statement986);
                     config8 = config();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)config8).Tree);
 
@@ -230,7 +231,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_debug_in_statement990);
                     debug9 = debug();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)debug9).Tree);
 
@@ -244,7 +245,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_region_in_statement994);
                     region10 = region();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)region10).Tree);
 
@@ -260,7 +261,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     // normally even on bad input, carrying an error node as its tree.
                     end_do11 = end_do();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)end_do11).Tree);
 
@@ -393,7 +394,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                         PushFollow(FOLLOW_label_in_instruction1020);
                         label14 = label();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_label.Add(((Antlr.Runtime.RuleReturnScope)label14).Tree);
 
@@ -422,7 +423,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                         PushFollow(FOLLOW_cond_in_instruction1023);
                         cond15 = cond();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_cond.Add(((Antlr.Runtime.RuleReturnScope)cond15).Tree);
 
@@ -434,7 +435,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                 PushFollow(FOLLOW_operation_in_instruction1026);
                 operation16 = operation();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 stream_operation.Add(((Antlr.Runtime.RuleReturnScope)operation16).Tree);
 
@@ -456,7 +457,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                         PushFollow(FOLLOW_pipeline_in_instruction1028);
                         pipeline17 = pipeline();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_pipeline.Add(((Antlr.Runtime.RuleReturnScope)pipeline17).Tree);
 
@@ -591,7 +592,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_assign_ops_in_operation1063);
                     assign_ops20 = assign_ops();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)assign_ops20).Tree);
 
@@ -605,7 +606,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_specinstr_in_operation1065);
                     specinstr21 = specinstr();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)specinstr21).Tree);
 
@@ -619,7 +620,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_single_cond_in_operation1067);
                     single_cond22 = single_cond();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)single_cond22).Tree);
 
@@ -633,7 +634,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_ctrl_inst_g1_in_operation1074);
                     ctrl_inst_g123 = ctrl_inst_g1();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)ctrl_inst_g123).Tree);
 
@@ -647,7 +648,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_ctrl_inst_g2_in_operation1076);
                     ctrl_inst_g224 = ctrl_inst_g2();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)ctrl_inst_g224).Tree);
 
@@ -661,7 +662,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_stack_push_pop_in_operation1078);
                     stack_push_pop25 = stack_push_pop();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)stack_push_pop25).Tree);
 
@@ -675,7 +676,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_cplx_parallel_in_operation1080);
                     cplx_parallel26 = cplx_parallel();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)cplx_parallel26).Tree);
 
@@ -689,7 +690,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_real_parallel_in_operation1082);
                     real_parallel27 = real_parallel();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)real_parallel27).Tree);
 
@@ -853,7 +854,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_skipifcb_in_cond1115);
                     skipifcb30 = skipifcb();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)skipifcb30).Tree);
 
@@ -867,7 +868,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_doifcb_in_cond1117);
                     doifcb31 = doifcb();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)doifcb31).Tree);
 
@@ -881,7 +882,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     PushFollow(FOLLOW_skip_in_cond1119);
                     skip32 = skip();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)skip32).Tree);
 

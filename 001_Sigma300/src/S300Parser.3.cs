@@ -1,7 +1,7 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR.DomainSpecificLanguage;
 using Sigma300;
+namespace Sigma300;
 public partial class S300Parser : Sigma300.SigmaParser {
     // $ANTLR start "assign_ab_reg"
     // ANTLR-Generated/S300/S300Parser.cs:12409:1: public assign_ab_reg_return assign_ab_reg() :
@@ -93,7 +93,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    	// needs exactly one matching pop so the stack depth returns to where it
             	    	// was. A missing pop would make later recoveries resync against the wrong
             	    	// token sets.
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	// The sub-rule's tree, or its error node, becomes the only child of the
             	    	// nil root.
@@ -109,7 +109,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_single_single_in_assign_ab_reg1309);
             	    	single_single19 = single_single();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, single_single19.Tree);
             	    
@@ -123,7 +123,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dbl_sgl_in_assign_ab_reg1313);
             	    	dbl_sgl20 = dbl_sgl();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dbl_sgl20.Tree);
             	    
@@ -137,7 +137,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dots2_in_assign_ab_reg1317);
             	    	dots221 = dots2();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dots221.Tree);
             	    
@@ -151,7 +151,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dots3_in_assign_ab_reg1321);
             	    	dots322 = dots3();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dots322.Tree);
             	    
@@ -165,7 +165,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dots4_in_assign_ab_reg1325);
             	    	dots423 = dots4();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dots423.Tree);
             	    
@@ -179,7 +179,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_cond_in_assign_ab_reg1329);
             	    	dual_cond24 = dual_cond();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_cond24.Tree);
             	    
@@ -193,7 +193,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dot2_dble_prec_in_assign_ab_reg1333);
             	    	dot2_dble_prec25 = dot2_dble_prec();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dot2_dble_prec25.Tree);
             	    
@@ -207,7 +207,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dualmult_a_in_assign_ab_reg1340);
             	    	dualmult_a26 = dualmult_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dualmult_a26.Tree);
             	    
@@ -221,7 +221,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dualmult_b_in_assign_ab_reg1344);
             	    	dualmult_b27 = dualmult_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dualmult_b27.Tree);
             	    
@@ -235,7 +235,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_strm_mult_a_in_assign_ab_reg1348);
             	    	strm_mult_a28 = strm_mult_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, strm_mult_a28.Tree);
             	    
@@ -249,7 +249,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_strm_mult_b_in_assign_ab_reg1352);
             	    	strm_mult_b29 = strm_mult_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, strm_mult_b29.Tree);
             	    
@@ -263,7 +263,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_mult_a_in_assign_ab_reg1356);
             	    	dual_mult_a30 = dual_mult_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_mult_a30.Tree);
             	    
@@ -277,7 +277,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_mult_b_in_assign_ab_reg1359);
             	    	dual_mult_b31 = dual_mult_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_mult_b31.Tree);
             	    
@@ -291,7 +291,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_a_in_assign_ab_reg1365);
             	    	alu_real_eval_a32 = alu_real_eval_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_real_eval_a32.Tree);
             	    
@@ -305,7 +305,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_b_in_assign_ab_reg1369);
             	    	alu_real_eval_b33 = alu_real_eval_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_real_eval_b33.Tree);
             	    
@@ -319,7 +319,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_rhs_eval_a_in_assign_ab_reg1373);
             	    	alu_rhs_eval_a34 = alu_rhs_eval_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_rhs_eval_a34.Tree);
             	    
@@ -333,7 +333,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_rhs_eval_b_in_assign_ab_reg1377);
             	    	alu_rhs_eval_b35 = alu_rhs_eval_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_rhs_eval_b35.Tree);
             	    
@@ -347,7 +347,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_a_cmp_in_assign_ab_reg1384);
             	    	alu_real_eval_a_cmp36 = alu_real_eval_a_cmp();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_real_eval_a_cmp36.Tree);
             	    
@@ -361,7 +361,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_b_cmp_in_assign_ab_reg1388);
             	    	alu_real_eval_b_cmp37 = alu_real_eval_b_cmp();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_real_eval_b_cmp37.Tree);
             	    
@@ -375,7 +375,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_a_in_assign_ab_reg1394);
             	    	alu_logic_eval_a38 = alu_logic_eval_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_logic_eval_a38.Tree);
             	    
@@ -389,7 +389,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_b_in_assign_ab_reg1398);
             	    	alu_logic_eval_b39 = alu_logic_eval_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_logic_eval_b39.Tree);
             	    
@@ -403,7 +403,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_a_cmp_in_assign_ab_reg1402);
             	    	alu_logic_eval_a_cmp40 = alu_logic_eval_a_cmp();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_logic_eval_a_cmp40.Tree);
             	    
@@ -417,7 +417,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_b_cmp_in_assign_ab_reg1406);
             	    	alu_logic_eval_b_cmp41 = alu_logic_eval_b_cmp();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_logic_eval_b_cmp41.Tree);
             	    
@@ -431,7 +431,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_reg_a_in_assign_ab_reg1413);
             	    	dual_alu_reg_a42 = dual_alu_reg_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_reg_a42.Tree);
             	    
@@ -445,7 +445,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_reg_b_in_assign_ab_reg1417);
             	    	dual_alu_reg_b43 = dual_alu_reg_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_reg_b43.Tree);
             	    
@@ -459,7 +459,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_abs_a_in_assign_ab_reg1423);
             	    	dual_alu_abs_a44 = dual_alu_abs_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_abs_a44.Tree);
             	    
@@ -473,7 +473,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_abs_b_in_assign_ab_reg1427);
             	    	dual_alu_abs_b45 = dual_alu_abs_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_abs_b45.Tree);
             	    
@@ -487,7 +487,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_shift_a_in_assign_ab_reg1433);
             	    	dual_alu_shift_a46 = dual_alu_shift_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_shift_a46.Tree);
             	    
@@ -501,7 +501,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_shift_b_in_assign_ab_reg1437);
             	    	dual_alu_shift_b47 = dual_alu_shift_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_shift_b47.Tree);
             	    
@@ -515,7 +515,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_asym_a_in_assign_ab_reg1443);
             	    	dual_alu_asym_a48 = dual_alu_asym_a();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_asym_a48.Tree);
             	    
@@ -529,7 +529,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_asym_b_in_assign_ab_reg1447);
             	    	dual_alu_asym_b49 = dual_alu_asym_b();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, dual_alu_asym_b49.Tree);
             	    
@@ -543,7 +543,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_accum_set_imm_in_assign_ab_reg1451);
             	    	accum_set_imm50 = accum_set_imm();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, accum_set_imm50.Tree);
             	    
@@ -557,7 +557,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_acc_load_idx_in_assign_ab_reg1457);
             	    	acc_load_idx51 = acc_load_idx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, acc_load_idx51.Tree);
             	    
@@ -571,7 +571,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_accum_load_imm_in_assign_ab_reg1461);
             	    	accum_load_imm52 = accum_load_imm();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, accum_load_imm52.Tree);
             	    
@@ -585,7 +585,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_singlealu_real_in_assign_ab_reg1465);
             	    	singlealu_real53 = singlealu_real();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, singlealu_real53.Tree);
             	    
@@ -599,7 +599,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_singlealu_logic_in_assign_ab_reg1469);
             	    	singlealu_logic54 = singlealu_logic();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, singlealu_logic54.Tree);
             	    
@@ -613,7 +613,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_singlealu_cplx_in_assign_ab_reg1473);
             	    	singlealu_cplx55 = singlealu_cplx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, singlealu_cplx55.Tree);
             	    
@@ -722,7 +722,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    	// the follow stack is balanced for later error recovery.
             	    	PushFollow(FOLLOW_update_cdb_in_assign_xym_reg1483);
             	    	update_cdb56 = update_cdb();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, update_cdb56.Tree);
             	    
@@ -736,7 +736,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_cdb_in_assign_xym_reg1487);
             	    	reg_move_to_cdb57 = reg_move_to_cdb();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, reg_move_to_cdb57.Tree);
             	    
@@ -750,7 +750,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_xy_in_assign_xym_reg1493);
             	    	reg_move_to_xy58 = reg_move_to_xy();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, reg_move_to_xy58.Tree);
             	    
@@ -764,7 +764,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_xy_dbl_in_assign_xym_reg1497);
             	    	reg_move_to_xy_dbl59 = reg_move_to_xy_dbl();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, reg_move_to_xy_dbl59.Tree);
             	    
@@ -778,7 +778,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_misc_in_assign_xym_reg1501);
             	    	reg_move_to_misc60 = reg_move_to_misc();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, reg_move_to_misc60.Tree);
             	    
@@ -792,7 +792,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_xy_misc_load_idx_in_assign_xym_reg1507);
             	    	xy_misc_load_idx61 = xy_misc_load_idx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, xy_misc_load_idx61.Tree);
             	    
@@ -806,7 +806,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_complex_complex_in_assign_xym_reg1511);
             	    	complex_complex62 = complex_complex();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, complex_complex62.Tree);
             	    
@@ -820,7 +820,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_load_xy_idx_in_assign_xym_reg1515);
             	    	cplx_load_xy_idx63 = cplx_load_xy_idx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_load_xy_idx63.Tree);
             	    
@@ -834,7 +834,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_xym_load_imm_in_assign_xym_reg1521);
             	    	xym_load_imm64 = xym_load_imm();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, xym_load_imm64.Tree);
             	    
@@ -848,7 +848,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_ld_xy_imm_in_assign_xym_reg1525);
             	    	cplx_ld_xy_imm65 = cplx_ld_xy_imm();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_ld_xy_imm65.Tree);
             	    
@@ -862,7 +862,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_xym_set_imm_in_assign_xym_reg1529);
             	    	xym_set_imm66 = xym_set_imm();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, xym_set_imm66.Tree);
             	    
@@ -956,7 +956,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    	// after the call keeps the stack balanced.
             	    	PushFollow(FOLLOW_move_to_complex_in_assign_ab_cmplx1537);
             	    	move_to_complex67 = move_to_complex();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, move_to_complex67.Tree);
             	    
@@ -970,7 +970,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_real_in_assign_ab_cmplx1544);
             	    	cplx_real68 = cplx_real();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_real68.Tree);
             	    
@@ -984,7 +984,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplxconj_real_in_assign_ab_cmplx1548);
             	    	cplxconj_real69 = cplxconj_real();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplxconj_real69.Tree);
             	    
@@ -998,7 +998,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_cplx_in_assign_ab_cmplx1552);
             	    	cplx_cplx70 = cplx_cplx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_cplx70.Tree);
             	    
@@ -1012,7 +1012,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplxconj_cplx_in_assign_ab_cmplx1556);
             	    	cplxconj_cplx71 = cplxconj_cplx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplxconj_cplx71.Tree);
             	    
@@ -1026,7 +1026,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_cplx_eval_in_assign_ab_cmplx1562);
             	    	alu_cplx_eval72 = alu_cplx_eval();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_cplx_eval72.Tree);
             	    
@@ -1040,7 +1040,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_cplx_rhs_eval_in_assign_ab_cmplx1566);
             	    	alu_cplx_rhs_eval73 = alu_cplx_rhs_eval();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_cplx_rhs_eval73.Tree);
             	    
@@ -1054,7 +1054,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_alu_cplx_eval_cmp_in_assign_ab_cmplx1570);
             	    	alu_cplx_eval_cmp74 = alu_cplx_eval_cmp();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, alu_cplx_eval_cmp74.Tree);
             	    
@@ -1068,7 +1068,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_load_acc_idx_in_assign_ab_cmplx1577);
             	    	cplx_load_acc_idx75 = cplx_load_acc_idx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_load_acc_idx75.Tree);
             	    
@@ -1082,7 +1082,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_store_acc_idx_in_assign_ab_cmplx1581);
             	    	cplx_store_acc_idx76 = cplx_store_acc_idx();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_store_acc_idx76.Tree);
             	    
@@ -1096,7 +1096,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    			    
             	    	PushFollow(FOLLOW_cplx_ld_ab_imm_in_assign_ab_cmplx1585);
             	    	cplx_ld_ab_imm77 = cplx_ld_ab_imm();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
             	    	
             	    	adaptor.AddChild(root_0, cplx_ld_ab_imm77.Tree);
             	    

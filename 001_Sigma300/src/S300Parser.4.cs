@@ -6,6 +6,7 @@ using Hashtable = System.Collections.Hashtable;
 
 using System;
 
+namespace Sigma300;
 public partial class S300Parser : Sigma300.SigmaParser
 {
 	#region Memory Ops

@@ -11,9 +11,9 @@ using ArrayList = System.Collections.Generic.List<object>;
 
 using Antlr.Runtime.Tree;
 
-using DictionaryEntry = System.Collections.Generic.KeyValuePair<string, Sigma300.CompGlob.VarAttrib>;
 
 
+namespace Sigma300;
 [System.Diagnostics.DebuggerNonUserCode()]
 public partial class S300Parser : Sigma300.SigmaParser
 {

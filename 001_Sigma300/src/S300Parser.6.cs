@@ -13,6 +13,7 @@ using Antlr.Runtime;
 using System.Collections.Generic;
 using Stack = System.Collections.Generic.Stack<object>;
 
+namespace Sigma300;
 public partial class S300Parser : Sigma300.SigmaParser
 {
     /// <summary>
@@ -100,7 +101,7 @@ public partial class S300Parser : Sigma300.SigmaParser
         DFA1_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(22614));
         // This line comes last in the group because it expands the row strings filled in just
         // above. Rows that reuse one pool index decode to equal edge lists.
-        DFA1_transition = DFA.UnpackEncodedStringArray(DFA1_transitionS);
+        DFA1_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA1_transitionS);
 
         // DFA2 rows use the same layout as DFA1. Many rows repeat a pool index (23394, 23402,
         // 23410, 23418, 23978 ...), so those states share identical edges. Editing one pool entry
@@ -203,7 +204,7 @@ public partial class S300Parser : Sigma300.SigmaParser
         // text is shared with other states.
         DFA2_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(24438));
         DFA2_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(24498));
-        DFA2_transition = DFA.UnpackEncodedStringArray(DFA2_transitionS);
+        DFA2_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA2_transitionS);
 
         // DFA3 rows. Pool entries are shared across decisions here too: 23434, 23874 and 25602 are
         // rows in other DFAs as well, so a change meant for one decision can alter another.
@@ -281,7 +282,7 @@ public partial class S300Parser : Sigma300.SigmaParser
         // listed above.
         DFA3_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(26010));
         DFA3_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(26054));
-        DFA3_transition = DFA.UnpackEncodedStringArray(DFA3_transitionS);
+        DFA3_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA3_transitionS);
 
         // DFA4 is the largest decision table here. Runs of identical rows (4882, 4914, 4966, 5006,
         // 28698, 28742, 29350, 29394) describe groups of states with the same outgoing edges.
@@ -607,7 +608,7 @@ public partial class S300Parser : Sigma300.SigmaParser
         // that state stops with no viable alternative.
         DFA4_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(33226));
         DFA4_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(33498));
-        DFA4_transition = DFA.UnpackEncodedStringArray(DFA4_transitionS);
+        DFA4_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA4_transitionS);
 
         // DFA5 rows. Long runs of 34054 and 34110 mean many states share the same edges. 25602,
         // 23890 and 3146 are also rows in other DFAs.
@@ -748,7 +749,7 @@ public partial class S300Parser : Sigma300.SigmaParser
         // handler, and -1 means none.
         DFA5_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(35122));
         DFA5_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(35194));
-        DFA5_transition = DFA.UnpackEncodedStringArray(DFA5_transitionS);
+        DFA5_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA5_transitionS);
 
         // DFA6 is a smaller decision. Empty rows are states whose accept entry settles the choice.
         DFA6_transitionS = new string[]
@@ -796,7 +797,7 @@ public partial class S300Parser : Sigma300.SigmaParser
         // The accept and special arrays, decoded once here and shared by every parser instance.
         DFA6_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(35882));
         DFA6_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(35962));
-        DFA6_transition = DFA.UnpackEncodedStringArray(DFA6_transitionS);
+        DFA6_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA6_transitionS);
 
         // DFA7 rows. Many come from pool entries used by other DFAs (24846, 25602, 23346, 25190,
         // 33966, 34070 ...), so row strings cannot be edited for this decision alone.
@@ -945,7 +946,7 @@ StringPool.StringTable.Get(37978),
         // The accept and special arrays. Their lengths must equal the number of rows above.
         DFA7_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(38858));
         DFA7_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(38970));
-        DFA7_transition = DFA.UnpackEncodedStringArray(DFA7_transitionS);
+        DFA7_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA7_transitionS);
 
         // DFA8 rows. Empty rows are states where the accept entry settles the decision.
         DFA8_transitionS = new string[]
@@ -986,7 +987,7 @@ StringPool.StringTable.Get(39474)
         // accept and special decode to one entry per row above.
         DFA8_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(39646));
         DFA8_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(39714));
-        DFA8_transition = DFA.UnpackEncodedStringArray(DFA8_transitionS);
+        DFA8_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA8_transitionS);
         // In each FOLLOW BitSet, word k holds token types 64k to 64k+63, so type t is bit t % 64
         // of word t / 64, and six words cover types 0 to 383. Error recovery uses these sets to
         // choose what to resync on. Compared with the statement sets inside module and blocks, the

@@ -10,6 +10,7 @@ using Hashtable   = System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300Parser : Sigma300.SigmaParser
 {
 // $ANTLR start "cond_block"
@@ -175,7 +176,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	            // This pops the follow set pushed just before the call. It
     	            	            // must stay paired with PushFollow, or error recovery will use
     	            	            // the wrong resynchronisation tokens.
-    	            	            state.followingStackPointer--;
+    	            	            state._fsp--;
 
     	            	            stream_statement.Add(statement160.Tree);
     	            	        }
@@ -301,7 +302,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	            // Sigma300.g:0:0: statement
     	            	            PushFollow(FOLLOW_statement_in_cond_block808);
     	            	            statement164 = statement();
-    	            	            state.followingStackPointer--;
+    	            	            state._fsp--;
 
     	            	            stream_statement.Add(statement164.Tree);
     	            	        }

@@ -3,6 +3,7 @@ using Antlr.Runtime.Tree;
 using Antlr.Runtime;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300TreeParser {
 	#region Dot Production Condition
 
@@ -18,15 +19,15 @@ public partial class S300TreeParser {
             PushFollow(FOLLOW_mult2_regxy_in_dot2_special6924);
             mult2_regxy();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_mult2_regxy_in_dot2_special6926);
             mult2_regxy();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_prll_accum_in_dot2_special6928);
             prll_accum();
             
-            state.followingStackPointer--;
+            state._fsp--;
 
             Match(input, Token.UP, null); 
             Type(Instructions.mp_dots2_special);
@@ -77,11 +78,11 @@ public partial class S300TreeParser {
                     	PushFollow(FOLLOW_mult2_regxy_in_dot3_special6945);
                     	mult2_regxy();
                     	
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	PushFollow(FOLLOW_prll_accum_in_dot3_special6947);
                     	prll_accum();
                     	
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     
                     
                     break;
@@ -90,7 +91,7 @@ public partial class S300TreeParser {
                     	PushFollow(FOLLOW_dot3_sp_accum_in_dot3_special6950);
                     	dot3_sp_accum();
                     	
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     
                     
                     break;
@@ -98,11 +99,11 @@ public partial class S300TreeParser {
             PushFollow(FOLLOW_mult3_regxy_in_dot3_special6953);
             mult3_regxy();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_prll_accum_in_dot3_special6955);
             prll_accum();
             
-            state.followingStackPointer--;
+            state._fsp--;
             
             Match(input, Token.UP, null); 
             Type(Instructions.mp_dots3_special);
@@ -126,15 +127,15 @@ public partial class S300TreeParser {
             PushFollow(FOLLOW_prll_accum_in_dual_accum_mult6969);
             prll_accum();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_regxy_in_dual_accum_mult6971);
             regxy();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_prll_accum_in_dual_accum_mult6973);
             prll_accum();
             
-            state.followingStackPointer--;
+            state._fsp--;
 
             Match(input, Token.UP, null); 
             Type(Instructions.mp_dual_accum_mult);
@@ -158,19 +159,19 @@ public partial class S300TreeParser {
             PushFollow(FOLLOW_dual_data_sq_xy_in_dual_data_sq6988);
             dual_data_sq_xy();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_mult_accums_in_dual_data_sq6990);
             mult_accums();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_dual_data_sq_xy_in_dual_data_sq6992);
             dual_data_sq_xy();
             
-            state.followingStackPointer--;
+            state._fsp--;
             PushFollow(FOLLOW_prll_accum_in_dual_data_sq6994);
             prll_accum();
             
-            state.followingStackPointer--;
+            state._fsp--;
 
             Match(input, Token.UP, null); 
             Type(Instructions.mp_dual_data_squared);
@@ -506,7 +507,7 @@ public partial class S300TreeParser {
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_prll_ldst_dm0_in_prll_ld_st_dag7155);
 			prll_ldst_dm0();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// Sigma300TreeParser.g:2042:2: ( dm0_ptr_inc )?
 			int alt158 = 2;
@@ -523,7 +524,7 @@ public partial class S300TreeParser {
 			        {
 			        PushFollow(FOLLOW_dm0_ptr_inc_in_prll_ld_st_dag7165);
 			        dm0_ptr_inc();
-			        state.followingStackPointer--;
+			        state._fsp--;
 
 			        }
 			        break;
@@ -551,7 +552,7 @@ public partial class S300TreeParser {
 				
 			PushFollow(FOLLOW_prll_ldst_dm1_in_prll_ld_st_dag7186);
 			prll_ldst_dm1();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// Sigma300TreeParser.g:2081:3: ( dm1_ptr_inc )?
 			int alt159 = 2;
@@ -568,7 +569,7 @@ public partial class S300TreeParser {
 			        {
 			        PushFollow(FOLLOW_dm1_ptr_inc_in_prll_ld_st_dag7196);
 			        dm1_ptr_inc();
-			        state.followingStackPointer--;
+			        state._fsp--;
 
 
 			        }
@@ -641,7 +642,7 @@ public partial class S300TreeParser {
 				{
 					PushFollow(FOLLOW_prll_ld_dm0_in_prll_ldst_dm07220);
 					prll_ld_dm0();
-					state.followingStackPointer--;
+					state._fsp--;
 
 
 					}
@@ -651,7 +652,7 @@ public partial class S300TreeParser {
 				{
 					PushFollow(FOLLOW_prll_st_dm0_in_prll_ldst_dm07222);
 					prll_st_dm0();
-					state.followingStackPointer--;
+					state._fsp--;
 
 
 					}
@@ -696,7 +697,7 @@ public partial class S300TreeParser {
 				// prll_ld_xyab reports whether the destination is an accumulator, which selects
 				// the accumulator-load encoding.
 				load_accum=prll_ld_xyab();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				if (_parse_pass == ParsePass.passInstructions)
 				{
@@ -718,7 +719,7 @@ public partial class S300TreeParser {
 
 				PushFollow(FOLLOW_pointer_in_prll_ld_dm07247);
 				pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// Sigma300TreeParser.g:2166:2: ( ptr_offset )?
 				int alt161 = 2;
@@ -737,7 +738,7 @@ public partial class S300TreeParser {
 				        {
 				        PushFollow(FOLLOW_ptr_offset_in_prll_ld_dm07252);
 				        ptr_offset46 = ptr_offset();
-				        state.followingStackPointer--;
+				        state._fsp--;
 
 				        }
 				        break;
@@ -801,7 +802,7 @@ public partial class S300TreeParser {
 			{
 				PushFollow(FOLLOW_ptr_increment_in_dm0_ptr_inc7273);
 				ptr_increment47 = ptr_increment();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				if (_parse_pass == ParsePass.passInstructions)
 				{
@@ -869,7 +870,7 @@ public partial class S300TreeParser {
 				Match(input, Token.DOWN, null); 
 				PushFollow(FOLLOW_acc_sat_high_in_prll_st_dm07288);
 				acc_sat_high();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				if (_parse_pass == ParsePass.passInstructions)
 				{
@@ -880,7 +881,7 @@ public partial class S300TreeParser {
 
 				PushFollow(FOLLOW_pointer_in_prll_st_dm07298);
 				pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// Sigma300TreeParser.g:2262:2: ( ptr_offset )?
 				int alt163 = 2;
@@ -897,7 +898,7 @@ public partial class S300TreeParser {
 				        {
 				        PushFollow(FOLLOW_ptr_offset_in_prll_st_dm07303);
 				        ptr_offset48 = ptr_offset();
-				        state.followingStackPointer--;
+				        state._fsp--;
 
 				        }
 				        break;
@@ -975,7 +976,7 @@ public partial class S300TreeParser {
 				{
 					PushFollow(FOLLOW_prll_ld_dm1_in_prll_ldst_dm17324);
 					prll_ld_dm1();
-					state.followingStackPointer--;
+					state._fsp--;
 
 
 					}
@@ -985,7 +986,7 @@ public partial class S300TreeParser {
 				{
 					PushFollow(FOLLOW_prll_st_dm1_in_prll_ldst_dm17326);
 					prll_st_dm1();
-					state.followingStackPointer--;
+					state._fsp--;
 
 
 					}
@@ -1028,7 +1029,7 @@ public partial class S300TreeParser {
 				Match(input, Token.DOWN, null); 
 				PushFollow(FOLLOW_prll_ld_xyab_in_prll_ld_dm17341);
 				load_accum=prll_ld_xyab();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				if (_parse_pass == ParsePass.passInstructions)
 				{
@@ -1049,7 +1050,7 @@ public partial class S300TreeParser {
 
 				PushFollow(FOLLOW_pointer_in_prll_ld_dm17351);
 				pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// Sigma300TreeParser.g:2358:2: ( ptr_offset )?
 				int alt165 = 2;
@@ -1066,7 +1067,7 @@ public partial class S300TreeParser {
 				        {
 				        PushFollow(FOLLOW_ptr_offset_in_prll_ld_dm17356);
 				        ptr_offset49 = ptr_offset();
-				        state.followingStackPointer--;
+				        state._fsp--;
 
 				        }
 				        break;
@@ -1119,7 +1120,7 @@ public partial class S300TreeParser {
 			{
 				PushFollow(FOLLOW_ptr_increment_in_dm1_ptr_inc7377);
 				ptr_increment50 = ptr_increment();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				if (_parse_pass == ParsePass.passInstructions)
 				{

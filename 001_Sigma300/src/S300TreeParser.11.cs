@@ -4,6 +4,7 @@ using Antlr.Runtime.Tree;
 using Hashtable = System.Collections.Hashtable;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
 	public void prll_st_dm1() // throws RecognitionException [1]
@@ -23,7 +24,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	Match(input, Token.DOWN, null); 
     	    	PushFollow(FOLLOW_acc_sat_high_in_prll_st_dm17394);
     	    	acc_sat_high();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	if (_parse_pass == ParsePass.passInstructions)
     	    	{
@@ -39,7 +40,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	
     	    	PushFollow(FOLLOW_pointer_in_prll_st_dm17404);
     	    	pointer();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// Sigma300/Compiler/S300TreeParser.g:1423:7: ( ptr_offset )?
     	    	int alt67 = 2;
@@ -56,7 +57,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_ptr_offset_in_prll_st_dm17409);
     	    	        	offset = ptr_offset();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -134,7 +135,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_regxy_in_prll_ld_xyab7450);
     	    	        	regxy();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	accAccess = false;
 
@@ -145,7 +146,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_xy_group_in_prll_ld_xyab7455);
     	    	        	xy_group();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	accAccess = false;
 
@@ -156,7 +157,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_acc_sat_high_in_prll_ld_xyab7460);
     	    	        	acc_sat_high();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	accAccess = true;
 
@@ -303,7 +304,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	            {
     	    	            	PushFollow(FOLLOW_cmplx_prll_alu_in_cplx_parallel7510);
     	    	            	cmplx_prll_alu3 = cmplx_prll_alu();
-    	    	            	state.followingStackPointer--;
+    	    	            	state._fsp--;
 
 
     	    	            }
@@ -339,7 +340,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	            {
     	    	            	PushFollow(FOLLOW_cmplx_prll_mac_in_cplx_parallel7526);
     	    	            	cmplx_prll_mac4 = cmplx_prll_mac();
-    	    	            	state.followingStackPointer--;
+    	    	            	state._fsp--;
 
 
     	    	            }
@@ -373,7 +374,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	            {
     	    	            	PushFollow(FOLLOW_cplx_prll_ld_st_dag_in_cplx_parallel7542);
     	    	            	cplx_prll_ld_st_dag5 = cplx_prll_ld_st_dag();
-    	    	            	state.followingStackPointer--;
+    	    	            	state._fsp--;
 
 
     	    	            }
@@ -470,7 +471,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_cplx_sgl_alu_in_cmplx_prll_alu7565);
     	            	cplx_sgl_alu();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            }
     	            break;
@@ -479,7 +480,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_cplx_dbl_alu_in_cmplx_prll_alu7567);
     	            	cplx_dbl_alu();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            }
     	            break;
@@ -528,19 +529,19 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	Match(input, Token.DOWN, null); 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_sgl_alu7583);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_sgl_alu7585);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_sgl_alu7587);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_cplx_sgl_alu_op_in_cplx_sgl_alu7589);
     	    	cplx_sgl_alu_op();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// Sigma300/Compiler/S300TreeParser.g:1544:7: ( cplx_sgl_alu_opr )?
     	    	int alt74 = 2;
@@ -557,7 +558,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_cplx_sgl_alu_opr_in_cplx_sgl_alu7593);
     	    	        	cplx_sgl_alu_opr10 = cplx_sgl_alu_opr();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -808,19 +809,19 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	Match(input, Token.DOWN, null); 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_dbl_alu7684);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_dbl_alu7686);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_dbl_alu7688);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_complex_regs_in_cplx_dbl_alu7690);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
 
     	    	Match(input, Token.UP, null); 
@@ -858,19 +859,19 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	Match(input, Token.DOWN, null); 
     	    	PushFollow(FOLLOW_complex_regs_in_cmplx_prll_mac7706);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_complex_regs_in_cmplx_prll_mac7708);
     	    	complex_regs();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_alu_func_in_cmplx_prll_mac7710);
     	    	alu_func();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_cplx_xy_in_cmplx_prll_mac7712);
     	    	cplx_xy();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
 
     	    	Match(input, Token.UP, null); 
@@ -935,7 +936,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	Match(input, Token.DOWN, null); 
     	    	PushFollow(FOLLOW_cplx_ldst_dm0_in_cplx_prll_ld_st_dag7743);
     	    	cplx_ldst_dm0();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// Sigma300/Compiler/S300TreeParser.g:1626:5: ( cplx_dm0_ptr_inc )?
     	    	int alt78 = 2;
@@ -952,7 +953,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_cplx_dm0_ptr_inc_in_cplx_prll_ld_st_dag7753);
     	    	        	cplx_dm0_ptr_inc();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -984,7 +985,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
     	    	PushFollow(FOLLOW_cplx_ldst_dm1_in_cplx_prll_ld_st_dag7774);
     	    	cplx_ldst_dm1();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// Sigma300/Compiler/S300TreeParser.g:1650:5: ( cplx_dm1_ptr_inc )?
     	    	int alt79 = 2;
@@ -1001,7 +1002,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_cplx_dm1_ptr_inc_in_cplx_prll_ld_st_dag7784);
     	    	        	cplx_dm1_ptr_inc();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -1084,7 +1085,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_cplx_load_dm0_in_cplx_ldst_dm07814);
     	            	cplx_load_dm0();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
 
     	            }
@@ -1094,7 +1095,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_cplx_store_dm0_in_cplx_ldst_dm07816);
     	            	cplx_store_dm0();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
 
     	            }
@@ -1142,7 +1143,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	// Returns true when the destination is an accumulator, which picks
     	    	// mp_cmp_load_accum_dm0 below.
     	    	accAccess = cplx_ld_xyab();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// The load opcode needs only the destination register. It is built from _args
     	    	// before the pointer is parsed, and _args is then cleared so the pointer and
@@ -1167,7 +1168,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
     	    	PushFollow(FOLLOW_pointer_in_cplx_load_dm07841);
     	    	pointer();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// Sigma300/Compiler/S300TreeParser.g:1709:8: ( ptr_offset )?
     	    	int alt81 = 2;
@@ -1184,7 +1185,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_ptr_offset_in_cplx_load_dm07846);
     	    	        	offset = ptr_offset();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -1273,7 +1274,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_ptr_increment_in_cplx_dm0_ptr_inc7870);
     	            	ptr = ptr_increment();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
 
     	            }
@@ -1283,7 +1284,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_cplx_ptr_rvb_in_cplx_dm0_ptr_inc7876);
     	            	complex = cplx_ptr_rvb();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
 
     	            }

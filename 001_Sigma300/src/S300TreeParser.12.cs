@@ -8,6 +8,7 @@ using Antlr.Runtime.Tree;
 
 #pragma warning disable 168, 169
 
+namespace Sigma300;
 [System.Diagnostics.DebuggerNonUserCode]
  public partial class S300TreeParser : TreeParser 
 {
@@ -88,7 +89,7 @@ using Antlr.Runtime.Tree;
         // Unpacked last because it is built from the packed rows above. Row s holds the edges out
         // of state s, indexed by token type minus Min[s], so it has to agree with the Min and Max
         // entries for the same state.
-        Dfa1Transitions = DFA.UnpackEncodedStringArray(Dfa1PackedTransitions);
+        Dfa1Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa1PackedTransitions);
 
         // Dfa2 has 20 states. States 2 to 17 all take the same pooled row and so share one set of
         // edges. A change to that one pooled string changes all 16 states at once.
@@ -99,7 +100,7 @@ using Antlr.Runtime.Tree;
         Dfa2Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(42440));
         Dfa2Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(42460));
         Dfa2Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(42484));
-        Dfa2Transitions = DFA.UnpackEncodedStringArray(Dfa2PackedTransitions);
+        Dfa2Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa2PackedTransitions);
 
         // Built from exactly the same pooled strings as Dfa2, entry for entry, so the two automata
         // are identical. If a grammar change should affect only one of the decisions they serve,
@@ -111,7 +112,7 @@ using Antlr.Runtime.Tree;
         Dfa3Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(42440));
         Dfa3Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(42460));
         Dfa3Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(42484));
-        Dfa3Transitions = DFA.UnpackEncodedStringArray(Dfa3PackedTransitions);
+        Dfa3Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa3PackedTransitions);
 
         // Also identical to Dfa2, entry for entry. Its tables are still unpacked separately into
         // its own fields.
@@ -122,7 +123,7 @@ using Antlr.Runtime.Tree;
         Dfa4Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(42440));
         Dfa4Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(42460));
         Dfa4Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(42484));
-        Dfa4Transitions = DFA.UnpackEncodedStringArray(Dfa4PackedTransitions);
+        Dfa4Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa4PackedTransitions);
 
         // Dfa5 has 15 states. The rows for states 8 and 10 come from pooled strings that Dfa7 and
         // Dfa6 also use, so editing either string changes more than one decision.
@@ -133,7 +134,7 @@ using Antlr.Runtime.Tree;
         Dfa5Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(42704));
         Dfa5Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(42756));
         Dfa5Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(42800));
-        Dfa5Transitions = DFA.UnpackEncodedStringArray(Dfa5PackedTransitions);
+        Dfa5Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa5PackedTransitions);
 
         // Dfa6 has 14 states. Its state 10 shares a pooled row with state 10 of Dfa5.
         Dfa6PackedTransitions = new string[] { StringPool.StringTable.Get(42812), StringPool.StringTable.Get(42828), "", StringPool.StringTable.Get(42860), StringPool.StringTable.Get(42860), StringPool.StringTable.Get(42900), StringPool.StringTable.Get(42900), StringPool.StringTable.Get(33562), "", "", StringPool.StringTable.Get(39098), "", StringPool.StringTable.Get(42916), "" };
@@ -143,7 +144,7 @@ using Antlr.Runtime.Tree;
         Dfa6Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(42976));
         Dfa6Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(43024));
         Dfa6Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(43060));
-        Dfa6Transitions = DFA.UnpackEncodedStringArray(Dfa6PackedTransitions);
+        Dfa6Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa6PackedTransitions);
 
         // Dfa7 has 12 states. Its state 5 shares a pooled row with state 8 of Dfa5.
         Dfa7PackedTransitions = new string[] { StringPool.StringTable.Get(43072), "", "", "", "", StringPool.StringTable.Get(39066), "", "", "", StringPool.StringTable.Get(43116), "", "" };
@@ -153,7 +154,7 @@ using Antlr.Runtime.Tree;
         Dfa7Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(43168));
         Dfa7Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(43196));
         Dfa7Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(43248));
-        Dfa7Transitions = DFA.UnpackEncodedStringArray(Dfa7PackedTransitions);
+        Dfa7Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa7PackedTransitions);
 
         // Dfa8 has 20 states and reuses the Eot, Eof and Special strings of Dfa2 to Dfa4. That
         // sharing only works because both automata have 20 states, since each of those tables
@@ -165,7 +166,7 @@ using Antlr.Runtime.Tree;
         Dfa8Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(43372));
         Dfa8Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(43388));
         Dfa8Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(42484));
-        Dfa8Transitions = DFA.UnpackEncodedStringArray(Dfa8PackedTransitions);
+        Dfa8Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa8PackedTransitions);
 
         // Dfa9 has 13 states: a start row, eight states sharing one pooled row, and four entries
         // with no pooled row.
@@ -176,7 +177,7 @@ using Antlr.Runtime.Tree;
         Dfa9Max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(43504));
         Dfa9Accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(43520));
         Dfa9Special = DFA.UnpackEncodedString(StringPool.StringTable.Get(22614));
-        Dfa9Transitions = DFA.UnpackEncodedStringArray(Dfa9PackedTransitions);
+        Dfa9Transitions = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(Dfa9PackedTransitions);
 
         // Follow sets. Word k of the ulong array covers token types 64k to 64k+63, with bit b
         // standing for type 64k+b. Here 36994 = 2^15 + 2^12 + 2^7 + 2^1, so types 15, 12 and 7 may

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using Sigma300;
 using SImm = Antlr.Runtime.Tree.ITree;
-using First_Hit_SimLib;
-using static First_Hit_SimLib.Buffer;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
 	/// <summary>
@@ -209,11 +208,6 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 		public int address;
 	};
 
-	public class pre_post_offset_return : TreeRuleReturnScope
-	{
-		public bool offset;
-		public bool modify;
-	};
 
 	public class ptr_increment_return : TreeRuleReturnScope
 	{
@@ -234,9 +228,6 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 		public bool modify = false;
 	};
 
-	public class ptr_rvb_return : TreeRuleReturnScope
-	{
-	};
 
 	public class imm_offset_return : TreeRuleReturnScope
 	{

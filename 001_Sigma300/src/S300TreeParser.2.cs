@@ -13,6 +13,7 @@ using Antlr.Runtime.Tree;
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser 
 {
 	/// <summary>
@@ -655,7 +656,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 	public void memory_instr() // throws RecognitionException [1805] 
 	{   
 	    
-	    	_type = Sigma300.Instructions.None;
+	    	_type = Sigma300.Instructions.NONE;
 	    	// mempool and memgroup overwrite _code with the source text only on parse pass 0. On
 	    	// later passes it stays empty.
 	    	_code = "";
@@ -694,7 +695,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_declaration_in_memory_instr1767);
     	            	declaration();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            }
     	            break;
@@ -703,7 +704,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_mempool_in_memory_instr1769);
     	            	mempool();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            }
     	            break;
@@ -712,7 +713,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            {
     	            	PushFollow(FOLLOW_memgroup_in_memory_instr1771);
     	            	memgroup();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            }
     	            break;
@@ -764,11 +765,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	Match(input, TokenTypes.Down, null); 
     	    	PushFollow(FOLLOW_mem_type_in_mempool1789);
     	    	mem_type();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	PushFollow(FOLLOW_integer_in_mempool1793);
     	    	modulo=integer();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// Source\\S300Tree.g:680:29: (poolRate= integer (memRate= integer )? )?
     	    	int alt22=2;
@@ -787,7 +788,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_integer_in_mempool1798);
     	    	        	poolRate=integer();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	// Source\\S300Tree.g:680:41: (memRate= integer )?
     	    	        	int alt21=2;
@@ -806,7 +807,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_integer_in_mempool1802);
     	    	        	        	memRate=integer();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
 
 
     	    	        	        }
@@ -895,7 +896,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        // Source\\S300Tree.g:698:9: alloc
     	    	        PushFollow(FOLLOW_alloc_in_mempool1820);
     	    	        alloc(info);
-    	    	        state.followingStackPointer--;
+    	    	        state._fsp--;
     	    	    }
     	    	    else
     	    	    {
@@ -964,7 +965,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_vpm_in_memgroup1838);
     	    	        	vpm();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -992,7 +993,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_mem_type_in_memgroup1846);
     	    	        	memType=mem_type();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -1015,7 +1016,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_integer_in_memgroup1852);
     	    	        	modulo=integer();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	// Source\\S300Tree.g:705:30: (srate= integer )?
     	    	        	int alt27=2;
@@ -1032,7 +1033,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_integer_in_memgroup1856);
     	    	        	        	srate=integer();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
 
 
     	    	        	        }
@@ -1106,7 +1107,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        // Source\\S300Tree.g:734:9: alloc
     	    	        PushFollow(FOLLOW_alloc_in_memgroup1871);
     	    	        alloc(info);
-    	    	        state.followingStackPointer--;
+    	    	        state._fsp--;
     	    	    }
     	    	    else
     	    	    {
@@ -1170,7 +1171,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_vpm_in_alloc1890);
     	    	        	vpm();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }
@@ -1252,7 +1253,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_memalloc_in_alloc1915);
     	    	        	memalloc(info);
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        }
     	    	        break;
@@ -1260,7 +1261,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        {
     	    	        	PushFollow(FOLLOW_arrayalloc_in_alloc1918);
     	    	        	arrayalloc(info);
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        }
     	    	        break;
@@ -1287,7 +1288,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	        	// source\\S300Tree.g:758:30: info
     	    	        	info
     	    	        	);
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
 
     	    	        }

@@ -10,6 +10,7 @@ using Hashtable 	= System.Collections.Hashtable;
 
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
 // $ANTLR start "declaration"
@@ -48,7 +49,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_vpm_in_declaration1940);
             	        	vpm();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -111,7 +112,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_mem_type_in_declaration1955);
             	        	mem_type4 = mem_type();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -134,7 +135,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_integer_in_declaration1961);
             	        	integer5 = integer();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -157,7 +158,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_integer_in_declaration1965);
             	        	integer6 = integer();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -242,7 +243,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_memalloc_in_declaration1977);
             	        	memalloc(info);
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -252,7 +253,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_arrayalloc_in_declaration1980);
             	        	arrayalloc(info);
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -278,7 +279,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_initialize_in_declaration1984);
             	        	initialize(info);
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -369,7 +370,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	PushFollow(FOLLOW_number_in_arrayalloc2033);
             	number11 = number();
 
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	Match(input, Token.UP, null);
             	 
@@ -451,7 +452,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_filename_text_in_initialize2064);
             	        	filename_text13 = filename_text();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	 raw = filename_text13; 
 
             	        }
@@ -481,7 +482,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        			    // is incremented, so each value can see its own index.
             	        			    value14 = value(info, count);
 
-            	        			    state.followingStackPointer--;
+            	        			    state._fsp--;
             	        			    if ( _parse_pass == ParsePass.passMemory )
             	        			    {
             	        			    	// _unsigned is copied into info for this one value and
@@ -626,7 +627,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             		// label, cond, pipeline and operations only ever set these fields and never
             		// clear them. Without the reset, a label, skip mode or pipeline flag would
             		// carry over from the previous instruction.
-            		_type    = Sigma300.Instructions.None;
+            		_type    = Sigma300.Instructions.NONE;
             		_label   = "";
             		_skip    = SKIP.DO;
             		_args.Clear();
@@ -658,7 +659,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_label_in_instruction2168);
             	        	label();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -681,7 +682,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_cond_in_instruction2173);
             	        	cond();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -706,7 +707,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_pipeline_in_instruction2176);
             	        	pipeline();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -716,7 +717,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	PushFollow(FOLLOW_operations_in_instruction2181);
             	operations();
 
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	Match(input, Token.UP, null);
             	 
@@ -921,7 +922,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_db_in_pipeline2234);
             	        	db();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -931,7 +932,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_pd_in_pipeline2238);
             	        	pd();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1048,7 +1049,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_single32bit_in_operations2286);
             	        	single32bit();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1058,7 +1059,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_double64bit_in_operations2291);
             	        	double64bit();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	 // Set after double64bit returns, so it stays at 1 if that rule fails
             	        	 // and recovers. Two words here shift every later label address in the
             	        	 // label pass.
@@ -1215,7 +1216,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_special_intr_in_single32bit2302);
             	        	special_intr();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1225,7 +1226,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_dag_intr_in_single32bit2304);
             	        	dag_intr();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1235,7 +1236,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_reg2reg_move_in_single32bit2306);
             	        	reg2reg_move();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1245,7 +1246,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_mult_in_single32bit2308);
             	        	mult();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1255,7 +1256,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_dualmult_in_single32bit2310);
             	        	dualmult();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1265,7 +1266,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_condaluupdate_in_single32bit2312);
             	        	condaluupdate();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1275,7 +1276,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_alu_instruction_in_single32bit2314);
             	        	alu_instruction();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1285,7 +1286,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_ctrl_instruction_in_single32bit2324);
             	        	ctrl_instruction();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1295,7 +1296,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_memidxloadstore_in_single32bit2326);
             	        	memidxloadstore();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1305,7 +1306,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_stack_ppgs_in_single32bit2328);
             	        	stack_ppgs();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1315,7 +1316,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_memimmloadstore_in_single32bit2330);
             	        	memimmloadstore();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1394,7 +1395,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_dag_copy_in_double64bit2339);
             	        	dag_copy();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1404,7 +1405,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_memory_move_in_double64bit2343);
             	        	memory_move();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1414,7 +1415,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_load_immediate_in_double64bit2347);
             	        	load_immediate();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1424,7 +1425,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_parallel_real_in_double64bit2351);
             	        	parallel_real();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1434,7 +1435,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_cplx_parallel_in_double64bit2355);
             	        	cplx_parallel();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1512,7 +1513,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_nop_in_special_intr2366);
             	        	nop();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1522,7 +1523,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_intdis_in_special_intr2370);
             	        	intdis();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1532,7 +1533,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_intena_in_special_intr2375);
             	        	intena();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1542,7 +1543,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_pause_in_special_intr2379);
             	        	pause();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1552,7 +1553,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_sleep_in_special_intr2383);
             	        	sleep();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1562,7 +1563,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        	PushFollow(FOLLOW_skip_flag_in_special_intr2387);
             	        	skip_flag();
 
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;

@@ -15,6 +15,7 @@ using TreeParser = Antlr.Runtime.Tree.TreeParser;
 
 using DebuggerNonUserCodeAttribute = System.Diagnostics.DebuggerNonUserCodeAttribute;
 
+namespace Sigma300;
 public partial class S300TreeParser : TreeParser
 {
 		// $ANTLR start "nop"
@@ -162,7 +163,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_cond_reg_in_skip_flag2467);
 			cond_reg();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// S300.g:332:2: ( cnd )?
 			int alt1 = 2;
@@ -180,7 +181,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_cnd_in_skip_flag2469);
 					cnd();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -246,7 +247,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_dag_offset_in_dag_intr2486);
 					dag_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -255,7 +256,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_dag_modify_in_dag_intr2488);
 					dag_modify();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -264,7 +265,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_dag_reverse_bin_in_dag_intr2490);
 					dag_reverse_bin();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -305,7 +306,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_pointer_in_dag_offset2504);
 			pointer3 = pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// S300.g:348:2: ( dag_inc | dag_dec )
 			int alt3 = 2;
@@ -386,7 +387,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_dag_inc_in_dag_offset2509);
 					dag_inc4 = dag_inc();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					// dec1 holds the signed offset from either branch and drives the range check
 					// after the subtree closes; it stays 0 if neither branch ran.
@@ -398,7 +399,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_dag_dec_in_dag_offset2513);
 					dag_dec5 = dag_dec();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					dec1 = dag_dec5;
 					}
@@ -473,7 +474,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_number_in_dag_inc2538);
 			number6 = number();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 						// The offset is appended to the instruction arguments here and also
@@ -515,7 +516,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input,MINUS,FOLLOW_MINUS_in_dag_dec2560); 
 			PushFollow(FOLLOW_number_in_dag_dec2564);
 			number7 = number();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 						// The negated value is appended so the argument list always holds the
@@ -552,7 +553,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_pointer_in_dag_modify2580);
 			pointer8 = pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				Type(Sigma300.Instructions.dag_modify);
@@ -586,7 +587,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_pointer_in_dag_reverse_bin2595);
 			pointer9 = pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				Type(Sigma300.Instructions.dag_bitrev);
@@ -648,7 +649,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_reg2reg_single_in_reg2reg_move2609);
 					reg2reg_single();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -657,7 +658,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_reg2reg_dbl_in_reg2reg_move2611);
 					reg2reg_dbl();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -666,7 +667,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_reg2reg_cmplx_in_reg2reg_move2613);
 					reg2reg_cmplx();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -728,7 +729,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_move2ab_in_reg2reg_single2622);
 					move2ab();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -737,7 +738,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_move2ptr_in_reg2reg_single2624);
 					move2ptr();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -746,7 +747,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_move2xy_in_reg2reg_single2626);
 					move2xy();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -755,7 +756,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_move2misc_in_reg2reg_single2628);
 					move2misc();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -858,7 +859,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_pointer_in_move2ab2641);
 					pointer();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					// The instruction type is fixed by which kind of source operand appeared; the
 					// destination accumulator that follows is the same rule in all three cases.
@@ -870,7 +871,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_regxym_in_move2ab2649);
 					regxym();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					Type(Sigma300.Instructions.moves_xym_to_ab);
 					}
@@ -880,7 +881,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_accum_and_fld_full_in_move2ab2657);
 					accum_and_fld_full();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					Type(Sigma300.Instructions.moves_ab_to_ab);
 					}
@@ -890,7 +891,7 @@ public partial class S300TreeParser : TreeParser
 
 			PushFollow(FOLLOW_accum_and_fld_full_in_move2ab2666);
 			accum_and_fld_full();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 						}
@@ -943,7 +944,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_pointer_in_move2ptr2681);
 					pointer();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					// The type depends only on the source kind; the destination pointer is matched
 					// afterwards in both cases.
@@ -955,7 +956,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_acc_sat_high_in_move2ptr2689);
 					acc_sat_high();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					Type(Sigma300.Instructions.moves_ab_to_iblm);
 					}
@@ -965,7 +966,7 @@ public partial class S300TreeParser : TreeParser
 
 			PushFollow(FOLLOW_pointer_in_move2ptr2703);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				}
@@ -1018,7 +1019,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_regxy_in_move2xy2721);
 					regxy();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					Type(Sigma300.Instructions.moves_xy_to_xy);
 					}
@@ -1028,7 +1029,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_accum_and_fld_in_move2xy2729);
 					accum_and_fld();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					Type(Sigma300.Instructions.moves_ab_to_xy);
 					}
@@ -1038,7 +1039,7 @@ public partial class S300TreeParser : TreeParser
 
 			PushFollow(FOLLOW_regxy_in_move2xy2739);
 			regxy();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				}
@@ -1069,14 +1070,14 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_acc_sat_high_in_move2misc2751);
 			acc_sat_high();
-			state.followingStackPointer--;
+			state._fsp--;
 
 				// The type is set after the source accumulator but before misc is walked, so any
 				// arguments misc adds follow the source operand.
 				Type(Sigma300.Instructions.moved_ab_to_misc);
 						PushFollow(FOLLOW_misc_in_move2misc2760);
 			misc();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				}
@@ -1107,7 +1108,7 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_move2xydbl_in_reg2reg_dbl2778);
 			move2xydbl();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				}
@@ -1158,7 +1159,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_xy_dbl_in_move2xydbl2788);
 					xy_dbl();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					// The double-move type depends on the source kind; the destination pair is
 					// matched by the shared xy_dbl call that follows.
@@ -1170,7 +1171,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_acc_sat_high_low_in_move2xydbl2796);
 					acc_sat_high_low();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					Type(Sigma300.Instructions.moved_ab_to_xy);
 					}
@@ -1180,7 +1181,7 @@ public partial class S300TreeParser : TreeParser
 
 			PushFollow(FOLLOW_xy_dbl_in_move2xydbl2806);
 			xy_dbl();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			}
 
@@ -1210,11 +1211,11 @@ public partial class S300TreeParser : TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_complex_regs_in_reg2reg_cmplx2821);
 			complex_regs();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_complex_regs_in_reg2reg_cmplx2823);
 			complex_regs();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				Type(Sigma300.Instructions.moved_complex);
@@ -1246,7 +1247,7 @@ public partial class S300TreeParser : TreeParser
 			{
 			PushFollow(FOLLOW_accum_in_acc_sat_high_low2833);
 			accum();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// S300.g:504:2: ( RF | RHL )?
 			int alt11 = 2;
@@ -1375,7 +1376,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_sgl_sgl_mult_in_mult2860);
 					sgl_sgl_mult();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1384,7 +1385,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_dbl_sgl_mult_in_mult2862);
 					dbl_sgl_mult();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1393,7 +1394,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_cplx_real_mult_in_mult2864);
 					cplx_real_mult();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1402,7 +1403,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_cplxconj_real_mult_in_mult2866);
 					cplxconj_real_mult();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1411,7 +1412,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_cplx_cplx_mult_in_mult2868);
 					cplx_cplx_mult();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1420,7 +1421,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_cplxconj_cplx_mult_in_mult2870);
 					cplxconj_cplx_mult();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1429,7 +1430,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_mult_dots2_in_mult2877);
 					mult_dots2();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1438,7 +1439,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_mult_dots3_in_mult2879);
 					mult_dots3();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1447,7 +1448,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_mult_dots4_in_mult2881);
 					mult_dots4();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1501,7 +1502,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_accum_in_sgl_sgl_mult2894);
 					accum();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1510,7 +1511,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_regxy_in_sgl_sgl_mult2896);
 					regxy();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1519,11 +1520,11 @@ public partial class S300TreeParser : TreeParser
 
 			PushFollow(FOLLOW_regxy_in_sgl_sgl_mult2899);
 			regxy();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_accum_in_sgl_sgl_mult2901);
 			accum();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				Type(Sigma300.Instructions.mult);
@@ -1613,7 +1614,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_acc_implicit_fld_in_dbl_sgl_mult2919);
 					acc_implicit_fld();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1622,7 +1623,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_mult_src0_bank1_in_dbl_sgl_mult2921);
 					mult_src0_bank1();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1631,7 +1632,7 @@ public partial class S300TreeParser : TreeParser
 					{
 					PushFollow(FOLLOW_mult_src0_bank2_in_dbl_sgl_mult2923);
 					mult_src0_bank2();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -1640,11 +1641,11 @@ public partial class S300TreeParser : TreeParser
 
 			PushFollow(FOLLOW_regxy_in_dbl_sgl_mult2926);
 			regxy();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_accum_in_dbl_sgl_mult2928);
 			accum();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 				Type(Sigma300.Instructions.mult);

@@ -6,6 +6,7 @@ using Hashtable = System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
 	/// <summary>
@@ -70,7 +71,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_indexedAccStClr_in_memidxloadstore4325);
 					indexedAccStClr();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -79,7 +80,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_indexed_ldst_ab_in_memidxloadstore4327);
 					indexed_ldst_ab();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -88,7 +89,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_indexed_ldst_ptr_in_memidxloadstore4329);
 					indexed_ldst_ptr();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -97,7 +98,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_indexed_ldst_xym_in_memidxloadstore4331);
 					indexed_ldst_xym();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -106,7 +107,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_indexed_ldst_cpx_in_memidxloadstore4333);
 					indexed_ldst_cpx();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -115,7 +116,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_indexed_ldst_pointer_in_memidxloadstore4335);
 					indexed_ldst_pointer();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -124,7 +125,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_dynamic_array_in_memidxloadstore4337);
 					dynamic_array();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -133,7 +134,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_dynamic_release_in_memidxloadstore4339);
 					dynamic_release();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -169,11 +170,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_pointer_in_indexedAccStClr4350);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_mem_type_in_indexedAccStClr4352);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:465:13: ( ptr_offset )?
 			int alt9=2;
@@ -192,7 +193,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_ptr_offset_in_indexedAccStClr4357);
 					ptr_offset9=ptr_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -212,7 +213,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			}
 			PushFollow(FOLLOW_accum_and_fld_in_indexedAccStClr4369);
 			accum_and_fld();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:470:13: (NS )?
 			int alt10=2;
@@ -273,15 +274,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_load_or_store_ab_in_indexed_ldst_ab4394);
 			load_or_store_ab();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_pointer_in_indexed_ldst_ab4396);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_mem_type_in_indexed_ldst_ab4398);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:490:13: ( pre_post_offset )?
 			int alt11=2;
@@ -299,7 +300,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_pre_post_offset_in_indexed_ldst_ab4409);
 					pre_post_offset12=pre_post_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -338,7 +339,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 			PushFollow(FOLLOW_accum_and_fld_in_indexed_ldst_ab4430);
 			accum_and_fld13=accum_and_fld();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, TokenTypes.Up, null); 
 
@@ -454,15 +455,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_load_or_store_pt_in_indexed_ldst_ptr4468);
 			load_or_store_pt();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_pointer_in_indexed_ldst_ptr4470);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_mem_type_in_indexed_ldst_ptr4472);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:535:13: ( pre_post_offset )?
 			int alt14=2;
@@ -489,7 +490,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_pre_post_offset_in_indexed_ldst_ptr4483);
 					pre_post_offset15=pre_post_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -506,7 +507,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			}
 			PushFollow(FOLLOW_pointer_in_indexed_ldst_ptr4496);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, TokenTypes.Up, null); 
 			}
@@ -588,15 +589,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_load_or_store_pointer_in_indexed_ldst_pointer4523);
 			load_or_store_pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_pointer_in_indexed_ldst_pointer4525);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_mem_type_in_indexed_ldst_pointer4527);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:565:13: ( pre_post_offset )?
 			int alt16=2;
@@ -622,7 +623,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_pre_post_offset_in_indexed_ldst_pointer4538);
 					pre_post_offset16=pre_post_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -639,7 +640,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			}
 			PushFollow(FOLLOW_pointer_index_in_indexed_ldst_pointer4551);
 			pointer_index();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, TokenTypes.Up, null); 
 			}
@@ -728,15 +729,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_mem_type_in_dynamic_array4587);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_integer_in_dynamic_array4591);
 			integer18=integer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_pointer_in_dynamic_array4595);
 			pointer19=pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:613:13: ( integer )?
 			int alt18=2;
@@ -752,7 +753,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_integer_in_dynamic_array4599);
 					integer20=integer();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -834,15 +835,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_mem_type_in_dynamic_release4620);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_integer_in_dynamic_release4624);
 			integer22=integer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_pointer_in_dynamic_release4628);
 			pointer23=pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:651:13: ( integer )?
 			int alt19=2;
@@ -858,7 +859,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_integer_in_dynamic_release4632);
 					integer24=integer();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -926,15 +927,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, TokenTypes.Down, null); 
 			PushFollow(FOLLOW_load_or_store_xy_in_indexed_ldst_xym4648);
 			load_or_store_xy();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_pointer_in_indexed_ldst_xym4650);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_mem_type_in_indexed_ldst_xym4652);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// D:\\A1\\Docs\\antlr\\mem_idx_addr_and_loadstore.g:681:13: ( pre_post_offset )?
 			int alt20=2;
@@ -950,7 +951,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_pre_post_offset_in_indexed_ldst_xym4663);
 					pre_post_offset25=pre_post_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -977,7 +978,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_misc_in_indexed_ldst_xym4677);
 					misc();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -986,7 +987,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_regxy_in_indexed_ldst_xym4679);
 					regxy();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -995,7 +996,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_xy_group_in_indexed_ldst_xym4681);
 					xy_group();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;

@@ -9,6 +9,7 @@ using ArrayList = System.Collections.ArrayList;
 
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
 	// $ANTLR start "indexed_ldst_cpx"
@@ -32,17 +33,17 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			{
 			PushFollow(FOLLOW_load_or_store_cpx_in_indexed_ldst_cpx4718);
 			load_or_store_cpx();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			}
 
 			PushFollow(FOLLOW_pointer_in_indexed_ldst_cpx4720);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_mem_type_in_indexed_ldst_cpx4722);
 			mem_type();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// 209:3: (b= pre_post_offset )?
 			int alt58 = 2;
@@ -67,7 +68,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_pre_post_offset_in_indexed_ldst_cpx4736);
 				b = pre_post_offset();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// 210:9: (e= ptr_rvb )?
 				int alt57 = 2;
@@ -86,7 +87,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 					PushFollow(FOLLOW_ptr_rvb_in_indexed_ldst_cpx4740);
 					e = ptr_rvb();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					}
 					break;
@@ -183,7 +184,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_complex_accum_in_indexed_ldst_cpx4767);
 				complex_accum();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -192,7 +193,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_complex_xy_in_indexed_ldst_cpx4769);
 				complex_xy();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				// Either branch leaves the tree cursor at the UP token that closes LDSTIA_CMPX.
@@ -338,7 +339,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_ptr_offset_in_pre_post_offset4810);
 				o = ptr_offset();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				    // This is the first of the offset Args and marks a plain offset form. The
 				    // ptr_offset call above has already pushed the offset value, so in the
@@ -354,7 +355,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_ptr_increment_in_pre_post_offset4821);
 				e = ptr_increment();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				    // This is false for the pointer-register prefixed form. Here too the offset
 				    // value was already pushed inside ptr_increment before this flag.
@@ -441,11 +442,6 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 	}
 	// $ANTLR end "saturate"
 
-	public partial class ptr_increment_return : TreeRuleReturnScope
-	{
-		public bool offset;
-		public bool modify;
-	}
 
 	// $ANTLR start "ptr_increment"
 	// 236:1: ptr_increment returns [bool offset, bool modify] : load_str_ptr o= ptr_offset ;
@@ -466,11 +462,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			// ptr_offset adds to Args.
 			PushFollow(FOLLOW_load_str_ptr_in_ptr_increment4858);
 			load_str_ptr();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			PushFollow(FOLLOW_ptr_offset_in_ptr_increment4862);
 			o = ptr_offset();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			retval.offset = o != null ? o.offset : false;
 			    retval.modify = o != null ? o.modify : false;
@@ -490,11 +486,6 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 	}
 	// $ANTLR end "ptr_increment"
 
-	public partial class ptr_offset_return : TreeRuleReturnScope
-	{
-		public bool offset;
-		public bool modify;
-	}
 
 	// $ANTLR start "ptr_offset"
 	// 248:1: ptr_offset returns [bool offset, bool modify] : ( ptr_inc | ptr_dec | ptr_mod | mod_mem_offset );
@@ -600,7 +591,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_ptr_inc_in_ptr_offset4882);
 				ptr_inc2 = ptr_inc();
-				state.followingStackPointer--;
+				state._fsp--;
 
 
 				    retval.offset = ptr_inc2;
@@ -613,7 +604,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_ptr_dec_in_ptr_offset4894);
 				ptr_dec3 = ptr_dec();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				    retval.offset = ptr_dec3;
 				    retval.modify = false;
@@ -625,7 +616,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_ptr_mod_in_ptr_offset4906);
 				ptr_mod4 = ptr_mod();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				     retval.offset = ptr_mod4;
 				     // modify is true only for the ptr_mod branch. Every other branch clears it.
@@ -638,7 +629,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_mod_mem_offset_in_ptr_offset4918);
 				mod_mem_offset5 = mod_mem_offset();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				     retval.offset = mod_mem_offset5;
 				     retval.modify = false;
@@ -717,7 +708,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 			PushFollow(FOLLOW_number_in_ptr_inc4950);
 			number6 = number();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			    // If number() failed and returned null, the offset becomes 0. The (int) cast cuts
 			    // a long value to 32 bits, so a value larger than int.MaxValue wraps around before
@@ -801,7 +792,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 			PushFollow(FOLLOW_number_in_ptr_dec4985);
 			number7 = number();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			    // The count is negated so that one signed _offset feeds both Args and the range
 			    // check. For example, "-4" gives _offset = -4.
@@ -1029,7 +1020,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 				PushFollow(FOLLOW_number_in_mod_mem_offset5067);
 				number9 = number();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1196,7 +1187,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_ptr_push_pop_in_stack_ppgs5114);
 				ptr_push_pop();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1205,7 +1196,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_pointer_push_pop_in_stack_ppgs5118);
 				pointer_push_pop();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1214,7 +1205,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_accum_push_pop_in_stack_ppgs5122);
 				accum_push_pop();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1223,7 +1214,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_xym_push_pop_in_stack_ppgs5126);
 				xym_push_pop();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1232,7 +1223,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_cmpx_push_pop_in_stack_ppgs5130);
 				cmpx_push_pop();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1273,7 +1264,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			// stack_offset returns whether an explicit stack offset was given. That flag decides
 			// whether GET also records a push.
 			offset10 = stack_offset(null);
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// 389:35: ( push_pop_ptr | get_set_ptr[off] )
 			int alt82 = 2;
@@ -1303,7 +1294,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_push_pop_ptr_in_ptr_push_pop5147);
 				push_pop_ptr();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1312,7 +1303,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_get_set_ptr_in_ptr_push_pop5149);
 				get_set_ptr(offset10);
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1321,7 +1312,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 			PushFollow(FOLLOW_pointer_in_ptr_push_pop5153);
 			pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 			}
@@ -1498,7 +1489,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			Match(input, Token.DOWN, null); 
 			PushFollow(FOLLOW_stack_offset_in_pointer_push_pop5207);
 			offset11 = stack_offset(null);
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// 412:39: ( push_pop_pointer | get_set_pointer[off] )
 			int alt86 = 2;
@@ -1528,7 +1519,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_push_pop_pointer_in_pointer_push_pop5211);
 				push_pop_pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1537,7 +1528,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_get_set_pointer_in_pointer_push_pop5213);
 				get_set_pointer(offset11);
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1546,7 +1537,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 			PushFollow(FOLLOW_pointer_index_in_pointer_push_pop5217);
 			pointer_index();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 			}
@@ -1743,7 +1734,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			// The NS text is passed down so the stack offset is resolved with knowledge of the NS
 			// form.
 			offset12 = stack_offset((nsToken != null ? nsToken.Text : null));
-			state.followingStackPointer--;
+			state._fsp--;
 
 			// 435:44: ( push_pop_ab | get_set_ab[off] )
 			int alt90 = 2;
@@ -1773,7 +1764,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_push_pop_ab_in_accum_push_pop5285);
 				push_pop_ab();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1782,7 +1773,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 				PushFollow(FOLLOW_get_set_ab_in_accum_push_pop5287);
 				get_set_ab(offset12);
-				state.followingStackPointer--;
+				state._fsp--;
 
 				}
 				break;
@@ -1791,7 +1782,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 			PushFollow(FOLLOW_accum_and_fld_in_accum_push_pop5293);
 			fld13 = accum_and_fld();
-			state.followingStackPointer--;
+			state._fsp--;
 
 			Match(input, Token.UP, null); 
 

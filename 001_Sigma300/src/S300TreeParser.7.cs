@@ -3,6 +3,7 @@ using System;
 using Antlr.Runtime.Tree;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
         #region push_pop_ab
@@ -168,7 +169,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	offset = stack_offset(null);
                 	// stack_offset must be matched before the push/pop or get/set rule, because it
                 	// both sets _offset and yields the offset flag passed to get_set_xym.
-                	state.followingStackPointer--;
+                	state._fsp--;
 
                 	// S300TreeParser.g:1331:11: ( push_pop_xym | get_set_xym[offset] )
                 	int alt162 = 2;
@@ -196,7 +197,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_push_pop_xym_in_xym_push_pop5355);
                 	        	push_pop_xym();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -208,7 +209,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        	// there. Only a pointer offset that reports false triggers the
                 	        	// extra Push.
                 	        	get_set_xym(offset);
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -227,7 +228,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_misc_in_xym_push_pop5362);
                 	        	misc();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -236,7 +237,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_regxy_in_xym_push_pop5364);
                 	        	regxy();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -245,7 +246,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_xy_group_in_xym_push_pop5366);
                 	        	xy_group();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -443,7 +444,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	// As in xym_push_pop, null keeps the 2 and -2 increments unwidened. The call
                 	// must come before push_pop_cmpx, which reads _offset.
                 	offset = stack_offset(null);
-                	state.followingStackPointer--;
+                	state._fsp--;
 
                 	// S300TreeParser.g:1371:11: ( push_pop_cmpx | get_set_cmpx[offset] )
                 	int alt173 = 2;
@@ -470,7 +471,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_push_pop_cmpx_in_cmpx_push_pop5432);
                 	        	push_pop_cmpx();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -479,7 +480,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_get_set_cmpx_in_cmpx_push_pop5434);
                 	        	get_set_cmpx(offset);
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -513,7 +514,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_complex_accum_in_cmpx_push_pop5439);
                 	        	complex_accum();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -522,7 +523,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_complex_xy_in_cmpx_push_pop5441);
                 	        	complex_xy();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -732,7 +733,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_stack_increments_in_stack_offset5511);
                 	        	stack_increments(ext);
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -741,7 +742,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	        {
                 	        	PushFollow(FOLLOW_ptr_offset_in_stack_offset5516);
                 	        	ptr_offset4=ptr_offset();
-                	        	state.followingStackPointer--;
+                	        	state._fsp--;
 
                 	        }
                 	        break;
@@ -998,7 +999,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_ldst_ptr_in_memimmloadstore5606);
             	        	imm_ldst_ptr();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1007,7 +1008,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_ldst_pointer_in_memimmloadstore5610);
             	        	imm_ldst_pointer();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1016,7 +1017,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_ldst_accum_in_memimmloadstore5613);
             	        	imm_ldst_accum();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1025,7 +1026,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_ldst_xym_in_memimmloadstore5617);
             	        	imm_ldst_xym();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1034,7 +1035,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_ldst_cplx_in_memimmloadstore5621);
             	        	imm_ldst_cplx();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1071,16 +1072,16 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null);
             	PushFollow(FOLLOW_ld_st_ptr_imm_in_imm_ldst_ptr5631);
             	ld_st_ptr_imm();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_mem_type_in_imm_ldst_ptr5633);
             	mem_type();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_immt_in_imm_ldst_ptr5635);
             	immt();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_pointer_in_imm_ldst_ptr5637);
             	pointer();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	Match(input, TokenTypes.Up, null);
             	}
@@ -1185,16 +1186,16 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null);
             	PushFollow(FOLLOW_ld_st_pointer_imm_in_imm_ldst_pointer5672);
             	ld_st_pointer_imm();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_mem_type_in_imm_ldst_pointer5674);
             	mem_type();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_immt_in_imm_ldst_pointer5676);
             	immt();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_pointer_index_in_imm_ldst_pointer5678);
             	pointer_index();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	Match(input, TokenTypes.Up, null);
             	}
@@ -1305,17 +1306,17 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null);
             	PushFollow(FOLLOW_ld_st_accum_imm_in_imm_ldst_accum5715);
             	ld_st_accum_imm();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_mem_type_in_imm_ldst_accum5717);
             	mem_type();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_immt_in_imm_ldst_accum5719);
             	immt();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_accum_and_fld_in_imm_ldst_accum5723);
             	// The field is captured here and used only after the subtree is closed.
             	fld=accum_and_fld();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	// S300TreeParser.g:1527:1: ( NS )?
             	int alt201 = 2;
             	int LA201_0 = input.LA(1);
@@ -1456,13 +1457,13 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null);
             	PushFollow(FOLLOW_ld_st_xym_imm_in_imm_ldst_xym5769);
             	ld_st_xym_imm();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_mem_type_in_imm_ldst_xym5771);
             	mem_type();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_immt_in_imm_ldst_xym5773);
             	immt();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	// S300TreeParser.g:1559:1: ( misc | regxy | xy_group )
             	int alt203 = 3;
             	// This uses a different DFA from xym_push_pop, because the alternatives are
@@ -1475,7 +1476,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_misc_in_imm_ldst_xym5776);
             	        	misc();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1484,7 +1485,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_regxy_in_imm_ldst_xym5778);
             	        	regxy();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1493,7 +1494,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_xy_group_in_imm_ldst_xym5780);
             	        	xy_group();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1607,13 +1608,13 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null);
             	PushFollow(FOLLOW_ld_st_cplx_imm_in_imm_ldst_cplx5815);
             	ld_st_cplx_imm();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_mem_type_in_imm_ldst_cplx5817);
             	mem_type();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	PushFollow(FOLLOW_immt_in_imm_ldst_cplx5819);
             	immt();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	// S300TreeParser.g:1593:1: ( complex_accum | complex_xy )
             	int alt205 = 2;
             	int LA205_0 = input.LA(1);
@@ -1642,7 +1643,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_complex_accum_in_imm_ldst_cplx5822);
             	        	complex_accum();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1651,7 +1652,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_complex_xy_in_imm_ldst_cplx5824);
             	        	complex_xy();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1805,7 +1806,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_addr_in_immt5868);
             	        	imm_addr();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;
@@ -1814,7 +1815,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_imm_var_in_immt5872);
             	        	imm_var();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        }
             	        break;

@@ -6,6 +6,7 @@ using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
 	[System.Diagnostics.DebuggerNonUserCode]
@@ -23,7 +24,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 			this.PushFollow(FOLLOW_integer_in_imm_addr5891);
 			a = this.integer();
-			state.followingStackPointer--;
+			state._fsp--;
 			int alt290 = 2;
 			int LA290_0 = input.LA(1);
 			if ((LA290_0 == MINUS || LA290_0 == PLUS))
@@ -36,7 +37,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				{
 					this.PushFollow(FOLLOW_imm_offset_in_imm_addr5896);
 					b = this.imm_offset();
-					state.followingStackPointer--;
+					state._fsp--;
 				}
 				break;
 			}
@@ -108,7 +109,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_imm_offset_in_imm_var5923);
 							b = this.imm_offset();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -196,7 +197,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_imm_inc_in_imm_offset5950);
 						imm_inc1 = this.imm_inc();
-						state.followingStackPointer--;
+						state._fsp--;
 
 						retval.offset = imm_inc1;
 					}
@@ -205,7 +206,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_imm_dec_in_imm_offset5960);
 						imm_dec2 = this.imm_dec();
-						state.followingStackPointer--;
+						state._fsp--;
 
 						retval.offset = imm_dec2;
 					}
@@ -238,7 +239,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, PLUS, FOLLOW_PLUS_in_imm_inc5979); 
 				this.PushFollow(FOLLOW_number_in_imm_inc5983);
 				d = this.number();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// A plus offset yields the number as a positive int.
 				retval = (int)((d != null) ? d.value : default(uint));
@@ -271,7 +272,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, MINUS, FOLLOW_MINUS_in_imm_dec6001); 
 				this.PushFollow(FOLLOW_number_in_imm_dec6005);
 				d = this.number();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// A minus offset is negated here, so callers always add the result. For example,
 				// "- 8" returns -8.
@@ -322,7 +323,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_dag_copy_iblm_in_dag_copy6020);
 						this.dag_copy_iblm();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -330,7 +331,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_dag_copy_ionly_in_dag_copy6024);
 						this.dag_copy_ionly();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -360,11 +361,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 				this.PushFollow(FOLLOW_pointer_index_in_dag_copy_iblm6038);
 				this.pointer_index();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_pointer_index_in_dag_copy_iblm6040);
 				this.pointer_index();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				int alt294 = 2;
 				int LA294_0 = input.LA(1);
@@ -380,7 +381,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_dag_copy_offset_in_dag_copy_iblm6045);
 							a = this.dag_copy_offset();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -427,15 +428,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 				this.PushFollow(FOLLOW_pointer_index_in_dag_copy_ionly6065);
 				this.pointer_index();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_pointer_index_in_dag_copy_ionly6067);
 				this.pointer_index();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_dag_copy_offset_in_dag_copy_ionly6069);
 				this.dag_copy_offset();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.Match(input, global::Antlr.Runtime.Token.UP, null); 
 
@@ -533,7 +534,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_ptr_inc_in_dag_copy_offset6094);
 						this.ptr_inc();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -541,7 +542,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_ptr_dec_in_dag_copy_offset6096);
 						this.ptr_dec();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -549,7 +550,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_mod_mem_offset_in_dag_copy_offset6098);
 						this.mod_mem_offset();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -609,7 +610,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_move_imm_imm_in_memory_move6108);
 						this.move_imm_imm();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -618,7 +619,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_move_imm_idx_in_memory_move6112);
 						this.move_imm_idx();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -628,7 +629,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_move_idx_imm_in_memory_move6116);
 						this.move_idx_imm();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -638,7 +639,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_move_idx_idx_in_memory_move6120);
 						this.move_idx_idx();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -670,19 +671,19 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 				this.PushFollow(FOLLOW_mem_type_in_move_imm_imm6131);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_immt_in_move_imm_imm6133);
 				this.immt();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_mem_type_in_move_imm_imm6135);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_immt_in_move_imm_imm6137);
 				this.immt();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				int alt297 = 2;
 				int LA297_0 = input.LA(1);
@@ -697,7 +698,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_move_width_in_move_imm_imm6142);
 							move_width3 = this.move_width();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -747,19 +748,19 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 				this.PushFollow(FOLLOW_mem_type_in_move_imm_idx6159);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_immt_in_move_imm_idx6161);
 				this.immt();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_mem_type_in_move_imm_idx6163);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_pointer_in_move_imm_idx6165);
 				this.pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				int alt298 = 2;
 				int LA298_0 = input.LA(1);
@@ -774,7 +775,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_pre_post_offset_in_move_imm_idx6175);
 							pre_post_offset4 = this.pre_post_offset();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -804,7 +805,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_move_width_in_move_imm_idx6189);
 							move_width3 = this.move_width();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -853,19 +854,19 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 				this.PushFollow(FOLLOW_mem_type_in_move_idx_imm6209);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_pointer_in_move_idx_imm6211);
 				this.pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_mem_type_in_move_idx_imm6213);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_immt_in_move_idx_imm6215);
 				this.immt();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				int alt300 = 2;
 				int LA300_0 = input.LA(1);
@@ -880,7 +881,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_pre_post_offset_in_move_idx_imm6226);
 							pre_post_offset5 = this.pre_post_offset();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -910,7 +911,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_move_width_in_move_idx_imm6240);
 							move_width4 = this.move_width();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -967,11 +968,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				this.Match(input, global::Antlr.Runtime.Token.DOWN, null); 
 				this.PushFollow(FOLLOW_mem_type_in_move_idx_idx6266);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_pointer_in_move_idx_idx6268);
 				this.pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				int alt302 = 2;
 				int LA302_0 = input.LA(1);
@@ -986,7 +987,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_pre_post_offset_in_move_idx_idx6273);
 							pre_post_offset6 = this.pre_post_offset();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -1005,11 +1006,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 				this.PushFollow(FOLLOW_mem_type_in_move_idx_idx6284);
 				this.mem_type();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_pointer_in_move_idx_idx6286);
 				this.pointer();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// This second optional offset is chosen by a prediction DFA rather than a
 				// single-token check, because a following ptr_increment can begin with the same
@@ -1022,7 +1023,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_pre_post_offset_in_move_idx_idx6291);
 							pre_post_offset7 = this.pre_post_offset();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -1050,7 +1051,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_move_width_in_move_idx_idx6304);
 							move_width8 = this.move_width();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -1074,7 +1075,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_ptr_increment_in_move_idx_idx6317);
 							ptr_increment9 = this.ptr_increment();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -1099,7 +1100,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						{
 							this.PushFollow(FOLLOW_ptr_increment_in_move_idx_idx6330);
 							ptr_increment10 = this.ptr_increment();
-							state.followingStackPointer--;
+							state._fsp--;
 
 						}
 					}
@@ -1287,7 +1288,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_accum_set_imm_in_load_immediate6383);
 						this.accum_set_imm();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -1296,7 +1297,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_xym_set_imm_in_load_immediate6387);
 						this.xym_set_imm();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -1306,7 +1307,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					{
 						this.PushFollow(FOLLOW_ptr_set_imm_in_load_immediate6391);
 						this.ptr_set_imm();
-						state.followingStackPointer--;
+						state._fsp--;
 
 					}
 					break;
@@ -1339,11 +1340,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				// false is passed to load_imm_val for the accumulator form. The value is matched
 				// before the destination, so its arguments come first.
 				this.load_imm_val(false);
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.PushFollow(FOLLOW_accum_and_fld_full_in_accum_set_imm6411);
 				this.accum_and_fld_full();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				this.Match(input, global::Antlr.Runtime.Token.UP, null); 
 

@@ -4,6 +4,7 @@ using Antlr.Runtime;
 using Sigma300;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser 
 {
     // $ANTLR start "xym_set_imm"
@@ -22,7 +23,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_load_imm_val_in_xym_set_imm6427);
             	load_imm_val(false);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// Parsing/arith_logic.g:343:3: ( misc | regxy )
             	int alt50 = 2;
@@ -55,7 +56,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_misc_in_xym_set_imm6431);
             	        	misc();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -65,7 +66,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_regxy_in_xym_set_imm6433);
             	        	regxy();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -110,11 +111,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	// Passing true makes an '&name' operand resolve against memory only, with the
             	// memory kind forced to NONE.
             	load_imm_val(true);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_pointer_in_ptr_set_imm6455);
             	pointer();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 
@@ -210,7 +211,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_integer_in_load_imm_val6475);
                     	integer2 = integer();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     	{
@@ -229,7 +230,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	// doubles() returns a long that is widened to double for the range check.
                     	// The value reaches Args as a double, not as a long.
                     	long doub_val = doubles();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     	{
@@ -281,7 +282,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_imm_offset_in_load_imm_val6508);
                     	        	imm_offset3 = imm_offset();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        }
                     	        break;
@@ -406,7 +407,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	            {
             	            	PushFollow(FOLLOW_prll_alu_in_parallel_real6537);
             	            	prll_alu4 = prll_alu();
-            	            	state.followingStackPointer--;
+            	            	state._fsp--;
 
 
             	            }
@@ -435,7 +436,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	            {
             	            	PushFollow(FOLLOW_prll_mac_in_parallel_real6553);
             	            	prll_mac5 = prll_mac();
-            	            	state.followingStackPointer--;
+            	            	state._fsp--;
 
 
             	            }
@@ -464,7 +465,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	            {
             	            	PushFollow(FOLLOW_prll_ld_st_dag_in_parallel_real6569);
             	            	prll_ld_st_dag6 = prll_ld_st_dag();
-            	            	state.followingStackPointer--;
+            	            	state._fsp--;
 
 
             	            }
@@ -533,15 +534,15 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	// GetOpcode reads them in that order.
             	PushFollow(FOLLOW_prll_accum_in_prll_alu6594);
             	prll_accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_prll_accum_in_prll_alu6596);
             	prll_accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_prll_alu_mode_in_prll_alu6598);
             	prll_alu_mode();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 
@@ -586,7 +587,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_parall_mac_in_prll_mac6615);
             	parall_mac();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 
@@ -692,7 +693,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_single_single_in_parall_mac6666);
                     	single_single();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -702,7 +703,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_parall_dots_in_parall_mac6670);
                     	parall_dots();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -712,7 +713,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_prll_dbl_sgl_in_parall_mac6674);
                     	prll_dbl_sgl();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -722,7 +723,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_dot2_dble_in_parall_mac6678);
                     	dot2_dble();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -732,7 +733,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_dual_data_mult_in_parall_mac6682);
                     	dual_data_mult();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -742,7 +743,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_dot2_special_in_parall_mac6686);
                     	dot2_special();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -752,7 +753,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_dot3_special_in_parall_mac6690);
                     	dot3_special();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -762,7 +763,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_dual_accum_mult_in_parall_mac6694);
                     	dual_accum_mult();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -772,7 +773,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     {
                     	PushFollow(FOLLOW_dual_data_sq_in_parall_mac6698);
                     	dual_data_sq();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     }
@@ -839,7 +840,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_prll_accum_in_single_single6718);
             	        	prll_accum();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -849,7 +850,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_regxy_in_single_single6720);
             	        	regxy();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -859,11 +860,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
             	PushFollow(FOLLOW_regxy_in_single_single6723);
             	regxy();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_prll_accum_in_single_single6725);
             	prll_accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 
@@ -961,7 +962,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_mult2_regxy_in_parall_dots6743);
                     	        	mult2_regxy();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        	// Parsing/arith_logic.g:576:32: ( prll_accum )?
                     	        	int alt63 = 2;
@@ -978,7 +979,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        	        {
                     	        	        	PushFollow(FOLLOW_prll_accum_in_parall_dots6747);
                     	        	        	prll_accum6 = prll_accum();
-                    	        	        	state.followingStackPointer--;
+                    	        	        	state._fsp--;
 
 
                     	        	        }
@@ -1003,7 +1004,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_mult2_regx_accum_in_parall_dots6756);
                     	        	mult2_regx_accum7 = mult2_regx_accum();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        	 // The combined register-and-accumulator token supplies its
                     	        	 // final value as a REG operand. A null result falls back to
@@ -1017,11 +1018,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
                     	PushFollow(FOLLOW_mult2_regxy_in_parall_dots6762);
                     	mult2_regxy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_prll_accum_in_parall_dots6764);
                     	prll_accum();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     	Match(input, TokenTypes.Up, null); 
@@ -1063,7 +1064,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_mult3_regxy_in_parall_dots6782);
                     	        	mult3_regxy();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        	// Parsing/arith_logic.g:588:32: ( prll_accum )?
                     	        	int alt64 = 2;
@@ -1080,7 +1081,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        	        {
                     	        	        	PushFollow(FOLLOW_prll_accum_in_parall_dots6786);
                     	        	        	prll_accum6 = prll_accum();
-                    	        	        	state.followingStackPointer--;
+                    	        	        	state._fsp--;
 
 
                     	        	        }
@@ -1104,7 +1105,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_mult3_regx_accum_in_parall_dots6795);
                     	        	mult3_regx_accum8 = mult3_regx_accum();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        	 // A null sub-rule result becomes REG value 0, the same as in
                     	        	 // the DOTS2 branch.
@@ -1117,11 +1118,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
                     	PushFollow(FOLLOW_mult3_regxy_in_parall_dots6801);
                     	mult3_regxy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_prll_accum_in_parall_dots6803);
                     	prll_accum();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     	Match(input, TokenTypes.Up, null); 
@@ -1161,7 +1162,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_mult4_regxy_in_parall_dots6821);
                     	        	mult4_regxy();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        	// Parsing/arith_logic.g:599:32: ( prll_accum )?
                     	        	int alt68 = 2;
@@ -1178,7 +1179,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        	        {
                     	        	        	PushFollow(FOLLOW_prll_accum_in_parall_dots6825);
                     	        	        	prll_accum6 = prll_accum();
-                    	        	        	state.followingStackPointer--;
+                    	        	        	state._fsp--;
 
 
                     	        	        }
@@ -1202,7 +1203,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     	        {
                     	        	PushFollow(FOLLOW_mult4_regx_accum_in_parall_dots6834);
                     	        	mult4_regx_accum9 = mult4_regx_accum();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
 
                     	        	 // Same fallback to REG value 0 on a null result as in the
                     	        	 // other widths.
@@ -1215,11 +1216,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
                     	PushFollow(FOLLOW_mult4_regxy_in_parall_dots6840);
                     	mult4_regxy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_prll_accum_in_parall_dots6842);
                     	prll_accum();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
                     	Match(input, TokenTypes.Up, null); 
@@ -1307,7 +1308,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_acc_implicit_fld_in_prll_dbl_sgl6861);
             	        	acc_implicit_fld();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -1317,7 +1318,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_mult_src0_bank1_in_prll_dbl_sgl6863);
             	        	mult_src0_bank1();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -1327,7 +1328,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_mult_src0_bank2_in_prll_dbl_sgl6865);
             	        	mult_src0_bank2();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -1337,11 +1338,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
             	PushFollow(FOLLOW_regxy_in_prll_dbl_sgl6868);
             	regxy();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_prll_accum_in_prll_dbl_sgl6870);
             	prll_accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 
@@ -1373,7 +1374,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_mult4_regxy_in_dot2_dble6884);
             	mult4_regxy();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// Parsing/arith_logic.g:624:5: ( regxy | prll_accum )
             	int alt71 = 2;
@@ -1403,7 +1404,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_regxy_in_dot2_dble6887);
             	        	regxy();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -1413,7 +1414,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        {
             	        	PushFollow(FOLLOW_prll_accum_in_dot2_dble6889);
             	        	prll_accum();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -1423,11 +1424,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
             	PushFollow(FOLLOW_mult2_regxy_in_dot2_dble6892);
             	mult2_regxy();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_prll_accum_in_dot2_dble6894);
             	prll_accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 
@@ -1461,11 +1462,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	// encoded from that order.
             	PushFollow(FOLLOW_dual_data_mode_in_dual_data_mult6908);
             	dual_data_mode();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_prll_accum_in_dual_data_mult6910);
             	prll_accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
             	Match(input, TokenTypes.Up, null); 

@@ -12,6 +12,7 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
+namespace Sigma300;
 public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 {
     /// <summary>
@@ -86,7 +87,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_integer_in_value388);
                         integer1 = integer();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         // A failed integer rule yields a null return, which maps to 0.
                         vresult = ( integer1 != null ? integer1.value : default(long) );
@@ -99,7 +100,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_doubles_in_value397);
                         doubles2 = doubles();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         vresult = doubles2;
 
@@ -111,7 +112,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_mem_address_in_value406);
                         mem_address3 = mem_address( info, count );
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         vresult = mem_address3;
 
@@ -183,7 +184,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_number_in_integer437);
                         number5 = number();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         vresult.value = ( number5 != null ? number5.value : default(long ));
 
@@ -967,7 +968,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_accum_in_accum_and_fld718);
                         accum();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         int alt10 = 2;
                         int LA10_0 = input.LA(1);
@@ -986,7 +987,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                     PushFollow(FOLLOW_accum_fields_in_accum_and_fld723);
                                     accum_fields13 = accum_fields();
 
-                                    state.followingStackPointer--;
+                                    state._fsp--;
 
 
                                 }
@@ -1045,7 +1046,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_accum_in_accum_and_fld_full743);
                         accum();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         int alt11 = 2;
                         int LA11_0 = input.LA(1);
@@ -1062,7 +1063,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                     PushFollow(FOLLOW_accum_fields_in_accum_and_fld_full748);
                                     accum_fields14 = accum_fields();
 
-                                    state.followingStackPointer--;
+                                    state._fsp--;
 
 
                                 }
@@ -1116,7 +1117,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_accum_in_acc_sat_high766);
                         accum();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         int alt12 = 2;
                         int LA12_0 = input.LA(1);
@@ -1135,7 +1136,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                     PushFollow(FOLLOW_acc_sat_flds_in_acc_sat_high771);
                                     acc_sat_flds15 = acc_sat_flds();
 
-                                    state.followingStackPointer--;
+                                    state._fsp--;
 
 
                                 }
@@ -1254,7 +1255,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         PushFollow(FOLLOW_accum_in_acc_implicit_fld817);
                         accum();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         int alt14 = 2;
                         int LA14_0 = input.LA(1);
@@ -1271,7 +1272,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                     PushFollow(FOLLOW_accum_fields_in_acc_implicit_fld819);
                                     accum_fields();
 
-                                    state.followingStackPointer--;
+                                    state._fsp--;
 
 
                                 }
@@ -1462,7 +1463,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                 PushFollow(FOLLOW_regxy_in_regxym889);
                                 regxy();
 
-                                state.followingStackPointer--;
+                                state._fsp--;
 
 
                             }
@@ -1473,7 +1474,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                 PushFollow(FOLLOW_misc_in_regxym891);
                                 misc();
 
-                                state.followingStackPointer--;
+                                state._fsp--;
 
 
                             }
@@ -1527,7 +1528,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                 PushFollow(FOLLOW_regx_in_regxy900);
                                 regx();
 
-                                state.followingStackPointer--;
+                                state._fsp--;
 
 
                             }
@@ -1538,7 +1539,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                                 PushFollow(FOLLOW_regy_in_regxy902);
                                 regy();
 
-                                state.followingStackPointer--;
+                                state._fsp--;
 
 
                             }

@@ -12,11 +12,9 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Sig3;
-using TypeDefinitions;
 using Sigma300;
-using DortaTorDAO;
 
+namespace Sigma300;
 public partial class S300_S300CplxParallel : SigmaParser
 {
   /// <summary>
@@ -142,7 +140,7 @@ public partial class S300_S300CplxParallel : SigmaParser
 
           	    	PushFollow(FOLLOW_parll_seperator_in_dual_alu_prll450);
           	    	parll_seperator1 = parll_seperator();
-          	    	state.followingStackPointer--;
+          	    	state._fsp--;
           	    	stream_parll_seperator.Add(parll_seperator1.Tree);
           	    	x1=(IToken)Match(input,ACCUMAB,FOLLOW_ACCUMAB_in_dual_alu_prll454);  
           	    	stream_ACCUMAB.Add(x1);
@@ -184,7 +182,7 @@ public partial class S300_S300CplxParallel : SigmaParser
 
           	    	PushFollow(FOLLOW_parll_seperator_in_dual_alu_prll491);
           	    	parll_seperator2 = parll_seperator();
-          	    	state.followingStackPointer--;
+          	    	state._fsp--;
           	    	stream_parll_seperator.Add(parll_seperator2.Tree);
           	    	x0=(IToken)Match(input,ACCUMAB,FOLLOW_ACCUMAB_in_dual_alu_prll495);  
           	    	stream_ACCUMAB.Add(x0);
@@ -380,7 +378,7 @@ public partial class S300_S300CplxParallel : SigmaParser
           	        {
           	        	PushFollow(FOLLOW_cplx_mac_op_in_mac_inst_prll552);
           	        	cplx_mac_op3 = cplx_mac_op();
-          	        	state.followingStackPointer--;
+          	        	state._fsp--;
           	        	stream_cplx_mac_op.Add(cplx_mac_op3.Tree);
           	        	mult1=(IToken)Match(input,MULT,FOLLOW_MULT_in_mac_inst_prll554);  
           	        	stream_MULT.Add(mult1);
@@ -389,7 +387,7 @@ public partial class S300_S300CplxParallel : SigmaParser
           	        	// cplx_xy is a rule of the delegate grammar gS300. Its result tree is
           	        	// added to this rule's stream like a local subrule.
           	        	cplx_xy4 = gS300.cplx_xy();
-          	        	state.followingStackPointer--;
+          	        	state._fsp--;
           	        	stream_cplx_xy.Add(cplx_xy4.Tree);
 
           	        }
@@ -399,14 +397,14 @@ public partial class S300_S300CplxParallel : SigmaParser
           	        {
           	        	PushFollow(FOLLOW_cplx_xy_in_mac_inst_prll560);
           	        	cplx_xy5 = gS300.cplx_xy();
-          	        	state.followingStackPointer--;
+          	        	state._fsp--;
           	        	stream_cplx_xy.Add(cplx_xy5.Tree);
           	        	mult2=(IToken)Match(input,MULT,FOLLOW_MULT_in_mac_inst_prll562);  
           	        	stream_MULT.Add(mult2);
 
           	        	PushFollow(FOLLOW_cplx_mac_op_in_mac_inst_prll564);
           	        	cplx_mac_op6 = cplx_mac_op();
-          	        	state.followingStackPointer--;
+          	        	state._fsp--;
           	        	stream_cplx_mac_op.Add(cplx_mac_op6.Tree);
 
           	        }
@@ -526,7 +524,7 @@ public partial class S300_S300CplxParallel : SigmaParser
           	    {
           	    	PushFollow(FOLLOW_cplx_xy_in_cplx_mac_op596);
           	    	cplx_xy7 = gS300.cplx_xy();
-          	    	state.followingStackPointer--;
+          	    	state._fsp--;
           	    	stream_cplx_xy.Add(cplx_xy7.Tree);
 
 
@@ -560,7 +558,7 @@ public partial class S300_S300CplxParallel : SigmaParser
 
           	    	PushFollow(FOLLOW_cplx_xy_in_cplx_mac_op615);
           	    	cplx_xy8 = gS300.cplx_xy();
-          	    	state.followingStackPointer--;
+          	    	state._fsp--;
           	    	stream_cplx_xy.Add(cplx_xy8.Tree);
           	    	// The parentheses must be present, but the tree drops them and keeps the CONJ
           	    	// token as the conjugation flag.

@@ -7,7 +7,7 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
-using ANTLR.ContextSwitch;
+namespace Sigma300;
 public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
 {
     // $ANTLR start "load_store_inst"
@@ -77,7 +77,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    {
             	    	PushFollow(FOLLOW_cplx_ldst_dm0_in_load_store_inst660);
             	    	dm0_0 = cplx_ldst_dm0();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
 
             	    	stream_cplx_ldst_dm0.Add(dm0_0.Tree);
             	    	// (x= cplx_post_increment[0] )?
@@ -89,7 +89,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst664);
             	    	        	x = cplx_post_increment(0);
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_post_increment.Add(x.Tree);
 
@@ -107,7 +107,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst670);
             	    	        	y = cplx_post_increment(1);
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_post_increment.Add(y.Tree);
 
@@ -190,7 +190,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    {
             	    	PushFollow(FOLLOW_cplx_ldst_dm1_in_load_store_inst708);
             	    	dm1_0 = cplx_ldst_dm1();
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
 
             	    	stream_cplx_ldst_dm1.Add(dm1_0.Tree);
             	    	// (x= cplx_post_increment[0] )?
@@ -202,7 +202,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst712);
             	    	        	x = cplx_post_increment(0);
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_post_increment.Add(x.Tree);
 
@@ -220,7 +220,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst718);
             	    	        	y = cplx_post_increment(1);
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_post_increment.Add(y.Tree);
 
@@ -303,7 +303,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm0_in_load_store_inst758);
             	    	        	dm0_1 = cplx_ldst_dm0();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm0.Add(dm0_1.Tree);
             	    	        	// (x= cplx_post_increment[0] )?
@@ -315,7 +315,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        	        {
             	    	        	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst762);
             	    	        	        	x = cplx_post_increment(0);
-            	    	        	        	state.followingStackPointer--;
+            	    	        	        	state._fsp--;
 
             	    	        	        	stream_cplx_post_increment.Add(x.Tree);
 
@@ -328,12 +328,12 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        	// rewrite. It matters only for recognition.
             	    	        	PushFollow(FOLLOW_parll_seperator_in_load_store_inst766);
             	    	        	parll_seperator1 = parll_seperator();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_parll_seperator.Add(parll_seperator1.Tree);
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm1_in_load_store_inst770);
             	    	        	dm1_1 = cplx_ldst_dm1();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm1.Add(dm1_1.Tree);
 
@@ -343,7 +343,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm1_in_load_store_inst776);
             	    	        	dm1_1 = cplx_ldst_dm1();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm1.Add(dm1_1.Tree);
             	    	        	// (x= cplx_post_increment[0] )?
@@ -355,7 +355,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        	        {
             	    	        	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst780);
             	    	        	        	x = cplx_post_increment(0);
-            	    	        	        	state.followingStackPointer--;
+            	    	        	        	state._fsp--;
 
             	    	        	        	stream_cplx_post_increment.Add(x.Tree);
 
@@ -366,12 +366,12 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
 
             	    	        	PushFollow(FOLLOW_parll_seperator_in_load_store_inst784);
             	    	        	parll_seperator2 = parll_seperator();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_parll_seperator.Add(parll_seperator2.Tree);
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm0_in_load_store_inst788);
             	    	        	dm0_1 = cplx_ldst_dm0();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm0.Add(dm0_1.Tree);
 
@@ -391,7 +391,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst794);
             	    	        	y = cplx_post_increment(1);
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_post_increment.Add(y.Tree);
 
@@ -471,17 +471,17 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm0_in_load_store_inst836);
             	    	        	dm0_1 = cplx_ldst_dm0();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm0.Add(dm0_1.Tree);
             	    	        	PushFollow(FOLLOW_parll_seperator_in_load_store_inst838);
             	    	        	parll_seperator3 = parll_seperator();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_parll_seperator.Add(parll_seperator3.Tree);
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm1_in_load_store_inst842);
             	    	        	dm1_1 = cplx_ldst_dm1();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm1.Add(dm1_1.Tree);
 
@@ -491,17 +491,17 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	        {
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm1_in_load_store_inst848);
             	    	        	dm1_1 = cplx_ldst_dm1();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm1.Add(dm1_1.Tree);
             	    	        	PushFollow(FOLLOW_parll_seperator_in_load_store_inst850);
             	    	        	parll_seperator4 = parll_seperator();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_parll_seperator.Add(parll_seperator4.Tree);
             	    	        	PushFollow(FOLLOW_cplx_ldst_dm0_in_load_store_inst854);
             	    	        	dm0_1 = cplx_ldst_dm0();
-            	    	        	state.followingStackPointer--;
+            	    	        	state._fsp--;
 
             	    	        	stream_cplx_ldst_dm0.Add(dm0_1.Tree);
 
@@ -514,12 +514,12 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	// swap check, neither is null unless parsing failed.
             	    	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst860);
             	    	x = cplx_post_increment(0);
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
 
             	    	stream_cplx_post_increment.Add(x.Tree);
             	    	PushFollow(FOLLOW_cplx_post_increment_in_load_store_inst865);
             	    	y = cplx_post_increment(1);
-            	    	state.followingStackPointer--;
+            	    	state._fsp--;
 
             	    	stream_cplx_post_increment.Add(y.Tree);
 
@@ -639,7 +639,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             {
             	PushFollow(FOLLOW_cplx_norm_inc_in_cplx_prll_dags909);
             	x = cplx_norm_inc(0);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_cplx_norm_inc.Add(x.Tree);
             	// S300_S300CplxParallel.g:1464:5: ( parll_seperator cplx_post_inc[1] )?
@@ -654,13 +654,13 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	        {
             	        	PushFollow(FOLLOW_parll_seperator_in_cplx_prll_dags913);
             	        	parll_seperator5 = parll_seperator();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	// The separator tree is collected but not used by the rewrite.
             	        	stream_parll_seperator.Add(parll_seperator5.Tree);
             	        	PushFollow(FOLLOW_cplx_post_inc_in_cplx_prll_dags917);
             	        	y = cplx_post_inc(1);
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_cplx_post_inc.Add(y.Tree);
 

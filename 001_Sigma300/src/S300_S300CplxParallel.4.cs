@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
 	/// <summary>
@@ -32,7 +33,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    {
     	    	PushFollow(FOLLOW_cplx_prll_dm1_in_cplx_store_dm11162);
     	    	cplx_prll_dm16 = cplx_prll_dm1();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	stream_cplx_prll_dm1.Add(cplx_prll_dm16.Tree);
     	    	ASSIGN6=(Antlr.Runtime.IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_cplx_store_dm11164); 
@@ -40,7 +41,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    	PushFollow(FOLLOW_cplx_prll_str_in_cplx_store_dm11168);
     	    	cplx_prll_str7 = cplx_prll_str();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	stream_cplx_prll_str.Add(cplx_prll_str7.Tree);
     	    	// This must come after cplx_prll_str has run, because that call is what can change
@@ -192,7 +193,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    	PushFollow(FOLLOW_ptrindex_in_cplx_prll_dm01206);
     	    	ptrindex11 = gS300.ptrindex();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	stream_ptrindex.Add(ptrindex11.Tree);
     	    	int alt41 = 2;
@@ -210,7 +211,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	        {
     	    	        	PushFollow(FOLLOW_ptr_mod_cp_in_cplx_prll_dm01211);
     	    	        	ptr_mod_cp12 = ptr_mod_cp();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	stream_ptr_mod_cp.Add(ptr_mod_cp12.Tree);
 
@@ -399,7 +400,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    	PushFollow(FOLLOW_ptrindex_in_cplx_prll_dm11255);
     	    	ptrindex19 = gS300.ptrindex();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	stream_ptrindex.Add(ptrindex19.Tree);
     	    	int alt44 = 2;
@@ -415,7 +416,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	        {
     	    	        	PushFollow(FOLLOW_ptr_mod_cp_in_cplx_prll_dm11260);
     	    	        	ptr_mod_cp20 = ptr_mod_cp();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
 
     	    	        	stream_ptr_mod_cp.Add(ptr_mod_cp20.Tree);
 
@@ -588,7 +589,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	            	PushFollow(FOLLOW_pre_offset_in_ptr_mod_cp1315);
     	            	pre_offset24 = gS300.pre_offset();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, pre_offset24.Tree);
 
@@ -600,7 +601,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	            	PushFollow(FOLLOW_ptr_modify_in_ptr_mod_cp1319);
     	            	ptr_modify23 = gS300.ptr_modify();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, ptr_modify23.Tree);
 
@@ -660,11 +661,11 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	// tree.
     	    	PushFollow(FOLLOW_parll_seperator_in_cplx_post_increment1390);
     	    	parll_seperator();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	        PushFollow(FOLLOW_cplx_post_inc_in_cplx_post_increment1395);
     	        cplx_post_inc26 = cplx_post_inc(memix);
-    	        state.followingStackPointer--;
+    	        state._fsp--;
 
     	        adaptor.AddChild(root_0, cplx_post_inc26.Tree);
     	        // Passes the increment's index up to the caller. It is null when recovery replaced
@@ -737,7 +738,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	            	PushFollow(FOLLOW_cplx_norm_inc_in_cplx_post_inc1420);
     	            	cplx_norm_inc27 = cplx_norm_inc(memix);
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, cplx_norm_inc27.Tree);
     	            	retval.index = ((cplx_norm_inc27 != null) ? cplx_norm_inc27.index : null);
@@ -750,7 +751,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	            	PushFollow(FOLLOW_cplx_rb_inc_in_cplx_post_inc1435);
     	            	cplx_rb_inc28 = cplx_rb_inc();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, cplx_rb_inc28.Tree);
     	            	retval.index = ((cplx_rb_inc28 != null) ? cplx_rb_inc28.index : null);

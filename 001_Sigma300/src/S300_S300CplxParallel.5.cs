@@ -12,6 +12,7 @@ using IDictionary			= System.Collections.IDictionary;
 using Sigma300;
 using System.Diagnostics.Contracts;
 			
+namespace Sigma300;
 public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 {
     /// <summary>
@@ -42,7 +43,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     PushFollow(S300_S300CplxParallel.FOLLOW_ptrindex_in_cplx_norm_inc1458);
                     ptrindex10 = gS300.ptrindex();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)ptrindex10).Tree);
 
@@ -99,7 +100,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                             PushFollow(S300_S300CplxParallel.FOLLOW_cplx_inc_dec_in_cplx_norm_inc1461);
                             cplx_inc_dec12 = cplx_inc_dec();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)cplx_inc_dec12).Tree);
 
@@ -111,7 +112,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                             PushFollow(S300_S300CplxParallel.FOLLOW_cplx_inc_mod_in_cplx_norm_inc1465);
                             cplx_inc_mod11 = cplx_inc_mod();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)cplx_inc_mod11).Tree);
 
@@ -423,7 +424,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 PushFollow(S300_S300CplxParallel.FOLLOW_number_in_cplx_inc_dec1570);
                 number24 = gS300.number();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)number24).Tree);
 
@@ -492,7 +493,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                             PushFollow(S300_S300CplxParallel.FOLLOW_cplx_accum_fld__in_cplx_prll_str1772);
                             cplx_accum_fld_26 = cplx_accum_fld_();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)cplx_accum_fld_26).Tree);
 

@@ -1,5 +1,6 @@
 using Antlr.Runtime;
 
+namespace Sigma300;
 public partial class S300_S300CplxParallel : Sigma300.SigmaParser 
 {
    /// <summary>
@@ -37,7 +38,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       // Each element of DFA21_transitionS becomes one row of the transition table, indexed by
       // token type minus that state's min. The array is positional, so its length and order must
       // match the state numbering used by eot, eof, min, max, accept and special.
-      DFA21_transition = DFA.UnpackEncodedStringArray(DFA21_transitionS);
+      DFA21_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA21_transitionS);
       DFA22_transitionS = new string[]{StringPool.StringTable.Get(49462), StringPool.StringTable.Get(49470), StringPool.StringTable.Get(49478), StringPool.StringTable.Get(49486), StringPool.StringTable.Get(49502), StringPool.StringTable.Get(49534), StringPool.StringTable.Get(49566), "", StringPool.StringTable.Get(49614), StringPool.StringTable.Get(49662), StringPool.StringTable.Get(49722), StringPool.StringTable.Get(49790), StringPool.StringTable.Get(49850), StringPool.StringTable.Get(49918), StringPool.StringTable.Get(49942), StringPool.StringTable.Get(49966), StringPool.StringTable.Get(49994), StringPool.StringTable.Get(50022), StringPool.StringTable.Get(50038), ""};
       DFA22_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(42412));
       DFA22_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(42412));
@@ -45,7 +46,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA22_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(50122));
       DFA22_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(50194));
       DFA22_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(42484));
-      DFA22_transition = DFA.UnpackEncodedStringArray(DFA22_transitionS);
+      DFA22_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA22_transitionS);
       DFA23_transitionS = new string[]{StringPool.StringTable.Get(50214), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50254), StringPool.StringTable.Get(50306), StringPool.StringTable.Get(50334), StringPool.StringTable.Get(50350), StringPool.StringTable.Get(50366), StringPool.StringTable.Get(50378), StringPool.StringTable.Get(50386), StringPool.StringTable.Get(50394), StringPool.StringTable.Get(36474), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50402), StringPool.StringTable.Get(50402), StringPool.StringTable.Get(50410), StringPool.StringTable.Get(50410), StringPool.StringTable.Get(50418), StringPool.StringTable.Get(50434), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(47694), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50450), StringPool.StringTable.Get(50482), StringPool.StringTable.Get(50514), StringPool.StringTable.Get(50514), StringPool.StringTable.Get(50522), StringPool.StringTable.Get(50522), StringPool.StringTable.Get(50530), StringPool.StringTable.Get(50554), StringPool.StringTable.Get(50570), StringPool.StringTable.Get(50570), StringPool.StringTable.Get(50578), StringPool.StringTable.Get(50602), StringPool.StringTable.Get(48478), StringPool.StringTable.Get(48478), StringPool.StringTable.Get(50618), StringPool.StringTable.Get(50650), StringPool.StringTable.Get(50682), StringPool.StringTable.Get(25462), StringPool.StringTable.Get(50682), StringPool.StringTable.Get(36910), StringPool.StringTable.Get(50698), StringPool.StringTable.Get(50714), StringPool.StringTable.Get(50698), StringPool.StringTable.Get(23834), StringPool.StringTable.Get(50722), StringPool.StringTable.Get(50746), StringPool.StringTable.Get(50762), StringPool.StringTable.Get(50762), StringPool.StringTable.Get(50802), StringPool.StringTable.Get(36634), StringPool.StringTable.Get(50826), StringPool.StringTable.Get(50826), StringPool.StringTable.Get(50866), StringPool.StringTable.Get(50926), StringPool.StringTable.Get(50986), StringPool.StringTable.Get(51002), StringPool.StringTable.Get(50986), StringPool.StringTable.Get(51010), StringPool.StringTable.Get(51070), "", StringPool.StringTable.Get(51142), StringPool.StringTable.Get(3146), StringPool.StringTable.Get(51142), StringPool.StringTable.Get(51158), StringPool.StringTable.Get(51218), "", StringPool.StringTable.Get(50826), StringPool.StringTable.Get(50826), StringPool.StringTable.Get(50826), StringPool.StringTable.Get(50762), StringPool.StringTable.Get(50762), StringPool.StringTable.Get(50762), StringPool.StringTable.Get(51290), StringPool.StringTable.Get(3298), StringPool.StringTable.Get(3306), StringPool.StringTable.Get(51306), StringPool.StringTable.Get(51358), StringPool.StringTable.Get(51386), StringPool.StringTable.Get(51402), StringPool.StringTable.Get(51410), StringPool.StringTable.Get(51462), StringPool.StringTable.Get(51490), StringPool.StringTable.Get(51506), StringPool.StringTable.Get(51522), StringPool.StringTable.Get(51530), StringPool.StringTable.Get(51554), StringPool.StringTable.Get(51570), StringPool.StringTable.Get(51586), StringPool.StringTable.Get(51594), StringPool.StringTable.Get(51602), StringPool.StringTable.Get(51610), StringPool.StringTable.Get(51618), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(3306), StringPool.StringTable.Get(3306), StringPool.StringTable.Get(3306), StringPool.StringTable.Get(51634), StringPool.StringTable.Get(51634), StringPool.StringTable.Get(51642), StringPool.StringTable.Get(3646), StringPool.StringTable.Get(28690), StringPool.StringTable.Get(28698), StringPool.StringTable.Get(51650), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(51402), StringPool.StringTable.Get(51402), StringPool.StringTable.Get(51402), StringPool.StringTable.Get(51658), StringPool.StringTable.Get(51658), StringPool.StringTable.Get(51666), StringPool.StringTable.Get(51690), StringPool.StringTable.Get(51706), StringPool.StringTable.Get(51722), StringPool.StringTable.Get(51762), StringPool.StringTable.Get(51722), StringPool.StringTable.Get(51770), StringPool.StringTable.Get(51778), StringPool.StringTable.Get(51834), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(51626), StringPool.StringTable.Get(3306), StringPool.StringTable.Get(51850), StringPool.StringTable.Get(51882), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(28734), StringPool.StringTable.Get(51402), StringPool.StringTable.Get(51898), StringPool.StringTable.Get(51930), StringPool.StringTable.Get(51970), StringPool.StringTable.Get(51930), StringPool.StringTable.Get(51978), StringPool.StringTable.Get(51986), StringPool.StringTable.Get(52042), StringPool.StringTable.Get(52098), StringPool.StringTable.Get(52166), StringPool.StringTable.Get(51722), StringPool.StringTable.Get(52174), StringPool.StringTable.Get(52174), StringPool.StringTable.Get(52182), StringPool.StringTable.Get(52206), StringPool.StringTable.Get(29350), StringPool.StringTable.Get(29350), StringPool.StringTable.Get(52222), StringPool.StringTable.Get(52222), StringPool.StringTable.Get(52230), StringPool.StringTable.Get(52254), StringPool.StringTable.Get(52270), StringPool.StringTable.Get(52270), StringPool.StringTable.Get(52278), StringPool.StringTable.Get(52334), StringPool.StringTable.Get(52402), StringPool.StringTable.Get(51930), "", StringPool.StringTable.Get(52410), StringPool.StringTable.Get(52458), StringPool.StringTable.Get(52490), StringPool.StringTable.Get(29342), StringPool.StringTable.Get(52490), StringPool.StringTable.Get(52506), StringPool.StringTable.Get(52514), StringPool.StringTable.Get(52546), StringPool.StringTable.Get(29402), StringPool.StringTable.Get(52546), StringPool.StringTable.Get(4042), StringPool.StringTable.Get(52562), StringPool.StringTable.Get(52610), StringPool.StringTable.Get(4090), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52674), StringPool.StringTable.Get(52734), StringPool.StringTable.Get(52758), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52774), StringPool.StringTable.Get(52834), StringPool.StringTable.Get(52850), StringPool.StringTable.Get(52834), StringPool.StringTable.Get(52858), StringPool.StringTable.Get(52890), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52938), StringPool.StringTable.Get(52954), StringPool.StringTable.Get(52938), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52634), StringPool.StringTable.Get(52962), StringPool.StringTable.Get(30006), StringPool.StringTable.Get(52978), StringPool.StringTable.Get(53002), StringPool.StringTable.Get(53018), StringPool.StringTable.Get(53034), StringPool.StringTable.Get(53074), StringPool.StringTable.Get(53034), StringPool.StringTable.Get(53082), StringPool.StringTable.Get(53090), StringPool.StringTable.Get(53146), StringPool.StringTable.Get(53178), StringPool.StringTable.Get(53226), StringPool.StringTable.Get(53034), "", StringPool.StringTable.Get(53234)};
       DFA23_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(53282));
       DFA23_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(53282));
@@ -53,7 +54,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA23_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(53870));
       DFA23_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(54530));
       DFA23_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(54570));
-      DFA23_transition = DFA.UnpackEncodedStringArray(DFA23_transitionS);
+      DFA23_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA23_transitionS);
       // DFA24 and DFA26 are built from exactly the same pool entries, so both decisions predict
       // identically. A change meant for only one of them needs separate entries for that one.
       DFA24_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(54622), StringPool.StringTable.Get(54654), "", StringPool.StringTable.Get(54702), StringPool.StringTable.Get(33562), StringPool.StringTable.Get(54718), StringPool.StringTable.Get(54742), StringPool.StringTable.Get(54758), "", StringPool.StringTable.Get(39098), "", StringPool.StringTable.Get(42916), ""};
@@ -63,7 +64,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA24_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(54826));
       DFA24_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(54886));
       DFA24_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(43060));
-      DFA24_transition = DFA.UnpackEncodedStringArray(DFA24_transitionS);
+      DFA24_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA24_transitionS);
       // DFA25, DFA27, DFA31 and DFA33 share every entry. DFA34 differs from them only in
       // transition rows 1 and 2.
       DFA25_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(54922), StringPool.StringTable.Get(54954), "", ""};
@@ -73,7 +74,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA25_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55030));
       DFA25_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55050));
       DFA25_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA25_transition = DFA.UnpackEncodedStringArray(DFA25_transitionS);
+      DFA25_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA25_transitionS);
       DFA26_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(54622), StringPool.StringTable.Get(54654), "", StringPool.StringTable.Get(54702), StringPool.StringTable.Get(33562), StringPool.StringTable.Get(54718), StringPool.StringTable.Get(54742), StringPool.StringTable.Get(54758), "", StringPool.StringTable.Get(39098), "", StringPool.StringTable.Get(42916), ""};
       DFA26_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(42924));
       DFA26_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(42924));
@@ -81,7 +82,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA26_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(54826));
       DFA26_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(54886));
       DFA26_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(43060));
-      DFA26_transition = DFA.UnpackEncodedStringArray(DFA26_transitionS);
+      DFA26_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA26_transitionS);
       DFA27_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(54922), StringPool.StringTable.Get(54954), "", ""};
       DFA27_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
       DFA27_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
@@ -89,7 +90,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA27_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55030));
       DFA27_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55050));
       DFA27_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA27_transition = DFA.UnpackEncodedStringArray(DFA27_transitionS);
+      DFA27_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA27_transitionS);
       // DFA32 repeats DFA28 entry for entry, so the two decisions stay identical only while both
       // keep these indices.
       DFA28_transitionS = new string[]{StringPool.StringTable.Get(50214), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50254), StringPool.StringTable.Get(50306), "", "", StringPool.StringTable.Get(55078), StringPool.StringTable.Get(55090), StringPool.StringTable.Get(35414), StringPool.StringTable.Get(55098), StringPool.StringTable.Get(55106), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(50246)};
@@ -99,7 +100,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA28_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55182));
       DFA28_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55242));
       DFA28_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55262));
-      DFA28_transition = DFA.UnpackEncodedStringArray(DFA28_transitionS);
+      DFA28_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA28_transitionS);
       // DFA29 and DFA30 share eot, eof, min, max, accept and special. They differ only in
       // transition rows 1 and 2, so the same states and stopping points route on different tokens.
       DFA29_transitionS = new string[]{StringPool.StringTable.Get(55274), StringPool.StringTable.Get(55290), StringPool.StringTable.Get(55338), "", ""};
@@ -109,7 +110,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA29_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55402));
       DFA29_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55422));
       DFA29_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA29_transition = DFA.UnpackEncodedStringArray(DFA29_transitionS);
+      DFA29_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA29_transitionS);
       DFA30_transitionS = new string[]{StringPool.StringTable.Get(55274), StringPool.StringTable.Get(55438), StringPool.StringTable.Get(55486), "", ""};
       DFA30_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
       DFA30_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
@@ -117,7 +118,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA30_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55402));
       DFA30_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55422));
       DFA30_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA30_transition = DFA.UnpackEncodedStringArray(DFA30_transitionS);
+      DFA30_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA30_transitionS);
       DFA31_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(54922), StringPool.StringTable.Get(54954), "", ""};
       DFA31_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
       DFA31_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
@@ -125,7 +126,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA31_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55030));
       DFA31_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55050));
       DFA31_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA31_transition = DFA.UnpackEncodedStringArray(DFA31_transitionS);
+      DFA31_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA31_transitionS);
       DFA32_transitionS = new string[]{StringPool.StringTable.Get(50214), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50254), StringPool.StringTable.Get(50306), "", "", StringPool.StringTable.Get(55078), StringPool.StringTable.Get(55090), StringPool.StringTable.Get(35414), StringPool.StringTable.Get(55098), StringPool.StringTable.Get(55106), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(50246), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(35462), StringPool.StringTable.Get(50246)};
       DFA32_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(55114));
       DFA32_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(55114));
@@ -133,7 +134,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA32_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55182));
       DFA32_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55242));
       DFA32_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55262));
-      DFA32_transition = DFA.UnpackEncodedStringArray(DFA32_transitionS);
+      DFA32_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA32_transitionS);
       DFA33_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(54922), StringPool.StringTable.Get(54954), "", ""};
       DFA33_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
       DFA33_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
@@ -141,7 +142,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA33_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55030));
       DFA33_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55050));
       DFA33_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA33_transition = DFA.UnpackEncodedStringArray(DFA33_transitionS);
+      DFA33_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA33_transitionS);
       DFA34_transitionS = new string[]{StringPool.StringTable.Get(54582), StringPool.StringTable.Get(55534), StringPool.StringTable.Get(55558), "", ""};
       DFA34_eot = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
       DFA34_eof = DFA.UnpackEncodedString(StringPool.StringTable.Get(55002));
@@ -149,7 +150,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
       DFA34_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.Get(55030));
       DFA34_accept = DFA.UnpackEncodedString(StringPool.StringTable.Get(55050));
       DFA34_special = DFA.UnpackEncodedString(StringPool.StringTable.Get(55066));
-      DFA34_transition = DFA.UnpackEncodedStringArray(DFA34_transitionS);
+      DFA34_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA34_transitionS);
       // Each FOLLOW set is a BitSet over token types: bit n sits in word n / 64 at position n %
       // 64. 1024 is 2^10, so only token type 10 may follow here. These sets are pushed before each
       // sub-rule call. Error recovery uses them to insert or skip a single token and to choose

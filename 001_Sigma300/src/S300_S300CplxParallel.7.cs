@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300_S300CplxParallel : SigmaParser
 {
     /// <summary>

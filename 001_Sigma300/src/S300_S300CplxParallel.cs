@@ -8,6 +8,7 @@ using Stack = System.Collections.Generic.Stack<object>;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
 
+namespace Sigma300;
 public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 {
 	/// <summary>
@@ -170,7 +171,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // recovery in nested rules sees the wrong follow sets.
                 PushFollow(FOLLOW_single_alu_prll_in_alu_inst_prll324);
                 single_alu_prll211 = single_alu_prll();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, single_alu_prll211.Tree);
 
                 }
@@ -182,7 +183,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 PushFollow(FOLLOW_dual_alu_prll_in_alu_inst_prll328);
                 dual_alu_prll212 = dual_alu_prll();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, dual_alu_prll212.Tree);
 
                 }
@@ -242,7 +243,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             // pom is parsed by MainParser, not by this class. Its tree is taken from whatever that
             // parser returns.
             pom218 = MainParser.pom();
-            state.followingStackPointer--;
+            state._fsp--;
             stream_pom.Add(pom218.Tree);
             // ( cpx_alu_op )?
             int alt250 = 2;
@@ -261,7 +262,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     {
                     PushFollow(FOLLOW_cpx_alu_op_in_single_alu_prll349);
                     cpx_alu_op219 = ComplexAluOp();
-                    state.followingStackPointer--;
+                    state._fsp--;
                     stream_cpx_alu_op.Add(cpx_alu_op219.Tree);
 
                     }

@@ -5,6 +5,7 @@ using ThenBranchStack = System.Collections.Generic.Stack<Antlr.Runtime.Tree.ITre
 using ElseIfBranches = System.Collections.Generic.List<Antlr.Runtime.Tree.ITree[]>; 
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300DualMult : Sigma300.SigmaParser 
 {
 
@@ -45,7 +46,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             	strm_mult_opsb3 = strm_mult_opsb();
             	// The follow-set entry pushed before the sub-rule call is popped by hand, so the
             	// stack stays balanced even when the sub-rule recovers from its own errors.
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_strm_mult_opsb.Add(strm_mult_opsb3.Tree);
             	// The raw token type 8 is used here in place of the COMMA constant. It must match
             	// the token type of COMMA, or the comma between the two halves will never match.
@@ -60,7 +61,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
 
             	PushFollow(FOLLOW_strm_mult_opsa_in_strm_mult_b310);
             	strm_mult_opsa7 = strm_mult_opsa();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_strm_mult_opsa.Add(strm_mult_opsa7.Tree);
 
 
@@ -181,14 +182,14 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     {
                     	PushFollow(FOLLOW_strm_mult_src0a_in_strm_mult_opsa340);
                     	strm_mult_src0a8 = strm_mult_src0a();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src0a.Add(strm_mult_src0a8.Tree);
                     	DOT9=(IToken)Match(input,DOT,FOLLOW_DOT_in_strm_mult_opsa342);
                     	stream_DOT.Add(DOT9);
 
                     	PushFollow(FOLLOW_strm_mult_src1_in_strm_mult_opsa344);
                     	strm_mult_src110 = strm_mult_src1();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src1.Add(strm_mult_src110.Tree);
 
 
@@ -216,14 +217,14 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     {
                     	PushFollow(FOLLOW_strm_mult_src1_in_strm_mult_opsa361);
                     	strm_mult_src111 = strm_mult_src1();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src1.Add(strm_mult_src111.Tree);
                     	DOT12=(IToken)Match(input,DOT,FOLLOW_DOT_in_strm_mult_opsa363);
                     	stream_DOT.Add(DOT12);
 
                     	PushFollow(FOLLOW_strm_mult_src0a_in_strm_mult_opsa365);
                     	strm_mult_src0a13 = strm_mult_src0a();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src0a.Add(strm_mult_src0a13.Tree);
 
 
@@ -328,14 +329,14 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     {
                     	PushFollow(FOLLOW_strm_mult_src0b_in_strm_mult_opsb386);
                     	strm_mult_src0b15 = strm_mult_src0b();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src0b.Add(strm_mult_src0b15.Tree);
                     	DOT14=(IToken)Match(input,DOT,FOLLOW_DOT_in_strm_mult_opsb388);
                     	stream_DOT.Add(DOT14);
 
                     	PushFollow(FOLLOW_strm_mult_src1_in_strm_mult_opsb390);
                     	strm_mult_src116 = strm_mult_src1();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src1.Add(strm_mult_src116.Tree);
 
 
@@ -361,14 +362,14 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     {
                     	PushFollow(FOLLOW_strm_mult_src1_in_strm_mult_opsb407);
                     	strm_mult_src118 = strm_mult_src1();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src1.Add(strm_mult_src118.Tree);
                     	DOT17=(IToken)Match(input,DOT,FOLLOW_DOT_in_strm_mult_opsb409);
                     	stream_DOT.Add(DOT17);
 
                     	PushFollow(FOLLOW_strm_mult_src0b_in_strm_mult_opsb411);
                     	strm_mult_src0b19 = strm_mult_src0b();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_strm_mult_src0b.Add(strm_mult_src0b19.Tree);
 
 
@@ -429,7 +430,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             	Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_strm_mult_src0a432);
             	PushFollow(FOLLOW_strm_src0a_in_strm_mult_src0a435);
             	strm_src0a21 = strm_src0a();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	adaptor.AddChild(root_0, strm_src0a21.Tree);
             	Match(input,CLOSEBRAC,FOLLOW_CLOSEBRAC_in_strm_mult_src0a437);
             }
@@ -472,7 +473,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             	Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_strm_mult_src0b446);
             	PushFollow(FOLLOW_strm_src0b_in_strm_mult_src0b449);
             	strm_src0b24 = strm_src0b();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	adaptor.AddChild(root_0, strm_src0b24.Tree);
             	Match(input,CLOSEBRAC,FOLLOW_CLOSEBRAC_in_strm_mult_src0b451);
             }
@@ -515,7 +516,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             	Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_strm_mult_src1460);
             	PushFollow(FOLLOW_yevenpairs_in_strm_mult_src1463);
             	yevenpairs27 = yevenpairs();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	adaptor.AddChild(root_0, yevenpairs27.Tree);
             	Match(input,CLOSEBRAC,FOLLOW_CLOSEBRAC_in_strm_mult_src1465);
             }

@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300DualMult : Sigma300.SigmaParser {
   /// <summary>
   /// This accepts exactly one token whose type lies in the closed range 115 to 118, and returns it
@@ -240,7 +241,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
       // Leaving it out would make later recovery use stale follow sets.
       this.PushFollow(S300_S300DualMult.FOLLOW_dual_mult_src0a_in_dual_mult_a744);
       dual_mult_src0a38 = this.dual_mult_src0a();
-      --this.state.followingStackPointer;
+      --this.state._fsp;
       ((RewriteRuleSubtreeStream) stream_dual_mult_src0a).Add(((Antlr.Runtime.RuleReturnScope) dual_mult_src0a38).Tree);
       // The comma is matched but never used in the rewrite, so it does not appear in the tree. The
       // two ASSIGN tokens are dropped in the same way.
@@ -252,7 +253,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
       ((RewriteRuleTokenStream) stream_ASSIGN).Add(ASSIGN41);
       this.PushFollow(S300_S300DualMult.FOLLOW_dual_mult_src0b_in_dual_mult_a752);
       dual_mult_src0b42 = this.dual_mult_src0b();
-      --this.state.followingStackPointer;
+      --this.state._fsp;
       ((RewriteRuleSubtreeStream) stream_dual_mult_src0b).Add(((Antlr.Runtime.RuleReturnScope)dual_mult_src0b42).Tree);
       ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
       new RewriteRuleSubtreeStream(this.adaptor, "rule retval", ((Antlr.Runtime.RuleReturnScope)retval) != null ? ((Antlr.Runtime.RuleReturnScope)retval).Tree : (object) null);
@@ -313,7 +314,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
       ((RewriteRuleTokenStream) stream_ASSIGN).Add(ASSIGN44);
       this.PushFollow(S300_S300DualMult.FOLLOW_dual_mult_src0b_in_dual_mult_b787);
       dual_mult_src0b45 = this.dual_mult_src0b();
-      --this.state.followingStackPointer;
+      --this.state._fsp;
       ((RewriteRuleSubtreeStream) stream_dual_mult_src0b).Add(((Antlr.Runtime.RuleReturnScope) dual_mult_src0b45).Tree);
       COMMA46 = (Antlr.Runtime.IToken) this.Match(this.input, 8, S300_S300DualMult.FOLLOW_COMMA_in_dual_mult_b789);
       ((RewriteRuleTokenStream) stream_COMMA).Add(COMMA46);
@@ -323,7 +324,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
       ((RewriteRuleTokenStream) stream_ASSIGN).Add(ASSIGN48);
       this.PushFollow(S300_S300DualMult.FOLLOW_dual_mult_src0a_in_dual_mult_b795);
       dual_mult_src0a49 = this.dual_mult_src0a();
-      --this.state.followingStackPointer;
+      --this.state._fsp;
       ((RewriteRuleSubtreeStream) stream_dual_mult_src0a).Add(((Antlr.Runtime.RuleReturnScope)dual_mult_src0a49).Tree);
       ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
       new RewriteRuleSubtreeStream(this.adaptor, "rule retval", ((Antlr.Runtime.RuleReturnScope)retval) != null ? ((Antlr.Runtime.RuleReturnScope)retval).Tree : (object) null);

@@ -19,6 +19,7 @@ using Hashtable 	= System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
     // S300_S300DualMult.g:60:1: dual_mult_src0a : ( ACCUMA ( RH | RF | RHL | RGHL )? MULT regy -> ACCUMA ( RH )? regy | regy MULT ACCUMA ( RH | RF | RHL | RGHL )? -> ACCUMA ( RH )? regy );
@@ -172,7 +173,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	// regy is parsed by the delegate grammar gS300, and its tree is added to
                     	// the rewrite stream below.
                     	regy724 = gS300.regy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_regy.Add(regy724.Tree);
 
@@ -225,7 +226,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	// In this form the register comes first. Its subtree is queued now but
                     	// emitted last in the rewrite, so both forms build the same node order.
                     	regy731 = gS300.regy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_regy.Add(regy731.Tree);
                     	char_literal726=(IToken)Match(input,MULT,FOLLOW_MULT_in_dual_mult_src0a860);  
@@ -506,7 +507,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	// follow sets used in recovery go out of step.
                     	PushFollow(FOLLOW_regy_in_dual_mult_src0b909);
                     	regy747 = gS300.regy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_regy.Add(regy747.Tree);
 
@@ -549,7 +550,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	// Register-first form: the register is parsed and queued now but placed
                     	// after the accumulator by the rewrite.
                     	regy754 = gS300.regy();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_regy.Add(regy754.Tree);
                     	char_literal749=(IToken)Match(input,MULT,FOLLOW_MULT_in_dual_mult_src0b930);  

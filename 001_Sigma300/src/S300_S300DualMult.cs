@@ -4,6 +4,7 @@ using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using Console = System.Console;
 
+namespace Sigma300;
 public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	/// <summary>
 	/// Match compares tokens against this value, so it has to equal the type the lexer gives
@@ -48,7 +49,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	dmult_ops1528 = dmult_ops();
 	    	// Each PushFollow needs this pop after the sub-rule returns. Otherwise later error
 	    	// recovery uses the wrong follow sets.
-	    	state.followingStackPointer--;
+	    	state._fsp--;
 
 	    	stream_dmult_ops.Add(dmult_ops1528.Tree);
 	    	COMMA1526=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_dualmult_a51); 
@@ -62,7 +63,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	PushFollow(FOLLOW_dmult_ops_in_dualmult_a59);
 	    	dmult_ops1529 = dmult_ops();
-	    	state.followingStackPointer--;
+	    	state._fsp--;
 
 	    	stream_dmult_ops.Add(dmult_ops1529.Tree);
 
@@ -155,7 +156,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	PushFollow(FOLLOW_dmult_ops_in_dualmult_b96);
 	    	dmult_ops1535 = dmult_ops();
-	    	state.followingStackPointer--;
+	    	state._fsp--;
 
 	    	stream_dmult_ops.Add(dmult_ops1535.Tree);
 	    	COMMA1533=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_dualmult_b98); 
@@ -169,7 +170,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	PushFollow(FOLLOW_dmult_ops_in_dualmult_b106);
 	    	dmult_ops1536 = dmult_ops();
-	    	state.followingStackPointer--;
+	    	state._fsp--;
 
 	    	stream_dmult_ops.Add(dmult_ops1536.Tree);
 
@@ -277,7 +278,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	        {
 	    	        PushFollow(FOLLOW_regx_in_dmult_ops137);
 	    	        regx1537 = registerParser.regx();
-	    	        state.followingStackPointer--;
+	    	        state._fsp--;
 
 	    	        stream_regx.Add(regx1537.Tree);
 	    	        MULT1538=(IToken)Match(input,MULT,FOLLOW_MULT_in_dmult_ops139); 
@@ -285,7 +286,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	        PushFollow(FOLLOW_regy_in_dmult_ops141);
 	    	        regy1539 = registerParser.regy();
-	    	        state.followingStackPointer--;
+	    	        state._fsp--;
 
 	    	        stream_regy.Add(regy1539.Tree);
 
@@ -312,7 +313,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	        {
 	    	        PushFollow(FOLLOW_regy_in_dmult_ops157);
 	    	        regy1540 = registerParser.regy();
-	    	        state.followingStackPointer--;
+	    	        state._fsp--;
 
 	    	        stream_regy.Add(regy1540.Tree);
 	    	        MULT1541=(IToken)Match(input,MULT,FOLLOW_MULT_in_dmult_ops159); 
@@ -320,7 +321,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	        PushFollow(FOLLOW_regx_in_dmult_ops161);
 	    	        regx1542 = registerParser.regx();
-	    	        state.followingStackPointer--;
+	    	        state._fsp--;
 
 	    	        stream_regx.Add(regx1542.Tree);
 
@@ -399,7 +400,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	PushFollow(FOLLOW_strm_mult_opsa_in_strm_mult_a259);
 	    	strm_mult_opsa1548 = strm_mult_opsa();
-	    	state.followingStackPointer--;
+	    	state._fsp--;
 
 	    	stream_strm_mult_opsa.Add(strm_mult_opsa1548.Tree);
 	    	COMMA1546=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_strm_mult_a261); 
@@ -413,7 +414,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	PushFollow(FOLLOW_strm_mult_opsb_in_strm_mult_a267);
 	    	strm_mult_opsb1549 = strm_mult_opsb();
-	    	state.followingStackPointer--;
+	    	state._fsp--;
 
 	    	stream_strm_mult_opsb.Add(strm_mult_opsb1549.Tree);
 

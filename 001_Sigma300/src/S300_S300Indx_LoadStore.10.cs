@@ -2,21 +2,9 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 {
-    public partial class y_double_return : ParserRuleReturnScope
-    {
-        /// <summary>
-        /// Holds the tree this rule built. It is set as the rule runs and again at the end, so
-        /// callers should read it only after y_double returns.
-        /// </summary>
-        private object tree;
-        public override object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    }
 
     // $ANTLR start "y_double"
     // SigmaTarget\\S300\\S300Indx_LoadStore.g:105:1: y_double : ( Y0 Y1 | Y2 Y3 | Y4 Y5 | Y6 Y7 | X4 Y4 | X5 Y5 | X6 Y6 | X7 Y7 | Y0Y1 | Y2Y3 | Y4Y5 | Y6Y7 | X4Y4 | X5Y5 | X6Y6 | X7Y7 );
@@ -539,19 +527,6 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     }
     // $ANTLR end "y_double"
 
-    public partial class x_triple_return : ParserRuleReturnScope
-    {
-        /// <summary>
-        /// Holds the tree this rule built, with the same lifetime as in the pair rule's return
-        /// type.
-        /// </summary>
-        private object tree;
-        public override object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    }
 
     // $ANTLR start "x_triple"
     // SigmaTarget\\S300\\S300Indx_LoadStore.g:142:1: x_triple : ( X0 X1 X2 | X2 X3 X4 | X4 X5 X6 | X0X1X2 | X2X3X4 | X4X5X6 );

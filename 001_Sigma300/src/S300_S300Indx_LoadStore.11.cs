@@ -10,6 +10,7 @@ using Hashtable = System.Collections.Hashtable;
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser 
 {
 	   /// <summary>

@@ -1,5 +1,6 @@
 using Antlr.Runtime;
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
     /// <summary>

@@ -1,5 +1,6 @@
 using Antlr.Runtime;
 using Sigma300;
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : SigmaParser {
 	#region Rule return scopes
 	/// <summary>
@@ -363,9 +364,6 @@ public partial class S300_S300Indx_LoadStore : SigmaParser {
 	public class xy_complex_sgl_return : ParserRuleReturnScope {
 		protected object tree;
 		public override object Tree { get { return tree; } set { tree = value; } }
-	};
-	public partial class xy_complex_wide_return : ParserRuleReturnScope {
-		protected object tree;
 	};
 	#endregion
 }

@@ -4,6 +4,7 @@ using Sigma300;
 #pragma warning disable 168, 219
 #pragma warning disable 162
 #pragma warning disable 219
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : SigmaParser {
     /// <summary>
     /// This holds the outcome of the wide complex operand rule. Tree stays null until the rule

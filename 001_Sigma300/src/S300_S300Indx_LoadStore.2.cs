@@ -3,6 +3,7 @@ using Antlr.Runtime.Tree;
 using Microsoft.VisualBasic.CompilerServices;
 using Sigma300;
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : SigmaParser
 {
     // Methods
@@ -25,13 +26,13 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
         {
             this.PushFollow(FOLLOW_accum_cplx_in_cplx_load_acc_idx448);
             return6 = this.accum_cplx();
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream4.Add(return6.Tree);
             obj2 = (IToken) this.Match(input, 0x10, FOLLOW_ASSIGN_in_cplx_load_acc_idx452);
             stream.Add(obj2);
             this.PushFollow(FOLLOW_memory_arg_in_cplx_load_acc_idx456);
             return4 = this.memory_arg(true);
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream5.Add(return4.Tree);
             int num = 2;
             int num2 = input.LA(1);
@@ -50,7 +51,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             {
                 this.PushFollow(FOLLOW_post_increment_cmplx_in_cplx_load_acc_idx461);
                 return5 = this.post_increment_cmplx();
-                base.state.followingStackPointer--;
+                base.state._fsp--;
                 stream3.Add(return5.Tree);
             }
             // After any post-increment, a remaining token of type 8 always goes to sat_signext;
@@ -65,7 +66,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             {
                 this.PushFollow(FOLLOW_sat_signext_in_cplx_load_acc_idx464);
                 return7 = this.gS300.sat_signext();
-                base.state.followingStackPointer--;
+                base.state._fsp--;
                 stream2.Add(return7.Tree);
             }
 
@@ -156,13 +157,13 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
         {
             this.PushFollow(FOLLOW_memory_arg_in_cplx_store_acc_idx505);
             return4 = this.memory_arg(true);
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream5.Add(return4.Tree);
             obj2 = (IToken) this.Match(input, 0x10, FOLLOW_ASSIGN_in_cplx_store_acc_idx510);
             stream.Add(obj2);
             this.PushFollow(FOLLOW_accum_cplx_in_cplx_store_acc_idx512);
             return6 = this.accum_cplx();
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream4.Add(return6.Tree);
             int num = 2;
             int num2 = input.LA(1);
@@ -180,7 +181,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             {
                 this.PushFollow(FOLLOW_post_increment_cmplx_in_cplx_store_acc_idx516);
                 return5 = this.post_increment_cmplx();
-                base.state.followingStackPointer--;
+                base.state._fsp--;
                 stream3.Add(return5.Tree);
             }
             int num3 = 2;
@@ -193,7 +194,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             {
                 this.PushFollow(FOLLOW_sat_signext_in_cplx_store_acc_idx519);
                 return7 = this.gS300.sat_signext();
-                base.state.followingStackPointer--;
+                base.state._fsp--;
                 stream2.Add(return7.Tree);
             }
 
@@ -272,13 +273,13 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
         {
             this.PushFollow(FOLLOW_xy_complex_in_cplx_load_xy_idx558);
             return6 = this.xy_complex();
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream3.Add(return6.Tree);
             obj2 = (IToken) this.Match(input, 0x10, FOLLOW_ASSIGN_in_cplx_load_xy_idx562);
             stream.Add(obj2);
             this.PushFollow(FOLLOW_memory_arg_in_cplx_load_xy_idx566);
             return4 = this.memory_arg(true);
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream4.Add(return4.Tree);
             int num = 2;
             int num2 = input.LA(1);
@@ -293,7 +294,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             {
                 this.PushFollow(FOLLOW_post_increment_cmplx_in_cplx_load_xy_idx571);
                 return5 = this.post_increment_cmplx();
-                base.state.followingStackPointer--;
+                base.state._fsp--;
                 stream2.Add(return5.Tree);
             }
 
@@ -368,13 +369,13 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
         {
             this.PushFollow(FOLLOW_memory_arg_in_cplx_store_xy_idx611);
             return4 = this.memory_arg(true);
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream3.Add(return4.Tree);
             obj2 = (IToken) this.Match(input, 0x10, FOLLOW_ASSIGN_in_cplx_store_xy_idx616);
             stream.Add(obj2);
             this.PushFollow(FOLLOW_xy_complex_in_cplx_store_xy_idx618);
             return6 = this.xy_complex();
-            base.state.followingStackPointer--;
+            base.state._fsp--;
             stream4.Add(return6.Tree);
             int num = 2;
             int num2 = input.LA(1);
@@ -386,7 +387,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             {
                 this.PushFollow(FOLLOW_post_increment_cmplx_in_cplx_store_xy_idx622);
                 return5 = this.post_increment_cmplx();
-                base.state.followingStackPointer--;
+                base.state._fsp--;
                 stream2.Add(return5.Tree);
             }
 

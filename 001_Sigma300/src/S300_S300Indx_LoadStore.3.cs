@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
     /// <summary>
     /// Parses DYNAMICARRAY ( memories , INTEGER [alloc_count] ) allocpointer and rewrites it into a
@@ -32,7 +33,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             stream_OPENPAREN.Add(OPENPAREN2);
             PushFollow(FOLLOW_memories_in_dynamic_array664);
             memories3 = memories();
-            state.followingStackPointer--;
+            state._fsp--;
             stream_memories.Add(memories3.Tree);
             COMMA4 = (Antlr.Runtime.IToken)Match(input, 8, FOLLOW_COMMA_in_dynamic_array666);
             stream_COMMA.Add(COMMA4);
@@ -48,14 +49,14 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             if (alt1 == 1) {
                 PushFollow(FOLLOW_alloc_count_in_dynamic_array670);
                 alloc_count6 = alloc_count();
-                state.followingStackPointer--;
+                state._fsp--;
                 stream_alloc_count.Add(alloc_count6.Tree);
             }
             CLOSEPAREN7 = (Antlr.Runtime.IToken)Match(input, 6, FOLLOW_CLOSEPAREN_in_dynamic_array673);
             stream_CLOSEPAREN.Add(CLOSEPAREN7);
             PushFollow(FOLLOW_allocpointer_in_dynamic_array675);
             allocpointer8 = allocpointer();
-            state.followingStackPointer--;
+            state._fsp--;
             stream_allocpointer.Add(allocpointer8.Tree);
             // The tree is rebuilt from the rewrite streams. The COMMA, OPENPAREN and CLOSEPAREN
             // tokens are collected but never added, so the punctuation is dropped from the AST.
@@ -118,7 +119,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             stream_OPENPAREN.Add(OPENPAREN2);
             PushFollow(FOLLOW_memories_in_dynamic_release707);
             memories3 = memories();
-            state.followingStackPointer--;
+            state._fsp--;
             stream_memories.Add(memories3.Tree);
             COMMA4 = (Antlr.Runtime.IToken)Match(input, 8, FOLLOW_COMMA_in_dynamic_release709);
             stream_COMMA.Add(COMMA4);
@@ -133,14 +134,14 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             if (alt2 == 1) {
                 PushFollow(FOLLOW_alloc_count_in_dynamic_release713);
                 alloc_count6 = alloc_count();
-                state.followingStackPointer--;
+                state._fsp--;
                 stream_alloc_count.Add(alloc_count6.Tree);
             }
             CLOSEPAREN7 = (Antlr.Runtime.IToken)Match(input, 6, FOLLOW_CLOSEPAREN_in_dynamic_release716);
             stream_CLOSEPAREN.Add(CLOSEPAREN7);
             PushFollow(FOLLOW_allocpointer_in_dynamic_release718);
             allocpointer8 = allocpointer();
-            state.followingStackPointer--;
+            state._fsp--;
             stream_allocpointer.Add(allocpointer8.Tree);
             retval.Tree = root_0;
             Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
@@ -206,28 +207,28 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_reg_push_in_stack_push_pop752);
                 reg_push1 = reg_push();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, reg_push1.Tree);
                 break;
             case 2:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_reg_pop_in_stack_push_pop756);
                 reg_pop2 = reg_pop();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, reg_pop2.Tree);
                 break;
             case 3:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_reg_set_in_stack_push_pop760);
                 reg_set3 = reg_set();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, reg_set3.Tree);
                 break;
             case 4:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_reg_get_in_stack_push_pop764);
                 reg_get4 = reg_get();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, reg_get4.Tree);
                 break;
             }
@@ -391,35 +392,35 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_mov_regs_push_in_reg_push773);
                 mov_regs_push1 = mov_regs_push();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, mov_regs_push1.Tree);
                 break;
             case 2:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_accum_push_in_reg_push777);
                 accum_push2 = accum_push();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, accum_push2.Tree);
                 break;
             case 3:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_xym_regs_push_in_reg_push781);
                 xym_regs_push3 = xym_regs_push();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, xym_regs_push3.Tree);
                 break;
             case 4:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_cplx_reg_push_in_reg_push785);
                 cplx_reg_push4 = cplx_reg_push();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, cplx_reg_push4.Tree);
                 break;
             case 5:
                 root_0 = adaptor.GetNilNode();
                 PushFollow(FOLLOW_pointer_push_in_reg_push789);
                 pointer_push5 = pointer_push();
-                state.followingStackPointer--;
+                state._fsp--;
                 adaptor.AddChild(root_0, pointer_push5.Tree);
                 break;
             }

@@ -2,6 +2,7 @@ using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 {
 	public S300_S300Indx_LoadStore.reg_pop_return reg_pop()
@@ -275,35 +276,35 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 						mov_regs_pop1 = mov_regs_pop();
 						// Each PushFollow must be balanced by this decrement, or error recovery
 						// would consult stale follow sets from an earlier rule.
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(n, mov_regs_pop1.Tree);
 						break;
 					case 2:
 						n = (object) adaptor.GetNilNode();
 						PushFollow(FOLLOW_accum_pop_in_reg_pop802);
 						accum_pop2 = accum_pop();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(n, accum_pop2.Tree);
 						break;
 					case 3:
 						n = (object) adaptor.GetNilNode();
 						PushFollow(FOLLOW_xym_regs_pop_in_reg_pop806);
 						xym_regs_pop3 = xym_regs_pop();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(n, xym_regs_pop3.Tree);
 						break;
 					case 4:
 						n = (object) adaptor.GetNilNode();
 						PushFollow(FOLLOW_cplx_reg_pop_in_reg_pop810);
 						cplx_reg_pop4 = cplx_reg_pop();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(n, cplx_reg_pop4.Tree);
 						break;
 					case 5:
 						n = (object) adaptor.GetNilNode();
 						PushFollow(FOLLOW_pointer_pop_in_reg_pop814);
 						pointer_pop5 = pointer_pop();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(n, pointer_pop5.Tree);
 						break;
 			}
@@ -351,7 +352,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_mov_regs_get_in_reg_get823);
 					mov_regs_get6 = mov_regs_get();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(n, mov_regs_get6.Tree);
 					break;
 				case 2:
@@ -359,7 +360,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_accum_get_in_reg_get827);
 					accum_get7 = accum_get();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(n, accum_get7.Tree);
 					break;
 				case 3:
@@ -367,7 +368,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_xym_regs_get_in_reg_get831);
 					xym_regs_get8 = xym_regs_get();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(n, xym_regs_get8.Tree);
 					break;
 				case 4:
@@ -375,7 +376,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_cplx_reg_get_in_reg_get835);
 					cplx_reg_get9 = cplx_reg_get();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(n, cplx_reg_get9.Tree);
 					break;
 				case 5:
@@ -383,7 +384,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_pointer_get_in_reg_get839);
 					pointer_get10 = pointer_get();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(n, pointer_get10.Tree);
 					break;
 			}
@@ -427,7 +428,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_mov_regs_set_in_reg_set848);
 					mov_regs_set11 = mov_regs_set();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(nil, mov_regs_set11.Tree);
 					break;
 				case 2:
@@ -435,7 +436,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_accum_set_in_reg_set852);
 					accum_set12 = accum_set();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(nil, accum_set12.Tree);
 					break;
 				case 3:
@@ -443,7 +444,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_xym_regs_set_in_reg_set856);
 					xym_regs_set13 = xym_regs_set();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(nil, xym_regs_set13.Tree);
 					break;
 				case 4:
@@ -451,7 +452,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_cplx_reg_set_in_reg_set860);
 					cplx_reg_set14 = cplx_reg_set();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(nil, cplx_reg_set14.Tree);
 					break;
 				case 5:
@@ -459,7 +460,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_pointer_set_in_reg_set864);
 					pointer_set15 = pointer_set();
-					state.followingStackPointer--;
+					state._fsp--;
 					adaptor.AddChild(nil, pointer_set15.Tree);
 					break;
 			}
@@ -520,7 +521,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 			PushFollow(FOLLOW_pointer_in_mov_regs_push879);
 			pointer17 = gS300.pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_pointer.Add(pointer17.Tree);
 			// ( CLOSEPAREN !)?
 			int LA5_ = 2;
@@ -624,7 +625,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 			PushFollow(FOLLOW_pointer_in_mov_regs_pop918);
 			pointer20 = gS300.pointer();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_pointer.Add(pointer20.Tree);
 
 			// ( CLOSEPAREN !)?

@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 {
 	// $ANTLR start "pointer_get"
@@ -31,7 +32,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			spOffOrMod = sp_off_or_mod();
 			// Pops the follow set pushed just above. The subrule call and this pop must stay
 			// paired, or error recovery will use the wrong follow set.
-			state.followingStackPointer--;
+			state._fsp--;
 			streamSpOffOrMod.Add(spOffOrMod.Tree);
 			tokenComma = (IToken)Match(input, 8, FOLLOW_COMMA_in_pointer_get1169);
 			streamComma.Add(tokenComma);
@@ -166,7 +167,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					}
 					PushFollow(FOLLOW_accum_single_in_accum_push1212);
 					accumSingle = accum_single();
-					state.followingStackPointer--;
+					state._fsp--;
 					streamAccumSingle.Add(accumSingle.Tree);
 					// A comma after the accumulator starts the saturation and sign-extension
 					// suffix. That suffix is parsed by the rule on gS300, not by this class.
@@ -174,7 +175,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					{
 						PushFollow(FOLLOW_sat_signext_in_accum_push1214);
 						satSignext = gS300.sat_signext();
-						state.followingStackPointer--;
+						state._fsp--;
 						streamSatSignext.Add(satSignext.Tree);
 					}
 					if (input.LA(1) == 6)
@@ -221,13 +222,13 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					}
 					PushFollow(FOLLOW_accum_wide_in_accum_push1255);
 					accumWide = accum_wide();
-					state.followingStackPointer--;
+					state._fsp--;
 					streamAccumWide.Add(accumWide.Tree);
 					if (input.LA(1) == 8)
 					{
 						PushFollow(FOLLOW_sat_signext_in_accum_push1257);
 						wideSatSignext = gS300.sat_signext();
-						state.followingStackPointer--;
+						state._fsp--;
 						streamSatSignext.Add(wideSatSignext.Tree);
 					}
 					if (input.LA(1) == 6)

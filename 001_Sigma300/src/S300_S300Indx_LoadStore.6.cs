@@ -17,6 +17,7 @@ using Antlr.Runtime.Tree;
 
 #endregion Using directives
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 {
 
@@ -177,7 +178,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	// accum_single. Leaving out either half unbalances the follow stack.
                     	PushFollow(FOLLOW_accum_single_in_accum_pop1299);
                     	accum_single275 = accum_single();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_accum_single.Add(accum_single275.Tree);
                     	// Lexer.g:1187:28: ( sat_signext )?
                     	int alt61 = 2;
@@ -197,7 +198,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	        {
                     	        	PushFollow(FOLLOW_sat_signext_in_accum_pop1301);
                     	        	sat_signext276 = gS300.sat_signext();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
                     	        	stream_sat_signext.Add(sat_signext276.Tree);
 
                     	        }
@@ -320,7 +321,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	// that prediction admitted.
                     	PushFollow(FOLLOW_accum_wide_in_accum_pop1344);
                     	accum_wide280 = accum_wide();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	stream_accum_wide.Add(accum_wide280.Tree);
                     	// Lexer.g:1194:3: ( sat_signext )?
                     	int alt65 = 2;
@@ -337,7 +338,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	        {
                     	        	PushFollow(FOLLOW_sat_signext_in_accum_pop1346);
                     	        	sat_signext281 = gS300.sat_signext();
-                    	        	state.followingStackPointer--;
+                    	        	state._fsp--;
                     	        	stream_sat_signext.Add(sat_signext281.Tree);
 
                     	        }
@@ -479,7 +480,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	// valid for get may be rejected by set.
             	PushFollow(FOLLOW_sp_offset_in_accum_set1388);
             	sp_offset285 = sp_offset();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_sp_offset.Add(sp_offset285.Tree);
             	// The comma between the offset and the accumulator is token 8, the same type that
             	// introduces sat_signext after the accumulator. Each comma is consumed in order.
@@ -490,7 +491,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	// accum and sat_signext are parsed by the delegate grammar gS300, not by this
             	// class.
             	accum287 = gS300.accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_accum.Add(accum287.Tree);
             	// Lexer.g:1205:30: ( sat_signext )?
             	int alt67 = 2;
@@ -509,7 +510,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	        {
             	        	PushFollow(FOLLOW_sat_signext_in_accum_set1394);
             	        	sat_signext288 = gS300.sat_signext();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	stream_sat_signext.Add(sat_signext288.Tree);
 
             	        }
@@ -624,14 +625,14 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
             	PushFollow(FOLLOW_sp_off_or_mod_in_accum_get1434);
             	sp_off_or_mod292 = sp_off_or_mod();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_sp_off_or_mod.Add(sp_off_or_mod292.Tree);
             	COMMA293=(IToken)Match(input,8,FOLLOW_COMMA_in_accum_get1436); 
             	stream_COMMA.Add(COMMA293);
 
             	PushFollow(FOLLOW_accum_in_accum_get1438);
             	accum294 = gS300.accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_accum.Add(accum294.Tree);
             	// Lexer.g:1211:35: ( sat_signext )?
             	int alt68 = 2;
@@ -650,7 +651,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	        {
             	        	PushFollow(FOLLOW_sat_signext_in_accum_get1440);
             	        	sat_signext295 = gS300.sat_signext();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	stream_sat_signext.Add(sat_signext295.Tree);
 
             	        }

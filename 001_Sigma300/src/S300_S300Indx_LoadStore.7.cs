@@ -8,7 +8,7 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Library;
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 {
 	/// <summary>
@@ -98,7 +98,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	            	// Pops the follow set pushed just above. The push and pop must remain
     	            	// paired around the subrule call, or error recovery will use the wrong
     	            	// follow set.
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_reg_single.Add(reg_single178.Tree);
 
@@ -201,7 +201,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_reg_double_in_xym_regs_push1520);
     	            	reg_double182 = reg_double();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_reg_double.Add(reg_double182.Tree);
 
@@ -292,7 +292,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_reg_triple_in_xym_regs_push1558);
     	            	reg_triple186 = reg_triple();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_reg_triple.Add(reg_triple186.Tree);
 
@@ -383,7 +383,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_reg_quad_in_xym_regs_push1596);
     	            	reg_quad190 = reg_quad();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_reg_quad.Add(reg_quad190.Tree);
 

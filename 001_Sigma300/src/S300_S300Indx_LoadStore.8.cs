@@ -2,6 +2,7 @@ using Antlr.Runtime;using System.Collections.Generic;
 
 
     using Antlr.Runtime.Tree;
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
     /// <summary>
     /// Parses one complex pop instruction. Four alternatives differ only in the register operand
@@ -147,7 +148,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                 PushFollow(FOLLOW_cplx_accum_sgl_in_cplx_reg_pop2055);
                 cplx_accum_sgl10 = cplx_accum_sgl();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_cplx_accum_sgl).Add(cplx_accum_sgl10.Tree);
                 // A following COMMA is taken as the start of the modifier. A comma that belongs to
@@ -167,7 +168,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     // errors and recovery are handled by that delegate.
                     sat_signext11 = gS300.sat_signext();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_sat_signext).Add(sat_signext11.Tree);
 
@@ -273,7 +274,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                 PushFollow(FOLLOW_cplx_accum_wide_in_cplx_reg_pop2100);
                 cplx_accum_wide12 = cplx_accum_wide();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_cplx_accum_wide).Add(cplx_accum_wide12.Tree);
                 int optSat = 2;
@@ -289,7 +290,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_pop2102);
                     sat_signext13 = gS300.sat_signext();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_sat_signext).Add(sat_signext13.Tree);
 
@@ -378,7 +379,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                 PushFollow(FOLLOW_xy_complex_sgl_in_cplx_reg_pop2143);
                 xy_complex_sgl14 = xy_complex_sgl();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_xy_complex_sgl).Add(xy_complex_sgl14.Tree);
                 int optSat = 2;
@@ -394,7 +395,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_pop2145);
                     sat_signext15 = gS300.sat_signext();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_sat_signext).Add(sat_signext15.Tree);
 
@@ -483,7 +484,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                 PushFollow(FOLLOW_xy_complex_wide_in_cplx_reg_pop2188);
                 xy_complex_wide16 = xy_complex_wide();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_xy_complex_wide).Add(xy_complex_wide16.Tree);
                 int optSat = 2;
@@ -499,7 +500,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_pop2190);
                     sat_signext17 = gS300.sat_signext();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_sat_signext).Add(sat_signext17.Tree);
 
@@ -623,7 +624,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             PushFollow(FOLLOW_sp_offset_in_cplx_reg_set2232);
             sp_offset3 = this.sp_offset();
 
-            state.followingStackPointer--;
+            state._fsp--;
 
             ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_sp_offset).Add(sp_offset3.Tree);
             COMMA4 = ((Antlr.Runtime.IToken)Match(input, COMMA, FOLLOW_COMMA_in_cplx_reg_set2234)); 
@@ -632,7 +633,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             PushFollow(FOLLOW_cplx_acc_xy_regs_in_cplx_reg_set2236);
             cplx_acc_xy_regs5 = cplx_acc_xy_regs();
 
-            state.followingStackPointer--;
+            state._fsp--;
 
             ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_cplx_acc_xy_regs).Add(cplx_acc_xy_regs5.Tree);
             // The comma after sp_offset is matched explicitly above. Only a second comma after the
@@ -650,7 +651,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                 PushFollow(FOLLOW_sat_signext_in_cplx_reg_set2238);
                 sat_signext6 = gS300.sat_signext();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 ((Antlr.Runtime.Tree.RewriteRuleSubtreeStream)stream_sat_signext).Add(sat_signext6.Tree);
 

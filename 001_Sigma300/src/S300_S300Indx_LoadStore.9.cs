@@ -2,6 +2,7 @@ using System;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {    
 
     // $ANTLR start "cplx_reg_get"
@@ -47,14 +48,14 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	// This pops the follow set pushed just before the call. Every PushFollow needs
             	// exactly one matching decrement, or error recovery uses the wrong
             	// resynchronisation set.
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_sp_off_or_mod.Add(sp_off_or_mod21.Tree);
             	COMMA22=(IToken)Match(input,8,FOLLOW_COMMA_in_cplx_reg_get2280);
             	stream_COMMA.Add(COMMA22);
 
             	PushFollow(FOLLOW_cplx_acc_xy_regs_in_cplx_reg_get2282);
             	cplx_acc_xy_regs23 = cplx_acc_xy_regs();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_cplx_acc_xy_regs.Add(cplx_acc_xy_regs23.Tree);
             	int alt14 = 2;
             	int LA14_0 = input.LA(1);
@@ -71,7 +72,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        	// The sub-rule is run through OperandParser, but its follow set is
             	        	// still pushed and popped on this parser's state.
             	        	sat_signext24 = OperandParser.sat_signext();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	stream_sat_signext.Add(sat_signext24.Tree);
 
             	        }
@@ -189,7 +190,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             {
             	PushFollow(FOLLOW_memories_in_memory_arg2334);
             	memories26 = memories();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_memories.Add(memories26.Tree);
             	int alt15 = 2;
             	int LA15_0 = input.LA(1);
@@ -232,7 +233,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_ptrindex_in_memory_arg2346);
             	ptrindex29 = OperandParser.ptrindex();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	stream_ptrindex.Add(ptrindex29.Tree);
             	int alt16 = 2;
             	int LA16_0 = input.LA(1);
@@ -249,7 +250,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_ptr_mod_idx_in_memory_arg2350);
             	        	ptr_mod_idx30 = ptr_mod_idx();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	stream_ptr_mod_idx.Add(ptr_mod_idx30.Tree);
 
             	        }
@@ -398,7 +399,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	COMMA33=(IToken)Match(input,8,FOLLOW_COMMA_in_post_increment2400);
             	PushFollow(FOLLOW_ptrindex_in_post_increment2405);
             	ptrindex34 = OperandParser.ptrindex();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	adaptor.AddChild(root_0, ptrindex34.Tree);
             	int alt18 = 2;
             	int LA18_0 = input.LA(1);
@@ -444,7 +445,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_inc_dec_in_post_increment2408);
             	        	i = inc_dec();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	adaptor.AddChild(root_0, i.Tree);
 
             	        }
@@ -453,7 +454,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_inc_mod_in_post_increment2412);
             	        	m = inc_mod();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	adaptor.AddChild(root_0, m.Tree);
 
             	        }
@@ -554,7 +555,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
 
                     	PushFollow(FOLLOW_post_increment_in_post_increment_cmplx2435);
                     	post_increment35 = post_increment();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	adaptor.AddChild(root_0, post_increment35.Tree);
                     	{
                     	   retval.index = (post_increment35 != null ? post_increment35.index : null) ;
@@ -571,7 +572,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     	COMMA36=(IToken)Match(input,8,FOLLOW_COMMA_in_post_increment_cmplx2447);
                     	PushFollow(FOLLOW_prt_inc_rb_in_post_increment_cmplx2452);
                     	prt_inc_rb37 = prt_inc_rb();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
                     	adaptor.AddChild(root_0, prt_inc_rb37.Tree);
                     	{
                     	   // The index comes from prt_inc_rb, so the result reports an index on
@@ -628,7 +629,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	SP38=(IToken)Match(input,SP,FOLLOW_SP_in_sp_offset2465);
             	PushFollow(FOLLOW_pre_offset_in_sp_offset2468);
             	pre_offset39 = pre_offset();
-            	state.followingStackPointer--;
+            	state._fsp--;
             	adaptor.AddChild(root_0, pre_offset39.Tree);
 
             }
@@ -700,7 +701,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_pre_offset_in_sp_off_or_mod2481);
             	        	pre_offset41 = pre_offset();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	adaptor.AddChild(root_0, pre_offset41.Tree);
 
             	        }
@@ -709,7 +710,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_inc_dec_in_sp_off_or_mod2483);
             	        	inc_dec42 = inc_dec();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
             	        	adaptor.AddChild(root_0, inc_dec42.Tree);
 
             	        }

@@ -9,6 +9,7 @@ using Hashtable 	= System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
 	/// <summary>
@@ -52,11 +53,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
     /// <summary>
     /// Tree holds either the rewritten LDSTIA_AB tree or, after a recognition error, an error node.
-    /// </summary>
-    public class acc_load_idx_return : ParserRuleReturnScope {
-        public Object tree;
-        public override object Tree { get { return tree; } set { tree = value; } }
-    };
+    /// </summary>;
 
     // $ANTLR start "acc_load_idx"
     // S300/S300_S300Indx_LoadStore.g:190:1: acc_load_idx : accum ASSIGN memory_arg ( post_increment )? ( sat_signext )? ;
@@ -94,7 +91,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	// sub-rule call, including calls that go through OperandParser.
             	PushFollow(FOLLOW_accum_in_acc_load_idx49);
             	accum5 = OperandParser.accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_accum.Add(accum5.Tree);
             	ASSIGN6=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_acc_load_idx53); 
@@ -102,7 +99,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_memory_arg_in_acc_load_idx57);
             	memory_arg7 = memory_arg(true);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_memory_arg.Add(memory_arg7.Tree);
             	// S300/S300_S300Indx_LoadStore.g:191:28: ( post_increment )?
@@ -130,7 +127,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_post_increment_in_acc_load_idx63);
             	        	post_increment8 = post_increment();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_post_increment.Add(post_increment8.Tree);
 
@@ -157,7 +154,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_sat_signext_in_acc_load_idx66);
             	        	sat_signext9 = OperandParser.sat_signext();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_sat_signext.Add(sat_signext9.Tree);
 
@@ -262,10 +259,6 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
     }
     // $ANTLR end "acc_load_idx"
 
-    public class acc_store_idx_return : ParserRuleReturnScope {
-        public Object tree;
-        public override object Tree { get { return tree; } set { tree = value; } }
-    };
 
     // $ANTLR start "acc_store_idx"
     // S300/S300_S300Indx_LoadStore.g:197:1: acc_store_idx : memory_arg ASSIGN accum ( post_increment )? ( sat_signext )? ;
@@ -299,7 +292,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             {
             	PushFollow(FOLLOW_memory_arg_in_acc_store_idx106);
             	memory_arg10 = memory_arg(true);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_memory_arg.Add(memory_arg10.Tree);
             	ASSIGN11=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_acc_store_idx111); 
@@ -307,7 +300,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_accum_in_acc_store_idx113);
             	accum12 = OperandParser.accum();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_accum.Add(accum12.Tree);
             	// S300/S300_S300Indx_LoadStore.g:198:29: ( post_increment )?
@@ -330,7 +323,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_post_increment_in_acc_store_idx117);
             	        	post_increment13 = post_increment();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_post_increment.Add(post_increment13.Tree);
 
@@ -354,7 +347,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_sat_signext_in_acc_store_idx120);
             	        	sat_signext14 = OperandParser.sat_signext();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_sat_signext.Add(sat_signext14.Tree);
 
@@ -441,10 +434,6 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
     }
     // $ANTLR end "acc_store_idx"
 
-    public class mov_reg_load_ix_return : ParserRuleReturnScope {
-        public Object tree;
-        public override object Tree { get { return tree; } set { tree = value; } }
-    };
 
     // $ANTLR start "mov_reg_load_ix"
     // S300/S300_S300Indx_LoadStore.g:206:1: mov_reg_load_ix : pointer ASSIGN memory_arg ( post_increment )? ;
@@ -475,7 +464,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             {
             	PushFollow(FOLLOW_pointer_in_mov_reg_load_ix159);
             	pointer15 = OperandParser.pointer();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_pointer.Add(pointer15.Tree);
             	ASSIGN16=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_mov_reg_load_ix163); 
@@ -483,7 +472,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_memory_arg_in_mov_reg_load_ix167);
             	memory_arg17 = memory_arg(true);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_memory_arg.Add(memory_arg17.Tree);
             	// S300/S300_S300Indx_LoadStore.g:207:30: ( post_increment )?
@@ -504,7 +493,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_post_increment_in_mov_reg_load_ix172);
             	        	post_increment18 = post_increment();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_post_increment.Add(post_increment18.Tree);
 
@@ -585,10 +574,6 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
     }
     // $ANTLR end "mov_reg_load_ix"
 
-    public class mov_reg_store_ix_return : ParserRuleReturnScope {
-        public Object tree;
-        public override object Tree { get { return tree; } set { tree = value; } }
-    };
 
     // $ANTLR start "mov_reg_store_ix"
     // S300/S300_S300Indx_LoadStore.g:214:1: mov_reg_store_ix : memory_arg ASSIGN pointer ( post_increment )? ;
@@ -619,7 +604,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             {
             	PushFollow(FOLLOW_memory_arg_in_mov_reg_store_ix206);
             	memory_arg19 = memory_arg(true);
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_memory_arg.Add(memory_arg19.Tree);
             	ASSIGN20=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_mov_reg_store_ix211); 
@@ -627,7 +612,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_pointer_in_mov_reg_store_ix213);
             	pointer21 = OperandParser.pointer();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_pointer.Add(pointer21.Tree);
             	// S300/S300_S300Indx_LoadStore.g:215:31: ( post_increment )?
@@ -646,7 +631,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        {
             	        	PushFollow(FOLLOW_post_increment_in_mov_reg_store_ix217);
             	        	post_increment22 = post_increment();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
             	        	stream_post_increment.Add(post_increment22.Tree);
 

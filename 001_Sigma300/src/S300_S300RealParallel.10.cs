@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser {
     /// <summary>
     /// Matches the register X6 followed by X7 and replaces the pair with one X6X7 node, so later
@@ -94,13 +95,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             // pairing, error recovery would use a stale follow set for the tokens expected next.
             this.PushFollow(FOLLOW_accums_in_dot2_special4482);
             accums117 = this.gS300.accums();
-            --this.state.followingStackPointer;
+            --this.state._fsp;
             ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_accums).Add((object)((Antlr.Runtime.RuleReturnScope)accums117).Tree);
             Antlr.Runtime.IToken ASSIGN118 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, ASSIGN, FOLLOW_ASSIGN_in_dot2_special4484);
             ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_ASSIGN).Add(ASSIGN118);
             this.PushFollow(FOLLOW_dots2_spl_src_in_dot2_special4486);
             dots2_spl_src119 = this.dots2_spl_src();
-            --this.state.followingStackPointer;
+            --this.state._fsp;
             ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src119).Tree);
             // The accumulator's source text is kept in this field before the tree is built, so
             // code that runs later can read the destination as written. The guard gives null only
@@ -191,13 +192,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 1:
                     this.PushFollow(FOLLOW_dots2_spl_src0_in_dots2_spl_src4513);
                     dots2_spl_src0128 = this.dots2_spl_src0();
-                    --this.state.followingStackPointer;
+                    --this.state._fsp;
                     ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src0).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src0128).Tree);
                     Antlr.Runtime.IToken DOT129 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, DOT, FOLLOW_DOT_in_dots2_spl_src4515);
                     ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_DOT).Add(DOT129);
                     this.PushFollow(FOLLOW_dots2_spl_src1_in_dots2_spl_src4517);
                     dots2_spl_src1130 = this.dots2_spl_src1();
-                    --this.state.followingStackPointer;
+                    --this.state._fsp;
                     ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src1).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src1130).Tree);
                     break;
                 // This is the reversed order: the y-side source is parsed first and the x-side
@@ -206,13 +207,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 2:
                     this.PushFollow(FOLLOW_dots2_spl_src1_in_dots2_spl_src4521);
                     dots2_spl_src1131 = this.dots2_spl_src1();
-                    --this.state.followingStackPointer;
+                    --this.state._fsp;
                     ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src1).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src1131).Tree);
                     Antlr.Runtime.IToken DOT132 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, DOT, FOLLOW_DOT_in_dots2_spl_src4523);
                     ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_DOT).Add(DOT132);
                     this.PushFollow(FOLLOW_dots2_spl_src0_in_dots2_spl_src4525);
                     dots2_spl_src0133 = this.dots2_spl_src0();
-                    --this.state.followingStackPointer;
+                    --this.state._fsp;
                     ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src0).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src0133).Tree);
                     break;
             }
@@ -253,7 +254,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             Antlr.Runtime.IToken openbrac134 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, OPENBRAC, FOLLOW_OPENBRAC_in_dots2_spl_src04546);
             this.PushFollow(FOLLOW_x_sp_in_dots2_spl_src04549);
             x_sp135 = this.x_sp();
-            --this.state.followingStackPointer;
+            --this.state._fsp;
             this.adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)x_sp135).Tree);
             Antlr.Runtime.IToken closebrac136 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, CLOSEBRAC, FOLLOW_CLOSEBRAC_in_dots2_spl_src04551);
             ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)this.input.LT(-1);
@@ -282,7 +283,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             Antlr.Runtime.IToken openbrac137 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, OPENBRAC, FOLLOW_OPENBRAC_in_dots2_spl_src14560);
             this.PushFollow(FOLLOW_yfields_in_dots2_spl_src14563);
             yfields138 = this.gS300.yfields();
-            --this.state.followingStackPointer;
+            --this.state._fsp;
             this.adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)yfields138).Tree);
             Antlr.Runtime.IToken closebrac139 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, CLOSEBRAC, FOLLOW_CLOSEBRAC_in_dots2_spl_src14565);
             ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)this.input.LT(-1);

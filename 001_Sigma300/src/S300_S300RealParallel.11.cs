@@ -13,6 +13,7 @@ using Hashtable 	= System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
 
 
+namespace Sigma300;
 /*
  *
  * 	Grammar of Special DOT3 Multipliers.
@@ -50,7 +51,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             	// The accumulator is parsed by the shared grammar gS300, so its accepted forms are
             	// defined there, not in this parser.
             	accums1 = gS300.accums();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_accums.Add(accums1.Tree);
             	ASSIGN2=(Antlr.Runtime.IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_dot3_special4631); 
@@ -58,7 +59,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_dots3_sp_src_in_dot3_special4633);
             	dots3_sp_src3 = dots3_sp_src();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	stream_dots3_sp_src.Add(dots3_sp_src3.Tree);
 
@@ -191,7 +192,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     {
                     	PushFollow(FOLLOW_dots3_sp_src0_in_dots3_sp_src4661);
                     	dots3_sp_src04 = dots3_sp_src0();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_dots3_sp_src0.Add(dots3_sp_src04.Tree);
                     	DOT5=(Antlr.Runtime.IToken)Match(input,DOT,FOLLOW_DOT_in_dots3_sp_src4663); 
@@ -199,7 +200,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
                     	PushFollow(FOLLOW_dots3_sp_src1_in_dots3_sp_src4665);
                     	dots3_sp_src16 = dots3_sp_src1();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_dots3_sp_src1.Add(dots3_sp_src16.Tree);
 
@@ -233,7 +234,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     {
                     	PushFollow(FOLLOW_dots3_sp_src1_in_dots3_sp_src4669);
                     	dots3_sp_src18 = dots3_sp_src1();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_dots3_sp_src1.Add(dots3_sp_src18.Tree);
                     	DOT7=(Antlr.Runtime.IToken)Match(input,DOT,FOLLOW_DOT_in_dots3_sp_src4671); 
@@ -241,7 +242,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
                     	PushFollow(FOLLOW_dots3_sp_src0_in_dots3_sp_src4673);
                     	dots3_sp_src010 = dots3_sp_src0();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	stream_dots3_sp_src0.Add(dots3_sp_src010.Tree);
 
@@ -313,7 +314,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_x3_sp_in_dots3_sp_src04694);
             	x3_sp12 = x3_sp();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	adaptor.AddChild(root_0, x3_sp12.Tree);
             	// S300_S300RealParallel.g:172:29: ( RH )?
@@ -383,7 +384,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             	PushFollow(FOLLOW_y3_sp_in_dots3_sp_src14712);
             	y3_sp16 = y3_sp();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	adaptor.AddChild(root_0, y3_sp16.Tree);
             	CLOSEBRAC17=(Antlr.Runtime.IToken)Match(input,CLOSEBRAC,FOLLOW_CLOSEBRAC_in_dots3_sp_src14714); 
@@ -502,14 +503,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
                     	PushFollow(FOLLOW_x_sp_in_x3_sp4725);
                     	x_sp18 = x_sp();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	// x_sp and the accumulator become sibling nodes under the nil root, so the
                     	// caller gets two children here but one child for the single-token forms.
                     	adaptor.AddChild(root_0, x_sp18.Tree);
                     	PushFollow(FOLLOW_accums_in_x3_sp4727);
                     	accums25 = gS300.accums();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	adaptor.AddChild(root_0, accums25.Tree);
 

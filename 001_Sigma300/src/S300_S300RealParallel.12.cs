@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser
 {
     /// <summary>
@@ -40,30 +41,30 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 // dropping either half would leave the stack unbalanced.
                 base.PushFollow(FOLLOW_dual_accum_aop_in_dual_accum_mult4799);
                 a = this.dual_accum_aop();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_dual_accum_aop.Add(a.Tree);
                 base.PushFollow(FOLLOW_parll_seperator_in_dual_accum_mult4801);
                 // The separator rule belongs to another grammar and is reached through gS300.
                 c = this.gS300.parll_seperator();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_parll_seperator.Add(c.Tree);
                 base.PushFollow(FOLLOW_dual_accum_bop_in_dual_accum_mult4805);
                 b = this.dual_accum_bop();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_dual_accum_bop.Add(b.Tree);
                 break;
             case 2:
                 base.PushFollow(FOLLOW_dual_accum_bop_in_dual_accum_mult4813);
                 b = this.dual_accum_bop();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_dual_accum_bop.Add(b.Tree);
                 base.PushFollow(FOLLOW_parll_seperator_in_dual_accum_mult4815);
                 d = this.gS300.parll_seperator();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_parll_seperator.Add(d.Tree);
                 base.PushFollow(FOLLOW_dual_accum_aop_in_dual_accum_mult4819);
                 a = this.dual_accum_aop();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_dual_accum_aop.Add(a.Tree);
                 break;
             default:
@@ -140,7 +141,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             
             base.PushFollow(FOLLOW_dual_accum_asrc_in_dual_accum_aop4857);
             dual_accum_asrc389 = this.dual_accum_asrc();
-            this.state.followingStackPointer--;
+            this.state._fsp--;
             stream_dual_accum_asrc.Add(dual_accum_asrc389.Tree);
             
             this.XLhI7KY9B2 = (ACCUMA387 != null ? ACCUMA387.Text : null);
@@ -236,13 +237,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 
                 base.PushFollow(FOLLOW_y_single_pll_in_dual_accum_asrc4898);
                 y_single_pll399 = this.y_single_pll();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_y_single_pll.Add(y_single_pll399.Tree);
                 break;
             case 2:
                 base.PushFollow(FOLLOW_y_single_pll_in_dual_accum_asrc4904);
                 y_single_pll399 = this.y_single_pll();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_y_single_pll.Add(y_single_pll399.Tree);
                 MULT400 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, MULT, FOLLOW_MULT_in_dual_accum_asrc4906);
                 stream_MULT.Add(MULT400);
@@ -330,7 +331,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             
             base.PushFollow(FOLLOW_dual_accum_bsrc_in_dual_accum_bop4953);
             dual_accum_bsrc406 = this.dual_accum_bsrc();
-            this.state.followingStackPointer--;
+            this.state._fsp--;
             stream_dual_accum_bsrc.Add(dual_accum_bsrc406.Tree);
             
             this.vpHIHhto5d = (ACCUMB404 != null ? ACCUMB404.Text : null);
@@ -421,13 +422,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 
                 base.PushFollow(FOLLOW_y_single_pll_in_dual_accum_bsrc4992);
                 y_single_pll415 = this.y_single_pll();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_y_single_pll.Add(y_single_pll415.Tree);
                 break;
             case 2:
                 base.PushFollow(FOLLOW_y_single_pll_in_dual_accum_bsrc4998);
                 y_single_pll415 = this.y_single_pll();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_y_single_pll.Add(y_single_pll415.Tree);
                 MULT416 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, MULT, FOLLOW_MULT_in_dual_accum_bsrc5000);
                 stream_MULT.Add(MULT416);

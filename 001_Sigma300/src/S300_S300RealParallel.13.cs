@@ -3,6 +3,7 @@ using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using Decimal = System.Decimal;
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser
 {
     // $ANTLR start "dual_data_sq"
@@ -58,7 +59,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
                         // Each PushFollow is paired with this pop, so the follow stack stays
                         // balanced for error recovery inside the subrule.
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_dual_data_aop.Add(dual_data_aop32.Tree);
                         PushFollow(FOLLOW_parll_seperator_in_dual_data_sq5039);
@@ -67,13 +68,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                         // leaves no node behind.
                         parll_seperator34 = gS300.parll_seperator();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_parll_seperator.Add(parll_seperator34.Tree);
                         PushFollow(FOLLOW_dual_data_bop_in_dual_data_sq5043);
                         dual_data_bop33 = dual_data_bop();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_dual_data_bop.Add(dual_data_bop33.Tree);
 
@@ -86,19 +87,19 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                         PushFollow(FOLLOW_dual_data_bop_in_dual_data_sq5051);
                         dual_data_bop33 = dual_data_bop();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_dual_data_bop.Add(dual_data_bop33.Tree);
                         PushFollow(FOLLOW_parll_seperator_in_dual_data_sq5053);
                         parll_seperator35 = gS300.parll_seperator();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_parll_seperator.Add(parll_seperator35.Tree);
                         PushFollow(FOLLOW_dual_data_aop_in_dual_data_sq5057);
                         dual_data_aop32 = dual_data_aop();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_dual_data_aop.Add(dual_data_aop32.Tree);
 
@@ -187,7 +188,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 PushFollow(FOLLOW_dual_data_src_in_dual_data_aop5095);
                 dual_data_src38 = dual_data_src();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 stream_dual_data_src.Add(dual_data_src38.Tree);
 
@@ -271,7 +272,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 PushFollow(FOLLOW_dual_data_src_in_dual_data_bop5130);
                 dual_data_src41 = dual_data_src();
 
-                state.followingStackPointer--;
+                state._fsp--;
 
                 stream_dual_data_src.Add(dual_data_src41.Tree);
 
@@ -365,7 +366,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                         PushFollow(FOLLOW_regx_in_dual_data_src5158);
                         regx42 = gS300.regx();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_regx.Add(regx42.Tree);
                         MULT43 = (IToken)Match(input, MULT, FOLLOW_MULT_in_dual_data_src5160);
@@ -373,7 +374,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                         PushFollow(FOLLOW_regy_in_dual_data_src5164);
                         regy44 = gS300.regy();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_regy.Add(regy44.Tree);
 
@@ -386,7 +387,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                         PushFollow(FOLLOW_regy_in_dual_data_src5170);
                         regy44 = gS300.regy();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_regy.Add(regy44.Tree);
                         MULT45 = (IToken)Match(input, MULT, FOLLOW_MULT_in_dual_data_src5172);
@@ -394,7 +395,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                         PushFollow(FOLLOW_regx_in_dual_data_src5176);
                         regx42 = gS300.regx();
 
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_regx.Add(regx42.Tree);
 

@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser
 {
     public partial class dots3_sp_src0_return : ParserRuleReturnScope

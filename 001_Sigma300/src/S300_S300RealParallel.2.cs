@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser
 {
     /// <summary>
@@ -71,7 +72,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// This pops the follow set pushed above. Every PushFollow in this method
     	            	// is paired with one decrement, so error recovery still sees the right
     	            	// follow context.
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	
     	            	stream_prll_ldst_dm0.Add(pmoff.Tree);
     	            	// C.g:2588:27: ( prll_post_increment )?
@@ -85,7 +86,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store478);
     	            	        	i1 = prll_post_increment();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_post_increment.Add(i1.Tree);
     	            	        
@@ -105,7 +106,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store483);
     	            	        	i2 = prll_post_increment();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_post_increment.Add(i2.Tree);
     	            	        
@@ -187,7 +188,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	PushFollow(FOLLOW_prll_ldst_dm1_in_prll_load_store520);
     	            	pm1off = prll_ldst_dm1();
     	            	
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	
     	            	stream_prll_ldst_dm1.Add(pm1off.Tree);
     	            	// C.g:2641:27: ( prll_post_increment )?
@@ -201,7 +202,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store524);
     	            	        	i1 = prll_post_increment();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_post_increment.Add(i1.Tree);
     	            	        
@@ -221,7 +222,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store529);
     	            	        	i2 = prll_post_increment();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_post_increment.Add(i2.Tree);
     	            	        
@@ -298,7 +299,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_ldst_dm0_in_prll_load_store568);
     	            	        	dmoff = prll_ldst_dm0();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm0.Add(dmoff.Tree);
     	            	        	// ( prll_post_increment )?
@@ -312,7 +313,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store572);
     	            	        	        	i1 = prll_post_increment();
     	            	        	        	
-    	            	        	        	state.followingStackPointer--;
+    	            	        	        	state._fsp--;
     	            	        	        	
     	            	        	        	stream_prll_post_increment.Add(i1.Tree);
     	            	        	        
@@ -327,13 +328,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	// but it is not placed in the rewrite output.
     	            	        	parll_seperator2 = gS300.parll_seperator();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_parll_seperator.Add(parll_seperator2.Tree);
     	            	        	PushFollow(FOLLOW_prll_ldst_dm1_in_prll_load_store579);
     	            	        	dm1off = prll_ldst_dm1();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm1.Add(dm1off.Tree);
     	            	        }
@@ -344,7 +345,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_ldst_dm1_in_prll_load_store585);
     	            	        	dm1off = prll_ldst_dm1();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm1.Add(dm1off.Tree);
     	            	        	// ( prll_post_increment )?
@@ -358,7 +359,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store589);
     	            	        	        	i1 = prll_post_increment();
     	            	        	        	
-    	            	        	        	state.followingStackPointer--;
+    	            	        	        	state._fsp--;
     	            	        	        	
     	            	        	        	stream_prll_post_increment.Add(i1.Tree);
     	            	        	        
@@ -370,13 +371,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_parll_seperator_in_prll_load_store592);
     	            	        	parll_seperator3 = gS300.parll_seperator();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_parll_seperator.Add(parll_seperator3.Tree);
     	            	        	PushFollow(FOLLOW_prll_ldst_dm0_in_prll_load_store596);
     	            	        	dmoff = prll_ldst_dm0();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm0.Add(dmoff.Tree);
     	            	        }
@@ -397,7 +398,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store602);
     	            	        	i2 = prll_post_increment();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_post_increment.Add(i2.Tree);
     	            	        
@@ -476,19 +477,19 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_ldst_dm0_in_prll_load_store643);
     	            	        	dmoff = prll_ldst_dm0();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm0.Add(dmoff.Tree);
     	            	        	PushFollow(FOLLOW_parll_seperator_in_prll_load_store645);
     	            	        	parll_seperator4 = gS300.parll_seperator();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_parll_seperator.Add(parll_seperator4.Tree);
     	            	        	PushFollow(FOLLOW_prll_ldst_dm1_in_prll_load_store649);
     	            	        	dm1off = prll_ldst_dm1();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm1.Add(dm1off.Tree);
     	            	        }
@@ -499,19 +500,19 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        	PushFollow(FOLLOW_prll_ldst_dm1_in_prll_load_store655);
     	            	        	dm1off = prll_ldst_dm1();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm1.Add(dm1off.Tree);
     	            	        	PushFollow(FOLLOW_parll_seperator_in_prll_load_store657);
     	            	        	parll_seperator5 = gS300.parll_seperator();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_parll_seperator.Add(parll_seperator5.Tree);
     	            	        	PushFollow(FOLLOW_prll_ldst_dm0_in_prll_load_store661);
     	            	        	dmoff = prll_ldst_dm0();
     	            	        	
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
     	            	        	
     	            	        	stream_prll_ldst_dm0.Add(dmoff.Tree);
     	            	        }
@@ -522,13 +523,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store667);
     	            	i1 = prll_post_increment();
     	            	
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	
     	            	stream_prll_post_increment.Add(i1.Tree);
     	            	PushFollow(FOLLOW_prll_post_increment_in_prll_load_store671);
     	            	i2 = prll_post_increment();
     	            	
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	
     	            	stream_prll_post_increment.Add(i2.Tree);
     	            	
@@ -637,7 +638,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	PushFollow(FOLLOW_post_inc_in_prll_dags712);
     	    	i11 = post_inc();
     	    	
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
     	    	
     	    	stream_post_inc.Add(i11.Tree);
     	    	// C.g:2902:21: ( parll_seperator post_inc )?
@@ -651,13 +652,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	PushFollow(FOLLOW_parll_seperator_in_prll_dags715);
     	    	        	parll_seperator6 = gS300.parll_seperator();
     	    	        	
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
     	    	        	
     	    	        	stream_parll_seperator.Add(parll_seperator6.Tree);
     	    	        	PushFollow(FOLLOW_post_inc_in_prll_dags719);
     	    	        	i21 = post_inc();
     	    	        	
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
     	    	        	
     	    	        	stream_post_inc.Add(i21.Tree);
     	    	        

@@ -5,6 +5,7 @@ using Hashtable = System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
 
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : SigmaParser
 {
 	/// <summary>
@@ -76,7 +77,7 @@ public partial class S300_S300RealParallel : SigmaParser
 				}
 				PushFollow(FOLLOW_ptrindex_in_prll_dm0927);
 				ptrindex29 = gS300.ptrindex();
-				state.followingStackPointer--;
+				state._fsp--;
 				stream_ptrindex.Add(ptrindex29.Tree);
 				int alt21 = 2;
 				int LA21_0 = input.LA(1);
@@ -92,7 +93,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						{
 							PushFollow(FOLLOW_ptr_mod_in_prll_dm0932);
 							ptr_mod30 = ptr_mod();
-							state.followingStackPointer--;
+							state._fsp--;
 							stream_ptr_mod.Add(ptr_mod30.Tree);
 						}
 						break;
@@ -251,7 +252,7 @@ public partial class S300_S300RealParallel : SigmaParser
 				}
 				PushFollow(FOLLOW_ptrindex_in_prll_dm1976);
 				ptrindex36 = gS300.ptrindex();
-				state.followingStackPointer--;
+				state._fsp--;
 				stream_ptrindex.Add(ptrindex36.Tree);
 				int alt25 = 2;
 				int LA25_0 = input.LA(1);
@@ -265,7 +266,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						{
 							PushFollow(FOLLOW_ptr_mod_in_prll_dm1981);
 							ptr_mod37 = ptr_mod();
-							state.followingStackPointer--;
+							state._fsp--;
 							stream_ptr_mod.Add(ptr_mod37.Tree);
 						}
 						break;
@@ -358,10 +359,10 @@ public partial class S300_S300RealParallel : SigmaParser
 			root_0 = adaptor.GetNilNode();
 			PushFollow(FOLLOW_parll_seperator_in_prll_post_increment1017);
 			gS300.parll_seperator();
-			state.followingStackPointer--;
+			state._fsp--;
 			PushFollow(FOLLOW_post_inc_in_prll_post_increment1022);
 			post_inc46 = post_inc();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, post_inc46.Tree);
 			// This null check never takes effect, because a null post_inc46 would already have
 			// thrown on the line above.
@@ -400,7 +401,7 @@ public partial class S300_S300RealParallel : SigmaParser
 			root_0 = adaptor.GetNilNode();
 			PushFollow(FOLLOW_ptrindex_in_post_inc1045);
 			ptrindex47 = gS300.ptrindex();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, ptrindex47.Tree);
 			int alt27 = 2;
 			int LA27_0 = input.LA(1);
@@ -440,7 +441,7 @@ public partial class S300_S300RealParallel : SigmaParser
 					{
 						PushFollow(FOLLOW_inc_dec_in_post_inc1048);
 						inc_dec49 = gS300.inc_dec();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, inc_dec49.Tree);
 					}
 					break;
@@ -448,7 +449,7 @@ public partial class S300_S300RealParallel : SigmaParser
 					{
 						PushFollow(FOLLOW_inc_mod_in_post_inc1052);
 						inc_mod48 = gS300.inc_mod();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, inc_mod48.Tree);
 					}
 					break;
@@ -504,7 +505,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						root_0 = adaptor.GetNilNode();
 						PushFollow(FOLLOW_xy_single_pll_in_prll_ld1120);
 						xy_single_pll50 = xy_single_pll();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, xy_single_pll50.Tree);
 					}
 					break;
@@ -513,7 +514,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						root_0 = adaptor.GetNilNode();
 						PushFollow(FOLLOW_xy_double_pll_in_prll_ld1124);
 						xy_double_pll51 = xy_double_pll();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, xy_double_pll51.Tree);
 					}
 					break;
@@ -522,7 +523,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						root_0 = adaptor.GetNilNode();
 						PushFollow(FOLLOW_xy_triple_pll_in_prll_ld1128);
 						xy_triple_pll52 = xy_triple_pll();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, xy_triple_pll52.Tree);
 					}
 					break;
@@ -531,7 +532,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						root_0 = adaptor.GetNilNode();
 						PushFollow(FOLLOW_xy_quad_pll_in_prll_ld1132);
 						xy_quad_pll53 = xy_quad_pll();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, xy_quad_pll53.Tree);
 					}
 					break;
@@ -540,7 +541,7 @@ public partial class S300_S300RealParallel : SigmaParser
 						root_0 = adaptor.GetNilNode();
 						PushFollow(FOLLOW_accums_in_prll_ld1137);
 						accums54 = gS300.accums();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, accums54.Tree);
 						int alt29 = 2;
 						int LA29_0 = input.LA(1);
@@ -557,7 +558,7 @@ public partial class S300_S300RealParallel : SigmaParser
 								{
 									PushFollow(FOLLOW_prll_accum_fld_in_prll_ld1139);
 									prll_accum_fld55 = prll_accum_fld();
-									state.followingStackPointer--;
+									state._fsp--;
 									adaptor.AddChild(root_0, prll_accum_fld55.Tree);
 								}
 								break;
@@ -598,7 +599,7 @@ public partial class S300_S300RealParallel : SigmaParser
 			root_0 = adaptor.GetNilNode();
 			PushFollow(FOLLOW_accums_in_prll_str1151);
 			accums56 = gS300.accums();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, accums56.Tree);
 			int alt30 = 2;
 			int LA30_0 = input.LA(1);
@@ -612,7 +613,7 @@ public partial class S300_S300RealParallel : SigmaParser
 					{
 						PushFollow(FOLLOW_prll_accum_fld_in_prll_str1153);
 						prll_accum_fld57 = prll_accum_fld();
-						state.followingStackPointer--;
+						state._fsp--;
 						adaptor.AddChild(root_0, prll_accum_fld57.Tree);
 					}
 					break;

@@ -4,6 +4,7 @@ using DFA = Antlr.Runtime.DFA;
 
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
 	// $ANTLR start "prll_x_dbl"

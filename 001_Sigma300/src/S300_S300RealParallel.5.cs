@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 
 
@@ -586,7 +587,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 
 	            	// Pops the follow set pushed before the call; skipping it would leave a stale
 	            	// entry that error recovery would later read.
-	            	state.followingStackPointer--;
+	            	state._fsp--;
 
 	            stream_parall_mac.Add(parall_mac179.Tree);
 

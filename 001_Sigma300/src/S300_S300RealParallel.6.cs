@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser
 {
 
@@ -55,7 +56,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// Each PushFollow is paired with this decrement; if a sub-rule is added
     	            	// without it, the follow stack used for error recovery grows and recovery
     	            	// sets become wrong.
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, single_single9.Tree);
 
@@ -66,7 +67,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dots2_in_parall_mac1926);
     	            	dots210 = gS300.dots2();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dots210.Tree);
 
@@ -77,7 +78,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dots3_in_parall_mac1930);
     	            	dots311 = gS300.dots3();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dots311.Tree);
 
@@ -88,7 +89,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dots4_in_parall_mac1934);
     	            	dots412 = gS300.dots4();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dots412.Tree);
 
@@ -99,7 +100,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_prll_dbl_sgl_in_parall_mac1938);
     	            	prll_dbl_sgl13 = prll_dbl_sgl();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, prll_dbl_sgl13.Tree);
 
@@ -110,7 +111,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dot2_dble_in_parall_mac1944);
     	            	dot2_dble14 = dot2_dble();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dot2_dble14.Tree);
 
@@ -121,7 +122,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dual_data_mult_in_parall_mac1948);
     	            	dual_data_mult15 = dual_data_mult();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dual_data_mult15.Tree);
 
@@ -132,7 +133,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dot2_special_in_parall_mac1952);
     	            	dot2_special16 = dot2_special();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dot2_special16.Tree);
 
@@ -143,7 +144,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dot3_special_in_parall_mac1956);
     	            	dot3_special17 = dot3_special();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dot3_special17.Tree);
 
@@ -154,7 +155,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dual_accum_mult_in_parall_mac1960);
     	            	dual_accum_mult18 = dual_accum_mult();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dual_accum_mult18.Tree);
 
@@ -165,7 +166,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dual_data_sq_in_parall_mac1964);
     	            	dual_data_sq19 = dual_data_sq();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, dual_data_sq19.Tree);
 
@@ -230,7 +231,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    {
     	    	PushFollow(FOLLOW_accums_in_prll_dbl_sgl3343);
     	    	accums20 = gS300.accums();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	stream_accums.Add(accums20.Tree);
     	    	ASSIGN21=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_prll_dbl_sgl3347);  
@@ -238,7 +239,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	    	PushFollow(FOLLOW_prll_dbl_sgl_oprds_in_prll_dbl_sgl3349);
     	    	prll_dbl_sgl_oprds22 = prll_dbl_sgl_oprds();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	stream_prll_dbl_sgl_oprds.Add(prll_dbl_sgl_oprds22.Tree);
     	    			// fieldPosition keeps the source text of the accumulator, from its first
@@ -360,7 +361,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_prll_src0_double_in_prll_dbl_sgl_oprds3379);
     	            	prll_src0_double23 = prll_src0_double();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_prll_src0_double.Add(prll_src0_double23.Tree);
     	            	MULT24=(IToken)Match(input,MULT,FOLLOW_MULT_in_prll_dbl_sgl_oprds3381);  
@@ -368,7 +369,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_source1_single_in_prll_dbl_sgl_oprds3383);
     	            	source1_single25 = gS300.source1_single();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_source1_single.Add(source1_single25.Tree);
 
@@ -398,7 +399,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_source1_single_in_prll_dbl_sgl_oprds3389);
     	            	source1_single27 = gS300.source1_single();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_source1_single.Add(source1_single27.Tree);
     	            	MULT26=(IToken)Match(input,MULT,FOLLOW_MULT_in_prll_dbl_sgl_oprds3391);  
@@ -406,7 +407,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_prll_src0_double_in_prll_dbl_sgl_oprds3393);
     	            	prll_src0_double28 = prll_src0_double();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_prll_src0_double.Add(prll_src0_double28.Tree);
 
@@ -507,7 +508,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_acc_full_in_prll_src0_double3415);
     	            	acc_full29 = gS300.acc_full();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, acc_full29.Tree);
 
@@ -549,7 +550,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        {
     	            	        	PushFollow(FOLLOW_xpairs_in_prll_src0_double3424);
     	            	        	xpairs31 = xpairs();
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
 
     	            	        	adaptor.AddChild(root_0, xpairs31.Tree);
 
@@ -560,7 +561,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	        {
     	            	        	PushFollow(FOLLOW_ypairs_in_prll_src0_double3426);
     	            	        	ypairs32 = gS300.ypairs();
-    	            	        	state.followingStackPointer--;
+    	            	        	state._fsp--;
 
     	            	        	adaptor.AddChild(root_0, ypairs32.Tree);
 
@@ -708,7 +709,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_xfields_in_xpairs3459);
     	            	xfields34 = gS300.xfields();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	adaptor.AddChild(root_0, xfields34.Tree);
 

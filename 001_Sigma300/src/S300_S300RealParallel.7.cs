@@ -9,6 +9,7 @@ using System.Text;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser
 {
 	// $ANTLR start "dot2_dble"
@@ -40,14 +41,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	// stays balanced for error recovery even across nested rules.
     	    	PushFollow(FOLLOW_accums_in_dot2_dble3599);
     	    	accums238 = gS300.accums();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
     	    	stream_accums.Add(accums238.Tree);
     	    	ASSIGN239=(Antlr.Runtime.IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_dot2_dble3601);
     	    	stream_ASSIGN.Add(ASSIGN239);
 
     	    	PushFollow(FOLLOW_dot2_dble_oprds_in_dot2_dble3603);
     	    	dot2_dble_oprds240 = dot2_dble_oprds();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
     	    	stream_dot2_dble_oprds.Add(dot2_dble_oprds240.Tree);
     	    	// Stored only after the operands have parsed. If any step above throws, the catch
     	    	// block runs and this field keeps whatever value the previous instruction left in
@@ -183,14 +184,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dpfields_in_dot2_dble_oprds3630);
     	            	dpfields241 = dpfields();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	stream_dpfields.Add(dpfields241.Tree);
     	            	DOT242=(Antlr.Runtime.IToken)Match(input,DOT,FOLLOW_DOT_in_dot2_dble_oprds3632);
     	            	stream_DOT.Add(DOT242);
 
     	            	PushFollow(FOLLOW_dp_y_dbl_in_dot2_dble_oprds3634);
     	            	dp_y_dbl243 = dp_y_dbl();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	stream_dp_y_dbl.Add(dp_y_dbl243.Tree);
 
 
@@ -224,14 +225,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	PushFollow(FOLLOW_dp_y_dbl_in_dot2_dble_oprds3640);
     	            	dp_y_dbl244 = dp_y_dbl();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	stream_dp_y_dbl.Add(dp_y_dbl244.Tree);
     	            	DOT245=(Antlr.Runtime.IToken)Match(input,DOT,FOLLOW_DOT_in_dot2_dble_oprds3642);
     	            	stream_DOT.Add(DOT245);
 
     	            	PushFollow(FOLLOW_dpfields_in_dot2_dble_oprds3644);
     	            	dpfields246 = dpfields();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	stream_dpfields.Add(dpfields246.Tree);
 
 
@@ -345,7 +346,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	OPENBRAC247=(Antlr.Runtime.IToken)Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_dp_y_dbl3664);
     	            	PushFollow(FOLLOW_yfields_in_dp_y_dbl3667);
     	            	yfields248 = gS300.yfields();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	adaptor.AddChild(root_0, yfields248.Tree);
     	            	CLOSEBRAC249=(Antlr.Runtime.IToken)Match(input,CLOSEBRAC,FOLLOW_CLOSEBRAC_in_dp_y_dbl3669);
 
@@ -380,7 +381,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_accums_in_dp_y_dbl3680);
     	            	accums251 = gS300.accums();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
     	            	adaptor.AddChild(root_0, accums251.Tree);
     	            	// S300_S300RealParallel.g:750:22: ( CLOSEBRAC )?
     	            	int alt64 = 2;
@@ -517,7 +518,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        {
     	    	        	PushFollow(FOLLOW_dots2_dbl_src00_in_dpfields3711);
     	    	        	dots2_dbl_src00254 = dots2_dbl_src00();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
     	    	        	adaptor.AddChild(root_0, dots2_dbl_src00254.Tree);
     	    	        	// S300_S300RealParallel.g:756:4: ( dots2_dbl_src01 | dots2_dbl_final )
     	    	        	int alt66 = 2;
@@ -563,7 +564,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_src01_in_dpfields3714);
     	    	        	        	dots2_dbl_src01255 = dots2_dbl_src01();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_src01255.Tree);
 
     	    	        	        }
@@ -573,7 +574,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_final_in_dpfields3716);
     	    	        	        	dots2_dbl_final256 = dots2_dbl_final();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_final256.Tree);
 
     	    	        	        }
@@ -589,7 +590,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        {
     	    	        	PushFollow(FOLLOW_dots2_dbl_src10_in_dpfields3727);
     	    	        	dots2_dbl_src10257 = dots2_dbl_src10();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
     	    	        	adaptor.AddChild(root_0, dots2_dbl_src10257.Tree);
     	    	        	// S300_S300RealParallel.g:761:4: ( dots2_dbl_src11 | dots2_dbl_final )
     	    	        	int alt67 = 2;
@@ -634,7 +635,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_src11_in_dpfields3730);
     	    	        	        	dots2_dbl_src11258 = dots2_dbl_src11();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_src11258.Tree);
 
     	    	        	        }
@@ -644,7 +645,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_final_in_dpfields3732);
     	    	        	        	dots2_dbl_final259 = dots2_dbl_final();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_final259.Tree);
 
     	    	        	        }
@@ -660,7 +661,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        {
     	    	        	PushFollow(FOLLOW_dots2_dbl_src20_in_dpfields3744);
     	    	        	dots2_dbl_src20260 = dots2_dbl_src20();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
     	    	        	adaptor.AddChild(root_0, dots2_dbl_src20260.Tree);
     	    	        	// S300_S300RealParallel.g:767:4: ( dots2_dbl_src21 | dots2_dbl_final )
     	    	        	int alt69 = 2;
@@ -705,7 +706,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_src21_in_dpfields3747);
     	    	        	        	dots2_dbl_src21261 = dots2_dbl_src21();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_src21261.Tree);
 
     	    	        	        }
@@ -715,7 +716,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_final_in_dpfields3749);
     	    	        	        	dots2_dbl_final262 = dots2_dbl_final();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_final262.Tree);
 
     	    	        	        }
@@ -731,7 +732,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        {
     	    	        	PushFollow(FOLLOW_dots2_dbl_src30_in_dpfields3760);
     	    	        	dots2_dbl_src30263 = dots2_dbl_src30();
-    	    	        	state.followingStackPointer--;
+    	    	        	state._fsp--;
     	    	        	adaptor.AddChild(root_0, dots2_dbl_src30263.Tree);
     	    	        	// S300_S300RealParallel.g:772:4: ( dots2_dbl_src31 | dots2_dbl_final )
     	    	        	int alt70 = 2;
@@ -776,7 +777,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_src31_in_dpfields3763);
     	    	        	        	dots2_dbl_src31264 = dots2_dbl_src31();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_src31264.Tree);
 
     	    	        	        }
@@ -786,7 +787,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	        	        {
     	    	        	        	PushFollow(FOLLOW_dots2_dbl_final_in_dpfields3765);
     	    	        	        	dots2_dbl_final265 = dots2_dbl_final();
-    	    	        	        	state.followingStackPointer--;
+    	    	        	        	state._fsp--;
     	    	        	        	adaptor.AddChild(root_0, dots2_dbl_final265.Tree);
 
     	    	        	        }
@@ -874,7 +875,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	    	PushFollow(FOLLOW_accums_in_dots2_dbl_final3786);
     	    	accums268 = gS300.accums();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
     	    	stream_accums.Add(accums268.Tree);
     	    	// S300_S300RealParallel.g:785:3: ( RF | RHL )?
     	    	int alt72 = 3;

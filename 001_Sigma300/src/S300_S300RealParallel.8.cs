@@ -1,6 +1,7 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
 {
     /// <summary>

@@ -8,14 +8,14 @@ RewriteRuleSubtreeStream(adaptor,StringRename.get(67546));RewriteRuleSubtreeStre
 // One token of lookahead picks the order: ACCUMA first parses A, separator, B, and ACCUMB first
 // parses B, separator, A. Any other token is rejected before anything is consumed.
 try{int alt2=2;int LA2_0=input.LA(1);if((LA2_0==ACCUMA)){alt2=1;}else if((LA2_0==ACCUMB)){alt2=2;}else{NoViableAltException nvae=new NoViableAltException(StringRename.get(
-100),REGXY2,0,input);throw nvae;}switch(alt2){case 1:{PushFollow(FOLLOW_dual_data_1A_in_dual_data_14105);dual_data_1A1=dual_data_1A();state.followingStackPointer--;
+100),REGXY2,0,input);throw nvae;}switch(alt2){case 1:{PushFollow(FOLLOW_dual_data_1A_in_dual_data_14105);dual_data_1A1=dual_data_1A();state._fsp--;
 // Each PushFollow is matched by the decrement straight after the call; dropping either side leaves
 // the follow stack wrong for error recovery in later rules.
-stream_dual_data_1A.Add(dual_data_1A1.Tree);PushFollow(FOLLOW_parll_seperator_in_dual_data_14107);parll_seperator3=gS300.parll_seperator();state.followingStackPointer--;
-stream_parll_seperator.Add(parll_seperator3.Tree);PushFollow(FOLLOW_dual_data_1B_in_dual_data_14111);dual_data_1B2=dual_data_1B();state.followingStackPointer--;
-stream_dual_data_1B.Add(dual_data_1B2.Tree);}break;case 2:{PushFollow(FOLLOW_dual_data_1B_in_dual_data_14119);dual_data_1B2=dual_data_1B();state.followingStackPointer--;
-stream_dual_data_1B.Add(dual_data_1B2.Tree);PushFollow(FOLLOW_parll_seperator_in_dual_data_14121);parll_seperator5=gS300.parll_seperator();state.followingStackPointer--;
-stream_parll_seperator.Add(parll_seperator5.Tree);PushFollow(FOLLOW_dual_data_1A_in_dual_data_14125);dual_data_1A1=dual_data_1A();state.followingStackPointer--;
+stream_dual_data_1A.Add(dual_data_1A1.Tree);PushFollow(FOLLOW_parll_seperator_in_dual_data_14107);parll_seperator3=gS300.parll_seperator();state._fsp--;
+stream_parll_seperator.Add(parll_seperator3.Tree);PushFollow(FOLLOW_dual_data_1B_in_dual_data_14111);dual_data_1B2=dual_data_1B();state._fsp--;
+stream_dual_data_1B.Add(dual_data_1B2.Tree);}break;case 2:{PushFollow(FOLLOW_dual_data_1B_in_dual_data_14119);dual_data_1B2=dual_data_1B();state._fsp--;
+stream_dual_data_1B.Add(dual_data_1B2.Tree);PushFollow(FOLLOW_parll_seperator_in_dual_data_14121);parll_seperator5=gS300.parll_seperator();state._fsp--;
+stream_parll_seperator.Add(parll_seperator5.Tree);PushFollow(FOLLOW_dual_data_1A_in_dual_data_14125);dual_data_1A1=dual_data_1A();state._fsp--;
 // Both halves' source text is stored in fields for later rules, whichever order they appeared in;
 // they are null only if the matching sub-rule never ran.
 stream_dual_data_1A.Add(dual_data_1A1.Tree);}break;}XLhI7KY9B2=dual_data_1A1!=null?input.ToString((IToken)(dual_data_1A1.Start),(IToken)(dual_data_1A1.Stop)):null;
@@ -53,13 +53,13 @@ RewriteRuleSubtreeStream(adaptor,StringRename.get(67616));try{ACCUMA6=(IToken)Ma
 ASSIGN7=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_dual_data_0A4154);stream_ASSIGN.Add(ASSIGN7);int alt3=2;int LA3_0=input.LA(1);if((LA3_0==OPENBRAC)
 ){int LA3_2=input.LA(2);if((LA3_2==X0||LA3_2==X0X1)){alt3=1;}else if((LA3_2==Y0||LA3_2==Y0Y1)){alt3=2;}else{NoViableAltException nvae=new NoViableAltException(
 StringRename.get(100),REGXY3,1,input);throw nvae;}}else{NoViableAltException nvae=new NoViableAltException(StringRename.get(100),REGXY3,0,input);throw 
-nvae;}switch(alt3){case 1:{PushFollow(FOLLOW_x_0_pairs_in_dual_data_0A4158);x_0_pairs8=x_0_pairs();state.followingStackPointer--;stream_x_0_pairs.Add(x_0_pairs8.Tree);
+nvae;}switch(alt3){case 1:{PushFollow(FOLLOW_x_0_pairs_in_dual_data_0A4158);x_0_pairs8=x_0_pairs();state._fsp--;stream_x_0_pairs.Add(x_0_pairs8.Tree);
 // Whichever order is used, one X pair and one Y pair are joined by a dot, so "[x].[y]" and
 // "[y].[x]" are both accepted.
 DOT10=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_0A4160);stream_DOT.Add(DOT10);PushFollow(FOLLOW_y_0_pairs_in_dual_data_0A4162);y_0_pairs9=y_0_pairs();
-state.followingStackPointer--;stream_y_0_pairs.Add(y_0_pairs9.Tree);}break;case 2:{PushFollow(FOLLOW_y_0_pairs_in_dual_data_0A4166);y_0_pairs11=y_0_pairs();
-state.followingStackPointer--;stream_y_0_pairs.Add(y_0_pairs11.Tree);DOT12=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_0A4168);stream_DOT.Add(DOT12);
-PushFollow(FOLLOW_x_0_pairs_in_dual_data_0A4170);x_0_pairs13=x_0_pairs();state.followingStackPointer--;stream_x_0_pairs.Add(x_0_pairs13.Tree);}break;
+state._fsp--;stream_y_0_pairs.Add(y_0_pairs9.Tree);}break;case 2:{PushFollow(FOLLOW_y_0_pairs_in_dual_data_0A4166);y_0_pairs11=y_0_pairs();
+state._fsp--;stream_y_0_pairs.Add(y_0_pairs11.Tree);DOT12=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_0A4168);stream_DOT.Add(DOT12);
+PushFollow(FOLLOW_x_0_pairs_in_dual_data_0A4170);x_0_pairs13=x_0_pairs();state._fsp--;stream_x_0_pairs.Add(x_0_pairs13.Tree);}break;
 }((ParserRuleReturnScope)retval).Tree = root_0;RewriteRuleSubtreeStream stream_retval=new RewriteRuleSubtreeStream(adaptor,StringRename.get(
 15452),retval!=null?((ParserRuleReturnScope)retval).Tree:null);root_0=(object)adaptor.GetNilNode();adaptor.AddChild(root_0,stream_ACCUMA.NextNode());
 ((ParserRuleReturnScope)retval).Tree=root_0;((ParserRuleReturnScope)retval).Tree=root_0;((ParserRuleReturnScope)retval).Stop=
@@ -81,11 +81,11 @@ new RewriteRuleSubtreeStream(adaptor,StringRename.get(67648));try{ACCUMB14=(ITok
 ASSIGN15=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_dual_data_0B4191);stream_ASSIGN.Add(ASSIGN15);int alt4=2;int LA4_0=input.LA(1);if((LA4_0==OPENBRAC)
 ){int LA4_2=input.LA(2);if((LA4_2==X4||LA4_2==X4X5)){alt4=1;}else if((LA4_2==Y0||LA4_2==Y0Y1)){alt4=2;}else{NoViableAltException nvae=new NoViableAltException(
 StringRename.get(100),REGXY4,1,input);throw nvae;}}else{NoViableAltException nvae=new NoViableAltException(StringRename.get(100),REGXY4,0,input);throw 
-nvae;}switch(alt4){case 1:{PushFollow(FOLLOW_x_2_pairs_in_dual_data_0B4195);x_2_pairs16=x_2_pairs();state.followingStackPointer--;stream_x_2_pairs.Add(x_2_pairs16.Tree);
+nvae;}switch(alt4){case 1:{PushFollow(FOLLOW_x_2_pairs_in_dual_data_0B4195);x_2_pairs16=x_2_pairs();state._fsp--;stream_x_2_pairs.Add(x_2_pairs16.Tree);
 DOT18=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_0B4197);stream_DOT.Add(DOT18);PushFollow(FOLLOW_y_0_pairs_in_dual_data_0B4199);y_0_pairs17=y_0_pairs();
-state.followingStackPointer--;stream_y_0_pairs.Add(y_0_pairs17.Tree);}break;case 2:{PushFollow(FOLLOW_y_0_pairs_in_dual_data_0B4203);y_0_pairs19=y_0_pairs();
-state.followingStackPointer--;stream_y_0_pairs.Add(y_0_pairs19.Tree);DOT20=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_0B4205);stream_DOT.Add(DOT20);
-PushFollow(FOLLOW_x_2_pairs_in_dual_data_0B4207);x_2_pairs21=x_2_pairs();state.followingStackPointer--;stream_x_2_pairs.Add(x_2_pairs21.Tree);}break;
+state._fsp--;stream_y_0_pairs.Add(y_0_pairs17.Tree);}break;case 2:{PushFollow(FOLLOW_y_0_pairs_in_dual_data_0B4203);y_0_pairs19=y_0_pairs();
+state._fsp--;stream_y_0_pairs.Add(y_0_pairs19.Tree);DOT20=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_0B4205);stream_DOT.Add(DOT20);
+PushFollow(FOLLOW_x_2_pairs_in_dual_data_0B4207);x_2_pairs21=x_2_pairs();state._fsp--;stream_x_2_pairs.Add(x_2_pairs21.Tree);}break;
 }((ParserRuleReturnScope)retval).Tree = root_0;RewriteRuleSubtreeStream stream_retval=new RewriteRuleSubtreeStream(adaptor,StringRename.get(
 15452),retval!=null?((ParserRuleReturnScope)retval).Tree:null);root_0=(object)adaptor.GetNilNode();adaptor.AddChild(root_0,stream_ACCUMB.NextNode());
 ((ParserRuleReturnScope)retval).Tree=root_0;((ParserRuleReturnScope)retval).Tree=root_0;((ParserRuleReturnScope)retval).Stop=
@@ -107,13 +107,13 @@ new RewriteRuleSubtreeStream(adaptor,StringRename.get(67680));try{ACCUMA22=(ITok
 ASSIGN23=(IToken)Match(input,ASSIGN,FOLLOW_ASSIGN_in_dual_data_1A4228);stream_ASSIGN.Add(ASSIGN23);int alt5=2;int LA5_0=input.LA(1);if((LA5_0==OPENBRAC)
 ){int LA5_2=input.LA(2);if((LA5_2==X2||LA5_2==X2X3)){alt5=1;}else if((LA5_2==Y0||LA5_2==Y0Y1)){alt5=2;}else{NoViableAltException nvae=new NoViableAltException(
 StringRename.get(100),REGXY5,1,input);throw nvae;}}else{NoViableAltException nvae=new NoViableAltException(StringRename.get(100),REGXY5,0,input);throw 
-nvae;}switch(alt5){case 1:{PushFollow(FOLLOW_x_1_pairs_in_dual_data_1A4232);x_1_pairs24=x_1_pairs();state.followingStackPointer--;stream_x_1_pairs.Add(x_1_pairs24.Tree);
+nvae;}switch(alt5){case 1:{PushFollow(FOLLOW_x_1_pairs_in_dual_data_1A4232);x_1_pairs24=x_1_pairs();state._fsp--;stream_x_1_pairs.Add(x_1_pairs24.Tree);
 // As in the other forms, the X and Y pairs are kept only for validation; the tree holds the ACCUMA
 // token alone.
 DOT26=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_1A4234);stream_DOT.Add(DOT26);PushFollow(FOLLOW_y_0_pairs_in_dual_data_1A4236);y_0_pairs25=y_0_pairs();
-state.followingStackPointer--;stream_y_0_pairs.Add(y_0_pairs25.Tree);}break;case 2:{PushFollow(FOLLOW_y_0_pairs_in_dual_data_1A4240);y_0_pairs27=y_0_pairs();
-state.followingStackPointer--;stream_y_0_pairs.Add(y_0_pairs27.Tree);DOT28=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_1A4242);stream_DOT.Add(DOT28);
-PushFollow(FOLLOW_x_1_pairs_in_dual_data_1A4244);x_1_pairs29=x_1_pairs();state.followingStackPointer--;stream_x_1_pairs.Add(x_1_pairs29.Tree);}break;
+state._fsp--;stream_y_0_pairs.Add(y_0_pairs25.Tree);}break;case 2:{PushFollow(FOLLOW_y_0_pairs_in_dual_data_1A4240);y_0_pairs27=y_0_pairs();
+state._fsp--;stream_y_0_pairs.Add(y_0_pairs27.Tree);DOT28=(IToken)Match(input,DOT,FOLLOW_DOT_in_dual_data_1A4242);stream_DOT.Add(DOT28);
+PushFollow(FOLLOW_x_1_pairs_in_dual_data_1A4244);x_1_pairs29=x_1_pairs();state._fsp--;stream_x_1_pairs.Add(x_1_pairs29.Tree);}break;
 }((ParserRuleReturnScope)retval).Tree = root_0;RewriteRuleSubtreeStream stream_retval=new RewriteRuleSubtreeStream(adaptor,StringRename.get(
 15452),retval!=null?((ParserRuleReturnScope)retval).Tree:null);root_0=(object)adaptor.GetNilNode();adaptor.AddChild(root_0,stream_ACCUMA.NextNode());
 ((ParserRuleReturnScope)retval).Tree=root_0;((ParserRuleReturnScope)retval).Tree=root_0;((ParserRuleReturnScope)retval).Stop=

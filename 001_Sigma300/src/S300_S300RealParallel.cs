@@ -4,6 +4,7 @@ using Antlr.Runtime.Tree;
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
+namespace Sigma300;
 public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
     /// <summary>
@@ -79,7 +80,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
                     // Pops the follow set that PushFollow pushed, so error recovery inside accums
                     // uses this rule's expected tokens.
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     	stream_accums.Add(accums1.Tree);
                     // Records the A-bank register text for use after this rule returns. The single
@@ -123,7 +124,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     PushFollow(FOLLOW_accums_in_alu_realinst328);
                     accums2 = gS300.accums();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     	stream_accums.Add(accums2.Tree);
                     kojI0tstMP = (accumB != null ? accumB.Text : null);
@@ -167,7 +168,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     PushFollow(FOLLOW_parll_seperator_in_alu_realinst373);
                     parll_seperator3 = gS300.parll_seperator();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     	stream_parll_seperator.Add(parll_seperator3.Tree);
                     firstB=(Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)input,ACCUMB,FOLLOW_ACCUMB_in_alu_realinst377); 
@@ -238,7 +239,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     PushFollow(FOLLOW_parll_seperator_in_alu_realinst421);
                     parll_seperator4 = gS300.parll_seperator();
 
-                    state.followingStackPointer--;
+                    state._fsp--;
 
                     	stream_parll_seperator.Add(parll_seperator4.Tree);
                     firstA=(Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)input,ACCUMA,FOLLOW_ACCUMA_in_alu_realinst425); 

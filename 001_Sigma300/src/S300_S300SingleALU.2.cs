@@ -1,5 +1,6 @@
 using System;
 
+namespace Sigma300;
 public partial class S300_S300SingleALU : Sigma300.SigmaParser {
     
     /// <summary>
@@ -57,7 +58,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
                         // Each PushFollow must be paired with this decrement. Otherwise the follow
                         // stack used for error recovery would grow by one entry for every nested
                         // call.
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         // The subrule's tree is queued in the rewrite stream so that NextTree can
                         // place it as the middle child below.
@@ -101,7 +102,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 
                         PushFollow(FOLLOW_alu_math0_funcs_in_alu_real_math31097);
                         alu_math0_funcs2 = alu_math0_funcs();
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_alu_math0_funcs.Add(alu_math0_funcs2.Tree);
                         // AST REWRITE
@@ -138,7 +139,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 
                         PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math31125);
                         alu_imm_shift3 = alu_imm_shift();
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_alu_imm_shift.Add(alu_imm_shift3.Tree);
                         // AST REWRITE
@@ -172,7 +173,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
                         // does not reach the tree.
                         PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math31147);
                         alu_imm_shift4 = alu_imm_shift();
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_alu_imm_shift.Add(alu_imm_shift4.Tree);
                         PLUS1 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input,PLUS,FOLLOW_PLUS_in_alu_real_math31149);
@@ -215,7 +216,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 
                         PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math31181);
                         alu_imm_shift5 = alu_imm_shift();
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_alu_imm_shift.Add(alu_imm_shift5.Tree);
                         // AST REWRITE
@@ -251,7 +252,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 
                         PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math31205);
                         alu_imm_shift6 = alu_imm_shift();
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         stream_alu_imm_shift.Add(alu_imm_shift6.Tree);
                         PLUS1 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input,PLUS,FOLLOW_PLUS_in_alu_real_math31207);
@@ -338,7 +339,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
                 // The accumulator is parsed by the accums rule of the delegate grammar gS300, not
                 // by a rule of this class.
                 accums7 = gS300.accums();
-                state.followingStackPointer--;
+                state._fsp--;
 
                 stream_accums.Add(accums7.Tree);
                 // AST REWRITE
@@ -409,7 +410,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
                 // The comparison subtree is parsed before the optional suffix is examined, so the
                 // comma lookahead is taken from the token that follows the comparison.
                 alu_real_math_cmp11 = alu_real_math_cmp();
-                state.followingStackPointer--;
+                state._fsp--;
 
                 stream_alu_real_math_cmp.Add(alu_real_math_cmp11.Tree);
                 int alt29 = 2;

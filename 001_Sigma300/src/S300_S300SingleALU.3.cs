@@ -1,5 +1,6 @@
 using Antlr.Runtime;
 
+namespace Sigma300;
 public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
 	// $ANTLR start "alu_cplx_math0_swap"
@@ -30,7 +31,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     		// returns.
     		PushFollow(FOLLOW_alu_cplx_funcs0_in_alu_cplx_math0_swap2208);
     		alu_cplx_funcs01 = alu_cplx_funcs0();
-    		state.followingStackPointer--;
+    		state._fsp--;
 
     		// Each matched element is queued on its rewrite stream in the order it was parsed.
     		// NextNode and NextTree later take them out in the order the rewrite lists them, not
@@ -123,7 +124,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	{
     		PushFollow(FOLLOW_alu_cplx_shift_in_alu_cplx_math0_swap_sr2230);
     		alu_cplx_shift4 = alu_cplx_shift();
-    		state.followingStackPointer--;
+    		state._fsp--;
 
     		stream_alu_cplx_shift.Add(alu_cplx_shift4.Tree);
     		MINUS5=(Antlr.Runtime.IToken)Match(input,MINUS,FOLLOW_MINUS_in_alu_cplx_math0_swap_sr2232);  
@@ -250,7 +251,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	        {
     	        	PushFollow(FOLLOW_alu_cplx_func_in_alu_cplx_funcs02254);
     	        	alu_cplx_func7 = alu_cplx_func();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
 
     	        	stream_alu_cplx_func.Add(alu_cplx_func7.Tree);
 
@@ -365,7 +366,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     		PushFollow(FOLLOW_alu_cplx_funcs1_in_alu_cplx_math12291);
     		alu_cplx_funcs112 = alu_cplx_funcs1();
-    		state.followingStackPointer--;
+    		state._fsp--;
 
     		stream_alu_cplx_funcs1.Add(alu_cplx_funcs112.Tree);
 
@@ -447,7 +448,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     		PushFollow(FOLLOW_alu_cplx_funcs0_in_alu_cplx_math1_swap2313);
     		alu_cplx_funcs014 = alu_cplx_funcs0();
-    		state.followingStackPointer--;
+    		state._fsp--;
 
     		stream_alu_cplx_funcs0.Add(alu_cplx_funcs014.Tree);
     		PLUS15=(Antlr.Runtime.IToken)Match(input,PLUS,FOLLOW_PLUS_in_alu_cplx_math1_swap2315);  
@@ -600,7 +601,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	        {
     	        	PushFollow(FOLLOW_alu_cplx_shift_in_alu_cplx_funcs12335);
     	        	alu_cplx_shift18 = alu_cplx_shift();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
 
     	        	stream_alu_cplx_shift.Add(alu_cplx_shift18.Tree);
 
@@ -650,81 +651,27 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
 public partial class S300_S300SingleALU
 {
-    // $ANTLR start "alu_cplx_math0_swap_return"
-    public class alu_cplx_math0_swap_return : Antlr.Runtime.ParserRuleReturnScope
-    {
-        private object tree;
-        override public object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    };
+    // $ANTLR start "alu_cplx_math0_swap_return";
     // $ANTLR end "alu_cplx_math0_swap_return"
 
 
-    // $ANTLR start "alu_cplx_math0_swap_sr_return"
-    public class alu_cplx_math0_swap_sr_return : Antlr.Runtime.ParserRuleReturnScope
-    {
-        private object tree;
-        override public object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    };
+    // $ANTLR start "alu_cplx_math0_swap_sr_return";
     // $ANTLR end "alu_cplx_math0_swap_sr_return"
 
 
-    // $ANTLR start "alu_cplx_funcs0_return"
-    public class alu_cplx_funcs0_return : Antlr.Runtime.ParserRuleReturnScope
-    {
-        private object tree;
-        override public object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    };
+    // $ANTLR start "alu_cplx_funcs0_return";
     // $ANTLR end "alu_cplx_funcs0_return"
 
 
-    // $ANTLR start "alu_cplx_math1_return"
-    public class alu_cplx_math1_return : Antlr.Runtime.ParserRuleReturnScope
-    {
-        private object tree;
-        override public object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    };
+    // $ANTLR start "alu_cplx_math1_return";
     // $ANTLR end "alu_cplx_math1_return"
 
 
-    // $ANTLR start "alu_cplx_math1_swap_return"
-    public class alu_cplx_math1_swap_return : Antlr.Runtime.ParserRuleReturnScope
-    {
-        private object tree;
-        override public object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    };
+    // $ANTLR start "alu_cplx_math1_swap_return";
     // $ANTLR end "alu_cplx_math1_swap_return"
 
 
-    // $ANTLR start "alu_cplx_funcs1_return"
-    public class alu_cplx_funcs1_return : Antlr.Runtime.ParserRuleReturnScope
-    {
-        private object tree;
-        override public object Tree
-        {
-            get { return tree; }
-            set { tree = value; }
-        }
-    };
+    // $ANTLR start "alu_cplx_funcs1_return";
     // $ANTLR end "alu_cplx_funcs1_return"
 
 }

@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300SingleALU : Sigma300.SigmaParser
 {
     /// <summary>
@@ -116,7 +117,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
             // next. The pointer is popped right after the call to keep the stack balanced.
             PushFollow(FOLLOW_alu_cplx_math_cmp_in_alu_cplx_eval_cmp2627);
             mathCmp = this.alu_cplx_math_cmp();
-            state.followingStackPointer--;
+            state._fsp--;
             streamMathCmp.Add(mathCmp.Tree);
             int alt = 2;
             // One token of lookahead decides the optional tail. Any other token leaves the
@@ -204,7 +205,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
                     streamIncrease.Add(increaseToken);
                     PushFollow(FOLLOW_alu_cplx_funcs0_in_alu_cplx_math_cmp2669);
                     increaseFuncs = this.alu_cplx_funcs0();
-                    state.followingStackPointer--;
+                    state._fsp--;
                     streamFuncs.Add(increaseFuncs.Tree);
                     retval.Tree = root;
                     new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.GetString(15452), retval != null ? retval.Tree : null);
@@ -221,7 +222,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
                     streamDecrease.Add(decreaseToken);
                     PushFollow(FOLLOW_alu_cplx_funcs0_in_alu_cplx_math_cmp2693);
                     decreaseFuncs = this.alu_cplx_funcs0();
-                    state.followingStackPointer--;
+                    state._fsp--;
                     streamFuncs.Add(decreaseFuncs.Tree);
                     retval.Tree = root;
                     new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.GetString(15452), retval != null ? retval.Tree : null);

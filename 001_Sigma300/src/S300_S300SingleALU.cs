@@ -6,6 +6,7 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300SingleALU : Sigma300.SigmaParser 
 {
 		// $ANTLR start "alu_rhs_eval_a"
@@ -42,7 +43,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			alu_rhs_update198 = alu_rhs_update();
 			// Pops the follow set pushed before the call. Every PushFollow must be paired with
 			// this decrement, or error recovery resyncs against the wrong token set.
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_rhs_update.Add(alu_rhs_update198.Tree);
 
 			COMMA199=(IToken)Match(input,8,FOLLOW_COMMA_in_alu_rhs_eval_a451);
@@ -128,7 +129,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 		PushFollow(FOLLOW_alu_rhs_update_in_alu_rhs_eval_b486);
 		alu_rhs_update203 = alu_rhs_update();
-		state.followingStackPointer--;
+		state._fsp--;
 		stream_alu_rhs_update.Add(alu_rhs_update203.Tree);
 
 		COMMA204=(IToken)Match(input,8,FOLLOW_COMMA_in_alu_rhs_eval_b488);
@@ -202,7 +203,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_real_math3_in_alu_real_math523);
 			alu_real_math357 = alu_real_math3();
-			state.followingStackPointer--;
+			state._fsp--;
 			// There is no rewrite here. The sub-rule's tree sits under a nil root, and
 			// RulePostProcessing lifts it out as this rule's result.
 			adaptor.AddChild(root_0, alu_real_math357.Tree);
@@ -212,7 +213,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_real_math0_in_alu_real_math525);
 			alu_real_math058 = alu_real_math0();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, alu_real_math058.Tree);
 			}
 			break;
@@ -220,7 +221,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_real_math1_in_alu_real_math527);
 			alu_real_math159 = alu_real_math1();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, alu_real_math159.Tree);
 			}
 			break;
@@ -228,7 +229,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_real_math2_in_alu_real_math529);
 			alu_real_math260 = alu_real_math2();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, alu_real_math260.Tree);
 			}
 			break;
@@ -296,15 +297,15 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			// Accumulator names are parsed by the rule in S300_S300RegToRegMoves, reached through
 			// Grammar.
 			accums206 = Grammar.accums();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_accums.Add(accums206.Tree);
 			PushFollow(FOLLOW_alu_op_in_alu_real_math0542);
 			alu_op207 = alu_op();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_op.Add(alu_op207.Tree);
 			PushFollow(FOLLOW_alu_math0_funcs_in_alu_real_math0544);
 			alu_math0_funcs209 = alu_math0_funcs();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_math0_funcs.Add(alu_math0_funcs209.Tree);
 
 			// AST REWRITE
@@ -338,14 +339,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_math0_funcs_in_alu_real_math0566);
 			alu_math0_funcs210 = alu_math0_funcs();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_math0_funcs.Add(alu_math0_funcs210.Tree);
 			PLUS208=(IToken)Match(input,PLUS,FOLLOW_PLUS_in_alu_real_math0568);
 			stream_PLUS.Add(PLUS208);
 
 			PushFollow(FOLLOW_accums_in_alu_real_math0570);
 			accums212 = Grammar.accums();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_accums.Add(accums212.Tree);
 
 			// AST REWRITE
@@ -374,14 +375,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_math1_funcs_in_alu_real_math0594);
 			alu_math1_funcs213 = alu_math1_funcs();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_math1_funcs.Add(alu_math1_funcs213.Tree);
 			MINUS211=(IToken)Match(input,MINUS,FOLLOW_MINUS_in_alu_real_math0596);
 			stream_MINUS.Add(MINUS211);
 
 			PushFollow(FOLLOW_accums_in_alu_real_math0598);
 			accums214 = Grammar.accums();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_accums.Add(accums214.Tree);
 
 			// AST REWRITE
@@ -411,15 +412,15 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_accums_in_alu_real_math0624);
 			accums215 = Grammar.accums();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_accums.Add(accums215.Tree);
 			PushFollow(FOLLOW_alu_op_in_alu_real_math0626);
 			alu_op216 = alu_op();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_op.Add(alu_op216.Tree);
 			PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math0628);
 			alu_imm_shift217 = alu_imm_shift();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_imm_shift.Add(alu_imm_shift217.Tree);
 
 			// AST REWRITE
@@ -446,14 +447,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			{
 			PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math0650);
 			alu_imm_shift218 = alu_imm_shift();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_imm_shift.Add(alu_imm_shift218.Tree);
 			PLUS221=(IToken)Match(input,PLUS,FOLLOW_PLUS_in_alu_real_math0652);
 			stream_PLUS.Add(PLUS221);
 
 			PushFollow(FOLLOW_accums_in_alu_real_math0654);
 			accums219 = Grammar.accums();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_accums.Add(accums219.Tree);
 
 			// AST REWRITE

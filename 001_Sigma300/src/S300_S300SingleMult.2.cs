@@ -6,6 +6,7 @@ using global::System.Collections.Generic;
 using global::System.Collections.Specialized;
 using global::Antlr.Runtime;
 using global::Antlr.Runtime.Tree;
+namespace Sigma300;
 public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
 {
     #region xypairs
@@ -632,7 +633,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	    	// with it, or the follow stack drifts for every rule that runs afterwards.
     	    	PushFollow(FOLLOW_cplx_real_oprds_in_cplx_real642);
     	    	cplx_real_oprds751 = cplx_real_oprds();
-    	    	state.followingStackPointer--;
+    	    	state._fsp--;
 
     	    	// The operand rule returns a nil-rooted list of two subtrees, or an error node if
     	    	// it failed.
@@ -764,7 +765,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	// including when the called rule recovers internally.
     	            	PushFollow(FOLLOW_source0_cplx_in_cplx_real_oprds667);
     	            	source0_cplx752 = source0_cplx();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_source0_cplx.Add(source0_cplx752.Tree);
     	             
@@ -773,7 +774,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_source1_single_in_cplx_real_oprds671);
     	            	source1_single754 = source1_single();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_source1_single.Add(source1_single754.Tree);
 
@@ -812,7 +813,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	// emits the complex operand first.
     	            	PushFollow(FOLLOW_source1_single_in_cplx_real_oprds677);
     	            	source1_single755 = source1_single();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_source1_single.Add(source1_single755.Tree);
     	             
@@ -821,7 +822,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
 
     	            	PushFollow(FOLLOW_source0_cplx_in_cplx_real_oprds681);
     	            	source0_cplx757 = source0_cplx();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_source0_cplx.Add(source0_cplx757.Tree);
 

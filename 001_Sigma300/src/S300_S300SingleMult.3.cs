@@ -2,6 +2,7 @@ using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 #pragma warning disable 168, 219
 
+namespace Sigma300;
 public partial class S300_S300SingleMult : Sigma300.SigmaParser
 {
 	/// <summary>
@@ -51,7 +52,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 				// after, so the recovery stack stays balanced across nested rules.
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_xy_in_source0_cplx704);
 				cplx_xy_return = this.Parser.cplx_xy();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				this.adaptor.AddChild(obj, cplx_xy_return.Tree);
 				break;
 			}
@@ -95,7 +96,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			rewriteRuleTokenStream.Add(Success2);
 			this.PushFollow(S300_S300SingleMult.FOLLOW_cplxconj_real_oprds_in_cplxconj_real720);
 			cplxconj_real_oprds_return = this.cplxconj_real_oprds();
-			this.state.followingStackPointer--;
+			this.state._fsp--;
 			rewriteRuleSubtreeStream.Add(cplxconj_real_oprds_return.Tree);
 			cplxconj_real_return.Tree = obj;
 			new RewriteRuleSubtreeStream(this.adaptor, StringPool.StringTable.GetString(15452), (cplxconj_real_return != null) ? cplxconj_real_return.Tree : null);
@@ -165,25 +166,25 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			case 1:
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplxconj_in_cplxconj_real_oprds746);
 				cplxconj_return = this.CplxConj();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream2.Add(cplxconj_return.Tree);
 				Success = (IToken)this.Match(base.input, MULT, S300_S300SingleMult.FOLLOW_MULT_in_cplxconj_real_oprds748);
 				@as.Add(Success);
 				this.PushFollow(S300_S300SingleMult.FOLLOW_source1_single_in_cplxconj_real_oprds750);
 				source1_single_return = this.source1_single();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream.Add(source1_single_return.Tree);
 				break;
 			case 2:
 				this.PushFollow(S300_S300SingleMult.FOLLOW_source1_single_in_cplxconj_real_oprds756);
 				source1_single_return2 = this.source1_single();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream.Add(source1_single_return2.Tree);
 				Success2 = (IToken)this.Match(base.input, MULT, S300_S300SingleMult.FOLLOW_MULT_in_cplxconj_real_oprds758);
 				@as.Add(Success2);
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplxconj_in_cplxconj_real_oprds760);
 				cplxconj_return2 = this.CplxConj();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream2.Add(cplxconj_return2.Tree);
 				break;
 			}
@@ -239,7 +240,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			rewriteRuleTokenStream3.Add(Success2);
 			this.PushFollow(S300_S300SingleMult.FOLLOW_source0_cplx_in_cplxconj783);
 			source0_cplx_return = this.source0_cplx();
-			this.state.followingStackPointer--;
+			this.state._fsp--;
 			rewriteRuleSubtreeStream.Add(source0_cplx_return.Tree);
 			Success3 = (IToken)this.Match(base.input, 6, S300_S300SingleMult.FOLLOW_CLOSEPAREN_in_cplxconj785);
 			rewriteRuleTokenStream.Add(Success3);
@@ -285,7 +286,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			rewriteRuleTokenStream2.Add(Success2);
 			this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_cplx_oprds_in_cplx_cplx807);
 			cplx_cplx_oprds_return = this.cplx_cplx_oprds();
-			this.state.followingStackPointer--;
+			this.state._fsp--;
 			rewriteRuleSubtreeStream.Add(cplx_cplx_oprds_return.Tree);
 			cplx_cplx_return.Tree = obj;
 			new RewriteRuleSubtreeStream(this.adaptor, StringPool.StringTable.GetString(15452), (cplx_cplx_return != null) ? cplx_cplx_return.Tree : null);
@@ -371,25 +372,25 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			case 1:
 				this.PushFollow(S300_S300SingleMult.FOLLOW_source0_cplx_in_cplx_cplx_oprds833);
 				source0_cplx_return = this.source0_cplx();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream2.Add(source0_cplx_return.Tree);
 				Success = (IToken)this.Match(base.input, MULT, S300_S300SingleMult.FOLLOW_MULT_in_cplx_cplx_oprds835);
 				rewriteRuleTokenStream.Add(Success);
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_xy_in_cplx_cplx_oprds837);
 				cplx_xy_return = this.Parser.cplx_xy();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream.Add(cplx_xy_return.Tree);
 				break;
 			case 2:
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_xy_in_cplx_cplx_oprds843);
 				cplx_xy_return2 = this.Parser.cplx_xy();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream.Add(cplx_xy_return2.Tree);
 				Success2 = (IToken)this.Match(base.input, MULT, S300_S300SingleMult.FOLLOW_MULT_in_cplx_cplx_oprds845);
 				rewriteRuleTokenStream.Add(Success2);
 				this.PushFollow(S300_S300SingleMult.FOLLOW_source0_cplx_in_cplx_cplx_oprds847);
 				source0_cplx_return2 = this.source0_cplx();
-				this.state.followingStackPointer--;
+				this.state._fsp--;
 				rewriteRuleSubtreeStream2.Add(source0_cplx_return2.Tree);
 				break;
 			}
@@ -440,7 +441,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			rewriteRuleTokenStream2.Add(Success2);
 			this.PushFollow(S300_S300SingleMult.FOLLOW_cplxconj_cplx_oprds_in_cplxconj_cplx872);
 			cplxconj_cplx_oprds_return = this.cplxconj_cplx_oprds();
-			this.state.followingStackPointer--;
+			this.state._fsp--;
 			rewriteRuleSubtreeStream.Add(cplxconj_cplx_oprds_return.Tree);
 			cplxconj_cplx_return.Tree = obj;
 			new RewriteRuleSubtreeStream(this.adaptor, StringPool.StringTable.GetString(15452), (cplxconj_cplx_return != null) ? cplxconj_cplx_return.Tree : null);

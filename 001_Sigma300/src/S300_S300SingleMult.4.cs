@@ -1,5 +1,6 @@
 using Antlr.Runtime;
 
+namespace Sigma300;
 public partial class S300_S300SingleMult:Sigma300.SigmaParser
 {
 	// $ANTLR start "cplxconj_cplx_oprds"
@@ -53,14 +54,14 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_cplxconj_in_cplxconj_cplx_oprds899);
 			        	cplxconj76 = cplxconj();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_cplxconj.Add(cplxconj76.Tree);
 			        	MULT77 = (Antlr.Runtime.IToken) Match(input,MULT,FOLLOW_MULT_in_cplxconj_cplx_oprds901);  
 			        	stream_MULT.Add(MULT77);
 			        	
 			        	PushFollow(FOLLOW_cplx_xy_in_cplxconj_cplx_oprds903);
 			        	cplx_xy78 = gS300.cplx_xy();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_cplx_xy.Add(cplx_xy78.Tree);
 			        	
 			        	
@@ -86,14 +87,14 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_cplx_xy_in_cplxconj_cplx_oprds909);
 			        	cplx_xy79 = gS300.cplx_xy();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_cplx_xy.Add(cplx_xy79.Tree);
 			        	MULT82 = (Antlr.Runtime.IToken) Match(input,MULT,FOLLOW_MULT_in_cplxconj_cplx_oprds911);  
 			        	stream_MULT.Add(MULT82);
 			        	
 			        	PushFollow(FOLLOW_cplxconj_in_cplxconj_cplx_oprds913);
 			        	cplxconj81 = cplxconj();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_cplxconj.Add(cplxconj81.Tree);
 			        	
 			
@@ -162,7 +163,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			{
 				PushFollow(FOLLOW_accums_in_dots2935);
 				accums85 = gS300.accums();
-				state.followingStackPointer--;
+				state._fsp--;
 				stream_accums.Add(accums85.Tree);
 				
 				// A:\\19-01-08 Tranistor Sigma300\\S300_S300SingleMult.g:1147:16: ( RH )?
@@ -191,7 +192,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 				
 				PushFollow(FOLLOW_dots2_src_in_dots2944);
 				dots2_src88 = dots2_src();
-				state.followingStackPointer--;
+				state._fsp--;
 				stream_dots2_src.Add(dots2_src88.Tree);
 				
 				
@@ -302,14 +303,14 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_dots2_src0_in_dots2_src970);
 			        	dots2_src089 = dots2_src0();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_dots2_src0.Add(dots2_src089.Tree);
 			        	DOT90 = (Antlr.Runtime.IToken) Match(input,DOT,FOLLOW_DOT_in_dots2_src972);  
 			        	stream_DOT.Add(DOT90);
 			        	
 			        	PushFollow(FOLLOW_dots2_src1_in_dots2_src974);
 			        	dots2_src191 = dots2_src1();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_dots2_src1.Add(dots2_src191.Tree);
 			        	
 			        	
@@ -335,14 +336,14 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_dots2_src1_in_dots2_src980);
 			        	dots2_src192 = dots2_src1();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_dots2_src1.Add(dots2_src192.Tree);
 			        	DOT94 = (Antlr.Runtime.IToken) Match(input,DOT,FOLLOW_DOT_in_dots2_src982);  
 			        	stream_DOT.Add(DOT94);
 			        	
 			        	PushFollow(FOLLOW_dots2_src0_in_dots2_src984);
 			        	dots2_src093 = dots2_src0();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_dots2_src0.Add(dots2_src093.Tree);
 			        	
 			        	
@@ -411,7 +412,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 				
 				PushFollow(FOLLOW_dots2_factors_in_dots2_src01007);
 				dots2_factors96 = dots2_factors();
-				state.followingStackPointer--;
+				state._fsp--;
 				stream_dots2_factors.Add(dots2_factors96.Tree);
 				CLOSEBRAC97 = (Antlr.Runtime.IToken) Match(input,CLOSEBRAC,FOLLOW_CLOSEBRAC_in_dots2_src01009);  
 				stream_CLOSEBRAC.Add(CLOSEBRAC97);
@@ -615,7 +616,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_xfields_in_dots2_factors1026);
 			        	xfields98 = xfields();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_xfields.Add(xfields98.Tree);
 			        	
 			        	
@@ -640,11 +641,11 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_regx_fields_in_dots2_factors1040);
 			        	regx_fields99 = regx_fields();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_regx_fields.Add(regx_fields99.Tree);
 			        	PushFollow(FOLLOW_accums_in_dots2_factors1042);
 			        	accums100 = gS300.accums();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_accums.Add(accums100.Tree);
 			        	// A:\\19-01-08 Tranistor Sigma300\\S300_S300SingleMult.g:1167:25: ( RH )?
 			        	int alt4 = 2;
@@ -690,7 +691,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        {
 			        	PushFollow(FOLLOW_regx_accum_in_dots2_factors1060);
 			        	regx_accum102 = regx_accum();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 			        	stream_regx_accum.Add(regx_accum102.Tree);
 			        	
 			        	

@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
     /// <summary>
     /// Parses the operand part of a four-lane multiply in one of three forms: an x4fields group; an
@@ -31,7 +32,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 x4fields2 = this.x4fields();
                 // This pops the follow set pushed before the call. Every PushFollow must be paired
                 // with this so that recovery in later rules sees the right follow set.
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_x4fields.Add(((global::Antlr.Runtime.RuleReturnScope)(x4fields2)).Tree);
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, "rule retval", ((global::Antlr.Runtime.RuleReturnScope)(retval)) != null ? ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree : null);
@@ -46,13 +47,13 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
             case 2:
                 this.PushFollow(S300_S300SingleMult.FOLLOW_x4_fields_in_dots4_factors1720);
                 x4_fields3 = this.x4_fields();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_x4_fields.Add(((global::Antlr.Runtime.RuleReturnScope)(x4_fields3)).Tree);
                 this.PushFollow(S300_S300SingleMult.FOLLOW_accums_in_dots4_factors1722);
                 // accums belongs to S300_S300RegToRegMoves and is reached through this.Parser, so
                 // its return type comes from that grammar part.
                 accums4 = this.Parser.accums();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_accums.Add(((global::Antlr.Runtime.RuleReturnScope)(accums4)).Tree);
                 // ( RH )?
                 int alt30 = 2;
@@ -85,7 +86,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
             case 3:
                 this.PushFollow(S300_S300SingleMult.FOLLOW_x4_accum_in_dots4_factors1740);
                 x4_accum5 = this.x4_accum();
-                this.state.followingStackPointer--;
+                this.state._fsp--;
                 stream_x4_accum.Add(((global::Antlr.Runtime.RuleReturnScope)(x4_accum5)).Tree);
                 // AST REWRITE
                 // elements: x4_accum

@@ -2,8 +2,8 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 using System.Text;
-using TypeDefinitions;
 
+namespace Sigma300;
 public partial class S300_S300SingleMult : Sigma300.SigmaParser 
 {
     /// <summary>
@@ -41,7 +41,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
         DFA25_special = DFA.UnpackEncodedString(StringPool.StringTable.GetString(117586));
         // This must come after DFA25_transitionS is assigned. Otherwise it would unpack a null
         // array.
-        DFA25_transition = DFA.UnpackEncodedStringArray(DFA25_transitionS);
+        DFA25_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA25_transitionS);
         DFA26_transitionS = new string[] 
         {
              StringPool.StringTable.GetString(117598), 
@@ -63,7 +63,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
         DFA26_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.GetString(117674));
         DFA26_accept = DFA.UnpackEncodedString(StringPool.StringTable.GetString(117694));
         DFA26_special = DFA.UnpackEncodedString(StringPool.StringTable.GetString(100880));
-        DFA26_transition = DFA.UnpackEncodedStringArray(DFA26_transitionS);
+        DFA26_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA26_transitionS);
         DFA28_transitionS = new string[] 
         {
              StringPool.StringTable.GetString(117738), 
@@ -83,7 +83,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
         DFA28_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.GetString(117802));
         DFA28_accept = DFA.UnpackEncodedString(StringPool.StringTable.GetString(117694));
         DFA28_special = DFA.UnpackEncodedString(StringPool.StringTable.GetString(100880));
-        DFA28_transition = DFA.UnpackEncodedStringArray(DFA28_transitionS);
+        DFA28_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA28_transitionS);
         DFA32_transitionS = new string[] 
         {
              StringPool.StringTable.GetString(117822), 
@@ -108,7 +108,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
         DFA32_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.GetString(117970));
         DFA32_accept = DFA.UnpackEncodedString(StringPool.StringTable.GetString(118030));
         DFA32_special = DFA.UnpackEncodedString(StringPool.StringTable.GetString(42800));
-        DFA32_transition = DFA.UnpackEncodedStringArray(DFA32_transitionS);
+        DFA32_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA32_transitionS);
         DFA33_transitionS = new string[] 
         {
              StringPool.StringTable.GetString(118058), 
@@ -122,7 +122,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
         DFA33_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.GetString(118102));
         DFA33_accept = DFA.UnpackEncodedString(StringPool.StringTable.GetString(117694));
         DFA33_special = DFA.UnpackEncodedString(StringPool.StringTable.GetString(100880));
-        DFA33_transition = DFA.UnpackEncodedStringArray(DFA33_transitionS);
+        DFA33_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA33_transitionS);
         DFA35_transitionS = new string[] 
         {
              StringPool.StringTable.GetString(118122), 
@@ -136,7 +136,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
         DFA35_max = DFA.UnpackEncodedStringToUnsignedChars(StringPool.StringTable.GetString(118166));
         DFA35_accept = DFA.UnpackEncodedString(StringPool.StringTable.GetString(117694));
         DFA35_special = DFA.UnpackEncodedString(StringPool.StringTable.GetString(100880));
-        DFA35_transition = DFA.UnpackEncodedStringArray(DFA35_transitionS);
+        DFA35_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(DFA35_transitionS);
 
         // Each BitSet word covers 64 token types: bit n of word k stands for token type 64k+n. So
         // 65536 (1<<16) means ASSIGN, token 16, must follow. The value 2 (bit 1) is the runtime's

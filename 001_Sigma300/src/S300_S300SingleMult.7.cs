@@ -11,6 +11,7 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
+namespace Sigma300;
 public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     /// <summary>
     /// Result of the single_single rule. Like every return scope in this class, it carries the

@@ -1,3 +1,4 @@
+namespace Sigma300;
 public partial class S300_S300SingleMult : Sigma300.SigmaParser
 {
 	#region Rules

@@ -4,6 +4,7 @@ using Hashtable = System.Collections.Hashtable;
 using Stack = Antlr.Runtime.Collections.StackList;
 using Antlr.Runtime.Tree;
 
+namespace Sigma300;
 public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 {
     // S300_S300Indx_LoadStore.g:1214:1: cplx_reg_push : ( PUSH ( '(' )? cplx_accum_sgl ( sat_signext )? ( ')' )? -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_2 ) PUSH cplx_accum_sgl ) | PUSH ( '(' )? cplx_accum_wide ( sat_signext )? ( ')' )? -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_4 ) PUSH cplx_accum_wide ) | PUSH ( '(' )? xy_complex_sgl ( sat_signext )? ( ')' )? -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_2 ) PUSH xy_complex_sgl ) | PUSH ( '(' )? xy_complex_wide ( sat_signext )? ( ')' )? -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_4 ) PUSH xy_complex_wide ) );
@@ -198,7 +199,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         cplx_accum_sgl150 = cplx_accum_sgl();
                         // Pops the follow set pushed just before the subrule call. This keeps
                         // error recovery's resync set matching the current nesting depth.
-                        state.followingStackPointer--;
+                        state._fsp--;
                         stream_cplx_accum_sgl.Add(cplx_accum_sgl150.Tree);
                         int alt33 = 2;
                         int LA33_0 = input.LA(1);
@@ -216,7 +217,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 {
                                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_push1879);
                                     sat_signext152 = gS300.sat_signext();
-                                    state.followingStackPointer--;
+                                    state._fsp--;
                                     stream_sat_signext.Add(sat_signext152.Tree);
                                 }
                                 break;
@@ -328,7 +329,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
                         PushFollow(FOLLOW_cplx_accum_wide_in_cplx_reg_push1922);
                         cplx_accum_wide156 = cplx_accum_wide();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         stream_cplx_accum_wide.Add(cplx_accum_wide156.Tree);
                         int alt36 = 2;
                         int LA36_0 = input.LA(1);
@@ -344,7 +345,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 {
                                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_push1924);
                                     sat_signext158 = gS300.sat_signext();
-                                    state.followingStackPointer--;
+                                    state._fsp--;
                                     stream_sat_signext.Add(sat_signext158.Tree);
                                 }
                                 break;
@@ -440,7 +441,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
                         PushFollow(FOLLOW_xy_complex_sgl_in_cplx_reg_push1965);
                         xy_complex_sgl162 = xy_complex_sgl();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         stream_xy_complex_sgl.Add(xy_complex_sgl162.Tree);
                         int alt39 = 2;
                         int LA39_0 = input.LA(1);
@@ -456,7 +457,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 {
                                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_push1967);
                                     sat_signext164 = gS300.sat_signext();
-                                    state.followingStackPointer--;
+                                    state._fsp--;
                                     stream_sat_signext.Add(sat_signext164.Tree);
                                 }
                                 break;
@@ -552,7 +553,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
                         PushFollow(FOLLOW_xy_complex_wide_in_cplx_reg_push2010);
                         xy_complex_wide168 = xy_complex_wide();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         stream_xy_complex_wide.Add(xy_complex_wide168.Tree);
                         int alt42 = 2;
                         int LA42_0 = input.LA(1);
@@ -568,7 +569,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 {
                                     PushFollow(FOLLOW_sat_signext_in_cplx_reg_push2012);
                                     sat_signext170 = gS300.sat_signext();
-                                    state.followingStackPointer--;
+                                    state._fsp--;
                                     stream_sat_signext.Add(sat_signext170.Tree);
                                 }
                                 break;

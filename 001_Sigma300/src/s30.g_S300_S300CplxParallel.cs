@@ -2,8 +2,8 @@ using System; using Antlr.Runtime; using IList = System.Collections.IList; using
 
 using System.Collections.Generic;
 using Antlr.Runtime.Tree;
-using ANTLR.Helper.Data;
 using Sigma300;
+namespace Sigma300;
 public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     /// <summary>
     /// The scheduler source index starts at -1, meaning no scheduler has been chosen yet. The
@@ -298,7 +298,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	                        {
     	                        	PushFollow(FOLLOW_parll_seperator_in_cplx_parallel59);
     	                        	addressing_result_reg3 = parll_seperator();
-    	                        	state.followingStackPointer--;
+    	                        	state._fsp--;
 
     	                        	stream_parll_seperator.Add(addressing_result_reg3.Tree);
 
@@ -309,7 +309,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	                PushFollow(FOLLOW_cplx_parll_ops_in_cplx_parallel62);
     	                cplx_parll_ops4 = cplx_parll_ops();
-    	                state.followingStackPointer--;
+    	                state._fsp--;
 
     	                stream_cplx_parll_ops.Add(cplx_parll_ops4.Tree);
     	                int alt24 = 2;
@@ -325,7 +325,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	                        {
     	                        	PushFollow(FOLLOW_parll_seperator_in_cplx_parallel64);
     	                        	addressing_result_reg8 = parll_seperator();
-    	                        	state.followingStackPointer--;
+    	                        	state._fsp--;
 
     	                        	stream_parll_seperator.Add(addressing_result_reg8.Tree);
 
@@ -400,7 +400,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	            	PushFollow(FOLLOW_cplx_parll_ops_in_cplx_parallel92);
     	            	cplx_parll_ops9 = cplx_parll_ops();
-    	            	state.followingStackPointer--;
+    	            	state._fsp--;
 
     	            	stream_cplx_parll_ops.Add(cplx_parll_ops9.Tree);
     	            	int alt28 = 2;
@@ -573,7 +573,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops121);
            	        	alu_inst_prll10 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll10.Tree);
 
@@ -585,7 +585,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops128);
            	        	mac_inst_prll11 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll11.Tree);
 
@@ -597,7 +597,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_load_store_inst_in_cplx_parll_ops135);
            	        	load_store_inst12 = load_store_inst();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, load_store_inst12.Tree);
 
@@ -609,7 +609,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops142);
            	        	alu_inst_prll13 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll13.Tree);
            	        	// Separator results are discarded, so separators never appear in the tree.
@@ -617,11 +617,11 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        	// order.
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops144);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops147);
            	        	mac_inst_prll15 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll15.Tree);
 
@@ -633,16 +633,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops155);
            	        	alu_inst_prll16 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll16.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops157);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_load_store_inst_in_cplx_parll_ops160);
            	        	load_store_inst18 = load_store_inst();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, load_store_inst18.Tree);
 
@@ -654,16 +654,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops170);
            	        	alu_inst_prll19 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll19.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops172);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_cplx_prll_dags_in_cplx_parll_ops175);
            	        	cplx_prll_dags21 = cplx_prll_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_dags21.Tree);
 
@@ -675,16 +675,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops183);
            	        	alu_inst_prll22 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll22.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops185);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_cplx_prll_rb_dags_in_cplx_parll_ops188);
            	        	cplx_prll_rb_dags24 = cplx_prll_rb_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_rb_dags24.Tree);
 
@@ -696,16 +696,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops196);
            	        	mac_inst_prll25 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll25.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops198);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_load_store_inst_in_cplx_parll_ops201);
            	        	load_store_inst27 = load_store_inst();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, load_store_inst27.Tree);
 
@@ -717,16 +717,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops209);
            	        	mac_inst_prll28 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll28.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops211);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_cplx_prll_dags_in_cplx_parll_ops214);
            	        	cplx_prll_dags30 = cplx_prll_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_dags30.Tree);
 
@@ -738,16 +738,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops224);
            	        	mac_inst_prll31 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll31.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops226);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_cplx_prll_rb_dags_in_cplx_parll_ops229);
            	        	cplx_prll_rb_dags33 = cplx_prll_rb_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_rb_dags33.Tree);
 
@@ -759,25 +759,25 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops237);
            	        	alu_inst_prll34 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll34.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops239);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops242);
            	        	mac_inst_prll36 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll36.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops244);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_cplx_prll_dags_in_cplx_parll_ops247);
            	        	cplx_prll_dags38 = cplx_prll_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_dags38.Tree);
 
@@ -789,25 +789,25 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops255);
            	        	alu_inst_prll39 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll39.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops257);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops260);
            	        	mac_inst_prll41 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll41.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops262);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_cplx_prll_rb_dags_in_cplx_parll_ops265);
            	        	cplx_prll_rb_dags43 = cplx_prll_rb_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_rb_dags43.Tree);
 
@@ -819,25 +819,25 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops273);
            	        	alu_inst_prll44 = alu_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, alu_inst_prll44.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops275);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops278);
            	        	mac_inst_prll46 = mac_inst_prll();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, mac_inst_prll46.Tree);
            	        	PushFollow(FOLLOW_parll_seperator_in_cplx_parll_ops280);
            	        	parll_seperator();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	PushFollow(FOLLOW_load_store_inst_in_cplx_parll_ops283);
            	        	load_store_inst48 = load_store_inst();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, load_store_inst48.Tree);
 
@@ -849,7 +849,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_cplx_prll_dags_in_cplx_parll_ops290);
            	        	cplx_prll_dags49 = cplx_prll_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_dags49.Tree);
 
@@ -861,7 +861,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
            	        	PushFollow(FOLLOW_cplx_prll_rb_dags_in_cplx_parll_ops296);
            	        	cplx_prll_rb_dags50 = cplx_prll_rb_dags();
-           	        	state.followingStackPointer--;
+           	        	state._fsp--;
 
            	        	adaptor.AddChild(root_0, cplx_prll_rb_dags50.Tree);
 

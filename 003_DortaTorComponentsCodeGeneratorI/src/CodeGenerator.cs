@@ -668,7 +668,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                                 {
                                     // Write packets have their command replaced by the parameter
                                     // read/write command; reads keep the command built by Tune.
-                                    if (controlEventResult.Mode == EPackageMode.Write)
+                                    if (controlEventResult.Mode == EPackageMode.MemWrite)
                                     {
                                         controlEventResult.Command.Clear();
                                         controlEventResult.Command.Add((byte)BlackFinCommands.ReadWriteParam);
@@ -706,7 +706,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                                     var controlDeviceId = ((BasePlatformChildPlugin)control1).DeviceAddress;
                                     foreach (var controlEventResult in dataResult)
                                     {
-                                        if (controlEventResult.Mode == EPackageMode.Write)
+                                        if (controlEventResult.Mode == EPackageMode.MemWrite)
                                         {
                                             controlEventResult.Command.Clear();
                                             controlEventResult.Command.Add((byte)BlackFinCommands.ReadWriteParam);
@@ -738,7 +738,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                                     var controlDeviceId = ((BasePlatformChildPlugin)control1).DeviceAddress;
                                     foreach (var controlEventResult in dataResult)
                                     {
-                                        if (controlEventResult.Mode == EPackageMode.Write)
+                                        if (controlEventResult.Mode == EPackageMode.MemWrite)
                                         {
                                             controlEventResult.Command.Clear();
                                             controlEventResult.Command.Add((byte)BlackFinCommands.ReadWriteParam);
@@ -798,7 +798,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
             {
                 // Root calls begin with a fractional format; each core found while descending
                 // replaces it with the core's default.
-                var parameters = this.GetModuleParameters(shapemodel, null, EDataFormat.Fractional);
+                var parameters = this.GetModuleParameters(shapemodel, null, EDataFormat.TargetDefined);
                 foreach (var param in parameters)
                 {
                     var scmUid = param.SchematicId;
@@ -893,7 +893,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
 
                     // Only fractional parameters take the core's format; parameters in other
                     // formats keep theirs.
-                    moduleParameters.ToList().FindAll(p => p.DataFormat == EDataFormat.Fractional).ForEach(p => p.UpdateDataFormat(dataFormat));
+                    moduleParameters.ToList().FindAll(p => p.DataFormat == EDataFormat.TargetDefined).ForEach(p => p.UpdateDataFormat(dataFormat));
                     moduleParameters.ToList().ForEach(item => moduleResult.ModuleParameters.Add(item));
 
                     paramCollection.Add(moduleResult);
@@ -1316,7 +1316,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                         PacketSender = param.ModuleId,
                         Mode = param.Mode,
                         SkipCaptureDisplay = paramList.SkipCaptureDisplay,
-                        PayloadType = EPayloadType.CcPacket,
+                        PayloadType = EPayloadType.Data,
                         DataFormat = paramList.DataFormat,
                         RegisterByteLength = 4
                     };
@@ -1344,7 +1344,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                             Address = numParam.Address,
                             SkipCaptureDisplay = numParam.SkipCaptureDisplay,
                             PacketSender = scmUid,
-                            PayloadType = EPayloadType.CcPacket,
+                            PayloadType = EPayloadType.Data,
                             DataFormat = numParam.DataFormat
                         };
 
@@ -1371,13 +1371,13 @@ namespace DortaTor.Components.CodeGeneratorInternals
                             var dr = new DataResult
                             {
                                 Mode = param.Mode,
-                                PayloadType = EPayloadType.CcPacket,
+                                PayloadType = EPayloadType.Data,
                                 RegisterByteLength = hexParam.Value.Length % 4 == 0 ? 4 : 2,
                                 Name = hexParam.Name,
                                 Address = hexParam.Address,
                                 SkipCaptureDisplay = hexParam.SkipCaptureDisplay,
                                 PacketSender = hexParam.ModuleId,
-                                DataFormat = EDataFormat.Integer
+                                DataFormat = EDataFormat.Integer32
                             };
 
                             // Hex payloads are flagged big-endian, while numeric and array

@@ -7,6 +7,8 @@ namespace DortaTor.Plugins.Platforms
 {
 	public sealed class ADZS21489EZLITE : BasePlatform
 	{
+		private const string JtagName = "JTAG";
+
 		public ADZS21489EZLITE()
 		{
 			// The only pin is a JTAG input: PinType is Source yet IsSource is false and IsTarget

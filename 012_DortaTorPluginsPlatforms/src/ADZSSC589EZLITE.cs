@@ -1,7 +1,9 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Platforms.PlatformConstants;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -7,7 +7,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Model;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Platforms

@@ -6,7 +6,6 @@ using System.Reflection;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
-using DortaTor.TypeDefinitions.Model;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
 

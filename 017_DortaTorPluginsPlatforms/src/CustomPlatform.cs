@@ -16,10 +16,10 @@ namespace DortaTor.Plugins.Platforms
         public CustomPlatform()
         {
             var pluginInfo = new PluginPropertyChangedEventArgs();
-            pluginInfo.NewProperties.Add(new PluginProperty { Name = "PinDefinitions", Value = new List<PinDefinition>(), OwnerUid = Uid, PropertyType = EPluginPropertyType.String });
-            pluginInfo.NewProperties.Add(new PluginProperty { Name = "AutoUpdate", Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.FromUI, PropertyUsage = EPropertyUsage.Simple });
-            pluginInfo.NewProperties.Add(new PluginProperty { Name = "InterfacePinDefinitions", Value = new List<PinDefinition>(), OwnerUid = Uid, PropertyType = EPluginPropertyType.String });
-            pluginInfo.NewProperties.Add(new PluginProperty { Name = "DeviceHardwareId", Value = "None", OwnerUid = Uid, PropertyType = EPluginPropertyType.String });
+            pluginInfo.NewProperties.Add(new PluginProperty { Name = "PinDefinitions", Value = new List<PinDefinition>(), OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
+            pluginInfo.NewProperties.Add(new PluginProperty { Name = "AutoUpdate", Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginInfo.NewProperties.Add(new PluginProperty { Name = "InterfacePinDefinitions", Value = new List<PinDefinition>(), OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
+            pluginInfo.NewProperties.Add(new PluginProperty { Name = "DeviceHardwareId", Value = "None", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
             Configure(this, pluginInfo);
         }
 
@@ -118,8 +118,8 @@ namespace DortaTor.Plugins.Platforms
                                 Name = "Platform" + (pinDefinition.IsSource ? "Source" : "Target"),
                                 IsEnabled = pinDefinition.IsEnabled,
                                 RelativePosition = new Position(pinDefinition.IsSource ? 1 : 0, 0.5),
-                                ChannelName = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Communication) ? "Data" : pinDefinition.ChannelName,
-                                type = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Communication) ? typeof(ICommChannel) : pinDefinition.type
+                                ChannelName = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Control) ? "Data" : pinDefinition.ChannelName,
+                                type = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Control) ? typeof(ICommChannel) : pinDefinition.type
                             };
 
                             if (!platformToPlugInPins.Any(t => t.Name == tempPin.Name))
@@ -140,8 +140,8 @@ namespace DortaTor.Plugins.Platforms
                             Name = pinDefinition.Name + "_" + args.SenderUid + "_DeviceId",
                             IsEnabled = pinDefinition.IsEnabled,
                             RelativePosition = new Position(pinDefinition.IsSource ? 1 : 0, 0.5),
-                            ChannelName = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Communication) ? "Data" : pinDefinition.ChannelName,
-                            type = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Communication) ? typeof(ICommChannel) : pinDefinition.type
+                            ChannelName = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Control) ? "Data" : pinDefinition.ChannelName,
+                            type = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Control) ? typeof(ICommChannel) : pinDefinition.type
                         };
 
                         if (!platformToUiPins.Any(t => t.Name == tempPin1.Name))
@@ -164,8 +164,8 @@ namespace DortaTor.Plugins.Platforms
                                 Name = pinDefinition.Name + "_" + args.SenderUid + "_DeviceId",
                                 IsEnabled = pinDefinition.IsEnabled,
                                 RelativePosition = new Position(pinDefinition.IsSource ? 1 : 0, 0.5),
-                                ChannelName = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Communication) ? "Data" : pinDefinition.ChannelName,
-                                type = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Communication) ? typeof(ICommChannel) : pinDefinition.type
+                                ChannelName = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Control) ? "Data" : pinDefinition.ChannelName,
+                                type = (pinDefinition.PinType == EPinType.Interface || pinDefinition.PinType == EPinType.Control) ? typeof(ICommChannel) : pinDefinition.type
                             };
 
                             if (!platformToPlugInPins.Any(t => t.Name == tempPin.Name))
@@ -291,13 +291,13 @@ namespace DortaTor.Plugins.Platforms
                 var tempPinList = new List<PinDefinition>();
 
                 // Add communication pins to top of list
-                tempPinList.AddRange(column.Value.Where(t => t.PinType == EPinType.Communication).OrderBy(i => i.Name));
+                tempPinList.AddRange(column.Value.Where(t => t.PinType == EPinType.Control).OrderBy(i => i.Name));
 
                 // Add interface pins to list
                 tempPinList.AddRange(column.Value.Where(t => t.PinType == EPinType.Interface).OrderBy(i => i.Name));
 
                 // Add other pins to list
-                tempPinList.AddRange(column.Value.Where(t => t.PinType != EPinType.Interface && t.PinType != EPinType.Communication)
+                tempPinList.AddRange(column.Value.Where(t => t.PinType != EPinType.Interface && t.PinType != EPinType.Control)
                     .OrderBy(i => i.PinType + "/" + i.Name));
 
                 newPositions.Add(column.Key, tempPinList);

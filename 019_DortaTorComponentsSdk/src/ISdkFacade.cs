@@ -336,13 +336,13 @@ namespace DortaTor.Components.Sdk
         /// Event type defaults to EEV_CONNECT_DAC and EEPROM properties to null; the Download and
         /// Refresh forms add isCleanBuild and an optional shape UID.
         /// </summary>
-        bool LinkCompileConnect(EApplicationEventType eventType = EApplicationEventType.EEV_CONNECT_DAC,
+        bool LinkCompileConnect(EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect,
             IDictionary<string, object> e2PROMProperties = null);
         bool LinkCompileDownload(bool isCleanBuild, string uID =null, 
-            EApplicationEventType eventType = EApplicationEventType.EEV_CONNECT_DAC, 
+            EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect, 
             IDictionary<string, object> e2PROMProperties = null);
         bool LinkCompileRefresh(bool isCleanBuild, string uID = null, 
-            EApplicationEventType eventType = EApplicationEventType.EEV_CONNECT_DAC, 
+            EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect, 
             IDictionary<string, object> e2PROMProperties = null);
 
         #endregion

@@ -541,7 +541,7 @@ namespace DortaTor.Components.SsexpManagerInternals
                 lines.Add(name.ToString(CultureInfo.CurrentCulture));
 
                 // Value is being checked with datatype
-                if (parameter.DataType == EDataFormat.FLOAT.ToString())
+                if (parameter.DataType == EDataFormat.SinglePrecisionFloat.ToString())
                 {
                     collection.Add("_" + module.AlgoName.ToUpper(CultureInfo.CurrentCulture) + "_" + parameter.Name.ToUpper(CultureInfo.CurrentCulture) + "_DEFAULT");
                     // The value text is written as given after a 0X prefix with a ul suffix, and
@@ -552,7 +552,7 @@ namespace DortaTor.Components.SsexpManagerInternals
                     // The _DEC macro marks the representation. FLOAT uses 32 and INT32 uses 0.
                     lines.Add("32");
                 }
-                else if (parameter.DataType == EDataFormat.INT32.ToString())
+                else if (parameter.DataType == EDataFormat.Integer32.ToString())
                 {
                     collection.Add("_" + module.AlgoName.ToUpper(CultureInfo.CurrentCulture) + "_" + parameter.Name.ToUpper(CultureInfo.CurrentCulture) + "_DEFAULT");
                     lines.Add("0X" + parameter.Value.ToString() + "ul");

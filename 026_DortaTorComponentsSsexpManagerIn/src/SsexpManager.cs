@@ -10,6 +10,7 @@ namespace DortaTor.Components.SsexpManagerInternals
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.Components;
     using DortaTor.TypeDefinitions.CodeGenerator;
+    using CompileResult = DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
     using DortaTor.TypeDefinitions.Dom.SsexpDom;
     using DortaTor.TypeDefinitions.Dom.SsprjDom;
     using DortaTor.TypeDefinitions.Events;
@@ -107,7 +108,7 @@ namespace DortaTor.Components.SsexpManagerInternals
                 }
 
                 // One message is sent per model exported, after all its files.
-                this.SendMessage(ExportFileGenerated, EMessageType.Info);
+                this.SendMessage(ExportFileGenerated, EMessageType.Information);
             }
         }
 

@@ -6,7 +6,6 @@ namespace DortaTor.Components.SsMangagerInternals
 
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.Components;
-    using DortaTor.TypeDefinitions.Constants;
     using DortaTor.TypeDefinitions.Dom.SsprjDom;
     using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
     using DortaTor.TypeDefinitions.Events;
@@ -195,7 +194,7 @@ namespace DortaTor.Components.SsMangagerInternals
             InterPlugInMessage message = new InterPlugInMessage()
             {
                 Name = StaticConstants.SrcFilePath,
-                Direction = EInterPlugInMessageDirection.SsmToPlugin
+                Direction = EInterPlugInMessageDirection.HierarchyDown
             };
 
             message.MessageInfo.Add(StaticConstants.SrcFilePath, path);
@@ -220,7 +219,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 InterPlugInMessage message = new InterPlugInMessage()
                 {
                     Name = StaticConstants.ProjectStateChanged,
-                    Direction = EInterPlugInMessageDirection.SsmToPlugin
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
 
                 message.MessageInfo.Add(StaticConstants.SrcProjectState, state);
@@ -250,7 +249,7 @@ namespace DortaTor.Components.SsMangagerInternals
             bool addPartnerShapes = true;
 
             // FindSampleShapes and remove the flag to add shapes if finding them.
-            PluginProperty sampleShapeIgnorePropertyExists = shape.GetPluginProperties().FirstOrDefault(listItems => listItems.Key == StaticConstants.SampleShapes);
+            PluginProperty sampleShapeIgnorePropertyExists = shape.GetPluginProperties().FirstOrDefault(listItems => listItems.Name == StaticConstants.SampleShapes);
             if (sampleShapeIgnorePropertyExists != null)
             {
                 if (sampleShapeIgnorePropertyExists.Value is List<string> values)
@@ -313,7 +312,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     // ChannelAdded is raised before sample and partner shapes are added, so
                     // listeners see the parent shape before its dependents. FinalizePlugin runs
                     // last, after every dependent has been added.
-                    this.shapeModifiedHandler?.Invoke(parent, new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelAdded, new List<IShapeModel>() { shape }));
+                    this.shapeModifiedHandler?.Invoke(parent, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesAdded, new List<IShapeModel>() { shape }));
 
                     this.AddSampleShapes(shape, designerInterface, addSampleShapes);
 
@@ -360,7 +359,7 @@ namespace DortaTor.Components.SsMangagerInternals
             this.pluginManager.RemovePluginRelationship(shape.Uid);
 
             // ChannelDeleted is raised before the shape's dependent shapes and links are removed.
-            this.shapeModifiedHandler?.Invoke(parent, new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelDeleted, new List<IShapeModel>() { shape }));
+            this.shapeModifiedHandler?.Invoke(parent, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesDeleted, new List<IShapeModel>() { shape }));
             this.RemoveShapesAndLinks(shape);
             return uiError;
         }
@@ -393,7 +392,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 IShapeModel parent = this.sprjManager.GetParentShape(icUid) as IShapeModel;
                 this.shapeModifiedHandler?.Invoke(
                     parent,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelListReordered, new List<IShapeModel>(parent.GetShapes())));
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesReordered, new List<IShapeModel>(parent.GetShapes())));
             }
 
             return uiError;
@@ -468,7 +467,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     IBaseShapeModel channelParentIc = this.sprjManager.GetParentShape(shape.Uid);
                     this.shapeModifiedHandler?.Invoke(
                     channelParentIc,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelUpdated, new List<IShapeModel>() { shape }));
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesUpdated, new List<IShapeModel>() { shape }));
 
                     // Check if any links were deleted during search update
                     if (designerPlugin is IPinReplacePlugin iPinReplacePlugin)
@@ -478,12 +477,12 @@ namespace DortaTor.Components.SsMangagerInternals
                             // This gathers the links that still touch the shape after the pin
                             // update and reports them as LinkUpdated.
                             IList<ILinkModel> removedLinks = channelParentIc.GetLinks().ToList()
-                                                    .Where(link => link.SinkPin.ParentUid == shape.Uid || link.SourcePin.ParentUid == shape.Uid)
+                                                    .Where(link => link.TargetUid == shape.Uid || link.SourceUid == shape.Uid)
                                                     .ToList();
 
                             this.shapeModifiedHandler?.Invoke(
                             channelParentIc,
-                            new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkUpdated, removedLinks));
+                            new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksUpdated, removedLinks));
                         }
                     }
                 }
@@ -562,7 +561,7 @@ namespace DortaTor.Components.SsMangagerInternals
             AdiError uiError = this.sprjManager.MoveShape(shape, newPosition);
             // ChannelMoved is raised even if the move failed. ChannelRotated below behaves the
             // same way. ResizeShape, by contrast, raises its event only on success.
-            this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelMoved));
+            this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.PositionChanged));
             return uiError;
         }
 
@@ -576,7 +575,7 @@ namespace DortaTor.Components.SsMangagerInternals
         public AdiError RotateShape(IShapeModel shape, Position newPosition, double newAngle)
         {
             AdiError uiError = this.sprjManager.RotateShape(shape, newPosition, newAngle);
-            this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelRotated));
+            this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.AngleChanged));
             return uiError;
         }
 
@@ -592,7 +591,7 @@ namespace DortaTor.Components.SsMangagerInternals
             AdiError uiError = this.sprjManager.ResizeShape(shape, newPosition, newSize);
             if (uiError.Passed)
             {
-                this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ChannelResized));
+                this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.SizeChanged));
             }
 
             return uiError;
@@ -679,7 +678,7 @@ namespace DortaTor.Components.SsMangagerInternals
             {
                 this.shapeModifiedHandler?.Invoke(
                     parent,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkAdded, new List<ILinkModel>() { linkModel }));
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksAdded, new List<ILinkModel>() { linkModel }));
             }
             else
             {

@@ -3,7 +3,6 @@ namespace DortaTor.Components.SsMangagerInternals {
     using DortaTor.TypeDefinitions.Components;
     using DortaTor.TypeDefinitions.Data;
     using DortaTor.TypeDefinitions.Dom.SsprjDom;
-    using DortaTor.TypeDefinitions.Dom.SsprjDom.Comparers;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Package;
     using DortaTor.TypeDefinitions.Parameters;
@@ -150,7 +149,7 @@ namespace DortaTor.Components.SsMangagerInternals {
             foreach (var internalParameter in i.ModuleParameters) {
                 // Only parameters in None or Input mode are re-flagged. Output parameters keep the
                 // false flag from the reset above, whatever Compute wrote to them.
-                if (internalParameter.Mode == EPackageMode.None || internalParameter.Mode == EPackageMode.Input) {
+                if (internalParameter.Mode == EPackageMode.MemWrite || internalParameter.Mode == EPackageMode.Input) {
                     if (parameters.ContainsKey(internalParameter.Name)) {
                         var internalArrayParameter = internalParameter as NumericArrayParameter;
                         if (internalArrayParameter != null) {
@@ -259,13 +258,13 @@ namespace DortaTor.Components.SsMangagerInternals {
                 var parent = this.sprjManager.GetParentShape(i.ModuleId) as IShapeModel;
 
                 // The outgoing pins could be null wherein we should not attempt to pass any information on, as there is no connection
-                foreach (var link in parent.GetLinks().Where(l => l.SourcePinId == pin.Id)) {
+                foreach (var link in parent.GetLinks().Where(l => l.SourcePinName == pin.Name)) {
                     // If the target is an Algorithm
                     var algorithmPluginInstance = this.pluginManager.GetPluginInstance(link.TargetUid) as IAlgorithm;
                     if (algorithmPluginInstance != null) {
-                        // Exactly one target pin must match TargetPinId; otherwise Single throws
+                        // Exactly one target pin must match TargetPinName; otherwise Single throws
                         // and the pass stops.
-                        algorithmPluginInstance.PinDefinitions.Single(ip => ip.Id == link.TargetPinId).TransferFunction = pin.TransferFunction;
+                        algorithmPluginInstance.PinDefinitions.Single(ip => ip.Name == link.TargetPinName).TransferFunction = pin.TransferFunction;
                     }
 
                     // If the target is a Source, Sink or Unit
@@ -273,7 +272,7 @@ namespace DortaTor.Components.SsMangagerInternals {
                     if (visualPlugin != null) {
                         // A target that is both an IAlgorithm and an IVisual gets the transfer
                         // function written through both interfaces.
-                        visualPlugin.PinDefinitions.Single(ip => ip.Id == link.TargetPinId).TransferFunction = pin.TransferFunction;
+                        visualPlugin.PinDefinitions.Single(ip => ip.Name == link.TargetPinName).TransferFunction = pin.TransferFunction;
                     }
 
                     // Select all unique ids
@@ -296,7 +295,7 @@ namespace DortaTor.Components.SsMangagerInternals {
                     ICollection<object> receiveData = new Collection<object>();
                     // Only output pins are collected, and pins whose transfer function is null are
                     // included too.
-                    foreach (var output in ((IDiagramPlugin)visualPluginInstance).PinDefinitions.Where(pin => pin.PinDirection == EPinDirection.Output)) {
+                    foreach (var output in ((IDiagramPlugin)visualPluginInstance).PinDefinitions.Where(pin => pin.IsSource)) {
                         receiveData.Add(output.TransferFunction);
                     }
 
@@ -316,7 +315,7 @@ namespace DortaTor.Components.SsMangagerInternals {
                     IDictionary<string, object> pluginTransferFunctionOutputPin = new Dictionary<string, object>();
                     IDictionary<string, object> internalOutputPins = new Dictionary<string, object>();
                     var diagramPlugin = plugin as IDiagramPlugin;
-                    foreach (var outputPin in diagramPlugin.PinDefinitions.Where(pin => pin.PinDirection == EPinDirection.Output)) {
+                    foreach (var outputPin in diagramPlugin.PinDefinitions.Where(pin => pin.IsSource)) {
                         // Output pins without a transfer function are skipped, so a module whose
                         // outputs are all null raises no event.
                         if (outputPin.TransferFunction != null) {
@@ -392,7 +391,7 @@ namespace DortaTor.Components.SsMangagerInternals {
                         childPlugin.FinishUpdates();
 
                         // The following signal notifies that a shape is successfully created in a compound shape
-                        this.shapeModifiedHandler?.Invoke(parentShape, new ShapeModifiedEventArgs(EShapeModifiedEventType.CreateShape, new List<IShapeModel>() { childshape }));
+                        this.shapeModifiedHandler?.Invoke(parentShape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesAdded, new List<IShapeModel>() { childshape }));
                     }
                 }
             }
@@ -429,7 +428,7 @@ namespace DortaTor.Components.SsMangagerInternals {
             var result = this.sprjManager.UpdateLabel(e, i);
             var plugin = this.pluginManager.GetPluginInstance(e.Uid) as IDiagramPlugin;
             plugin?.SetLabel(i);
-            this.shapeModifiedHandler?.Invoke(e, new ShapeModifiedEventArgs(EShapeModifiedEventType.NameChange));
+            this.shapeModifiedHandler?.Invoke(e, new ShapeModifiedEventArgs(EShapeModifiedEventType.NameChanged));
             return result;
         }
 

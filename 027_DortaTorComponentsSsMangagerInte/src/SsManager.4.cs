@@ -6,7 +6,6 @@ using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Project;
 using Size = DortaTor.TypeDefinitions.Size;
 
 namespace DortaTor.Components.SsMangagerInternals
@@ -18,7 +17,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <summary>
         /// Add in component map
         /// </summary>
-        private AdiError ManageAddPluginShape(IShapeModel parent, IDiagramPlugin plugin, bool create = false)
+        private AdiError AddPartnerShapes(IShapeModel parent, IDiagramPlugin plugin, bool create = false)
         {
             var error = new AdiError();
             IShapeModel shapeModel = null, lastCreated = null;
@@ -126,7 +125,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <summary>
         /// Remove From Component Map
         /// </summary>
-        private AdiError ManageRemovePluginShape(IShapeModel shape)
+        private AdiError RemoveShapesAndLinks(IShapeModel shape)
         {
             var error = new AdiError();
             // Only shapes with an IsPartner property have owners to update. Other shapes return an
@@ -175,7 +174,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <summary>
         /// Adds the plugin's predefined children, and its sample children if requested, to a shape that has no children yet
         /// </summary>
-        private AdiError ManageSatisfyShapeRequirements(IShapeModel parent, IDiagramPlugin plugin, bool addSample)
+        private AdiError AddSampleShapes(IShapeModel parent, IDiagramPlugin plugin, bool addSample)
         {
             AdiError error = new AdiError();
             IBaseShapeModel target = null;
@@ -239,9 +238,9 @@ namespace DortaTor.Components.SsMangagerInternals
                         childPlugin.Configure(this, pluginPropertyChangedEventArgs);
                         var shapes = parent.GetShapes();
                         // ElementAt throws if SourceIndex or TargetIndex is past the number of
-                        // shapes added so far. The ref locals come back filled and are handed to
+                        // shapes added so far. The out locals come back filled and are handed to
                         // AttachConnectionTarget below.
-                        sprjManager.CreateAddConnectionData(shapes.ElementAt(child.SourceIndex), child.SourcePin, shapes.ElementAt(child.TargetIndex), child.TargetPin, child.SourcePinType.ToString(), childPlugin, null, ref target, ref channel, ref link, ref network, ref chain, null);
+                        sprjManager.CreateAddConnectionData(shapes.ElementAt(child.SourceIndex), child.SourcePin, shapes.ElementAt(child.TargetIndex), child.TargetPin, child.SourcePinType.ToString(), childPlugin, null, out target, out channel, out link, out network, out chain, null);
                         var childChannelPlugin = pluginManager.GetPluginInstance(channel.Uid);
                         // A channel plugin is created and registered only when the instance
                         // already registered for the channel's Uid is not an IDesignerPlugin.
@@ -255,7 +254,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         // never see a link whose attach failed.
                         if (AttachConnectionTarget(target, channel, link, network, chain).Passed)
                         {
-                            shapeModifiedHandler?.Invoke(target, new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkAdded, new List<ILinkModel>() { link }));
+                            shapeModifiedHandler?.Invoke(target, new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksAdded, new List<ILinkModel>() { link }));
                         }
                     }
                 }
@@ -300,9 +299,9 @@ namespace DortaTor.Components.SsMangagerInternals
                             childPlugin.Configure(this, pluginPropertyChangedEventArgs);
                             var shapes = parent.GetShapes();
 
-                            // Sample connections use their own ref locals, so the predefined
+                            // Sample connections use their own out locals, so the predefined
                             // connection values made above are not reused here.
-                            sprjManager.CreateAddConnectionData(shapes.ElementAt(sampleChild.SourceIndex), sampleChild.SourcePin, shapes.ElementAt(sampleChild.TargetIndex), sampleChild.TargetPin, sampleChild.SourcePinType.ToString(), childPlugin, null, ref sampleTarget, ref sampleChannel, ref sampleLink, ref sampleNetwork, ref sampleChain, null);
+                            sprjManager.CreateAddConnectionData(shapes.ElementAt(sampleChild.SourceIndex), sampleChild.SourcePin, shapes.ElementAt(sampleChild.TargetIndex), sampleChild.TargetPin, sampleChild.SourcePinType.ToString(), childPlugin, null, out sampleTarget, out sampleChannel, out sampleLink, out sampleNetwork, out sampleChain, null);
                             var childChannelPlugin = pluginManager.GetPluginInstance(sampleChannel.Uid);
                             if (!(childChannelPlugin is IDesignerPlugin))
                             {
@@ -312,7 +311,7 @@ namespace DortaTor.Components.SsMangagerInternals
                             }
                             if (AttachConnectionTarget(sampleTarget, sampleChannel, sampleLink, sampleNetwork, sampleChain).Passed)
                             {
-                                shapeModifiedHandler?.Invoke(sampleTarget, new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkAdded, new List<ILinkModel>() { sampleLink }));
+                                shapeModifiedHandler?.Invoke(sampleTarget, new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksAdded, new List<ILinkModel>() { sampleLink }));
                             }
 
                         }

@@ -5,14 +5,10 @@ using System.Net.Mime;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
-using DortaTor.TypeDefinitions.Utils.TypeInheritance;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom;
 using DortaTor.TypeDefinitions.Events;
 using System.Timers;
-using DortaTor.TypeDefinitions.Utils;
-using DortaTor.TypeDefinitions.Utils.UniqueNameHelpers;
-using DortaTor.TypeDefinitions.Utils.PerformanceAnalytics;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -153,7 +149,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     }
                     // The event is raised with the parent as sender and a single-item list, once
                     // for each child that has a plugin.
-                    shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapeAdded, new List<IShapeModel> { subShape }));
+                    shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesAdded, new List<IShapeModel> { subShape }));
                 }
                 // Recursion continues even when a child has no plugin, so its descendants can
                 // still be announced.
@@ -162,13 +158,13 @@ namespace DortaTor.Components.SsMangagerInternals
         }
        
         /// <summary>
-        /// Upgrade the plugin version if the plugin was in RUNNING_VERSION state.
+        /// Upgrade the plugin version if the plugin was in AutoUpgrade state.
         /// </summary>
         /// <param name="shape"></param>
         /// <param name="diagramPlugin"></param>
         private void UpgradeShapePluginIfOutdated(IShapeModel shape, IDiagramPlugin diagramPlugin)
         {
-            if (diagramPlugin.UpgradeType == EPluginUpgradeType.RUNNING_VERSION)
+            if (diagramPlugin.UpgradeType == EPluginUpgradeType.AutoUpgrade)
             {
                 Version _latestVersion = pluginManager.GetLatestVersion(shape.PluginName, true);
                 // The version is whatever follows the last "_ADI_" in the plugin name, e.g.
@@ -234,13 +230,13 @@ namespace DortaTor.Components.SsMangagerInternals
         }
 
         /// <summary>
-        /// Upgrade the plugin version if the plugin was in RUNNING_VERSION state.
+        /// Upgrade the plugin version if the plugin was in AutoUpgrade state.
         /// </summary>
         /// <param name="channelModel"></param>
         /// <param name="diagramPlugin"></param>
         private void UpgradeChannelPluginIfOutdated(IChannelModel channelModel, IDiagramPlugin diagramPlugin)
         {
-            if (diagramPlugin.UpgradeType == EPluginUpgradeType.RUNNING_VERSION)
+            if (diagramPlugin.UpgradeType == EPluginUpgradeType.AutoUpgrade)
             {
                 Version _latestVersion = pluginManager.GetLatestVersion(channelModel.PluginName, true);
                 Version _currentVersion = new Version(channelModel.PluginName.Split(new String[] { "_ADI_" }, StringSplitOptions.None).Last());
@@ -252,13 +248,13 @@ namespace DortaTor.Components.SsMangagerInternals
         }
 
         /// <summary>
-        /// Upgrade the plugin version if the plugin was in RUNNING_VERSION state.
+        /// Upgrade the plugin version if the plugin was in AutoUpgrade state.
         /// </summary>
         /// <param name="networkModel"></param>
         /// <param name="diagramPlugin"></param>
         private void UpgradeNetworkPluginIfOutdated(INetworkModel networkModel, IDiagramPlugin diagramPlugin)
         {
-            if (diagramPlugin.UpgradeType == EPluginUpgradeType.RUNNING_VERSION)
+            if (diagramPlugin.UpgradeType == EPluginUpgradeType.AutoUpgrade)
             {
                 Version _latestVersion = pluginManager.GetLatestVersion(networkModel.PluginName, true);
                 Version _currentVersion = new Version(networkModel.PluginName.Split(new String[] { "_ADI_" }, StringSplitOptions.None).Last());
@@ -302,20 +298,15 @@ namespace DortaTor.Components.SsMangagerInternals
                         if (_pinPropertyCollection.Any())
                         {
                             PluginPropertyChangedEventArgs _args = new PluginPropertyChangedEventArgs();
-                            // Each pin property overwrites the same args object, so only the last
-                            // property in the collection reaches the dependent shapes.
-                            _pinPropertyCollection.ForEach(val =>
-                            {
-                                _args.PropertyName = val.Key;
-                                _args.NewValue = val.Value;
-                            });
+                            // Every pin property goes to the dependent shapes as an updated property.
+                            _pinPropertyCollection.ForEach(val => _args.UpdatedProperties.Add(val));
 
                             // The same event args go to every dependent shape found under the
                             // feeding shape's plugin.
                             foreach (string _dependentUid in CollectUnsupportedChildUids(_shapeModelPlugin.Uid))
                             {
                                 IShapeModel _dependentShape = sprjManager.GetShape(_dependentUid) as IShapeModel;
-                                ApplyPropertyChanges(_dependentShape, _args);
+                                NotifyPluginPropertyChanged(_dependentShape, _args);
                             }
                         }
                     }
@@ -390,7 +381,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     // method gives up with null instead of trying the next port. A missing
                     // OutputPortNames property makes prop null and the foreach throws.
                     ICollection<string> prop = _parent.GetPluginProperties()
-                                                .SingleOrDefault(val => val.Key == "OutputPortNames").Value as ICollection<string>;
+                                                .SingleOrDefault(val => val.Name == "OutputPortNames").Value as ICollection<string>;
 
                     foreach (string _s in prop)
                     {

@@ -37,8 +37,8 @@ namespace DortaTor.Components.SsMangagerInternals
             }
             //get list of links hanging off the root shape
             List<ILinkModel> linksList = (from links in rootShape.GetLinks()
-                                          where ((links.PinTo == selectedUidShape && links.ShapeTo == rootShape.Uid) ||
-                                                 (links.PinFrom == selectedUidShape && links.ShapeFrom == rootShape.Uid))
+                                          where ((links.TargetPinName == selectedUidShape && links.TargetUid == rootShape.Uid) ||
+                                                 (links.SourcePinName == selectedUidShape && links.SourceUid == rootShape.Uid))
                                           select links).ToList();
 
             // Record every uid before the rename below, because the shape lookup in the loop uses
@@ -48,24 +48,24 @@ namespace DortaTor.Components.SsMangagerInternals
             //Replace uid with given uid
             linksList.ForEach(x =>
             {
-                if (x.PinTo == selectedUidShape)
+                if (x.TargetPinName == selectedUidShape)
                 {
-                    if (x.ShapeTo == rootShape.Uid)
+                    if (x.TargetUid == rootShape.Uid)
                     {
                         // The uid is rewritten in place on the link model, so anything holding the
                         // old uid no longer finds it. For example, pin "P" and links from A:"Out"
                         // into root R give "P-A-Out-R-P".
-                        x.Uid = string.Concat(selectedUidShape, "-", x.ShapeFrom, "-", x.PinFrom, "-", x.ShapeTo, "-", x.PinTo);
+                        x.Uid = string.Concat(selectedUidShape, "-", x.SourceUid, "-", x.SourcePinName, "-", x.TargetUid, "-", x.TargetPinName);
                     }
                 }
-                else if (x.ShapeFrom == rootShape.Uid)
+                else if (x.SourceUid == rootShape.Uid)
                 {
-                    if (x.PinFrom == selectedUidShape)
+                    if (x.SourcePinName == selectedUidShape)
                     {
                         // This mirrors the inbound case, with the selected pin placed between
-                        // ShapeFrom and PinFrom. For example, R:"P" out to B:"In" gives
+                        // SourceUid and SourcePinName. For example, R:"P" out to B:"In" gives
                         // "B-In-R-P-P".
-                        x.Uid = string.Concat(x.ShapeTo, "-", x.PinTo, "-", x.ShapeFrom, "-", selectedUidShape, "-", x.PinFrom);
+                        x.Uid = string.Concat(x.TargetUid, "-", x.TargetPinName, "-", x.SourceUid, "-", selectedUidShape, "-", x.SourcePinName);
                     }
                 }
 
@@ -96,15 +96,15 @@ namespace DortaTor.Components.SsMangagerInternals
                     // contains more than one of them.
                     if (Regex.IsMatch(shape.Uid, "removed-properties"))
                     {
-                        List<ILinkModel> tt = (from links in shape.GetLinks() where (links.PinTo == "Output" && links.ShapeTo == shape.Uid) select links).ToList();
+                        List<ILinkModel> tt = (from links in shape.GetLinks() where (links.TargetPinName == "Output" && links.TargetUid == shape.Uid) select links).ToList();
 
 
                         // The pin is changed before the target shape. Both changes apply to the
                         // same filtered list, so the order between them does not affect which
                         // links are changed.
-                        tt.ForEach(x => x.PinTo = "Input");
+                        tt.ForEach(x => x.TargetPinName = "Input");
 
-                        tt.ForEach(x => x.ShapeTo = rootShape.Uid);
+                        tt.ForEach(x => x.TargetUid = rootShape.Uid);
                     }
                     else if (Regex.IsMatch(shape.Uid, "removed-algorithm"))
                     {
@@ -112,12 +112,12 @@ namespace DortaTor.Components.SsMangagerInternals
                         // this needs both parent lookups to succeed.
                         List<ILinkModel> tt = (from links in (sprjManager.GetParentShape(rootShape.Uid) as IShapeModel)
                                                                         .GetLinks()
-                                               where (links.PinTo == "Input" && links.ShapeTo == rootShape.Uid)
+                                               where (links.TargetPinName == "Input" && links.TargetUid == rootShape.Uid)
                                                select links).ToList();
 
-                        tt.ForEach(x => x.PinTo = "Output");
+                        tt.ForEach(x => x.TargetPinName = "Output");
 
-                        tt.ForEach(x => x.ShapeTo = shape.Uid);
+                        tt.ForEach(x => x.TargetUid = shape.Uid);
 
                     }
                     else if (Regex.IsMatch(shape.Uid, "removed-reference"))
@@ -126,20 +126,20 @@ namespace DortaTor.Components.SsMangagerInternals
                         // SingleOrDefault throws if there are two. If there are none, the default
                         // pair has a null Value, and the foreach below would throw on it.
                         ICollection<string> references = (from nameProp in shape.GetPluginProperties()
-                                                          where nameProp.Key == "User Defined Tree Names"
+                                                          where nameProp.Name == "User Defined Tree Names"
                                                           select nameProp).SingleOrDefault().Value as ICollection<string>;
 
                         foreach (string name in references)
                         {
                             List<ILinkModel> tt = (from links in rootShape.GetLinks()
-                                                   where links.PinTo == name
+                                                   where links.TargetPinName == name
                                                    select links).ToList();
 
                             // The trailing space is appended to the pin name, so after rewiring
                             // these links no longer match on the plain name.
-                            tt.ForEach(x => x.PinTo = name + " ");
+                            tt.ForEach(x => x.TargetPinName = name + " ");
 
-                            tt.ForEach(x => x.ShapeTo = shape.Uid);
+                            tt.ForEach(x => x.TargetUid = shape.Uid);
 
                         }
 
@@ -147,12 +147,12 @@ namespace DortaTor.Components.SsMangagerInternals
                     else if (Regex.IsMatch(shape.Uid, "removed-NetJoin"))
                     {
                         List<ILinkModel> tt = (from links in rootShape.GetLinks()
-                                               where (links.PinFrom == "Network Output" && links.ShapeFrom == rootShape.Uid)
+                                               where (links.SourcePinName == "Network Output" && links.SourceUid == rootShape.Uid)
                                                select links).ToList();
 
-                        tt.ForEach(x => x.PinFrom = "NetOut EMPTY");
+                        tt.ForEach(x => x.SourcePinName = "NetOut EMPTY");
 
-                        tt.ForEach(x => x.ShapeFrom = shape.Uid);
+                        tt.ForEach(x => x.SourceUid = shape.Uid);
 
                     }
                     else if (Regex.IsMatch(shape.Uid, "removed-schematic"))
@@ -162,12 +162,12 @@ namespace DortaTor.Components.SsMangagerInternals
                         string bname = state.Replace("removed-", "");
 
                         List<ILinkModel> tt = (from links in rootShape.GetLinks()
-                                               where (links.PinTo == bname && links.ShapeTo == rootShape.Uid)
+                                               where (links.TargetPinName == bname && links.TargetUid == rootShape.Uid)
                                                select links).ToList();
 
-                        tt.ForEach(x => x.PinTo = "Schematic : " + bname);
+                        tt.ForEach(x => x.TargetPinName = "Schematic : " + bname);
 
-                        tt.ForEach(x => x.ShapeTo = shape.Uid);
+                        tt.ForEach(x => x.TargetUid = shape.Uid);
 
                     }
                 }

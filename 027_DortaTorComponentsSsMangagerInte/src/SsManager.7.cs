@@ -245,7 +245,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <param name="sender">The model whose plugin updated the property</param>
         /// <param name="e">The updated plugin properties</param>
         /// <returns>The error object</returns>
-        private AdiError OnPluginPropertyChanged(IModelProperty sender, PluginPropertyChangedEventArgs e)
+        private AdiError NotifyPluginPropertyChanged(IModelProperty sender, PluginPropertyChangedEventArgs e)
         {
             // Call the associated plugin
             IDiagramPlugin plugin = null;
@@ -400,7 +400,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 }
             }
 
-            var message = new InterPlugInMessage { Name = InterPlugInMessage.MessageNameShapeResolvedLinkConnection, Direction = EInterPlugInMessageDirection.Secondary };
+            var message = new InterPlugInMessage { Name = InterPlugInMessage.MessageNameShapeResolvedLinkConnection, Direction = EInterPlugInMessageDirection.SamelevelDirectlyConnected };
 
             message.MessageInfo.Add(InterPlugInMessage.MessageInfoIsConnectedKey, isConnected);
             message.MessageInfo.Add(InterPlugInMessage.MessageInfoShapeKey, link);

@@ -126,7 +126,7 @@ namespace DortaTor.Components.SsMangagerInternals
         public AdiError AddAlternateShape(IShapeModel shape, IShapeModel alternateShape)
         {
             (shape as ShapeModel).AltShapes.Add(alternateShape);
-            shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ALTERNATE_SHAPE_ADDED, new List<IShapeModel> { alternateShape }));
+            shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.AltShapeAdded, new List<IShapeModel> { alternateShape }));
             return new AdiError();
         }
 
@@ -165,7 +165,7 @@ namespace DortaTor.Components.SsMangagerInternals
             if (removeAltShape != null)
             {
                 (shape as ShapeModel).AltShapes.Remove(removeAltShape);
-                shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.ALTERNATE_SHAPE_REMOVED, new List<IShapeModel> { removeAltShape }));
+                shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.AltShapeDeleted, new List<IShapeModel> { removeAltShape }));
             }
 
             return new AdiError();
@@ -291,7 +291,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <summary>
         /// Finalizes the plugin property updated event args
         /// </summary>
-        private static PluginPropertyChangedEventArgs FilterPropertyChanges(PluginPropertyChangedEventArgs args, EPluginPropertyType propertyType, EPropertyUpdateDirection updateDirection = EPropertyUpdateDirection.ANY_DIRECTION)
+        private static PluginPropertyChangedEventArgs FilterPropertyChanges(PluginPropertyChangedEventArgs args, EPluginPropertyType propertyType, EPropertyUpdateDirection updateDirection = EPropertyUpdateDirection.Samelevel)
         {
             var newArgs = new PluginPropertyChangedEventArgs();
             // Each property must carry every flag of both the type and the direction, because
@@ -331,7 +331,7 @@ namespace DortaTor.Components.SsMangagerInternals
             #region Notify Auto Properties
             // Each filter below is applied to the full argument set, so one property can pass more
             // than one route if its flags allow it.
-            var autoProperties = FilterPropertyChanges(args, EPluginPropertyType.AUTO_PROPERTY_ANY);
+            var autoProperties = FilterPropertyChanges(args, EPluginPropertyType.PluginSpecific);
             if (autoProperties.NewProperties.Any() || autoProperties.UpdatedProperties.Any() || autoProperties.DeletedProperties.Any())
             {
                 sprjManager.UpdateProperties(modelProperty, autoProperties);
@@ -339,7 +339,7 @@ namespace DortaTor.Components.SsMangagerInternals
             #endregion Notify Auto Properties
 
             #region Notify Parent Shapes
-            var upwardProperties = FilterPropertyChanges(args, EPluginPropertyType.LOCAL_CONTAINER, EPropertyUpdateDirection.UPWARDS);
+            var upwardProperties = FilterPropertyChanges(args, EPluginPropertyType.Hierarchical, EPropertyUpdateDirection.HierarchyUp);
             if (upwardProperties.NewProperties.Any() || upwardProperties.UpdatedProperties.Any() || upwardProperties.DeletedProperties.Any())
             {
                 PropagateToParentShapes(modelProperty, upwardProperties);
@@ -347,7 +347,7 @@ namespace DortaTor.Components.SsMangagerInternals
             #endregion Notify Parent Shapes
 
             #region Notify Channels
-            var downwardProperties = FilterPropertyChanges(args, EPluginPropertyType.LOCAL_CONTAINER, EPropertyUpdateDirection.DOWNWARDS);
+            var downwardProperties = FilterPropertyChanges(args, EPluginPropertyType.Hierarchical, EPropertyUpdateDirection.HierarchyDown);
             if (downwardProperties.NewProperties.Any() || downwardProperties.UpdatedProperties.Any() || downwardProperties.DeletedProperties.Any())
             {
                 ApplyChangeToChannels(modelProperty, downwardProperties);
@@ -355,7 +355,7 @@ namespace DortaTor.Components.SsMangagerInternals
             #endregion Notify Channels
 
             #region Notify Plugin Shapes
-            var pluginShapeProperties = FilterPropertyChanges(args, EPluginPropertyType.LOCAL_CONTAINER, EPropertyUpdateDirection.UPWARDS_REQUEST);
+            var pluginShapeProperties = FilterPropertyChanges(args, EPluginPropertyType.Hierarchical, EPropertyUpdateDirection.SamelevelOutput);
             if (pluginShapeProperties.NewProperties.Any() || pluginShapeProperties.UpdatedProperties.Any() || pluginShapeProperties.DeletedProperties.Any())
             {
                 ApplyToPluginShapes(modelProperty, pluginShapeProperties);
@@ -452,7 +452,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 var algorithm = plugin as IAlgorithm;
                 // Container algorithms are skipped, so their collected children get no upward
                 // request.
-                if (algorithm != null && algorithm.ShapeCategory == EShapeCategory.CONTAINER)
+                if (algorithm != null && algorithm.ShapeCategory == EShapeCategory.NonProcessing)
                 {
                     return;
                 }
@@ -491,25 +491,25 @@ namespace DortaTor.Components.SsMangagerInternals
 
                     if (isLinkCreated)
                     {
-                        pinLinkChange = EPinLinkChange.CONNECT;
+                        pinLinkChange = EPinLinkChange.NewLinkConnected;
                         if (links.Count == 1)
                         {
                             // FIRST is set only when this link is the only one on the pin, so the
                             // links must already include the new link when this runs; if called
                             // before the link is added, FIRST would go out for the second link
                             // instead.
-                            pinLinkChange |= EPinLinkChange.FIRST;
+                            pinLinkChange |= EPinLinkChange.FirstLinkConnected;
                         }
                     }
                     else
                     {
-                        pinLinkChange = EPinLinkChange.DISCONNECT;
+                        pinLinkChange = EPinLinkChange.LinkRemoved;
                         if (!links.Any())
                         {
                             // LAST is set only when no links remain, so the links must already
                             // exclude the removed one; a pin with other links still attached gets
                             // a plain DISCONNECT.
-                            pinLinkChange |= EPinLinkChange.LAST;
+                            pinLinkChange |= EPinLinkChange.AllLinksRemoved;
                         }
                     }
 

@@ -8,7 +8,6 @@ using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using ApplicationInformation = DortaTor.TypeDefinitions.ApplicationInformation;
 
 namespace DortaTor.Components.SsMangagerInternals
 {
@@ -33,7 +32,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         var message = new InterPlugInMessage
                         {
                             Name = AmbiguousStrings.Ambiguity10,
-                            Direction = EInterPlugInMessageDirection.In
+                            Direction = EInterPlugInMessageDirection.HierarchyDown
                         };
                         message.MessageInfo.Add(AmbiguousStrings.Ambiguity57, property);
 
@@ -230,7 +229,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <returns></returns>
         private AdiError ReplaceShapeProperties(IShapeModel ssproj, IShapeModel copiedModel)
         {
-            var message = new PluginPropertyChangedEventArgs(copiedModel.GetPluginProperties());
+            var message = new PluginPropertyChangedEventArgs(copiedModel.GetPluginProperties(), null, null);
             foreach (var property in message.NewProperties)
             {
                 // Every copied property is taken over by the target, so ReplaceProperties sees
@@ -283,7 +282,7 @@ namespace DortaTor.Components.SsMangagerInternals
 
                 // External notification is not sent since cannot be assured that the thread for notifying is clean up
                 shapeModifiedHandler?.Invoke(ssproj,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.Removed, new List<IShapeModel> { item }));
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesDeleted, new List<IShapeModel> { item }));
             }
         }
 
@@ -306,7 +305,7 @@ namespace DortaTor.Components.SsMangagerInternals
             if (ssproj.GetLinks().Any())
             {
                 shapeModifiedHandler?.Invoke(ssproj,
-                    new ShapeModifiedEventArgs(new List<ILinkModel>(ssproj.GetLinks())));
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksAdded, new List<ILinkModel>(ssproj.GetLinks())));
             }
         }
 

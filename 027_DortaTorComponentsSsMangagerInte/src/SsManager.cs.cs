@@ -105,7 +105,7 @@ namespace DortaTor.Components.SsMangagerInternals
 
                 // The event kind raised here is LinkDeleted even though a link was just attached.
                 shapeModifiedHandler?.Invoke(shapeModel,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkDeleted, new List<ILinkModel>
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksDeleted, new List<ILinkModel>
                     {
                         link
                     }));
@@ -116,11 +116,11 @@ namespace DortaTor.Components.SsMangagerInternals
 
         public void HandleNewConnection(IBaseShapeModel parent, IChannelModel channelModel, ILinkModel linkModel)
         {
-            // Endpoints are notified before the link message goes out, and the state change for
-            // the source pin is raised last.
+            // Endpoints are notified before the link message goes out; the source pin's properties
+            // are passed on to the shapes it feeds last.
             NotifyLinkEndpoints(linkModel, true);
             SendLinkMessage(linkModel, channelModel, true);
-            SsmInvokeStateChangeHandler(linkModel.SourceUid, linkModel.SourcePinName);
+            PropagatePortPinProperties(linkModel.SourceUid, linkModel.SourcePinName);
         }
 
         public AdiError RemoveConnection(IBaseShapeModel parent, ILinkModel linkModel)
@@ -165,7 +165,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     pluginManager.RemovePluginRelationship(channel.Uid);
                 }
                 shapeModifiedHandler?.Invoke(parent,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkDeleted, new List<ILinkModel>{linkRef}));
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksDeleted, new List<ILinkModel>{linkRef}));
                 NotifyLinkEndpoints(linkRef, false);
             }
             return adiError;
@@ -180,7 +180,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 // event carries a null entry.
                 var linkModel = parent.GetLinks().FirstOrDefault(x => x.Uid == uid);
                 shapeModifiedHandler?.Invoke(parent,
-                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinkModified, new List<ILinkModel>
+                    new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksUpdated, new List<ILinkModel>
                     {
                         linkModel
                     }));
@@ -192,9 +192,9 @@ namespace DortaTor.Components.SsMangagerInternals
         {
             // Any network-typed property among the new, updated or deleted ones sends the whole
             // change set down the network path, including its non-network properties.
-            if (args.NewProperties.Any(x => x.PropertyType == EPropertyType.Network) ||
-                args.UpdatedProperties.Any(x => x.PropertyType == EPropertyType.Network) ||
-                args.DeletedProperties.Any(x => x.PropertyType == EPropertyType.Network))
+            if (args.NewProperties.Any(x => x.PropertyType == EPluginPropertyType.Network) ||
+                args.UpdatedProperties.Any(x => x.PropertyType == EPluginPropertyType.Network) ||
+                args.DeletedProperties.Any(x => x.PropertyType == EPluginPropertyType.Network))
             {
                 ChangeNetwork(element, args);
 
@@ -235,9 +235,9 @@ namespace DortaTor.Components.SsMangagerInternals
                 // are copied both to the result and to the caller's args.
                 var interPlugInMessageEventArgs = new InterPlugInMessageEventArgs { SenderUid = args.SenderUid };
 
-                // Order of delivery is None to siblings, Backward, Forward to parents, then
-                // Bidirectional to linked shapes.
-                foreach (var mesg in args.Messages.Where(x => x.Direction == EMessageDirection.None))
+                // Order of delivery is Samelevel to siblings, HierarchyDown to children,
+                // HierarchyUp to parents, then SamelevelDirectlyConnected to linked shapes.
+                foreach (var mesg in args.Messages.Where(x => x.Direction == EInterPlugInMessageDirection.Samelevel))
                 {
                     interPlugInMessageEventArgs.Messages.Add(mesg);
                 }
@@ -251,7 +251,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 args.Error.CopyErrors(interPlugInMessageEventArgs.Error);
 
                 interPlugInMessageEventArgs = new InterPlugInMessageEventArgs { SenderUid = args.SenderUid };
-                foreach (var mesg in args.Messages.Where(x => x.Direction == EMessageDirection.Backward))
+                foreach (var mesg in args.Messages.Where(x => x.Direction == EInterPlugInMessageDirection.HierarchyDown))
                 {
                     interPlugInMessageEventArgs.Messages.Add(mesg);
                 }
@@ -265,7 +265,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 args.Error.CopyErrors(interPlugInMessageEventArgs.Error);
 
                 interPlugInMessageEventArgs = new InterPlugInMessageEventArgs { SenderUid = args.SenderUid };
-                foreach (var mesg in args.Messages.Where(x => x.Direction == EMessageDirection.Forward))
+                foreach (var mesg in args.Messages.Where(x => x.Direction == EInterPlugInMessageDirection.HierarchyUp))
                 {
                     interPlugInMessageEventArgs.Messages.Add(mesg);
                 }
@@ -279,7 +279,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 args.Error.CopyErrors(interPlugInMessageEventArgs.Error);
 
                 interPlugInMessageEventArgs = new InterPlugInMessageEventArgs { SenderUid = args.SenderUid };
-                foreach (var mesg in args.Messages.Where(x => x.Direction == EMessageDirection.Bidirectional))
+                foreach (var mesg in args.Messages.Where(x => x.Direction == EInterPlugInMessageDirection.SamelevelDirectlyConnected))
                 {
                     interPlugInMessageEventArgs.Messages.Add(mesg);
                 }
@@ -432,7 +432,7 @@ namespace DortaTor.Components.SsMangagerInternals
 
         private void RaiseMatlabStream(object sender, MatlabStreamEventArgs e)
         {
-            ze0HeliLbB?.Invoke(sender, e);
+            matlabStreamHandler?.Invoke(sender, e);
         }
 
         private void RaiseIntraPluginMessage(object sender, IntraPluginMessageEventArgs e)

@@ -69,7 +69,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                     // networkUid is not reset per channel: a channel with no plugin instance, or
                     // whose plugin is not an IChannel, keeps the network reference of the previous
                     // channel in the loop.
-                    var pluginInstance = this.pluginManager.GetPluginInstance(channel.Uid) as IChannel;
+                    var pluginInstance = this._pluginManager.GetPluginInstance(channel.Uid) as IChannel;
                     if (pluginInstance is not null)
                     {
                         networkUid = pluginInstance.NetworkReference;
@@ -147,7 +147,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                 foreach (INetworkModel nModel in networkToDelete)
                 {
                     (parent as SystemShapeModel).WritableNetworks.Remove(nModel);
-                    this.pluginManager.RemovePluginRelationship(nModel.Uid);
+                    this._pluginManager.RemovePluginRelationship(nModel.Uid);
                 }
 
                 // handle CommChannels
@@ -334,8 +334,8 @@ namespace DortaTor.Components.SsprjManagerInternals
                     {
                         Name = Resources.SHAPESIZE_PROPERTY,
                         OwnerUid = (shape as IBaseShapeModel).Uid,
-                        PropertyType = EPluginPropertyType.Backend,
-                        UpdateDirection = EPropertyUpdateDirection.FromUI,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         Value = newSize
                     });
 
@@ -404,7 +404,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                         ShapeModel temp;
                         // Moving the first entry up or the last entry down indexes outside the
                         // list and throws.
-                        if (direction == EShapeListReorder.MoveUp)
+                        if (direction == EShapeListReorder.MoveShapeUp)
                         {
                             temp = list[index - 1];
                             list[index - 1] = icModel;
@@ -581,9 +581,9 @@ namespace DortaTor.Components.SsprjManagerInternals
 
                 // Listeners are notified only when something changed, and they receive the added,
                 // updated and deleted maps in one event.
-                if (this.shapeModifiedHandler is not null)
+                if (this.ShapeModifiedEvent is not null)
                 {
-                    this.shapeModifiedHandler.Invoke(shapeModel, new ShapeModifiedEventArgs(sendUncategorized, updated, deleted));
+                    this.ShapeModifiedEvent.Invoke(shapeModel, new ShapeModifiedEventArgs(sendUncategorized, updated, deleted));
                 }
             }
 

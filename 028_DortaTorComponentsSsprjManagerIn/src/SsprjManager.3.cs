@@ -568,9 +568,9 @@ namespace DortaTor.Components.SsprjManagerInternals
 		/// <remarks>Link name is not a primary key, it can occur more than once, this means link UID should be search rather than the name.</remarks>
 		public ILinkModel GetLink(IBaseShapeModel parent, string uid)
 		{
-			// SingleOrDefault throws when two links share the same LinkUID, so LinkUID must be
+			// SingleOrDefault throws when two links share the same Uid, so Uid must be
 			// unique among the parent's links. No open project check is made here.
-			return parent.GetLinks().SingleOrDefault(x => x.LinkUID == uid) as LinkModel;
+			return parent.GetLinks().SingleOrDefault(x => x.Uid == uid) as LinkModel;
 		}
 
 		/// <summary>
@@ -592,15 +592,14 @@ namespace DortaTor.Components.SsprjManagerInternals
 							).ToList();
 			foreach (ILinkModel uidLink in uidLinks)
 			{
-				// Channels are matched on the link's SourceUid even when the module is the target,
-				// so channels of the upstream module are collected. A channel shared by several
-				// links is added once per link, and duplicates are kept.
-				List<IChannelModel> lchannels = parent.GetChannels().Where(x => x.REF == uidLink.SourceUid).ToList();
+				// A channel is used when it references one of the module's links. A channel shared
+				// by several links is added once per link, and duplicates are kept.
+				List<IChannelModel> lchannels = parent.GetChannels().Where(x => x.LinkReference.Contains(uidLink.Uid)).ToList();
 				channels.AddRange(lchannels);
 
 				if (parent is ISystemShapeModel systemModel)
 				{
-					List<ICommChannelModel> commChannels = systemModel.GetCommChannels().Where(x => x.REF == uidLink.SourceUid).ToList();
+					List<ICommChannelModel> commChannels = systemModel.GetCommChannels().Where(x => x.LinkReference.Contains(uidLink.Uid)).ToList();
 					channels.AddRange(commChannels);
 				}
 			}

@@ -11,10 +11,7 @@ using Newtonsoft.Json;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Components;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Components.SsprjManagerInternals.Constants;
-using DortaTor.Components.SsprjManagerInternals.Helpers;
 using JsonSerializationException = Newtonsoft.Json.JsonSerializationException;
 using System.Globalization;
 
@@ -54,7 +51,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                 {
                     MessageEventArgs msgEventArgs = new MessageEventArgs(string.Empty);
                     msgEventArgs.Messages.Add(new Message(x.Message, EMessageType.Error));
-                    this.outputMessageHandler?.Invoke(this, msgEventArgs);
+                    this.OutputMessagesEvent?.Invoke(this, msgEventArgs);
                     error.AddError(Path.GetFileName(filePath), DefinitionStrings.SsprjGenericError);
                 }
 
@@ -387,10 +384,10 @@ namespace DortaTor.Components.SsprjManagerInternals
                     // An unresolvable plugin name is reduced to the text before its first
                     // underscore and checked against the old names in the map tables. Whether or
                     // not a map entry is found, UpgradeShapePlugins is still run for every shape.
-                    if (qe8viog5k.GetPlugin(shape.PluginName) == null)
+                    if (_pluginManager.GetPlugin(shape.PluginName) == null)
                     {
                         string target = shape.PluginName.Split(new string[] { PluginConstants.Underscore }, StringSplitOptions.None).First();
-                        if (qe8viog5k.GetPluginMapTables().Any(p => { return p.OldName == target; }))
+                        if (_pluginManager.GetPluginMapTables().Any(p => { return p.OldPluginName == target; }))
                         {
                             this.UpgradeShapePlugin(shape);
                         }
@@ -427,8 +424,8 @@ namespace DortaTor.Components.SsprjManagerInternals
                     // SingleOrDefault throws InvalidOperationException if more than one stream
                     // link uses this pin name as source or target. Only Stream and StreamComplex
                     // links are removed, and links of other types are kept.
-                    ILinkModel link = parentShape.GetLinks().SingleOrDefault(l => (l.LinkType == EPinType.Stream.ToString()
-                    || l.LinkType == EPinType.StreamComplex.ToString())
+                    ILinkModel link = parentShape.GetLinks().SingleOrDefault(l => (l.LinkType == EPinType.Audio.ToString()
+                    || l.LinkType == EPinType.Complex.ToString())
                     && (l.SourcePinName == pin.Name || l.TargetPinName == pin.Name));
 
                     if (link != null)
@@ -628,13 +625,13 @@ namespace DortaTor.Components.SsprjManagerInternals
             {
                 if (!string.IsNullOrEmpty(uId))
                 {
-                    IPlugin plugin = qe8viog5k.GetPluginInstance(uId);
+                    IPlugin plugin = _pluginManager.GetPluginInstance(uId);
                     if ((plugin is IProcessor) || (plugin is ICodec))
                     {
                         // Dictionary.Add throws if the same plugin type appears twice in the
                         // hierarchy, for example when two transceivers of one type are linked by
                         // Control or Data links.
-                        parentDictionary.Add(qe8viog5k.GetPluginType(plugin), uId);
+                        parentDictionary.Add(_pluginManager.GetPluginType(plugin), uId);
 
                         var parentShape = this.GetParentShape(uId);
                         // Only Control and Data links touching this uid in either direction are
@@ -643,28 +640,28 @@ namespace DortaTor.Components.SsprjManagerInternals
                         foreach (var link in parentShape.GetLinks())
                         {
                             if (link.SourceUid == uId && ((link.LinkType == EPinType.Control.ToString())
-                                || (link.LinkType == EPinType.Data.ToString())))
+                                || (link.LinkType == EPinType.Digital.ToString())))
                             {
-                                var transceiver = qe8viog5k.GetPluginInstance(link.TargetUid);
+                                var transceiver = _pluginManager.GetPluginInstance(link.TargetUid);
                                 if (transceiver is ITransceiver)
                                 {
-                                    parentDictionary.Add(qe8viog5k.GetPluginType(transceiver), link.TargetUid);
+                                    parentDictionary.Add(_pluginManager.GetPluginType(transceiver), link.TargetUid);
                                 }
                             }
                             else if (link.TargetUid == uId && ((link.LinkType == EPinType.Control.ToString())
-                                || (link.LinkType == EPinType.Data.ToString())))
+                                || (link.LinkType == EPinType.Digital.ToString())))
                             {
-                                var transceiver = qe8viog5k.GetPluginInstance(link.SourceUid);
+                                var transceiver = _pluginManager.GetPluginInstance(link.SourceUid);
                                 if (transceiver is ITransceiver)
                                 {
-                                    parentDictionary.Add(qe8viog5k.GetPluginType(transceiver), link.SourceUid);
+                                    parentDictionary.Add(_pluginManager.GetPluginType(transceiver), link.SourceUid);
                                 }
                             }
                         }
                     }
                     else if (plugin is IPlatform)
                     {
-                        parentDictionary.Add(qe8viog5k.GetPluginType(plugin), uId);
+                        parentDictionary.Add(_pluginManager.GetPluginType(plugin), uId);
                     }
 
                     // After recording this level, the method recurses into the parent shape until

@@ -1,14 +1,11 @@
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
-using DortaTor.TypeDefinitions.Core;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Dom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Exceptions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Serializer;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -553,7 +550,7 @@ namespace DortaTor.Components.SsprjManagerInternals
 								// listeners receive the restored properties.
 								IsModified = true;
 								IsBinaryModified = true;
-								shapeModifiedHandler?.Invoke(item, new ShapeModifiedEventArgs(new Dictionary<string, object>(), item.WritableProperties, new Dictionary<string, object>()));
+								ShapeModifiedEvent?.Invoke(item, new ShapeModifiedEventArgs(new Dictionary<string, object>(), item.WritableProperties, new Dictionary<string, object>()));
 							}
 						}
 					}

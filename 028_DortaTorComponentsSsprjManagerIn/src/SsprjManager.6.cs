@@ -4,10 +4,7 @@ using DortaTor.TypeDefinitions.Dom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Factories;
-using DortaTor.TypeDefinitions.Parsers;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utilities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -120,7 +117,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                 LinkType = machineType
             };
             //If a path is provided add it
-            path?.ToList().ForEach(link.Path.Add);
+            path?.ToList().ForEach(link.Points.Add);
 
             return link;
         }

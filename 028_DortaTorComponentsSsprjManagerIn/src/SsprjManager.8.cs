@@ -80,7 +80,7 @@ namespace DortaTor.Components.SsprjManagerInternals
         /// </summary>
         private void OnOutputMessage(object sender, MessageEventArgs args)
         {
-            outputMessageHandler?.Invoke(sender, args);
+            OutputMessagesEvent?.Invoke(sender, args);
         }
 
         /// <summary>

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DortaTor.TypeDefinitions.Fs;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Components;
-using DortaTor.TypeDefinitions.Messages;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Resources;
-using DortaTor.TypeDefinitions.EventHandlers;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 
 namespace DortaTor.Components.SsprjManagerInternals
@@ -22,18 +18,18 @@ namespace DortaTor.Components.SsprjManagerInternals
         private sealed partial class ChannelMatchContext
         {
             /// <summary>
-            /// Both methods compare the channel name with B0WCOCY8X2 using C# string equality,
-            /// which is ordinal and case-sensitive. A null name matches only when B0WCOCY8X2 is
+            /// Both methods compare the channel name with Name using C# string equality,
+            /// which is ordinal and case-sensitive. A null name matches only when Name is
             /// also null.
             /// </summary>
             internal bool IsChannelNamed(IChannelModel t)
             {
-                return t.Name == B0WCOCY8X2;
+                return t.Name == Name;
             }
 
             internal bool MatchesChannelName(IChannelModel t)
             {
-                return t.Name == B0WCOCY8X2;
+                return t.Name == Name;
             }
 
             /// <summary>

@@ -145,6 +145,22 @@ namespace DortaTor.Components.SsprjManagerInternals
         #endregion
         #region GENERICMETHODS
         /// <summary>
+        /// Tells the observers of ProjectChangedEvent that the project was replaced or reloaded.
+        /// </summary>
+        private void IssueProjectChangedEvent()
+        {
+            ProjectChangedEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Called after an open; this part keeps no migration cache of its own, the observers
+        /// rebuild theirs on the ProjectChangedEvent that follows.
+        /// </summary>
+        private void ToggleMigrateCaches()
+        {
+        }
+
+        /// <summary>
         /// Creates a new dom 
         /// </summary>
         public AdiError NewDom(string name)

@@ -486,7 +486,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
             {
                 // Sleep and wake-up delay packages are not sent. They are reported, and then the
                 // thread waits for the delay they carry.
-                if (package.Mode == EPackageMode.Sleep || package.Mode == EPackageMode.WakeUpDelay)
+                if (package.Mode == EPackageMode.Delay || package.Mode == EPackageMode.HWDelay)
                 {                    
                     this.OnPacketTransaction(new CommunicationEventArgs(package));
                     // BitConverter.ToInt16 needs two bytes, so a single delay byte is padded with
@@ -501,7 +501,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                 }
                 // Only pending packages go to a plugin. Captured ones are only reported, and other
                 // states are dropped silently.
-                if (package.Status == EPackageState.Pending && this.diagram != null)
+                if (package.Status == EPackageState.ToBeSend && this.diagram != null)
                 {
                     if(package.PackSenderType == ESenderType.TargetPlugin || package.PackSenderType == ESenderType.TargetPluginDataRequest)
                     {
@@ -570,7 +570,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                     // Reported whether or not a plugin was found or the send succeeded.
                     this.OnPacketTransaction(new CommunicationEventArgs(package));
                 }
-                else if(package.Status == TypeDefinitions.Package.EPackageState.Capture)
+                else if(package.Status == TypeDefinitions.Package.EPackageState.Skip)
                 {
                     this.OnPacketTransaction(new CommunicationEventArgs(package));
                 }
@@ -590,12 +590,12 @@ namespace DortaTor.Components.TargetCommunicatorInternals
             {
                 // Unlike SendPackages, the delay here is not reported and a single delay byte is
                 // not padded.
-                if (package.Mode == EPackageMode.Sleep || package.Mode == EPackageMode.WakeUpDelay)
+                if (package.Mode == EPackageMode.Delay || package.Mode == EPackageMode.HWDelay)
                 {
                     Thread.Sleep(BitConverter.ToInt16(package.Values.Reverse().ToArray(), 0));
                     continue;
                 }
-                if (package.Status == EPackageState.Pending)
+                if (package.Status == EPackageState.ToBeSend)
                 {
                     if (package.PackSenderType == ESenderType.TargetPlugin || package.PackSenderType == ESenderType.TargetPluginDataRequest)
                     {
@@ -630,7 +630,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                                     }
                                     break;
                                 }
-                                else if (package.Protocol == EPartProtocol.I2c)
+                                else if (package.Protocol == EPartProtocol.I2C)
                                 {
                                     if (addr == packageDeviceID && port == package.Protocol)
                                     {
@@ -652,7 +652,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                                         break; //Break when its success
                                     }
                                 }
-                                else if (package.Protocol == EPartProtocol.Spi)
+                                else if (package.Protocol == EPartProtocol.SPI)
                                 {
                                     // When the first platform with a connected plugin does not
                                     // match the SPI address and protocol, the whole receive
@@ -770,8 +770,8 @@ namespace DortaTor.Components.TargetCommunicatorInternals
 
             // All read-back entries go under the single "Input" key.
             paramTable.DSPParameterTableCollection["Input"] = dspTable;
-            paramTable.DataFormats.Add(EDataFormat.Fp1d27);
-            paramTable.DataFormats.Add(EDataFormat.UnsignedNumber);
+            paramTable.DataFormats.Add(EDataFormat.FixPoint5d27);
+            paramTable.DataFormats.Add(EDataFormat.Integer32);
             return paramTable;
         }
 
@@ -891,7 +891,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                         SkipCaptureWindowUpdate = item.SkipCaptureDisplay,
                         RegisterByteLength = item.RegisterByteLength,
                         PacketSender = item.PacketSender,
-                        Status = IsPackValueRequired(item.PayloadType, EPayloadType.DoubleValues) ? EPackageState.Pending : EPackageState.Capture,
+                        Status = IsPackValueRequired(item.PayloadType, EPayloadType.DoubleValues) ? EPackageState.ToBeSend : EPackageState.Skip,
                         TimeStamp = DateTime.Now,
                         PayloadType = item.PayloadType,
                         Protocol = item.Protocol,
@@ -909,7 +909,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                     // project is not online, so they are reported but never sent.
                     if (!item.ForceCommunication)//For writing memory in offline mode too. Since communication dll's are validating state, this check is required.
                     {
-                        packet.Status = item.ProjectState != EProjectState.Online ? EPackageState.Capture : packet.Status;
+                        packet.Status = item.ProjectState != EProjectState.Connected ? EPackageState.Skip : packet.Status;
                     }
                     packages.Add(packet);
                 }
@@ -924,7 +924,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                         DoubleValues = item.Values,
                         RegisterByteLength = item.RegisterByteLength,
                         PacketSender = item.PacketSender,
-                        Status = IsPackValueRequired(item.PayloadType, EPayloadType.DoubleValues) ? EPackageState.Pending : EPackageState.Capture,
+                        Status = IsPackValueRequired(item.PayloadType, EPayloadType.DoubleValues) ? EPackageState.ToBeSend : EPackageState.Skip,
                         TimeStamp = DateTime.Now,
                         PayloadType = item.PayloadType,
                         Protocol = item.Protocol,
@@ -946,7 +946,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                     item.Properties.ToList().ForEach(t => packet.Properties.Add(t));
                     // Target plugin packages are always pending, whatever the payload type or
                     // project state.
-                    packet.Status = EPackageState.Pending;
+                    packet.Status = EPackageState.ToBeSend;
                     packages.Add(packet);
                 }
             }
@@ -1102,7 +1102,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
             ICollection<TargetPackage> targetDataRequestPackages = new Collection<TargetPackage>();
             foreach (TargetPackage pack in e.AsyncPacks)
             {
-                if (pack.Mode == EPackageMode.Read || pack.Mode == EPackageMode.ReadFloat)
+                if (pack.Mode == EPackageMode.ReadRequest)
                 {
                     // Replies with more than 500 values go to the processing plugin recorded in
                     // ReceivePackages. If none is recorded, or the plugin reports failure, the

@@ -243,9 +243,9 @@ namespace DortaTor.Components.ToolMigrator
             // Log Information
             string path = Path.GetDirectoryName(xmlFile);
             // Both companion files sit beside the schematic: "<name>_net.xml" for the netlist and
-            // "<name>_log.log" for the log. Paths are joined with a backslash.
-            string fileName = path + '\\' + Path.GetFileNameWithoutExtension(xmlFile) + "_net.xml";
-            this.logFilePath = path + '\\' + Path.GetFileNameWithoutExtension(xmlFile) + "_log.log";
+            // "<name>_log.log" for the log.
+            string fileName = Path.Combine(path, Path.GetFileNameWithoutExtension(xmlFile) + "_net.xml");
+            this.logFilePath = Path.Combine(path, Path.GetFileNameWithoutExtension(xmlFile) + "_log.log");
             // Log captions are rebuilt on every parse and written out later by ReconstructProject.
             this.logWriter.Clear();
             this.schematicFilePath.Clear();
@@ -435,7 +435,7 @@ namespace DortaTor.Components.ToolMigrator
         private void WriteTimeMessage(string caption, string message)
         {
             var eventArgs = new MessageEventArgs(caption);
-            eventArgs.Messages.Add(new Message(message, EMessageType.Info));
+            eventArgs.Messages.Add(new Message(message, EMessageType.Information));
             // Every message raises the output event and is also kept for the log file. An empty
             // caption omits the " - " prefix.
             this.OutputMessagesEvent?.Invoke(this, eventArgs);
@@ -1442,7 +1442,7 @@ namespace DortaTor.Components.ToolMigrator
                 if (string.Compare(item.Name, PluginConstants.USBChannelPlugin, StringComparison.InvariantCulture) == 0)
                 {
                     // USBshape stays null when no matching USB plugin is found.
-                    this.ssprjManager.CreateAddConnectionData(audioshape, "USBPOUT", USBshape, "USBPOUT", EPinType.USBBiDirectional.ToString(), item, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                    this.ssprjManager.CreateAddConnectionData(audioshape, "USBPOUT", USBshape, "USBPOUT", EPinType.USB.ToString(), item, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                     this.ssManager.AddConnection(baseShape, channel, link, network, chain);
                 }
             }
@@ -1456,7 +1456,7 @@ namespace DortaTor.Components.ToolMigrator
                     string sourcePin = this.FindTargetPinName(boardShape, 0);
                     if (!string.IsNullOrEmpty(sourcePin))
                     {
-                        this.ssprjManager.CreateAddConnectionData(USBshape, ConstantPluginConnectionPin.usbSourcePin, boardShape, sourcePin, EPinType.Unidirectional.ToString(), item, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                        this.ssprjManager.CreateAddConnectionData(USBshape, ConstantPluginConnectionPin.usbSourcePin, boardShape, sourcePin, EPinType.Control.ToString(), item, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                         this.ssManager.AddConnection(baseShape, channel, link, network, chain);
                     }
                 }
@@ -1867,7 +1867,7 @@ namespace DortaTor.Components.ToolMigrator
                                     {
                                         string propertyName = moduleMap.MappingProperties[Convert.ToString(entry.Key, CultureInfo.CurrentCulture)];
 
-                                        if (moduleMap.UIFactor == ModuleMapPropertyType.Property)
+                                        if (moduleMap.UIFactor == EUIGrowthFactor.GrowthCount)
                                         {
                                             if (propertyName.Contains(ModuleMapConstants.PROPERTYSTR))
                                             {
@@ -2156,7 +2156,7 @@ namespace DortaTor.Components.ToolMigrator
 
             if (!string.IsNullOrEmpty(sourcePin) && !string.IsNullOrEmpty(targetPin))
             {
-                this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
             }
         }
@@ -2201,7 +2201,7 @@ namespace DortaTor.Components.ToolMigrator
                 boardInput = this.pluginManager.GetPluginInstance((boardInputShape as IBaseShapeModel).Uid) as IDiagramPlugin;
                 string inputPin = boardInput.PinDefinitions.First().Name;
 
-                this.ssprjManager.CreateAddConnectionData(boardInputShape, inputPin, targetShape, targetPin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                this.ssprjManager.CreateAddConnectionData(boardInputShape, inputPin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
 
                 targetShape = targetParent as IShapeModel;
@@ -2220,7 +2220,7 @@ namespace DortaTor.Components.ToolMigrator
                 }
             }
 
-            this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape1, out IChannelModel channel1, out ILinkModel link1, out INetworkModel network1, out IChainModel chain1, null);
+            this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape1, out IChannelModel channel1, out ILinkModel link1, out INetworkModel network1, out IChainModel chain1, null);
             this.ssManager.AddConnection(baseShape1, channel1, link1, network1, chain1);
         }
 
@@ -2266,7 +2266,7 @@ namespace DortaTor.Components.ToolMigrator
                 // continues.
                 if (!string.IsNullOrEmpty(outputPin) && !string.IsNullOrEmpty(sourcePin))
                 {
-                    this.ssprjManager.CreateAddConnectionData(boardOuptutShape, outputPin, sourceShape, sourcePin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                    this.ssprjManager.CreateAddConnectionData(boardOuptutShape, outputPin, sourceShape, sourcePin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                     this.ssManager.AddConnection(baseShape, channel, link, network, chain);
                 }
 
@@ -2287,7 +2287,7 @@ namespace DortaTor.Components.ToolMigrator
 
             if (!string.IsNullOrEmpty(sourcePin) && !string.IsNullOrEmpty(targetPin))
             {
-                this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape1, out IChannelModel channel1, out ILinkModel link1, out INetworkModel network1, out IChainModel chain1, null);
+                this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape1, out IChannelModel channel1, out ILinkModel link1, out INetworkModel network1, out IChainModel chain1, null);
                 this.ssManager.AddConnection(baseShape1, channel1, link1, network1, chain1);
             }
         }
@@ -2330,7 +2330,7 @@ namespace DortaTor.Components.ToolMigrator
                 boardOutput = this.pluginManager.GetPluginInstance((boardOuptutShape as IBaseShapeModel).Uid) as IDiagramPlugin;
                 string outputPin = boardOutput.PinDefinitions.First().Name;
 
-                this.ssprjManager.CreateAddConnectionData(boardOuptutShape, outputPin, sourceShape, sourcePin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                this.ssprjManager.CreateAddConnectionData(boardOuptutShape, outputPin, sourceShape, sourcePin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
 
                 sourceShape = sourceParent as IShapeModel;
@@ -2359,7 +2359,7 @@ namespace DortaTor.Components.ToolMigrator
                 boardInput = this.pluginManager.GetPluginInstance((boardInputShape as IBaseShapeModel).Uid) as IDiagramPlugin;
                 string inputPin = boardInput.PinDefinitions.First().Name;
 
-                this.ssprjManager.CreateAddConnectionData(boardInputShape, inputPin, targetShape, targetPin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
+                this.ssprjManager.CreateAddConnectionData(boardInputShape, inputPin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
 
                 targetShape = targetParent as IShapeModel;
@@ -2369,7 +2369,7 @@ namespace DortaTor.Components.ToolMigrator
 
             // Unlike the same-level and out-of-shape cases, the final connection here is made
             // without checking for empty pin names.
-            this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.OutPin.ToString(), channelPlugin, null, out IBaseShapeModel baseShape1, out IChannelModel channel1, out ILinkModel link1, out INetworkModel network1, out IChainModel chain1, null);
+            this.ssprjManager.CreateAddConnectionData(sourceShape, sourcePin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape1, out IChannelModel channel1, out ILinkModel link1, out INetworkModel network1, out IChainModel chain1, null);
             this.ssManager.AddConnection(baseShape1, channel1, link1, network1, chain1);
         }
         #endregion Connection Information

@@ -6,11 +6,9 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Exceptions;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using System.Collections.ObjectModel;
-using DortaTor.TypeDefinitions.Dom.ProjectDom;
 using ChannelCompileResult = DortaTor.TypeDefinitions.CodeGenerator.CompileResult.ChannelCompileResult;
 
 namespace DortaTor.Components.NetworkManagerInternals

@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.Controllers
             // block can only drive connections outward.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.Custom,
+                PinType = EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 IsEnabled = true,

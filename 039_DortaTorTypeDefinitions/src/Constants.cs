@@ -25,6 +25,7 @@ namespace DortaTor.TypeDefinitions
     {
         internal const string SIZE = "Size";
         internal const string SAMPLING_FREQUENCY = "SampleRate";
+        internal const string BLOCK_SIZE = "BlockSize";
     }
 
     /// <summary>

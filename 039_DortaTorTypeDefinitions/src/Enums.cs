@@ -98,7 +98,17 @@ namespace DortaTor.TypeDefinitions
         /// <summary>
         /// Currently doing operations like compile or link.
         /// </summary>
-        Processing
+        Processing,
+
+        /// <summary>
+        /// Project is opened and its plug-ins are set up.
+        /// </summary>
+        Initialized,
+
+        /// <summary>
+        /// Design is compiled and connected to the target.
+        /// </summary>
+        Connected
     }
 
     #endregion Manager

@@ -22,7 +22,11 @@ namespace DortaTor.TypeDefinitions
     {
         Shape,
         SequenceWindow,
-        ParamWindow
+        ParamWindow,
+        Processor,
+        Platform,
+        TargetPlugin,
+        TargetPluginDataRequest
     }
 
     /// <summary>
@@ -56,6 +60,10 @@ namespace DortaTor.TypeDefinitions
         GetEEPROMProgramDataDetails,
         RefreshConnect,
         Default,
-        SelfBootCompile
+        SelfBootCompile,
+        Controls,
+        HostArrayOnly,
+        Lock,
+        WriteE2PROM
     }
 }

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.DataModel;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;

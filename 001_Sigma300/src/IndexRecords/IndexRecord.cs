@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Debug;
 namespace IndexRecords
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DortaTor.TypeDefinitions.Debug;
 namespace InstructionMaps
 {
     /// <summary>

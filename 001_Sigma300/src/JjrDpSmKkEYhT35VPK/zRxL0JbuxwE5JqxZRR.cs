@@ -18,8 +18,8 @@ namespace JjrDpSmKkEYhT35VPK
         private static Dictionary<string, Instr> instructionsByName;
         private static Dictionary<string, Dictionary<string, uint>> valueTables;
         private static Dictionary<string, Type> typesByName;
-        private static BeoTQONALqYaZ6aLNL.WIQqZDPtvx7JbJuUXO instructionsByOpcode;
-        private static BeoTQONALqYaZ6aLNL.WIQqZDPtvx7JbJuUXO longInstructionsByOpcode;
+        private static InstructionMaps.InstructionMap instructionsByOpcode;
+        private static InstructionMaps.InstructionMap longInstructionsByOpcode;
         /// <summary>
         /// Static constructor that fills the instruction tables once, in a fixed order. Only
         /// instructions present before rVfl6rJc3c runs get a short-form opcode entry; later ones
@@ -32,8 +32,8 @@ namespace JjrDpSmKkEYhT35VPK
             instructionsByName = new Dictionary<string, Instr>();
             valueTables = new Dictionary<string, Dictionary<string, uint>>();
             typesByName = new Dictionary<string, Type>();
-            instructionsByOpcode = new BeoTQONALqYaZ6aLNL.WIQqZDPtvx7JbJuUXO();
-            longInstructionsByOpcode = new BeoTQONALqYaZ6aLNL.WIQqZDPtvx7JbJuUXO();
+            instructionsByOpcode = new InstructionMaps.InstructionMap();
+            longInstructionsByOpcode = new InstructionMaps.InstructionMap();
             EGQlhcH38p();
             TxslGPg0y4();
             for (int i = 0; i < instructions.Count; i++)

@@ -1,6 +1,5 @@
 using DortaTor.TypeDefinitions.Package;
 using Sigma300;
-using Sigma300.InstructionTypes;
 using System;
 using System.Collections.Generic;
 using System.IO;

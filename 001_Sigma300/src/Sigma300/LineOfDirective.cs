@@ -1,5 +1,4 @@
 using System;
-using DortaTor.TypeDefinitions.Debug;
 
 namespace Sigma300
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
-using DortaTor.TypeDefinitions.CodeGenerator;
 
 namespace Sigma300
 {

@@ -1,4 +1,3 @@
-using CalSE;
 using System;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,6 +1,5 @@
 using System;
 
-using DataStruct;
 
 namespace Sigma300
 {

@@ -156,7 +156,7 @@ namespace Sigma300
 							statement1 = statement();
 							// Pops the follow set pushed before the call; every PushFollow must be
 							// balanced this way or error recovery uses the wrong follow sets.
-							state.followingStackPointer--;
+							state._fsp--;
 
 							adaptor.AddChild(root_0, statement1.Tree);
 						}
@@ -254,7 +254,7 @@ namespace Sigma300
 						{
 							PushFollow(FOLLOW_value_in_module718);
 							value4 = value();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_value.Add(value4.Tree);
 
@@ -297,7 +297,7 @@ namespace Sigma300
 								// src\\Parser\\S300.g:0:0: statement
 								PushFollow(FOLLOW_statement_in_module724);
 								statement6 = statement();
-								state.followingStackPointer--;
+								state._fsp--;
 
 								stream_statement.Add(statement6.Tree);
 							}

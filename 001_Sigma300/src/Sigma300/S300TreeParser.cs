@@ -249,7 +249,7 @@ namespace Sigma300 {
                             PushFollow(FOLLOW_statement_in_program57);
                             statement();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
                         }
                         else {
                             if (cnt1 >= 1)
@@ -354,62 +354,62 @@ namespace Sigma300 {
                     case 1:
                         PushFollow(FOLLOW_instruction_in_statement66);
                         instruction();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 2:
                         PushFollow(FOLLOW_memory_instr_in_statement70);
                         memory_instr();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 3:
                         PushFollow(FOLLOW_cond_block_in_statement74);
                         cond_block();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 4:
                         PushFollow(FOLLOW_else_block_in_statement78);
                         else_block();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 5:
                         PushFollow(FOLLOW_module_in_statement82);
                         module();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 6:
                         PushFollow(FOLLOW_empty_instr_in_statement86);
                         empty_instr();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 7:
                         PushFollow(FOLLOW_report_in_statement90);
                         report();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 8:
                         PushFollow(FOLLOW_report_text_in_statement94);
                         report_text();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 9:
                         PushFollow(FOLLOW_config_in_statement98);
                         config();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 10:
                         PushFollow(FOLLOW_debug_in_statement102);
                         debug();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 11:
                         PushFollow(FOLLOW_region_in_statement106);
                         region();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
                     case 12:
                         PushFollow(FOLLOW_end_do_in_statement110);
                         end_do();
-                        state.followingStackPointer--;
+                        state._fsp--;
                         break;
 
                 }
@@ -445,7 +445,7 @@ namespace Sigma300 {
                         {
                         PushFollow(FOLLOW_integer_in_module133);
                         integer2 = integer();
-                        state.followingStackPointer--;
+                        state._fsp--;
 
                         }
                         break;
@@ -487,7 +487,7 @@ namespace Sigma300 {
                             PushFollow(FOLLOW_statement_in_module145);
                             statement();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
                         }
                         else {
                             if (cnt4 >= 1)
@@ -572,7 +572,7 @@ namespace Sigma300 {
                                 PushFollow(FOLLOW_statement_in_cond_block178);
                                 statement();
 
-                                state.followingStackPointer--;
+                                state._fsp--;
                             }
                             else {
                                 if (cnt6 >= 1)
@@ -646,7 +646,7 @@ namespace Sigma300 {
                                 PushFollow(FOLLOW_statement_in_else_block215);
                                 statement();
 
-                                state.followingStackPointer--;
+                                state._fsp--;
                             }
                             else {
                                 if (cnt7 >= 1)

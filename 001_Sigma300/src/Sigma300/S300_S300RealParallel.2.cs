@@ -351,7 +351,7 @@ namespace Sigma300
 					// resynchronisation in the enclosing rules.
 					PushFollow(FOLLOW_dual_data_oprd_in_dual_data_mult4017);
 					dual_data_oprd52 = dual_data_oprd();
-					state.followingStackPointer--;
+					state._fsp--;
 
 					stream_dual_data_oprd.Add(dual_data_oprd52.Tree);
 
@@ -429,7 +429,7 @@ namespace Sigma300
 
 							PushFollow(FOLLOW_dual_data_0_in_dual_data_oprd4039);
 							dual_data_053 = dual_data_0();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							adaptor.AddChild(root_0, dual_data_053.Tree);
 
@@ -442,7 +442,7 @@ namespace Sigma300
 
 							PushFollow(FOLLOW_dual_data_1_in_dual_data_oprd4043);
 							dual_data_154 = dual_data_1();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							adaptor.AddChild(root_0, dual_data_154.Tree);
 
@@ -513,7 +513,7 @@ namespace Sigma300
 						{
 							PushFollow(FOLLOW_dual_data_0A_in_dual_data_04058);
 							dual_data_0A55 = dual_data_0A();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_dual_data_0A.Add(dual_data_0A55.Tree);
 							PushFollow(FOLLOW_parll_seperator_in_dual_data_04060);
@@ -521,12 +521,12 @@ namespace Sigma300
 							// reached through gS300, so its follow set is still pushed on this
 							// parser's stack.
 							parll_seperator57 = gS300.parll_seperator();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_parll_seperator.Add(parll_seperator57.Tree);
 							PushFollow(FOLLOW_dual_data_0B_in_dual_data_04064);
 							dual_data_0B56 = dual_data_0B();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_dual_data_0B.Add(dual_data_0B56.Tree);
 						}
@@ -536,17 +536,17 @@ namespace Sigma300
 						{
 							PushFollow(FOLLOW_dual_data_0B_in_dual_data_04072);
 							dual_data_0B56 = dual_data_0B();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_dual_data_0B.Add(dual_data_0B56.Tree);
 							PushFollow(FOLLOW_parll_seperator_in_dual_data_04074);
 							parll_seperator59 = gS300.parll_seperator();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_parll_seperator.Add(parll_seperator59.Tree);
 							PushFollow(FOLLOW_dual_data_0A_in_dual_data_04078);
 							dual_data_0A55 = dual_data_0A();
-							state.followingStackPointer--;
+							state._fsp--;
 
 							stream_dual_data_0A.Add(dual_data_0A55.Tree);
 						}

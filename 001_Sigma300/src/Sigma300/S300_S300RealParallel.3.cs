@@ -9,7 +9,6 @@ namespace Sigma300
     using IDictionary = System.Collections.IDictionary;
     using Hashtable = System.Collections.Hashtable;
 
-    using Shell.ParserUtility;
 
     public partial class S300_S300RealParallel : SigmaParser
     {
@@ -371,42 +370,6 @@ namespace Sigma300
             }
         };
         public class parall_mac_return : ParserRuleReturnScope
-        {
-            object tree;
-            public override object Tree
-            {
-                get { return tree; }
-                set { tree = ((object)value); }
-            }
-        };
-        public class prll_dbl_sgl_return : ParserRuleReturnScope
-        {
-            object tree;
-            public override object Tree
-            {
-                get { return tree; }
-                set { tree = ((object)value); }
-            }
-        };
-        public class prll_dbl_sgl_oprds_return : ParserRuleReturnScope
-        {
-            object tree;
-            public override object Tree
-            {
-                get { return tree; }
-                set { tree = ((object)value); }
-            }
-        };
-        public class prll_src0_double_return : ParserRuleReturnScope
-        {
-            object tree;
-            public override object Tree
-            {
-                get { return tree; }
-                set { tree = ((object)value); }
-            }
-        };
-        public class xpairs_return : ParserRuleReturnScope
         {
             object tree;
             public override object Tree

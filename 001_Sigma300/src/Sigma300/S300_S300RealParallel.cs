@@ -250,7 +250,7 @@ namespace Sigma300
 			            {
 			            PushFollow(FOLLOW_parll_seperator_in_real_parallel58);
 			            parll_seperator60 = gS300.parll_seperator();
-			            state.followingStackPointer--;
+			            state._fsp--;
 
 			            stream_parll_seperator.Add(parll_seperator60.Tree);
 
@@ -261,7 +261,7 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_real_parll_ops_in_real_parallel61);
 			    real_parll_ops61 = real_parll_ops();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    stream_real_parll_ops.Add(real_parll_ops61.Tree);
 			    // ( parll_seperator )?
@@ -279,7 +279,7 @@ namespace Sigma300
 			            {
 			            PushFollow(FOLLOW_parll_seperator_in_real_parallel63);
 			            parll_seperator64 = gS300.parll_seperator();
-			            state.followingStackPointer--;
+			            state._fsp--;
 
 			            stream_parll_seperator.Add(parll_seperator64.Tree);
 
@@ -362,7 +362,7 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_real_parll_ops_in_real_parallel91);
 			    real_parll_ops66 = real_parll_ops();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    stream_real_parll_ops.Add(real_parll_ops66.Tree);
 			    // ( ( PP )+ )?
@@ -446,7 +446,7 @@ namespace Sigma300
 			            {
 			            PushFollow(FOLLOW_parll_seperator_in_real_parallel119);
 			            parll_seperator69 = gS300.parll_seperator();
-			            state.followingStackPointer--;
+			            state._fsp--;
 
 			            stream_parll_seperator.Add(parll_seperator69.Tree);
 
@@ -457,7 +457,7 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_prll_dags_in_real_parallel122);
 			    prll_dags70 = prll_dags();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    stream_prll_dags.Add(prll_dags70.Tree);
 			    // ( parll_seperator )?
@@ -475,7 +475,7 @@ namespace Sigma300
 			            {
 			            PushFollow(FOLLOW_parll_seperator_in_real_parallel124);
 			            parll_seperator71 = gS300.parll_seperator();
-			            state.followingStackPointer--;
+			            state._fsp--;
 
 			            stream_parll_seperator.Add(parll_seperator71.Tree);
 
@@ -578,7 +578,7 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops147);
 			    alu_realinst73 = alu_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, alu_realinst73.Tree);
 
@@ -591,7 +591,7 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops153);
 			    mac_realinst74 = mac_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, mac_realinst74.Tree);
 
@@ -604,7 +604,7 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_prll_load_store_in_real_parll_ops159);
 			    prll_load_store75 = prll_load_store();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_load_store75.Tree);
 
@@ -617,18 +617,18 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops166);
 			    alu_realinst76 = alu_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, alu_realinst76.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops168);
 			    // The separator's tree is dropped: its return value is ignored, so the resulting
 			    // tree holds only the operation subtrees in source order.
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops171);
 			    mac_realinst78 = mac_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, mac_realinst78.Tree);
 
@@ -641,16 +641,16 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops179);
 			    alu_realinst79 = alu_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, alu_realinst79.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops181);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_prll_load_store_in_real_parll_ops184);
 			    prll_load_store81 = prll_load_store();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_load_store81.Tree);
 
@@ -663,16 +663,16 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops192);
 			    alu_realinst82 = alu_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, alu_realinst82.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops194);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_prll_dags_in_real_parll_ops197);
 			    prll_dags84 = prll_dags();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_dags84.Tree);
 
@@ -685,16 +685,16 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops205);
 			    mac_realinst85 = mac_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, mac_realinst85.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops207);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_prll_load_store_in_real_parll_ops210);
 			    prll_load_store87 = prll_load_store();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_load_store87.Tree);
 
@@ -707,16 +707,16 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops218);
 			    mac_realinst88 = mac_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, mac_realinst88.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops220);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_prll_dags_in_real_parll_ops223);
 			    prll_dags90 = prll_dags();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_dags90.Tree);
 
@@ -729,25 +729,25 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops231);
 			    alu_realinst91 = alu_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, alu_realinst91.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops233);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops236);
 			    mac_realinst93 = mac_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, mac_realinst93.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops238);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_prll_dags_in_real_parll_ops241);
 			    prll_dags95 = prll_dags();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_dags95.Tree);
 
@@ -760,25 +760,25 @@ namespace Sigma300
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops249);
 			    alu_realinst96 = alu_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, alu_realinst96.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops251);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops254);
 			    mac_realinst98 = mac_realinst();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, mac_realinst98.Tree);
 			    PushFollow(FOLLOW_parll_seperator_in_real_parll_ops256);
 			    gS300.parll_seperator();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    PushFollow(FOLLOW_prll_load_store_in_real_parll_ops259);
 			    prll_load_store100 = prll_load_store();
-			    state.followingStackPointer--;
+			    state._fsp--;
 
 			    adaptor.AddChild(root_0, prll_load_store100.Tree);
 

@@ -83,7 +83,7 @@ namespace Sigma300
                             // so the push and pop must stay balanced.
                             PushFollow(FOLLOW_alu_func_in_alu_math0_funcs679);
                             alu_func54 = alu_func();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_alu_func.Add(alu_func54.Tree);
 
@@ -114,7 +114,7 @@ namespace Sigma300
                         {
                             PushFollow(FOLLOW_alu_abs_in_alu_math0_funcs691);
                             alu_abs55 = alu_abs();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_alu_abs.Add(alu_abs55.Tree);
 
@@ -141,7 +141,7 @@ namespace Sigma300
                         {
                             PushFollow(FOLLOW_accums_in_alu_math0_funcs703);
                             accums56 = gS300.accums();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_accums.Add(accums56.Tree);
 
@@ -243,7 +243,7 @@ namespace Sigma300
 
                             PushFollow(FOLLOW_accums_in_alu_real_math1725);
                             accums58 = gS300.accums();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_accums.Add(accums58.Tree);
                             PLUS59=(IToken)this.Match(input,PLUS,FOLLOW_PLUS_in_alu_real_math1727); 
@@ -253,7 +253,7 @@ namespace Sigma300
                             PushFollow(FOLLOW_alu_math1_funcs_in_alu_real_math1729);
                             alu_math1_funcs60 = alu_math1_funcs();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_alu_math1_funcs.Add(alu_math1_funcs60.Tree);
 
@@ -301,7 +301,7 @@ namespace Sigma300
                             PushFollow(FOLLOW_alu_math0_funcs_in_alu_real_math1753);
                             alu_math0_funcs62 = alu_math0_funcs();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_alu_math0_funcs.Add(alu_math0_funcs62.Tree);
                             PLUS63=(IToken)this.Match(input,PLUS,FOLLOW_PLUS_in_alu_real_math1755); 
@@ -310,7 +310,7 @@ namespace Sigma300
 
                             PushFollow(FOLLOW_accums_in_alu_real_math1757);
                             accums64 = gS300.accums();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_accums.Add(accums64.Tree);
 
@@ -353,7 +353,7 @@ namespace Sigma300
                             PushFollow(FOLLOW_alu_imm_shift_in_alu_real_math1781);
                             alu_imm_shift66 = alu_imm_shift();
 
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_alu_imm_shift.Add(alu_imm_shift66.Tree);
                             PLUS67=(IToken)this.Match(input,PLUS,FOLLOW_PLUS_in_alu_real_math1783); 
@@ -362,7 +362,7 @@ namespace Sigma300
 
                             PushFollow(FOLLOW_accums_in_alu_real_math1785);
                             accums68 = gS300.accums();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_accums.Add(accums68.Tree);
 
@@ -476,7 +476,7 @@ namespace Sigma300
                         {
                             PushFollow(FOLLOW_alu_func_in_alu_math1_funcs812);
                             alu_func77 = alu_func();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_alu_func.Add(alu_func77.Tree);
 
@@ -503,7 +503,7 @@ namespace Sigma300
                         {
                             PushFollow(FOLLOW_accums_in_alu_math1_funcs824);
                             accums78 = gS300.accums();
-                            state.followingStackPointer--;
+                            state._fsp--;
 
                             stream_accums.Add(accums78.Tree);
 

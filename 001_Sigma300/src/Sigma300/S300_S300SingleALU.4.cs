@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR.Format;
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
-using SiLang;
-using TypeDefinitions;
 
 
 namespace Sigma300{

@@ -4,11 +4,8 @@ using System.IO;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 
-using ANTLR.Utility;
-using ANTLR.Utility.Types;
 
 using System.Collections;
-using ParserCommon;
 using Sigma300;using Hashtable 	= System.Collections.Hashtable;
 
 
@@ -188,7 +185,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 					// recovery, and an unbalanced pair would corrupt recovery in later rules.
 					PushFollow(FOLLOW_alu_real_ops_in_singlealu_real43);
 					alu_real_ops204 = alu_real_ops();
-					state.followingStackPointer--;
+					state._fsp--;
 					// The tokens and subtrees are queued in rewrite streams; the rewrite below
 					// takes them out in the order given by the tree template, not in parse order.
 					stream_alu_real_ops.Add(alu_real_ops204.Tree);
@@ -214,7 +211,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_update_cond_in_singlealu_real48);
 					update_cond206 = update_cond();
-					state.followingStackPointer--;
+					state._fsp--;
 					stream_update_cond.Add(update_cond206.Tree);
 
 
@@ -274,7 +271,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_alu_rhs_update_in_singlealu_real71);
 					alu_rhs_update208 = alu_rhs_update();
-					state.followingStackPointer--;
+					state._fsp--;
 					stream_alu_rhs_update.Add(alu_rhs_update208.Tree);
 					int alt63 = 2;
 					int LA63_0 = input.LA(1);
@@ -298,7 +295,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_update_cond_in_singlealu_real76);
 					update_cond210 = update_cond();
-					state.followingStackPointer--;
+					state._fsp--;
 					stream_update_cond.Add(update_cond210.Tree);
 
 
@@ -397,7 +394,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 			PushFollow(FOLLOW_alu_real_logic_in_singlealu_logic101);
 			alu_real_logic212 = alu_real_logic();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_alu_real_logic.Add(alu_real_logic212.Tree);
 			int alt67 = 2;
 			int LA67_0 = input.LA(1);
@@ -421,7 +418,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 			PushFollow(FOLLOW_update_cond_in_singlealu_logic106);
 			update_cond214 = update_cond();
-			state.followingStackPointer--;
+			state._fsp--;
 			stream_update_cond.Add(update_cond214.Tree);
 
 
@@ -597,7 +594,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_alu_cplx_math_in_singlealu_cplx131);
 					alu_cplx_math216 = alu_cplx_math();
-					state.followingStackPointer--;
+					state._fsp--;
 					stream_alu_cplx_math.Add(alu_cplx_math216.Tree);
 					int alt69 = 2;
 					int LA69_0 = input.LA(1);
@@ -621,7 +618,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_update_cplx_cond_in_singlealu_cplx136);
 					update_cplx_cond218 = update_cplx_cond();
-					state.followingStackPointer--;
+					state._fsp--;
 					stream_update_cplx_cond.Add(update_cplx_cond218.Tree);
 
 
@@ -676,7 +673,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_alu_cplx_rhs_in_singlealu_cplx159);
 					alu_cplx_rhs220 = alu_cplx_rhs();
-					state.followingStackPointer--;
+					state._fsp--;
 					stream_alu_cplx_rhs.Add(alu_cplx_rhs220.Tree);
 					int alt72 = 2;
 					int LA72_0 = input.LA(1);
@@ -700,7 +697,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 					PushFollow(FOLLOW_update_cplx_cond_in_singlealu_cplx164);
 					update_cplx_cond222 = update_cplx_cond();
-					state.followingStackPointer--;
+					state._fsp--;
 					// The complex forms use update_cplx_cond instead of update_cond for their
 					// trailing condition.
 					stream_update_cplx_cond.Add(update_cplx_cond222.Tree);
@@ -771,7 +768,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			COMMA223=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_update_cond189);
 			PushFollow(FOLLOW_cond_code_in_update_cond192);
 			cond_code224 = cond_code();
-			state.followingStackPointer--;
+			state._fsp--;
 			adaptor.AddChild(root_0, cond_code224.Tree);
 
 			}

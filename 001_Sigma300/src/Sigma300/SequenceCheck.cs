@@ -173,7 +173,7 @@ namespace Sigma300
                     break;
                 // Lines with no instruction leave all per-line state untouched, including the
                 // source positions handed to the next line.
-                case Instructions.None:
+                case Instructions.NONE:
                     return;
             }
             // The dictionary indexer throws KeyNotFoundException for an instruction name that has

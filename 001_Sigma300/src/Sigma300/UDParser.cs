@@ -5,6 +5,8 @@ namespace Sigma300
 {
   public class SigmaParser : Parser
   {
+    protected Antlr.Runtime.Tree.ITreeAdaptor adaptor;
+
     ErrorManager _err;
     public ErrorManager ErrorMgr
     {

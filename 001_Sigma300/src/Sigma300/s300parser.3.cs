@@ -430,59 +430,14 @@ namespace Sigma300
         /// <summary>
         /// Result holder for the assign_ab_reg rule.
         /// </summary>
-        public class assign_ab_reg_return : ParserRuleReturnScope
-        {
-            private object tree;
-            public override object Tree
-            {
-                get
-                {
-                    return tree;
-                }
-                set
-                {
-                    tree = (object)value;
-                }
-            }
-        }
 
         /// <summary>
         /// Result holder for the assign_xym_reg rule.
         /// </summary>
-        public class assign_xym_reg_return : ParserRuleReturnScope
-        {
-            private object tree;
-            public override object Tree
-            {
-                get
-                {
-                    return tree;
-                }
-                set
-                {
-                    tree = (object)value;
-                }
-            }
-        }
 
         /// <summary>
         /// Result holder for the assign_ab_cmplx rule.
         /// </summary>
-        public class assign_ab_cmplx_return : ParserRuleReturnScope
-        {
-            private object tree;
-            public override object Tree
-            {
-                get
-                {
-                    return tree;
-                }
-                set
-                {
-                    tree = (object)value;
-                }
-            }
-        }
 
         /// <summary>
         /// Result holder for the assign_mem rule.

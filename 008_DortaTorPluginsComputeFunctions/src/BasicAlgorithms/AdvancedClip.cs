@@ -12,8 +12,8 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
     /// </summary>
     public class AdvancedClip : BaseCompute
     {
-        public override string Name { get; } = "DortaTor.Plugins.ComputeFunctions.BasicAlgorithms.AdvancedClip";
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override string Name => "DortaTor.Plugins.ComputeFunctions.BasicAlgorithms.AdvancedClip";
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
         private bool useLinear;
         private double clipPoint;
 

@@ -224,15 +224,15 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
             // A type name that matches none of the three cases returns default-constructed
             // coefficients.
             var f = new FilterCoefficients();
-            if (s.Equals(ELevelDetectorDesignerFilterType.Lowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            if (s.Equals(ELevelDetectorDesignerFilterType.LowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 f = FilterMath.GeneralLowPass(this.fLow, this.fHi, 0.0, this.pointsPerDecade);
             }
-            else if (s.Equals(ELevelDetectorDesignerFilterType.Highpass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(ELevelDetectorDesignerFilterType.HighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 f = FilterMath.GeneralHighPass(this.fLow, this.fHi, 0.0, this.pointsPerDecade);
             }
-            else if (s.Equals(ELevelDetectorDesignerFilterType.Bandpass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(ELevelDetectorDesignerFilterType.BandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // Band-pass uses the low and centre frequencies; fHi is not passed.
                 f = FilterMath.GeneralBandPass(this.fLow, this.fCenter, 0.0, this.pointsPerDecade);

@@ -268,7 +268,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 case 0:
                     for (int i = 0; i < 2; i++)
                     {
-                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.LOWPASS, twoPoleCorrect, sampFreq));
+                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.Lowpass, twoPoleCorrect, sampFreq));
                         twoPoleCorrect = 0.0;
                     }
 
@@ -288,7 +288,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                     {
                         rtnCoef.Add(FilterMath.ButterWorthLowPassHigherOrder(clkFreq, twoPoleCorrect, sampFreq, 3, 0));
                         twoPoleCorrect = 0.0;
-                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.LOWPASS, twoPoleCorrect, sampFreq));
+                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.Lowpass, twoPoleCorrect, sampFreq));
                     }
 
                     break;
@@ -314,7 +314,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 case 5:
                     rtnCoef.Add(FilterMath.ButterWorthLowPassHigherOrder(clkFreq, twoPoleCorrect, sampFreq, 3, 0));
                     twoPoleCorrect = 0.0;
-                    rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.LOWPASS, twoPoleCorrect, sampFreq));
+                    rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.Lowpass, twoPoleCorrect, sampFreq));
                     break;
                 case 6:                 // 4th order cascade
                     for (int i = 0; i < 2; i++)
@@ -333,7 +333,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                     twoPoleCorrect = 0.0;
                     // The correction passed here is already zeroed, so only the preceding Bessel
                     // section carries it.
-                    rtnCoef.Add(FilterMath.ButterFirstOrderFilters(clkFreq, EFirstOrderFilterType.LOWPASS, clkFreq, EFirstOrderFilterType.HIGHPASS, twoPoleCorrect, twoPoleCorrect, true, false, sampFreq));
+                    rtnCoef.Add(FilterMath.ButterFirstOrderFilters(clkFreq, EFirstOrderFilterType.Lowpass, clkFreq, EFirstOrderFilterType.Highpass, twoPoleCorrect, twoPoleCorrect, true, false, sampFreq));
                     break;
 
                 case 9:
@@ -347,7 +347,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 case 10:
                     for (int i = 0; i < 2; i++)
                     {
-                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.HIGHPASS, twoPoleCorrect, sampFreq));
+                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.Highpass, twoPoleCorrect, sampFreq));
                         twoPoleCorrect = 0.0;
                     }
 
@@ -365,7 +365,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                     {
                         rtnCoef.Add(FilterMath.ButterWorthHighPassHigherOrder(clkFreq, twoPoleCorrect, sampFreq, 3, 0));
                         twoPoleCorrect = 0.0;
-                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.HIGHPASS, twoPoleCorrect, sampFreq));
+                        rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.Highpass, twoPoleCorrect, sampFreq));
                     }
 
                     break;
@@ -389,7 +389,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 case 15:
                     rtnCoef.Add(FilterMath.ButterWorthHighPassHigherOrder(clkFreq, twoPoleCorrect, sampFreq, 3, 0));
                     twoPoleCorrect = 0.0;
-                    rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.HIGHPASS, twoPoleCorrect, sampFreq));
+                    rtnCoef.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(clkFreq, EFirstOrderFilterType.Highpass, twoPoleCorrect, sampFreq));
                     break;
                 case 16:                 // 4th order cascade
                     for (int i = 0; i < 2; i++)
@@ -406,7 +406,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 case 18:
                     rtnCoef.Add(FilterMath.BesselHighPass(clkFreq, twoPoleCorrect, sampFreq));
                     twoPoleCorrect = 0.0;
-                    rtnCoef.Add(FilterMath.ButterFirstOrderFilters(clkFreq, EFirstOrderFilterType.HIGHPASS, clkFreq, EFirstOrderFilterType.HIGHPASS, twoPoleCorrect, twoPoleCorrect, true, false, sampFreq));
+                    rtnCoef.Add(FilterMath.ButterFirstOrderFilters(clkFreq, EFirstOrderFilterType.Highpass, clkFreq, EFirstOrderFilterType.Highpass, twoPoleCorrect, twoPoleCorrect, true, false, sampFreq));
                     break;
 
                 case 19:

@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                     // 48000 gives 4608 / 4608000 = 0.001.
                     var attack = ((NumericParameter) abstractedParam).Value / (96 * _samplingRate);
                     ((NumericParameter) moduleParameters.Single(testc => testc.Name.Equals("Threshold", StringComparison.CurrentCulture)))
-                        .DataFormat = EDataFormat.Decimal;
+                        .DataFormat = EDataFormat.TargetDefined;
                     ((NumericParameter) moduleParameters.Single(testc => testc.Name.Equals("Threshold", StringComparison.CurrentCulture)))
                         .Value = attack;
                 }

@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 0:
                     for (int i = 0; i < 2; i++)
                     {
-                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.LowPass, calibratedFrequency, samplingFreq));
+                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.Lowpass, calibratedFrequency, samplingFreq));
                         // Only the first stage of a cascade gets the calibrated frequency; every
                         // later stage is built with zero, so the calibration applies once per
                         // branch rather than once per stage.
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // The extra increment makes this loop run exactly once, giving two stages:
                         // 3rd order stage 0 plus a first order stage, for four slots of i.
                         i++;
-                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency,  EFirstOrderFilterType.LowPass, calibratedFrequency, samplingFreq));
+                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency,  EFirstOrderFilterType.Lowpass, calibratedFrequency, samplingFreq));
                     }
                     break;
                 case 3:
@@ -165,7 +165,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 5:
                     filtersCoefficients.Add(FilterMath.ButterWorthLowPassHigherOrder(cutOffFrequency, calibratedFrequency, samplingFreq, 3, 0));
                     calibratedFrequency = 0;
-                    filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.LowPass, calibratedFrequency, samplingFreq));
+                    filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.Lowpass, calibratedFrequency, samplingFreq));
                     break;
                 case 6:
                     for (int i = 0; i < 2; i++)
@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     // The combined first order call receives the same cutoff twice and zero
                     // calibration for both parts, since the Bessel stage before it already used
                     // the calibration.
-                    filtersCoefficients.Add(FilterMath.ButterFirstOrderFilters(cutOffFrequency, EFirstOrderFilterType.LowPass, cutOffFrequency, EFirstOrderFilterType.HighPass, calibratedFrequency, calibratedFrequency, true, false, samplingFreq));
+                    filtersCoefficients.Add(FilterMath.ButterFirstOrderFilters(cutOffFrequency, EFirstOrderFilterType.Lowpass, cutOffFrequency, EFirstOrderFilterType.Highpass, calibratedFrequency, calibratedFrequency, true, false, samplingFreq));
                     break;
                 case 9:
                     for (int i = 0; i < 2; i++)
@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 10:
                     for (int i = 0; i < 2; i++)
                     {
-                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.HighPass, calibratedFrequency, samplingFreq));
+                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.Highpass, calibratedFrequency, samplingFreq));
                         calibratedFrequency = 0;
                     }
                     break;
@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         filtersCoefficients.Add(FilterMath.ButterWorthHighPassHigherOrder(cutOffFrequency, calibratedFrequency, samplingFreq, 3, 0));
                         calibratedFrequency = 0;
                         i++;
-                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.HighPass, calibratedFrequency, samplingFreq));
+                        filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.Highpass, calibratedFrequency, samplingFreq));
                     }
                     break;
                 case 13:
@@ -233,7 +233,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 15:
                     filtersCoefficients.Add(FilterMath.ButterWorthHighPassHigherOrder(cutOffFrequency, calibratedFrequency, samplingFreq, 3, 0));
                     calibratedFrequency = 0;
-                    filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.HighPass, calibratedFrequency, samplingFreq));
+                    filtersCoefficients.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(cutOffFrequency, EFirstOrderFilterType.Highpass, calibratedFrequency, samplingFreq));
                     break;
                 case 16:
                     for(int i=0;i<2;i++)
@@ -249,7 +249,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     filtersCoefficients.Add(FilterMath.BesselHighPass(cutOffFrequency, calibratedFrequency, samplingFreq));
                     calibratedFrequency = 0;
                     // Same layout as case 8 but with high-pass for both first order parts.
-                    filtersCoefficients.Add(FilterMath.ButterFirstOrderFilters(cutOffFrequency, EFirstOrderFilterType.HighPass, cutOffFrequency, EFirstOrderFilterType.HighPass, calibratedFrequency, calibratedFrequency, true, false, samplingFreq));
+                    filtersCoefficients.Add(FilterMath.ButterFirstOrderFilters(cutOffFrequency, EFirstOrderFilterType.Highpass, cutOffFrequency, EFirstOrderFilterType.Highpass, calibratedFrequency, calibratedFrequency, true, false, samplingFreq));
                     break;
                 case 19:
                     for(int i=0;i<2;i++)

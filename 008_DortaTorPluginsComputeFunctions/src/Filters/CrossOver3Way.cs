@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 0: // Low Pass 2nd Order
                     for (int i = 0; i < 2; i++)
                     {
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.EFirstOrderLowPass, gain, Q));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, Q));
                         // Resetting gain here keeps later stages at unity, so the chain applies
                         // the gain only once.
                         gain = 0;
@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         filters.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, Q, 3, 0));
                         gain = 0;
                         i += 1;
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.EFirstOrderLowPass, gain, Q));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, Q));
                     }
                     break;
                 case 3: // Low Pass 8th Order
@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 5: // Low Pass 18dB/oct
                     filters.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, Q, 3, 0));
                     gain = 0;
-                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.EFirstOrderLowPass, gain, Q));
+                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, Q));
                     break;
                 case 6: // Low Pass 24dB/oct
                     // The two calls use section indices 0 and 1 of the fourth-order design and
@@ -282,8 +282,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     // A combined pair of first-order filters is added after the Bessel stage,
                     // which makes two stages in all.
                     filters.Add(FilterMath.ButterFirstOrderFilters(
-                        frequency, EFirstOrderFilterType.EFirstOrderLowPass,
-                        frequency, EFirstOrderFilterType.EFirstOrderHighPass,
+                        frequency, EFirstOrderFilterType.Lowpass,
+                        frequency, EFirstOrderFilterType.Highpass,
                         gain, gain, true, false, Q));
                     break;
                 case 9: // Low Pass 4th Order Bessel
@@ -296,7 +296,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 10: // High Pass 2nd Order
                     for (int i = 0; i < 2; i++)
                     {
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.EFirstOrderHighPass, gain, Q));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, Q));
                         gain = 0;
                     }
                     break;
@@ -315,7 +315,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         filters.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, Q, 3, 0));
                         gain = 0;
                         i += 1;
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.EFirstOrderHighPass, gain, Q));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, Q));
                     }
                     break;
                 case 13: // High Pass 8th Order
@@ -338,7 +338,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 case 15: // High Pass 18dB/oct
                     filters.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, Q, 3, 0));
                     gain = 0;
-                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.EFirstOrderHighPass, gain, Q));
+                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, Q));
                     break;
                 case 16: // High Pass 24dB/oct
                     for (int i = 0; i < 2; i++)
@@ -354,8 +354,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     filters.Add(FilterMath.BesselHighPass(frequency, gain, Q));
                     gain = 0;
                     filters.Add(FilterMath.ButterFirstOrderFilters(
-                        frequency, EFirstOrderFilterType.EFirstOrderHighPass,
-                        frequency, EFirstOrderFilterType.EFirstOrderHighPass,
+                        frequency, EFirstOrderFilterType.Highpass,
+                        frequency, EFirstOrderFilterType.Highpass,
                         gain, gain, true, false, Q));
                     break;
                 case 19: // High Pass 4th Order Bessel

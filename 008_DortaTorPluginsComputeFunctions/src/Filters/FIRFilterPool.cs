@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.TypeDefinitions.Model;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Delegates;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.ViewModel;
-using DortaTor.TypeDefinitions.WaveForms;
-using DortaTor.TypeDefinitions.DataAccess;
 
 namespace DortaTor.Plugins.ComputeFunctions.Filters
 {

@@ -50,12 +50,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 if (slewType == 0)
                 {
                     var num4 = Math.Pow(10.0, Math.Log10(frequencyA) + num2 * index);
-                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(num4, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.LOW_PASS, gain, sampleRate);
+                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(num4, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Lowpass, gain, sampleRate);
                 }
                 else
                 {
                     var num5 = Math.Pow(10.0, Math.Log10(frequencyB) + num3 * index);
-                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(num5, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.HIGH_PASS, gain, sampleRate);
+                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(num5, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Highpass, gain, sampleRate);
                 }
              numericArray1[num1++] = coefficients.B1;
              numericArray1[num1++] = coefficients.B0;

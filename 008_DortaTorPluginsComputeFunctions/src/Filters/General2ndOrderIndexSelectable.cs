@@ -387,11 +387,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                             // negative ones included, selects high-pass.
                             if (firstZeros == 0)
                             {
-                                typeFirst = EFirstOrderFilterType.EFirstOrderFilterType_LowPassFilter;
+                                typeFirst = EFirstOrderFilterType.Lowpass;
                             }
                             else
                             {
-                                typeFirst = EFirstOrderFilterType.EFirstOrderFilterType_HighPassFilter;
+                                typeFirst = EFirstOrderFilterType.Highpass;
                             }
 
                             EFirstOrderFilterType typeSecond;
@@ -399,11 +399,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                             // and anything else is high-pass.
                             if (secondZeros == 0)
                             {
-                                typeSecond = EFirstOrderFilterType.EFirstOrderFilterType_LowPassFilter;
+                                typeSecond = EFirstOrderFilterType.Lowpass;
                             }
                             else
                             {
-                                typeSecond = EFirstOrderFilterType.EFirstOrderFilterType_HighPassFilter;
+                                typeSecond = EFirstOrderFilterType.Highpass;
                             }
                             // Two first-order sections combine into one five-slot stage. Argument
                             // order matters: the first type and slope come first, and VH_gain sits
@@ -467,21 +467,21 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                             // anything else means high-pass.
                             if (firstZeros == 0)
                             {
-                                firstZero = EFirstOrderFilterType.EFirstOrderFilterType_LowPassFilter;
+                                firstZero = EFirstOrderFilterType.Lowpass;
                             }
                             else
                             {
-                                firstZero = EFirstOrderFilterType.EFirstOrderFilterType_HighPassFilter;
+                                firstZero = EFirstOrderFilterType.Highpass;
                             }
 
                             EFirstOrderFilterType secondZero;
                             if (secondZeros == 0)
                             {
-                                secondZero = EFirstOrderFilterType.EFirstOrderFilterType_LowPassFilter;
+                                secondZero = EFirstOrderFilterType.Lowpass;
                             }
                             else
                             {
-                                secondZero = EFirstOrderFilterType.EFirstOrderFilterType_HighPassFilter;
+                                secondZero = EFirstOrderFilterType.Highpass;
                             }
                             // Argument order puts the gain first, then cutoff, first type, first
                             // slope, second type, VH_gain and second slope, followed by the flags

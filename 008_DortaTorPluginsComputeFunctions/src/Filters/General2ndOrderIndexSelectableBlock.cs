@@ -339,22 +339,22 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                                     // negatives, selects high-pass.
                                     if (firstFilterType == 0)
                                     {
-                                        filterType = EFirstOrderFilterType.LOW_PASS;
+                                        filterType = EFirstOrderFilterType.Lowpass;
                                     }
                                     else
                                     {
-                                        filterType = EFirstOrderFilterType.HIGH_PASS;
+                                        filterType = EFirstOrderFilterType.Highpass;
                                     }
                                     EFirstOrderFilterType filterTypeSecond;
                                     // Uses the same mapping as the first section: 0 selects
                                     // low-pass and anything else selects high-pass.
                                     if (secondFilterType == 0)
                                     {
-                                        filterTypeSecond = EFirstOrderFilterType.LOW_PASS;
+                                        filterTypeSecond = EFirstOrderFilterType.Lowpass;
                                     }
                                     else
                                     {
-                                        filterTypeSecond = EFirstOrderFilterType.HIGH_PASS;
+                                        filterTypeSecond = EFirstOrderFilterType.Highpass;
                                     }
                                     this.coefficients = FilterMath.FirstOrderFilters(this.frequency, filterType, this.lowPassFrequency, filterTypeSecond, this.qualityOrOrder, this.highPassFrequency, this.phaseMatchChannel, this.gainFlag, this.gain);
                                     array[this.headerOffset + (5 * i) + 1] = this.coefficients.B2;
@@ -408,20 +408,20 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                                     EFirstOrderFilterType filterType;
                                     if (firstFilterType == 0)
                                     {
-                                        filterType = EFirstOrderFilterType.LOW_PASS;
+                                        filterType = EFirstOrderFilterType.Lowpass;
                                     }
                                     else
                                     {
-                                        filterType = EFirstOrderFilterType.HIGH_PASS;
+                                        filterType = EFirstOrderFilterType.Highpass;
                                     }
                                     EFirstOrderFilterType filterTypeSecond;
                                     if (secondFilterType == 0)
                                     {
-                                        filterTypeSecond = EFirstOrderFilterType.LOW_PASS;
+                                        filterTypeSecond = EFirstOrderFilterType.Lowpass;
                                     }
                                     else
                                     {
-                                        filterTypeSecond = EFirstOrderFilterType.HIGH_PASS;
+                                        filterTypeSecond = EFirstOrderFilterType.Highpass;
                                     }
                                     this.coefficients = FilterMath.FirstOrderShelfFilters(this.boost, this.frequency, filterType, this.lowPassFrequency, filterTypeSecond, this.qualityOrOrder, this.highPassFrequency, this.phaseMatchChannel, this.gainFlag, this.gain);
                                     array[this.headerOffset + (5 * i) + 1] = this.coefficients.B2;

@@ -204,13 +204,13 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                             // section.
                             EFirstOrderFilterType F1, F2;
                             if (order == 0)
-                                F1 = EFirstOrderFilterType.LowPass;
+                                F1 = EFirstOrderFilterType.Lowpass;
                             else
-                                F1 = EFirstOrderFilterType.HighPass;
+                                F1 = EFirstOrderFilterType.Highpass;
                             if (SlopeType == 0)
-                                F2 = EFirstOrderFilterType.LowPass;
+                                F2 = EFirstOrderFilterType.Lowpass;
                             else
-                                F2 = EFirstOrderFilterType.HighPass;
+                                F2 = EFirstOrderFilterType.Highpass;
                             // The design frequencies and the two flags go in this order: frequency
                             // with F1, frequency0 with F2, then S, frequency1 and the two flags.
                             Filter = FilterMath.FirstOrderFilters(frequency, F1, frequency0, F2, S, frequency1, ScopeShift2, PioneerAccel, sampleRate);
@@ -244,13 +244,13 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                             EFirstOrderFilterType F5, F6;
                             if (order == 0)
-                                F5 = EFirstOrderFilterType.LowPass;
+                                F5 = EFirstOrderFilterType.Lowpass;
                             else
-                                F5 = EFirstOrderFilterType.HighPass;
+                                F5 = EFirstOrderFilterType.Highpass;
                             if (SlopeType == 0)
-                                F6 = EFirstOrderFilterType.LowPass;
+                                F6 = EFirstOrderFilterType.Lowpass;
                             else
-                                F6 = EFirstOrderFilterType.HighPass;
+                                F6 = EFirstOrderFilterType.Highpass;
                             Filter = FilterMath.FirstOrderFilters(frequency, F5, frequency0, F6, S, frequency1, ScopeShift2, PioneerAccel, sampleRate);
                             break;
                     }

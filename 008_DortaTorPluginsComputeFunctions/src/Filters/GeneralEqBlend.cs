@@ -523,11 +523,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
 
             if (value == 0)
-                trebleBoostType = EFirstOrderFilterType.LowPass;
+                trebleBoostType = EFirstOrderFilterType.Lowpass;
             else if (value == 1)
-                trebleBoostType = EFirstOrderFilterType.HighPass;
+                trebleBoostType = EFirstOrderFilterType.Highpass;
             else
-                trebleBoostType = EFirstOrderFilterType.All;
+                trebleBoostType = EFirstOrderFilterType.Allpass;
         }
         /// <summary>
         /// Same mapping as setPeqToggle; sets bassBoostType for stage one's FirstOrder path.
@@ -537,11 +537,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
 
             if (value == 0)
-                bassBoostType = EFirstOrderFilterType.LowPass;
+                bassBoostType = EFirstOrderFilterType.Lowpass;
             else if (value == 1)
-                bassBoostType = EFirstOrderFilterType.HighPass;
+                bassBoostType = EFirstOrderFilterType.Highpass;
             else
-                bassBoostType = EFirstOrderFilterType.All;
+                bassBoostType = EFirstOrderFilterType.Allpass;
         }
         /// <summary>
         /// Same mapping; sets lsFilterType for stage two's FirstOrder path.
@@ -551,11 +551,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
 
             if (value == 0)
-                lsFilterType = EFirstOrderFilterType.LowPass;
+                lsFilterType = EFirstOrderFilterType.Lowpass;
             else if (value == 1)
-                lsFilterType = EFirstOrderFilterType.HighPass;
+                lsFilterType = EFirstOrderFilterType.Highpass;
             else
-                lsFilterType = EFirstOrderFilterType.All;
+                lsFilterType = EFirstOrderFilterType.Allpass;
         }
         /// <summary>
         /// Same mapping; sets lsFilter_2_type for stage two's FirstOrder path.
@@ -565,11 +565,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
 
             if (value == 0)
-                lsFilter_2_type = EFirstOrderFilterType.LowPass;
+                lsFilter_2_type = EFirstOrderFilterType.Lowpass;
             else if (value == 1)
-                lsFilter_2_type = EFirstOrderFilterType.HighPass;
+                lsFilter_2_type = EFirstOrderFilterType.Highpass;
             else
-                lsFilter_2_type = EFirstOrderFilterType.All;
+                lsFilter_2_type = EFirstOrderFilterType.Allpass;
         }
         /// <summary>
         /// Maps a filter type name, compared case-insensitively, to a FilterMath call using
@@ -594,24 +594,24 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coeffs = FilterMath.Peaking(bassBoostKnobBoost, bassBoostKnobQuality, lsQualityZero, lsFrequencyZero, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.PeakingFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.PeakingFilter(bassBoostKnobQuality, lsQualityZero, lsFrequencyZero, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.LowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.GeneralLowPass(bassBoostKnobQuality, lsQualityZero, lsFrequencyZero, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.HighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.GeneralHighPass(bassBoostKnobQuality, lsQualityZero, lsFrequencyZero, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.Bandstop.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // The band filters take bpsQ, from "Q, PEQ, Bank One", in place of lsQualityZero.
                 coeffs = FilterMath.GeneralBandStop(bassBoostKnobQuality, bpsQ, lsFrequencyZero, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.Bandpass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.GeneralBandPass(bassBoostKnobQuality, bpsQ, lsFrequencyZero, sampleRate);
             }
@@ -623,12 +623,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coeffs = FilterMath.AllPass(bassBoostKnobQuality, lsQualityZero, lsFrequencyZero, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.ButterWorthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.ButterWorthLowPass(bassBoostKnobQuality, lsFrequencyZero, sampleRate);
 
             }
-            else if (type.Equals(EFilterTypes.ButterWorthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.ButterWorthHighPass(bassBoostKnobQuality, lsFrequencyZero, sampleRate);
 
@@ -652,7 +652,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coeffs = FilterMath.ChebyshevHighPass(bassBoostKnobQuality, lsFrequencyZero, lpChebyshevRipple, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // TrebleBass uses the Band One gain and slope fields and the "Bass Boost:"
                 // frequency.
@@ -689,24 +689,24 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coeffs = FilterMath.Peaking(trebleBoostKnobBoost, trebleBoostKnobQuality, hsQuality_1, hsFreq_1, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.PeakingFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.PeakingFilter(trebleBoostKnobQuality, hsQuality_1, hsFreq_1, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.LowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.GeneralLowPass(trebleBoostKnobQuality, hsQuality_1, hsFreq_1, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.HighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.GeneralHighPass(trebleBoostKnobQuality, hsQuality_1, hsFreq_1, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.Bandstop.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // The band filters take hsBandQuality_1, from "Q, PEQ, Bank Two".
                 coeffs = FilterMath.GeneralBandStop(trebleBoostKnobQuality, hsBandQuality_1, hsFreq_1, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.Bandpass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.GeneralBandPass(trebleBoostKnobQuality, hsBandQuality_1, hsFreq_1, sampleRate);
             }
@@ -718,12 +718,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coeffs = FilterMath.AllPass(trebleBoostKnobQuality, hsQuality_1, hsFreq_1, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.ButterWorthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.ButterWorthLowPass(trebleBoostKnobQuality, hsFreq_1, sampleRate);
 
             }
-            else if (type.Equals(EFilterTypes.ButterWorthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.ButterWorthHighPass(trebleBoostKnobQuality, hsFreq_1, sampleRate);
 
@@ -747,7 +747,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coeffs = FilterMath.ChebyshevHighPass(trebleBoostKnobQuality, hsFreq_1, hpChebyshevRipple, sampleRate);
             }
-            else if (type.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (type.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coeffs = FilterMath.TrebleBass(trebleBoostKnobQuality, peqFrequencyOne, peqGainZero, peqQualityOne, sampleRate);
 

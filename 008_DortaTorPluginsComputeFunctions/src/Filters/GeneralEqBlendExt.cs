@@ -43,8 +43,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         private double _w2w1Blend;
         private bool _showA1Blend;
         private bool _showA2Blend;
-        private EFirstOrderFilterType _1OA1Complex = EFirstOrderFilterType.LowPass;
-        private EFirstOrderFilterType _1OA2Complex = EFirstOrderFilterType.LowPass;
+        private EFirstOrderFilterType _1OA1Complex = EFirstOrderFilterType.Lowpass;
+        private EFirstOrderFilterType _1OA2Complex = EFirstOrderFilterType.Lowpass;
         #endregion   // Blend Params
         #region OADExt
         private bool _negativeFilter = false;
@@ -64,8 +64,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         private double _w2w1BlendOad;
         private bool _showA1;
         private bool _showA2;
-        private EFirstOrderFilterType _1OA1 = EFirstOrderFilterType.LowPass;
-        private EFirstOrderFilterType _1OA2 = EFirstOrderFilterType.LowPass;
+        private EFirstOrderFilterType _1OA1 = EFirstOrderFilterType.Lowpass;
+        private EFirstOrderFilterType _1OA2 = EFirstOrderFilterType.Lowpass;
         #endregion // OADExt
         #endregion // Fields 
 
@@ -622,15 +622,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             inD1 = System.Convert.ToInt32(inD1);
             if (inD1 == 0)
             {
-                _1OA1Complex = EFirstOrderFilterType.LowPass;
+                _1OA1Complex = EFirstOrderFilterType.Lowpass;
             }
             else if (inD1 == 1)
             {
-                _1OA1Complex = EFirstOrderFilterType.HighPass;
+                _1OA1Complex = EFirstOrderFilterType.Highpass;
             }
             else
             {
-                _1OA1Complex = EFirstOrderFilterType.AllPass;
+                _1OA1Complex = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -642,15 +642,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             inD1 = System.Convert.ToInt32(inD1);
             if (inD1 == 0)
             {
-                _1OA2Complex = EFirstOrderFilterType.LowPass;
+                _1OA2Complex = EFirstOrderFilterType.Lowpass;
             }
             else if (inD1 == 1)
             {
-                _1OA2Complex = EFirstOrderFilterType.HighPass;
+                _1OA2Complex = EFirstOrderFilterType.Highpass;
             }
             else
             {
-                _1OA2Complex = EFirstOrderFilterType.AllPass;
+                _1OA2Complex = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -662,15 +662,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             inD1 = System.Convert.ToInt32(inD1);
             if (inD1 == 0)
             {
-                _1OA1 = EFirstOrderFilterType.LowPass;
+                _1OA1 = EFirstOrderFilterType.Lowpass;
             }
             else if (inD1 == 1)
             {
-                _1OA1 = EFirstOrderFilterType.HighPass;
+                _1OA1 = EFirstOrderFilterType.Highpass;
             }
             else
             {
-                _1OA1 = EFirstOrderFilterType.AllPass;
+                _1OA1 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -682,15 +682,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             inD1 = System.Convert.ToInt32(inD1);
             if (inD1 == 0)
             {
-                _1OA2 = EFirstOrderFilterType.LowPass;
+                _1OA2 = EFirstOrderFilterType.Lowpass;
             }
             else if (inD1 == 1)
             {
-                _1OA2 = EFirstOrderFilterType.HighPass;
+                _1OA2 = EFirstOrderFilterType.Highpass;
             }
             else
             {
-                _1OA2 = EFirstOrderFilterType.AllPass;
+                _1OA2 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -713,11 +713,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 retValue = FilterMath.Peaking(_peakingGain, _f0, _secondaryParamQ, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.PeakingFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))    
+            else if (selectedName.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))    
             {
                 retValue = FilterMath.PeakingFilter(_f0, _secondaryParamQ, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.GeneralLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.GeneralLowPass(_f0, _secondaryParamQ, _w12Blend, this._sampleRateI);
             }
@@ -733,7 +733,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 retValue = FilterMath.GeneralBandPass(_f0, _bw, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.NotchFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))    
+            else if (selectedName.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))    
             {
                 retValue = FilterMath.NotchFilter(_f0, _secondaryParamQ, _w12Blend, this._sampleRateI);
             }
@@ -741,37 +741,37 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 retValue = FilterMath.AllPass(_f0, _secondaryParamQ, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ButterworthLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.ButterWorthLowPass(_f0, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ButterworthHighpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.ButterWorthHighPass(_f0, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.BesselLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.BesselLowPass(_f0, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.BesselHighpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.BesselHighPass(_f0, _w12Blend, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ChebyshevLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.ChebyshevLowPass(_f0, _w12Blend, _ripple, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ChebyshevHighpass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.ChebyshevHighPass(_f0, _w12Blend, _ripple, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 // TrebleBass is the only type here that does not take _w12Blend. It uses _R, _w1
                 // and _NN instead.
                 retValue = FilterMath.TrebleBass(_f0, _R, _w1, _NN, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.VariableCutOffLinked.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 // The two first-order types come from the Wc1/Wc2 "2OtoBlend" selectors, and the
                 // A1/A2 display flags are passed through.
@@ -802,11 +802,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 retValue = FilterMath.Peaking(_peakingGainOad, _f0Oad, _secondaryParamQOad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.PeakingFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.PeakingFilter(_f0Oad, _secondaryParamQOad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.GeneralLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.GeneralLowPass(_f0Oad, _secondaryParamQOad, _w12BlendOad, this._sampleRateI);
             }
@@ -822,7 +822,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 retValue = FilterMath.GeneralBandPass(_f0Oad, _bwOad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.NotchFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.NotchFilter(_f0Oad, _secondaryParamQOad, _w12BlendOad, this._sampleRateI);
             }
@@ -830,37 +830,37 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 retValue = FilterMath.AllPass(_f0Oad, _secondaryParamQOad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ButterworthLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.ButterWorthLowPass(_f0Oad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ButterworthHighpass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.ButterWorthHighPass(_f0Oad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.BesselLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.BesselLowPass(_f0Oad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.BesselHighpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.BesselHighPass(_f0Oad, _w12BlendOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ChebyshevLowpass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (selectedName.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 retValue = FilterMath.ChebyshevLowPass(_f0Oad, _w12BlendOad, _rippleOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.ChebyshevHighpass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.ChebyshevHighPass(_f0Oad, _w12BlendOad, _rippleOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 // Like the blend version, TrebleBass takes _ROad, _w1Oad and _NNOad instead of
                 // _w12BlendOad.
                 retValue = FilterMath.TrebleBass(_f0Oad, _ROad, _w1Oad, _NNOad, this._sampleRateI);
             }
-            else if (selectedName.Equals(EFilterTypes.VariableCutOffLinked.ToString(), StringComparison.InvariantCultureIgnoreCase))   
+            else if (selectedName.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))   
             {
                 retValue = FilterMath.FirstOrderFilters(_f0Oad, _1OA1, _w1Oad, _1OA2, _w1w2BlendOad, _w2w1BlendOad, _showA1, _showA2, this._sampleRateI);
             }

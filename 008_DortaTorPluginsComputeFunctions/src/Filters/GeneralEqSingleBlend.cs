@@ -521,15 +521,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             dd = Convert.ToInt32(dd);
             if (dd == 0)
             {
-                firstOrderType1 = EFirstOrderFilterType.HighPass;
+                firstOrderType1 = EFirstOrderFilterType.Highpass;
             }
             else if (dd == 1)
             {
-                firstOrderType1 = EFirstOrderFilterType.LowPass;
+                firstOrderType1 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                firstOrderType1 = EFirstOrderFilterType.AllPass;
+                firstOrderType1 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -541,15 +541,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             dd = Convert.ToInt32(dd);
             if (dd == 0)
             {
-                firstOrderType0 = EFirstOrderFilterType.HighPass;
+                firstOrderType0 = EFirstOrderFilterType.Highpass;
             }
             else if (dd == 1)
             {
-                firstOrderType0 = EFirstOrderFilterType.LowPass;
+                firstOrderType0 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                firstOrderType0 = EFirstOrderFilterType.AllPass;
+                firstOrderType0 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -561,15 +561,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             dd = Convert.ToInt32(dd);
             if (dd == 0)
             {
-                firstOrderType12 = EFirstOrderFilterType.HighPass;
+                firstOrderType12 = EFirstOrderFilterType.Highpass;
             }
             else if (dd == 1)
             {
-                firstOrderType12 = EFirstOrderFilterType.LowPass;
+                firstOrderType12 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                firstOrderType12 = EFirstOrderFilterType.AllPass;
+                firstOrderType12 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -581,15 +581,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             dd = Convert.ToInt32(dd);
             if (dd == 0)
             {
-                firstOrderType02 = EFirstOrderFilterType.HighPass;
+                firstOrderType02 = EFirstOrderFilterType.Highpass;
             }
             else if (dd == 1)
             {
-                firstOrderType02 = EFirstOrderFilterType.LowPass;
+                firstOrderType02 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                firstOrderType02 = EFirstOrderFilterType.AllPass;
+                firstOrderType02 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -601,79 +601,79 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         private FilterCoefficients CalculateParams(string filtType)
         {
             FilterCoefficients filterCoefficients = new FilterCoefficients();
-            if (filtType.Equals(EFilterTypes.LOW_SHELFER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            if (filtType.Equals(EFilterTypes.LowShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.LowShelf(GW, gainDb, damp, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.HIGH_SHELFER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.HighShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.HighShelf(GW, gainDb, damp, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.PEAKING_FILTER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.Peaking.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
-                // PEAKING_FILTER also takes GW, while PEAKING does not. These are separate enum
+                // Peaking also takes GW, while Parametric does not. These are separate enum
                 // entries with different formulas.
                 filterCoefficients = FilterMath.Peaking(GW, gainDb, gain, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.PEAKING.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.PeakingFilter(gainDb, gain, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralLowPass(gainDb, gain, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralHighPass(gainDb, gain, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_BANDSTOP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralBandStop(gainDb, bandw, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_BANDPASS.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralBandPass(gainDb, bandw, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.NOTCH.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.NotchFilter(gainDb, gain, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.ALLPASS.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.AllPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.AllPass(gainDb, gain, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BUTTERWORTH_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ButterWorthLowPass(gainDb, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BUTTERWORTH_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ButterWorthHighPass(gainDb, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BESSEL_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.BesselLowPass(gainDb, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BESSEL_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.BesselHighPass(gainDb, Q, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.CHEBYSHEV_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ChebyshevLowPass(gainDb, Q, rp, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.CHEBYSHEV_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ChebyshevHighPass(gainDb, Q, rp, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.TREBEL_BASS.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // Here rs, cornerFreq1 and cornerFreq2 hold the values read from "GW0Num",
                 // "DB0Num" and "GW02Num".
                 filterCoefficients = FilterMath.TrebleBass(gainDb, rs, cornerFreq1, cornerFreq2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.FIRST_ORDER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // cornerFreq1 is the "DB0Num" value. f1 and f2 come from "NYQ0" and "BW0", and the
                 // b11 and b20 flags come from "EN_b0Num" and "EN_INV0Num".
@@ -690,77 +690,77 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         private FilterCoefficients CalculateParams2(string filtType)
         {
             FilterCoefficients filterCoefficients = new FilterCoefficients();
-            if (filtType.Equals(EFilterTypes.LOW_SHELFER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            if (filtType.Equals(EFilterTypes.LowShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.LowShelf(GW2, gainDb2, damp2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.HIGH_SHELFER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.HighShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.HighShelf(GW2, gainDb2, damp2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.PEAKING_FILTER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.Peaking.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.Peaking(GW2, gainDb2, gain2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.PEAKING.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.PeakingFilter(gainDb2, gain2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralLowPass(gainDb2, gain2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralHighPass(gainDb2, gain2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_BANDSTOP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralBandStop(gainDb2, bandw2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.GENERAL_BANDPASS.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.GeneralBandPass(gainDb2, bandw2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.NOTCH.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.NotchFilter(gainDb2, gain2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.ALLPASS.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.AllPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.AllPass(gainDb2, gain2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BUTTERWORTH_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ButterWorthLowPass(gainDb2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BUTTERWORTH_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ButterWorthHighPass(gainDb2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BESSEL_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.BesselLowPass(gainDb2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.BESSEL_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.BesselHighPass(gainDb2, Q2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.CHEBYSHEV_LP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ChebyshevLowPass(gainDb2, Q2, rp2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.CHEBYSHEV_HP.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.ChebyshevHighPass(gainDb2, Q2, rp2, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.TREBEL_BASS.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // rs2, cornerFreq12 and cornerFreq22 hold the values read from "Q0Num", "CF0Num"
                 // and "Q02Num".
                 filterCoefficients = FilterMath.TrebleBass(gainDb2, rs2, cornerFreq12, cornerFreq22, arraySize);
             }
-            else if (filtType.Equals(EFilterTypes.FIRST_ORDER.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filtType.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoefficients = FilterMath.FirstOrderFilters(gainDb2, firstOrderType12, cornerFreq12, firstOrderType02, f12, f22, b112, b202, arraySize);
             }

@@ -572,19 +572,19 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         private void SetFirstOrderLowPassFilter(double s)
         {
             // Convert.ToInt32 rounds to even, so 0.5 becomes 0 and 1.5 becomes 2. Any value other
-            // than 0 or 1, including negatives, selects Simplelpf.
+            // than 0 or 1, including negatives, selects Allpass.
             s = Convert.ToInt32(s);
             if (s == 0)
             {
-                lpf = EFirstOrderFilterType.Bilinearlpf;
+                lpf = EFirstOrderFilterType.Highpass;
             }
             else if (s == 1)
             {
-                lpf = EFirstOrderFilterType.CutOffBilinear;
+                lpf = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                lpf = EFirstOrderFilterType.Simplelpf;
+                lpf = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -598,15 +598,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 // The high-pass selection uses the same three enum members as the low-pass one.
                 // The type itself does not separate low-pass from high-pass.
-                hpf = EFirstOrderFilterType.Bilinearlpf;
+                hpf = EFirstOrderFilterType.Highpass;
             }
             else if (s == 1)
             {
-                hpf = EFirstOrderFilterType.CutOffBilinear;
+                hpf = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                hpf = EFirstOrderFilterType.Simplelpf;
+                hpf = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -618,15 +618,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             s = Convert.ToInt32(s);
             if (s == 0)
             {
-                lpf2 = EFirstOrderFilterType.Bilinearlpf;
+                lpf2 = EFirstOrderFilterType.Highpass;
             }
             else if (s == 1)
             {
-                lpf2 = EFirstOrderFilterType.CutOffBilinear;
+                lpf2 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                lpf2 = EFirstOrderFilterType.Simplelpf;
+                lpf2 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -638,15 +638,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             s = Convert.ToInt32(s);
             if (s == 0)
             {
-                hpf2 = EFirstOrderFilterType.Bilinearlpf;
+                hpf2 = EFirstOrderFilterType.Highpass;
             }
             else if (s == 1)
             {
-                hpf2 = EFirstOrderFilterType.CutOffBilinear;
+                hpf2 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                hpf2 = EFirstOrderFilterType.Simplelpf;
+                hpf2 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -671,7 +671,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 filterCoeffs = FilterMath.Peaking(GainPhysicalDB, Fc, BandWidth, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.PeakingParametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.PeakingFilter(Fc, BandWidth, SampleRate, Decimation);
             }
@@ -683,27 +683,27 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 filterCoeffs = FilterMath.GeneralHighPass(Fc, BandWidth, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.BandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.GeneralBandStop(Fc, SecondOrderFc, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.BandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.GeneralBandPass(Fc, SecondOrderFc, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.Notch_0.ToString(), StringComparison.InvariantCultureIgnoreCase))  
+            else if (s.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))  
             {
                 filterCoeffs = FilterMath.NotchFilter(Fc, BandWidth, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.AllPass_0.ToString(), StringComparison.InvariantCultureIgnoreCase)) 
+            else if (s.Equals(EFilterTypes.AllPass.ToString(), StringComparison.InvariantCultureIgnoreCase)) 
             {
                 filterCoeffs = FilterMath.AllPass(Fc, BandWidth, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.ButterWorthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.ButterWorthLowPass(Fc, SampleRate, Decimation);
             }
-            else if (s.Equals(EFilterTypes.ButterWorthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.ButterWorthHighPass(Fc, SampleRate, Decimation);
             }
@@ -723,13 +723,13 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 filterCoeffs = FilterMath.ChebyshevHighPass(Fc, SampleRate, StopBandRipple, Decimation);
             }
-            else if (s.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // TrebleBass takes no sample rate, only the values read from the gain, Q and Fc
                 // slots.
                 filterCoeffs = FilterMath.TrebleBass(Fc, Fshelf, SecondOrderQ, Fpole, Decimation);
             }
-            else if (s.Equals(EFilterTypes.FirstOrderFilters.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // The first-order design reuses SecondOrderQ and takes both the low-pass and
                 // high-pass variants together with the normalise and flip options.
@@ -761,7 +761,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                 filterCoeffs = FilterMath.Peaking(GainPhysicalDB2, Fc2, BandWidth2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.PeakingParametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.PeakingFilter(Fc2, BandWidth2, SampleRate2, Decimation);
             }
@@ -773,27 +773,27 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 filterCoeffs = FilterMath.GeneralHighPass(Fc2, BandWidth2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.BandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.GeneralBandStop(Fc2, SecondOrderFc2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.BandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.GeneralBandPass(Fc2, SecondOrderFc2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.Notch_0.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.NotchFilter(Fc2, BandWidth2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.AllPass_0.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.AllPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.AllPass(Fc2, BandWidth2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.ButterWorthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.ButterWorthLowPass(Fc2, SampleRate2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.ButterWorthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.ButterWorthHighPass(Fc2, SampleRate2, Decimation);
             }
@@ -813,11 +813,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 filterCoeffs = FilterMath.ChebyshevHighPass(Fc2, SampleRate2, StopBandRipple2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.TrebleBass(Fc2, Fshelf2, SecondOrderQ2, Fpole2, Decimation);
             }
-            else if (s.Equals(EFilterTypes.FirstOrderFilters.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filterCoeffs = FilterMath.FirstOrderFilters(Fc2, lpf2, SecondOrderQ2, hpf2, Fall2, Fzero2, IsNormalized2, FirstOrderFlipSign2, Decimation);  
             }

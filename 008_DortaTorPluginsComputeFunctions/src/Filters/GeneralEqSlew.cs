@@ -366,24 +366,24 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         }
 
         /// <summary>
-        /// Maps the value to a first-order filter kind. 0 means none, 1 means first order, and
-        /// every other integer, including negatives, means second order. Convert.ToInt32 rounds
-        /// half to even, so 0.5 maps to none and 1.5 maps to second order.
+        /// Maps the value to a first-order filter kind. 0 means high-pass, 1 low-pass, and every
+        /// other integer, including negatives, all-pass. Convert.ToInt32 rounds half to even, so
+        /// 0.5 maps to high-pass and 1.5 maps to all-pass.
         /// </summary>
         private void SetLpFilterType(double x)
         {
             x = Convert.ToInt32(x);
             if (x == 0)
             {
-                _lfType = EFirstOrderFilterType.NoFilter;
+                _lfType = EFirstOrderFilterType.Highpass;
             }
             else if (x == 1)
             {
-                _lfType = EFirstOrderFilterType.FirstOrder;
+                _lfType = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                _lfType = EFirstOrderFilterType.SecondOrder;
+                _lfType = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -395,15 +395,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             x = Convert.ToInt32(x);
             if (x == 0)
             {
-                _hfType = EFirstOrderFilterType.NoFilter;
+                _hfType = EFirstOrderFilterType.Highpass;
             }
             else if (x == 1)
             {
-                _hfType = EFirstOrderFilterType.FirstOrder;
+                _hfType = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                _hfType = EFirstOrderFilterType.SecondOrder;
+                _hfType = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -425,27 +425,27 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 result = FilterMath.HighShelf(_gain_db, _freq_hz, _slope, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.Peak.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.Peaking.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.Peaking(_gain_db, _freq_hz, _bandWidth, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.PeakWithLp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.PeakingFilter(_freq_hz, _bandWidth, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.LowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.GeneralLowPass(_freq_hz, _bandWidth, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.HighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.GeneralHighPass(_freq_hz, _bandWidth, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.BandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.GeneralBandStop(_freq_hz, _hpfHzIP, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.BandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.GeneralBandPass(_freq_hz, _hpfHzIP, _byPassGain, _bands);
             }
@@ -457,31 +457,31 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 result = FilterMath.AllPass(_freq_hz, _bandWidth, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.ButterWorthLp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.ButterWorthLowPass(_freq_hz, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.ButterWorthHp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.ButterWorthHighPass(_freq_hz, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.BesselLp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.BesselLowPass(_freq_hz, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.BesselHp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.BesselHighPass(_freq_hz, _byPassGain, _bands);
             }
-            else if (s.Equals(EFilterTypes.ChebyshevLp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.ChebyshevLowPass(_freq_hz, _byPassGain, _fsHzIP, _bands);
             }
-            else if (s.Equals(EFilterTypes.ChebyshevHp.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.ChebyshevHighPass(_freq_hz, _byPassGain, _fsHzIP, _bands);
             }
-            else if (s.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (s.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 result = FilterMath.TrebleBass(_freq_hz, _lpfHzIP, _bpfHzIP, _q, _bands);
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using DortaTor.TypeDefinitions.Messages;
 using DortaTor.TypeDefinitions.Operations;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;

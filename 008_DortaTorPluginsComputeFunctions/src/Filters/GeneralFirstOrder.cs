@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using DortaTor.TypeDefinitions.Messages;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using Math = System.Math;

@@ -357,7 +357,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
         /// <summary>
         /// Convert.ToInt32 rounds half to even, so 0.5 maps to 0 (Highpass) and 1.5 maps to 2.
-        /// Every value other than 0 or 1 selects TwoPoleLowpass.
+        /// Every value other than 0 or 1 selects Allpass.
         /// </summary>
         private void LoadFirstOrderFilterType(double parameterValue)
         {
@@ -372,7 +372,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             }
             else
             {
-                firstOrderFilterType = EFirstOrderFilterType.TwoPoleLowpass;
+                firstOrderFilterType = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -393,7 +393,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             }
             else
             {
-                secondFirstOrderFilterType = EFirstOrderFilterType.TwoPoleLowpass;
+                secondFirstOrderFilterType = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -418,7 +418,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coefficientSet = FilterMath.Peaking(gain, f3, q, cORedB, sampleRate);
             }
-            else if (filterTypeName.Equals(EFilterTypes.PeakingFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filterTypeName.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coefficientSet = FilterMath.PeakingFilter(f3, q, cORedB, sampleRate);
             }
@@ -438,7 +438,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coefficientSet = FilterMath.GeneralBandPass(f3, f2, cORedB, sampleRate);
             }
-            else if (filterTypeName.Equals(EFilterTypes.NotchFilter.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filterTypeName.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coefficientSet = FilterMath.NotchFilter(f3, q, cORedB, sampleRate);
             }
@@ -446,11 +446,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coefficientSet = FilterMath.AllPass(f3, q, cORedB, sampleRate);
             }
-            else if (filterTypeName.Equals(EFilterTypes.ButterWorthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filterTypeName.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coefficientSet = FilterMath.ButterWorthLowPass(f3, cORedB, sampleRate);
             }
-            else if (filterTypeName.Equals(EFilterTypes.ButterWorthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filterTypeName.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 coefficientSet = FilterMath.ButterWorthHighPass(f3, cORedB, sampleRate);
             }
@@ -470,13 +470,13 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 coefficientSet = FilterMath.ChebyshevHighPass(f3, cORedB, tB, sampleRate);
             }
-            else if (filterTypeName.Equals(EFilterTypes.TrebleBass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filterTypeName.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // Here f3 is the first argument and gB, bW and fT supply the gain and corner
                 // settings. fT holds the "Gain Max" value.
                 coefficientSet = FilterMath.TrebleBass(f3, gB, bW, fT, sampleRate);
             }
-            else if (filterTypeName.Equals(EFilterTypes.FirstOrderFilters.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (filterTypeName.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // The two menu selections and the linear-gain and dependent-coefficient options
                 // are only used by this type.

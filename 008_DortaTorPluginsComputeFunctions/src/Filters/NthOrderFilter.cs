@@ -1,9 +1,6 @@
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Enums;
-using DortaTor.TypeDefinitions.Interfaces;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Services;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -325,8 +325,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                                 a1 = ((NumericParameter)abstractedParameters.SingleOrDefault(s => s.Name == a1_name)).Value;
                                 BW1 = ((NumericParameter)abstractedParameters.SingleOrDefault(s => s.Name == BW1_name)).Value;
                                 // Each of these is rounded to an integer and only compared with
-                                // zero. Zero selects Disabled and any other value, negative ones
-                                // included, selects Invert.
+                                // zero. Zero selects Lowpass and any other value, negative ones
+                                // included, selects Highpass.
                                 type_number = Convert.ToInt32(((NumericParameter)abstractedParameters.SingleOrDefault(s => s.Name == type_number_name)).Value);
                                 type_forA = Convert.ToInt32(((NumericParameter)abstractedParameters.SingleOrDefault(s => s.Name == type_forA_name)).Value);
                                 // These lookups cast to BooleanParameter, not NumericParameter. A
@@ -338,21 +338,21 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                                 EFirstOrderFilterType lowPass;
                                 if (type_number == 0)
                                 {
-                                    lowPass = EFirstOrderFilterType.Disabled;
+                                    lowPass = EFirstOrderFilterType.Lowpass;
                                 }
                                 else
                                 {
-                                    lowPass = EFirstOrderFilterType.Invert;
+                                    lowPass = EFirstOrderFilterType.Highpass;
                                 }
 
                                 EFirstOrderFilterType highPass;
                                 if (type_forA == 0)
                                 {
-                                    highPass = EFirstOrderFilterType.Disabled;
+                                    highPass = EFirstOrderFilterType.Lowpass;
                                 }
                                 else
                                 {
-                                    highPass = EFirstOrderFilterType.Invert;
+                                    highPass = EFirstOrderFilterType.Highpass;
                                 }
 
                                 // The argument order differs from the field names. The first mode,

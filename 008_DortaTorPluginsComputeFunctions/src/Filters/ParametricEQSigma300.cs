@@ -208,19 +208,19 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                             // negatives, means high-pass.
                             if (_firstOrderTypeIn == 0)
                             {
-                                EFirstOrderFilterTypeIn = EFirstOrderFilterType.LowPass;
+                                EFirstOrderFilterTypeIn = EFirstOrderFilterType.Lowpass;
                             }
                             else
                             {
-                                EFirstOrderFilterTypeIn = EFirstOrderFilterType.HighPass;
+                                EFirstOrderFilterTypeIn = EFirstOrderFilterType.Highpass;
                             }
                             if (_firstOrderTypeOut == 0)
                             {
-                                EFirstOrderFilterTypeOut = EFirstOrderFilterType.LowPass;
+                                EFirstOrderFilterTypeOut = EFirstOrderFilterType.Lowpass;
                             }
                             else
                             {
-                                EFirstOrderFilterTypeOut = EFirstOrderFilterType.HighPass;
+                                EFirstOrderFilterTypeOut = EFirstOrderFilterType.Highpass;
                             }
 
                             GG = FilterMath.FirstOrderFilters(_centerFreqDouble, EFirstOrderFilterTypeIn, _secondFreqDouble, EFirstOrderFilterTypeOut, _gainDouble, _secondGainDouble, _firstOrderBypass1, _firstOrderBypass2, _sampleRate);

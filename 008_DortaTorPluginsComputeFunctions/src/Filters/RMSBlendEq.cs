@@ -681,8 +681,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         }
 
         /// <summary>
-        /// Maps a numeric selector to a filter kind: 0 gives LF1, 1 gives LF2, anything else,
-        /// including negative numbers, gives ButterWorth. Convert.ToInt32 rounds half to even, so
+        /// Maps a numeric selector to a filter kind: 0 gives Highpass, 1 gives Lowpass, anything else,
+        /// including negative numbers, gives Allpass. Convert.ToInt32 rounds half to even, so
         /// 0.5 maps to 0 and 1.5 to 2.
         /// </summary>
         private void COF_LF(double value)
@@ -690,15 +690,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
             if (value == 0)
             {
-                mFOF1LF = EFirstOrderFilterType.LF1;
+                mFOF1LF = EFirstOrderFilterType.Highpass;
             }
             else if (value == 1)
             {
-                mFOF1LF = EFirstOrderFilterType.LF2;
+                mFOF1LF = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                mFOF1LF = EFirstOrderFilterType.ButterWorth;
+                mFOF1LF = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -707,15 +707,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
             if (value == 0)
             {
-                mFOF1HF = EFirstOrderFilterType.LF1;
+                mFOF1HF = EFirstOrderFilterType.Highpass;
             }
             else if (value == 1)
             {
-                mFOF1HF = EFirstOrderFilterType.LF2;
+                mFOF1HF = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                mFOF1HF = EFirstOrderFilterType.ButterWorth;
+                mFOF1HF = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -724,15 +724,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
             if (value == 0)
             {
-                mBiquadLF1 = EFirstOrderFilterType.LF1;
+                mBiquadLF1 = EFirstOrderFilterType.Highpass;
             }
             else if (value == 1)
             {
-                mBiquadLF1 = EFirstOrderFilterType.LF2;
+                mBiquadLF1 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                mBiquadLF1 = EFirstOrderFilterType.ButterWorth;
+                mBiquadLF1 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -741,15 +741,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             value = Convert.ToInt32(value);
             if (value == 0)
             {
-                mBiquadHF1 = EFirstOrderFilterType.LF1;
+                mBiquadHF1 = EFirstOrderFilterType.Highpass;
             }
             else if (value == 1)
             {
-                mBiquadHF1 = EFirstOrderFilterType.LF2;
+                mBiquadHF1 = EFirstOrderFilterType.Lowpass;
             }
             else
             {
-                mBiquadHF1 = EFirstOrderFilterType.ButterWorth;
+                mBiquadHF1 = EFirstOrderFilterType.Allpass;
             }
         }
 
@@ -761,11 +761,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         {
             FilterCoefficients filter = new FilterCoefficients();
 
-            if (descriptorType.Equals(EFilterTypes.Low_Shelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            if (descriptorType.Equals(EFilterTypes.LowShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.LowShelf(mFOF1Value, mFOF1W, mFOF1RT, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.High_Shelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.HighShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.HighShelf(mFOF1Value, mFOF1W, mFOF1RT, mFOF1AT, mSampleRate);
             }
@@ -773,67 +773,67 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 filter = FilterMath.Peaking(mFOF1Value, mFOF1W, mFOF1BW, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Peaking_Cut.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.PeakingFilter(mFOF1W, mFOF1BW, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Peaking_2_Pole_LPF.ToString(),
+            else if (descriptorType.Equals(EFilterTypes.GeneralLowPass.ToString(),
                      StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.GeneralLowPass(mFOF1W, mFOF1BW, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Peaking_2_Pole_HPF.ToString(),
+            else if (descriptorType.Equals(EFilterTypes.GeneralHighPass.ToString(),
                      StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.GeneralHighPass(mFOF1W, mFOF1BW, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Band_Step.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.GeneralBandStop(mFOF1W, mFOF1W2, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Band_Inverted.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.GeneralBandPass(mFOF1W, mFOF1W2, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Notch_1.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.NotchFilter(mFOF1W, mFOF1BW, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.All_Pass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.AllPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.AllPass(mFOF1W, mFOF1BW, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.BW_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.ButterWorthLowPass(mFOF1W, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.BW_HPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.ButterWorthHighPass(mFOF1W, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Bessel_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.BesselLowPass(mFOF1W, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Bessel_HPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.BesselHighPass(mFOF1W, mFOF1AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Chebyshev_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.ChebyshevLowPass(mFOF1W, mFOF1AT, mFOF1Time, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Chebyshev_HPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.ChebyshevHighPass(mFOF1W, mFOF1AT, mFOF1Time, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Treble_Bass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 // Treble/bass uses the low frequency with the LF value and the second frequency
                 // with the HF value.
                 filter = FilterMath.TrebleBass(mFOF1W, mFOF1LFValue, mFOF1HFW, mFOF1HFValue, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.First_Order_Filters.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 filter = FilterMath.FirstOrderFilters(mFOF1W, mFOF1LF, mFOF1HFW, mFOF1HF, mFOF1LFGain, mFOF1HFGain, mFOF1LFBypass, mFOF1HFBypass, mSampleRate);
             }
@@ -847,11 +847,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
         FilterCoefficients O_BIQUADCONTROL2(string descriptorType)
         {
             FilterCoefficients biquad = new FilterCoefficients();
-            if (descriptorType.Equals(EFilterTypes.Low_Shelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            if (descriptorType.Equals(EFilterTypes.LowShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.LowShelf(mFOF2Value, mFOF2W, mFOF2RT, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.High_Shelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.HighShelf.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.HighShelf(mFOF2Value, mFOF2W, mFOF2RT, mFOF2AT, mSampleRate);
             }
@@ -859,64 +859,64 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             {
                 biquad = FilterMath.Peaking(mFOF2Value, mFOF2W, mFOF2BW, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Peaking_Cut.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.PeakingFilter(mFOF2W, mFOF2BW, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Peaking_2_Pole_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.GeneralLowPass(mFOF2W, mFOF2BW, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Peaking_2_Pole_HPF.ToString(),
+            else if (descriptorType.Equals(EFilterTypes.GeneralHighPass.ToString(),
                      StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.GeneralHighPass(mFOF2W, mFOF2BW, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Band_Step.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.GeneralBandStop.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.GeneralBandStop(mFOF2W, mFOF2W2, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Band_Inverted.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.GeneralBandPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.GeneralBandPass(mFOF2W, mFOF2W2, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Notch_1.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.Notch.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.NotchFilter(mFOF2W, mFOF2BW, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.All_Pass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.AllPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.AllPass(mFOF2W, mFOF2BW, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.BW_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ButterworthLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.ButterWorthLowPass(mFOF2W, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.BW_HPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ButterworthHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.ButterWorthHighPass(mFOF2W, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Bessel_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.BesselLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.BesselLowPass(mFOF2W, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Bessel_HPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.BesselHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.BesselHighPass(mFOF2W, mFOF2AT, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Chebyshev_LPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ChebyshevLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.ChebyshevLowPass(mFOF2W, mFOF2AT, mFOF2Time, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Chebyshev_HPF.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ChebyshevHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.ChebyshevHighPass(mFOF2W, mFOF2AT, mFOF2Time, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.Treble_Bass.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.ToneControl.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.TrebleBass(mFOF2W, mFOF2LFValue, mFOF2HFW, mFOF2HFValue, mSampleRate);
             }
-            else if (descriptorType.Equals(EFilterTypes.First_Order_Filters.ToString(), StringComparison.InvariantCultureIgnoreCase))
+            else if (descriptorType.Equals(EFilterTypes.FirstOrder.ToString(), StringComparison.InvariantCultureIgnoreCase))
             {
                 biquad = FilterMath.FirstOrderFilters(mFOF2W, mBiquadLF1, mFOF2HFW, mBiquadHF1, mBiquadInputF02, mBiquadInputGain2, mBiquadNotchCascade, mBiquadAllPassCascade, mSampleRate);
             }

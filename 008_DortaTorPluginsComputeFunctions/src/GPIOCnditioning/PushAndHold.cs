@@ -4,10 +4,8 @@ namespace DortaTor.Plugins.ComputeFunctions.GPIOCnditioning
     using System.Linq;
     using System.Collections.Generic;
     using DortaTor.TypeDefinitions;
-    using DortaTor.TypeDefinitions.Graph;
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor.TypeDefinitions.Parameters;
-    using DortaTor.TypeDefinitions.RateConverter;
 
     /// <summary>
     /// The PushAndHold adaptive parameter compute.

@@ -4,10 +4,8 @@ namespace DortaTor.Plugins.ComputeFunctions.GPIOCnditioning
     using System.Collections.Generic;
     using System.Linq;
     using DortaTor.TypeDefinitions;
-    using DortaTor.TypeDefinitions.Graph;
     using DortaTor.TypeDefinitions.Parameters;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.TypeDefinitions.RateConverter;
 
     /// <summary>
     /// The RotaryVolume adaptive parameter compute

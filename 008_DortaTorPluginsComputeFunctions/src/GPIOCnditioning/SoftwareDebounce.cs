@@ -4,7 +4,6 @@ namespace DortaTor.Plugins.ComputeFunctions.GPIOCnditioning
     using System.Collections.Generic;
     using System.Linq;
     using DortaTor.TypeDefinitions;
-    using DortaTor.TypeDefinitions.Graph;
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor.TypeDefinitions.Parameters;
 

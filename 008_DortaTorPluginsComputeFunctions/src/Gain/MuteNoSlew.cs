@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Resource;
 
 namespace DortaTor.Plugins.ComputeFunctions.Gain
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Resource;
 
 namespace DortaTor.Plugins.ComputeFunctions.Gain
 {

@@ -6,9 +6,7 @@ namespace DortaTor.Plugins.ComputeFunctions.IO
     using System.Globalization;
     using DortaTor.TypeDefinitions.Parameters;
     using DortaTor.TypeDefinitions;
-    using DortaTor.TypeDefinitions.Graph;
     using DortaTor.TypeDefinitions.Plugins;
-    using TypeDefinitions.Peripheral;
 
     /// <summary>
     /// The ASRCInputWithGain adaptive parameter compute

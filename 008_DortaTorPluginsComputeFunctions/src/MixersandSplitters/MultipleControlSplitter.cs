@@ -9,8 +9,8 @@ namespace DortaTor.Plugins.ComputeFunctions.MixersAndSplitters
 {
     public class MultipleControlSplitter : BaseCompute
     {
-        public override string Name { get; } = "DortaTor.Plugins.ComputeFunctions.MixersAndSplitters.MultipleControlSplitter";
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override string Name => "DortaTor.Plugins.ComputeFunctions.MixersAndSplitters.MultipleControlSplitter";
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         /// <summary>
         /// This method maps from the compute logic like number of outputs and output attenuation to the resistor values for a resistor split

@@ -8,8 +8,8 @@ namespace DortaTor.Plugins.ComputeFunctions.MixersAndSplitters
 {
     public class NxMMixer : BaseCompute
     {
-        public override string Name { get; } = "DortaTor.Plugins.ComputeFunctions.MixersAndSplitters.NxMMixer";
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override string Name => "DortaTor.Plugins.ComputeFunctions.MixersAndSplitters.NxMMixer";
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
         public override void Compute(IReadOnlyCollection<IParameter> abstractedParameters, ICollection<IParameter> moduleParameters)
         {
             var numOfOutputs =

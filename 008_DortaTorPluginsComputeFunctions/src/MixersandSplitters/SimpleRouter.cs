@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.ComputeFunctions.MixersAndSplitters
 
 
                 (moduleParameters.SingleOrDefault((t => t.Name == "DortaTor.TlMotion.Ab.Fingerprint.Module.Param.DataIn")) as NumericArrayParameter).Values = routingMatrix;
-                (moduleParameters.SingleOrDefault((t => t.Name == "DortaTor.TlMotion.Ab.Fingerprint.Module.Param.DataIn")) as NumericArrayParameter).DataFormat = EDataFormat.Float;
+                (moduleParameters.SingleOrDefault((t => t.Name == "DortaTor.TlMotion.Ab.Fingerprint.Module.Param.DataIn")) as NumericArrayParameter).DataFormat = EDataFormat.SinglePrecisionFloat;
                 (moduleParameters.SingleOrDefault((t => t.Name == "DortaTor.TlMotion.Ab.Fingerprint.Module.Param.LinearAmpVector")) as NumericArrayParameter).Values = linearAmpVector;
                 (moduleParameters.SingleOrDefault((t => t.Name == "DortaTor.TlMotion.Ab.Fingerprint.Module.Param.UpdateZipper")) as NumericArrayParameter).Values = updateZipperCoeffs;
             }

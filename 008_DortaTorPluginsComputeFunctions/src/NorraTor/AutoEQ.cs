@@ -136,9 +136,9 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                 case FilterTypes.BesselHighPass:
                     return FilterMath.BesselHighPass(frequency, boost, sampleRate);
                 case FilterTypes.FirstOrderLowPass:
-                    return (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LowPass, boost, sampleRate);
+                    return (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, boost, sampleRate);
                 case FilterTypes.FirstOrderHighPass:
-                    return (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HighPass, boost, sampleRate);
+                    return (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, boost, sampleRate);
             }
             return null;
         }
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                 case FilterTypes.LinkwitzRileyLP12:
                     for (var i = 0; i < 2; i++)
                     {
-                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LowPass,gain,sampleRate));
+                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass,gain,sampleRate));
                         gain = 0;
                     }
                     break;
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                         list.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                         gain = 0;
                         i++;
-                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LowPass, gain, sampleRate));
+                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                     }
                     break;
                 case FilterTypes.LinkwitzRileyLP48:
@@ -197,7 +197,7 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                 case FilterTypes.LinkwitzRileyHP12:
                     for (var i = 0; i < 2; i++)
                     {
-                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HighPass, gain, sampleRate));
+                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, sampleRate));
                         gain = 0;
                     }
                     break;
@@ -215,7 +215,7 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                         list.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                         gain = 0;
                         i++;
-                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HighPass,gain, sampleRate));
+                        list.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass,gain, sampleRate));
                     }
                     break;
                 case FilterTypes.LinkwitzRileyHP48:

@@ -34,28 +34,28 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
             // exactly once.
             var dataFormat = Convert.ToInt32((abstractedParameters.Single(t => t.Name == NameDataFormat) as NumericParameter).Value);
             var outputFormat0 = Convert.ToInt32((abstractedParameters.Single(t => t.Name == NameOutputFormat0) as NumericParameter).Value);
-            // Format codes 2, 8 and 5 choose Int24, Int16 and single-precision real; every other
-            // code falls back to Fract32.
+            // Format codes 2 and 8 choose the 32-bit integer format, 5 single-precision float; every
+            // other code falls back to 1.31 fixed point.
             switch (dataFormat)
             {
                 // Both output channels always receive the same format so real and imaginary parts
                 // stay consistent.
                 case 2:
-                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.Int24);
-                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.Int24);
+                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.Integer32);
+                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.Integer32);
                     break;
                 case 8:
-                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.Int16);
-                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.Int16);
+                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.Integer32);
+                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.Integer32);
                     break;
                 case 5:
-                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.SingleReal);
-                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.SingleReal);
+                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
+                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
                     break;
                 // Unknown or unset codes land here rather than throwing.
                 default:
-                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.Fract32);
-                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.Fract32);
+                    (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
+                    (moduleParameters.Single(t => t.Name == "outputData1") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
                     break;
             }
             (moduleParameters.Single(t => t.Name == "outputData0") as NumericParameter).Value = (abstractedParameters.Single(t => t.Name == NameConfig0) as NumericParameter).Value;

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Collections.Generic;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.Messages;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -35,17 +34,16 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
                 // values are rounded by Convert.ToInt32.
                 Int32 settingsIndex = Convert.ToInt32(((NumericParameter)abstractedParameters.Single(x => x.Name == "Settings")).Value, System.Globalization.CultureInfo.CurrentCulture);
 
-                EDataFormat dataFormat = EDataFormat.Int16;
-                // Only 2, 5 and 8 select narrower formats; 32 and every other index fall through
-                // to Int32, so the Int16 initializer is never what ends up applied.
+                EDataFormat dataFormat = EDataFormat.Integer32;
+                // Every index (2, 5, 8, 32 and any other) selects the 32-bit integer format.
                 switch (settingsIndex)
                 {
-                    case 2: dataFormat = EDataFormat.Int24; break;
-                    case 5: dataFormat = EDataFormat.Int20; break;
-                    case 8: dataFormat = EDataFormat.Int16; break;
-                    case 32: dataFormat = EDataFormat.Int32; break;
+                    case 2: dataFormat = EDataFormat.Integer32; break;
+                    case 5: dataFormat = EDataFormat.Integer32; break;
+                    case 8: dataFormat = EDataFormat.Integer32; break;
+                    case 32: dataFormat = EDataFormat.Integer32; break;
                     default:
-                        dataFormat = EDataFormat.Int32;
+                        dataFormat = EDataFormat.Integer32;
                         break;
                 }
 

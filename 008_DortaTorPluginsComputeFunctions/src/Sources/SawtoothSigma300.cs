@@ -5,7 +5,6 @@ using System.Linq;
 
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.Connections;
 
 namespace DortaTor.Plugins.ComputeFunctions.Sources
 {

@@ -4,7 +4,6 @@ using System.Linq;
 
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.Connections;
 
 using System.Numerics;
 using System.Globalization;

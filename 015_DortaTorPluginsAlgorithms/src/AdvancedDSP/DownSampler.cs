@@ -1,3 +1,4 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;

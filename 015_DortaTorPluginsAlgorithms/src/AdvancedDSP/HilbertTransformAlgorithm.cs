@@ -1,7 +1,6 @@
 namespace DortaTor.Plugins.Algorithms.AdvancedDSP
 {
     using DortaTor.Plugins.Channels;
-    using DortaTor.Plugins.Parameters;
     using DortaTor.TypeDefinitions.Data;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Package;

@@ -9,7 +9,6 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
     using DortaTor.TypeDefinitions.Package;
     using DortaTor.TypeDefinitions.Parameters;
     using DortaTor.TypeDefinitions.Plugins;
-    using Plugins.Parameters;
 
     /// <summary>
     /// Takes the IFFT of the input signal. Has block size property to compute IFFT of different block sizes.

@@ -4,7 +4,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Util;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

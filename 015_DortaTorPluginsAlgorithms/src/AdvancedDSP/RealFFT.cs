@@ -8,7 +8,6 @@ using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Channels;
 using System.Globalization;
-using DortaTor.TypeDefinitions.Util;
 
 namespace DortaTor.Plugins.Algorithms.AdvancedDSP
 {

@@ -1,9 +1,9 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utility;
 using Newtonsoft.Json;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic

@@ -1,3 +1,4 @@
+using DortaTor.TypeDefinitions;
 using System;
 using System.Globalization;
 using System.Linq;
@@ -6,7 +7,6 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utility;
 using Newtonsoft.Json;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic

@@ -1,7 +1,6 @@
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.Parameters.Builder;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 

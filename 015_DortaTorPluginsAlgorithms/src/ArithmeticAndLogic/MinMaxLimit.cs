@@ -9,7 +9,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Serialization;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 {

@@ -2,9 +2,7 @@ using System;
 using System.Xml.Serialization;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Delegates;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 

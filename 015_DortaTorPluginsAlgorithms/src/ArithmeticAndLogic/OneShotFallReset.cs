@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			// The matching "numSamples" entry in _moduleParameters is added right after.
 			// CustomConfigure reads both lists, so neither add may be dropped or renamed on its
 			// own.
-			AddNumericParam("numSamples", targetable: true, 0.0, 30.0, 0.0);
+			AddNumericParam("numSamples", true, 0.0, 30.0, 0.0);
 			// This must come before the Configure call below. CustomConfigure looks the entry up
 			// with SingleOrDefault and casts it, so a missing entry gives null and a
 			// NullReferenceException. A second entry with the same name makes SingleOrDefault

@@ -19,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 	{
 		public OneShotRaise()
 		{
-			AddNumericParam("numSamples", targetable: true, 0.0, 30.0, 0.0);
+			AddNumericParam("numSamples", true, 0.0, 30.0, 0.0);
 			// This must exist before the Configure call below. CustomConfigure finds it by name
 			// with SingleOrDefault and casts it, so removing it fails with null and adding a
 			// duplicate throws.

@@ -19,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 	{
 		public OneShotRaiseReset()
 		{
-			AddNumericParam("numSamples", targetable: true, 0.0, 30.0, 0.0);
+			AddNumericParam("numSamples", true, 0.0, 30.0, 0.0);
 			// This must be added before Configure runs. CustomConfigure dereferences the result of
 			// SingleOrDefault by name, so a missing entry throws NullReferenceException and a
 			// duplicate throws InvalidOperationException.

@@ -5,8 +5,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     using System.Linq;
     using System.Text.RegularExpressions;
 
+    using JetBrains.Annotations;
     using TypeDefinitions;
-    using TypeDefinitions.Annotations;
     using TypeDefinitions.Data;
     using TypeDefinitions.Events;
     using TypeDefinitions.Package;

@@ -1,3 +1,4 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;

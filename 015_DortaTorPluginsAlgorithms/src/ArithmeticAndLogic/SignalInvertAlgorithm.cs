@@ -3,9 +3,6 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     using System;
     using System.Globalization;
     using System.Linq;
-    using Data;
-    using Events;
-    using Parameters;
     using Plugins.Channels;
     using TypeDefinitions;
     using TypeDefinitions.Data;

@@ -4,8 +4,6 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
-    using Data;
-    using Events;
     using TypeDefinitions;
     using TypeDefinitions.Data;
     using TypeDefinitions.Events;

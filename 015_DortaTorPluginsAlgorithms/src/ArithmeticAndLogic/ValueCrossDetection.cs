@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
@@ -31,10 +30,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             iChannelNumber = 1;
             //Module parameter representing double value of Ref_txt
             AddNumericParam("Ref_txt",
-                   isTunable: true,
-                   value: 0,
-                   min: 0,
-                   max: 30);
+                   true,
+                   0,
+                   30,
+                   0);
 
             //Algo parameter for Ref_txt gets stored in _moduleParameters, offset value as 0
             _moduleParameters.Add(new NumericParameter()

@@ -9,7 +9,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 
-using AudioChannels;
 
 #endregion
 
@@ -65,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // Single throws unless exactly one property has this name, so the name must stay
             // unique.
             _pluginProperties.Single(t => t.Name == "Number Of Channels").Description = "Configure the number of input which can be connected to the algorithm.";
-            _pluginProperties.Single(t => t.Name == "Number Of Channels").ItemSource = GenerateUIntCollection(minimum: 1, maximum: 20);
+            _pluginProperties.Single(t => t.Name == "Number Of Channels").ItemSource = GenerateUIntCollection(1, 20);
 
             #endregion
         }
@@ -155,7 +154,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         // Reads the field, which stays at 1 because the property value is never
                         // copied back here, so the pin layout follows _numberOfChannels rather
                         // than the chosen count.
-                        var pinArgs = UpdateChannels(args, _numberOfChannels, @private: true, ignoreInPins: true);
+                        var pinArgs = UpdateChannels(args, _numberOfChannels, true, true);
                         NotifyPinChange(pinArgs);
                     }
                 }
@@ -167,7 +166,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     if (item.Name.StartsWith("Number Of Channels", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        var pinArgs = UpdateChannels(args, _numberOfChannels, @private: true, ignoreInPins: true);
+                        var pinArgs = UpdateChannels(args, _numberOfChannels, true, true);
                         NotifyPinChange(pinArgs);
                     }
                 }

@@ -5,11 +5,8 @@ using System.Linq;
 using System.Text;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.Diagnostics;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Task;
-using DortaTor.TypeDefinitions.Data.ConversionFactors;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 

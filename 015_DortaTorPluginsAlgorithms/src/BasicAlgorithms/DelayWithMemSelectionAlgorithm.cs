@@ -15,6 +15,28 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 {
     public abstract partial class DelayWithMemSelectionAlgorithm : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string AvailableMemoryPropertyName = "AvailableMemoryPropertyName";
+        private const string DefaultInputPinName = "DefaultInputPinName";
+        private const string DefaultOutputPinName = "DefaultOutputPinName";
+        private const string DelayPropertyName = "DelayPropertyName";
+        private const string DescriptionText = "DescriptionText";
+        private const string DocumentationPath = "DocumentationPath";
+        private const string HiddenConstGroup = "HiddenConstGroup";
+        private const string InputPinName = "InputPinName";
+        private const string MaxDelayPropertyName = "MaxDelayPropertyName";
+        private const string MemSelectedPropertyName = "MemSelectedPropertyName";
+        private const string Memory = "Memory";
+        private const string MemoryReleasePropertyName = "MemoryReleasePropertyName";
+        private const string MemoryUsagePropertyName = "MemoryUsagePropertyName";
+        private const string NumberOfConcurrentNeeded = "NumberOfConcurrentNeeded";
+        private const string OutputPinName = "OutputPinName";
+        private const string PinNumPropertyName = "PinNumPropertyName";
+        private const string SampleRatePropertyName = "SampleRatePropertyName";
+        private const string TreeHierarchyPath = "TreeHierarchyPath";
+        private const string UiReferenceName = "UiReferenceName";
+        private const string ValueEditorPropertyName = "ValueEditorPropertyName";
+
         #region PrtVBs
 
         /// <summary>

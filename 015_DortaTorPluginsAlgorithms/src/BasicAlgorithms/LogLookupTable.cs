@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.CodeParsing;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using System.Globalization;

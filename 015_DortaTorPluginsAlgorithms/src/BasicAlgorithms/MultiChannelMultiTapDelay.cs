@@ -1,4 +1,3 @@
-using Analog.Interfaces;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;

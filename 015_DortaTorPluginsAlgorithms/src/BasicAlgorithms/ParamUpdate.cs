@@ -1,12 +1,9 @@
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Compilation;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Uids;
-using DortaTor.TypeDefinitions.Utility;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -42,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             var ped = new PinChangedEventArgs();
             // The first pin is created directly and later counted among the input pins by
             // CreateRefreshPins.
-            ped.NewPins.Add(InsertPin("Input", true, new Position(0.0, 0.5), EPinType.Sink, (EDataType)EIntrinsics.Double));
+            ped.NewPins.Add(InsertPin("Input", true, new Position(0.0, 0.5), EPinType.Sink, EDataType.Double));
             Configure(this, ped);
 
             var ppc = new PluginPropertyChangedEventArgs();
@@ -435,7 +432,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "Par_" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Sink,
-                    DataType = (EDataType)EIntrinsics.Double,
+                    DataType = EDataType.Double,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -16,6 +16,19 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
   [ModuleId("A07003")]
   public abstract class RMSTableAlgorithm : BaseAlgorithm
   {
+      // Names this block reads (missing from the file).
+      private const string CoeffSize = "CoeffSize";
+      private const string Coefficients = "Coefficients";
+      private const string Expression = "Expression";
+      private const string Factor = "Factor";
+      private const string Index = "Index";
+      private const string InitialTime = "InitialTime";
+      private const string Level = "Level";
+      private const string LookbackPeriod = "LookbackPeriod";
+      private const string OvFlowTime = "OvFlowTime";
+      private const string UpdatePeriod = "UpdatePeriod";
+      private const string ValuesTablesName = "ValuesTablesName";
+
     #region Properties
 
     public override string ComputeReference

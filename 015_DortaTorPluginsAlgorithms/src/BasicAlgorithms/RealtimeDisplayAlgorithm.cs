@@ -1,7 +1,7 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;

@@ -1,3 +1,4 @@
+using DortaTor.TypeDefinitions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

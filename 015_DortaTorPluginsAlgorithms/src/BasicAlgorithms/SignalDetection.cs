@@ -4,7 +4,6 @@ using System.Linq;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Json;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;

@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;

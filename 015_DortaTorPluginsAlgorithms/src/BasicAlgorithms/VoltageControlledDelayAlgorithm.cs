@@ -7,7 +7,6 @@ using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.Plugins.Channels;
-using DortaTor.TypeDefinitions.Localization;
 using DortaTor.TypeDefinitions.Events;
 using Newtonsoft.Json;
 
@@ -16,6 +15,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
     [DortaTor.TypeDefinitions.Plugins.ModuleId("A07007")]
     public abstract class VoltageControlledDelayAlgorithm : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string Audio_TEXT = "Audio_TEXT";
+        private const string Control_TEXT = "Control_TEXT";
+        private const string ControlledDelay_TEXT = "ControlledDelay_TEXT";
+        private const string Delay_TEXT = "Delay_TEXT";
+        private const string NumOfAffectedSources_TEXT = "NumOfAffectedSources_TEXT";
+        private const string NumOfControlSources_TEXT = "NumOfControlSources_TEXT";
+        private const string Output_TEXT = "Output_TEXT";
+
         protected int MaxDelay { get; set; }
         private uint _numControl;
         private uint _numTarget;

@@ -73,12 +73,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // instances of parameters, and their respective plugin property
             // and event handling for visualization and parameter change are in `Configure`
 
-            AddNumericParam("Delay Offset Samples", true, min: 0, max: 40960, val: 0);
+            AddNumericParam("Delay Offset Samples", true, 0, 40960, 0);
             // The default comes from the SampleRate property, which reads "nominal_sample_rate"
             // from PluginProperties, so that property must already exist when this line runs.
-            AddNumericParam("nominal_sample_rate", true, min: 1, max: 100000, val: SampleRate);
-            AddBooleanParam("is_subsample", true, val: true);
-            AddNumericParam("Tuned Delay", true, min: 0, max: 40960, val: 40960);
+            AddNumericParam("nominal_sample_rate", true, 1, 100000, SampleRate);
+            AddBooleanParam("is_subsample", true, true);
+            AddNumericParam("Tuned Delay", true, 0, 40960, 40960);
 
             // Also registered as a module parameter with an Int data format, separate from the
             // numeric UI parameter of the same name.

@@ -1,9 +1,7 @@
 using DortaTor.TypeDefinitions;
 using System.Linq;
 using System;
-using DortaTor.TypeDefinitions.Model;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Memory;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Parameters;

@@ -20,6 +20,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     [ModuleId("A08009")]
     public abstract class LimiterWithHoldAlgorithm : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string ReferenceVersion = "ReferenceVersion";
+        private const string VENDOR = "VENDOR";
+
         #region Properties
 
         /// <summary>

@@ -3,7 +3,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utilities;
 
 namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 {

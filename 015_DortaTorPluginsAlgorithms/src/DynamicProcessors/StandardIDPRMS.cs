@@ -19,6 +19,12 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     /// </summary>
     public abstract class StandardIdpRMS : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string MaxValue = "MaxValue";
+        private const string MutedValue = "MutedValue";
+        private const string TotalAttack = "TotalAttack";
+        private const string TotalRelease = "TotalRelease";
+
         /// <summary>
         /// Field for number of points.
         /// </summary>

@@ -3,7 +3,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Numerics;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
@@ -17,6 +16,48 @@ namespace DortaTor.Plugins.Algorithms.Filters
     [ModuleId("A10002")]
     public abstract class AdaptiveMFxLMS : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string ADAPT_SWITCH = "ADAPT_SWITCH";
+        private const string ALGO_SWITCH = "ALGO_SWITCH";
+        private const string COEFFICIENT_GROUP = "COEFFICIENT_GROUP";
+        private const string COEFFICIENT_IN = "COEFFICIENT_IN";
+        private const string COEFFICIENT_IN_PREFIX = "COEFFICIENT_IN_PREFIX";
+        private const string COEFFICIENT_LENGTH = "COEFFICIENT_LENGTH";
+        private const string COEFFICIENT_LENGTH_GROUP = "COEFFICIENT_LENGTH_GROUP";
+        private const string COEFFICIENT_OUT = "COEFFICIENT_OUT";
+        private const string COEFFICIENT_OUT_PREFIX = "COEFFICIENT_OUT_PREFIX";
+        private const string COEFFICIENT_VALUE = "COEFFICIENT_VALUE";
+        private const string COEFFICIENT_VALUE_GROUP = "COEFFICIENT_VALUE_GROUP";
+        private const string ENABLE_ALGO = "ENABLE_ALGO";
+        private const string ERR_IN_PIN_NAME_PREFIX = "ERR_IN_PIN_NAME_PREFIX";
+        private const string ERR_OUT_PIN_NAME_PREFIX = "ERR_OUT_PIN_NAME_PREFIX";
+        private const string EXCLUDED_COMPUTE_PARAMETER = "EXCLUDED_COMPUTE_PARAMETER";
+        private int GetInPinCount() => _pinDefinitions.Count(t => t.IsTarget);
+        private int GetOutPinCount() => _pinDefinitions.Count(t => t.IsSource);
+        private const string LEAKAGE_FACTOR = "LEAKAGE_FACTOR";
+        private const string LMS_DOCUMENTATION = "LMS_DOCUMENTATION";
+        private const string LMS_FILTER_LENGTH = "LMS_FILTER_LENGTH";
+        private const string MFX_CODE_REFERENCE = "MFX_CODE_REFERENCE";
+        private const string MFX_MODE_0 = "MFX_MODE_0";
+        private const string MFX_MODE_1 = "MFX_MODE_1";
+        private const string MIC_PATH_COEFF = "MIC_PATH_COEFF";
+        private const string MODE_SELECTION = "MODE_SELECTION";
+        private const string NAME = "NAME";
+        private const string NAME_UI = "NAME_UI";
+        private const string NONSTANDARD_LENGTH = "NONSTANDARD_LENGTH";
+        private const string NON_STANDARD_LENGTH = "NON_STANDARD_LENGTH";
+        private const string NUMBER_CHANNELS = "NUMBER_CHANNELS";
+        private const string NUMBER_CHANNELS_DESC = "NUMBER_CHANNELS_DESC";
+        private const string READ_COEFFICIENT_OUT = "READ_COEFFICIENT_OUT";
+        private const string REF_IN_PIN_NAME_PREFIX = "REF_IN_PIN_NAME_PREFIX";
+        private const string REF_OUT_PIN_NAME_PREFIX = "REF_OUT_PIN_NAME_PREFIX";
+        private const string REPETITION_NO = "REPETITION_NO";
+        private const string REPETITION_NO_EXT = "REPETITION_NO_EXT";
+        private const string REPETITION_NUMBER = "REPETITION_NUMBER";
+        private const string SECONDARY_PATH_LENGTH = "SECONDARY_PATH_LENGTH";
+        private const string STEP_SIZE = "STEP_SIZE";
+        private const string SUB_COEFFICIENTS = "SUB_COEFFICIENTS";
+
         #region Fields
 
         protected List<string> _mode;

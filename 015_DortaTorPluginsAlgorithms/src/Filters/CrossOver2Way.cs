@@ -21,6 +21,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
     /// </summary>
     public abstract class CrossOver2Way : BaseAlgorithm, IPinReplacePlugin
     {
+        // Names this block reads (missing from the file).
+        private const string _linkedEq = "linkedEq";
+        private const string _polarityInverted = "polarityInverted";
+        private const string _sigmaStudioCompatibility = "sigmaStudioCompatibility";
+
         /// <summary>
         /// Holds the low-band section list and, when built in the same pass, the high-band list
         /// after it. It is rebuilt whenever a filter type is added or changed.

@@ -11,7 +11,7 @@ using DortaTor.TypeDefinitions.Plugins;
 #if SWAPLITE
 using CurrentEnv = DortaTor.TypeDefinitions.MixedSignal.RefEnvironment.Environment;
 #else
-using CurrentEnv = DortaTor.TypeDefinitions.MixedSignal.Environment.Environment;
+using CurrentEnv = DortaTor.Plugins.Algorithms.Filters.PrecisionEnvironment;
 #endif
 namespace DortaTor.Plugins.Algorithms.Filters
 {

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Collections.ObjectModel;
-using DortaTor.TypeDefinitions.Hierarchy;
 
 namespace DortaTor.Plugins.Algorithms.Filters
 {

@@ -2,7 +2,6 @@ using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Extensions;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Bytes;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Modules;
 using DortaTor.TypeDefinitions.Package;

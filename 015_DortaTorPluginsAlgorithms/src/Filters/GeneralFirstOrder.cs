@@ -1,6 +1,5 @@
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Compiler;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Package;

@@ -5,7 +5,6 @@ using DortaTor.TypeDefinitions.Operations;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using BaseAlgorithms.Properties;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Json;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
@@ -627,7 +626,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                         UpdateDirection = EPropertyUpdateDirection.None,
                                         PropertyUsage = EPropertyUsage.Manual,
                                         Description = Resources.NumStagesDescription,
-                                        ItemSource = BaseAlgorithm.GenerateUIntCollection(minLimit: 1, maxLimit: PluginDefaults.FilterMaxStages)
+                                        ItemSource = BaseAlgorithm.GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                                     });
 
                 plgPropertyChanges.NewProperties.Add(
@@ -639,7 +638,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                             UpdateDirection = EPropertyUpdateDirection.None,
                                             PropertyUsage = EPropertyUsage.Manual,
                                             Description = Resources.NumChannelsDescription,
-                                            ItemSource = BaseAlgorithm.GenerateUIntCollection(minLimit: 1, maxLimit: PluginDefaults.FilterMaxChannels)
+                                            ItemSource = BaseAlgorithm.GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                                         });
             }
 

@@ -16,6 +16,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
     /// </summary>
     public abstract class NLMSFilter : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string GroupName = "GroupName";
+
         /// <summary>
         /// This is kept in step with the "NumFilTaps" abstracted parameter by
         /// UpdatePropertiesAndParameters, and is whole-numbered.

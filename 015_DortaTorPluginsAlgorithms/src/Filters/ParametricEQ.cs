@@ -1,3 +1,4 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.Plugins.Channels;
 using System;
 using System.Collections.Generic;

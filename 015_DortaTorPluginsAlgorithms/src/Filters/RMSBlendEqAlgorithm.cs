@@ -17,6 +17,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
 {
     public abstract class RMSBlendEqAlgorithm : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string BlockParam = "BlockParam";
+        private const string ChannelsProperty = "ChannelsProperty";
+        private const string PrecisionProperty = "PrecisionProperty";
+        private const string RmsLevelParam = "RmsLevelParam";
+        private const string StageParam = "StageParam";
+        private const string StagesProperty = "StagesProperty";
+
         #region private variables
 
         private int _previousNumberChannels = 1;
@@ -371,8 +379,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     var pinsChangedEventArgs = UpdateChannels(
                         args,
                         (uint)_previousNumberChannels
-                        , appendChannel: true
-                        , updateTargetChannels: true);
+                        , true
+                        , true);
                     NotifyPinChange(pinsChangedEventArgs);
                 }
                 else if (property.Name.Equals(StagesProperty, StringComparison.InvariantCultureIgnoreCase))
@@ -552,7 +560,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     _previousNumberChannels = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
                     var pinsChangedEventArgs = UpdateChannels(
                         args,
-                        (uint)_previousNumberChannels, appendChannel: true, updateTargetChannels: true);
+                        (uint)_previousNumberChannels, true, true);
                     NotifyPinChange(pinsChangedEventArgs);
                 }
 

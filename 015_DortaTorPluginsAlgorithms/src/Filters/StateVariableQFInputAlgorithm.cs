@@ -1,8 +1,7 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Transformers;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

@@ -1,10 +1,9 @@
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.Transformers;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

@@ -1,5 +1,3 @@
-using DortaTor.Plugins.Algorithms.Utilities;
-using DortaTor.Plugins.Target;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
@@ -237,7 +235,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 AddNumericParam(
                     "FilterSlewRate",
-                    isTunable: true,
+                    true,
                     0,
                     0,
                     Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("FilterSlewRate")).Value, System.Globalization.CultureInfo.CurrentCulture));

@@ -6,7 +6,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Entities;
 using DortaTor.TypeDefinitions.Package;
 using System.Xml.Serialization;
 

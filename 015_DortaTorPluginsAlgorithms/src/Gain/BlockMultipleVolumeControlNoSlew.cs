@@ -19,6 +19,15 @@ namespace DortaTor.Plugins.Algorithms.Gain
     [ModuleId("A02007")]
     public abstract partial class BlockMultipleVolumeControlNoSlew : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string ChannelCountNode = "ChannelCountNode";
+        private const string ChannelGainNode = "ChannelGainNode";
+        private const string ChannelLinearGainNode = "ChannelLinearGainNode";
+        private const string ChannelLinearGainParameterNode = "ChannelLinearGainParameterNode";
+        private const string ChannelMaxLevelNode = "ChannelMaxLevelNode";
+        private const string ChannelMinLevelNode = "ChannelMinLevelNode";
+        private const string ChannelVolumeEnableNode = "ChannelVolumeEnableNode";
+
         private int _numberOfChannels;
 
         /// <summary>

@@ -1,5 +1,6 @@
 namespace DortaTor.Plugins.Algorithms.Gain
 {
+    using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.Data;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Parameters;

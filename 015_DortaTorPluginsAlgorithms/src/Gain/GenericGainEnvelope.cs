@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
             // Must come after _moduleParameters is populated, because property handling looks up
             // those parameters by name.
-            BasePlugin.Configure(this, args);
+            Configure(this, args);
         }
 
         public override string ComputeReference

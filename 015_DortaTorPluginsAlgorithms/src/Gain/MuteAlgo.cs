@@ -2,7 +2,6 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.SigmaStudio;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 #region using
 
-using DortaTor.Plugins.Algorithms.Gain.Helpers;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
@@ -19,6 +18,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
 {
     public abstract partial class PushButtonVolWithMute : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string ComputeReferenceStatic = "ComputeReferenceStatic";
+
         #region Private Fields
 
         /// <summary>

@@ -15,6 +15,12 @@ namespace DortaTor.Plugins.Algorithms.IO
 {
     public abstract class DigitalMicrophoneInput : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string ChannelEnabledPropertyNamePrefix = "ChannelEnabledPropertyNamePrefix";
+        private const string RunWhenOccupiedPropertyName = "RunWhenOccupiedPropertyName";
+        private const string SignalPinNamePostfix = "SignalPinNamePostfix";
+        private const string SignalPinNamePrefix = "SignalPinNamePrefix";
+
         #region ------- Constructors Of This Class -------------------------------------------------------------------------------------
 
         public DigitalMicrophoneInput()

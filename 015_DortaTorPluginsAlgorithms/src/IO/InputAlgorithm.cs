@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.IO

@@ -14,7 +14,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Package;

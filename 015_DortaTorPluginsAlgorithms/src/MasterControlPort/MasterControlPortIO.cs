@@ -13,6 +13,27 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 {
     public abstract class MasterControlPortIO : BaseAlgorithm, IOutputMessageEventSource
     {
+        // Names this block reads (missing from the file).
+        private const string CHIP_FILENAME = "CHIP_FILENAME";
+        private const string CHIP_INDEX = "CHIP_INDEX";
+        private const string DATABUFFER_REFILL_MODE = "DATABUFFER_REFILL_MODE";
+        private const string MASTER_CONTROL_PORT_CORES = "MASTER_CONTROL_PORT_CORES";
+        private const string MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR = "MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR";
+        private const string MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR_CONTROL = "MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR_CONTROL";
+        private const string MASTER_CONTROL_PORT_ENABLE_INTERRUPTS = "MASTER_CONTROL_PORT_ENABLE_INTERRUPTS";
+        private const string MASTER_CONTROL_PORT_ENABLE_WATCHDOG = "MASTER_CONTROL_PORT_ENABLE_WATCHDOG";
+        private const string MASTER_CONTROL_PORT_HARDWARE_PROPERTIES_FILENAME = "MASTER_CONTROL_PORT_HARDWARE_PROPERTIES_FILENAME";
+        private const string MASTER_CONTROL_PORT_INPUT_VALUE = "MASTER_CONTROL_PORT_INPUT_VALUE";
+        private const string MASTER_CONTROL_PORT_IO_PINS = "MASTER_CONTROL_PORT_IO_PINS";
+        private const string MASTER_CONTROL_PORT_OPERATION_FREQUENCY = "MASTER_CONTROL_PORT_OPERATION_FREQUENCY";
+        private const string MASTER_CONTROL_PORT_OUTPUT_VALUE = "MASTER_CONTROL_PORT_OUTPUT_VALUE";
+        private const string MASTER_CONTROL_PORT_TYPE = "MASTER_CONTROL_PORT_TYPE";
+        private const string MASTER_CONTROL_PORT_WATCHDOG_TIMEOUT_MS = "MASTER_CONTROL_PORT_WATCHDOG_TIMEOUT_MS";
+        private const string MESSAGING_INPUT_PIN = "MESSAGING_INPUT_PIN";
+        private const string MESSAGING_STATUS_RETRIEVAL_INTERVAL_SEC = "MESSAGING_STATUS_RETRIEVAL_INTERVAL_SEC";
+        private const string SUPPORTED_DATA_FORMATS = "SUPPORTED_DATA_FORMATS";
+        private const string UPDATE_STATUS = "UPDATE_STATUS";
+
         public event EventHandler<MessageEventArgs> OutputMessagesEvent;
 
         public MasterControlPortIO()

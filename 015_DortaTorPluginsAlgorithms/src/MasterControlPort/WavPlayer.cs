@@ -1,5 +1,6 @@
 namespace DortaTor.Plugins.Algorithms.MasterControlPort
 {
+    using DortaTor.TypeDefinitions;
     using System;
     using System.Collections.Generic;
     using System.Globalization;

@@ -8,7 +8,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Channels;
-using AudioConstants;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 {

@@ -1,21 +1,14 @@
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 {
-    using Data;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json.Serialization;
-    using Package;
-    using Parameters;
-    using Preview;
-    using Services;
     using System;
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
     using System.Runtime.Serialization.Json;
     using TypeDefinitions;
-    using TypeDefinitions.Channels;
     using TypeDefinitions.Data;
-    using TypeDefinitions.Errors;
     using TypeDefinitions.Events;
     using TypeDefinitions.Package;
     using TypeDefinitions.Parameters;

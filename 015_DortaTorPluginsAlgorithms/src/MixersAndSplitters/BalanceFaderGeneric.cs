@@ -3,14 +3,14 @@ using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections.Generic;
 using System.Linq;
+using DortaTor.TypeDefinitions;
 using static DortaTor.TypeDefinitions.Plugins.EDataType;
 using static DortaTor.TypeDefinitions.Plugins.EPinType;
 using static DortaTor.TypeDefinitions.Plugins.EPluginPropertyType;
-using static DortaTor.TypeDefinitions.Plugins.EPropertyType;
 using static DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection;
 using static DortaTor.TypeDefinitions.Plugins.EPropertyUsage;
 using static DortaTor.TypeDefinitions.Plugins.EShapeCategory;
-using S = DortaTor.Resources.Strings;
+using S = DortaTor.Plugins.Algorithms.MixersAndSplitters.BalanceFaderStrings;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 {

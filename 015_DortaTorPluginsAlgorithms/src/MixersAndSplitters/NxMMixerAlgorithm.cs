@@ -7,7 +7,6 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utilities;
 using System.Globalization;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters

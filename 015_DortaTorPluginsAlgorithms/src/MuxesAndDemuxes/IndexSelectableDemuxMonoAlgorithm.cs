@@ -4,8 +4,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
-using DortaTor.Plugins.Algorithms.Common;
-using DortaTor.Plugins.Algorithms.Slew;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions;

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Compute;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
@@ -6,7 +5,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Transformers;
 using DortaTor.Plugins.Channels;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes

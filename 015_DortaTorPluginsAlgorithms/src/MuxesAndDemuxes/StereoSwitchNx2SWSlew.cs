@@ -1,5 +1,4 @@
 using DortaTor.Plugins.Channels;
-using DortaTor.Plugins.CommonMath;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
@@ -140,10 +139,10 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     // input pair k (0-based) starts at index 2*(k+1). Example: input 0's right pin
                     // is 2*1+1 = 3 and input 2's left pin is 2*3+0 = 6. This must match the order
                     // in which SetPinProperties creates pins.
-                    if (PinDefinitions[(numPins * (binIndex + 1)) + target_id].TransferFunction != null)
+                    if (_pinDefinitions[(numPins * (binIndex + 1)) + target_id].TransferFunction != null)
                     {
-                        responses = new ComplexArray(PinDefinitions[(numPins * (binIndex + 1)) + target_id].TransferFunction);
-                        responses = (responses + PinDefinitions[(numPins * (binIndex + 1)) + target_id].TransferFunction);
+                        responses = new ComplexArray(_pinDefinitions[(numPins * (binIndex + 1)) + target_id].TransferFunction);
+                        responses = (responses + _pinDefinitions[(numPins * (binIndex + 1)) + target_id].TransferFunction);
 
                         // The first input with a transfer function seeds the output with its
                         // response whatever channelIndex is. The block below still runs for that
@@ -163,8 +162,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 }
                 // This stays null when no input pin for this output has a transfer function, and
                 // null is what gets published for that output.
-                PinDefinitions[target_id].TransferFunction = currentCoupledResponse;
-                args.Pins.Add(PinDefinitions[target_id]);
+                _pinDefinitions[target_id].TransferFunction = currentCoupledResponse;
+                args.Pins.Add(_pinDefinitions[target_id]);
             }
 
             NotifyTransferFunctionEvent(args);
@@ -425,7 +424,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 //search for the next target index
                 for (int targetIndex = previousTargetIndex + 1; targetIndex < PinDefinitions.Count; targetIndex++)
                 {
-                    if (PinDefinitions[targetIndex].IsTarget)
+                    if (_pinDefinitions[targetIndex].IsTarget)
                     {
                         previousTargetIndex = targetIndex;
                         break;
@@ -434,9 +433,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
                 //Update target pin
                 {
-                    PinDefinitions[previousTargetIndex].RelativePosition = new Position(0, (i + 1) * y_pos_increment_t);
+                    _pinDefinitions[previousTargetIndex].RelativePosition = new Position(0, (i + 1) * y_pos_increment_t);
 
-                    arg.UpdatedPins.Add(PinDefinitions[previousTargetIndex]);
+                    arg.UpdatedPins.Add(_pinDefinitions[previousTargetIndex]);
 
                 }
 
@@ -448,7 +447,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 //search for the next source index
                 for (int targetIndex = previousSourceIndex + 1; targetIndex < PinDefinitions.Count; targetIndex++)
                 {
-                    if (!PinDefinitions[targetIndex].IsTarget)
+                    if (!_pinDefinitions[targetIndex].IsTarget)
                     {
                         previousSourceIndex = targetIndex;
                         break;
@@ -456,9 +455,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 }
 
 
-                PinDefinitions[previousSourceIndex].RelativePosition = new Position(1, (i + 1) * y_pos_increment_s);
+                _pinDefinitions[previousSourceIndex].RelativePosition = new Position(1, (i + 1) * y_pos_increment_s);
                 //Update source pin
-                arg.UpdatedPins.Add(PinDefinitions[previousSourceIndex]);
+                arg.UpdatedPins.Add(_pinDefinitions[previousSourceIndex]);
 
             }
 
@@ -533,14 +532,14 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 for (var loop = pinIndex - 1; loop >= 0; loop--)
                 {
-                    if (PinDefinitions[loop].IsTarget)
+                    if (_pinDefinitions[loop].IsTarget)
                     {
                         pinIndex = loop;
                         break;
                     }
                 }
 
-                arg.DeletedPins.Add(PinDefinitions[pinIndex]);
+                arg.DeletedPins.Add(_pinDefinitions[pinIndex]);
             }
 
 

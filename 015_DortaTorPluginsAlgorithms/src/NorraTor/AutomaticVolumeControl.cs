@@ -6,7 +6,6 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utils;
 using DortaTor.Plugins.Channels;
 using System.Globalization;
 

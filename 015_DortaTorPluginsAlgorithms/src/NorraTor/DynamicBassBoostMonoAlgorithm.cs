@@ -299,7 +299,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // The "2INOUT" name check and the existing-name check together mean LogCoeffs is
             // registered at most once. It is skipped entirely for module names containing
             // "2INOUT".
-            if (!_moduleParameters.Any((IParameter x) => x.Name == "LogCoeffs") && !base.Name.Contains("2INOUT"))
+            if (!_moduleParameters.Any((IParameter x) => x.Name == "LogCoeffs") && !Name.Contains("2INOUT"))
             {
                 _moduleParameters.Add(new NumericArrayParameter
                 {
@@ -473,7 +473,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             double[] array = null;
             // GainMask is zero-filled. It has 33 entries, matching TableSize, when the module name
             // contains "2IN2OUT", and 40 entries in every other case.
-            array = (base.Name.Contains("2IN2OUT") ? new double[33] : ((!base.Name.Contains("2INOUT")) ? new double[40] : new double[40]));
+            array = (Name.Contains("2IN2OUT") ? new double[33] : ((!Name.Contains("2INOUT")) ? new double[40] : new double[40]));
             // The GainMask offset follows the LogCoeffs block. With LogCoeffs at offset 7 and five
             // entries, GainMask starts at 7 + 5 = 12. The full module layout is: Peak Detector
             // Wait at 0, the masks at 1 to 5, Start Point at 6, LogCoeffs at 7 to 11, and GainMask

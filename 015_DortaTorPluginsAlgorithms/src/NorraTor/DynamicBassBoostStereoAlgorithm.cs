@@ -4,7 +4,6 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     using Newtonsoft.Json;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Parameters;
-    using DortaTor.TypeDefinitions.Parameters.Filters;
     using DortaTor.TypeDefinitions.Plugins;
     using System.Linq;
     using System.Globalization;
@@ -32,15 +31,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 return 33;
             }
         }
-        public override string ComputeReference => AbstractedParameters.DynamicBassBoostStereoAlgorithm;
+        public override string ComputeReference => DynamicBassBoostNames.DynamicBassBoostStereoAlgorithm;
         public override EShapeCategory ShapeCategory => EShapeCategory.Audio;
-        public override string LicenseCategory => AbstractedParameters.Audio;
-        public override string Caption => AbstractedParameters.DynamicBassBoostCaption;
-        public override string Documentation => AbstractedParameters.DynamicBassBoostDocumentation;
-        public override string UiReference => AbstractedParameters.DynamicBassBoostUiReference;
+        public override string LicenseCategory => DynamicBassBoostNames.Audio;
+        public override string Caption => DynamicBassBoostNames.DynamicBassBoostCaption;
+        public override string Documentation => DynamicBassBoostNames.DynamicBassBoostDocumentation;
+        public override string UiReference => DynamicBassBoostNames.DynamicBassBoostUiReference;
         public override string DefaultExpandedUiReference => string.Empty;
-        public override string TreeHierarchy => AbstractedParameters.AvalabaDynamicBassBoostStereoHierarchy;
-        public override string Description => AbstractedParameters.DynamicBassBoostStereoDescription;
+        public override string TreeHierarchy => DynamicBassBoostNames.AvalabaDynamicBassBoostStereoHierarchy;
+        public override string Description => DynamicBassBoostNames.DynamicBassBoostStereoDescription;
 
         /// <summary>
         /// Dynamic Bass Boost Stereo
@@ -114,127 +113,127 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 {
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicBassLowXover,
+                        Name = DynamicBassBoostNames.DynamicBassLowXover,
                         Value = 250,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicBassAttackTime,
+                        Name = DynamicBassBoostNames.DynamicBassAttackTime,
                         Value = 20,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicBassLowFreq,
+                        Name = DynamicBassBoostNames.DynamicBassLowFreq,
                         Value = 250,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicBassMaxGain,
+                        Name = DynamicBassBoostNames.DynamicBassMaxGain,
                         Value = -5,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicBassThreshold,
+                        Name = DynamicBassBoostNames.DynamicBassThreshold,
                         Value = -45,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicBassReleaseTime,
+                        Name = DynamicBassBoostNames.DynamicBassReleaseTime,
                         Value = 10,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.ProcessInPlaceEnable,
+                        Name = DynamicBassBoostNames.ProcessInPlaceEnable,
                         Value = 100,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.InputGain,
+                        Name = DynamicBassBoostNames.InputGain,
                         Value = 0,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.MaxInputSigLevel,
+                        Name = DynamicBassBoostNames.MaxInputSigLevel,
                         Value = 500,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.LevelMeterMin,
+                        Name = DynamicBassBoostNames.LevelMeterMin,
                         Value = -25,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.LevelMeterMax,
+                        Name = DynamicBassBoostNames.LevelMeterMax,
                         Value = -100,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.SigLevelMax,
+                        Name = DynamicBassBoostNames.SigLevelMax,
                         Value = -20,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.Channels,
+                        Name = DynamicBassBoostNames.Channels,
                         Value = 3,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.OutputChan,
+                        Name = DynamicBassBoostNames.OutputChan,
                         Value = 1,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.SlewRate,
+                        Name = DynamicBassBoostNames.SlewRate,
                         Value = 15,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.Ducking,
+                        Name = DynamicBassBoostNames.Ducking,
                         Value = 6,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.Debug,
+                        Name = DynamicBassBoostNames.Debug,
                         Value = 0,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.DynamicRange,
+                        Name = DynamicBassBoostNames.DynamicRange,
                         Value = 16,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.SigLevelMin,
+                        Name = DynamicBassBoostNames.SigLevelMin,
                         Value = 60,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.SigLevelMinOffset,
+                        Name = DynamicBassBoostNames.SigLevelMinOffset,
                         Value = 20,
                         PropertyUsage = EPropertyUsage.Public
                     },
                     new PluginProperty()
                     {
-                        Name = AbstractedParameters.MaxOutputSigLevel,
+                        Name = DynamicBassBoostNames.MaxOutputSigLevel,
                         Value = 300,
                         PropertyUsage = EPropertyUsage.Public
                     }
@@ -285,19 +284,19 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             var dynamicRange = args.NewProperties.FirstOrDefault(x => x.Name == "DynamicRange");
             if (dynamicRange != null)
             {
-                dynamicRange.Name = AbstractedParameters.Ducking;
+                dynamicRange.Name = DynamicBassBoostNames.Ducking;
             }
             var signalLevelMinOffset = args.NewProperties.FirstOrDefault(x => x.Name == "SignalLvlMinOffset");
             if (signalLevelMinOffset != null)
             {
-                signalLevelMinOffset.Name = AbstractedParameters.Debug;
+                signalLevelMinOffset.Name = DynamicBassBoostNames.Debug;
             }
             // This rename runs after the DynamicRange one above, so a property renamed to
             // DynamicRange here is not remapped again to Ducking.
             var signalLevelMaxOutputSigLevel = args.NewProperties.FirstOrDefault(x => x.Name == "MaxOutputSigLevel");
             if (signalLevelMaxOutputSigLevel != null)
             {
-                signalLevelMaxOutputSigLevel.Name = AbstractedParameters.DynamicRange;
+                signalLevelMaxOutputSigLevel.Name = DynamicBassBoostNames.DynamicRange;
             }
         }
         private void ConfigureNewProperties(PluginPropertyChangedEventArgs args)
@@ -314,7 +313,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     ModuleId = Uid,
                     Offset = 7,
                     Mode = EPackageMode.Read,
-                    Group = AbstractedParameters.DynamicBassLowXover
+                    Group = DynamicBassBoostNames.DynamicBassLowXover
                 });
             }
             // inputGain is added once, apart from the listed properties, and has no Min or Max
@@ -330,13 +329,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             }
             foreach (var item in args.NewProperties)
             {
-                if (item.Name.Equals(AbstractedParameters.DynamicBassLowXover, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.DynamicBassMaxGain, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.LevelMeterMin, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.Channels, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.Ducking, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
+                if (item.Name.Equals(DynamicBassBoostNames.DynamicBassLowXover, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.DynamicBassMaxGain, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.LevelMeterMin, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.Channels, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.Ducking, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
                 {
                     // Added without a duplicate check. A second NewProperties batch holding the
                     // same name would leave two entries, and the Single lookups in
@@ -352,7 +351,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     // The five scalar module parameters at offsets 1 to 5 are added together, so
                     // finding any one of them means all five are already present. This check keeps
                     // them from being added once for each matching property in the loop.
-                    if (!_moduleParameters.Any(x => x.Name == AbstractedParameters.FCoeff || x.Name == AbstractedParameters.GPrev || x.Name == AbstractedParameters.P || x.Name == AbstractedParameters.AccumulateFlag || x.Name == AbstractedParameters.Factor))
+                    if (!_moduleParameters.Any(x => x.Name == DynamicBassBoostNames.FCoeff || x.Name == DynamicBassBoostNames.GPrev || x.Name == DynamicBassBoostNames.P || x.Name == DynamicBassBoostNames.AccumulateFlag || x.Name == DynamicBassBoostNames.Factor))
                     {
                         AddOffsetInitialModuleProperties();
                     }
@@ -366,7 +365,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 // ProcessInPlaceEnable and SigLevelMin are also written to module memory, at
                 // offsets 6 and 0. The other listed properties exist only as abstracted
                 // parameters.
-                if (item.Name.Equals(AbstractedParameters.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase))
+                if (item.Name.Equals(DynamicBassBoostNames.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase))
                 {
                     _moduleParameters.Add(new NumericParameter
                     {
@@ -375,10 +374,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         ModuleId = Uid,
                         Offset = 6,
                         Mode = EPackageMode.Read,
-                        Group = AbstractedParameters.DynamicBassLowXover
+                        Group = DynamicBassBoostNames.DynamicBassLowXover
                     });
                 }
-                if (item.Name.Equals(AbstractedParameters.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
+                if (item.Name.Equals(DynamicBassBoostNames.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
                 {
                     _moduleParameters.Add(new NumericParameter
                     {
@@ -387,7 +386,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         ModuleId = Uid,
                         Offset = 0,
                         Mode = EPackageMode.Read,
-                        Group = AbstractedParameters.DynamicBassLowXover
+                        Group = DynamicBassBoostNames.DynamicBassLowXover
                     });
                 }
             }
@@ -397,21 +396,21 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             foreach (var item in args.UpdatedProperties)
             {
-                if (item.Name.Equals(AbstractedParameters.DynamicBassLowXover, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.DynamicBassMaxGain, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.LevelMeterMin, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.Channels, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.Ducking, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
+                if (item.Name.Equals(DynamicBassBoostNames.DynamicBassLowXover, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.DynamicBassMaxGain, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.LevelMeterMin, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.Channels, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.Ducking, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
                 {
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter).Value = Convert.ToDouble(item.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter).ModuleId = Uid;
                 }
                 // Only the owner id is refreshed here. The stored module memory Value for these
                 // two properties is not changed by an update.
-                if (item.Name.Equals(AbstractedParameters.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
-                    item.Name.Equals(AbstractedParameters.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
+                if (item.Name.Equals(DynamicBassBoostNames.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
+                    item.Name.Equals(DynamicBassBoostNames.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
                 {
                     (_moduleParameters.Single(t => t.Name == item.Name) as NumericParameter).ModuleId = Uid;
                 }
@@ -425,47 +424,47 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             var param1 = new NumericParameter
             {
-                Name = AbstractedParameters.AccumulateFlag,
+                Name = DynamicBassBoostNames.AccumulateFlag,
                 ModuleId = Uid,
                 Offset = 4,
                 Mode = EPackageMode.Read,
-                Group = AbstractedParameters.DynamicBassLowXover
+                Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
             var param2 = new NumericParameter
             {
-                Name = AbstractedParameters.Factor,
+                Name = DynamicBassBoostNames.Factor,
                 ModuleId = Uid,
                 Offset = 5,
                 Mode = EPackageMode.Read,
-                Group = AbstractedParameters.DynamicBassLowXover
+                Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
             var param3 = new NumericParameter
             {
-                Name = AbstractedParameters.FCoeff,
+                Name = DynamicBassBoostNames.FCoeff,
                 ModuleId = Uid,
                 Offset = 1,
                 Mode = EPackageMode.Read,
-                Group = AbstractedParameters.DynamicBassLowXover
+                Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
             var param4 = new NumericParameter
             {
-                Name = AbstractedParameters.GPrev,
+                Name = DynamicBassBoostNames.GPrev,
                 ModuleId = Uid,
                 Offset = 2,
                 Mode = EPackageMode.Read,
-                Group = AbstractedParameters.DynamicBassLowXover
+                Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
             var param5 = new NumericParameter
             {
-                Name = AbstractedParameters.P,
+                Name = DynamicBassBoostNames.P,
                 ModuleId = Uid,
                 Offset = 3,
                 Mode = EPackageMode.Read,
-                Group = AbstractedParameters.DynamicBassLowXover
+                Group = DynamicBassBoostNames.DynamicBassLowXover
             };
             // The list order differs from the offset order (4, 5, 1, 2, 3). Placement in memory
             // follows each Offset, not the position in the list.
@@ -501,7 +500,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 ModuleId = Uid,
                 Offset = (uint)(7 + LogCoeffs.Length),
                 Mode = EPackageMode.Read,
-                Group = AbstractedParameters.DynamicBassLowXover
+                Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
             _moduleParameters.Add(paramSlewRate);

@@ -1,9 +1,8 @@
-using DortaTor.TypeDefinitions.Constants;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Properties.Attributes;
 using System;
 using System.Linq;
 
@@ -51,16 +50,16 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             // This setting gets no compiled parameter and no plugin property below, so it only
             // exists as the registered numeric parameter.
-            AddNumericParam(AlgoParamNames.LOW_FREQUENCY, writable: true, lowerBound: 0, upperBound: 100000, defaultValue: 48000);
-            AddNumericParam(AlgoParamNames.THRESHOLD, writable: true, lowerBound: -24, upperBound: 20, defaultValue: -15);
-            AddNumericParam(AlgoParamNames.LIMIT, writable: true, lowerBound: 0, upperBound: 500, defaultValue: 100);
-            AddNumericParam(AlgoParamNames.RATIO, writable: true, lowerBound: 0, upperBound: 20, defaultValue: 6);
-            AddNumericParam(AlgoParamNames.OFFSET, writable: true, lowerBound: 20, upperBound: 300, defaultValue: 60);
+            AddNumericParam(AlgoParamNames.LOW_FREQUENCY, true, 0, 100000, 48000);
+            AddNumericParam(AlgoParamNames.THRESHOLD, true, -24, 20, -15);
+            AddNumericParam(AlgoParamNames.LIMIT, true, 0, 500, 100);
+            AddNumericParam(AlgoParamNames.RATIO, true, 0, 20, 6);
+            AddNumericParam(AlgoParamNames.OFFSET, true, 20, 300, 60);
 
             // The writable: false registrations set up the compiled copies. The lookup right after
             // each one uses Single, so exactly one parameter with that name must be in
             // _moduleParameters at that moment, or Single throws.
-            AddNumericParam(AlgoParamNames.THRESHOLD, writable: false, lowerBound: -24, upperBound: 20, defaultValue: -15);
+            AddNumericParam(AlgoParamNames.THRESHOLD, false, -24, 20, -15);
             var thresh = _moduleParameters.Single(t => t.Name == AlgoParamNames.THRESHOLD) as NumericParameter;
             // Offsets used in this constructor are 0 to 8, each used once: OFFSET 0, arrays 3/4/5
             // at 1/2/3, arrays 1/2 at 4/5, LIMIT 6, THRESHOLD 7, RATIO 8.
@@ -69,17 +68,17 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // The group is the setting's own name, so each compiled value is grouped on its own
             // rather than with the data arrays.
             thresh.Group = AlgoParamNames.THRESHOLD;
-            AddNumericParam(AlgoParamNames.LIMIT, writable: false, lowerBound: 0, upperBound: 500, defaultValue: 100);
+            AddNumericParam(AlgoParamNames.LIMIT, false, 0, 500, 100);
             var lim = _moduleParameters.Single(t => t.Name == AlgoParamNames.LIMIT) as NumericParameter;
             lim.Offset = 6u;
             lim.Mode = EPackageMode.Compiled;
             lim.Group = AlgoParamNames.LIMIT;
-            AddNumericParam(AlgoParamNames.RATIO, writable: false, lowerBound: 0, upperBound: 20, defaultValue: 6);
+            AddNumericParam(AlgoParamNames.RATIO, false, 0, 20, 6);
             var rat = _moduleParameters.Single(t => t.Name == AlgoParamNames.RATIO) as NumericParameter;
             rat.Offset = 8u;
             rat.Mode = EPackageMode.Compiled;
             rat.Group = AlgoParamNames.RATIO;
-            AddNumericParam(AlgoParamNames.OFFSET, writable: false, lowerBound: 20, upperBound: 300, defaultValue: 60);
+            AddNumericParam(AlgoParamNames.OFFSET, false, 20, 300, 60);
             var off = _moduleParameters.Single(t => t.Name == AlgoParamNames.OFFSET) as NumericParameter;
             // Offset 0 is a real slot here, not an unset default.
             off.Offset = 0u;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Datatypes;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;

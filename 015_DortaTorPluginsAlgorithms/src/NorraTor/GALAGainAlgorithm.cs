@@ -1,13 +1,9 @@
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.NameServer;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Runtime;
-using DortaTor.TypeDefinitions.Shared;
-using DortaTor.TypeDefinitions.UiTuner;
 using System.Linq;
 using System.Globalization;
 using System;

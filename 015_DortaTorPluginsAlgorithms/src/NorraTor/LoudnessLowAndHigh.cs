@@ -14,6 +14,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     /// </summary>
     public abstract partial class LoudnessLowAndHigh : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string _DOCUMENTATION = "DOCUMENTATION";
+        private const string _PIN_REF_BIQUAD_FB = "PIN_REF_BIQUAD_FB";
+        private const string _PIN_REF_BIQUAD_INPUT = "PIN_REF_BIQUAD_INPUT";
+        private const string _PIN_REF_INPUT = "PIN_REF_INPUT";
+        private const string _PIN_REF_OUYPUT = "PIN_REF_OUYPUT";
+        private const string _PROGRAM_REF = "PROGRAM_REF";
+        private const string _TREE_HIERARCHY = "TREE_HIERARCHY";
+
         #region Construction
 
         /// <summary>

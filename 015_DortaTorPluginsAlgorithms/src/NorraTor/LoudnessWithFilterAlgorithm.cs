@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
             args.NewProperties.Add(new PluginProperty
             {
-                Name = PluginProperties.RepCount,
+                Name = LoudnessPropertyNames.RepCount,
                 Value = _numberOfFilters,
                 PropertyType = EPluginPropertyType.UIntProperty,
                 UpdateDirection = EPropertyUpdateDirection.FromModule,
@@ -77,13 +77,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             get
             {
                 // if the property is not configured, then return 0.
-                if (!_pluginProperties.Any(p => p.Name == PluginProperties.RepCount))
+                if (!_pluginProperties.Any(p => p.Name == LoudnessPropertyNames.RepCount))
                 {
                     return 0;
                 }
                 // Parsed with the invariant culture, so the stored value converts the same way on
                 // every locale.
-                return Convert.ToInt32(_pluginProperties.FirstOrDefault(p => p.Name == PluginProperties.RepCount)?.Value, CultureInfo.InvariantCulture);
+                return Convert.ToInt32(_pluginProperties.FirstOrDefault(p => p.Name == LoudnessPropertyNames.RepCount)?.Value, CultureInfo.InvariantCulture);
             }
 
         }
@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 // Only a new RepCount property triggers the volume pin and the initial filter
                 // pins. Later count changes go through ConfigureParameters instead.
-                if (property.Name.Equals(PluginProperties.RepCount, StringComparison.CurrentCultureIgnoreCase))
+                if (property.Name.Equals(LoudnessPropertyNames.RepCount, StringComparison.CurrentCultureIgnoreCase))
                 {
                     _numberOfFilters =
                         Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     var volumePinArgs = new PinChangedEventArgs();
                     volumePinArgs.NewPins.Add(new PinDefinition
                     {
-                        Name = PluginProperties.VolumeChannelName,
+                        Name = LoudnessPropertyNames.VolumeChannelName,
                         PinType = EPinType.Audio,
                         DataType = EDataType.Integer,
                         IsTarget = true,
@@ -209,11 +209,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture),
                         MinValue =
                             Convert.ToDouble(
-                                args.NewProperties.FirstOrDefault(x => x.Name == property.Name + PluginProperties.Min)
+                                args.NewProperties.FirstOrDefault(x => x.Name == property.Name + LoudnessPropertyNames.Min)
                                     .Value, CultureInfo.CurrentCulture),
                         MaxValue =
                             Convert.ToDouble(
-                                args.NewProperties.FirstOrDefault(x => x.Name == property.Name + PluginProperties.Max)
+                                args.NewProperties.FirstOrDefault(x => x.Name == property.Name + LoudnessPropertyNames.Max)
                                     .Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid
                     });
@@ -256,13 +256,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 // Names containing the Min suffix are not copied into the stored properties. All
                 // other known names take the incoming value.
-                if (!property.Name.Contains(PluginProperties.Min) && _pluginProperties.Any(p => p.Name == property.Name))
+                if (!property.Name.Contains(LoudnessPropertyNames.Min) && _pluginProperties.Any(p => p.Name == property.Name))
                 {
                     _pluginProperties.SingleOrDefault(p => p.Name == property.Name).Value = property.Value;
                 }
                 // A RepCount change only relays out the pins. The volume pin created in
                 // ConfigureChannels is kept as it is.
-                if (property.Name.StartsWith(PluginProperties.RepCount, StringComparison.InvariantCultureIgnoreCase))
+                if (property.Name.StartsWith(LoudnessPropertyNames.RepCount, StringComparison.InvariantCultureIgnoreCase))
                 {
                     _numberOfFilters =
                         Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
@@ -394,7 +394,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 pinChanges.NewPins.Add(new PinDefinition
                 {
-                    Name = PluginProperties.CascadeBiQuadSFIPinName + filterIndex.ToString(CultureInfo.CurrentCulture),
+                    Name = LoudnessPropertyNames.CascadeBiQuadSFIPinName + filterIndex.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Audio,
                     DataType = EDataType.Float,
                     IsTarget = true,
@@ -406,7 +406,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 });
                 pinChanges.NewPins.Add(new PinDefinition
                 {
-                    Name = PluginProperties.CascadeBiQuadSFOPinName + filterIndex.ToString(CultureInfo.CurrentCulture),
+                    Name = LoudnessPropertyNames.CascadeBiQuadSFOPinName + filterIndex.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Audio,
                     DataType = EDataType.Float,
                     IsTarget = false,

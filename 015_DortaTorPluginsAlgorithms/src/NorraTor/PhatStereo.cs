@@ -16,9 +16,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             // Each setting is registered with its limits and default before the module parameters
             // below, so the ranges exist by the time the properties are configured.
-            AddNumericParam("SAMPLING_RATE", baseAddAsModule: true, min: 20, max: 96000, value: 48000);
-            AddNumericParam("BANDWIDTH",baseAddAsModule: true, min: 20, max: 20000, value: 150);
-            AddNumericParam("GAIN", baseAddAsModule: true, min: -96, max: 6, value: -70);
+            AddNumericParam("SAMPLING_RATE", true, 20, 96000, 48000);
+            AddNumericParam("BANDWIDTH",true, 20, 20000, 150);
+            AddNumericParam("GAIN", true, -96, 6, -70);
 
             // GAIN goes to the processor at offset 0 and BANDWIDTH at offset 1; the processor
             // reads them by offset, so these two slots must not be reordered.

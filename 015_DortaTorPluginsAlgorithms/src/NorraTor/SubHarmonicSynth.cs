@@ -1,4 +1,4 @@
-using DortaTor.Plugins.Algorithms.NorraTor.Helpers;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;

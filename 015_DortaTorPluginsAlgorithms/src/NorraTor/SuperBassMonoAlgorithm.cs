@@ -1,5 +1,4 @@
 using DortaTor.Plugins.Channels;
-using DortaTor.Plugins.Engine;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using DortaTor.Plugins.Channels;
-using DortaTor.Plugins.Engine;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
@@ -19,6 +18,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     /// </summary>
     public abstract class ThreeWayAutoEQ : AutoEQ
     {
+        // Names this block reads (missing from the file).
+        private const string IsBassActive = "IsBassActive";
+        private const string IsMidActive = "IsMidActive";
+
         #region BaseDiagramPlugin
 
         public ThreeWayAutoEQ()

@@ -11,6 +11,17 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 {
     public abstract class TwoWayAutoEQ : AutoEQ
     {
+        // Names this block reads (missing from the file).
+        private const string BAND_0_DELAY = "BAND_0_DELAY";
+        private const string BAND_0_FIR = "BAND_0_FIR";
+        private const string BAND_0_PHASE_FIR = "BAND_0_PHASE_FIR";
+        private const string BAND_1_DELAY = "BAND_1_DELAY";
+        private const string BAND_1_FIR = "BAND_1_FIR";
+        private const string BAND_1_PHASE_FIR = "BAND_1_PHASE_FIR";
+        private const string DELAY_0_CH = "DELAY_0_CH";
+        private const string DELAY_1_CH = "DELAY_1_CH";
+        private const string VALID_FIRS = "VALID_FIRS";
+
         #region Constructor
 
         public TwoWayAutoEQ()

@@ -17,6 +17,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     /// </summary>
     public abstract class VADFlag : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string GATED_AUDIO = "GATED_AUDIO";
+        private const string HOLD_TIME = "HOLD_TIME";
+        private const string HOLD_TIMEOUT = "HOLD_TIMEOUT";
+        private const string THRESHOLD = "THRESHOLD";
+        private const string THRESHOLD_LEVEL = "THRESHOLD_LEVEL";
+        private const string TIMEOUT = "TIMEOUT";
+        private const string VOICE = "VOICE";
+
         #region Constructor
         public VADFlag ()
         {

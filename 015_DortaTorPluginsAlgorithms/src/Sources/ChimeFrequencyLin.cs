@@ -1,5 +1,3 @@
-using DortaTor.Plugins.Algorithms.Sources.SourcePaths;
-using DortaTor.Plugins.Algorithms.Sources.SourcePaths.Source_SineBaseClass;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;

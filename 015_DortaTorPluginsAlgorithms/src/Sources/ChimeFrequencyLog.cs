@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         }
 
         /// <inheritdoc/>
-        public override string ComputeReference => "ChimeFrequencyLog";
+        public override string ComputeReference => "ChimeFrequencyLog_ADI_1.0.0.0";
 
         /// <inheritdoc/>
         public override string DefaultExpandedUiReference => string.Empty;

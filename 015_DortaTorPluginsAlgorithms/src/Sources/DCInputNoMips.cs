@@ -8,6 +8,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 	using System.Linq;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;
+	using DortaTor.TypeDefinitions;
 	using DortaTor.TypeDefinitions.Data;
 	using DortaTor.TypeDefinitions.Events;
 	using DortaTor.TypeDefinitions.Package;

@@ -16,11 +16,11 @@ namespace DortaTor.Plugins.Algorithms.Sources
         public BeepSource() : base()
         {
             // Add start control
-            base.AddBooleanParam("Start", allowConnection: true);
+            base.AddBooleanParam("Start", true);
 
             // Add beep frequency and output sample rate
-            base.AddNumericParam("Frequency (Hz)", allowConnection: true, minimum: 0, maximum: 20000, value: 1000);
-            base.AddNumericParam("Output Sample Rate (Hz)", allowConnection: true, minimum: 0, maximum: 200000, value: 48000);
+            base.AddNumericParam("Frequency (Hz)", true, 0, 20000, 1000);
+            base.AddNumericParam("Output Sample Rate (Hz)", true, 0, 200000, 48000);
 
             // Register module parameters and default values
             if (Name.Contains("RCV"))

@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Constants;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
@@ -28,16 +27,16 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // Start and stop share the range 0.5 to 24000 Hz, which is half of the default 48000
             // sampling rate; nothing here enforces that the start frequency stays below the stop
             // frequency.
-            AddNumericParam(Resources.START_FREQ, setting: true, minimum: 0.5, maximum: 24000, value: 20);
-            AddNumericParam(Resources.STOP_FREQ, setting: true, minimum: 0.5, maximum: 24000, value: 20000);
-            AddNumericParam(Resources.POINTS_PER_DECADE, setting: true, minimum: 2, maximum: 48000, value: 4);
-            AddNumericParam(Resources.MEASUREMENT_SAMPLING_RATE_MULTIPLIER, setting: true, minimum: 1, maximum: 500, value: 5);
-            AddBooleanParam(Resources.USE_SMALL_SAMPLING_RATE, setting: true, value: false);
+            AddNumericParam(Resources.START_FREQ, true, 0.5, 24000, 20);
+            AddNumericParam(Resources.STOP_FREQ, true, 0.5, 24000, 20000);
+            AddNumericParam(Resources.POINTS_PER_DECADE, true, 2, 48000, 4);
+            AddNumericParam(Resources.MEASUREMENT_SAMPLING_RATE_MULTIPLIER, true, 1, 500, 5);
+            AddBooleanParam(Resources.USE_SMALL_SAMPLING_RATE, true, false);
 
             // The sampling rate is a setting with limits but gets no plugin property below, so it
             // changes only through a property raised elsewhere; ConfigureProperty still handles it
             // by name.
-            AddNumericParam(Resources.SAMPLING_RATE, setting: true, minimum: 1, maximum: 100000, value: 48000);
+            AddNumericParam(Resources.SAMPLING_RATE, true, 1, 100000, 48000);
 
             // Derived values start at zero and are not settings; ConfigureProperty only marks them
             // with the module id when a setting they depend on changes, and ComputeAndTuneNotify

@@ -4,7 +4,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Serialization;
 
 namespace DortaTor.Plugins.Algorithms.Sources
 {
@@ -23,8 +22,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
         {
             // "Module Enable" is registered twice, as a read-only boolean and as an editable
             // numeric limited to 0..1. Property updates find their targets by this name alone.
-            AddBooleanParam("Module Enable", isReadOnly: true, defaultValue: false);
-            AddNumericParam("Module Enable", isReadOnly: false, minimum: 0, maximum: 1, defaultValue: 0);
+            AddBooleanParam("Module Enable", true, false);
+            AddNumericParam("Module Enable", false, 0, 1, 0);
             
             // configure output pins
             var pinChange = new PinChangedEventArgs();

@@ -4,7 +4,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Serialization;
 
 namespace DortaTor.Plugins.Algorithms.Sources
 {
@@ -15,8 +14,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // "Level" has two registrations: a read-only one in -120..20 with default 0, and an
             // editable one in 0..100 with default 1. The two ranges do not line up, so one value
             // does not map onto the other directly.
-            AddNumericParam("Level", isReadOnly: true, minimum: -120, maximum: 20, defaultValue: 0);
-            AddNumericParam("Level", isReadOnly: false, minimum: 0, maximum: 100, defaultValue: 1);
+            AddNumericParam("Level", true, -120, 20, 0);
+            AddNumericParam("Level", false, 0, 100, 1);
 
             // configure output pins
             var pinChange = new PinChangedEventArgs();

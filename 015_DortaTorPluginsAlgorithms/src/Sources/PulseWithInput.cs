@@ -6,7 +6,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Serialization;
 
 namespace DortaTor.Plugins.Algorithms.Sources
 {
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         public PulseWithInput()
         {
             //Add the paramaters:
-            AddBooleanParam("Module Enable", isReadOnly: true, defaultValue: false);
+            AddBooleanParam("Module Enable", true, false);
 
             // This parameter is added straight to the module set with value 1. Unlike
             // AddNumericParam it gets no range and no read-only flag.

@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override string DefaultExpandedUiReference => string.Empty;
 
-        public override string TreeHierarchy => base.TreeHierarchy;
+        public override string TreeHierarchy => "Algorithms/Sources";
 
         public override string Documentation => "SigmaStudio/Documentation/Algorithms/Sources/SINE.htm";
 

@@ -18,6 +18,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
     using DortaTor.TypeDefinitions.Plugins;
     using Newtonsoft.Json;
     using Serilog;
+    using CompileResult = DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 
     /// <summary>
     /// Responsible for performing the core operations of SDK
@@ -421,7 +422,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (this.pluginManager.LoadUnloadAddinsPackage(targetDirectory, actionOnPackages))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message(" The Load/Unload Downloaded plugin(s) operation Succeeded. Please close and restart the application for the changes to take place.", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message(" The Load/Unload Downloaded plugin(s) operation Succeeded. Please close and restart the application for the changes to take place.", EMessageType.Error));
 
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 return true;
@@ -445,7 +446,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.pluginManager.LoadUnloadInstalledPluginConditionChecks(pluginPath, action, currentAddinsInfo))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("The Load/Unload installed plugin(s) operation Failed. Please verify that the binary is not already loaded in the environment. If yes, close and restart the application for the changes to take place.", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("The Load/Unload installed plugin(s) operation Failed. Please verify that the binary is not already loaded in the environment. If yes, close and restart the application for the changes to take place.", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 return false;
             }
@@ -1183,7 +1184,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (isInvalidConnection)
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message(network.Name + " Connection cannot be established as pluginreference should match", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message(network.Name + " Connection cannot be established as pluginreference should match", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 returnError.AddError(network.Name, "Connection cannot be established as pluginreference should match");
             }
@@ -1461,9 +1462,9 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
 
             AdiError error = this.systemManager.UpdateProperties(element, args);
             // The export and status are reset only when properties are added or removed, or when
-            // an UpdateOnSave property changes. Other value edits keep the current link and
+            // a module-settings property changes. Other value edits keep the current link and
             // compile state.
-            if (args.NewProperties.Any() || args.DeletedProperties.Any() || args.UpdatedProperties.Any(t => t.PropertyUsage.HasFlag(PropertyUsage.UpdateOnSave)))
+            if (args.NewProperties.Any() || args.DeletedProperties.Any() || args.UpdatedProperties.Any(t => t.PropertyUsage.HasFlag(EPropertyUsage.ModuleSettings)))
             {
                 this.isExportActive = false;
                 this.UpdateProjectStatus(EProjectState.Initialized, false);
@@ -1529,7 +1530,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Link(true))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Link error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Link error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 // A link failure puts the project in the Error state. Link has already published
                 // the detailed errors.
@@ -1538,7 +1539,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             }
 
             MessageEventArgs mesgArgs = new MessageEventArgs(string.Empty);
-            mesgArgs.Messages.Add(new Message("Link successful.", EMessageType.Indi));
+            mesgArgs.Messages.Add(new Message("Link successful.", EMessageType.Information));
             this.OutputMessagesEvent?.Invoke(this, mesgArgs);
             this.UpdateProjectStatus(EProjectState.Linked);
             return true;
@@ -1553,7 +1554,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
         /// <param name="eventType">type of application event</param>
         /// <param name="e2PROMProperties">The E2PROM properties.</param>
         /// <returns>true if LCD is successful</returns>
-        public bool LinkCompileConnect(EApplicationEventType eventType = EApplicationEventType.LCC, IDictionary<string, object> e2PROMProperties = null)
+        public bool LinkCompileConnect(EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect, IDictionary<string, object> e2PROMProperties = null)
         {
             if (this.Project == null)
             {
@@ -1563,7 +1564,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Link(true))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Link error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Link error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
@@ -1572,14 +1573,14 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Compile(false, false, eventType, e2PROMProperties))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Compile error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Compile error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
             }
 
             MessageEventArgs messageArgsTwo = new MessageEventArgs(string.Empty);
-            messageArgsTwo.Messages.Add(new Message("Please wait! CONNECT operation is in progress...", EMessageType.Indi));
+            messageArgsTwo.Messages.Add(new Message("Please wait! CONNECT operation is in progress...", EMessageType.Information));
             this.OutputMessagesEvent?.Invoke(this, messageArgsTwo);
             this.isExportActive = true;
             // HostArrayOnly and Lock end in Compiled rather than Connected. No target call is made
@@ -1607,7 +1608,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
         /// <param name="eventType">type of application event</param>
         /// <param name="e2PROMProperties">The E2PROM properties.</param>
         /// <returns>true if LCD is successful</returns>
-        public bool LinkCompileDownload(bool isCleanBuild, string uID = null, EApplicationEventType eventType = EApplicationEventType.LCC, IDictionary<string, object> e2PROMProperties = null)
+        public bool LinkCompileDownload(bool isCleanBuild, string uID = null, EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect, IDictionary<string, object> e2PROMProperties = null)
         {
             if (this.Project == null)
             {
@@ -1615,7 +1616,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             }
 
             // Platform Application flags.
-            bool verifyOnly = (eventType == EApplicationEventType.Verify) || (eventType == EApplicationEventType.Validate) || (eventType == EApplicationEventType.DspBurnandRun) || (eventType == EApplicationEventType.Controls);
+            bool verifyOnly = (eventType == EApplicationEventType.CheckLatestCompilationThroughDSP) || (eventType == EApplicationEventType.VerifyCompilationThroughUSB) || (eventType == EApplicationEventType.WriteLatestCompilationThroughDSP) || (eventType == EApplicationEventType.Controls);
 
             if (uID != null)
             {
@@ -1630,7 +1631,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Link(true))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Link error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Link error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
@@ -1639,7 +1640,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Compile(isCleanBuild, false, eventType, e2PROMProperties))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Compile error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Compile error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
@@ -1674,7 +1675,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                     messageArgs.Messages.Add(new Message(errorMessage.Key + " - error occured while running the connect method. Hence no further execution will carry.\n" + errorMessage.Value, EMessageType.Error));
                 }
 
-                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_CONNECTING", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_CONNECTING", EMessageType.Error));
 
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
@@ -1694,7 +1695,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (this.targetCommunicator.Send(this.compileResult).Errors.Any())
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_DOWNLOADING", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_DOWNLOADING", EMessageType.Error));
 
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
@@ -1745,7 +1746,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
         /// <param name="eventType">type of application event</param>
         /// <param name="e2PROMProperties">The E2PROM properties.</param>
         /// <returns>true if LCD is successful</returns>
-        public bool LinkCompileRefresh(bool isCleanBuild, string uID = null, EApplicationEventType eventType = EApplicationEventType.LCC, IDictionary<string, object> e2PROMProperties = null)
+        public bool LinkCompileRefresh(bool isCleanBuild, string uID = null, EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect, IDictionary<string, object> e2PROMProperties = null)
         {
             if (this.Project == null)
             {
@@ -1755,7 +1756,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Link(true))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Link error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Link error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
@@ -1764,7 +1765,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!this.Compile(isCleanBuild, false, eventType, e2PROMProperties))
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("Compile error!", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("Compile error!", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
@@ -1789,7 +1790,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                     messageArgs.Messages.Add(new Message(errorMessage.Key + " - error occured while running the connect method. Hence no further execution will carry.\n" + errorMessage.Value, EMessageType.Error));
                 }
 
-                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_CONNECTING", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_CONNECTING", EMessageType.Error));
 
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
@@ -1908,7 +1909,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
         /// <param name="eventType">Platform application events</param>
         /// <param name="e2PROMProperties">The E2PROM properties.</param>
         /// <returns>true if compile was successful</returns>
-        private bool Compile(bool isCleanBuild, bool isLink, EApplicationEventType eventType = EApplicationEventType.LCC, IDictionary<string, object> e2PROMProperties = null)
+        private bool Compile(bool isCleanBuild, bool isLink, EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect, IDictionary<string, object> e2PROMProperties = null)
         {
             bool isCompileSuccessful = true;
 
@@ -1923,19 +1924,19 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                 // error messages are published.
                 if (!isLink)
                 {
-                    this.UpdateProjectStatus(EProjectState.Linking);
+                    this.UpdateProjectStatus(EProjectState.Processing);
                 }
 
                 MessageEventArgs messageArgsThree = new MessageEventArgs(string.Empty);
-                messageArgsThree.Messages.Add(new Message(string.Empty, EMessageType.Normal));
-                messageArgsThree.Messages.Add(new Message("Please wait! Compile operation is in progress...", EMessageType.Indi));
+                messageArgsThree.Messages.Add(new Message(string.Empty, EMessageType.Information));
+                messageArgsThree.Messages.Add(new Message("Please wait! Compile operation is in progress...", EMessageType.Information));
                 if (!isLink && eventType != EApplicationEventType.Controls)
                 {
                     this.OutputMessagesEvent?.Invoke(this, messageArgsThree);
                 }
 
                 // Notify the listeners that a compile is starting.
-                if (eventType == EApplicationEventType.LCC)
+                if (eventType == EApplicationEventType.LinkCompileConnect)
                 {
                     // The compile-start notice is sent only for LCC events.
                     this.PacketTransactionEvent?.Invoke(this, new CommunicationEventArgs(new Collection<TargetPackage>()) { CompileStartNotice = true });
@@ -2002,7 +2003,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (shapeModel == null)
             {
                 MessageEventArgs messageArgs = new MessageEventArgs("The Plugin UID given is incorrect");
-                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_DOWNLOADING", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_DOWNLOADING", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
                 return false;
@@ -2010,7 +2011,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             else if (shapeModel.InterfaceType != typeof(IPlatform).ToString() && shapeModel.InterfaceType != typeof(IProcessor).ToString() && shapeModel.InterfaceType != typeof(ITransceiver).ToString() && shapeModel.InterfaceType != typeof(ICodec).ToString() && shapeModel.InterfaceType != typeof(IMemory).ToString() && shapeModel.InterfaceType != typeof(IGenericDevice).ToString())
             {
                 MessageEventArgs messageArgs = new MessageEventArgs("The UID given is not a Processor/Codec/Transceiver/Platform UID");
-                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_DOWNLOADING", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("ERROR_OCCURRED_WHILE_DOWNLOADING", EMessageType.Error));
 
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
@@ -2031,21 +2032,21 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             if (!isVerifyOnlyFlagsTrue)
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("DOWNLOAD_COMPLETED", EMessageType.Indi));
+                messageArgs.Messages.Add(new Message("DOWNLOAD_COMPLETED", EMessageType.Information));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
             }
             else
             {
-                if (eventType == EApplicationEventType.Validate)
+                if (eventType == EApplicationEventType.VerifyCompilationThroughUSB)
                 {
                     MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                    messageArgs.Messages.Add(new Message("VALIDATE_COMPLETED", EMessageType.Indi));
+                    messageArgs.Messages.Add(new Message("VALIDATE_COMPLETED", EMessageType.Information));
                     this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 }
-                else if (eventType == EApplicationEventType.DspBurnandRun)
+                else if (eventType == EApplicationEventType.WriteLatestCompilationThroughDSP)
                 {
                     MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                    messageArgs.Messages.Add(new Message("BURN_AND_RUN_COMPLETED", EMessageType.Indi));
+                    messageArgs.Messages.Add(new Message("BURN_AND_RUN_COMPLETED", EMessageType.Information));
                     this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 }
             }
@@ -2132,7 +2133,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                                 else
                                 {
                                     MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                                    messageArgs.Messages.Add(new Message("Disconnect the hardware and try again", EMessageType.ErrorIndi));
+                                    messageArgs.Messages.Add(new Message("Disconnect the hardware and try again", EMessageType.Error));
                                     this.OutputMessagesEvent?.Invoke(this, messageArgs);
                                     this.UpdateProjectStatus(EProjectState.Error);
                                     return -1;
@@ -2226,7 +2227,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                 {
                     // The mode of the first processed result alone decides whether the project
                     // counts as modified.
-                    if (processedResults.First().Mode != EPackageMode.Read)
+                    if (processedResults.First().Mode != EPackageMode.ReadRequest)
                     {
                         this.isExportActive = false;
                         this.isProjectModified = true;
@@ -2243,7 +2244,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                     }
 
                     // We would always have a single plugin that is reading or writing memory/register mapped callback.
-                    if (processedResults.Any(t => t.Mode == EPackageMode.Read))
+                    if (processedResults.Any(t => t.Mode == EPackageMode.ReadRequest))
                     {
                         // Packages returned for a read are copied back into args.ReadResults one
                         // byte at a time.
@@ -2291,10 +2292,10 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             this.cachedEventType = eventType;
             this.LinkCompileDownload(true, null, eventType, properties);
             // The Verify error is published only when the last compilation did not go through DSP.
-            if (this.cachedEventType == EApplicationEventType.Verify && !this.codeGenerator.CheckLastCompilationThroughDSP())
+            if (this.cachedEventType == EApplicationEventType.CheckLatestCompilationThroughDSP && !this.codeGenerator.CheckLastCompilationThroughDSP())
             {
                 MessageEventArgs messageArgs = new MessageEventArgs(string.Empty);
-                messageArgs.Messages.Add(new Message("There are changes in the model, please click Link-Compile-Connect before using Verify", EMessageType.ErrorIndi));
+                messageArgs.Messages.Add(new Message("There are changes in the model, please click Link-Compile-Connect before using Verify", EMessageType.Error));
                 this.OutputMessagesEvent?.Invoke(this, messageArgs);
                 this.UpdateProjectStatus(EProjectState.Error);
             }
@@ -2952,7 +2953,7 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
             // that results are in the args when the raiser resumes. Other writes run on the thread
             // pool with a copy of the args. Because the handler is async void, exceptions from
             // that background run never reach the raiser.
-            if (e.ReadWriteParameters.Any(t => t.Mode == EPackageMode.Read) || (e.ReadWriteParameters.Any(t => t.Name == Constants.EntireModuleWaveGenerator) && e.ReadWriteParameters.Count == 1))
+            if (e.ReadWriteParameters.Any(t => t.Mode == EPackageMode.ReadRequest) || (e.ReadWriteParameters.Any(t => t.Name == Constants.EntireModuleWaveGenerator) && e.ReadWriteParameters.Count == 1))
             {
                 this.ReadWrite(e);
             }
@@ -2980,15 +2981,15 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
         /// <param name="e">Event argument</param>
         private void ApplicationEventHandler(object sender, ApplicationEventArgs e)
         {
-            if (e.EventType == EApplicationEventType.ScanNetwork)
+            if (e.EventType == EApplicationEventType.NetworkScan)
             {
                 this.ScanNetwork(e.PluginUid);
             }
-            else if (e.EventType == EApplicationEventType.LC)
+            else if (e.EventType == EApplicationEventType.LinkCompileConnect)
             {
                 this.LinkCompileConnect(e.EventType);
             }
-            else if (e.EventType == EApplicationEventType.Validate || e.EventType == EApplicationEventType.Verify || e.EventType == EApplicationEventType.DspBurnandRun)
+            else if (e.EventType == EApplicationEventType.VerifyCompilationThroughUSB || e.EventType == EApplicationEventType.CheckLatestCompilationThroughDSP || e.EventType == EApplicationEventType.WriteLatestCompilationThroughDSP)
             {
                 // ControlsLastAction already runs a download for this event type. A second
                 // download with the Controls type then follows, targeting the given plugin UID.
@@ -3004,9 +3005,9 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                 // E2PROM writing runs two passes: first with the E2PROM properties, then a plain
                 // LCC pass.
                 this.LinkCompileConnect(e.EventType, e.ObjectDictionary);
-                this.LinkCompileConnect(EApplicationEventType.LCC);
+                this.LinkCompileConnect(EApplicationEventType.LinkCompileConnect);
             }
-            else if (e.EventType == EApplicationEventType.RefreshReadbackOnly)
+            else if (e.EventType == EApplicationEventType.RefreshConnect)
             {
                 this.LinkCompileRefresh(true, e.PluginUid);
             }

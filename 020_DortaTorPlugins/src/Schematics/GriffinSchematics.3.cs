@@ -1,10 +1,7 @@
-using DortaTor.SheMan;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
-using DortaTor.TypeDefinitions.Components.Chips;
-using DortaTor.TypeDefinitions.Instruments;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
 

@@ -9,18 +9,15 @@ namespace DortaTor.Plugins.Schematics
     using System.IO;
     using System.Linq;
     using DortaTor.Plugins.Cores.Sharc.CodeGeneration;
-    using DortaTor.Plugins.Cores.Sharc.Plugins;
     using DortaTor.Plugins.Cores.Sharc.TypeDefinitions;
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.CodeGenerator;
     using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
     using DortaTor.TypeDefinitions.Data;
     using DortaTor.TypeDefinitions.Dom.SsprjDom;
-    using DortaTor.TypeDefinitions.Errors;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Parameters;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.TypeDefinitions.Utilities;
     using Newtonsoft.Json;
 
     #endregion

@@ -1,14 +1,8 @@
 using DortaTor.Plugins.Cores.Sharc;
-using DortaTor.Plugins.Cores.Sharc.Enumeration;
 using DortaTor.Plugins.Cores.Sharc.TypeDefinitions;
-using DortaTor.SchematicControls;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Evaluations;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.Platforms;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Silicon;
-using DortaTor.TypeDefinitions.Utilities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

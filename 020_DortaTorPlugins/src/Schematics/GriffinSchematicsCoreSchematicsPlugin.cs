@@ -14,7 +14,6 @@ using DortaTor.Plugins.Cores.Sharc.TypeDefinitions;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Schematics;
 
 using static DortaTor.Plugins.Cores.Sharc.TypeDefinitions.SportConfig;
 #endregion

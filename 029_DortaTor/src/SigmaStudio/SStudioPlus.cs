@@ -14,6 +14,8 @@ using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Plugins;
 using CommandLine;
 using Serilog;
+using DortaTor.TeldaRex;
+using DortaTor.Components.Sdk.SdkFacadeInternals;
 
 namespace DortaTor.SigmaStudio
 {
@@ -91,7 +93,7 @@ namespace DortaTor.SigmaStudio
         public static void InitSdkFacade()
         {
             componentManager = ComponentManager.Instance;
-            componentManager.Register(new LoggerConfiguration().WriteTo
+            componentManager.Register<ILogger>(new LoggerConfiguration().WriteTo
                  .File(Globals.LogPathFolder, outputTemplate: Globals.LogFormat).CreateLogger());
 
             if (Facade == null)
@@ -158,7 +160,7 @@ namespace DortaTor.SigmaStudio
         {
             // Reacts only when at least one parameter packet is not in the received state.
             // Read-backs alone do not trigger plugin configuration.
-            if (e.Packets.Any(t => t.Mode == EPackageMode.Parameter && t.Status != EPackageState.Received))
+            if (e.Packets.Any(t => t.Mode == EPackageMode.MemWrite && t.Status != EPackageState.Received))
             {
                 PluginPropertyChangedEventArgs eventArgs = GetPluginPropertyChangedEventArgs(e);
                 // Only the first packet's sender is used, so all parameter packets in one event
@@ -179,7 +181,7 @@ namespace DortaTor.SigmaStudio
         private static PluginPropertyChangedEventArgs GetPluginPropertyChangedEventArgs(CommunicationEventArgs e)
         {
             PluginPropertyChangedEventArgs eventArgs = new PluginPropertyChangedEventArgs();
-            foreach (TargetPackage packet in e.Packets.Where(t => t.Mode == EPackageMode.Parameter))
+            foreach (TargetPackage packet in e.Packets.Where(t => t.Mode == EPackageMode.MemWrite))
             {
                 eventArgs.UpdatedProperties.Add(new PluginProperty()
                 {

@@ -17,7 +17,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
             {
                 // Convert.ToString on a string returns the same string, so each getter gives back
                 // just the literal it holds.
-                return Convert.ToString("USB");
+                return Convert.ToString("DortaTor.Plugins.Controllers.PC");
             }
         }
 
@@ -39,7 +39,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("Custom_Platform");
+                return Convert.ToString("DortaTor.Plugins.Platforms.CustomPlatform");
             }
         }
 
@@ -50,8 +50,6 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                // Board plugin names end in "00", and lookups must use the full text including
-                // that suffix.
                 return Convert.ToString("USBEvalSHARC00");
             }
         }
@@ -120,7 +118,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("USBTouchBoardADAU146200");
+                return Convert.ToString("DortaTor.Plugins.Processors.ADAU1462");
             }
         }
         
@@ -131,7 +129,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("USBTouchBoardADAU146300");
+                return Convert.ToString("DortaTor.Plugins.Processors.ADAU1463");
             }
         }
 
@@ -142,7 +140,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("USBTouchBoardADAU146600");
+                return Convert.ToString("DortaTor.Plugins.Processors.ADAU1466");
             }
         }
 
@@ -153,7 +151,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("USBTouchBoardADAU146700");
+                return Convert.ToString("DortaTor.Plugins.Processors.ADAU1467");
             }
         }
 
@@ -166,7 +164,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
             {
                 // The USB, control and audio channels are separate plugin names, so each one has
                 // to be looked up by its own name.
-                return Convert.ToString("USBTransferChannel");
+                return Convert.ToString("DortaTor.Plugins.CommunicationChannels.USBChannel");
             }
         }
 
@@ -177,7 +175,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("Control_Port");
+                return Convert.ToString("DortaTor.Plugins.Channels.ControlChannel");
             }
         }
 
@@ -188,7 +186,7 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("Audio_Port");
+                return Convert.ToString("DortaTor.Plugins.Channels.AudioChannel");
             }
         }
 
@@ -200,33 +198,33 @@ namespace DortaTor.Components.ToolMigrator.Definition
         {
             get
             {
-                return Convert.ToString("Dummy");
+                return Convert.ToString("DummyAlgorithm");
             }
         }
 
         /// <summary>
-        /// Board names differ only by the "_Input" and "_Output" suffixes, so these three must stay
+        /// Board names differ only by the "Input" and "Output" suffixes, so these three must stay
         /// distinct.
         /// </summary>
         public static string BoardPlugin
         {
             get
             {
-                return Convert.ToString("Board");
+                return Convert.ToString("DortaTor.Plugins.Visuals.Board");
             }
         }
         public static string BoardInputPlugin
         {
             get
             {
-                return Convert.ToString("Board_Input");
+                return Convert.ToString("DortaTor.Plugins.Visuals.BoardInput");
             }
         }
         public static string BoardOutputPlugin
         {
             get
             {
-                return Convert.ToString("Board_Output");
+                return Convert.ToString("DortaTor.Plugins.Visuals.BoardOutput");
             }
         }
 
@@ -279,5 +277,37 @@ namespace DortaTor.Components.ToolMigrator.Definition
                 return Convert.ToString("SCHEMATICMODE");
             }
         }
+
+        /// <summary>
+        /// Cell name prefixes of block (BOIC) and placeholder (PAIC) ICs.
+        /// </summary>
+        public static string BOICPlugin => "BOIC";
+
+        public static string PAICPlugin => "PAIC";
+
+        /// <summary>
+        /// Separator of the cell name levels, and what it becomes in a shape label.
+        /// </summary>
+        public static string DotSeparator => ".";
+
+        public static string DotSeparatorAlternate => "_";
+
+        /// <summary>
+        /// Sampling rate and block size property names of an algorithm (BaseAlgorithm's).
+        /// </summary>
+        public static string BoardSamplingRateProperty => "SampleRate";
+
+        public static string BoardBlockSizeProperty => "BlockSize";
+
+        /// <summary>
+        /// Board-level register names that are not copied to the processor.
+        /// </summary>
+        public static string BoardSamplingRateSelect => "SAMPLING_RATE_SELECT";
+
+        public static string BoardSamplingRateMode => "SAMPLING_RATE_MODE";
+
+        public static string BoardNumOutputChannelsProperty => "NUM_OUTPUT_CHANNELS";
+
+        public static string BoardInputClockSourceProperty => "INPUT_CLOCK_SOURCE";
     }
 }

@@ -13,7 +13,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
     /// </summary>
     public class AudioSignalRouterIdxSelectMap : BaseModuleMap
     {
-        private readonly IDictionary<string, string> _pluginMap = new Dictionary<string, string>{{"Audio Signal Router Idx Select", "Audio Signal Router"}};
+        private readonly IDictionary<string, string> _pluginMap = new Dictionary<string, string>{{"Audio Signal Router Idx Select", "AudioSignalRouter"}};
         private readonly IDictionary<string, string> _mappingProperties = new Dictionary<string, string>{{"Number of Blocks", "Input Channels"}, {"Number of Input Indices", "_pinsA"}, {"Current Driver", "AD1939"}};
         private readonly IList<string> _computeProperties = new List<string>{"Number of Input Pins"};
         private readonly IList<string> _messages = new List<string>{"The Audio Signal Router Idx Select module has been replaced with an Audio Signal Router\n" + 

@@ -13,7 +13,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
     /// </summary>
     public class AudioSignalRouterMap : BaseModuleMap
     {
-        private readonly IDictionary<string, string> _pluginMap = new Dictionary<string, string>{{"Audio Signal Router Idx Select", "Audio Signal Router"}};
+        private readonly IDictionary<string, string> _pluginMap = new Dictionary<string, string>{{"Audio Signal Router Idx Select", "AudioSignalRouter"}};
         private readonly IList<string> _indirectPlugins = new List<string>{"AudioSerialPortAD1939", "Audio Signal Router - AD1939"};
         private readonly IDictionary<string, string> _mappingProperties = new Dictionary<string, string>{{"Number of Blocks", "Input Channels"}, {"Number of Input Indices", "Total Input Pins"}, {"Current Driver", "AD1939"}};
         private readonly IList<string> _computeProperties = new List<string>{"Number of Input Pins"};
@@ -52,7 +52,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 if(partNumber.StartsWith("ADAU148", StringComparison.CurrentCulture))
                     return "Audio Signal Router - AD1939";
                 else
-                    return "Audio Signal Router";
+                    return "AudioSignalRouter";
             }
         }
 

@@ -28,14 +28,14 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         #endregion
 
         #region PublicOverrideProperties
-        public override IDictionary<string, string> PluginMap { get; }
+        public override IDictionary<string, string> PluginMap { get; protected set; }
 
         /// <summary>
         /// Add mapping properties for the properties to be updated
         /// </summary>
-        public override IDictionary<string, string> MappingProperties { get; }
+        public override IDictionary<string, string> MappingProperties { get; protected set; }
 
-        public override IList<string> Messages { get; }
+        public override IList<string> Messages { get; protected set; }
         #endregion
     }
 }

@@ -18,8 +18,8 @@ namespace DortaTor.Components.ToolMigrator.Mapping
 
 		protected BaseModuleMap() 
 		{ 
-			// These setters are private, so a subclass replaces a collection by overriding the
-			// property, not by assigning to it.
+			// A subclass replaces a collection by overriding the property or by assigning it
+			// through the protected setter.
 			PluginMap = new Dictionary<string, string>();
 			IndirectPlugins = new List<string>();
 			DefaultProperties = new Dictionary<string, object>();
@@ -38,18 +38,18 @@ namespace DortaTor.Components.ToolMigrator.Mapping
 		/// </summary>
 		public virtual EUIGrowthFactor UIFactor { get; set; }
 
-		public virtual IDictionary<string, string> PluginMap { get; private set; }
+		public virtual IDictionary<string, string> PluginMap { get; protected set; }
 
-		public virtual IList<string> IndirectPlugins { get; private set; }
+		public virtual IList<string> IndirectPlugins { get; protected set; }
 
-		public virtual IDictionary<string, object> DefaultProperties { get; private set; }
+		public virtual IDictionary<string, object> DefaultProperties { get; protected set; }
 
-		public virtual IDictionary<string, string> MappingProperties { get; private set; }
+		public virtual IDictionary<string, string> MappingProperties { get; protected set; }
 
-		public virtual IList<string> ComputeProperties { get; private set; }
+		public virtual IList<string> ComputeProperties { get; protected set; }
 
-		public virtual IList<string> Messages { get; private set; }
-		public virtual IList<string> PluginMessages { get; private set; }
+		public virtual IList<string> Messages { get; protected set; }
+		public virtual IList<string> PluginMessages { get; protected set; }
 
 		public virtual object ComputeProperty(string propertyName, Hashtable parameters)
 		{
@@ -64,10 +64,10 @@ namespace DortaTor.Components.ToolMigrator.Mapping
 			if (propertyName.Contains(VariableGrowthNames.RowsMoniker) 
 				|| propertyName.Contains(VariableGrowthNames.ColumnsMoniker))
 			{
-				// Only one moniker is replaced. With BeforeIndex only the rows moniker becomes
+				// Only one moniker is replaced. With GrowthCount only the rows moniker becomes
 				// stageIdx; otherwise only the columns moniker does. A name holding just the other
 				// moniker comes back unchanged.
-				return (UIFactor == EUIGrowthFactor.BeforeIndex) ? propertyName.Replace(VariableGrowthNames.RowsMoniker, stageIdx.ToString(CultureInfo.CurrentCulture)):propertyName.Replace(VariableGrowthNames.ColumnsMoniker, stageIdx.ToString(CultureInfo.CurrentCulture));
+				return (UIFactor == EUIGrowthFactor.GrowthCount) ? propertyName.Replace(VariableGrowthNames.RowsMoniker, stageIdx.ToString(CultureInfo.CurrentCulture)):propertyName.Replace(VariableGrowthNames.ColumnsMoniker, stageIdx.ToString(CultureInfo.CurrentCulture));
 			}
 
 			return string.Empty;

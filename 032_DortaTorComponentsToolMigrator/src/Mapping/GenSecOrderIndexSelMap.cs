@@ -4,7 +4,6 @@ namespace DortaTor.Components.ToolMigrator.Mapping
    using System.Collections;
    using System.Collections.Generic;
    using System.Globalization;
-   using DortaTor.TypeDefinitions.EngineComponents;
    using DortaTor.TypeDefinitions.Events;
    using DortaTor.TypeDefinitions.Plugins;
 

@@ -5,7 +5,6 @@ namespace DortaTor.Components.ToolMigrator.Mapping
    using System.Collections.Generic;
    using System.Globalization;
    using System.Linq;
-   using DortaTor.TypeDefinitions.EngineComponents;
 
    /// <summary>
    /// Maps FIR filter modules to the FIR filter plugins

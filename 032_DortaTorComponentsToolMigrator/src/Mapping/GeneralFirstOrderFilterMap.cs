@@ -4,7 +4,6 @@ namespace DortaTor.Components.ToolMigrator.Mapping
    using System.Collections;
    using System.Collections.Generic;
    using System.Globalization;
-   using DortaTor.TypeDefinitions.EngineComponents;
 
    /// <summary>
    /// Maps first order IIR filter modules to the general first order filter plugin

@@ -51,9 +51,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                         {
                             Name = @"LUT_2D_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture),
                             Value = paramSet[key],
-                            PropertyType = EPluginPropertyType.Int,
-                            UpdateDirection = EPropertyUpdateDirection.ManifestToArgument,
-                            PropertyUsage = EPropertyUsage.Hide
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.None
                         };
                         args2.UpdatedProperties.Add(manifestPluginProperty);
                     }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using DortaTor.Components.ToolMigrator.Common;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -31,7 +30,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             // empty string, and the other arguments are ignored.
             if (inPins == 3)
             {
-                return "Index Selectable Demux Stereo";
+                return "Sigma300IndexSelectableDemuxStereo";
             }
             return string.Empty;
         }
@@ -85,7 +84,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             // Source B and C map to targets that differ from the name FindPlugin returns.
             _indexSelectableDemuxStereoMap = new Dictionary<string, string>
             {
-                {"DemuxStereoSourceA", "Index Selectable Demux Stereo"},
+                {"DemuxStereoSourceA", "Sigma300IndexSelectableDemuxStereo"},
                 {"DemuxStereoSourceB", "DemuxStereoTargetB"},
                 {"DemuxStereoSourceC", "DemuxStereoTargetC"}
             };

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DortaTor.Components.ToolMigrator.Common;
 using DortaTor.TypeDefinitions;
 
 namespace DortaTor.Components.ToolMigrator.Mapping

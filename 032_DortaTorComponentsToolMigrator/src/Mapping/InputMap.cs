@@ -135,7 +135,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                                     // Each channel is created as a variable set to true. The name
                                     // is built the same way as in the check above, so both
                                     // expressions must change together.
-                                    args.UpdatedProperties.Add(new PluginProperty() { Name = _pluginName[friendlyName] + (jtr.OutPinIndex + _pluginIndex[friendlyName]).ToString(CultureInfo.CurrentCulture), Value = true, PropertyUsage = EPropertyUsage.Variable });
+                                    args.UpdatedProperties.Add(new PluginProperty() { Name = _pluginName[friendlyName] + (jtr.OutPinIndex + _pluginIndex[friendlyName]).ToString(CultureInfo.CurrentCulture), Value = true, PropertyUsage = EPropertyUsage.UserSetting });
                                 }
                             }
                         }

@@ -13,18 +13,18 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// </summary>
         private readonly IDictionary<string, string> pluginMap = new Dictionary<string, string>()
         {
-            { "MinMaxLimit", "MinMaxLimit" },
+            { "MinMaxLimit", "Sigma300MinMaxLimit" },
             { "MinMaxLimitModule2", "MinMaxLimitPlugin2" },
             { "MinMaxLimitModule3", "MinMaxLimitPlugin3" }
         };
 
         /// <summary>
-        /// Every property keeps its name in the plugin, so values are copied across unchanged.
+        /// Values are copied across unchanged; the limits take the plug-in's Min and Max names.
         /// </summary>
         private readonly IDictionary<string, string> mappingProperties = new Dictionary<string, string>()
         {
-            { "minLimitValue", "minLimitValue" },
-            { "maxLimitValue", "maxLimitValue" },
+            { "minLimitValue", "Min" },
+            { "maxLimitValue", "Max" },
             { "saveMinLimitValue", "saveMinLimitValue" },
             { "saveMaxLimitValue", "saveMaxLimitValue" },
             { "desiredLimitMode", "desiredLimitMode" }

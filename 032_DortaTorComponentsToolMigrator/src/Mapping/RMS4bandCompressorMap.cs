@@ -1,5 +1,3 @@
-using ToolMigrator.Mapping.Abstraction;
-using ToolMigrator.Mapping.Model;
 using System;
 using System.Collections.Generic;
 using System.Collections;

@@ -56,8 +56,8 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// in this list, it will go to the FindPlugin method where the desired plugin(s)
         /// must be found for this module.
         /// </summary>
-        public override IList<string> IndirectPlugins { get; }
-        public override IList<string> ComputeProperties { get; }
+        public override IList<string> IndirectPlugins { get; protected set; }
+        public override IList<string> ComputeProperties { get; protected set; }
         /// <summary>
         /// This method allows to calculate the value of a new proeprty based on a property
         /// that existed in previous versions.
@@ -125,7 +125,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// <summary>
         /// Add mapping properties for the properties to be updated
         /// </summary>
-        public override IDictionary<string, string> MappingProperties { get; }
+        public override IDictionary<string, string> MappingProperties { get; protected set; }
         public override EUIGrowthFactor UIFactor { get; set; }
         public override void GenerateParameters(PluginPropertyChangedEventArgs args1, PluginPropertyChangedEventArgs args2,
             IList<Hashtable> parameters, uint growthCount, uint growthBCount, uint inPins, uint outPins)
@@ -177,7 +177,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 }
             }
         }
-        public override IList<string> Messages { get; }
+        public override IList<string> Messages { get; protected set; }
         #endregion
     }
 }

@@ -12,7 +12,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// </summary>
         private readonly IDictionary<string, string> pluginMap = new Dictionary<string, string>()
         {
-           { "BWCntr", "ValueCrossDetection" }
+           { "BWCntr", "SigmaStudio Value Cross Detection" }
         };
 
         /// <summary>

@@ -15,6 +15,16 @@ namespace DortaTor.TypeDefinitions.Package
         Info,
         RegWrite,
         HWWrite,
-        HWDelay
+        HWDelay,
+        Mute,
+        SubRoutineResetOn,
+        SubRoutineResetOff,
+        HwIpResetOn,
+        PPIC,
+        NandR,
+        NorR,
+        RandN,
+        /// <summary>A parameter that Compute reads (027 re-flags these after Compute).</summary>
+        Input
     }
 }

@@ -8,6 +8,7 @@ namespace DortaTor.TypeDefinitions.Package
         SPI,
         I2C,
         Ethernet,
-        All
+        All,
+        I2cMuxByPass
     }
 }

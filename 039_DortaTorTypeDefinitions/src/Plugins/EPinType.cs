@@ -78,6 +78,11 @@ namespace DortaTor.TypeDefinitions.Plugins
         /// <summary>
         /// A source or sink of TCP interface
         /// </summary>
-        Ethernet
+        Ethernet,
+
+        /// <summary>
+        /// A device's interface pin that a custom platform gathers (017)
+        /// </summary>
+        Interface
     }
 }

@@ -6,6 +6,8 @@ namespace DortaTor.TypeDefinitions.Plugins
     public enum EPluginPropertyType
     {
         PluginSpecific,
-        Hierarchical
+        Hierarchical,
+        /// <summary>A property that changes a network (027 SsManager.UpdateProperties routes it to ChangeNetwork).</summary>
+        Network
     }
 }

@@ -7,6 +7,7 @@ namespace DortaTor.TypeDefinitions.Plugins
     {
         Block,
         Sample,
-        BlockSample
+        BlockSample,
+        Sigma300
     }
 }

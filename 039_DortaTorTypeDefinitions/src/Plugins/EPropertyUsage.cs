@@ -5,6 +5,7 @@ namespace DortaTor.TypeDefinitions.Plugins
     /// </summary>
     public enum EPropertyUsage
     {
+        None = 0,
         ModuleSettings = 1,
         Tune = 2,
         UserSetting = 4,

@@ -20,5 +20,11 @@ namespace DortaTor.TypeDefinitions.Plugins
 
 		public IDictionary<string, object> MessageInfo { get; }
 
+		/// <summary>Name and keys of the message a channel plug-in gets when one of its links is connected or removed.</summary>
+		public const string MessageNameShapeResolvedLinkConnection = "ShapeResolvedLinkConnection";
+		public const string MessageInfoIsConnectedKey = "IsConnected";
+		public const string MessageInfoShapeKey = "Shape";
+		public const string MessageInfoLinkKey = "Link";
+
 	}
 }

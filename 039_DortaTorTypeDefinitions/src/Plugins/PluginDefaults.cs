@@ -52,6 +52,15 @@ namespace DortaTor.TypeDefinitions.Plugins
             }
         }
 
+        /// <summary>
+        /// Name of the property holding an algorithm's chosen precision, and its two common values.
+        /// </summary>
+        public static string AlgorithmPrecisionType => "PrecisionType";
+
+        public static string DoublePrecisionType => "Double";
+
+        public static string FloatPrecisionType => "Float";
+
         public static uint CanvasHeight
         {
             get

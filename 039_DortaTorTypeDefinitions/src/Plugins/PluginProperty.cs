@@ -185,6 +185,11 @@ namespace DortaTor.TypeDefinitions.Plugins
         }
 
         /// <summary>
+        /// Whether a new property is stored in the project (on unless a plugin hides it).
+        /// </summary>
+        public bool Visible { get; set; } = true;
+
+        /// <summary>
         /// Gets or sets the source for items.
         /// </summary>
         public IList<object> ItemSource

@@ -1,4 +1,4 @@
-namespace Encoding.Tables
+namespace Sigma300.EncodingTables
 {
     /// <summary>
     /// Class that implements the ADAU145X instructions set

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Encoding.Tables
+namespace Sigma300.EncodingTables
 {
     internal static partial class InstructionTable
     {

@@ -1,4 +1,4 @@
-namespace Encoding.Tables
+namespace Sigma300.EncodingTables
 {
     internal static partial class InstructionTable
     {

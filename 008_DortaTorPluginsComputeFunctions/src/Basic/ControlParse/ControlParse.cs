@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using DortaTor.TypeDefinitions.DataObjects;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 
@@ -14,8 +13,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Basic.ControlParse
     /// </summary>
     public class ControlParse : BaseCompute
     {
-        public override string Name { get; } = "DortaTor.Plugins.ComputeFunctions.Basic.ControlParse.ControlParse";
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override string Name => "DortaTor.Plugins.ComputeFunctions.Basic.ControlParse.ControlParse";
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         private int conditionSize;
         private string conditionMapName;

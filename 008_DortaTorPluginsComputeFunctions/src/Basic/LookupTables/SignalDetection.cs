@@ -12,8 +12,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Basic.LookupTables
     /// </summary>
     public class SignalDetection : BaseCompute
     {
-        public override string Name { get; } = "DortaTor.Plugins.ComputeFunctions.Basic.LookupTables.SignalDetection";
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override string Name => "DortaTor.Plugins.ComputeFunctions.Basic.LookupTables.SignalDetection";
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         public override void Compute(IReadOnlyCollection<IParameter> abstractedParameters, ICollection<IParameter> moduleParameters)
         {

@@ -9,7 +9,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.Plugins.Channels;
-using BaseAlgorithms.Interface;
 using System.Globalization;
 using System.Text.RegularExpressions;
 

@@ -10,7 +10,6 @@ using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Utilities;
 
 namespace DortaTor.Plugins.Cores.Sharc
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DortaTor.TypeDefinitions;
 using CommandLine;
+using DortaTor.TeldaRex;
 
 namespace DortaTor.SigmaStudio.Commands
 {
@@ -72,7 +73,7 @@ namespace DortaTor.SigmaStudio.Commands
 
             if (adiError.Errors.Count == 0)
             {
-                if (SStudioPlus.Facade.LinkCompileConnect(EApplicationEventType.All, null))
+                if (SStudioPlus.Facade.LinkCompileConnect(EApplicationEventType.Default, null))
                 {
                     // Argument order is name first, then target folder, which differs from the
                     // order of the options.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using DortaTor.TypeDefinitions;
 using CommandLine;
+using DortaTor.TeldaRex;
 
 namespace DortaTor.SigmaStudio.Commands
 {

@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
 using CommandLine;
+using DortaTor.TeldaRex;
 
 namespace DortaTor.SigmaStudio.Commands
 {

@@ -8,7 +8,7 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.ComponentManager;
+using DortaTor.TeldaRex;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

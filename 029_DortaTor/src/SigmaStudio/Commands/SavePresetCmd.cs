@@ -6,6 +6,7 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
 using CommandLine;
+using DortaTor.TeldaRex;
 
 namespace DortaTor.SigmaStudio.Commands
 {
@@ -138,7 +139,7 @@ namespace DortaTor.SigmaStudio.Commands
             {
                 if (GetPlugin(uid) is IDiagramPlugin plugin)
                 {
-                    ICollection<PluginProperty> properties = plugin.PluginProperties.Where(t => HasPropertyUsage(t.PropertyUsage, EPropertyUsage.Preset)).ToList();
+                    ICollection<PluginProperty> properties = plugin.PluginProperties.Where(t => HasPropertyUsage(t.PropertyUsage, EPropertyUsage.Tune)).ToList();
                     if (properties.Any())
                     {
                         IDictionary<string, object> property = new Dictionary<string, object>();
@@ -198,7 +199,7 @@ namespace DortaTor.SigmaStudio.Commands
         /// </summary>
         private static bool HasPropertyUsage(EPropertyUsage model, EPropertyUsage usage)
         {
-            return (model == EPropertyUsage.None && usage == EPropertyUsage.Preset) || (model & usage) != EPropertyUsage.None;
+            return (model == EPropertyUsage.None && usage == EPropertyUsage.Tune) || (model & usage) != EPropertyUsage.None;
         }
 
         private static IPlugin GetPlugin(string uid)

@@ -7,11 +7,11 @@ namespace DortaTor.TypeDefinitions.Dom.SsprjDom
     /// </summary>
     public interface ILinkModel
     {
-        string Uid { get; }
-        string SourceUid { get; }
-        string SourcePinName { get; }
-        string TargetUid { get; }
-        string TargetPinName { get; }
+        string Uid { get; set; }
+        string SourceUid { get; set; }
+        string SourcePinName { get; set; }
+        string TargetUid { get; set; }
+        string TargetPinName { get; set; }
         string LinkType { get; }
 
         /// <summary>

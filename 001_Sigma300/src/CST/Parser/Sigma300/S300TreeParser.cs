@@ -1,4 +1,4 @@
-namespace CST.Parser.Sigma300 {
+namespace Sigma300 {
 using System;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
@@ -309,7 +309,7 @@ public partial class S300TreeParser : TreeParser
 				        	// unbalanced follow stack corrupts error recovery in later rules.
 				        	PushFollow(FOLLOW_complex_fields_in_complex_accum1065);
 				        	complex_fields1 = complex_fields();
-				        	state.followingStackPointer--;
+				        	state._fsp--;
 				        
 				        }
 				        break;
@@ -343,11 +343,11 @@ public partial class S300TreeParser : TreeParser
 				// The register argument is emitted before its field argument. The field is
 				// required here, unlike after ACCUMAB, so no default is supplied.
 				cplx_xy();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				PushFollow(FOLLOW_complex_fields_in_complex_xy1084);
 				complex_fields();
-				state.followingStackPointer--;
+				state._fsp--;
 
 			}
 
@@ -498,7 +498,7 @@ public partial class S300TreeParser : TreeParser
 			        	// An XY register in this position takes no field argument; only the
 			        	// register is emitted.
 			        	cplx_xy();
-			        	state.followingStackPointer--;
+			        	state._fsp--;
 
 			        }
 			        break;
@@ -639,7 +639,7 @@ public partial class S300TreeParser : TreeParser
 				// A group is whatever xy_quad accepts: two, three or four registers.
 				PushFollow(FOLLOW_xy_quad_in_xy_group1218);
 				xy_quad();
-				state.followingStackPointer--;
+				state._fsp--;
 
 			}
 
@@ -664,11 +664,11 @@ public partial class S300TreeParser : TreeParser
 				// order.
 				PushFollow(FOLLOW_regxy_in_xy_dbl1228);
 				regxy();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				PushFollow(FOLLOW_regxy_in_xy_dbl1230);
 				regxy();
-				state.followingStackPointer--;
+				state._fsp--;
 
 			}
 
@@ -691,7 +691,7 @@ public partial class S300TreeParser : TreeParser
 			{
 				PushFollow(FOLLOW_xy_dbl_in_xy_triple1240);
 				xy_dbl();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				// Whether a third register belongs to this triple is decided by the generated DFA,
 				// not by a single-token test as in xy_quad.
@@ -702,7 +702,7 @@ public partial class S300TreeParser : TreeParser
 				        {
 				        	PushFollow(FOLLOW_regxy_in_xy_triple1242);
 				        	regxy();
-				        	state.followingStackPointer--;
+				        	state._fsp--;
 
 				        }
 				        break;
@@ -729,7 +729,7 @@ public partial class S300TreeParser : TreeParser
 			{
 				PushFollow(FOLLOW_xy_triple_in_xy_quad1254);
 				xy_triple();
-				state.followingStackPointer--;
+				state._fsp--;
 
 				int alt12 = 2;
 				int LA12_1 = input.LA(1);
@@ -746,7 +746,7 @@ public partial class S300TreeParser : TreeParser
 				        {
 				        	PushFollow(FOLLOW_regxy_in_xy_quad1256);
 				        	regxy();
-				        	state.followingStackPointer--;
+				        	state._fsp--;
 
 				        }
 				        break;

@@ -8,7 +8,6 @@ using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Serialization;
 
 namespace DortaTor.Plugins.Schematics
 {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
-using static DortaTor.TypeDefinitions.PlatformConstants;
 
 namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 {

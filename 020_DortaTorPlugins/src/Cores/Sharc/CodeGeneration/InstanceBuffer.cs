@@ -1,5 +1,4 @@
 using System;
-using PrairieLearn.PLTypes;
 
 namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 {

@@ -7,7 +7,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
     /// <summary>
     /// Class to provide assembly code blocks.
     /// </summary>
-    public static class InstructionBlocks
+    public static partial class InstructionBlocks
     {
         // Following are state pointer variables from system and plugin header:
         static public string PROCESS_API_ARGUMENTS { get { return Constants.SYSMOD_PARAM1_R4; } }
@@ -29,11 +29,6 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         static public string POINTER_LINK_BUFFER_BASE_ADDRESS { get { return Constants.SYSMOD_PARAM7_R2; } }
         static public string POINTER_IO_LINK_ARRAY { get { return Constants.SYSMOD_PARAM6_R1; } }
         static public string OFFSET_INPUT_OUTPUT { get { return Constants.SYSMOD_PARAM5_R0; } }
-        /// <summary>
-        /// Added to POINTER_STATE when the link buffer base address is read; at zero the read comes
-        /// from the start of the state block.
-        /// </summary>
-        static public uint STATE_BUFFER_OFFSET { get { return 0; } }
 
         // Array of Sharc Asm offset for init function
         static public ArrayList SC5xxASMOffsets =>

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 {
-    public static class InstructionBlocks
+    public static partial class InstructionBlocks
     {
         /// <summary>
         /// This method builds the declaration lines for the AD1939 output plugin. The caller

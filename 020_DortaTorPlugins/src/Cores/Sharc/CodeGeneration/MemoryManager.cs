@@ -1,4 +1,3 @@
-using DortaTor.Plugins.BaseAlgorithms;
 using System;
 using System.Collections;
 using System.Collections.Generic;

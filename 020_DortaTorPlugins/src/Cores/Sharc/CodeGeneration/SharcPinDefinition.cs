@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         private readonly EPinSignal _signal;
         private bool _isActive;
 
-        private TypeDefinitions.Position _relativePosition;
+        private DortaTor.TypeDefinitions.Position _relativePosition;
 
         private string _channelName;
         private ILinkModel _link;
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
         public bool Active { get { return _isActive; } set { _isActive = value; } }
 
-        public TypeDefinitions.Position RelativePosition
+        public DortaTor.TypeDefinitions.Position RelativePosition
         {
             get { return _relativePosition; }
             set { _relativePosition = value; }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using DortaTor.Core.BaseAlgorithms;
 using DortaTor.Plugins.Cores.Sharc.CodeGeneration;
 
 namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration

@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
-using DortaTor.Plugins.Utilities.Portable.ProcessUtils;
-using DortaTor.Plugins.CodeGeneration;
 using System.Security.Cryptography;
 using System.Linq;
 

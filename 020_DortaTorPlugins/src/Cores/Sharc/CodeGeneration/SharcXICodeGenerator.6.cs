@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Cores.Sharc.CodeGeneration.Framework;
 using System;
 using System.Collections;
 using System.Collections.Generic;

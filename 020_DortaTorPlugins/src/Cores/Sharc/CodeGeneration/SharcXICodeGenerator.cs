@@ -11,13 +11,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
     using Newtonsoft.Json.Linq;
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.CodeGenerator;
-    using DortaTor.TypeDefinitions.Core;
     using DortaTor.TypeDefinitions.Package;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.Plugins.Common;
     using DortaTor.Plugins.Cores.Sharc.TypeDefinitions;
-    using DortaTor.Plugins.Common.CodeGenerator;
     using IDictionary = System.Collections.IDictionary;
 
     /// <summary>

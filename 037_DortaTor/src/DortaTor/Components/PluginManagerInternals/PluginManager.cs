@@ -548,7 +548,8 @@ namespace DortaTor.Components.PluginManagerInternals
                     }
                 }
 
-                if (isPlugInRegistered && type is IDiagramPlugin && (plugin as IDiagramPlugin).PluginMenuActions.Any())
+                // Plugins made without a constructor run have no menu-action dictionary (null).
+                if (isPlugInRegistered && typeof(IDiagramPlugin).IsAssignableFrom(type) && (plugin as IDiagramPlugin).PluginMenuActions?.Any() == true)
                 {
                     foreach (var item in (plugin as IDiagramPlugin).PluginMenuActions)
                     {

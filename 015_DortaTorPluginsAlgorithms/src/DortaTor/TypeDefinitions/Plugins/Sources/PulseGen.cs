@@ -29,8 +29,9 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
             AddNumericParam(
                 "Frequency",
                 true,
-                upperLimit: 2000000,
-                defaultValue: 48000);
+                0,
+                2000000,
+                48000);
 
             AddBooleanParam("Start", true, true);
             AddBooleanParam("Stop", true, false);

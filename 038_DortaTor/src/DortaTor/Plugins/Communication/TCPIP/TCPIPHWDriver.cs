@@ -368,15 +368,14 @@ namespace DortaTor.Plugins.Communication.TCPIP
 
             // Only the write-type modes listed here are sent. For any other mode nothing goes out,
             // the status is left unchanged, and false is returned.
-            if (pack.Mode == EPackageMode.Write || pack.Mode == EPackageMode.BlockWrite ||
-                pack.Mode == EPackageMode.BlockFifoWrite || pack.Mode == EPackageMode.Fifo ||
-                pack.Mode == EPackageMode.AquireStart || pack.Mode == EPackageMode.AquireStop)
+            if (pack.Mode == EPackageMode.MemWrite || pack.Mode == EPackageMode.Safeload ||
+                pack.Mode == EPackageMode.HWWrite || pack.Mode == EPackageMode.RegWrite)
             {
                 BuildWriteCommand(pack);
                 readWrite = SendCommand();
                 if (readWrite)
                 {
-                    pack.Status = EPackageState.OK;
+                    pack.Status = EPackageState.Sent;
                 }
                 else
                 {
@@ -414,7 +413,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
 
             if (readWrite)
             {
-                pack.Status = EPackageState.OK;
+                pack.Status = EPackageState.Sent;
             }
             else
             {
@@ -441,8 +440,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Address = pack.Address,
                 RegisterByteLength = pack.RegisterByteLength,
                 TimeStamp = DateTime.Now,
-                Mode = EPackageMode.Read,
-                Status = EPackageState.Start,
+                Mode = EPackageMode.ReadRequest,
+                Status = EPackageState.Sent,
                 PacketSender = pack.PacketSender,
                 DataFormat = pack.DataFormat,
                 Values = pack.Values.ToArray()
@@ -466,7 +465,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 {
                     return null;
                 }
-                targetPackage.Status = EPackageState.OK;
+                targetPackage.Status = EPackageState.Sent;
                 tempList.Add(targetPackage.Values.ToArray());
             }
 
@@ -490,7 +489,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             {
                 // Only packages in Write mode get their Values overwritten from the concatenated
                 // buffer, in array order.
-                if (packs[i].Mode == EPackageMode.Write)
+                if (packs[i].Mode == EPackageMode.MemWrite)
                 {
                     packs[i].Values = CopyRange(values, oldCount, oldCount + packs[i].Values.Count);
                     oldCount += packs[i].Values.Count;
@@ -510,7 +509,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             {
                 // Packages in Write mode are sent as raw read requests and queued for a reply. All
                 // other packages are sent as raw writes.
-                if (package.Mode == EPackageMode.Write)
+                if (package.Mode == EPackageMode.MemWrite)
                 {
                     BuildRawReadCommand((ushort)package.Address, package.Values.Count);
                     numBytes += package.Values.Count;
@@ -538,7 +537,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             // answered.
             foreach (var package in packs)
             {
-                package.Status = EPackageState.OK;
+                package.Status = EPackageState.Sent;
             }
             return new TargetPackage();
         }
@@ -678,7 +677,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             sendBuffer.Add((byte)9);
 
             // DYNAMIC PADDING (1 MAY BE ADDED)
-            if (t.Mode == EPackageMode.BlockWrite)
+            if (t.Mode == EPackageMode.Safeload)
             {
                 sendBuffer.Add((byte)1);
             }
@@ -1042,11 +1041,11 @@ namespace DortaTor.Plugins.Communication.TCPIP
                             {
                                 Name = pack.Name,
                                 Values = buffer.ToArray(),
-                                Status = EPackageState.Start,
+                                Status = EPackageState.Sent,
                                 DataFormat = pack.DataFormat,
                                 PackSenderType = pack.PackSenderType,
                                 PacketSender = pack.PacketSender,
-                                Mode = EPackageMode.Read,
+                                Mode = EPackageMode.ReadRequest,
                                 Address = pack.Address,
                                 TimeStamp = DateTime.Now,
                                 PayloadType = pack.PayloadType,

@@ -70,8 +70,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "NetworkActive",
                 Value = false,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // Port
@@ -80,8 +80,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "Port",
                 Value = 8086,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // Active connctions
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "ActiveConnectionsCount",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // Max packet size
@@ -100,8 +100,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "MaxPacketSize",
                 Value = 10000,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // EngineIPAddress
@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "IP",
                 Value = IPAddress.Loopback.ToString(),
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // BufferSize
@@ -120,8 +120,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "BufferSize",
                 Value = 1500,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // Buffer sizes
@@ -130,8 +130,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "BufferSizes",
                 Value = new List<int>() { 20, 40, 60, 80, 120, 200, 400, 800, 1500 },
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // Bytes transferred
@@ -140,8 +140,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "BytesTransferred",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // ReceiveASAPID
@@ -150,8 +150,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "ReceiveASAPID",
                 Value = (int)0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // Refresh
@@ -160,8 +160,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "Refresh",
                 Value = (int)0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // CloseCommunication
@@ -170,8 +170,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 Name = "CloseCommunication",
                 Value = (int)0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.SettingsArea,
-                UpdateDirection = EPropertyUpdateDirection.SourceToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // This must run after the maps and driver are assigned, because HandleNewProperties
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             // first output pin - output 1  data source
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.TCPIP,
+                PinType = EPinType.Ethernet,
                 IsSource = true,
                 IsTarget = false,
                 Name = "TCP Output",
@@ -197,7 +197,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             // next output pin - output 2
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.WebF,
+                PinType = EPinType.Ethernet,
                 IsSource = true,
                 IsTarget = false,
                 Name = "Ethernet Output",
@@ -210,7 +210,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             // next output pin – output 3
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.FileIO,
+                PinType = EPinType.Ethernet,
                 IsSource = true,
                 IsTarget = false,
                 Name = "TCPIP File Output",
@@ -223,13 +223,13 @@ namespace DortaTor.Plugins.Communication.TCPIP
             // Input pin.
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.CommChannel,
+                PinType = EPinType.Ethernet,
                 IsSource = false,
                 IsTarget = true,
                 Name = "TCPIP Input",
                 IsEnabled = true,
                 RelativePosition = new Position(0, 0.5),
-                ChannelName = new TCPIPChannel().RegisterName(),
+                ChannelName = PluginHelper.RegisterName(new TCPIPChannel()),
                 type = typeof(ICommChannel),
             });
             #endregion

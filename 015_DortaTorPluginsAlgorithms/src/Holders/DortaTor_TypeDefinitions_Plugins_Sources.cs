@@ -1,0 +1,8 @@
+namespace DortaTor.TypeDefinitions.Plugins.Sources
+{
+    /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
+    internal static class ParameterHelper
+    {
+        internal const string ControlParamGroupName = "ControlParamGroupName";
+    }
+}

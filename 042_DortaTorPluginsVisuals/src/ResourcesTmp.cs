@@ -1,0 +1,1 @@
+namespace VisualElements.Properties { internal static class Resources {} }
