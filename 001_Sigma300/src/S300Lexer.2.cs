@@ -1002,7 +1002,7 @@ public partial class S300Lexer : Lexer {
                 // advanced. The warning line is computed from that advanced counter, and the
                 // column is always 0.
                 ParserError position = new ParserError(input.Line - 2, 0);
-                EofSmMcIx.ReportWarning(string.Format("Symbol Redefined: {0}", ID1.Text), position);
+                ErrorMgr.ReportWarning(string.Format("Symbol Redefined: {0}", ID1.Text), position);
                 USn48HgPJ[ID1.Text] = MACRO_TEXT2.Text;
             }
         }
@@ -1109,7 +1109,7 @@ public partial class S300Lexer : Lexer {
         else 
         {
             ParserError position = new ParserError(input.Line - 2, 0);
-            EofSmMcIx.ReportWarning(string.Format("Symbol UnDefined Before Defined: {0}", ID3.Text), position);
+            ErrorMgr.ReportWarning(string.Format("Symbol UnDefined Before Defined: {0}", ID3.Text), position);
         }
 
         // Like DEFINE, an undefine is handled entirely here and hidden from the parser.

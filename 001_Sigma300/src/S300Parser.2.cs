@@ -411,7 +411,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                 // contiguous. It also assumes that every type in between starts a cond.
                 // Renumbering the token vocabulary would silently change which tokens open a
                 // condition.
-                if ((LA15_0 >= SKIPIFCB && LA15_0 <= SKIP))
+                if ((LA15_0 >= SKIPIFCB && LA15_0 <= S300TokenTypes.SKIP))
                 {
                     alt15 = 1;
                 }
@@ -494,7 +494,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     // Optional parts are added only if they were parsed. In an instruction without
                     // a label or condition, the operation is the first child, so consumers cannot
                     // rely on fixed child indexes.
-                    if (stream_label.HasNext())
+                    if (stream_label.HasNext)
                     {
                         adaptor.AddChild(root_1, stream_label.NextTree());
 
@@ -502,7 +502,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     // These Reset calls rewind the optional streams after use. They have no
                     // further effect within this rewrite, since each stream is read at most once.
                     stream_label.Reset();
-                    if (stream_cond.HasNext())
+                    if (stream_cond.HasNext)
                     {
                         adaptor.AddChild(root_1, stream_cond.NextTree());
 
@@ -510,7 +510,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     stream_cond.Reset();
                     // The pipeline is added before the operation, although it follows the
                     // operation in the source. Tree walkers must expect it ahead of the operation.
-                    if (stream_pipeline.HasNext())
+                    if (stream_pipeline.HasNext)
                     {
                         adaptor.AddChild(root_1, stream_pipeline.NextTree());
 
@@ -828,7 +828,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                         alt18 = 2;
                     }
                     break;
-                case SKIP:
+                case S300TokenTypes.SKIP:
                     {
                         alt18 = 3;
                     }
@@ -954,7 +954,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     object root_1 = (object)adaptor.GetNilNode();
                     // The COND node takes its text and position from the SKIPIFCB token. The
                     // SKIPIF child beneath it is created without any input token.
-                    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(COND, SKIPIFCB33), root_1);
+                    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(S300TokenTypes.COND, SKIPIFCB33), root_1);
 
                     adaptor.AddChild(root_1, (object)adaptor.Create(SKIPIF, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(16062)));
 

@@ -140,7 +140,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	      (LA21_0 >= ACCUMAB && LA21_0 <= REGXY7) || LA21_0 == 110 || LA21_0 == 154 ||
     	            	      LA21_0 == 156 || LA21_0 == 158 || LA21_0 == 160 || (LA21_0 >= J && LA21_0 <= GET) ||
     	            	      (LA21_0 >= MC && LA21_0 <= MR) || LA21_0 == MODULE || (LA21_0 >= ELSE && LA21_0 <= ENDDO) ||
-    	            	      (LA21_0 >= SKIPIFCB && LA21_0 <= SKIP)) )
+    	            	      (LA21_0 >= SKIPIFCB && LA21_0 <= S300TokenTypes.SKIP)) )
     	            	{
     	            	    alt21 = 1;
     	            	}
@@ -163,7 +163,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	              (LA6_0 >= ACCUMAB && LA6_0 <= REGXY7) || LA6_0 == 110 || LA6_0 == 154 ||
     	            	              LA6_0 == 156 || LA6_0 == 158 || LA6_0 == 160 || (LA6_0 >= J && LA6_0 <= GET) ||
     	            	              (LA6_0 >= MC && LA6_0 <= MR) || LA6_0 == MODULE || (LA6_0 >= ELSE && LA6_0 <= ENDDO) ||
-    	            	              (LA6_0 >= SKIPIFCB && LA6_0 <= SKIP)) )
+    	            	              (LA6_0 >= SKIPIFCB && LA6_0 <= S300TokenTypes.SKIP)) )
     	            	        {
     	            	            alt6 = 1;
     	            	        }
@@ -215,22 +215,22 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(COND_BLOCK, "COND_BLOCK"), root_1);
 
     	            	    // Sigma300.g:315:21: ( INV )?
-    	            	    if ( stream_INV.HasNext() )
+    	            	    if ( stream_INV.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_INV.NextNode());
 
     	            	    }
     	            	    stream_INV.Reset();
     	            	    // Sigma300.g:315:27: ( ( statement )+ )?
-    	            	    if ( stream_statement.HasNext() )
+    	            	    if ( stream_statement.HasNext )
     	            	    {
     	            	        // This check can never fire, because the enclosing test has just
     	            	        // confirmed there is a next element. It is kept only to mirror the
     	            	        // one-or-more shape of the rewrite.
-    	            	        if ( !(stream_statement.HasNext()) ) {
+    	            	        if ( !(stream_statement.HasNext) ) {
     	            	            throw new RewriteEarlyExitException();
     	            	        }
-    	            	        while ( stream_statement.HasNext() )
+    	            	        while ( stream_statement.HasNext )
     	            	        {
     	            	            adaptor.AddChild(root_1, stream_statement.NextTree());
 
@@ -272,7 +272,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	      (LA23_0 >= ACCUMAB && LA23_0 <= REGXY7) || LA23_0 == 110 || LA23_0 == 154 ||
     	            	      LA23_0 == 156 || LA23_0 == 158 || LA23_0 == 160 || (LA23_0 >= J && LA23_0 <= GET) ||
     	            	      (LA23_0 >= MC && LA23_0 <= MR) || LA23_0 == MODULE || (LA23_0 >= ELSE && LA23_0 <= ENDDO) ||
-    	            	      (LA23_0 >= SKIPIFCB && LA23_0 <= SKIP)) )
+    	            	      (LA23_0 >= SKIPIFCB && LA23_0 <= S300TokenTypes.SKIP)) )
     	            	{
     	            	    alt23 = 1;
     	            	}
@@ -292,7 +292,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	              (LA8_0 >= ACCUMAB && LA8_0 <= REGXY7) || LA8_0 == 110 || LA8_0 == 154 ||
     	            	              LA8_0 == 156 || LA8_0 == 158 || LA8_0 == 160 || (LA8_0 >= J && LA8_0 <= GET) ||
     	            	              (LA8_0 >= MC && LA8_0 <= MR) || LA8_0 == MODULE || (LA8_0 >= ELSE && LA8_0 <= ENDDO) ||
-    	            	              (LA8_0 >= SKIPIFCB && LA8_0 <= SKIP)) )
+    	            	              (LA8_0 >= SKIPIFCB && LA8_0 <= S300TokenTypes.SKIP)) )
     	            	        {
     	            	            alt8 = 1;
     	            	        }
@@ -338,12 +338,12 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(ELSE_BLOCK, "ELSE_BLOCK"), root_1);
 
     	            	    // Sigma300.g:317:18: ( ( statement )+ )?
-    	            	    if ( stream_statement.HasNext() )
+    	            	    if ( stream_statement.HasNext )
     	            	    {
-    	            	        if ( !(stream_statement.HasNext()) ) {
+    	            	        if ( !(stream_statement.HasNext) ) {
     	            	            throw new RewriteEarlyExitException();
     	            	        }
-    	            	        while ( stream_statement.HasNext() )
+    	            	        while ( stream_statement.HasNext )
     	            	        {
     	            	            adaptor.AddChild(root_1, stream_statement.NextTree());
 

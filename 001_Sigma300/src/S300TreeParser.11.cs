@@ -1319,7 +1319,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            // for this access, unless that access used the modify form.
     	            if(!_dm0Modify && _dagPointerIndex != -1)
     	            {
-    	                errors.ReportError("ug_cmp_same_ptr__in_vr",
+    	                _errMgr.ReportError("ug_cmp_same_ptr__in_vr",
     	                                   new ErrorInfo(_line, -1, new Module(_module)));
     	            }
     	        }

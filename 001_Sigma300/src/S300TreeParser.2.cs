@@ -875,7 +875,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	                
     	    	                // The pool name may be null when no TEXT child was given. A null
     	    	                // pool node gives line 0.
-    	    	                info.pool = Sigma300.AddMemoryPool(name==null?null:name.Text, info, srate, pool==null?0:pool.Line, _code);
+    	    	                info.pool = _alloc.AddMemoryPool(name==null?null:name.Text, info, srate, pool==null?0:pool.Line, _code);
     	    	            }
     	    	        
     	    	// This is a one-or-more loop. Zero DATA children raise EarlyExitException, and the
@@ -1086,7 +1086,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	                info.allow_virt_pm = _allowPMVirtual;
     	    	                
     	    	                // A null group node gives line 0.
-    	    	                info.group = Sigma300.AddMemoryGroup(info, group==null?0:group.Line, _code);
+    	    	                info.group = _alloc.AddMemoryGroup(info, group==null?0:group.Line, _code);
     	    	            }
     	    	        
     	    	// One or more DATA children are required, with the same early-exit rule as in
@@ -1232,7 +1232,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	    	
     	    	// Exactly one of MEM or ARRAY must follow the optional flags. Any other token
     	    	// raises NoViableAltException.
-    	    	if ( (LA33_0 == MEM) )
+    	    	if ( (LA33_0 == S300TokenTypes.MEM) )
     	    	{
     	    	    alt33 = 1;
     	    	}

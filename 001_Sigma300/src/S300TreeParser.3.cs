@@ -221,7 +221,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	// token throws and goes to the recovery below.
             	int LA7_0 = input.LA(1);
 
-            	if ((LA7_0 == MEM))
+            	if ((LA7_0 == S300TokenTypes.MEM))
             	{
             	    alt7=1;
             	}
@@ -263,7 +263,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	// ./Compiler/S300TreeParser.g:127:3: ( initialize[info] )?
             	int alt8=2;
             	// Initialization is optional. It runs after the allocation because
-            	// MemoryBuilder.SetMemValue and LoadMemValues write into the block that AddMemory
+            	// _alloc.SetMemValue and LoadMemValues write into the block that AddMemory
             	// has just reserved.
             	int LA8_0 = input.LA(1);
 
@@ -315,7 +315,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	{
             // ./Compiler/S300TreeParser.g:136:2: ^( MEM TEXT )
             {
-            	MEM7=(Antlr.Runtime.Tree.CommonTree)Match(input,MEM,FOLLOW_MEM_in_memalloc2005); 
+            	MEM7=(Antlr.Runtime.Tree.CommonTree)Match(input,S300TokenTypes.MEM,FOLLOW_MEM_in_memalloc2005); 
 
             	Match(input, Token.DOWN, null); 
             	TEXT8=(Antlr.Runtime.Tree.CommonTree)Match(input,TEXT,FOLLOW_TEXT_in_memalloc2007); 
@@ -332,7 +332,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             			info.allow_virt_pm = _allowPMVirtual;
             			// The source line falls back to 0 when the MEM node is missing, so
             			// AddMemory always gets a line number.
-            			MemoryBuilder.AddMemory(info, (MEM7 != null ? MEM7.Line : 0), _code, _report);
+            			_alloc.AddMemory(info, (MEM7 != null ? MEM7.Line : 0), _code, _report);
             		}
             		// _report is cleared on every pass, even when nothing is added, so that a
             		// pending report does not attach to the next declaration.
@@ -382,7 +382,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             			// the cast.
             			info.length = (int)((number11 != null) ? number11.value : 0);
             			info.allow_virt_pm = _allowPMVirtual;
-            			MemoryBuilder.AddMemory(info, (ARRAY9 != null ? ARRAY9.Line : 0), _code, _report);
+            			_alloc.AddMemory(info, (ARRAY9 != null ? ARRAY9.Line : 0), _code, _report);
             		}
             		// Cleared on every pass for the same reason as in memalloc.
             		_report = "";
@@ -489,7 +489,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	        			    	// then reset. The flag therefore applies only to the
             	        			    	// value whose parse set it, not to the ones after it.
             	        			    	info.unsigned = _unsigned;
-            	        			    	MemoryBuilder.SetMemValue(info, count, value14, (ASSIGN12 != null ? ASSIGN12.Line : 0), _code);
+            	        			    	_alloc.SetMemValue(info, count, value14, (ASSIGN12 != null ? ASSIGN12.Line : 0), _code);
             	        			    	_unsigned = false;
             	        			    }
             	        			    // count advances on every pass, not only the memory pass,
@@ -520,7 +520,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             		// whole ASSIGN subtree has been consumed first.
             		if ( raw != null && _parse_pass == ParsePass.passMemory )
             		{
-            			MemoryBuilder.LoadMemValues(info, raw, (ASSIGN12 != null ? ASSIGN12.Line : 0), _code);
+            			_alloc.LoadMemValues(info, raw, (ASSIGN12 != null ? ASSIGN12.Line : 0), _code);
             			// Reset so that an unsigned flag raised while reading the file name cannot
             			// leak into the next declaration.
             			_unsigned = false;
@@ -670,7 +670,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	int alt13=2;
             	int LA13_0 = input.LA(1);
 
-            	if ((LA13_0 == COND))
+            	if ((LA13_0 == S300TokenTypes.COND))
             	{
             	    alt13=1;
             	}
@@ -727,7 +727,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             		// same as the addresses used later in the instruction pass.
             		if ( _parse_pass == ParsePass.passLabels ) 
             		{ 
-            	  		ProgramBuilder.AddLabel( _label, _opcodeLen, _module,
+            	  		_progAlloc.AddLabel( _label, _opcodeLen, _module,
             							  ref _baseaddress, _line, false ); 
             		}
             		else if ( _parse_pass == ParsePass.passInstructions )
@@ -753,7 +753,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             			}
             			else _args.Insert( 0, _skip );
             			// Create instruction
-            			ProgramBuilder.AddInstruction( _module, _label, _type, _args, ref _baseaddress,
+            			_progAlloc.AddInstruction( _module, _label, _type, _args, ref _baseaddress,
             							_line, _code, _report, _pipeIgnore, _delayBranch );
             	 	}
             	 	// Cleared on every pass so that a report raised while building one instruction
@@ -814,7 +814,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	{
             // ./Compiler/S300TreeParser.g:267:2: ^( COND ( SKIPIF | DOIF | SKIP ) )
             {
-            	Match(input,COND,FOLLOW_COND_in_cond2213); 
+            	Match(input,S300TokenTypes.COND,FOLLOW_COND_in_cond2213); 
 
             	Match(input, Token.DOWN, null); 
             	// ./Compiler/S300TreeParser.g:267:9: ( SKIPIF | DOIF | SKIP )
@@ -832,7 +832,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	    alt15 = 2;
             	    }
             	    break;
-            	case SKIP:
+            	case S300TokenTypes.SKIP:
             		{
             	    alt15 = 3;
             	    }
@@ -866,7 +866,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             	    case 3:
             	        // ./Compiler/S300TreeParser.g:269:5: SKIP
             	        {
-            	        	Match(input,SKIP,FOLLOW_SKIP_in_cond2222); 
+            	        	Match(input,S300TokenTypes.SKIP,FOLLOW_SKIP_in_cond2222); 
             	        	 _skip = SKIP.SKIP; 
 
             	        }

@@ -352,7 +352,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						// modified; without modify it also takes the long form.
 						if(_offset > 0x0f || _offset < -128 || (_offset == -128 && !(pre_post_offset12!=null ? pre_post_offset12.modify : false)))		
 						{				
-							_opcodeLen = Sigma300.Instruction.X5; //5
+							_opcodeLen = 5;
 							// Only loadia_ab is mapped to its 16-bit load; every other type,
 							// normally storeia_ab from load_or_store_ab, becomes the 16-bit store.
 							if (_type == Sigma300.Instructions.loadia_ab)
@@ -776,10 +776,10 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						// registered with the array manager. On the instruction pass a call to the
 						// matching helper label is emitted. A missing trailing integer is passed
 						// as -1.
-						if (_parse_pass == ParsePass.passSymtable)	// SYMBOL TABLE GENERATION
+						if (_parse_pass == ParsePass.passMemory)	// SYMBOL TABLE GENERATION
 						{					
 							int s = (integer20==null)? -1: (int)integer20.value;
-							_arrayManager.AllocArray( _memory, (int)(integer18!=null ? integer18.value : 0), t, s, _skip, _cond, _pipeIgnore || _delayBranch, _module, (DYNAMICARRAY17!=null?((CommonTree)DYNAMICARRAY17).Line:0) );
+							_alloc.AllocArray( _memory, (int)(integer18!=null ? integer18.value : 0), t, s, _skip, _cond, _pipeIgnore || _delayBranch, _module, (DYNAMICARRAY17!=null?((CommonTree)DYNAMICARRAY17).Line:0) );
 						}
 						else if (_parse_pass == ParsePass.passInstructions)	// INSTRUCTION STREAM GENERATION
 						{						
@@ -794,7 +794,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 							Args( Sigma300.COND.NONE );	// create an unconditional                            
             							// The address is looked up by label, so the helper routine
             							// must be defined under exactly this generated name.
-            							Args( _symtable.GetLabelAddress( label, _module, _line, false, _config ) );	// <- Subroutine to branch						
+            							Args( _progAlloc.GetLabelAddress( label, _module, _line, false, _config ) );	// <- Subroutine to branch						
 							Push( 1 );	// one early exit shim
 							Args( false ); // no delay branch slot	branch to subroutine								
 						}			
@@ -876,10 +876,10 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
             									// The TABLE_PNTR_REG may be the TABLE_PNTR_REG.
             									// We can not perform a test for JZ/JNZ here.
 						int t = TokenDecode.GetRegIndex((pointer23!=null?input.TokenStream.ToString(input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pointer23).Start),input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pointer23).Start)):null) );
-						if (_parse_pass == ParsePass.passSymtable)	// SYMBOL TABLE GENERATION
+						if (_parse_pass == ParsePass.passMemory)	// SYMBOL TABLE GENERATION
 						{					
 							int s = (integer24==null)? -1: (int)integer24.value;							
-							_arrayManager.FreeArray( _memory, (int)(integer22!=null ? integer22.value : 0), t, s, _skip, _cond, _pipeIgnore || _delayBranch, _module, (RELEASE21!=null?((CommonTree)RELEASE21).Line:0) );
+							_alloc.FreeArray( _memory, (int)(integer22!=null ? integer22.value : 0), t, s, _skip, _cond, _pipeIgnore || _delayBranch, _module, (RELEASE21!=null?((CommonTree)RELEASE21).Line:0) );
 						}
 						else if (_parse_pass == ParsePass.passInstructions)	// INSTRUCTION STREAM GENERATION
 						{						
@@ -892,7 +892,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 							string label = string.Format("__ARRAY_RELEASE_{0}_{1}", _memory, (integer22!=null ? integer22.value : 0), t);
 							Args( Sigma300.REG.CCA );	// condition code							
 							Args( Sigma300.COND.NONE );	// create an unconditional                                                     
-                							Args( _symtable.GetLabelAddress( label, _module, _line, false, _config ) );	// <- Subroutine to branch						
+                							Args( _progAlloc.GetLabelAddress( label, _module, _line, false, _config ) );	// <- Subroutine to branch						
 							Push( 1 );	// one early exit shim
 							Args( false ); // no delay branch slot	branch to subroutine								
 						}			
@@ -1012,7 +1012,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						// or below -128.
 						if(_offset > 0x0f || _offset < -128)		
 						{				
-							_opcodeLen = Sigma300.Instruction.X5; //5
+							_opcodeLen = 5;
 							// Same mapping for the xym variant: anything other than loadia_xym
 							// becomes the 16-bit store.
 							if (_type == Sigma300.Instructions.loadia_xym)

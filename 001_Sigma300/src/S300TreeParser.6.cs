@@ -1,6 +1,5 @@
 	using System.Collections.Generic;
 	using Sigma300;
-    using static Sigma300.Helpers;
 using System;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
@@ -719,7 +718,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			    // The range check runs only in the instruction pass. Earlier passes record the
 			    // argument but do not report out-of-range offsets.
 			    if (_parse_pass == S300TreeParser.ParsePass.passInstructions) {
-			      Sigma300.Helpers.CheckPtrOffset(_offset, _memory, _module, _line);
+			      _alloc.CheckPtrOffset(_offset, _memory, _module, _line);
 			    }
 			  
 			}
@@ -800,7 +799,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			    Args(_offset);
 
 			    if (_parse_pass == S300TreeParser.ParsePass.passInstructions) {
-			      Sigma300.Helpers.CheckPtrOffset(_offset, _memory, _module, _line);
+			      _alloc.CheckPtrOffset(_offset, _memory, _module, _line);
 			    }
 			  
 			}
@@ -1031,7 +1030,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 			    // The last argument is true in every pass except the instruction pass. That lets
 			    // GetMemoryOffset behave differently before symbols are complete; what it does is
 			    // not shown here.
-			    _offset = Helpers.GetMemoryOffset(TEXT8?.Text, _memory, _module, _line, _parse_pass != S300TreeParser.ParsePass.passInstructions);
+			    _offset = _alloc.GetMemoryOffset(TEXT8?.Text, _memory, _module, _line, _parse_pass != S300TreeParser.ParsePass.passInstructions);
 			    // The adjustment applies only when the optional "+/- number" suffix matched. m is
 			    // set only when MINUS was matched, so a null m means the plus form.
 			    if ((number9 != null ? input.TokenStream.ToString(

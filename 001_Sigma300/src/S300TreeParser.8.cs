@@ -61,7 +61,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 					// CheckMemAddress takes the value by ref and may change it before it is stored
 					// with Args.
-					MemoryMap.CheckMemAddress( ref value, _memory, _module, _line );
+					_alloc.CheckMemAddress( ref value, _memory, _module, _line );
 					Args( value );
 				
 		}
@@ -125,13 +125,13 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					// written into _args[0]. The later address lookup and range check then use
 					// that memory.
 					if( _memory == MEM.NONE ) {
-						_memory = MemoryMap.GetMemory( (a!=null?a.Text:null), _module, _line );
+						_memory = _alloc.GetMemory( (a!=null?a.Text:null), _module, _line );
 						_args[0] = _memory;
 					}
 
 					// The address is resolved within the memory chosen above, then shifted by any
 					// offset and range-checked like a numeric address.
-					int value = MemoryMap.GetMemAddress( (a!=null?a.Text:null), _memory, _module, _line, true );
+					int value = _alloc.GetMemAddress( (a!=null?a.Text:null), _memory, _module, _line, true );
 
 					if( ((b != null) ? input.TokenStream.ToString(
 				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)b).Start),
@@ -139,7 +139,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 						value += ((b != null) ? b.offset : default(int));
 					}
 
-					MemoryMap.CheckMemAddress( ref value, _memory, _module, _line );
+					_alloc.CheckMemAddress( ref value, _memory, _module, _line );
 					Args( value );
 				
 			}

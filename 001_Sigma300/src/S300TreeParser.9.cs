@@ -321,7 +321,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     				// Example: a symbol at offset 16 written with '+ 4' gives 20.
                     				// The sum is computed as an int and then widened to long for
                     				// Args.
-                    				int imm = Sigma300Memory.GetMemoryOffset((TEXT1!=null?TEXT1.Text:null), _memory, _module, _line,false) + offset;
+                    				int imm = _alloc.GetMemoryOffset((TEXT1!=null?TEXT1.Text:null), _memory, _module, _line,false) + offset;
                     				Args((long)imm);
                     			}
                     			else
@@ -329,16 +329,16 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     			
                     				// Labels are tried first. A result of -1 means the name is not
                     				// a label, and only then is it looked up as a memory symbol.
-                    				int imm = LabelMap.GetLabelAddress((TEXT1!=null?TEXT1.Text:null), _module, _line, true, _config);
+                    				int imm = _progAlloc.GetLabelAddress((TEXT1!=null?TEXT1.Text:null), _module, _line, true, _config);
                     				
                     				// look for memory address
                     				if(imm == -1)
                     				{
                     					// get memory type
-                    					Sigma300.MEM mem = Sigma300Memory.GetMemory((TEXT1!=null?TEXT1.Text:null), _module, _line);
+                    					Sigma300.MEM mem = _alloc.GetMemory((TEXT1!=null?TEXT1.Text:null), _module, _line);
                     					// The memory kind is found from the name itself. Unlike
                     					// the pointer path, it is not forced to NONE.
-                    					imm = Sigma300Memory.GetMemoryOffset((TEXT1!=null?TEXT1.Text:null), mem, _module, _line,false);
+                    					imm = _alloc.GetMemoryOffset((TEXT1!=null?TEXT1.Text:null), mem, _module, _line,false);
                     				}
                     				
                     				// The offset is added whichever lookup produced the address,

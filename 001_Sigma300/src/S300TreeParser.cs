@@ -300,16 +300,16 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 if ( _parse_pass == ParsePass.passInstructions ) 
                 {
                     // lookup if labeled:
-                    int address = _labels.GetLabelAddress(  ( TEXT8 != null ? TEXT8.Text : null), _module, ( TEXT8 != null ? TEXT8.Line : 0), true, _config ); 
+                    int address = _progAlloc.GetLabelAddress(  ( TEXT8 != null ? TEXT8.Text : null), _module, ( TEXT8 != null ? TEXT8.Line : 0), true, _config ); 
                     bool isLabel = false;
                     // GetLabelAddress returns -1 when the name is not a label, and only then is
                     // the name tried as a memory symbol; a name that is both resolves as the
                     // label.
                     if ( address == -1 ) 
                     {
-                        Sigma300.MEM mem = _memory.GetMemory(  ( TEXT8 != null ? TEXT8.Text : null), _module, ( TEXT8 != null ? TEXT8.Line : 0), new Boolean[0] );
+                        Sigma300.MEM mem = _alloc.GetMemory(  ( TEXT8 != null ? TEXT8.Text : null), _module, ( TEXT8 != null ? TEXT8.Line : 0), new Boolean[0] );
 
-                        address = _memory.GetMemAddress(  ( TEXT8 != null ? TEXT8.Text : null), mem, _module, ( TEXT8 != null ? TEXT8.Line : 0), false );
+                        address = _alloc.GetMemAddress(  ( TEXT8 != null ? TEXT8.Text : null), mem, _module, ( TEXT8 != null ? TEXT8.Line : 0), false );
 
                     }
                     else
@@ -322,7 +322,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                     if ( address != -1 ) 
                     {		
                         // get memory block:
-                        Sigma300.MemInfo target             = _memory.GetMemData( info.name, _module, ( TEXT8 != null ? TEXT8.Line : 0), new Boolean[0] );
+                        Sigma300.MemInfo target             = _alloc.GetMemData( info.name, _module, ( TEXT8 != null ? TEXT8.Line : 0), new Boolean[0] );
                         
                         // Failures while looking up the source block or its header pool are
                         // swallowed, so the address is then used without rebasing.
@@ -334,13 +334,13 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                             if ( TEXT8 != null && !isLabel )
                             {
                                 // get information about the block (e.g. size, offset, memory type):
-                                Sigma300.MemInfo source = _memory.GetMemData( TEXT8.Text, _module, 0, new Boolean[0] );
+                                Sigma300.MemInfo source = _alloc.GetMemData( TEXT8.Text, _module, 0, new Boolean[0] );
 
                                 // block header offset:
                                 int source_start_address = 0;
 
                                 // get the block based on index and memory type:
-                                foreach ( Sigma300.BlockInfo pool in _memory.MemoryPools.Values )
+                                foreach ( Sigma300.BlockInfo pool in _alloc.MemoryPools.Values )
                                 {
                                     // Only pools whose name carries the "$for_header$" marker and
                                     // share the symbol's modulo and memory type can hold its block
@@ -371,7 +371,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         {
                             // mark as unsigned value and set value:  
                             target.unsigned = true; 
-                            _memory.SetMemValue( target, count, address, ( TEXT8 != null ? TEXT8.Line : 0), _code );
+                            _alloc.SetMemValue( target, count, address, ( TEXT8 != null ? TEXT8.Line : 0), _code );
                         }
 
                         // The returned value is the rebased offset for memory symbols, matching

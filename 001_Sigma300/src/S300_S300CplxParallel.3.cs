@@ -155,7 +155,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
 
             	    	    adaptor.AddChild(root_1, stream_cplx_ldst_dm0.NextTree());
             	    	    // ( $x )?
-            	    	    if ( stream_x.HasNext() )
+            	    	    if ( stream_x.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_x.NextTree());
 
@@ -171,7 +171,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    adaptor.AddChild(root_1, NOP5_tree);
             	    	    }
             	    	    // ( $y )?
-            	    	    if ( stream_y.HasNext() )
+            	    	    if ( stream_y.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_y.NextTree());
 
@@ -265,7 +265,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    adaptor.AddChild(root_1, NOP6_tree);
             	    	    }
             	    	    // ( $x )?
-            	    	    if ( stream_x.HasNext() )
+            	    	    if ( stream_x.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_x.NextTree());
 
@@ -275,7 +275,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    // NextTree call takes it.
             	    	    adaptor.AddChild(root_1, stream_cplx_ldst_dm1.NextTree());
             	    	    // ( $y )?
-            	    	    if ( stream_y.HasNext() )
+            	    	    if ( stream_y.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_y.NextTree());
 
@@ -436,7 +436,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
 
             	    	    adaptor.AddChild(root_1, stream_dm0_1.NextTree());
             	    	    // ( $x )?
-            	    	    if ( stream_x.HasNext() )
+            	    	    if ( stream_x.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_x.NextTree());
 
@@ -444,7 +444,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    stream_x.Reset();
             	    	    adaptor.AddChild(root_1, stream_dm1_1.NextTree());
             	    	    // ( $y )?
-            	    	    if ( stream_y.HasNext() )
+            	    	    if ( stream_y.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_y.NextTree());
 
@@ -556,7 +556,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    // pattern. In this form both streams always hold a tree.
             	    	    adaptor.AddChild(root_1, stream_dm0_1.NextTree());
             	    	    // ( $x )?
-            	    	    if ( stream_x.HasNext() )
+            	    	    if ( stream_x.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_x.NextTree());
 
@@ -564,7 +564,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    stream_x.Reset();
             	    	    adaptor.AddChild(root_1, stream_dm1_1.NextTree());
             	    	    // ( $y )?
-            	    	    if ( stream_y.HasNext() )
+            	    	    if ( stream_y.HasNext )
             	    	    {
             	    	        adaptor.AddChild(root_1, stream_y.NextTree());
 
@@ -702,7 +702,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    adaptor.AddChild(root_1, NOP8_tree);
             	    }
             	    // S300_S300CplxParallel.g:1470:13: ( cplx_post_inc )?
-            	    if ( stream_cplx_post_inc.HasNext() )
+            	    if ( stream_cplx_post_inc.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_cplx_post_inc.NextTree());
 

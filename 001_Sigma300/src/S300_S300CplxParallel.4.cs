@@ -295,7 +295,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	// -> ptrindex ( ptr_mod_cp )?
     	    	{
     	    	    adaptor.AddChild(root_0, stream_ptrindex.NextTree());
-    	    	    if ( stream_ptr_mod_cp.HasNext() )
+    	    	    if ( stream_ptr_mod_cp.HasNext )
     	    	    {
     	    	        adaptor.AddChild(root_0, stream_ptr_mod_cp.NextTree());
 
@@ -495,7 +495,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	// -> ptrindex ( ptr_mod_cp )?
     	    	{
     	    	    adaptor.AddChild(root_0, stream_ptrindex.NextTree());
-    	    	    if ( stream_ptr_mod_cp.HasNext() )
+    	    	    if ( stream_ptr_mod_cp.HasNext )
     	    	    {
     	    	        adaptor.AddChild(root_0, stream_ptr_mod_cp.NextTree());
 

@@ -56,15 +56,15 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // INCREASE alone cannot pick the branch because both sub-rules may start with it,
                 // so the second token decides: POINTER_MOD selects the modulo form, INTEGER or
                 // MINUS the numeric one.
-                if (LA2_0 == S300_S300CplxParallel.INCREASE)
+                if (LA2_0 == S300TokenTypes.INCREASE)
                 {
                     int LA2_1 = ((Antlr.Runtime.IIntStream)input).LA(2);
 
-                    if (LA2_1 == S300_S300CplxParallel.POINTER_MOD)
+                    if (LA2_1 == S300TokenTypes.POINTER_MOD)
                     {
                         alt2 = 2;
                     }
-                    else if (LA2_1 == S300_S300CplxParallel.INTEGER || LA2_1 == S300_S300CplxParallel.MINUS)
+                    else if (LA2_1 == S300TokenTypes.INTEGER || LA2_1 == S300TokenTypes.MINUS)
                     {
                         alt2 = 1;
                     }
@@ -73,12 +73,12 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                         // Any other token after INCREASE is rejected here, before either sub-rule
                         // consumes input.
                         NoViableAltException nvae =
-                            new NoViableAltException("", S300_S300CplxParallel.DECREASE, 1, input);
+                            new NoViableAltException("", S300TokenTypes.DECREASE, 1, input);
 
                         throw nvae;
                     }
                 }
-                else if (LA2_0 == S300_S300CplxParallel.DECREASE)
+                else if (LA2_0 == S300TokenTypes.DECREASE)
                 {
                     // Only cplx_inc_dec accepts DECREASE, so one token of lookahead is enough
                     // here.
@@ -87,7 +87,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 else
                 {
                     NoViableAltException nvae =
-                        new NoViableAltException("", S300_S300CplxParallel.DECREASE, 0, input);
+                        new NoViableAltException("", S300TokenTypes.DECREASE, 0, input);
 
                     throw nvae;
                 }
@@ -190,10 +190,10 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             // POINTER_MOD INCREASE ( OPENPAREN )? POINTER_LEN ( DIV INTEGER )? ( CLOSEPAREN )?
             {
                 POINTER_MOD14 =
-                    (IToken)Match(input, S300_S300CplxParallel.POINTER_MOD, FOLLOW_POINTER_MOD_in_cplx_rb_inc1489);
+                    (IToken)Match(input, S300TokenTypes.POINTER_MOD, FOLLOW_POINTER_MOD_in_cplx_rb_inc1489);
                 stream_POINTER_MOD.Add(POINTER_MOD14);
 
-                INCREASE15 = (IToken)Match(input, S300_S300CplxParallel.INCREASE, FOLLOW_INCREASE_in_cplx_rb_inc1491);
+                INCREASE15 = (IToken)Match(input, S300TokenTypes.INCREASE, FOLLOW_INCREASE_in_cplx_rb_inc1491);
                 stream_INCREASE.Add(INCREASE15);
 
                 // ( OPENPAREN )?
@@ -220,14 +220,14 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 POINTER_LEN17 =
                     (IToken)
-                    Match(input, S300_S300CplxParallel.POINTER_LEN, FOLLOW_POINTER_LEN_in_cplx_rb_inc1498);
+                    Match(input, S300TokenTypes.POINTER_LEN, FOLLOW_POINTER_LEN_in_cplx_rb_inc1498);
                 stream_POINTER_LEN.Add(POINTER_LEN17);
 
                 // ( DIV INTEGER )?
                 int alt3 = 2;
                 int LA3_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
 
-                if (LA3_0 == S300_S300CplxParallel.DIV)
+                if (LA3_0 == S300TokenTypes.DIV)
                 {
                     alt3 = 1;
                 }
@@ -236,11 +236,11 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     case 1:
                         // DIV INTEGER
                         {
-                            DIV18 = (IToken)Match(input, S300_S300CplxParallel.DIV, FOLLOW_DIV_in_cplx_rb_inc1501);
+                            DIV18 = (IToken)Match(input, S300TokenTypes.DIV, FOLLOW_DIV_in_cplx_rb_inc1501);
                             stream_DIV.Add(DIV18);
 
                             INTEGER19 =
-                                (IToken)Match(input, S300_S300CplxParallel.INTEGER, FOLLOW_INTEGER_in_cplx_rb_inc1503);
+                                (IToken)Match(input, S300TokenTypes.INTEGER, FOLLOW_INTEGER_in_cplx_rb_inc1503);
                             stream_INTEGER.Add(INTEGER19);
 
                         }
@@ -350,11 +350,11 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             {
                 root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
 
-                INCREASE22 = (IToken)Match(input, S300_S300CplxParallel.INCREASE, FOLLOW_INCREASE_in_cplx_inc_mod1541);
+                INCREASE22 = (IToken)Match(input, S300TokenTypes.INCREASE, FOLLOW_INCREASE_in_cplx_inc_mod1541);
                 INCREASE22_tree = (object)((ITreeAdaptor)adaptor).Create(INCREASE22);
                 ((ITreeAdaptor)adaptor).AddChild(root_0, INCREASE22_tree);
 
-                POINTER_MOD21 = (IToken)Match(input, S300_S300CplxParallel.POINTER_MOD, FOLLOW_POINTER_MOD_in_cplx_inc_mod1545);
+                POINTER_MOD21 = (IToken)Match(input, S300TokenTypes.POINTER_MOD, FOLLOW_POINTER_MOD_in_cplx_inc_mod1545);
                 POINTER_MOD21_tree = (object)((ITreeAdaptor)adaptor).Create(POINTER_MOD21);
                 ((ITreeAdaptor)adaptor).AddChild(root_0, POINTER_MOD21_tree);
 
@@ -405,7 +405,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // the test passes.
                 set23 = (IToken)input.LT(1);
                 if (input.LA(1) ==
-                    S300_S300CplxParallel.INCREASE || input.LA(1) == S300_S300CplxParallel.DECREASE)
+                    S300TokenTypes.INCREASE || input.LA(1) == S300TokenTypes.DECREASE)
                 {
                     input.Consume();
                     set23_tree = (object)((ITreeAdaptor)adaptor).Create(set23);
@@ -469,7 +469,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             {
                 root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
 
-                ACCUMAB25 = (IToken)Match(input, S300_S300CplxParallel.ACCUMAB, FOLLOW_ACCUMAB_in_cplx_prll_str1770);
+                ACCUMAB25 = (IToken)Match(input, S300TokenTypes.ACCUMAB, FOLLOW_ACCUMAB_in_cplx_prll_str1770);
                 ACCUMAB25_tree = (object)((ITreeAdaptor)adaptor).Create(ACCUMAB25);
                 ((ITreeAdaptor)adaptor).AddChild(root_0, ACCUMAB25_tree);
 
@@ -480,8 +480,8 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // This range test depends on RF through RHL having consecutive token numbers, with
                 // RH checked on its own; renumbering the tokens would change which fields start
                 // the optional part.
-                if (((LA5_0 >= S300_S300CplxParallel.RF && LA5_0 <= S300_S300CplxParallel.RHL) ||
-                     LA5_0 == S300_S300CplxParallel.RH))
+                if (((LA5_0 >= S300TokenTypes.RF && LA5_0 <= S300TokenTypes.RHL) ||
+                     LA5_0 == S300TokenTypes.RH))
                 {
                     alt5 = 1;
                 }
@@ -545,17 +545,17 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             // NoViableAltException and becomes an error node with nothing consumed by this rule.
             switch (((Antlr.Runtime.IIntStream)input).LA(1))
             {
-                case S300_S300CplxParallel.RH:
+                case S300TokenTypes.RH:
                     {
                         alt6 = 1;
                     }
                     break;
-                case S300_S300CplxParallel.RF:
+                case S300TokenTypes.RF:
                     {
                         alt6 = 2;
                     }
                     break;
-                case S300_S300CplxParallel.RHL:
+                case S300TokenTypes.RHL:
                     {
                         alt6 = 3;
                     }
@@ -563,7 +563,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 default:
                     {
                         NoViableAltException nvae =
-                            new NoViableAltException("", S300_S300CplxParallel.RF, 0, input);
+                            new NoViableAltException("", S300TokenTypes.RF, 0, input);
 
                         throw nvae;
                     }
@@ -576,7 +576,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     {
                         root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
 
-                        RH27 = (IToken)Match(input, S300_S300CplxParallel.RH, FOLLOW_RH_in_cplx_accum_fld_1784);
+                        RH27 = (IToken)Match(input, S300TokenTypes.RH, FOLLOW_RH_in_cplx_accum_fld_1784);
                         RH27_tree = (object)((ITreeAdaptor)adaptor).Create(RH27);
                         ((ITreeAdaptor)adaptor).AddChild(root_0, RH27_tree);
 
@@ -587,7 +587,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     {
                         root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
 
-                        RF28 = (IToken)Match(input, S300_S300CplxParallel.RF, FOLLOW_RF_in_cplx_accum_fld_1786);
+                        RF28 = (IToken)Match(input, S300TokenTypes.RF, FOLLOW_RF_in_cplx_accum_fld_1786);
                         RF28_tree = (object)((ITreeAdaptor)adaptor).Create(RF28);
                         ((ITreeAdaptor)adaptor).AddChild(root_0, RF28_tree);
 
@@ -598,7 +598,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     {
                         root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
 
-                        RHL29 = (IToken)Match(input, S300_S300CplxParallel.RHL, FOLLOW_RHL_in_cplx_accum_fld_1788);
+                        RHL29 = (IToken)Match(input, S300TokenTypes.RHL, FOLLOW_RHL_in_cplx_accum_fld_1788);
                         RHL29_tree = (object)((ITreeAdaptor)adaptor).Create(RHL29);
                         ((ITreeAdaptor)adaptor).AddChild(root_0, RHL29_tree);
 

@@ -587,7 +587,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA12(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.GROUP;
+            this.decisionNumber = S300TokenTypes.GROUP;
             this.eot = S300_S300CplxParallel.DFA12_eot;
             this.eof = S300_S300CplxParallel.DFA12_eof;
             this.min = S300_S300CplxParallel.DFA12_min;
@@ -614,7 +614,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA30(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.NOP;
+            this.decisionNumber = S300TokenTypes.NOP;
             this.eot = S300_S300CplxParallel.DFA30_eot;
             this.eof = S300_S300CplxParallel.DFA30_eof;
             this.min = S300_S300CplxParallel.DFA30_min;
@@ -643,7 +643,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA21(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.HEXNUMBER;
+            this.decisionNumber = S300TokenTypes.HEXNUMBER;
             this.eot = S300_S300CplxParallel.DFA21_eot;
             this.eof = S300_S300CplxParallel.DFA21_eof;
             this.min = S300_S300CplxParallel.DFA21_min;
@@ -669,7 +669,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA22(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.AND;
+            this.decisionNumber = S300TokenTypes.AND;
             this.eot = S300_S300CplxParallel.DFA22_eot;
             this.eof = S300_S300CplxParallel.DFA22_eof;
             this.min = S300_S300CplxParallel.DFA22_min;
@@ -695,7 +695,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA23(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.QUOTE;
+            this.decisionNumber = S300TokenTypes.QUOTE;
             this.eot = S300_S300CplxParallel.DFA23_eot;
             this.eof = S300_S300CplxParallel.DFA23_eof;
             this.min = S300_S300CplxParallel.DFA23_min;
@@ -721,7 +721,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA24(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.DOT;
+            this.decisionNumber = S300TokenTypes.DOT;
             this.eot = S300_S300CplxParallel.DFA24_eot;
             this.eof = S300_S300CplxParallel.DFA24_eof;
             this.min = S300_S300CplxParallel.DFA24_min;
@@ -749,7 +749,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA27(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.DM0;
+            this.decisionNumber = S300TokenTypes.DM0;
             this.eot = S300_S300CplxParallel.DFA27_eot;
             this.eof = S300_S300CplxParallel.DFA27_eof;
             this.min = S300_S300CplxParallel.DFA27_min;
@@ -776,7 +776,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA25(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.MINUS;
+            this.decisionNumber = S300TokenTypes.MINUS;
             this.eot = S300_S300CplxParallel.DFA25_eot;
             this.eof = S300_S300CplxParallel.DFA25_eof;
             this.min = S300_S300CplxParallel.DFA25_min;
@@ -804,7 +804,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA26(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.DOUBLE;
+            this.decisionNumber = S300TokenTypes.DOUBLE;
             this.eot = S300_S300CplxParallel.DFA26_eot;
             this.eof = S300_S300CplxParallel.DFA26_eof;
             this.min = S300_S300CplxParallel.DFA26_min;
@@ -831,7 +831,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA28(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.DM1;
+            this.decisionNumber = S300TokenTypes.DM1;
             this.eot = S300_S300CplxParallel.DFA28_eot;
             this.eof = S300_S300CplxParallel.DFA28_eof;
             this.min = S300_S300CplxParallel.DFA28_min;
@@ -858,7 +858,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA29(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.VM;
+            this.decisionNumber = S300TokenTypes.VM;
             this.eot = S300_S300CplxParallel.DFA29_eot;
             this.eof = S300_S300CplxParallel.DFA29_eof;
             this.min = S300_S300CplxParallel.DFA29_min;
@@ -885,7 +885,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA31(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.INTDIS;
+            this.decisionNumber = S300TokenTypes.INTDIS;
             this.eot = S300_S300CplxParallel.DFA31_eot;
             this.eof = S300_S300CplxParallel.DFA31_eof;
             this.min = S300_S300CplxParallel.DFA31_min;
@@ -913,7 +913,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         public DFA32(BaseRecognizer recognizer)
         {
             this.recognizer = recognizer;
-            this.decisionNumber = S300_S300CplxParallel.INTENA;
+            this.decisionNumber = S300TokenTypes.INTENA;
             this.eot = S300_S300CplxParallel.DFA32_eot;
             this.eof = S300_S300CplxParallel.DFA32_eof;
             this.min = S300_S300CplxParallel.DFA32_min;

@@ -13,7 +13,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 {
 	/// <summary>
 	/// Parses one run of parallel separators. The first token picks the kind, and a run never mixes
-	/// the two kinds: in a run of type-8 tokens, a ParallelSeparator ends the loop. It returns to
+	/// the two kinds: in a run of type-8 tokens, a PP ends the loop. It returns to
 	/// the caller without throwing RecognitionException; a failed parse yields an error node
 	/// instead.
 	/// </summary>
@@ -41,7 +41,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             {
                 alt248 = 1;
             }
-            else if ( (LA248_0 == ParallelSeparator) )
+            else if ( (LA248_0 == PP) )
             {
                 alt248 = 2;
             }
@@ -102,7 +102,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     int alt247 = 2;
                     int LA247_0 = input.LA(1);
 
-                    if ( (LA247_0 == ParallelSeparator) )
+                    if ( (LA247_0 == PP) )
                     {
                         alt247 = 1;
                     }
@@ -115,7 +115,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                         throw eee;
                     }
 
-                    PP210=(IToken)Match(input,ParallelSeparator,FOLLOW_PP_in_parll_seperator310);
+                    PP210=(IToken)Match(input,PP,FOLLOW_PP_in_parll_seperator310);
                     PP210_tree = (object)adaptor.Create(PP210);
                     adaptor.AddChild(root_0, PP210_tree);
 
@@ -242,7 +242,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             PushFollow(FOLLOW_pom_in_single_alu_prll347);
             // pom is parsed by MainParser, not by this class. Its tree is taken from whatever that
             // parser returns.
-            pom218 = MainParser.pom();
+            pom218 = gS300.pom();
             state._fsp--;
             stream_pom.Add(pom218.Tree);
             // ( cpx_alu_op )?
@@ -251,7 +251,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
             // Enters the optional op on the same three token types that ComplexAluOp accepts. That
             // rule's NoViableAltException therefore cannot be raised from this call site.
-            if ( (LA250_0 == 4 || LA250_0 == CONJ || LA250_0 == ImaginaryUnit) )
+            if ( (LA250_0 == 4 || LA250_0 == CONJ || LA250_0 == J) )
             {
                 alt250 = 1;
             }
@@ -317,7 +317,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 adaptor.AddChild(root_1, stream_ACCUMAB217.NextNode());
                 adaptor.AddChild(root_1, stream_pom.NextTree());
                 // ( cpx_alu_op )?
-                if ( stream_cpx_alu_op.HasNext() )
+                if ( stream_cpx_alu_op.HasNext )
                 {
                     adaptor.AddChild(root_1, stream_cpx_alu_op.NextTree());
 
@@ -375,7 +375,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
             // Type 4 can start the first branch because it may come before J. In the CONJ branch
             // it may only come after CONJ.
-            if ( (LA254_0 == 4 || LA254_0 == ImaginaryUnit) )
+            if ( (LA254_0 == 4 || LA254_0 == J) )
             {
                 alt254 = 1;
             }
@@ -419,7 +419,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // When the optional type-4 token is present it has already been consumed, so J
                 // must come next and be followed by MULT. A missing MULT fails the rule and
                 // produces an error node.
-                J221=(IToken)Match(input,ImaginaryUnit,FOLLOW_J_in_cpx_alu_op399);
+                J221=(IToken)Match(input,J,FOLLOW_J_in_cpx_alu_op399);
                 stream_J.Add(J221);
                 MULT222=(IToken)Match(input,MULT,FOLLOW_MULT_in_cpx_alu_op401);
                 stream_MULT.Add(MULT222);

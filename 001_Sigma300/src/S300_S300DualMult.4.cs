@@ -201,7 +201,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	    // leaves no node behind.
                     	    adaptor.AddChild(root_0, stream_ACCUMA.NextNode());
                     	    // S300_S300DualMult.g:63:13: ( RH )?
-                    	    if ( stream_RH.HasNext() )
+                    	    if ( stream_RH.HasNext )
                     	    {
                     	        adaptor.AddChild(root_0, stream_RH.NextNode());
 
@@ -323,7 +323,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	    // present, then the register. RF, RHL and RGHL are dropped here too.
                     	    adaptor.AddChild(root_0, stream_ACCUMA.NextNode());
                     	    // S300_S300DualMult.g:64:47: ( RH )?
-                    	    if ( stream_RH.HasNext() )
+                    	    if ( stream_RH.HasNext )
                     	    {
                     	        adaptor.AddChild(root_0, stream_RH.NextNode());
 
@@ -529,7 +529,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	    // and RGHL are consumed without producing a node.
                     	    adaptor.AddChild(root_0, stream_ACCUMB.NextNode());
                     	    // S300_S300DualMult.g:108:12: ( RH )?
-                    	    if ( stream_RH.HasNext() )
+                    	    if ( stream_RH.HasNext )
                     	    {
                     	        adaptor.AddChild(root_0, stream_RH.NextNode());
 
@@ -647,7 +647,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	    // know which order was written.
                     	    adaptor.AddChild(root_0, stream_ACCUMB.NextNode());
                     	    // S300_S300DualMult.g:109:47: ( RH )?
-                    	    if ( stream_RH.HasNext() )
+                    	    if ( stream_RH.HasNext )
                     	    {
                     	        adaptor.AddChild(root_0, stream_RH.NextNode());
 

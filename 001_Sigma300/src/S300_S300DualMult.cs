@@ -277,7 +277,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	    case 1 :
 	    	        {
 	    	        PushFollow(FOLLOW_regx_in_dmult_ops137);
-	    	        regx1537 = registerParser.regx();
+	    	        regx1537 = gS300.regx();
 	    	        state._fsp--;
 
 	    	        stream_regx.Add(regx1537.Tree);
@@ -285,7 +285,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	        stream_MULT.Add(MULT1538);
 
 	    	        PushFollow(FOLLOW_regy_in_dmult_ops141);
-	    	        regy1539 = registerParser.regy();
+	    	        regy1539 = gS300.regy();
 	    	        state._fsp--;
 
 	    	        stream_regy.Add(regy1539.Tree);
@@ -312,7 +312,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	    case 2 :
 	    	        {
 	    	        PushFollow(FOLLOW_regy_in_dmult_ops157);
-	    	        regy1540 = registerParser.regy();
+	    	        regy1540 = gS300.regy();
 	    	        state._fsp--;
 
 	    	        stream_regy.Add(regy1540.Tree);
@@ -320,7 +320,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	        stream_MULT.Add(MULT1541);
 
 	    	        PushFollow(FOLLOW_regx_in_dmult_ops161);
-	    	        regx1542 = registerParser.regx();
+	    	        regx1542 = gS300.regx();
 	    	        state._fsp--;
 
 	    	        stream_regx.Add(regx1542.Tree);

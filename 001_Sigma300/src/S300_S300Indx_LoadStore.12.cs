@@ -236,14 +236,14 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             retval.Tree = (object)adaptor.RulePostProcessing(root_0);
             // Because the result always has a single node, this span is what keeps the full source
             // range for diagnostics, covering both tokens in the two-register form.
-            adaptor.SetTokenBoundaries(retval.Tree, retval.Start, retval.Stop);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
         catch (RecognitionException e) {
         	ReportError(e);
         	Recover(input,e);
             // The error node spans from the rule's start token to whatever Recover consumed, so
             // this method always returns a non-null tree, even for malformed input.
-            retval.Tree = adaptor.ErrorNode(input, retval.Start, input.LT(-1), e);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;

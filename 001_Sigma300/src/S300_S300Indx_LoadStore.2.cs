@@ -102,14 +102,14 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             // accumulator last even though it was parsed first.
             this.adaptor.AddChild(newRoot, (object) this.adaptor.Create(0xfe, Conversions.ToString(0x4dde)));
             this.adaptor.AddChild(newRoot, stream5.NextTree());
-            if (stream3.HasNext())
+            if (stream3.HasNext)
             {
                 this.adaptor.AddChild(newRoot, stream3.NextTree());
             }
             // Reset lets an optional stream be read again if the rewrite runs more than once; with
             // no element, HasNext is false and the child is left out.
             stream3.Reset();
-            if (stream2.HasNext())
+            if (stream2.HasNext)
             {
                 this.adaptor.AddChild(newRoot, stream2.NextTree());
             }
@@ -225,12 +225,12 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             // this tree as a store.
             this.adaptor.AddChild(newRoot, this.adaptor.Create(0xff, Conversions.ToString(0x4de6)));
             this.adaptor.AddChild(newRoot, stream5.NextTree());
-            if (stream3.HasNext())
+            if (stream3.HasNext)
             {
                 this.adaptor.AddChild(newRoot, stream3.NextTree());
             }
             stream3.Reset();
-            if (stream2.HasNext())
+            if (stream2.HasNext)
             {
                 this.adaptor.AddChild(newRoot, stream2.NextTree());
             }
@@ -321,7 +321,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             newRoot = this.adaptor.BecomeRoot(this.adaptor.Create(0x104, obj2), newRoot);
             this.adaptor.AddChild(newRoot, this.adaptor.Create(0xfe, Conversions.ToString(0x4dde)));
             this.adaptor.AddChild(newRoot, stream4.NextTree());
-            if (stream2.HasNext())
+            if (stream2.HasNext)
             {
                 this.adaptor.AddChild(newRoot, stream2.NextTree());
             }
@@ -416,7 +416,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             newRoot = this.adaptor.BecomeRoot(this.adaptor.Create(0x104, obj2), newRoot);
             this.adaptor.AddChild(newRoot, this.adaptor.Create(0xff, Conversions.ToString(0x4de6)));
             this.adaptor.AddChild(newRoot, stream3.NextTree());
-            if (stream2.HasNext())
+            if (stream2.HasNext)
             {
                 this.adaptor.AddChild(newRoot, stream2.NextTree());
             }

@@ -70,7 +70,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             adaptor.AddChild(root_1, stream_allocpointer.NextTree());
             // alloc_count is optional, so it is added only if it was collected. Calling NextTree
             // on an empty stream would throw.
-            if (stream_alloc_count.HasNext()) {
+            if (stream_alloc_count.HasNext) {
                 adaptor.AddChild(root_1, stream_alloc_count.NextTree());
             }
             stream_alloc_count.Reset();
@@ -151,7 +151,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             adaptor.AddChild(root_1, stream_memories.NextTree());
             adaptor.AddChild(root_1, stream_INTEGER.NextNode());
             adaptor.AddChild(root_1, stream_allocpointer.NextTree());
-            if (stream_alloc_count.HasNext()) {
+            if (stream_alloc_count.HasNext) {
                 adaptor.AddChild(root_1, stream_alloc_count.NextTree());
             }
             stream_alloc_count.Reset();

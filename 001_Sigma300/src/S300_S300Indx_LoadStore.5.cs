@@ -191,7 +191,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					root1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_ACCUM, tokenPush), root1);
 					// The suffix subtree is added only if it was parsed. When present, it comes
 					// first among the children, ahead of the stack offset.
-					if (streamSatSignext.HasNext())
+					if (streamSatSignext.HasNext)
 					{
 						adaptor.AddChild(root1, streamSatSignext.NextTree());
 					}
@@ -242,7 +242,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					root0 = adaptor.GetNilNode();
 					object root1 = adaptor.GetNilNode();
 					root1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_ACCUM, tokenPush), root1);
-					if (streamSatSignext.HasNext())
+					if (streamSatSignext.HasNext)
 					{
 						adaptor.AddChild(root1, streamSatSignext.NextTree());
 					}

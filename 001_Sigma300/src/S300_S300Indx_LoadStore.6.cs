@@ -250,7 +250,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, POP273), root_1);
 
                     	    // ( sat_signext )?
-                    	    if ( stream_sat_signext.HasNext() )
+                    	    if ( stream_sat_signext.HasNext )
                     	    {
                     	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
 
@@ -385,7 +385,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, POP278), root_1);
 
                     	    // ( sat_signext )?
-                    	    if ( stream_sat_signext.HasNext() )
+                    	    if ( stream_sat_signext.HasNext )
                     	    {
                     	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
 
@@ -540,7 +540,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, SET283), root_1);
 
             	    // ( sat_signext )?
-            	    if ( stream_sat_signext.HasNext() )
+            	    if ( stream_sat_signext.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
 
@@ -681,7 +681,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, GET290), root_1);
 
             	    // ( sat_signext )?
-            	    if ( stream_sat_signext.HasNext() )
+            	    if ( stream_sat_signext.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
 

@@ -12,7 +12,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
     /// are required.
     /// </summary>
     public S300_S300Indx_LoadStore.cplx_reg_pop_return cplx_reg_pop() {
-        global::S300_S300Indx_LoadStore.cplx_reg_pop_return retval = new global::S300_S300Indx_LoadStore.cplx_reg_pop_return();
+        global::Sigma300.S300_S300Indx_LoadStore.cplx_reg_pop_return retval = new global::Sigma300.S300_S300Indx_LoadStore.cplx_reg_pop_return();
         retval.Start = input.LT(1);
         object root_0 = null;
         Antlr.Runtime.IToken POP1 = null;
@@ -211,7 +211,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     // The modifier child is optional, so the children of PUSHPOP_CMPX shift by one
                     // depending on whether it is present. Later passes have to test its type and
                     // not rely on a fixed child index.
-                    if ( stream_sat_signext.HasNext() ) {
+                    if ( stream_sat_signext.HasNext ) {
                         adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                     }
                     // Reset rewinds the stream, so the optional subtree can be read again if this
@@ -327,7 +327,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     object root_1 = adaptor.GetNilNode();
                     root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, POP1), root_1);
 
-                    if ( stream_sat_signext.HasNext() ) {
+                    if ( stream_sat_signext.HasNext ) {
                         adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                     }
                     stream_sat_signext.Reset();
@@ -432,7 +432,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     object root_1 = adaptor.GetNilNode();
                     root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, POP1), root_1);
 
-                    if ( stream_sat_signext.HasNext() ) {
+                    if ( stream_sat_signext.HasNext ) {
                         adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                     }
                     stream_sat_signext.Reset();
@@ -537,7 +537,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                     object root_1 = adaptor.GetNilNode();
                     root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, POP1), root_1);
 
-                    if ( stream_sat_signext.HasNext() ) {
+                    if ( stream_sat_signext.HasNext ) {
                         adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                     }
                     stream_sat_signext.Reset();
@@ -678,7 +678,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
                 // SET keyword.
                 root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, SET1), root_1);
 
-                if ( stream_sat_signext.HasNext() ) {
+                if ( stream_sat_signext.HasNext ) {
                     adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                 }
                 stream_sat_signext.Reset();

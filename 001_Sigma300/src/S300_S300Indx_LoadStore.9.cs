@@ -19,11 +19,11 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
         IToken OPENPAREN20 = null;
         IToken COMMA22 = null;
         IToken CLOSEPAREN25 = null;
-        global::S300_S300Indx_LoadStore.sp_off_or_mod_return sp_off_or_mod21 = default(global::S300_S300Indx_LoadStore.sp_off_or_mod_return);
+        global::Sigma300.S300_S300Indx_LoadStore.sp_off_or_mod_return sp_off_or_mod21 = default(global::Sigma300.S300_S300Indx_LoadStore.sp_off_or_mod_return);
 
-        global::S300_S300Indx_LoadStore.cplx_acc_xy_regs_return cplx_acc_xy_regs23 = default(global::S300_S300Indx_LoadStore.cplx_acc_xy_regs_return);
+        global::Sigma300.S300_S300Indx_LoadStore.cplx_acc_xy_regs_return cplx_acc_xy_regs23 = default(global::Sigma300.S300_S300Indx_LoadStore.cplx_acc_xy_regs_return);
 
-        global::S300_S300IndexedAccStoreClr.sat_signext_return sat_signext24 = default(global::S300_S300IndexedAccStoreClr.sat_signext_return);
+        global::Sigma300.S300_S300IndexedAccStoreClr.sat_signext_return sat_signext24 = default(global::Sigma300.S300_S300IndexedAccStoreClr.sat_signext_return);
 
 
         RewriteRuleTokenStream stream_CLOSEPAREN = new RewriteRuleTokenStream(adaptor,"token CLOSEPAREN");
@@ -71,7 +71,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	        	PushFollow(FOLLOW_sat_signext_in_cplx_reg_get2284);
             	        	// The sub-rule is run through OperandParser, but its follow set is
             	        	// still pushed and popped on this parser's state.
-            	        	sat_signext24 = OperandParser.sat_signext();
+            	        	sat_signext24 = gS300.sat_signext();
             	        	state._fsp--;
             	        	stream_sat_signext.Add(sat_signext24.Tree);
 
@@ -103,7 +103,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	    // The resulting shape is PUSHPOP_CMPX(sat_signext?,
             	    // STACK_OFFSET(sp_off_or_mod), GET, cplx_acc_xy_regs). Code reading the tree
             	    // must allow for the first child being absent.
-            	    if ( stream_sat_signext.HasNext() )
+            	    if ( stream_sat_signext.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
 
@@ -166,11 +166,11 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
         IToken OPENBRAC28 = null;
         IToken CLOSEPAREN31 = null;
         IToken CLOSEBRAC32 = null;
-        global::S300_S300Indx_LoadStore.memories_return memories26 = default(global::S300_S300Indx_LoadStore.memories_return);
+        global::Sigma300.S300_S300Indx_LoadStore.memories_return memories26 = default(global::Sigma300.S300_S300Indx_LoadStore.memories_return);
 
-        global::S300_S300DAGInstructions.ptrindex_return ptrindex29 = default(global::S300_S300DAGInstructions.ptrindex_return);
+        global::Sigma300.S300_S300DAGInstructions.ptrindex_return ptrindex29 = default(global::Sigma300.S300_S300DAGInstructions.ptrindex_return);
 
-        global::S300_S300Indx_LoadStore.ptr_mod_idx_return ptr_mod_idx30 = default(global::S300_S300Indx_LoadStore.ptr_mod_idx_return);
+        global::Sigma300.S300_S300Indx_LoadStore.ptr_mod_idx_return ptr_mod_idx30 = default(global::Sigma300.S300_S300Indx_LoadStore.ptr_mod_idx_return);
 
 
         RewriteRuleTokenStream stream_CLOSEPAREN = new RewriteRuleTokenStream(adaptor,"token CLOSEPAREN");
@@ -232,7 +232,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	}
 
             	PushFollow(FOLLOW_ptrindex_in_memory_arg2346);
-            	ptrindex29 = OperandParser.ptrindex();
+            	ptrindex29 = gS300.ptrindex();
             	state._fsp--;
             	stream_ptrindex.Add(ptrindex29.Tree);
             	int alt16 = 2;
@@ -342,7 +342,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	{
             	    adaptor.AddChild(root_0, stream_ptrindex.NextTree());
             	    adaptor.AddChild(root_0, stream_memories.NextTree());
-            	    if ( stream_ptr_mod_idx.HasNext() )
+            	    if ( stream_ptr_mod_idx.HasNext )
             	    {
             	        adaptor.AddChild(root_0, stream_ptr_mod_idx.NextTree());
 
@@ -382,11 +382,11 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
         object root_0 = null;
 
         IToken COMMA33 = null;
-        global::S300_S300Indx_LoadStore.inc_dec_return i = default(global::S300_S300Indx_LoadStore.inc_dec_return);
+        global::Sigma300.S300_S300Indx_LoadStore.inc_dec_return i = default(global::Sigma300.S300_S300Indx_LoadStore.inc_dec_return);
 
-        global::S300_S300Indx_LoadStore.inc_mod_return m = default(global::S300_S300Indx_LoadStore.inc_mod_return);
+        global::Sigma300.S300_S300Indx_LoadStore.inc_mod_return m = default(global::Sigma300.S300_S300Indx_LoadStore.inc_mod_return);
 
-        global::S300_S300DAGInstructions.ptrindex_return ptrindex34 = default(global::S300_S300DAGInstructions.ptrindex_return);
+        global::Sigma300.S300_S300DAGInstructions.ptrindex_return ptrindex34 = default(global::Sigma300.S300_S300DAGInstructions.ptrindex_return);
 
 
         try 
@@ -398,7 +398,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	// pointer index.
             	COMMA33=(IToken)Match(input,8,FOLLOW_COMMA_in_post_increment2400);
             	PushFollow(FOLLOW_ptrindex_in_post_increment2405);
-            	ptrindex34 = OperandParser.ptrindex();
+            	ptrindex34 = gS300.ptrindex();
             	state._fsp--;
             	adaptor.AddChild(root_0, ptrindex34.Tree);
             	int alt18 = 2;
@@ -504,9 +504,9 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
         object root_0 = null;
 
         IToken COMMA36 = null;
-        global::S300_S300Indx_LoadStore.post_increment_return post_increment35 = default(global::S300_S300Indx_LoadStore.post_increment_return);
+        global::Sigma300.S300_S300Indx_LoadStore.post_increment_return post_increment35 = default(global::Sigma300.S300_S300Indx_LoadStore.post_increment_return);
 
-        global::S300_S300Indx_LoadStore.prt_inc_rb_return prt_inc_rb37 = default(global::S300_S300Indx_LoadStore.prt_inc_rb_return);
+        global::Sigma300.S300_S300Indx_LoadStore.prt_inc_rb_return prt_inc_rb37 = default(global::Sigma300.S300_S300Indx_LoadStore.prt_inc_rb_return);
 
 
         try 
@@ -616,7 +616,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
         object root_0 = null;
 
         IToken SP38 = null;
-        global::S300_S300Indx_LoadStore.pre_offset_return pre_offset39 = default(global::S300_S300Indx_LoadStore.pre_offset_return);
+        global::Sigma300.S300_S300Indx_LoadStore.pre_offset_return pre_offset39 = default(global::Sigma300.S300_S300Indx_LoadStore.pre_offset_return);
 
 
         try 
@@ -662,9 +662,9 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
         object root_0 = null;
 
         IToken SP40 = null;
-        global::S300_S300Indx_LoadStore.pre_offset_return pre_offset41 = default(global::S300_S300Indx_LoadStore.pre_offset_return);
+        global::Sigma300.S300_S300Indx_LoadStore.pre_offset_return pre_offset41 = default(global::Sigma300.S300_S300Indx_LoadStore.pre_offset_return);
 
-        global::S300_S300Indx_LoadStore.inc_dec_return inc_dec42 = default(global::S300_S300Indx_LoadStore.inc_dec_return);
+        global::Sigma300.S300_S300Indx_LoadStore.inc_dec_return inc_dec42 = default(global::Sigma300.S300_S300Indx_LoadStore.inc_dec_return);
 
 
         try 

@@ -16,14 +16,14 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
 	/// This is the parser for the indexed load/store grammar part. It shares RecognizerSharedState
 	/// with the main parser, so both advance over the same tokens and use the same follow stack.
 	/// Rules from other grammar parts (accum, pointer, sat_signext) are called through
-	/// OperandParser.
+	/// gS300.
 	/// </summary>
 	public S300_S300Indx_LoadStore(ITokenStream input, RecognizerSharedState state, S300Parser gS300) 
     	: base(input, state) {
 		this.adaptor = new CommonTreeAdaptor();
 		InitializeCyclicDFAs();
 
-		this.OperandParser = gS300;
+		this.gS300 = gS300;
         gParent = gS300;
 	}
 
@@ -88,9 +88,9 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             {
             	// PushFollow records the follow set used for recovery inside the called rule, and
             	// the decrement after the call pops it. The two must stay paired around every
-            	// sub-rule call, including calls that go through OperandParser.
+            	// sub-rule call, including calls that go through gS300.
             	PushFollow(FOLLOW_accum_in_acc_load_idx49);
-            	accum5 = OperandParser.accum();
+            	accum5 = gS300.accum();
             	state._fsp--;
 
             	stream_accum.Add(accum5.Tree);
@@ -153,7 +153,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        // S300/S300_S300Indx_LoadStore.g:0:0: sat_signext
             	        {
             	        	PushFollow(FOLLOW_sat_signext_in_acc_load_idx66);
-            	        	sat_signext9 = OperandParser.sat_signext();
+            	        	sat_signext9 = gS300.sat_signext();
             	        	state._fsp--;
 
             	        	stream_sat_signext.Add(sat_signext9.Tree);
@@ -168,7 +168,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	// non-null, and post_increment8 stays null when the option was not taken. A memory
             	// operand with its offset flag set is therefore accepted alone and rejected only
             	// together with a post-increment. The throw happens before any tree is built.
-            	if ( ((memory_arg7 != null) ? memory_arg7.offset : false) && (((post_increment8 != null) ? input.ToString(post_increment8.Start, post_increment8.Stop) : null) != null) )
+            	if ( ((memory_arg7 != null) ? memory_arg7.offset : false) && (((post_increment8 != null) ? input.ToString((IToken)post_increment8.Start, (IToken)post_increment8.Stop) : null) != null) )
             	{
             	    throw new Sigma300.SigmaParseExcpetion("cannot have both pointer value in [] and offset", input);
             	}
@@ -176,7 +176,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	// When a post-increment is present, the index recorded by memory_arg must equal
             	// the one recorded by post_increment. Without a post-increment the index is not
             	// compared at all.
-            	if (((post_increment8 != null) ? input.ToString(post_increment8.Start, post_increment8.Stop) : null) != null)
+            	if (((post_increment8 != null) ? input.ToString((IToken)post_increment8.Start, (IToken)post_increment8.Stop) : null) != null)
             	{
             	    if ( ((memory_arg7 != null) ? memory_arg7.index : null) != ((post_increment8 != null) ? post_increment8.index : null) )
             	    {
@@ -212,14 +212,14 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	    adaptor.AddChild(root_1, (Object)adaptor.Create(LOAD, "LOAD"));
             	    adaptor.AddChild(root_1, stream_memory_arg.NextTree());
             	    // S300/S300_S300Indx_LoadStore.g:195:44: ( post_increment )?
-            	    if ( stream_post_increment.HasNext() )
+            	    if ( stream_post_increment.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_post_increment.NextTree());
             	    }
             	    // Reset rewinds the stream for another pass; it does not empty it.
             	    stream_post_increment.Reset();
             	    // S300/S300_S300Indx_LoadStore.g:195:60: ( sat_signext )?
-            	    if ( stream_sat_signext.HasNext() )
+            	    if ( stream_sat_signext.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
             	    }
@@ -299,7 +299,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	stream_ASSIGN.Add(ASSIGN11);
 
             	PushFollow(FOLLOW_accum_in_acc_store_idx113);
-            	accum12 = OperandParser.accum();
+            	accum12 = gS300.accum();
             	state._fsp--;
 
             	stream_accum.Add(accum12.Tree);
@@ -346,7 +346,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	        // S300/S300_S300Indx_LoadStore.g:0:0: sat_signext
             	        {
             	        	PushFollow(FOLLOW_sat_signext_in_acc_store_idx120);
-            	        	sat_signext14 = OperandParser.sat_signext();
+            	        	sat_signext14 = gS300.sat_signext();
             	        	state._fsp--;
 
             	        	stream_sat_signext.Add(sat_signext14.Tree);
@@ -357,12 +357,12 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	}
 
             	// This is the same offset-versus-post-increment rule as in acc_load_idx.
-            	if ( ((memory_arg10 != null) ? memory_arg10.offset : false) && (((post_increment13 != null) ? input.ToString(post_increment13.Start, post_increment13.Stop) : null) != null) )
+            	if ( ((memory_arg10 != null) ? memory_arg10.offset : false) && (((post_increment13 != null) ? input.ToString((IToken)post_increment13.Start, (IToken)post_increment13.Stop) : null) != null) )
             	{
             	    throw new Sigma300.SigmaParseExcpetion("cannot have both pointer value in [] and offset", input);
             	}
 
-            	if (((post_increment13 != null) ? input.ToString(post_increment13.Start, post_increment13.Stop) : null) != null)
+            	if (((post_increment13 != null) ? input.ToString((IToken)post_increment13.Start, (IToken)post_increment13.Stop) : null) != null)
             	{
             	    // This is the same index-register match as in acc_load_idx.
             	    if ( ((memory_arg10 != null) ? memory_arg10.index : null) != ((post_increment13 != null) ? post_increment13.index : null) )
@@ -395,13 +395,13 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	    adaptor.AddChild(root_1, (Object)adaptor.Create(STORE, "STORE"));
             	    adaptor.AddChild(root_1, stream_memory_arg.NextTree());
             	    // S300/S300_S300Indx_LoadStore.g:202:44: ( post_increment )?
-            	    if ( stream_post_increment.HasNext() )
+            	    if ( stream_post_increment.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_post_increment.NextTree());
             	    }
             	    stream_post_increment.Reset();
             	    // S300/S300_S300Indx_LoadStore.g:202:60: ( sat_signext )?
-            	    if ( stream_sat_signext.HasNext() )
+            	    if ( stream_sat_signext.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_sat_signext.NextTree());
             	    }
@@ -463,7 +463,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             // S300/S300_S300Indx_LoadStore.g:207:5: pointer ASSIGN memory_arg ( post_increment )?
             {
             	PushFollow(FOLLOW_pointer_in_mov_reg_load_ix159);
-            	pointer15 = OperandParser.pointer();
+            	pointer15 = gS300.pointer();
             	state._fsp--;
 
             	stream_pointer.Add(pointer15.Tree);
@@ -503,12 +503,12 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	}
 
             	// The same two checks as in the accumulator forms apply to pointer loads.
-            	if ( ((memory_arg17 != null) ? memory_arg17.offset : false) && (((post_increment18 != null) ? input.ToString(post_increment18.Start, post_increment18.Stop) : null) != null) )
+            	if ( ((memory_arg17 != null) ? memory_arg17.offset : false) && (((post_increment18 != null) ? input.ToString((IToken)post_increment18.Start, (IToken)post_increment18.Stop) : null) != null) )
             	{
             	    throw new Sigma300.SigmaParseExcpetion("cannot have both pointer value in [] and offset", input);
             	}
 
-            	if (((post_increment18 != null) ? input.ToString(post_increment18.Start, post_increment18.Stop) : null) != null)
+            	if (((post_increment18 != null) ? input.ToString((IToken)post_increment18.Start, (IToken)post_increment18.Stop) : null) != null)
             	{
             	    if ( ((memory_arg17 != null) ? memory_arg17.index : null) != ((post_increment18 != null) ? post_increment18.index : null) )
             	    {
@@ -541,7 +541,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	    adaptor.AddChild(root_1, (Object)adaptor.Create(LOAD, "LOAD"));
             	    adaptor.AddChild(root_1, stream_memory_arg.NextTree());
             	    // S300/S300_S300Indx_LoadStore.g:212:45: ( post_increment )?
-            	    if ( stream_post_increment.HasNext() )
+            	    if ( stream_post_increment.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_post_increment.NextTree());
             	    }
@@ -611,7 +611,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	stream_ASSIGN.Add(ASSIGN20);
 
             	PushFollow(FOLLOW_pointer_in_mov_reg_store_ix213);
-            	pointer21 = OperandParser.pointer();
+            	pointer21 = gS300.pointer();
             	state._fsp--;
 
             	stream_pointer.Add(pointer21.Tree);
@@ -641,12 +641,12 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	}
 
             	// This is the same offset-versus-post-increment rule as in the other three forms.
-            	if ( ((memory_arg19 != null) ? memory_arg19.offset : false) && (((post_increment22 != null) ? input.ToString(post_increment22.Start, post_increment22.Stop) : null) != null) )
+            	if ( ((memory_arg19 != null) ? memory_arg19.offset : false) && (((post_increment22 != null) ? input.ToString((IToken)post_increment22.Start, (IToken)post_increment22.Stop) : null) != null) )
             	{
             	    throw new Sigma300.SigmaParseExcpetion("cannot have both pointer value in [] and offset", input);
             	}
 
-            	if (((post_increment22 != null) ? input.ToString(post_increment22.Start, post_increment22.Stop) : null) != null)
+            	if (((post_increment22 != null) ? input.ToString((IToken)post_increment22.Start, (IToken)post_increment22.Stop) : null) != null)
             	{
             	    if ( ((memory_arg19 != null) ? memory_arg19.index : null) != ((post_increment22 != null) ? post_increment22.index : null) )
             	    {
@@ -677,7 +677,7 @@ public 	partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             	    adaptor.AddChild(root_1, (Object)adaptor.Create(STORE, "STORE"));
             	    adaptor.AddChild(root_1, stream_memory_arg.NextTree());
             	    // S300/S300_S300Indx_LoadStore.g:219:46: ( post_increment )?
-            	    if ( stream_post_increment.HasNext() )
+            	    if ( stream_post_increment.HasNext )
             	    {
             	        adaptor.AddChild(root_1, stream_post_increment.NextTree());
             	    }

@@ -14,9 +14,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             // The order is fixed: X6 must come first, so "X7 X6" fails here with a recognition
             // error.
             Antlr.Runtime.IToken X6122 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X6, FOLLOW_X6_in_dual_x64446);
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X6).Add(X6122);
+            stream_X6.Add(X6122);
             Antlr.Runtime.IToken X7123 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X7, FOLLOW_X7_in_dual_x64448);
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X7).Add(X7123);
+            stream_X7.Add(X7123);
             ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
             Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (object)retval != null ? (object)((Antlr.Runtime.RuleReturnScope)retval).Tree : (object)null);
             root_0 = this.adaptor.GetNilNode();
@@ -53,9 +53,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
         Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y1 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58000));
         try {
             Antlr.Runtime.IToken Y0124 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, Y0, FOLLOW_Y0_in_dual_y04462);
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_Y0).Add(Y0124);
+            stream_Y0.Add(Y0124);
             Antlr.Runtime.IToken Y1125 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, Y1, FOLLOW_Y1_in_dual_y04464);
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_Y1).Add(Y1125);
+            stream_Y1.Add(Y1125);
             ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
             Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (object)retval != null ? (object)((Antlr.Runtime.RuleReturnScope)retval).Tree : (object)null);
             root_0 = this.adaptor.GetNilNode();
@@ -96,13 +96,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             this.PushFollow(FOLLOW_accums_in_dot2_special4482);
             accums117 = this.gS300.accums();
             --this.state._fsp;
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_accums).Add((object)((Antlr.Runtime.RuleReturnScope)accums117).Tree);
+            stream_accums.Add((object)((Antlr.Runtime.RuleReturnScope)accums117).Tree);
             Antlr.Runtime.IToken ASSIGN118 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, ASSIGN, FOLLOW_ASSIGN_in_dot2_special4484);
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_ASSIGN).Add(ASSIGN118);
+            stream_ASSIGN.Add(ASSIGN118);
             this.PushFollow(FOLLOW_dots2_spl_src_in_dot2_special4486);
             dots2_spl_src119 = this.dots2_spl_src();
             --this.state._fsp;
-            ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src119).Tree);
+            stream_dots2_spl_src.Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src119).Tree);
             // The accumulator's source text is kept in this field before the tree is built, so
             // code that runs later can read the destination as written. The guard gives null only
             // when no accums result exists.
@@ -114,8 +114,8 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             // A fresh nil node becomes the child list of the new root. The sources subtree is
             // added first and the accumulator subtree second.
             object obj2 = (object)this.adaptor.BecomeRoot(this.adaptor.Create(PRLLMULT_DOTS2_SPL, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(20882)), obj);
-            this.adaptor.AddChild(obj2, ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src).NextTree());
-            this.adaptor.AddChild(obj2, ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_accums).NextTree());
+            this.adaptor.AddChild(obj2, stream_dots2_spl_src.NextTree());
+            this.adaptor.AddChild(obj2, stream_accums.NextTree());
             // Adding to the nil root_0 lets RulePostProcessing collapse the wrapper, so the rule's
             // tree is the PRLLMULT_DOTS2_SPL node itself.
             this.adaptor.AddChild(root_0, obj2);
@@ -193,13 +193,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     this.PushFollow(FOLLOW_dots2_spl_src0_in_dots2_spl_src4513);
                     dots2_spl_src0128 = this.dots2_spl_src0();
                     --this.state._fsp;
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src0).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src0128).Tree);
+                    stream_dots2_spl_src0.Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src0128).Tree);
                     Antlr.Runtime.IToken DOT129 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, DOT, FOLLOW_DOT_in_dots2_spl_src4515);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_DOT).Add(DOT129);
+                    stream_DOT.Add(DOT129);
                     this.PushFollow(FOLLOW_dots2_spl_src1_in_dots2_spl_src4517);
                     dots2_spl_src1130 = this.dots2_spl_src1();
                     --this.state._fsp;
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src1).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src1130).Tree);
+                    stream_dots2_spl_src1.Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src1130).Tree);
                     break;
                 // This is the reversed order: the y-side source is parsed first and the x-side
                 // source last. Each result still goes into its own stream, which keeps the rewrite
@@ -208,13 +208,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     this.PushFollow(FOLLOW_dots2_spl_src1_in_dots2_spl_src4521);
                     dots2_spl_src1131 = this.dots2_spl_src1();
                     --this.state._fsp;
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src1).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src1131).Tree);
+                    stream_dots2_spl_src1.Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src1131).Tree);
                     Antlr.Runtime.IToken DOT132 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, DOT, FOLLOW_DOT_in_dots2_spl_src4523);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_DOT).Add(DOT132);
+                    stream_DOT.Add(DOT132);
                     this.PushFollow(FOLLOW_dots2_spl_src0_in_dots2_spl_src4525);
                     dots2_spl_src0133 = this.dots2_spl_src0();
                     --this.state._fsp;
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src0).Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src0133).Tree);
+                    stream_dots2_spl_src0.Add((object)((Antlr.Runtime.RuleReturnScope)dots2_spl_src0133).Tree);
                     break;
             }
             ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
@@ -222,8 +222,8 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             root_0 = this.adaptor.GetNilNode();
             // The src0 subtree is added before the src1 subtree on both paths. This gives "[y] .
             // [x]" the same tree as "[x] . [y]".
-            this.adaptor.AddChild(root_0, ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src0).NextTree());
-            this.adaptor.AddChild(root_0, ((Antlr.Runtime.Tree.RewriteRuleElementStream<object>)stream_dots2_spl_src1).NextTree());
+            this.adaptor.AddChild(root_0, stream_dots2_spl_src0.NextTree());
+            this.adaptor.AddChild(root_0, stream_dots2_spl_src1.NextTree());
             ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
             ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
             ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)this.input.LT(-1);
@@ -366,9 +366,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     // A split pair must appear in ascending order, X0 then X2. It is rewritten to
                     // a synthesized X0X2 node so that it matches the combined form above.
                     Antlr.Runtime.IToken X0143 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X0, FOLLOW_X0_in_x_sp4585);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X0).Add(X0143);
+                    stream_X0.Add(X0143);
                     Antlr.Runtime.IToken X2144 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X2, FOLLOW_X2_in_x_sp4587);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X2).Add(X2144);
+                    stream_X2.Add(X2144);
                     ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
                     Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval4 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (object)retval != null ? (object)((Antlr.Runtime.RuleReturnScope)retval).Tree : (object)null);
                     root_0 = this.adaptor.GetNilNode();
@@ -381,9 +381,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 5:
                     // The split pair X2 then X4 is folded into X2X4 in the same way.
                     Antlr.Runtime.IToken X2145 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X2, FOLLOW_X2_in_x_sp4598);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X2).Add(X2145);
+                    stream_X2.Add(X2145);
                     Antlr.Runtime.IToken X4146 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X4, FOLLOW_X4_in_x_sp4600);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X4).Add(X4146);
+                    stream_X4.Add(X4146);
                     ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
                     Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval5 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (object)retval != null ? (object)((Antlr.Runtime.RuleReturnScope)retval).Tree : (object)null);
                     root_0 = this.adaptor.GetNilNode();
@@ -395,9 +395,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     // The split pair X4 then X6 is folded into X4X6. The trailing register here is
                     // X6, not the X6/X7 pair handled by dual_x6.
                     Antlr.Runtime.IToken X4147 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X4, FOLLOW_X4_in_x_sp4611);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X4).Add(X4147);
+                    stream_X4.Add(X4147);
                     Antlr.Runtime.IToken X6148 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)this.input, X6, FOLLOW_X6_in_x_sp4613);
-                    ((Antlr.Runtime.Tree.RewriteRuleElementStream<Antlr.Runtime.IToken>)stream_X6).Add(X6148);
+                    stream_X6.Add(X6148);
                     ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
                     Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval6 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (object)retval != null ? (object)((Antlr.Runtime.RuleReturnScope)retval).Tree : (object)null);
                     root_0 = this.adaptor.GetNilNode();

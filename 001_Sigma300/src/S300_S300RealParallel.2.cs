@@ -154,7 +154,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_prll_ldst_dm0.NextTree());
-    	            	    if ( stream_i1.HasNext() )
+    	            	    if ( stream_i1.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i1.NextTree());
     	            	    }
@@ -164,7 +164,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	    // The NOP marks the empty dm1 slot. It keeps dm1 in the third child
     	            	    // position so that later code can read the children by position.
     	            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
-    	            	    if ( stream_i2.HasNext() )
+    	            	    if ( stream_i2.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i2.NextTree());
     	            	    }
@@ -262,13 +262,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	    // Here the NOP fills the dm0 slot so that the dm1 operand stays in the
     	            	    // third position.
     	            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
-    	            	    if ( stream_i1.HasNext() )
+    	            	    if ( stream_i1.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i1.NextTree());
     	            	    }
     	            	    stream_i1.Reset();
     	            	    adaptor.AddChild(root_1, stream_prll_ldst_dm1.NextTree());
-    	            	    if ( stream_i2.HasNext() )
+    	            	    if ( stream_i2.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i2.NextTree());
     	            	    }
@@ -440,13 +440,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_dmoff.NextTree());
-    	            	    if ( stream_i1.HasNext() )
+    	            	    if ( stream_i1.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i1.NextTree());
     	            	    }
     	            	    stream_i1.Reset();
     	            	    adaptor.AddChild(root_1, stream_dm1off.NextTree());
-    	            	    if ( stream_i2.HasNext() )
+    	            	    if ( stream_i2.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i2.NextTree());
     	            	    }
@@ -564,13 +564,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_dmoff.NextTree());
-    	            	    if ( stream_i1.HasNext() )
+    	            	    if ( stream_i1.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i1.NextTree());
     	            	    }
     	            	    stream_i1.Reset();
     	            	    adaptor.AddChild(root_1, stream_dm1off.NextTree());
-    	            	    if ( stream_i2.HasNext() )
+    	            	    if ( stream_i2.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i2.NextTree());
     	            	    }
@@ -715,7 +715,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	    // This NOP is the empty dm1 slot, so i2, when present, takes the fourth
     	    	    // position, just as in prll_load_store.
     	    	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
-    	    	    if ( stream_i2.HasNext() )
+    	    	    if ( stream_i2.HasNext )
     	    	    {
     	    	        adaptor.AddChild(root_1, stream_i2.NextTree());
     	    	    }

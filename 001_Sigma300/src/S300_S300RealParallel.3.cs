@@ -157,7 +157,7 @@ public partial class S300_S300RealParallel : SigmaParser
 				root_0 = adaptor.GetNilNode();
 				adaptor.AddChild(root_0, stream_ptrindex.NextTree());
 				{
-					if (stream_ptr_mod.HasNext())
+					if (stream_ptr_mod.HasNext)
 					{
 						adaptor.AddChild(root_0, stream_ptr_mod.NextTree());
 					}
@@ -316,7 +316,7 @@ public partial class S300_S300RealParallel : SigmaParser
 				root_0 = adaptor.GetNilNode();
 				adaptor.AddChild(root_0, stream_ptrindex.NextTree());
 				{
-					if (stream_ptr_mod.HasNext())
+					if (stream_ptr_mod.HasNext)
 					{
 						adaptor.AddChild(root_0, stream_ptr_mod.NextTree());
 					}

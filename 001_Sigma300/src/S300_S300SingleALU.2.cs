@@ -462,7 +462,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
                         adaptor.AddChild(root_1, stream_ACCUMA.NextNode());
                         adaptor.AddChild(root_1, (object)adaptor.Create(STORE, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19946)));
                         // HVAudioFrameWork/S300Parser.g3:2255:21: ( CCA )?
-                        if (stream_CCA.HasNext()) {
+                        if (stream_CCA.HasNext) {
                             adaptor.AddChild(root_1, stream_CCA.NextNode());
                         }
                         // Resetting the stream leaves it rewindable, matching ANTLR's handling of

@@ -147,7 +147,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
             adaptor.AddChild(rootNode, adaptor.Create(STORE, StringPool.StringTable.GetString(19946)));
             // The condition code is added only when one was matched, so this root has four or five
             // children.
-            if (streamCcab.HasNext())
+            if (streamCcab.HasNext)
                 adaptor.AddChild(rootNode, streamCcab.NextNode());
             // Reset so the optional stream can be read again from its start.
             streamCcab.Reset();

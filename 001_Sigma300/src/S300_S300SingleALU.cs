@@ -296,7 +296,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			PushFollow(FOLLOW_accums_in_alu_real_math0540);
 			// Accumulator names are parsed by the rule in S300_S300RegToRegMoves, reached through
 			// Grammar.
-			accums206 = Grammar.accums();
+			accums206 = gS300.accums();
 			state._fsp--;
 			stream_accums.Add(accums206.Tree);
 			PushFollow(FOLLOW_alu_op_in_alu_real_math0542);
@@ -345,7 +345,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			stream_PLUS.Add(PLUS208);
 
 			PushFollow(FOLLOW_accums_in_alu_real_math0570);
-			accums212 = Grammar.accums();
+			accums212 = gS300.accums();
 			state._fsp--;
 			stream_accums.Add(accums212.Tree);
 
@@ -381,7 +381,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			stream_MINUS.Add(MINUS211);
 
 			PushFollow(FOLLOW_accums_in_alu_real_math0598);
-			accums214 = Grammar.accums();
+			accums214 = gS300.accums();
 			state._fsp--;
 			stream_accums.Add(accums214.Tree);
 
@@ -411,7 +411,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		case 4:
 			{
 			PushFollow(FOLLOW_accums_in_alu_real_math0624);
-			accums215 = Grammar.accums();
+			accums215 = gS300.accums();
 			state._fsp--;
 			stream_accums.Add(accums215.Tree);
 			PushFollow(FOLLOW_alu_op_in_alu_real_math0626);
@@ -453,7 +453,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			stream_PLUS.Add(PLUS221);
 
 			PushFollow(FOLLOW_accums_in_alu_real_math0654);
-			accums219 = Grammar.accums();
+			accums219 = gS300.accums();
 			state._fsp--;
 			stream_accums.Add(accums219.Tree);
 

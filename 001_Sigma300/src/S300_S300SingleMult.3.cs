@@ -51,7 +51,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 				// The follow set is pushed only for the duration of the call and popped right
 				// after, so the recovery stack stays balanced across nested rules.
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_xy_in_source0_cplx704);
-				cplx_xy_return = this.Parser.cplx_xy();
+				cplx_xy_return = this.gS300.cplx_xy();
 				this.state._fsp--;
 				this.adaptor.AddChild(obj, cplx_xy_return.Tree);
 				break;
@@ -377,13 +377,13 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 				Success = (IToken)this.Match(base.input, MULT, S300_S300SingleMult.FOLLOW_MULT_in_cplx_cplx_oprds835);
 				rewriteRuleTokenStream.Add(Success);
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_xy_in_cplx_cplx_oprds837);
-				cplx_xy_return = this.Parser.cplx_xy();
+				cplx_xy_return = this.gS300.cplx_xy();
 				this.state._fsp--;
 				rewriteRuleSubtreeStream.Add(cplx_xy_return.Tree);
 				break;
 			case 2:
 				this.PushFollow(S300_S300SingleMult.FOLLOW_cplx_xy_in_cplx_cplx_oprds843);
-				cplx_xy_return2 = this.Parser.cplx_xy();
+				cplx_xy_return2 = this.gS300.cplx_xy();
 				this.state._fsp--;
 				rewriteRuleSubtreeStream.Add(cplx_xy_return2.Tree);
 				Success2 = (IToken)this.Match(base.input, MULT, S300_S300SingleMult.FOLLOW_MULT_in_cplx_cplx_oprds845);

@@ -12,7 +12,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
         global::Antlr.Runtime.IToken RH1 = default(global::Antlr.Runtime.IToken);
         S300_S300SingleMult.x4fields_return x4fields2 = default(S300_S300SingleMult.x4fields_return);
         S300_S300SingleMult.x4_fields_return x4_fields3 = default(S300_S300SingleMult.x4_fields_return);
-        global::S300_S300RegToRegMoves.accums_return accums4 = default(global::S300_S300RegToRegMoves.accums_return);
+        global::Sigma300.S300_S300RegToRegMoves.accums_return accums4 = default(global::Sigma300.S300_S300RegToRegMoves.accums_return);
         S300_S300SingleMult.x4_accum_return x4_accum5 = default(S300_S300SingleMult.x4_accum_return);
         global::Antlr.Runtime.Tree.RewriteRuleTokenStream stream_RH = new global::Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, "token RH");
         global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_x4fields = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule x4fields");
@@ -52,7 +52,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 this.PushFollow(S300_S300SingleMult.FOLLOW_accums_in_dots4_factors1722);
                 // accums belongs to S300_S300RegToRegMoves and is reached through this.Parser, so
                 // its return type comes from that grammar part.
-                accums4 = this.Parser.accums();
+                accums4 = this.gS300.accums();
                 this.state._fsp--;
                 stream_accums.Add(((global::Antlr.Runtime.RuleReturnScope)(accums4)).Tree);
                 // ( RH )?
@@ -60,14 +60,14 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 int LA30_0 = ((global::Antlr.Runtime.IIntStream)(this.input)).LA(1);
                 // RH is optional. It is consumed only when it is the very next token; any other
                 // token is left for whatever follows this rule.
-                if (LA30_0 == S300_S300SingleMult.RH) {
+                if (LA30_0 == S300TokenTypes.RH) {
                     alt30 = 1;
                 }
                 if (alt30 == 1) {
                     // RH is matched and queued, but the rewrite never reads stream_RH. A trailing
                     // RH is therefore checked for syntax and then left out of the tree, so
                     // "x4_fields accums" and "x4_fields accums RH" give the same tree.
-                    RH1 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.RH, S300_S300SingleMult.FOLLOW_RH_in_dots4_factors1724)));
+                    RH1 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.RH, S300_S300SingleMult.FOLLOW_RH_in_dots4_factors1724)));
                     stream_RH.Add(RH1);
                 }
                 // AST REWRITE
@@ -165,37 +165,37 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
             case 1:
                 // The combined forms put the matched token itself into the tree.
                 root_0 = this.adaptor.GetNilNode();
-                X0X1X2X31 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X0X1X2X3, S300_S300SingleMult.FOLLOW_X0X1X2X3_in_x4fields1756)));
+                X0X1X2X31 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X0X1X2X3, S300_S300SingleMult.FOLLOW_X0X1X2X3_in_x4fields1756)));
                 X0X1X2X3_tree = ((object)(this.adaptor.Create(X0X1X2X31)));
                 this.adaptor.AddChild(root_0, X0X1X2X3_tree);
                 break;
             case 2:
                 root_0 = this.adaptor.GetNilNode();
-                X2X3X4X52 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X2X3X4X5, S300_S300SingleMult.FOLLOW_X2X3X4X5_in_x4fields1758)));
+                X2X3X4X52 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X2X3X4X5, S300_S300SingleMult.FOLLOW_X2X3X4X5_in_x4fields1758)));
                 X2X3X4X5_tree = ((object)(this.adaptor.Create(X2X3X4X52)));
                 this.adaptor.AddChild(root_0, X2X3X4X5_tree);
                 break;
             case 3:
                 root_0 = this.adaptor.GetNilNode();
-                X4X5X6X73 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X4X5X6X7, S300_S300SingleMult.FOLLOW_X4X5X6X7_in_x4fields1760)));
+                X4X5X6X73 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X4X5X6X7, S300_S300SingleMult.FOLLOW_X4X5X6X7_in_x4fields1760)));
                 X4X5X6X7_tree = ((object)(this.adaptor.Create(X4X5X6X73)));
                 this.adaptor.AddChild(root_0, X4X5X6X7_tree);
                 break;
             case 4:
                 root_0 = this.adaptor.GetNilNode();
-                X0X2X4X64 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X0X2X4X6, S300_S300SingleMult.FOLLOW_X0X2X4X6_in_x4fields1762)));
+                X0X2X4X64 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X0X2X4X6, S300_S300SingleMult.FOLLOW_X0X2X4X6_in_x4fields1762)));
                 X0X2X4X6_tree = ((object)(this.adaptor.Create(X0X2X4X64)));
                 this.adaptor.AddChild(root_0, X0X2X4X6_tree);
                 break;
             case 5:
                 // The tokens must appear in exactly this order, X0, X1, X2, X3.
-                X05 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X0, S300_S300SingleMult.FOLLOW_X0_in_x4fields1769)));
+                X05 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X0, S300_S300SingleMult.FOLLOW_X0_in_x4fields1769)));
                 stream_X05.Add(X05);
-                X16 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X1, S300_S300SingleMult.FOLLOW_X1_in_x4fields1771)));
+                X16 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X1, S300_S300SingleMult.FOLLOW_X1_in_x4fields1771)));
                 stream_X15.Add(X16);
-                X27 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X2, S300_S300SingleMult.FOLLOW_X2_in_x4fields1773)));
+                X27 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X2, S300_S300SingleMult.FOLLOW_X2_in_x4fields1773)));
                 stream_X25.Add(X27);
-                X38 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X3, S300_S300SingleMult.FOLLOW_X3_in_x4fields1775)));
+                X38 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X3, S300_S300SingleMult.FOLLOW_X3_in_x4fields1775)));
                 stream_X35.Add(X38);
                 // AST REWRITE
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
@@ -208,20 +208,20 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 {
                     // This node is built from a token type and text only, not from a matched
                     // token, so none of the four matched tokens is kept in the tree.
-                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300_S300SingleMult.X0X1X2X3, "X0X1X2X3"));
+                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300TokenTypes.X0X1X2X3, "X0X1X2X3"));
                 }
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 break;
             case 6:
                 // X2 X3 X4 X5 maps to the same node kind as alternative 2.
-                X29 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X2, S300_S300SingleMult.FOLLOW_X2_in_x4fields1787)));
+                X29 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X2, S300_S300SingleMult.FOLLOW_X2_in_x4fields1787)));
                 stream_X25.Add(X29);
-                X310 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X3, S300_S300SingleMult.FOLLOW_X3_in_x4fields1789)));
+                X310 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X3, S300_S300SingleMult.FOLLOW_X3_in_x4fields1789)));
                 stream_X35.Add(X310);
-                X411 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X4, S300_S300SingleMult.FOLLOW_X4_in_x4fields1791)));
+                X411 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X4, S300_S300SingleMult.FOLLOW_X4_in_x4fields1791)));
                 stream_X44.Add(X411);
-                X512 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X5, S300_S300SingleMult.FOLLOW_X5_in_x4fields1793)));
+                X512 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X5, S300_S300SingleMult.FOLLOW_X5_in_x4fields1793)));
                 stream_X55.Add(X512);
                 // AST REWRITE
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
@@ -229,20 +229,20 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 root_0 = this.adaptor.GetNilNode();
                 // -> X2X3X4X5
                 {
-                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300_S300SingleMult.X2X3X4X5, "X2X3X4X5"));
+                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300TokenTypes.X2X3X4X5, "X2X3X4X5"));
                 }
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 break;
             case 7:
                 // X4 X5 X6 X7 maps to the same node kind as alternative 3.
-                X413 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X4, S300_S300SingleMult.FOLLOW_X4_in_x4fields1805)));
+                X413 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X4, S300_S300SingleMult.FOLLOW_X4_in_x4fields1805)));
                 stream_X44.Add(X413);
-                X514 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X5, S300_S300SingleMult.FOLLOW_X5_in_x4fields1807)));
+                X514 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X5, S300_S300SingleMult.FOLLOW_X5_in_x4fields1807)));
                 stream_X55.Add(X514);
-                X615 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X6, S300_S300SingleMult.FOLLOW_X6_in_x4fields1809)));
+                X615 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X6, S300_S300SingleMult.FOLLOW_X6_in_x4fields1809)));
                 stream_X64.Add(X615);
-                X716 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X7, S300_S300SingleMult.FOLLOW_X7_in_x4fields1811)));
+                X716 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X7, S300_S300SingleMult.FOLLOW_X7_in_x4fields1811)));
                 stream_X74.Add(X716);
                 // AST REWRITE
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
@@ -250,7 +250,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 root_0 = this.adaptor.GetNilNode();
                 // -> X4X5X6X7
                 {
-                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300_S300SingleMult.X4X5X6X7, "X4X5X6X7"));
+                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300TokenTypes.X4X5X6X7, "X4X5X6X7"));
                 }
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
@@ -258,13 +258,13 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
             case 8:
                 // This shares its first token with alternative 5. The second token, X2 rather than
                 // X1, is what separates the two.
-                X017 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X0, S300_S300SingleMult.FOLLOW_X0_in_x4fields1823)));
+                X017 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X0, S300_S300SingleMult.FOLLOW_X0_in_x4fields1823)));
                 stream_X05.Add(X017);
-                X218 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X2, S300_S300SingleMult.FOLLOW_X2_in_x4fields1825)));
+                X218 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X2, S300_S300SingleMult.FOLLOW_X2_in_x4fields1825)));
                 stream_X25.Add(X218);
-                X419 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X4, S300_S300SingleMult.FOLLOW_X4_in_x4fields1827)));
+                X419 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X4, S300_S300SingleMult.FOLLOW_X4_in_x4fields1827)));
                 stream_X44.Add(X419);
-                X620 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300_S300SingleMult.X6, S300_S300SingleMult.FOLLOW_X6_in_x4fields1829)));
+                X620 = ((global::Antlr.Runtime.IToken)(this.Match(this.input, S300TokenTypes.X6, S300_S300SingleMult.FOLLOW_X6_in_x4fields1829)));
                 stream_X64.Add(X620);
                 // AST REWRITE
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
@@ -272,7 +272,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
                 root_0 = this.adaptor.GetNilNode();
                 // -> X0X2X4X6
                 {
-                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300_S300SingleMult.X0X2X4X6, "X0X2X4X6"));
+                    this.adaptor.AddChild(root_0, this.adaptor.Create(S300TokenTypes.X0X2X4X6, "X0X2X4X6"));
                 }
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
                 ((global::Antlr.Runtime.RuleReturnScope)(retval)).Tree = root_0;
@@ -307,7 +307,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser {
             // Membership is a numeric range test on token types, so it holds only while every
             // accepted type lies between X0X1X2A and X0X2X4B in the token vocabulary. A new token
             // type numbered inside that span would be accepted here as well.
-            if (((global::Antlr.Runtime.IIntStream)(input)).LA(1) >= S300_S300SingleMult.X0X1X2A && ((global::Antlr.Runtime.IIntStream)(input)).LA(1) <= S300_S300SingleMult.X0X2X4B) {
+            if (((global::Antlr.Runtime.IIntStream)(input)).LA(1) >= S300TokenTypes.X0X1X2A && ((global::Antlr.Runtime.IIntStream)(input)).LA(1) <= S300TokenTypes.X0X2X4B) {
                 ((global::Antlr.Runtime.IIntStream)(input)).Consume();
                 this.adaptor.AddChild(root_0, ((object)(this.adaptor.Create(set34))));
                 // A successful match clears recovery mode, so the next syntax error is reported

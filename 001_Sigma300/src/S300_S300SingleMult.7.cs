@@ -795,7 +795,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     			this.recognizer = recognizer;
     			// The runtime reports this number in NoViableAltException when no alternative
     			// matches, so it should stay unique among the DFAs of this parser.
-    			this.decisionNumber = S300_S300SingleMult.MINUS;
+    			this.decisionNumber = S300TokenTypes.MINUS;
     			// eot and eof give, per state, the target state on end-of-token and end-of-file; a
     			// negative entry means there is no such transition.
     			this.eot = S300_S300SingleMult.DAPOPXtBKS;
@@ -833,7 +833,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     			deNqNtGwEkoO7D497a.cC0KE8SbfECHHNtmAx.R4iSxhjzf98J8();
     			this.recognizer = recognizer;
     			// Used as the reported decision number in prediction errors for this DFA.
-    			this.decisionNumber = S300_S300SingleMult.DOUBLE;
+    			this.decisionNumber = S300TokenTypes.DOUBLE;
     			this.eot = S300_S300SingleMult.uoNOw3pWFO;
     			this.eof = S300_S300SingleMult.yEHOgI1JNL;
     			this.min = S300_S300SingleMult.R1ROu5kQtE;
@@ -858,7 +858,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     			deNqNtGwEkoO7D497a.cC0KE8SbfECHHNtmAx.R4iSxhjzf98J8();
     			this.recognizer = recognizer;
     			// Used as the reported decision number in prediction errors for this DFA.
-    			this.decisionNumber = S300_S300SingleMult.DM1;
+    			this.decisionNumber = S300TokenTypes.DM1;
     			this.eot = S300_S300SingleMult.YntOxwZZtd;
     			this.eof = S300_S300SingleMult.oEtOi5c2On;
     			this.min = S300_S300SingleMult.jg8O9uIwIj;
@@ -883,7 +883,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     			deNqNtGwEkoO7D497a.cC0KE8SbfECHHNtmAx.R4iSxhjzf98J8();
     			this.recognizer = recognizer;
     			// Used as the reported decision number in prediction errors for this DFA.
-    			this.decisionNumber = S300_S300SingleMult.INTENA;
+    			this.decisionNumber = S300TokenTypes.INTENA;
     			this.eot = S300_S300SingleMult.pHEOHjyjvO;
     			this.eof = S300_S300SingleMult.UnNO1i9NT7;
     			this.min = S300_S300SingleMult.iGwOnmuTTJ;
@@ -908,7 +908,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     			deNqNtGwEkoO7D497a.cC0KE8SbfECHHNtmAx.R4iSxhjzf98J8();
     			this.recognizer = recognizer;
     			// Used as the reported decision number in prediction errors for this DFA.
-    			this.decisionNumber = S300_S300SingleMult.PAUSE;
+    			this.decisionNumber = S300TokenTypes.PAUSE;
     			this.eot = S300_S300SingleMult.p3aOW8jqBH;
     			this.eof = S300_S300SingleMult.VojOQ4oNKe;
     			this.min = S300_S300SingleMult.kw6OTWgkxO;
@@ -933,7 +933,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser {
     			deNqNtGwEkoO7D497a.cC0KE8SbfECHHNtmAx.R4iSxhjzf98J8();
     			this.recognizer = recognizer;
     			// Used as the reported decision number in prediction errors for this DFA.
-    			this.decisionNumber = S300_S300SingleMult.CCA;
+    			this.decisionNumber = S300TokenTypes.CCA;
     			this.eot = S300_S300SingleMult.TlyOfPTvoo;
     			this.eof = S300_S300SingleMult.axdOaQFe6Q;
     			this.min = S300_S300SingleMult.CU2OF7Ujyb;

@@ -267,7 +267,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH148), root_1);
 
                                 // ( sat_signext )?
-                                if (stream_sat_signext.HasNext())
+                                if (stream_sat_signext.HasNext)
                                 {
                                     adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                                 }
@@ -386,7 +386,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH154), root_1);
 
                                 // ( sat_signext )?
-                                if (stream_sat_signext.HasNext())
+                                if (stream_sat_signext.HasNext)
                                 {
                                     adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                                 }
@@ -498,7 +498,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH160), root_1);
 
                                 // ( sat_signext )?
-                                if (stream_sat_signext.HasNext())
+                                if (stream_sat_signext.HasNext)
                                 {
                                     adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                                 }
@@ -610,7 +610,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH166), root_1);
 
                                 // ( sat_signext )?
-                                if (stream_sat_signext.HasNext())
+                                if (stream_sat_signext.HasNext)
                                 {
                                     adaptor.AddChild(root_1, stream_sat_signext.NextTree());
                                 }

@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Processors
 
             _pinDefinitions.Add(new PinDefinition
                 {
-                    PinType =  EPinType.Mute,
+                    PinType =  EPinType.Analog,
                     IsSource = false,
                     IsTarget = true,
                     Name = "Mute_IN",
@@ -129,24 +129,24 @@ namespace DortaTor.Plugins.Processors
                 Name = ShowLinks,
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Boolean,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ShowSignalChain,
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Boolean,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = GraphicLayout,
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Boolean,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None
             });
             // The caption is read when the instance is constructed, so this value reflects Caption
             // at that time.
@@ -155,17 +155,17 @@ namespace DortaTor.Plugins.Processors
                 Name = "Instance Name",
                 OwnerUid = Uid,
                 Value = this.Caption,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = MasterPartAddress,
                 OwnerUid = Uid,
                 Value = I2CAddress,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.ReadOnly,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object> {I2CAddress, SpiAddress}
             });
 
@@ -175,8 +175,8 @@ namespace DortaTor.Plugins.Processors
                 Name = DevicesPropertyName,
                 OwnerUid = Uid,
                 Value = _deviceAddress,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = new List<object> {"F8", SpiDeviceAddress, I2CDeviceAddressAlt, SpiDeviceAddressAlt}
             });
             args.NewProperties.Add(new PluginProperty
@@ -184,9 +184,9 @@ namespace DortaTor.Plugins.Processors
                 Name = MultiMasterModeName,
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
 
@@ -195,8 +195,8 @@ namespace DortaTor.Plugins.Processors
                 Name = LoadPageTwoAddress,
                 OwnerUid = Uid,
                 Value = I2CAddress,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = new List<object> {I2CAddress, SpiAddress}
             });
 
@@ -205,8 +205,8 @@ namespace DortaTor.Plugins.Processors
                 Name = TargetLoadPageOneAddress,
                 OwnerUid = Uid,
                 Value = TargetLoadPageOneDefault,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = new List<object> {TargetLoadPageOneOption, TargetLoadPageOneDefault}
             });
 
@@ -215,8 +215,8 @@ namespace DortaTor.Plugins.Processors
                 Name = LoadPart,
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // The initial properties go through this class's own Configure, so the device address,
             // the property usages and the multi-master pin state are all set from these defaults.
@@ -250,7 +250,7 @@ namespace DortaTor.Plugins.Processors
                     if (reg != null)
                     {
                         reg.PacketSender = Uid;
-                        reg.Mode = EPackageMode.Read;
+                        reg.Mode = EPackageMode.ReadRequest;
                         reg.ForceCommunication = true;
                         reg.Command.Clear();
                         reg.Command.Add(0x01);
@@ -320,11 +320,11 @@ namespace DortaTor.Plugins.Processors
                     }
                     else
                     {
-                        _communicationProtocol= EPartProtocol.SPI4;
+                        _communicationProtocol= EPartProtocol.SPI;
                     }
                     PinDefinition newPin = new PinDefinition
                     {
-                        PinType = newName == I2CAddress ? EPinType.Mute : EPinType.Data,
+                        PinType = newName == I2CAddress ? EPinType.Analog : EPinType.Digital,
                         IsSource = pinDefinition.IsSource,
                         IsTarget = pinDefinition.IsTarget,
                         Name = newName + PinNameSuffix,
@@ -342,11 +342,11 @@ namespace DortaTor.Plugins.Processors
             {
                 if (_pinDefinitions.Any(t => t.Name.Replace(" ", string.Empty) + PinInputSuffix == prop.Name))
                 {
-                    prop.PropertyUsage = EPropertyUsage.ReadOnly;
+                    prop.PropertyUsage = EPropertyUsage.UserSetting;
                 }
                 else
                 {
-                    prop.PropertyUsage = EPropertyUsage.ReadWrite;
+                    prop.PropertyUsage = EPropertyUsage.UserSetting;
                 }
             }
             if (args.UpdatedProperties.Any(t => t.Name == MasterPartAddress && t.OwnerUid == this.Uid))
@@ -361,10 +361,10 @@ namespace DortaTor.Plugins.Processors
                     PinDefinition removePin = _pinDefinitions.Single(t => t.Name.Replace(" ", "") == oldSelect + MasterPartAddress);
                     _pinDefinitions.Remove(removePin);
                     pinArgs.DeletedPins.Add(removePin);
-                    _communicationProtocol = selection == I2CAddress ? EPartProtocol.I2C : EPartProtocol.SPI4;
+                    _communicationProtocol = selection == I2CAddress ? EPartProtocol.I2C : EPartProtocol.SPI;
                     PinDefinition newPin = new PinDefinition
                     {
-                        PinType = selection == I2CAddress ? EPinType.Mute : EPinType.Data,
+                        PinType = selection == I2CAddress ? EPinType.Analog : EPinType.Digital,
                         IsSource = removePin.IsSource,
                         IsTarget = removePin.IsTarget,
                         Name = selection + PinNameSuffix,
@@ -379,18 +379,18 @@ namespace DortaTor.Plugins.Processors
                     // plus "_IN". It becomes editable when its pin is removed and read-only when
                     // its pin is added. Single throws if either property is missing.
                     PluginProperties.Single(t => t.Name == removePin.Name.Replace(" ", "") + PinInputSuffix).PropertyUsage =
-                        EPropertyUsage.ReadWrite;
-                    PluginProperties.Single(t => t.Name == newPin.Name.Replace(" ", "") + PinInputSuffix).PropertyUsage = EPropertyUsage.ReadOnly;
+                        EPropertyUsage.UserSetting;
+                    PluginProperties.Single(t => t.Name == newPin.Name.Replace(" ", "") + PinInputSuffix).PropertyUsage = EPropertyUsage.UserSetting;
                   
                     // Selecting the SPI address (a Data pin) locks the device selection, and I2C
                     // unlocks it.
-                    if (newPin.PinType == EPinType.Data)
+                    if (newPin.PinType == EPinType.Digital)
                     {
-                        PluginProperties.Single(t => t.Name == DevicesPropertyName).PropertyUsage = EPropertyUsage.ReadOnly;
+                        PluginProperties.Single(t => t.Name == DevicesPropertyName).PropertyUsage = EPropertyUsage.UserSetting;
                     }
                     else
                     {
-                        PluginProperties.Single(t => t.Name == DevicesPropertyName).PropertyUsage = EPropertyUsage.ReadWrite;
+                        PluginProperties.Single(t => t.Name == DevicesPropertyName).PropertyUsage = EPropertyUsage.UserSetting;
                     }
                 }
             }
@@ -407,7 +407,7 @@ namespace DortaTor.Plugins.Processors
                     {
                         PinDefinition newPin = new PinDefinition
                         {
-                           PinType =  EPinType.Mute,
+                           PinType =  EPinType.Analog,
                             IsSource = true,
                             IsTarget = false,
                             Name = LoadPageTwoPinName,
@@ -419,7 +419,7 @@ namespace DortaTor.Plugins.Processors
                     _pinDefinitions.Add(newPin);
                     pinArgs.NewPins.Add(newPin);
                     
-                         PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.ReadOnly;
+                         PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.UserSetting;
                     }
 
                 }
@@ -431,7 +431,7 @@ namespace DortaTor.Plugins.Processors
                         _pinDefinitions.Remove(removePin);
                         pinArgs.DeletedPins.Add(removePin);
                         PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage =
-                            EPropertyUsage.ReadWrite;
+                            EPropertyUsage.UserSetting;
                     }
                 }
             }
@@ -450,7 +450,7 @@ namespace DortaTor.Plugins.Processors
                     pinArgs.DeletedPins.Add(removePin);
                     PinDefinition newPin = new PinDefinition
                     {
-                        PinType = selection == I2CAddress ? EPinType.Mute : EPinType.Data,
+                        PinType = selection == I2CAddress ? EPinType.Analog : EPinType.Digital,
                         IsSource = removePin.IsSource,
                         IsTarget = removePin.IsTarget,
                         Name = selection + LoadPageTwoPinSuffix,
@@ -486,7 +486,7 @@ namespace DortaTor.Plugins.Processors
                     {
                         PinDefinition newPin = new PinDefinition
                         {
-                            PinType = EPinType.Mute,
+                            PinType = EPinType.Analog,
                             IsSource = true,
                             IsTarget = false,
                             Name = LoadPageTwoPinName,
@@ -497,7 +497,7 @@ namespace DortaTor.Plugins.Processors
                         };
                         _pinDefinitions.Add(newPin);
                         pinArgs.NewPins.Add(newPin);
-                        PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.ReadOnly;
+                        PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.UserSetting;
                     }
                 }
 
@@ -508,7 +508,7 @@ namespace DortaTor.Plugins.Processors
                         PinDefinition removePin = _pinDefinitions.Single(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress));
                         _pinDefinitions.Remove(removePin);
                         pinArgs.DeletedPins.Add(removePin);
-                        PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.ReadWrite;
+                        PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.UserSetting;
                     }
                 }
             }
@@ -537,12 +537,12 @@ namespace DortaTor.Plugins.Processors
                     .Value.ToString() == SpiAddress)
                 {
                     PluginProperties.Single(t => t.Name == DevicesPropertyName).PropertyUsage =
-                        EPropertyUsage.ReadOnly;
+                        EPropertyUsage.UserSetting;
                 }
                 else
                 {
                     PluginProperties.Single(t => t.Name == DevicesPropertyName).PropertyUsage =
-                        EPropertyUsage.ReadWrite;
+                        EPropertyUsage.UserSetting;
                 }
 
             }
@@ -677,17 +677,17 @@ namespace DortaTor.Plugins.Processors
                 IDictionary<string, object> header = validPlugInMessage.MessageInfo;
                 if (validPlugInMessage.Name.Contains(CompilerKeys.PlatformPluginStartUp))
                 {
-                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.RequestStartUpOrder, Uid) { ObjectDictionary = header };
+                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid) { ObjectDictionary = header };
                     this.NotifyApplicationOperationEvent(sender, eventArgs);
                 }
                 else if (validPlugInMessage.Name.Contains(CompilerKeys.PlatformPluginFirmwareVersion))
                 {
-                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.RequestFirmwareVersion, Uid) { ObjectDictionary = header };
+                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid) { ObjectDictionary = header };
                     this.NotifyApplicationOperationEvent(sender, eventArgs);
                 }
                 else if (validPlugInMessage.Name.Contains(CompilerKeys.PlatformPluginHasClk))
                 {
-                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.RequestClkInterruptSelections, Uid) { ObjectDictionary = header };
+                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid) { ObjectDictionary = header };
                     this.NotifyApplicationOperationEvent(sender, eventArgs);
                 }
             }
@@ -713,7 +713,7 @@ namespace DortaTor.Plugins.Processors
         /// <summary>
         ///     DefaultDataProcessingType
         /// </summary>
-        public override EProcessingType DefaultDataProcessingType => EProcessingType.SampleByteArray;
+        public override EProcessingType DefaultDataProcessingType => EProcessingType.Sample;
 
         /// <summary>
         ///     AllowBothSampleBlockProcessing
@@ -744,8 +744,8 @@ namespace DortaTor.Plugins.Processors
             // The range check depends on the three request event values sitting next to each other
             // in the enum, from RequestStartUpOrder to RequestClkInterruptSelections.
             if (projectInfo != null
-                && projectInfo.EventType >= EApplicationEventType.RequestStartUpOrder
-                && projectInfo.EventType <= EApplicationEventType.RequestClkInterruptSelections)
+                && projectInfo.EventType >= EApplicationEventType.Default
+                && projectInfo.EventType <= EApplicationEventType.Default)
             {
                 return UpDownloadCompile(results);
             }
@@ -771,16 +771,16 @@ namespace DortaTor.Plugins.Processors
             {
                 Name = SupervisorSettingsCompiled,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.TargetToSource
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.UpdatedProperties.Add(new PluginProperty()
             {
                 Name = TotalProgramBytesIncludingNops,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.TargetToSource
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -816,10 +816,10 @@ namespace DortaTor.Plugins.Processors
                 Address = Convert.ToUInt32(_kernelLoadAddr, 16),
                 RegisterByteLength = 2,
                 PacketSender = Uid,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 DeviceID = 0x0,
                 AddressByteLength = 2,
-                PackSenderType = ESenderType.Hardware,
+                PackSenderType = ESenderType.Platform,
                 PayloadType = EPayloadType.Register,
                 SkipCaptureDisplay = true
             };
@@ -915,7 +915,7 @@ namespace DortaTor.Plugins.Processors
         {
             InterPlugInMessage settingsInternalMessage = new InterPlugInMessage
             {
-                Direction = EInterPlugInMessageDirection.Internal,
+                Direction = EInterPlugInMessageDirection.Samelevel,
                 Name = CompilerKeys.PlatformPluginSwitchTabInternalMsg + page,
             };
             InterPlugInMessageEventArgs settingsInternalMessageArgs = new InterPlugInMessageEventArgs
@@ -981,9 +981,9 @@ namespace DortaTor.Plugins.Processors
                     DataResult ctrl = new DataResult
                     {
                         Name = Constants.I2C_OR_SPI_CTRL,
-                        Mode = EPackageMode.I2CWrite,
+                        Mode = EPackageMode.RegWrite,
                         Address = 0x4FFF,
-                        DataFormat = EDataFormat.BigEndian,
+                        DataFormat = EDataFormat.TargetDefined,
                         PayloadType = EPayloadType.Register,
                         PacketSender = packetSender,
                         RegisterByteLength = 4
@@ -996,9 +996,9 @@ namespace DortaTor.Plugins.Processors
                     DataResult speed = new DataResult
                     {
                         Name = Constants.I2C_OR_SPI_FS,
-                        Mode = EPackageMode.I2CFastWrite,
+                        Mode = EPackageMode.RegWrite,
                         PacketSender = packetSender,
-                        DataFormat = EDataFormat.BigEndian
+                        DataFormat = EDataFormat.TargetDefined
                     };
                     speed.Data.Add(00);
                     speed.Data.Add(0xFF);
@@ -1013,9 +1013,9 @@ namespace DortaTor.Plugins.Processors
                     // next line. Only the last item added gets this override, so the Mode change
                     // has to stay directly after each Add.
                     muteDataSafeload.Add(WrapResultMessage(registers.SECONDPAGE_ENABLE.PerformChange(1, Caption, 2)));
-                    muteDataSafeload.Last().Mode = EPackageMode.I2CWrite;
+                    muteDataSafeload.Last().Mode = EPackageMode.RegWrite;
                     muteDataSafeload.Add(WrapResultMessage(registers.SECONDPAGE_ENABLE.PerformChange(0, Caption, 2)));
-                    muteDataSafeload.Last().Mode = EPackageMode.I2CWrite;
+                    muteDataSafeload.Last().Mode = EPackageMode.RegWrite;
                 }
 
                 // SOFT_RESET is toggled from 0 to 1, then a delay, then HIBERNATE is cleared. This
@@ -1030,7 +1030,7 @@ namespace DortaTor.Plugins.Processors
                         Name = "MUTE Delay",
                         Mode = EPackageMode.Delay,
                         PacketSender = packetSender,
-                        DataFormat = EDataFormat.BigEndian,
+                        DataFormat = EDataFormat.TargetDefined,
                     };
                     delay.Data.Add(0x00);
                     delay.Data.Add(0xFF);
@@ -1048,7 +1048,7 @@ namespace DortaTor.Plugins.Processors
                     Name = "MUTE Delay",
                     Mode = EPackageMode.Delay,
                     PacketSender = packetSender,
-                    DataFormat = EDataFormat.BigEndian,
+                    DataFormat = EDataFormat.TargetDefined,
                 };
                 delay1.Data.Add(0x00);
                 delay1.Data.Add(0xFF);
@@ -1087,7 +1087,7 @@ namespace DortaTor.Plugins.Processors
                     Name = "UNMUTE Delay",
                     Mode = EPackageMode.Delay,
                     PacketSender = packetSender,
-                    DataFormat = EDataFormat.BigEndian
+                    DataFormat = EDataFormat.TargetDefined
                 };
                 delay.Data.Add(0x00);
                 delay.Data.Add(0x01);
@@ -1134,7 +1134,7 @@ namespace DortaTor.Plugins.Processors
                         {
                             Name = "DELAY2",
                             Mode = EPackageMode.Delay,
-                            DataFormat = EDataFormat.BigEndian
+                            DataFormat = EDataFormat.TargetDefined
                         };
                         delay2.Data.Add(0x00);
                         delay2.Data.Add(0xFF);

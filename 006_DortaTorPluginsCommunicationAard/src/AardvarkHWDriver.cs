@@ -18,11 +18,10 @@ namespace DortaTor.Plugins.Communication.Aardvark
             bool bRes = false;
             // Any other mode is ignored and returns false, without setting a status or a
             // timestamp.
-            if (pack.Mode == EPackageMode.REGISTER_WRITE || pack.Mode == EPackageMode.MEMORY_WRITE || pack.Mode == EPackageMode.AD7190_WRITE
-                || pack.Mode == EPackageMode.I2CWRITE || pack.Mode == EPackageMode.AD7190_I2C_WRITE || pack.Mode == EPackageMode.AD9166SPIWRITE)
+            if (pack.Mode == EPackageMode.RegWrite || pack.Mode == EPackageMode.MemWrite || pack.Mode == EPackageMode.HWWrite)
             {
                 bRes = WritePackage(pack);
-                if (bRes) pack.Status = EPackageState.OK; else pack.Status = EPackageState.ERROR;
+                if (bRes) pack.Status = EPackageState.Sent; else pack.Status = EPackageState.Error;
                 pack.TimeStamp = DateTime.Now;
             }
             return bRes;
@@ -51,13 +50,13 @@ namespace DortaTor.Plugins.Communication.Aardvark
 			pack.TimeStamp = DateTime.Now;
 			if (ReadPackage(ref data, pack))
 			{
-				pack.Status = EPackageState.OK;
+				pack.Status = EPackageState.Sent;
 			}
 			else
 			{
-				pack.Status = EPackageState.ERROR;
+				pack.Status = EPackageState.Error;
 			}
-			// The caller gets a new package holding the data; its Status is READ_ACTIVE whatever
+			// The caller gets a new package holding the data; its Status is Sent whatever
 			// the outcome, and the real outcome is in pack.Status.
 			return new TargetPackage {
 				Name = pack.Name,
@@ -65,8 +64,8 @@ namespace DortaTor.Plugins.Communication.Aardvark
 				Values = data,
 				RegisterByteLength = pack.RegisterByteLength,
 				TimeStamp = DateTime.Now,
-				Mode = EPackageMode.RESULT_OK,
-				Status = EPackageState.READ_ACTIVE,
+				Mode = EPackageMode.ReadRequest,
+				Status = EPackageState.Sent,
 				PacketSender = pack.PacketSender,
 				DataFormat = pack.DataFormat
 			};
@@ -90,7 +89,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 // packages have already been marked OK.
                 if (!ReadPackage(ref data, tg))
                     return null;
-                tg.Status = EPackageState.OK;
+                tg.Status = EPackageState.Sent;
                 readDataArr.Add(data);
             }
             int indx = 0;
@@ -110,12 +109,12 @@ namespace DortaTor.Plugins.Communication.Aardvark
             {
                 Name = packs[0].Name
             };
-            // Read data is copied back only into packages of AD7190_I2C_WRITE mode; the returned
+            // Read data is copied back only into packages of HWWrite mode; the returned
             // package carries just the first name.
             int currentIndx = 0;
             for (int i = 0; i < packs.Length; i++)
             {
-                if (packs[i].Mode == EPackageMode.AD7190_I2C_WRITE)
+                if (packs[i].Mode == EPackageMode.HWWrite)
                 {
                     packs[i].Values = SubArray(arr, currentIndx, currentIndx + packs[i].Values.Count);
                     currentIndx += packs[i].Values.Count;
@@ -139,7 +138,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
              foreach (TargetPackage tg in packs)
              {
                  // In a mixed batch this mode is read; every other mode is written.
-                 if (tg.Mode == EPackageMode.AD7190_I2C_WRITE)
+                 if (tg.Mode == EPackageMode.HWWrite)
                  {
                      int readLen = tg.Values.Count;
                      totalReadLength += readLen;
@@ -148,7 +147,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
                          error = true;
                      // Marked OK even when the transfer failed; the null return is the only sign
                      // of a batch error.
-                     tg.Status = EPackageState.OK;
+                     tg.Status = EPackageState.Sent;
                      readDataArr.Add(data);
                  }
                  else
@@ -157,7 +156,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
                      tg.Values.CopyTo(newv, 0);
                      if (!WritePackage(tg))
                          error = true;
-                     tg.Status = EPackageState.OK;
+                     tg.Status = EPackageState.Sent;
                  }
              }
              // The batch is not stopped at the first error, so every write is still carried out
@@ -184,7 +183,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
              int currentIndx = 0;
              for (int i = 0; i < packs.Length; i++)
              {
-                 if (packs[i].Mode == EPackageMode.AD7190_I2C_WRITE)
+                 if (packs[i].Mode == EPackageMode.HWWrite)
                  {
                      packs[i].Values = SubArray(arr, currentIndx, currentIndx + packs[i].Values.Count);
                      currentIndx += packs[i].Values.Count;

@@ -52,17 +52,17 @@ namespace DortaTor.Plugins.Communication.Aardvark
             //Initialize hidden plugin properties
             args.NewProperties.Add(new PluginProperty()
             {
-                Name = Constants.Device_Id_Property_Name, Value = _deviceId, OwnerUid = Uid, PropertyType = EPluginPropertyType.Boolean,UpdateDirection = EPropertyUpdateDirection.NoDirection
+                Name = Constants.Device_Id_Property_Name, Value = _deviceId, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             //Initialize editable plugin properties
             args.NewProperties.Add(new PluginProperty()
             {
-                Name = Constants.Target_Power_Property_Name, DisplayText = Constants.Target_Power_Display_Text, Value = _enableTargetPower, OwnerUid = Uid, PropertyType = EPluginPropertyType.Boolean,UpdateDirection = EPropertyUpdateDirection.NoDirection,PropertyUsage = EPropertyUsage.ShowInAll
+                Name = Constants.Target_Power_Property_Name, DisplayText = Constants.Target_Power_Display_Text, Value = _enableTargetPower, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,UpdateDirection = EPropertyUpdateDirection.Samelevel,PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
-                Name = Constants.Pull_Ups_Property_Name, DisplayText = Constants.Pull_Ups_Display_Text, Value = _enablePullUps, OwnerUid = Uid, PropertyType = EPluginPropertyType.Boolean, UpdateDirection = EPropertyUpdateDirection.NoDirection, PropertyUsage = EPropertyUsage.ShowInAll
+                Name = Constants.Pull_Ups_Property_Name, DisplayText = Constants.Pull_Ups_Display_Text, Value = _enablePullUps, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting
             });
             // Applying the initial properties here already calls the adapter for power, pull-ups
             // and connection while the object is still being constructed.

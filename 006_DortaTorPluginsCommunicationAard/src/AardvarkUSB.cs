@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TotalPhase;
 
-using DortaTor.TypeDefinitions.Helpers;
 
 namespace DortaTor.Plugins.Communication.Aardvark
 {

@@ -29,10 +29,10 @@ namespace DortaTor.Plugins.Processors
         public override EProcessingType DefaultDataProcessingType => EProcessingType.Sample;
         public override bool AllowBothSampleBlockProcessing => false;
         /// <summary>
-        /// With no communication protocol, the device address is fixed at 0 and both are copied
-        /// into the compile result.
+        /// The protocol is the enum default (SPI), as for the other SHARC processors; the device
+        /// address is fixed at 0 and both are copied into the compile result.
         /// </summary>
-        public override EPartProtocol CommunicationProtocol => EPartProtocol.None;
+        public override EPartProtocol CommunicationProtocol => EPartProtocol.SPI;
         public override int DeviceAddress => 0;
 
         public ADSP214xx()
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Processors
             //Set Pin pinDefinition values
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.StereoAudio,
+                PinType = EPinType.Audio,
                 IsSource = false,
                 IsTarget = true,
                 Name = "Target",
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Processors
             //Set Pin pinDefinition values
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.StereoAudio,
+                PinType = EPinType.Audio,
                 IsSource = true,
                 IsTarget = false,
                 Name = "Source",
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "ExportProject",
                 OwnerUid = Uid,
                 Value = "ExportFolder",
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             propertyChange.NewProperties.Add(new PluginProperty()
@@ -99,48 +99,48 @@ namespace DortaTor.Plugins.Processors
                 Name = "CloneSelected",
                 OwnerUid = Uid,
                 Value = "Browse",
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             propertyChange.NewProperties.Add(new PluginProperty()
             {
                 Name = "IsReadOnly",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             propertyChange.NewProperties.Add(new PluginProperty()
             {
                 Name = "ToolChainPath",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             propertyChange.NewProperties.Add(new PluginProperty()
             {
                 Name = "ShowToolChain",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             propertyChange.NewProperties.Add(new PluginProperty()
             {
                 Name = "RebootDevice",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             propertyChange.NewProperties.Add(new PluginProperty()
             {
                 Name = "DSPRevision",
                 OwnerUid = Uid,
                 Value = "ExportFolder",
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
 
@@ -151,8 +151,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "ToolChainSelect",
                 OwnerUid = Uid,
                 Value = DefaultSelection(),
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.ReceiveOnly,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = ToolChains()
             });
 
@@ -287,8 +287,8 @@ namespace DortaTor.Plugins.Processors
                         Name = viewProperty.Name,
                         Value = viewProperty.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Data,
-                        UpdateDirection = EPropertyUpdateDirection.SendOnly
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
             }

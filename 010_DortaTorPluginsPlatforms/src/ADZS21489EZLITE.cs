@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Platforms
 		{
 			// The only pin is a JTAG input: PinType is Source yet IsSource is false and IsTarget
 			// is true, so the board only accepts a connection on its left edge, halfway down.
-			_pinDefinitions.Add(new PinDefinition {PinType = EPinType.Source, IsSource = false, IsTarget = true, Name = JtagName, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(0.0, 0.5), ChannelName = "JTAGChannel", type = typeof(IChannel)});
+			_pinDefinitions.Add(new PinDefinition {PinType = EPinType.Control, IsSource = false, IsTarget = true, Name = JtagName, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(0.0, 0.5), ChannelName = "JTAGChannel", type = typeof(IChannel)});
 		}
 
 		/// <summary>

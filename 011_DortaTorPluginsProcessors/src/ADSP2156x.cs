@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Processors
             //
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.SigmaStudioBus,
+                PinType = EPinType.Audio,
                 IsSource = false,
                 IsTarget = true,
                 Name = "SigmaStudioBus",
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Processors
             //
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.SigmaStudioBus,
+                PinType = EPinType.Audio,
                 IsSource = true,
                 IsTarget = false,
                 Name = "SigmaStudioBus",
@@ -102,8 +102,8 @@ namespace DortaTor.Plugins.Processors
                 Name = TOOLCHAIN_PROPERTY,
                 OwnerUid = Uid,
                 Value = "ADSP-SC589",
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = new List<object>
                 {
                     "ADSP-SC584",
@@ -124,8 +124,8 @@ namespace DortaTor.Plugins.Processors
                 Name = T6_SRUCONNECTIONSTATUS_PROPERTY,
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -133,8 +133,8 @@ namespace DortaTor.Plugins.Processors
                 Name = T6_SRUDEFAULTCONNECTIONSTATUS_PROPERTY,
                 OwnerUid = Uid,
                 Value = "Wait For Link...",
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -142,8 +142,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_Adv_Configuration_On",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -151,8 +151,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_ChainStatus",
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -160,8 +160,8 @@ namespace DortaTor.Plugins.Processors
                 Name = T6_SRUCONNECTIONSOURCE_PROPERTY,
                 OwnerUid = Uid,
                 Value = "DAI_PB01_O",
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -169,8 +169,8 @@ namespace DortaTor.Plugins.Processors
                 Name = T6_SRUCONNECTIONTARGET_PROPERTY,
                 OwnerUid = Uid,
                 Value = "Not Connected",
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -178,8 +178,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_SRUSequentialStatus",
                 OwnerUid = Uid,
                 Value = 3U,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             initProperties.NewProperties.Add(new PluginProperty
@@ -187,8 +187,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_SRUChannelStatus",
                 OwnerUid = Uid,
                 Value = 3U,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // The default value and the list of choices both come from the chain enumerator, not
@@ -198,8 +198,8 @@ namespace DortaTor.Plugins.Processors
                 Name = SRUSINGLE_BOOT_SELECTION,
                 OwnerUid = Uid,
                 Value = GetDefaultSelection(),
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = ToolChainList()
             });
 
@@ -208,9 +208,9 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_ProcessorSelection",
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut,
-                PropertyUsage = EPropertyUsage.TerminalProperty
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // This runs last so that the toolchain arrives as a new property and triggers the
@@ -231,7 +231,7 @@ namespace DortaTor.Plugins.Processors
         /// <summary>
         /// The default processing type
         /// </summary>
-        public override EProcessingType DefaultDataProcessingType => EProcessingType.SampleProcessing;
+        public override EProcessingType DefaultDataProcessingType => EProcessingType.Sample;
 
         /// <summary>
         /// Sample block processing flag
@@ -241,7 +241,7 @@ namespace DortaTor.Plugins.Processors
         /// <summary>
         /// Processor plugin communication protocol
         /// </summary>
-        public override EPartProtocol CommunicationProtocol => EPartProtocol.NoProtocol;
+        public override EPartProtocol CommunicationProtocol => EPartProtocol.SPI;
 
         /// <summary>
         /// The device's address
@@ -347,8 +347,8 @@ namespace DortaTor.Plugins.Processors
                         Name = property.Name,
                         Value = property.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Updated,
-                        UpdateDirection = EPropertyUpdateDirection.OutIn
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 else if (args.UpdatedProperties.Any(t => t.Name == "T6_ProcessorSelection" && t.Name == property.Name))
@@ -358,8 +358,8 @@ namespace DortaTor.Plugins.Processors
                         Name = "T6_ProcessorSelection",
                         OwnerUid = Uid,
                         Value = args.UpdatedProperties.FirstOrDefault(t => t.Name == "T6_ProcessorSelection").Value,
-                        PropertyType = EPluginPropertyType.NewProperty,
-                        UpdateDirection = EPropertyUpdateDirection.InOut
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
             }
@@ -367,15 +367,15 @@ namespace DortaTor.Plugins.Processors
             // A sequential-status update from another plugin is answered with this plugin's
             // toolchain value. Updates from this plugin itself are ignored, which keeps the plugin
             // from answering its own notification.
-            if (args.UpdatedProperties.Any(t => t.Name == "T6_SRUSequentialStatus" && t.OwnerUid != Uid && t.PropertyType == EPluginPropertyType.Updated))
+            if (args.UpdatedProperties.Any(t => t.Name == "T6_SRUSequentialStatus" && t.OwnerUid != Uid && t.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 updatedProperties.UpdatedProperties.Add(new PluginProperty
                 {
                     Name = "T6_SRUSequentialStatus",
                     OwnerUid = Uid,
                     Value = _pluginProperties.Single(t => t.Name == TOOLCHAIN_PROPERTY).Value,
-                    PropertyType = EPluginPropertyType.Updated,
-                    UpdateDirection = EPropertyUpdateDirection.OutIn
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -574,7 +574,7 @@ namespace DortaTor.Plugins.Processors
                 Name = "Dummy_Param_For_Refresh",
                 Value = 1,
                 ModuleId = Uid,
-                Mode = EPackageMode.InToOut,
+                Mode = EPackageMode.ReadRequest,
                 SkipCaptureDisplay = true
             };
             parameters.Add(parameter);
@@ -644,8 +644,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_SRUConnectionTarget",
                 OwnerUid = Uid,
                 Value = 2U,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -653,8 +653,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "T6_SRUDefaultConnectionStatus",
                 OwnerUid = Uid,
                 Value = 1U,
-                PropertyType = EPluginPropertyType.NewProperty,
-                UpdateDirection = EPropertyUpdateDirection.InOut
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             if (name.Contains("Aˀਆ࠹൴") ||
@@ -665,8 +665,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDataFlowAlgorithm",
                     OwnerUid = Uid,
                     Value = "ĴĵĲ═஡ଠଡଥ௡ଠଡଥ௡ผྤᇦᓨᖪ",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 });
 
                 pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -674,8 +674,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDataFlowMethods",
                     OwnerUid = Uid,
                     Value = "ĴĵĲ═Ĵĵĳ═஡ଠଡଥ࣡ଲ௢ผྤᇦᓨᖪ",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             else
@@ -685,8 +685,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDataFlowAlgorithm",
                     OwnerUid = Uid,
                     Value = "ଠଡଥ௡ଲ௢ĴĵĲ═஡ଠଡଥ௡ผྤᇦᓨᖪ",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 });
 
                 pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -694,8 +694,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDataFlowMethods",
                     OwnerUid = Uid,
                     Value = "ĴĵĲ═Ĵĵĳ═஡ଠଡଥ࣡ଲ௢ผྤᇦᓨᖪ",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -708,8 +708,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUConnectionTarget_" + i.ToString(CultureInfo.InvariantCulture),
                     OwnerUid = Uid,
                     Value = string.Empty,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -721,8 +721,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDefaultConnectionStatus_0",
                     OwnerUid = Uid,
                     Value = "—Ếė΋ͮͯ͞",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             else
@@ -732,8 +732,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDefaultConnectionStatus_0",
                     OwnerUid = Uid,
                     Value = "—Ếė΋͞Ͱͱͮͯ",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -746,8 +746,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUDefaultConnectionStatus_" + i.ToString(CultureInfo.InvariantCulture),
                     OwnerUid = Uid,
                     Value = string.Empty,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -758,8 +758,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Serial",
                     OwnerUid = Uid,
                     Value = "Not Used",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -767,8 +767,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_DataLink",
                     OwnerUid = Uid,
                     Value = "Not Used",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -780,8 +780,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Serial",
                     OwnerUid = Uid,
                     Value = "Not Available",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -789,8 +789,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_DataLink",
                     OwnerUid = Uid,
                     Value = "Not Available",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -845,8 +845,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_SportID",
                     OwnerUid = Uid,
                     Value = saa,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -857,8 +857,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_DataDirection",
                     OwnerUid = Uid,
                     Value = "Aͺξ̈́Ϣ",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -869,8 +869,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Enabled",
                     OwnerUid = Uid,
                     Value = 1,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -878,8 +878,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Valid",
                     OwnerUid = Uid,
                     Value = 1,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -890,8 +890,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Offset",
                     OwnerUid = Uid,
                     Value = 0,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 pluginPropertiesStatus.NewProperties.Add(new PluginProperty
@@ -899,8 +899,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Index",
                     OwnerUid = Uid,
                     Value = 0,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -922,8 +922,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_Role",
                     OwnerUid = Uid,
                     Value = role,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -934,8 +934,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_DataBuffer",
                     OwnerUid = Uid,
                     Value = "―ΰη",
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -989,8 +989,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_PortID",
                     OwnerUid = Uid,
                     Value = value,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -1001,8 +1001,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_BufferNumber",
                     OwnerUid = Uid,
                     Value = 8,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -1055,8 +1055,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_ChannelID",
                     OwnerUid = Uid,
                     Value = value,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -1067,8 +1067,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "T6_SRUSportDataStatus_" + i.ToString(CultureInfo.InvariantCulture) + "_ChannelCount",
                     OwnerUid = Uid,
                     Value = 32,
-                    PropertyType = EPluginPropertyType.NewProperty,
-                    UpdateDirection = EPropertyUpdateDirection.InOut
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -1090,7 +1090,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 // Convert.ToInt32 throws if the value is not numeric, for example an empty string.
                 msgOutput.MessageInfo.Add("T6_OPVAL", Convert.ToInt32(val, CultureInfo.InvariantCulture));
@@ -1107,7 +1107,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT1",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", Convert.ToInt32(val, CultureInfo.InvariantCulture));
 
@@ -1123,7 +1123,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputMethod = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_METHODS0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 // The cast throws if the value is not a string. The same methods value is sent to
                 // two outputs in a single notification.
@@ -1133,7 +1133,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputMethod1 = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT1",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputMethod1.MessageInfo.Add("T6_OP_METHODS", (string)val);
                 args.Messages.Add(msgOutputMethod1);
@@ -1148,7 +1148,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputMethod1 = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_METHODS1",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputMethod1.MessageInfo.Add("T6_OP_METHODS", (string)val);
                 args.Messages.Add(msgOutputMethod1);
@@ -1156,7 +1156,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputMethod = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputMethod.MessageInfo.Add("T6_OP_METHODS", (string)val);
                 args.Messages.Add(msgOutputMethod);
@@ -1176,7 +1176,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1184,7 +1184,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 // The serial id is sent as the raw character, not as a number.
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
@@ -1194,7 +1194,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputID = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUTID",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputID.MessageInfo.Add("T6_OP_ID", (string)val);
                 args.Messages.Add(msgOutputID);
@@ -1212,7 +1212,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1220,7 +1220,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
 
@@ -1229,7 +1229,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputNotif = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_DATAFLOW_NOTIFIED",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputNotif.MessageInfo.Add("T6_OP_DATAFLOW_NOTIFIED", (string)val);
                 args.Messages.Add(msgOutputNotif);
@@ -1248,7 +1248,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1256,7 +1256,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
 
@@ -1265,7 +1265,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputDataflow = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_CHANNELS",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputDataflow.MessageInfo.Add("T6_OP_CHANNELS", Convert.ToInt32(val, CultureInfo.InvariantCulture));
                 args.Messages.Add(msgOutputDataflow);
@@ -1284,7 +1284,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1292,7 +1292,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
 
@@ -1301,7 +1301,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputConn = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_CONNECTION",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputConn.MessageInfo.Add("T6_OP_CONNECTION", Convert.ToInt32(val, CultureInfo.InvariantCulture));
                 args.Messages.Add(msgOutputConn);
@@ -1319,7 +1319,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1327,7 +1327,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
 
@@ -1336,7 +1336,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputConn = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_MODE",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputConn.MessageInfo.Add("T6_OP_MODE", (string)val);
                 args.Messages.Add(msgOutputConn);
@@ -1354,7 +1354,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1362,7 +1362,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
 
@@ -1371,7 +1371,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputChClstr = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_CH_CLUSTER",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputChClstr.MessageInfo.Add("T6_OP_CH_CLUSTER", Convert.ToInt32(val, CultureInfo.InvariantCulture));
                 args.Messages.Add(msgOutputChClstr);
@@ -1389,7 +1389,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutput = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT0",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutput.MessageInfo.Add("T6_OPVAL", (int)char.GetNumericValue(temp[5]));
                 args.Messages.Add(msgOutput);
@@ -1397,7 +1397,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgs = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_SERIAL",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgs.MessageInfo.Add("T6_OUT_SERIAL", temp[6]);
 
@@ -1406,7 +1406,7 @@ namespace DortaTor.Plugins.Processors
                 InterPlugInMessage msgOutputCount = new InterPlugInMessage
                 {
                     Name = "T6_OUTPUT_CH_COUNT",
-                    Direction = EInterPlugInMessageDirection.Setter
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 msgOutputCount.MessageInfo.Add("T6_OP_CH_COUNT", Convert.ToInt32(val, CultureInfo.InvariantCulture));
                 args.Messages.Add(msgOutputCount);
@@ -1433,7 +1433,7 @@ namespace DortaTor.Plugins.Processors
             args.Messages.Add(new InterPlugInMessage
             {
                 Name = "SC5xx_SRU_RESET",
-                Direction = EInterPlugInMessageDirection.Setter
+                Direction = EInterPlugInMessageDirection.HierarchyDown
             });
 
             // The reset request goes out before the check, in a separate notification.
@@ -1446,7 +1446,7 @@ namespace DortaTor.Plugins.Processors
             args.Messages.Add(new InterPlugInMessage
             {
                 Name = "SC5xx_SRU_CHECK",
-                Direction = EInterPlugInMessageDirection.Setter
+                Direction = EInterPlugInMessageDirection.HierarchyDown
             });
 
             // These carry the counters as they stand when the check is sent. That is zero unless

@@ -6,17 +6,14 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using DortaTor.Plugins.Cores.Sharc;
-using DortaTor.TypeDefinitions.Args;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
-using DortaTor.TypeDefinitions.ComponentModel;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Services;
-using DortaTor.TypeDefinitions.Utilities;
 
 namespace DortaTor.Plugins.Processors
 {
@@ -39,7 +36,7 @@ namespace DortaTor.Plugins.Processors
             // Pin Definition
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.Input,
+                PinType = EPinType.Digital,
                 IsSource = false,
                 IsTarget = true,
                 Name = PinConstants.Input,
@@ -51,7 +48,7 @@ namespace DortaTor.Plugins.Processors
             // This output pin is flagged as a target, not a source, unlike the next output.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.Output,
+                PinType = EPinType.SPORT,
                 IsSource = false,
                 IsTarget = true,
                 Name = "Serial Port Link 4 (Data In)",
@@ -62,7 +59,7 @@ namespace DortaTor.Plugins.Processors
             });
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.Output,
+                PinType = EPinType.SPORT,
                 IsSource = true,
                 IsTarget = false,
                 Name = "Serial Port Link 5 (Data Out)",
@@ -84,8 +81,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "PartNumber",
                 OwnerUid = Uid,
                 Value = "ADSP-SC573",
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = new List<Object>()
                                  {
                                      "ADSP-SC560/ADSP-SC570",
@@ -111,8 +108,8 @@ namespace DortaTor.Plugins.Processors
                 Name = PluginConstants.SipEnabled,
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // Toolchain Dropdown
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -120,8 +117,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "ToolChainVersion",
                 OwnerUid = Uid,
                 Value = "VisualDSP-5.0",
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // Toolchain Path
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -129,8 +126,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "ToolChain",
                 OwnerUid = Uid,
                 Value = true, // Toolchain Installed
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -138,8 +135,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "ToolChain_Path",
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // LdrFilePath
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -147,8 +144,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "LdrFilePath",
                 OwnerUid = Uid,
                 Value = "C:\\Program Files (x86)\\DortaTor\\VisualDSP 5.0\\Blackfin\\bin",
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // LdrFileName
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -156,8 +153,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "LdrFileName",
                 OwnerUid = Uid,
                 Value = "ashburnSPCM.ldr",
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // AudioPortSerialPortNumber
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -165,8 +162,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "AudioPortSerialPortNumber",
                 OwnerUid = Uid,
                 Value = 3u,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // ControlPortSerialPortNumber
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -174,8 +171,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "ControlPortSerialPortNumber",
                 OwnerUid = Uid,
                 Value = 3u,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });            
 
             // AvailableCapturePorts
@@ -184,20 +181,20 @@ namespace DortaTor.Plugins.Processors
                 Name = "AvailableCapturePorts",
                 OwnerUid = Uid,
                 Value = GetDefaultSelection(),
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = AvailableSources(),
             });
 
             // Echo Audio Slave Launch
             pluginPropertiesChangedEventArgs.NewProperties.Add(new PluginProperty
             {
-                Name = BaseProcessor.PluginConstants.EnablePassThrough,
+                Name = PluginConstants.EnablePassThrough,
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             // Runs the Configure path with the new properties, which also builds the first set of
             // channel properties for the default part.
@@ -226,7 +223,7 @@ namespace DortaTor.Plugins.Processors
         {
             get
             {
-                return EProcessingType.SampleProcessing;
+                return EProcessingType.Sample;
             }
         }
 
@@ -263,7 +260,7 @@ namespace DortaTor.Plugins.Processors
             // Populate the result
             var result = new ProcessorCompileResult(PluginHelper.RegisterName(this), Uid)
             {
-                PartNumber = _pluginProperties.Single(t => t.Name.Contains("PartNumber")).Value
+                PartNumber = (string)_pluginProperties.Single(t => t.Name.Contains("PartNumber")).Value
             };
             result.AddressByteLength = AddressByteLength;
             result.CommunicationProtocol = CommunicationProtocol;
@@ -391,8 +388,8 @@ namespace DortaTor.Plugins.Processors
                         Name = property.Name,
                         Value = property.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.ReadWrite,
-                        UpdateDirection = EPropertyUpdateDirection.TwoWay
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 else if (args.UpdatedProperties.Any(t => t.Name == PluginConstants.EnablePassThrough && t.Name == property.Name))
@@ -402,22 +399,22 @@ namespace DortaTor.Plugins.Processors
                         Name = PluginConstants.EnablePassThrough,
                         OwnerUid = Uid,
                         Value = args.UpdatedProperties.FirstOrDefault(t => t.Name == PluginConstants.EnablePassThrough)?.Value,
-                        PropertyType = EPluginPropertyType.ReadOnly,
-                        UpdateDirection = EPropertyUpdateDirection.OneWay
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
             }
 
             // Check tool chain updated by another plugin
-            if (args.UpdatedProperties.Any(t => t.Name == "ToolChain" && t.OwnerUid != Uid && t.PropertyType == EPluginPropertyType.ReadWrite))
+            if (args.UpdatedProperties.Any(t => t.Name == "ToolChain" && t.OwnerUid != Uid && t.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 updatedProperties.UpdatedProperties.Add(new PluginProperty
                 {
                     Name = "ToolChain",
                     OwnerUid = Uid,
                     Value = _pluginProperties.Single(t => t.Name == "PartNumber").Value,
-                    PropertyType = EPluginPropertyType.ReadWrite,
-                    UpdateDirection = EPropertyUpdateDirection.TwoWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -629,7 +626,7 @@ namespace DortaTor.Plugins.Processors
                 Name = "Platform_Status_Check", // Parameter to check target communication
                 Value = 1,
                 ModuleId = Uid,
-                Mode = EPackageMode.Write,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true
             };
             parameters.Add(param);
@@ -697,8 +694,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "Con_Location",
                 OwnerUid = Uid,
                 Value = 2u,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -706,8 +703,8 @@ namespace DortaTor.Plugins.Processors
                 Name = "Con_Rows",
                 OwnerUid = Uid,
                 Value = 1u,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.OneWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             if(selectedMode.Contains("ADSP-SC560/ADSP-SC570") || selectedMode.Contains("ADSP-SC561/ADSP-SC571"))
@@ -717,16 +714,16 @@ namespace DortaTor.Plugins.Processors
                     Name = "Con_Columns",
                     OwnerUid = Uid,
                     Value = "2",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Con_Alignment_In",
                     OwnerUid = Uid,
                     Value = "0",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             else
@@ -736,16 +733,16 @@ namespace DortaTor.Plugins.Processors
                     Name = "Con_Columns",
                     OwnerUid = Uid,
                     Value = "6",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Con_Alignment_In",
                     OwnerUid = Uid,
                     Value = "0",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             }
@@ -758,8 +755,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_Didt_Proc" + channelIndex.ToString(CultureInfo.InvariantCulture),
                     OwnerUid = Uid,
                     Value = string.Empty,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (selectedMode.Contains("ADSP-SC560/ADSP-SC570") || selectedMode.Contains("ADSP-SC561/ADSP-SC571"))
@@ -769,8 +766,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_Didt_Reserve",
                     OwnerUid = Uid,
                     Value = "ADAU1761_ChannelMapExtendedLeft",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             else
@@ -780,8 +777,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_Didt_Reserve",
                     OwnerUid = Uid,
                     Value = "ADAU1761_ChannelMapOpenSource",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 1; channelIndex < numOfChannels; channelIndex++)
@@ -791,8 +788,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_Didt_Alloc" + channelIndex.ToString(CultureInfo.InvariantCulture),
                     OwnerUid = Uid,
                     Value = string.Empty,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfFixedChannels; channelIndex++)
@@ -802,16 +799,16 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_InSampleSize",
                     OwnerUid = Uid,
                     Value = "32",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Chan_" + channelIndex + "_OutSampleSize",
                     OwnerUid = Uid,
                     Value = "32",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = numOfFixedChannels; channelIndex < numOfChannels; channelIndex++)
@@ -821,16 +818,16 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_InSampleSize",
                     OwnerUid = Uid,
                     Value = "16",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Chan_" + channelIndex + "_OutSampleSize",
                     OwnerUid = Uid,
                     Value = "16",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             // For the 4-channel parts the map is 1, 6, 8, 8. For 8-channel parts it is 2 at index
@@ -882,8 +879,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_ChanMap",
                     OwnerUid = Uid,
                     Value = value,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfChannels; channelIndex++)
@@ -893,8 +890,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_ChanMapSize",
                     OwnerUid = Uid,
                     Value = "8",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfChannels; channelIndex++)
@@ -904,16 +901,16 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_Type",
                     OwnerUid = Uid,
                     Value = 1,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Chan_" + channelIndex + "_Proc",
                     OwnerUid = Uid,
                     Value = 1,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfChannels; channelIndex++)
@@ -923,16 +920,16 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_OPipe",
                     OwnerUid = Uid,
                     Value = 0,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Chan_" + channelIndex + "_IPipe",
                     OwnerUid = Uid,
                     Value = 0,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfChannels; channelIndex++)
@@ -951,8 +948,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_InplaceProcessing",
                     OwnerUid = Uid,
                     Value = value,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfChannels; channelIndex++)
@@ -962,8 +959,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_ProcessorType",
                     OwnerUid = Uid,
                     Value = "0",
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -1015,8 +1012,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_ChanNum",
                     OwnerUid = Uid,
                     Value = value,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             // ChannelMapLocation
@@ -1028,8 +1025,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_ChannelMapLocation",
                     OwnerUid = Uid,
                     Value = 8,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -1081,8 +1078,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_HeapMapLocation",
                     OwnerUid = Uid,
                     Value = value,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             for (UInt32 channelIndex = 0; channelIndex < numOfChannels; channelIndex++)
@@ -1092,8 +1089,8 @@ namespace DortaTor.Plugins.Processors
                     Name = "Chan_" + channelIndex + "_HeapSize",
                     OwnerUid = Uid,
                     Value = 32,
-                    PropertyType = EPluginPropertyType.ReadOnly,
-                    UpdateDirection = EPropertyUpdateDirection.OneWay
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             return args;
@@ -1113,7 +1110,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
 
                 // Convert.ToInt32 throws on a value that is not numeric. The Con_Location value
@@ -1133,7 +1130,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort5,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort5SipEnabled, Convert.ToInt32(item, CultureInfo.InvariantCulture));
                 message.Messages.Add(interPlugInMessage);
@@ -1149,7 +1146,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 // The cast to String throws InvalidCastException when the property value is not a
                 // string.
@@ -1158,7 +1155,7 @@ namespace DortaTor.Plugins.Processors
                 var subMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._configurationChange,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 subMessage.MessageInfo.Add(MessageConstants._configurationChangeParameterCall, (String)item);
                 message.Messages.Add(subMessage);
@@ -1173,7 +1170,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage()
                 {
                     Name = MessageConstants._partNumberSC,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._platformChange, (String)item);
                 message.Messages.Add(interPlugInMessage);
@@ -1181,7 +1178,7 @@ namespace DortaTor.Plugins.Processors
                 var subMessage = new InterPlugInMessage()
                 {
                     Name = "PartNumberChange",
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 subMessage.MessageInfo.Add("PartNumberChangeValue", (String)item);
                 message.Messages.Add(subMessage);
@@ -1203,7 +1200,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 // Char.GetNumericValue returns -1 for a character that is not a digit, so a
                 // malformed name sends slot -1 rather than failing.
@@ -1213,7 +1210,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 // The data size is sent as the raw char, not as a number, unlike the slot index in
                 // the message above.
@@ -1223,7 +1220,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4AssignedSlot,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add(MessageConstants._serialPort4Value, (String)item);
                 message.Messages.Add(interPlugInMessage2);
@@ -1241,7 +1238,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort4AssignedSlot, (Int32)Char.GetNumericValue(Characters[5]));
                 message.Messages.Add(interPlugInMessage);
@@ -1249,7 +1246,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage1.MessageInfo.Add(MessageConstants._serialPort4SlotDataSize, Characters[6]);
                 message.Messages.Add(interPlugInMessage1);
@@ -1257,7 +1254,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4SlotEnable,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add(MessageConstants._serialPort4SlotEnableValue, (String)item);
                 message.Messages.Add(interPlugInMessage2);
@@ -1274,7 +1271,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort4AssignedSlot, (Int32)Char.GetNumericValue(Characters[5]));
                 message.Messages.Add(interPlugInMessage);
@@ -1282,7 +1279,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage1.MessageInfo.Add(MessageConstants._serialPort4SlotDataSize, Characters[6]);
                 message.Messages.Add(interPlugInMessage1);
@@ -1290,7 +1287,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4SlotFlowType,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add(MessageConstants._serialPort4SlotFlowTypeValue, Convert.ToInt32(item, CultureInfo.InvariantCulture));
                 message.Messages.Add(interPlugInMessage2);
@@ -1308,7 +1305,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort4AssignedSlot, (Int32)Char.GetNumericValue(Characters[5]));
                 message.Messages.Add(interPlugInMessage);
@@ -1316,7 +1313,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage1.MessageInfo.Add(MessageConstants._serialPort4SlotDataSize, Characters[6]);
                 message.Messages.Add(interPlugInMessage1);
@@ -1324,7 +1321,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4SlotDataFormat,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add(MessageConstants._serialPort4SlotDataFormatValue, Convert.ToInt32(item, CultureInfo.InvariantCulture));
                 message.Messages.Add(interPlugInMessage2);
@@ -1341,7 +1338,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort4AssignedSlot, (Int32)Char.GetNumericValue(Characters[5]));
                 message.Messages.Add(interPlugInMessage);
@@ -1349,7 +1346,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage1.MessageInfo.Add(MessageConstants._serialPort4SlotDataSize, Characters[6]);
                 message.Messages.Add(interPlugInMessage1);
@@ -1357,7 +1354,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage()
                 {
                     Name = "SerialPort4SlotChannel",
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add("SerialPort4SlotChannelValue", (String)item);
                 message.Messages.Add(interPlugInMessage2);
@@ -1374,7 +1371,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort4AssignedSlot, (Int32)Char.GetNumericValue(Characters[5]));
                 message.Messages.Add(interPlugInMessage);
@@ -1382,7 +1379,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage1.MessageInfo.Add(MessageConstants._serialPort4SlotDataSize, Characters[6]);
                 message.Messages.Add(interPlugInMessage1);
@@ -1390,7 +1387,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage()
                 {
                     Name = "SerialPort4SlotWordLength",
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add("SerialPort4SlotWordLengthValue", Convert.ToInt32(item, CultureInfo.InvariantCulture));
                 message.Messages.Add(interPlugInMessage2);
@@ -1407,7 +1404,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage = new InterPlugInMessage
                 {
                     Name = MessageConstants._serialPort4,
-                    Direction = EInterPlugInMessageDirection.RequestMessage
+                    Direction = EInterPlugInMessageDirection.HierarchyDown
                 };
                 interPlugInMessage.MessageInfo.Add(MessageConstants._serialPort4AssignedSlot, (Int32)Char.GetNumericValue(Characters[5]));
                 message.Messages.Add(interPlugInMessage);
@@ -1415,7 +1412,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage1 = new InterPlugInMessage()
                 {
                     Name = MessageConstants._serialPort4DataSize,
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage1.MessageInfo.Add(MessageConstants._serialPort4SlotDataSize, Characters[6]);
                 message.Messages.Add(interPlugInMessage1);
@@ -1423,7 +1420,7 @@ namespace DortaTor.Plugins.Processors
                 var interPlugInMessage2 = new InterPlugInMessage()
                 {
                     Name = "SerialPort4SlotPolarity",
-                    Direction = EInterPlugInMessageDirection.RequestMessage,
+                    Direction = EInterPlugInMessageDirection.HierarchyDown,
                 };
                 interPlugInMessage2.MessageInfo.Add("SerialPort4SlotPolarityValue", Convert.ToInt32(item, CultureInfo.InvariantCulture));
                 message.Messages.Add(interPlugInMessage2);
@@ -1450,7 +1447,7 @@ namespace DortaTor.Plugins.Processors
             args.Messages.Add(new InterPlugInMessage
             {
                 Name = MessageConstants._channelCounts,
-                Direction = EInterPlugInMessageDirection.RequestMessage
+                Direction = EInterPlugInMessageDirection.HierarchyDown
             });
 
             NotifyInterPlugInMessage(args);
@@ -1460,7 +1457,7 @@ namespace DortaTor.Plugins.Processors
             args.Messages.Add(new InterPlugInMessage
             {
                 Name = MessageConstants._channelSourceInformationChange,
-                Direction = EInterPlugInMessageDirection.RequestMessage
+                Direction = EInterPlugInMessageDirection.HierarchyDown
             });
 
             args.Messages.Last().MessageInfo.Add(MessageConstants._channelSourceInformationChangeMaxNoOfChannels, maximumNumberOfChannels);

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Platforms
         {
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.COMPONENT,
+                PinType = EPinType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = ADZSSC584EZLITE_PIN_POSIX_NAME,
@@ -43,9 +43,9 @@ namespace DortaTor.Plugins.Platforms
                 Name = ADSPSC5XX_PLATFORM_PROPERTY_CONFIGURED,
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.BOOLEAN,
-                UpdateDirection = EPropertyUpdateDirection.LOCAL_TO_ENGINE,
-                PropertyUsage = EPropertyUsage.DEFAULT | EPropertyUsage.NO_UI | EPropertyUsage.INVISIBLE | EPropertyUsage.NO_SERIALIZE,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             // Configure is virtual and runs from the constructor; the flag arrives in
@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Platforms
                     Name = item.Name,
                     Value = item.Value,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.STRING,
-                    UpdateDirection = EPropertyUpdateDirection.ENGINE_TO_LOCAL
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 NotifyPropertyChanged(args2);

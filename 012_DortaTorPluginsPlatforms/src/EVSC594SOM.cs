@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Platforms
             // Add a channel to the platform.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.External,
+                PinType = EPinType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = "Stream_In",
@@ -41,9 +41,9 @@ namespace DortaTor.Plugins.Platforms
                 Name = "Enable_In_RTOS",
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.Input,
-                PropertyUsage = EPropertyUsage.Code
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             // The loop in Configure reads only UpdatedProperties, so this call does not echo the
             // new property. Only base.Configure sees it.
@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.Platforms
                 // The echo keeps the caller's undo flag, so undo handling follows the original
                 // change.
                 var newPluginProperties = new PluginPropertyChangedEventArgs { IsUndoRequired = args.IsUndoRequired };
-                newPluginProperties.UpdatedProperties.Add(new PluginProperty() { Name = pluginProperty.Name, Value = pluginProperty.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Boolean, UpdateDirection = EPropertyUpdateDirection.Output });
+                newPluginProperties.UpdatedProperties.Add(new PluginProperty() { Name = pluginProperty.Name, Value = pluginProperty.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                 NotifyPropertyChanged(newPluginProperties);
             }
         }

@@ -145,4 +145,10 @@ namespace DortaTor.Plugins.Algorithms
             };
         }
     }
+
+    internal static class ParameterExtensions
+    {
+        /// <summary>The parameter as the given parameter class (null if it is another).</summary>
+        internal static T As<T>(this IParameter parameter) where T : class => parameter as T;
+    }
 }

@@ -21,12 +21,12 @@ namespace DortaTor.Plugins.Algorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ArithmeticAndLogic; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Manipulate; }
+            get { return EProcessingType.Sample; }
         }
 
         public override string Caption

@@ -27,8 +27,8 @@ namespace DortaTor.Plugins.Algorithms
             pinData.NewPins.Add(new PinDefinition
             {
                 Name = "Input Ch. Left",
-                PinType = EPinType.Signal,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms
             pinData.NewPins.Add(new PinDefinition
             {
                 Name = "Output Ch. Left",
-                PinType = EPinType.Signal,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms
             pinData.NewPins.Add(new PinDefinition
             {
                 Name = "Input Ch. Right",
-                PinType = EPinType.Signal,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -66,8 +66,8 @@ namespace DortaTor.Plugins.Algorithms
             pinData.NewPins.Add(new PinDefinition
             {
                 Name = "Output Ch. Right",
-                PinType = EPinType.Signal,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -85,8 +85,8 @@ namespace DortaTor.Plugins.Algorithms
             {
                 Name = "Cutoff Frequency",
                 Value = 6,
-                PropertyUsage = EPropertyUsage.ViewableEditable,
-                PropertyType = EPluginPropertyType.Numeric
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             // This adds the cutoff property, and through AddNewProperty it also creates the
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms
         /// <summary>
         /// Gets the shape category for this plugin
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Linearbode;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Calculates the transfer functions of the output pins from those of the input pins
@@ -247,7 +247,7 @@ namespace DortaTor.Plugins.Algorithms
                         Name = property.Name,
                         Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float,
+                        DataFormat = EDataFormat.SinglePrecisionFloat,
                         Offset = 0,
                         Mode = EPackageMode.ReadWrite,
                         Group = "Base"

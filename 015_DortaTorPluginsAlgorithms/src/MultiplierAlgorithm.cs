@@ -33,9 +33,9 @@ namespace DortaTor.Plugins.Algorithms
                 Name = "NumChannels",
                 Value = _channelCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Unsigned,
-                UpdateDirection = EPropertyUpdateDirection.FromEditor,
-                PropertyUsage = EPropertyUsage.AllowedValues,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of channels",
                 ItemSource = GenerateUIntCollection(_channelCount, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ArithmeticAndLogic; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override int RepCount
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Algorithms
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Multiply",
-                PinType = EPinType.Input,
-                DataType = EDataType.Digital,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Logic,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -180,8 +180,8 @@ namespace DortaTor.Plugins.Algorithms
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "Multiply Element #" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -193,8 +193,8 @@ namespace DortaTor.Plugins.Algorithms
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "Product" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -241,8 +241,8 @@ namespace DortaTor.Plugins.Algorithms
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "Multiply Element #" + j.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -254,8 +254,8 @@ namespace DortaTor.Plugins.Algorithms
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "Product" + j.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

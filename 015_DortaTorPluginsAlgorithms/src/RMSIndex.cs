@@ -66,41 +66,41 @@ namespace DortaTor.Plugins.Algorithms
 
             // finally, we must add all of the properties to the plugin
             args.NewProperties.Add(AddPluginProperty(SharedStrings.WINDOW_PROPERTY_NAME, _windowing,
-                                EPluginPropertyType.Default, EPropertyUsage.Exception));
+                                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             args.NewProperties.Add(AddPluginProperty(SharedStrings.CHANNELS_PROPERTY_NAME, _numberOfMics,
-                                EPluginPropertyType.Default, EPropertyUsage.Exception));
+                                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             for (int i = 0; i < _numberOfMics; i++)
             {
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.CHANNEL_OFFSET_PROPERTY + i, 121,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.FILTER_FC_PROPERTY + i, 0,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.FILTER_ORDER_PROPERTY + i, 10,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.FILTER_MODE_PROPERTY + i, true,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 _enableSelectRmsFlag.Add(true);
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.CHANNEL_Azimuth_PROPERTY + i, -90,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.Channel_Order_PROPERTY + i, 6,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.Channel_N_PROPERTY + i, 6,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.AEC_Reference_Azimuth_PROPERTY + i, -90,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.AEC_Reference_Order_PROPERTY + i, 6,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.FFT_SIZE_PROPERTY + i, 32,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.SELECT_RMS_FLAG_PROPERTY + i, new List<double>(_fullSpectrum),
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.NO_BROADBAND + i, false,
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 args.NewProperties.Add(AddPluginProperty(SharedStrings.Channel_Geometry + i, new List<Position>(_defaultGeometry),
-                                    EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                    EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             }
 
             // configure to include properties
@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.Algorithms
             ? Convert.ToInt32(_pluginProperties.Single(testc => testc.Name == SharedStrings.WINDOW_PROPERTY_NAME).Value, CultureInfo.CurrentCulture)
             : 0;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Classification;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Documentation => "Monaural Index Extraction - https://docs.example/mono-index/index.html";
 
@@ -230,7 +230,7 @@ namespace DortaTor.Plugins.Algorithms
                     ((NumericParameter)_moduleParameters.Single(t => t.Name == testc.Name)).Offset =
                         (uint)(RepCount + _coeffs.Length + channelID);
                     ((NumericParameter)_moduleParameters.Single(t => t.Name == testc.Name)).DataFormat =
-                        EDataFormat.Float32;
+                        EDataFormat.SinglePrecisionFloat;
                 }
                 else if (testc.Name.StartsWith(SharedStrings.FILTER_ORDER_PROPERTY, StringComparison.InvariantCulture))
                 {
@@ -287,8 +287,8 @@ namespace DortaTor.Plugins.Algorithms
                     pinArgs.NewPins.Add(new PinDefinition
                     {
                         Name = SharedStrings.INPUT_PIN_NAME,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -427,34 +427,34 @@ namespace DortaTor.Plugins.Algorithms
                 for (int i = oldNumMics; i < _numberOfMics; i++)
                 {
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.CHANNEL_OFFSET_PROPERTY + i, 121,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.FILTER_FC_PROPERTY + i, 0,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.FILTER_ORDER_PROPERTY + i, 10,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.FILTER_MODE_PROPERTY + i, true,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     _enableSelectRmsFlag.Add(true);
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.CHANNEL_Azimuth_PROPERTY + i, -90,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.Channel_Order_PROPERTY + i, 6,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.Channel_N_PROPERTY + i, 6,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.AEC_Reference_Azimuth_PROPERTY + i, -90,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.AEC_Reference_Order_PROPERTY + i, 6,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.FFT_SIZE_PROPERTY + i, 32,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.SELECT_RMS_FLAG_PROPERTY + i, new List<double>(_fullSpectrum),
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.NO_BROADBAND + i, false,
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                     args2.NewProperties.Add(AddPluginProperty(SharedStrings.Channel_Geometry + i, new List<Position>(_defaultGeometry),
-                                        EPluginPropertyType.Default, EPropertyUsage.Abstracted));
+                                        EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 }
 
                 Configure(this, args2);
@@ -504,7 +504,7 @@ namespace DortaTor.Plugins.Algorithms
                         ((NumericParameter)_moduleParameters.Single(t => t.Name == testc.Name)).Offset =
                             (uint)(RepCount + _coeffs.Length + channelID);
                         ((NumericParameter)_moduleParameters.Single(t => t.Name == testc.Name)).DataFormat =
-                            EDataFormat.Float32;
+                            EDataFormat.SinglePrecisionFloat;
                     }
                     else if (testc.Name.StartsWith(SharedStrings.FILTER_ORDER_PROPERTY, StringComparison.InvariantCulture))
                     {
@@ -617,8 +617,8 @@ namespace DortaTor.Plugins.Algorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = SharedStrings.AEC_SOURCE_PIN_NAME + i,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Short,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -630,8 +630,8 @@ namespace DortaTor.Plugins.Algorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = SharedStrings.AEC_REF_PIN_NAME + i,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -643,8 +643,8 @@ namespace DortaTor.Plugins.Algorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = SharedStrings.OUTPUT_PIN_NAME + i,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -656,8 +656,8 @@ namespace DortaTor.Plugins.Algorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = SharedStrings.AEC_OUTPUT_PIN_NAME + i,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Short,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

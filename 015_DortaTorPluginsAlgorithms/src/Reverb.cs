@@ -40,49 +40,49 @@ namespace DortaTor.Plugins.Algorithms
             {
                 Name = "InL",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
                 RelativePosition = new Position(0.0, 0.35),
                 ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
             pinChangedEvent.NewPins.Add(new PinDefinition
             {
                 Name = "InR",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
                 RelativePosition = new Position(0.0, 0.7),
                 ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
             pinChangedEvent.NewPins.Add(new PinDefinition
             {
                 Name = "OutL",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1.0, 0.35),
                 ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
             pinChangedEvent.NewPins.Add(new PinDefinition
             {
                 Name = "OutR",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1.0, 0.7),
                 ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
 
             Configure(this, pinChangedEvent);
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms
         /// <summary>
         /// Algorithm form for display on the canvas
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Complex;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// License-related algorithm category

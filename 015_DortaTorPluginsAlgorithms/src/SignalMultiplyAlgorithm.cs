@@ -22,8 +22,8 @@ namespace DortaTor.Plugins.Algorithms
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = EPinType.Input,
-                DataType = EDataType.Analog,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -35,8 +35,8 @@ namespace DortaTor.Plugins.Algorithms
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Gain",
-                PinType = EPinType.Input,
-                DataType = EDataType.Analog,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -48,8 +48,8 @@ namespace DortaTor.Plugins.Algorithms
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Product",
-                PinType = EPinType.Input,
-                DataType = EDataType.Digital,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Logic,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ArithmeticAndLogic; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption

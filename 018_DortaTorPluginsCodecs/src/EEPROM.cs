@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Codecs
             // access throws.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.I2CData,
+                PinType = EPinType.I2C,
                 IsSource = false,
                 IsTarget = true,
                 Name = UiStrings.SdaDestPin,
@@ -114,8 +114,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.InstanceName,
                 OwnerUid = Uid,
                 Value = Caption,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
 
@@ -124,9 +124,9 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromSelectRegisterProperty,
                 OwnerUid = Uid,
                 Value = UiStrings.Eeprom,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel,
-                PropertyUsage = EPropertyUsage.AsComboBox,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object> {UiStrings.Eeprom, UiStrings.Firmware}
             });
 
@@ -135,8 +135,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromAtrributeProperty,
                 OwnerUid = Uid,
                 Value = _registerDescription,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // The value is true when the bus is not I2C. It must be recomputed whenever
@@ -146,8 +146,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.I2CProtocolProperty,
                 OwnerUid = Uid,
                 Value = TargetPackageRegVal != 1,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // This carries the fill percentage from _totalSize, not an address length.
@@ -156,8 +156,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.Addr_length,
                 OwnerUid = Uid,
                 Value = _totalSize,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromMemorysize,
                 OwnerUid = Uid,
                 Value = _registerValue,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -174,8 +174,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromDatachunksize,
                 OwnerUid = Uid,
                 Value = InitialValue,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
 
@@ -186,8 +186,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromVoltage,
                 OwnerUid = Uid,
                 Value = StepSize,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -195,8 +195,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromIterations,
                 OwnerUid = Uid,
                 Value = Iterations,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
 
@@ -205,8 +205,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromI2CAddress,
                 OwnerUid = Uid,
                 Value = DeviceID,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
 
@@ -215,8 +215,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromAddrbytes,
                 OwnerUid = Uid,
                 Value = Addr_bytes,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -224,8 +224,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromMiscode,
                 OwnerUid = Uid,
                 Value = Miscode,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -233,8 +233,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.I2CDataBufferChunksno,
                 OwnerUid = Uid,
                 Value = DataBufferChunksno,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -242,8 +242,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.Package_Data,
                 OwnerUid = Uid,
                 Value = PackageId,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -251,8 +251,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromIofinactivelevel,
                 OwnerUid = Uid,
                 Value = IoInactiveLevel,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -260,8 +260,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromPackageid,
                 OwnerUid = Uid,
                 Value = TargetPackageRegVal,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -269,8 +269,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.I2C_1_Read,
                 OwnerUid = Uid,
                 Value = I2CRead,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -278,8 +278,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromSelectRegister,
                 OwnerUid = Uid,
                 Value = _selectedRegister,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -287,8 +287,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromAutoDetection,
                 OwnerUid = Uid,
                 Value = _autoDetection,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
 
@@ -297,8 +297,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromDeviceAddress,
                 OwnerUid = Uid,
                 Value = _deviceAddress,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -306,8 +306,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EEPromSelection,
                 OwnerUid = Uid,
                 Value = _selectedRegisterAddress,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -315,8 +315,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.EvaluationBoardText,
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // These two properties carry no value at start. Configure treats later updates to them
@@ -325,16 +325,16 @@ namespace DortaTor.Plugins.Codecs
             {
                 Name = UiStrings.I2C_1_WriteStateProp,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             args.NewProperties.Add(new PluginProperty
             {
                 Name = UiStrings.I2C_1_ReadStateProp,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // The constructor's properties arrive as NewProperties. Configure therefore runs its
@@ -387,7 +387,7 @@ namespace DortaTor.Plugins.Codecs
                     // anything else gives an SPI pin.
                     var newPin = new PinDefinition
                     {
-                        PinType = targetDeviceValue == UiStrings.Eeprom ? EPinType.I2CData : EPinType.Spi2Clock,
+                        PinType = targetDeviceValue == UiStrings.Eeprom ? EPinType.I2C : EPinType.SPI,
                         IsSource = oldPin.IsSource,
                         IsTarget = oldPin.IsTarget,
                         Name = targetDeviceValue + UiStrings.DestPin,
@@ -420,17 +420,17 @@ namespace DortaTor.Plugins.Codecs
                     // SetupSPI and SetupI2C_Datasheet overwrite chunk size, memory size,
                     // iterations and fill level. Any values the user typed for those are replaced
                     // on every bus switch.
-                    if (newPin.PinType == EPinType.Spi2Clock)
+                    if (newPin.PinType == EPinType.SPI)
                     {
                         this.TargetPackageRegVal = 0;
                         SetupSPI();
-                        this.Protocol_Type = EPartProtocol.Spi;
+                        this.Protocol_Type = EPartProtocol.SPI;
                     }
                     else
                     {
                         this.TargetPackageRegVal = 1;
                         SetupI2C_Datasheet();
-                        this.Protocol_Type = EPartProtocol.I2c;
+                        this.Protocol_Type = EPartProtocol.I2C;
                     }
 
                     packets.UpdatedProperties.Add(new PluginProperty
@@ -438,8 +438,8 @@ namespace DortaTor.Plugins.Codecs
                         Name = UiStrings.I2CProtocolProperty,
                         OwnerUid = Uid,
                         Value = TargetPackageRegVal != 1,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
                     packets.UpdatedProperties.Add(new PluginProperty
@@ -447,8 +447,8 @@ namespace DortaTor.Plugins.Codecs
                         Name = UiStrings.EEPromPackageid,
                         OwnerUid = Uid,
                         Value = TargetPackageRegVal,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
 
@@ -473,11 +473,11 @@ namespace DortaTor.Plugins.Codecs
                     _pinDefinitions.Remove(oldPin);
                     pinArgs.DeletedPins.Add(oldPin);
 
-                    this.Protocol_Type = targetDeviceValue == UiStrings.Eeprom ? EPartProtocol.I2c : EPartProtocol.Spi;
+                    this.Protocol_Type = targetDeviceValue == UiStrings.Eeprom ? EPartProtocol.I2C : EPartProtocol.SPI;
 
                     var newPin = new PinDefinition
                     {
-                        PinType = targetDeviceValue == UiStrings.Eeprom ? EPinType.I2CData : EPinType.Spi2Clock,
+                        PinType = targetDeviceValue == UiStrings.Eeprom ? EPinType.I2C : EPinType.SPI,
                         IsSource = oldPin.IsSource,
                         IsTarget = oldPin.IsTarget,
                         Name = targetDeviceValue + UiStrings.Autodestpin,
@@ -507,15 +507,15 @@ namespace DortaTor.Plugins.Codecs
 
                     // Unlike the update branch, this branch only sets the bus flag and keeps the
                     // current sizes.
-                    this.TargetPackageRegVal = newPin.PinType == EPinType.Spi2Clock ? 0 : 1;
+                    this.TargetPackageRegVal = newPin.PinType == EPinType.SPI ? 0 : 1;
 
                     packets.UpdatedProperties.Add(new PluginProperty
                     {
                         Name = UiStrings.I2CProtocolProperty,
                         OwnerUid = Uid,
                         Value = TargetPackageRegVal != 1,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
                     packets.UpdatedProperties.Add(new PluginProperty
@@ -523,8 +523,8 @@ namespace DortaTor.Plugins.Codecs
                         Name = UiStrings.EEPromPackageid,
                         OwnerUid = Uid,
                         Value = TargetPackageRegVal,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
 
@@ -551,7 +551,7 @@ namespace DortaTor.Plugins.Codecs
                     {
                         Name = UiStrings.I2C_1_WriteStateProp,
                         Value = _data,
-                        Mode = EPackageMode.WriteToDevice,
+                        Mode = EPackageMode.MemWrite,
                         Address = 0
                     };
                     writeRegister(eeprom1);
@@ -563,7 +563,7 @@ namespace DortaTor.Plugins.Codecs
                     {
                         Name = UiStrings.I2C_1_ReadStateProp,
                         Address = 0,
-                        Mode = EPackageMode.ReadWrite,
+                        Mode = EPackageMode.ReadRequest,
                         Value = _data
                     };
                     readRegister(eeprom);
@@ -604,7 +604,7 @@ namespace DortaTor.Plugins.Codecs
                 var message = args.Messages.Single(t => t.Name.Contains(UiStrings.GET_ALL_PROPERTIES));
                 var responseMessage = new InterPlugInMessage
                 {
-                    Direction = EInterPlugInMessageDirection.Response,
+                    Direction = EInterPlugInMessageDirection.Samelevel,
                     Name = message.Name + args.SenderUid
                 };
 
@@ -624,7 +624,7 @@ namespace DortaTor.Plugins.Codecs
                 var message = args.Messages.Single(t => t.Name.Contains(UiStrings.SET_ALL_PROPERTIES));
                 var responseMessage = new InterPlugInMessage
                 {
-                    Direction = EInterPlugInMessageDirection.Request,
+                    Direction = EInterPlugInMessageDirection.Samelevel,
                     Name = message.Name + args.SenderUid
                 };
 
@@ -790,12 +790,12 @@ namespace DortaTor.Plugins.Codecs
                 {
                     Name = UiStrings.ReadPacket,
                     Address = hex.Address,
-                    DataFormat = EDataFormat.Hex,
-                    Mode = EPackageMode.ReadWrite,
+                    DataFormat = EDataFormat.Hexadecimal,
+                    Mode = EPackageMode.ReadRequest,
                     RegisterByteLength = 1,
                     AddressByteLength = AddressByteLength,
-                    Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2c : EPartProtocol.Spi,
-                    PayloadType = EPayloadType.ArrayData
+                    Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2C : EPartProtocol.SPI,
+                    PayloadType = EPayloadType.Data
                 };
 
                 if (TargetPackageRegVal == 1)
@@ -830,12 +830,12 @@ namespace DortaTor.Plugins.Codecs
                     {
                         Name = UiStrings.ReadWithSection + (int)address + UiStrings.SectionCountSeparator + sectionNo +
                     UiStrings.SectionIndexSeparator + section,
-                        DataFormat = EDataFormat.Hex,
-                        Mode = EPackageMode.ReadWrite,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.ReadRequest,
                         RegisterByteLength = 1,
                         AddressByteLength = AddressByteLength,
-                        Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2c : EPartProtocol.Spi,
-                        PayloadType = EPayloadType.ArrayData
+                        Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2C : EPartProtocol.SPI,
+                        PayloadType = EPayloadType.Data
                     };
 
                     // The size can only shrink, so only the final section gets a shorter length.
@@ -893,12 +893,12 @@ namespace DortaTor.Plugins.Codecs
                     var timePacket = new DataResult
                     {
                         Name = UiStrings.Time,
-                        DataFormat = EDataFormat.Hex,
-                        Mode = EPackageMode.WriteToDevice,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.MemWrite,
                         RegisterByteLength = 1,
                         AddressByteLength = 0,
-                        PayloadType = EPayloadType.ArrayData,
-                        Protocol = EPartProtocol.I2c
+                        PayloadType = EPayloadType.Data,
+                        Protocol = EPartProtocol.I2C
                     };
                     array.Add(timePacket);
 
@@ -907,12 +907,12 @@ namespace DortaTor.Plugins.Codecs
                     {
                         Name = UiStrings.DataWithSection + currentAddress + UiStrings.PacketSizeSeparator +
                                communicationSize + UiStrings.SectionCountSeparator + packetNo + UiStrings.SectionIndexSeparator + packetIndex,
-                        DataFormat = EDataFormat.Hex,
-                        Mode = EPackageMode.WriteToDevice,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.MemWrite,
                         AddressByteLength = DataBufferChunksno,
                         RegisterByteLength = 1,
-                        PayloadType = EPayloadType.ArrayData,
-                        Protocol = EPartProtocol.I2c
+                        PayloadType = EPayloadType.Data,
+                        Protocol = EPartProtocol.I2C
                     };
                     // On I2C the command byte is Addr_bytes, while readRegister uses Miscode.
                     read_write.Command.Add(Convert.ToByte(Addr_bytes));
@@ -925,12 +925,12 @@ namespace DortaTor.Plugins.Codecs
                     {
                         Name = UiStrings.DataWithSection + currentAddress + UiStrings.PacketSizeSeparator +
                                communicationSize + UiStrings.SectionCountSeparator + packetNo + UiStrings.SectionIndexSeparator + packetIndex,
-                        DataFormat = EDataFormat.Hex,
-                        Mode = EPackageMode.WriteToDevice,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.MemWrite,
                         AddressByteLength = DataBufferChunksno,
                         RegisterByteLength = 1,
-                        PayloadType = EPayloadType.ArrayData,
-                        Protocol = EPartProtocol.Spi,
+                        PayloadType = EPayloadType.Data,
+                        Protocol = EPartProtocol.SPI,
                         DeviceID = Convert.ToUInt32(i2c_address)
                     };
 
@@ -947,10 +947,10 @@ namespace DortaTor.Plugins.Codecs
                 var sendPacket = new DataResult
                 {
                     Name = UiStrings.SendCommand,
-                    Mode = EPackageMode.SendCommand,
+                    Mode = EPackageMode.Custom,
                     RegisterByteLength = 1,
-                    PayloadType = EPayloadType.Command,
-                    Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2c : EPartProtocol.Spi
+                    PayloadType = EPayloadType.Raw,
+                    Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2C : EPartProtocol.SPI
                 };
 
                 // These two fixed bytes are the payload of every send-command packet.
@@ -970,7 +970,7 @@ namespace DortaTor.Plugins.Codecs
         /// </summary>
         private void clearMemoryPlugin(object sender, EventArgs e)
         {
-            var appEvent = new ApplicationEventArgs(EApplicationEventType.ClearMemory, Uid);
+            var appEvent = new ApplicationEventArgs(EApplicationEventType.EraseEEPROMMemoryThroughDSP, Uid);
             NotifyApplicationEvent(appEvent);
             NotifyApplicationOperationEvent(sender, appEvent);
             if (_targetPackage != null)
@@ -979,7 +979,7 @@ namespace DortaTor.Plugins.Codecs
                 {
                     Name = UiStrings.I2C_1_WriteStateProp,
                     Value = _targetPackage.Values.ToArray(),
-                    Mode = EPackageMode.WriteToDevice,
+                    Mode = EPackageMode.MemWrite,
                     Address = 0
                 };
                 readRegister(parameter);
@@ -1003,8 +1003,8 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.Addr_length,
                 OwnerUid = Uid,
                 Value = _totalSize,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             var Addr = Convert.ToByte(Addr_bytes);
 
@@ -1019,12 +1019,12 @@ namespace DortaTor.Plugins.Codecs
                 {
                     var timePacket = new DataResult {
                         Name = UiStrings.Time,
-                        DataFormat = EDataFormat.Hex,
-                        Mode = EPackageMode.WriteToDevice,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.MemWrite,
                         RegisterByteLength = 1,
                         AddressByteLength = 2,
-                        PayloadType = EPayloadType.ArrayData,
-                        Protocol = EPartProtocol.I2c
+                        PayloadType = EPayloadType.Data,
+                        Protocol = EPartProtocol.I2C
                     };
                     dataResults.Add(timePacket);
 
@@ -1033,12 +1033,12 @@ namespace DortaTor.Plugins.Codecs
                 {
                     Name = UiStrings.Section + InitialValue.ToString() + UiStrings.Packet,
                     Address = hex.Address,
-                    DataFormat = EDataFormat.Hex,
-                    Mode = EPackageMode.WriteToDevice,
+                    DataFormat = EDataFormat.Hexadecimal,
+                    Mode = EPackageMode.MemWrite,
                     RegisterByteLength = 1,
                     AddressByteLength = DataBufferChunksno,
-                    PayloadType = EPayloadType.ArrayData,
-                    Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2c : EPartProtocol.Spi
+                    PayloadType = EPayloadType.Data,
+                    Protocol = TargetPackageRegVal == 1 ? EPartProtocol.I2C : EPartProtocol.SPI
                 };
                     read_write.Command.Add(Addr);
                     // To write the whole array
@@ -1054,12 +1054,12 @@ namespace DortaTor.Plugins.Codecs
                     {
                         Name = UiStrings.Section + InitialValue.ToString() + UiStrings.Packet,
                         Address = hex.Address,
-                        DataFormat = EDataFormat.Hex,
-                        Mode = EPackageMode.WriteToDevice,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.MemWrite,
                         RegisterByteLength = 1,
                         AddressByteLength = DataBufferChunksno,
-                        PayloadType = EPayloadType.ArrayData,
-                        Protocol = EPartProtocol.Spi,
+                        PayloadType = EPayloadType.Data,
+                        Protocol = EPartProtocol.SPI,
                         DeviceID = Convert.ToUInt32(i2c_address)
                     };
                     // To write the whole array
@@ -1089,7 +1089,7 @@ namespace DortaTor.Plugins.Codecs
             pluginProperties.UpdatedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name.Contains(UiStrings.EvaluationBoardText)));
             NotifyPropertyChanged(pluginProperties);
             Configure(this, pluginProperties);
-            var args = new ApplicationEventArgs(EApplicationEventType.QuerySettings, Uid);
+            var args = new ApplicationEventArgs(EApplicationEventType.GetEEPROMProgramDataDetails, Uid);
             NotifyApplicationEvent(args);
             NotifyApplicationOperationEvent(sender, args);
             if (_targetPackage != null)
@@ -1098,7 +1098,7 @@ namespace DortaTor.Plugins.Codecs
                 {
                     Name = UiStrings.I2C_1_WriteStateProp,
                     Value = _targetPackage.Values.ToArray(),
-                    Mode = EPackageMode.WriteToDevice,
+                    Mode = EPackageMode.MemWrite,
                     Address = 0
                 };
                 writeRegister(parameter);
@@ -1128,48 +1128,48 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.I2CDataBufferChunksno,
                 OwnerUid = Uid,
                 Value = DataBufferChunksno,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromPackageid,
                 OwnerUid = Uid,
                 Value = TargetPackageRegVal,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromMemorysize,
                 OwnerUid = Uid,
                 Value = _registerValue,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.Addr_length,
                 OwnerUid = Uid,
                 Value = _totalSize,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromDatachunksize,
                 OwnerUid = Uid,
                 Value = InitialValue,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromIterations,
                 OwnerUid = Uid,
                 Value = Iterations,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -1198,48 +1198,48 @@ namespace DortaTor.Plugins.Codecs
                 Name = UiStrings.I2CDataBufferChunksno,
                 OwnerUid = Uid,
                 Value = DataBufferChunksno,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             parameters.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromPackageid,
                 OwnerUid = Uid,
                 Value = TargetPackageRegVal,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             parameters.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromMemorysize,
                 OwnerUid = Uid,
                 Value = _registerValue,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             parameters.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.Addr_length,
                 OwnerUid = Uid,
                 Value = _totalSize,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             parameters.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromDatachunksize,
                 OwnerUid = Uid,
                 Value = InitialValue,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             parameters.UpdatedProperties.Add(new PluginProperty
             {
                 Name = UiStrings.EEPromIterations,
                 OwnerUid = Uid,
                 Value = Iterations,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModelToViewModel
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(parameters);
@@ -1272,7 +1272,7 @@ namespace DortaTor.Plugins.Codecs
             // to succeed before the user edits it.
             this._registerDescription = UiStrings.EEPromDescriptionText;
 
-            if (this._pinDefinitions.FirstOrDefault().PinType == EPinType.I2CData)
+            if (this._pinDefinitions.FirstOrDefault().PinType == EPinType.I2C)
                 this.TargetPackageRegVal = 1;
             else
                 this.TargetPackageRegVal = 0;

@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Platforms
             // the left edge at relative position 0, 0.5.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.Target,
+                PinType = EPinType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = Constants.PIN_NAMES.CHANNEL_TARGET_PIN,
@@ -66,8 +66,8 @@ namespace DortaTor.Plugins.Platforms
                 Name = Constants.PLUGIN_PROPERTIES.EMBEDDED_SIGMA_ON,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Bool,
-                PropertyUsage = EPropertyUsage.OnlyVisibleWhenThisPluginHasNoChannelConnects
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -75,8 +75,8 @@ namespace DortaTor.Plugins.Platforms
                 Name = Constants.PLUGIN_PROPERTIES.EMBEDDED_SIGMA_STUDIO_PLUGIN_IS_SELECTED,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Bool,
-                PropertyUsage = EPropertyUsage.OnlyVisibleWhenThisPluginHasNoChannelConnects
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -84,8 +84,8 @@ namespace DortaTor.Plugins.Platforms
                 Name = Constants.PLUGIN_PROPERTIES.SIGMA_STUDIO_GUI_ON,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Bool,
-                PropertyUsage = EPropertyUsage.OnlyVisibleWhenThisPluginHasNoChannelConnects
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // IS_JACK_ON is typed Bool, but its value is this plug-in's caption string.
@@ -94,8 +94,8 @@ namespace DortaTor.Plugins.Platforms
                 Name = Constants.PLUGIN_PROPERTIES.IS_JACK_ON,
                 OwnerUid = this.Uid,
                 Value = this.Caption,
-                PropertyType = EPluginPropertyType.Bool,
-                UpdateDirection = EPropertyUpdateDirection.FromEvaluationUi
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // IS_ACTIVE starts false and becomes true only in OpenActionHandler; both flags here
@@ -105,8 +105,8 @@ namespace DortaTor.Plugins.Platforms
                 Name = Constants.PLUGIN_PROPERTIES.IS_ACTIVE,
                 OwnerUid = this.Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.Bool,
-                UpdateDirection = EPropertyUpdateDirection.FromEvaluationUi
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             this.Configure(this, args);
@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.Platforms
                     // change mode, regenerate config.
                     if (item.Name.Contains(Constants.INTER_PLUGIN_MESSAGES.START_STOP_BROADCAST_MESSAGE))
                     {
-                        var args2 = new ApplicationEventArgs(EApplicationEventType.StartBroadcasting, Uid)
+                        var args2 = new ApplicationEventArgs(EApplicationEventType.Default, Uid)
                         {
                             ObjectDictionary = value
                         };
@@ -194,7 +194,7 @@ namespace DortaTor.Plugins.Platforms
 
                     if (item.Name.Contains(Constants.INTER_PLUGIN_MESSAGES.CHANGE_MODE_MESSAGE))
                     {
-                        var args2 = new ApplicationEventArgs(EApplicationEventType.ChangeMode, Uid)
+                        var args2 = new ApplicationEventArgs(EApplicationEventType.Default, Uid)
                         {
                             ObjectDictionary = value
                         };
@@ -205,7 +205,7 @@ namespace DortaTor.Plugins.Platforms
 
                     if (item.Name.Contains(Constants.INTER_PLUGIN_MESSAGES.REGENERATE_DSP_CONFIG_FILE_MESSAGE))
                     {
-                        var args2 = new ApplicationEventArgs(EApplicationEventType.RegenerateDspConfiguration, Uid)
+                        var args2 = new ApplicationEventArgs(EApplicationEventType.Default, Uid)
                         {
                             ObjectDictionary = value
                         };
@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Platforms
         {
             var message = new InterPlugInMessage
             {
-                Direction = EInterPlugInMessageDirection.ToAllPlugIns,
+                Direction = EInterPlugInMessageDirection.HierarchyDown,
                 Name = Constants.INTER_PLUGIN_MESSAGES.PLATFORM + v
             };
 

@@ -1,8 +1,6 @@
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
-using DortaTor.TypeDefinitions.CodeGenerator.PathModel;
-using DortaTor.TypeDefinitions.CodeGenerator.Utilities;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -39,7 +37,7 @@ namespace DortaTor.Plugins.Platforms
             // middle of the left edge.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.eChannelPin,
+                PinType = EPinType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = nameof(StockProcessors.SigmaProc),
@@ -57,24 +55,24 @@ namespace DortaTor.Plugins.Platforms
                 Name = $"{nameof(EvalADAU1467Z)}_IsMuted",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.eBool,
-                PropertyUsage = EPropertyUsage.ePersistAndExpose
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             p.NewProperties.Add(new PluginProperty
             {
                 Name = $"{nameof(EvalADAU1467Z)}_IsDacSoftInitialized",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.eBool,
-                PropertyUsage = EPropertyUsage.ePersistAndExpose
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             p.NewProperties.Add(new PluginProperty
             {
                 Name = $"{nameof(EvalADAU1467Z)}_IsColdStarted",
                 OwnerUid = Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.eBool,
-                PropertyUsage = EPropertyUsage.ePersistAndExpose
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // This property holds the caption string even though its type is declared bool.
             p.NewProperties.Add(new PluginProperty
@@ -82,16 +80,16 @@ namespace DortaTor.Plugins.Platforms
                 Name = $"{nameof(EvalADAU1467Z)}_{nameof(Caption)}",
                 OwnerUid = Uid,
                 Value = Caption,
-                PropertyType = EPluginPropertyType.eBool,
-                UpdateDirection = EPropertyUpdateDirection.eTwoWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             p.NewProperties.Add(new PluginProperty
             {
                 Name = $"{nameof(EvalADAU1467Z)}_IsCompiling",
                 OwnerUid = Uid,
                 Value = false,
-                PropertyType = EPluginPropertyType.eBool,
-                UpdateDirection = EPropertyUpdateDirection.eTwoWay
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             Configure(this, p);
         }
@@ -141,23 +139,23 @@ namespace DortaTor.Plugins.Platforms
                 var messageParams = m.MessageInfo;
 
                 // The checks run in this order and only the first matching branch fires. A name
-                // containing both processor names raises only eLinkProcessor. A name matching none
+                // containing both processor names raises only the processor Link event. A name matching none
                 // of the three raises nothing.
                 if (m.Name.Contains(StockProcessors.SigmaDSP))
                 {
-                    var applicationEventArgs = new ApplicationEventArgs(EApplicationEventType.eLinkProcessor, Uid);
+                    var applicationEventArgs = new ApplicationEventArgs(EApplicationEventType.Link, Uid);
                     applicationEventArgs.ObjectDictionary = messageParams;
                     NotifyApplicationOperationEvent(sender, applicationEventArgs);
                 }
                 else if (m.Name.Contains(StockProcessors.SigmaProc))
                 {
-                    var applicationEventArgs = new ApplicationEventArgs(EApplicationEventType.eLinkMemory, Uid);
+                    var applicationEventArgs = new ApplicationEventArgs(EApplicationEventType.Link, Uid);
                     applicationEventArgs.ObjectDictionary = messageParams;
                     NotifyApplicationOperationEvent(sender, applicationEventArgs);
                 }
                 else if (m.Name.Contains("EnableResetPin"))
                 {
-                    var applicationEventArgs = new ApplicationEventArgs(EApplicationEventType.eCustomPlugInEvent, Uid);
+                    var applicationEventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid);
                     applicationEventArgs.ObjectDictionary = messageParams;
                     NotifyApplicationOperationEvent(sender, applicationEventArgs);
                 }
@@ -204,7 +202,7 @@ namespace DortaTor.Plugins.Platforms
         {
             InterPlugInMessage actionMessage = new InterPlugInMessage
             {
-                Direction = EInterPlugInMessageDirection.eBroadcast,
+                Direction = EInterPlugInMessageDirection.HierarchyDown,
                 Name = "PerformAction" + actionName
             };
             var f = new InterPlugInMessageEventArgs

@@ -16,7 +16,6 @@ using System.Windows.Threading;
 using System.Collections.Specialized;
 using Microsoft.Win32;
 using DevExpress.Xpf.Core;
-using DortaTor.SigmaStudio.Helpers;
 using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
 using DortaTor.SigmaStudio.ViewModel.MainWindow;
@@ -553,11 +552,11 @@ namespace DortaTor.SigmaStudio
                     {
                         MainWindow.HandleErrors(message.Text);
                     }
-                    else if (message.Type == EMessageType.Positive)
+                    else if (message.Type == EMessageType.PositiveNotification)
                     {
                         this.DisplayPositiveNotification(message.Text);
                     }
-                    else if (message.Type == EMessageType.Success)
+                    else if (message.Type == EMessageType.PositiveNotification)
                     {
                         this.DisplayToastNotification(message.Text);
                     }

@@ -131,21 +131,18 @@ namespace DortaTor.Plugins.Communication.USBi
             // untouched and returns false.
             switch (pack.Mode)
             {
-                case EPackageMode.Write:
-                case EPackageMode.GB1:         
-                case EPackageMode.EndBlock:
-                case EPackageMode.GB2:            
-                case EPackageMode.Onlysendaddress:
-                case EPackageMode.Standby:
+                case EPackageMode.MemWrite:
+                case EPackageMode.Safeload:
+                case EPackageMode.RegWrite:
                     //Write message
                     ret = this.WriteSingleTargetPackage(pack);
                     if (ret)
                     {
-                        pack.Status = EPackageState.Complete;
+                        pack.Status = EPackageState.Sent;
                     }
                     else
                     {
-                        pack.Status = EPackageState.Failed;
+                        pack.Status = EPackageState.Error;
                     }
                     // The time stamp is taken after the transfer, whatever the result.
                     pack.TimeStamp = DateTime.Now;
@@ -179,11 +176,11 @@ namespace DortaTor.Plugins.Communication.USBi
             pack.TimeStamp = DateTime.Now;
             if (ReadSingleTargetPackage(ref arr, pack))
             {
-                pack.Status = EPackageState.Complete;
+                pack.Status = EPackageState.Sent;
             }
             else
             {
-                pack.Status = EPackageState.Failed;
+                pack.Status = EPackageState.Error;
             }
             TargetPackage temppackage = new TargetPackage
             {
@@ -192,8 +189,8 @@ namespace DortaTor.Plugins.Communication.USBi
                 Values = arr,
                 RegisterByteLength = pack.RegisterByteLength,
                 TimeStamp = DateTime.Now,
-                Mode = EPackageMode.Read,
-                Status = EPackageState.Done,
+                Mode = EPackageMode.ReadRequest,
+                Status = EPackageState.Sent,
                 PacketSender = pack.PacketSender,
                 DataFormat = pack.DataFormat
             };
@@ -219,7 +216,7 @@ namespace DortaTor.Plugins.Communication.USBi
                 // it are already marked Complete.
                 if (!ReadSingleTargetPackage(ref arr, tp))
                     return null;
-                tp.Status = EPackageState.Complete;
+                tp.Status = EPackageState.Sent;
 
                 // Save data for later
                 arrays.Add(arr);
@@ -252,7 +249,7 @@ namespace DortaTor.Plugins.Communication.USBi
             {
                 // Only Read-mode packages receive a slice. Slices are taken in array order, so the
                 // offsets follow the order of the packs.
-                if (packs[i].Mode == EPackageMode.Read)
+                if (packs[i].Mode == EPackageMode.ReadRequest)
                 {
                     packs[i].Values = ExtractPart(arrr, p, p + packs[i].Values.Count);
                     p += packs[i].Values.Count;
@@ -275,7 +272,7 @@ namespace DortaTor.Plugins.Communication.USBi
             {
                 // Only Read-mode packages add to total_size and to the collected arrays. Every
                 // other mode goes through the write path.
-                if (tp.Mode == EPackageMode.Read)
+                if (tp.Mode == EPackageMode.ReadRequest)
                 {
                     // Read target
                     int arr_size = tp.Values.Count;
@@ -289,7 +286,7 @@ namespace DortaTor.Plugins.Communication.USBi
                         failed = true;
                     // Status is set to Complete even when the read or write failed. A failure
                     // shows up only as the null return value.
-                    tp.Status = EPackageState.Complete;
+                    tp.Status = EPackageState.Sent;
 
                     // Save data for later
                     arrays.Add(arr);
@@ -302,7 +299,7 @@ namespace DortaTor.Plugins.Communication.USBi
 
                     if (!(this.WriteSingleTargetPackage(tp)))
                         failed = true;
-                    tp.Status = EPackageState.Complete;
+                    tp.Status = EPackageState.Sent;
                 }
             }
 
@@ -335,7 +332,7 @@ namespace DortaTor.Plugins.Communication.USBi
             int p = 0;
             for (int i = 0; i < packs.Length; i++)
             {
-                if (packs[i].Mode == EPackageMode.Read)
+                if (packs[i].Mode == EPackageMode.ReadRequest)
                 {
                     packs[i].Values = ExtractPart(arrr, p, p + packs[i].Values.Count);
                     p += packs[i].Values.Count;

@@ -24,6 +24,9 @@ namespace DortaTor.Plugins.Communication.USBi
 
         private bool autoProtocol;
 
+        // the message the USBi control (007) sends once its updates are done, asking for the state
+        private const string _requestIsConnectedMessage = "PluginUpdatesCompletedMessage";
+
         public USBiPlugin()
         {
             DeviceAddress = new System.Collections.Generic.Dictionary<string, int>();
@@ -39,9 +42,9 @@ namespace DortaTor.Plugins.Communication.USBi
                 Name = "Automatic Protocol Selection",
                 Value = "True",
                 OwnerUid = this.Uid,
-                PropertyType = DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.Simple,
-                UpdateDirection = DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Automatic,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.Dropdown | DortaTor.TypeDefinitions.Plugins.EPropertyUsage.Configuration,
+                PropertyType = DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                UpdateDirection = DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 ItemSource = new List<object>() { "False", "True" }
             });
             // Registering the property through Configure runs hardware init at construction. It
@@ -50,7 +53,7 @@ namespace DortaTor.Plugins.Communication.USBi
 
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Output,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = "1_CLK_3V3",
@@ -61,7 +64,7 @@ namespace DortaTor.Plugins.Communication.USBi
             });
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Output,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = "1_CS_3V3",
@@ -72,7 +75,7 @@ namespace DortaTor.Plugins.Communication.USBi
             });
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Output,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = "1_DIN_3V3",
@@ -83,7 +86,7 @@ namespace DortaTor.Plugins.Communication.USBi
             });
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Output,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = "2_CS_1.8V",
@@ -94,7 +97,7 @@ namespace DortaTor.Plugins.Communication.USBi
             });
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Output,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = "2_DIN_1.8V",
@@ -105,7 +108,7 @@ namespace DortaTor.Plugins.Communication.USBi
             });
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Input,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = "2_I2C_3.3V",
@@ -118,7 +121,7 @@ namespace DortaTor.Plugins.Communication.USBi
             // edge.
             this._pinDefinitions.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition
             {
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Inout,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.USB,
                 IsSource = false,
                 IsTarget = true,
                 Name = "USB1",
@@ -246,7 +249,7 @@ namespace DortaTor.Plugins.Communication.USBi
             {
                 return new Collection<DortaTor.TypeDefinitions.Package.EPartProtocol>
                 {
-                    DortaTor.TypeDefinitions.Package.EPartProtocol.Spi,
+                    DortaTor.TypeDefinitions.Package.EPartProtocol.SPI,
                     DortaTor.TypeDefinitions.Package.EPartProtocol.I2C
                 };
             }
@@ -273,7 +276,7 @@ namespace DortaTor.Plugins.Communication.USBi
             {
                 error.AddError("USBi", "Hardware initialization failed!");
             }
-            if (protocol == DortaTor.TypeDefinitions.Package.EPartProtocol.Spi)
+            if (protocol == DortaTor.TypeDefinitions.Package.EPartProtocol.SPI)
             {
                 // For SPI the caller's deviceAddress is ignored and replaced by a fixed index per
                 // pin, 0 to 4 in the order the pins are defined in the constructor. Both
@@ -385,7 +388,7 @@ namespace DortaTor.Plugins.Communication.USBi
                 // For SPI the stored pin index replaces package.DeviceID, and the package is
                 // changed in place, so the caller sees the new DeviceID. For other protocols the
                 // package's own DeviceID is used as the address.
-                if (protocol == DortaTor.TypeDefinitions.Package.EPartProtocol.Spi)
+                if (protocol == DortaTor.TypeDefinitions.Package.EPartProtocol.SPI)
                 {
                     string key = DevicePin.FirstOrDefault(t => t.Value == pin).Key;
                     useAddress = DeviceAddress[key];
@@ -421,7 +424,7 @@ namespace DortaTor.Plugins.Communication.USBi
             {
                 int useAddress = 0;
                 var protocol = package.Protocol;
-                if (protocol == DortaTor.TypeDefinitions.Package.EPartProtocol.Spi)
+                if (protocol == DortaTor.TypeDefinitions.Package.EPartProtocol.SPI)
                 {
                     string key = DevicePin.FirstOrDefault(t => t.Value == pin).Key;
                     useAddress = DeviceAddress[key];

@@ -108,7 +108,10 @@ namespace DortaTor.TypeDefinitions
         /// <summary>
         /// Design is compiled and connected to the target.
         /// </summary>
-        Connected
+        Connected,
+
+        /// <summary>Project is saved (024 shows it).</summary>
+        Saved
     }
 
     #endregion Manager

@@ -64,6 +64,8 @@ namespace DortaTor.TypeDefinitions
         Controls,
         HostArrayOnly,
         Lock,
-        WriteE2PROM
+        WriteE2PROM,
+        CompileDownloadWithoutParamLoad,
+        Download
     }
 }

@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Visuals
 			pinArgs.NewPins.Add(new PinDefinition()
 			{
 				Name = "OUT",
-				PinType = EPinType.Output,
-				DataType = EDataType.Analog,
+				PinType = EPinType.Analog,
+				DataType = EDataType.Audio,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Visuals
 		#region Plugin override
 		public override string Name { get { return "DortaTor.Plugins.Visuals.AliasInput"; } }
 		public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
-		public override EProcessingType ProcessingType { get { return EProcessingType.Synthesis; } }
+		public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
 		/// <summary>
 		/// Rebuilds the submenu as the numbers 1 to the alias count whenever this block's "Aliases"

@@ -36,8 +36,8 @@ namespace DortaTor.Plugins.Visuals
 			pinArgs.NewPins.Add(new PinDefinition()
 			{
 				Name = "IN",
-				PinType = EPinType.Output,
-				DataType = EDataType.Analog,
+				PinType = EPinType.Analog,
+				DataType = EDataType.Audio,
 				IsTarget = false,
 				IsSource = true,
 				IsEnabled = true,
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.Visuals
 		#region Plugin override
 		public override string Name { get { return "DortaTor.Plugins.Visuals.AliasOutput"; } }
 		public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
-		public override EProcessingType ProcessingType { get { return EProcessingType.Synthesis; } }
+		public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
 		public override IDictionary<string, PluginActionHandlerArgs> PluginActions { get { return _pluginActions; } }
 		public override string TreeHierarchy { get { return "Display"; } }

@@ -4,7 +4,6 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Channels;
-using VisualElements.Properties;
 
 namespace DortaTor.Plugins.Visuals
 {
@@ -115,7 +114,7 @@ namespace DortaTor.Plugins.Visuals
                                             IsSource = !(bool) property.Value,
                                             IsTarget = (bool) property.Value,
                                             IsEnabled = true,
-                                            PinType = EPinType.Continuous,
+                                            PinType = EPinType.Analog,
                                             ChannelName =
                                             PluginHelper.RegisterName(
                                                new AudioChannel()),
@@ -157,7 +156,7 @@ namespace DortaTor.Plugins.Visuals
                         if (!_pluginProperties.Any(t => t.Name == property.OwnerUid + Resources.SeperatorString + property.Name))
                         {
                             var args3 = new PluginPropertyChangedEventArgs();
-                            args3.NewProperties.Add(new PluginProperty {Name = property.OwnerUid + Resources.SeperatorString + property.Name, OwnerUid = Uid, Value = property.Value, PropertyType = default(EPluginPropertyType), PropertyUsage = EPropertyUsage.Passive });
+                            args3.NewProperties.Add(new PluginProperty {Name = property.OwnerUid + Resources.SeperatorString + property.Name, OwnerUid = Uid, Value = property.Value, PropertyType = default(EPluginPropertyType), PropertyUsage = EPropertyUsage.None });
                             // This recursive call runs with only NewProperties owned by this
                             // board, so it skips the input-plugin branches and cannot loop back
                             // here.
@@ -205,7 +204,7 @@ namespace DortaTor.Plugins.Visuals
                                                IsSource = !(bool) property.Value,
                                                IsTarget = (bool) property.Value,
                                                IsEnabled = true,
-                                               PinType = EPinType.Continuous,
+                                               PinType = EPinType.Analog,
                                                ChannelName =
                                                PluginHelper.RegisterName(
                                                   new AudioChannel()),
@@ -328,7 +327,7 @@ namespace DortaTor.Plugins.Visuals
         /// <summary>
         /// Returns the processing type.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Inline;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         
         /// <summary>
         /// Determines the placement inside tree view. 

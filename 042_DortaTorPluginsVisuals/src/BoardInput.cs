@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Visuals
             //Define output pin.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.StaticPin,
+                PinType = EPinType.Analog,
                 IsSource = true,
                 IsTarget = false,
                 Name = Strings.PluginNameInput,
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Visuals
         /// <summary>
         /// Get the processing type for this plugin.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Visible;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         #endregion
 
@@ -171,8 +171,8 @@ namespace DortaTor.Plugins.Visuals
                 OwnerUid = Uid,
                 Name = Strings.PluginNameInput,
                 Value = true,
-                PropertyType = EPluginPropertyType.Alias,
-                UpdateDirection = EPropertyUpdateDirection.BiDir
+                PropertyType = EPluginPropertyType.Hierarchical,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             //Notify 
@@ -194,8 +194,8 @@ namespace DortaTor.Plugins.Visuals
                 OwnerUid = Uid,
                 Name = Strings.PluginNameInput,
                 Value = true,
-                PropertyType = EPluginPropertyType.Alias,
-                UpdateDirection = EPropertyUpdateDirection.BiDir
+                PropertyType = EPluginPropertyType.Hierarchical,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             //Notify 

@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Visuals
             //Define input pin.
             _pinDefinitions.Add(new PinDefinition
             {
-                PinType = EPinType.StaticPin,
+                PinType = EPinType.Analog,
                 IsSource = false,
                 IsTarget = true,
                 Name = Strings.PluginNameOutput,
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Visuals
         /// <summary>
         /// Get the processing type for this plugin.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Visible;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         #endregion
 
@@ -173,8 +173,8 @@ namespace DortaTor.Plugins.Visuals
                 OwnerUid = Uid,
                 Name = Strings.PluginNameOutput,
                 Value = false,
-                PropertyType = EPluginPropertyType.Alias,
-                UpdateDirection = EPropertyUpdateDirection.BiDir
+                PropertyType = EPluginPropertyType.Hierarchical,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             //Notify 
@@ -196,8 +196,8 @@ namespace DortaTor.Plugins.Visuals
                 OwnerUid = Uid,
                 Name = Strings.PluginNameOutput,
                 Value = false,
-                PropertyType = EPluginPropertyType.Alias,
-                UpdateDirection = EPropertyUpdateDirection.BiDir
+                PropertyType = EPluginPropertyType.Hierarchical,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             //Notify 

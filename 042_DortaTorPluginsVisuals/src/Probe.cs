@@ -77,9 +77,9 @@ namespace DortaTor.Plugins.Visuals
                                                    Name = "NumberOfConnectedVideos",
                                                    Value = _numberOfConnectedVideos,
                                                    OwnerUid = Uid,
-                                                   PropertyType = EPluginPropertyType.Uint,
-                                                   UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                                   PropertyUsage = EPropertyUsage.ReadWrite,
+                                                   PropertyType = EPluginPropertyType.PluginSpecific,
+                                                   UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                                   PropertyUsage = EPropertyUsage.UserSetting,
                                                    Description = "This properties defines the there will be how many video streams in the diagram.",
                                                    ItemSource = GenerateUIntCollection (_numberOfConnectedVideos, 5) as IList<object>
                                                });
@@ -145,7 +145,7 @@ namespace DortaTor.Plugins.Visuals
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.MostCapable; }
+            get { return EProcessingType.BlockSample; }
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Visuals
 
             // 300 base-2 points from 3 up to floor((FS-1)/2). For example, FS = 48000 gives an
             // upper limit of 23999. This runs after the property and pin setup, where FS is read.
-            _frequencyArray = new FrequencyArray(FS, _numberOfFrequencyPoints, EFrequencyArrayType.Base2,
+            _frequencyArray = new FrequencyArray(FS, _numberOfFrequencyPoints, EFrequencyArrayType.Logarithmic,
                                                               3, Math.Floor(((FS - 1) / 2.0)));
 
             // Starts filled with 0 over the frequency array and is tagged with this plugin's Uid.
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Visuals
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.MostCapable; }
+            get { return EProcessingType.BlockSample; }
         }
 
         /// <summary>

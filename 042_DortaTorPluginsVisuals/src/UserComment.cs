@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Visuals
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.MostCapable; }
+            get { return EProcessingType.BlockSample; }
         }
 
         /// <summary>

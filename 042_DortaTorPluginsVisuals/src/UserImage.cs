@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Visuals
 
         public override string Name { get { return "DortaTor.Plugins.Visuals.UserImage"; } }
         public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
-        public override EProcessingType ProcessingType { get { return EProcessingType.NoProcess; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
         public override string TreeHierarchy { get { return "Visuals"; } }
         public override string Caption { get { return "UserImage"; } }
         public override string UiReference { get { return ""; } }

@@ -14,7 +14,7 @@ namespace CompilerTables
         {
             get
             {
-                return IGUlxOo2OJ;
+                return Sigma300.InstructionTable.instructionsByName;
             }
         }
 
@@ -22,7 +22,7 @@ namespace CompilerTables
         {
             get
             {
-                return VYGli9huvk;
+                return Sigma300.InstructionTable.valueTables;
             }
         }
 
@@ -30,7 +30,7 @@ namespace CompilerTables
         {
             get
             {
-                return UQGl90LSyc;
+                return Sigma300.InstructionTable.typesByName;
             }
         }
 
@@ -38,7 +38,7 @@ namespace CompilerTables
         {
             get
             {
-                return CoOlsarjZ8;
+                return Sigma300.InstructionTable.instructionsByOpcode;
             }
         }
 
@@ -46,7 +46,7 @@ namespace CompilerTables
         {
             get
             {
-                return kbkldjQWgy;
+                return Sigma300.InstructionTable.longInstructionsByOpcode;
             }
         }
     }

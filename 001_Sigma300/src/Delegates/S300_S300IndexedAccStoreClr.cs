@@ -121,6 +121,7 @@ namespace Sigma300
 
         public class ptr_modify_return : ParserRuleReturnScope
         {
+            public string index;
         }
 
         public ptr_modify_return ptr_modify()

@@ -4,8 +4,11 @@ using Antlr.Runtime.Tree;
 namespace Sigma300
 {
     // Delegate grammar of the SpecialInstr instruction group. Its generated code is not in the sources:
-    // the class carries the delegate frame of the others (shared input, state and adaptor) and its
-    // rules, whose bodies are not written yet; each reports its input as not recognised.
+    // the class carries the delegate frame of the others (shared input, state and adaptor). The
+    // keyword instructions (nop, intdis, intena, pause, sleep) are written after the trees
+    // S300TreeParser.special_intr walks (a single NOP/INTDIS/INTENA/PAUSE/SLEEP node); the skip
+    // forms (a CDB tree) have no surface syntax in the sources, so those rules report their input
+    // as not recognised.
     public partial class S300_S300SpecialInstr : SigmaParser
     {
         private S300Parser gS300;
@@ -35,7 +38,7 @@ namespace Sigma300
 
         public intdis_return intdis()
         {
-            throw new NoViableAltException("intdis", 0, 0, input);
+            return Keyword<intdis_return>(INTDIS);
         }
 
         public class intena_return : ParserRuleReturnScope
@@ -44,7 +47,7 @@ namespace Sigma300
 
         public intena_return intena()
         {
-            throw new NoViableAltException("intena", 0, 0, input);
+            return Keyword<intena_return>(INTENA);
         }
 
         public class nop_return : ParserRuleReturnScope
@@ -53,7 +56,7 @@ namespace Sigma300
 
         public nop_return nop()
         {
-            throw new NoViableAltException("nop", 0, 0, input);
+            return Keyword<nop_return>(NOP);
         }
 
         public class pause_return : ParserRuleReturnScope
@@ -62,7 +65,7 @@ namespace Sigma300
 
         public pause_return pause()
         {
-            throw new NoViableAltException("pause", 0, 0, input);
+            return Keyword<pause_return>(PAUSE);
         }
 
         public class skip_cnd_return : ParserRuleReturnScope
@@ -107,7 +110,7 @@ namespace Sigma300
 
         public sleep_return sleep()
         {
-            throw new NoViableAltException("sleep", 0, 0, input);
+            return Keyword<sleep_return>(SLEEP);
         }
 
         public class specinstr_return : ParserRuleReturnScope
@@ -116,8 +119,59 @@ namespace Sigma300
 
         public specinstr_return specinstr()
         {
-            throw new NoViableAltException("specinstr", 0, 0, input);
+            specinstr_return retval = new specinstr_return();
+            retval.Start = input.LT(1);
+            try
+            {
+                ParserRuleReturnScope instr;
+                switch (input.LA(1))
+                {
+                    case NOP: instr = nop(); break;
+                    case INTDIS: instr = intdis(); break;
+                    case INTENA: instr = intena(); break;
+                    case PAUSE: instr = pause(); break;
+                    case SLEEP: instr = sleep(); break;
+                    default: throw new NoViableAltException("specinstr", 0, 0, input);
+                }
+                object root_0 = adaptor.Nil();
+                adaptor.AddChild(root_0, instr.Tree);
+                retval.Stop = input.LT(-1);
+                retval.Tree = adaptor.RulePostProcessing(root_0);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            }
+            catch (RecognitionException re)
+            {
+                ReportError(re);
+                Recover(input, re);
+                retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            }
+            return retval;
         }
+
+        /// <summary>A rule that is one keyword token; its tree is that token's node.</summary>
+        private T Keyword<T>(int tokenType) where T : ParserRuleReturnScope, new()
+        {
+            T retval = new T();
+            retval.Start = input.LT(1);
+            try
+            {
+                object root_0 = adaptor.Nil();
+                IToken keyword = (IToken)Match(input, tokenType, FOLLOW_keyword);
+                adaptor.AddChild(root_0, adaptor.Create(keyword));
+                retval.Stop = input.LT(-1);
+                retval.Tree = adaptor.RulePostProcessing(root_0);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            }
+            catch (RecognitionException re)
+            {
+                ReportError(re);
+                Recover(input, re);
+                retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            }
+            return retval;
+        }
+
+        private static readonly BitSet FOLLOW_keyword = new BitSet();
 
         public class update_cdb_return : ParserRuleReturnScope
         {

@@ -1,4 +1,4 @@
-namespace JjrDpSmKkEYhT35VPK
+namespace Sigma300
 {
     using Antlr.Runtime;
     using Antlr.Runtime.Debug;
@@ -12,51 +12,51 @@ namespace JjrDpSmKkEYhT35VPK
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;
 
-    internal static partial class zRxL0JbuxwE5JqxZRR
+    internal static partial class InstructionTable
     {
-        private static List<Instr> instructions;
-        private static Dictionary<string, Instr> instructionsByName;
-        private static Dictionary<string, Dictionary<string, uint>> valueTables;
-        private static Dictionary<string, Type> typesByName;
-        private static InstructionMaps.InstructionMap instructionsByOpcode;
-        private static InstructionMaps.InstructionMap longInstructionsByOpcode;
+        internal static List<Instr> Instructions;
+        internal static Dictionary<string, Instr> instructionsByName;
+        internal static Dictionary<string, Dictionary<string, uint>> valueTables;
+        internal static Dictionary<string, Type> typesByName;
+        internal static InstructionMaps.InstructionMap instructionsByOpcode;
+        internal static InstructionMaps.InstructionMap longInstructionsByOpcode;
         /// <summary>
         /// Static constructor that fills the instruction tables once, in a fixed order. Only
-        /// instructions present before rVfl6rJc3c runs get a short-form opcode entry; later ones
+        /// instructions present before RegisterInstructions2 runs get a short-form opcode entry; later ones
         /// are indexed by opcode only if IsLong.
         /// </summary>
-        static zRxL0JbuxwE5JqxZRR()
+        static InstructionTable()
         {
             cC0KE8SbfECHHNtmAx.R4iSxhjzf98J8();
-            instructions = new List<Instr>();
+            Instructions = new List<Instr>();
             instructionsByName = new Dictionary<string, Instr>();
             valueTables = new Dictionary<string, Dictionary<string, uint>>();
             typesByName = new Dictionary<string, Type>();
             instructionsByOpcode = new InstructionMaps.InstructionMap();
             longInstructionsByOpcode = new InstructionMaps.InstructionMap();
-            EGQlhcH38p();
+            RegisterInstructions();
             TxslGPg0y4();
-            for (int i = 0; i < instructions.Count; i++)
+            for (int i = 0; i < Instructions.Count; i++)
             {
                 // The opcode is widened to uint before ulong, so a negative opcode becomes a large
                 // positive key instead of being sign-extended.
-                instructionsByOpcode.Add((ulong) (uint) instructions[i]._opcode, instructions[i]);
+                instructionsByOpcode.Add((ulong) (uint) Instructions[i]._opcode, Instructions[i]);
             }
-            // Marks where the instructions added by rVfl6rJc3c begin, so the loop below sees only
+            // Marks where the instructions added by RegisterInstructions2 begin, so the loop below sees only
             // those.
-            int count = instructions.Count;
-            rVfl6rJc3c();
-            for (int j = count; j < instructions.Count; j++)
+            int count = Instructions.Count;
+            RegisterInstructions2();
+            for (int j = count; j < Instructions.Count; j++)
             {
-                if (instructions[j].IsLong)
+                if (Instructions[j].IsLong)
                 {
-                    longInstructionsByOpcode.Add((ulong) instructions[j]._opcode, instructions[j]);
+                    longInstructionsByOpcode.Add((ulong) Instructions[j]._opcode, Instructions[j]);
                 }
             }
             // Dictionary.Add throws on a repeated name, so every instruction name must be unique.
-            for (int k = 0; k < instructions.Count; k++)
+            for (int k = 0; k < Instructions.Count; k++)
             {
-                instructionsByName.Add(instructions[k]._name, instructions[k]);
+                instructionsByName.Add(Instructions[k]._name, Instructions[k]);
             }
         }
     }

@@ -51,6 +51,7 @@ namespace Sigma300
     public static readonly string ConfigSequenceChecks = "enable_sequence_check";
     public static readonly string ConfigDisableSequenceChecks = "disable_sequence_check";
     public static readonly string ConfigDisableWarningsAsError = "no_warnings";
+    public static readonly string HEX_PREFIX = "0x";
 
     public string OutputDir = "";
     

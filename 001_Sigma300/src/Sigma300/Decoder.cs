@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Reflection;
+using instructions_list_t = InstructionMaps.InstructionMap;
 
 namespace Sigma300
 {

@@ -556,7 +556,7 @@ namespace Sigma300
 
             try
             {
-                Dictionary<string, uint> hash = ADAU145XData.AC_REGISTERS()[_key];
+                Dictionary<string, uint> hash = InstructionTable.LoadTokens()[_key];
                 for (int i = 0; i < options.Count; i++)
                 {
                     // Shifting left and back right keeps only the low _length bits of the register
@@ -589,7 +589,7 @@ namespace Sigma300
 
             try
             {
-                Dictionary<string, uint> hash = ADAU145XData.AC_REGISTERS()[_key];
+                Dictionary<string, uint> hash = InstructionTable.LoadTokens()[_key];
                 for (int i = 0; i < options.Count; i++)
                 {
                     int shift = 32 - _length;
@@ -697,6 +697,9 @@ namespace Sigma300
 
     public abstract class opcode
     {
+        /// <summary>An empty sub-operation of a parallel instruction: no bits set.</summary>
+        public static readonly opcode nop = new opcode32(0);
+
         protected abstract uint val32();
         protected abstract ulong val64();
         public abstract string ToBinary();

@@ -16,7 +16,7 @@ namespace Sigma300
         {
             // A template missing from the table gives null instead of throwing. Every builder
             // below follows this rule.
-            Instr instr = JOIyEp4419["skip"];
+            Instr instr = fields["skip"];
             if (instr == null)
             {
                 return null;
@@ -41,7 +41,7 @@ namespace Sigma300
         /// </summary>
         public opcode dag_offset(IErrorInfo inf, SKIP skip, REG index, int offset)
         {
-            Instr instr = JOIyEp4419["dag_offset"];
+            Instr instr = fields["dag_offset"];
             if (instr == null)
             {
                 return null;
@@ -61,7 +61,7 @@ namespace Sigma300
         /// </summary>
         public opcode dag_modify(IErrorInfo inf, SKIP skip, REG index)
         {
-            Instr instr = JOIyEp4419["dag_modify"];
+            Instr instr = fields["dag_modify"];
             if (instr == null)
             {
                 return null;
@@ -79,7 +79,7 @@ namespace Sigma300
         /// </summary>
         public opcode dag_bitrev(IErrorInfo inf, SKIP skip, REG md)
         {
-            Instr instr = JOIyEp4419["dag_bitrev"];
+            Instr instr = fields["dag_bitrev"];
             if (instr == null)
             {
                 return null;
@@ -154,7 +154,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_iblm_to_ab(IErrorInfo inf, SKIP skip, REG src, REG dest, FLD dest_fld)
         {
-            Instr instr = JOIyEp4419["moves_iblm_to_ab"];
+            Instr instr = fields["moves_iblm_to_ab"];
             if (instr == null)
             {
                 return null;
@@ -184,7 +184,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_xym_to_ab(IErrorInfo inf, SKIP skip, REG src, REG dest, FLD dest_fld)
         {
-            Instr instr = JOIyEp4419["moved_xym_to_ab"];
+            Instr instr = fields["moved_xym_to_ab"];
             if (instr == null)
             {
                 return null;
@@ -212,7 +212,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_ab_to_ab(IErrorInfo inf, SKIP skip, REG src, FLD src_fld, REG dest, FLD dest_fld)
         {
-            Instr instr = JOIyEp4419["moved_ab_to_ab"];
+            Instr instr = fields["moved_ab_to_ab"];
             if (instr == null)
             {
                 return null;
@@ -246,7 +246,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_iblm_to_iblm(IErrorInfo inf, SKIP skip, REG src, REG dest)
         {
-            Instr instr = JOIyEp4419["moves_iblm_to_iblm"];
+            Instr instr = fields["moves_iblm_to_iblm"];
             if (instr == null)
             {
                 return null;
@@ -267,7 +267,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_ab_to_iblm(IErrorInfo inf, SKIP skip, REG src, FLD src_fld, REG dest)
         {
-            Instr instr = JOIyEp4419["moves_ab_to_iblm"];
+            Instr instr = fields["moves_ab_to_iblm"];
             if (instr == null)
             {
                 return null;
@@ -294,7 +294,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_xy_to_xy(IErrorInfo inf, SKIP skip, REG src, REG dest)
         {
-            Instr instr = JOIyEp4419["moves_xym_to_xym"];
+            Instr instr = fields["moves_xym_to_xym"];
             if (instr == null)
             {
                 return null;
@@ -315,7 +315,7 @@ namespace Sigma300
         /// </summary>
         public opcode moves_ab_to_xy(IErrorInfo inf, SKIP skip, REG src, FLD src_fld, REG dest)
         {
-            Instr instr = JOIyEp4419["moved_ab_to_xym"];
+            Instr instr = fields["moved_ab_to_xym"];
             if (instr == null)
             {
                 return null;
@@ -343,7 +343,7 @@ namespace Sigma300
         /// </summary>
         public opcode moved_xy_to_xy(IErrorInfo inf, SKIP skip, REG src0, REG src1, REG dest0, REG dest1)
         {
-            Instr instr = JOIyEp4419["moved_xym_to_xym"];
+            Instr instr = fields["moved_xym_to_xym"];
             if (instr == null)
             {
                 return null;
@@ -380,7 +380,7 @@ namespace Sigma300
         /// </summary>
         public opcode moved_ab_to_xy(IErrorInfo inf, SKIP skip, REG src, Boolean do_sat, REG dest0, REG dest1)
         {
-            Instr instr = JOIyEp4419["moved_ab_to_xym"];
+            Instr instr = fields["moved_ab_to_xym"];
             if (instr == null)
             {
                 return null;
@@ -411,7 +411,7 @@ namespace Sigma300
         /// </summary>
         public opcode moved_complex(IErrorInfo inf, SKIP skip, REG src, REG dest)
         {
-            Instr instr = JOIyEp4419["moved_complex"];
+            Instr instr = fields["moved_complex"];
             if (instr == null)
             {
                 return null;
@@ -432,7 +432,7 @@ namespace Sigma300
         /// </summary>
         public opcode moved_ab_to_misc(IErrorInfo inf, SKIP skip, REG src, FLD src_fld, REG dest)
         {
-            Instr instr = JOIyEp4419["moved_ab_to_misc"];
+            Instr instr = fields["moved_ab_to_misc"];
             if (instr == null)
             {
                 return null;
@@ -467,11 +467,11 @@ namespace Sigma300
             Instr instr = null;
             if (MODE.SINGLE == precision)
             {
-                instr = JOIyEp4419["mult"];
+                instr = fields["mult"];
             }
             else
             {
-                instr = JOIyEp4419["dmult"];
+                instr = fields["dmult"];
             }
 
             if (instr == null)

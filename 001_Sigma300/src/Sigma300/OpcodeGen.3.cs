@@ -9,7 +9,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
     {
         // Returns null when the template is absent, so callers must treat null as "instruction not
         // available".
-        Instr ri = JOIyEp4419["MULTIPLY_COMPLEX"];
+        Instr ri = fields["MULTIPLY_COMPLEX"];
         if (null == ri)
         {
             return null;
@@ -51,7 +51,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
     mult_dots(IErrorInfo inf, SKIP skip,
        REG xsrc, REG ysrc, REG dest, MODE count)
     {
-        Instr ri = JOIyEp4419["MULTIPLY_DOT_PRODUCT_START"];
+        Instr ri = fields["MULTIPLY_DOT_PRODUCT_START"];
         if (null == ri)
         {
             return null;
@@ -107,7 +107,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
     mult_dots_special(IErrorInfo inf, SKIP skip,
           REG xsrc, REG ysrc, REG final,REG dest, MODE count)
     {
-        Instr ri = JOIyEp4419["MULTIPLY_DOT_PRODUCT_START"];
+        Instr ri = fields["MULTIPLY_DOT_PRODUCT_START"];
         if (null == ri)
         {
             return null;
@@ -175,7 +175,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         if (88 <= (int)src0A)
         {
             /* Precise multiply */
-            ri = JOIyEp4419["MULTIPLY_DUAL_P"];
+            ri = fields["MULTIPLY_DUAL_P"];
             op = ri._opcode;
             op |=
                 encodeFieldEnum(inf, ri, "modp", precision); n++;
@@ -183,7 +183,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         else
         {
             /* 1.31 multiply */
-            ri = JOIyEp4419["MULTIPLY_DUAL"];
+            ri = fields["MULTIPLY_DUAL"];
             op = ri._opcode;
         }
         // This check comes after ri._opcode has already been read, so a missing dual-multiply
@@ -220,7 +220,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
     mult_stream(IErrorInfo inf, SKIP skip, REG src0A, REG src1A,
                 REG destA, REG src0B, REG src1B, REG destB)
     {
-        Instr ri = JOIyEp4419["MULTIPLY_DUAL_STREAM"];
+        Instr ri = fields["MULTIPLY_DUAL_STREAM"];
         if (null == ri)
         {
             return null;
@@ -270,7 +270,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
       cond_alu_move(IErrorInfo inf, SKIP skip,
           REG src, REG dest, COND condition)
       {
-        Instr ri = JOIyEp4419["CONDITIONAL_ALU_MOVE"];
+        Instr ri = fields["CONDITIONAL_ALU_MOVE"];
         if (null == ri)
         {
             return null;
@@ -318,7 +318,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
       {
         // Each lane carries its own condition, dest index, and source alias and index. Only the
         // skip field is shared.
-        Instr ri = JOIyEp4419["DUAL_CONDITIONAL_ALU_MOVE"];
+        Instr ri = fields["DUAL_CONDITIONAL_ALU_MOVE"];
         if (null == ri)
         {
             return null;
@@ -366,19 +366,19 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         // tested for the power-of-two case.
         if (FLG.ABS == flag)
         {
-            ri = JOIyEp4419["DUAL_ABS_ADDSUB"];
+            ri = fields["DUAL_ABS_ADDSUB"];
         }
         else if (FLG.SHIFT == flag)
         {
-            ri = JOIyEp4419["DUAL_SHIFT_ADDSUB"];
+            ri = fields["DUAL_SHIFT_ADDSUB"];
         }
         else if (96 <= (int)src1A)
         {
-            ri = JOIyEp4419["DUAL_POW2_ADDSUB"];
+            ri = fields["DUAL_POW2_ADDSUB"];
         }
         else
         {
-            ri = JOIyEp4419["DUAL_ADDSUB"];
+            ri = fields["DUAL_ADDSUB"];
         }
 
         // Returns null when the chosen template is not in the instruction table. Callers must
@@ -426,7 +426,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         // A single-lane add or subtract. The operation comes from the caller, and the skip,
         // conditional, eval and src1 flags are encoded next to the split dest and source
         // registers.
-        Instr ri = JOIyEp4419["ALU_MATH"];
+        Instr ri = fields["ALU_MATH"];
         if (null == ri)
         {
             return null;
@@ -494,7 +494,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         FLG src1_flg, OPR op, REG dest, FLG eval, FLG cc)
     {
         // Like alu_math, but it uses the ALU_LOGICAL template and adds a src0 flag field, "ss0".
-        Instr ri = JOIyEp4419["ALU_LOGICAL"];
+        Instr ri = fields["ALU_LOGICAL"];
         if (null == ri)
         {
             return null;

@@ -18,7 +18,7 @@ namespace Sigma300
         /// </summary>
         public opcode alu_shift(IErrorInfo inf, SKIP skip, REG src0, REG src1, int shift, OPR op, REG dest, FLG eval, FLG cc)
         {
-            Instr instruction = this.JOIyEp4419["alu_shift"];
+            Instr instruction = this.fields["alu_shift"];
             if (instruction == null) {
                 return null;
             }
@@ -72,7 +72,7 @@ namespace Sigma300
         /// </summary>
         public opcode alu_complex(IErrorInfo inf, SKIP skip, REG src0, REG src1, FLG src1_flg, OPR op, REG dest, FLG eval, FLG cc)
         {
-            Instr instruction = this.JOIyEp4419["alu_complex"];
+            Instr instruction = this.fields["alu_complex"];
             if (instruction == null) {
                 return null;
             }
@@ -109,7 +109,7 @@ namespace Sigma300
         /// </summary>
         public opcode do_loop(IErrorInfo inf, SKIP skip, REG src, int addr_end)
         {
-            Instr instruction = this.JOIyEp4419["do_until_LRF"];
+            Instr instruction = this.fields["do_until_LRF"];
             if (instruction == null) {
                 return null;
             }
@@ -130,7 +130,7 @@ namespace Sigma300
         /// </summary>
         public opcode doi_loop(IErrorInfo inf, SKIP skip, int count, int addr_end)
         {
-            Instr instruction = this.JOIyEp4419["do_until_count"];
+            Instr instruction = this.fields["do_until_count"];
             if (instruction == null) {
                 return null;
             }
@@ -148,7 +148,7 @@ namespace Sigma300
         /// </summary>
         public opcode break_do(IErrorInfo inf, SKIP skip, REG cc_reg, COND condition)
         {
-            Instr instruction = this.JOIyEp4419["break_do"];
+            Instr instruction = this.fields["break_do"];
             if (instruction == null) {
                 return null;
             }
@@ -167,7 +167,7 @@ namespace Sigma300
         /// </summary>
         public opcode jmp(IErrorInfo inf, SKIP skip, REG cc_reg, COND condition, int addr, bool dis_int)
         {
-            Instr instruction = this.JOIyEp4419["jmp"];
+            Instr instruction = this.fields["jmp"];
             if (instruction == null) {
                 return null;
             }
@@ -190,7 +190,7 @@ namespace Sigma300
         /// </summary>
         public opcode jmpir(IErrorInfo inf, SKIP skip, REG cc_reg, COND condition, REG index, bool dis_int)
         {
-            Instr instruction = this.JOIyEp4419["jmpir"];
+            Instr instruction = this.fields["jmpir"];
             if (instruction == null) {
                 return null;
             }
@@ -209,7 +209,7 @@ namespace Sigma300
         }
         public opcode call(IErrorInfo inf, SKIP skip, REG cc_reg, COND condition, int addr, bool dis_int)
         {
-            Instr instruction = this.JOIyEp4419["call"];
+            Instr instruction = this.fields["call"];
             if (instruction == null) {
                 return null;
             }
@@ -231,7 +231,7 @@ namespace Sigma300
         /// </summary>
         public opcode callir(IErrorInfo inf, SKIP skip, REG cc_reg, COND condition, REG index, bool dis_int)
         {
-            Instr instruction = this.JOIyEp4419["callir"];
+            Instr instruction = this.fields["callir"];
             if (instruction == null) {
                 return null;
             }
@@ -254,7 +254,7 @@ namespace Sigma300
         /// </summary>
         public opcode return_call(IErrorInfo inf, SKIP skip, REG cc_reg, COND condition, bool enb_int)
         {
-            Instr instruction = this.JOIyEp4419["return"];
+            Instr instruction = this.fields["return"];
             if (instruction == null) {
                 return null;
             }
@@ -323,7 +323,7 @@ namespace Sigma300
         }
         public opcode loadia_iblm(IErrorInfo inf, SKIP skip, REG src_ix, MEM src_mem, int offset, bool pre_inc, bool modify, REG dest)
         {
-            Instr instruction = this.JOIyEp4419["loadia_iblm"];
+            Instr instruction = this.fields["loadia_iblm"];
             if (instruction == null) {
                 return null;
             }
@@ -368,7 +368,7 @@ namespace Sigma300
         /// </summary>
         public opcode loadia_pointer(IErrorInfo inf, SKIP skip, REG src_ix, MEM src_mem, int offset, bool pre_inc, bool modify, int dest_ix)
         {
-            Instr instruction = this.JOIyEp4419["loadia_iblm"];
+            Instr instruction = this.fields["loadia_iblm"];
             if (instruction == null) {
                 return null;
             }

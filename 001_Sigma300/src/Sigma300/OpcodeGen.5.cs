@@ -10,7 +10,7 @@ namespace Sigma300
     /// </summary>
     public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions
     {
-        // Most of the opcode assembly is done through data-driven logic -- the class variable JOIyEp4419
+        // Most of the opcode assembly is done through data-driven logic -- the class variable fields
         // maps the class name of each opcode (i.e. "loadia_ab") to an Instr object instance, which holds
         // the info about the encoding of each opcode (what value to assign to each field, etc.).
 
@@ -34,7 +34,7 @@ namespace Sigma300
         public opcode loadia_ab(IErrorInfo inf, SKIP skip, REG src_ix, MEM src_mem, int offset, bool pre_inc, bool modify, REG dest, FLD dest_fld, bool sign_ext)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["loadia_ab"];
+            Instr xr = fields["loadia_ab"];
             if (xr == null) return null;
 
             // pick later instance from overlapped enum members
@@ -103,7 +103,7 @@ namespace Sigma300
                 // From here on, xr refers to the deferaddr encoding. The later field lookups must
                 // use its field names ("Address1", "Address0"), not the "DataMemAdd" field of
                 // loadia_ab.
-                xr = JOIyEp4419["deferaddr"];
+                xr = fields["deferaddr"];
                 // The deferaddr base opcode replaces the loadia_ab base opcode. The fields ORed in
                 // before this point were looked up against loadia_ab and keep their positions.
                 opnew |= xr._opcode;
@@ -156,7 +156,7 @@ namespace Sigma300
             params System.Enum[] dest)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["loadia_xym"];
+            Instr xr = fields["loadia_xym"];
             if (xr == null) return null;
 
             // "dest" is an unordered collection of registers; sort it, and take the first one as CommonReg
@@ -215,7 +215,7 @@ namespace Sigma300
                     reportError(msg, inf);
                     return null;
                 }
-                xr = JOIyEp4419["deferaddr"];
+                xr = fields["deferaddr"];
                 opnew |= xr._opcode;
                 opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
                 n1++;
@@ -268,7 +268,7 @@ namespace Sigma300
             bool sign_ext)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["loadia_complex"];
+            Instr xr = fields["loadia_complex"];
             if (xr == null) return null;
 
             // sanity checks
@@ -416,7 +416,7 @@ namespace Sigma300
             REG src)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["storeia_iblm"];
+            Instr xr = fields["storeia_iblm"];
             if (xr == null) return null;
 
             // negative-power-of-2 offset means "don't care"
@@ -485,7 +485,7 @@ namespace Sigma300
             int src_ix)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["storeia_iblm"];
+            Instr xr = fields["storeia_iblm"];
             if (xr == null) return null;
 
             // negative-power-of-2 offset means "don't care"
@@ -565,7 +565,7 @@ namespace Sigma300
             bool do_sat)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["storeia_ab"];
+            Instr xr = fields["storeia_ab"];
             if (xr == null) return null;
 
             // pick later instance from overlapped enum members
@@ -630,7 +630,7 @@ namespace Sigma300
                 }
                 // Switching xr to deferaddr means the /DM and /auto fields below come from that
                 // encoding's layout.
-                xr = JOIyEp4419["deferaddr"];
+                xr = fields["deferaddr"];
                 opnew |= xr._opcode;
                 // In this method, /DM is written before /auto, while the loads write /auto first.
                 // The bits are ORed together, so the order does not change the result.
@@ -680,7 +680,7 @@ namespace Sigma300
             bool do_sat)
         {
             // look up the Instr (encoding data)
-            Instr xr = JOIyEp4419["storeia_ab_clr"];
+            Instr xr = fields["storeia_ab_clr"];
             if (xr == null) return null;
 
             // negative-power-of-2 offset means "don't care"

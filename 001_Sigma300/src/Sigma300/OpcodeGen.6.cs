@@ -18,7 +18,7 @@ namespace Sigma300
 				bool modify,
 				params System.Enum[] src)
 		{
-			Instr instr = JOIyEp4419 ["STORE_IA_XYm"];
+			Instr instr = fields ["STORE_IA_XYm"];
 			if (null == instr)
 				return null;
 
@@ -75,7 +75,7 @@ namespace Sigma300
 				// Offsets beyond 7 bits switch to the modify_16_7 template; its opcode bits are
 				// ORed into op, and the MEM, DECREMENT and offset fields that follow are placed by
 				// it.
-				instr = JOIyEp4419 ["modify_16_7"];
+				instr = fields ["modify_16_7"];
 				op |= instr._opcode;
 				op |= build_ins (inf, instr, "MEM", dest_mem);
 				nops++;
@@ -119,7 +119,7 @@ namespace Sigma300
 				FLD src_width,
 				bool do_sat)
 		{
-			Instr instr = JOIyEp4419 ["STORE_IA_complex"];
+			Instr instr = fields ["STORE_IA_complex"];
 			if (null == instr)
 				return null;
 
@@ -229,7 +229,7 @@ namespace Sigma300
 				int src_addr,
 				REG dest)
 		{
-			Instr instr = JOIyEp4419 ["LOAD_IBLM"];
+			Instr instr = fields ["LOAD_IBLM"];
 			if (null == instr)
 				return null;
 
@@ -265,7 +265,7 @@ namespace Sigma300
 				int src_addr,
 				int dest_ix)
 		{
-			Instr instr = JOIyEp4419 ["LOAD_IBLM"];
+			Instr instr = fields ["LOAD_IBLM"];
 			if (null == instr)
 				return null;
 
@@ -304,7 +304,7 @@ namespace Sigma300
 				FLD fld,
 				bool sign_ext)
 		{
-			Instr instr = JOIyEp4419 ["LOAD_AB"];
+			Instr instr = fields ["LOAD_AB"];
 			if (null == instr)
 				return null;
 
@@ -359,7 +359,7 @@ namespace Sigma300
 				params System.Enum[] dest)
 		{
 			Instr instr;
-			instr = JOIyEp4419 ["LOAD_XYM"];
+			instr = fields ["LOAD_XYM"];
 			if (null == instr)
 				return null;
 
@@ -401,7 +401,7 @@ namespace Sigma300
 				bool sign_ext)
 		{
 			Instr instr;
-			instr = JOIyEp4419 ["LOAD_complex"];
+			instr = fields ["LOAD_complex"];
 			if (null == instr)
 				return null;
 
@@ -478,7 +478,7 @@ namespace Sigma300
 				int dest_addr,
 				REG src)
 		{
-			Instr instr = JOIyEp4419 ["STORE_IBLM"];
+			Instr instr = fields ["STORE_IBLM"];
 			if (null == instr)
 				return null;
 
@@ -514,7 +514,7 @@ namespace Sigma300
 				int dest_addr,
 				int src_ix)
 		{
-			Instr instr = JOIyEp4419 ["STORE_IBLM"];
+			Instr instr = fields ["STORE_IBLM"];
 			if (null == instr)
 				return null;
 
@@ -553,7 +553,7 @@ namespace Sigma300
 				FLD fld,
 				bool do_sat)
 		{
-			Instr instr = JOIyEp4419 ["STORE_AB"];
+			Instr instr = fields ["STORE_AB"];
 			if (null == instr)
 				return null;
 
@@ -602,7 +602,7 @@ namespace Sigma300
 				params System.Enum[] src)
 		{
 			Instr instr;
-			instr = JOIyEp4419 ["STORE_XYM"];
+			instr = fields ["STORE_XYM"];
 			if (null == instr)
 				return null;
 

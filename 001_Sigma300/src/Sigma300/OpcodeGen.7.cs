@@ -9,20 +9,20 @@ namespace Sigma300
         {
             // A null table entry means this form is not available, and null is returned with no
             // error reported.
-            if (JOIyEp4419[STORE_R_COMPLEX] == null) { return null; }
+            if (fields[STORE_R_COMPLEX] == null) { return null; }
 
             // The complex form has only two widths: HIGH and SINGLE_WIDTH encode as SINGLE_WIDTH,
             // and every other field value becomes DOUBLE_WIDTH.
             if(FLD.HIGH != src_width && FLD.SINGLE_WIDTH != src_width) {  src_width = FLD.DOUBLE_WIDTH;  }
             else {  src_width = FLD.SINGLE_WIDTH;  }
-            opcode op = JOIyEp4419[STORE_R_COMPLEX]._opcode |
-                    opm(inf, JOIyEp4419[STORE_R_COMPLEX], "skip", skip) |
-                    opm(inf, JOIyEp4419[STORE_R_COMPLEX], "src", Rd5(src)) |
-                    opm(inf, JOIyEp4419[STORE_R_COMPLEX], "src_fmt", src_width) |
-                    opr(inf, JOIyEp4419[STORE_R_COMPLEX], "src_reg", REG_IW(src)) |
-                    opm(inf, JOIyEp4419[STORE_R_COMPLEX], "sat_en", do_sat) |
-                    opm(inf, JOIyEp4419[STORE_R_COMPLEX], "dst_mem", dest_mem) |
-                    opr(inf, JOIyEp4419[STORE_R_COMPLEX], "dst_addr", dest_addr);
+            opcode op = fields[STORE_R_COMPLEX]._opcode |
+                    opm(inf, fields[STORE_R_COMPLEX], "skip", skip) |
+                    opm(inf, fields[STORE_R_COMPLEX], "src", Rd5(src)) |
+                    opm(inf, fields[STORE_R_COMPLEX], "src_fmt", src_width) |
+                    opr(inf, fields[STORE_R_COMPLEX], "src_reg", REG_IW(src)) |
+                    opm(inf, fields[STORE_R_COMPLEX], "sat_en", do_sat) |
+                    opm(inf, fields[STORE_R_COMPLEX], "dst_mem", dest_mem) |
+                    opr(inf, fields[STORE_R_COMPLEX], "dst_addr", dest_addr);
 
             return op;
         }
@@ -79,7 +79,7 @@ namespace Sigma300
 
         public opcode pop_iblm(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, REG dest)
         {
-            if (JOIyEp4419[POP_R] == null) { return null; }
+            if (fields[POP_R] == null) { return null; }
             // The offset must fit a signed 8-bit field; for example, 128 or -129 is reported, and
             // the method returns null.
             if(offset > 127 || offset < -128)
@@ -89,13 +89,13 @@ namespace Sigma300
                 return null;
             }
 
-            opcode op = JOIyEp4419[POP_R]._opcode |
-                    opm(inf, JOIyEp4419[POP_R], "skip", skip) |
-                    opm(inf, JOIyEp4419[POP_R], "guard", false) |
-                    opm(inf, JOIyEp4419[POP_R], "dst", Rd5(dest)) |
-                    opr(inf, JOIyEp4419[POP_R], "dst_reg", REG_IW(dest)) |
-                    opm(inf, JOIyEp4419[POP_R], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[POP_R], "offset", offset);
+            opcode op = fields[POP_R]._opcode |
+                    opm(inf, fields[POP_R], "skip", skip) |
+                    opm(inf, fields[POP_R], "guard", false) |
+                    opm(inf, fields[POP_R], "dst", Rd5(dest)) |
+                    opr(inf, fields[POP_R], "dst_reg", REG_IW(dest)) |
+                    opm(inf, fields[POP_R], "IXI", !pre_inc) |
+                    opr(inf, fields[POP_R], "offset", offset);
 
             return op;
         }
@@ -106,7 +106,7 @@ namespace Sigma300
         /// </summary>
         public opcode pop_pointer(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, int dest_ix)
         {
-            if (JOIyEp4419[POP_R] == null) { return null; }
+            if (fields[POP_R] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -114,20 +114,20 @@ namespace Sigma300
                 return null;
             }
 
-            opcode op = JOIyEp4419[POP_R]._opcode |
-                    opm(inf, JOIyEp4419[POP_R], "skip", skip) |
-                    opm(inf, JOIyEp4419[POP_R], "guard", true) |
-                    opm(inf, JOIyEp4419[POP_R], "dst", REG.IX) |
-                    opr(inf, JOIyEp4419[POP_R], "dst_reg", dest_ix) |
-                    opm(inf, JOIyEp4419[POP_R], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[POP_R], "offset", offset);
+            opcode op = fields[POP_R]._opcode |
+                    opm(inf, fields[POP_R], "skip", skip) |
+                    opm(inf, fields[POP_R], "guard", true) |
+                    opm(inf, fields[POP_R], "dst", REG.IX) |
+                    opr(inf, fields[POP_R], "dst_reg", dest_ix) |
+                    opm(inf, fields[POP_R], "IXI", !pre_inc) |
+                    opr(inf, fields[POP_R], "offset", offset);
 
             return op;
         }
 
         public opcode pop_ab(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, REG dest, FLD dest_fld, bool do_sat)
         {
-            if (JOIyEp4419[POP_AB] == null) { return null; }
+            if (fields[POP_AB] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -148,21 +148,21 @@ namespace Sigma300
                 reportError("Saturation can only be applied to self-split registers for writes to 'H' or 'F'", inf);
                 return null;
             }
-            opcode op = JOIyEp4419[POP_AB]._opcode |
-                    opm(inf, JOIyEp4419[POP_AB], "skip", skip) |
-                    opm(inf, JOIyEp4419[POP_AB], "dst", Rd5(dest)) |
-                    opm(inf, JOIyEp4419[POP_AB], "dst_fmt", dest_fld) |
-                    opm(inf, JOIyEp4419[POP_AB], "sat_en", do_sat) |
-                    opr(inf, JOIyEp4419[POP_AB], "dst_reg", REG_IW(dest)) |
-                    opm(inf, JOIyEp4419[POP_AB], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[POP_AB], "offset", offset);
+            opcode op = fields[POP_AB]._opcode |
+                    opm(inf, fields[POP_AB], "skip", skip) |
+                    opm(inf, fields[POP_AB], "dst", Rd5(dest)) |
+                    opm(inf, fields[POP_AB], "dst_fmt", dest_fld) |
+                    opm(inf, fields[POP_AB], "sat_en", do_sat) |
+                    opr(inf, fields[POP_AB], "dst_reg", REG_IW(dest)) |
+                    opm(inf, fields[POP_AB], "IXI", !pre_inc) |
+                    opr(inf, fields[POP_AB], "offset", offset);
 
             return op;
         }
 
         public opcode pop_xym(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, params Enum[] dest)
         {
-            if (JOIyEp4419[POP_XYM] == null) { return null; }
+            if (fields[POP_XYM] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -183,20 +183,20 @@ namespace Sigma300
             // One register gives mode 0, two give 1, three give 2; the value written is MODE 8
             // plus this, so 8, 9 or 10.
             int addr_mode = dest.Length - 1; // 1, 2, 3 address modes
-            opcode op = JOIyEp4419[POP_XYM]._opcode |
-                    opm(inf, JOIyEp4419[POP_XYM], "skip", skip) |
-                    opm(inf, JOIyEp4419[POP_XYM], "dst2", dd) |
-                    opm(inf, JOIyEp4419[POP_XYM], "addrmode", (MODE)(8 + addr_mode)) |
-                    opm(inf, JOIyEp4419[POP_XYM], "dst", dest) |
-                    opm(inf, JOIyEp4419[POP_XYM], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[POP_XYM], "offset", offset);
+            opcode op = fields[POP_XYM]._opcode |
+                    opm(inf, fields[POP_XYM], "skip", skip) |
+                    opm(inf, fields[POP_XYM], "dst2", dd) |
+                    opm(inf, fields[POP_XYM], "addrmode", (MODE)(8 + addr_mode)) |
+                    opm(inf, fields[POP_XYM], "dst", dest) |
+                    opm(inf, fields[POP_XYM], "IXI", !pre_inc) |
+                    opr(inf, fields[POP_XYM], "offset", offset);
 
             return op;
         }
 
         public opcode pop_complex(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, REG dest, FLD dest_width, bool do_sat)
         {
-            if (JOIyEp4419[POP_COMPLEX] == null) { return null; }
+            if (fields[POP_COMPLEX] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -208,14 +208,14 @@ namespace Sigma300
             // pop.
             if (FLD.HIGH != dest_width && FLD.SINGLE_WIDTH != dest_width) { dest_width = FLD.DOUBLE_WIDTH; }
             else { dest_width = FLD.SINGLE_WIDTH; }
-            opcode op = JOIyEp4419[POP_COMPLEX]._opcode |
-                    opm(inf, JOIyEp4419[POP_COMPLEX], "skip", skip) |
-                    opm(inf, JOIyEp4419[POP_COMPLEX], "dst", Rd5(dest)) |
-                    opm(inf, JOIyEp4419[POP_COMPLEX], "src_fmt", dest_width) |
-                    opm(inf, JOIyEp4419[POP_COMPLEX], "sat_en", do_sat) |
-                    opr(inf, JOIyEp4419[POP_COMPLEX], "dst_reg", REG_IW(dest)) |
-                    opm(inf, JOIyEp4419[POP_COMPLEX], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[POP_COMPLEX], "offset", offset);
+            opcode op = fields[POP_COMPLEX]._opcode |
+                    opm(inf, fields[POP_COMPLEX], "skip", skip) |
+                    opm(inf, fields[POP_COMPLEX], "dst", Rd5(dest)) |
+                    opm(inf, fields[POP_COMPLEX], "src_fmt", dest_width) |
+                    opm(inf, fields[POP_COMPLEX], "sat_en", do_sat) |
+                    opr(inf, fields[POP_COMPLEX], "dst_reg", REG_IW(dest)) |
+                    opm(inf, fields[POP_COMPLEX], "IXI", !pre_inc) |
+                    opr(inf, fields[POP_COMPLEX], "offset", offset);
 
             return op;
         }
@@ -266,20 +266,20 @@ namespace Sigma300
 
         public opcode push_iblm(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, REG src)
         {
-            if (JOIyEp4419[PUSH_R] == null) { return null; }
+            if (fields[PUSH_R] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
                 reportError(err, inf);
                 return null;
             }
-            opcode op = JOIyEp4419[PUSH_R]._opcode |
-                    opm(inf, JOIyEp4419[PUSH_R], "skip", skip) |
-                    opm(inf, JOIyEp4419[PUSH_R], "guard", false) |
-                    opm(inf, JOIyEp4419[PUSH_R], "src", Rd5(src)) |
-                    opr(inf, JOIyEp4419[PUSH_R], "src_reg", REG_IW(src)) |
-                    opm(inf, JOIyEp4419[PUSH_R], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[PUSH_R], "offset", offset);
+            opcode op = fields[PUSH_R]._opcode |
+                    opm(inf, fields[PUSH_R], "skip", skip) |
+                    opm(inf, fields[PUSH_R], "guard", false) |
+                    opm(inf, fields[PUSH_R], "src", Rd5(src)) |
+                    opr(inf, fields[PUSH_R], "src_reg", REG_IW(src)) |
+                    opm(inf, fields[PUSH_R], "IXI", !pre_inc) |
+                    opr(inf, fields[PUSH_R], "offset", offset);
 
             return op;
         }
@@ -290,20 +290,20 @@ namespace Sigma300
         /// </summary>
         public opcode push_pointer(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, int src_ix)
         {
-            if (JOIyEp4419[PUSH_R] == null) { return null; }
+            if (fields[PUSH_R] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
                 reportError(err, inf);
                 return null;
             }
-            opcode op = JOIyEp4419[PUSH_R]._opcode |
-                    opm(inf, JOIyEp4419[PUSH_R], "skip", skip) |
-                    opm(inf, JOIyEp4419[PUSH_R], "guard", true) |
-                    opm(inf, JOIyEp4419[PUSH_R], "src", REG.IX) |
-                    opr(inf, JOIyEp4419[PUSH_R], "src_reg", src_ix) |
-                    opm(inf, JOIyEp4419[PUSH_R], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[PUSH_R], "offset", offset);
+            opcode op = fields[PUSH_R]._opcode |
+                    opm(inf, fields[PUSH_R], "skip", skip) |
+                    opm(inf, fields[PUSH_R], "guard", true) |
+                    opm(inf, fields[PUSH_R], "src", REG.IX) |
+                    opr(inf, fields[PUSH_R], "src_reg", src_ix) |
+                    opm(inf, fields[PUSH_R], "IXI", !pre_inc) |
+                    opr(inf, fields[PUSH_R], "offset", offset);
 
             return op;
         }
@@ -311,7 +311,7 @@ namespace Sigma300
 
         public opcode push_ab(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, REG src, FLD src_fld, bool do_sat)
         {
-            if (JOIyEp4419[PUSH_AB] == null) { return null; }
+            if (fields[PUSH_AB] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -332,21 +332,21 @@ namespace Sigma300
                 reportError("Saturation can only be applied to self-split registers for writes to 'H' or 'F'", inf);
                 return null;
             }
-            opcode op = JOIyEp4419[PUSH_AB]._opcode |
-                    opm(inf, JOIyEp4419[PUSH_AB], "skip", skip) |
-                    opm(inf, JOIyEp4419[PUSH_AB], "src", Rd5(src)) |
-                    opm(inf, JOIyEp4419[PUSH_AB], "src_fmt", src_fld) |
-                    opm(inf, JOIyEp4419[PUSH_AB], "sat_en", do_sat) |
-                    opr(inf, JOIyEp4419[PUSH_AB], "src_reg", REG_IW(src)) |
-                    opm(inf, JOIyEp4419[PUSH_AB], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[PUSH_AB], "offset", offset);
+            opcode op = fields[PUSH_AB]._opcode |
+                    opm(inf, fields[PUSH_AB], "skip", skip) |
+                    opm(inf, fields[PUSH_AB], "src", Rd5(src)) |
+                    opm(inf, fields[PUSH_AB], "src_fmt", src_fld) |
+                    opm(inf, fields[PUSH_AB], "sat_en", do_sat) |
+                    opr(inf, fields[PUSH_AB], "src_reg", REG_IW(src)) |
+                    opm(inf, fields[PUSH_AB], "IXI", !pre_inc) |
+                    opr(inf, fields[PUSH_AB], "offset", offset);
 
             return op;
         }
 
         public opcode push_xym(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, params Enum[] src)
         {
-            if (JOIyEp4419[PUSH_XYM] == null) { return null; }
+            if (fields[PUSH_XYM] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -367,20 +367,20 @@ namespace Sigma300
             // One register gives mode 0, two give 1, three give 2; the value written is MODE 8
             // plus this, so 8, 9 or 10.
             int addr_mode = src.Length - 1; // 1, 2, 3 address modes
-            opcode op = JOIyEp4419[PUSH_XYM]._opcode |
-                    opm(inf, JOIyEp4419[PUSH_XYM], "skip", skip) |
-                    opm(inf, JOIyEp4419[PUSH_XYM], "src2", dd) |
-                    opm(inf, JOIyEp4419[PUSH_XYM], "addrmode", (MODE)(8 + addr_mode)) |
-                    opm(inf, JOIyEp4419[PUSH_XYM], "src", src) |
-                    opm(inf, JOIyEp4419[PUSH_XYM], "IXI", !pre_inc) | 
-                    opr(inf, JOIyEp4419[PUSH_XYM], "offset", offset);
+            opcode op = fields[PUSH_XYM]._opcode |
+                    opm(inf, fields[PUSH_XYM], "skip", skip) |
+                    opm(inf, fields[PUSH_XYM], "src2", dd) |
+                    opm(inf, fields[PUSH_XYM], "addrmode", (MODE)(8 + addr_mode)) |
+                    opm(inf, fields[PUSH_XYM], "src", src) |
+                    opm(inf, fields[PUSH_XYM], "IXI", !pre_inc) | 
+                    opr(inf, fields[PUSH_XYM], "offset", offset);
 
             return op;
         }
 
         public opcode push_complex(IErrorInfo inf, SKIP skip, int offset, bool pre_inc, REG src, FLD src_width, bool do_sat)
         {
-            if (JOIyEp4419[PUSH_COMPLEX] == null) { return null; }
+            if (fields[PUSH_COMPLEX] == null) { return null; }
             if (offset > 127 || offset < -128)
             {
                 string err = String.Format("IX offset value {0} is out of range (-128 - 127)", offset);
@@ -391,14 +391,14 @@ namespace Sigma300
             // DOUBLE_WIDTH.
             if (FLD.HIGH != src_width && FLD.SINGLE_WIDTH != src_width) { src_width = FLD.DOUBLE_WIDTH; }
             else { src_width = FLD.SINGLE_WIDTH; }
-            opcode op = JOIyEp4419[PUSH_COMPLEX]._opcode |
-                    opm(inf, JOIyEp4419[PUSH_COMPLEX], "skip", skip) |
-                    opm(inf, JOIyEp4419[PUSH_COMPLEX], "src", Rd5(src)) |
-                    opm(inf, JOIyEp4419[PUSH_COMPLEX], "src_fmt", src_width) |
-                    opm(inf, JOIyEp4419[PUSH_COMPLEX], "sat_en", do_sat) |
-                    opr(inf, JOIyEp4419[PUSH_COMPLEX], "src_reg", REG_IW(src)) |
-                    opm(inf, JOIyEp4419[PUSH_COMPLEX], "IXI", !pre_inc) |
-                    opr(inf, JOIyEp4419[PUSH_COMPLEX], "offset", offset);
+            opcode op = fields[PUSH_COMPLEX]._opcode |
+                    opm(inf, fields[PUSH_COMPLEX], "skip", skip) |
+                    opm(inf, fields[PUSH_COMPLEX], "src", Rd5(src)) |
+                    opm(inf, fields[PUSH_COMPLEX], "src_fmt", src_width) |
+                    opm(inf, fields[PUSH_COMPLEX], "sat_en", do_sat) |
+                    opr(inf, fields[PUSH_COMPLEX], "src_reg", REG_IW(src)) |
+                    opm(inf, fields[PUSH_COMPLEX], "IXI", !pre_inc) |
+                    opr(inf, fields[PUSH_COMPLEX], "offset", offset);
 
             return op;
         }

@@ -15,15 +15,15 @@ namespace Sigma300
 
             if (FLG.IMG == src1_flg)
             {
-                alu = _instrCache["alu_subi_instr"];
+                alu = fields["alu_subi_instr"];
             }
             else if (FLG.CNJ == src1_flg)
             {
-                alu = _instrCache["alu_subc_instr"];
+                alu = fields["alu_subc_instr"];
             }
             else
             {
-                alu = _instrCache["alu_subf_instr"];
+                alu = fields["alu_subf_instr"];
             }
 
             // A template missing from the cache makes the method return null instead of a partial
@@ -54,7 +54,7 @@ namespace Sigma300
         /// </summary>
         public opcode mp_cmp_alu_dual(IErrorInfo inf, REG add_dest, REG sub_dest, REG src0, REG src1)
         {
-            Instr alu = _instrCache["alu_gt_lt_ct_cf_instr"];
+            Instr alu = fields["alu_gt_lt_ct_cf_instr"];
 
             if (alu == null)
             {
@@ -78,7 +78,7 @@ namespace Sigma300
 
         public opcode mp_cmp_mult(IErrorInfo inf, REG dest, REG src0, FLG src0_flg, REG src1)
         {
-            Instr mac = _instrCache["mac_add_mpy_instr"];
+            Instr mac = fields["mac_add_mpy_instr"];
 
             if (mac == null)
             {
@@ -123,7 +123,7 @@ namespace Sigma300
         /// </summary>
         public opcode mp_complex_rb_inst(IErrorInfo inf, SKIP skip, opcode alu, opcode mac, opcode ld_st_dm0, opcode dag0, opcode ld_st_dm1, opcode dag1, opcode rbdag)
         {
-            Instr psop = _instrCache["psop_instr"];
+            Instr psop = fields["psop_instr"];
 
             // rbdag is required here; without it the whole bundle is dropped and null is returned.
             if (psop == null || rbdag == null)
@@ -137,12 +137,12 @@ namespace Sigma300
                 // dag0 is wrapped in a copy of the library DAG0 definition so Decoder.GetFields
                 // can split it by that layout; the dag1 branch does the same with the DAG1
                 // definition.
-                Instr dag = new Instr(InstrLibrary.Instance.GetInstrs()["DM_dag_mod_i4_l4"]);
+                Instr dag = new Instr(InstructionTable.LoadInstructions()["DM_dag_mod_i4_l4"]);
                 dag._opcode = dag0;
                 dag._parallel_field = true;
                 if (dag != null)
                 {
-                    Instr rbdag_def = _instrCache["dag_ppi_c4_m4_mod"];
+                    Instr rbdag_def = fields["dag_ppi_c4_m4_mod"];
                     // Only when the PARALLEL_FIELD bit of rbdag is set (the dag0 form built by
                     // mp_cmp_dag0_rb_offset sets it to 0, so this depends on the template's
                     // default) are the DAG0 mode, offset and index copied into it; otherwise rbdag
@@ -162,12 +162,12 @@ namespace Sigma300
 
             if (dag1 != null && (uint)dag1 != 0)
             {
-                Instr dag = new Instr(InstrLibrary.Instance.GetInstrs()["PM_dag_mod_i4_m4_l2"]);
+                Instr dag = new Instr(InstructionTable.LoadInstructions()["PM_dag_mod_i4_m4_l2"]);
                 dag._opcode = dag1;
                 dag._parallel_field = true;
                 if (dag != null)
                 {
-                    Instr rbdag_def = _instrCache["dag_ppi_c4_m4_mod"];
+                    Instr rbdag_def = fields["dag_ppi_c4_m4_mod"];
                     // The opposite test from the dag0 branch: the dag1 fields are merged only when
                     // PARALLEL_FIELD is clear, so at most one of the two branches can change a
                     // given rbdag word.
@@ -200,7 +200,7 @@ namespace Sigma300
 
         public opcode mp_cmp_dag0_rb_offset(IErrorInfo inf, REG dag_ix, int offset, bool pre_inc)
         {
-            Instr rb = _instrCache["dag_ppi_c4_m4_mod"];
+            Instr rb = fields["dag_ppi_c4_m4_mod"];
 
             if (rb == null)
             {
@@ -230,7 +230,7 @@ namespace Sigma300
 
         public opcode mp_cmp_dag1_rb_offset(IErrorInfo inf, REG dag_ix, int offset, bool pre_inc)
         {
-            Instr rb = _instrCache["dag_ppi_c4_m4_mod"];
+            Instr rb = fields["dag_ppi_c4_m4_mod"];
 
             if (rb == null)
             {
@@ -263,7 +263,7 @@ namespace Sigma300
         /// </summary>
         public opcode mp_inst(IErrorInfo inf, SKIP skip, opcode alu, opcode mac, opcode ld_st_dm0, opcode dag0, opcode ld_st_dm1, opcode dag1)
         {
-            Instr psop = _instrCache["psop_instr"];
+            Instr psop = fields["psop_instr"];
 
             if (psop == null)
             {
@@ -291,7 +291,7 @@ namespace Sigma300
 
         public opcode mp_load_dm0(IErrorInfo inf, params System.Enum[] dest)
         {
-            Instr psop = _instrCache["ld_dm0"];
+            Instr psop = fields["ld_dm0"];
 
             if (psop == null)
             {
@@ -315,7 +315,7 @@ namespace Sigma300
 
         public opcode mp_load_accum_dm0(IErrorInfo inf, REG dest, FLD dest_fld)
         {
-            Instr psop = _instrCache["ld_dm0"];
+            Instr psop = fields["ld_dm0"];
 
             if (psop == null)
             {
@@ -340,7 +340,7 @@ namespace Sigma300
 
         public opcode mp_store_dm0(IErrorInfo inf, REG src, FLD src_fld)
         {
-            Instr psop = _instrCache["st_dm0"];
+            Instr psop = fields["st_dm0"];
 
             if (psop == null)
             {
@@ -363,7 +363,7 @@ namespace Sigma300
 
         public opcode mp_load_dm1(IErrorInfo inf, params System.Enum[] dest)
         {
-            Instr psop = _instrCache["ld_dm1"];
+            Instr psop = fields["ld_dm1"];
 
             if (psop == null)
             {
@@ -385,7 +385,7 @@ namespace Sigma300
 
         public opcode mp_load_accum_dm1(IErrorInfo inf, REG dest, FLD dest_fld)
         {
-            Instr psop = _instrCache["ld_dm1"];
+            Instr psop = fields["ld_dm1"];
 
             if (psop == null)
             {
@@ -408,7 +408,7 @@ namespace Sigma300
 
         public opcode mp_store_dm1(IErrorInfo inf, REG src, FLD src_fld)
         {
-            Instr psop = _instrCache["st_dm1"];
+            Instr psop = fields["st_dm1"];
 
             if (psop == null)
             {
@@ -435,7 +435,7 @@ namespace Sigma300
 
         public opcode mp_dag0_offset(IErrorInfo inf, REG ix, int offset, bool pre_inc)
         {
-            Instr dag = _instrCache["DM_dag_mod_i4_l4"];
+            Instr dag = fields["DM_dag_mod_i4_l4"];
 
             if (dag == null)
             {
@@ -458,7 +458,7 @@ namespace Sigma300
 
         public opcode mp_dag0_modify(IErrorInfo inf, REG ix, int offset, bool pre_inc)
         {
-            Instr dag = _instrCache["DM_dag_mod_i4_l4"];
+            Instr dag = fields["DM_dag_mod_i4_l4"];
 
             if (dag == null)
             {
@@ -484,7 +484,7 @@ namespace Sigma300
 
         public opcode mp_dag1_offset(IErrorInfo inf, REG ix, int offset, bool pre_inc)
         {
-            Instr dag = _instrCache["PM_dag_mod_i4_m4_l2"];
+            Instr dag = fields["PM_dag_mod_i4_m4_l2"];
 
             if (dag == null)
             {
@@ -506,7 +506,7 @@ namespace Sigma300
 
         public opcode mp_dag1_modify(IErrorInfo inf, REG ix, int offset, bool pre_inc)
         {
-            Instr dag = _instrCache["PM_dag_mod_i4_m4_l2"];
+            Instr dag = fields["PM_dag_mod_i4_m4_l2"];
 
             if (dag == null)
             {

@@ -11,7 +11,7 @@ namespace Sigma300
         /// </summary>
         public opcode mp_add(IErrorInfo inf, REG src, REG dest, OPR alu_op)
         {
-            Instr ins = JOIyEp4419["MP_ADD"];
+            Instr ins = fields["MP_ADD"];
             // A name missing from the instruction table yields null instead of a word, so callers
             // must handle a null opcode.
             if (ins == null) return null;
@@ -34,7 +34,7 @@ namespace Sigma300
         /// </summary>
         public opcode mp_dots1(IErrorInfo inf, REG left, REG right, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS1"];
+            Instr ins = fields["MP_DOTS1"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -49,7 +49,7 @@ namespace Sigma300
         }
         public opcode mp_dots2(IErrorInfo inf, REG xsrc, REG final_left, REG ysrc, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS2"];
+            Instr ins = fields["MP_DOTS2"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -77,7 +77,7 @@ namespace Sigma300
         }
         public opcode mp_dots3(IErrorInfo inf, REG xsrc, REG final_left, REG ysrc, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS2"];
+            Instr ins = fields["MP_DOTS2"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -97,7 +97,7 @@ namespace Sigma300
         }
         public opcode mp_dots4(IErrorInfo inf, REG xsrc, REG final_left, REG ysrc, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS2"];
+            Instr ins = fields["MP_DOTS2"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -140,7 +140,7 @@ namespace Sigma300
 
         public opcode mp_dots_dp1(IErrorInfo inf, REG left, REG right, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS_DP1"];
+            Instr ins = fields["MP_DOTS_DP1"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -157,7 +157,7 @@ namespace Sigma300
         }
         public opcode mp_dots_dp2(IErrorInfo inf, REG xsrc, REG final_left, REG ysrc, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS_DP2"];
+            Instr ins = fields["MP_DOTS_DP2"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -182,7 +182,7 @@ namespace Sigma300
         /// </summary>
         public opcode mp_dual_data_mult(IErrorInfo inf, MODE mode, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DUAL_DATA_MULT"];
+            Instr ins = fields["MP_DUAL_DATA_MULT"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -192,7 +192,7 @@ namespace Sigma300
         }
         public opcode mp_dots2_special(IErrorInfo inf, REG xsrc, REG ysrc, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS2_SPECIAL"];
+            Instr ins = fields["MP_DOTS2_SPECIAL"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -204,7 +204,7 @@ namespace Sigma300
         }
         public opcode mp_dots3_special(IErrorInfo inf, REG xsrc, REG final, REG ysrc, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DOTS3_SPECIAL"];
+            Instr ins = fields["MP_DOTS3_SPECIAL"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -223,7 +223,7 @@ namespace Sigma300
         }
         public opcode mp_dual_accum_mult(IErrorInfo inf, REG left, REG right, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DUAL_ACCUM_MULT"];
+            Instr ins = fields["MP_DUAL_ACCUM_MULT"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));
@@ -236,7 +236,7 @@ namespace Sigma300
         }
         public opcode mp_dual_data_squared(IErrorInfo inf, REG left, REG right, REG dest)
         {
-            Instr ins = JOIyEp4419["MP_DUAL_DATA_SQUARED"];
+            Instr ins = fields["MP_DUAL_DATA_SQUARED"];
             if (ins == null) return null;
             opcode code = ins._opcode;
             code = (opcode)((ulong)code | logic(inf, ins, "alu_en", new Enum[] { SKIP.DO }));

@@ -8,7 +8,7 @@ namespace Sigma300
 		public opcode dag_copy(IErrorInfo inf, SKIP skip, int dest_ix, int src_ix, int increment)
 		{
 			// A missing instruction definition yields null with no error reported here.
-			Instr instr = JOIyEp4419["dag_copy"];
+			Instr instr = fields["dag_copy"];
 			if (instr == null)
 				return null;
 
@@ -37,7 +37,7 @@ namespace Sigma300
 
 		public opcode dag_copy_index(IErrorInfo inf, SKIP skip, int dest_ix, int src_ix, int increment)
 		{
-			Instr instr = JOIyEp4419["dag_copy_index"];
+			Instr instr = fields["dag_copy_index"];
 			if (instr == null)
 				return null;
 
@@ -63,7 +63,7 @@ namespace Sigma300
 
 		public opcode move_imm_imm(IErrorInfo inf, SKIP skip, MEM src_mem, int src_addr, MEM dest_mem, int dest_addr, MODE width)
 		{
-			Instr instr = JOIyEp4419["move_imm_imm"];
+			Instr instr = fields["move_imm_imm"];
 			if (instr == null)
 				return null; 
 
@@ -85,7 +85,7 @@ namespace Sigma300
 
 		public opcode move_imm_idx(IErrorInfo inf, SKIP skip, MEM src_mem, int src_addr, MEM dest_mem, REG dest_ix, int offset, bool pre_inc, MODE width)
 		{
-			Instr instr = JOIyEp4419["move_imm_idx"];
+			Instr instr = fields["move_imm_idx"];
 			if (instr == null)
 				return null;
 
@@ -120,7 +120,7 @@ namespace Sigma300
 
 		public opcode move_idx_imm(IErrorInfo inf, SKIP skip, MEM src_mem, REG src_ix, MEM dest_mem, int dest_addr, int offset, bool pre_inc, MODE width)
 		{
-			Instr instr = JOIyEp4419["move_idx_imm"];
+			Instr instr = fields["move_idx_imm"];
 			if (instr == null)
 				return null;
 	
@@ -152,7 +152,7 @@ namespace Sigma300
 
 		public opcode move_idx_idx(IErrorInfo inf, SKIP skip, MEM src_mem, REG src_ix, int src_offset, bool src_pre_inc, MEM dest_mem, REG dest_ix, int dest_offset, bool dest_pre_inc, MODE width)
 		{
-			Instr instr = JOIyEp4419["move_idx_idx"];
+			Instr instr = fields["move_idx_idx"];
 			if (instr == null)
 				return null;
 
@@ -197,16 +197,16 @@ namespace Sigma300
 
 		public opcode set_double(IErrorInfo inf, SKIP skip, Double value, REG dest, FLD dest_fld)
 		{
-			// Scales the value into fixed point by multiplying by HypyzFOss0; the cast to int
+			// Scales the value into fixed point by multiplying by scale; the cast to int
 			// truncates toward zero and keeps only the low 32 bits, so the result may not match
 			// the scaled value for large inputs.
-			int tmp = (int)(HypyzFOss0 * value);
+			int tmp = (int)(scale * value);
 			return set(inf, skip, tmp, dest, dest_fld);
 		}
 
 		public opcode set(IErrorInfo inf, SKIP skip, long value, REG dest, FLD dest_fld)
 		{
-			Instr instr = JOIyEp4419["set"];
+			Instr instr = fields["set"];
 			if (instr == null)
 				return null; 
 
@@ -263,7 +263,7 @@ namespace Sigma300
 			// Builds the parallel instruction word from sub-opcodes that are already encoded. Each
 			// sub-opcode is cast to int and placed in its own address field, so each must fit the
 			// width of that field.
-			Instr instr = JOIyEp4419["complex_inst"];
+			Instr instr = fields["complex_inst"];
 			if (instr == null)
 				return null;
 
@@ -289,7 +289,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_load_dm0(IErrorInfo inf, REG dest, FLD dest_width)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_load_data_dm0"];
+			Instr instr = fields["cntl_compute_load_data_dm0"];
 			if (instr == null)
 				return null; 
 
@@ -315,7 +315,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_load_accum_dm0(IErrorInfo inf, REG dest, FLD dest_width)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_load_accum_dm0"];
+			Instr instr = fields["cntl_compute_load_accum_dm0"];
 			if (instr == null)
 				return null;
 
@@ -339,7 +339,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_store_dm0(IErrorInfo inf, REG src, FLD src_width)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_store_data_dm0"];
+			Instr instr = fields["cntl_compute_store_data_dm0"];
 			if (instr == null)
 				return null; 
 
@@ -363,7 +363,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_load_dm1(IErrorInfo inf, REG dest, FLD dest_width)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_load_data_dm1"];
+			Instr instr = fields["cntl_compute_load_data_dm1"];
 			if (instr == null)
 				return null;
 
@@ -387,7 +387,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_load_accum_dm1(IErrorInfo inf, REG dest, FLD dest_width)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_load_accum_dm1"];
+			Instr instr = fields["cntl_compute_load_accum_dm1"];
 			if (instr == null)
 				return null; 
 
@@ -411,7 +411,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_store_dm1(IErrorInfo inf, REG src, FLD src_width)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_store_data_dm1"];
+			Instr instr = fields["cntl_compute_store_data_dm1"];
 			if (instr == null)
 				return null; 
 			// Only HIGH, SINGLE_WIDTH and SAT32 select single width. Any other field is widened to
@@ -434,7 +434,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_dag0_offset(IErrorInfo inf, REG dag_ix, int offset, bool pre_inc)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_dag0_offset"];
+			Instr instr = fields["cntl_compute_dag0_offset"];
 			if (instr == null)
 				return null; 
 
@@ -466,7 +466,7 @@ namespace Sigma300
 
 		public opcode mp_cmp_dag1_offset(IErrorInfo inf, REG dag_ix, int offset, bool pre_inc)
 		{
-			Instr instr = JOIyEp4419["cntl_compute_dag1_offset"];
+			Instr instr = fields["cntl_compute_dag1_offset"];
 			if (instr == null)
 				return null; 
 			// Same rule as the DAG0 form: -128 and -16 both become -16, and other offsets must lie
@@ -499,11 +499,11 @@ namespace Sigma300
 			// The src1 flag picks the instruction variant. IMG selects the imaginary form, CNJ
 			// selects the conjugate form, and any other flag selects the plain add.
 			if (FLG.IMG == src1_flg)
-				instr = JOIyEp4419["cntl_compute_alu_add_imag"];
+				instr = fields["cntl_compute_alu_add_imag"];
 			else if (FLG.CNJ == src1_flg)
-				instr = JOIyEp4419["cntl_compute_alu_add_conj"];
+				instr = fields["cntl_compute_alu_add_conj"];
 			else
-				instr = JOIyEp4419["cntl_compute_alu_add"];
+				instr = fields["cntl_compute_alu_add"];
 
 			if (instr == null)
 				return null;

@@ -143,7 +143,7 @@ namespace Sigma300
 						// so modules may nest as statements. Adding a new statement form to the
 						// grammar means widening this test and the matching tests in module, or
 						// the loop stops before it.
-						if ( ( (LA1_0 >= 4 && LA1_0 <= 5) || LA1_0 == 7 || (LA1_0 >= 9 && LA1_0 <= OPENBRACE) || (LA1_0 >= GROUP && LA1_0 <= DATA) || (LA1_0 >= SEMI && LA1_0 <= INTEGER) || (LA1_0 >= MINUS && LA1_0 <= CCB) || LA1_0 == 44 || LA1_0 == 46 || (LA1_0 >= POINTER && LA1_0 <= POINTER_BASE) || (LA1_0 >= ACCUMA && LA1_0 <= CDB) || (LA1_0 >= ACCUMAB && LA1_0 <= REGXY7) || LA1_0 == 110 || LA1_0 == 154 || LA1_0 == 156 || LA1_0 == 158 || LA1_0 == 160 || (LA1_0 >= J && LA1_0 <= GET) || (LA1_0 >= MC && LA1_0 <= MR) || LA1_0 == MODULE || (LA1_0 >= ELSE && LA1_0 <= ENDDO) || (LA1_0 >= SKIPIFCB && LA1_0 <= SKIP) ) )
+						if ( ( (LA1_0 >= 4 && LA1_0 <= 5) || LA1_0 == 7 || (LA1_0 >= 9 && LA1_0 <= OPENBRACE) || (LA1_0 >= GROUP && LA1_0 <= DATA) || (LA1_0 >= SEMI && LA1_0 <= INTEGER) || (LA1_0 >= MINUS && LA1_0 <= CCB) || LA1_0 == 44 || LA1_0 == 46 || (LA1_0 >= POINTER && LA1_0 <= POINTER_BASE) || (LA1_0 >= ACCUMA && LA1_0 <= CDB) || (LA1_0 >= ACCUMAB && LA1_0 <= REGXY7) || LA1_0 == 110 || LA1_0 == 154 || LA1_0 == 156 || LA1_0 == 158 || LA1_0 == 160 || (LA1_0 >= J && LA1_0 <= GET) || (LA1_0 >= MC && LA1_0 <= MR) || LA1_0 == MODULE || (LA1_0 >= ELSE && LA1_0 <= ENDDO) || (LA1_0 >= SKIPIFCB && LA1_0 <= S300TokenTypes.SKIP) ) )
 						{
 							alt1 = 1;
 						}
@@ -272,7 +272,7 @@ namespace Sigma300
 					// Entering the optional statement list needs the same lookahead set as a
 					// statement start; any other token skips straight to the CLOSEBRACE match, so
 					// an empty braced block is legal.
-					if ( ( (LA4_0 >= 4 && LA4_0 <= 5) || LA4_0 == 7 || (LA4_0 >= 9 && LA4_0 <= OPENBRACE) || (LA4_0 >= GROUP && LA4_0 <= DATA) || (LA4_0 >= SEMI && LA4_0 <= INTEGER) || (LA4_0 >= MINUS && LA4_0 <= CCB) || LA4_0 == 44 || LA4_0 == 46 || (LA4_0 >= POINTER && LA4_0 <= POINTER_BASE) || (LA4_0 >= ACCUMA && LA4_0 <= CDB) || (LA4_0 >= ACCUMAB && LA4_0 <= REGXY7) || LA4_0 == 110 || LA4_0 == 154 || LA4_0 == 156 || LA4_0 == 158 || LA4_0 == 160 || (LA4_0 >= J && LA4_0 <= GET) || (LA4_0 >= MC && LA4_0 <= MR) || LA4_0 == MODULE || (LA4_0 >= ELSE && LA4_0 <= ENDDO) || (LA4_0 >= SKIPIFCB && LA4_0 <= SKIP) ) )
+					if ( ( (LA4_0 >= 4 && LA4_0 <= 5) || LA4_0 == 7 || (LA4_0 >= 9 && LA4_0 <= OPENBRACE) || (LA4_0 >= GROUP && LA4_0 <= DATA) || (LA4_0 >= SEMI && LA4_0 <= INTEGER) || (LA4_0 >= MINUS && LA4_0 <= CCB) || LA4_0 == 44 || LA4_0 == 46 || (LA4_0 >= POINTER && LA4_0 <= POINTER_BASE) || (LA4_0 >= ACCUMA && LA4_0 <= CDB) || (LA4_0 >= ACCUMAB && LA4_0 <= REGXY7) || LA4_0 == 110 || LA4_0 == 154 || LA4_0 == 156 || LA4_0 == 158 || LA4_0 == 160 || (LA4_0 >= J && LA4_0 <= GET) || (LA4_0 >= MC && LA4_0 <= MR) || LA4_0 == MODULE || (LA4_0 >= ELSE && LA4_0 <= ENDDO) || (LA4_0 >= SKIPIFCB && LA4_0 <= S300TokenTypes.SKIP) ) )
 					{
 						alt4 = 1;
 					}
@@ -286,7 +286,7 @@ namespace Sigma300
 							int alt3 = 2;
 							int LA3_0 = input.LA(1);
 
-							if ( ( (LA3_0 >= 4 && LA3_0 <= 5) || LA3_0 == 7 || (LA3_0 >= 9 && LA3_0 <= OPENBRACE) || (LA3_0 >= GROUP && LA3_0 <= DATA) || (LA3_0 >= SEMI && LA3_0 <= INTEGER) || (LA3_0 >= MINUS && LA3_0 <= CCB) || LA3_0 == 44 || LA3_0 == 46 || (LA3_0 >= POINTER && LA3_0 <= POINTER_BASE) || (LA3_0 >= ACCUMA && LA3_0 <= CDB) || (LA3_0 >= ACCUMAB && LA3_0 <= REGXY7) || LA3_0 == 110 || LA3_0 == 154 || LA3_0 == 156 || LA3_0 == 158 || LA3_0 == 160 || (LA3_0 >= J && LA3_0 <= GET) || (LA3_0 >= MC && LA3_0 <= MR) || LA3_0 == MODULE || (LA3_0 >= ELSE && LA3_0 <= ENDDO) || (LA3_0 >= SKIPIFCB && LA3_0 <= SKIP) ) )
+							if ( ( (LA3_0 >= 4 && LA3_0 <= 5) || LA3_0 == 7 || (LA3_0 >= 9 && LA3_0 <= OPENBRACE) || (LA3_0 >= GROUP && LA3_0 <= DATA) || (LA3_0 >= SEMI && LA3_0 <= INTEGER) || (LA3_0 >= MINUS && LA3_0 <= CCB) || LA3_0 == 44 || LA3_0 == 46 || (LA3_0 >= POINTER && LA3_0 <= POINTER_BASE) || (LA3_0 >= ACCUMA && LA3_0 <= CDB) || (LA3_0 >= ACCUMAB && LA3_0 <= REGXY7) || LA3_0 == 110 || LA3_0 == 154 || LA3_0 == 156 || LA3_0 == 158 || LA3_0 == 160 || (LA3_0 >= J && LA3_0 <= GET) || (LA3_0 >= MC && LA3_0 <= MR) || LA3_0 == MODULE || (LA3_0 >= ELSE && LA3_0 <= ENDDO) || (LA3_0 >= SKIPIFCB && LA3_0 <= S300TokenTypes.SKIP) ) )
 							{
 								alt3 = 1;
 							}
@@ -345,7 +345,7 @@ namespace Sigma300
 
 							adaptor.AddChild(root_1, stream_TEXT.NextNode());
 							// src\\Parser\\S300.g:136:19: ( value )?
-							if ( stream_value.HasNext() )
+							if ( stream_value.HasNext )
 							{
 								adaptor.AddChild(root_1, stream_value.NextTree());
 
@@ -354,9 +354,9 @@ namespace Sigma300
 							// read again if the rewrite is replayed.
 							stream_value.Reset();
 							// src\\Parser\\S300.g:136:26: ( ( statement )+ )?
-							if ( stream_statement.HasNext() )
+							if ( stream_statement.HasNext )
 							{
-								while ( stream_statement.HasNext() )
+								while ( stream_statement.HasNext )
 								{
 									adaptor.AddChild(root_1, stream_statement.NextTree());
 

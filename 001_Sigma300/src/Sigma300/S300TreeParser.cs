@@ -812,7 +812,7 @@ namespace Sigma300 {
 
                 // Configuration is read once, in the declarations pass. The text after "##[" must
                 // split on spaces into exactly a key and a value.
-                if (_parse_pass == ParsePass.passDec) {
+                if (_parse_pass == ParsePass.passMemory) {
                     string s = (CONFIG7!=null?CONFIG7.Text:null);
                     s = s.Replace("##[", "");
                     string[] strs = s.Split( new Char[] {' '}, StringSplitOptions.RemoveEmptyEntries);

@@ -371,7 +371,7 @@ namespace Sigma300
 						// ADAU145XRealParallelsFxn.g3:113:16: ^( PRLLMULT_DUAL_DATA dual_data_oprd )
 						{
 							object root_1 = (object)adaptor.GetNilNode();
-							root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(S300_S300RealParallel.PRLLMULT_DUAL_DATA, "PRLLMULT_DUAL_DATA"), root_1);
+							root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(S300TokenTypes.PRLLMULT_DUAL_DATA, "PRLLMULT_DUAL_DATA"), root_1);
 
 							adaptor.AddChild(root_1, stream_dual_data_oprd.NextTree());
 
@@ -478,8 +478,8 @@ namespace Sigma300
 			object root_0 = null;
 			dual_data_0A_return dual_data_0A55 = default(dual_data_0A_return);
 			dual_data_0B_return dual_data_0B56 = default(dual_data_0B_return);
-			S300_FrntEnd.S300_S300CplxParallel.parll_seperator_return parll_seperator57 = default(S300_FrntEnd.S300_S300CplxParallel.parll_seperator_return);
-			S300_FrntEnd.S300_S300CplxParallel.parll_seperator_return parll_seperator59 = default(S300_FrntEnd.S300_S300CplxParallel.parll_seperator_return);
+			S300_S300CplxParallel.parll_seperator_return parll_seperator57 = default(S300_S300CplxParallel.parll_seperator_return);
+			S300_S300CplxParallel.parll_seperator_return parll_seperator59 = default(S300_S300CplxParallel.parll_seperator_return);
 
 			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dual_data_0A = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule dual_data_0A");
 			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dual_data_0B = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule dual_data_0B");
@@ -591,7 +591,7 @@ namespace Sigma300
 				root_0 = (object)adaptor.GetNilNode();
 				// -> MODE_R0 dual_data_0A
 				{
-					adaptor.AddChild(root_0, adaptor.Create(S300_S300RealParallel.MODE_R0, "MODE_R0"));
+					adaptor.AddChild(root_0, adaptor.Create(S300TokenTypes.MODE_R0, "MODE_R0"));
 					adaptor.AddChild(root_0, stream_dual_data_0A.NextTree());
 				}
 

@@ -53,7 +53,7 @@ namespace Sigma300 {
 		/// Must stay below its transitionS array. Static field initializers run in textual order,
 		/// so moving this line up would unpack a null array when the type initializes.
 		/// </summary>
-		private static readonly string[] SingleAluDfa1_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa1_transitionS);
+		private static readonly short[][] SingleAluDfa1_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa1_transitionS);
 		/// <summary>
 		/// Same transition rows, eot, eof, accept and special data as Dfa1. Only min and max
 		/// differ, so the two DFAs walk the same states but take different token ranges per state.
@@ -65,7 +65,7 @@ namespace Sigma300 {
 		private static readonly char[] SingleAluDfa2_max = Antlr.Runtime.DFA.UnpackEncodedStringToUnsignedChars(EncodedStrings.Get(112004));
 		private static readonly short[] SingleAluDfa2_accept = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(111940));
 		private static readonly short[] SingleAluDfa2_special = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(100880));
-		private static readonly string[] SingleAluDfa2_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa2_transitionS);
+		private static readonly short[][] SingleAluDfa2_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa2_transitionS);
 		/// <summary>
 		/// The largest decision in this part, with one row per state. The empty rows are terminal
 		/// states.
@@ -81,7 +81,7 @@ namespace Sigma300 {
 		/// Unpacked after SingleAluDfa3_transitionS for the same initialization-order reason as
 		/// Dfa1.
 		/// </summary>
-		private static readonly string[] SingleAluDfa3_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa3_transitionS);
+		private static readonly short[][] SingleAluDfa3_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa3_transitionS);
 		/// <summary>
 		/// Several states here share one packed row, so they have the same outgoing edges.
 		/// </summary>
@@ -92,7 +92,7 @@ namespace Sigma300 {
 		private static readonly char[] SingleAluDfa4_max = Antlr.Runtime.DFA.UnpackEncodedStringToUnsignedChars(EncodedStrings.Get(113652));
 		private static readonly short[] SingleAluDfa4_accept = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(113732));
 		private static readonly short[] SingleAluDfa4_special = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(113780));
-		private static readonly string[] SingleAluDfa4_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa4_transitionS);
+		private static readonly short[][] SingleAluDfa4_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa4_transitionS);
 		/// <summary>
 		/// Prediction for a smaller decision. It reuses the eot, eof and special data of Dfa1 but
 		/// has its own accept map.
@@ -104,7 +104,7 @@ namespace Sigma300 {
 		private static readonly char[] SingleAluDfa5_max = Antlr.Runtime.DFA.UnpackEncodedStringToUnsignedChars(EncodedStrings.Get(113984));
 		private static readonly short[] SingleAluDfa5_accept = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(114024));
 		private static readonly short[] SingleAluDfa5_special = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(100880));
-		private static readonly string[] SingleAluDfa5_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa5_transitionS);
+		private static readonly short[][] SingleAluDfa5_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa5_transitionS);
 		/// <summary>
 		/// Prediction tables with their own eot, eof and special strings, unlike the Dfa1, Dfa2 and
 		/// Dfa5 group.
@@ -116,7 +116,7 @@ namespace Sigma300 {
 		private static readonly char[] SingleAluDfa6_max = Antlr.Runtime.DFA.UnpackEncodedStringToUnsignedChars(EncodedStrings.Get(114288));
 		private static readonly short[] SingleAluDfa6_accept = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(114336));
 		private static readonly short[] SingleAluDfa6_special = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(22614));
-		private static readonly string[] SingleAluDfa6_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa6_transitionS);
+		private static readonly short[][] SingleAluDfa6_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa6_transitionS);
 		/// <summary>
 		/// The empty entries are states with no outgoing edges.
 		/// </summary>
@@ -127,7 +127,7 @@ namespace Sigma300 {
 		private static readonly char[] SingleAluDfa7_max = Antlr.Runtime.DFA.UnpackEncodedStringToUnsignedChars(EncodedStrings.Get(114756));
 		private static readonly short[] SingleAluDfa7_accept = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(114824));
 		private static readonly short[] SingleAluDfa7_special = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(42304));
-		private static readonly string[] SingleAluDfa7_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa7_transitionS);
+		private static readonly short[][] SingleAluDfa7_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa7_transitionS);
 		/// <summary>
 		/// Shares some packed rows with Dfa7, so those states branch the same way in both
 		/// decisions.
@@ -139,7 +139,7 @@ namespace Sigma300 {
 		private static readonly char[] SingleAluDfa8_max = Antlr.Runtime.DFA.UnpackEncodedStringToUnsignedChars(EncodedStrings.Get(115128));
 		private static readonly short[] SingleAluDfa8_accept = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(115188));
 		private static readonly short[] SingleAluDfa8_special = Antlr.Runtime.DFA.UnpackEncodedString(EncodedStrings.Get(42800));
-		private static readonly string[] SingleAluDfa8_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa8_transitionS);
+		private static readonly short[][] SingleAluDfa8_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa8_transitionS);
 		/// <summary>
 		/// The second-largest table set. Rows shared between states, and with Dfa3, mean equal edge
 		/// lists.
@@ -154,7 +154,7 @@ namespace Sigma300 {
 		/// <summary>
 		/// Last unpacking step; all packed data above must already be assigned.
 		/// </summary>
-		private static readonly string[] SingleAluDfa9_transition = Antlr.Runtime.Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa9_transitionS);
+		private static readonly short[][] SingleAluDfa9_transition = Antlr.Runtime.DFACompat.UnpackEncodedStringArray(SingleAluDfa9_transitionS);
 
 		/// <summary>
 		/// Follow sets below use one bit per token type. Bit n of word n/64 is set for token type

@@ -407,7 +407,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 			// DecisionNumber is taken from whatever integer this constant holds. The runtime uses
 			// it to identify the decision in NoViableAltException and in debug events, not to
 			// choose transitions.
-			this.decisionNumber = S300_S300SingleALU.ASSIGN;
+			this.decisionNumber = S300TokenTypes.ASSIGN;
 			// Per state, eot is the state to enter when no transition matches the lookahead; -1
 			// means there is none.
 			this.eot = S300_S300SingleALU.NrnSvkJH2K;
@@ -453,7 +453,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 			this.recognizer = recognizer;
 			// As in DFA16, only the integer value of this constant matters; it labels the decision
 			// in errors.
-			this.decisionNumber = S300_S300SingleALU.OPENBRAC;
+			this.decisionNumber = S300TokenTypes.OPENBRAC;
 			this.eot = S300_S300SingleALU.yW0SoZh0W5;
 			this.eof = S300_S300SingleALU.WikSlDtST8;
 			this.min = S300_S300SingleALU.Ww4SybIiZy;
@@ -482,7 +482,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 			this.recognizer = recognizer;
 			// Labels the decision by this constant's integer value; the value plays no part in
 			// choosing transitions.
-			this.decisionNumber = S300_S300SingleALU.INTEGER;
+			this.decisionNumber = S300TokenTypes.INTEGER;
 			this.eot = S300_S300SingleALU.WA7SVMkAAV;
 			this.eof = S300_S300SingleALU.xi3SRm8UHv;
 			this.min = S300_S300SingleALU.INDSK0NZbW;
@@ -509,7 +509,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 			this.recognizer = recognizer;
 			// Labels the decision by this constant's integer value; the value plays no part in
 			// choosing transitions.
-			this.decisionNumber = S300_S300SingleALU.CLOSEBRAC;
+			this.decisionNumber = S300TokenTypes.CLOSEBRAC;
 			this.eot = S300_S300SingleALU.ARJSBBarlQ;
 			this.eof = S300_S300SingleALU.DIiSZOjgW6;
 			this.min = S300_S300SingleALU.wwxSAKE0B9;
@@ -536,7 +536,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 			this.recognizer = recognizer;
 			// Labels the decision by this constant's integer value; the value plays no part in
 			// choosing transitions.
-			this.decisionNumber = S300_S300SingleALU.AND;
+			this.decisionNumber = S300TokenTypes.AND;
 			this.eot = S300_S300SingleALU.vGOSC8UhG0;
 			this.eof = S300_S300SingleALU.Aw3S0HQJEr;
 			this.min = S300_S300SingleALU.HQnS7pq3ZT;
@@ -563,7 +563,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser {
 			this.recognizer = recognizer;
 			// Labels the decision by this constant's integer value; the value plays no part in
 			// choosing transitions.
-			this.decisionNumber = S300_S300SingleALU.DOT;
+			this.decisionNumber = S300TokenTypes.DOT;
 			this.eot = S300_S300SingleALU.d0rSkANpuA;
 			this.eof = S300_S300SingleALU.txhStqEwnP;
 			this.min = S300_S300SingleALU.RxpSUj39P9;

@@ -19,7 +19,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		adaptor = new CommonTreeAdaptor();
 
 			
-		InitializeCyclicDFAs();
+		InitializeDfas();
 
  
 		// gS300 and gParent both refer to the same owning parser, which provides the shared token

@@ -41,7 +41,7 @@ namespace Sigma300
             _errorMgr = errorMgr;
 
             //push two NOPs in pipe
-            AssemblyLine nopLine = new AssemblyLine(new LineoOfCode(string.Empty, 0, String.Empty, true), false);
+            AssemblyLine nopLine = new AssemblyLine(new LineoOfCode(string.Empty, 0, String.Empty, true, false), false);
             // Two NOP lines are queued so Peek() and the last element exist for the very first
             // program line. Each Dequeue/Enqueue pair in Validate keeps the count at two.
             nopLine.ProgramInstructionType = Instructions.nop;
@@ -612,7 +612,7 @@ namespace Sigma300
                     // A null parallel field is absent, and then the defaults above stay in effect.
                     if (add != null)
                     {
-                        f1 = Decoder.GetFields(new Instr(InstructionSet.GetInstructions()["mp_complex_addition"]) { _opcode = add, _parallel_field = true });
+                        f1 = Decoder.GetFields(new Instr(InstructionTable.LoadInstructions()["mp_complex_addition"]) { _opcode = add, _parallel_field = true });
 
                         destBlock1 = (REG)((int)REG.I0 + f1["dest"].field_value);
                         adds = f1["dest_sign_delta"].field_value;
@@ -620,7 +620,7 @@ namespace Sigma300
                     }
                     if (mult != null)
                     {
-                        f1 = Decoder.GetFields(new Instr(InstructionSet.GetInstructions()["mp_complex_multiply"]) { _opcode = mult, _parallel_field = true });
+                        f1 = Decoder.GetFields(new Instr(InstructionTable.LoadInstructions()["mp_complex_multiply"]) { _opcode = mult, _parallel_field = true });
 
                         destBlock2 = (REG)((int)REG.I0 + f1["dest"].field_value);
                         adda = f1["dest_sign_delta"].field_value;
@@ -634,7 +634,7 @@ namespace Sigma300
                         opcode branch = (opcode)a.OpcodeArgs[7];
                         if (add != null)
                         {
-                            f1 = Decoder.GetFields(new Instr(InstructionSet.GetInstructions()["mp_complex_addition"]) { _opcode = add, _parallel_field = true });
+                            f1 = Decoder.GetFields(new Instr(InstructionTable.LoadInstructions()["mp_complex_addition"]) { _opcode = add, _parallel_field = true });
 
                             destBlock1 = (REG)((int)REG.I0 + f1["dest"].field_value);
                             adds = f1["dest_sign_delta"].field_value;
@@ -642,12 +642,12 @@ namespace Sigma300
                         }
                         if (mult != null)
                         {
-                            f1 = Decoder.GetFields(new Instr(InstructionSet.GetInstructions()["mp_complex_multiply"]) { _opcode = mult, _parallel_field = true });
+                            f1 = Decoder.GetFields(new Instr(InstructionTable.LoadInstructions()["mp_complex_multiply"]) { _opcode = mult, _parallel_field = true });
                             destBlock2 = (REG)((int)REG.I0 + f1["dest"].field_value);
                             adda = f1["dest_sign_delta"].field_value;
                             multa = f1["src_sign_delta"].field_value;
                         }
-                        Instr dummy = new Instr(InstructionSet.GetInstructions()["rb_branch"]) { _opcode = branch, _parallel_field = true };
+                        Instr dummy = new Instr(InstructionTable.LoadInstructions()["rb_branch"]) { _opcode = branch, _parallel_field = true };
                         f1 = Decoder.GetFields(dummy);
                         uint ff = (uint)branch;
                         // The branch bit in the rb field selects which increment register it
@@ -673,7 +673,7 @@ namespace Sigma300
 
                     if (add != null)
                     {
-                        f1 = Decoder.GetFields(new Instr(InstructionSet.GetInstructions()["mp_addition"]) { _opcode = add, _parallel_field = true });
+                        f1 = Decoder.GetFields(new Instr(InstructionTable.LoadInstructions()["mp_addition"]) { _opcode = add, _parallel_field = true });
 
                         destBlock1 = (REG)((int)REG.I0 + f1["dest"].field_value);
                         adds = f1["dest_sign_delta"].field_value;
@@ -681,7 +681,7 @@ namespace Sigma300
                     }
                     if (mult != null)
                     {
-                        f1 = Decoder.GetFields(new Instr(InstructionSet.GetInstructions()["mp_multiply"]) { _opcode = mult, _parallel_field = true });
+                        f1 = Decoder.GetFields(new Instr(InstructionTable.LoadInstructions()["mp_multiply"]) { _opcode = mult, _parallel_field = true });
 
                         destBlock2 = (REG)((int)REG.I0 + f1["dest"].field_value);
                         adda = f1["dest_sign_delta"].field_value;

@@ -213,7 +213,7 @@ namespace Sigma300
             }
             else
             {
-                if (offsetVariable.Contains(']'))
+                if (offsetVariable.Contains("]"))
                 {
                     offsetVariable = offsetVariable.Substring(0, offsetVariable.LastIndexOf(']'));
                     offsetVariable = offsetVariable.Trim();
@@ -252,11 +252,11 @@ namespace Sigma300
             }
             // Here the cut is at the first closing bracket, not the last, and the end trimming
             // always follows.
-            if (offsetVariable.Contains(']'))
+            if (offsetVariable.Contains("]"))
             {
                 offsetVariable = offsetVariable.Substring(0, offsetVariable.IndexOf(']'));
             }
-            else if (offsetVariable.Contains(')'))
+            else if (offsetVariable.Contains(")"))
             {
                 offsetVariable = offsetVariable.Substring(0, offsetVariable.IndexOf(')'));
             }
@@ -353,7 +353,7 @@ namespace Sigma300
             }
             else
             {
-                if (offsetVariable.Contains(']'))
+                if (offsetVariable.Contains("]"))
                 {
                     offsetVariable = offsetVariable.Substring(0, offsetVariable.LastIndexOf(']'));
                     offsetVariable = offsetVariable.Trim();

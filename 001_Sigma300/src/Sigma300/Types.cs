@@ -40,6 +40,12 @@ namespace Sigma300
             get { return string.Join(".", _names); }
         }
 
+        /// <summary>The allocator builds its keys as module + name.</summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
         public static explicit operator Module(Stack<string> names)
         {
             return new Module(names);
@@ -83,5 +89,64 @@ namespace Sigma300
         int ASRCOutAddress { get; }
         System.Collections.Generic.Dictionary<string, int> RomConstants { get; }
         System.Collections.Generic.Dictionary<string, int> Peripherals { get; }
+    }
+}
+
+namespace Sigma300
+{
+    /// <summary>A 16-bit-offset load/store whose offset 022 rewrites after allocation (SigmaDSPInstructions.OffsetInfo).</summary>
+    public class DagOffsetInfo
+    {
+        public bool IsAddition;
+        public int DagOffset;
+        public string OffsetVariable;
+        public int LineNumber;
+        public string Module;
+        public string ProgramLineCode;
+        public Instructions Instructio_Type;
+        public string Source_Register;
+        public string Memory_Type;
+    }
+}
+
+namespace Sigma300.Res
+{
+    /// <summary>Messages of the assembler's resources that no file holds.</summary>
+    public static class S300Gen
+    {
+        public const string Error3003 = "Value {0} is outside the fixed-point range.";
+    }
+}
+
+namespace Sigma300
+{
+    /// <summary>A code-generator pin and the link name that replaces it in the code (LinkElement.ReplacePins).</summary>
+    public class PinLinkRelation
+    {
+        public string Pin;
+        public string Link;
+
+        public PinLinkRelation(string pin, string link)
+        {
+            Pin = pin;
+            Link = link;
+        }
+    }
+
+    /// <summary>
+    /// The enums the Decoder names field values with. Their members (the field value names) are
+    /// not in the sources, so they stay empty; CONSTANTS_MAP is the instruction table's map of
+    /// field keys to such enum types.
+    /// </summary>
+    public class CONSTANTS
+    {
+        public enum COND_VALUE { }
+
+        public enum COMBINED_INSTR { }
+
+        public static System.Collections.Generic.Dictionary<string, System.Type> CONSTANTS_MAP
+        {
+            get { return InstructionTable.typesByName; }
+        }
     }
 }

@@ -126,6 +126,6 @@ namespace Sigma300
     public SigmaParseExcpetion(string message) : base(message) { }
     public SigmaParseExcpetion(string message, Exception inner) : base(message, inner) { }
     public SigmaParseExcpetion(string message, IIntStream input) : base(message, input) { }
-    public SigmaParseExcpetion(string message, Exception inner, IIntStream input) : base(message, inner, input) { }
+    public SigmaParseExcpetion(string message, Exception inner, IIntStream input) : base(message, input, inner) { }
   }
 }

@@ -97,9 +97,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 				Name = "SelectedChannel",
 				Value = _view.ViewModel.SelectedChannel,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.String,
-				UpdateDirection = EPropertyUpdateDirection.None,
-				PropertyUsage = EPropertyUsage.Internal
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.None
 			};
 			var changedArgs = new PluginPropertyChangedEventArgs();
 			changedArgs.UpdatedProperties.Add(selectedChannelProperty);

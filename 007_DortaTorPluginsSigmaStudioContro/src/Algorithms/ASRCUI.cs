@@ -5,8 +5,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Threading;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.ASRC;
-using DortaTor.TypeDefinitions.Raldaren;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -142,10 +140,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 Name = Constants.SELECTED_MIXER_INPUT,
                 Value = _control.ViewModel.SelectedChannel,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.VALUE,
-                UpdateDirection = EPropertyUpdateDirection.READONLY,
-                PropertyUsage = EPropertyUsage.SHOW_ON_UI | 
-                EPropertyUsage.CACHE_RESTORE
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | 
+                EPropertyUsage.UserSetting
             };
 
             var args = new PluginPropertyChangedEventArgs();

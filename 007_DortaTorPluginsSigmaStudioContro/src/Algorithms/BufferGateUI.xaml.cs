@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     Name = "Num_Channel",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.SHARC,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = Minimized.ViewModel.NumChannels
                 });
             }
@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = "Data_Bits",
                     Value = value,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.Global
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             NotifyPropertyChanged(args);

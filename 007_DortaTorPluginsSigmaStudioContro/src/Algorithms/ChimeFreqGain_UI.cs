@@ -5,7 +5,6 @@ using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFreqGain;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 using LiveCharts;
 using LiveCharts.Defaults;

@@ -5,7 +5,6 @@ using System.Reflection;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.ComplexDCInputInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms

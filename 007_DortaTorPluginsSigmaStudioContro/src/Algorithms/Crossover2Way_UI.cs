@@ -152,7 +152,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     {
                         // Filter type changes are always reported with Memory usage, whatever
                         // usage the stored property has.
-                        property1.PropertyUsage = EPropertyUsage.Memory;
+                        property1.PropertyUsage = EPropertyUsage.UserSetting;
                     }
 
                     args = new PluginPropertyChangedEventArgs();

@@ -131,7 +131,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     {
                         // Filter type changes are always reported as UI properties, whatever usage
                         // the stored setting has.
-                        newP.PropertyUsage = EPropertyUsage.UIProperty;
+                        newP.PropertyUsage = EPropertyUsage.UserSetting;
                     }
                     args = new PluginPropertyChangedEventArgs();
                     args.UpdatedProperties.Add(newP);

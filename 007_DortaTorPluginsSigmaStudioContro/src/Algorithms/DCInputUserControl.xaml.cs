@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     {
                         Name = "DCValue",
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Decimal,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
                         Value = vm.DCValue,
-                        PropertyUsage = EPropertyUsage.ValueOnlyAdjustment
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                 }
                 else if (e.PropertyName == "IsDouble")
@@ -80,9 +80,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     {
                         Name = "IsDouble",
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Decimal,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
                         Value = _minimizedView.ViewModel.IsDouble,
-                        PropertyUsage = EPropertyUsage.ValueOnlyAdjustment
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                 }
                 // Changes to other view-model properties send nothing.

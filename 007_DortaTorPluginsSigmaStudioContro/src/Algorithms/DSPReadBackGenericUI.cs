@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = DSPReadBackGenericInternals.MinimizedViewModel.SAMPLE_FIELD_NAME,
                     Value = _minimized.ViewModel.Sample,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.GUIUpdate
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             else if(e.PropertyName == DSPReadBackGenericInternals.MinimizedViewModel.READ_ENABLE_PROPERTY_NAME)
@@ -119,9 +119,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     Name = DSPReadBackGenericInternals.MinimizedViewModel.READ_ENABLE_FIELD_NAME,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Boolean,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = _minimized.ViewModel.Read_Enable,
-                    PropertyUsage = EPropertyUsage.Hidden
+                    PropertyUsage = EPropertyUsage.None
                 });
             }
             else if(e.PropertyName == DSPReadBackGenericInternals.MinimizedViewModel.IS_DOUBLE_PROPERTY_NAME)
@@ -130,9 +130,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     Name = DSPReadBackGenericInternals.MinimizedViewModel.IS_DOUBLE_FIELD_NAME,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Boolean,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = _minimized.ViewModel.Is_double,
-                    PropertyUsage = EPropertyUsage.Hidden
+                    PropertyUsage = EPropertyUsage.None
                 });
             }
 

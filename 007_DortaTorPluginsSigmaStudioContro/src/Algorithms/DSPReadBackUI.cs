@@ -101,9 +101,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     Name = "Read Enable",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Bool,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = v_control.ViewModel.Read_Enable,
-                    PropertyUsage = EPropertyUsage.Value
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             else if (e.PropertyName == "Is_double")
@@ -112,9 +112,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     Name = "is_double",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Bool,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = v_control.ViewModel.Is_double,
-                    PropertyUsage = EPropertyUsage.Value
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             NotifyPropertyChanged(eventArgs);

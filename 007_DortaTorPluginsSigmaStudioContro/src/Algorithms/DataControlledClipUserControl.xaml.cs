@@ -5,11 +5,9 @@ using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DevExpress.Mvvm;
-using SigmaStudioUserControls.Controls;
 using System.Windows.Shapes;
 using System.Linq;
 using System.ComponentModel;
-using SigmaStudioUserControls.SigmaStudioBaseControls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 {

@@ -134,7 +134,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = DelayInternals.MinimizedViewModel.MAXDVALUE_CFG_NAME,
                     Value = _minimized.ViewModel.Max_DelayValue ,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.GUIUpdate
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             else if (e.PropertyName == DelayInternals.MinimizedViewModel.SAMPLE_FIELD_NAME)

@@ -107,12 +107,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             if (e.PropertyName== "NumChannels")
             {
                 // Properties sent back are flagged OnlyOnline.
-                args.UpdatedProperties.Add(new PluginProperty { Name = "Channel_Number", Value = demuxMinimizedControl.ViewModel.NumChannels, OwnerUid = Uid, PropertyUsage = EPropertyUsage.OnlyOnline });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "Channel_Number", Value = demuxMinimizedControl.ViewModel.NumChannels, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
 
             }
             else if (e.PropertyName == "CustomSlew")
             {
-                args.UpdatedProperties.Add(new PluginProperty { Name = "Slew_Max", Value = demuxMinimizedControl.ViewModel.CustomSlew, OwnerUid = Uid, PropertyUsage = EPropertyUsage.OnlyOnline });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "Slew_Max", Value = demuxMinimizedControl.ViewModel.CustomSlew, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
 
             }
             NotifyPropertyChanged(args);

@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             else if (pargs.PropertyName == "CustomSlew")
             {
                 // CustomSlew is sent with interface usage, unlike ChannelCount.
-                args.UpdatedProperties.Add(new PluginProperty() { Name = "CustomSlew", Value = _minimizedView.ViewModel.CustomSlew, OwnerUid = Uid, PropertyUsage = EPropertyUsage.IFACE });
+                args.UpdatedProperties.Add(new PluginProperty() { Name = "CustomSlew", Value = _minimizedView.ViewModel.CustomSlew, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             NotifyPropertyChanged(args);

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using DortaTor.TypeDefinitions.Plugins;
 using Minimized = DortaTor.Plugins.SigmaStudioControls.Algorithms.EllipticalInterpolatedIIRLowPassInternals.Minimized;
-using RALDAREN.WPF.Controls.Core;
 using System.Reflection;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
@@ -114,7 +113,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 					// This one property is sent back marked Visible; all others keep the default
 					// usage.
 					if (prop.Name.Equals(Resources.PIMTNpym, StringComparison.CurrentCulture))
-						returnPluginProperty.PropertyUsage = EPropertyUsage.Visible;
+						returnPluginProperty.PropertyUsage = EPropertyUsage.UserSetting;
 
 					pushupdate = new PluginPropertyChangedEventArgs();
 					pushupdate.UpdatedProperties.Add(returnPluginProperty);

@@ -162,9 +162,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 Name = @"Pin(ch0)",
                 Value = _view.ViewModel.SelectedChannel,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.STRING,
-                UpdateDirection = EPropertyUpdateDirection.TO_ADI,
-                PropertyUsage = EPropertyUsage.PIN_SELECTION
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             };
 
             // Only the Pin(ch0) property goes into this update.

@@ -118,9 +118,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 Name = "SelectedChannel",
                 Value = _minimized.ViewModel.SelectedChannel,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.OutputOnly,
-                PropertyUsage = EPropertyUsage.Normal | EPropertyUsage.ShowInPropertyGrid
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             };
 
             PluginPropertyChangedEventArgs changedArgs = new PluginPropertyChangedEventArgs

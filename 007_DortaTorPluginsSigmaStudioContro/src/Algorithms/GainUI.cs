@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Reflection;
 using DortaTor.TypeDefinitions.Controls;
-using DortaTor.TypeDefinitions.DataStructures;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;

@@ -149,11 +149,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         // because the filter type is assigned only further down.
                         eQ1_A.FilterButtonImage = eQ1_A.GetFilterImageUrlForControlModel(eQ1_A);
                         eQ1_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
-                        eQ1_A.GeneralFilterTypeSelected = EGeneralFilterType.Highpass.ToString();
-                        eQ1_A.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_A.BesselFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.Highpass.ToString();
-                        eQ1_A.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                        eQ1_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralHighPass.ToString();
+                        eQ1_A.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_A.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                        eQ1_A.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                         eQ1_A.EnabledOrBypassed = true;
                         eQ1_A.Phase = true;
                         // Channel A takes its enabled and bypassed images from B's helper. The
@@ -164,11 +164,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                         eQ1_B.FilterButtonImage = eQ1_A.GetFilterImageUrlForControlModel(eQ1_A);
                         eQ1_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
-                        eQ1_B.GeneralFilterTypeSelected = EGeneralFilterType.Highpass.ToString();
-                        eQ1_B.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_B.BesselFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.Highpass.ToString();
-                        eQ1_B.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                        eQ1_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralHighPass.ToString();
+                        eQ1_B.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_B.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                        eQ1_B.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                         eQ1_B.EnabledOrBypassed = true;
                         eQ1_B.Phase = true;
                         eQ1_B.FilterEnabledImage = eQ1_B.GetFilterImageForFilterTypeText(Resources.Strings.FilterEnabled);
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         // First() throws if AllFilterTypesKVP has no entry whose text equals the
                         // Shelving name. The same text is then given to both channels, so the pair
                         // starts in the same filter type.
-                        KeyValuePair<Int32, String> defaultFilterType = eQ1_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                        KeyValuePair<Int32, String> defaultFilterType = eQ1_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                         eQ1_A.FilterTypeText = defaultFilterType.Value;
                         eQ1_B.FilterTypeText = defaultFilterType.Value;
 
@@ -284,27 +284,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         eQ1_B.PropertyChanged -= ControlModel_PropertyChanged;
 
                         eQ1_A.FilterButtonImage = eQ1_A.GetFilterImageUrlForControlModel(eQ1_A);
-                        eQ1_A.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                        eQ1_A.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                         eQ1_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
-                        eQ1_A.GeneralFilterTypeSelected = EGeneralFilterType.Highpass.ToString();
-                        eQ1_A.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_A.BesselFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.Highpass.ToString();
+                        eQ1_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralHighPass.ToString();
+                        eQ1_A.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_A.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
                         eQ1_A.EnabledOrBypassed = true;
                         eQ1_A.Phase = true;
                         eQ1_B.FilterButtonImage = eQ1_A.GetFilterImageUrlForControlModel(eQ1_A);
-                        eQ1_B.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                        eQ1_B.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                         eQ1_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
-                        eQ1_B.GeneralFilterTypeSelected = EGeneralFilterType.Highpass.ToString();
-                        eQ1_B.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_B.BesselFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        eQ1_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.Highpass.ToString();
+                        eQ1_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralHighPass.ToString();
+                        eQ1_B.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_B.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        eQ1_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
                         eQ1_B.EnabledOrBypassed = true;
                         eQ1_B.Phase = true;
                         eQ1_B.FilterEnabledImage = eQ1_B.GetFilterImageForFilterTypeText(Resources.Strings.FilterEnabled);
                         eQ1_B.FilterBypassedImage = eQ1_B.GetFilterImageForFilterTypeText(Resources.Strings.FilterBypassed);
 
-                        KeyValuePair<Int32, String> defaultFilterType = eQ1_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                        KeyValuePair<Int32, String> defaultFilterType = eQ1_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                         eQ1_A.FilterTypeText = defaultFilterType.Value;
                         eQ1_B.FilterTypeText = defaultFilterType.Value;
 
@@ -474,7 +474,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             }
                             else if (filter1FirstordertypeValue == 2)
                             {
-                                eQ1_A.Filter1FirstOrderType = EFirstOrderFilterType.Bypassed;
+                                eQ1_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                             }
                         }
                         else if (xValues.ElementAt(2) == EGeneralEQBlendFilterParameters.Filter2FirstOrderType.ToString())
@@ -491,7 +491,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             }
                             else if (filter2FirstordertypeValue == 2)
                             {
-                                eQ1_A.Filter2FirstOrderType = EFirstOrderFilterType.Bypassed;
+                                eQ1_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                             }
                         }
                         else
@@ -525,7 +525,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             }
                             else if (filter1FirstordertypeValue == 2)
                             {
-                                eQ1_B.Filter1FirstOrderType = EFirstOrderFilterType.Bypassed;
+                                eQ1_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                             }
                         }
                         else if (xValues.ElementAt(2) == EGeneralEQBlendFilterParameters.Filter2FirstOrderType.ToString())
@@ -542,7 +542,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             }
                             else if (filter2FirstordertypeValue == 2)
                             {
-                                eQ1_B.Filter2FirstOrderType = EFirstOrderFilterType.Bypassed;
+                                eQ1_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                             }
                         }
                         else
@@ -806,11 +806,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 EQ1_A.FilterButtonImage = EQ1_A.GetFilterImageUrlForControlModel(EQ1_A);
                 EQ1_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
-                EQ1_A.GeneralFilterTypeSelected = EGeneralFilterType.Highpass.ToString();
-                EQ1_A.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                EQ1_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.Highpass.ToString();
-                EQ1_A.BesselFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                EQ1_A.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                EQ1_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralHighPass.ToString();
+                EQ1_A.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                EQ1_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                EQ1_A.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                EQ1_A.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                 EQ1_A.EnabledOrBypassed = true;
                 EQ1_A.Phase = true;
                 EQ1_A.FilterEnabledImage = EQ1_B.GetFilterImageForFilterTypeText(Resources.Strings.FilterEnabled);
@@ -818,17 +818,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 EQ1_B.FilterButtonImage = EQ1_A.GetFilterImageUrlForControlModel(EQ1_A);
                 EQ1_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
-                EQ1_B.GeneralFilterTypeSelected = EGeneralFilterType.Highpass.ToString();
-                EQ1_B.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                EQ1_B.BesselFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                EQ1_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.Highpass.ToString();
-                EQ1_B.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                EQ1_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralHighPass.ToString();
+                EQ1_B.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                EQ1_B.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                EQ1_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                EQ1_B.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                 EQ1_B.EnabledOrBypassed = true;
                 EQ1_B.Phase = true;
                 EQ1_B.FilterEnabledImage = EQ1_B.GetFilterImageForFilterTypeText(Resources.Strings.FilterEnabled);
                 EQ1_B.FilterBypassedImage = EQ1_B.GetFilterImageForFilterTypeText(Resources.Strings.FilterBypassed);
 
-                KeyValuePair<Int32, String> defaultFilterType = EQ1_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                KeyValuePair<Int32, String> defaultFilterType = EQ1_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                 EQ1_A.FilterTypeText = defaultFilterType.Value;
                 EQ1_B.FilterTypeText = defaultFilterType.Value;
 

@@ -154,12 +154,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         // set, and a preset sub-type for each filter family. These are set while
                         // no handler is attached.
                         controlModel_A.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.BandPassStage2nd.ToString();
-                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.Peaking.ToString();
-                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.LowPass2nd.ToString();
-                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.HighPass1st.ToString();
-                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.HighPass1st.ToString();
-                        controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Generic, System.Globalization.CultureInfo.CurrentCulture);
+                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                        controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.GeneralLowPass, System.Globalization.CultureInfo.CurrentCulture);
                         controlModel_A.EnabledOrBypassed = true;
                         controlModel_A.Phase = true;
 
@@ -169,12 +169,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 
                         controlModel_B.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.BandPassStage2nd.ToString();
-                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.Peaking.ToString();
-                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.LowPass2nd.ToString();
-                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.HighPass1st.ToString();
-                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.HighPass1st.ToString();
-                        controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Generic, System.Globalization.CultureInfo.CurrentCulture);
+                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                        controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.GeneralLowPass, System.Globalization.CultureInfo.CurrentCulture);
                         controlModel_B.EnabledOrBypassed = true;
                         controlModel_B.Phase = true;
 
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                         // First throws if AllFilterTypesKVP has no entry whose value is the
                         // Generic name. That entry must exist before any stage can be built.
-                        string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Generic.ToString()).First().Value;
+                        string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.GeneralLowPass.ToString()).First().Value;
                         controlModel_A.FilterTypeText = defaultType;
                         controlModel_B.FilterTypeText = defaultType;
 
@@ -274,22 +274,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         controlModel_B.PropertyChanged -= ChannelPropertyChanged;
 
                         controlModel_A.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                        controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Generic, System.Globalization.CultureInfo.CurrentCulture);
-                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.BandPassStage2nd.ToString();
-                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.Peaking.ToString();
-                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.LowPass2nd.ToString();
-                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.HighPass1st.ToString();
-                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.HighPass1st.ToString();
+                        controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.GeneralLowPass, System.Globalization.CultureInfo.CurrentCulture);
+                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
                         controlModel_A.EnabledOrBypassed = true;
                         controlModel_A.Phase = true;
 
                         controlModel_B.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                        controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Generic, System.Globalization.CultureInfo.CurrentCulture);
-                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.BandPassStage2nd.ToString();
-                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.Peaking.ToString();
-                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.LowPass2nd.ToString();
-                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.HighPass1st.ToString();
-                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.HighPass1st.ToString();
+                        controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.GeneralLowPass, System.Globalization.CultureInfo.CurrentCulture);
+                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
                         controlModel_B.EnabledOrBypassed = true;
                         controlModel_B.Phase = true;
 
@@ -299,7 +299,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         controlModel_B.FilterBypassedImage = controlModel_B.GetFilterImageForFilterTypeText("Filter Bypass");
 
 
-                        string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Generic.ToString()).First().Value;
+                        string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.GeneralLowPass.ToString()).First().Value;
                         controlModel_A.FilterTypeText = defaultType;
                         controlModel_B.FilterTypeText = defaultType;
 
@@ -460,9 +460,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             // first-order type as it was.
                             switch (type)
                             {
-                                case 0: controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_1; break;
-                                case 1: controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_06; break;
-                                case 2: controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.First_Order_Comp_Hpf_Limiter; break;
+                                case 0: controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 1: controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 2: controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.Highpass; break;
                             }
                         }
                         else if (stageNameSplit.ElementAt(2) == "Filter2_First_Order_Type")
@@ -470,9 +470,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             int type = Convert.ToInt32(property.Value, System.Globalization.CultureInfo.CurrentCulture);
                             switch (type)
                             {
-                                case 0: controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_1; break;
-                                case 1: controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_06; break;
-                                case 2: controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.First_Order_Comp_Hpf_Limiter; break;
+                                case 0: controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 1: controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 2: controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.Highpass; break;
                             }
                         }
                         else
@@ -496,9 +496,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             int type = Convert.ToInt32(property.Value, System.Globalization.CultureInfo.CurrentCulture);
                             switch (type)
                             {
-                                case 0: controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_1; break;
-                                case 1: controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_06; break;
-                                case 2: controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.First_Order_Comp_Hpf_Limiter; break;
+                                case 0: controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 1: controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 2: controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.Highpass; break;
                             }
                         }
                         else if (stageNameSplit.ElementAt(2) == "Filter2_First_Order_Type")
@@ -506,9 +506,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             int type = Convert.ToInt32(property.Value, System.Globalization.CultureInfo.CurrentCulture);
                             switch (type)
                             {
-                                case 0: controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_1; break;
-                                case 1: controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.First_Order_Lowpass_Hpf_06; break;
-                                case 2: controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.First_Order_Comp_Hpf_Limiter; break;
+                                case 0: controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 1: controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass; break;
+                                case 2: controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.Highpass; break;
                             }
                         }
                         else
@@ -719,12 +719,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 controlModel_B.PropertyChanged -= ChannelPropertyChanged;
 
                 controlModel_A.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.BandPassStage2nd.ToString();
-                controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.Peaking.ToString();
-                controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.LowPass2nd.ToString();
-                controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.HighPass1st.ToString();
-                controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.HighPass1st.ToString();
-                controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Generic, System.Globalization.CultureInfo.CurrentCulture);
+                controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.GeneralLowPass, System.Globalization.CultureInfo.CurrentCulture);
                 controlModel_A.EnabledOrBypassed = true;
                 controlModel_A.Phase = true;
 
@@ -734,12 +734,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 
                 controlModel_B.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.BandPassStage2nd.ToString();
-                controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.Peaking.ToString();
-                controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.LowPass2nd.ToString();
-                controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.HighPass1st.ToString();
-                controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.HighPass1st.ToString();
-                controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Generic, System.Globalization.CultureInfo.CurrentCulture);
+                controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevHighPass.ToString();
+                controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.GeneralLowPass, System.Globalization.CultureInfo.CurrentCulture);
                 controlModel_B.EnabledOrBypassed = true;
                 controlModel_B.Phase = true;
 
@@ -747,7 +747,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 controlModel_B.FilterEnabledImage = controlModel_B.GetFilterImageForFilterTypeText("Filter Active");
                 controlModel_B.FilterBypassedImage = controlModel_B.GetFilterImageForFilterTypeText("Filter Bypass");
 
-                string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Generic.ToString()).First().Value;
+                string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.GeneralLowPass.ToString()).First().Value;
                 controlModel_A.FilterTypeText = defaultType;
                 controlModel_B.FilterTypeText = defaultType;
 

@@ -141,11 +141,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         tempControlModel_B.PropertyChanged -= ControlModelPropertyChanged;
 
                         tempControlModel_A.FilterButtonImage = tempControlModel_A.GetFilterImageUrlForControlModel(tempControlModel_A);
-                        tempControlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.Bilinear.ToString();
-                        tempControlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.NotSelectedCurrently.ToString();
-                        tempControlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.AllPole.ToString();
-                        tempControlModel_A.BesselFilterTypeSelected = EButterworthFilterType.NotSelectedCurrently.ToString();
-                        tempControlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.NotSelectedCurrently.ToString();
+                        tempControlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        tempControlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        tempControlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        tempControlModel_A.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        tempControlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
 
                         tempControlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
                         tempControlModel_A.EnabledOrBypassed = true;
@@ -157,11 +157,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         
                         
                         tempControlModel_B.FilterButtonImage = tempControlModel_A.GetFilterImageUrlForControlModel(tempControlModel_A);
-                        tempControlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.Bilinear.ToString();
-                        tempControlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.NotSelectedCurrently.ToString();
-                        tempControlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.AllPole.ToString();
-                        tempControlModel_B.BesselFilterTypeSelected = EButterworthFilterType.NotSelectedCurrently.ToString();
-                        tempControlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.NotSelectedCurrently.ToString();
+                        tempControlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        tempControlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        tempControlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        tempControlModel_B.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        tempControlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
 
                         tempControlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
                         tempControlModel_B.EnabledOrBypassed = true;
@@ -227,22 +227,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                             tempControlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
                             tempControlModel_A.FilterButtonImage = tempControlModel_A.GetFilterImageUrlForControlModel(tempControlModel_A);
-                            tempControlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.Bilinear.ToString();
-                            tempControlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.NotSelectedCurrently.ToString();
-                            tempControlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.AllPole.ToString();
-                            tempControlModel_A.BesselFilterTypeSelected = EButterworthFilterType.NotSelectedCurrently.ToString();
-                            tempControlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.NotSelectedCurrently.ToString();
+                            tempControlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                            tempControlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                            tempControlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                            tempControlModel_A.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                            tempControlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                             tempControlModel_A.EnabledOrBypassed = true;
                             tempControlModel_A.Phase = true;
 
                             //Side B Control Models
                             tempControlModel_B.FilterButtonImage = tempControlModel_A.GetFilterImageUrlForControlModel(tempControlModel_A);
                             tempControlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                            tempControlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.Bilinear.ToString();
-                            tempControlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.NotSelectedCurrently.ToString();
-                            tempControlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.AllPole.ToString();
-                            tempControlModel_B.BesselFilterTypeSelected = EButterworthFilterType.NotSelectedCurrently.ToString();
-                            tempControlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.NotSelectedCurrently.ToString();
+                            tempControlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                            tempControlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                            tempControlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                            tempControlModel_B.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                            tempControlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                             tempControlModel_B.EnabledOrBypassed = true;
                             tempControlModel_B.Phase = true;
                             tempControlModel_B.FilterEnabledImage = tempControlModel_B.GetFilterImageForFilterTypeText(Strings.FirstOrderBypassedToEnableText);
@@ -481,13 +481,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             switch (tempVal)
                             {
                                 case 0:
-                                    control_A.Filter1FirstOrderType = EFirstOrderFilterType.Additive;
+                                    control_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 case 1:
-                                    control_A.Filter1FirstOrderType = EFirstOrderFilterType.AllPass;
+                                    control_A.Filter1FirstOrderType = EFirstOrderFilterType.Allpass;
                                     break;
                                 case 2:
-                                    control_A.Filter1FirstOrderType = EFirstOrderFilterType.AllPole;
+                                    control_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 default:
                                     break;
@@ -499,13 +499,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             switch (tempVal)
                             {
                                 case 0:
-                                    control_A.Filter2FirstOrderType = EFirstOrderFilterType.Additive;
+                                    control_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 case 1:
-                                    control_A.Filter2FirstOrderType = EFirstOrderFilterType.AllPass;
+                                    control_A.Filter2FirstOrderType = EFirstOrderFilterType.Allpass;
                                     break;
                                 case 2:
-                                    control_A.Filter2FirstOrderType = EFirstOrderFilterType.AllPole;
+                                    control_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 default:
                                     break;
@@ -535,13 +535,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             switch (tempVal)
                             {
                                 case 0:
-                                    control_B.Filter1FirstOrderType = EFirstOrderFilterType.Additive;
+                                    control_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 case 1:
-                                    control_B.Filter1FirstOrderType = EFirstOrderFilterType.AllPass;
+                                    control_B.Filter1FirstOrderType = EFirstOrderFilterType.Allpass;
                                     break;
                                 case 2:
-                                    control_B.Filter1FirstOrderType = EFirstOrderFilterType.AllPole;
+                                    control_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 default:
                                     break;
@@ -553,13 +553,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             switch (tempVal)
                             {
                                 case 0:
-                                    control_B.Filter2FirstOrderType = EFirstOrderFilterType.Additive;
+                                    control_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 case 1:
-                                    control_B.Filter2FirstOrderType = EFirstOrderFilterType.AllPass;
+                                    control_B.Filter2FirstOrderType = EFirstOrderFilterType.Allpass;
                                     break;
                                 case 2:
-                                    control_B.Filter2FirstOrderType = EFirstOrderFilterType.AllPole;
+                                    control_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                                     break;
                                 default:
                                     break;
@@ -767,11 +767,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 
                 _controlModels_A.FilterButtonImage = _controlModels_A.GetFilterImageUrlForControlModel(_controlModels_A);
                 _controlModels_A.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                _controlModels_A.ShelvingFilterTypeSelected = EShelvingFilterType.Bilinear.ToString();
-                _controlModels_A.GeneralFilterTypeSelected = EGeneralFilterType.NotSelectedCurrently.ToString();
-                _controlModels_A.ButterworthFilterTypeSelected = EButterworthFilterType.AllPole.ToString();
-                _controlModels_A.BesselFilterTypeSelected = EButterworthFilterType.NotSelectedCurrently.ToString();
-                _controlModels_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.NotSelectedCurrently.ToString();
+                _controlModels_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                _controlModels_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                _controlModels_A.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                _controlModels_A.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                _controlModels_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                 _controlModels_A.EnabledOrBypassed = true;
                 _controlModels_A.Phase = true;
                 _controlModels_A.FilterEnabledImage = _controlModels_B.GetFilterImageForFilterTypeText(Strings.FirstOrderBypassedToEnableText);
@@ -780,11 +780,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 //Side B Control Models
                 _controlModels_B.FilterButtonImage = _controlModels_A.GetFilterImageUrlForControlModel(_controlModels_A);
                 _controlModels_B.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                _controlModels_B.ShelvingFilterTypeSelected = EShelvingFilterType.Bilinear.ToString();
-                _controlModels_B.GeneralFilterTypeSelected = EGeneralFilterType.NotSelectedCurrently.ToString();
-                _controlModels_B.ButterworthFilterTypeSelected = EButterworthFilterType.AllPole.ToString();
-                _controlModels_B.BesselFilterTypeSelected = EButterworthFilterType.NotSelectedCurrently.ToString();
-                _controlModels_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.NotSelectedCurrently.ToString();
+                _controlModels_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                _controlModels_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                _controlModels_B.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                _controlModels_B.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                _controlModels_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                 _controlModels_B.EnabledOrBypassed = true;
                 _controlModels_B.Phase = true;
                 _controlModels_B.FilterEnabledImage = _controlModels_B.GetFilterImageForFilterTypeText(Strings.FirstOrderBypassedToEnableText);

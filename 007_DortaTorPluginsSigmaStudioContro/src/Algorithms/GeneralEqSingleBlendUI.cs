@@ -143,11 +143,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                         /// Create initial values and move into properties
                         controlModel_A.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.AudioEngBass.ToString();
-                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.LinkwitzRileyGenLpHp.ToString();
-                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ThirdOrder.ToString();
-                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.FirstOrder.ToString();
-                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.FirstOrder.ToString();
+                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                         // FilterType holds the enum's integer value, matching the integer form the
                         // host stores.
                         controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
@@ -157,11 +157,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         controlModel_A.FilterBypassedImage = controlModel_B.GetFilterImageForFilterTypeText(Algorithms_GeneralEqSingleBlend_Params_Off);
 
                         controlModel_B.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
-                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.AudioEngBass.ToString();
-                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.LinkwitzRileyGenLpHp.ToString();
-                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ThirdOrder.ToString();
-                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.FirstOrder.ToString();
-                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.FirstOrder.ToString();
+                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                         controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
                         controlModel_B.EnabledOrBypassed = true;
                         controlModel_B.Phase = true;
@@ -253,21 +253,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         /// Create initial values and move into appropriate properties
                         controlModel_A.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
                         controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.AudioEngBass.ToString();
-                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.LinkwitzRileyGenLpHp.ToString();
-                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ThirdOrder.ToString();
-                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.FirstOrder.ToString();
-                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.FirstOrder.ToString();
+                        controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                         controlModel_A.EnabledOrBypassed = true;
                         controlModel_A.Phase = true;
 
                         controlModel_B.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
                         controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.AudioEngBass.ToString();
-                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.LinkwitzRileyGenLpHp.ToString();
-                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ThirdOrder.ToString();
-                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.FirstOrder.ToString();
-                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.FirstOrder.ToString();
+                        controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                        controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                         controlModel_B.EnabledOrBypassed = true;
                         controlModel_B.Phase = true;
                         controlModel_B.FilterEnabledImage = controlModel_B.GetFilterImageForFilterTypeText(Algorithms_GeneralEqSingleBlend_Params_ParamAdjust);
@@ -435,22 +435,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             // Only 0, 1 and 2 are mapped. Any other value leaves the previous
                             // order type unchanged.
                             if (textType == 0)
-                                controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.FirstOrder;
+                                controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                             else if (textType == 1)
-                                controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.SecondOrder;
+                                controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.Allpass;
                             else if (textType == 2)
-                                controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.ThirdOrder;
+                                controlModel_A.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                         }
                         else if (keySplit.ElementAt(2) == Algorithms_GeneralEqSingleBlend_Params_FilterType2ST)
                         {
                             var textType = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture);
 
                             if (textType == 0)
-                                controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.FirstOrder;
+                                controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                             else if (textType == 1)
-                                controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.SecondOrder;
+                                controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.Allpass;
                             else if (textType == 2)
-                                controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.ThirdOrder;
+                                controlModel_A.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                         }
                         else
                             stageMember.SetValue(controlModel_A, prop.Value);  /// assign to target stage member associated with prop
@@ -468,22 +468,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             var textType = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture);
 
                             if (textType == 0)
-                                controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.FirstOrder;
+                                controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                             else if (textType == 1)
-                                controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.SecondOrder;
+                                controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.Allpass;
                             else if (textType == 2)
-                                controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.ThirdOrder;
+                                controlModel_B.Filter1FirstOrderType = EFirstOrderFilterType.Lowpass;
                         }
                         else if (keySplit.ElementAt(2) == Algorithms_GeneralEqSingleBlend_Params_FilterType2ST)
                         {
                             var textType = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture);
 
                             if (textType == 0)
-                                controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.FirstOrder;
+                                controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                             else if (textType == 1)
-                                controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.SecondOrder;
+                                controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.Allpass;
                             else if (textType == 2)
-                                controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.ThirdOrder;
+                                controlModel_B.Filter2FirstOrderType = EFirstOrderFilterType.Lowpass;
                         }
                         else
                             stageMember.SetValue(controlModel_B, prop.Value);  /// assign to target stage member associated with prop                        
@@ -720,11 +720,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 /// Create initial values and move into appropriate properties
                 controlModel_A.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
                 controlModel_A.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.AudioEngBass.ToString();
-                controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.LinkwitzRileyGenLpHp.ToString();
-                controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ThirdOrder.ToString();
-                controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.FirstOrder.ToString();
-                controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.FirstOrder.ToString();
+                controlModel_A.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                controlModel_A.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                controlModel_A.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                controlModel_A.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                controlModel_A.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                 controlModel_A.EnabledOrBypassed = true;
                 controlModel_A.Phase = true;
                 controlModel_A.FilterEnabledImage = controlModel_B.GetFilterImageForFilterTypeText(Algorithms_GeneralEqSingleBlend_Params_ParamAdjust);
@@ -732,11 +732,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 controlModel_B.FilterButtonImage = controlModel_A.GetFilterImageUrlForControlModel(controlModel_A);
                 controlModel_B.FilterType = Convert.ToInt32(EFilterTypes.Peaking, CultureInfo.CurrentCulture);
-                controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.AudioEngBass.ToString();
-                controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.LinkwitzRileyGenLpHp.ToString();
-                controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ThirdOrder.ToString();
-                controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.FirstOrder.ToString();
-                controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.FirstOrder.ToString();
+                controlModel_B.ShelvingFilterTypeSelected = EShelvingFilterType.LowShelf.ToString();
+                controlModel_B.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                controlModel_B.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                controlModel_B.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                controlModel_B.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                 controlModel_B.EnabledOrBypassed = true;
                 controlModel_B.Phase = true;
                 controlModel_B.FilterEnabledImage = controlModel_B.GetFilterImageForFilterTypeText(Algorithms_GeneralEqSingleBlend_Params_ParamAdjust);

@@ -95,16 +95,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             #endregion //Disable Notification events to avoid circular calls
                             
 
-                            localControlModel.FilterType = Convert.ToInt32(DortaTor.TypeDefinitions.Modules.EFilterTypes.Lowpass, CultureInfo.CurrentCulture);
-                            localControlModel.ShelvingFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EShelvingFilterType.SlopeGain.ToString();
-                            localControlModel.GeneralFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EGeneralFilterType.FirstOrder.ToString();
-                            localControlModel.ButterworthFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.FourthOrder.ToString();
-                            localControlModel.BesselFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.FirstOrder.ToString();
-                            localControlModel.ChebyshevFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EChebyshevFilterType.FirstOrder.ToString();
+                            localControlModel.FilterType = Convert.ToInt32(DortaTor.TypeDefinitions.Modules.EFilterTypes.GeneralLowPass, CultureInfo.CurrentCulture);
+                            localControlModel.ShelvingFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EShelvingFilterType.LowShelf.ToString();
+                            localControlModel.GeneralFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EGeneralFilterType.GeneralLowPass.ToString();
+                            localControlModel.ButterworthFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.ButterworthLowPass.ToString();
+                            localControlModel.BesselFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.ButterworthLowPass.ToString();
+                            localControlModel.ChebyshevFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EChebyshevFilterType.ChebyshevLowPass.ToString();
 
                             // First throws if the filter-type list has no Lowpass entry.
                             // FilterTypeText is set to the same default as FilterType above.
-                            KeyValuePair<int, string> defaultFilterType = localControlModel.AllFilterTypesKVP.Where(x => x.Value == DortaTor.TypeDefinitions.Modules.EFilterTypes.Lowpass.ToString()).First();
+                            KeyValuePair<int, string> defaultFilterType = localControlModel.AllFilterTypesKVP.Where(x => x.Value == DortaTor.TypeDefinitions.Modules.EFilterTypes.GeneralLowPass.ToString()).First();
                             localControlModel.FilterTypeText = defaultFilterType.Value;
 
                             #region Reenable Notifications
@@ -168,14 +168,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             controlModelToUpdate.PropertyChanged -= LocalControlModel_PropertyChanged;
                             #endregion //Disable Notification events to avoid circular calls
 
-                            controlModelToUpdate.FilterType = Convert.ToInt32(DortaTor.TypeDefinitions.Modules.EFilterTypes.Lowpass, CultureInfo.CurrentCulture);
-                            controlModelToUpdate.ShelvingFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EShelvingFilterType.SlopeGain.ToString();
-                            controlModelToUpdate.GeneralFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EGeneralFilterType.FirstOrder.ToString();
-                            controlModelToUpdate.ButterworthFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.FourthOrder.ToString();
-                            controlModelToUpdate.BesselFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.FirstOrder.ToString();
-                            controlModelToUpdate.ChebyshevFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EChebyshevFilterType.FirstOrder.ToString();
+                            controlModelToUpdate.FilterType = Convert.ToInt32(DortaTor.TypeDefinitions.Modules.EFilterTypes.GeneralLowPass, CultureInfo.CurrentCulture);
+                            controlModelToUpdate.ShelvingFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EShelvingFilterType.LowShelf.ToString();
+                            controlModelToUpdate.GeneralFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EGeneralFilterType.GeneralLowPass.ToString();
+                            controlModelToUpdate.ButterworthFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.ButterworthLowPass.ToString();
+                            controlModelToUpdate.BesselFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EButterworthFilterType.ButterworthLowPass.ToString();
+                            controlModelToUpdate.ChebyshevFilterTypeSelected = DortaTor.TypeDefinitions.Modules.EChebyshevFilterType.ChebyshevLowPass.ToString();
 
-                            KeyValuePair<int, string> defaultFilterType = controlModelToUpdate.AllFilterTypesKVP.Where(x => x.Value == DortaTor.TypeDefinitions.Modules.EFilterTypes.Lowpass.ToString()).First();
+                            KeyValuePair<int, string> defaultFilterType = controlModelToUpdate.AllFilterTypesKVP.Where(x => x.Value == DortaTor.TypeDefinitions.Modules.EFilterTypes.GeneralLowPass.ToString()).First();
                             controlModelToUpdate.FilterTypeText = defaultFilterType.Value;
 
                             #region Reenable Notifications

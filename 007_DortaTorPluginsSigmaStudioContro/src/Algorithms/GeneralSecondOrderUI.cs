@@ -118,15 +118,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                             // Every new stage starts as a shelving filter, with a fixed default
                             // for each sub-type.
-                            filterControlModelInstance.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
-                            filterControlModelInstance.ShelvingFilterTypeSelected = EShelvingFilterType.Shelving1.ToString();
-                            filterControlModelInstance.GeneralFilterTypeSelected = EGeneralFilterType.Linkwitz_Riley.ToString();
-                            filterControlModelInstance.ButterworthFilterTypeSelected = EButterworthFilterType.Fourth_Order.ToString();
-                            filterControlModelInstance.BesselFilterTypeSelected = EButterworthFilterType.First_Order.ToString();
-                            filterControlModelInstance.ChebyshevFilterTypeSelected = EChebyshevFilterType.Chebyshev_0_5db.ToString();
+                            filterControlModelInstance.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
+                            filterControlModelInstance.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                            filterControlModelInstance.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                            filterControlModelInstance.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                            filterControlModelInstance.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                            filterControlModelInstance.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                             // First throws if no entry in AllFilterTypesKVP has the value
                             // "Shelving".
-                            var filterTypeKVP = filterControlModelInstance.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                            var filterTypeKVP = filterControlModelInstance.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                             filterControlModelInstance.FilterTypeText = filterTypeKVP.Value;
                         // Handlers are attached only after the defaults are in place, so later
                         // user edits reach the host and the view.
@@ -207,14 +207,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                         filterControanlModelTemp.FilterButtonImage = filterControanlModelTemp.GetFilterImageUrlForControlModel(filterControanlModelTemp);
 
-                        filterControanlModelTemp.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
-                        filterControanlModelTemp.ShelvingFilterTypeSelected = EShelvingFilterType.Shelving1.ToString();
-                        filterControanlModelTemp.GeneralFilterTypeSelected = EGeneralFilterType.Linkwitz_Riley.ToString();
-                        filterControanlModelTemp.ButterworthFilterTypeSelected = EButterworthFilterType.Fourth_Order.ToString();
-                        filterControanlModelTemp.BesselFilterTypeSelected = EButterworthFilterType.First_Order.ToString();
-                        filterControanlModelTemp.ChebyshevFilterTypeSelected = EChebyshevFilterType.Chebyshev_0_5db.ToString();
+                        filterControanlModelTemp.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
+                        filterControanlModelTemp.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                        filterControanlModelTemp.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        filterControanlModelTemp.ButterworthFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        filterControanlModelTemp.BesselFilterTypeSelected = EButterworthFilterType.ButterworthLowPass.ToString();
+                        filterControanlModelTemp.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
 
-                        var filterTypeKVP = filterControanlModelTemp.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                        var filterTypeKVP = filterControanlModelTemp.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                         filterControanlModelTemp.FilterTypeText = filterTypeKVP.Value;
                         filterControanlModelTemp.PropertyChanged += FilterControlStageProperty_changed;
                         filterControanlModelTemp.SubFilterTypeChanged += _viewer.SubFilterTypeChanged;
@@ -268,7 +268,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                         filterControlModelInstanceForEdit.Filter1FirstOrderType = EFirstOrderFilterType.Highpass;
                                         break;
                                     case 2:
-                                        filterControlModelInstanceForEdit.Filter1FirstOrderType = EFirstOrderFilterType.Firstorderallpass;
+                                        filterControlModelInstanceForEdit.Filter1FirstOrderType = EFirstOrderFilterType.Allpass;
                                         break;
                                 }
                             }
@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                         filterControlModelInstanceForEdit.Filter2FirstOrderType = EFirstOrderFilterType.Highpass;
                                         break;
                                     case 2:
-                                        filterControlModelInstanceForEdit.Filter2FirstOrderType = EFirstOrderFilterType.Firstorderallpass;
+                                        filterControlModelInstanceForEdit.Filter2FirstOrderType = EFirstOrderFilterType.Allpass;
                                         break;
                                 }
                             }
@@ -362,7 +362,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                     }
                                     if (tempvalue == 2)
                                     {
-                                        stage.Filter1FirstOrderType = EFirstOrderFilterType.Firstorderallpass;
+                                        stage.Filter1FirstOrderType = EFirstOrderFilterType.Allpass;
                                     }
                                 }
                                 else if (ar[1]== Constants.Filter2Type)
@@ -378,7 +378,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                     }
                                     if (tempvalue == 2)
                                     {
-                                        stage.Filter2FirstOrderType = EFirstOrderFilterType.Firstorderallpass;
+                                        stage.Filter2FirstOrderType = EFirstOrderFilterType.Allpass;
                                     }
                                 }
                                 else
@@ -526,7 +526,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         prop = _pluginProperties.Single(a => a.Name == Constants.NameFilterList);
                         // Propagate up to plugin.
                         PluginProperty updatedProperty = new PluginProperty
-                        { Name = Constants.NameFilterList, Value = tempViewModel.AvailableFilterList, OwnerUid = prop.OwnerUid, PropertyUsage=EPropertyUsage.Internal };
+                        { Name = Constants.NameFilterList, Value = tempViewModel.AvailableFilterList, OwnerUid = prop.OwnerUid, PropertyUsage=EPropertyUsage.None };
                         eventArgs = new PluginPropertyChangedEventArgs();
                         eventArgs.UpdatedProperties.Add(updatedProperty);
                         NotifyPropertyChanged(eventArgs);

@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 samplerate.Value = _uiCheckBox.ViewModel.StateValue;
 
                 
-                pp.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "stateValue", Value = Convert.ToInt32(_uiCheckBox.ViewModel.StateValue), OwnerUid = Uid, PropertyUsage = TypeDefinitions.Plugins.EPropertyUsage.eInternal_NoDisplayInSigmastudio });
+                pp.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "stateValue", Value = Convert.ToInt32(_uiCheckBox.ViewModel.StateValue), OwnerUid = Uid, PropertyUsage = TypeDefinitions.Plugins.EPropertyUsage.None });
             }
             NotifyPropertyChanged(pp);
         }

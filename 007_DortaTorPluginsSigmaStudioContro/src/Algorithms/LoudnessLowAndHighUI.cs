@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessLowAndHighInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -102,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             Name = tProp.Name,
                             Value = tProp.Value,
                             OwnerUid = tProp.OwnerUid,
-                            PropertyUsage = EPropertyUsage.UI
+                            PropertyUsage = EPropertyUsage.UserSetting
                         };
                     }
                     args = new PluginPropertyChangedEventArgs();

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessLowHighExtCtrlInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -97,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     // edit is sent with the default usage.
                     if (prop.Name == "LA_FT_Param")
                     {
-                        updatedProp = new PluginProperty { Name = prop.Name, Value = prop.Value, OwnerUid = prop.OwnerUid, PropertyUsage = EPropertyUsage.UploadAsParameter };
+                        updatedProp = new PluginProperty { Name = prop.Name, Value = prop.Value, OwnerUid = prop.OwnerUid, PropertyUsage = EPropertyUsage.Tune };
                     }
 
                     args = new PluginPropertyChangedEventArgs();

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessLowerEndInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

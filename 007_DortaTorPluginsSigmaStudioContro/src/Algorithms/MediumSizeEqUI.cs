@@ -3,7 +3,6 @@ using DortaTor.Plugins.SigmaStudioControls.Algorithms.MediumSizeEqInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.UI;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

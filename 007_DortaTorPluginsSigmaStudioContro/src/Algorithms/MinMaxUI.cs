@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = Localization.MinMaxStateLabel,
                     Value = Convert.ToInt32(_skin.ViewModel.StateValue),
                     OwnerUid = this.Uid,
-                    PropertyUsage = EPropertyUsage.IsPersistent
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             // The host is notified on every view model change, even when the list of updated

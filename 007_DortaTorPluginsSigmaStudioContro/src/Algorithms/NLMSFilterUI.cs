@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 			if (e.PropertyName == "NumFilTaps")
             {
 				// The tap count is sent with Label usage while Alpha keeps the default usage.
-				ppe.UpdatedProperties.Add(new PluginProperty() { Name = "NumFilTaps", Value = m_Minimized.ViewModel.NumFilTaps, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Label });
+				ppe.UpdatedProperties.Add(new PluginProperty() { Name = "NumFilTaps", Value = m_Minimized.ViewModel.NumFilTaps, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
 			}
 
             if (e.PropertyName == "Alpha")

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
-using RALDAREN.WPF.Controls.Core;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.NthOrderFilterInternals;
 using DortaTor.TypeDefinitions.Plugins;
 using Minimized = DortaTor.Plugins.SigmaStudioControls.Algorithms.NthOrderFilterInternals.Minimized;
@@ -111,7 +110,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 					// Only this property is flagged Visible when pushed back to the host.
 					if (prop.Name.Equals(Resources.PIMTNpym, StringComparison.CurrentCulture))
-						returnPluginProperty.PropertyUsage = EPropertyUsage.Visible;
+						returnPluginProperty.PropertyUsage = EPropertyUsage.UserSetting;
 
 					pushupdate = new PluginPropertyChangedEventArgs();
 					pushupdate.UpdatedProperties.Add(returnPluginProperty);

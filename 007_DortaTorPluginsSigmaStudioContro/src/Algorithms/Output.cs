@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Common;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.OutputInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
@@ -122,9 +121,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             pluginProperty.Name = SelectedChannel;
             pluginProperty.Value = _minimized.ViewModel.SelectedChannel;
             pluginProperty.OwnerUid = Uid;
-            pluginProperty.PropertyType = EPluginPropertyType.Setting;
-            pluginProperty.UpdateDirection = EPropertyUpdateDirection.ControlToPlugIn;
-            pluginProperty.PropertyUsage = EPropertyUsage.UIPropertyChanges;
+            pluginProperty.PropertyType = EPluginPropertyType.PluginSpecific;
+            pluginProperty.UpdateDirection = EPropertyUpdateDirection.Samelevel;
+            pluginProperty.PropertyUsage = EPropertyUsage.UserSetting;
 
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // Only the changed setting is sent, flagged as a UI change going from control to

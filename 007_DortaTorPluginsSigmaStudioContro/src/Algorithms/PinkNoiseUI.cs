@@ -3,7 +3,6 @@ using System.ComponentModel;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.PinkNoiseInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms

@@ -121,23 +121,23 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         RightModelForStage.SubFilterTypeChanged -= _minimizedView.SubFilterTypeChanged;
                         RightModelForStage.PropertyChanged -= ModelPropertyChanged;
                         LeftModelForStage.FilterButtonImage = LeftModelForStage.GetFilterImageUrlForControlModel(LeftModelForStage);
-                        LeftModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.High.ToString();
-                        LeftModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.Laplace.ToString();
-                        LeftModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        LeftModelForStage.BesselFilterTypeSelected = EButterworthFilterType.Lowpass.ToString();
-                        LeftModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.Lowpass.ToString();
-                        LeftModelForStage.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                        LeftModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                        LeftModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        LeftModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        LeftModelForStage.BesselFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                        LeftModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
+                        LeftModelForStage.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                         LeftModelForStage.EnabledOrBypassed = true;
                         LeftModelForStage.Phase = true;//Normal
                         LeftModelForStage.FilterEnabledImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_LowShelf_Enabled.png");
                         LeftModelForStage.FilterBypassedImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_Bypassed.png");
                         RightModelForStage.FilterButtonImage = LeftModelForStage.GetFilterImageUrlForControlModel(LeftModelForStage);
-                        RightModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.High.ToString();
-                        RightModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.Laplace.ToString();
-                        RightModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                        RightModelForStage.BesselFilterTypeSelected = EButterworthFilterType.Lowpass.ToString();
-                        RightModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.Lowpass.ToString();
-                        RightModelForStage.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
+                        RightModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                        RightModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                        RightModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                        RightModelForStage.BesselFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                        RightModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
+                        RightModelForStage.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
                         RightModelForStage.EnabledOrBypassed = true;
                         RightModelForStage.Phase = true;//Normal
                         RightModelForStage.FilterEnabledImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_LowShelf_Enabled.png");
@@ -145,7 +145,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                         // First() throws unless AllFilterTypesKVP holds an entry whose value
                         // equals the Shelving name, so that list must always contain Shelving.
-                        var ft = LeftModelForStage.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                        var ft = LeftModelForStage.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                         LeftModelForStage.FilterTypeText = ft.Value;
                         RightModelForStage.FilterTypeText = ft.Value;
                         //must re-add after binding initializing
@@ -223,27 +223,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             RightModelForStage.PropertyChanged -= ModelPropertyChanged;
                              
                             LeftModelForStage.FilterButtonImage = LeftModelForStage.GetFilterImageUrlForControlModel(LeftModelForStage);
-                            LeftModelForStage.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
-                            LeftModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.High.ToString();
-                            LeftModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.Laplace.ToString();
-                            LeftModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                            LeftModelForStage.BesselFilterTypeSelected = EButterworthFilterType.Lowpass.ToString();
-                            LeftModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.Lowpass.ToString();
+                            LeftModelForStage.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
+                            LeftModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                            LeftModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                            LeftModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                            LeftModelForStage.BesselFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                            LeftModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                             LeftModelForStage.EnabledOrBypassed = true;
                             LeftModelForStage.Phase = true;//Normal
                             RightModelForStage.FilterButtonImage = LeftModelForStage.GetFilterImageUrlForControlModel(LeftModelForStage);
-                            RightModelForStage.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
-                            RightModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.High.ToString();
-                            RightModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.Laplace.ToString();
-                            RightModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                            RightModelForStage.BesselFilterTypeSelected = EButterworthFilterType.Lowpass.ToString();
-                            RightModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.Lowpass.ToString();
+                            RightModelForStage.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
+                            RightModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                            RightModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                            RightModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                            RightModelForStage.BesselFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                            RightModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                             RightModelForStage.EnabledOrBypassed = true;
                             RightModelForStage.Phase = true;//Normal
                             RightModelForStage.FilterEnabledImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_LowShelf_Enabled.png");
                             RightModelForStage.FilterBypassedImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_Bypassed.png");
 
-                            var ft = LeftModelForStage.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                            var ft = LeftModelForStage.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                             LeftModelForStage.FilterTypeText = ft.Value;
                             RightModelForStage.FilterTypeText = ft.Value;
                             //must re-add after binding initializing
@@ -769,29 +769,29 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 RightModelForStage.SubFilterTypeChanged -= _minimizedView.SubFilterTypeChanged;
                 RightModelForStage.PropertyChanged -= ModelPropertyChanged;
                 LeftModelForStage.FilterButtonImage = LeftModelForStage.GetFilterImageUrlForControlModel(LeftModelForStage);
-                LeftModelForStage.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
-                LeftModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.High.ToString();
-                LeftModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.Laplace.ToString();
-                LeftModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                LeftModelForStage.BesselFilterTypeSelected = EButterworthFilterType.Lowpass.ToString();
-                LeftModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.Lowpass.ToString();
+                LeftModelForStage.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
+                LeftModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                LeftModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                LeftModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                LeftModelForStage.BesselFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                LeftModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                 LeftModelForStage.EnabledOrBypassed = true;
                 LeftModelForStage.Phase = true;//Normal
                 LeftModelForStage.FilterEnabledImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_LowShelf_Enabled.png");
                 LeftModelForStage.FilterBypassedImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_Bypassed.png");
                 RightModelForStage.FilterButtonImage = LeftModelForStage.GetFilterImageUrlForControlModel(LeftModelForStage);
-                RightModelForStage.FilterType = Convert.ToInt32(EFilterTypes.Shelving, CultureInfo.CurrentCulture);
-                RightModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.High.ToString();
-                RightModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.Laplace.ToString();
-                RightModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.Highpass.ToString();
-                RightModelForStage.BesselFilterTypeSelected = EButterworthFilterType.Lowpass.ToString();
-                RightModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.Lowpass.ToString();
+                RightModelForStage.FilterType = Convert.ToInt32(EFilterTypes.HighShelf, CultureInfo.CurrentCulture);
+                RightModelForStage.ShelvingFilterTypeSelected = EShelvingFilterType.HighShelf.ToString();
+                RightModelForStage.GeneralFilterTypeSelected = EGeneralFilterType.GeneralLowPass.ToString();
+                RightModelForStage.ButterworthFilterTypeSelected = EButterworthFilterType.BesselHighPass.ToString();
+                RightModelForStage.BesselFilterTypeSelected = EButterworthFilterType.BesselLowPass.ToString();
+                RightModelForStage.ChebyshevFilterTypeSelected = EChebyshevFilterType.ChebyshevLowPass.ToString();
                 RightModelForStage.EnabledOrBypassed = true;
                 RightModelForStage.Phase = true;//Normal
                 RightModelForStage.FilterEnabledImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_LowShelf_Enabled.png");
                 RightModelForStage.FilterBypassedImage = RightModelForStage.GetFilterImageForFilterTypeText("Filter_Bypassed.png");
 
-                var ft = LeftModelForStage.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.Shelving.ToString()).First();
+                var ft = LeftModelForStage.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.HighShelf.ToString()).First();
                 LeftModelForStage.FilterTypeText = ft.Value;
                 RightModelForStage.FilterTypeText = ft.Value;
                 //must re-add after binding initializing

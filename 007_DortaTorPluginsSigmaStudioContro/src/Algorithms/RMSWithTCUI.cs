@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSWithTCInternals;
 using DortaTor.TypeDefinitions.Controls;
-using DortaTor.TypeDefinitions.DataStructures;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 

@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             Name = Constants.RegisterAddress + model.Index.ToString(),
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.String,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.RegisterAddress,
                             PropertyUsage = EPropertyUsage.Private
                         });
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             Name = Constants.IsDouble + model.Index.ToString(),
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.String,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.IsDouble,
                             PropertyUsage = EPropertyUsage.Private
                         });
@@ -149,7 +149,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             Name = Constants.RegisterAddress + model.Index.ToString(),
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.String,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.RegisterAddress,
                             PropertyUsage = EPropertyUsage.Private
                         });

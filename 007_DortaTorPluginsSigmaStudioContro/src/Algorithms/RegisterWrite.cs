@@ -126,7 +126,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             Name = Constants.RegisterAddress + model.Index.ToString(),
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.String,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.RegisterAddress,
                             PropertyUsage = EPropertyUsage.Private
                         });
@@ -138,7 +138,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             Name = Constants.IsDouble + model.Index.ToString(),
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.String,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.IsDouble,
                             PropertyUsage = EPropertyUsage.Private
                         });
@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             Name = Constants.RegisterAddress + model.Index.ToString(),
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.String,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.RegisterAddress,
                             PropertyUsage = EPropertyUsage.Private
                         });

@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = "MaxBlockSizeSet",
                     Value = _view.ViewModel.MaxBlockSizeSet,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.CompileTime
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
 
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = "MaxCurrentBlockSize",
                     Value = _view.ViewModel.MaxCurrentBlockSize,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.CompileTime
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
             if (e.PropertyName == nameof(MinimizedViewModel.NumChannels))
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = "NumChannels",
                     Value = _view.ViewModel.NumChannels,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.CompileTime
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
 

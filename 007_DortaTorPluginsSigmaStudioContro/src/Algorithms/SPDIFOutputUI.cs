@@ -170,9 +170,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 				Name = "InputChannelName",
 				Value = _minimized.ViewModel.SelectedChannel,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.String,
-				UpdateDirection = EPropertyUpdateDirection.FromProperty,
-				PropertyUsage = EPropertyUsage.ParameterSet
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.Tune
 			};
 
 			PluginPropertyChangedEventArgs ppe = new PluginPropertyChangedEventArgs();

@@ -1,4 +1,3 @@
-using RALDAREN.WPF.Controls.Core;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.StateVariableInternals;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     Name = VoltageControlledDelayInternals.MinimizedViewModel.MAXDELAY_FIELD_NAME,
                     Value = _minimized.ViewModel.MaxDelay,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.GUIUpdate
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
 

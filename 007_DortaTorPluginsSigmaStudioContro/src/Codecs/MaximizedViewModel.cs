@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Input;
-using DortaTor.Plugins.SigmaStudioControls.EEPROMControls;
 using DortaTor.TypeDefinitions.Package;
 using DevExpress.Xpf.Dialogs;
 using System.Text;

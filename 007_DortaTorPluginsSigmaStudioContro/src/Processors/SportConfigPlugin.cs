@@ -270,7 +270,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "SourceSPORT1SelectionInt";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 // The invariant culture makes number parsing the same on every machine locale. A
                 // value that is not numeric throws FormatException, and one outside the Int32
                 // range throws OverflowException.
@@ -286,7 +286,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 // The sink count is sent under this name, which differs from the source count's
                 // name only by the digit.
                 _InterPlugInMessage.Name = "SourceSPORT2SelectionInt";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("DecimalValue", Convert.ToInt32(value, CultureInfo.InvariantCulture));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
@@ -299,14 +299,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 // The DAI-mode change sends two messages together: the new value and the port's
                 // previous selection.
                 _InterPlugInMessage.Name = "m_DAIMode1Select";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 // The value must be a string here; any other type throws InvalidCastException at
                 // this cast.
                 _InterPlugInMessage.MessageInfo.Add("StringValue", (string)value);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
                 InterPlugInMessage _InterPlugInMessagePrev = new InterPlugInMessage();
                 _InterPlugInMessagePrev.Name = "m_DAIMode1SelectPrev";
-                _InterPlugInMessagePrev.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessagePrev.Direction = EInterPlugInMessageDirection.Samelevel;
                 // SingleOrDefault throws InvalidOperationException if more than one source
                 // selector holds this port. It returns null if none does.
                 SportSelect selectSP = this.SPORT_Config.ViewModel.cSelSourceSports.SingleOrDefault(t => t.sSelSPORT == (string)value);
@@ -322,13 +322,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 // This message uses the property name itself, while its "Prev" partner uses the
                 // m_DAIMode2 prefix.
                 _InterPlugInMessage.Name = "ConfigReg_1_DAI_MODE";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("StringValue", (string)value);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);         
 
                 InterPlugInMessage _InterPlugInMessagePrev = new InterPlugInMessage();
                 _InterPlugInMessagePrev.Name = "m_DAIMode2SelectPrev";
-                _InterPlugInMessagePrev.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessagePrev.Direction = EInterPlugInMessageDirection.Samelevel;
                 // The sink list is searched here, where the branch above searches the source list.
                 SportSelect selectSP = this.SPORT_Config.ViewModel.cSelSinkSports.SingleOrDefault(t => t.sSelSPORT == (string)value);
                 _InterPlugInMessagePrev.MessageInfo.Add("StringValue", selectSP.SelSPORTOld);
@@ -346,7 +346,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 // Character 5 is sent as a digit. For example, a second part of "SPORT0A" gives
                 // '0', which becomes 0. Char.GetNumericValue returns -1 for a non-digit character,
                 // so the message would carry -1.
@@ -355,7 +355,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 // Character 6 is sent as a raw char. With the "SPORT0A" example above, that is
                 // 'A'.
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
@@ -366,7 +366,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 // is sent as a string, but operating mode, channel count, burst count and slot
                 // width are sent as integers.
                 _InterPlugInMessage3.Name = "ConfigReg_0_BitClockPol";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage3.MessageInfo.Add("StringValue", (string)value);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage3);
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
@@ -381,19 +381,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("IntValue", (int)Char.GetNumericValue(arraySPORTCfgReg[5]));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage2);
 
                 InterPlugInMessage _InterPlugInMessage3 = new InterPlugInMessage();
                 _InterPlugInMessage3.Name = "ConfigReg_0_FsPol";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage3.MessageInfo.Add("StringValue", (string)value);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage3);
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
@@ -406,19 +406,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("IntValue", (int)Char.GetNumericValue(arraySPORTCfgReg[5]));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage2);
 
                 InterPlugInMessage _InterPlugInMessage3 = new InterPlugInMessage();
                 _InterPlugInMessage3.Name = "ConfigReg_0_OpMode";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 // Here the value is converted to an integer with the invariant culture, where the
                 // polarity branches cast it to string.
                 _InterPlugInMessage3.MessageInfo.Add("DecimalValue", Convert.ToInt32(value, CultureInfo.InvariantCulture));
@@ -433,19 +433,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("IntValue", (int)Char.GetNumericValue(arraySPORTCfgReg[5]));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage2);
 
                 InterPlugInMessage _InterPlugInMessage3 = new InterPlugInMessage();
                 _InterPlugInMessage3.Name = "ConfigReg_0_NumChannels";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage3.MessageInfo.Add("DecimalValue", Convert.ToInt32(value, CultureInfo.InvariantCulture));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage3);
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
@@ -458,19 +458,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("IntValue", (int)Char.GetNumericValue(arraySPORTCfgReg[5]));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage2);
 
                 InterPlugInMessage _InterPlugInMessage3 = new InterPlugInMessage();
                 _InterPlugInMessage3.Name = "ConfigReg_0_SerWordLen";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 // Serial word length is sent as a string, so its value must already be a string.
                 _InterPlugInMessage3.MessageInfo.Add("StringValue", (string)value);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage3);
@@ -485,19 +485,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("IntValue", (int)Char.GetNumericValue(arraySPORTCfgReg[5]));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage2);
 
                 InterPlugInMessage _InterPlugInMessage3 = new InterPlugInMessage();
                 _InterPlugInMessage3.Name = "ConfigReg_0_BurstModeCnt";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage3.MessageInfo.Add("DecimalValue", Convert.ToInt32(value, CultureInfo.InvariantCulture));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage3);
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
@@ -510,19 +510,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 InterPlugInMessageEventArgs _InterPlugInMessageEventArgs = new InterPlugInMessageEventArgs();
                 InterPlugInMessage _InterPlugInMessage = new InterPlugInMessage();
                 _InterPlugInMessage.Name = "m_ConfigRegSelect";
-                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage.MessageInfo.Add("IntValue", (int)Char.GetNumericValue(arraySPORTCfgReg[5]));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage);
 
                 InterPlugInMessage _InterPlugInMessage2 = new InterPlugInMessage();
                 _InterPlugInMessage2.Name = "m_ConfigRegSPORTSelect";
-                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage2.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage2.MessageInfo.Add("CharValue", arraySPORTCfgReg[6]);
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage2);
 
                 InterPlugInMessage _InterPlugInMessage3 = new InterPlugInMessage();
                 _InterPlugInMessage3.Name = "ConfigReg_0_SlotWidth";
-                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.To;
+                _InterPlugInMessage3.Direction = EInterPlugInMessageDirection.Samelevel;
                 _InterPlugInMessage3.MessageInfo.Add("DecimalValue", Convert.ToInt32(value, CultureInfo.InvariantCulture));
                 _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessage3);
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;

@@ -176,9 +176,9 @@ namespace ComputeSources
             {
                 //Generate the IFPP member variable code for the parameter, add it to the IFPP collection so created.
                 if (param.DataType == EVariableType.Boolean)
-                    ifppFieldMembers.Add(CodeDomPremitives.GetPrivateVariable(param.Name, EVariableType.Double, 
+                    ifppFieldMembers.Add(CodeDomPremitives.GetPrivateVariable(param.Name, EVariableType.Numeric, 
                                                     ("new Func<object, bool>(q => q.ToString().ToLower(" + "CultureInfo.CurrentCulture).Equals(" + "Boolean.TrueString.ToLower(CultureInfo.CurrentCulture)))" + "(" + param.DefaultValue.ToString().ToLower(CultureInfo.CurrentCulture) + ")" + "? 1 : 0")));
-                else if (param.DataType != EVariableType.Composite)
+                else if (param.DataType != EVariableType.None)
                     ifppFieldMembers.Add(CodeDomPremitives.GetPrivateVariable(param.Name, param.DataType, param.DefaultValue));
             }
             //Return the IFPP collection object so created.
@@ -247,7 +247,7 @@ namespace ComputeSources
             methodToOverride.Statements.Add(new CodeSnippetStatement(" "));
             // Composite parameters are skipped here, matching GetIfppMemberVariables, which
             // declares no field for them.
-            foreach (ISsAbstractParam param in currentPlugin.AbstractParameters.Where(p => p.DataType != EVariableType.Composite))
+            foreach (ISsAbstractParam param in currentPlugin.AbstractParameters.Where(p => p.DataType != EVariableType.None))
             {
                 if (currentPlugin.IsDynamicUI)
                 {
@@ -259,7 +259,7 @@ namespace ComputeSources
                 }
                 // Only Double, Boolean and Enumeration parameters get a follow-up statement; any
                 // other non-composite type gets just the lines before and after it.
-                if (param.DataType == EVariableType.Double)
+                if (param.DataType == EVariableType.Numeric)
                 {
                     methodToOverride.Statements.Add(new CodeSnippetStatement(param.Name + " "));
                 }
@@ -267,7 +267,7 @@ namespace ComputeSources
                 {
                     methodToOverride.Statements.Add(new CodeSnippetStatement(param.Name + " "));
                 }
-                else if (param.DataType == EVariableType.Enumeration)
+                else if (param.DataType == EVariableType.List)
                 {
                     methodToOverride.Statements.Add(new CodeSnippetStatement(param.Name + " "));
                 }

@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
 
         public IDictionary<string, EVariableType> AssignableProperties => new Dictionary<string, EVariableType>()
         {
-            { "Value", EVariableType.Int }
+            { "Value", EVariableType.Integer }
         };
 
         public IDictionary<string, string> DependencyProperties => new Dictionary<string, string>()
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
 
         public IDictionary<string, EVariableType> AssignableProperties => new Dictionary<string, EVariableType>()
         {
-            { "DisplayY", EVariableType.Control }
+            { "DisplayY", EVariableType.None }
         };
 
         public IDictionary<string, string> DependencyProperties => new Dictionary<string, string>()

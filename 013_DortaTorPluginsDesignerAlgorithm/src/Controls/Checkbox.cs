@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
             {
                 return new Dictionary<string, EVariableType>()
                 {
-                    {"Is Checked", EVariableType.Bool}
+                    {"Is Checked", EVariableType.Boolean}
                 };
             }
         }

@@ -51,8 +51,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
                 // use the same labels as keys.
                 return new Dictionary<string, EVariableType>()
                 {
-                    {"Selected Index", EVariableType.Int},
-                    {"Content", EVariableType.String}
+                    {"Selected Index", EVariableType.Integer},
+                    {"Content", EVariableType.None}
                 };
             }
         }

@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
                 // same in both maps.
                 return new Dictionary<string, EVariableType>()
                 {
-                    {"Value", EVariableType.Int}
+                    {"Value", EVariableType.Integer}
 
 
                 };

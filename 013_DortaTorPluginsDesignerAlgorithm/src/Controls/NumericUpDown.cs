@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
             {
                 return new Dictionary<string, EVariableType>()
                 {
-                    {"Value", EVariableType.Int}
+                    {"Value", EVariableType.Integer}
 
 
                 };

@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Definition
 
             _entryPoint = string.Empty;
 
-            _processingType = EProcessingType.Signal;
+            _processingType = EProcessingType.Block;
 
             _headerName = string.Empty;
 

@@ -16,12 +16,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
         /// TypeMapping lookups throw KeyNotFoundException.
         /// </summary>
         private static readonly IDictionary<EVariableType, Type> _typeMapping = new Dictionary<EVariableType, Type> {
-                { EVariableType.Double, typeof(double) },
+                { EVariableType.Numeric, typeof(double) },
                 { EVariableType.Boolean, typeof(bool) },
-                { EVariableType.DoubleArray, typeof(double[]) },
-                { EVariableType.Float, typeof(float) },
-                { EVariableType.StringList, typeof(List<string>) },
-                { EVariableType.DoubleList, typeof(List<double>) },
+                { EVariableType.DoubleCollection, typeof(double[]) },
+                { EVariableType.Numeric, typeof(float) },
+                { EVariableType.List, typeof(List<string>) },
+                { EVariableType.DoubleCollection, typeof(List<double>) },
                 { EVariableType.Integer, typeof(int) }
             };
 
@@ -101,15 +101,15 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
                 // to "true"/"false".
                 if (type == EVariableType.Boolean)
                     field.InitExpression = new CodeFieldReferenceExpression(null, "" + initialValue.ToString().ToLower(CultureInfo.CurrentCulture) + "");
-                else if (type == EVariableType.Double)
+                else if (type == EVariableType.Numeric)
                     field.InitExpression = new CodeFieldReferenceExpression(null, (initialValue).ToString());
-                else if (type == EVariableType.DoubleArray)
+                else if (type == EVariableType.DoubleCollection)
                     field.InitExpression = new CodeFieldReferenceExpression(null, "new double[]{" + initialValue.ToString() + "}");
-                else if (type == EVariableType.StringList)
+                else if (type == EVariableType.List)
                     field.InitExpression = new CodeFieldReferenceExpression(null, "new List<string>{\"" + initialValue.ToString().Replace("|", ",") + "\"}");
-                else if (type == EVariableType.Float)
+                else if (type == EVariableType.Numeric)
                     field.InitExpression = new CodeFieldReferenceExpression(null, (initialValue).ToString());
-                else if (type == EVariableType.DoubleList)
+                else if (type == EVariableType.DoubleCollection)
                     field.InitExpression = new CodeFieldReferenceExpression(null, "new List<double>{" + initialValue.ToString() + "}");
                 else if (type == EVariableType.Integer)
                     field.InitExpression = new CodeFieldReferenceExpression(null, (initialValue).ToString());

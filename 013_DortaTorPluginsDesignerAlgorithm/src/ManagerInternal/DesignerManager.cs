@@ -360,7 +360,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 		/// <param name="maximum">The maximum value that the dependency property can be.</param>
 		public AdiError AddDependencyProperty(string propertyName, string dependencyName, int minimum, int maximum)
 		{
-			var dependencyProperty = this.CreateSsProperty(propertyName, EVariableType.Int, EPropertyUsage.Normal, EPluginPropertyType.Parameter, EPropertyUpdateDirection.ToTarget, minimum);
+			var dependencyProperty = this.CreateSsProperty(propertyName, EVariableType.Integer, EPropertyUsage.UserSetting, EPluginPropertyType.PluginSpecific, EPropertyUpdateDirection.Samelevel, minimum);
 			{
 				for (int i = minimum; i <= maximum; i++)
 				{
@@ -480,9 +480,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 		{
             string propertyName = AbstractParameterPropertyNamePrefix + parameterName;
 
-            var dependencyProperty = CreateSsProperty(propertyName, type, EPropertyUsage.Hidden, EPluginPropertyType.Parameter, EPropertyUpdateDirection.ToTarget, defaultValue);
+            var dependencyProperty = CreateSsProperty(propertyName, type, EPropertyUsage.None, EPluginPropertyType.PluginSpecific, EPropertyUpdateDirection.Samelevel, defaultValue);
 
-            if (type != EVariableType.NonSafeLoad)
+            if (type != EVariableType.NumericBuffer)
 			{
 				//NOTE: NonSafeLoad parameters are not added as properties
 				this.designerPlugin.Properties.Add(dependencyProperty);

@@ -41,14 +41,14 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
             {
                 // Control pins are announced by their pin type rather than their data type, so
                 // listeners receive the pin type name in place of a data type for these pins.
-                if (pinType == EPinType.ControlType)
+                if (pinType == EPinType.Control)
                     args.AddedInputPins.Add(name, pinType.ToString());
                 else
                     args.AddedInputPins.Add(name, dataType.ToString());
             }
             else
             {
-                if (pinType == EPinType.ControlType)
+                if (pinType == EPinType.Control)
                     args.AddedOutputPins.Add(name, pinType.ToString());
                 else
                     args.AddedOutputPins.Add(name, dataType.ToString());

@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ModelInternal
         /// <summary>
         /// New models default to taking the algorithm from a source path.
         /// </summary>
-        private TypeDefinitions.Plugins.EAlgorithmSource _sourceType = TypeDefinitions.Plugins.EAlgorithmSource.SourcePath;
+        private TypeDefinitions.Plugins.EAlgorithmSource _sourceType = TypeDefinitions.Plugins.EAlgorithmSource.InternalC;
         private string _cSourceCode = string.Empty;
         private readonly IDictionary<string, string> _cHeaderFiles = new Dictionary<string, string>();
         private readonly IDictionary<string, string> _embeddedDlbs = new Dictionary<string, string>();
@@ -124,21 +124,21 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ModelInternal
                 {
                     if (Pins.Any(t => !t.IsInput))
                     {
-                        return TypeDefinitions.Plugins.EShapeCategory.SigProc;
+                        return TypeDefinitions.Plugins.EShapeCategory.Processing;
                     }
                 }
 
                 if (Pins.Any(t => !t.IsInput))
                 {
-                    return TypeDefinitions.Plugins.EShapeCategory.SignalGenerator;
+                    return TypeDefinitions.Plugins.EShapeCategory.Source;
                 }
 
                 if (Pins.Any(t => t.IsInput))
                 {
-                    return TypeDefinitions.Plugins.EShapeCategory.Terminator;
+                    return TypeDefinitions.Plugins.EShapeCategory.Sink;
                 }
 
-                return TypeDefinitions.Plugins.EShapeCategory.Decimator;
+                return TypeDefinitions.Plugins.EShapeCategory.Processing;
             }
         }
 

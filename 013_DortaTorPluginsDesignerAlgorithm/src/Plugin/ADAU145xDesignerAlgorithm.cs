@@ -185,8 +185,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
         PluginPropertyChangedEventArgs AddConfigurationProperties(PluginPropertyChangedEventArgs e)
         {
             // The type name is recorded as a read-only property next to the empty "_code" entry.
-            e.NewProperties.Add(new PluginProperty() { Name = "CodeDataType", Value = typeof(ADAU145xDesignerAlgorithm).Name, PropertyUsage = EPropertyUsage.ReadOnly, OwnerUid = Uid });
-            e.NewProperties.Add(new PluginProperty() { Name = "_code", Value = string.Empty, PropertyUsage = EPropertyUsage.ReadOnly, OwnerUid = Uid });
+            e.NewProperties.Add(new PluginProperty() { Name = "CodeDataType", Value = typeof(ADAU145xDesignerAlgorithm).Name, PropertyUsage = EPropertyUsage.UserSetting, OwnerUid = Uid });
+            e.NewProperties.Add(new PluginProperty() { Name = "_code", Value = string.Empty, PropertyUsage = EPropertyUsage.UserSetting, OwnerUid = Uid });
             return e;
         }
     }

@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
         {
             // TimeDomain is set before AddConfigurationProperties, because that method publishes
             // the current value as the initial "ProcessingType" property.
-            _processingType = EProcessingType.TimeDomain;
+            _processingType = EProcessingType.Block;
 
             var args = new PluginPropertyChangedEventArgs();
             AddConfigurationProperties(args);
@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
         /// <value>
         /// The shape category.
         /// </value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Tools;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the license category.
@@ -116,12 +116,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                     string v = Convert.ToString(p.Value, CultureInfo.CurrentCulture);
                     // Audio pins carry Fixed data; for any other value the text itself must be an
                     // EDataType name, or Enum.Parse throws.
-                    string dataType = v == EPinType.Audio.ToString() ? EDataType.Fixed.ToString() : v;
+                    string dataType = v == EPinType.Audio.ToString() ? EDataType.Control.ToString() : v;
                     // Only Audio and Variable keep their own pin type; every other value becomes a
                     // Converter pin.
                     string portType = (v == EPinType.Audio.ToString()
                                         ||
-                                        v == EPinType.Variable.ToString()) ? v : EPinType.Converter.ToString();
+                                        v == EPinType.Control.ToString()) ? v : EPinType.Analog.ToString();
 
                     // This is called before the new pin is added, so its isNew increment reserves
                     // the slot that the new pin will fill.
@@ -269,8 +269,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             e.NewProperties.Add(new PluginProperty() { Name = "_compileErrors", Value = string.Empty, OwnerUid = Uid });
             // The hidden ExpandoFirmware property mirrors the HexParameter of the same name
             // created in AddModuleParameters.
-            e.NewProperties.Add(new PluginProperty() { Name = "ExpandoFirmware", Value = string.Empty, PropertyUsage = EPropertyUsage.Hidden, OwnerUid = Uid });
-            e.NewProperties.Add(new PluginProperty() { Name = "SP", Value = string.Empty, PropertyUsage = EPropertyUsage.ReadOnly, OwnerUid = Uid });
+            e.NewProperties.Add(new PluginProperty() { Name = "ExpandoFirmware", Value = string.Empty, PropertyUsage = EPropertyUsage.None, OwnerUid = Uid });
+            e.NewProperties.Add(new PluginProperty() { Name = "SP", Value = string.Empty, PropertyUsage = EPropertyUsage.UserSetting, OwnerUid = Uid });
             return e;
         }
 

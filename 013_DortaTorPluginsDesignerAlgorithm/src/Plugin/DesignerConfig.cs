@@ -378,7 +378,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             args.UpdatedProperties.Add(new PluginProperty()
             {
                 Name = ExternalResources.ProcessingType,
-                Value = EProcessingType.Script.ToString()
+                Value = EProcessingType.Block.ToString()
             });
             // The buffer is cleared before the empty RawData value is sent so later parameter
             // updates restart at zero length.
@@ -387,7 +387,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = ExternalResources.RawData,
                 Value = string.Empty,
-                PropertyUsage = EPropertyUsage.Read
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // A module whose Uid property equals the UserDefined type name only has its assembly
             // source cleared. Any other module has its C source, generated-source label, assembly
@@ -399,7 +399,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                 {
                     Name = ExternalResources.ASMSourceProperty,
                     Value = string.Empty,
-                    PropertyUsage = EPropertyUsage.HexReadOnly
+                    PropertyUsage = EPropertyUsage.HexNumericUserSetting
                 });
             }
             else
@@ -408,25 +408,25 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                 {
                     Name = ExternalResources.CSourceProperty,
                     Value = string.Empty,
-                    PropertyUsage = EPropertyUsage.HexReadOnly
+                    PropertyUsage = EPropertyUsage.HexNumericUserSetting
                 });
                 args.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = ExternalResources.GenerateSourceButtonLabel,
                     Value = string.Empty,
-                    PropertyUsage = EPropertyUsage.HexReadOnly
+                    PropertyUsage = EPropertyUsage.HexNumericUserSetting
                 });
                 args.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = ExternalResources.AsmPreview,
                     Value = string.Empty,
-                    PropertyUsage = EPropertyUsage.HexReadOnly
+                    PropertyUsage = EPropertyUsage.HexNumericUserSetting
                 });
                 args.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = ExternalResources.HeadersPropertyLabel,
                     Value = string.Empty,
-                    PropertyUsage = EPropertyUsage.HexReadOnly
+                    PropertyUsage = EPropertyUsage.HexNumericUserSetting
                 });
             }
             // Works from the properties this control already holds, so pins or indicators the host

@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
 
         public string CSource => _cSource;
 
-        public EAlgorithmSource SourceType => DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.External;
+        public EAlgorithmSource SourceType => DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.ExternalC;
 
         /// <summary>
         /// A new empty collection is built on each read, so items added to it are not kept.
@@ -402,7 +402,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeState32Mem",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -410,7 +410,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeState32BMem",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -418,7 +418,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeState32CMem",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -426,7 +426,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeState48Mem",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -434,7 +434,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeScratchMemPM",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -442,7 +442,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeScratchMem",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -450,7 +450,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "SizeParamMem",
                 Value = 0,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -468,7 +468,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "defaultEntry",
                 Value = System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -476,7 +476,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "CSource",
                 Value = string.Empty,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -486,7 +486,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "CHeaderLink",
                 Value = string.Empty,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -494,7 +494,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "DLBLink",
                 Value = string.Empty,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 
@@ -502,7 +502,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             {
                 Name = "entrypoint",
                 Value = string.Empty,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid
             });
 

@@ -379,7 +379,7 @@ namespace PluginCodeGen2
             int numOutputPins = iPlugin.Pins.Where(p => string.IsNullOrEmpty(p.DependencyProperty) && !p.IsInput).ToList().Count;
             foreach (ISsProperty prop in iPlugin.Properties.Where(p => string.IsNullOrEmpty(p.DependencyProperty)))
             {
-                if (prop.DataType == EVariableType.Int)
+                if (prop.DataType == EVariableType.Integer)
                 {
                     foreach (ISsPin pin in iPlugin.Pins.Where(p => p.DependencyProperty == prop.Name))
                     {
@@ -420,7 +420,7 @@ namespace PluginCodeGen2
             }
             foreach (ISsProperty prop in iPlugin.Properties.Where(p => string.IsNullOrEmpty(p.DependencyProperty)))
             {
-                if (prop.DataType == EVariableType.Int)
+                if (prop.DataType == EVariableType.Integer)
                 {
                     // The bound is read again on every pass. A default of zero or a negative value
                     // produces no pins. A default that is not numeric makes Convert.ToInt32 throw
@@ -474,7 +474,7 @@ namespace PluginCodeGen2
             // repeated.
             foreach (ISsProperty iProp in iPlugin.Properties)
             {
-                if (iProp.DataType == EVariableType.Int)
+                if (iProp.DataType == EVariableType.Integer)
                 {
                     foreach (ISsModuleParam iPropParam in iPlugin.ModuleParameters.Where(p => p.DependencyProperty == iProp.Name))
                     {
@@ -503,7 +503,7 @@ namespace PluginCodeGen2
             foreach (ISsProperty iProp in iPlugin.Properties.Where(p => string.IsNullOrEmpty(p.DependencyProperty)))
             {
                 constructor.Statements.Add(PluginConstructorProperty(iProp));
-                if (iProp.DataType == EVariableType.Int)
+                if (iProp.DataType == EVariableType.Integer)
                 {
                     // Dependent properties are emitted right after the property that controls
                     // them, one copy per unit of its default value.
@@ -541,8 +541,8 @@ namespace PluginCodeGen2
             foreach (ISsAbstractParam aParam in iPlugin.AbstractParameters)
             {
                 // Byte and Int share one getter template, and Double has its own.
-                if (aParam.DataType == EVariableType.Byte ||
-                    aParam.DataType == EVariableType.Int)
+                if (aParam.DataType == EVariableType.Integer ||
+                    aParam.DataType == EVariableType.Integer)
                 {
                     exposedProperties.Add(CodeDomPremitives.GetProperty(
                         aParam.Name,
@@ -553,7 +553,7 @@ namespace PluginCodeGen2
                         false,
                         aParam.Name + " value"));
                 }
-                else if (aParam.DataType == EVariableType.Double)
+                else if (aParam.DataType == EVariableType.Numeric)
                 {
                     exposedProperties.Add(CodeDomPremitives.GetProperty(
                         aParam.Name,
@@ -564,8 +564,8 @@ namespace PluginCodeGen2
                         false,
                         aParam.Name + " value"));
                 }
-                else if (aParam.DataType == EVariableType.ItemSource ||
-                    aParam.DataType == EVariableType.String)
+                else if (aParam.DataType == EVariableType.List ||
+                    aParam.DataType == EVariableType.None)
                 {
                     exposedProperties.Add(CodeDomPremitives.GetProperty(
                         StringTable.Get(4832) + aParam.Name,
@@ -844,7 +844,7 @@ namespace PluginCodeGen2
                 // The dependency name must match an existing property, because the result of the
                 // lookup is dereferenced directly. Only Int properties get the add and remove
                 // blocks, since only they control a repetition count.
-                if (property.DataType == EVariableType.Int)
+                if (property.DataType == EVariableType.Integer)
                 {
                     // The counter name is the private-variable name plus the pin postfix. It
                     // therefore matches the field declared by PluginPropertyVars, which uses the
@@ -887,7 +887,7 @@ namespace PluginCodeGen2
                 // This is the same lookup and Int-only rule as in AddRemovedPinCases. The emitted
                 // blocks are identical, and only their position in PinIo differs.
                 ISsProperty property = iPlugin.Properties.FirstOrDefault(p => p.Name == dependencyName);
-                if (property.DataType == EVariableType.Int)
+                if (property.DataType == EVariableType.Integer)
                 {
                     string counter = VariableType(property) + pinDependencyPostfix;
                     method.Statements.Add(new CodeSnippetStatement(StringTable.Get(38102) + dependencyName + StringTable.Get(38150)));
@@ -917,7 +917,7 @@ namespace PluginCodeGen2
             foreach (string dependencyName in PropertyDependencyNames(iPlugin))
             {
                 ISsProperty property = iPlugin.Properties.FirstOrDefault(p => p.Name == dependencyName);
-                if (property.DataType == EVariableType.Int)
+                if (property.DataType == EVariableType.Integer)
                 {
                     // The counter uses the property postfix, matching the fields from
                     // PluginPinVars, which use the same table entry.
@@ -971,7 +971,7 @@ namespace PluginCodeGen2
             foreach (string dependencyName in PropertyDependencyNames(iPlugin))
             {
                 ISsProperty property = iPlugin.Properties.FirstOrDefault(p => p.Name == dependencyName);
-                if (property.DataType == EVariableType.Int)
+                if (property.DataType == EVariableType.Integer)
                 {
                     method.Statements.Add(new CodeSnippetStatement(StringTable.Get(38102) + dependencyName + StringTable.Get(38150)));
                     // Built cases only refresh the counter value. They emit no declaration and no
@@ -1063,7 +1063,7 @@ namespace PluginCodeGen2
             foreach (string dependencyName in ModuleParamDependencyNames(iPlugin))
             {
                 ISsProperty property = iPlugin.Properties.FirstOrDefault(p => p.Name == dependencyName);
-                if (property.DataType == EVariableType.Int)
+                if (property.DataType == EVariableType.Integer)
                 {
                     // The counter uses the module-parameter postfix, matching the fields from
                     // PluginAbstractParameterVars.
@@ -1104,7 +1104,7 @@ namespace PluginCodeGen2
                 // This block is identical to AddRemovedModuleParamCases. Changes must be kept in
                 // both so the removal and build sections stay symmetric.
                 ISsProperty property = iPlugin.Properties.FirstOrDefault(p => p.Name == dependencyName);
-                if (property.DataType == EVariableType.Int)
+                if (property.DataType == EVariableType.Integer)
                 {
                     string counter = VariableType(property) + moduleParamPostfix;
                     method.Statements.Add(new CodeSnippetStatement(StringTable.Get(38102) + dependencyName + StringTable.Get(38150)));
@@ -1169,7 +1169,7 @@ namespace PluginCodeGen2
         {
             ICollection<string> names = new Collection<string>();
             // Bool abstract parameters and those without a dependency never produce a case.
-            foreach (ISsAbstractParam aParam in iPlugin.AbstractParameters.Where(p => !string.IsNullOrEmpty(p.DependencyProperty) && p.DataType != EVariableType.Bool))
+            foreach (ISsAbstractParam aParam in iPlugin.AbstractParameters.Where(p => !string.IsNullOrEmpty(p.DependencyProperty) && p.DataType != EVariableType.Boolean))
             {
                 // The dependency must name an existing property. The lookup result is used without
                 // any check.
@@ -1217,19 +1217,19 @@ namespace PluginCodeGen2
         private static string ConversionSnippet(ISsProperty iProp, string postfix)
         {
             string snippet = string.Empty;
-            if (iProp.DataType == EVariableType.Int)
+            if (iProp.DataType == EVariableType.Integer)
             {
                 snippet = VariableType(iProp) + postfix + StringTable.Get(39072);
             }
-            else if (iProp.DataType == EVariableType.Bool)
+            else if (iProp.DataType == EVariableType.Boolean)
             {
                 snippet = VariableType(iProp) + postfix + StringTable.Get(39202);
             }
-            else if (iProp.DataType == EVariableType.Byte)
+            else if (iProp.DataType == EVariableType.Integer)
             {
                 snippet = VariableType(iProp) + postfix + StringTable.Get(39334);
             }
-            else if (iProp.DataType == EVariableType.Double)
+            else if (iProp.DataType == EVariableType.Numeric)
             {
                 snippet = VariableType(iProp) + postfix + StringTable.Get(39466);
             }
@@ -1243,19 +1243,19 @@ namespace PluginCodeGen2
         private static string DeclarationSnippet(ISsProperty iProp, string postfix)
         {
             string snippet = string.Empty;
-            if (iProp.DataType == EVariableType.Int)
+            if (iProp.DataType == EVariableType.Integer)
             {
                 snippet = StringTable.Get(39600) + VariableType(iProp) + postfix + StringTable.Get(39612) + VariableType(iProp) + postfix + StringTable.Get(15060);
             }
-            else if (iProp.DataType == EVariableType.Bool)
+            else if (iProp.DataType == EVariableType.Boolean)
             {
                 snippet = StringTable.Get(39630) + VariableType(iProp) + postfix + StringTable.Get(39612) + VariableType(iProp) + postfix + StringTable.Get(15060);
             }
-            else if (iProp.DataType == EVariableType.Byte)
+            else if (iProp.DataType == EVariableType.Integer)
             {
                 snippet = StringTable.Get(39648) + VariableType(iProp) + postfix + StringTable.Get(39612) + VariableType(iProp) + postfix + StringTable.Get(15060);
             }
-            else if (iProp.DataType == EVariableType.Double)
+            else if (iProp.DataType == EVariableType.Numeric)
             {
                 snippet = StringTable.Get(39666) + VariableType(iProp) + postfix + StringTable.Get(39612) + VariableType(iProp) + postfix + StringTable.Get(15060);
             }
@@ -1311,17 +1311,17 @@ namespace PluginCodeGen2
             StringBuilder strBuilder = new StringBuilder();
             // The type-specific lines come before the name line. Types other than Double, Byte,
             // String and Bool emit only the name and closing lines.
-            if (aParam.DataType == EVariableType.Double)
+            if (aParam.DataType == EVariableType.Numeric)
             {
                 strBuilder.AppendLine(StringTable.Get(42850));
                 strBuilder.AppendLine(StringTable.Get(42952));
             }
-            else if (aParam.DataType == EVariableType.Byte)
+            else if (aParam.DataType == EVariableType.Integer)
             {
                 strBuilder.AppendLine(StringTable.Get(43096));
                 strBuilder.AppendLine(StringTable.Get(43198));
             }
-            else if (aParam.DataType == EVariableType.String)
+            else if (aParam.DataType == EVariableType.None)
             {
                 strBuilder.AppendLine(StringTable.Get(43340));
                 // For String and Bool, the default-value line is emitted only when a default
@@ -1331,7 +1331,7 @@ namespace PluginCodeGen2
                     strBuilder.AppendLine(StringTable.Get(43452));
                 }
             }
-            else if (aParam.DataType == EVariableType.Bool)
+            else if (aParam.DataType == EVariableType.Boolean)
             {
                 strBuilder.AppendLine(StringTable.Get(43702));
                 if (aParam.DefaultValue != null)
@@ -1350,15 +1350,15 @@ namespace PluginCodeGen2
             StringBuilder strBuilder = new StringBuilder();
             // Only Byte, Int and Double emit a line. For any other type the result is an empty
             // statement.
-            if (aParam.DataType == EVariableType.Byte)
+            if (aParam.DataType == EVariableType.Integer)
             {
                 strBuilder.AppendLine(StringTable.Get(43938) + nameToUse + StringTable.Get(44048));
             }
-            else if (aParam.DataType == EVariableType.Int)
+            else if (aParam.DataType == EVariableType.Integer)
             {
                 strBuilder.AppendLine(StringTable.Get(43938) + nameToUse + StringTable.Get(44196));
             }
-            else if (aParam.DataType == EVariableType.Double)
+            else if (aParam.DataType == EVariableType.Numeric)
             {
                 strBuilder.AppendLine(StringTable.Get(43938) + nameToUse + StringTable.Get(44342));
             }
@@ -1410,29 +1410,29 @@ namespace PluginCodeGen2
             }
             // IsSafeload selects the SafeLoad package mode. Every other parameter gets
             // ModuleParam.
-            strBuilder.AppendLine(StringTable.Get(44958) + (iPropParam.IsSafeload ? EPackageMode.SafeLoad.ToString() : EPackageMode.ModuleParam.ToString()) + StringTable.Get(2778));
+            strBuilder.AppendLine(StringTable.Get(44958) + (iPropParam.IsSafeload ? EPackageMode.Safeload.ToString() : EPackageMode.MemWrite.ToString()) + StringTable.Get(2778));
             strBuilder.AppendLine(StringTable.Get(43894));
             // Each DataTypes value maps to one EDataFormat, with BitField mapping to _16_8_8. Any
             // other format emits no data-format line.
             if (iPropParam.DataFormat == DataTypes.BitField)
             {
-                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat._16_8_8.ToString());
+                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat.FixPoint8d24.ToString());
             }
             else if (iPropParam.DataFormat == DataTypes._32bits)
             {
-                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat._32_0_0.ToString());
+                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat.FixPoint0d32.ToString());
             }
             else if (iPropParam.DataFormat == DataTypes._24bits)
             {
-                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat._24_0_0.ToString());
+                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat.FixPoint0d32.ToString());
             }
             else if (iPropParam.DataFormat == DataTypes._8bits)
             {
-                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat._8_0_0.ToString());
+                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat.FixPoint0d32.ToString());
             }
             else if (iPropParam.DataFormat == DataTypes._16bits)
             {
-                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat._16_0_0.ToString());
+                strBuilder.AppendLine(StringTable.Get(45002) + EDataFormat.FixPoint0d32.ToString());
             }
             strBuilder.AppendLine(StringTable.Get(42682));
 
@@ -1460,7 +1460,7 @@ namespace PluginCodeGen2
             StringBuilder strBuilder = new StringBuilder();
             strBuilder.AppendLine(StringTable.Get(45208));
             strBuilder.AppendLine(StringTable.Get(42234) + nameToUse + StringTable.Get(42254)); // Name
-            if (iProp.DataType == EVariableType.String)
+            if (iProp.DataType == EVariableType.None)
             {
                 // The default value must not be null, because ToString is called on it directly.
                 // It is lowercased, so true and false become C# literals. String defaults are

@@ -130,7 +130,7 @@ namespace PluginCodeGeneration
         {
             CodeMemberField                 controlField      =
                 CodeDomPremitives.GetPrivateVariable(StringTable.LZfiw83VHF(49436), EVariableType
-            .String, StringTable.LZfiw83VHF(22098) + plugin.UIControl.Replace(StringTable.LZfiw83VHF(19668), StringTable.LZfiw83VHF(49424)) + StringTable.LZfiw83VHF(22098));
+            .None, StringTable.LZfiw83VHF(22098) + plugin.UIControl.Replace(StringTable.LZfiw83VHF(19668), StringTable.LZfiw83VHF(49424)) + StringTable.LZfiw83VHF(22098));
             return controlField;
         }
 

@@ -149,7 +149,7 @@ namespace PluginSource
             {
                 // File path parameters take the string-typed property so that it matches the
                 // string backing field created in GetPrivateVariables.
-                if (abstractParameter.DataType == EVariableType.VariableTypeFilePath)
+                if (abstractParameter.DataType == EVariableType.None)
                 {
                     regionMembers.Add(GetFilePathTypeProperties(abstractParameter));
                     continue;
@@ -189,7 +189,7 @@ namespace PluginSource
         {
             // Declared as a number starting at 0. The emitted compile method adds to it on each
             // run.
-            return CodeDomPremitives.GetPrivateVariable("generatedMaxAddress", EVariableType.VariableTypeNumber, 0);
+            return CodeDomPremitives.GetPrivateVariable("generatedMaxAddress", EVariableType.List, 0);
         }
 
         private static CodeTypeMemberCollection GetPrivateVariables(ISsPlugin plugin)
@@ -204,8 +204,8 @@ namespace PluginSource
                 // File path parameters are stored as strings. All other parameters keep their
                 // declared data type, and each field starts from the parameter's current Value.
                 variables.Add(
-                    abstractParameter.DataType == EVariableType.VariableTypeFilePath ? 
-                    CodeDomPremitives.GetPrivateVariable(GetParamName(abstractParameter), EVariableType.VariableTypeString, abstractParameter.Value) : 
+                    abstractParameter.DataType == EVariableType.None ? 
+                    CodeDomPremitives.GetPrivateVariable(GetParamName(abstractParameter), EVariableType.None, abstractParameter.Value) : 
                     CodeDomPremitives.GetPrivateVariable(GetParamName(abstractParameter), abstractParameter.DataType, abstractParameter.Value));
             }
 
@@ -229,7 +229,7 @@ namespace PluginSource
 
         private static CodeMemberProperty GetGeneratedMaxAddressProperties(ISsPlugin plugin)
         {
-            CodeMemberProperty property = CodeDomPremitives.GetSetProperty("GeneratedMaxAddress", EVariableType.VariableTypeNumber,
+            CodeMemberProperty property = CodeDomPremitives.GetSetProperty("GeneratedMaxAddress", EVariableType.List,
                 MemberAttributes.Public, "generatedMaxAddress");
             property.GetStatements.Add(new CodeSnippetStatement("                return this.generatedMaxAddress;"));
 
@@ -264,7 +264,7 @@ namespace PluginSource
 
         private static CodeMemberProperty GetFilePathTypeProperties(ISsAbstractParam abstractParameter)
         {
-            CodeMemberProperty property = CodeDomPremitives.GetSetProperty(abstractParameter.Name, EVariableType.VariableTypeString,
+            CodeMemberProperty property = CodeDomPremitives.GetSetProperty(abstractParameter.Name, EVariableType.None,
                 MemberAttributes.Public | MemberAttributes.Final, abstractParameter.Name + "input");
             
             // Get

@@ -229,7 +229,7 @@ namespace PluginSourceGeneration
                               Replace( @"&#x0D;", Constants.EMPTY_STRING );
             return CodeDomPremitives.GetPrivateVariable(
                 Constants.MEMBER_NAME_XML,
-                EVariableType.TYPE_STRING,
+                EVariableType.None,
                 "\"" + data + "\"" );
         }
 

@@ -34,10 +34,10 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         /// </summary>
         private readonly IDictionary<string, EVariableType> parameterTypes = new Dictionary<string, EVariableType>
         {
-            { "Numeric", EVariableType.NumericType },
-            { "Boolean", EVariableType.BooleanType },
-            { "Numeric Array", EVariableType.NumericArrayType },
-            { "String List", EVariableType.StringListType }
+            { "Numeric", EVariableType.Numeric },
+            { "Boolean", EVariableType.Boolean },
+            { "Numeric Array", EVariableType.NumericBuffer },
+            { "String List", EVariableType.List }
         };
 
         private readonly ObservableCollection<AbstractParameterEntry> parameterList = new ObservableCollection<AbstractParameterEntry>();
@@ -272,15 +272,15 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         {
             foreach (ISsAbstractParam param in this._designManager.GetAbstractParameters())
             {
-                if (param.DataType == EVariableType.NumericType)
+                if (param.DataType == EVariableType.Numeric)
                 {
                     this.AddParameterEntryToList(new NumericParameterEntry(param.Name) { Value = Convert.ToDouble(param.Value, CultureInfo.CurrentCulture) });
                 }
-                else if (param.DataType == EVariableType.BooleanType)
+                else if (param.DataType == EVariableType.Boolean)
                 {
                     this.AddParameterEntryToList(new BooleanParameterEntry(param.Name) { Value = Convert.ToBoolean(param.Value, CultureInfo.CurrentCulture) });
                 }
-                else if (param.DataType == EVariableType.NumericArrayType)
+                else if (param.DataType == EVariableType.NumericBuffer)
                 {
                     NumericArrayParameterEntry num = new NumericArrayParameterEntry(param.Name);
                     // Split on ',' then parsed with the current culture, as written in
@@ -288,7 +288,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     num.Values = Array.ConvertAll(Convert.ToString(param.Value, CultureInfo.CurrentCulture).Split(','), double.Parse).ToList();
                     this.AddParameterEntryToList(num);
                 }
-                else if (param.DataType == EVariableType.StringListType)
+                else if (param.DataType == EVariableType.List)
                 {
                     // Setting StringEntry fills Values by splitting on commas.
                     this.AddParameterEntryToList(new ListParameterEntry(param.Name) { StringEntry = Convert.ToString(param.Value, CultureInfo.CurrentCulture) });

@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             // Only the file name is shown, not the full path.
             if (!_buildManager.BuildProject(_designManager.Project, fileName).Errors.Any())
             {
-                SendMessage(Path.GetFileName(fileName) + @" is saved successfully.", EMessageType.Good);
+                SendMessage(Path.GetFileName(fileName) + @" is saved successfully.", EMessageType.PositiveNotification);
             }
             else
             {

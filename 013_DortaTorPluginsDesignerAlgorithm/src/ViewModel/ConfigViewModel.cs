@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         /// </summary>
         private string _pluginVersion = @"SigmaStudioUserControls";
         private string _targetProcessor = @"SigmaStudioUserControls";
-        private string _processingType = EProcessingType.Static.ToString();
+        private string _processingType = EProcessingType.Block.ToString();
         private string _repCount = @"NumSinks";
         private int _repCountMin = 1;
         private int _repCountMax = 20;
@@ -140,8 +140,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         public ICollection<string> ProcessingTypeList =>
             new Collection<string>
             {
-                EProcessingType.Static.ToString(),
-                EProcessingType.Dynamic.ToString()
+                EProcessingType.Block.ToString(),
+                EProcessingType.Block.ToString()
             };
 
         /// <summary>

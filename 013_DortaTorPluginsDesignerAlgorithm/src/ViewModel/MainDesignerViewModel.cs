@@ -927,17 +927,17 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 // is added.
                 if (param.Name == paramName || string.IsNullOrEmpty(paramName))
                 {
-                    if (param.DataType == EVariableType.Int)
+                    if (param.DataType == EVariableType.Integer)
                     {
                         // Int and Float both become doubles parsed with the current culture, so a
                         // decimal separator must match that culture.
                         dependencyPropertyList.Add(param.Name, Convert.ToDouble(param.Value, CultureInfo.CurrentCulture));
                     }
-                    else if (param.DataType == EVariableType.Float)
+                    else if (param.DataType == EVariableType.Numeric)
                     {
                         dependencyPropertyList.Add(param.Name, Convert.ToDouble(param.Value, CultureInfo.CurrentCulture));
                     }
-                    else if (param.DataType == EVariableType.Enum)
+                    else if (param.DataType == EVariableType.List)
                     {
                         dependencyParameterList.Add(param.Name, Convert.ToString(param.Value, CultureInfo.CurrentCulture));
                     }

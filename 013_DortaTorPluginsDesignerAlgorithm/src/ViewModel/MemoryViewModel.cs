@@ -173,15 +173,15 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             {
                 if (abs.Name == ident || string.IsNullOrEmpty(ident))
                 {
-                    if (abs.DataType == EVariableType.DT_INT32)
+                    if (abs.DataType == EVariableType.Integer)
                     {
                         _variables.Add(abs.Name, Convert.ToDouble(abs.Value, System.Globalization.CultureInfo.CurrentCulture));
                     }
-                    else if (abs.DataType == EVariableType.DT_FLOAT)
+                    else if (abs.DataType == EVariableType.Numeric)
                     {
                         _variables.Add(abs.Name, Convert.ToDouble(abs.Value, System.Globalization.CultureInfo.CurrentCulture));
                     }
-                    else if (abs.DataType == EVariableType.DT_FLOAT_VECTOR)
+                    else if (abs.DataType == EVariableType.NumericBuffer)
                     {
                         var value = Convert.ToString(abs.Value, System.Globalization.CultureInfo.CurrentCulture);
                         var arraySize = value.Split(',').Select(double.Parse).ToList();

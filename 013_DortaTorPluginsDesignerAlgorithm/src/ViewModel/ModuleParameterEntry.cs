@@ -76,20 +76,20 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         {
             get
             {
-                EDataFormat retVal = EDataFormat.FLOATING_POINT;
+                EDataFormat retVal = EDataFormat.SinglePrecisionFloat;
                 switch (_format)
                 {
                     case "1.31":
-                        retVal = EDataFormat.FIXED_POINT_1_31;
+                        retVal = EDataFormat.FixPoint1d31;
                         break;
                     case "2.30":
-                        retVal = EDataFormat.FIXED_POINT_2_30;
+                        retVal = EDataFormat.Integer32;
                         break;
                     case "4.28":
-                        retVal = EDataFormat.FIXED_POINT_4_28;
+                        retVal = EDataFormat.Integer32;
                         break;
                     case "8.24":
-                        retVal = EDataFormat.FIXED_POINT_8_24;
+                        retVal = EDataFormat.Integer32;
                         break;
                 }
 
@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     Name = _parameterName,
                     Values = _values,
                     Offset = _offset,
-                    Mode = _isSafeload ? EPackageMode.SAFELOAD : EPackageMode.NORMAL,
+                    Mode = _isSafeload ? EPackageMode.Safeload : EPackageMode.MemWrite,
                     Group = _slGroup,
                     DataFormat = Format
                 };
@@ -193,7 +193,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     Name = _parameterName,
                     Value = _value,
                     Offset = _offset,
-                    Mode = _isSafeload ? EPackageMode.SAFELOAD : EPackageMode.NORMAL,
+                    Mode = _isSafeload ? EPackageMode.Safeload : EPackageMode.MemWrite,
                     Group = _slGroup,
                     DataFormat = Format
                 };

@@ -265,11 +265,11 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel {
                 if (property.Name == param || string.IsNullOrEmpty(param)) {
                     // SL and Number values are both stored as doubles, and Text values are stored
                     // as strings. Any other data type is not added.
-                    if (property.DataType == EVariableType.SL) {
+                    if (property.DataType == EVariableType.None) {
                         _spParameterValues.Add(property.Name, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
-                    } else if (property.DataType == EVariableType.Number) {
+                    } else if (property.DataType == EVariableType.Numeric) {
                         _spParameterValues.Add(property.Name, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
-                    } else if (property.DataType == EVariableType.Text) {
+                    } else if (property.DataType == EVariableType.None) {
                         _lpParameterValues.Add(property.Name, Convert.ToString(property.Value, CultureInfo.CurrentCulture));
                     }
                 }

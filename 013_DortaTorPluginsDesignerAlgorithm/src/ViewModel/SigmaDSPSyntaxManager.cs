@@ -2136,7 +2136,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                             // Type code 0 checks DataType, while codes 1 to 3 check PinType. A pin
                             // is kept only when its code and type agree, and every other pin,
                             // including unknown names, is removed.
-                            if (pin.DataType == EDataType.Integer.ToString())
+                            if (pin.DataType == EDataType.Control.ToString())
                             {
                                 continue;
                             }
@@ -2144,7 +2144,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                         if (this.CommentingInstructions[pin.Name + "_input_add_function_fractional"] == 1)
                         {
-                            if (pin.PinType == EDataType.Double.ToString())
+                            if (pin.PinType == EDataType.Control.ToString())
                             {
                                 continue;
                             }
@@ -2152,7 +2152,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                         if (this.CommentingInstructions[pin.Name + "_input_add_function_fractional"] == 2)
                         {
-                            if (pin.PinType == EDataType.Integer.ToString())
+                            if (pin.PinType == EDataType.Control.ToString())
                             {
                                 continue;
                             }
@@ -2160,7 +2160,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                         if (this.CommentingInstructions[pin.Name + "_input_add_function_fractional"] == 3)
                         {
-                            if (pin.PinType == EDataType.Boolean.ToString())
+                            if (pin.PinType == EDataType.Logic.ToString())
                             {
                                 continue;
                             }
@@ -2175,7 +2175,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     {
                         if (this.CommentingInstructions[pin.Name + "_output_add_function_fractional"] == 0)
                         {
-                            if (pin.DataType == EDataType.Integer.ToString())
+                            if (pin.DataType == EDataType.Control.ToString())
                             {
                                 continue;
                             }
@@ -2183,7 +2183,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                         if (this.CommentingInstructions[pin.Name + "_output_add_function_fractional"] == 1)
                         {
-                            if (pin.PinType == EDataType.Double.ToString())
+                            if (pin.PinType == EDataType.Control.ToString())
                             {
                                 continue;
                             }
@@ -2191,7 +2191,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                         if (this.CommentingInstructions[pin.Name + "_output_add_function_fractional"] == 2)
                         {
-                            if (pin.PinType == EDataType.Integer.ToString())
+                            if (pin.PinType == EDataType.Control.ToString())
                             {
                                 continue;
                             }
@@ -2199,7 +2199,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                         if (this.CommentingInstructions[pin.Name + "_output_add_function_fractional"] == 3)
                         {
-                            if (pin.PinType == EDataType.Boolean.ToString())
+                            if (pin.PinType == EDataType.Logic.ToString())
                             {
                                 continue;
                             }
@@ -2227,19 +2227,19 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     // code.
                     if (this.CommentingInstructions[singleIn + "_input_add_function_fractional"] == 0)
                     {
-                        this.AddPinToDesign(singleIn, EDataType.Integer, EPinDirection.Input);
+                        this.AddPinToDesign(singleIn, EDataType.Control, EPinDirection.Input);
                     }
                     else if (this.CommentingInstructions[singleIn + "_input_add_function_fractional"] == 1)
                     {
-                        this.AddPinToDesign(singleIn, EDataType.Double, EPinDirection.Input);
+                        this.AddPinToDesign(singleIn, EDataType.Control, EPinDirection.Input);
                     }
                     else if (this.CommentingInstructions[singleIn + "_input_add_function_fractional"] == 2)
                     {
-                        this.AddPinToDesign(singleIn, EDataType.Integer, EPinDirection.Input);
+                        this.AddPinToDesign(singleIn, EDataType.Control, EPinDirection.Input);
                     }
                     else if (this.CommentingInstructions[singleIn + "_input_add_function_fractional"] == 3)
                     {
-                        this.AddPinToDesign(singleIn, EDataType.Boolean, EPinDirection.Input);
+                        this.AddPinToDesign(singleIn, EDataType.Logic, EPinDirection.Input);
                     }
                 }
             }
@@ -2250,19 +2250,19 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 {
                     if (this.CommentingInstructions[singleOut + "_output_add_function_fractional"] == 0)
                     {
-                        this.AddPinToDesign(singleOut, EDataType.Integer, EPinDirection.Output);
+                        this.AddPinToDesign(singleOut, EDataType.Control, EPinDirection.Output);
                     }
                     else if (this.CommentingInstructions[singleOut + "_output_add_function_fractional"] == 1)
                     {
-                        this.AddPinToDesign(singleOut, EDataType.Double, EPinDirection.Output);
+                        this.AddPinToDesign(singleOut, EDataType.Control, EPinDirection.Output);
                     }
                     else if (this.CommentingInstructions[singleOut + "_output_add_function_fractional"] == 2)
                     {
-                        this.AddPinToDesign(singleOut, EDataType.Integer, EPinDirection.Output);
+                        this.AddPinToDesign(singleOut, EDataType.Control, EPinDirection.Output);
                     }
                     else if (this.CommentingInstructions[singleOut + "_output_add_function_fractional"] == 3)
                     {
-                        this.AddPinToDesign(singleOut, EDataType.Boolean, EPinDirection.Output);
+                        this.AddPinToDesign(singleOut, EDataType.Logic, EPinDirection.Output);
                     }
                 }
             }
@@ -2279,19 +2279,19 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 {
                     if (this.CommentingInstructions[bufIn + "_input_add_function_fractional"] == 0)
                     {
-                        this.AddPinToDesign(bufIn, EDataType.Integer, EPinDirection.Input, b, x);
+                        this.AddPinToDesign(bufIn, EDataType.Control, EPinDirection.Input, b, x);
                     }
                     else if (this.CommentingInstructions[bufIn + "_input_add_function_fractional"] == 1)
                     {
-                        this.AddPinToDesign(bufIn, EDataType.Double, EPinDirection.Input, b, x);
+                        this.AddPinToDesign(bufIn, EDataType.Control, EPinDirection.Input, b, x);
                     }
                     else if (this.CommentingInstructions[bufIn + "_input_add_function_fractional"] == 2)
                     {
-                        this.AddPinToDesign(bufIn, EDataType.Integer, EPinDirection.Input, b, x);
+                        this.AddPinToDesign(bufIn, EDataType.Control, EPinDirection.Input, b, x);
                     }
                     else if (this.CommentingInstructions[bufIn + "_input_add_function_fractional"] == 3)
                     {
-                        this.AddPinToDesign(bufIn, EDataType.Boolean, EPinDirection.Input, b, x);
+                        this.AddPinToDesign(bufIn, EDataType.Logic, EPinDirection.Input, b, x);
                     }
                 }
             }
@@ -2302,19 +2302,19 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 {
                     if (this.CommentingInstructions[bufOut + "_output_add_function_fractional"] == 0)
                     {
-                        this.AddPinToDesign(bufOut, EDataType.Integer, EPinDirection.Output, b, x);
+                        this.AddPinToDesign(bufOut, EDataType.Control, EPinDirection.Output, b, x);
                     }
                     else if (this.CommentingInstructions[bufOut + "_output_add_function_fractional"] == 1)
                     {
-                        this.AddPinToDesign(bufOut, EDataType.Double, EPinDirection.Output, b, x);
+                        this.AddPinToDesign(bufOut, EDataType.Control, EPinDirection.Output, b, x);
                     }
                     else if (this.CommentingInstructions[bufOut + "_output_add_function_fractional"] == 2)
                     {
-                        this.AddPinToDesign(bufOut, EDataType.Integer, EPinDirection.Output, b, x);
+                        this.AddPinToDesign(bufOut, EDataType.Control, EPinDirection.Output, b, x);
                     }
                     else if (this.CommentingInstructions[bufOut + "_output_add_function_fractional"] == 3)
                     {
-                        this.AddPinToDesign(bufOut, EDataType.Boolean, EPinDirection.Output, b, x);
+                        this.AddPinToDesign(bufOut, EDataType.Logic, EPinDirection.Output, b, x);
                     }
                 }
             }
@@ -2324,8 +2324,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         {
             // The pin is registered with both the designer and the configurator, always as an
             // algorithm input type, even for outputs.
-            this.designManager.AddPin(pinName, pinDir == EPinDirection.Input, buffer ? bufferStr : string.Empty, eDataType.ToString(), EPinType.AlgorithmInput.ToString());
-            this.pluginConfigurator.AddPin(pinName, pinDir, eDataType, EPinType.AlgorithmInput);
+            this.designManager.AddPin(pinName, pinDir == EPinDirection.Input, buffer ? bufferStr : string.Empty, eDataType.ToString(), EPinType.Analog.ToString());
+            this.pluginConfigurator.AddPin(pinName, pinDir, eDataType, EPinType.Analog);
         }
 
         private void _removePin(string pinName)

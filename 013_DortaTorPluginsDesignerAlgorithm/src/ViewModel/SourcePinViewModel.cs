@@ -154,9 +154,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 // listed here so the user can pick it from the same ComboBox.
                 return new Collection<string>()
                 {
-                    TypeDefinitions.Plugins.EDataType.DOUBLE.ToString(),
-                    TypeDefinitions.Plugins.EDataType.INT32.ToString(),
-                    TypeDefinitions.Plugins.EPinType.DataPin.ToString()
+                    TypeDefinitions.Plugins.EDataType.Control.ToString(),
+                    TypeDefinitions.Plugins.EDataType.Control.ToString(),
+                    TypeDefinitions.Plugins.EPinType.Analog.ToString()
                 };
             }
         }
@@ -277,10 +277,10 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             // Selecting DataPin is stored as data type INT32 with pin type DataPin. Any other
             // choice keeps its data type with pin type NormalPin. For example, "DOUBLE" becomes
             // (DOUBLE, NormalPin), and "DataPin" becomes (INT32, DataPin).
-            string internalDataType = this.DataType != TypeDefinitions.Plugins.EPinType.DataPin.ToString() ? this.DataType :
-                TypeDefinitions.Plugins.EDataType.INT32.ToString();
-            string internalPinType = this.DataType != TypeDefinitions.Plugins.EPinType.DataPin.ToString() ?
-                TypeDefinitions.Plugins.EPinType.NormalPin.ToString() : this.DataType;
+            string internalDataType = this.DataType != TypeDefinitions.Plugins.EPinType.Analog.ToString() ? this.DataType :
+                TypeDefinitions.Plugins.EDataType.Control.ToString();
+            string internalPinType = this.DataType != TypeDefinitions.Plugins.EPinType.Analog.ToString() ?
+                TypeDefinitions.Plugins.EPinType.Analog.ToString() : this.DataType;
             // The direction is passed as a bool (true for Input). The dependency is sent only for
             // dynamic pins, otherwise empty.
             this._designManager.AddPin(

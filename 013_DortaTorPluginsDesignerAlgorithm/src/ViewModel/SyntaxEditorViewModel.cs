@@ -643,7 +643,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 this.OutputEditorVisibility = Visibility.Collapsed;
                 // With processing type None there is no source to write, so the source editor and
                 // header panel are hidden. The library panel stays visible.
-                if (Convert.ToString(_designManager.GetPluginProperty("ProcessingType"), CultureInfo.CurrentCulture) ==  TypeDefinitions.Plugins.EProcessingType.None.ToString())
+                if (Convert.ToString(_designManager.GetPluginProperty("ProcessingType"), CultureInfo.CurrentCulture) ==  TypeDefinitions.Plugins.EProcessingType.Block.ToString())
                 {
                     this.SourceVisibility = Visibility.Collapsed;
                     this.HeaderVisibility = Visibility.Collapsed;

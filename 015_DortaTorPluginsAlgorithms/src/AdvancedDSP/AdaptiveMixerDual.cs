@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         {
             get
             {
-                return EShapeCategory.OperationDefault;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -333,8 +333,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pin = new PinDefinition
             {
                 Name = "inPin1",
-                PinType = EPinType.Simple,
-                DataType = EDataType.Sample,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -352,8 +352,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pin = new PinDefinition
             {
                 Name = "inPin2",
-                PinType = EPinType.Simple,
-                DataType = EDataType.Sample,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -370,7 +370,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pin = new PinDefinition
             {
                 Name = "ctrlPin",
-                PinType = EPinType.Simple,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
@@ -388,8 +388,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pin = new PinDefinition
             {
                 Name = "outPin",
-                PinType = EPinType.Simple,
-                DataType = EDataType.Sample,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -416,9 +416,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "ReferenceZero",
                 Value = 8,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Value 150 matches the default of the "cSlowDown" numeric parameter in
@@ -429,9 +429,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "cSlowDown",
                 Value = 150,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Value is a bool here, while the "sameRates" module parameter starts at 1.0. The two
@@ -441,9 +441,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "sameRates",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Passes the table instance itself, not a copy. The property, the array parameter and
@@ -453,9 +453,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "attackTimes",
                 Value = _attackTimeList, // attack time table
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -463,9 +463,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "releaseTimes",
                 Value = _releaseTimeList, // release time table
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Each update property gets a new, empty Collection<Position>. It has no link to
@@ -475,9 +475,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "attackUpdates",
                 Value = new Collection<Position>(),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -485,9 +485,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "releaseUpdates",
                 Value = new Collection<Position>(),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Shares _controlEqualise, which is still empty at this point.
@@ -496,9 +496,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "controlEqualise",
                 Value = _controlEqualise,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -506,9 +506,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "sameTimeApproach",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -516,9 +516,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "envelopeRate",
                 Value = 20,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -526,9 +526,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "frameRate",
                 Value = 20000,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -536,9 +536,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "outputAttendance",
                 Value = 6,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -546,9 +546,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "minGain",
                 Value = -30,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -556,9 +556,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "steps",
                 Value = 3,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -566,9 +566,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "gainRange",
                 Value = -90,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -576,9 +576,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "limit",
                 Value = 10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             
 			
@@ -612,8 +612,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "sameRates",
                 Value = 1.0,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Uint28,
-                Mode = EPackageMode.SafeLoad,
+                DataFormat = EDataFormat.FixPoint5d27,
+                Mode = EPackageMode.Safeload,
                 Group = @"Advanced"
             });
 
@@ -622,8 +622,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "controlRate",
                 Value = 1.0,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Uint28,
-                Mode = EPackageMode.SafeLoad,
+                DataFormat = EDataFormat.FixPoint5d27,
+                Mode = EPackageMode.Safeload,
                 Group = @"Advanced"
             });
 
@@ -634,8 +634,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "attackUpdates",
                 Values = _impulseResponse,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Uint28,
-                Mode = EPackageMode.SafeLoad,
+                DataFormat = EDataFormat.FixPoint5d27,
+                Mode = EPackageMode.Safeload,
                 Group = @"Advanced"
             });
 
@@ -644,8 +644,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "releaseUpdates",
                 Values = _impulseResponse,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Uint28,
-                Mode = EPackageMode.SafeLoad,
+                DataFormat = EDataFormat.FixPoint5d27,
+                Mode = EPackageMode.Safeload,
                 Group = @"Advanced"
             });
 
@@ -656,7 +656,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "controlEqualise",
                 Values = new double[2],
                 ModuleId = Uid,
-                Mode = EPackageMode.SafeLoad,
+                Mode = EPackageMode.Safeload,
                 Group = @"Advanced"
             });
         }

@@ -16,8 +16,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         {
             var pinArgs = new PinChangedEventArgs();
 
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Input 0", PinType = EPinType.Analog, DataType = EDataType.Real, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Output 0", PinType = EPinType.Analog, DataType = EDataType.Real, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Input 0", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Output 0", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
             // Pins are configured before properties.
             Configure(this, pinArgs);
@@ -28,17 +28,17 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             args.NewProperties.Add(new PluginProperty { Name = "Zero-Phase", Value = false, OwnerUid = Uid });
             args.NewProperties.Add(new PluginProperty { Name = "Periodic Extension", Value = false, OwnerUid = Uid });
             // The window spans two blocks, so the stored size is twice BlockSize.
-            args.NewProperties.Add(new PluginProperty { Name = "InvisibleBlockSize", Value = 2 * BlockSize, PropertyUsage = EPropertyUsage.User, PropertyType = EPluginPropertyType.Invisible });
+            args.NewProperties.Add(new PluginProperty { Name = "InvisibleBlockSize", Value = 2 * BlockSize, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
             // This is sent only to the model. GenerateHannWindow doubles BlockSize itself, so it
             // is passed the plain block size here.
-            args.NewProperties.Add(new PluginProperty { Name = "WindowVector", Value = GenerateHannWindow((int)BlockSize), PropertyUsage = EPropertyUsage.System, PropertyType = EPluginPropertyType.Invisible, UpdateDirection = EPropertyUpdateDirection.ToModel });
+            args.NewProperties.Add(new PluginProperty { Name = "WindowVector", Value = GenerateHannWindow((int)BlockSize), PropertyUsage = EPropertyUsage.None, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             args.NewProperties.Add(new PluginProperty { Name = "Pre-computation", Value = false, PropertyUsage = EPropertyUsage.Tune, OwnerUid = Uid });
 
             Configure(this, args);
         }
 
         public override string ComputeReference { get { return "Advanced DSP::Analysis Window"; } }
-        public override EShapeCategory ShapeCategory => EShapeCategory.Extended;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         protected override void UpdateBlockSizeOut(int blockSize)
         {
@@ -52,8 +52,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             // stored value, which avoids needless notifications.
             if (2 * blockSize != oldInvisibleBlockSize)
             {
-                args.UpdatedProperties.Add(new PluginProperty { Name = "WindowLength", Value = 2 * blockSize, OwnerUid = Uid, PropertyType = EPluginPropertyType.Visible, UpdateDirection = EPropertyUpdateDirection.Both });
-                args.UpdatedProperties.Add(new PluginProperty { Name = "WindowLength", Value = 2 * blockSize, OwnerUid = Uid, PropertyType = EPluginPropertyType.Invisible, UpdateDirection = EPropertyUpdateDirection.ToModel });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "WindowLength", Value = 2 * blockSize, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "WindowLength", Value = 2 * blockSize, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                 Configure(this, args);
                 NotifyPropertyChanged(args);
             }
@@ -199,13 +199,13 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     // Visible pre-computation names end in "_<block size>". Entries for another
                     // block size end this handler, including any later properties in the same
                     // batch.
-                    if (prop.PropertyType == EPluginPropertyType.Visible && Convert.ToDouble(prop.Name.Split('_').Last(), CultureInfo.InvariantCulture)!= BlockSize)
+                    if (prop.PropertyType == EPluginPropertyType.PluginSpecific && Convert.ToDouble(prop.Name.Split('_').Last(), CultureInfo.InvariantCulture)!= BlockSize)
                         return;
 
                     // The invisible property is the model-side switch. It selects which engine
                     // table the single module parameter names: the block-size-specific
                     // "winv_<size>" when on, "winvTemp" when off.
-                    if (prop.PropertyType == EPluginPropertyType.Invisible && prop.OwnerUid == Uid)
+                    if (prop.PropertyType == EPluginPropertyType.PluginSpecific && prop.OwnerUid == Uid)
                     {
                         _moduleParameters.Clear();
                         _moduleParameters.Add(new NumericArrayParameter { Name = Convert.ToBoolean(prop.Value, CultureInfo.CurrentCulture) ? "winv_" + BlockSize.ToString(CultureInfo.InvariantCulture) : "winvTemp", ModuleId = Uid });
@@ -213,10 +213,10 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         var args4 = new PluginPropertyChangedEventArgs();
                         // This echoes the switch to the visible, block-size-tagged property,
                         // flowing from the model.
-                        args4.UpdatedProperties.Add(new PluginProperty { Name = "Pre-computation_" + BlockSize.ToString(CultureInfo.CurrentCulture), Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Visible, UpdateDirection = EPropertyUpdateDirection.FromModel });
+                        args4.UpdatedProperties.Add(new PluginProperty { Name = "Pre-computation_" + BlockSize.ToString(CultureInfo.CurrentCulture), Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                         NotifyPropertyChanged(args4);
                     }
-                    else if (prop.PropertyType == EPluginPropertyType.Visible && prop.Name.Contains("Pre-computation_"))
+                    else if (prop.PropertyType == EPluginPropertyType.PluginSpecific && prop.Name.Contains("Pre-computation_"))
                     {
                         // The visible value already matches the stored parameter, so nothing is
                         // forwarded. This stops the visible and invisible properties from bouncing
@@ -224,12 +224,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         if (((BooleanParameter) _abstractedParameters.Single(t => t.Name == "Pre-computation")).Value == (bool)prop.Value)
                             return;
                         var args2 = new PluginPropertyChangedEventArgs();
-                        args2.UpdatedProperties.Add(new PluginProperty { Name = "Pre-computation", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Invisible });
+                        args2.UpdatedProperties.Add(new PluginProperty { Name = "Pre-computation", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
                         Configure(this, args2);
                         NotifyPropertyChanged(args2);
                     }
                 }
-                else if (prop.Name.Contains("WindowVector") && prop.PropertyType == EPluginPropertyType.Visible && Convert.ToDouble(prop.Name.Split('_').Last(), CultureInfo.InvariantCulture) == BlockSize)
+                else if (prop.Name.Contains("WindowVector") && prop.PropertyType == EPluginPropertyType.PluginSpecific && Convert.ToDouble(prop.Name.Split('_').Last(), CultureInfo.InvariantCulture) == BlockSize)
                 {
                     // Edited window vectors are only adopted while pre-computation is on.
                     if (!Convert.ToBoolean(_pluginProperties.Single(t => t.Name == "Pre-computation").Value, CultureInfo.CurrentCulture))
@@ -247,17 +247,17 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         return;
 
                     var args3 = new PluginPropertyChangedEventArgs();
-                    args3.UpdatedProperties.Add(new PluginProperty { Name = "WindowVector", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Invisible });
+                    args3.UpdatedProperties.Add(new PluginProperty { Name = "WindowVector", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
                     Configure(this, args3);
                     NotifyPropertyChanged(args3);
                 }
-                else if (prop.Name.Contains("WindowVector") && prop.PropertyType == EPluginPropertyType.Invisible)
+                else if (prop.Name.Contains("WindowVector") && prop.PropertyType == EPluginPropertyType.PluginSpecific)
                 {
                     if (!Convert.ToBoolean(_pluginProperties.Single(t => t.Name == "Pre-computation").Value, CultureInfo.CurrentCulture))
                         return;
 
                     var args5 = new PluginPropertyChangedEventArgs();
-                    args5.UpdatedProperties.Add(new PluginProperty { Name = "WindowVector_" + BlockSize.ToString(CultureInfo.CurrentCulture), Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Visible, UpdateDirection = EPropertyUpdateDirection.FromModel });
+                    args5.UpdatedProperties.Add(new PluginProperty { Name = "WindowVector_" + BlockSize.ToString(CultureInfo.CurrentCulture), Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                     NotifyPropertyChanged(args5);
                 }
             }

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = EPinType.Input,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             args.NewPins.Add(new PinDefinition
             {
                 Name = "FFT Out",
-                PinType = EPinType.Output,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "Scale FFT by Block Size",
                 Value = true,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid
             });
 
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         /// <summary>
         ///     Category this algorithm will appear listed under. If none exists the alg will appear ungrouped.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Frequency;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Documentation =>
             @"https://wiki.example/display/plugins/FFT";
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         // Only Constraint updates owned by this block count as already applied.
                         // They are turned into an info property for display. Any other update,
                         // such as one coming from the user, goes through the else branch.
-                        if (prop.PropertyType == EPluginPropertyType.Constraint && prop.OwnerUid == Uid)
+                        if (prop.PropertyType == EPluginPropertyType.PluginSpecific && prop.OwnerUid == Uid)
                         {
                             var updArgs = new PluginPropertyChangedEventArgs();
                             updArgs.UpdatedProperties.Add(new PluginProperty
@@ -126,8 +126,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                                 Name = "Block Size: " + BlockSize.ToString(CultureInfo.CurrentCulture),
                                 Value = prop.Value,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.InfoProperty,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel
                             });
 
                             NotifyPropertyChanged(updArgs);
@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                                 Name = "Scale FFT by Block Size",
                                 Value = prop.Value,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Constraint
+                                PropertyType = EPluginPropertyType.PluginSpecific
                             });
 
                             // Re-entering Configure with a Constraint property owned by this block

@@ -26,8 +26,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             blockSize = 64;
             sampleRate = 48000;
             var eventArgs = new PluginPropertyChangedEventArgs();
-            eventArgs.NewProperties.Add(AddPluginProperty("factor", 2, EPluginPropertyType.Bool, EPropertyUsage.Exposed));
-            eventArgs.NewProperties.Add(AddPluginProperty("UpdateFactorFromCategory", false, EPluginPropertyType.Bool, EPropertyUsage.Exposed));
+            eventArgs.NewProperties.Add(AddPluginProperty("factor", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            eventArgs.NewProperties.Add(AddPluginProperty("UpdateFactorFromCategory", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Configuring here reads "factor" back through Configure, so Factor takes the
             // property's value of 2 instead of the initial 1.
             Configure(this, eventArgs);
@@ -38,14 +38,14 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
 
             // Each entry's Offset gives its slot in the written package: UpdateFactorFromCategory
             // 0, SkipCount 1, factor 2, CrosscheckParams 3.
-            _moduleParameters.Add(new NumericParameter { Name = "UpdateFactorFromCategory", Value = 0.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.Write, DataFormat = EDataFormat.Int8, Group = EAppNoteParameterGroup.Controls} );
-            _moduleParameters.Add(new NumericParameter { Name = "factor", Value = 0.0, ModuleId = Uid, Offset = 2, Mode = EPackageMode.Write, DataFormat = EDataFormat.Int8, Group = EAppNoteParameterGroup.Controls });
-            _moduleParameters.Add(new NumericParameter { Name = "SkipCount", Value = 0.0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.Write, DataFormat = EDataFormat.Int8, Group = EAppNoteParameterGroup.Controls });
-            _moduleParameters.Add(new NumericArrayParameter { Name = "CrosscheckParams", Values = new double[1], ModuleId = Uid, Offset = 3, Mode = EPackageMode.Write, Group = EAppNoteParameterGroup.Controls });
+            _moduleParameters.Add(new NumericParameter { Name = "UpdateFactorFromCategory", Value = 0.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.Integer32, Group = EAppNoteParameterGroup.Controls} );
+            _moduleParameters.Add(new NumericParameter { Name = "factor", Value = 0.0, ModuleId = Uid, Offset = 2, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.Integer32, Group = EAppNoteParameterGroup.Controls });
+            _moduleParameters.Add(new NumericParameter { Name = "SkipCount", Value = 0.0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.Integer32, Group = EAppNoteParameterGroup.Controls });
+            _moduleParameters.Add(new NumericArrayParameter { Name = "CrosscheckParams", Values = new double[1], ModuleId = Uid, Offset = 3, Mode = EPackageMode.MemWrite, Group = EAppNoteParameterGroup.Controls });
 
             var eventArgs1 = new PinChangedEventArgs();
-            eventArgs1.NewPins.Add(InsertPin("IN", true, new Position(0, 0.5), EPinType.Static, EDataType.FLOAT));
-            eventArgs1.NewPins.Add(InsertPin("OUT", false, new Position(1, 0.5), EPinType.Static, EDataType.FLOAT));
+            eventArgs1.NewPins.Add(InsertPin("IN", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
+            eventArgs1.NewPins.Add(InsertPin("OUT", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             // Pins are added after the properties, so the property pass above runs before any pin
             // exists.
             Configure(this, eventArgs1);
@@ -54,11 +54,11 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             // are marked cached only when already present.
             if (_pluginProperties.Any(t => t.Name == "BlockSizeOut"))
             {
-                _pluginProperties.FirstOrDefault(t => t.Name == "BlockSizeOut").PropertyUsage = EPropertyUsage.Cached;
+                _pluginProperties.FirstOrDefault(t => t.Name == "BlockSizeOut").PropertyUsage = EPropertyUsage.UserSetting;
             }
             if (_pluginProperties.Any(t => t.Name == "SampleRateOut"))
             {
-                _pluginProperties.FirstOrDefault(t => t.Name == "SampleRateOut").PropertyUsage = EPropertyUsage.Cached;
+                _pluginProperties.FirstOrDefault(t => t.Name == "SampleRateOut").PropertyUsage = EPropertyUsage.UserSetting;
             }
         }
 
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         }
 
         //Shape category of the block
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.SignalProcessing; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         //license category of the block
         public override string LicenseCategory { get { return ""; } }
@@ -178,12 +178,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             // Integer division truncates, e.g. 64 / 2 = 32 and 64 / 32 = 2. A block size smaller
             // than Factor yields 0.
             pluginPropertyChangedEventArgs.UpdatedProperties.Add(
-                new PluginProperty { Name = "BlockSizeOut", Value = blockSize/Factor,OwnerUid = Uid, PropertyType = EPluginPropertyType.Int,UpdateDirection = EPropertyUpdateDirection.OutputAlgorithm
+                new PluginProperty { Name = "BlockSizeOut", Value = blockSize/Factor,OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
                 });
             // The same value is also sent a second time as a cached entry with no update
             // direction, alongside the output-direction entry above.
             pluginPropertyChangedEventArgs.UpdatedProperties.Add(
-                new PluginProperty { Name = "BlockSizeOut", Value = blockSize/Factor, OwnerUid = Uid, PropertyType = EPluginPropertyType.Bool,PropertyUsage = EPropertyUsage.Cached, UpdateDirection = EPropertyUpdateDirection.None});
+                new PluginProperty { Name = "BlockSizeOut", Value = blockSize/Factor, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,PropertyUsage = EPropertyUsage.UserSetting, UpdateDirection = EPropertyUpdateDirection.Samelevel});
             // Configuring locally first keeps this block's own properties current before listeners
             // are told of the change.
             Configure(this, pluginPropertyChangedEventArgs);
@@ -200,8 +200,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     Name = "SampleRateOut",
                     Value = fs / Factor,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.OutputAlgorithm
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
                 });
             pluginPropertyChangedEventArgs.UpdatedProperties.Add(
                 new PluginProperty
@@ -209,9 +209,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     Name = "SampleRateOut",
                     Value = fs / Factor,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Bool,
-                    PropertyUsage = EPropertyUsage.Cached,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             Configure(this, pluginPropertyChangedEventArgs);
             NotifyPropertyChanged(pluginPropertyChangedEventArgs);

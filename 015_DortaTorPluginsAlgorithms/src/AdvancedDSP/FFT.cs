@@ -33,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "CInput",
-                PinType = EPinType.SISO_Target,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "CInput_s",
-                PinType = EPinType.SISO_Target,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "COutput",
-                PinType = EPinType.SISO_Source,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "COutput_s",
-                PinType = EPinType.SISO_Source,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "BlockSize",
                 Offset = 0,
-                Mode = TypeDefinitions.Package.EPackageMode.Default,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 ModuleId = Uid,
-                DataFormat = TypeDefinitions.Data.EDataFormat.INT_MAX
+                DataFormat = TypeDefinitions.Data.EDataFormat.Integer32
             });
 
 
@@ -108,9 +108,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "BlockSize",
                 Value = 64,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Editable,
-                UpdateDirection = EPropertyUpdateDirection.UiToPlugin,
-                PropertyUsage = EPropertyUsage.Layout
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Runs the override below, which sets NVar, adds FrequencyResolution, and, because
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         }
 
         public override string ComputeReference => "FFT";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Analytics;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string LicenseCategory => LicenseCategoryConstants.Standard;
 

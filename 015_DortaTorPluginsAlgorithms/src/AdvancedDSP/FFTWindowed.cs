@@ -33,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "CInput",
-                PinType = EPinType.SISO_Target,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "CInput_s",
-                PinType = EPinType.SISO_Target,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "COutput",
-                PinType = EPinType.SISO_Source,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             pinChanged.NewPins.Add(new PinDefinition()
             {
                 Name = "COutput_s",
-                PinType = EPinType.SISO_Source,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "BlockSize",
                 Offset = 0,
-                Mode = TypeDefinitions.Package.EPackageMode.Default,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 ModuleId = Uid,
-                DataFormat = TypeDefinitions.Data.EDataFormat.INT_MAX
+                DataFormat = TypeDefinitions.Data.EDataFormat.Integer32
             });
             // No property is declared for WindowType or ResolutionType, so Configure never sets
             // them.
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "WindowType",
                 Offset = 1,
-                Mode = TypeDefinitions.Package.EPackageMode.Default,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 ModuleId = Uid
             });
 
@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "ResolutionType",
                 Offset = 2,
-                Mode = TypeDefinitions.Package.EPackageMode.Default,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 ModuleId = Uid
             });
 
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "Alpha",
                 Offset = 3,
-                Mode = TypeDefinitions.Package.EPackageMode.Default,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 ModuleId = Uid
             });
 
@@ -131,9 +131,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "BlockSize",
                 Value = 64,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Editable,
-                UpdateDirection = EPropertyUpdateDirection.UiToPlugin,
-                PropertyUsage = EPropertyUsage.Layout
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
        
             // Alpha starts at 0.1 and is kept as a double; it is never converted to int.
@@ -142,9 +142,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "Alpha",
                 Value = 0.1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Editable,
-                UpdateDirection = EPropertyUpdateDirection.UiToPlugin,
-                PropertyUsage = EPropertyUsage.Layout
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Runs the override below: sets NVar, adds FrequencyResolution and Alpha, and triggers
@@ -153,7 +153,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         }
 
         public override string ComputeReference => "FFTWindowed";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Analytics;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string LicenseCategory => LicenseCategoryConstants.Standard;
 

@@ -28,8 +28,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                 {
                     Name = ComputePinUid(false, 0),
-                    PinType = EPinType.Output,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -44,8 +44,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                 {
                     Name = ComputePinUid(true, 0),
-                    PinType = EPinType.Output,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -60,8 +60,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                 {
                     Name = ComputePinUid(true, 1),
-                    PinType = EPinType.Output,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         /// </value>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Function; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>

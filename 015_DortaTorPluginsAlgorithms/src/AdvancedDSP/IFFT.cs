@@ -43,8 +43,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                     {
                         Name = ComputePinUid(false, 0),
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -57,8 +57,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                     {
                         Name = ComputePinUid(false, 1),
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -71,8 +71,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                     {
                         Name = ComputePinUid(true, 0),
-                        PinType = EPinType.Output,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -85,8 +85,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                     {
                         Name = ComputePinUid(true, 1),
-                        PinType = EPinType.Output,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -106,9 +106,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = ParameterNames.SIGNALS_DEFAULT_BLOCK_SIZE,
                 Offset = 0,
-                Mode = EPackageMode.Constant,
+                Mode = EPackageMode.MemWrite,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Q31
+                DataFormat = EDataFormat.FixPoint1d31
             });
 
             // The block size property is sent through Configure as a new property, so the
@@ -123,9 +123,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         Name = "Block Size",
                         Value = 64,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.DortaTor_System_Int32,
-                        UpdateDirection = EPropertyUpdateDirection.Default,
-                        PropertyUsage = EPropertyUsage.DesignTime
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
 
             // This call runs after the pins and module parameter exist, so the notify step inside
@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         /// </value>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Function; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>

@@ -34,9 +34,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     Name = "IFFT Length",
                     Value = true,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DortaTor_System_Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Default,
-                    PropertyUsage = EPropertyUsage.RunTime
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.Tune
                 });
 
             // This call enters OnInitialConfiguration, which reads BlockSize and sends out a named
@@ -50,8 +50,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                 {
                     Name = ComputePinUid(false, 0),
-                    PinType = EPinType.AudioInput,
-                    DataType = EDataType.RealFractional,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -64,8 +64,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 new PinDefinition
                 {
                     Name = ComputePinUid(true, 0),
-                    PinType = EPinType.Output,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         /// </value>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Function; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -209,8 +209,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     {
                         Name = "IFFT Length " + BlockSize.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = this.Uid,
-                        PropertyType = EPluginPropertyType.DortaTor_System_UInt32,
-                        UpdateDirection = EPropertyUpdateDirection.NeedsUpdate
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                     NotifyPropertyChanged(p);
                 }
@@ -232,7 +232,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 // The check uses Contains, so it catches suffixed names such as "IFFT Length 64".
                 // The UInt32 check stops the loop from reacting again to the Int32 property it
                 // sends itself.
-                if ((s.Name.Contains("IFFT Length")) && (s.PropertyType == EPluginPropertyType.DortaTor_System_UInt32))
+                if ((s.Name.Contains("IFFT Length")) && (s.PropertyType == EPluginPropertyType.PluginSpecific))
                 {
                     args = new PluginPropertyChangedEventArgs();
                     args.UpdatedProperties.Add(new PluginProperty()
@@ -240,7 +240,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         Name = "IFFT Length",
                         Value = s.Value,
                         OwnerUid = this.Uid,
-                        PropertyType = EPluginPropertyType.DortaTor_System_Int32,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
                     });
                     // Configuring again with the Int32 property re-enters OnPropertyUpdate, but
                     // the type check means no further loop.

@@ -27,18 +27,18 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         public IFFTWindowed()
         {
             var args = new PinChangedEventArgs();
-            args.NewPins.Add(new PinDefinition { Name = "IRin", PinType = EPinType.Input, DataType = EDataType.Double, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 1.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            args.NewPins.Add(new PinDefinition { Name = "IIin", PinType = EPinType.Input, DataType = EDataType.Double, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 2.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            args.NewPins.Add(new PinDefinition { Name = "ROut", PinType = EPinType.Output, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 1.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            args.NewPins.Add(new PinDefinition { Name = "IOut", PinType = EPinType.Output, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 2.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = "IRin", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 1.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = "IIin", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 2.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = "ROut", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 1.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = "IOut", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 2.0 / 3.0), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             // Pins are configured before the FFTSize property so they exist when the property pass
             // below calls ComputeAndTuneNotify.
             Configure(this, args);
-            _moduleParameters.Add(new NumericParameter { Name = "FFTSize", Offset = 0, Mode = EPackageMode.Block, ModuleId = Uid, DataFormat = EDataFormat.INT16 });
+            _moduleParameters.Add(new NumericParameter { Name = "FFTSize", Offset = 0, Mode = EPackageMode.MemWrite, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
             var args3 = new PluginPropertyChangedEventArgs();
             // Sent as a new property so Configure adds the NValue parameter; sending it as an
             // update would find no NValue yet.
-            args3.NewProperties.Add(new PluginProperty { Name = "FFTSize", Value = NVar, OwnerUid = Uid, PropertyType = EPluginPropertyType.Mandatory, UpdateDirection = EPropertyUpdateDirection.FromView, PropertyUsage = EPropertyUsage.None });
+            args3.NewProperties.Add(new PluginProperty { Name = "FFTSize", Value = NVar, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
             // new property needs to be pushed back into the parameter list
             Configure(this, args3);
         }
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         //API for Model
         public override string ComputeReference { get { return "ALGOR_HPX_IFFT_WINDOWED"; } }
         //API for View
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Algorithm; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
 
         public override string LicenseCategory => "HPX";

@@ -24,20 +24,20 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             var args = new PluginPropertyChangedEventArgs();
             // Configured before AddBooleanParam, so the Window parameter does not exist yet; this
             // call only sees it as a new property.
-            args.NewProperties.Add(new PluginProperty { Name = "Window", Value = true, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Mandatory | EPropertyUsage.Enumerator | EPropertyUsage.WinPoppup });
+            args.NewProperties.Add(new PluginProperty { Name = "Window", Value = true, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting });
             Configure(this, args);
             AddBooleanParam("Window", true, true);
             // input and output pin definitions
             var argsPin = new PinChangedEventArgs();
             // Input is placed at the left edge (x = 0) and Output at the right edge (x = 1), both
             // vertically centred.
-            argsPin.NewPins.Add(new PinDefinition { Name = "Input", PinType = EPinType.Output, DataType = EDataType.Double, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            argsPin.NewPins.Add(new PinDefinition { Name = "Output", PinType = EPinType.Output, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            argsPin.NewPins.Add(new PinDefinition { Name = "Input", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            argsPin.NewPins.Add(new PinDefinition { Name = "Output", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, argsPin);
         }
 
         public override string ComputeReference => "ALGOR_HPX_FFT";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "Real FFT";
         public override string UiReference => "/AdvancedDSP/FFTView";
         public override string DefaultExpandedUiReference => string.Empty;
@@ -69,10 +69,10 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         // Mandatory changes from this block are forwarded to the view under
                         // "Window Function" plus the block size, e.g. "Window Function64" for a
                         // block size of 64.
-                        if (prop.PropertyType == EPluginPropertyType.Mandatory && prop.OwnerUid == Uid)
+                        if (prop.PropertyType == EPluginPropertyType.PluginSpecific && prop.OwnerUid == Uid)
                         {
                             var updateRes = new PluginPropertyChangedEventArgs();
-                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window Function" + $"{BlockSize}", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Configurable, UpdateDirection = EPropertyUpdateDirection.ToView });
+                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window Function" + $"{BlockSize}", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                             NotifyPropertyChanged(updateRes);
                         }
                         else
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             // remaining properties.
                             if (((BooleanParameter)_abstractedParameters.Single(t => t.Name == "Window")).Value == (bool)prop.Value) { return; }
                             var updateRes = new PluginPropertyChangedEventArgs();
-                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Mandatory });
+                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
                             // Re-entering Configure with a Mandatory copy sends it down the
                             // forwarding branch above, so the view is told as well.
                             Configure(this, updateRes);
@@ -91,10 +91,10 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     }
                     else if (prop.Name.Contains("Window Function"))
                     {
-                        if (prop.PropertyType == EPluginPropertyType.Mandatory && prop.OwnerUid == Uid)
+                        if (prop.PropertyType == EPluginPropertyType.PluginSpecific && prop.OwnerUid == Uid)
                         {
                             var updateRes = new PluginPropertyChangedEventArgs();
-                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window Function" + $"{BlockSize}", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Configurable, UpdateDirection = EPropertyUpdateDirection.ToView });
+                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window Function" + $"{BlockSize}", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                             NotifyPropertyChanged(updateRes);
                         }
                         else
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             // property exists, ignoring case.
                             if (Convert.ToString(PluginProperties.ToList().Single(t => t.Name.Equals("Window Function", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.CurrentCulture) == Convert.ToString(prop.Value, CultureInfo.CurrentCulture)) { return; }
                             var updateRes = new PluginPropertyChangedEventArgs();
-                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window Function", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Mandatory });
+                            updateRes.UpdatedProperties.Add(new PluginProperty { Name = "Window Function", Value = prop.Value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
                             Configure(this, updateRes);
                             NotifyPropertyChanged(updateRes);
                         }

@@ -30,9 +30,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = Constants.ParameterFftSize,
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Primary,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Public
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Configure runs inside the constructor, so base.Configure and ComputeAndTuneNotify
             // execute before any derived constructor body has run.
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         #region IPlugin properties  ----------------------------
 
         public override string ComputeReference => Constants.IfftReference;
-        public override EShapeCategory ShapeCategory => EShapeCategory.Round;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => Constants.IfftCaption;
         public override string UiReference => Constants.FftUiReference;
         public override string DefaultExpandedUiReference => string.Empty;
@@ -126,8 +126,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     {
                         Name = Constants.ParameterInputLengthSet + BlockSize.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Output,
-                        UpdateDirection = EPropertyUpdateDirection.Output
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
                     NotifyPropertyChanged(outputArgs);
@@ -141,8 +141,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     {
                         Name = Constants.ParameterOutputLengthSet + BlockSize.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Output,
-                        UpdateDirection = EPropertyUpdateDirection.Output
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
                     NotifyPropertyChanged(outputArgs);
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 // names built in ProcessNewProperties when they contain it.
                 if (property.Name.Contains(Constants.ParameterFftSize))
                 {
-                    if (property.PropertyType == EPluginPropertyType.Output)
+                    if (property.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         var updateArgs = new PluginPropertyChangedEventArgs();
 
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             Name = Constants.ParameterFftSize,
                             Value = property.Value,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Primary
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         });
 
                         // Re-entering Configure with a Primary property lands back in
@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 }
                 else if (property.Name.Contains(Constants.ParameterOutputLengthSet))
                 {
-                    if (property.PropertyType == EPluginPropertyType.Output)
+                    if (property.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         var updateArgs = new PluginPropertyChangedEventArgs();
 
@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             Name = Constants.ParameterInputLength,
                             Value = property.Value,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Primary
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         });
 
                         // The forwarded output length arrives as this block's input length; the

@@ -45,22 +45,22 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = @"Ratio",
                 Value = _ratio,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Simple,
-                UpdateDirection = EPropertyUpdateDirection.IP2GUI,
-                PropertyUsage = EPropertyUsage.Display,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = @"Specifies the sample rate conversion ratio defined as FSin / FSout. Supports integer only.",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
 
-            eventargs.NewProperties.Add(AddPluginProperty("FsOut (kHz)", 44.1, EPluginPropertyType.Simple, EPropertyUsage.Regular));
-            eventargs.NewProperties.Add(AddPluginProperty("FsIn", "-", EPluginPropertyType.Simple, EPropertyUsage.Regular));
+            eventargs.NewProperties.Add(AddPluginProperty("FsOut (kHz)", 44.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            eventargs.NewProperties.Add(AddPluginProperty("FsIn", "-", EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 
             Configure(this, eventargs);
 
             // After the first Configure, the FsOut property is switched to display-only.
             if (_pluginProperties.Any(t => t.Name == "FsOut"))
             {
-                _pluginProperties.FirstOrDefault(t => t.Name == "FsOut").PropertyUsage = EPropertyUsage.Display;
+                _pluginProperties.FirstOrDefault(t => t.Name == "FsOut").PropertyUsage = EPropertyUsage.UserSetting;
             }
         }
 
@@ -80,7 +80,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         {
             get
             {
-                return EShapeCategory.Hexagon;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     // Only a dynamic FsOut that differs from _fsOut starts a new update.
                     // UpdateFSOut feeds the same value back through Configure, so the second pass
                     // finds them equal and stops.
-                    if ((o.Name == "FsOut") && (Convert.ToInt32(o.Value, CultureInfo.CurrentCulture) != _fsOut) && (o.PropertyType == EPluginPropertyType.Dynamic))
+                    if ((o.Name == "FsOut") && (Convert.ToInt32(o.Value, CultureInfo.CurrentCulture) != _fsOut) && (o.PropertyType == EPluginPropertyType.PluginSpecific))
                     {
                         UpdateFSOut(_fsOut);
                     }
@@ -204,8 +204,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "FsOut",
                 Value = fsOut,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Dynamic,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
                
             eventargs.UpdatedProperties.Add(new PluginProperty
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = "FsOut",
                 Value = fsOut,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Simple,
+                PropertyType = EPluginPropertyType.PluginSpecific,
             });
 
             NotifyPropertyChanged(eventargs);
@@ -256,8 +256,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             Name = "fcomp_weights_q28",
                             Values = _moduleArrayParam,
                             ModuleId = Uid,
-                            Mode = EPackageMode.WriteOnly,
-                            DataFormat = EDataFormat.Double,
+                            Mode = EPackageMode.MemWrite,
+                            DataFormat = EDataFormat.ExtendedPrecisionFloat,
                             Group = "Module parameters"
                         });
 
@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             Name = "hcomp_weights_q28",
                             Values = _moduleArrayParam,
                             ModuleId = Uid,
-                            Mode = EPackageMode.WriteOnly,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Module parameters"
                             
                         });
@@ -375,8 +375,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "cin" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Default,
-                        DataType = EDataType.None,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -389,8 +389,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "cout" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Default,
-                        DataType = EDataType.None,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

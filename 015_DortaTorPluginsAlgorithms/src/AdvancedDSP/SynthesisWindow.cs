@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "Channel 1",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Array,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -36,7 +36,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "Channel 2",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Array,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -56,8 +56,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "_blockSize",
                 Value = BlockSize,
-                PropertyUsage = EPropertyUsage.UserEditable,
-                PropertyType = EPluginPropertyType.Configuration
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // The initial window is computed from the BlockSize at construction time, and the
             // model then drives it ("ModelToPlugin").
@@ -65,9 +65,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "_window",
                 Value = CalculateWindow((int)BlockSize),
-                PropertyUsage = EPropertyUsage.PluginOnly,
-                PropertyType = EPluginPropertyType.Configuration,
-                UpdateDirection = EPropertyUpdateDirection.ModelToPlugin
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // Overlap is added last and starts off. The "_window" entry added earlier in this same
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             {
                 Name = "_isBlockOverlap",
                 Value = false,
-                PropertyUsage = EPropertyUsage.UserEditableOptional,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid
             });
             Configure(this, rpArgs);
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         {
             get
             {
-                return EShapeCategory.Square;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -116,8 +116,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     Name = "OutDimensions",
                     Value = blockSize / 2.0,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Display,
-                    UpdateDirection = EPropertyUpdateDirection.Both
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 rpArgs.UpdatedProperties.Add(new PluginProperty
@@ -125,8 +125,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     Name = "OutDimensions",
                     Value = blockSize / 2.0,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Configuration,
-                    UpdateDirection = EPropertyUpdateDirection.ModelToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 Configure(this, rpArgs);
                 NotifyPropertyChanged(rpArgs);
@@ -252,11 +252,11 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     // Display updates carry the block size as the last '_'-separated token of the
                     // name. Updates for another block size end processing of the whole batch, not
                     // just this entry.
-                    if (property.PropertyType == EPluginPropertyType.Display && Convert.ToDouble(property.Name.Split('_').Last(), CultureInfo.InvariantCulture) != BlockSize)
+                    if (property.PropertyType == EPluginPropertyType.PluginSpecific && Convert.ToDouble(property.Name.Split('_').Last(), CultureInfo.InvariantCulture) != BlockSize)
                     {
                         return;
                     }
-                    if (property.PropertyType == EPluginPropertyType.Configuration && property.OwnerUid == Uid)
+                    if (property.PropertyType == EPluginPropertyType.PluginSpecific && property.OwnerUid == Uid)
                     {
                         // The module parameter list is rebuilt from scratch so that only one
                         // window module name is active at a time, either "OverlapWindow" plus half
@@ -273,12 +273,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             Name = "_window_Module_" + BlockSize.ToString(CultureInfo.CurrentCulture),
                             Value = property.Value,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Display,
-                            UpdateDirection = EPropertyUpdateDirection.PluginToModel
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                         NotifyPropertyChanged(pcp);
                     }
-                    else if (property.PropertyType == EPluginPropertyType.Display && property.Name.Contains("_window_Module_"))
+                    else if (property.PropertyType == EPluginPropertyType.PluginSpecific && property.Name.Contains("_window_Module_"))
                     {
                         // Stops when the mirrored value already matches the stored flag. Without
                         // this check, the Configure and Notify pair below would echo back and
@@ -293,7 +293,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                             Name = "_isBlockOverlap",
                             Value = property.Value,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         });
                         // Goes back through Configure with an owned Configuration update. The
                         // branch above then rebuilds the module parameter and notifies the model
@@ -302,7 +302,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         NotifyPropertyChanged(pcp);
                     }
                 }
-                else if (property.Name.Contains("_window_Channel") && property.PropertyType == EPluginPropertyType.Display && Convert.ToDouble(property.Name.Split('_').Last(), CultureInfo.InvariantCulture) == BlockSize)
+                else if (property.Name.Contains("_window_Channel") && property.PropertyType == EPluginPropertyType.PluginSpecific && Convert.ToDouble(property.Name.Split('_').Last(), CultureInfo.InvariantCulture) == BlockSize)
                 {
                     // Window edits from the channel display are taken only while block overlap is
                     // on.
@@ -329,12 +329,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         Name = "_window",
                         Value = property.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Configuration
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                     Configure(this, pcp2);
                     NotifyPropertyChanged(pcp2);
                 }
-                else if (property.Name.Equals("_window", StringComparison.InvariantCulture) && property.PropertyType == EPluginPropertyType.Configuration)
+                else if (property.Name.Equals("_window", StringComparison.InvariantCulture) && property.PropertyType == EPluginPropertyType.PluginSpecific)
                 {
                     // The overlap window is pushed to the model only while block overlap is on. It
                     // is named with the full BlockSize, while the module parameter uses BlockSize
@@ -349,8 +349,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         Name = "OverlapWindow" + BlockSize.ToString(CultureInfo.CurrentCulture),
                         Value = property.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Display,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToModel
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                     NotifyPropertyChanged(pcp3);
                 }

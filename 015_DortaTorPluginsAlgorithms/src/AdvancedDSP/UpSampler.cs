@@ -36,12 +36,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             var pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
             pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(ModuleConstants.FACTOR,
                                                                                2,
-                                                                               EPluginPropertyType.Int32,
-                                                                               EPropertyUsage.Default));
+                                                                               EPluginPropertyType.PluginSpecific,
+                                                                               EPropertyUsage.None));
             pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(ModuleConstants.INPLACEPROCESSING,
                                                                                false,
-                                                                               EPluginPropertyType.Int32,
-                                                                               EPropertyUsage.Default));
+                                                                               EPluginPropertyType.PluginSpecific,
+                                                                               EPropertyUsage.None));
 
             // Properties must be registered before the parameters below, since Configure reads
             // FACTOR from them to set the initial factor.
@@ -56,8 +56,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Value = 2.0,
                 ModuleId = Uid,
                 Offset = 2,
-                Mode = EPackageMode.ReadOnly,
-                DataFormat = EDataFormat.Word,
+                Mode = EPackageMode.ReadRequest,
+                DataFormat = EDataFormat.Integer32,
                 Group = ModuleConstants.ContentGroup,
             });
             _moduleParameters.Add(new NumericParameter
@@ -66,8 +66,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Value = 0.0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.ReadOnly,
-                DataFormat = EDataFormat.Word,
+                Mode = EPackageMode.ReadRequest,
+                DataFormat = EDataFormat.Integer32,
                 Group = ModuleConstants.ContentGroup
             });
             _moduleParameters.Add(new NumericParameter
@@ -76,8 +76,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Value = 0.0,
                 ModuleId = Uid,
                 Offset = 1,
-                Mode = EPackageMode.ReadOnly,
-                DataFormat = EDataFormat.Word,
+                Mode = EPackageMode.ReadRequest,
+                DataFormat = EDataFormat.Integer32,
                 Group = ModuleConstants.ContentGroup
             });
             // The coefficient array is shared by reference, so changes to its contents are seen by
@@ -88,25 +88,25 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Values = _parameterArray,
                 ModuleId = Uid,
                 Offset = 3,
-                Mode = EPackageMode.ReadOnly,
+                Mode = EPackageMode.ReadRequest,
                 Group = ModuleConstants.ContentGroup
             });
 
             var pinChangedEventArgs = new PinChangedEventArgs();
-            pinChangedEventArgs.NewPins.Add(InsertPin(ModuleConstants.INPUTPINCAP, true, new Position(0, 0.5), EPinType.Input, EDataType.Sample));
+            pinChangedEventArgs.NewPins.Add(InsertPin(ModuleConstants.INPUTPINCAP, true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio));
             // Position 1 places the pin on the right edge, opposite the input at position 0.
-            pinChangedEventArgs.NewPins.Add(InsertPin(ModuleConstants.OUTPUTPINCAP, false, new Position(1, 0.5), EPinType.Input, EDataType.Sample));
+            pinChangedEventArgs.NewPins.Add(InsertPin(ModuleConstants.OUTPUTPINCAP, false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio));
             Configure(this, pinChangedEventArgs);
 
             // The output block size and rate are derived from the factor, so they are made
             // read-only for the user.
             var blockSizeOutProperty = _pluginProperties.Any(t => t.Name == CommonConstants.BLOCKSIZE_OUT) ? _pluginProperties.FirstOrDefault(t => t.Name == CommonConstants.BLOCKSIZE_OUT) : null;
             if (blockSizeOutProperty != null)
-                blockSizeOutProperty.PropertyUsage = EPropertyUsage.ReadOnly;
+                blockSizeOutProperty.PropertyUsage = EPropertyUsage.UserSetting;
 
             var fsOutProperty = _pluginProperties.Any(t => t.Name == CommonConstants.FS_OUT) ? _pluginProperties.FirstOrDefault(t => t.Name == CommonConstants.FS_OUT) : null;
             if (fsOutProperty != null)
-                fsOutProperty.PropertyUsage = EPropertyUsage.ReadOnly;
+                fsOutProperty.PropertyUsage = EPropertyUsage.UserSetting;
         }
 
         #endregion
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         #region Public properties
 
         public override string ComputeReference => DllConstants.UpSamplerGuid;
-        public override EShapeCategory ShapeCategory => EShapeCategory.ShapeStandard;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string LicenseCategory => DllConstants.DefaultLicenseCategory;
         public override string Caption => DllConstants.UpSamplerCaption;
         public override string UiReference => DllConstants.UpSamplerUiReference;
@@ -222,8 +222,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = CommonConstants.BLOCKSIZE_OUT,
                 Value = blockSize * Factor,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Both
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // The second entry repeats the same value as a locked, read-only Int32 so the property
             // cannot be edited from outside.
@@ -232,9 +232,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = CommonConstants.BLOCKSIZE_OUT,
                 Value = blockSize * Factor,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int32,
-                PropertyUsage = EPropertyUsage.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.Locked
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             Configure(this, blockSizeArgs);
             NotifyPropertyChanged(blockSizeArgs);
@@ -252,17 +252,17 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = CommonConstants.FS_OUT,
                 Value = fs * Factor,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Both
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             fsArgs.UpdatedProperties.Add(new PluginProperty
             {
                 Name = CommonConstants.FS_OUT,
                 Value = fs * Factor,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int32,
-                PropertyUsage = EPropertyUsage.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.Locked
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             Configure(this, fsArgs);
             NotifyPropertyChanged(fsArgs);

@@ -26,15 +26,15 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 Name = ("Reps"),
                 Value = _reps,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.List,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.FixedValue,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = ("How many simultaneous processes will run"),
                 ItemSource = GenerateUIntCollection(1, 20)                                                                               
             });
             // The ratio defaults to 2 here. The property name itself carries the per-direction
             // defaults shown in the UI.
-            mArgs.NewProperties.Add(AddPluginProperty(("ClockRatio [Default: 4 Upsampler; 8 Downsampler]"), (2), EPluginPropertyType.List, EPropertyUsage.Normal));
+            mArgs.NewProperties.Add(AddPluginProperty(("ClockRatio [Default: 4 Upsampler; 8 Downsampler]"), (2), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Running the new properties through Configure applies them immediately, which creates
             // the initial pins and updates the output block size and sample rate.
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         }
         public override string ComputeReference { get { return null; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Advanced; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         public override string LicenseCategory { get { return StringTable.LicenseCategoryAdvanceAlgorithms; } }
 
@@ -218,8 +218,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     pinarg.NewPins.Add(new PinDefinition
                     {
                         Name = StringTable.PluginPinInputSyncRepDesc + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Streaming,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -231,8 +231,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                     pinarg.NewPins.Add(new PinDefinition
                     {
                         Name = StringTable.PluginPinOutputDesc + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Streaming,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     Value = 0,
                     ModuleId = Uid,
                     Offset = 0,
-                    Mode = EPackageMode.SystemAndCore,
+                    Mode = EPackageMode.MemWrite,
                     Group = "Control"
                 });
             }
@@ -76,9 +76,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "dropDown",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Pin,
-                UpdateDirection = EPropertyUpdateDirection.ReadAndWrite,
-                PropertyUsage = EPropertyUsage.ViewableAndPoppableInPropertiesWindow
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
 
@@ -87,15 +87,15 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             Configure(this, parameter);
 
             var pin = new PinChangedEventArgs();
-            pin.NewPins.Add(InsertPin("in0", true, new Position(0, 0.25), EPinType.Digital, EDataType.Int));
-            pin.NewPins.Add(InsertPin("in1", true, new Position(0, 0.4), EPinType.Digital, EDataType.Int));
-            pin.NewPins.Add(InsertPin("in2", true, new Position(0, 0.55), EPinType.Digital, EDataType.Int));
-            pin.NewPins.Add(InsertPin("in3", true, new Position(0, 0.7), EPinType.Digital, EDataType.Int));
-            pin.NewPins.Add(InsertPin("out0", false, new Position(1, 0.45), EPinType.Digital, EDataType.Int));
+            pin.NewPins.Add(InsertPin("in0", true, new Position(0, 0.25), EPinType.Digital, EDataType.Control));
+            pin.NewPins.Add(InsertPin("in1", true, new Position(0, 0.4), EPinType.Digital, EDataType.Control));
+            pin.NewPins.Add(InsertPin("in2", true, new Position(0, 0.55), EPinType.Digital, EDataType.Control));
+            pin.NewPins.Add(InsertPin("in3", true, new Position(0, 0.7), EPinType.Digital, EDataType.Control));
+            pin.NewPins.Add(InsertPin("out0", false, new Position(1, 0.45), EPinType.Digital, EDataType.Control));
             Configure(this, pin);
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.TwoWay;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 
         public override string Caption => "ABCD Out";

@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "in0",
                 PinType = EPinType.Digital,
-                DataType = EDataType.Int,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "in1",
                 PinType = EPinType.Digital,
-                DataType = EDataType.Int,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "out",
                 PinType = EPinType.Digital,
-                DataType = EDataType.Int,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     Value = 0,
                     ModuleId = Uid,
                     Offset = 0,
-                    Mode = EPackageMode.SystemAndCore,
+                    Mode = EPackageMode.MemWrite,
                     Group = "Algorithms/Fixed Math/Bitwise Ops/Bitwise Operations"
                 });
 
@@ -118,15 +118,15 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "dropDown",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Pin,
-                UpdateDirection = EPropertyUpdateDirection.ReadAndWrite,
-                PropertyUsage = EPropertyUsage.ViewableAndPoppableInPropertiesWindow
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             Configure(this, parameter);
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.TwoWay;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Compare";
 

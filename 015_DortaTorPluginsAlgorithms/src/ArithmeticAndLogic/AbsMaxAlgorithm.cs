@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                                      {
                                          Name = "Numbers of channels",
                                          Value = _numChannles,
-                                         PropertyUsage = EPropertyUsage.CanRangeCheck,
+                                         PropertyUsage = EPropertyUsage.UserSetting,
                                          Description = "Numbers of channels",
                                          ItemSource =
                                              GenerateUIntCollection(_numChannles,
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         #region Public Properties
 
         public override string ComputeReference { get { return string.Empty; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Functions; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         public override Int32 RepCount
         {
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                                {
                                    Name = "output",
                                    PinType = EPinType.Analog,
-                                   DataType = EDataType.Value,
+                                   DataType = EDataType.Control,
                                    IsTarget = false,
                                    IsSource = true,
                                    IsEnabled = true,
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                                    {
                                        Name = "Input_" + i.ToString(CultureInfo.CurrentCulture),
                                        PinType = EPinType.Analog,
-                                       DataType = EDataType.Value,
+                                       DataType = EDataType.Control,
                                        IsTarget = true,
                                        IsSource = false,
                                        IsEnabled = true,
@@ -208,7 +208,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                                    {
                                        Name = "Input_" + i.ToString(CultureInfo.CurrentCulture),
                                        PinType = EPinType.Analog,
-                                       DataType = EDataType.Value,
+                                       DataType = EDataType.Control,
                                        IsTarget = true,
                                        IsSource = false,
                                        IsEnabled = true,

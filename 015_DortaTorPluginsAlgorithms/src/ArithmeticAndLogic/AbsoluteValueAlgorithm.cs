@@ -26,7 +26,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                                 {
                                     Name = @"Input_",
                                     PinType = EPinType.Analog,
-                                    DataType = EDataType.Value,
+                                    DataType = EDataType.Control,
                                     IsTarget = true,
                                     IsSource = false,
                                     IsEnabled = true,
@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                                 {
                                     Name = @"output",
                                     PinType = EPinType.Analog,
-                                    DataType = EDataType.Enabled,
+                                    DataType = EDataType.Control,
                                     IsTarget = false,
                                     IsSource = true,
                                     IsEnabled = true,
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         #region Public Properties
 
         public override string ComputeReference { get { return null; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Functions; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override String Caption { get { return @"Absolute value"; } }
         public override String UiReference { get { return @"wwwwww"; } }
         public override String DefaultExpandedUiReference

@@ -34,9 +34,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Numbers of channels",
                 Value = _numChannles,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Plugin,
-                UpdateDirection = EPropertyUpdateDirection.External,
-                PropertyUsage = EPropertyUsage.CanRangeCheck,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Numbers of channels",
                 ItemSource =
                     GenerateUIntCollection(_numChannles, 15)
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         #region Public Properties
 
         public override String ComputeReference { get { return string.Empty; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Functions; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override String Caption { get { return @"BinToDec"; } }
         public override string Description { get { return @"Binary to decimal numbers"; } }
         public override String UiReference { get { return @"wwwww"; } }
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "output",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Enabled,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "Input_" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Enabled,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "Input_" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Enabled,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

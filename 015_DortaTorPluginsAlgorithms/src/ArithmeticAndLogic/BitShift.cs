@@ -30,10 +30,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
             var picha = new PinChangedEventArgs();
             picha.NewPins.Add(InsertPin(LanguageHelper.Names.AlgorithmInput + "1",
-                true, new Position(0, 0.5), EPinType.Analog, EDataType.Double));
+                true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
 
             picha.NewPins.Add(InsertPin(LanguageHelper.Names.AlgorithmOutput,
-                false, new Position(1, 0.5), EPinType.Analog, EDataType.Double));
+                false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
 
             // Pins must exist before the properties are configured, since setting Bins repositions
             // and resizes them.
@@ -50,9 +50,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                         Name = LanguageHelper.Names.Bins,
                         Value = _bins,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Generic,
-                        PropertyUsage = EPropertyUsage.NumberOfPins,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         ItemSource = GenerateUIntCollection(1, 16)
                     },
                     new PluginProperty
@@ -60,18 +60,18 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                         Name = LanguageHelper.Names.Shift,
                         Value = _shift,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Generic,
-                        PropertyUsage = EPropertyUsage.Parameter
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.Tune
                     },
                     new PluginProperty
                     {
                         Name = LanguageHelper.Names.Direction,
                         Value = _direction,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Generic,
-                        PropertyUsage = EPropertyUsage.Parameter
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.Tune
                     }
                 }
             };
@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override string ComputeReference => @"DortaTor.Plugins.Algorithms.ArithmeticAndLogic.BitShift";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Circle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Bit Shift";
 
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                         Name = LanguageHelper.Names.ShiftAmount,
                         Value = Convert.ToInt32(pl.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional
+                        DataFormat = EDataFormat.TargetDefined
                     });
                 }
                 else if (pl.Name.Equals(LanguageHelper.Names.Direction, StringComparison.CurrentCultureIgnoreCase))
@@ -246,7 +246,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = LanguageHelper.Names.AlgorithmInput + i,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Double,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -259,7 +259,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = LanguageHelper.Names.AlgorithmOutput + i,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Double,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

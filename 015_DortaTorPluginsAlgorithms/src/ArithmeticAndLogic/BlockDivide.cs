@@ -21,20 +21,20 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             // right.
             picha.NewPins.Add(
                 InsertPin(LanguageHelper.Names.AlgorithmInput + "1", true, new Position(0.0, .33), EPinType.Analog,
-                    EDataType.Double));
+                    EDataType.Control));
             picha.NewPins.Add(
                 InsertPin(LanguageHelper.Names.AlgorithmInput + "2", true, new Position(0.0, .66), EPinType.Analog,
-                    EDataType.Double));
+                    EDataType.Control));
 
             picha.NewPins.Add(InsertPin(LanguageHelper.Names.AlgorithmOutput, false, new Position(1, 0.5),
-                EPinType.Analog, EDataType.Static));
+                EPinType.Analog, EDataType.Control));
 
             Configure(this, picha);
         }
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Circle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => @"Divider";
 

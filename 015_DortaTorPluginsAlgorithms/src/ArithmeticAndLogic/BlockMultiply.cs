@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = LanguageHelper.Names.Dimension,
                 Value = _numInputs,
-                PropertyUsage = EPropertyUsage.NumberOfPins,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = LanguageHelper.Descriptions.NumInputsMultiplier,
                 ItemSource = GenerateUIntCollection(_numInputs, 8)
             });
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Circle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = LanguageHelper.Names.AlgorithmOutput,
                 PinType = EPinType.Analog,
-                DataType = EDataType.Static,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = LanguageHelper.Names.AlgorithmInput + i,
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Double,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = LanguageHelper.Names.AlgorithmInput + i,
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Double,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -38,14 +38,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Value = 1.0,
                 ModuleId = this.Uid,
                 Offset = 0,
-                Mode = EPackageMode.Changeable,
-                DataFormat = TypeDefinitions.Data.EDataFormat.Unsigned32Bit,
+                Mode = EPackageMode.MemWrite,
+                DataFormat = TypeDefinitions.Data.EDataFormat.Integer32,
                 Group = LOC.Functional
             });
 
             var configureProperties = new PluginPropertyChangedEventArgs();
             configureProperties.NewProperties.Add(this.AddPluginProperty(LOC.Number_of_taps, 0));
-            configureProperties.NewProperties.Add(this.AddPluginProperty(LOC.Inputs, inputCount, usage: EPropertyUsage.Parameter));
+            configureProperties.NewProperties.Add(this.AddPluginProperty(LOC.Inputs, inputCount, usage: EPropertyUsage.Tune));
             // Configure runs inside the constructor so that the first pin pair is created right
             // away through the Inputs handler.
             this.Configure(this, configureProperties);
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         {
             get
             {
-                return EShapeCategory.ArithmeticAndLogic;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -261,8 +261,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 // from zero.
                 for (int i = currentInputCount; i < this.inputCount; i++)
                 {
-                    pinUpdates.NewPins.Add(new PinDefinition() { Name = LOC.Input + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(0, (i + 1) * spaceInputs), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-                    pinUpdates.NewPins.Add(new PinDefinition() { Name = LOC.Output + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(1, (i + 1) * spaceOutputs), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    pinUpdates.NewPins.Add(new PinDefinition() { Name = LOC.Input + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(0, (i + 1) * spaceInputs), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    pinUpdates.NewPins.Add(new PinDefinition() { Name = LOC.Output + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(1, (i + 1) * spaceOutputs), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
 

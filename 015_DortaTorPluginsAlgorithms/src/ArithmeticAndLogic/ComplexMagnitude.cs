@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Input",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Mode",
                 Value = "Fixed",
-                PropertyUsage = EPropertyUsage.Display,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Mode",
                 ItemSource = new List<object> {"Fixed", "Dynamic"}
             });
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         ///     Shape Category option to pick the desired shape from the tool box
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Operators;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         ///     The default caption which appears next to the logo in the diagram

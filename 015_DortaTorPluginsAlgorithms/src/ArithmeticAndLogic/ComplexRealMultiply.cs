@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             _pinChangedEventArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "in_0",
-                PinType = EPinType.Terminal,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -36,8 +36,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             _pinChangedEventArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "in_1",
-                PinType = EPinType.None,
-                DataType = EDataType.Object,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             _pinChangedEventArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "out",
-                PinType = EPinType.Terminal,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Process; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption

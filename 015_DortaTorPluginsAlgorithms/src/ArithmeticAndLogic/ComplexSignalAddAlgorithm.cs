@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Reps",
                 Value = _reps,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.INT,
-                UpdateDirection = EPropertyUpdateDirection.INPUT,
-                PropertyUsage = EPropertyUsage.PLUGIN_PROPERTY,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Amount of input signals",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(_reps, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.ROUNDED;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -177,8 +177,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinListArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Output",
-                PinType = EPinType.SOURCE,
-                DataType = EDataType.MATRIX,
+                PinType = EPinType.Control,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -195,8 +195,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinListArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.SOURCE,
-                    DataType = EDataType.MATRIX,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -236,8 +236,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinListArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.SOURCE,
-                    DataType = EDataType.MATRIX,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Reps",
                 Value = _reps,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.INT,
-                UpdateDirection = EPropertyUpdateDirection.INPUT,
-                PropertyUsage = EPropertyUsage.PLUGIN_PROPERTY,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Amount of output signals",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(_reps, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.ROUNDED;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -184,8 +184,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinListArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Output",
-                PinType = EPinType.SOURCE,
-                DataType = EDataType.MATRIX,
+                PinType = EPinType.Control,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -202,8 +202,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinListArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.SOURCE,
-                    DataType = EDataType.MATRIX,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -244,8 +244,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinListArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.SOURCE,
-                    DataType = EDataType.MATRIX,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -19,8 +19,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Pioneer,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.ComplexAudioBlock,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -34,8 +34,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Pioneer,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.ComplexAudioBlock,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Complex,
                 IsSource = true,
                 IsTarget = false,
                 IsEnabled = true,
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Generic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Conjugate";
 

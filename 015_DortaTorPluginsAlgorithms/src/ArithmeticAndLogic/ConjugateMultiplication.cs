@@ -25,8 +25,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input_X",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Pioneer,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.ComplexAudioBlock,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -38,8 +38,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input_Y",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Pioneer,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.ComplexAudioBlock,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -51,8 +51,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Pioneer,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.ComplexAudioBlock,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Complex,
                 IsSource = true,
                 IsTarget = false,
                 IsEnabled = true,
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "CombugateMultiplication",
                 Value = "X",
-                PropertyUsage = EPropertyUsage.Mode,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Select which input should be conjugate.",
                 ItemSource = new List<object>
                 {
@@ -91,7 +91,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Generic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "ConjugateMultiplication";
 

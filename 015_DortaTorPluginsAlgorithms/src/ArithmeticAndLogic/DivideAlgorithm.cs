@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Value",
                 Value = IValue,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Divisor",
                 ItemSource = GenerateUIntCollection(IValue, 2)
             });
@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Mode",
                 Value = "Fixed",
-                PropertyUsage = EPropertyUsage.Display,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Mode",
                 ItemSource = new List<object> {"Fixed", "Dynamic"}
             });
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         ///     Shape Category option to pick the desired shape from the tool box
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Operators;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Reads the input count back from the stored "Value" property, and gives 0 until that
         /// property exists. Single throws if more than one property is named "Value".
@@ -138,7 +138,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Output",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -19,8 +19,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.RealNumeric,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -32,8 +32,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.FlatNumeric,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
                 IsSource = true,
                 IsTarget = false,
                 IsEnabled = true,
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Generic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "InverseSquareRoot";
 

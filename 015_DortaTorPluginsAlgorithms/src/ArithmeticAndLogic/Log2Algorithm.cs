@@ -18,8 +18,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.RealNumeric,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -31,8 +31,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.FlatNumeric,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
                 IsSource = true,
                 IsTarget = false,
                 IsEnabled = true,
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Generic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The caption shown for this block is "RealNumeric", not a log name, so it is what users

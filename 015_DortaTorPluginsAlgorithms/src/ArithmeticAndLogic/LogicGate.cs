@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     /// </summary>
     public abstract class LogicGate : BaseAlgorithm
     {
-        public override EShapeCategory ShapeCategory => EShapeCategory.Generic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "LogicGate";
 
@@ -102,7 +102,7 @@ Usage
                     Value = 0,
                     ModuleId = Uid,
                     Offset = 0x00,
-                    Mode = DortaTor.TypeDefinitions.Package.EPackageMode.Read,
+                    Mode = DortaTor.TypeDefinitions.Package.EPackageMode.ReadRequest,
                     Group = "Logic",
                 });
             }
@@ -114,9 +114,9 @@ Usage
                 Name = "State",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.State,
-                UpdateDirection = DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.FromUx,
-                PropertyUsage = EPropertyUsage.Mode
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
 
             });  
             // Configuring the State property here runs Configures, so the list parameter added
@@ -128,8 +128,8 @@ Usage
             pinargc.NewPins.Add(new PinDefinition
             {
                 Name = "In1",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.RealNumeric,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel),
                 IsTarget = true,
@@ -143,8 +143,8 @@ Usage
             pinargc.NewPins.Add(new PinDefinition
             {
                 Name = "In2",
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.RealNumeric,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel),
                 IsTarget = true,
@@ -157,8 +157,8 @@ Usage
             pinargc.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.RealNumeric,
-                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Default,
+                DataType = DortaTor.TypeDefinitions.Plugins.EDataType.Control,
+                PinType = DortaTor.TypeDefinitions.Plugins.EPinType.Analog,
                 IsSource = true,
                 IsTarget = false,
                 IsEnabled = true,

@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "NumberOfChannels",
                 Value = numberOfChannels,
-                PropertyUsage = EPropertyUsage.Required,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of channels",
                 ItemSource = GenerateUIntCollection(
                     numberOfChannels,
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// Gets the Shape Category
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.RegularRectangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the number of times run on the block
@@ -178,14 +178,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             changedEvent.NewPins.Add(new PinDefinition
             {
                 Name = "FIRST TARGET",
-                PinType = EPinType.Normal,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1, 0.5),
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
             // Inputs are spaced evenly down the left edge: with three channels the step is 1/4,
             // placing inputs at 0.25, 0.5 and 0.75.
@@ -195,14 +195,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 changedEvent.NewPins.Add(new PinDefinition
                 {
                     Name = "$TARGET" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Normal,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
                     RelativePosition = new Position(0, (i + 1) * position),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                    Type = typeof(IChannel)
+                    type = typeof(IChannel)
                 });
             }
 
@@ -247,14 +247,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 changedEvent.NewPins.Add(new PinDefinition
                 {
                     Name = "$TARGET" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Normal,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
                     RelativePosition = new Position(0, (i + 1) * position),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                    Type = typeof(IChannel)
+                    type = typeof(IChannel)
                 });
             }
 

@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = PluginAlternateNames.Constant2,
                 Value = numInputs,
-                PropertyUsage = EPropertyUsage.ExternalEditable_ComboBox,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of input pins",
                 ItemSource = GenerateUIntCollection(numInputs, 14)
             });
@@ -50,8 +50,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = CommonPropertyNames.StateIndex,
                 Value = 0,
-                PropertyUsage = EPropertyUsage.Internal,
-                PropertyType = EPluginPropertyType.ReferenceWinKeys,
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid
 			});
 
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Singleaddition;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -179,7 +179,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Out",
                 PinType = EPinType.Audio,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "In" + index.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Audio,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -240,7 +240,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "In" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Audio,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

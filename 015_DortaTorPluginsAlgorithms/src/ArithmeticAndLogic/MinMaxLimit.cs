@@ -26,9 +26,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Size",
                 Value = _size,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of audio-channels/signals to be merged",
                 ItemSource = GenerateUIntCollection(_size, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
@@ -40,9 +40,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Min",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // The abstracted parameter is the one Configure updates from the UI; the module
             // parameter below keeps its own value here.
@@ -50,8 +50,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Min",
                 Value = 0,
-                DataFormat = EDataFormat.Fixpoint,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.Integer32,
+                Mode = EPackageMode.MemWrite,
                 MaxValue = 128,
                 MinValue = -128,
                 Offset = 0
@@ -60,8 +60,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Min",
                 Value = 0,
-                DataFormat = EDataFormat.Fixpoint,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.Integer32,
+                Mode = EPackageMode.MemWrite,
                 MaxValue = 128,
                 MinValue = -128,
                 Offset = 0
@@ -71,16 +71,16 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Max",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             _abstractedParameters.Add(new NumericParameter
             {
                 Name = "Max",
                 Value = 10,
-                DataFormat = EDataFormat.Fixpoint,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.Integer32,
+                Mode = EPackageMode.MemWrite,
                 MaxValue = 128,
                 MinValue = -128,
                 Offset = 0
@@ -89,8 +89,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Max",
                 Value = 10,
-                DataFormat = EDataFormat.Fixpoint,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.Integer32,
+                Mode = EPackageMode.MemWrite,
                 MaxValue = 128,
                 MinValue = -128,
                 Offset = 0
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         }
 
         public override string ComputeReference => "ADALMIDUAP/ADAU146X/Algorithms/Arithmetic_And_Logic/Limit.xml";
-        public override EShapeCategory ShapeCategory => EShapeCategory.WorkbenchAlgorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Falls back to 0 when no "Size" property is registered, for example before the
@@ -243,7 +243,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "in" + i.ToString(CultureInfo.CurrentCulture),
                 PinType = EPinType.Analog,
-                DataType = EDataType.Double,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -255,7 +255,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "out" + i.ToString(CultureInfo.CurrentCulture),
                 PinType = EPinType.Analog,
-                DataType = EDataType.Double,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

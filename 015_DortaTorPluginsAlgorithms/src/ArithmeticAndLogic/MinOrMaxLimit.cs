@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "NumberOfPins",
                 Value = _numberOfPins,
-                PropertyUsage = EPropertyUsage.Key | EPropertyUsage.Visualization,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Description = "Specifies the number of input and output pins to use for each side.",
                 ItemSource = GenerateUIntCollection(1, 15)
             });
@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "Limit",
                     Value = 0,
-                    PropertyUsage = EPropertyUsage.Display | EPropertyUsage.Value
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "DisplayedLimit",
                     Value = 0,
-                    PropertyUsage = EPropertyUsage.Visualization
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             // Capped at 127.99 for display; this range applies only to the shown value, not to the
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     Name = "Limit",
                     Value = 0.0,
                     ModuleId = Uid,
-                    Mode = EPackageMode.SoftwareControlled,
+                    Mode = EPackageMode.MemWrite,
                     Group = "Parameters"
                 });
 
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             Configure(this, pluginPropertyChangedEventArgs);
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Command;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string ComputeReference => "yno";
         public override int RepCount
         {
@@ -229,7 +229,7 @@ being passed through this command will limit the passed through signal to 0.1 se
                     {
                         Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Numeric,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -242,7 +242,7 @@ being passed through this command will limit the passed through signal to 0.1 se
                     {
                         Name = "Output" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Numeric,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -23,8 +23,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // The property offers its choices through GenerateUIntCollection, starting from the
             // default of 2 with 6 as the second argument.
-            args.NewProperties.Add(new PluginProperty(){Name = "mul_factor", Value = _mul_factor, PropertyUsage = EPropertyUsage.Specialized, Description = "Multiplier", ItemSource = GenerateUIntCollection(_mul_factor, 6) });
-            args.NewProperties.Add(new PluginProperty(){Name = "output_type", Value = "float32", PropertyUsage = EPropertyUsage.Specialized, Description = "Output Type", ItemSource = new List<object>(){"float32", "complex float32"} });
+            args.NewProperties.Add(new PluginProperty(){Name = "mul_factor", Value = _mul_factor, PropertyUsage = EPropertyUsage.UserSetting, Description = "Multiplier", ItemSource = GenerateUIntCollection(_mul_factor, 6) });
+            args.NewProperties.Add(new PluginProperty(){Name = "output_type", Value = "float32", PropertyUsage = EPropertyUsage.UserSetting, Description = "Output Type", ItemSource = new List<object>(){"float32", "complex float32"} });
             // Configure is called from the constructor, so a derived override runs before the
             // derived constructor body does.
             Configure(this, args);
@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Process; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override Int32 RepCount
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             _pinChangedEventArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "out",
-                PinType = EPinType.Terminal,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 _pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "in_" + _ii.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Terminal,
+                    PinType = EPinType.Analog,
                     DataType = EDataType.Complex,
                     IsTarget = true,
                     IsSource = false,
@@ -228,7 +228,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 _pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "in_" + _ii.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Terminal,
+                    PinType = EPinType.Analog,
                     DataType = EDataType.Complex,
                     IsTarget = true,
                     IsSource = false,

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Input",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Numeric,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Output",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Boolean,
+                DataType = EDataType.Logic,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Angle",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Numeric,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// </summary>
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Command;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "Norm";
         public override string UiReference => "otX1N";
         public override string DefaultExpandedUiReference => string.Empty;

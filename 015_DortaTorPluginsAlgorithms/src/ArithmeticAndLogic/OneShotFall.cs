@@ -31,8 +31,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     Value = 1.0,
                     ModuleId = Uid,
                     Offset = 0,
-                    Mode = EPackageMode.SoftwareControlled,
-                    DataFormat = EDataFormat.Double,
+                    Mode = EPackageMode.MemWrite,
+                    DataFormat = EDataFormat.ExtendedPrecisionFloat,
                     Group = "Parameters"
                 });
 
@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             // decayTime parameters already exist.
             var m_pluginArgs = new PluginPropertyChangedEventArgs();
             m_pluginArgs.NewProperties.Add(
-                this.AddPluginProperty("from_tag", 0, EPluginPropertyType.Decimal, 
-                                       EPropertyUsage.Visualization));
+                this.AddPluginProperty("from_tag", 0, EPluginPropertyType.PluginSpecific, 
+                                       EPropertyUsage.UserSetting));
 
             Configure(this, m_pluginArgs);
 
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Input",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Numeric,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Output",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Boolean,
+                DataType = EDataType.Logic,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override string ComputeReference => "r2v";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Command;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "One-shot Fall";
         public override string UiReference => "IrOr_N4";
 

@@ -34,14 +34,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 				ModuleId = base.Uid,
 				Offset = 0,
 				Mode = EPackageMode.ReadWrite,
-				DataFormat = EDataFormat.Int32,
+				DataFormat = EDataFormat.Integer32,
 				Group = "Module Parameters"
 			});
 			// The property starts at 0, and this first Configure pushes that 0 into the abstracted
 			// parameter's Value. The Value = 1.0 set above is not touched here; only its ModuleId
 			// is rewritten.
 			PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-			pluginPropertyChangedEventArgs.NewProperties.Add(base.AddPluginProperty("numSamples", 0, EPluginPropertyType.Numeric, EPropertyUsage.Both));
+			pluginPropertyChangedEventArgs.NewProperties.Add(base.AddPluginProperty("numSamples", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 			Configure(this, pluginPropertyChangedEventArgs);
 			// Pins are set up after the property, so the first ComputeAndTuneNotify runs before
 			// any pin exists.
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalA",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Sample,
+				DataType = EDataType.Audio,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalB",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Boolean,
+				DataType = EDataType.Logic,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalOut",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Boolean,
+				DataType = EDataType.Logic,
 				IsTarget = false,
 				IsSource = true,
 				IsEnabled = true,
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
 		public override string ComputeReference => "System.Magic.Logic.OneShotFallReset";
 
-		public override EShapeCategory ShapeCategory => EShapeCategory.Low;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		public override string Caption => "OneShotFallReset";
 

@@ -30,13 +30,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 				ModuleId = base.Uid,
 				Offset = 0,
 				Mode = EPackageMode.ReadWrite,
-				DataFormat = EDataFormat.Int32,
+				DataFormat = EDataFormat.Integer32,
 				Group = "Module Parameters"
 			});
 			// The property starts at 0, so the first Configure overwrites the abstracted
 			// parameter's Value with 0.
 			PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-			pluginPropertyChangedEventArgs.NewProperties.Add(base.AddPluginProperty("numSamples", 0, EPluginPropertyType.Numeric, EPropertyUsage.Both));
+			pluginPropertyChangedEventArgs.NewProperties.Add(base.AddPluginProperty("numSamples", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 			Configure(this, pluginPropertyChangedEventArgs);
 			// Only two pins are created, so signalA sits at mid height (0.5), level with the
 			// output.
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalA",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Sample,
+				DataType = EDataType.Audio,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalOut",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Boolean,
+				DataType = EDataType.Logic,
 				IsTarget = false,
 				IsSource = true,
 				IsEnabled = true,
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
 		public override string ComputeReference => "System.Magic.Logic.OneShotFallReset";
 
-		public override EShapeCategory ShapeCategory => EShapeCategory.Low;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		public override string Caption => "OneShotRaise";
 

@@ -30,13 +30,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 				ModuleId = base.Uid,
 				Offset = 0,
 				Mode = EPackageMode.ReadWrite,
-				DataFormat = EDataFormat.Int32,
+				DataFormat = EDataFormat.Integer32,
 				Group = "Module Parameters"
 			});
 			// The initial property value is 0, and this Configure copies it into the abstracted
 			// parameter. The module parameter keeps Value 1.0 and only has its ModuleId refreshed.
 			PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-			pluginPropertyChangedEventArgs.NewProperties.Add(base.AddPluginProperty("numSamples", 0, EPluginPropertyType.Numeric, EPropertyUsage.Both));
+			pluginPropertyChangedEventArgs.NewProperties.Add(base.AddPluginProperty("numSamples", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 			Configure(this, pluginPropertyChangedEventArgs);
 			// Pins are registered after the property, so the first notify happens with no pins
 			// present.
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalA",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Sample,
+				DataType = EDataType.Audio,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalB",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Boolean,
+				DataType = EDataType.Logic,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 			{
 				Name = "signalOut",
 				PinType = EPinType.Analog,
-				DataType = EDataType.Boolean,
+				DataType = EDataType.Logic,
 				IsTarget = false,
 				IsSource = true,
 				IsEnabled = true,
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
 		public override string ComputeReference => "System.Magic.Logic.OneShotFallReset";
 
-		public override EShapeCategory ShapeCategory => EShapeCategory.Low;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		public override string Caption => "OneShotRaiseReset";
 

@@ -41,8 +41,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Input",
-                PinType = EPinType.Stream,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Output",
-                PinType = EPinType.Stream,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -70,23 +70,23 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Polynomial Order",
                 Value = 3,
-                PropertyUsage = EPropertyUsage.Static,
-                PropertyType = EPluginPropertyType.Standard
+                PropertyUsage = EPropertyUsage.ModuleSettings,
+                PropertyType = EPluginPropertyType.PluginSpecific
 
             });
             propertyArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Table Size",
                 Value = 10000,
-                PropertyUsage = EPropertyUsage.Dynamic,
-                PropertyType = EPluginPropertyType.Standard
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Start Index",
                 Value = 2,
-                PropertyUsage = EPropertyUsage.Dynamic,
-                PropertyType = EPluginPropertyType.Standard
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // Three default coefficients to match the default order of 3.
             var list1 = new List<Double> { 1, 0, 0 };
@@ -94,17 +94,17 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 Name = "Coefficients",
                 Value = list1,
-                PropertyUsage = EPropertyUsage.Dynamic,
-                PropertyType = EPluginPropertyType.Standard
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // The default is the first enum name, and the selectable items are those same names.
             propertyArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Precision Type",
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Static | EPropertyUsage.HiddenInUi,
-                PropertyType = EPluginPropertyType.Standard,
-                UpdateDirection = EPropertyUpdateDirection.Upstream,
+                PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
                 Description = "Defines the type of Precision that can be used by the Hardware Register",
                 ItemSource = PrecisionTypesSupported.Cast<dynamic>().ToList()
             });
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         public override string ComputeReference => "Compute reference not set";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Standard;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion
 

@@ -18,8 +18,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Input_i0",
-                PinType = EPinType.Stream,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -30,8 +30,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Output_y0",
-                PinType = EPinType.Stream,
-                DataType = EDataType.Integer,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Output_y",
-                PinType = EPinType.Stream,
-                DataType = EDataType.Integer,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Standard;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion
 

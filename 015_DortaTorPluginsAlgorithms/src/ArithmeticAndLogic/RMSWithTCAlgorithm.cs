@@ -36,15 +36,15 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             
             PinChangedEventArgs pinEventArgs = new PinChangedEventArgs();
 
-			pinEventArgs.NewPins.Add(new PinDefinition {Name = "Input", PinType = EPinType.Analog, DataType = EDataType.Real, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0,0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
-			pinEventArgs.NewPins.Add(new PinDefinition {Name = "Output", PinType = EPinType.Analog, DataType = EDataType.Real, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+			pinEventArgs.NewPins.Add(new PinDefinition {Name = "Input", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0,0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
+			pinEventArgs.NewPins.Add(new PinDefinition {Name = "Output", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 			// The input and output pins are registered before the properties, so the channel-count
 			// handling finds pins present.
 			Configure(this, pinEventArgs);
 
             PluginPropertyChangedEventArgs pluginEventArgs = new PluginPropertyChangedEventArgs();
-            pluginEventArgs.NewProperties.Add(new PluginProperty { Name = ParameterName.Time, Value = 121, PropertyUsage = EPropertyUsage.Hidden});
-            pluginEventArgs.NewProperties.Add(new PluginProperty{Name= ParameterName.Rms, Value = true, PropertyUsage = EPropertyUsage.Hidden });
+            pluginEventArgs.NewProperties.Add(new PluginProperty { Name = ParameterName.Time, Value = 121, PropertyUsage = EPropertyUsage.None});
+            pluginEventArgs.NewProperties.Add(new PluginProperty{Name= ParameterName.Rms, Value = true, PropertyUsage = EPropertyUsage.None });
 
 			// The channel-count property is offered only when the module name contains the RMS
 			// string. Without it, RepCount stays 0.
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 				{
 					Name = ParameterName.Number,
 					Value = _valueToPassOn,
-					PropertyUsage = EPropertyUsage.Display,
+					PropertyUsage = EPropertyUsage.UserSetting,
 					Description = AudioStrings.Channels,
 					ItemSource = GenerateUIntCollection(_valueToPassOn, _maxChannels)
 				});
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
 	    public override string ComputeReference => AudioStrings.CalculationRMSWithTC;
 
-	    public override EShapeCategory ShapeCategory => EShapeCategory.Calculation;
+	    public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
 		{

@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     Value = 1,
                     ModuleId = Uid,
                     Offset = 1,
-                    DataFormat = EDataFormat.Bit4,
+                    DataFormat = EDataFormat.TargetDefined,
                     Mode = EPackageMode.ReadWrite,
                     Group = "General"
                 });
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     Value = 1,
                     ModuleId = Uid,
                     Offset = 0,
-                    DataFormat = EDataFormat.Bit4,
+                    DataFormat = EDataFormat.TargetDefined,
                     Mode = EPackageMode.ReadWrite,
                     Group = "General"
                 });
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 new PinDefinition
                 {
                     Name = "Input_1",
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -103,8 +103,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 new PinDefinition
                 {
                     Name = "Output_1",
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -123,14 +123,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "MaxBlockSize",
                     Value = 1,
-                    PropertyUsage = EPropertyUsage.Out
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             args.NewProperties.Add(
                 new PluginProperty
                 {
                     Name = "NumberOfChannels",
                     Value = 1,
-                    PropertyUsage = EPropertyUsage.Out
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             // The "Enabled" property holds the value that drives how many input/output pins exist.
             // Its choices run from _maxChannels up to the plugin's arithmetic-and-logic channel
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = "Enabled",
                     Value = _maxChannels,
-                    PropertyUsage = EPropertyUsage.Config,
+                    PropertyUsage = EPropertyUsage.ModuleSettings,
                     Description = "Enable or disable the algorithm",
                     ItemSource = GenerateUIntCollection(
                         _maxChannels,
@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         public override string ComputeReference => "runningAverage";
 
         public override EShapeCategory ShapeCategory =>
-            EShapeCategory.ArithmenticAndLogic;
+            EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -409,7 +409,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     var pinDef = new PinDefinition
                     {
-                        PinType = EPinType.Input,
+                        PinType = EPinType.Analog,
                         IsSource = false,
                         IsTarget = true,
                         Name = "Input_" + i,
@@ -420,7 +420,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     _pinDefinitions.Add(pinDef);
                     var outputPinDef = new PinDefinition
                     {
-                        PinType = EPinType.Input,
+                        PinType = EPinType.Analog,
                         IsSource = true,
                         IsTarget = false,
                         Name = "Output_" + i,

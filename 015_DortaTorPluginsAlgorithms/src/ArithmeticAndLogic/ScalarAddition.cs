@@ -27,8 +27,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
             // Registers both properties in a single event so that Configure runs the load path
             // once and builds the initial single channel's pins.
-            args.NewProperties.Add(AddPluginProperty("Constant", true, EPluginPropertyType.UINT, EPropertyUsage.ShownOnDiagram));
-            args.NewProperties.Add(AddPluginProperty("InputsOutputs", _inputsOutputs, EPluginPropertyType.UINT, EPropertyUsage.ShownIn_Dialog_Only));
+            args.NewProperties.Add(AddPluginProperty("Constant", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("InputsOutputs", _inputsOutputs, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             Configure(this, args);
 
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         {
             get
             {
-                return EShapeCategory.Parallelogram;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -283,7 +283,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = "In" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -297,7 +297,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = "Out" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

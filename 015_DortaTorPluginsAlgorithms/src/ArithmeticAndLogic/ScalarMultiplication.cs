@@ -30,8 +30,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             // RepCount_ carries no OwnerUid, unlike the last two properties, so Configure does not
             // pass it to OnNewProperty here; RepCount reads it from _pluginProperties instead. Its
             // choices run from 1 to 20.
-            args.NewProperties.Add(new PluginProperty { Name = "RepCount_", Value = _repCount, PropertyUsage = EPropertyUsage.Full, Description = "RepCountDescription" ,ItemSource = GenerateUIntCollection(1, 20)});
-            args.NewProperties.Add(new PluginProperty { Name = "StaticScalar_", Value = 64, PropertyUsage = EPropertyUsage.DisplayOnly, PropertyType = EPluginPropertyType.Int});
+            args.NewProperties.Add(new PluginProperty { Name = "RepCount_", Value = _repCount, PropertyUsage = EPropertyUsage.UserSetting, Description = "RepCountDescription" ,ItemSource = GenerateUIntCollection(1, 20)});
+            args.NewProperties.Add(new PluginProperty { Name = "StaticScalar_", Value = 64, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific});
             var scalarValues = new List<double>();
             scalarValues.Add(1);
             // The scalar list always holds 64 entries, with 1 in the first and 0 in the rest,
@@ -41,11 +41,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 scalarValues.Add(Convert.ToDouble("0", CultureInfo.CurrentCulture));
             }
             
-            args.NewProperties.Add(new PluginProperty { Name = "Scalars_", Value = scalarValues, PropertyUsage = EPropertyUsage.ScreenOnly, PropertyType = EPluginPropertyType.Int});
-            args.NewProperties.Add(new PluginProperty { Name = "TransparentMode_", Value = false, PropertyUsage = EPropertyUsage.ScreenOnly, PropertyType = EPluginPropertyType.Int});
+            args.NewProperties.Add(new PluginProperty { Name = "Scalars_", Value = scalarValues, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific});
+            args.NewProperties.Add(new PluginProperty { Name = "TransparentMode_", Value = false, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific});
 
-            args.NewProperties.Add(new PluginProperty { Name = "ShowAllDynamicPinName_", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.DisplayOnly});
-            args.NewProperties.Add(new PluginProperty { Name = "ComputeReference_", Value = "Plugin", OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.ScreenOnly});
+            args.NewProperties.Add(new PluginProperty { Name = "ShowAllDynamicPinName_", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+            args.NewProperties.Add(new PluginProperty { Name = "ComputeReference_", Value = "Plugin", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
 
             // The base Configure runs first and then ComputeAndTuneNotify, so the starting
             // properties go out as one batch.
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// Gets the shape category of the arithmetic module.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Arithmetic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the repetition count of the module.
@@ -345,8 +345,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     pinChanged.NewPins.Add(new PinDefinition
                     {
                         Name = "Load_" + index.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Shared,
-                        DataType = EDataType.Continuous,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -358,8 +358,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     pinChanged.NewPins.Add(new PinDefinition
                     {
                         Name = "Result_" + index.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Shared,
-                        DataType = EDataType.Continuous,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -28,9 +28,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = Resources.ResourceService.Get("A01002_SignalCountName"),
                 Value = SignalsCount, 
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Options,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUi,
-                PropertyUsage = EPropertyUsage.Required,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = Resources.ResourceService.Get("A01002_SignalCountDescription"),
                 ItemSource = GenerateUIntCollection(SignalsCount, PluginDefaults.ArithmeticAndLogicMaxChannels)
 
@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.AutoSizing;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The channel count is read back from the stored property. It is 0 until that property
@@ -238,7 +238,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = Resources.ResourceService.Get("A01002_InputNo") + (_i * 2).ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.ComplexArray,
+                    DataType = EDataType.Complex,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -250,7 +250,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = Resources.ResourceService.Get("A01002_InputNo") + (_i * 2 + 1).ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.ComplexArray,
+                    DataType = EDataType.Complex,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = Resources.ResourceService.Get("A01002_OutputNo") + _i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.ComplexArray,
+                    DataType = EDataType.Complex,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

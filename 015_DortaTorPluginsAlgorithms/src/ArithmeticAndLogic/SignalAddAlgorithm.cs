@@ -25,9 +25,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = "Inputs",
                 Value = _inputCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.INT,
-                UpdateDirection = EPropertyUpdateDirection.INPUT_ONLY,
-                PropertyUsage = EPropertyUsage.SIGNAL_PROPERTY,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of inputs to the Add node",
                 ItemSource = GenerateUIntCollection(_inputCount, PluginDefaults.ArithmeticAndLogicMaxChannels),
             });
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         #region IPlugin Implementation Section
         public override string ComputeReference => null;
-        public override EShapeCategory ShapeCategory => EShapeCategory.DEFAULT;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Returns 0 until the "Inputs" property exists. Otherwise it returns the stored count,
@@ -163,8 +163,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Out",
-                PinType = EPinType.ANALOG,
-                DataType = EDataType.UInt16,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -182,8 +182,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "In" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.ANALOG,
-                    DataType = EDataType.UInt16,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -227,8 +227,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "In" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.ANALOG,
-                    DataType = EDataType.UInt16,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = Resources.ResourceService.Get("A01005_Input"),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.ComplexArray,
+                    DataType = EDataType.Complex,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = Resources.ResourceService.Get("A01005_DivisionFactor"),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Real,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     Name = Resources.ResourceService.Get("A01005_Output"),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Real,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         #endregion 
 
         public override string ComputeReference => null;
-        public override EShapeCategory ShapeCategory => EShapeCategory.AutoSizing;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => Resources.ResourceService.Get("A01005_Caption");
         public override string UiReference => Resources.ResourceService.Get("A01005_UiReference");

@@ -30,8 +30,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Strings.PinDefaults_InputPinName,
-                PinType = EPinType.Sink,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Strings.PinDefaults_OutputPinName,
-                PinType = EPinType.Source,
-                DataType = EDataType.Real,
+                PinType = EPinType.Control,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -60,8 +60,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 OwnerUid = Uid,
                 Name = Constants.PropKey_SignalInversion,
                 Value = false,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUI
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             Configure(this, args);
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// Gets the Shape of the plugin on UI
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Square;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Calculates the transfer function according to the algorithm implemented

@@ -36,9 +36,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = Constants.PropKey_NoOfChannels,
                 Value = rep,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUI,
-                PropertyUsage = EPropertyUsage.Editable,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = Strings.SignalSubtract_NoOfChannels_Description,
                 ItemSource = (IList<object>)GenerateUIntCollection(rep, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// Gets shape category
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Square;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets RepCount
@@ -258,8 +258,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Strings.PinDefaults_OutputPinName,
-                PinType = EPinType.Source,
-                DataType = EDataType.Real,
+                PinType = EPinType.Control,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -275,8 +275,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Strings.PinDefaults_InputPinName + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Sink,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -314,8 +314,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Strings.PinDefaults_InputPinName + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Sink,
-                    DataType = EDataType.Real,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -22,8 +22,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = Captions.C1002_SqrtAlg_Input,
-                PinType = EPinType.Input,
-                DataType = EDataType.Scalar,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -37,8 +37,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = Captions.C1016_SqrtAlg_Output,
-                PinType = EPinType.Input,
-                DataType = EDataType.Vector,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         {
             get
             {
-                return EShapeCategory.Block;
+                return EShapeCategory.Processing;
             }
         }
 

@@ -34,9 +34,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Name = Captions.P118_SquareSummation_N,
                 Value = _sizeDefinition,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.List,               
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,               
                 Description = Captions.PD118_SquareSummation_N,
                 ItemSource = GenerateUIntCollection(_sizeDefinition, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         {
             get
             {
-                return EShapeCategory.Block;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -212,8 +212,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = Captions.P118_SquareSummation_NInput,
-                PinType = EPinType.Input,
-                DataType = EDataType.Vector,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -229,8 +229,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Captions.C1002_SqrtAlg_Input + i,
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Scalar,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -242,8 +242,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Captions.C1016_SqrtAlg_Output + i,
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Scalar,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -287,8 +287,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Captions.C1002_SqrtAlg_Input + i,
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Scalar,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -300,8 +300,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Captions.C1016_SqrtAlg_Output + i,
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Scalar,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

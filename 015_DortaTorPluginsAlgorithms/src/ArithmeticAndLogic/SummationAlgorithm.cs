@@ -23,9 +23,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             args.NewProperties.Add(
                 new PluginProperty()
                 {
-                    Name = "Number of Additions", Value = _numOfAdditions, OwnerUid = Uid, PropertyType = EPluginPropertyType.Automatic,
-                    UpdateDirection = EPropertyUpdateDirection.FromObjectToUserInterface,
-                    PropertyUsage = EPropertyUsage.Tunable, Description = "Number of Additions to perform", ItemSource = GenerateUIntCollection(_numOfAdditions, PluginDefaults.ArithmeticAndLogicMaxChannels)
+                    Name = "Number of Additions", Value = _numOfAdditions, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.Tune, Description = "Number of Additions to perform", ItemSource = GenerateUIntCollection(_numOfAdditions, PluginDefaults.ArithmeticAndLogicMaxChannels)
                 });
             // Runs the shared Configure path so the initial pins are created from the new
             // property.
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         public override string ComputeReference => null;
 
         /// <inheritdoc />
-        public override EShapeCategory ShapeCategory => EShapeCategory.Arithmetic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc />
         public override int RepCount {
@@ -132,11 +132,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             // Right side holds only the sum outputs, split into _numOfAdditions + 1 slots.
             // Example: 3 additions gives 1/4, so outputs sit at 0.25, 0.5 and 0.75.
             double height1 = 1.0 / (_numOfAdditions + 1);
-            newArgs.NewPins.Add(new PinDefinition() {Name = "Common Mode", PinType = EPinType.Analog, DataType = EDataType.DOUBLE, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, height), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
+            newArgs.NewPins.Add(new PinDefinition() {Name = "Common Mode", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, height), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
             for (int i = 0; i < _numOfAdditions; ++i)
             {
-                newArgs.NewPins.Add(new PinDefinition() { Name = "Input_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.ARRAY, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 2) * height), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
-                newArgs.NewPins.Add(new PinDefinition() { Name = "SumOf_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.ARRAY, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, (i + 1) * height1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                newArgs.NewPins.Add(new PinDefinition() { Name = "Input_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 2) * height), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
+                newArgs.NewPins.Add(new PinDefinition() { Name = "SumOf_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, (i + 1) * height1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             }
 
             // Passes the pin set to the base configuration before the same arguments are returned
@@ -171,8 +171,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             // count.
             for (int i = numOfAdditionsPrevious; i < _numOfAdditions; ++i)
             {
-                newArgs.NewPins.Add(new PinDefinition() { Name = "Input_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.ARRAY, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 2) * height), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-                newArgs.NewPins.Add(new PinDefinition() { Name = "SumOf_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.ARRAY, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, (i + 1) * height1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                newArgs.NewPins.Add(new PinDefinition() { Name = "Input_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 2) * height), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                newArgs.NewPins.Add(new PinDefinition() { Name = "SumOf_" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, (i + 1) * height1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             }
             // Removes pairs from the highest addition down; for addition n the input sits at index
             // 2n - 1 and its sum output at 2n.

@@ -18,8 +18,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // Pins are registered before the parameters, one input on the left and one output on
             // the right, both centred vertically.
-            pinChangedEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.ARRAY));
-            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.ARRAY));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, pinChangedEventArgs);
 
             _abstractedParameters.Add(new StringParameter
@@ -51,20 +51,20 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             // The operator text lists three groups of three operations separated by colons, and
             // the default numeric operator value is 0.
             pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Operator",
-                "(AsinX:CosinX:TanX):(sinXAsin:cosXAcos:tanXAtan):(sinHXAsinh:cosHXAcosh:tanHXAtanh)", EPluginPropertyType.Automatic,
-                EPropertyUsage.Tunable));
+                "(AsinX:CosinX:TanX):(sinXAsin:cosXAcos:tanXAtan):(sinHXAsinh:cosHXAcosh:tanHXAtanh)", EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.Tune));
 
-            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Range", 1, EPluginPropertyType.Automatic,
-                EPropertyUsage.Tunable));
+            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Range", 1, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.Tune));
 
-            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Chunks", 1, EPluginPropertyType.Automatic,
-                EPropertyUsage.Tunable));
+            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Chunks", 1, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.Tune));
 
-            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Phase (deg)", 0, EPluginPropertyType.Automatic,
-                EPropertyUsage.Tunable));
+            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Phase (deg)", 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.Tune));
 
-            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Intercept", 0, EPluginPropertyType.Automatic,
-                EPropertyUsage.Tunable));
+            pluginChangedEventArgs.NewProperties.Add(AddPluginProperty("Intercept", 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.Tune));
 
             // Sending the properties as new lets Configure push the defaults into the parameters
             // and run the first computation.
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         public override string ComputeReference => "Hysteresis";
 
         /// <inheritdoc />
-        public override EShapeCategory ShapeCategory => EShapeCategory.Arithmetic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc />
         public override string Caption => "Relational";

@@ -16,9 +16,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // The analog input is a double while the output below is an integer, so the pulse
             // output carries whole-number values only.
-            pinChangedEventArgs.NewPins.Add(InsertPin("Input_", true, new Position(0, 0.5), EPinType.Analog, EDataType.Double));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Input_", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
             // output pin #1
-            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Integer));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             // Registers both pins through the pin overload of Configure before any parameter or
             // property exists.
             this.Configure(this, pinChangedEventArgs);
@@ -36,8 +36,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
             // Starts at 0 while the abstracted parameter above starts at 1; the values only agree
             // once an update for this property arrives.
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Diff_radioButton", Value = 0, PropertyUsage = EPropertyUsage.Run });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Analog", Value = false, PropertyUsage = EPropertyUsage.Run });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Diff_radioButton", Value = 0, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Analog", Value = false, PropertyUsage = EPropertyUsage.UserSetting });
             // Calls the virtual Configure below, so derived overrides run while this constructor
             // is still executing.
             this.Configure(this, pluginPropertyChangedEventArgs);
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// Catogories of the modules is stand alone,algorithm or sensor module
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Caption of the module to be displayed
         /// </summary>

@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 Value = 1,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.MODE_STANDALONE,
-                DataFormat = EDataFormat.Int,
+                Mode = EPackageMode.MemWrite,
+                DataFormat = EDataFormat.Integer32,
                 Group = "Zero Comparator"
             });
 
@@ -51,11 +51,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
             // "Diff" carries the reference value; ParsePluginProperty copies it into the "Ref_txt"
             // parameters.
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Diff", 0, EPluginPropertyType.NUMERIC, EPropertyUsage.Run));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Diff", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             //PluginProperty to update the value to RepCount is used to heap the space allocated for the algorithm after computation 
             //and has to allocate according to the no of channels selected 
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Ref_txt_number", iChannelNumber, EPluginPropertyType.NUMERIC, EPropertyUsage.RepCount));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Ref_txt_number", iChannelNumber, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Parsing "Ref_txt_number" here calls UpdatePins, which creates the first input/output
             // pair because the pin list starts empty.
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// Catogories of the modules is stand alone,algorithm or sensor module
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// For setting the InOut pins to be created on the UI Side (Stand alone module)
@@ -254,7 +254,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = "Input_" + arrayPosition.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Double,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = "Output_" + arrayPosition.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Double,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Array;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Control",
                         PinType = default(EPinType),
-                        DataType = EDataType.Integer,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Input" + (i - 1).ToString(System.Globalization.CultureInfo.CurrentCulture),
                         PinType = default(EPinType),
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -209,7 +209,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Output" + (i - 1).ToString(System.Globalization.CultureInfo.CurrentCulture),
                         PinType = default(EPinType),
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

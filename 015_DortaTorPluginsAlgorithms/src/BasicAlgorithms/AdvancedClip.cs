@@ -68,14 +68,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // run once during construction: the threshold and boost values are copied into the
             // parameters, and the initial pins are created for one level.
             var config = new PluginPropertyChangedEventArgs();
-            config.NewProperties.Add(AddPluginProperty("Boost", true, EPluginPropertyType.ReadWrite,
-                EPropertyUsage.TreeViewItem));
+            config.NewProperties.Add(AddPluginProperty("Boost", true, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             config.NewProperties.Add(AddPluginProperty("Noise Threshold (dB)", 0.5,
-                EPluginPropertyType.ReadWrite, EPropertyUsage.TreeViewItem));
-            config.NewProperties.Add(AddPluginProperty("Resilience", 0.9, EPluginPropertyType.ReadWrite,
-                EPropertyUsage.TreeViewItem));
+                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            config.NewProperties.Add(AddPluginProperty("Resilience", 0.9, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             config.NewProperties.Add(AddPluginProperty("NumLevels", _numLevels,
-                EPluginPropertyType.ReadWrite, EPropertyUsage.UserProperty));
+                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, config);
 
             // These lookups assume Configure has already added exactly one NumLevels property.
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference => "BasicAlgorithms.AdvClipCore";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.ArbitraryConstantMixed;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The repetition count is read from the stored property rather than from _numLevels, and
@@ -272,7 +272,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Volt,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -285,7 +285,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Output" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Volt,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

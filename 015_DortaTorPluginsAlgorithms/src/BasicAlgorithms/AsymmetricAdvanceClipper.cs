@@ -39,30 +39,30 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = nameof(M),
                 Value = M,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "Number of phases",
                 ItemSource = GenerateUIntCollection(1, 20),
                 PropertyUsage =
-                    (EPropertyUsage)((uint)EPropertyUsage.Normal | (uint)EPropertyUsage.EditableControl)
+                    (EPropertyUsage)((uint)EPropertyUsage.UserSetting | (uint)EPropertyUsage.UserSetting)
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Level",
                 Value = 0.5,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
-                PropertyUsage = (EPropertyUsage)EPropertyUsage.EditableControl
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = (EPropertyUsage)EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Clipping level",
                 Value = 0.5,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
-                PropertyUsage = (EPropertyUsage)EPropertyUsage.EditableControl
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = (EPropertyUsage)EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -70,9 +70,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Time constant",
                 Value = 0.90,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.OneWay,
-                PropertyUsage = (EPropertyUsage)EPropertyUsage.EditableControl
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = (EPropertyUsage)EPropertyUsage.UserSetting
             });
             // This runs AddNewProperties, which reads M and issues the first pin layout.
             Configure(this, args);
@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference => "VectorProcessingLibrary.dll|Asymmetric Advance Clipper";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Process;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Asymmetric Advance Clipper";
 
@@ -356,7 +356,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "P" + (i).ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -368,7 +368,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "P" + (i).ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

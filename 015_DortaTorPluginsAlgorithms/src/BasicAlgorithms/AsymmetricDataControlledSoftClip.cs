@@ -44,11 +44,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             pinArgs.NewPins.Add(
             InsertPin("Input", true,
                 new Position(0, 0.25),
-                EPinType.Input,
-                 EDataType.Signal)
+                EPinType.Analog,
+                 EDataType.Audio)
         );
             pinArgs.NewPins.Add(
-            InsertPin(@"Output", true, new Position(0, 0.5), EPinType.Input, EDataType.Signal)
+            InsertPin(@"Output", true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio)
         );
             Configure(this, pinArgs);
 
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             var propertyArgs = new PluginPropertyChangedEventArgs();
             propertyArgs.NewProperties.Add(
-            AddPluginProperty("Number Of Channels", _numberOfChannels, EPluginPropertyType.UInteger, EPropertyUsage.Structural)
+            AddPluginProperty("Number Of Channels", _numberOfChannels, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings)
         );
             Configure(this, propertyArgs);
             // Single throws unless exactly one property has this name, so the name must stay
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.Effect;
+                return EShapeCategory.Processing;
             }
         }
         public override string Caption

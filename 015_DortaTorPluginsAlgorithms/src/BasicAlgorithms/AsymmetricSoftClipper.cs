@@ -35,9 +35,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name              = "Order",
                 Value             = _order,
                 OwnerUid          = Uid,
-                PropertyType      = EPluginPropertyType.String,
-                UpdateDirection   = EPropertyUpdateDirection.SetOnly,
-                PropertyUsage     = EPropertyUsage.Hidden
+                PropertyType      = EPluginPropertyType.PluginSpecific,
+                UpdateDirection   = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage     = EPropertyUsage.None
             });
             // Upper and Lower start at 1 and are the only user-editable properties; each becomes
             // an abstracted parameter during initialization.
@@ -46,18 +46,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name              = "Upper",
                 Value             = 1,
                 OwnerUid          = Uid,
-                PropertyType      = EPluginPropertyType.String,
-                UpdateDirection   = EPropertyUpdateDirection.SetOnly,
-                PropertyUsage     = EPropertyUsage.Editable
+                PropertyType      = EPluginPropertyType.PluginSpecific,
+                UpdateDirection   = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage     = EPropertyUsage.UserSetting
             });
             eventProps.NewProperties.Add(new PluginProperty
             {
                 Name              = "Lower",
                 Value             = 1,
                 OwnerUid          = Uid,
-                PropertyType      = EPluginPropertyType.String,
-                UpdateDirection   = EPropertyUpdateDirection.SetOnly,
-                PropertyUsage     = EPropertyUsage.Editable
+                PropertyType      = EPluginPropertyType.PluginSpecific,
+                UpdateDirection   = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage     = EPropertyUsage.UserSetting
             });
             // These properties carry this instance's Uid, so this call goes through the full
             // initialization branch of Configure.
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Gets the ShapeCategory
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Triangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the Caption
@@ -336,7 +336,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 					{
 					    Name             = "AudioInput" + i.ToString(CultureInfo.CurrentCulture),
 					    PinType          = EPinType.Digital,
-					    DataType         = EDataType.Any,
+					    DataType         = EDataType.Control,
 					    IsTarget         = true,
 					    IsSource         = false,
 					    IsEnabled        = true,
@@ -348,7 +348,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 					{
 					    Name             = "AudioOutput"  + i.ToString(CultureInfo.CurrentCulture),
 					    PinType          = EPinType.Digital,
-					    DataType         = EDataType.Any,
+					    DataType         = EDataType.Control,
 					    IsTarget         = false,
 					    IsSource         = true,
 					    IsEnabled        = true,

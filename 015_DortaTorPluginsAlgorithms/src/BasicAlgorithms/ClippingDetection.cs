@@ -53,9 +53,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 64,
                 ModuleId = Uid,
                 Offset = 1,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = "ClippingDetection",
-                DataFormat = EDataFormat.Int,
+                DataFormat = EDataFormat.Integer32,
 
             });
             // UseNumFrames is held as an Int in the package, with 0 for false, so the module side
@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = "ClippingDetection",
-                DataFormat = EDataFormat.Int,
+                DataFormat = EDataFormat.Integer32,
 
             });
 
@@ -77,12 +77,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             var properties = new PluginPropertyChangedEventArgs();
             // The plugin property defaults of false and 64 match the parameter defaults, so the
             // first Configure does not move any parameter away from its starting value.
-            properties.NewProperties.Add(AddPluginProperty("UseNumFrames", false, EPluginPropertyType.Boolean,
-                                                           EPropertyUsage.EnabledTloOnlyButDisabledAtRuntime));
+            properties.NewProperties.Add(AddPluginProperty("UseNumFrames", false, EPluginPropertyType.PluginSpecific,
+                                                           EPropertyUsage.Tune));
             // NumFrames is registered with the Boolean property type even though it carries the
             // numeric value 64.
-            properties.NewProperties.Add(AddPluginProperty("NumFrames", 64, EPluginPropertyType.Boolean,
-                                                           EPropertyUsage.EnabledTloOnlyButDisabledAtRuntime));
+            properties.NewProperties.Add(AddPluginProperty("NumFrames", 64, EPluginPropertyType.PluginSpecific,
+                                                           EPropertyUsage.Tune));
             // This function configures the plugin with the specified properties, most particularly the input 
             // and output pins.
             Configure(this, properties);
@@ -98,8 +98,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             // Input on the left edge at mid height. Both outputs sit on the right
                             // edge, with AudioOut above Flag.
                             Name="AudioIn",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Scalar,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name="AudioOut",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Scalar,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,
@@ -122,8 +122,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name="Flag",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Logical,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Logic,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,
@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override string ComputeReference
         { get { return "DortaTor.Plugins.Algorithms.BasicAlgorithms.ClippingDetectionCompute,DortaTor.Plugins.Algorithms.BasicAlgorithms"; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Default; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         public override string Caption => "ClippingDetection";
 

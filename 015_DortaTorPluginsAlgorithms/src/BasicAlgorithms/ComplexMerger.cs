@@ -28,8 +28,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             // part at two thirds. The single output sits at mid height, which
                             // mirrors the layout of ComplexSplitter.
                             Name="RealIn",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Scalar,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name="ImagIn",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Scalar,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name = "CmplxOut",
-                            PinType = EPinType.ComplexPin,
+                            PinType = EPinType.Complex,
                             DataType = EDataType.Complex,
                             IsTarget = false,
                             IsSource = true,
@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override string ComputeReference
         { get { return string.Empty; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Default; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         public override string Caption => "Complex Merger";
 

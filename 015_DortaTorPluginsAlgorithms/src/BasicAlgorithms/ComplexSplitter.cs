@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             // positions as the merger's inputs, so a split followed by a merge
                             // lines up.
                             Name = "CmplxIn",
-                            PinType = EPinType.ComplexPin,
+                            PinType = EPinType.Complex,
                             DataType = EDataType.Complex,
                             IsTarget = true,
                             IsSource = false,
@@ -41,8 +41,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name="RealOut",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Scalar,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name="ImagOut",
-                            PinType = EPinType.DataPin,
-                            DataType = EDataType.Scalar,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override string ComputeReference
         { get { return string.Empty; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Default; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         public override string Caption => "Complex Splitter";
 

@@ -24,14 +24,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
       PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
       // Configuring here runs the add path, which creates the pins and count_routingelem_0 for the
       // default single output.
-      args.NewProperties.Add(new PluginProperty { Name = "number_outputs", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Enum, UpdateDirection = EPropertyUpdateDirection.Bi, PropertyUsage = EPropertyUsage.SCHEMATIC });
-      args.NewProperties.Add(new PluginProperty { Name = "routing", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Enum, UpdateDirection = EPropertyUpdateDirection.Bi, PropertyUsage = EPropertyUsage.UI });
+      args.NewProperties.Add(new PluginProperty { Name = "number_outputs", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new PluginProperty { Name = "routing", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
       Configure(this, args);
     }
     public override string ComputeReference => "FrameDelay.ComputeMemoryLayout";
 
     // The shape schematic anchor
-    public override EShapeCategory ShapeCategory => EShapeCategory.DataInDataOut;
+    public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
     // general props
     //Return specific integer no of reps
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // add the parameter to the abstracted parameters list (Non-IC Saved)
             _abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid });
             // add the parameter to the DSP parameters list (IC Saved parameter)
-            _moduleParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, Offset = Convert.ToUInt32(n), Mode = EPackageMode.ModeFloat, Group = "ROUTING_" + n.ToString(CultureInfo.CurrentCulture), DataFormat = EDataFormat.Bits28 });
+            _moduleParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, Offset = Convert.ToUInt32(n), Mode = EPackageMode.MemWrite, Group = "ROUTING_" + n.ToString(CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
           }
         }
         if (p.Name.Equals("number_outputs", StringComparison.CurrentCultureIgnoreCase))
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         for (int n = min; n < _count; n++)
         {
           pname = "count_routingelem_" + n.ToString(CultureInfo.CurrentCulture);
-          pp.NewProperties.Add(new PluginProperty { Name = pname, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Enum, UpdateDirection = EPropertyUpdateDirection.Bi });
+          pp.NewProperties.Add(new PluginProperty { Name = pname, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
         }
         // Re-entering Configure with NewProperties makes PropertiesAdded register parameters for
         // the new elements. That works only because _count already holds the new value, so indices
@@ -288,12 +288,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         // Add 1 output and one input pin at index 0
         if (i == 0)
         {
-          result.NewPins.Add(new PinDefinition { Name = "control_input", PinType = EPinType.Audio, DataType = EDataType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-          result.NewPins.Add(new PinDefinition { Name = "C_Out" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Audio, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, ((i + 1) * sourceincr)), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+          result.NewPins.Add(new PinDefinition { Name = "control_input", PinType = EPinType.Audio, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+          result.NewPins.Add(new PinDefinition { Name = "C_Out" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Audio, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, ((i + 1) * sourceincr)), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
         }
         else
         {
-          result.NewPins.Add(new PinDefinition { Name = "C_Out" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Audio, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, ((i + 1) * sourceincr)), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+          result.NewPins.Add(new PinDefinition { Name = "C_Out" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Audio, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, ((i + 1) * sourceincr)), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
         }
       }
 
@@ -336,7 +336,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // does not duplicate them.
             if (!PluginProperties.Any(t => t.Name == pname))
             {
-              pp.NewProperties.Add(new PluginProperty { Name = pname, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Enum, UpdateDirection = EPropertyUpdateDirection.Bi, PropertyUsage = EPropertyUsage.UI });
+              pp.NewProperties.Add(new PluginProperty { Name = pname, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             }
           }
           Configure(this, pp);

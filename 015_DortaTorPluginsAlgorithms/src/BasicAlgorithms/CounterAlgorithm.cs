@@ -32,32 +32,32 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // Single throws if the name is missing or appears twice, so each module parameter name
             // must be added exactly once, just above its lookup.
             var modeParameter = _moduleParameters.Single(p => p.Name == BasicAlgorithmsResources.CounterwInterval_Mode) as NumericParameter;
-            modeParameter.UpdateDataFormat(EDataFormat.UInt32);
+            modeParameter.UpdateDataFormat(EDataFormat.Integer32);
             // Offsets 0 to 4 give the word order of the module package: mode, increment, reset,
             // start count, saturation. Reordering them changes what the module reads.
             modeParameter.Offset = 0U;
-            modeParameter.Mode = EPackageMode.Read;
+            modeParameter.Mode = EPackageMode.ReadRequest;
             modeParameter.Group = BasicAlgorithmsResources.CounterAlgorithm_Caption;
 
             AddNumericModuleParam(BasicAlgorithmsResources.CounterAlgorithm_Increment, 1);
             var incrementParameter = _moduleParameters.Single(p => p.Name == BasicAlgorithmsResources.CounterAlgorithm_Increment) as NumericParameter;
-            incrementParameter.UpdateDataFormat(EDataFormat.UInt32);
+            incrementParameter.UpdateDataFormat(EDataFormat.Integer32);
             incrementParameter.Offset = 1U;
-            incrementParameter.Mode = EPackageMode.Read;
+            incrementParameter.Mode = EPackageMode.ReadRequest;
             incrementParameter.Group = BasicAlgorithmsResources.CounterAlgorithm_Caption;
 
             AddNumericModuleParam(BasicAlgorithmsResources.CounterwInterval_counter_interval_channel_reset, 0);
             var resetParameter = _moduleParameters.Single(p => p.Name == BasicAlgorithmsResources.CounterwInterval_counter_interval_channel_reset) as NumericParameter;
-            resetParameter.UpdateDataFormat(EDataFormat.UInt32);
+            resetParameter.UpdateDataFormat(EDataFormat.Integer32);
             resetParameter.Offset = 2U;
-            resetParameter.Mode = EPackageMode.Read;
+            resetParameter.Mode = EPackageMode.ReadRequest;
             resetParameter.Group = BasicAlgorithmsResources.CounterAlgorithm_Caption;
 
             AddNumericModuleParam(BasicAlgorithmsResources.CounterwInterval_InitCount, 0);
             var initCountParameter = _moduleParameters.Single(p => p.Name == BasicAlgorithmsResources.CounterwInterval_InitCount) as NumericParameter;
-            initCountParameter.UpdateDataFormat(EDataFormat.UInt32);
+            initCountParameter.UpdateDataFormat(EDataFormat.Integer32);
             initCountParameter.Offset = 3U;
-            initCountParameter.Mode = EPackageMode.Read;
+            initCountParameter.Mode = EPackageMode.ReadRequest;
             initCountParameter.Group = BasicAlgorithmsResources.CounterAlgorithm_Caption;
 
             // This starting value, 134217720, differs from the 134217727 default of the matching
@@ -65,9 +65,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // values through UpdateModuleParameters.
             AddNumericModuleParam(BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation, 134217720);
             var saturationParameter = _moduleParameters.Single(p => p.Name == BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation) as NumericParameter;
-            saturationParameter.UpdateDataFormat(EDataFormat.UInt32);
+            saturationParameter.UpdateDataFormat(EDataFormat.Integer32);
             saturationParameter.Offset = 4U;
-            saturationParameter.Mode = EPackageMode.Read;
+            saturationParameter.Mode = EPackageMode.ReadRequest;
             saturationParameter.Group = BasicAlgorithmsResources.CounterAlgorithm_Caption;
 
 
@@ -75,18 +75,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
          
             // The output pin is registered with an audio channel name even though the block is a
             // counter; pins are set up before properties so property handling finds them.
-            pinChangedEventArgs.NewPins.Add(new PinDefinition() { Name = BasicAlgorithmsResources.Pin_Output, PinType = EPinType.Stream, DataType = EDataType.Float, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinChangedEventArgs.NewPins.Add(new PinDefinition() { Name = BasicAlgorithmsResources.Pin_Output, PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, pinChangedEventArgs);
 
             // PluginProperties
             var pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
             // The reset and mode properties start as false although typed Integer; the matching
             // boolean settings were added with a true flag above.
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_counter_interval_channel_reset, false, EPluginPropertyType.Integer, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_Mode, false, EPluginPropertyType.Integer, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_InitCount, 0, EPluginPropertyType.Integer, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterAlgorithm_Increment, 1, EPluginPropertyType.Integer, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation, 134217727, EPluginPropertyType.Integer, EPropertyUsage.Normal));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_counter_interval_channel_reset, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_Mode, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_InitCount, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterAlgorithm_Increment, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty(BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation, 134217727, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, pluginPropertyChangedEventArgs);
 
 

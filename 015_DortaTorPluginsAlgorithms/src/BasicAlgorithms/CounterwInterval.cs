@@ -28,9 +28,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // Pins
             var pinChangedEventArgs = new PinChangedEventArgs();
             
-            pinChangedEventArgs.NewPins.Add(InsertPin(BasicAlgorithmsResources.CounterwInterval_Input, true, new Position(0, 0.33), EPinType.Stream, EDataType.Boolean));
-            pinChangedEventArgs.NewPins.Add(InsertPin(BasicAlgorithmsResources.CounterwInterval_counter_interval_channel_reset, true, new Position(0, 0.66), EPinType.Stream, EDataType.Boolean));
-            pinChangedEventArgs.NewPins.Add(InsertPin(BasicAlgorithmsResources.CounterwInterval_Output, false, new Position(1, 0.5), EPinType.Stream, EDataType.Boolean));
+            pinChangedEventArgs.NewPins.Add(InsertPin(BasicAlgorithmsResources.CounterwInterval_Input, true, new Position(0, 0.33), EPinType.Analog, EDataType.Logic));
+            pinChangedEventArgs.NewPins.Add(InsertPin(BasicAlgorithmsResources.CounterwInterval_counter_interval_channel_reset, true, new Position(0, 0.66), EPinType.Analog, EDataType.Logic));
+            pinChangedEventArgs.NewPins.Add(InsertPin(BasicAlgorithmsResources.CounterwInterval_Output, false, new Position(1, 0.5), EPinType.Analog, EDataType.Logic));
 
             Configure(this, pinChangedEventArgs);
 
@@ -45,33 +45,33 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = BasicAlgorithmsResources.CounterwInterval_InitCount,
                 Value = _counter,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.FromServer,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation,
                 Value = _intervalCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.FromServer,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = BasicAlgorithmsResources.CounterwInterval_ModIntegerSaturation,
                 Value = _resetCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.FromServer,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             Configure(this, pluginPropertyChangedEventArgs);
         }
 
         public override string ComputeReference => BasicAlgorithmsResources.CounterwInterval_ComputeReference;
-        public override EShapeCategory ShapeCategory => EShapeCategory.Renderer;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => BasicAlgorithmsResources.CounterwInterval_Caption;
         public override string UiReference => BasicAlgorithmsResources.CounterwInterval_UiReference;
         public override string DefaultExpandedUiReference => string.Empty;
@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = BasicAlgorithmsResources.CounterwInterval_InitCount_Module,
                         Value = Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.UInt32
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
                 else if (pluginProperty.Name.Equals(BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation,
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = BasicAlgorithmsResources.CounterwInterval_MaxIntegerSaturation_Module,
                         Value = Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.UInt32
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
                 else if (pluginProperty.Name.Equals(BasicAlgorithmsResources.CounterwInterval_ModIntegerSaturation,
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = BasicAlgorithmsResources.CounterwInterval_ModIntegerSaturation_Module,
                         Value = Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.UInt32
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
             }

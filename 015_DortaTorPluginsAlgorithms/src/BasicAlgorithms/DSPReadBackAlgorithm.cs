@@ -19,8 +19,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = EPinType.Unidirectional,
-                DataType = EDataType.Unknown,
+                PinType = EPinType.Control,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -31,8 +31,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             args.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.Unidirectional,
-                DataType = EDataType.Unknown,
+                PinType = EPinType.Control,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "READ",
                 Value = 1,
                 ModuleId = this.Uid,
-                Mode = EPackageMode.ReadOnly
+                Mode = EPackageMode.ReadRequest
             });
 
             var ev = new PluginPropertyChangedEventArgs();
@@ -62,8 +62,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "Supports Read",
                 Value = true,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.GuiToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private
             });
 
@@ -72,8 +72,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "READ",
                 Value = 0,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.GuiToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private
             });
             ev.NewProperties.Add(new PluginProperty
@@ -81,8 +81,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "Update Read Parameter",
                 Value = false,
-                PropertyType = EPluginPropertyType.Boolean,
-                UpdateDirection = EPropertyUpdateDirection.GuiToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private
             });
 
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Rectangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         ///     Gets the caption.
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = "READ",
                         OwnerUid = this.Uid,
                         Value = res,
-                        PropertyType = EPluginPropertyType.Boolean
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                     // The stored "READ" property is set directly as well as being sent through
                     // Configure. Single throws if the constructor's "READ" property is missing or

@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 1.0,
                 ModuleId = this.Uid,
                 Offset = 1,
-                Mode = EPackageMode.All
+                Mode = EPackageMode.MemWrite
             });
 
             _moduleParameters.Add(new NumericParameter()
@@ -51,8 +51,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 0.0,
                 ModuleId = this.Uid,
                 Offset = 0,
-                Mode = EPackageMode.Read,
-                DataFormat=EDataFormat.Float32
+                Mode = EPackageMode.ReadRequest,
+                DataFormat=EDataFormat.SinglePrecisionFloat
             });
 
             var pluginProperty = new PluginPropertyChangedEventArgs();
@@ -62,9 +62,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = PluginPropertiesName.TargetCommunicatorEnable,
                 Value = true,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Write,
-                PropertyUsage = EPropertyUsage.Write
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pluginProperty.NewProperties.Add(new PluginProperty()
@@ -72,9 +72,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = "Control",
                 Value = 0,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Write,
-                PropertyUsage = EPropertyUsage.Write
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
 
@@ -84,17 +84,17 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = "DSP Control",
                 Value = 1,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Write
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginProperty.NewProperties.Add(new PluginProperty()
             {
                 OwnerUid = Uid,
                 Name = "Is Onboard",
                 Value = false,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Write,
-                PropertyUsage = EPropertyUsage.Write
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
            
 
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Defines the shape category
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Embedded;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Caption displayed under the icon on the UI
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     var val = GetFloatValue((byte[])prop.Value);
 
                     var eArgs = new PluginPropertyChangedEventArgs();
-                    eArgs.UpdatedProperties.Add(new PluginProperty() { Name = "Control", OwnerUid = Uid, Value = val, PropertyType = EPluginPropertyType.Numeric });
+                    eArgs.UpdatedProperties.Add(new PluginProperty() { Name = "Control", OwnerUid = Uid, Value = val, PropertyType = EPluginPropertyType.PluginSpecific });
                     // Single throws if the "Control" property was removed or added twice; the
                     // constructor registers it exactly once.
                     _pluginProperties.Single(t => t.Name == "Control").Value = val;

@@ -24,10 +24,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             PinDefinition pin1 = new PinDefinition();
             pin1.Name ="Input";
-            pin1.PinType =EPinType.AudioPin;pin1.DataType =EDataType.Float;pin1.IsTarget =true;pin1.IsSource =false;pin1.IsEnabled =true;pin1.RelativePosition =new Position(0, 0.5);pin1.ChannelName =PluginHelper.RegisterName(new AudioChannel());pin1.type =typeof(IChannel);
+            pin1.PinType =EPinType.Analog;pin1.DataType =EDataType.Control;pin1.IsTarget =true;pin1.IsSource =false;pin1.IsEnabled =true;pin1.RelativePosition =new Position(0, 0.5);pin1.ChannelName =PluginHelper.RegisterName(new AudioChannel());pin1.type =typeof(IChannel);
             PinDefinition pin2 = new PinDefinition();
             pin2.Name ="Output";
-            pin2.PinType =EPinType.AudioPin;pin2.DataType =EDataType.Float;pin2.IsTarget =false;pin2.IsSource =true;pin2.IsEnabled =true;pin2.RelativePosition =new Position(1, 0.5);pin2.ChannelName =PluginHelper.RegisterName(new AudioChannel());pin2.type =typeof(IChannel);
+            pin2.PinType =EPinType.Analog;pin2.DataType =EDataType.Control;pin2.IsTarget =false;pin2.IsSource =true;pin2.IsEnabled =true;pin2.RelativePosition =new Position(1, 0.5);pin2.ChannelName =PluginHelper.RegisterName(new AudioChannel());pin2.type =typeof(IChannel);
             PinChangedEventArgs pins = new PinChangedEventArgs();
             pins.NewPins.Add(pin1);
             pins.NewPins.Add(pin2);
@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
                 ModuleId = Uid,
                 Mode = EPackageMode.ReadWriteData,
-                DataFormat = EDataFormat._4_28_Format,
+                DataFormat = EDataFormat.FixPoint4d28,
             });
             _moduleParameters.Add(new NumericParameter()
             {
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
                 ModuleId = Uid,
                 Mode = EPackageMode.ReadWriteData,
-                DataFormat = EDataFormat._4_28_Format,
+                DataFormat = EDataFormat.FixPoint4d28,
             });
             // These properties are hidden from the GUI and flow from the DSP to the system. The
             // readback outputs start at 0.
@@ -62,9 +62,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="DisableAcePluginOverrideReadBack",
 
                 Value = true,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             properties.NewProperties.Add(new PluginProperty()
             {
@@ -72,9 +72,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="AllowDecimalControl",
 
                 Value = true,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             properties.NewProperties.Add(new PluginProperty()
             {
@@ -82,9 +82,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="AceOutBuffer_ReadData_Magnitude",
 
                 Value = 0,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             properties.NewProperties.Add(new PluginProperty()
             {
@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="AceOutBuffer_ReadData_Phase",
 
                 Value = 0,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             properties.NewProperties.Add(new PluginProperty()
             {
@@ -102,9 +102,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="AceOutBuffer_ReadData_PackageMode",
 
                 Value = 8,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             properties.NewProperties.Add(new PluginProperty()
             {
@@ -112,9 +112,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="AceOutBuffer_ReadData_DataFormat",
 
                 Value = 24,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             properties.NewProperties.Add(new PluginProperty()
             {
@@ -122,9 +122,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name="OverrideAcePackageMode",
 
                 Value = false,
-                PropertyType = EPluginPropertyType.TypeNumeric,
-                UpdateDirection = EPropertyUpdateDirection.DspToSystem,
-                PropertyUsage = EPropertyUsage.NotShownInGui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             // Triggers format selection from the initial package mode and data format.
             this.Configure(this, properties);
@@ -217,8 +217,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         OwnerUid = Uid,
                         Name = "AceOutBuffer_ReadData_Magnitude",
                         Value = val,
-                        PropertyType = EPluginPropertyType.TypeNumeric,
-                        UpdateDirection = EPropertyUpdateDirection.DspToSystem,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     });
                     // Readback values are not placed on the undo stack.
                     de1.IsUndoRequired = false;
@@ -235,8 +235,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         OwnerUid = Uid,
                         Name = "AceOutBuffer_ReadData_Phase",
                         Value = val,
-                        PropertyType = EPluginPropertyType.TypeNumeric,
-                        UpdateDirection = EPropertyUpdateDirection.DspToSystem,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     });
                     de1.IsUndoRequired = false;
                     this.NotifyPropertyChanged(de1);
@@ -266,22 +266,22 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 switch (AceOutBuffer_ReadData_PackageMode)
                 {
                     case (int)EPackageMode.ReadWriteData:
-                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat._6_26_Format);
-                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat._6_26_Format);
+                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint6d26);
+                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint6d26);
                         break;
 
                     case (int)EPackageMode.ReadOnlyData:
-                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat._4_28_Format);
-                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat._4_28_Format);
+                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint4d28);
+                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint4d28);
                         break;
 
                     case (int)EPackageMode.SelfContained:
-                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat._5_27_Format);
-                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat._5_27_Format);
+                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint5d27);
+                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint5d27);
                         break;
                     default:
-                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat._1_31_Format);
-                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat._1_31_Format);
+                        (_moduleParameters.Single(t => t.Name == "Magnitude") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
+                        (_moduleParameters.Single(t => t.Name == "Phase") as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
                         break;
                 }
             }

@@ -17,14 +17,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             PinChangedEventArgs addedArgs = new PinChangedEventArgs();
 
-            addedArgs.NewPins.Add(InsertPin("Data Input", true, new TypeDefinitions.Position(0, 0.25), EPinType.In, EDataType.Complex));
+            addedArgs.NewPins.Add(InsertPin("Data Input", true, new TypeDefinitions.Position(0, 0.25), EPinType.Analog, EDataType.Complex));
             
-            addedArgs.NewPins.Add(InsertPin("Output", true, new TypeDefinitions.Position(0, 0.5), EPinType.In, EDataType.Complex));
+            addedArgs.NewPins.Add(InsertPin("Output", true, new TypeDefinitions.Position(0, 0.5), EPinType.Analog, EDataType.Complex));
 
             Configure(this, addedArgs);
 
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(AddPluginProperty("Num Of Outputs", _numOfOutputs, EPluginPropertyType.Integer, EPropertyUsage.ModuleParameter));
+            args.NewProperties.Add(AddPluginProperty("Num Of Outputs", _numOfOutputs, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
 
             Configure(this, args);
 
@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override int RepCount => _pluginProperties.Any(testc => testc.Name == "Num Of Outputs") ? Convert.ToInt32(_pluginProperties.Single(testc => testc.Name == "Num Of Outputs").Value, System.Globalization.CultureInfo.CurrentCulture) : 0;
 
         public override String ComputeReference => "";
-        public override DortaTor.TypeDefinitions.Plugins.EShapeCategory ShapeCategory => DortaTor.TypeDefinitions.Plugins.EShapeCategory.Rect;
+        public override DortaTor.TypeDefinitions.Plugins.EShapeCategory ShapeCategory => DortaTor.TypeDefinitions.Plugins.EShapeCategory.Processing;
         public override string Caption => "Data Controlled Clip";
 
         public override String UiReference => "Ai.Dawn.BaseAlgorithms.AlgorithmUi";

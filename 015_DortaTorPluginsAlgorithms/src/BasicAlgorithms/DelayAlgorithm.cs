@@ -48,9 +48,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 1,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.Store,
+                Mode = EPackageMode.MemWrite,
                 Group = Constants.GroupIdSourceSink,
-                DataFormat = EDataFormat.u32
+                DataFormat = EDataFormat.TargetDefined
             });
 
             // The module-level Delay parameter is added at offset 1 only for blocks whose name
@@ -64,14 +64,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Value = 1,
                     ModuleId = Uid,
                     Offset = 1,
-                    DataFormat = EDataFormat.u32
+                    DataFormat = EDataFormat.TargetDefined
                 });
             }
 
             // Pins
             var configureEvent = new PinChangedEventArgs();
-            configureEvent.NewPins.Add(this.InsertPin(Constants.PinInput0, true, new Position(0, 0.5), EPinType.Sample, EDataType.SFIX48_40));
-            configureEvent.NewPins.Add(this.InsertPin(Constants.PinOutput0, false, new Position(1, 0.5), EPinType.Sample, EDataType.SFIX48_40));
+            configureEvent.NewPins.Add(this.InsertPin(Constants.PinInput0, true, new Position(0, 0.5), EPinType.SampleAnalog, EDataType.Control));
+            configureEvent.NewPins.Add(this.InsertPin(Constants.PinOutput0, false, new Position(1, 0.5), EPinType.SampleAnalog, EDataType.Control));
             // The single input/output pair is applied before the Taps property is configured, so
             // the pin rebuild sees exactly one tap already present.
             Configure(this, configureEvent);
@@ -84,9 +84,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = Constants.ParameterTaps,
                     Value = delayTaps,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.DynamicSteering,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Valid for BFin target only",
                     ItemSource = GenerateUIntCollection(1, 20)     // List of values limited to 20 in the dropdown
                 });
@@ -96,9 +96,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = Constants.ParameterDelay,
                     Value = delay,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
             configureEvent2.NewProperties.Add(
@@ -107,13 +107,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = Constants.ParameterDelayInMs,
                     Value = delay,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
-            configureEvent2.NewProperties.Add(AddPluginProperty(Constants.ParameterDelayLog, true, EPluginPropertyType.String, EPropertyUsage.Static));
-            configureEvent2.NewProperties.Add(AddPluginProperty(Constants.ParameterModuleDelay, 1, EPluginPropertyType.String, EPropertyUsage.Dynamic));
+            configureEvent2.NewProperties.Add(AddPluginProperty(Constants.ParameterDelayLog, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
+            configureEvent2.NewProperties.Add(AddPluginProperty(Constants.ParameterModuleDelay, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Properties are processed in insertion order: Taps triggers the pin setup, and then
             // the remaining properties update the parameters.
@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Rune; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override int RepCount
@@ -368,8 +368,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name = Constants.PinSourcePrefix + dt.ToString(CultureInfo.CurrentCulture),
-                            PinType = EPinType.Sample,
-                            DataType = EDataType.SFIX48_40,
+                            PinType = EPinType.SampleAnalog,
+                            DataType = EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -382,8 +382,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name = Constants.PinSinkPrefix + dt.ToString(CultureInfo.CurrentCulture),
-                            PinType = EPinType.Sample,
-                            DataType = EDataType.SFIX48_40,
+                            PinType = EPinType.SampleAnalog,
+                            DataType = EDataType.Control,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,

@@ -67,13 +67,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             AddNumericParam(MaxDelayPropertyName, true, 0.0, 40960.0, 40960.0);
 
             //Moduleconst parameters
-            _moduleParameters.Add(new NumericParameter() { Name = Memory, Value = 0.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.RDONLY, Group = HiddenConstGroup, DataFormat = EDataFormat.DECIMAL });
+            _moduleParameters.Add(new NumericParameter() { Name = Memory, Value = 0.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.ReadRequest, Group = HiddenConstGroup, DataFormat = EDataFormat.TargetDefined });
 
             // special case... configure pins manually
             PinChangedEventArgs pinChangedArgs = new PinChangedEventArgs();
 
-            pinChangedArgs.NewPins.Add(InsertPin(DefaultInputPinName, true, new Position(0, 0.5), EPinType.ANALOG, EDataType.WAVE));
-            pinChangedArgs.NewPins.Add(InsertPin(DefaultOutputPinName, false, new Position(1.0, 0.5), EPinType.ANALOG, EDataType.WAVE));
+            pinChangedArgs.NewPins.Add(InsertPin(DefaultInputPinName, true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio));
+            pinChangedArgs.NewPins.Add(InsertPin(DefaultOutputPinName, false, new Position(1.0, 0.5), EPinType.Analog, EDataType.Audio));
 
             // The input and output pins must exist before the pin-count property is configured.
             // GeneratePinChanges counts and repositions the existing pins.
@@ -87,19 +87,19 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = PinNumPropertyName,
                 Value = _pinNum,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.VALUE,
-                UpdateDirection = EPropertyUpdateDirection.NONE,
-                PropertyUsage = EPropertyUsage.READ_WRITE_PROPERTY,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Maximum of concurrent blocks the module.",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20)
             });
-            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(MemSelectedPropertyName, string.Empty, EPluginPropertyType.VALUE, EPropertyUsage.PROPERTY));
+            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(MemSelectedPropertyName, string.Empty, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // _maxDelay has not been assigned yet at this point, so the delay starts at 0.
-            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(DelayPropertyName, _maxDelay, EPluginPropertyType.VALUE, EPropertyUsage.PROPERTY));
-            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(ValueEditorPropertyName, true, EPluginPropertyType.VALUE, EPropertyUsage.HIDDEN));
-            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(Memory, 0, EPluginPropertyType.VALUE, EPropertyUsage.HIDDEN));
-            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(NumberOfConcurrentNeeded, 1, EPluginPropertyType.VALUE, EPropertyUsage.HIDDEN));
-            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(MaxDelayPropertyName, 40960, EPluginPropertyType.VALUE, EPropertyUsage.PROPERTY));
+            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(DelayPropertyName, _maxDelay, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(ValueEditorPropertyName, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(Memory, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(NumberOfConcurrentNeeded, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(AddPluginProperty(MaxDelayPropertyName, 40960, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             Configure(this, pluginPropertyChanged);
         }
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference => "mem_select_delay";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.WIDE_RESIZEABLE;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The repetition number
@@ -166,8 +166,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = MaxDelayPropertyName,
                     OwnerUid = Uid,
                     Value = 0,
-                    PropertyType = EPluginPropertyType.VALUE,
-                    UpdateDirection = EPropertyUpdateDirection.NONE
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 foreach (var properties in args.UpdatedProperties)
                 {
-                    if (properties.Name == DelayPropertyName && properties.PropertyType == EPluginPropertyType.VALUE)
+                    if (properties.Name == DelayPropertyName && properties.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         // Any change to the delay value re-reports how much memory the selected
                         // pool uses.
@@ -216,8 +216,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = DelayPropertyName,
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.VALUE,
-                            UpdateDirection = EPropertyUpdateDirection.NONE
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
 
                         Configure(this, resetArgs);
@@ -233,14 +233,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = DelayPropertyName,
                             Value = _maxDelay,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.VALUE,
-                            UpdateDirection = EPropertyUpdateDirection.NONE
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
 
                         Configure(this, resetArgs);
                         NotifyPropertyChanged(resetArgs);
                     }
-                    else if (properties.Name == AvailableMemoryPropertyName && properties.UpdateDirection == EPropertyUpdateDirection.INTERNAL)
+                    else if (properties.Name == AvailableMemoryPropertyName && properties.UpdateDirection == EPropertyUpdateDirection.Samelevel)
                     {
                         if (!_lastMemoryWasChanged)
                         {
@@ -268,15 +268,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 Name = MaxDelayPropertyName,
                                 Value = MaxDelay + (IsSample ? currentDelay : currentDelay / (SampleRate / 1000.0)),
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.VALUE,
-                                UpdateDirection = EPropertyUpdateDirection.NONE
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel
                             });
 
                             Configure(this, notifyChanged);
                             NotifyPropertyChanged(notifyChanged);
                         }
                     }
-                    else if (properties.Name == MaxDelayPropertyName && properties.PropertyType == EPluginPropertyType.VALUE)
+                    else if (properties.Name == MaxDelayPropertyName && properties.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         // If the MaxDelay parameter is not registered, SingleOrDefault returns
                         // null and the assignment on the next line throws.
@@ -314,8 +314,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = DelayPropertyName,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.VALUE,
-                UpdateDirection = EPropertyUpdateDirection.NONE
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             Configure(this, args);
@@ -330,8 +330,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = DelayPropertyName,
                     Value = IsSample ? 1.0 : 1.0 / (SampleRate / 1000.0),
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.VALUE,
-                    UpdateDirection = EPropertyUpdateDirection.NONE
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 Configure(this, args);
@@ -415,7 +415,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 var linkedModule = _moduleParameters.Single(t => t.Name == properties.Name) as NumericParameter;
                 linkedModule.ModuleId = Uid;
             }
-            else if ((properties.Name == DelayPropertyName && properties.OwnerUid == Uid && properties.PropertyType == EPluginPropertyType.VALUE) || (properties.Name == SampleRatePropertyName))
+            else if ((properties.Name == DelayPropertyName && properties.OwnerUid == Uid && properties.PropertyType == EPluginPropertyType.PluginSpecific) || (properties.Name == SampleRatePropertyName))
             {
                 var existing = _abstractedParameters.SingleOrDefault(t => t.Name == properties.Name) as NumericParameter;
                 existing.Value = Convert.ToDouble(properties.Value, CultureInfo.CurrentCulture);
@@ -450,8 +450,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = MemoryUsagePropertyName,
                 Value = currentValues,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.OPTIONS,
-                UpdateDirection = EPropertyUpdateDirection.OUTPUT
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -480,8 +480,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = MemoryReleasePropertyName,
                 Value = currentValues,
-                PropertyType = EPluginPropertyType.OPTIONS,
-                UpdateDirection = EPropertyUpdateDirection.OUTPUT
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -557,8 +557,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition()
                     {
                         Name = InputPinName + counter.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ANALOG,
-                        DataType = EDataType.WAVE,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -570,8 +570,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition()
                     {
                         Name = OutputPinName + counter.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ANALOG,
-                        DataType = EDataType.WAVE,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

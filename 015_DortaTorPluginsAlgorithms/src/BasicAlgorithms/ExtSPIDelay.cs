@@ -29,46 +29,46 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = Resources.Delay,
                 Value = _delay,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Source,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.UIAndModule,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = Resources.ModeDescription,
                 ItemSource = GenerateUIntCollection(1, 4)
             });
 
             //max delay
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.MaxDelay, 1, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.MaxDelay, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //speed khz
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.SpeedKhz, 10000, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.SpeedKhz, 10000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //max read/write bytes
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.MaxRwBytes, 0, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.MaxRwBytes, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //SPI mode
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.SPIMode, Resources.DefaultSPIMode, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.SPIMode, Resources.DefaultSPIMode, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //write instruc enable
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.WriteInstEn, false, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.WriteInstEn, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // This value is marked ModuleOnly, so it is sent to the module and not shown in the
             // UI.
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.WriteEnableIns, 6, EPluginPropertyType.Source, EPropertyUsage.ModuleOnly));
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.MemorySize, 131072, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.WriteEnableIns, 6, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.MemorySize, 131072, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //address bytes
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.AddrBytes, 3, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.AddrBytes, 3, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //SPI read insctruction
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.ReadIns, 3, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.ReadIns, 3, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //spi address bytes
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.SPIAddrBytes, 1, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.SPIAddrBytes, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //write instructioona
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.WriteIns, 2, EPluginPropertyType.Source, EPropertyUsage.UIOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.WriteIns, 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //instance count
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.InstanceCount, 0, EPluginPropertyType.Source, EPropertyUsage.ModuleOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.InstanceCount, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
             //the total number of instance of SPI objects
-            configArgs.NewProperties.Add(AddPluginProperty(Resources.NumberOfInstances, 0, EPluginPropertyType.Source, EPropertyUsage.ModuleOnly));
+            configArgs.NewProperties.Add(AddPluginProperty(Resources.NumberOfInstances, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
 
             // Running Configure here passes every new property through UpdateValue, so the initial
             // Delay of 1 lays out one input and one output pin.
             Configure(this, configArgs);
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Software;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Returns 0 when no Delay property has been registered yet, and otherwise the channel
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             // The forwarded property is re-sent as Source, so the recursive Configure call does
             // not match this ModuleUnique check again and the recursion stops after one level.
-            if (args.UpdatedProperties.Any(t => t.Name == Resources.InstanceCount && t.PropertyType == EPluginPropertyType.ModuleUnique))
+            if (args.UpdatedProperties.Any(t => t.Name == Resources.InstanceCount && t.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 // forward the module-wide instance count as a source property
                 var deleteArgs = new PluginPropertyChangedEventArgs();
@@ -113,8 +113,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = Resources.InstanceCount,
                     OwnerUid = Uid,
                     Value = args.UpdatedProperties.First(t => t.Name == Resources.InstanceCount).Value,
-                    PropertyType = EPluginPropertyType.Source,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 // Configure runs before NotifyPropertyChanged, so the stored value is already
@@ -134,8 +134,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = Resources.NumberOfInstances,
                     OwnerUid = Uid,
                     Value = args.UpdatedProperties.First(t => t.Name == Resources.NumberOfInstances).Value,
-                    PropertyType = EPluginPropertyType.Source,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 Configure(this, deleteArgs);
@@ -157,8 +157,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = Resources.InstanceCount,
                 Value = -1,
-                PropertyType = EPluginPropertyType.ModuleUnique,
-                UpdateDirection = EPropertyUpdateDirection.Extension
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(updateProps);
@@ -173,8 +173,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = Resources.InstanceCount,
                 Value = 1,
-                PropertyType = EPluginPropertyType.ModuleUnique,
-                UpdateDirection = EPropertyUpdateDirection.Extension
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(updateProps);
@@ -358,8 +358,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinEvent.NewPins.Add(new PinDefinition()
                     {
                         Name = Resources.SourcePins + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -371,8 +371,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinEvent.NewPins.Add(new PinDefinition()
                     {
                         Name = Resources.TargetPins + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -438,7 +438,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// </summary>
         private bool FindNumberOfInstancesPropertyFilter(PluginProperty t)
         {
-            return t.Name == Resources.NumberOfInstances && t.PropertyType == EPluginPropertyType.ModuleUnique &&
+            return t.Name == Resources.NumberOfInstances && t.PropertyType == EPluginPropertyType.PluginSpecific &&
                    t.OwnerUid == Uid;
         }
 

@@ -20,8 +20,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             // The input pin sits on the right edge (x = 1) and the output on the left (x = 0), the
             // reverse of other blocks, so the signal is drawn running back against the flow.
-            _pinDefinitions.Add(new PinDefinition{ Name = "I_BUF", PinType = EPinType.Static, DataType = EDataType.Double, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            _pinDefinitions.Add(new PinDefinition { Name = "OUT", PinType = EPinType.Static, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            _pinDefinitions.Add(new PinDefinition{ Name = "I_BUF", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            _pinDefinitions.Add(new PinDefinition { Name = "OUT", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             // Marking the block with a "Feedback" property set to true through Configure lets
             // anything reading plugin properties tell a feedback block apart from an ordinary one.
             var args = new PluginPropertyChangedEventArgs();
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.AudioFeedback;
+                return EShapeCategory.Feedback;
             }
         }
 

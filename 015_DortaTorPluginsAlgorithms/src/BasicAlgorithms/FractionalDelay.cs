@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 1,
                 ModuleId = Uid,
                 Offset = 0,
-                DataFormat = EDataFormat.Fractional1616,
+                DataFormat = EDataFormat.TargetDefined,
             });
 
             _moduleParameters.Add(new NumericParameter
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "D1",
                 Value = 1,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.UInt32,
+                DataFormat = EDataFormat.Integer32,
             });
 
             var pinChangeArgs = new PinChangedEventArgs();
@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "N",
                 Value = _numberOfPins, //default value is 1
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Static,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.ExposedToConfigTool,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Sets the Order of the Filter.",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20),
             });
@@ -79,9 +79,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "D1",
                 Value = _unitDelay, //default value is 1
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Static,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.HideFromUser
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             propertyArgs.NewProperties.Add(new PluginProperty
@@ -89,9 +89,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = Caption,
                 Value = 10.01, //default value is 10.01
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Static,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Hide
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // Applying N here runs SetProperty, which rebuilds the pin layout against the pins
@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.AudioNoise;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -283,8 +283,8 @@ Modules implemented using this construct can be selected from different signal p
                     pinChangeArgs.NewPins.Add(new PinDefinition
                     {
                         Name = $"INPUT_" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Static,
-                        DataType = EDataType.Double,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -296,8 +296,8 @@ Modules implemented using this construct can be selected from different signal p
                     pinChangeArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "OUT" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Static,
-                        DataType = EDataType.Double,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

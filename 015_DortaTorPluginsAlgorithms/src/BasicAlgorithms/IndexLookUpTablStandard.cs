@@ -61,9 +61,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "棑殒棣殹棩殼棣毺閹",
                 Value = this.numberOfParallelCH,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.AtoB,
-                PropertyUsage = EPropertyUsage.WiringAndPropertiesUpdated,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "棽棍殒殬棣棩殼棣毺閹棑殒棣殹棩殼棣棍殒殬棚棚殨毿",
                 ItemSource = GenerateUIntCollection(1, 24)
             });
@@ -74,35 +74,35 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 Name = "棨殔棅棍殾毛殴毲毧",
                 Value = 33,
-                PropertyUsage = EPropertyUsage.PropertiesOnly,
-                PropertyType = EPluginPropertyType.Int
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             updateEventArguments.NewProperties.Add(new PluginProperty
             {
                 Name = "棒毶棞殃殾毯毧殯殥棁殳毯殖",
                 Value = false,
-                PropertyUsage = EPropertyUsage.WiringOnly,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.AtoB
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             updateEventArguments.NewProperties.Add(new PluginProperty
             {
                 Name = "棒毶殜殏殮殱殶殲殧殳毯殖棒毶毪殹殬",
                 Value = true,
-                PropertyUsage = EPropertyUsage.PropertiesOnly,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.AtoB
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             updateEventArguments.NewProperties.Add(new PluginProperty
             {
                 Name = "棒毶毪殹殬棄毧毼",
                 Value = false,
-                PropertyUsage = EPropertyUsage.PropertiesOnly,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.AtoB
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // The initial table comes from EstimateTableInput, so it has as many entries as the
@@ -111,16 +111,16 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 Name = "棒毶棅毧毷棃殖殯殪棅棯毼毴",
                 Value = EstimateTableInput(),
-                PropertyUsage = EPropertyUsage.WiringOnly,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.AtoB
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             Configure(this, updateEventArguments);
         }
         #region Public Methods / Properties
         public override string ComputeReference => "缐棞殹殜殩棁殳毯殖机殔棅棍殾毛殴毲毧棅缊殜殏殮殱殶殲殧殳毯殖棅缊棞殃殾毯毧殯殥棁殳毯殖棒毶殜殏殮殱殶殲殧殳毯殖棅缊殜殏殮殱殶殲殧殳毯殖棅缊棞殃殾毯毧殯殥棁殳毯殖棅缊毪殹殬棅缊毪殹殬棄毧毼棅缊殜殏殮殱殶殲殧殳毯殖机棓殹殬棚棚殨毿棚棓棅棍殾毛殴毲毧殝殹棑棩殼棣毺閹棅棧棣棅棒毶毪殹殬棅棘殎棤格格";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "棪棍殜殳毹格殞殔棅棍殾毛殴毲毧格";
         public override string UiReference => "缐殩毷殥棚毲棪殩毷殥棚毲殾毛毰毸毶毲缎机棞棑棤格巿缎机棩毲毯巿缎机殜殎机棅棍殾毛殴毲毧殝殹棑棩殼棣毺閹棅棧棣棅棒毶毪殹殬棅棘殎棤缎";
         public override string DefaultExpandedUiReference => string.Empty;
@@ -290,7 +290,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Values = temp.ToList(),
                             ModuleId = this.Uid,
                             Offset = 1,
-                            Mode = EPackageMode.ReadOnly,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "棕殮毬棍毯棅殼棣棍毧毼毪"
                         });
                     }
@@ -302,12 +302,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // must already be in _moduleParameters. If none is there, Single throws.
             if (integerDissection)
             {
-                (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.S32);
+                (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.TargetDefined);
 
             }
             else
             {
-                (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.Float);
+                (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
             }
 
         }
@@ -355,11 +355,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     // matching what HandleNewProperty does at creation.
                     if (this.integerDissection)
                     {
-                        (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.S32);
+                        (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.TargetDefined);
                     }
                     else
                     {
-                        (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.Float);
+                        (this._moduleParameters.Single(t => t.Name == "棒毶棅毧毷棃殖殯殪棅棯毼毴") as NumericArrayParameter).UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
                     }
                 }
 
@@ -453,7 +453,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "缳棎棏棁殶殸" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Buffered,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -466,7 +466,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "缥棎棏棁殶殸" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Buffered,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -59,9 +59,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                  Name = "NumberOfColumns",
                                                  Value = _numberOfColumns,
                                                  OwnerUid = Uid,
-                                                 PropertyType = EPluginPropertyType.Common,
-                                                 UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                                 PropertyUsage = EPropertyUsage.Immediate
+                                                 PropertyType = EPluginPropertyType.PluginSpecific,
+                                                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                                 PropertyUsage = EPropertyUsage.UserSetting
                                              });
 
             eventArgs2.NewProperties.Add(new PluginProperty
@@ -69,9 +69,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                  Name = "NumberOfRows",
                                                  Value = _numberOfRows,
                                                  OwnerUid = Uid,
-                                                 PropertyType = EPluginPropertyType.Common,
-                                                 UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                                 PropertyUsage = EPropertyUsage.Immediate
+                                                 PropertyType = EPluginPropertyType.PluginSpecific,
+                                                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                                 PropertyUsage = EPropertyUsage.UserSetting
                                              });
                     
 
@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                              + col.ToString(CultureInfo.CurrentCulture),
                                                          Value = 1,
                                                          OwnerUid = Uid,
-                                                         PropertyType = EPluginPropertyType.Common,
-                                                         UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                                         PropertyUsage = EPropertyUsage.Default
+                                                         PropertyType = EPluginPropertyType.PluginSpecific,
+                                                         UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                                         PropertyUsage = EPropertyUsage.None
                                                      });
                 }
             }
@@ -109,8 +109,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             eventArgs1.NewPins.Add(new PinDefinition
                                        {
                                            Name = "InputData1",
-                                           PinType = EPinType.Unique,
-                                           DataType = EDataType.Array,
+                                           PinType = EPinType.Analog,
+                                           DataType = EDataType.Control,
                                            IsTarget = true,
                                            IsSource = false,
                                            IsEnabled = true,
@@ -122,8 +122,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             eventArgs1.NewPins.Add(new PinDefinition
                                        {
                                            Name = "InputData2",
-                                           PinType = EPinType.Unique,
-                                           DataType = EDataType.Array,
+                                           PinType = EPinType.Analog,
+                                           DataType = EDataType.Control,
                                            IsTarget = true,
                                            IsSource = false,
                                            IsEnabled = true,
@@ -135,8 +135,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             eventArgs1.NewPins.Add(new PinDefinition
                                        {
                                            Name = "OutputData",
-                                           PinType = EPinType.Unique,
-                                           DataType = EDataType.Array,
+                                           PinType = EPinType.Analog,
+                                           DataType = EDataType.Control,
                                            IsTarget = false,
                                            IsSource = true,
                                            IsEnabled = true,
@@ -160,7 +160,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <value>
         ///     The shape category.
         /// </value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         ///     Gets the caption.
@@ -300,7 +300,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 if (parameter.Name == "IndexLUTable")
                 {
                     (_moduleParameters.SingleOrDefault(t => t.Name == parameter.Name) as NumericArrayParameter).UpdateDataFormat(
-                                                                                                                                  EDataFormat.Float);
+                                                                                                                                  EDataFormat.SinglePrecisionFloat);
                 }
             }
         }
@@ -354,8 +354,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                   MinValue = 1,
                                                   MaxValue = 15,
                                                   Offset = 0,
-                                                  DataFormat = EDataFormat.UnsignedLong,
-                                                  Mode = EPackageMode.Run,
+                                                  DataFormat = EDataFormat.Integer32,
+                                                  Mode = EPackageMode.MemWrite,
                                                   Group = "Common"
                                               });
                 }
@@ -391,9 +391,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                   ModuleId = Uid,
                                                   MinValue = 1,
                                                   MaxValue = 15,
-                                                  DataFormat = EDataFormat.UnsignedLong,
+                                                  DataFormat = EDataFormat.Integer32,
                                                   Offset = 1,
-                                                  Mode = EPackageMode.Run,
+                                                  Mode = EPackageMode.MemWrite,
                                                   Group = "Common"
                                               });
                 }
@@ -473,8 +473,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                               Values = tempValues,
                                               ModuleId = Uid,
                                               Offset = 2,
-                                              DataFormat = EDataFormat.Float,
-                                              Mode = EPackageMode.Run,
+                                              DataFormat = EDataFormat.SinglePrecisionFloat,
+                                              Mode = EPackageMode.MemWrite,
                                               Group = "Common"
                                           });
             }
@@ -603,12 +603,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                                              Value = 1,
                                                                              OwnerUid = Uid,
                                                                              PropertyType =
-                                                                                 EPluginPropertyType.Common,
+                                                                                 EPluginPropertyType.PluginSpecific,
                                                                              UpdateDirection =
                                                                                  EPropertyUpdateDirection
-                                                                                 .TwoWay,
+                                                                                 .Samelevel,
                                                                              PropertyUsage =
-                                                                                 EPropertyUsage.Default
+                                                                                 EPropertyUsage.None
                                                                          });
                         }
                     }
@@ -655,9 +655,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                         .CurrentCulture),
                                 Value = 1,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Common,
-                                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                PropertyUsage = EPropertyUsage.Default
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.None
                             });
                         }
                     }
@@ -820,9 +820,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                                              Value = 1,
                                                                              OwnerUid = Uid,
                                                                              PropertyType =
-                                                                                 EPluginPropertyType.Common,
-                                                                             UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                                                             PropertyUsage = EPropertyUsage.Default
+                                                                                 EPluginPropertyType.PluginSpecific,
+                                                                             UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                                                             PropertyUsage = EPropertyUsage.None
                                                                          });
                         }
                     }
@@ -876,9 +876,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                                                                                     .CurrentCulture),
                                 Value = 1,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Common,
-                                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                PropertyUsage = EPropertyUsage.Default
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.None
                             });
                         }
                     }

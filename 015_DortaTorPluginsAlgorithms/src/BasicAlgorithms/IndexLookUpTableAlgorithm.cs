@@ -32,14 +32,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_InputName, Value = Resources.ModuleProperty_Output, OwnerUid = Uid });
             initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_IsSNEnabledName, Value = true, OwnerUid = Uid });
             initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_ShowParametersName, Value = true, OwnerUid = Uid });
-            initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_TableLengthName, Value = 33, PropertyUsage = EPropertyUsage.Normal, PropertyType = EPluginPropertyType.Numeric });
-            initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_ForceSerialNumberName, Value = false, PropertyUsage = EPropertyUsage.Hidden, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.ModuleToPlugin });
-            initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_TableName, Value = LookUpTableDefaults(), PropertyUsage = EPropertyUsage.Hidden, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.ModuleToPlugin });
+            initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_TableLengthName, Value = 33, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_ForceSerialNumberName, Value = false, PropertyUsage = EPropertyUsage.None, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            initialProperties.NewProperties.Add(new PluginProperty() { Name = Resources.ModuleProperty_TableName, Value = LookUpTableDefaults(), PropertyUsage = EPropertyUsage.None, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             Configure(this, initialProperties);
 
             var e = new PinChangedEventArgs();
-            e.NewPins.Add(InsertPin(Resources.ModulePin_OutputXName, true, new Position(0.0, 0.5), EPinType.Output, EDataType.Float));
-            e.NewPins.Add(InsertPin(Resources.ModulePin_OutputYName, false, new Position(1.0, 0.5), EPinType.Output, EDataType.Float));
+            e.NewPins.Add(InsertPin(Resources.ModulePin_OutputXName, true, new Position(0.0, 0.5), EPinType.Analog, EDataType.Control));
+            e.NewPins.Add(InsertPin(Resources.ModulePin_OutputYName, false, new Position(1.0, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, e);
         }
 
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Gets the help reference categories
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Function;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Main title for this module. (e.g. Amplifier, Analog to Digital Converter).
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Value = Convert.ToInt64(property.Value, CultureInfo.CurrentCulture) - 1,
                         ModuleId = Uid,
                         Offset = 0,
-                        DataFormat = EDataFormat.TwoBytes,
-                        Mode = EPackageMode.FieldOR,
+                        DataFormat = EDataFormat.Integer32,
+                        Mode = EPackageMode.MemWrite,
                         Group = Resources.ModuleParameter_x23_13_15_TableLengthGroup
                     });
 
@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Values = lengthValues.ToList(),
                             ModuleId = Uid,
                             Offset = 1,
-                            Mode = EPackageMode.FieldOR,
+                            Mode = EPackageMode.MemWrite,
                             Group = Resources.ModuleParameter_x23_13_15_TableLengthGroup
                         };
 

@@ -44,10 +44,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 EPinType.Analog, EDataType.Complex));
 
             pinsArgs.NewPins.Add(InsertPin("Tap", true, new Position(0.0, 0.66),
-                EPinType.Analog, EDataType.Scalar));
+                EPinType.Analog, EDataType.Control));
 
             pinsArgs.NewPins.Add(InsertPin("out", false, new Position(1.0, 0.5),
-                EPinType.Analog, EDataType.Scalar));
+                EPinType.Analog, EDataType.Control));
 
             // Configures the pins only; the property set is configured separately at the end of
             // the constructor.
@@ -62,9 +62,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Tap Streams",
                 Value = tapStreams,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Scalar,
-                UpdateDirection = EPropertyUpdateDirection.GuiToNode,
-                PropertyUsage = EPropertyUsage.Layout,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Increase to add more tap pins",
                 ItemSource = GenerateUIntCollection(2, 16)
             });
@@ -73,36 +73,36 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Fixed",
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Scalar,
-                UpdateDirection = EPropertyUpdateDirection.GuiToNode,
-                PropertyUsage = EPropertyUsage.Setting
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginArgs.NewProperties.Add(new PluginProperty
             {
                 Name = "Programmable Delay",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Scalar,
-                UpdateDirection = EPropertyUpdateDirection.GuiToNode,
-                PropertyUsage = EPropertyUsage.Setting
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginArgs.NewProperties.Add(new PluginProperty
             {
                 Name = "Max Sample Rate (in kHz)",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Scalar,
-                UpdateDirection = EPropertyUpdateDirection.GuiToNode,
-                PropertyUsage = EPropertyUsage.Parameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
             pluginArgs.NewProperties.Add(new PluginProperty
             {
                 Name = "Max Tap Delay (in samples)",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Scalar,
-                UpdateDirection = EPropertyUpdateDirection.GuiToNode,
-                PropertyUsage = EPropertyUsage.Parameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
             ((BasePlugin)this).Configure(this, pluginArgs);
         }
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override int RepCount => _pluginProperties.Any(t => t.Name == "Tap Streams") ? 
             Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "Tap Streams").Value, CultureInfo.InvariantCulture) + 1 : 0;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.ToSelfPins;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "IndexSelectable Delay";
 
@@ -294,7 +294,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = value.Name,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Unsigned32,
+                        DataFormat = EDataFormat.Integer32,
                         Offset = 0
                     });
 
@@ -340,7 +340,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = value.Name,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Unsigned32,
+                        DataFormat = EDataFormat.Integer32,
                         Offset = Convert.ToUInt32(_moduleParameters.Count)
                     });
                 }
@@ -401,9 +401,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = "Delay Line " + oldStreamCount++.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Scalar,
-                            UpdateDirection = EPropertyUpdateDirection.GuiToNode,
-                            PropertyUsage = EPropertyUsage.Parameter,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.Tune,
                         });
                     }
                     // Pre-decrement removes the highest-numbered line first, e.g. shrinking from 4

@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 Name = "In_0",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Complex32,
+                DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 Name = "Out_0",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Complex32,
+                DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Gets the shape category of this plugin 
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.AlgorithmHybrid;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the caption of this plugin to be shown
@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Value = 1f,
                             ModuleId = Uid,
                             SkipCaptureDisplay = true,
-                            Mode = EPackageMode.CaptureHidden,
+                            Mode = EPackageMode.MemWrite,
                         });
                     }
 
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 Name = $"Levels_{index}",
                                 Value = 0,
                                 ModuleId = Uid,
-                                DataFormat = EDataFormat.Fix32_Fractional
+                                DataFormat = EDataFormat.TargetDefined
                             });
                         }
 
@@ -253,8 +253,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Convert.ToDouble(propertyChangedEvent.Value, CultureInfo.CurrentCulture));
 
                         var alphaAttackcontext = _moduleParameters.First(x => x.Name == Constants.ALPHA_ATTACK_FIELD_NAME) as NumericParameter;
-                        alphaAttackcontext.DataFormat = EDataFormat.Fix32_Fractional;
-                        alphaAttackcontext.Mode = EPackageMode.RealtimeAndCapture;
+                        alphaAttackcontext.DataFormat = EDataFormat.TargetDefined;
+                        alphaAttackcontext.Mode = EPackageMode.MemWrite;
                         alphaAttackcontext.Group = Constants.LEVEL_DETECTION_GROUP_NAME;
                     }
                     else if (_abstractedParameters.Any(t => t.Name.Contains(propertyChangedEvent.Name)))
@@ -282,8 +282,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Convert.ToInt32(propertyChangedEvent.Value, CultureInfo.CurrentCulture));
 
                         var alphaReleaseContext = _moduleParameters.First(x => x.Name == Constants.ALPHA_RELEASE_FIELD_NAME) as NumericParameter;
-                        alphaReleaseContext.DataFormat = EDataFormat.Fix32_Fractional;
-                        alphaReleaseContext.Mode = EPackageMode.RealtimeAndCapture;
+                        alphaReleaseContext.DataFormat = EDataFormat.TargetDefined;
+                        alphaReleaseContext.Mode = EPackageMode.MemWrite;
                         alphaReleaseContext.Group = Constants.LEVEL_DETECTION_GROUP_NAME;
                     }
                     else if (_abstractedParameters.Any(t => t.Name.Contains(propertyChangedEvent.Name)))
@@ -399,7 +399,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = "Levels_" + index,
                             Value = 0,
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Fix32_Fractional
+                            DataFormat = EDataFormat.TargetDefined
                         });
                     }
 
@@ -491,8 +491,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             if (numParam.Name.Contains("_B1") || numParam.Name.Contains("_B0") || numParam.Name.Contains("_A2") ||
                 numParam.Name.Contains("_A1") || numParam.Name.Contains("_B2"))
             {
-                numParam.DataFormat = EDataFormat.Fix32_Fractional;
-                numParam.Mode = EPackageMode.RealtimeAndCapture;
+                numParam.DataFormat = EDataFormat.TargetDefined;
+                numParam.Mode = EPackageMode.MemWrite;
                 // The group suffix is the second underscore-separated part of the name. Example:
                 // "In_3_B0" gives COEFFICIENT_GROUP_NAME + "3".
                 numParam.Group = Constants.COEFFICIENT_GROUP_NAME + i.Split('_')[1];
@@ -556,9 +556,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "NoOfChannels",
                     Value = _noOfChannels,
-                    PropertyType = EPluginPropertyType.Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Output,
-                    PropertyUsage = EPropertyUsage.Visible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Specify the number of channels as per your requirement",
                     ItemSource = GenerateUIntCollection(1, 14)
                 });
@@ -566,27 +566,27 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "Live",
                     Value = false,
-                    PropertyType = EPluginPropertyType.Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Output,
-                    PropertyUsage = EPropertyUsage.Internal,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Helps to enable/disable live mode for the Level Detector IP-Core"
                 });
                 e.NewProperties.Add(new PluginProperty
                 {
                     Name = "AlphaAttack",
                     Value = 10,
-                    PropertyType = EPluginPropertyType.Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Output,
-                    PropertyUsage = EPropertyUsage.Internal,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Helps to set the filter order evaluatedenum"
                 });
                 e.NewProperties.Add(new PluginProperty
                 {
                     Name = "AlphaRelease",
                     Value = 0,
-                    PropertyType = EPluginPropertyType.Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Output,
-                    PropertyUsage = EPropertyUsage.Internal,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Helps to set the filter order"
                 });
                 e.NewProperties.Add(new PluginProperty
@@ -594,42 +594,42 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = "I2C_",
                     Value = false,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Output,
-                    PropertyUsage = EPropertyUsage.Internal
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None
                 });
                 e.NewProperties.Add(new PluginProperty
                 {
                     Name = "Levels",
                     Value = _currentLevels,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Int32,
-                    UpdateDirection = EPropertyUpdateDirection.Output,
-                    PropertyUsage = EPropertyUsage.Internal
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None
                 });
             }
 
-            e.NewProperties.Add(AddPluginProperty(s + "Threshold", 100, EPluginPropertyType.Int32, EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty(s + "Hysteresis", 0.7, EPluginPropertyType.Int32, EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty(s + "HoldTime", 2, EPluginPropertyType.Int32, EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty(s + "FilterOrder", 2, EPluginPropertyType.Int32, EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty(s + "Levels", 0, EPluginPropertyType.Int32, EPropertyUsage.Internal));
+            e.NewProperties.Add(AddPluginProperty(s + "Threshold", 100, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty(s + "Hysteresis", 0.7, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty(s + "HoldTime", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty(s + "FilterOrder", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty(s + "Levels", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
             // s is expected to look like "In_N_". Substring(5) skips five characters, and the text
             // before the next underscore is the level number. Example: "In_12_" leaves "2_", which
             // gives 2.
             var levelNumber = Convert.ToInt32(s.Substring(5).Split('_').ElementAt(0),
                 CultureInfo.InvariantCulture);
-            e.NewProperties.Add(AddPluginProperty("Threshold_" + levelNumber, 0, EPluginPropertyType.Int32,
-                EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty("Hysteresis_" + levelNumber, 0, EPluginPropertyType.Int32,
-                EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty("DetailedState_" + levelNumber, 1, EPluginPropertyType.Int32,
-                EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty("HoldTime_" + levelNumber, 0, EPluginPropertyType.Int32,
-                EPropertyUsage.Internal));
-            e.NewProperties.Add(AddPluginProperty("ResetLevels_" + levelNumber, 0, EPluginPropertyType.Int32,
-                EPropertyUsage.Internal));
+            e.NewProperties.Add(AddPluginProperty("Threshold_" + levelNumber, 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty("Hysteresis_" + levelNumber, 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty("DetailedState_" + levelNumber, 1, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty("HoldTime_" + levelNumber, 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            e.NewProperties.Add(AddPluginProperty("ResetLevels_" + levelNumber, 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
 
             // The new properties go through Configure first, so their parameters exist before
             // listeners get the change notification. Configure adds parameters only for names not

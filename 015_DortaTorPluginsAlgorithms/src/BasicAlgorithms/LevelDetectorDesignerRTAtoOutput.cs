@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.SimulinkSubSystemInReferenceProject;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Value = 1.0,
                         ModuleId = this.Uid,
                         SkipCaptureDisplay = true,
-                        Mode = EPackageMode.Hearable
+                        Mode = EPackageMode.MemWrite
                     });
                 this.NotifyReadEvent((ICollection<IParameter>)this._readParameters);
                 return;
@@ -197,7 +197,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 Name = StringTable.Get(1002),
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = StringTable.Get(1016) + index.ToString((IFormatProvider)CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = StringTable.Get(1016) + index.ToString((IFormatProvider)CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -307,7 +307,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                     Name = StringTable.Get(143774) + index2.ToString(),
                                     Value = 0.0,
                                     ModuleId = this.Uid,
-                                    DataFormat = EDataFormat.LogMagnitude_Float
+                                    DataFormat = EDataFormat.SinglePrecisionFloat
                                 });
                             }
                             // The levels property holds a reference to _levels, so later edits to
@@ -344,7 +344,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         this.AddNumericParam(property.Name, true, 0.001, 1000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                         this.AddNumericParam(StringTable.Get(143796), false, 0.001, 1000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
-                        (this._moduleParameters.First<IParameter>(x => x.Name == StringTable.Get(143796)) as NumericParameter).DataFormat = EDataFormat.LogMagnitude_Decimal;
+                        (this._moduleParameters.First<IParameter>(x => x.Name == StringTable.Get(143796)) as NumericParameter).DataFormat = EDataFormat.Integer32;
                     }
                     else if (this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                     {
@@ -358,7 +358,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         this.AddNumericParam(property.Name, true, 0.0, 1000.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                         this.AddNumericParam(StringTable.Get(125940), false, 0.0, 1000.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
-                        (this._moduleParameters.First<IParameter>(x => x.Name == StringTable.Get(125940)) as NumericParameter).DataFormat = EDataFormat.LogMagnitude_Decimal;
+                        (this._moduleParameters.First<IParameter>(x => x.Name == StringTable.Get(125940)) as NumericParameter).DataFormat = EDataFormat.Integer32;
                     }
                     else if (this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                     {
@@ -423,7 +423,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 Name = StringTable.Get(143774) + ((int)index2).ToString(),
                                 Value = 0.0,
                                 ModuleId = this.Uid,
-                                DataFormat = EDataFormat.LogMagnitude_Float
+                                DataFormat = EDataFormat.SinglePrecisionFloat
                             });
                         }
                         this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
@@ -514,8 +514,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             NumericParameter parameter = this._moduleParameters.First<IParameter>(x => x.Name == parameterName) as NumericParameter;
             if (parameter.Name.Contains(StringTable.Get(7010)) || parameter.Name.Contains(StringTable.Get(7042)) || parameter.Name.Contains(StringTable.Get(7034)) || parameter.Name.Contains(StringTable.Get(7026)) || parameter.Name.Contains(StringTable.Get(7018)))
             {
-                parameter.DataFormat = EDataFormat.LogMagnitude_Float;
-                parameter.Mode = EPackageMode.Standard;
+                parameter.DataFormat = EDataFormat.SinglePrecisionFloat;
+                parameter.Mode = EPackageMode.MemWrite;
                 parameter.Group = StringTable.Get(93980);
             }
         }
@@ -573,9 +573,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = StringTable.Get(4632),
                     Value = (object)this._bandCount,
-                    PropertyType = EPluginPropertyType.Long,
-                    UpdateDirection = EPropertyUpdateDirection.TowardsHostAndTarget,
-                    PropertyUsage = EPropertyUsage.Abstracted,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = StringTable.Get(143912),
                     ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1U, 14U)
                 });
@@ -583,27 +583,27 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = StringTable.Get(143824),
                     Value = (object)false,
-                    PropertyType = EPluginPropertyType.Long,
-                    UpdateDirection = EPropertyUpdateDirection.TowardsHostAndTarget,
-                    PropertyUsage = EPropertyUsage.Unpublished,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = StringTable.Get(143988)
                 });
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(120864),
                     Value = (object)10,
-                    PropertyType = EPluginPropertyType.Long,
-                    UpdateDirection = EPropertyUpdateDirection.TowardsHostAndTarget,
-                    PropertyUsage = EPropertyUsage.Unpublished,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = StringTable.Get(144036)
                 });
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(115964),
                     Value = (object)0,
-                    PropertyType = EPluginPropertyType.Long,
-                    UpdateDirection = EPropertyUpdateDirection.TowardsHostAndTarget,
-                    PropertyUsage = EPropertyUsage.Unpublished,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = StringTable.Get(144082)
                 });
                 e.NewProperties.Add(new PluginProperty()
@@ -611,37 +611,37 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = StringTable.Get(83274),
                     Value = (object)false,
                     OwnerUid = this.Uid,
-                    PropertyType = EPluginPropertyType.Long,
-                    UpdateDirection = EPropertyUpdateDirection.TowardsHostAndTarget,
-                    PropertyUsage = EPropertyUsage.Unpublished
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(143900),
                     Value = (object)this._levels,
                     OwnerUid = this.Uid,
-                    PropertyType = EPluginPropertyType.Long,
-                    UpdateDirection = EPropertyUpdateDirection.TowardsHostAndTarget,
-                    PropertyUsage = EPropertyUsage.Unpublished
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             // Each band gets its own set of properties with default values, keyed by the band
             // name.
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143866), (object)100, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(107010), (object)0.7, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94580), (object)2, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94008), (object)2, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143900), (object)0, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143866), (object)100, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(107010), (object)0.7, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94580), (object)2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94008), (object)2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143900), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Parses the band number after the first five characters, up to the first '_'.
             int num = Convert.ToInt32(bandName.Substring(5).Split(new char[1]
             {
         '_'
             }).ElementAt<string>(0), (IFormatProvider)CultureInfo.InvariantCulture);
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123400) + num.ToString(), (object)0, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99704) + num.ToString(), (object)0, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99714) + num.ToString(), (object)1, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123410) + num.ToString(), (object)0, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99724) + num.ToString(), (object)0, EPluginPropertyType.Long, EPropertyUsage.Unpublished));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123400) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99704) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99714) + num.ToString(), (object)1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123410) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99724) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Runs the new properties through Configure first, so parameters exist before the host
             // is notified.
             this.Configure((object)this, e);

@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         List<double> xValues= new List<double> { 1, 2, 3, 4, 5 };
 
         public override string ComputeReference => "BasicAlgorithms.Algorithm";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Arrow;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override int RepCount
         {
             get
@@ -60,8 +60,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             _moduleParameters.Add(new NumericArrayParameter
             {
                 Name = "X Values",
-                Mode = EPackageMode.Editable | EPackageMode.Visible,
-                DataFormat = EDataFormat.Fix16_16,
+                Mode = EPackageMode.MemWrite | EPackageMode.MemWrite,
+                DataFormat = EDataFormat.FixPoint16d16,
                 Values = xValues,
                 Group = "LinearInterpolator#",
                 ModuleId = Uid
@@ -70,8 +70,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             _moduleParameters.Add(new NumericParameter
             {
                 Name = "Max Y Value",
-                Mode = EPackageMode.Editable | EPackageMode.Visible,
-                DataFormat = EDataFormat.Fix16_16,
+                Mode = EPackageMode.MemWrite | EPackageMode.MemWrite,
+                DataFormat = EDataFormat.FixPoint16d16,
                 Value = 127.999999940395,
                 Group = "LinearInterpolator#",
                 ModuleId = Uid
@@ -80,8 +80,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             _moduleParameters.Add(new NumericParameter
             {
                 Name = "Min Y Value",
-                Mode = EPackageMode.Editable | EPackageMode.Visible,
-                DataFormat = EDataFormat.Fix16_16,
+                Mode = EPackageMode.MemWrite | EPackageMode.MemWrite,
+                DataFormat = EDataFormat.FixPoint16d16,
                 Value = 1,
                 Group = "LinearInterpolator#",
                 ModuleId = Uid
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             _moduleParameters.Add(new NumericParameter
             {
                 Name = "Slope between each of the interpolated points of the linear interpolation function",
-                Mode = EPackageMode.Editable | EPackageMode.Visible,
-                DataFormat = EDataFormat.Fix16_16,
+                Mode = EPackageMode.MemWrite | EPackageMode.MemWrite,
+                DataFormat = EDataFormat.FixPoint16d16,
                 Value = 2.38,
                 Group = "LinearInterpolator#",
                 ModuleId = Uid
@@ -102,8 +102,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // one source when the NumberOfPins property arrives.
             var eventArguments = new PinChangedEventArgs();
 
-            eventArguments.NewPins.Add(InsertPin("PinIn", true, new Position(0, 0.5), EPinType.Data, EDataType.Numeric));
-            eventArguments.NewPins.Add(InsertPin("ExecutePin", false, new Position(1.0, 0.5), EPinType.Data, EDataType.Numeric));
+            eventArguments.NewPins.Add(InsertPin("PinIn", true, new Position(0, 0.5), EPinType.Digital, EDataType.Control));
+            eventArguments.NewPins.Add(InsertPin("ExecutePin", false, new Position(1.0, 0.5), EPinType.Digital, EDataType.Control));
 
             // Pins must be configured before the properties below, because setting NumberOfPins
             // repositions the existing pins.
@@ -115,18 +115,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "NumberOfPins",
                 Value = numPoints,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UnsignedInteger32,
-                UpdateDirection = EPropertyUpdateDirection.ExternalUpdate,
-                PropertyUsage = EPropertyUsage.DebugListSelection,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Serves as a way to set the number of interpolation points for the linear interpolator. The lines of code corresponding to this function are used to transverse or iterate over an array containing a specified integer from 1 - 24. ",
                 ItemSource = GenerateUIntCollection(1, 24)
             });
 
 
-            newPluginProps.NewProperties.Add(AddPluginProperty("Max Y Value", 5, EPluginPropertyType.UnsignedInteger32, EPropertyUsage.ChangeLayout));
-            newPluginProps.NewProperties.Add(AddPluginProperty("Min Y Value", -0.06, EPluginPropertyType.UnsignedInteger32, EPropertyUsage.ChangeLayout));
-            newPluginProps.NewProperties.Add(AddPluginProperty("Number of interpolation points", 5, EPluginPropertyType.UnsignedInteger32, EPropertyUsage.ChangeLayout));
-            newPluginProps.NewProperties.Add(AddPluginProperty("X Values", xValues, EPluginPropertyType.UnsignedInteger32, EPropertyUsage.ChangeLayout));
+            newPluginProps.NewProperties.Add(AddPluginProperty("Max Y Value", 5, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            newPluginProps.NewProperties.Add(AddPluginProperty("Min Y Value", -0.06, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            newPluginProps.NewProperties.Add(AddPluginProperty("Number of interpolation points", 5, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            newPluginProps.NewProperties.Add(AddPluginProperty("X Values", xValues, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Applying the new properties sends each one through SetProperty, which sets up pins
             // and parameter values from these defaults.
@@ -278,8 +278,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name = "In_" + i.ToString(CultureInfo.CurrentCulture),
-                            PinType = EPinType.Data,
-                            DataType =EDataType.Numeric,
+                            PinType = EPinType.Digital,
+                            DataType =EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -291,8 +291,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         new PinDefinition
                         {
                             Name = "Out_" + i.ToString(CultureInfo.CurrentCulture),
-                            PinType = EPinType.Data,
-                            DataType =EDataType.Numeric,
+                            PinType = EPinType.Digital,
+                            DataType =EDataType.Control,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,

@@ -36,10 +36,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             pluginPropertyArgs.NewProperties.Add(new PluginProperty() { Name = "UseFloatingPoint", Value = false, OwnerUid = Uid});
             // TableLength and ThresholdTable are not stamped with OwnerUid, so they are read only
             // when they arrive in the same batch as a property owned by this block.
-            pluginPropertyArgs.NewProperties.Add(new PluginProperty() { Name = "TableLength", Value = 33, PropertyUsage = EPropertyUsage.DesignTime, PropertyType = EPluginPropertyType.UnsignedInteger });
+            pluginPropertyArgs.NewProperties.Add(new PluginProperty() { Name = "TableLength", Value = 33, PropertyUsage = EPropertyUsage.ModuleSettings, PropertyType = EPluginPropertyType.PluginSpecific });
             // The default table holds 33 entries to match the default TableLength of 33; changing
             // one without the other leaves the table and the length out of step.
-            pluginPropertyArgs.NewProperties.Add(new PluginProperty() { Name = "ThresholdTable", Value = CreateDefaultThresholdTable(), PropertyUsage = EPropertyUsage.Hidden, PropertyType = EPluginPropertyType.UnsignedInteger, UpdateDirection = EPropertyUpdateDirection.ModuleToBlock });
+            pluginPropertyArgs.NewProperties.Add(new PluginProperty() { Name = "ThresholdTable", Value = CreateDefaultThresholdTable(), PropertyUsage = EPropertyUsage.None, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             // Properties are configured before pins so that TableLength and the parameters exist
             // before any pin change triggers further work.
@@ -47,10 +47,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             //Update the pins to be displayed
             PinChangedEventArgs pinChangedArgs = new PinChangedEventArgs();
-            pinChangedArgs.NewPins.Add(this.InsertPin("Input", true, new Position(0, 0.5), EPinType.Input, EDataType.Vector));
+            pinChangedArgs.NewPins.Add(this.InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
             // The output pin is inserted with EPinType.Input but as a non-target at the right
             // edge, so it acts as the source side of the block.
-            pinChangedArgs.NewPins.Add(this.InsertPin("Output", false, new Position(1, 0.5), EPinType.Input, EDataType.Detect));
+            pinChangedArgs.NewPins.Add(this.InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             this.Configure(this, pinChangedArgs);
         }
         #endregion
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.Processes;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -255,7 +255,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     if (!_moduleParameters.Any((t) => t.Name == "ItemsToComputeLog"))
                     {
                         //Add an internal algorithm parameter
-                        _moduleParameters.Add(new NumericParameter() { Name = "ItemsToComputeLog", Value = 0, ModuleId = Uid, Mode = TypeDefinitions.Package.EPackageMode.ModulesOnly, Group = "Constants", Offset = 0 });
+                        _moduleParameters.Add(new NumericParameter() { Name = "ItemsToComputeLog", Value = 0, ModuleId = Uid, Mode = TypeDefinitions.Package.EPackageMode.MemWrite, Group = "Constants", Offset = 0 });
                     }
 
                     // Ten times log10 of 2^-24 is about -72.25, the floor used as the minimum
@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     if (!_moduleParameters.Any((t) => t.Name == "_minThreshold"))
                     {
                         //Add an internal algorithm parameter
-                        _moduleParameters.Add(new NumericParameter() { Name = "_minThreshold", Value = 10 * Math.Log10(Math.Pow(2, -24)), ModuleId = Uid, Mode = TypeDefinitions.Package.EPackageMode.ModulesOnly, Group = "Constants", Offset = 1 });
+                        _moduleParameters.Add(new NumericParameter() { Name = "_minThreshold", Value = 10 * Math.Log10(Math.Pow(2, -24)), ModuleId = Uid, Mode = TypeDefinitions.Package.EPackageMode.MemWrite, Group = "Constants", Offset = 1 });
                     }
                 }
                 else if (property.Name.Equals("ThresholdTable", System.StringComparison.InvariantCultureIgnoreCase))
@@ -283,7 +283,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         // check, so a second new-properties pass with a table appends another
                         // entry under the same name.
                         var parameter = new NumericArrayParameter() { Name = property.Name, Values = thresholdArray.ToList(), ModuleId = Uid };
-                        var moduleParameter = new NumericArrayParameter() { Name = property.Name, Values = thresholdArray.ToList(), ModuleId = Uid, Offset = 2, Mode = TypeDefinitions.Package.EPackageMode.ModulesOnly, Group = "Constants" };
+                        var moduleParameter = new NumericArrayParameter() { Name = property.Name, Values = thresholdArray.ToList(), ModuleId = Uid, Offset = 2, Mode = TypeDefinitions.Package.EPackageMode.MemWrite, Group = "Constants" };
                         _abstractedParameters.Add(parameter);
                         _moduleParameters.Add(moduleParameter);
                     }

@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.Processes;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -276,15 +276,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 if (i != 0)
                 {
-                    retVal.NewPins.Add(new PinDefinition() { Name = $"Input{i - 1}", PinType = EPinType.Input, DataType = EDataType.Vector, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0d, (i + 1) * inputMultiplier), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    retVal.NewPins.Add(new PinDefinition() { Name = $"Input{i - 1}", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0d, (i + 1) * inputMultiplier), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                     // The output uses i rather than i+1 because outputs have no reset pin, so
                     // output i-1 sits at slot i of the output spacing.
-                    retVal.NewPins.Add(new PinDefinition() { Name = $"Out_{i - 1}", PinType = EPinType.Input, DataType = EDataType.Vector, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1d, i * outputMultiplier), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    retVal.NewPins.Add(new PinDefinition() { Name = $"Out_{i - 1}", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1d, i * outputMultiplier), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
                 else
                 {
                     //add the control channel first position
-                    retVal.NewPins.Add(new PinDefinition() { Name = "Reset", PinType = EPinType.Input, DataType = EDataType.Detect, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0d, (i + 1) * inputMultiplier), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    retVal.NewPins.Add(new PinDefinition() { Name = "Reset", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0d, (i + 1) * inputMultiplier), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
 

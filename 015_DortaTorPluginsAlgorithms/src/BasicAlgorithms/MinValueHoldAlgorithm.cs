@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// gets the category for the shape of the plugin
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.FUNCTION;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// gets the repetition count for the current instance of the plugin.
         /// </summary>
@@ -193,8 +193,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "Input" + "0",
-                        PinType = EPinType.VIRTUAL,
-                        DataType = EDataType.REAL_NUMBER,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -208,8 +208,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "InputVector" + (j - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.VIRTUAL,
-                        DataType = EDataType.INT,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -222,8 +222,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "OutputPin" + (j - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.VIRTUAL,
-                        DataType = EDataType.INT,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -47,9 +47,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = Resources.RepCountStr,
 				Value = _mRepCount,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Int,
-				UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-				PropertyUsage = EPropertyUsage.Control
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 
 			eventArgs.NewProperties.Add(new PluginProperty()
@@ -57,9 +57,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = Resources.RepCount2Str,
 				Value = _mRepCount2,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Int,
-				UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-				PropertyUsage = EPropertyUsage.Control
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 
 			eventArgs.NewProperties.Add(new PluginProperty()
@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = Resources.RepCount3Str,
 				Value = _mRepCount3,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Int,
-				UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-				PropertyUsage = EPropertyUsage.ComputeReference
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 
 			eventArgs.NewProperties.Add(new PluginProperty()
@@ -77,9 +77,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = Resources.SelectedRowStr,
 				Value = _streamCountSaved,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Int,
-				UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-				PropertyUsage = EPropertyUsage.TuneReference
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.Tune
 			});
 
 			eventArgs.NewProperties.Add(new PluginProperty()
@@ -87,9 +87,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = Resources.EchoGainNamesStr,
 				Value = _mEchoGainsName,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Int,
-				UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-				PropertyUsage = EPropertyUsage.TuneReference
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.Tune
 			});
 
 			eventArgs.NewProperties.Add(new PluginProperty()
@@ -97,9 +97,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = Resources.InputChanGainsNameStr,
 				Value = _mInputChanGainsName,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Int,
-				UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-				PropertyUsage = EPropertyUsage.TuneReference
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.Tune
 			});
 
 			for (var i = 0; i < _mRepCount; i++)
@@ -109,9 +109,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 					Name = Resources.DelayTapSizeStr + i.ToString(CultureInfo.CurrentCulture),
 					Value = 10,
 					OwnerUid = Uid,
-					PropertyType = EPluginPropertyType.Int,
-					UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-					PropertyUsage = EPropertyUsage.ComputeReference
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel,
+					PropertyUsage = EPropertyUsage.UserSetting
 				});
 			}
 
@@ -127,9 +127,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 						Name = Resources.GainStr + i.ToString(CultureInfo.CurrentCulture) + ", " + Resources.RowStr + j.ToString(CultureInfo.CurrentCulture),
 						Value = 1,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Int,
-						UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-						PropertyUsage = EPropertyUsage.TuneReference
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.Tune
 					});
 
 					eventArgs.NewProperties.Add(new PluginProperty()
@@ -137,9 +137,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 						Name = Resources.CrossGainStr + i.ToString(CultureInfo.CurrentCulture) + ", " + Resources.RowStr + j.ToString(CultureInfo.CurrentCulture),
 						Value = m,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Int,
-						UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-						PropertyUsage = EPropertyUsage.TuneReference
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.Tune
 					});
 					m++;
 				}
@@ -153,7 +153,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 		#region Properties
 
 		/// <inheritdoc cref="IPlugin.ShapeCategory" />
-		public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		/// <summary>
 		/// Gets the first repetition count: the amount of delay taps in the module
@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			{
 				if (args_newProp.Name.Contains(Resources.TapGainNameStr))
 				{
-					args_newProp.PropertyUsage = EPropertyUsage.ComputeReference;
+					args_newProp.PropertyUsage = EPropertyUsage.UserSetting;
 				}
 			}
 			base.Configure(sender, args);
@@ -387,9 +387,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 										Name = Resources.CrossGainStr + x.ToString(CultureInfo.CurrentCulture),
 										Value = Convert.ToInt32(ppropIn.Value, CultureInfo.CurrentCulture),
 										ModuleId = Uid,
-										DataFormat = EDataFormat.Q31,
+										DataFormat = EDataFormat.FixPoint1d31,
 										Offset = (uint)(_mRepCount + (x * 2)),
-										Mode = EPackageMode.Read,
+										Mode = EPackageMode.ReadRequest,
 										Group = Resources.PackageGroupStr
 									});
 								}
@@ -418,9 +418,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 										Name = Resources.GainStr + x.ToString(CultureInfo.CurrentCulture),
 										Value = Convert.ToInt32(ppropIn.Value, CultureInfo.CurrentCulture),
 										ModuleId = Uid,
-										DataFormat = EDataFormat.Q31,
+										DataFormat = EDataFormat.FixPoint1d31,
 										Offset = (uint)(_mRepCount + (x * 2) + 1),
-										Mode = EPackageMode.Read,
+										Mode = EPackageMode.ReadRequest,
 										Group = Resources.PackageGroupStr
 									});
 								}
@@ -445,9 +445,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 						Name = Resources.DelayMemStr,
 						Values = sizes,
 						ModuleId = Uid,
-						DataFormat = EDataFormat.Q31,
+						DataFormat = EDataFormat.FixPoint1d31,
 						Offset = 0,
-						Mode = EPackageMode.Read,
+						Mode = EPackageMode.ReadRequest,
 						Group = Resources.PackageGroupStr
 					});
 				}
@@ -578,9 +578,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 							Name = Resources.CrossGainStr + j.ToString(CultureInfo.CurrentCulture) + ", " + Resources.RowStr + i.ToString(CultureInfo.CurrentCulture),
 							Value = tap,
 							OwnerUid = Uid,
-							PropertyType = EPluginPropertyType.Int,
-							UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-							PropertyUsage = EPropertyUsage.TuneReference
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.Samelevel,
+							PropertyUsage = EPropertyUsage.Tune
 						});
 						tap++;
 						argToUpdate.NewProperties.Add(new PluginProperty()
@@ -588,9 +588,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 							Name = Resources.GainStr + j.ToString(CultureInfo.CurrentCulture) + ", " + Resources.RowStr + i.ToString(CultureInfo.CurrentCulture),
 							Value = 1,
 							OwnerUid = Uid,
-							PropertyType = EPluginPropertyType.Int,
-							UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-							PropertyUsage = EPropertyUsage.TuneReference
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.Samelevel,
+							PropertyUsage = EPropertyUsage.Tune
 						});
 					}
 				}
@@ -635,9 +635,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 						Name = Resources.DelayTapSizeStr + i.ToString(CultureInfo.CurrentCulture),
 						Value = 10,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Int,
-						UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-						PropertyUsage = EPropertyUsage.ComputeReference
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.UserSetting
 					});
 					_mEchoGainsName.Add(Resources.PinInStr + i.ToString(CultureInfo.CurrentCulture));
 				}
@@ -679,9 +679,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 							Name = Resources.CrossGainStr + j.ToString(CultureInfo.CurrentCulture) + ", " + Resources.RowStr + i.ToString(CultureInfo.CurrentCulture),
 							Value = tap,
 							OwnerUid = Uid,
-							PropertyType = EPluginPropertyType.Int,
-							UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-							PropertyUsage = EPropertyUsage.TuneReference
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.Samelevel,
+							PropertyUsage = EPropertyUsage.Tune
 						});
 						tap++;
 						argToUpdate.NewProperties.Add(new PluginProperty()
@@ -689,9 +689,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 							Name = Resources.GainStr + j.ToString(CultureInfo.CurrentCulture) + ", " + Resources.RowStr + i.ToString(CultureInfo.CurrentCulture),
 							Value = 1,
 							OwnerUid = Uid,
-							PropertyType = EPluginPropertyType.Int,
-							UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-							PropertyUsage = EPropertyUsage.TuneReference
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.Samelevel,
+							PropertyUsage = EPropertyUsage.Tune
 						});
 					}
 				}

@@ -35,11 +35,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             pinArgs.NewPins.Add(
                 InsertPin("Input", true, new Position(0.0, 0.5),
-                    EPinType.PinTypeAudio, EDataType.DataTypeMono)
+                    EPinType.Analog, EDataType.Audio)
             );
             pinArgs.NewPins.Add(
                  InsertPin("Output", false, new Position(1, 0.5),
-                    EPinType.PinTypeAudio, EDataType.DataTypeMono)
+                    EPinType.Analog, EDataType.Audio)
              );
             // The two fixed pins must be registered before the properties below are configured.
             // Setting "Number of Taps" then runs AddRemovePin against these pins.
@@ -53,9 +53,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Number of Taps",
                 Value = _numberOfTaps,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.TwoWayAsynchronous,
-                PropertyUsage = EPropertyUsage.Critical,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number Of Taps",
                 ItemSource = GenerateUIntCollection(1, 20)
             }
@@ -67,8 +67,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "delayLineSize",
                 Value = 10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None
             }
             );
             propertyArgs.NewProperties.Add(new PluginProperty()
@@ -76,8 +76,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Tap Gain Values",
                 Value = _tapGainValues,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
             }
             );
             // The value is the integer list _delayTapRef, not _tapDelayValues. Configure copies it
@@ -87,8 +87,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Tap Delay Values",
                 Value = _delayTapRef,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
             }
             );
             Configure(this, propertyArgs);
@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.AudioShape;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -210,7 +210,7 @@ MultiTapGain is a line-balancing utility. It allows for a single output signal t
                                 Name = "Tap Gain Values" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
                                 Value = 1.0,
                                 ModuleId = Uid,
-                                DataFormat = EDataFormat.ExponentialDecibel,
+                                DataFormat = EDataFormat.TargetDefined,
                             });
                         }
                     }
@@ -240,7 +240,7 @@ MultiTapGain is a line-balancing utility. It allows for a single output signal t
                                 Name = "Tap Delay Values" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
                                 Value = 0.0,
                                 ModuleId = Uid,
-                                DataFormat = EDataFormat.Time,
+                                DataFormat = EDataFormat.TargetDefined,
                             });
                         }
                     }
@@ -275,14 +275,14 @@ MultiTapGain is a line-balancing utility. It allows for a single output signal t
                                     Name = "Tap Delay Values" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
                                     Value = 0.0,
                                     ModuleId = Uid,
-                                    DataFormat = EDataFormat.Time,
+                                    DataFormat = EDataFormat.TargetDefined,
                                 });
                                 _moduleParameters.Add(new NumericParameter()
                                 {
                                     Name = "Tap Gain Values" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
                                     Value = 1.0,
                                     ModuleId = Uid,
-                                    DataFormat = EDataFormat.ExponentialDecibel,
+                                    DataFormat = EDataFormat.TargetDefined,
                                 });
                             }
                             (_abstractedParameters.Single(t => t.Name == "Tap Gain Values") as NumericArrayParameter).Values = _tapGainValues;
@@ -438,8 +438,8 @@ MultiTapGain is a line-balancing utility. It allows for a single output signal t
                 _pinHandler.NewPins.Add(new PinDefinition
                 {
                     Name = "Input" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
-                    PinType = EPinType.PinTypeAudio,
-                    DataType = EDataType.DataTypeMono,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -40,15 +40,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             // set the default properties
             var args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadModuleOffsetProperty, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadModuleUidProperty, Value = string.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadParamNameProperty, Value = string.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputAddressProperty, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputOffsetProperty, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputFormatProperty, Value = EDataFormat.hex.ToString(), OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadModulePropertyNameProperty, Value = Strings.ParameterReadParamName, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadModuleOffsetProperty, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadModuleUidProperty, Value = string.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadParamNameProperty, Value = string.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputAddressProperty, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputOffsetProperty, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputFormatProperty, Value = EDataFormat.Hexadecimal.ToString(), OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterReadModulePropertyNameProperty, Value = Strings.ParameterReadParamName, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // This flag is defined but has no branch in the property handlers.
-            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterRead23bitFixFormatProperty, Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DataOnly });
+            args.NewProperties.Add(new PluginProperty { Name = Strings.ParameterRead23bitFixFormatProperty, Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             this.Configure(this, args);
         }
 
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override string ComputeReference => string.Empty;
 
         /// <inheritdoc />
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithms;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc />
         public override int RepCount
@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // A layout broadcast arrives as a ToPlugin property holding JSON. It is kept and used
             // to recompute the address, then relayed to other plug-ins as an intra-plug-in
             // message.
-            if (args.UpdatedProperties.Any(t => t.Name == Strings.IntraPluginMessage_ETargetModuleProperty && t.PropertyType == EPluginPropertyType.ToPlugin))
+            if (args.UpdatedProperties.Any(t => t.Name == Strings.IntraPluginMessage_ETargetModuleProperty && t.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 // Single throws if the args hold more than one property with this name.
                 var modules = args.UpdatedProperties.Single(t => t.Name == Strings.IntraPluginMessage_ETargetModuleProperty).Value.ToString();
@@ -171,7 +171,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // carries no value, only the request.
             if (args.Messages.Any(t => t.Key == Strings.IntraPluginMessage_ESetParameterProperty))
             {
-                var targetArgs = new PluginProperty { Name = Strings.IntraPluginMessage_ESetParameterProperty, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.ToPlugin, UpdateDirection = EPropertyUpdateDirection.ToTarget };
+                var targetArgs = new PluginProperty { Name = Strings.IntraPluginMessage_ESetParameterProperty, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel };
                 var args2 = new PluginPropertyChangedEventArgs();
                 args2.UpdatedProperties.Add(targetArgs);
                 this.NotifyPropertyChanged(args2);
@@ -256,22 +256,22 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
             else if (property.Name.StartsWith(Strings.ParameterReadOutputAddress, StringComparison.CurrentCultureIgnoreCase))
             {
-                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), Offset = 0, ModuleId = Uid, DataFormat = EDataFormat.uint28 });
+                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), Offset = 0, ModuleId = Uid, DataFormat = EDataFormat.FixPoint5d27 });
             }
             else if (property.Name.StartsWith(Strings.ParameterReadOutputOffset, StringComparison.CurrentCultureIgnoreCase))
             {
-                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), Offset = 1, ModuleId = Uid, DataFormat = EDataFormat.uint28 });
+                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), Offset = 1, ModuleId = Uid, DataFormat = EDataFormat.FixPoint5d27 });
             }
             else if (property.Name.StartsWith(Strings.ParameterReadOutputFormat, StringComparison.CurrentCultureIgnoreCase))
             {
                 // Enum.Parse throws if the stored text is not an EDataFormat name. The case of the
                 // text is ignored.
                 var dataFormat = (EDataFormat)Enum.Parse(typeof(EDataFormat), Convert.ToString(property.Value, CultureInfo.CurrentCulture), true);
-                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = GetDataFormatOffset(dataFormat), Offset = 2, ModuleId = Uid, DataFormat = EDataFormat.uint28 });
+                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = GetDataFormatOffset(dataFormat), Offset = 2, ModuleId = Uid, DataFormat = EDataFormat.FixPoint5d27 });
             }
             else if (property.Name.StartsWith(Strings.ParameterReadModuleOffsetProperty, StringComparison.CurrentCultureIgnoreCase))
             {
-                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), Offset = 3, ModuleId = Uid, DataFormat = EDataFormat.uint28 });
+                _moduleParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), Offset = 3, ModuleId = Uid, DataFormat = EDataFormat.FixPoint5d27 });
             }
         }
 
@@ -289,7 +289,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 args.UpdatedProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputAddressProperty, Value = 0, OwnerUid = Uid });
                 args.UpdatedProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputOffsetProperty, Value = 0, OwnerUid = Uid });
-                args.UpdatedProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputFormatProperty, Value = EDataFormat.hex.ToString(), OwnerUid = Uid });
+                args.UpdatedProperties.Add(new PluginProperty { Name = Strings.ParameterReadOutputFormatProperty, Value = EDataFormat.Hexadecimal.ToString(), OwnerUid = Uid });
                 args.UpdatedProperties.Add(new PluginProperty { Name = Strings.ParameterReadModuleOffsetProperty, Value = 0, OwnerUid = Uid });
             }
             else
@@ -326,12 +326,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// </summary>
         private static uint GetDataFormatOffset(EDataFormat dataFormat)
         {
-            if (dataFormat == EDataFormat.dec || dataFormat == EDataFormat.hex)
+            if (dataFormat == EDataFormat.Integer32 || dataFormat == EDataFormat.Hexadecimal)
             {
                 return 0;
             }
 
-            if (dataFormat == EDataFormat.uint28)
+            if (dataFormat == EDataFormat.FixPoint5d27)
             {
                 return 1;
             }

@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             var ped = new PinChangedEventArgs();
             // The first pin is created directly and later counted among the input pins by
             // CreateRefreshPins.
-            ped.NewPins.Add(InsertPin("Input", true, new Position(0.0, 0.5), EPinType.Sink, EDataType.Double));
+            ped.NewPins.Add(InsertPin("Input", true, new Position(0.0, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, ped);
 
             var ppc = new PluginPropertyChangedEventArgs();
@@ -49,9 +49,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "_ParamNumberUI",
                 Value = _numInputs,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Default,
-                UpdateDirection = EPropertyUpdateDirection.ViewModelToView,
-                PropertyUsage = EPropertyUsage.Selection,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection(1u, 16u)
             });
 
@@ -60,9 +60,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "_ParamDescriptionsHidden",
                 Value = _ParamDescriptions,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Default,
-                UpdateDirection = EPropertyUpdateDirection.ViewModelToView,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             ppc.NewProperties.Add(new PluginProperty()
@@ -70,9 +70,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "_ParamInfoHidden",
                 Value = string.Empty,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Default,
-                UpdateDirection = EPropertyUpdateDirection.ViewModelToView,
-                PropertyUsage = EPropertyUsage.Internal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             ppc.NewProperties.Add(new PluginProperty()
@@ -80,9 +80,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "_ParamValueHidden",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Default,
-                UpdateDirection = EPropertyUpdateDirection.ViewModelToView,
-                PropertyUsage = EPropertyUsage.Internal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             Configure(this, ppc);
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// </summary>
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Process;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Param Update";
 
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
 
             // Response from uiComms
-            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.Save && t.Name == "_MesgParaNumb"))
+            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.PluginSpecific && t.Name == "_MesgParaNumb"))
             {
                 // The message value is forwarded to other plugins as a string.
                 var str = args.UpdatedProperties.Single(t => t.Name == "_MesgParaNumb").Value.ToString();
@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
 
             // From JSON
-            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.Save && t.Name == "_ParamValueHidden"))
+            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.PluginSpecific && t.Name == "_ParamValueHidden"))
             {
                 (_moduleParameters.Single(t => t.Name == "_ParamValueHidden") as NumericParameter).Value = Convert.ToInt32(args.UpdatedProperties.Single(t => t.Name == "_ParamValueHidden").Value, CultureInfo.InvariantCulture);
             }
@@ -194,8 +194,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "_MesgParaNumb",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Save,
-                    UpdateDirection = EPropertyUpdateDirection.Both
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 NotifyPropertyChanged(ppc);
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = "_parameter" + i.ToString(),
                             Value = 0,
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Float64
+                            DataFormat = EDataFormat.ExtendedPrecisionFloat
                         });
                     }
 
@@ -269,7 +269,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = "_size_register",
                         Value = 15,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float64
+                        DataFormat = EDataFormat.ExtendedPrecisionFloat
                     });
                 }
                 else if (propertyDescriptor.Name.Equals("_ParamValueHidden", StringComparison.CurrentCultureIgnoreCase))
@@ -279,7 +279,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = propertyDescriptor.Name,
                         Value = Convert.ToInt32(propertyDescriptor.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float64
+                        DataFormat = EDataFormat.ExtendedPrecisionFloat
                     });
                 }
             }
@@ -326,7 +326,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = "_parameter" + i.ToString(CultureInfo.InvariantCulture),
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float64
+                        DataFormat = EDataFormat.ExtendedPrecisionFloat
                     });
                 }
             }
@@ -431,8 +431,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 ped.NewPins.Add(new PinDefinition
                 {
                     Name = "Par_" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Sink,
-                    DataType = EDataType.Double,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             _moduleid = string.Empty;
             _address = string.Empty;
             PinChangedEventArgs oPinChangedEventArgs = new PinChangedEventArgs();
-            oPinChangedEventArgs.NewPins.Add(InsertPin("In", true, new Position(0, 0.5), EPinType.Data, EDataType.Integer));
+            oPinChangedEventArgs.NewPins.Add(InsertPin("In", true, new Position(0, 0.5), EPinType.Digital, EDataType.Control));
             // Pins are set up before properties, so the input pin exists by the time property
             // handling begins.
             Configure(this, oPinChangedEventArgs);
@@ -41,54 +41,54 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Capacity",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             oPluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "ModuleID",
                 Value = string.Empty,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             oPluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Address",
                 Value = string.Empty,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             oPluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Offset",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             oPluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Value",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             oPluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "DataFormat",
-                Value = EDataFormat.Fractional.ToString(),
+                Value = EDataFormat.TargetDefined.ToString(),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // LatchTrigger names the property whose change latches the output. By default that is
             // Address.
@@ -97,18 +97,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "LatchTrigger",
                 Value = "Address",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             oPluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "LatchOutput",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Regular,
-                UpdateDirection = EPropertyUpdateDirection.ToModule,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             Configure(this, oPluginPropertyChangedEventArgs);
         }
@@ -122,7 +122,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			get { return string.Empty; }
 		}
 
-		public override EShapeCategory ShapeCategory => EShapeCategory.Toplevel;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		/// <summary>
 		/// The repeat count is taken from the Value property. It is 0 when that property has not
@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // A Display property named Configurations carries the register layout as JSON. After
             // the layout is parsed, the derived settings are recomputed. The raw JSON is then
             // forwarded to the other plugins.
-            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.Display && t.Name == "Configurations"))
+            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.PluginSpecific && t.Name == "Configurations"))
             {
                 // Single throws if the batch holds more than one property named Configurations, or
                 // if an owner's property shares that name with a different type.
@@ -203,8 +203,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "RefreshSignal",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Display,
-                    UpdateDirection = EPropertyUpdateDirection.FromModule
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 };
 
                 PluginPropertyChangedEventArgs oPluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
@@ -250,7 +250,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Value = Convert.ToInt32(item.Value, CultureInfo.CurrentCulture),
                         Offset = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Integer
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
                 else if (item.Name.StartsWith("Offset", StringComparison.CurrentCultureIgnoreCase))
@@ -261,7 +261,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Value = Convert.ToInt32(item.Value, CultureInfo.CurrentCulture),
                         Offset = 1,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Integer
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
                 else if (item.Name.StartsWith("DataFormat", StringComparison.CurrentCultureIgnoreCase))
@@ -275,7 +275,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Value = DataFormatMapper(format),
                         Offset = 2,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Integer
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
                 else if (item.Name.StartsWith("Capacity", StringComparison.CurrentCultureIgnoreCase))
@@ -286,7 +286,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Value = Convert.ToInt32(item.Value, CultureInfo.CurrentCulture),
                         Offset = 3,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Integer
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
             }
@@ -347,7 +347,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 oPluginPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = "DataFormat",
-                    Value = EDataFormat.Fractional.ToString(),
+                    Value = EDataFormat.TargetDefined.ToString(),
                     OwnerUid = Uid
                 });
                 oPluginPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
@@ -417,11 +417,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// </summary>
         private static uint DataFormatMapper(EDataFormat dataFormat)
         {
-            if (dataFormat == EDataFormat.Fractional || dataFormat == EDataFormat.Float)
+            if (dataFormat == EDataFormat.TargetDefined || dataFormat == EDataFormat.SinglePrecisionFloat)
             {
                 return 0;
             }
-            else if (dataFormat == EDataFormat.Integer)
+            else if (dataFormat == EDataFormat.Integer32)
             {
                 return 1;
             }

@@ -29,8 +29,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             sc.NewPins.Add(new PinDefinition
             {
                 Name = "Source", 
-            PinType = EPinType.Output, 
-            DataType = EDataType.Peripheral, 
+            PinType = EPinType.Analog, 
+            DataType = EDataType.Control, 
             IsTarget = true, 
             IsSource = false, 
             IsEnabled = true, 
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "StreamIn",
                 Value = 0.0,
                 ModuleId = Uid,
-                Mode = TypeDefinitions.Package.EPackageMode.Read
+                Mode = TypeDefinitions.Package.EPackageMode.ReadRequest
             });
 
             var pac = new PluginPropertyChangedEventArgs();
@@ -55,18 +55,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "Continuous",
                 Value = false,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Behavioral
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pac.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "theta",
                 Value = this.theta,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Behavioral
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -74,8 +74,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "SampleCount",
                 Value = 30,
-                PropertyType = EPluginPropertyType.String,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -83,9 +83,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "Offset",
                 Value = 0,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -93,9 +93,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "FrequencyStartIndex",
                 Value = -90,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -103,9 +103,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "FrequencyOrder",
                 Value = 3,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -113,9 +113,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "ForceComplex",
                 Value = true,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -123,9 +123,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "FrequencyCount",
                 Value = 64,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pac.NewProperties.Add(new PluginProperty
@@ -133,18 +133,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = this.Uid,
                 Name = "ReadBuffer",
                 Value = false,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Behavioral
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pac.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "LogLEvel",
                 Value = 1000,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.Browsable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // The properties are applied through Configure, and the FrequencyCount entry among
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.Targeted;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -328,9 +328,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         OwnerUid = this.Uid,
                         Name = "Value" + i.ToString(),
                         Value = 0,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.Read,
-                        PropertyUsage = EPropertyUsage.Behavioral
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
                 // This call passes "this" as the sender and carries NewProperties but no

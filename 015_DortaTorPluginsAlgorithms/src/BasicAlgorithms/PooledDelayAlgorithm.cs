@@ -29,27 +29,27 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Channels",
                 Value = _numChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.UserDefined
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "Nd",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Technical
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "FBshift",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Technical
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Sends the initial properties through Configure so the parameters and pins for one
             // channel are created before the block is used.
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Delay;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Delay";
 
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = iProp.Name,
                             Value = Convert.ToDouble(iProp.Value, CultureInfo.CurrentCulture),
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Bulk,
+                            DataFormat = EDataFormat.TargetDefined,
                             Offset = (uint)(2 * i)
                         });
                     }
@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = iProp.Name,
                             Value = Convert.ToDouble(iProp.Value, CultureInfo.CurrentCulture),
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Bulk,
+                            DataFormat = EDataFormat.TargetDefined,
                             Offset = (uint)(2 * i + 1)
                         });
                     }
@@ -299,18 +299,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = nd,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Generic,
-                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                        PropertyUsage = EPropertyUsage.Technical
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                     channelArgs.NewProperties.Add(new PluginProperty()
                     {
                         Name = nc,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Generic,
-                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                        PropertyUsage = EPropertyUsage.Technical
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                 }
 
@@ -420,8 +420,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 args.NewPins.Add(new PinDefinition()
                 {
                     Name = "IN" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Generic,
-                    DataType = EDataType.Channel,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -432,8 +432,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 args.NewPins.Add(new PinDefinition()
                 {
                     Name = "OUT" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Generic,
-                    DataType = EDataType.Channel,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

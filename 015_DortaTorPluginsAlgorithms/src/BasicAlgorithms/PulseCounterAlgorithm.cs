@@ -17,10 +17,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             var args = new PinChangedEventArgs();
             // Inputs sit on the left edge (x = 0) at 0.25, 0.50 and 0.75 of the height. The single
             // output sits on the right edge (x = 1) at mid-height.
-            args.NewPins.Add(InsertPin("CountInput", true, new Position(0, 0.25), EPinType.Data));
-            args.NewPins.Add(InsertPin("Reset", true, new Position(0, 0.50), EPinType.Data));
-            args.NewPins.Add(InsertPin("CountDirection", true, new Position(0, 0.75), EPinType.Data));
-            args.NewPins.Add(InsertPin("Result", false, new Position(1, 0.50), EPinType.Data));
+            args.NewPins.Add(InsertPin("CountInput", true, new Position(0, 0.25), EPinType.Digital));
+            args.NewPins.Add(InsertPin("Reset", true, new Position(0, 0.50), EPinType.Digital));
+            args.NewPins.Add(InsertPin("CountDirection", true, new Position(0, 0.75), EPinType.Digital));
+            args.NewPins.Add(InsertPin("Result", false, new Position(1, 0.50), EPinType.Digital));
 
             // This runs only after every pin is in args. Pins added later would not be part of
             // this notification.
@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         #region Overrides
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Pulse Counter";
 

@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Value = 121.0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.CommandMode,
+                Mode = EPackageMode.MemWrite,
                 Group = "Parameters"
             });
             _moduleParameters.Add(new NumericArrayParameter
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Values = LogCoeff,
                 ModuleId = Uid,
                 Offset = 1,
-                Mode = EPackageMode.CommandMode,
+                Mode = EPackageMode.MemWrite,
                 Group = "Parameters"
             });
 
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // path as later edits. This sets the abstracted parameters and ends with a
             // compute-and-tune notification.
             var e = new PluginPropertyChangedEventArgs();
-            e.NewProperties.Add(AddPluginProperty("Window (ms)", 121, EPluginPropertyType.Integer, EPropertyUsage.Enum));
-            e.NewProperties.Add(AddPluginProperty("Debug Mode", true, EPluginPropertyType.Integer, EPropertyUsage.Enum));
+            e.NewProperties.Add(AddPluginProperty("Window (ms)", 121, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(AddPluginProperty("Debug Mode", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, e);
         }
 
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override string ComputeReference => "A07012 (Compute Only).dll";
 
         /// <inheritdoc />
-        public override EShapeCategory ShapeCategory => EShapeCategory.AlgorithmPlugin;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Count of repetitions of the plugin. The value zero = no repetitions, one = two instances of the plugin, and so on.
@@ -317,7 +317,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Reset",
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Boolean,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -335,7 +335,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Input " + (i - 1),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Float32,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -347,7 +347,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "Level " + (i - 1),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Float32,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

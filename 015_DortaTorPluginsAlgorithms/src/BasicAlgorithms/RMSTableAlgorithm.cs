@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
     public override EShapeCategory ShapeCategory
     {
-      get { return EShapeCategory.Custom; }
+      get { return EShapeCategory.Processing; }
     }
 
     public override string Caption
@@ -94,8 +94,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
       pinArgs.NewPins.Add(new PinDefinition
       {
         Name         = "input",
-        PinType      = EPinType.Signal,
-        DataType     = EDataType.Scalar,
+        PinType      = EPinType.Analog,
+        DataType     = EDataType.Control,
         ChannelName  = PluginHelper.RegisterName(new AudioChannel()),
         IsTarget     = true,
         IsSource     = false,
@@ -106,8 +106,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
       pinArgs.NewPins.Add(new PinDefinition
       {
         Name         = "output",
-        PinType      = EPinType.Signal,
-        DataType     = EDataType.Matrix,
+        PinType      = EPinType.Analog,
+        DataType     = EDataType.Control,
         ChannelName  = PluginHelper.RegisterName(new AudioChannel()),
         IsTarget     = false,
         IsSource     = true,
@@ -126,72 +126,72 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
           {
             Name = Level,
             Value = 70,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = Factor,
             Value = 10000,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = Expression,
             Value = 10,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
         {
           Name = Index,
           Value = 0,
-          PropertyUsage = EPropertyUsage.User,
-          PropertyType = EPluginPropertyType.Numeric
+          PropertyUsage = EPropertyUsage.UserSetting,
+          PropertyType = EPluginPropertyType.PluginSpecific
         });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = OvFlowTime,
             Value = 2000,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = InitialTime,
             Value = 0,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = CoeffSize,
             Value = 4,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = LookbackPeriod,
             Value = 10000,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       args.NewProperties.Add(
         new PluginProperty
           {
             Name = UpdatePeriod,
             Value = 0,
-            PropertyUsage = EPropertyUsage.User,
-            PropertyType = EPluginPropertyType.Numeric
+            PropertyUsage = EPropertyUsage.UserSetting,
+            PropertyType = EPluginPropertyType.PluginSpecific
           });
       // The default table is TableSize zeros, which gives 33 entries at offset Logcoeffs.Length +
       // 3.
@@ -200,8 +200,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
           { 
             Name = ValuesTablesName, 
             Value = Enumerable.Range(0, TableSize).Select(_ => Convert.ToDouble(0, CultureInfo.CurrentCulture)).ToList(), 
-            PropertyUsage = EPropertyUsage.User, 
-            PropertyType = EPluginPropertyType.Numeric,
+            PropertyUsage = EPropertyUsage.UserSetting, 
+            PropertyType = EPluginPropertyType.PluginSpecific,
           });
 
       // This Configure call raises a compute and tune notification while the object is still being
@@ -342,7 +342,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
       // default format.
       if (value.Name == Index)
       {
-        moduleParameter.DataFormat = EDataFormat.uint32;
+        moduleParameter.DataFormat = EDataFormat.Integer32;
       }
       _moduleParameters.Add(moduleParameter);
     }

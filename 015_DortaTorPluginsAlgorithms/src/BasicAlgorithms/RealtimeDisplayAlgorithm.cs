@@ -23,14 +23,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             // This read parameter is the request sent to the device when a current value is
             // wanted. Configure later resets its ModuleId to Uid.
-            _moduleParameters.Add(new NumericParameter() { Name = "GetCurrentValue", ModuleId = Uid, Mode = EPackageMode.Read });
+            _moduleParameters.Add(new NumericParameter() { Name = "GetCurrentValue", ModuleId = Uid, Mode = EPackageMode.ReadRequest });
 
             var args = new PinChangedEventArgs();
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Input",
-                PinType = EPinType.Data,
-                DataType = EDataType.Any,
+                PinType = EPinType.Digital,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -41,8 +41,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Output",
-                PinType = EPinType.Data,
-                DataType = EDataType.Any,
+                PinType = EPinType.Digital,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -55,15 +55,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             //Configure all you plugin properties
             var args2 = new PluginPropertyChangedEventArgs();
-            args2.NewProperties.Add(AddPluginProperty("DisplayPrecision", 2d, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("Interval", 1, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("OffsetValue", 2d, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("Scale", -2d, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("StoreValue", true, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("ValueImportedPriorConnect", false, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("WaveEndTime", 1, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("GetCurrentValue", false, EPluginPropertyType.String, EPropertyUsage.Public));
-            args2.NewProperties.Add(AddPluginProperty("DebugMode", false, EPluginPropertyType.String, EPropertyUsage.Public));
+            args2.NewProperties.Add(AddPluginProperty("DisplayPrecision", 2d, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("Interval", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("OffsetValue", 2d, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("Scale", -2d, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("StoreValue", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("ValueImportedPriorConnect", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("WaveEndTime", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("GetCurrentValue", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args2.NewProperties.Add(AddPluginProperty("DebugMode", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // All nine properties go out in one notification. The NewProperties branch of
             // Configure therefore updates them together.
             Configure(this, args2);
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         #region Public Properties
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Real Time Display";
 

@@ -31,15 +31,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // count property's initial value.
             pins = 1;
             var pinArgs = new PinChangedEventArgs();
-            pinArgs.NewPins.Add(InsertPin("Sync Output", false, new Position(1, 0.5), EPinType.Digital, EDataType.Int));
+            pinArgs.NewPins.Add(InsertPin("Sync Output", false, new Position(1, 0.5), EPinType.Digital, EDataType.Control));
             // The pin is configured before the properties, so the pin list already holds the sync
             // output when the count property triggers the pin layout.
             Configure(this, pinArgs);
             var changeArgs = new PluginPropertyChangedEventArgs(); 
             // The output count is chosen from a list of 1 to 15.
-            changeArgs.NewProperties.Add(new PluginProperty { Name = "AdditionalMACAs", Value = pins, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.ListSelect, ItemSource = GenerateUIntCollection(1, 15) });
-            changeArgs.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "SigmaValue", Value = false, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.Bidirectional });
-            changeArgs.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "MACAAdditionalDataMemStartAddress", Value = 61440, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.Bidirectional });
+            changeArgs.NewProperties.Add(new PluginProperty { Name = "AdditionalMACAs", Value = pins, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, ItemSource = GenerateUIntCollection(1, 15) });
+            changeArgs.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "SigmaValue", Value = false, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            changeArgs.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "MACAAdditionalDataMemStartAddress", Value = 61440, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             Configure(this, changeArgs);
         }
 
@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.DoubleHexagon;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -210,8 +210,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     // 2 and 3.
                     for (var j = _moduleParameters.Count; j < pins; j++)
                     {
-                        changed.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "AdditionalMACAData" + j.ToString(CultureInfo.CurrentCulture), Value = 61440, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.Bidirectional });
-                        changed.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "AdditionalMACA" + j.ToString(CultureInfo.CurrentCulture), Value = false, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.Bidirectional });
+                        changed.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "AdditionalMACAData" + j.ToString(CultureInfo.CurrentCulture), Value = 61440, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+                        changed.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "AdditionalMACA" + j.ToString(CultureInfo.CurrentCulture), Value = false, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
                     }
 
                     // Settings are dropped from the highest index down, so the remaining names
@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         _abstractedParameters.Add(new NumericParameter { Name = k.Name, Value = Convert.ToDouble(k.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 61440, MaxValue = 63632 });
 
                         // We need also to add this abstract parameter in Hex representation
-                        _moduleParameters.Add(new NumericParameter { Name = k.Name.Replace("AdditionalMACAData", "AdditionalMACAHexData"), Value = Convert.ToDouble(k.Value, CultureInfo.CurrentCulture), ModuleId = Uid, DataFormat = EDataFormat.HEX });
+                        _moduleParameters.Add(new NumericParameter { Name = k.Name.Replace("AdditionalMACAData", "AdditionalMACAHexData"), Value = Convert.ToDouble(k.Value, CultureInfo.CurrentCulture), ModuleId = Uid, DataFormat = EDataFormat.Hexadecimal });
                     }
                     else if (k.Name.Equals("AdditionalMACAs", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -331,7 +331,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "Maca" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Digital,
-                    DataType = EDataType.Int,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

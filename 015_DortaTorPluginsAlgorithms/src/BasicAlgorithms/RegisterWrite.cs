@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // The CFG pin is a Sink but is inserted without the IsTarget flag set here, so pin
             // counting and layout in GeneratePinChangedArgs leave it at its fixed position.
             pinChange.NewPins.Add(
-                InsertPin("CFG", true, new Position(0, 0.5), EPinType.Sink, EDataType.FixedPoint));
+                InsertPin("CFG", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, pinChange);
 
             var moduleSetupArgs = new PluginPropertyChangedEventArgs();
@@ -33,9 +33,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Inputs",
                 Value = _inputs,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.BothDirections,
-                PropertyUsage = EPropertyUsage.UIParameter,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune,
                 ItemSource = GenerateUIntCollection(1, 15)
             });
 
@@ -44,8 +44,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = "DO_Mode",
                 Value = false,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.BothDirections
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             moduleSetupArgs.NewProperties.Add(new PluginProperty
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = "ADDR_9_0",
                 Value = 0xF000,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.BothDirections
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             Configure(this, moduleSetupArgs);
@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference => "dispatch:BaseAlgorithms8";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.ProcessingBlock;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -144,8 +144,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             OwnerUid = Uid,
                             Name = "ADDR_9_0" + j.ToString(CultureInfo.CurrentCulture),
                             Value = 0xF000,
-                            PropertyType = EPluginPropertyType.Int,
-                            UpdateDirection = EPropertyUpdateDirection.BothDirections
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
 
                         pluginChangedEventArgs.NewProperties.Add(new PluginProperty
@@ -153,8 +153,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             OwnerUid = Uid,
                             Name = "DATA_14_0" + j.ToString(CultureInfo.CurrentCulture),
                             Value = false,
-                            PropertyType = EPluginPropertyType.Int,
-                            UpdateDirection = EPropertyUpdateDirection.BothDirections
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
 
@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 Name = pluginProperty.Name.Replace("ADDR_9_0", "_inputA"),
                                 Value = Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture),
                                 ModuleId = Uid,
-                                DataFormat = EDataFormat.FixedPoint
+                                DataFormat = EDataFormat.Integer32
                             });
                     }
                     else if (pluginProperty.Name.Equals("Inputs", StringComparison.CurrentCultureIgnoreCase))
@@ -285,8 +285,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     new PinDefinition
                     {
                         Name = "InputA" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Sink,
-                        DataType = EDataType.FixedPoint,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

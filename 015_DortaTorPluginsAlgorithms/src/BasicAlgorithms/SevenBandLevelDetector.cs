@@ -33,8 +33,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             e.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = EPinType.Target,
-                DataType = EDataType.FXP,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -45,8 +45,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             e.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.Target,
-                DataType = EDataType.FXP,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -70,9 +70,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Name = "BandLevel" + i.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Float,
-                        UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                        PropertyUsage = EPropertyUsage.ReadOnly
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
             }
 
@@ -84,9 +84,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                      Name = "BandLevelsArray",
                      Value = false,
                      OwnerUid = Uid,
-                     PropertyType = EPluginPropertyType.Float,
-                     UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                     PropertyUsage = EPropertyUsage.ReadOnly
+                     PropertyType = EPluginPropertyType.PluginSpecific,
+                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                     PropertyUsage = EPropertyUsage.UserSetting
                  });
 
             propertiesArgs.NewProperties.Add(
@@ -95,9 +95,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                      Name = "BandLevelsJSONPacket",
                      Value = false,
                      OwnerUid = Uid,
-                     PropertyType = EPluginPropertyType.Float,
-                     UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                     PropertyUsage = EPropertyUsage.ReadOnly
+                     PropertyType = EPluginPropertyType.PluginSpecific,
+                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                     PropertyUsage = EPropertyUsage.UserSetting
                  });
 
             Configure(this, propertiesArgs);
@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = "AlgModuleId",
                     Value = 7,
                     ModuleId = Uid,
-                    Mode = EPackageMode.target,
+                    Mode = EPackageMode.MemWrite,
                     SkipCaptureDisplay = true,
                     Offset = Convert.ToUInt32(35 + _coeffs.Length + 3)
                 });
@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Mixed;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "7-Band Level Detector";
 
@@ -326,7 +326,7 @@ This algorithm splits the input signal into seven parts using fixed frequency fi
                     Name = "Envelop Free Parameter",
                     Value = FS * 0.01,
                     ModuleId = Uid,
-                    DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Exp,
+                    DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined,
                     Offset = Convert.ToUInt32(offset + _coeffs.Length + 1)
                 });
             // The 35 here counts the seven five-coefficient sections. Changing the number of bands
@@ -484,7 +484,7 @@ This algorithm splits the input signal into seven parts using fixed frequency fi
                     Name = "Envelop Free Parameter",
                     Value = FS * 0.01,
                     ModuleId = Uid,
-                    DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Exp,
+                    DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined,
                     Offset = Convert.ToUInt32(offset + _coeffs.Length + 1)
                 });
             _moduleParameters.Add(

@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <value>
         /// The shape category.
         /// </value>
-        public override EShapeCategory ShapeCategory { get; } = EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory { get; } = EShapeCategory.Processing;
 
         /// <summary>
         /// Reads the channel count from the "Number of Channels" plugin property rather than from
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                       Value = 0,
                                       ModuleId = Uid,
                                       Offset = 0,
-                                      Mode = EPackageMode.Result,
+                                      Mode = EPackageMode.ReadResult,
                                       Group = "Result",
                 });
             // Result parameters are told apart by Offset (0, 1, 2), so a new result entry needs
@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                       Value = 0,
                                       ModuleId = Uid,
                                       Offset = 1,
-                                      Mode = EPackageMode.Result,
+                                      Mode = EPackageMode.ReadResult,
                                       Group = "Result",
                 });
             // Starts at 0.0001, the same floor added before the logarithm in the dB conversion, so
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                       Value = 0.0001,
                                       ModuleId = Uid,
                                       Offset = 2,
-                                      Mode = EPackageMode.Result,
+                                      Mode = EPackageMode.ReadResult,
                                       Group = "Result",
                 });
 
@@ -200,8 +200,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             pinUpdate.NewPins.Add(new PinDefinition
                                   {
                                       Name = "Input",
-                                      PinType = EPinType.Target,
-                                      DataType = EDataType.Static,
+                                      PinType = EPinType.Analog,
+                                      DataType = EDataType.Control,
                                       IsTarget = false,
                                       IsSource = true,
                                       IsEnabled = true,
@@ -225,17 +225,17 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                    {
                                        Name = "Number of Channels",
                                        Value = _maxChannel,
-                                       PropertyUsage = EPropertyUsage.UI | EPropertyUsage.ReadOnly,
+                                       PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                                        Description = "Maximum number of channel this module has to compute",
                                        ItemSource = GenerateUIntCollection(1, 20)
 
                });
 
             //Level Detection
-            args.NewProperties.Add(AddPluginProperty("Level Detection (dB)", -60, EPluginPropertyType.Float, EPropertyUsage.Visible));
+            args.NewProperties.Add(AddPluginProperty("Level Detection (dB)", -60, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             //No of ms signal must be presence before detected
-            args.NewProperties.Add(AddPluginProperty("Time (ms)", 120, EPluginPropertyType.Float, EPropertyUsage.Visible));
+            args.NewProperties.Add(AddPluginProperty("Time (ms)", 120, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             #endregion
 
             //Needed to notify UI to update

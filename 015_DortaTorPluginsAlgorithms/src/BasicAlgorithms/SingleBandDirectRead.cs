@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             pinUpdate.NewPins.Add(new PinDefinition
                                   {
                                       Name = "Input",
-                                      PinType = EPinType.Target,
-                                      DataType = EDataType.Static,
+                                      PinType = EPinType.Analog,
+                                      DataType = EDataType.Control,
                                       IsTarget = true,
                                       IsSource = false,
                                       IsEnabled = true,
@@ -54,8 +54,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             pinUpdate.NewPins.Add(new PinDefinition
                                   {
                                       Name = "Output",
-                                      PinType = EPinType.Target,
-                                      DataType = EDataType.Static,
+                                      PinType = EPinType.Analog,
+                                      DataType = EDataType.Control,
                                       IsTarget = false,
                                       IsSource = true,
                                       IsEnabled = true,
@@ -77,9 +77,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                        Name = "Result (dB)",
                                        Value = 0,
                                        OwnerUid = Uid,
-                                       PropertyType = EPluginPropertyType.Float,
-                                       UpdateDirection = EPropertyUpdateDirection.SourceBusCommunicator,
-                                       PropertyUsage = EPropertyUsage.Visible
+                                       PropertyType = EPluginPropertyType.PluginSpecific,
+                                       UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                       PropertyUsage = EPropertyUsage.UserSetting
                                    });
 
             //Read back property
@@ -88,9 +88,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                        Name = "FFT",
                                        Value = false,
                                        OwnerUid = Uid,
-                                       PropertyType = EPluginPropertyType.Float,
-                                       UpdateDirection = EPropertyUpdateDirection.SourceBusCommunicator,
-                                       PropertyUsage = EPropertyUsage.Visible
+                                       PropertyType = EPluginPropertyType.PluginSpecific,
+                                       UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                       PropertyUsage = EPropertyUsage.UserSetting
                                    });
 
             // "Result" is the property through which the raw hardware read-back arrives. SendToHw
@@ -100,9 +100,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                        Name = "Result",
                                        Value = false,
                                        OwnerUid = Uid,
-                                       PropertyType = EPluginPropertyType.Float,
-                                       UpdateDirection = EPropertyUpdateDirection.SourceBusCommunicator,
-                                       PropertyUsage = EPropertyUsage.Visible
+                                       PropertyType = EPluginPropertyType.PluginSpecific,
+                                       UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                       PropertyUsage = EPropertyUsage.UserSetting
                                    });
 
             // Built only after Uid exists. Configure reassigns ModuleId anyway, in case Uid
@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                     Value = 1,
                                     ModuleId = Uid,
                                     SkipCaptureDisplay = true,
-                                    Mode = EPackageMode.Read
+                                    Mode = EPackageMode.ReadRequest
                                 }
                             };
             // The same read parameter is also registered as a module parameter so the shared
@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                       Value = 1,
                                       ModuleId = Uid,
                                       SkipCaptureDisplay = true,
-                                      Mode = EPackageMode.Read
+                                      Mode = EPackageMode.ReadRequest
                                   });
             #endregion
 
@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <value>
         /// The shape category.
         /// </value>
-        public override EShapeCategory ShapeCategory { get; } = EShapeCategory.Operand;
+        public override EShapeCategory ShapeCategory { get; } = EShapeCategory.Processing;
 
         /// <summary>
         /// Text displayed on the canvas.

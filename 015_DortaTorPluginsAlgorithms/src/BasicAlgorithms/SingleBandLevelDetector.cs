@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
     {
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Single Band Level Detector";
 
@@ -55,8 +55,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                    new PinDefinition
                    {
                        Name = "Input Channel",
-                       PinType = EPinType.IChannel,
-                       DataType = EDataType.Any,
+                       PinType = EPinType.Analog,
+                       DataType = EDataType.Control,
                        IsTarget = true,
                        IsSource = false,
                        IsEnabled = true,
@@ -67,8 +67,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                    new PinDefinition
                    {
                        Name = "Output Channel",
-                       PinType = EPinType.IChannel,
-                       DataType = EDataType.Any,
+                       PinType = EPinType.Analog,
+                       DataType = EDataType.Control,
                        IsTarget = false,
                        IsSource = true,
                        IsEnabled = true,
@@ -88,27 +88,27 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = @"_SigmaStudioId",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.TargetToUi,
-                PropertyUsage = EPropertyUsage.Default | EPropertyUsage.Browsable | EPropertyUsage.Expandable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             };
             var sModule = new PluginProperty
             {
                 Name = @"_SigmaStudioModule",
                 Value = false,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.TargetToUi,
-                PropertyUsage = EPropertyUsage.Default | EPropertyUsage.Browsable | EPropertyUsage.Expandable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             };
             var assigned = new PluginProperty
             {
                 Name = @"_AllModulesAssigned",
                 Value = false,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.ReadOnly,
-                UpdateDirection = EPropertyUpdateDirection.TargetToUi,
-                PropertyUsage = EPropertyUsage.Default | EPropertyUsage.Browsable | EPropertyUsage.Expandable,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
             };
 
             #endregion
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = @"Long Time Constant",
                 Value = dspValue,
                 ModuleId = this.Uid,
-                DataFormat = EDataFormat.Decimal,
+                DataFormat = EDataFormat.TargetDefined,
                 Offset = Convert.ToUInt32(coefficientsList.Length + 2),
             });
 

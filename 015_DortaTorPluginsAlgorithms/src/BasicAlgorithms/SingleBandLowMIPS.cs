@@ -33,18 +33,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			_readBackModuleParameters = new List<IParameter>();
 			_readBackModuleParameters.Add(new NumericParameter()
 			{
-				DataFormat = EDataFormat.FLOAT32s,
+				DataFormat = EDataFormat.SinglePrecisionFloat,
 				Name = "PeakMagnitudeLow",
 				SkipCaptureDisplay = true,
-				Mode = EPackageMode.READ,
+				Mode = EPackageMode.ReadRequest,
 				ModuleId = this.Uid
 			});
 			_readBackModuleParameters.Add(new NumericParameter()
 			{
-				DataFormat = EDataFormat.FLOAT32s,
+				DataFormat = EDataFormat.SinglePrecisionFloat,
 				Name = "PeakMagnitude",
 				SkipCaptureDisplay = true,
-				Mode = EPackageMode.READ,
+				Mode = EPackageMode.ReadRequest,
 				ModuleId = this.Uid
 			});
 
@@ -52,8 +52,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			pinConfigItems.NewPins.Add(new PinDefinition
 			{
 				Name = "ANALYZE",
-				PinType = EPinType.STANDARD,
-				DataType = EDataType.DEFAULT,
+				PinType = EPinType.Analog,
+				DataType = EDataType.Control,
 				IsTarget = true,
 				IsSource = false,
 				IsEnabled = true,
@@ -64,8 +64,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			pinConfigItems.NewPins.Add(new PinDefinition
 			{
 				Name = "OUT",
-				PinType = EPinType.STANDARD,
-				DataType = EDataType.DEFAULT,
+				PinType = EPinType.Analog,
+				DataType = EDataType.Control,
 				IsTarget = false,
 				IsSource = true,
 				IsEnabled = true,
@@ -81,33 +81,33 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = "OutMag",
 				Value = 0,
 				OwnerUid = this.Uid,
-				PropertyType = EPluginPropertyType.INT32,
-				UpdateDirection = EPropertyUpdateDirection.OUTGOING,
-				PropertyUsage = EPropertyUsage.USER
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+				PropertyUsage = EPropertyUsage.UserSetting
 			}); propertyDictionary.NewProperties.Add(new PluginProperty
 			{
 				Name = "Averaging",
 				Value = false,
 				OwnerUid = this.Uid,
-				PropertyType = EPluginPropertyType.INT32,
-				UpdateDirection = EPropertyUpdateDirection.OUTGOING,
-				PropertyUsage = EPropertyUsage.USER
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});  
 			propertyDictionary.NewProperties.Add(new PluginProperty
 			{
 				Name = "AveragingFactor",
 				Value = false,
 				OwnerUid = this.Uid,
-				PropertyType = EPluginPropertyType.INT32,
-				UpdateDirection = EPropertyUpdateDirection.OUTGOING,
-				PropertyUsage = EPropertyUsage.USER
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			Configure(this, propertyDictionary);
 
 		}
 
 		public override string ComputeReference => string.Empty;
-		public override EShapeCategory ShapeCategory => EShapeCategory.RECTANGLE_SMALL;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 		public override string Caption => "SingleBandLowMIPS Detect";
 		public override string TreeHierarchy => "Algorithms";
 		public override string UiReference => "BaseAlgorithms/UiExpanded/SingleBandLowMIPS/SingleBandLowMIPSExpanded.xaml";

@@ -18,19 +18,19 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public SingleBandRunningAvg() : base()
         {
             PinChangedEventArgs pins = new PinChangedEventArgs();
-            pins.NewPins.Add(new PinDefinition { Name = "Input", PinType = EPinType.Classic, DataType = EDataType.ANALOG, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pins.NewPins.Add(new PinDefinition { Name = "Output", PinType = EPinType.Classic, DataType = EDataType.ANALOG, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pins.NewPins.Add(new PinDefinition { Name = "Input", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pins.NewPins.Add(new PinDefinition { Name = "Output", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             // Pins are configured first; the properties are configured only at the end, after
             // PlayMaster exists, because Configure with properties touches PlayMaster.
             Configure(this, pins);
 
             PluginPropertyChangedEventArgs properties = new PluginPropertyChangedEventArgs();
 
-            properties.NewProperties.Add(new PluginProperty { Name = "out", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.INTEGER, UpdateDirection = EPropertyUpdateDirection.OUTPUT_ONLY, PropertyUsage = EPropertyUsage.HIDDEN });
+            properties.NewProperties.Add(new PluginProperty { Name = "out", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput, PropertyUsage = EPropertyUsage.None });
 
-            properties.NewProperties.Add(new PluginProperty { Name = "debug2", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.INTEGER, UpdateDirection = EPropertyUpdateDirection.OUTPUT_ONLY, PropertyUsage = EPropertyUsage.HIDDEN });
+            properties.NewProperties.Add(new PluginProperty { Name = "debug2", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput, PropertyUsage = EPropertyUsage.None });
 
-            properties.NewProperties.Add(new PluginProperty { Name = "Output External Target", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.INTEGER, UpdateDirection = EPropertyUpdateDirection.OUTPUT_ONLY, PropertyUsage = EPropertyUsage.HIDDEN });
+            properties.NewProperties.Add(new PluginProperty { Name = "Output External Target", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput, PropertyUsage = EPropertyUsage.None });
 
             // PlayMaster holds the parameter read back from the target; it is kept apart from
             // _moduleParameters, which carries configuration such as alpha.
@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
               Value = 1,
               ModuleId = base.Uid,  
               SkipCaptureDisplay = true,
-              Mode = TypeDefinitions.Package.EPackageMode.Target   
+              Mode = TypeDefinitions.Package.EPackageMode.MemWrite   
             }};
 
             _moduleParameters.Add(new NumericParameter
@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
               Name = "alpha",
               Value = 0.999,
               ModuleId = base.Uid,   
-              Mode = TypeDefinitions.Package.EPackageMode.Config,
+              Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
               Group="Settings"
             });
 
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             get
             {
-                return EShapeCategory.PARTS;
+                return EShapeCategory.Processing;
             }
         }
 

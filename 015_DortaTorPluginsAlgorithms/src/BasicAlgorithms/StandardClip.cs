@@ -40,54 +40,54 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Number of AE (Auxillary Effect) Pins",
                 Value = channelCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NUMBER,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = 0,
-                PropertyUsage = EPropertyUsage.LOCAL | EPropertyUsage.RELOAD
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Clip High",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NUMBER,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = 0,
-                PropertyUsage = EPropertyUsage.GUI
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Clip Low",
                 Value = -1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NUMBER,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = 0,
-                PropertyUsage = EPropertyUsage.GUI
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Clipping Type",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NUMBER,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = 0,
-                PropertyUsage = EPropertyUsage.LOCAL
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = Uid,
                 Name = "BitWidth",
                 Value = 8,
-                PropertyType = EPluginPropertyType.NUMBER,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = 0,
-                PropertyUsage = EPropertyUsage.GUI
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = Uid,
                 Name = "Float_Fixed",
                 Value = 24,
-                PropertyType = EPluginPropertyType.NUMBER,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = 0,
-                PropertyUsage = EPropertyUsage.GUI
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Every property carries this instance's Uid, so Configure takes its new-property
             // branch here. It creates the pins for the starting channel count and the starting
@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// </summary>
         /// <value> the type of shape this master plugin is</value>
         /// <returns></returns>
-        public override EShapeCategory ShapeCategory => EShapeCategory.TRANSFORMER;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The caption that will appear on the GUI
@@ -304,12 +304,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         case 2:
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
-                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.Q827);
+                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
-                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.Q827);
+                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             break;
@@ -318,12 +318,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
-                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.Q131);
+                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.FixPoint1d31);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
-                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.Q131);
+                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.FixPoint1d31);
                             }
 
                             break;
@@ -331,12 +331,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         case 8:
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
-                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.F2428);
+                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
-                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.F2428);
+                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             break;
@@ -345,12 +345,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
-                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.F32);
+                                _moduleParameters.Single(t => t.Name == "Num Float 1").UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
-                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.F32);
+                                _moduleParameters.Single(t => t.Name == "X_In").UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             break;
@@ -480,13 +480,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
                                 _moduleParameters.Single(t => t.Name == "Num Float 1")
-                                    .UpdateDataFormat(EDataFormat.Q827);
+                                    .UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
                                 _moduleParameters.Single(t => t.Name == "X_In")
-                                    .UpdateDataFormat(EDataFormat.Q827);
+                                    .UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             break;
@@ -496,13 +496,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
                                 _moduleParameters.Single(t => t.Name == "Num Float 1")
-                                    .UpdateDataFormat(EDataFormat.Q131);
+                                    .UpdateDataFormat(EDataFormat.FixPoint1d31);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
                                 _moduleParameters.Single(t => t.Name == "X_In")
-                                    .UpdateDataFormat(EDataFormat.Q131);
+                                    .UpdateDataFormat(EDataFormat.FixPoint1d31);
                             }
 
                             break;
@@ -512,13 +512,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
                                 _moduleParameters.Single(t => t.Name == "Num Float 1")
-                                    .UpdateDataFormat(EDataFormat.F2428);
+                                    .UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
                                 _moduleParameters.Single(t => t.Name == "X_In")
-                                    .UpdateDataFormat(EDataFormat.F2428);
+                                    .UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             break;
@@ -528,13 +528,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             if (_moduleParameters.Any(t => t.Name == "Num Float 1"))
                             {
                                 _moduleParameters.Single(t => t.Name == "Num Float 1")
-                                    .UpdateDataFormat(EDataFormat.F32);
+                                    .UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             if (_moduleParameters.Any(t => t.Name == "X_In"))
                             {
                                 _moduleParameters.Single(t => t.Name == "X_In")
-                                    .UpdateDataFormat(EDataFormat.F32);
+                                    .UpdateDataFormat(EDataFormat.TargetDefined);
                             }
 
                             break;
@@ -620,8 +620,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "SignalIn" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ANALOG,
-                        DataType = EDataType.NUMERIC,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -634,8 +634,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "SignalOut" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ANALOG,
-                        DataType = EDataType.NUMERIC,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

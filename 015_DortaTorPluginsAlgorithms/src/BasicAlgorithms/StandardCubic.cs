@@ -28,14 +28,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             AddNumericParam("Input Gain", true, 0.1, 10, 1.0);
             AddBooleanParam("AutoGenerate", true, true);
 
-            _moduleParameters.Add(new NumericParameter { Name = "Input Gain", Value = 1.0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.All, Group = "Channel" });
-            _moduleParameters.Add(new NumericParameter { Name = "Output Gain", Value = 1.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.All, Group = "Channel" });
+            _moduleParameters.Add(new NumericParameter { Name = "Input Gain", Value = 1.0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.MemWrite, Group = "Channel" });
+            _moduleParameters.Add(new NumericParameter { Name = "Output Gain", Value = 1.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.MemWrite, Group = "Channel" });
             
             var args = new PluginPropertyChangedEventArgs();
 
-            args.NewProperties.Add(AddPluginProperty("AutoGenerate", true, EPluginPropertyType.Standard, EPropertyUsage.Mandatory));
-            args.NewProperties.Add(AddPluginProperty("Input Gain", 1, EPluginPropertyType.Standard, EPropertyUsage.Mandatory));
-            args.NewProperties.Add(AddPluginProperty("NumInputOutput", _numInput, EPluginPropertyType.Standard, EPropertyUsage.Protected));
+            args.NewProperties.Add(AddPluginProperty("AutoGenerate", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("Input Gain", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("NumInputOutput", _numInput, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             
             // With no pins yet, the existing input and output counts are both zero, so this call
             // creates the first Input0/Output0 pair.
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference { get => "fDemoStdCubic"; }
 
-        public override EShapeCategory ShapeCategory { get => EShapeCategory.Processor; }
+        public override EShapeCategory ShapeCategory { get => EShapeCategory.Processing; }
 
         public override int RepCount
         {
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         {
                             Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
                             PinType = EPinType.Analog,
-                            DataType = EDataType.Continuous,
+                            DataType = EDataType.Audio,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         {
                             Name = "Output" +  i.ToString(CultureInfo.CurrentCulture),
                             PinType = EPinType.Analog,
-                            DataType = EDataType.Continuous,
+                            DataType = EDataType.Audio,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,

@@ -21,22 +21,22 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public StopWatch()
         {
            AddBooleanParam("Reset", true, false);
-            _moduleParameters.Add(new NumericParameter() { Name = "Reset", Value = 1.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.All, Group = "Control" });
+            _moduleParameters.Add(new NumericParameter() { Name = "Reset", Value = 1.0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.MemWrite, Group = "Control" });
 
             // Add Plugin properties
             PluginPropertyChangedEventArgs pArgs = new PluginPropertyChangedEventArgs();
             // Configuring the Reset property before the pins are added means its parameters are
             // already assigned when the first compute event is raised.
-            pArgs.NewProperties.Add(AddPluginProperty("Reset", false, EPluginPropertyType.Standard, EPropertyUsage.Mandatory));
+            pArgs.NewProperties.Add(AddPluginProperty("Reset", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, pArgs);
 
             // Add pin
             PinChangedEventArgs pinEvent = new PinChangedEventArgs();
             // The control inputs sit on the left edge at 0.35 and 0.7 of the height. The output is
             // centred on the right edge.
-            pinEvent.NewPins.Add(InsertPin("Control", true, new Position(0, 0.35), EPinType.Analog, EDataType.Continuous));
-            pinEvent.NewPins.Add(InsertPin("Control 2", true, new Position(0, 0.7), EPinType.Analog, EDataType.Continuous));
-            pinEvent.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Continuous));
+            pinEvent.NewPins.Add(InsertPin("Control", true, new Position(0, 0.35), EPinType.Analog, EDataType.Audio));
+            pinEvent.NewPins.Add(InsertPin("Control 2", true, new Position(0, 0.7), EPinType.Analog, EDataType.Audio));
+            pinEvent.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio));
 
             Configure(this, pinEvent);
         }
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override string ComputeReference { get => "fStopWatch"; }
 
-        public override EShapeCategory ShapeCategory { get => EShapeCategory.Processor; }
+        public override EShapeCategory ShapeCategory { get => EShapeCategory.Processing; }
 
         public override string Caption
         {

@@ -18,11 +18,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             PinChangedEventArgs _PinChangedEvent = new PinChangedEventArgs();
             // The second coordinate spreads the three left pins evenly down the edge at .25, .5
             // and .75, so they never overlap.
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_SIGNAL, true, new Position(0, .25), EPinType.In, EDataType.Datastream));
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESETSIGNAL, true, new Position(0, .5), EPinType.In, EDataType.Datastream));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_SIGNAL, true, new Position(0, .25), EPinType.Analog, EDataType.Audio));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESETSIGNAL, true, new Position(0, .5), EPinType.Analog, EDataType.Audio));
             // Start is the only pin that carries an integer rather than a datastream.
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_START, true, new Position(0, .75), EPinType.In, EDataType.Integer));
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESULT, false, new Position(1, .5), EPinType.In, EDataType.Datastream));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_START, true, new Position(0, .75), EPinType.Analog, EDataType.Control));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESULT, false, new Position(1, .5), EPinType.Analog, EDataType.Audio));
             // Configure runs only after every pin has been inserted, so the single change event it
             // receives lists all of them at once.
             Configure(this, _PinChangedEvent);
@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Category of this plugin. Used in the Codec function definition within a Diagrams's XML. Also used internally.
         /// </summary>
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Algorithm; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         /// <summary>
         /// Caption of the plugin. Used e.g. as name in the GUI.

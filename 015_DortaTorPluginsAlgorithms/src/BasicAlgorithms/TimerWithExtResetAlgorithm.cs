@@ -16,9 +16,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             PinChangedEventArgs _PinChangedEvent = new PinChangedEventArgs();
             // The timer has no start pin. Its two left inputs sit at .35 and .7 of the edge
             // height, and the result sits mid-right at .5.
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_SIGNAL, true, new Position(0, .35), EPinType.In, EDataType.Datastream));
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESETSIGNAL, true, new Position(0, .7), EPinType.In, EDataType.Datastream));
-            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESULT, false, new Position(1, .5), EPinType.In, EDataType.Datastream));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_SIGNAL, true, new Position(0, .35), EPinType.Analog, EDataType.Audio));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESETSIGNAL, true, new Position(0, .7), EPinType.Analog, EDataType.Audio));
+            _PinChangedEvent.NewPins.Add(InsertPin(TypeDefinitions.Properties.StringResources.TAG_RESULT, false, new Position(1, .5), EPinType.Analog, EDataType.Audio));
             // Configure runs only after every pin has been inserted, so the single change event
             // lists all three pins.
             Configure(this, _PinChangedEvent);
@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Category of this plugin. Used in the Codec function definition within a Diagrams's XML. Also used internally.
         /// </summary>
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Algorithm; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         /// <summary>
         /// Caption of the plugin. Used e.g. as name in the GUI.

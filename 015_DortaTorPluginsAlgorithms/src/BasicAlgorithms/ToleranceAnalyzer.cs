@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				Name = "External OUT Number",
                 Value = _externalOutNumber,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Public,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection(1, 15)
             });
             
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "MaximumAmplitudeElongationExternalOut" + i.ToString(CultureInfo.InvariantCulture),
                     Value = 1,
-                    PropertyUsage = EPropertyUsage.Hidden,
+                    PropertyUsage = EPropertyUsage.None,
                     OwnerUid = this.Uid
                 });
 
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = "RMSErrorExternalOut" + i.ToString(CultureInfo.InvariantCulture),
                     Value = 1,
-                    PropertyUsage = EPropertyUsage.Hidden,
+                    PropertyUsage = EPropertyUsage.None,
                     OwnerUid = this.Uid
                 });
             }
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         /// <summary>
         /// Gets this plugin algorithm's category.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.KnownShape;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the number of repetitions for computing the analysis.
@@ -275,7 +275,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         {
                             Name = "VoltageAnalysisStatusExternalOut" + index.ToString(CultureInfo.InvariantCulture),
                             ModuleId = this.Uid,
-                            DataFormat = EDataFormat.Int32
+                            DataFormat = EDataFormat.Integer32
                         });
                     }
                 }
@@ -319,14 +319,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "MaximumAmplitudeElongationExternalOut" + j.ToString(CultureInfo.InvariantCulture),
                         Value = 1,
-                        PropertyUsage = EPropertyUsage.Hidden,
+                        PropertyUsage = EPropertyUsage.None,
                         OwnerUid = this.Uid
                     });
                     moreProperties.NewProperties.Add(new PluginProperty
                     {
                         Name = "RMSErrorExternalOut" + j.ToString(CultureInfo.InvariantCulture),
                         Value = 1,
-                        PropertyUsage = EPropertyUsage.Hidden,
+                        PropertyUsage = EPropertyUsage.None,
                         OwnerUid = this.Uid
                     });
                 }
@@ -461,7 +461,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "IN" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Digital,
-                        DataType = EDataType.Unspecified,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -475,7 +475,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         Name = "OUT" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Digital,
-                        DataType = EDataType.Unspecified,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -16,9 +16,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // The Partitions pin sits above Input so that partitions always come before data on
             // the left edge.
-            pinChangedEventArgs.NewPins.Add(InsertPin("Partitions", true, new Position(0.00, 0.35), EPinType.Strong, EDataType.Time));
-            pinChangedEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0.00, 0.70), EPinType.Strong, default(EDataType)));
-            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1.00, 0.50), EPinType.Strong, default(EDataType)));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Partitions", true, new Position(0.00, 0.35), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0.00, 0.70), EPinType.Analog, default(EDataType)));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1.00, 0.50), EPinType.Analog, default(EDataType)));
             Configure(this, pinChangedEventArgs);
         }
 
@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get => EShapeCategory.Bump;
+            get => EShapeCategory.Processing;
         }
 
         public override string Caption
@@ -80,9 +80,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Target",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Unsigned8,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Always,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of holds",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20)
             });
@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             Configure(this, argsProperty);
 
             PinChangedEventArgs args = new PinChangedEventArgs();
-            args.NewPins.Add(InsertPin("Partitions", true, new Position(0.00, 0.35), EPinType.Strong, EDataType.Time));
-            args.NewPins.Add(InsertPin("Input0", true, new Position(0.00, 0.70), EPinType.Strong, default(EDataType)));
-            args.NewPins.Add(InsertPin("Output0", false, new Position(1.00, 0.50), EPinType.Strong, default(EDataType)));
+            args.NewPins.Add(InsertPin("Partitions", true, new Position(0.00, 0.35), EPinType.Analog, EDataType.Audio));
+            args.NewPins.Add(InsertPin("Input0", true, new Position(0.00, 0.70), EPinType.Analog, default(EDataType)));
+            args.NewPins.Add(InsertPin("Output0", false, new Position(1.00, 0.50), EPinType.Analog, default(EDataType)));
             Configure(this, args);
         }
 
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get => EShapeCategory.Bump;
+            get => EShapeCategory.Processing;
         }
 
         public override int RepCount
@@ -275,8 +275,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Partitions",
-                        PinType = EPinType.Strong,
-                        DataType = EDataType.Time,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -290,7 +290,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Input" + (i - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Strong,
+                        PinType = EPinType.Analog,
                         DataType = default(EDataType),
                         IsTarget = true,
                         IsSource = false,
@@ -303,7 +303,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Output" + (i - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Strong,
+                        PinType = EPinType.Analog,
                         DataType = default(EDataType),
                         IsTarget = false,
                         IsSource = true,

@@ -41,18 +41,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // step.
             if (this.Name.Contains(Delay_TEXT))
             {
-                _moduleParameters.Add(new NumericParameter { Name = NumOfAffectedSources_TEXT, Value = 1, ModuleId = Uid, Offset = 0, DataFormat = EDataFormat.Raw, Mode = EPackageMode.All, Group = "General" });
+                _moduleParameters.Add(new NumericParameter { Name = NumOfAffectedSources_TEXT, Value = 1, ModuleId = Uid, Offset = 0, DataFormat = EDataFormat.TargetDefined, Mode = EPackageMode.MemWrite, Group = "General" });
             }
             var args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = NumOfControlSources_TEXT, Value = _numControl, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Read, PropertyUsage = EPropertyUsage.Normal, Description = "Controls the number of control signals connected to the module", ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20) });
-            args.NewProperties.Add(AddPluginProperty(NumOfAffectedSources_TEXT, 1, EPluginPropertyType.Integer));
+            args.NewProperties.Add(new PluginProperty { Name = NumOfControlSources_TEXT, Value = _numControl, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = "Controls the number of control signals connected to the module", ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20) });
+            args.NewProperties.Add(AddPluginProperty(NumOfAffectedSources_TEXT, 1, EPluginPropertyType.PluginSpecific));
             // The initial properties are passed through Configure so that the starting pins are
             // built by the same path as later changes.
             Configure(this, args);
         }
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Default; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override int RepCount
@@ -214,15 +214,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 if (i == 0)
                 {
-                    args.NewPins.Add(new PinDefinition { Name = Control_TEXT, PinType = EPinType.Digital, DataType = EDataType.Packet, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * deltaY1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = Control_TEXT, PinType = EPinType.Digital, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * deltaY1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
                 else
                 {
-                    args.NewPins.Add(new PinDefinition { Name = Audio_TEXT + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Digital, DataType = EDataType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * deltaY1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = Audio_TEXT + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Digital, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * deltaY1), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                     // The output uses deltaY2 and index i, not i + 1, because source slot i holds
                     // output i - 1. Example with 2 control sources: _numSource = 2 gives deltaY2 =
                     // 1/3, so output 0 sits at y = 1/3 and output 1 at y = 2/3.
-                    args.NewPins.Add(new PinDefinition { Name = Output_TEXT + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Digital, DataType = EDataType.Packet, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, i * deltaY2), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = Output_TEXT + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Digital, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, i * deltaY2), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
             int count = _pinDefinitions.Count;

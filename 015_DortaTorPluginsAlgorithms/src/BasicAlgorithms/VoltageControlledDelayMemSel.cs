@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Delay Offset Samples",
                 Value = 0,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Int
+                DataFormat = EDataFormat.Integer32
             });
 
             #endregion
@@ -102,24 +102,24 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "stereo",
                 Value = _numDryMixPins,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.OneTime,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Increase number of mix input pins",
                 ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 20)
             };
             eventArgsProperties.NewProperties.Add(numberOfHRLayersProperty);
 
-            eventArgsProperties.NewProperties.Add(AddPluginProperty("Delay Offset Samples", 0, EPluginPropertyType.Int,
-                EPropertyUsage.Basic));
-            eventArgsProperties.NewProperties.Add(AddPluginProperty("Memory Location", "Delay_1", EPluginPropertyType.Int,
-                EPropertyUsage.Basic));
-            eventArgsProperties.NewProperties.Add(AddPluginProperty("is_subsample", true, EPluginPropertyType.Int,
-                EPropertyUsage.Hidden));
-            eventArgsProperties.NewProperties.Add(AddPluginProperty("time_variant", 1, EPluginPropertyType.Int,
-                EPropertyUsage.Hidden));
-            eventArgsProperties.NewProperties.Add(AddPluginProperty("Tuned Delay", 40960, EPluginPropertyType.Int,
-                EPropertyUsage.Basic));
+            eventArgsProperties.NewProperties.Add(AddPluginProperty("Delay Offset Samples", 0, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
+            eventArgsProperties.NewProperties.Add(AddPluginProperty("Memory Location", "Delay_1", EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
+            eventArgsProperties.NewProperties.Add(AddPluginProperty("is_subsample", true, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            eventArgsProperties.NewProperties.Add(AddPluginProperty("time_variant", 1, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            eventArgsProperties.NewProperties.Add(AddPluginProperty("Tuned Delay", 40960, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             // Plugin property changes are handled in `Configure` method of the plugin
             Configure(this, eventArgsProperties);
@@ -146,8 +146,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = "Tuned Delay",
                     OwnerUid = Uid,
                     Value = 0,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.OneTime
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 foreach (var i in args.UpdatedProperties)
                 {
-                    if (i.Name == "Delay Offset Samples" && i.PropertyType == EPluginPropertyType.Int)
+                    if (i.Name == "Delay Offset Samples" && i.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         PublishMemories();
                     }
@@ -188,8 +188,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = "Delay Offset Samples",
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Int,
-                            UpdateDirection = EPropertyUpdateDirection.OneTime
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
 
                         // Resetting the delay to 0 calls PublishMemories for the new memory, and
@@ -208,14 +208,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             Name = "Delay Offset Samples",
                             Value = _tenativeMaxDelay,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Int,
-                            UpdateDirection = EPropertyUpdateDirection.OneTime
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
 
                         Configure(this, eventArgs1);
                         NotifyPropertyChanged(eventArgs1);
                     }
-                    else if (i.Name == "time_variant" && i.UpdateDirection == EPropertyUpdateDirection.ApplyChanges)
+                    else if (i.Name == "time_variant" && i.UpdateDirection == EPropertyUpdateDirection.Samelevel)
                     {
                         // Host reports on available memory are ignored while a memory switch is in
                         // progress.
@@ -242,15 +242,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 Name = "Tuned Delay",
                                 Value = MaxDelay + (IsSample ? memory : memory / (SampleRate / 1000.0)),
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.OneTime
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel
                             });
 
                             Configure(this, eventArgs2);
                             NotifyPropertyChanged(eventArgs2);
                         }
                     }
-                    else if (i.Name == "Tuned Delay" && i.PropertyType == EPluginPropertyType.Int)
+                    else if (i.Name == "Tuned Delay" && i.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         // Reset ui properties
                         (_abstractedParameters.SingleOrDefault(t => t.Name == i.Name) as NumericParameter).Value = Convert.ToDouble(i.Value, CultureInfo.CurrentCulture);
@@ -288,8 +288,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "Delay Offset Samples",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.OneTime
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             Configure(this, args);
             NotifyPropertyChanged(args);
@@ -302,8 +302,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = "Delay Offset Samples",
                     Value = IsSample ? 1: (1.0 / (SampleRate / 1000.0)),
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.OneTime
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 Configure(this, args);
                 NotifyPropertyChanged(args);
@@ -349,7 +349,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 param.Value = Convert.ToBoolean(i.Value, CultureInfo.CurrentCulture);
                 param.ModuleId = Uid;
             }
-            else if ((i.Name == "Delay Offset Samples" && i.OwnerUid == Uid && i.PropertyType == EPluginPropertyType.Int) ||
+            else if ((i.Name == "Delay Offset Samples" && i.OwnerUid == Uid && i.PropertyType == EPluginPropertyType.PluginSpecific) ||
                      (i.Name == "nominal_sample_rate"))
             {
                 // Only Int-typed "Delay Offset Samples" values owned by this shape reach the UI
@@ -382,8 +382,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "memories",
                 Value = memoryAllocationMaxSize,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.IntDictionary,
-                UpdateDirection = EPropertyUpdateDirection.ToExecutor
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(args);
         }
@@ -410,8 +410,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid   = Uid,
                 Name       = "memories",
                 Value      = memoryAllocationMaxSize,
-                PropertyType    = EPluginPropertyType.IntDictionary,
-                UpdateDirection = EPropertyUpdateDirection.ToExecutor
+                PropertyType    = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(args);
         }
@@ -480,8 +480,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "in",
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Continuous,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -495,8 +495,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "in_" + mixIdx.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Discrete,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -508,8 +508,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "out_" + (mixIdx - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Continuous,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

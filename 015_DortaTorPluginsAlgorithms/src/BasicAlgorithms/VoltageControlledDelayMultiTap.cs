@@ -39,20 +39,20 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             AddNumericParam("isSample", true, 0, 1, 1);
             // This adds a second "numTaps" entry to the module parameters, separate from the
             // numeric parameter registered above.
-            _moduleParameters.Add(new NumericParameter() { Name = "numTaps", Value = 1, ModuleId = Uid, DataFormat = EDataFormat.Int, Mode = EPackageMode.All, Group = "" });
+            _moduleParameters.Add(new NumericParameter() { Name = "numTaps", Value = 1, ModuleId = Uid, DataFormat = EDataFormat.Integer32, Mode = EPackageMode.MemWrite, Group = "" });
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // The channel count is offered to the UI as a choice from 1 to 20. The pin layout
             // below follows this value.
-            args.NewProperties.Add(new PluginProperty { Name = "numChannels", Value = _defaultNumChannels, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToUI, PropertyUsage = EPropertyUsage.Property | EPropertyUsage.DefaultValue, Description = "The number of input and output channels.", ItemSource = GenerateUIntCollection(1, 20) });
-            args.NewProperties.Add(AddPluginProperty("numTaps", 1, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            args.NewProperties.Add(AddPluginProperty("isSample", true, EPluginPropertyType.Int, EPropertyUsage.Parameter));
+            args.NewProperties.Add(new PluginProperty { Name = "numChannels", Value = _defaultNumChannels, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting, Description = "The number of input and output channels.", ItemSource = GenerateUIntCollection(1, 20) });
+            args.NewProperties.Add(AddPluginProperty("numTaps", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            args.NewProperties.Add(AddPluginProperty("isSample", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // Running Configure here pushes the initial properties through the same path as later
             // edits. That creates the initial pins and tunes the module.
             Configure(this, args);
         }
 
         public override string ComputeReference => "VoltageControlledDelayMultiTap";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Empty;
+        public override EShapeCategory ShapeCategory => EShapeCategory.NonProcessing;
 
         /// <summary>
         /// Reports 0 channels when no "numChannels" property has been registered yet, instead of
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 else
                 {
-                    args.NewPins.Add(new PinDefinition { Name = "inLine" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Int, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * inputY), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "inLine" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * inputY), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                     // Output index i - 1 occupies vertical slot i, so it lines up with the output
                     // spacing, not the input spacing.
                     args.NewPins.Add(new PinDefinition { Name = "outLine" + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Complex, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, i * outputY), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });

@@ -29,25 +29,25 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 Name = "NumberOfInstances",
                 Value = _currentInColourId,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Write,
-                UpdateDirection = EPropertyUpdateDirection.Set,
-                PropertyUsage = EPropertyUsage.Visible,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Description",
                 ItemSource = GenerateUIntCollection(1, 4)
             });
-            args.NewProperties.Add(AddPluginProperty("InstanceCount", 1, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("SpeedKhz", 10000, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("MaxDelay", 0, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("SPIMode", "Mode1", EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("WordLengthInBits", false, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("AddressBytes", 6, EPluginPropertyType.Write, EPropertyUsage.Runtime));
-            args.NewProperties.Add(AddPluginProperty("DataBytes", 131072, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("SPIAddressBytes", 3, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("ReadInstruction", 3, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("SlaveSelect", 1, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("WriteInstruction", 2, EPluginPropertyType.Write));
-            args.NewProperties.Add(AddPluginProperty("ReadyToProcess", 0, EPluginPropertyType.Write, EPropertyUsage.Runtime));
-            args.NewProperties.Add(AddPluginProperty("WriteInstructEnable", 0, EPluginPropertyType.Write, EPropertyUsage.Runtime));
+            args.NewProperties.Add(AddPluginProperty("InstanceCount", 1, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("SpeedKhz", 10000, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("MaxDelay", 0, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("SPIMode", "Mode1", EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("WordLengthInBits", false, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("AddressBytes", 6, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("DataBytes", 131072, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("SPIAddressBytes", 3, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("ReadInstruction", 3, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("SlaveSelect", 1, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("WriteInstruction", 2, EPluginPropertyType.PluginSpecific));
+            args.NewProperties.Add(AddPluginProperty("ReadyToProcess", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("WriteInstructEnable", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
 
             // Passing the new properties through Configure runs ProcessProperty on
             // NumberOfInstances, so the default pin set is built at construction.
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Custom; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override int RepCount
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // A Read of ReadyToProcess is echoed back as a Write Set with the same value. The
             // reissued property is a Write, so this recursive Configure call does not match this
             // check again.
-            if (args.UpdatedProperties.Any(t => t.Name == "ReadyToProcess" && t.PropertyType == EPluginPropertyType.Read))
+            if (args.UpdatedProperties.Any(t => t.Name == "ReadyToProcess" && t.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 PluginPropertyChangedEventArgs npcea = new PluginPropertyChangedEventArgs();
                 npcea.UpdatedProperties.Add(new PluginProperty
@@ -113,8 +113,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = "ReadyToProcess",
                     OwnerUid = Uid,
                     Value = args.UpdatedProperties.First(t => t.Name == "ReadyToProcess").Value,
-                    PropertyType = EPluginPropertyType.Write,
-                    UpdateDirection = EPropertyUpdateDirection.Set
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 Configure(this, npcea);
                 NotifyPropertyChanged(npcea);
@@ -130,8 +130,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     Name = "WriteInstructEnable",
                     OwnerUid = Uid,
                     Value = args.UpdatedProperties.First(t => t.Name == "WriteInstructEnable").Value,
-                    PropertyType = EPluginPropertyType.Write,
-                    UpdateDirection = EPropertyUpdateDirection.Set
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 Configure(this, npcea);
                 NotifyPropertyChanged(npcea);
@@ -147,8 +147,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = "ReadyToProcess",
                 Value = -1,
-                PropertyType = EPluginPropertyType.Read,
-                UpdateDirection = EPropertyUpdateDirection.Get
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(npcea);
         }
@@ -162,8 +162,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 Name = "ReadyToProcess",
                 Value = 1,
-                PropertyType = EPluginPropertyType.Read,
-                UpdateDirection = EPropertyUpdateDirection.Get
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(npcea);
         }
@@ -372,8 +372,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "Padding",
-                        PinType = EPinType.Data,
-                        DataType = EDataType.Integer32,
+                        PinType = EPinType.Digital,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -387,8 +387,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "Data L" + i2.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Data,
-                        DataType = EDataType.Integer8,
+                        PinType = EPinType.Digital,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -399,8 +399,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     pinChangedArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "Data R" + (i2 - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Data,
-                        DataType = EDataType.Integer8,
+                        PinType = EPinType.Digital,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -462,7 +462,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         bool IsOwnWriteInstructEnableRead(PluginProperty i)
         {
             return i.Name == "WriteInstructEnable" &&
-                   i.PropertyType == EPluginPropertyType.Read &&
+                   i.PropertyType == EPluginPropertyType.PluginSpecific &&
                    i.OwnerUid == Uid;
         }
     }

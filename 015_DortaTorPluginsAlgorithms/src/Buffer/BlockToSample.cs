@@ -14,8 +14,8 @@ namespace DortaTor.Plugins.Algorithms.Buffer
             PinChangedEventArgs args = new PinChangedEventArgs();
             // The input sits on the left edge and the output on the right, both vertically centred
             // at 0.5.
-            args.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Input, EDataType.Float));
-            args.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Output, EDataType.Float));
+            args.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, args);
         }
 
@@ -43,13 +43,13 @@ namespace DortaTor.Plugins.Algorithms.Buffer
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EProcessingType ProcessingType => EProcessingType.Module;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string TreeHierarchy => "Data\\Buffer";
 
         public override System.Version VersionNumber => new System.Version(1, 0, 0, 0);
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Array;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Description => "Converts blocks to samples";
     }

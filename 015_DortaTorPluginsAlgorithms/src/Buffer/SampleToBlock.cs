@@ -16,8 +16,8 @@ namespace DortaTor.Plugins.Algorithms.Buffer
         {
             // The two pins are built into one change set and applied together through Configure.
             PinChangedEventArgs args = new PinChangedEventArgs();
-            args.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Output, EDataType.Float));
-            args.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Input, EDataType.Float));
+            args.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, args);
 
             // The Reset property is limited to the update-triggered and frame-triggered modes,
@@ -67,12 +67,12 @@ namespace DortaTor.Plugins.Algorithms.Buffer
         /// </summary>
         public override string ComputeReference => null;
 
-        public override EProcessingType ProcessingType => EProcessingType.Module;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string TreeHierarchy => "Data\\Buffer";
 
         public override System.Version VersionNumber => new System.Version(1, 0, 0, 0);
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Array;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
     }
 }

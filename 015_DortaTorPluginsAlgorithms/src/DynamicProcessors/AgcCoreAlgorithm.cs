@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             init.NewPins.Add(InsertPin(Resources.InputTag1, true, new Position(0, 0.5)));
             // The output is a user-connected control pin, so this block drives other blocks'
             // control inputs rather than audio.
-            init.NewPins.Add(InsertPin(Resources.OutputTag1, false, new Position(1, 0.5), EPinType.UserConnected, EDataType.Control));
+            init.NewPins.Add(InsertPin(Resources.OutputTag1, false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, init);
 
             // Five parameters are added with true here, and the other nine further below with
@@ -56,11 +56,11 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             // Defaults are given only for the five parameters added with true; the later group
             // gets no plugin property here.
             PluginPropertyChangedEventArgs properties = new PluginPropertyChangedEventArgs();
-            properties.NewProperties.Add(AddPluginProperty(AGC.LevelDetectionThreshold, 0, EPluginPropertyType.Numeric, EPropertyUsage.UserConfig));
-            properties.NewProperties.Add(AddPluginProperty(AGC.MaximumGain, 0, EPluginPropertyType.Numeric, EPropertyUsage.UserConfig));
-            properties.NewProperties.Add(AddPluginProperty(AGC.AttackThreshold, 20, EPluginPropertyType.Numeric, EPropertyUsage.UserConfig));
-            properties.NewProperties.Add(AddPluginProperty(AGC.ReleaseThreshold, 20, EPluginPropertyType.Numeric, EPropertyUsage.UserConfig));
-            properties.NewProperties.Add(AddPluginProperty(AGC.ChannelNumber, 1, EPluginPropertyType.Numeric, EPropertyUsage.UserConfig));
+            properties.NewProperties.Add(AddPluginProperty(AGC.LevelDetectionThreshold, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
+            properties.NewProperties.Add(AddPluginProperty(AGC.MaximumGain, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
+            properties.NewProperties.Add(AddPluginProperty(AGC.AttackThreshold, 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
+            properties.NewProperties.Add(AddPluginProperty(AGC.ReleaseThreshold, 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
+            properties.NewProperties.Add(AddPluginProperty(AGC.ChannelNumber, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.ModuleSettings));
             // This runs after the offsets are set, so the first tuning pass already has every
             // module parameter in place with its offset.
             Configure(this, properties);
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Functional; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption

@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         // The lookups that follow use Single on "rate" and "Thresh". They therefore expect exactly
         // one module parameter of each name, and they must run after these false-flag additions.
         AddNumericParam("rate", false, 0, 2000, 0);
-        ((NumericParameter)(_moduleParameters.Single(t => t.Name == "rate"))).DataFormat = EDataFormat.FORMAT_TIME;
+        ((NumericParameter)(_moduleParameters.Single(t => t.Name == "rate"))).DataFormat = EDataFormat.TargetDefined;
         ((NumericParameter)(_moduleParameters.Single(t => t.Name == "rate"))).Offset = 0;
         // Offsets give the memory order: rate at 0, Thresh at 1. Reordering them changes which
         // value the compute side reads.
@@ -34,14 +34,14 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             // The pins are registered before the properties, so the property Configure call below
             // tunes a block whose inputs and outputs already exist.
             var DiagramPluginArgs = new PinChangedEventArgs();
-            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Input", PinType = EPinType.Static, DataType = EDataType.Channel, IsSource = false, IsTarget = true, IsEnabled = true, RelativePosition = new Position(0.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Output", PinType = EPinType.Static, DataType = EDataType.Parameter, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Input", PinType = EPinType.Analog, DataType = EDataType.Audio, IsSource = false, IsTarget = true, IsEnabled = true, RelativePosition = new Position(0.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Output", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, DiagramPluginArgs);
             var pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
             // These defaults match the parameter defaults above (rate 0, Thresh 10). Keep the two
             // in step.
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("rate", 0, EPluginPropertyType.INT, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Thresh", 10, EPluginPropertyType.INT, EPropertyUsage.Normal));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("rate", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Thresh", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, pluginPropertyChangedEventArgs);
         }
         public override void Configure(object sender, PluginPropertyChangedEventArgs args) {
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             ComputeAndTuneNotify();
         }
         public override string ComputeReference { get { return "EnvelopePeak"; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.ALGORITHM; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override string Caption { get { return "Envelope Peak"; } }
         public override string TreeHierarchy { get { return "Algorithms\\DynamicProcessors"; } }
         public override string Documentation { get { return "/help/Algorithms/DynamicProcessors/Envelope.htm#Guid-3ce9b4c0-97e2-46c1-abb3-916392c5d794"; } }

@@ -25,20 +25,20 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             // Single on "rate" below relies on this one false-flag entry. Adding a second one with
             // the same name makes the lookup throw.
             AddNumericParam("rate", false, 0, 2000, 0);
-            ((NumericParameter)(_moduleParameters.Single(t => t.Name == "rate"))).DataFormat = EDataFormat.FORMAT_TIME;
+            ((NumericParameter)(_moduleParameters.Single(t => t.Name == "rate"))).DataFormat = EDataFormat.TargetDefined;
             ((NumericParameter)(_moduleParameters.Single(t => t.Name == "rate"))).Offset = 0;
             // The pins are set up before the property Configure call below, so tuning sees the
             // full pin set.
             var DiagramPluginArgs = new PinChangedEventArgs();
-            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Input", PinType = EPinType.Static, DataType = EDataType.Channel, IsSource = false, IsTarget = true, IsEnabled = true, RelativePosition = new Position(0.0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Input", PinType = EPinType.Analog, DataType = EDataType.Audio, IsSource = false, IsTarget = true, IsEnabled = true, RelativePosition = new Position(0.0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             // The Decay input sits at y 0.75, under the audio input at 0.35. Editing these
             // positions moves where the pins appear on the block.
-            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Decay", PinType = EPinType.Static, DataType = EDataType.Parameter, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, 0.75), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Output", PinType = EPinType.Static, DataType = EDataType.Parameter, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Decay", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, 0.75), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            DiagramPluginArgs.NewPins.Add(new PinDefinition() { Name = "Audio Output", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, DiagramPluginArgs);
             var pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
             // This default of 0 matches the range default for rate declared above.
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("rate", 0, EPluginPropertyType.INT, EPropertyUsage.Normal));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("rate", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, pluginPropertyChangedEventArgs);
         }
 
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             ComputeAndTuneNotify();
         }
         public override string ComputeReference { get { return "EnvelopePeakWithExtDecay"; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.ALGORITHM; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override string Caption { get { return "Envelope Peak with External Decay"; } }
         public override string Documentation { get { return "/help/Algorithms/DynamicProcessors/Envelope.htm#Guid-3ce9b4c0-97e2-46c1-abb3-916392c5d794"; } }
         public override string TreeHierarchy { get { return "Algorithms\\DynamicProcessors"; } }

@@ -20,11 +20,11 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     /// </summary>
     public LimiterAlgorithm() : base() {
             var DiagramPluginArgs = new PinChangedEventArgs();
-            DiagramPluginArgs.NewPins.Add(InsertPin("Audio Input", true, new Position(x: 0.0, y: 0.5), EPinType.Static, EDataType.Channel));
+            DiagramPluginArgs.NewPins.Add(InsertPin("Audio Input", true, new Position(x: 0.0, y: 0.5), EPinType.Analog, EDataType.Audio));
             // The three outputs stack at y 0.25, 0.5 and 0.75 along the right edge.
-            DiagramPluginArgs.NewPins.Add(InsertPin("Audio Output", false, new Position(x: 1.0, y: 0.25), EPinType.Static, EDataType.Channel));
-            DiagramPluginArgs.NewPins.Add(InsertPin("Gain", false, new Position(x: 1.0, y: 0.5), EPinType.Static, EDataType.Parameter));
-            DiagramPluginArgs.NewPins.Add(InsertPin("Compression Active Flag", false, new Position(x: 1.0, y: 0.75), EPinType.Static, EDataType.Parameter));
+            DiagramPluginArgs.NewPins.Add(InsertPin("Audio Output", false, new Position(x: 1.0, y: 0.25), EPinType.Analog, EDataType.Audio));
+            DiagramPluginArgs.NewPins.Add(InsertPin("Gain", false, new Position(x: 1.0, y: 0.5), EPinType.Analog, EDataType.Control));
+            DiagramPluginArgs.NewPins.Add(InsertPin("Compression Active Flag", false, new Position(x: 1.0, y: 0.75), EPinType.Analog, EDataType.Control));
             Configure(this, DiagramPluginArgs);
         // Each parameter is declared tunable (true) and again as module memory (false). The
         // lookups below use Single and require one module entry per name.
@@ -41,16 +41,16 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         ((NumericParameter)(_moduleParameters.Single(t => t.Name == "Thresh"))).Offset = 1;
         ((NumericParameter)(_moduleParameters.Single(t => t.Name == "gain_makeup"))).Offset = 2;
             var pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("time_cte", 50, EPluginPropertyType.INT, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Thresh", 12, EPluginPropertyType.INT, EPropertyUsage.Normal));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("gain_makeup", 0.0, EPluginPropertyType.INT, EPropertyUsage.Normal));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("time_cte", 50, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Thresh", 12, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("gain_makeup", 0.0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // This name is spelled "SampleRate" with a capital S, unlike the numeric parameter
             // "sampleRate", and its value is -100.
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("SampleRate", -100, EPluginPropertyType.INT, EPropertyUsage.Normal));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("SampleRate", -100, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, pluginPropertyChangedEventArgs);
         }
         public override string ComputeReference { get { return "Limiter"; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.ALGORITHM; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override string Caption { get { return "Audio Limiter"; } }
         public override string UiReference { get { return "DortaTor.Plugins.UI.Wpf.Algorithms.DynamicProcessors.Limiter"; } }
         public override string DefaultExpandedUiReference { get { return string.Empty; } }

@@ -53,9 +53,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = "NumberOfChannels",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.None,
-                UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin,
-                PropertyUsage = EPropertyUsage.PreModuleSlider,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Algorithm Instances",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
@@ -67,36 +67,36 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = "AttackTime0",
                 Value = 5,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.None,
-                UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin,
-                PropertyUsage = EPropertyUsage.PostModuleSlider
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "ReleaseTime0",
                 Value = 5,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.None,
-                UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin,
-                PropertyUsage = EPropertyUsage.PostModuleSlider
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "HoldTime0",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.None,
-                UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin,
-                PropertyUsage = EPropertyUsage.PostModuleSlider
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "ReleaseTimeTarget0",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.None,
-                UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin,
-                PropertyUsage = EPropertyUsage.PostModuleSlider
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             // Runs the full add path on these seed properties, which fills the parameter lists and
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         #region Reference and Uids
 
         public override string ComputeReference => $"{VENDOR}:LIMITER{ReferenceVersion}";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Unspecific;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// The repeat count is the stored NumberOfChannels value. It is 0 when that property does
         /// not exist yet, so callers that run before setup see no instances.
@@ -376,19 +376,19 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         // when the count is processed again.
                         if (!PluginProperties.Any(t => t.Name == newNameAT))
                         {
-                            pargs.NewProperties.Add(new PluginProperty { Name = newNameAT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
+                            pargs.NewProperties.Add(new PluginProperty { Name = newNameAT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                         if (!PluginProperties.Any(t => t.Name == newNameRT))
                         {
-                            pargs.NewProperties.Add(new PluginProperty { Name = newNameRT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
+                            pargs.NewProperties.Add(new PluginProperty { Name = newNameRT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                         if (!PluginProperties.Any(t => t.Name == newNameHT))
                         {
-                            pargs.NewProperties.Add(new PluginProperty { Name = newNameHT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
+                            pargs.NewProperties.Add(new PluginProperty { Name = newNameHT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                         if (!PluginProperties.Any(t => t.Name == newNameRTT))
                         {
-                            pargs.NewProperties.Add(new PluginProperty { Name = newNameRTT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
+                            pargs.NewProperties.Add(new PluginProperty { Name = newNameRTT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                     }
                     // The generated settings go back through Configure, so AddEQProperties
@@ -532,8 +532,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Target" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Optional,
-                        DataType = EDataType.Numeric,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -544,8 +544,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Source" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Optional,
-                        DataType = EDataType.Numeric,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -683,10 +683,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     var newNameRT = "ReleaseTime" + f.ToString(CultureInfo.CurrentCulture);
                     var newNameHT = "HoldTime" + f.ToString(CultureInfo.CurrentCulture);
                     var newNameRRTT = "ReleaseTimeTarget" + f.ToString(CultureInfo.CurrentCulture);
-                    nargs.NewProperties.Add(new PluginProperty { Name = newNameAT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
-                    nargs.NewProperties.Add(new PluginProperty { Name = newNameRT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
-                    nargs.NewProperties.Add(new PluginProperty { Name = newNameHT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
-                    nargs.NewProperties.Add(new PluginProperty { Name = newNameRRTT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.None, UpdateDirection = EPropertyUpdateDirection.OwnerToPlugin, PropertyUsage = EPropertyUsage.PostModuleSlider });
+                    nargs.NewProperties.Add(new PluginProperty { Name = newNameAT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                    nargs.NewProperties.Add(new PluginProperty { Name = newNameRT, Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                    nargs.NewProperties.Add(new PluginProperty { Name = newNameHT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                    nargs.NewProperties.Add(new PluginProperty { Name = newNameRRTT, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                 }
                 Configure(this, nargs);
                 NotifyPropertyChanged(nargs);

@@ -32,12 +32,12 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             AddNumericParam("GainDB", true, -24, 24, 0);
             AddNumericParam("SamplerateHz", true, 1, 100000, 48000);
             // Add pseudo parameter
-            _moduleParameters.Add(new NumericParameter { Name = "ThresholdDB", Value = 5, ModuleId = Uid, Offset = 0, Mode = EPackageMode.PROGRAM, Group = "ParamGroup" });
+            _moduleParameters.Add(new NumericParameter { Name = "ThresholdDB", Value = 5, ModuleId = Uid, Offset = 0, Mode = EPackageMode.MemWrite, Group = "ParamGroup" });
             // Offsets are not in declaration order: ThresholdDB 0, GainDB 1, RatioNop 2, DelayMs
             // 3. Each parameter keeps its own offset regardless of the order it is added.
-            _moduleParameters.Add(new NumericParameter { Name = "RatioNop", Value = 5, ModuleId = Uid, Offset = 2, Mode = EPackageMode.PROGRAM, Group = "ParamGroup" });
-            _moduleParameters.Add(new NumericParameter { Name = "DelayMs", Value = 0, ModuleId = Uid, Offset = 3, Mode = EPackageMode.PROGRAM, Group = "ParamGroup" });
-            _moduleParameters.Add(new NumericParameter { Name = "GainDB", Value = 0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.PROGRAM, Group = "ParamGroup" });
+            _moduleParameters.Add(new NumericParameter { Name = "RatioNop", Value = 5, ModuleId = Uid, Offset = 2, Mode = EPackageMode.MemWrite, Group = "ParamGroup" });
+            _moduleParameters.Add(new NumericParameter { Name = "DelayMs", Value = 0, ModuleId = Uid, Offset = 3, Mode = EPackageMode.MemWrite, Group = "ParamGroup" });
+            _moduleParameters.Add(new NumericParameter { Name = "GainDB", Value = 0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.MemWrite, Group = "ParamGroup" });
 
             var pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
             // Add number of channels
@@ -47,9 +47,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     Name = "NumChannels",
                     Value = _numChannels,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.INT,
-                    UpdateDirection = EPropertyUpdateDirection.SERVICE_TO_UI,
-                    PropertyUsage = EPropertyUsage.STANDARD_UI_VISIBLE,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Channels",
                     ItemSource = GenerateUIntCollection(1, 20)
                 });
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         /// Configure.
         /// </summary>
         public override string ComputeReference => "1.NoiseGate.ldg/64";
-        public override EShapeCategory ShapeCategory => EShapeCategory.ICON_RECTANGLE;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// RepCount reads NumChannels from the property list, not from _numChannels, and is 0 until
         /// that property exists; the value is converted with invariant culture.

@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             // Int32 rather than the default format.
             AddNumericModuleParam("blockSize", 0);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == "blockSize")).Offset = (uint)(logcoeffs.Length + 1);
-            ((NumericParameter)_moduleParameters.Single(t => t.Name == "blockSize")).DataFormat = EDataFormat.Int32;
+            ((NumericParameter)_moduleParameters.Single(t => t.Name == "blockSize")).DataFormat = EDataFormat.Integer32;
             // Offset equals the coefficient count (5), the first slot after the coefficients.
             AddNumericModuleParam("SignalNum", 10);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == "SignalNum")).Offset = (uint)logcoeffs.Length;
@@ -68,58 +68,58 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
             var args = new PluginPropertyChangedEventArgs();
             args.NewProperties.Add(AddPluginProperty("ExtTable", true,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("blockSize", 0,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("SignalNum", 10,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("Enable", false,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("NoiseGateThreshdB", -90,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("makeUpGaindB", 24,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("CompThresh", 24,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("CompRatio", -90,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("Table", tableValues,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("AttackTime", 6,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("ReleaseTime", 38,
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty("PerChannelConfig", new Collection<Position>(),
-                type: EPluginPropertyType.ReadOnly,
-                usage: EPropertyUsage.Unspecified));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             // Declared last and Static; the only property that triggers channel rebuilding in
             // Configure.
             args.NewProperties.Add(AddPluginProperty("SIGNALNUM", _numSignals,
-                        type: EPluginPropertyType.ReadOnly,
-                        usage: EPropertyUsage.Static));
+                        EPluginPropertyType.PluginSpecific,
+                        EPropertyUsage.ModuleSettings));
             
             // Runs while the base constructor is still executing; subclass constructors then call
             // Configure again with their pins.
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Automatic; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>

@@ -20,8 +20,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             args.NewPins.Add(new PinDefinition
             {
                 Name = "On\nSignal",
-                PinType = EPinType.Input,
-                DataType = EDataType.Analog,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -29,10 +29,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel)
             });
-            args.NewPins.Add(InsertPin("Gain", true, new Position(0, .75), EPinType.Input, EDataType.Gain));
+            args.NewPins.Add(InsertPin("Gain", true, new Position(0, .75), EPinType.Analog, EDataType.Control));
             // Out is declared with EPinType.Input and marked as not a target; its right-edge
             // position places it on the output side.
-            args.NewPins.Add(InsertPin("Out", false, new Position(1, .5), EPinType.Input, EDataType.Gain));
+            args.NewPins.Add(InsertPin("Out", false, new Position(1, .5), EPinType.Analog, EDataType.Control));
             Configure(this, args);
         }
 

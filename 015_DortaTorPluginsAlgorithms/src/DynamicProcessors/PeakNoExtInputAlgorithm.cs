@@ -13,8 +13,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             // With no control pin, Gain is centred at 0.5, level with Out.
-            pinArgs.NewPins.Add(InsertPin("Gain", true, new Position(0, .5), EPinType.Input, EDataType.Gain));
-            pinArgs.NewPins.Add(InsertPin("Out", false, new Position(1, .5), EPinType.Input, EDataType.Gain));
+            pinArgs.NewPins.Add(InsertPin("Gain", true, new Position(0, .5), EPinType.Analog, EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("Out", false, new Position(1, .5), EPinType.Analog, EDataType.Control));
             // This second Configure call carries only pins, so no channel rebuild happens here.
             Configure(this, pinArgs);
         }

@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             AddNumericModuleParam("HoldFullscale", 10);
             AddNumericModuleParam("ReleaseFullscale", 0);
 
-            (_moduleParameters.Single(t => t.Name == "ReleaseFullscale") as NumericParameter).DataFormat = EDataFormat.Decimal;
+            (_moduleParameters.Single(t => t.Name == "ReleaseFullscale") as NumericParameter).DataFormat = EDataFormat.TargetDefined;
 
             AddNumericArrayParam("Table", false, tableValues);
 
@@ -61,19 +61,19 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             for (var i = 0; i < TableSize; i++)
                 tableValues.Add(1F);
 
-            properties.NewProperties.Add(AddPluginProperty("AttackFullscale", 121, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("ReleaseFullscale", 0, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("HoldFullscale", 10, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("Bypass_Soft", true, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("Learn_Soft", false, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("MinFixedPointResolution", -140, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("MaxFixedPointResolution", 40, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("MaxFloatingPointResolution", 40, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("MinFloatingPointResolution", -140, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("Table", tableValues, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("ProcessingMode", 6, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("SampleRate", 52, EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
-            properties.NewProperties.Add(AddPluginProperty("Exceptions", new Collection<Position>(), EPluginPropertyType.Generic, EPropertyUsage.Algorithm));
+            properties.NewProperties.Add(AddPluginProperty("AttackFullscale", 121, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("ReleaseFullscale", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("HoldFullscale", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("Bypass_Soft", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("Learn_Soft", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("MinFixedPointResolution", -140, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("MaxFixedPointResolution", 40, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("MaxFloatingPointResolution", 40, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("MinFloatingPointResolution", -140, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("Table", tableValues, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("ProcessingMode", 6, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("SampleRate", 52, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty("Exceptions", new Collection<Position>(), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // All properties are added before the pins are configured. Configure reads Bypass_Soft
             // with SingleOrDefault, so that property must already exist or a null reference
@@ -87,12 +87,12 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             // relative height.
             var pinc = new PinChangedEventArgs();
 
-            pinc.NewPins.Add(InsertPin("In", true, new Position(0, 0.33), EPinType.AnaloguePin, EDataType.AnalogSignal));
-            pinc.NewPins.Add(InsertPin("Levellink", true, new Position(0, 0.66), EPinType.AnaloguePin, EDataType.AnalogSignal));
+            pinc.NewPins.Add(InsertPin("In", true, new Position(0, 0.33), EPinType.Analog, EDataType.Audio));
+            pinc.NewPins.Add(InsertPin("Levellink", true, new Position(0, 0.66), EPinType.Analog, EDataType.Audio));
             // Out carries a control signal, while Level and Gain carry analog signals.
-            pinc.NewPins.Add(InsertPin("Out", false, new Position(1, 0.25), EPinType.AnaloguePin, EDataType.ControlSignal));
-            pinc.NewPins.Add(InsertPin("Level", false, new Position(1, 0.50), EPinType.AnaloguePin, EDataType.AnalogSignal));
-            pinc.NewPins.Add(InsertPin("Gain", false, new Position(1, 0.75), EPinType.AnaloguePin, EDataType.AnalogSignal));
+            pinc.NewPins.Add(InsertPin("Out", false, new Position(1, 0.25), EPinType.Analog, EDataType.Audio));
+            pinc.NewPins.Add(InsertPin("Level", false, new Position(1, 0.50), EPinType.Analog, EDataType.Audio));
+            pinc.NewPins.Add(InsertPin("Gain", false, new Position(1, 0.75), EPinType.Analog, EDataType.Audio));
 
             Configure(this, pinc);
         }
@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
         /// <summary>
         /// Gets the shape category, used mostly for diagram plugins.</summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Regular;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the reference for the default expanded ui.</summary>

@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             {
                 Name = Constants.InputPinName,
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             {
                 Name = Constants.OutputPinName,
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -130,16 +130,16 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.OverallGainIn,
                 OwnerUid = this.Uid,
                 Value = 10,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             propertyChangeEvent.NewProperties.Add(new PluginProperty
             {
                 Name = Constants.Attack,
                 OwnerUid = this.Uid,
                 Value = 40,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -147,8 +147,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.Release,
                 OwnerUid = this.Uid,
                 Value = 40,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -156,8 +156,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.LowSplitFreq,
                 OwnerUid = this.Uid,
                 Value = 600,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.HighSplitFreq,
                 OwnerUid = this.Uid,
                 Value = 600,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -174,8 +174,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.CompLow1,
                 OwnerUid = this.Uid,
                 Value = 8000,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -183,8 +183,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.CompHigh1,
                 OwnerUid = this.Uid,
                 Value = 8000,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -192,8 +192,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.ThrshldLow1,
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -201,8 +201,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.ThrshldHigh1,
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -210,8 +210,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.GainLow1,
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -219,8 +219,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.GainHigh1,
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.Exposed
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // The six read-only entries here carry the split filter type indexes used by
@@ -230,8 +230,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.CompLow2,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -239,8 +239,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.CompHigh2,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -248,8 +248,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.ThrshldLow2,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -257,8 +257,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.ThrshldHigh2,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -266,8 +266,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.GainLow2,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             propertyChangeEvent.NewProperties.Add(new PluginProperty
@@ -275,8 +275,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Constants.GainHigh2,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Integer,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // The unity table must exist before any Thresholds property is configured, because
@@ -289,30 +289,30 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
             // Registering BandsCount sets bandsCount again from the property value when the new
             // properties are configured.
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.BandsCount, this.bandsCount, EPluginPropertyType.Integer, EPropertyUsage.ReadOnly));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.BandsCount, this.bandsCount, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Bypass, true, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.CurrentBandSelector, 0, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Bypass, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.CurrentBandSelector, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Four bands, so property names end in the band index 0 to 3; later code reads that
             // index back with int.Parse on the text after the last underscore.
             for (int i = 0; i < 4; i++)
             {
-                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Thresholds + i, new Collection<Position>(), EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Gains + i, new Collection<Position>(), EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Ratio + i, 72, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Ratio2 + i, 72, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.ValueType + i, 1, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.FilterOrder + i, 868, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
+                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Thresholds + i, new Collection<Position>(), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Gains + i, new Collection<Position>(), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Ratio + i, 72, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.Ratio2 + i, 72, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.ValueType + i, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.FilterOrder + i, 868, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             }
 
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.SrPropertyName, this.channelCount, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.BiquadsArePost, false, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.CompFlow, false, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.FilterOrderMultiple, false, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.BiquadSplitFreqs, false, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.LowOrderVersionCoeffs, 1, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
-            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.TuneButton, 0, EPluginPropertyType.Integer, EPropertyUsage.Exposed));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.SrPropertyName, this.channelCount, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.BiquadsArePost, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.CompFlow, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.FilterOrderMultiple, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.BiquadSplitFreqs, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.LowOrderVersionCoeffs, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangeEvent.NewProperties.Add(this.AddPluginProperty(Constants.TuneButton, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Must come after every property is added, as the lookups below expect each name to
             // appear exactly once in _pluginProperties.
@@ -330,7 +330,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         /// <summary>
         /// Gets the Shape Category
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Dynamics;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the "Reference" string used to determine the widget appearance and behavior.
@@ -447,30 +447,30 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         {
                             Name = Constants.OverlapMid1Thrshld + changedBandNum + changedValueType,
                             Value = 1,
-                            DataFormat = EDataFormat.Float32,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                             ModuleId = this.Uid,
                             SkipCaptureDisplay = true,
-                            Mode = EPackageMode.ReadOnly
+                            Mode = EPackageMode.ReadRequest
                         });
 
                         abstractedParameters.Add(new NumericParameter
                         {
                             Name = Constants.OverlapMid2Thrshld + changedBandNum + changedValueType,
                             Value = 1,
-                            DataFormat = EDataFormat.Float32,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                             ModuleId = this.Uid,
                             SkipCaptureDisplay = true,
-                            Mode = EPackageMode.ReadOnly
+                            Mode = EPackageMode.ReadRequest
                         });
 
                         abstractedParameters.Add(new NumericParameter
                         {
                             Name = Constants.OverlapHighThrshld + changedBandNum + changedValueType,
                             Value = 1,
-                            DataFormat = EDataFormat.Float32,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                             ModuleId = this.Uid,
                             SkipCaptureDisplay = true,
-                            Mode = EPackageMode.ReadOnly
+                            Mode = EPackageMode.ReadRequest
                         });
 
                         // Results come back through Configure with an ITargetCommunicator sender
@@ -528,7 +528,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 case 0:
                     for (int n = 0; n < 2; n++)
                     {
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.ButterLp, value, fs));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.Lowpass, value, fs));
                         value = 0;
                     }
                     break;
@@ -547,7 +547,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         filters.Add(FilterMath.ButterWorthLowPassHigherOrder(currentSplitFreq, value, fs, 3, 0));
                         value = 0;
                         n++;
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.ButterLp, value, fs));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.Lowpass, value, fs));
                     }
                     break;
                 case 3:
@@ -570,7 +570,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 case 5:
                     filters.Add(FilterMath.ButterWorthLowPassHigherOrder(currentSplitFreq, value, fs, 3, 0));
                     value = 0;
-                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.ButterLp, value, fs));
+                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.Lowpass, value, fs));
                     break;
                 case 6:
                     for (int n = 0; n < 2; n++)
@@ -587,7 +587,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     value = 0;
                     // Added after the Bessel section with gain 0; it is built with a low-pass and
                     // a high-pass type.
-                    filters.Add(FilterMath.ButterFirstOrderFilters(currentSplitFreq, EFirstOrderFilterType.ButterLp, currentSplitFreq, EFirstOrderFilterType.ButterHp, value, value, true, false, fs));
+                    filters.Add(FilterMath.ButterFirstOrderFilters(currentSplitFreq, EFirstOrderFilterType.Lowpass, currentSplitFreq, EFirstOrderFilterType.Highpass, value, value, true, false, fs));
                     break;
                 case 9:
                     for (int n = 0; n < 2; n++)
@@ -599,7 +599,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 case 10:
                     for (int n = 0; n < 2; n++)
                     {
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.ButterHp, value, fs));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.Highpass, value, fs));
                         value = 0;
                     }
                     break;
@@ -616,7 +616,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         filters.Add(FilterMath.ButterWorthHighPassHigherOrder(currentSplitFreq, value, fs, 3, 0));
                         value = 0;
                         n++;
-                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.ButterHp, value, fs));
+                        filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.Highpass, value, fs));
                     }
                     break;
                 case 13:
@@ -638,7 +638,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 case 15:
                     filters.Add(FilterMath.ButterWorthHighPassHigherOrder(currentSplitFreq, value, fs, 3, 0));
                     value = 0;
-                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.ButterHp, value, fs));
+                    filters.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(currentSplitFreq, EFirstOrderFilterType.Highpass, value, fs));
                     break;
                 case 16:
                     for (int n = 0; n < 2; n++)
@@ -653,7 +653,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 case 18:
                     filters.Add(FilterMath.BesselHighPass(currentSplitFreq, value, fs));
                     value = 0;
-                    filters.Add(FilterMath.ButterFirstOrderFilters(currentSplitFreq, EFirstOrderFilterType.ButterHp, currentSplitFreq, EFirstOrderFilterType.ButterHp, value, value, true, false, fs));
+                    filters.Add(FilterMath.ButterFirstOrderFilters(currentSplitFreq, EFirstOrderFilterType.Highpass, currentSplitFreq, EFirstOrderFilterType.Highpass, value, value, true, false, fs));
                     break;
                 case 19:
                     for (int n = 0; n < 2; n++)

@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             if (!this._moduleParameters.Any(t => t.Name == Constants.AllBandsGainArray))
             {
                 var comp_values = new double[] { 1, 0.775, -0.775, 1, 0.577, -0.577, 1, 0.378, -0.378 };
-                this._moduleParameters.Add(new NumericArrayParameter { Name = Constants.AllBandsGainArray, ModuleId = this.Uid, Values = comp_values, DataFormat = EDataFormat.Float32 });
+                this._moduleParameters.Add(new NumericArrayParameter { Name = Constants.AllBandsGainArray, ModuleId = this.Uid, Values = comp_values, DataFormat = EDataFormat.SinglePrecisionFloat });
             }
         }
 
@@ -344,7 +344,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     if (!this._abstractedParameters.Any(t => t.Name.Contains(Constants.Ratio + index.ToString(CultureInfo.CurrentCulture))))
                     {
                         this._abstractedParameters.Add(new NumericParameter { Name = Constants.Ratio + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture) });
-                        this._moduleParameters.Add(new NumericParameter { Name = Constants.RatioParam + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = 0, DataFormat = EDataFormat.Float32, Mode = EPackageMode.ReadWrite, Group = Constants.RatioGroup });
+                        this._moduleParameters.Add(new NumericParameter { Name = Constants.RatioParam + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = 0, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.ReadWrite, Group = Constants.RatioGroup });
                     }
                 }
                 else if (property.Name.Contains(Constants.Ratio2Prefix))
@@ -353,7 +353,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     if (!this._abstractedParameters.Any(t => t.Name.Contains(Constants.Ratio2 + index.ToString(CultureInfo.CurrentCulture))))
                     {
                         this._abstractedParameters.Add(new NumericParameter { Name = Constants.Ratio2 + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture) });
-                        this._moduleParameters.Add(new NumericParameter { Name = Constants.ReadWriteVal + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = 0, DataFormat = EDataFormat.Int32, Mode = EPackageMode.ReadWrite, Group = Constants.GeneralSettings });
+                        this._moduleParameters.Add(new NumericParameter { Name = Constants.ReadWriteVal + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = 0, DataFormat = EDataFormat.Integer32, Mode = EPackageMode.ReadWrite, Group = Constants.GeneralSettings });
                     }
                 }
                 else if (property.Name.Contains(Constants.ValTypePrefix))
@@ -362,7 +362,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     if (!this._abstractedParameters.Any(t => t.Name.Contains(Constants.ValType + index.ToString(CultureInfo.CurrentCulture))))
                     {
                         this._abstractedParameters.Add(new NumericParameter { Name = Constants.ValType + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture) });
-                        this._moduleParameters.Add(new NumericParameter { Name = Constants.ValTypeParam + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = 0, DataFormat = EDataFormat.Float32, Mode = EPackageMode.ReadWrite, Group = Constants.ValTypeGroup });
+                        this._moduleParameters.Add(new NumericParameter { Name = Constants.ValTypeParam + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Value = 0, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.ReadWrite, Group = Constants.ValTypeGroup });
                     }
                 }
                 else if (property.Name.Contains(Constants.Thresholds))
@@ -377,7 +377,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         // The module parameter gets its own copy, so later changes to the
                         // abstracted array do not reach it.
                         Collection<double> values2 = new Collection<double>(this.bandGains);
-                        this._moduleParameters.Add(new NumericArrayParameter { Name = Constants.GainsGroup + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Values = values2, DataFormat = EDataFormat.Float32 });
+                        this._moduleParameters.Add(new NumericArrayParameter { Name = Constants.GainsGroup + index.ToString(CultureInfo.CurrentCulture), ModuleId = this.Uid, Values = values2, DataFormat = EDataFormat.SinglePrecisionFloat });
                     }
                 }
                 else if (property.Name.Contains(Constants.Bands2))
@@ -389,7 +389,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
                     if (!this._moduleParameters.Any(t => t.Name == Constants.FlashW))
                     {
-                        this._moduleParameters.Add(new NumericArrayParameter { Name = Constants.FlashW, ModuleId = this.Uid, Values = new Collection<double> { 0, 0, 0, 0 }, DataFormat = EDataFormat.Int32, Mode = EPackageMode.ReadWrite, Group = Constants.FlashWGroup });
+                        this._moduleParameters.Add(new NumericArrayParameter { Name = Constants.FlashW, ModuleId = this.Uid, Values = new Collection<double> { 0, 0, 0, 0 }, DataFormat = EDataFormat.Integer32, Mode = EPackageMode.ReadWrite, Group = Constants.FlashWGroup });
                     }
                 }
                 else if (property.Name.Contains(Constants.BandsCount))
@@ -412,9 +412,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     // current at that moment.
                     if (!this._moduleParameters.Any(x => x.Name.Contains(Constants.OverlapMid1Thrshld)))
                     {
-                        this._moduleParameters.Add(new NumericParameter { Name = Constants.OverlapMid1Thrshld + this.currentBand + this.currentValueType, Value = 1, DataFormat = EDataFormat.Float32, ModuleId = this.Uid });
-                        this._moduleParameters.Add(new NumericParameter { Name = Constants.OverlapMid2Thrshld + this.currentBand + this.currentValueType, Value = 1, DataFormat = EDataFormat.Float32, ModuleId = this.Uid });
-                        this._moduleParameters.Add(new NumericParameter { Name = Constants.OverlapHighThrshld + this.currentBand + this.currentValueType, Value = 1, DataFormat = EDataFormat.Float32, ModuleId = this.Uid });
+                        this._moduleParameters.Add(new NumericParameter { Name = Constants.OverlapMid1Thrshld + this.currentBand + this.currentValueType, Value = 1, DataFormat = EDataFormat.SinglePrecisionFloat, ModuleId = this.Uid });
+                        this._moduleParameters.Add(new NumericParameter { Name = Constants.OverlapMid2Thrshld + this.currentBand + this.currentValueType, Value = 1, DataFormat = EDataFormat.SinglePrecisionFloat, ModuleId = this.Uid });
+                        this._moduleParameters.Add(new NumericParameter { Name = Constants.OverlapHighThrshld + this.currentBand + this.currentValueType, Value = 1, DataFormat = EDataFormat.SinglePrecisionFloat, ModuleId = this.Uid });
                     }
                 }
             }

@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             AddNumericModuleParam(StringsTable.@fixed, 0);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == StringsTable.@fixed)).Offset = (uint)(logcoeffs.Length+2);
 
-            ((NumericParameter)_moduleParameters.Single(t => t.Name == StringsTable.@fixed)).DataFormat = EDataFormat.Float;
+            ((NumericParameter)_moduleParameters.Single(t => t.Name == StringsTable.@fixed)).DataFormat = EDataFormat.SinglePrecisionFloat;
 
             AddNumericArrayParam(StringsTable.table, false, tableValues);
             ((NumericArrayParameter)_moduleParameters.Single(t => t.Name == StringsTable.table)).Offset = (uint)(logcoeffs.Length+3);
@@ -61,19 +61,19 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             var newArgs = new PluginPropertyChangedEventArgs();
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.attackTime, 121));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.@fixed, 0));
-            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.releaseTime, 10, EPluginPropertyType.Integer,
-                EPropertyUsage.Hidden));
-            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.smooth, true, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
-            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.softKnee, false, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
-            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.transferFunction, -90, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
+            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.releaseTime, 10, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
+            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.smooth, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.softKnee, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.transferFunction, -90, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.compressionRatio, 6));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.expansionRatio, 6));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.quietThreshold, -90));
-            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.table, tableValues, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
+            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.table, tableValues, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.linearTransientRatio, 6));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.linearTransientWindowTime, 32));
             newArgs.NewProperties.Add(AddPluginProperty(StringsTable.limiterTimeWindow, new Collection<Position>()));
-            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.pluginMaximumChannels, _maximumChannels, EPluginPropertyType.Integer, EPropertyUsage.Cannotedit));
+            newArgs.NewProperties.Add(AddPluginProperty(StringsTable.pluginMaximumChannels, _maximumChannels, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Configure is virtual and is called here from the constructor, so a derived override
             // runs before the derived constructor body.
             Configure(this, newArgs);
@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         /// </summary>
         public override int RepCount => _pluginProperties.Any(testc => testc.Name == StringsTable.pluginMaximumChannels) ? Convert.ToInt32(_pluginProperties.Single(t => t.Name == StringsTable.pluginMaximumChannels).Value, System.Globalization.CultureInfo.CurrentCulture) : 0;
         public override string ComputeReference => @"DortaTor_-_RMS_Compressor.dll";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Processor;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string DefaultExpandedUiReference => string.Empty;
         public override string Documentation => @"Documentation/Dynamic_Processors/RMS_Compressor.pdf";
         public override string TreeHierarchy => @"Dynamic Processors";

@@ -15,11 +15,11 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             var pinChanged = new PinChangedEventArgs();
             
-            pinChanged.NewPins.Add(new PinDefinition { Name = Strings.Input, PinType = EPinType.Static, DataType = EDataType.Channel, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinChanged.NewPins.Add(new PinDefinition { Name = Strings.Input, PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             // Side-chain pin is a target of doubles at the lower left, so the compressor can be
             // keyed by a control signal instead of the audio it processes.
-            pinChanged.NewPins.Add(InsertPin(Strings.SideChainInput, true, new Position(0, 0.66), EPinType.Static, EDataType.Double));
-            pinChanged.NewPins.Add(InsertPin(Strings.OutputControlPin, false, new Position(1, 0.5), EPinType.Static, EDataType.Double));
+            pinChanged.NewPins.Add(InsertPin(Strings.SideChainInput, true, new Position(0, 0.66), EPinType.Analog, EDataType.Control));
+            pinChanged.NewPins.Add(InsertPin(Strings.OutputControlPin, false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
 
             // Pins are collected into one event and applied in a single Configure call after all
             // three exist.

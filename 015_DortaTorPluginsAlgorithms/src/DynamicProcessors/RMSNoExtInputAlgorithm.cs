@@ -18,8 +18,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             // The "In" pin sits at the left edge (x 0.0) and "Out" at the right edge (x 1.0), both
             // vertically centred.
-            pinArgs.NewPins.Add(InsertPin("In", true, new Position(0.0, 0.5), EPinType.Target, EDataType.Audio));
-            pinArgs.NewPins.Add(InsertPin("Out", false, new Position(1.0, 0.5), EPinType.Target, EDataType.Audio));
+            pinArgs.NewPins.Add(InsertPin("In", true, new Position(0.0, 0.5), EPinType.Analog, EDataType.Audio));
+            pinArgs.NewPins.Add(InsertPin("Out", false, new Position(1.0, 0.5), EPinType.Analog, EDataType.Audio));
             // Both pins are registered together through a single pin-change configuration.
             Configure(this, pinArgs);
         }

@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             // Threshold alone is switched to the S32Q08_30 data format. Gain and AttackTime keep
             // the default format.
             AddNumericParam("Threshold", false, 0, 2000, 0);
-            (_moduleParameters.Single(t => t.Name == "Threshold") as NumericParameter).DataFormat = EDataFormat.S32Q08_30;
+            (_moduleParameters.Single(t => t.Name == "Threshold") as NumericParameter).DataFormat = EDataFormat.FixPoint8d24;
             (_moduleParameters.Single(t => t.Name == "Threshold") as NumericParameter).Offset = 2;
 
 
@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "In",
-                PinType = EPinType.Target,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -54,9 +54,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             PluginPropertyChangedEventArgs propArgs = new PluginPropertyChangedEventArgs();
             // Only AttackTime, Threshold and Gain are exposed as tunable. The values are the same
             // defaults as the numeric parameters.
-            propArgs.NewProperties.Add(AddPluginProperty("AttackTime", 120, EPluginPropertyType.Numeric, EPropertyUsage.Tunable));
-            propArgs.NewProperties.Add(AddPluginProperty("Threshold", 0, EPluginPropertyType.Numeric, EPropertyUsage.Tunable));
-            propArgs.NewProperties.Add(AddPluginProperty("Gain", 10, EPluginPropertyType.Numeric, EPropertyUsage.Tunable));
+            propArgs.NewProperties.Add(AddPluginProperty("AttackTime", 120, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            propArgs.NewProperties.Add(AddPluginProperty("Threshold", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            propArgs.NewProperties.Add(AddPluginProperty("Gain", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             Configure(this, propArgs);
         }
 
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             get
             {
-                return EShapeCategory.DYNAMIC_PROCESSOR;
+                return EShapeCategory.Processing;
             }
         }
 

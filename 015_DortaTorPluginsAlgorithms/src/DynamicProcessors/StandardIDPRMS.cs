@@ -212,65 +212,65 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsRmsInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsChannelOnePeakInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsPeakInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsChannelRmsInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsChannelPeakInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsChannelTwoRmsInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsChannelTwoPeakInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
             this.initialParams.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.FLOAT,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = Resources.StdIdpRmsChannelTwoPeakExpInitialDb,
-                Mode = EPackageMode.WRITE_READ,
+                Mode = EPackageMode.MemWrite,
                 SkipCaptureDisplay = true,
                 ModuleId = this.Uid
             });
@@ -279,7 +279,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Resources.StdIdpRmsRmsIndepStereo,
                 Value = true,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.ControlStructure
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             this.IsIndpCh = true;
             args.NewProperties.Add(new PluginProperty
@@ -287,7 +287,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Resources.StdIdpRmsNumPts,
                 Value = this.numPoints,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.ControlStructure
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             for (int i = 0; i < (this.numPoints - 8); i++)
             {
@@ -308,7 +308,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Resources.StdIdpRmsOnebynumpts,
                 Value = this.onebynumPoints,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -316,91 +316,91 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = Resources.StdIdpRmsnew_gain,
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = MutedValue,
                 Value = 100.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIPDRmsnew_exp,
                 Value = 1.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsIpGain,
                 Value = 0.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = MaxValue,
                 Value = 1.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = TotalAttack,
                 Value = 72.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = TotalRelease,
                 Value = 72.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsTotalHold,
                 Value = 868.0,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsMetersReadbackTrigger,
                 Value = false,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsCalcMeter1Peak,
                 Value = false,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsCalcReadBackFlag,
                 Value = true,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.ControlStructure
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsCalcPeakStepDown,
                 Value = 21,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources.StdIdpRmsCalcBottomPeakDb,
                 Value = -135,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Calculation
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
@@ -438,7 +438,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Value = -1,
                 OwnerUid = this.Uid
             });
-            args.NewProperties.Add(this.AddPluginProperty(Resources.StdIdpRmsComputeCoeffs, new Collection<Position>(), EPluginPropertyType.LinkChildren, EPropertyUsage.Calculation));
+            args.NewProperties.Add(this.AddPluginProperty(Resources.StdIdpRmsComputeCoeffs, new Collection<Position>(), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             this.AddNumericArrayParam(Resources.StdIdpRmsLogLut, false, this.logcoeffs.ToList());
             (_moduleParameters.Single(x => x.Name == Resources.StdIdpRmsLogLut) as NumericArrayParameter).Offset = this.OffsetLogTable;
             this.Configure(this, args);
@@ -446,7 +446,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Resources.StdIdpRmsInNameLeft,
-                PinType = EPinType.Stream,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -458,7 +458,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Resources.StdIdpRmsInNameRight,
-                PinType = EPinType.Stream,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -470,7 +470,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Resources.StdIdpRmsOutNameLeft,
-                PinType = EPinType.Stream,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
@@ -482,7 +482,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = Resources.StdIdpRmsOutNameRight,
-                PinType = EPinType.Stream,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
@@ -570,7 +570,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             get
             {
-                return EShapeCategory.Analysis;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -891,7 +891,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         Value = 0.0,
                         ModuleId = this.Uid,
                         Offset = offset,
-                        DataFormat = name == Resources.LhRmsLblTotalHold ? EDataFormat.FIXPT : EDataFormat.DEFAULT
+                        DataFormat = name == Resources.LhRmsLblTotalHold ? EDataFormat.TargetDefined : EDataFormat.TargetDefined
                     });
                 }
 
@@ -928,7 +928,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         Value = 0.0,
                         Offset = this.OffsetLinkChannels,
                         ModuleId = this.Uid,
-                        DataFormat = EDataFormat.FLOAT
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                 }
             }

@@ -87,26 +87,26 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             this.signalChainComputeSrcParams = new List<IParameter>();
 
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
-            pinChangedEventArgs.NewPins.Add(this.InsertPin("IN", true, new Position(0, 0.33), EPinType.Normal, EDataType.Acoustic));
-            pinChangedEventArgs.NewPins.Add(this.InsertPin("SC", true, new Position(0, 0.66), EPinType.Normal, EDataType.Acoustic));
-            pinChangedEventArgs.NewPins.Add(this.InsertPin("ENVELOPE", false, new Position(1, 0.25), EPinType.Normal, EDataType.Parameter));
-            pinChangedEventArgs.NewPins.Add(this.InsertPin("OUT", false, new Position(1, 0.5), EPinType.Normal, EDataType.Acoustic));
-            pinChangedEventArgs.NewPins.Add(this.InsertPin("EXPANDED_OUT", false, new Position(1, 0.75), EPinType.Normal, EDataType.Acoustic));
+            pinChangedEventArgs.NewPins.Add(this.InsertPin("IN", true, new Position(0, 0.33), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(this.InsertPin("SC", true, new Position(0, 0.66), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(this.InsertPin("ENVELOPE", false, new Position(1, 0.25), EPinType.Analog, EDataType.Control));
+            pinChangedEventArgs.NewPins.Add(this.InsertPin("OUT", false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(this.InsertPin("EXPANDED_OUT", false, new Position(1, 0.75), EPinType.Analog, EDataType.Audio));
             // Pins must be configured before properties so that the property handling sees the
             // final pin set.
             this.Configure(this, pinChangedEventArgs);
 
             PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Enabled", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Hidden });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Hold", Value = 40, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "InnerState", Value = -140, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Enabled", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.None });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Hold", Value = 40, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "InnerState", Value = -140, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
 
             // These four parameters are read back from the target when Enable_before_lic changes;
             // their replies are decoded in ConfigUpdatedPropertiesByLeftPlugin.
-            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.Q3_28, Name = "unknown_att", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
-            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.Q3_28, Name = "unknown_rel", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
-            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.Q3_28, Name = "enabled", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
-            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.Q3_28, Name = "compression_threshold", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
+            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.FixPoint3d29, Name = "unknown_att", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
+            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.FixPoint3d29, Name = "unknown_rel", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
+            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.FixPoint3d29, Name = "enabled", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
+            this.signalChainComputeSrcParams.Add(new NumericParameter { DataFormat = EDataFormat.FixPoint3d29, Name = "compression_threshold", SkipCaptureDisplay = true, Mode = EPackageMode.ReadWrite, ModuleId = this.Uid });
 
             // Calculating the threshold array
             for (int i = 0; i < this.length - 14; i++)
@@ -131,23 +131,23 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             this.thresholdArr.Add(0.0141253754462275);
             this.thresholdArr.Add(0.01);
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Length", Value = this.length, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Hidden });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "ThresholdArr", Value = this.thresholdArr, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "InnerAttn", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "fAttack", Value = (double)100, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "fAlpha", Value = (double)1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Peak", Value = (double)0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "fRelease", Value = (double)1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Thresh", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "g_varactive", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "unknown_rel", Value = (double)868, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Enable_before_lic", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Length", Value = this.length, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.None });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "ThresholdArr", Value = this.thresholdArr, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "InnerAttn", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "fAttack", Value = (double)100, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "fAlpha", Value = (double)1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Peak", Value = (double)0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "fRelease", Value = (double)1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Thresh", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "g_varactive", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "unknown_rel", Value = (double)868, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Enable_before_lic", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // UpdateParams, Hlic_fault and Llic_fault hold the derived gain figures shown after
             // read-back, starting at 0.
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "UpdateParams", Value = 0, OwnerUid = this.Uid });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Hlic_fault", Value = 0, OwnerUid = this.Uid });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Llic_fault", Value = 0, OwnerUid = this.Uid });
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "ControlPointList", Value = new Collection<Position>(), OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.IsSet });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "ControlPointList", Value = new Collection<Position>(), OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // The base Configure runs ConfigSetProperties here, building the abstracted and module
             // parameters from these defaults.
             this.Configure(this, pluginPropertyChangedEventArgs);
@@ -203,7 +203,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             get
             {
-                return EShapeCategory.Effect;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -328,7 +328,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
                     // lsb_peak uses Q9_23 to fit larger magnitudes; all other module parameters
                     // use Q3_28.
-                    this._moduleParameters.Add(new NumericParameter { Name = moduleParamName, Value = 0, ModuleId = this.Uid, DataFormat = moduleParamName == "lsb_peak" ? EDataFormat.Q9_23 : EDataFormat.Q3_28 });
+                    this._moduleParameters.Add(new NumericParameter { Name = moduleParamName, Value = 0, ModuleId = this.Uid, DataFormat = moduleParamName == "lsb_peak" ? EDataFormat.FixPoint9d23 : EDataFormat.FixPoint3d29 });
                 }
 
                 if (property.Name == "ThresholdArr")
@@ -345,7 +345,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     // Enabled is stored as 1 or 0 so that it can be handled like the other numeric
                     // parameters.
                     this._abstractedParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToBoolean(property.Value, CultureInfo.InvariantCulture) ? 1 : 0, ModuleId = this.Uid });
-                    this._moduleParameters.Add(new NumericParameter { Name = compEnableParamName, Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Q3_28 });
+                    this._moduleParameters.Add(new NumericParameter { Name = compEnableParamName, Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.FixPoint3d29 });
                 }
             }
         }

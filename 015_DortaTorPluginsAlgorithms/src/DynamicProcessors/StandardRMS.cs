@@ -54,34 +54,34 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
             _cPPParameters.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.Float,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = "HPCH_RMS",
                 SkipCaptureDisplay = true,
-                Mode = EPackageMode.OutPut,
+                Mode = EPackageMode.MemWrite,
                 ModuleId = Uid
             });
             _cPPParameters.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.Float,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = "LPCH_RMS",
                 SkipCaptureDisplay = true,
-                Mode = EPackageMode.OutPut,
+                Mode = EPackageMode.MemWrite,
                 ModuleId = Uid
             });
             _cPPParameters.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.Float,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = "Combined_RMS",
                 SkipCaptureDisplay = true,
-                Mode = EPackageMode.OutPut,
+                Mode = EPackageMode.MemWrite,
                 ModuleId = Uid
             });
             _cPPParameters.Add(new NumericParameter
             {
-                DataFormat = EDataFormat.Float,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
                 Name = "Total_RMS",
                 SkipCaptureDisplay = true,
-                Mode = EPackageMode.OutPut,
+                Mode = EPackageMode.MemWrite,
                 ModuleId = Uid
             });
             #endregion
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             _coefficient.Add(0.12589254117941673);
             _coefficient.Add(0.08912509381337455);
             var eventArgs = new PluginPropertyChangedEventArgs();
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "PreFilterLength", Value = _filterLength, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Normal });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "PreFilterLength", Value = _filterLength, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // The same list instance becomes the Value here and is later handed to both the
             // abstracted and the module Coefficients parameters.
             eventArgs.NewProperties.Add(new PluginProperty
@@ -112,31 +112,31 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 Name = "Coefficients",
                 Value = _coefficient,
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Data
+                PropertyUsage = EPropertyUsage.UserSetting
             });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Channel", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Absoluteoffset", Value = 100d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Multiplyer_1", Value = 1d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Relativeoffset_1", Value = 0d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Multiplyer_2", Value = 1d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Param", Value = 72d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Calculated_Gain", Value = 72d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Param_2", Value = 868d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Adaption", Value = false, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Channel", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Absoluteoffset", Value = 100d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Multiplyer_1", Value = 1d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Relativeoffset_1", Value = 0d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Multiplyer_2", Value = 1d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Param", Value = 72d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Calculated_Gain", Value = 72d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Param_2", Value = 868d, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Adaption", Value = false, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             eventArgs.NewProperties.Add(new PluginProperty { Name = "HPCH_RMS", Value = 0, OwnerUid = Uid });
             eventArgs.NewProperties.Add(new PluginProperty { Name = "LPCH_RMS", Value = 0, OwnerUid = Uid });
             eventArgs.NewProperties.Add(new PluginProperty { Name = "Combined_RMS", Value = 0, OwnerUid = Uid });
-            eventArgs.NewProperties.Add(new PluginProperty { Name = "Channels", Value = new Collection<Position>(), OwnerUid = Uid, PropertyUsage = EPropertyUsage.Data });
+            eventArgs.NewProperties.Add(new PluginProperty { Name = "Channels", Value = new Collection<Position>(), OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             Configure(this, eventArgs);
             #endregion
 
             #region Initial Pins
 
             var pinConfigurationEventArgs = new PinChangedEventArgs();
-            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "I1", PinType = EPinType.Analog, DataType = EDataType.Digital, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "I2", PinType = EPinType.Analog, DataType = EDataType.Digital, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.66), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "O1", PinType = EPinType.Analog, DataType = EDataType.Digital, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "O2", PinType = EPinType.Analog, DataType = EDataType.Digital, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.66), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "I1", PinType = EPinType.Analog, DataType = EDataType.Logic, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "I2", PinType = EPinType.Analog, DataType = EDataType.Logic, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.66), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "O1", PinType = EPinType.Analog, DataType = EDataType.Logic, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfigurationEventArgs.NewPins.Add(new PinDefinition { Name = "O2", PinType = EPinType.Analog, DataType = EDataType.Logic, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.66), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
             Configure(this, pinConfigurationEventArgs);
 
@@ -173,7 +173,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Dynamic; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Documentation { get { return "StandardRMSExp.xaml"; } }
@@ -278,7 +278,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     }
                     // Each UI property maps to a differently named module parameter that starts at
                     // 0. Only AbsoluteOffset is sent as UInt32; the rest are Float.
-                    _moduleParameters.Add(new NumericParameter { Name = name, Value = 0, ModuleId = Uid, DataFormat = name == "AbsoluteOffset" ? EDataFormat.UInt32 : EDataFormat.Float });
+                    _moduleParameters.Add(new NumericParameter { Name = name, Value = 0, ModuleId = Uid, DataFormat = name == "AbsoluteOffset" ? EDataFormat.Integer32 : EDataFormat.SinglePrecisionFloat });
 
                 }
 
@@ -297,7 +297,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     const string attribute = "FunctionalityMode";
                     // The boolean is stored numerically, as 1 for true and 0 for false.
                     _abstractedParameters.Add(new NumericParameter { Name = t.Name, Value = Convert.ToBoolean(t.Value, CultureInfo.InvariantCulture) ? 1 : 0, ModuleId = Uid });
-                    _moduleParameters.Add(new NumericParameter { Name = attribute, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float });
+                    _moduleParameters.Add(new NumericParameter { Name = attribute, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat });
                 }
             }
         }

@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChange.NewPins.Add(new PinDefinition()
             {
                 Name = REF_IN_PIN_NAME_PREFIX + 1,
-                PinType = EPinType.Input,
-                DataType = EDataType.Double,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -122,8 +122,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChange.NewPins.Add(new PinDefinition()
             {
                 Name = REF_OUT_PIN_NAME_PREFIX + 1,
-                PinType = EPinType.Input,
-                DataType = EDataType.Double,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -134,8 +134,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChange.NewPins.Add(new PinDefinition()
             {
                 Name = ERR_IN_PIN_NAME_PREFIX + 1,
-                PinType = EPinType.Input,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -146,8 +146,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChange.NewPins.Add(new PinDefinition()
             {
                 Name = ERR_OUT_PIN_NAME_PREFIX + 1,
-                PinType = EPinType.Input,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -170,12 +170,12 @@ namespace DortaTor.Plugins.Algorithms.Filters
             _abstractedParameters.Add(new NumericParameter() { Name = LEAKAGE_FACTOR, ModuleId = Uid, Value = _ngamma});
             _abstractedParameters.Add(new NumericParameter() { Name = COEFFICIENT_LENGTH, ModuleId = Uid, Value = Convert.ToInt32(_coefficientLength, CultureInfo.InvariantCulture)});
 
-            _moduleParameters.Add(new NumericParameter() { Name = ENABLE_ALGO, ModuleId = Uid, Value = 1, DataFormat = EDataFormat.Fix824 });
-            _moduleParameters.Add(new NumericParameter() { Name = NONSTANDARD_LENGTH, ModuleId = Uid, Value = 1, DataFormat = EDataFormat.Fix824 });
-            _moduleParameters.Add(new NumericParameter() { Name = ALGO_SWITCH, ModuleId = Uid, Value = 0, DataFormat = EDataFormat.Fix824 });
-            _moduleParameters.Add(new NumericParameter() { Name = STEP_SIZE, ModuleId = Uid, Value = _beta, Group = STEP_SIZE, Mode = EPackageMode.Active, DataFormat = EDataFormat.Fix824 });
-            _moduleParameters.Add(new NumericParameter() { Name = LEAKAGE_FACTOR, ModuleId = Uid, Value = _ngamma, Group = LEAKAGE_FACTOR, Mode = EPackageMode.Active, DataFormat = EDataFormat.Fix824 });
-            _moduleParameters.Add(new NumericParameter() { Name = COEFFICIENT_LENGTH, ModuleId = Uid, Value = Convert.ToInt32(_coefficientLength, CultureInfo.InvariantCulture), Group = COEFFICIENT_LENGTH_GROUP, Mode = EPackageMode.Active, DataFormat = EDataFormat.Int32 });
+            _moduleParameters.Add(new NumericParameter() { Name = ENABLE_ALGO, ModuleId = Uid, Value = 1, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter() { Name = NONSTANDARD_LENGTH, ModuleId = Uid, Value = 1, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter() { Name = ALGO_SWITCH, ModuleId = Uid, Value = 0, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter() { Name = STEP_SIZE, ModuleId = Uid, Value = _beta, Group = STEP_SIZE, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter() { Name = LEAKAGE_FACTOR, ModuleId = Uid, Value = _ngamma, Group = LEAKAGE_FACTOR, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter() { Name = COEFFICIENT_LENGTH, ModuleId = Uid, Value = Convert.ToInt32(_coefficientLength, CultureInfo.InvariantCulture), Group = COEFFICIENT_LENGTH_GROUP, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.Integer32 });
 
             // The output-side lists are replaced here. _coefficientValue is created twice in the
             // constructor, and this later list is the one actually used.
@@ -191,8 +191,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             // Both the output and input parameters point at the same list, so one stays equal to
             // the other until a property update replaces a field.
-            _abstractedParameters.Add(new NumericArrayParameter() { Name = COEFFICIENT_OUT, ModuleId = Uid, Values = _coefficientValue2, Group = COEFFICIENT_GROUP, Mode = EPackageMode.Active });
-            _abstractedParameters.Add(new NumericArrayParameter() { Name = COEFFICIENT_IN, ModuleId = Uid, Values = _coefficientValue2, Group = COEFFICIENT_GROUP, Mode = EPackageMode.Active });
+            _abstractedParameters.Add(new NumericArrayParameter() { Name = COEFFICIENT_OUT, ModuleId = Uid, Values = _coefficientValue2, Group = COEFFICIENT_GROUP, Mode = EPackageMode.MemWrite });
+            _abstractedParameters.Add(new NumericArrayParameter() { Name = COEFFICIENT_IN, ModuleId = Uid, Values = _coefficientValue2, Group = COEFFICIENT_GROUP, Mode = EPackageMode.MemWrite });
 
             for (int i = 0; i < _lmsFilterLength; i++)
             {
@@ -200,9 +200,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
             }
 
             // COEFFICIENT_VALUE and MIC_PATH_COEFF share one list instance at construction.
-            _abstractedParameters.Add(new NumericArrayParameter() { Name = COEFFICIENT_VALUE, ModuleId = Uid, Values = _coefficientValue1, Group = COEFFICIENT_VALUE_GROUP, Mode = EPackageMode.Active });
+            _abstractedParameters.Add(new NumericArrayParameter() { Name = COEFFICIENT_VALUE, ModuleId = Uid, Values = _coefficientValue1, Group = COEFFICIENT_VALUE_GROUP, Mode = EPackageMode.MemWrite });
 
-            _abstractedParameters.Add(new NumericArrayParameter() { Name = MIC_PATH_COEFF, ModuleId = Uid, Values = _coefficientValue1, Group = COEFFICIENT_GROUP, Mode = EPackageMode.Active });
+            _abstractedParameters.Add(new NumericArrayParameter() { Name = MIC_PATH_COEFF, ModuleId = Uid, Values = _coefficientValue1, Group = COEFFICIENT_GROUP, Mode = EPackageMode.MemWrite });
 
             
 
@@ -212,24 +212,24 @@ namespace DortaTor.Plugins.Algorithms.Filters
             var configProperties = new PluginPropertyChangedEventArgs();            
             // Both channel counts offer the choices 1 to 8. This is where the products in the
             // coefficient names get their range.
-            configProperties.NewProperties.Add(new PluginProperty { Name = NUMBER_CHANNELS, Value = _numberOfChannelsExternal, PropertyUsage = EPropertyUsage.ConfigData, PropertyType = EPluginPropertyType.Integer, Description = NUMBER_CHANNELS_DESC, ItemSource = GenerateUIntCollection(1, 8) });
-            configProperties.NewProperties.Add(new PluginProperty { Name = SUB_COEFFICIENTS, Value = _numberOfChannels, PropertyUsage = EPropertyUsage.ConfigData, PropertyType = EPluginPropertyType.Integer, Description = NUMBER_CHANNELS_DESC, ItemSource = GenerateUIntCollection(1, 8) });
-            configProperties.NewProperties.Add(new PluginProperty { Name = REPETITION_NO, Value = _repetitionNumber, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = ENABLE_ALGO, Value = false, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = ADAPT_SWITCH, Value = true, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = READ_COEFFICIENT_OUT, Value = false, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = SECONDARY_PATH_LENGTH, Value = _secondaryPathLength, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = LMS_FILTER_LENGTH, Value = _lmsFilterLength, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = NON_STANDARD_LENGTH, Value = false, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = REPETITION_NO_EXT, Value = _numberOfCoefficients, PropertyUsage = EPropertyUsage.ConfigData, PropertyType = EPluginPropertyType.Integer, Description = NUMBER_CHANNELS_DESC, ItemSource = GenerateUIntCollection(1, 8) });
-            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_OUT, Value = _coefficientValue, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = MIC_PATH_COEFF, Value = _coefficientValue1, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_IN, Value = _coefficientValue, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_VALUE, Value = _coefficientValue1, PropertyUsage = EPropertyUsage.DataInput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = MODE_SELECTION, Value = _selectedMode, PropertyUsage = EPropertyUsage.DataInput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = STEP_SIZE, Value = 0.9, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = LEAKAGE_FACTOR, Value = 0.9, PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
-            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_LENGTH, Value = 0.ToString(CultureInfo.InvariantCulture), PropertyUsage = EPropertyUsage.DataOutput, PropertyType = EPluginPropertyType.Integer });
+            configProperties.NewProperties.Add(new PluginProperty { Name = NUMBER_CHANNELS, Value = _numberOfChannelsExternal, PropertyUsage = EPropertyUsage.ModuleSettings, PropertyType = EPluginPropertyType.PluginSpecific, Description = NUMBER_CHANNELS_DESC, ItemSource = GenerateUIntCollection(1, 8) });
+            configProperties.NewProperties.Add(new PluginProperty { Name = SUB_COEFFICIENTS, Value = _numberOfChannels, PropertyUsage = EPropertyUsage.ModuleSettings, PropertyType = EPluginPropertyType.PluginSpecific, Description = NUMBER_CHANNELS_DESC, ItemSource = GenerateUIntCollection(1, 8) });
+            configProperties.NewProperties.Add(new PluginProperty { Name = REPETITION_NO, Value = _repetitionNumber, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = ENABLE_ALGO, Value = false, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = ADAPT_SWITCH, Value = true, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = READ_COEFFICIENT_OUT, Value = false, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = SECONDARY_PATH_LENGTH, Value = _secondaryPathLength, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = LMS_FILTER_LENGTH, Value = _lmsFilterLength, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = NON_STANDARD_LENGTH, Value = false, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = REPETITION_NO_EXT, Value = _numberOfCoefficients, PropertyUsage = EPropertyUsage.ModuleSettings, PropertyType = EPluginPropertyType.PluginSpecific, Description = NUMBER_CHANNELS_DESC, ItemSource = GenerateUIntCollection(1, 8) });
+            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_OUT, Value = _coefficientValue, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = MIC_PATH_COEFF, Value = _coefficientValue1, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_IN, Value = _coefficientValue, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_VALUE, Value = _coefficientValue1, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = MODE_SELECTION, Value = _selectedMode, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = STEP_SIZE, Value = 0.9, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = LEAKAGE_FACTOR, Value = 0.9, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            configProperties.NewProperties.Add(new PluginProperty { Name = COEFFICIENT_LENGTH, Value = 0.ToString(CultureInfo.InvariantCulture), PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
 
             
             Configure(this, configProperties);
@@ -244,7 +244,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.FiltersAndSound; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string ComputeReference
@@ -349,8 +349,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = COEFFICIENT_OUT_PREFIX + (_numberOfCoefficients * _numberOfChannels),                    
                     Values = _coefficientValue,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Fix824,
-                    Mode = EPackageMode.Target,
+                    DataFormat = EDataFormat.TargetDefined,
+                    Mode = EPackageMode.MemWrite,
                     Group = REPETITION_NUMBER
                 });
                 NotifyReadEvent(parameters);
@@ -395,8 +395,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         OwnerUid = Uid,
                         Name = COEFFICIENT_IN,
                         Value = _coefficientValue,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.ToDevice,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     });
 
                     // A value read back from hardware is not a user edit, so it is kept out of the
@@ -418,9 +418,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = COEFFICIENT_IN_PREFIX + (_numberOfChannelsExternal * _numberOfChannels),                    
                     Values = _coefficientValue1,
-                    Mode = EPackageMode.Target,
+                    Mode = EPackageMode.MemWrite,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Fix824,
+                    DataFormat = EDataFormat.TargetDefined,
                     Group = REPETITION_NUMBER
                 });
                 NotifyReadEvent(parameters);
@@ -458,8 +458,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         OwnerUid = Uid,
                         Name = MIC_PATH_COEFF,
                         Value = coefficients,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.ToDevice,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     });
 
                     evArgs.IsUndoRequired = false;
@@ -745,8 +745,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = COEFFICIENT_VALUE,
                     Value = _coefficientValue1,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DataInput,
-                    PropertyType = EPluginPropertyType.Integer
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
 
                 NotifyPropertyChanged(eventArgs);
@@ -771,7 +771,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = COEFFICIENT_IN_PREFIX + (_numberOfChannelsExternal * _numberOfChannels),
                         ModuleId = Uid,
                         Values = _coefficientValue1,
-                        DataFormat = EDataFormat.Fix824
+                        DataFormat = EDataFormat.TargetDefined
                     });
                 }
             }
@@ -826,16 +826,16 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = COEFFICIENT_OUT,
                     Value = _coefficientValue,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DataOutput,
-                    PropertyType = EPluginPropertyType.Integer
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
                 eventArgs.UpdatedProperties.Add(new PluginProperty
                 {
                     Name = COEFFICIENT_IN,
                     Value = _coefficientValue2,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DataOutput,
-                    PropertyType = EPluginPropertyType.Integer
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
 
                 // The input list is resized with the output-side bounds, so after this branch it
@@ -866,8 +866,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = COEFFICIENT_VALUE,
                     Value = _coefficientValue1,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DataInput,
-                    PropertyType = EPluginPropertyType.Integer
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
 
                 NotifyPropertyChanged(eventArgs);
@@ -897,7 +897,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = COEFFICIENT_IN_PREFIX + (_numberOfChannelsExternal * _numberOfChannels),
                         ModuleId = Uid,
                         Values= _coefficientValue1,
-                        DataFormat = EDataFormat.Fix824
+                        DataFormat = EDataFormat.TargetDefined
                     });
 
                 }
@@ -909,7 +909,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = COEFFICIENT_OUT_PREFIX + (_numberOfCoefficients * _numberOfChannels),
                         ModuleId = Uid,
                         Values = _coefficientValue,
-                        DataFormat = EDataFormat.Fix824
+                        DataFormat = EDataFormat.TargetDefined
                     });
                 }
 
@@ -956,16 +956,16 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = COEFFICIENT_OUT,
                     Value = _coefficientValue,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DataOutput,
-                    PropertyType = EPluginPropertyType.Integer
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
                 eventArgs.UpdatedProperties.Add(new PluginProperty
                 {
                     Name = COEFFICIENT_IN,
                     Value = _coefficientValue2,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DataOutput,
-                    PropertyType = EPluginPropertyType.Integer
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
 
                 NotifyPropertyChanged(eventArgs);
@@ -1027,7 +1027,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = COEFFICIENT_OUT_PREFIX + (_numberOfCoefficients * _numberOfChannels),
                         ModuleId = Uid,
                         Values = _coefficientValue,
-                        DataFormat = EDataFormat.Fix824
+                        DataFormat = EDataFormat.TargetDefined
                     });
                 }
             }
@@ -1082,7 +1082,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     // The counter is shared across both loops, so Float pins are placed below the
                     // Double pins and never go past numberOfPins.
-                    if (counter < (numberOfPins - 1) && pin.IsTarget && pin.DataType == EDataType.Double)
+                    if (counter < (numberOfPins - 1) && pin.IsTarget && pin.DataType == EDataType.Control)
                     {
                         counter++;
                         pin.RelativePosition = new Position(0, (double)((counter + 1) * heightDelta));
@@ -1100,7 +1100,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                 foreach (var pin in _pinDefinitions)
                 {
-                    if (counter < (numberOfPins - 1) && pin.IsTarget && pin.DataType == EDataType.Float)
+                    if (counter < (numberOfPins - 1) && pin.IsTarget && pin.DataType == EDataType.Control)
                     {
                         counter++;
                         pin.RelativePosition = new Position(0, (double)((counter + 1) * heightDelta));
@@ -1122,7 +1122,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                 foreach (var pin in _pinDefinitions)
                 {
-                    if (counter < numberOfPins - 1 && pin.IsSource && pin.DataType == EDataType.Double)
+                    if (counter < numberOfPins - 1 && pin.IsSource && pin.DataType == EDataType.Control)
                     {
                         counter++;
                         pin.RelativePosition = new Position(1, (double)((counter + 1) * heightDelta));
@@ -1137,7 +1137,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                 foreach (var pin in _pinDefinitions)
                 {
-                    if (counter < numberOfPins - 1 && pin.IsSource && pin.DataType == EDataType.Float)
+                    if (counter < numberOfPins - 1 && pin.IsSource && pin.DataType == EDataType.Control)
                     {
                         counter++;
                         pin.RelativePosition = new Position(1, (double)((counter + 1) * heightDelta));
@@ -1164,8 +1164,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 args.NewPins.Add(new PinDefinition()
                 {
                     Name = REF_IN_PIN_NAME_PREFIX + i,
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Float,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -1177,8 +1177,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 args.NewPins.Add(new PinDefinition()
                 {
                     Name = REF_OUT_PIN_NAME_PREFIX + i,
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Float,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

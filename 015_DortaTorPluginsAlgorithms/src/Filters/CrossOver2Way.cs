@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Audio Input",
                 PinType = EPinType.Audio,
-                DataType = EDataType.DOUBLE,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Low Output",
                 PinType = EPinType.Audio,
-                DataType = EDataType.DOUBLE,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "High Output",
                 PinType = EPinType.Audio,
-                DataType = EDataType.DOUBLE,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -129,23 +129,23 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Precision Type",
                 Value = this.PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Advanced,
-                PropertyType = EPluginPropertyType.INTEGER,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = this.Uid,
                 ItemSource = this.Name.Contains(_sigmaStudioCompatibility) ? _precisionTypesHardwareConfigMode.ToList<object>() : this._precisionTypesSigmaStudio.ToList<object>(),
                 Description = "Selects between SigmaStudio legacy precision format (42 bit) and 'new' precision format (27 bit)",
             });
 
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Crossover Frequency", OwnerUid = this.Uid, Value = Convert.ToInt32(250, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Abstract });
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Sample Rate", OwnerUid = this.Uid, Value = Convert.ToInt32(3000, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Abstract });
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Source Shift", OwnerUid = this.Uid, Value = Convert.ToInt32(0, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Abstract });
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Target Shift", OwnerUid = this.Uid, Value = Convert.ToInt32(0, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Abstract });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Crossover Frequency", OwnerUid = this.Uid, Value = Convert.ToInt32(250, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Sample Rate", OwnerUid = this.Uid, Value = Convert.ToInt32(3000, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Source Shift", OwnerUid = this.Uid, Value = Convert.ToInt32(0, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Target Shift", OwnerUid = this.Uid, Value = Convert.ToInt32(0, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
             // A default of 1 selects the type-1 low-pass, which is two second-order sections. High
             // Filter's 1 becomes type 11 once 10 is added.
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Low Filter", OwnerUid = this.Uid, Value = Convert.ToInt32(1, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Normal });
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = "High Filter", OwnerUid = this.Uid, Value = Convert.ToInt32(1, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Normal });
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = _polarityInverted, OwnerUid = this.Uid, Value = false, PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Abstract });
-            configurationEvent.NewProperties.Add(new PluginProperty { Name = _linkedEq, OwnerUid = this.Uid, Value = false, PropertyType = EPluginPropertyType.INTEGER, PropertyUsage = EPropertyUsage.Abstract });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = "Low Filter", OwnerUid = this.Uid, Value = Convert.ToInt32(1, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = "High Filter", OwnerUid = this.Uid, Value = Convert.ToInt32(1, CultureInfo.CurrentCulture), PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = _polarityInverted, OwnerUid = this.Uid, Value = false, PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
+            configurationEvent.NewProperties.Add(new PluginProperty { Name = _linkedEq, OwnerUid = this.Uid, Value = false, PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting });
 
             // Adding these properties goes through Configure and NewProperty, which create the
             // abstracted and module parameters with the defaults above.
@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// Gets the ShapeCategory
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.FILTER;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the ComputeReference
@@ -361,12 +361,12 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                     // that mode.
                     if (prop.Name == "Source Shift" && this.Name.Contains(_sigmaStudioCompatibility))
                     {
-                        _moduleParameters.Add(new NumericParameter { Name = "High Polarity", ModuleId = this.Uid, Value = 0, Offset = 1, DataFormat = EDataFormat.INTEGER });
+                        _moduleParameters.Add(new NumericParameter { Name = "High Polarity", ModuleId = this.Uid, Value = 0, Offset = 1, DataFormat = EDataFormat.Integer32 });
                     }
 
                     if (prop.Name == "Target Shift" && this.Name.Contains(_sigmaStudioCompatibility))
                     {
-                        _moduleParameters.Add(new NumericParameter { Name = "Low Absolute Phase", ModuleId = this.Uid, Value = 0, Offset = 2, DataFormat = EDataFormat.INTEGER });
+                        _moduleParameters.Add(new NumericParameter { Name = "Low Absolute Phase", ModuleId = this.Uid, Value = 0, Offset = 2, DataFormat = EDataFormat.Integer32 });
                     }
                 }
 
@@ -421,7 +421,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 5 + this.numLowParam : 1 + this.numLowParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -431,7 +431,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 4 + this.numLowParam : 2 + this.numLowParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -441,7 +441,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 7 + this.numLowParam : 3 + this.numLowParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -456,7 +456,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 3 + this.numLowParam : 4 + this.numLowParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -466,7 +466,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 6 + this.numLowParam : 5 + this.numLowParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -502,7 +502,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 5 + this.numHighParam : 1 + this.numHighParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -512,7 +512,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 4 + this.numHighParam : 2 + this.numHighParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -522,7 +522,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 7 + this.numHighParam : 3 + this.numHighParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -534,7 +534,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 3 + this.numHighParam : 4 + this.numHighParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -544,7 +544,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 6 + this.numHighParam : 5 + this.numHighParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -604,7 +604,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 5 + this.numLowParam : 1 + this.numLowParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -619,7 +619,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 4 + this.numLowParam : 2 + this.numLowParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -634,7 +634,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 7 + this.numLowParam : 3 + this.numLowParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -653,7 +653,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 3 + this.numLowParam : 4 + this.numLowParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -668,7 +668,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 6 + this.numLowParam : 5 + this.numLowParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -706,7 +706,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 5 + this.numHighParam : 1 + this.numHighParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -721,7 +721,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 4 + this.numHighParam : 2 + this.numHighParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -736,7 +736,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         ModuleId = this.Uid,
                         Value = 0,
                         Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 7 + this.numHighParam : 3 + this.numHighParam),
-                        Mode = EPackageMode.Dynamic,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Low Channel Filters"
                     });
 
@@ -753,7 +753,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 3 + this.numHighParam : 4 + this.numHighParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -768,7 +768,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                             ModuleId = this.Uid,
                             Value = 0,
                             Offset = (uint)(this.Name.Contains(_sigmaStudioCompatibility) ? 6 + this.numHighParam : 5 + this.numHighParam),
-                            Mode = EPackageMode.Dynamic,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Low Channel Filters"
                         });
 
@@ -800,7 +800,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                 case 0:
                     for (int i1 = 0; i1 < 2; i1++)
                     {
-                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LOWPASS, shift, sampleRate));
+                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, shift, sampleRate));
                         shift = 0;
                     }
 
@@ -824,7 +824,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         coeffs.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, shift, sampleRate, 3, 0));
                         shift = 0;
                         i1++;
-                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LOWPASS, shift, sampleRate));
+                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, shift, sampleRate));
                     }
 
                     break;
@@ -857,7 +857,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                     {
                         coeffs.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, shift, sampleRate, 3, 0));
                         shift = 0;
-                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LOWPASS, shift, sampleRate));
+                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, shift, sampleRate));
                     }
 
                     break;
@@ -883,7 +883,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         shift = 0;
                         // The combined first-order call receives a shift of 0 because the shift
                         // was already used by the Bessel section above.
-                        coeffs.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.LOWPASS, frequency, EFirstOrderFilterType.HIGHPASS, shift, shift, true, false, sampleRate));
+                        coeffs.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Lowpass, frequency, EFirstOrderFilterType.Highpass, shift, shift, true, false, sampleRate));
                     }
 
                     break;
@@ -903,7 +903,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                     {
                         for (int i1 = 0; i1 < 2; i1++)
                         {
-                            coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HIGHPASS, shift, sampleRate));
+                            coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, shift, sampleRate));
                             shift = 0;
                         }
                     }
@@ -928,7 +928,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                         coeffs.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, shift, sampleRate, 3, 0));
                         shift = 0;
                         i1++;
-                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HIGHPASS, shift, sampleRate));
+                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, shift, sampleRate));
                     }
 
                     break;
@@ -961,7 +961,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                     {
                         coeffs.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, shift, sampleRate, 3, 0));
                         shift = 0;
-                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HIGHPASS, shift, sampleRate));
+                        coeffs.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, shift, sampleRate));
                     }
 
                     break;
@@ -988,7 +988,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                     {
                         coeffs.Add(FilterMath.BesselHighPass(frequency, shift, sampleRate));
                         shift = 0;
-                        coeffs.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.HIGHPASS, frequency, EFirstOrderFilterType.HIGHPASS, shift, shift, true, false, sampleRate));
+                        coeffs.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Highpass, frequency, EFirstOrderFilterType.Highpass, shift, shift, true, false, sampleRate));
                     }
 
                     break;

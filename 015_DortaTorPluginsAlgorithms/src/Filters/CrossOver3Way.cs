@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Input",
                 PinType = EPinType.Analog,
-                DataType = EDataType.FrequencyDomain,
+                DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Output Low",
                 PinType = EPinType.Analog,
-                DataType = EDataType.FrequencyDomain,
+                DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Output Mid",
                 PinType = EPinType.Analog,
-                DataType = EDataType.FrequencyDomain,
+                DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Output High",
                 PinType = EPinType.Analog,
-                DataType = EDataType.FrequencyDomain,
+                DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -150,8 +150,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "PrecisionType",
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Model,
-                PropertyType = EPluginPropertyType.Numeric,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = Name.Contains("Sigma") ? _sigmaPrecisionTypes.ToList<object>() : _standardPrecisionTypes.ToList<object>(),
                 Description = "Precision Type"
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "CrossFreqLow",
                 OwnerUid = this.Uid,
                 Value = 250,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
@@ -174,8 +174,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "CrossFreqMidLow",
                 OwnerUid = this.Uid,
                 Value = 250,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
@@ -183,8 +183,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "CrossFreqMidHigh",
                 OwnerUid = this.Uid,
                 Value = 3000,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
@@ -192,8 +192,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "CrossFreqHigh",
                 OwnerUid = this.Uid,
                 Value = 3000,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             // Gains default to 0. GainMid feeds both the mid-low and mid-high filter cascades.
@@ -202,8 +202,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "GainLow",
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
@@ -211,8 +211,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "GainMid",
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
@@ -220,8 +220,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "GainHigh",
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
             });
 
             // Order properties are order codes in the range 0 to 9 that GenerateFilterCoefficients
@@ -231,36 +231,36 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "OrderLow",
                 Value = 1,
-                PropertyUsage = EPropertyUsage.User,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Numeric,
+                PropertyType = EPluginPropertyType.PluginSpecific,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "OrderMidLow",
                 Value = 1,
-                PropertyUsage = EPropertyUsage.User,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Numeric,
+                PropertyType = EPluginPropertyType.PluginSpecific,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "OrderMidHigh",
                 Value = 1,
-                PropertyUsage = EPropertyUsage.User,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Numeric,
+                PropertyType = EPluginPropertyType.PluginSpecific,
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "OrderHigh",
                 Value = 1,
-                PropertyUsage = EPropertyUsage.User,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Numeric,
+                PropertyType = EPluginPropertyType.PluginSpecific,
             });
 
             // The invert flags are stored as booleans and turned into a -1 or 1 multiplier
@@ -269,8 +269,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "SigmaGainInvert",
                 Value = false,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
                 OwnerUid = this.Uid,
             });
 
@@ -278,8 +278,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "SigmaDelayInvert",
                 Value = false,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
                 OwnerUid = this.Uid,
             });
 
@@ -287,8 +287,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "SigmaFilterInvert",
                 Value = false,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
                 OwnerUid = this.Uid,
             });
 
@@ -296,8 +296,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "AddSigmaParams",
                 Value = false,
-                PropertyType = EPluginPropertyType.Numeric,
-                PropertyUsage = EPropertyUsage.Hide,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.None,
                 OwnerUid = this.Uid,
             });
 
@@ -310,7 +310,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         #endregion
 
         #region Abstract Methods
-        public override EShapeCategory ShapeCategory => EShapeCategory.Process;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string ComputeReference => "CrossOver3WayBase";
 
@@ -444,7 +444,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 case 0:
                     for (int two = 0; two < 2; two++)
                     {
-                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Low, gain, sampleRate));
+                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                         gain = 0; 
                     }
                     break;
@@ -465,7 +465,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         bands.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                         gain = 0;
                         two++;
-                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Low, gain, sampleRate));
+                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                     }
                     break;
                 // Two pairs of sections from the fourth-order design, indexes 0 and 1 each time.
@@ -490,7 +490,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 case 5:
                     bands.Add(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                     gain = 0;
-                    bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Low, gain, sampleRate));
+                    bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                     break;
                 // Both sections of the fourth-order design, once.
                 case 6:
@@ -508,7 +508,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 case 8:
                     bands.Add(FilterMath.BesselLowPass(frequency, gain, sampleRate));
                     gain = 0;
-                    bands.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Low, frequency, EFirstOrderFilterType.High, gain, gain, true, false, sampleRate));
+                    bands.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Lowpass, frequency, EFirstOrderFilterType.Lowpass, gain, gain, true, false, sampleRate));
                     break;
                 // Two cascaded Bessel sections.
                 case 9:
@@ -522,7 +522,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 case 10:
                     for (int two = 0; two < 2; two++)
                     {
-                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.High, gain, sampleRate));
+                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                         gain = 0;
                     }
                     break;
@@ -541,7 +541,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         bands.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                         gain = 0;
                         two++;
-                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.High, gain, sampleRate));
+                        bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                     }
                     break;
                 case 13:
@@ -562,7 +562,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 case 15:
                     bands.Add(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                     gain = 0;
-                    bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.High, gain, sampleRate));
+                    bands.Add((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                     break;
                 case 16:
                     for (int two = 0; two < 2; two++)
@@ -577,7 +577,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 case 18:
                     bands.Add(FilterMath.BesselHighPass(frequency, gain, sampleRate));
                     gain = 0;
-                    bands.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.High, frequency, EFirstOrderFilterType.High, gain, gain, true, false, sampleRate));
+                    bands.Add(FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Lowpass, frequency, EFirstOrderFilterType.Lowpass, gain, gain, true, false, sampleRate));
                     break;
                 case 19:
                     for (int two = 0; two < 2; two++)
@@ -698,7 +698,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = 2,
-                            DataFormat = EDataFormat.Float,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                         });
                     }
 
@@ -710,7 +710,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = 3,
-                            DataFormat = EDataFormat.Float,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                         });
                     }
 
@@ -722,7 +722,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = 4,
-                            DataFormat = EDataFormat.Float,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                         });
                     }
                 }
@@ -803,7 +803,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numLowParam : 1 + numLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -812,7 +812,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numLowParam : 2 + numLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -821,7 +821,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numLowParam : 3 + numLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     // Sigma variants always reserve a1 and a2. Other variants reserve them only
@@ -835,7 +835,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numLowParam : 4 + numLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         _moduleParameters.Add(new NumericParameter()
@@ -844,7 +844,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numLowParam : 5 + numLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numLowParam += 2;
@@ -880,7 +880,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numMidLowParam : 1 + numMidLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -889,7 +889,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numMidLowParam : 2 + numMidLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -898,7 +898,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numMidLowParam : 3 + numMidLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (Name.Contains("Sigma") || (bMidLow[i].B2 != 0.0d && bMidLow[i].A2 != 0.0d)) //Check if 2nd order[i] coefficients are used
@@ -909,7 +909,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numMidLowParam : 4 + numMidLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         _moduleParameters.Add(new NumericParameter()
@@ -918,7 +918,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numMidLowParam : 5 + numMidLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numMidLowParam += 2;
@@ -953,7 +953,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(this.Name.Contains("Sigma") ? 6 + numMidHighParam : 1 + numMidHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -962,7 +962,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(this.Name.Contains("Sigma") ? 5 + numMidHighParam : 2 + numMidHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
 
@@ -972,7 +972,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(this.Name.Contains("Sigma") ? 8 + numMidHighParam : 3 + numMidHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (Name.Contains("Sigma") || (bMidHigh[i].B2 != 0.0d && bMidHigh[i].A2 != 0.0d)) //Check if 2nd order[i] coefficients are used
@@ -983,7 +983,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numMidHighParam : 4 + numMidHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         _moduleParameters.Add(new NumericParameter()
@@ -992,7 +992,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numMidHighParam : 5 + numMidHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numMidHighParam += 2;
@@ -1027,7 +1027,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numHighParam : 1 + numHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -1036,7 +1036,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numHighParam : 2 + numHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     _moduleParameters.Add(new NumericParameter()
@@ -1045,7 +1045,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numHighParam : 3 + numHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (Name.Contains("Sigma") || (bHigh[i].B2 != 0.0d && bHigh[i].A2 != 0.0d)) //Check if 2nd order[i] coefficients are used
@@ -1056,7 +1056,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numHighParam : 4 + numHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         _moduleParameters.Add(new NumericParameter()
@@ -1065,7 +1065,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numHighParam : 5 + numHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numHighParam += 2;
@@ -1120,7 +1120,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numLowParam : 1 + numLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b1low{ii}"))
@@ -1133,7 +1133,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numLowParam : 2 + numLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b2low{ii}"))
@@ -1146,7 +1146,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numLowParam : 3 + numLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     // Same rule as the initial layout: Sigma variants always get a1 and a2, others
@@ -1163,7 +1163,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numLowParam : 4 + numLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         if (_moduleParameters.Any(t => t.Name == $"a2low{ii}"))
@@ -1176,7 +1176,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numLowParam : 5 + numLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numLowParam += 2;
@@ -1210,7 +1210,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numMidLowParam : 1 + numMidLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b1midLow{ii}"))
@@ -1223,7 +1223,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numMidLowParam : 2 + numMidLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b2midLow{ii}"))
@@ -1236,7 +1236,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numMidLowParam : 3 + numMidLowParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (Name.Contains("Sigma") || (bMidLow[ii].B2 != 0.0d && bMidLow[ii].A2 != 0.0d)) //Check if 2nd order[i] coefficients are used
@@ -1251,7 +1251,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numMidLowParam : 4 + numMidLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         if (_moduleParameters.Any(t => t.Name == $"a2midLow{ii}"))
@@ -1264,7 +1264,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numMidLowParam : 5 + numMidLowParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numMidLowParam += 2;
@@ -1300,7 +1300,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numMidHighParam : 1 + numMidHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b1midHigh{iii}"))
@@ -1313,7 +1313,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numMidHighParam : 2 + numMidHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b2midHigh{iii}"))
@@ -1326,7 +1326,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numMidHighParam : 3 + numMidHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (Name.Contains("Sigma") || (bMidHigh[iii].B2 != 0.0d && bMidHigh[iii].A2 != 0.0d)) //Check if 2nd order[i] coefficients are used
@@ -1341,7 +1341,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numMidHighParam : 4 + numMidHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         if (_moduleParameters.Any(t => t.Name == $"a2midHigh{iii}"))
@@ -1354,7 +1354,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numMidHighParam : 5 + numMidHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numMidHighParam += 2;
@@ -1391,7 +1391,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 6 + numHighParam : 1 + numHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b1high{iv}"))
@@ -1404,7 +1404,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 5 + numHighParam : 2 + numHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (_moduleParameters.Any(t => t.Name == $"b2high{iv}"))
@@ -1417,7 +1417,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Value = 0.0d,
                         Offset = (uint)(Name.Contains("Sigma") ? 8 + numHighParam : 3 + numHighParam),
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = "Low Frequency Cross Over Settings",
                     });
                     if (Name.Contains("Sigma") || (bHigh[iv].B2 != 0.0d && bHigh[iv].A2 != 0.0d)) //Check if 2nd order[i] coefficients are used
@@ -1432,7 +1432,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 4 + numHighParam : 4 + numHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         if (_moduleParameters.Any(t => t.Name == $"a2high{iv}"))
@@ -1445,7 +1445,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             ModuleId = Uid,
                             Value = 0.0d,
                             Offset = (uint)(Name.Contains("Sigma") ? 7 + numHighParam : 5 + numHighParam),
-                            Mode = EPackageMode.Read,
+                            Mode = EPackageMode.ReadRequest,
                             Group = "Low Frequency Cross Over Settings",
                         });
                         numHighParam += 2;

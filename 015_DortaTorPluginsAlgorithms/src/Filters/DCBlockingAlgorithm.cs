@@ -30,9 +30,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = "pins",
                     Value = _pins,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.Both,
-                    PropertyUsage = EPropertyUsage.Design,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings,
                     Description = "Number of parallel processing paths",
                     ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20)
                 });
@@ -45,9 +45,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = "pins",
                     Value = _pins,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.Both,
-                    PropertyUsage = EPropertyUsage.Design
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
             }
@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         }
         #region Base Properties
         public override string ComputeReference { get { return string.Empty; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Block; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         /// <summary>
         /// The property value is read back on each call; if the "pins" property has not been
@@ -209,7 +209,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "IN_" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Signed28_4,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -222,7 +222,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "OUT_" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Signed28_4,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -24,8 +24,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             args.NewPins.Add(new PinDefinition
             {
                 Name = "P1",
-                PinType = EPinType.StaticPin,
-                DataType = EDataType.Sequential,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -36,8 +36,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             args.NewPins.Add(new PinDefinition
             {
                 Name = "P2",
-                PinType = EPinType.StaticPin,
-                DataType = EDataType.Sequential,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -55,8 +55,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "N",
                 Value = 6,
-                PropertyUsage = EPropertyUsage.HostInput,
-                PropertyType = EPluginPropertyType.Uint32
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // Passing "N" through Configure, not setting it directly, is what creates the "N"
             // parameters and the five coefficient parameters.
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         public override string ComputeReference => "EllipticalInterpolatedIIRLowPass_mono_ALGO_A10003_RUN_v2.0.0.0_0";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Filter;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         protected override void CalculateTF()
         {
@@ -175,7 +175,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = newProp.Name,
                         Value = Convert.ToDouble(newProp.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.q30,
+                        DataFormat = EDataFormat.TargetDefined,
                         Offset = 0
                     });
 

@@ -46,8 +46,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Rep Count",
                 Value = 10,
-                PropertyUsage = EPropertyUsage.Computed,
-                PropertyType = EPluginPropertyType.Edit
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             // The default coefficients are a single 1 followed by nine zeros. Their count of 10
@@ -63,16 +63,16 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "FIR Values",
                 Value = tempFIRValues,
-                PropertyUsage = EPropertyUsage.TunedAndComputed,
-                PropertyType = EPluginPropertyType.Edit
+                PropertyUsage = EPropertyUsage.Tune,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "Optimal Length",
                 Value = false,
-                PropertyUsage = EPropertyUsage.TunedAndComputed,
-                PropertyType = EPluginPropertyType.Edit
+                PropertyUsage = EPropertyUsage.Tune,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
 
@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         {
             get
             {
-                return EShapeCategory.RectangleWithIndex;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -322,7 +322,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     // created.
                     if (Name.Contains("Blackfin"))
                     {
-                        _moduleParameters.Add(new NumericParameter() { Name = prop.Name, Value = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid, DataFormat = TypeDefinitions.Data.EDataFormat.FR32, Offset = 0 });
+                        _moduleParameters.Add(new NumericParameter() { Name = prop.Name, Value = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid, DataFormat = TypeDefinitions.Data.EDataFormat.TargetDefined, Offset = 0 });
                     }
 
                 }

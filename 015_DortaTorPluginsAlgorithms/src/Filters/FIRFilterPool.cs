@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = ConstPrivateResources.CalculationAlgorithm,
                 Value = _availableAlgorithms.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Abstracted,
-                PropertyType = EPluginPropertyType.String,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = _availableAlgorithms.ToList<object>(),
                 Description = ConstUserResources.FIRPool_Sub_CalculationAlgorithm
@@ -53,63 +53,63 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = ConstPrivateResources.InputChannelCount,
                 Value = this._inputChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Abstracted
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ConstPrivateResources.CoefficientsPerChannelCount,
                 Value = this._coefficientsPerChannel,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Configurable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ConstPrivateResources.WordLength,
                 Value = this._pauseSamples,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ConstPrivateResources.OutputChannelCount,
                 Value = _outputChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Abstracted
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ConstPrivateResources.Z_CorrectionFactor,
                 Value = this._filtersPerOutputChannel,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ConstPrivateResources.RepCount,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Configurable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ConstPrivateResources.ConstraintStart,
                 Value = -1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                PropertyUsage = EPropertyUsage.Configurable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             //Add default reference values
@@ -122,45 +122,45 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.InCh + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                         Value = ConstSharedResources.OutputChannel + k.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     args.NewProperties.Add(new PluginProperty
                     {
                         Name = ConstPrivateResources.TransferFunctionState + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     args.NewProperties.Add(new PluginProperty
                     {
                         Name = ConstPrivateResources.UseTransferFunctionPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     args.NewProperties.Add(new PluginProperty
                     {
                         Name = ConstPrivateResources.TransferFunctionPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     args.NewProperties.Add(new PluginProperty
                     {
                         Name = ConstPrivateResources.DelayPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                 }
             }
@@ -172,18 +172,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = ConstPrivateResources.Reference + i.ToString(CultureInfo.CurrentCulture),
                     Value = ConstPublicResources.Filter + i.ToString(CultureInfo.CurrentCulture),
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = ConstPrivateResources.UseTransferFunctionCoefficient + i.ToString(CultureInfo.CurrentCulture),
                     Value = true,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
                 // A unit impulse: 1 followed by zeros, _pauseSamples taps in total. This gives a
@@ -198,9 +198,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = ConstPrivateResources.PropertyCoeffName + i.ToString(CultureInfo.CurrentCulture),
                     Value = value,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
 
@@ -211,9 +211,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = ConstPrivateResources.OutChReference + i.ToString(CultureInfo.CurrentCulture),
                     Value = ConstSharedResources.InputChannel + i.ToString(CultureInfo.CurrentCulture),
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
 
@@ -251,7 +251,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         }
 
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Module; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         protected override void CalculateTF()
         {
@@ -496,7 +496,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = item.Name,
                         Value = Convert.ToInt32(item.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = item.Name == ConstPrivateResources.CoefficientsPerChannelCount ? 0u : 1u,
                     });
 
@@ -689,7 +689,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.RefPropertyName + i,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = (uint)((i * 4) + 2),
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -697,7 +697,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.PausePropertyName + i,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = (uint)((i * 4) + 3),
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -705,7 +705,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.DelayPropertyName + i,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = (uint)((i * 4) + 4),
                     });
                     // Sign defaults to 1, and CalculateTF only negates the coefficients when the
@@ -885,45 +885,45 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             Name = ConstPrivateResources.InCh + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = ConstSharedResources.OutputChannel + k.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.TransferFunctionState + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.UseTransferFunctionPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.TransferFunctionPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.DelayPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                     }
                 }
@@ -1004,45 +1004,45 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             Name = ConstPrivateResources.InCh + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = ConstSharedResources.OutputChannel + k.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.TransferFunctionState + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.UseTransferFunctionPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.TransferFunctionPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                         propArgs.NewProperties.Add(new PluginProperty
                         {
                             Name = ConstPrivateResources.DelayPause + i.ToString(CultureInfo.CurrentCulture) + ConstSharedResources.LowDash + k.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.String,
-                            UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                            PropertyUsage = EPropertyUsage.Configurable
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.ModuleSettings
                         });
                     }
                 }
@@ -1054,7 +1054,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.RefPropertyName + i,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = (uint)((i * 4) + 2),
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -1062,7 +1062,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.PausePropertyName + i,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = (uint)((i * 4) + 3),
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -1070,7 +1070,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.DelayPropertyName + i,
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Fractional1_15,
+                        DataFormat = EDataFormat.FixPoint1d31,
                         Offset = (uint)((i * 4) + 4),
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -1172,18 +1172,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.Reference + i.ToString(CultureInfo.CurrentCulture),
                         Value = ConstPublicResources.Filter + i.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     propArgs.NewProperties.Add(new PluginProperty
                     {
                         Name = ConstPrivateResources.UseTransferFunctionCoefficient + i.ToString(CultureInfo.CurrentCulture),
                         Value = true,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
 
                     List<double> value = new List<double> { 1 };
@@ -1196,9 +1196,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.PropertyCoeffName + i.ToString(CultureInfo.CurrentCulture),
                         Value = value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                 }
                 Configure(this, propArgs);
@@ -1237,9 +1237,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = ConstPrivateResources.OutChReference + i.ToString(CultureInfo.CurrentCulture),
                         Value = ConstSharedResources.InputChannel + i.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.ModuleOnly,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                 }
 
@@ -1352,7 +1352,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = ConstSharedResources.InputChannel + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Time,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -1367,7 +1367,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = ConstSharedResources.OutputChannel + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Time,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -22,8 +22,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Reference",
-                PinType = EPinType.Input,
-                DataType = EDataType.Stream,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -34,8 +34,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = EPinType.Input,
-                DataType = EDataType.Stream,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -46,8 +46,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.Input,
-                DataType = EDataType.Stream,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -58,8 +58,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "State",
-                PinType = EPinType.Input,
-                DataType = EDataType.Parameter,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -70,8 +70,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Feedback",
-                PinType = EPinType.Input,
-                DataType = EDataType.Stream,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // Design-time setting: no tunable parameter is created for it in LoadInitialValues, so
             // a change to it is not mirrored into the parameter lists.
             pluginProperty.Value = 256;
-            pluginProperty.PropertyUsage = EPropertyUsage.Design;
+            pluginProperty.PropertyUsage = EPropertyUsage.ModuleSettings;
             PluginProperty newProperty = pluginProperty;
             pluginProperty = new PluginProperty();
             pluginProperty.Name = "Step_size";
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// changing them detaches the block from both.
         /// </summary>
         public override string ComputeReference => "BF9C84F3-F1DC-4EE4-B602-16401FF341CC";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Submodule;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Filtered-X LMS";
         public override string UiReference => "9A13E9A2-2773-4049-8216-3EA726ECAA54";

@@ -57,8 +57,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = CurrentEnv.PrecisionTypeName,
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Construction,
-                PropertyType = EPluginPropertyType.Int,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = _supportedPrecisionTypes.ToList<object>(),
                 Description = CurrentEnv.PrecisionUsageDescription
@@ -69,24 +69,24 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Number of Inputs",
                 Value = _numInputs,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.Construction,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Sets the number of input data points",
                 ItemSource = GenerateUIntCollection(1, 10)
             });
 
-            e.NewProperties.Add(new PluginProperty { Name = "Num Params (M)", Value = _mNumCurves, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Tuning });
+            e.NewProperties.Add(new PluginProperty { Name = "Num Params (M)", Value = _mNumCurves, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
 
-            e.NewProperties.Add(new PluginProperty { Name = "Max Filt Size (L)", Value = 300, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Hardware });
+            e.NewProperties.Add(new PluginProperty { Name = "Max Filt Size (L)", Value = 300, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
-            e.NewProperties.Add(new PluginProperty { Name = "LUT Shift Scale (N)", Value = 100, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Hardware });
+            e.NewProperties.Add(new PluginProperty { Name = "LUT Shift Scale (N)", Value = 100, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
-            e.NewProperties.Add(new PluginProperty { Name = "LUT Shift Exp(Exp)", Value = -5, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Hardware });
+            e.NewProperties.Add(new PluginProperty { Name = "LUT Shift Exp(Exp)", Value = -5, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
-            e.NewProperties.Add(new PluginProperty { Name = "LUT Idx Width (B)", Value = 12, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Hardware });
+            e.NewProperties.Add(new PluginProperty { Name = "LUT Idx Width (B)", Value = 12, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
-            e.NewProperties.Add(new PluginProperty { Name = "Alg Just LSB (P)", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Hardware });
+            e.NewProperties.Add(new PluginProperty { Name = "Alg Just LSB (P)", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
             Configure(this, e);
         }
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <value>
         /// The shape category.
         /// </value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Processor;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the rep count.
@@ -216,8 +216,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     inputChanges.NewPins.Add(new PinDefinition
                     {
                         Name = "Control Index",
-                        PinType = EPinType.Default,
-                        DataType = EDataType.Unsigned,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -303,7 +303,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = "Filt Order (L)",
                         Value = Convert.ToDouble(prop.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Integer
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
             }
@@ -404,8 +404,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     pinChange.NewPins.Add(new PinDefinition
                     {
                         Name = "LUT Idx " + j.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Default,
-                        DataType = EDataType.Signed,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -417,8 +417,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     pinChange.NewPins.Add(new PinDefinition
                     {
                         Name = "LUT Op " + j.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Default,
-                        DataType = EDataType.Signed,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -39,8 +39,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = Resources.Precision,
                 Value = Name.Contains(Constants.Psi) ? _precisionPsi.ElementAt(0) : _precision.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Mandatory,
-                PropertyType = EPluginPropertyType.Numeric,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = Name.Contains(Constants.Psi) ? _precisionPsi.ToList<object>() : _precision.ToList<object>(),
                 Description = Resources.PrecisionDescription
@@ -51,9 +51,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.EvalOrder_is_h,
                 Value = _hOrder,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.Mandatory
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -61,9 +61,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Parameter_Ns,
                 Value = _orderSet,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -71,9 +71,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Start_Var_Param,
                 Value = 300,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -81,9 +81,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.End_Var_Param,
                 Value = 100,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -91,9 +91,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Freq_101_super_84_HZ,
                 Value = -10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -101,9 +101,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Freq_Sup_100_super_HZ,
                 Value = 10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -111,9 +111,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Coeff_K,
                 Value = .707,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -121,9 +121,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Theta_101_super_84_ProductTheta_super_84,
                 Value = .5,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -131,9 +131,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.GainMinus3dBPoint,
                 Value = -5,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -141,9 +141,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Fmin,
                 Value = 12,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -151,9 +151,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Math_Frame_Stamp,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             initEvent.NewProperties.Add(new PluginProperty
@@ -161,9 +161,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.Math_ComputeTuning_ConfigSeriesNo_,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.All,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // All default properties pass through Configure once, which builds the pins and
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         }
 
         /// <inheritdoc/>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Filter;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc/>
         public override int RepCount
@@ -279,8 +279,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     newPinEvent.NewPins.Add(new PinDefinition
                     {
                         Name = Resources.X_Input,
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Digital,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -561,8 +561,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     newPinEvent.NewPins.Add(new PinDefinition
                     {
                         Name = Resources.X_lpInput + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Analog,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -577,8 +577,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     newPinEvent.NewPins.Add(new PinDefinition
                     {
                         Name = Resources.Y_lpOutput + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Analog,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

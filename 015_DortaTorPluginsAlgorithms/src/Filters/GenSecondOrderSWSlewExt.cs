@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         {
             get
             {
-                return EShapeCategory.Filter;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 // Control pins (Python data type) and pins without a response are skipped; only
                 // sample inputs propagate a transfer function.
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Python && _pinDefinitions[i].TransferFunction != null)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Control && _pinDefinitions[i].TransferFunction != null)
                 {
                     x = _pinDefinitions[i].TransferFunction;
                     // The delay arrays are built once from the first target pin and reused for
@@ -537,31 +537,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // fixed index; for stage 2 on a non-Multirate block gBM lands at 12 and on a
                 // Multirate block at 10.
                 modulePrm.Offset = (uint)(Name.Contains("Multirate") || Name.Contains("MultirateSigma300") ? 5 * stageNum : (5 * stageNum) + 2);
-                modulePrm.Mode = EPackageMode.Noncontigread;
+                modulePrm.Mode = EPackageMode.ReadRequest;
                 modulePrm.Group = "GlobalGain";
             }
             else if (modulePrm.Name.Contains("gLvl"))
             {
                 modulePrm.Offset = (uint)(Name.Contains("Multirate") || Name.Contains("MultirateSigma300") ? (5 * stageNum) + 1 : (5 * stageNum) + 1);
-                modulePrm.Mode = EPackageMode.Noncontigread;
+                modulePrm.Mode = EPackageMode.ReadRequest;
                 modulePrm.Group = "GlobalGain";
             }
             else if (modulePrm.Name.Contains("gsigma300A"))
             {
                 modulePrm.Offset = (uint)(Name.Contains("Multirate") || Name.Contains("MultirateSigma300") ? (5 * stageNum) + 2 : 5 * stageNum);
-                modulePrm.Mode = EPackageMode.Noncontigread;
+                modulePrm.Mode = EPackageMode.ReadRequest;
                 modulePrm.Group = "GlobalGain";
             }
             else if (modulePrm.Name.Contains("gsigma300B"))
             {
                 modulePrm.Offset = (uint)(Name.Contains("Multirate") || Name.Contains("MultirateSigma300") ? (5 * stageNum) + 3 : (5 * stageNum) + 4);
-                modulePrm.Mode = EPackageMode.Noncontigread;
+                modulePrm.Mode = EPackageMode.ReadRequest;
                 modulePrm.Group = "GlobalGain";
             }
             else if (modulePrm.Name.Contains("gAmp"))
             {
                 modulePrm.Offset = (uint)(Name.Contains("Multirate") || Name.Contains("MultirateSigma300") ? (5 * stageNum) + 4 : (5 * stageNum) + 3);
-                modulePrm.Mode = EPackageMode.Noncontigread;
+                modulePrm.Mode = EPackageMode.ReadRequest;
                 modulePrm.Group = "GlobalGain";
             }
 
@@ -585,7 +585,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // above.
             if (isSigma300)
             {
-                modulePrm.DataFormat = EDataFormat.SigmaStudioFormat;
+                modulePrm.DataFormat = EDataFormat.TargetDefined;
             }
         }
 
@@ -660,9 +660,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
         protected virtual PinChangedEventArgs UpdatePins()
         {
             // Inputs and outputs are sized by fnt, control pins by chRepeat.
-            int existingInPins = _pinDefinitions.Count(t => t.IsTarget && t.DataType != EDataType.Python);        // This should the no of channels needed
+            int existingInPins = _pinDefinitions.Count(t => t.IsTarget && t.DataType != EDataType.Control);        // This should the no of channels needed
             int existingOutPins = _pinDefinitions.Count(t => !t.IsTarget);
-            int existCtrlPins = _pinDefinitions.Count(t => t.IsTarget && t.DataType == EDataType.Python);     // This should be equal to biquadStages
+            int existCtrlPins = _pinDefinitions.Count(t => t.IsTarget && t.DataType == EDataType.Control);     // This should be equal to biquadStages
 
             int reqNoOfCtrlPorts = chRepeat;
             int reqNumOfPorts = fnt;
@@ -678,7 +678,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             for (var i = 0; i < _pinDefinitions.Count; i++)
             {
                 var item = _pinDefinitions[i];
-                if (item.IsTarget && item.DataType == EDataType.Python)
+                if (item.IsTarget && item.DataType == EDataType.Control)
                 {
                     // The counter is incremented before the check, so pins beyond the required
                     // count are marked deleted but still repositioned.
@@ -724,7 +724,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "CTRL" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Python,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -742,7 +742,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "IN" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Sample,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -757,7 +757,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "OUT" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Sample,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -792,9 +792,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "chRepeat",
                     Value = chRepeat,
-                    PropertyType = EPluginPropertyType.LongIntType,
-                    UpdateDirection = EPropertyUpdateDirection.DestinationSource,
-                    PropertyUsage = EPropertyUsage.Hidden,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Number of Channels",
                     ItemSource = BaseAlgorithm.GenerateUIntCollection(1, PluginDefaults.FilterMaxStages),
                 });
@@ -803,9 +803,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "fnt",
                     Value = fnt,
-                    PropertyType = EPluginPropertyType.LongIntType,
-                    UpdateDirection = EPropertyUpdateDirection.DestinationSource,
-                    PropertyUsage = EPropertyUsage.Hidden,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Number of BiQuad Stages",
                     ItemSource = BaseAlgorithm.GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels),
                 });
@@ -814,87 +814,87 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "precisionEnabled",
                     Value = PrecisionTypesSupported.ElementAt(0),
-                    PropertyUsage = EPropertyUsage.Hidden,
-                    PropertyType = EPluginPropertyType.LongIntType,
-                    UpdateDirection = EPropertyUpdateDirection.DestinationSource,
+                    PropertyUsage = EPropertyUsage.None,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     Description = "Precision enabled",
                     ItemSource = PrecisionTypesSupported.ToList<object>(),
                 });
             }
 
             // Gain properties
-            args.NewProperties.Add(AddPluginProperty(Property + "Gain", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "Gain_min", -10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "Gain_max", 10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "OSC_Gain", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "OSC_Gain_min", -10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "OSC_Gain_max", 10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "Osc_Gain", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "Osc_Gain_min", -10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "Osc_Gain_max", 10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "Gain", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "Gain_min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "Gain_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "OSC_Gain", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "OSC_Gain_min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "OSC_Gain_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "Osc_Gain", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "Osc_Gain_min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "Osc_Gain_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Slew rate properties
-            args.NewProperties.Add(AddPluginProperty(Property + "playMode", true, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "SlewRate", 1000, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "SlewRate_min", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "SlewRate_max", 96000, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "BQsSlewRate", 1000, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "BQsSlewRate_min", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "BQsSlewRate_max", 96000, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "playMode", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "SlewRate", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "SlewRate_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "SlewRate_max", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "BQsSlewRate", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "BQsSlewRate_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "BQsSlewRate_max", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // FullScaleLvl
-            args.NewProperties.Add(AddPluginProperty(Property + "FullScaleLvl", 1.41, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "FullScaleLvl_min", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "FullScaleLvl_max", 16, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "FullScaleLvl", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "FullScaleLvl_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "FullScaleLvl_max", 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // FrameRate
-            args.NewProperties.Add(AddPluginProperty(Property + "FrameRate", 1, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "FrameRate_min", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "FrameRate_max", 2, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "FrameRate", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "FrameRate_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "FrameRate_max", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // SoundDur
-            args.NewProperties.Add(AddPluginProperty(Property + "SoundDur", 1.41, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "SoundDur_min", 0.1, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "SoundDur_max", 11, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "SoundDur", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "SoundDur_min", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "SoundDur_max", 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // ChargeTime
-            args.NewProperties.Add(AddPluginProperty(Property + "ChargeTime", 0.1, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "ChargeTime_min", 0.1, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "ChargeTime_max", 10, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "ChargeTime", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "ChargeTime_min", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "ChargeTime_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // PosRailLvl
-            args.NewProperties.Add(AddPluginProperty(Property + "PosRailLvl", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "PosRailLvl_min", -15, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "PosRailLvl_max", 15, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "PosRailLvl", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "PosRailLvl_min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "PosRailLvl_max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Filter type and negative clip property
-            args.NewProperties.Add(AddPluginProperty(Property + "biquadType", AllFilterTypes.IndexOf("Filter_IIR"), EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "BM_1.15", true, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "NegClip_1.23", false, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "BQsPosRailLvl", false, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "biquadType", AllFilterTypes.IndexOf("Filter_IIR"), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "BM_1.15", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "NegClip_1.23", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "BQsPosRailLvl", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // EPS levels
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_NegRailLvl", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_NegRailLvl_min", -15, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_NegRailLvl_max", 15, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FullScaleLvl", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FullScaleLvl_min", -15, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FullScaleLvl_max", 15, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_NegRailLvl", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_NegRailLvl_min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_NegRailLvl_max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FullScaleLvl", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FullScaleLvl_min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FullScaleLvl_max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Enable properties
-            args.NewProperties.Add(AddPluginProperty(Property + "epsFilterEnable", true, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "enable", true, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "epsFilterEnable", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "enable", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // First order filter types
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FilterType", EFirstOrderFilterType.EPS, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "EPS_OSCFilterType", EFirstOrderFilterType.OSC, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_FilterType", EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "EPS_OSCFilterType", EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Global Gain Properties
-            args.NewProperties.Add(AddPluginProperty(Property + "gBM", 1, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "gLvl", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "gsigma300A", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "gsigma300B", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
-            args.NewProperties.Add(AddPluginProperty(Property + "gAmp", 0, EPluginPropertyType.LongIntType, EPropertyUsage.In));
+            args.NewProperties.Add(AddPluginProperty(Property + "gBM", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "gLvl", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "gsigma300A", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "gsigma300B", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(Property + "gAmp", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Apply and notify on property changes
             ((BasePlugin)this).Configure(this, args);

@@ -73,9 +73,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "NumberOf2ndOrderFilters",
                 Value = numberOf2ndOrderFilters,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Static
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -83,9 +83,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = nameof(numberOf2ndOrderFiltersPrevious),
                 Value = numberOf2ndOrderFiltersPrevious,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -93,9 +93,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "FilterType_1",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -103,9 +103,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = freqPropertyName+"1",
                 Value = 20,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -113,9 +113,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = gainPropertyName+"1",
                 Value = 22000,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -123,9 +123,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Gain_1",
                 Value = -60,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -133,18 +133,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = qFactorPropertyName+"1",
                 Value = 30,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Gain_0",
                 Value = 12,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -152,9 +152,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = attackPropertyName+"1",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -162,9 +162,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = releasePropertyName+"1",
                 Value = 100,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Tuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
 
@@ -187,7 +187,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         ///     Gets the shape category.
         /// </summary>
         /// <value>The shape category.</value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.NormalizedLines;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         ///     Gets the repetition count.
@@ -451,14 +451,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         new PinDefinition
                         {
                             Name = "SecondOrderIndex",
-                            PinType = EPinType.Signal,
-                            DataType = EDataType.Double,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
                             RelativePosition = new Position(0.0, secondOrderIndexMarker),
                             ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                            Type = typeof(IChannel)
+                            type = typeof(IChannel)
                         }
                     );
                     // The index input has to be registered before the layout pass so that it
@@ -521,7 +521,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             Name = "Coefficients",
                             ModuleId = Uid,
                             Offset = 0,
-                            Mode = EPackageMode.Output,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Coefficients",
                             Values = coefficients
                         });
@@ -852,27 +852,27 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Signal,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
                         RelativePosition = new Position(0.0, (i + 2) * count1),
                         ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                        Type = typeof(IChannel)
+                        type = typeof(IChannel)
                     });
 
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Output" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Signal,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
                         RelativePosition = new Position(1.0, (i + 1) * count2),
                         ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                        Type = typeof(IChannel)
+                        type = typeof(IChannel)
                     });
                 }
             }
@@ -932,9 +932,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = freqPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = (index + 1) * 100,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // q-factor
             args.NewProperties.Add(new PluginProperty
@@ -942,9 +942,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = qFactorPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 1000,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // leakage
             args.NewProperties.Add(new PluginProperty
@@ -952,9 +952,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = leakagePropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // attack
             args.NewProperties.Add(new PluginProperty
@@ -962,9 +962,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = attackPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 6,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // release
             args.NewProperties.Add(new PluginProperty
@@ -972,9 +972,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = releasePropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // hysterisis
             args.NewProperties.Add(new PluginProperty
@@ -982,9 +982,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = hysteresisPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 1.41,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // weight
             args.NewProperties.Add(new PluginProperty
@@ -992,9 +992,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = weightPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 0.1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Sample frequency
             args.NewProperties.Add(new PluginProperty
@@ -1002,9 +1002,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = gainPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // thresold
             args.NewProperties.Add(new PluginProperty
@@ -1012,9 +1012,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = thresold3PropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // ratio
             args.NewProperties.Add(new PluginProperty
@@ -1022,9 +1022,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = ratioPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // PeakRmsAverage
             args.NewProperties.Add(new PluginProperty
@@ -1032,9 +1032,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = peakRmsAveragePropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // AutoMakeupGain
             args.NewProperties.Add(new PluginProperty
@@ -1042,9 +1042,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = autoMakeupGainPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // GainCompensation
             args.NewProperties.Add(new PluginProperty
@@ -1052,9 +1052,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = gainCompensationPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // AnalysisDomain
             args.NewProperties.Add(new PluginProperty
@@ -1062,9 +1062,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = analysisDomainPropertyName + index.ToString(CultureInfo.CurrentCulture),
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.SourceToTarget,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
         }
         /// <summary>

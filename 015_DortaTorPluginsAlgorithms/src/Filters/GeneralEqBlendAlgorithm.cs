@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// Only 32-bit precision is offered. The constructor copies this list into _precisionTypes.
         /// </summary>
-        protected static List<string> PrecisionTypesSupported => new List<string> { EPrecisionType.Type32Bit.ToString() };
+        protected static List<string> PrecisionTypesSupported => new List<string> { EPrecisionType.SinglePrecision.ToString() };
 
         /// <summary>
         /// Sets the defaults, adds one input and one output pin, and creates the top-level "Stages"
@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "INPUT",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Channel,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "OUTPUT",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Channel,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             CreatePluginProperties("Plugin.EQ.PluginPropertyUsageChanged");
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Signal;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Repeat count taken from the "Stages" property, or 0 while that property does not exist
@@ -522,7 +522,7 @@ The equalizer uses two banks and users can configure it manually by specifying t
                             // Register offset = 12 * stage + 11, the last slot of a 12-register
                             // stage block. For example, stage 2 gives 35.
                             np.Offset = (uint)(12 * stage + 11);
-                            np.Mode = EPackageMode.Register;
+                            np.Mode = EPackageMode.RegWrite;
                             np.Group = "Filter Type";
                         }
                     }
@@ -765,31 +765,31 @@ The equalizer uses two banks and users can configure it manually by specifying t
             if (np.Name.Contains("_CoeffB0P_A1"))
             {
                 np.Offset = (uint)(12 * stage + 2);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffA1P_A1"))
             {
                 np.Offset = (uint)(12 * stage + 1);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffB0Z_A1"))
             {
                 np.Offset = (uint)(12 * stage + 0);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffB1Z_A1"))
             {
                 np.Offset = (uint)(12 * stage + 4);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffA1Z_A1"))
             {
                 np.Offset = (uint)(12 * stage + 3);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
 
@@ -798,31 +798,31 @@ The equalizer uses two banks and users can configure it manually by specifying t
             if (np.Name.Contains("_CoeffB2P_A1"))
             {
                 np.Offset = (uint)(12 * stage + 7);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffA2P_A1"))
             {
                 np.Offset = (uint)(12 * stage + 6);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffB1P_A1"))
             {
                 np.Offset = (uint)(12 * stage + 5);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffB2Z_A1"))
             {
                 np.Offset = (uint)(12 * stage + 9);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
             else if (np.Name.Contains("_CoeffA2Z_A1"))
             {
                 np.Offset = (uint)(12 * stage + 8);
-                np.Mode = EPackageMode.Register;
+                np.Mode = EPackageMode.RegWrite;
                 np.Group = t.Split('_')[0] + " Type";
             }
         }
@@ -861,9 +861,9 @@ The equalizer uses two banks and users can configure it manually by specifying t
                 {
                     Name = "Stages",
                     Value = _stages,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.None,
-                    PropertyUsage = EPropertyUsage.ReadOnly,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "GUI item - Stages",
                     ItemSource = (IList<object>)GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -872,9 +872,9 @@ The equalizer uses two banks and users can configure it manually by specifying t
                 {
                     Name = "Channels",
                     Value = _channels,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.None,
-                    PropertyUsage = EPropertyUsage.ReadOnly,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "GUI item - Channels",
                     ItemSource = (IList<object>)GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
@@ -891,33 +891,33 @@ The equalizer uses two banks and users can configure it manually by specifying t
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_CoeffAlpha", 0.01,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Gain", 0.01,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Stage Type", 1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_EqType", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_EqMode", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_EqLstFilterInUse", 1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 if (j == 0)
                 {
@@ -930,246 +930,246 @@ The equalizer uses two banks and users can configure it manually by specifying t
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Choice", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 // Each ranged value has "_Min" and "_Max" siblings. OnInstanceParameter reads them
                 // from the same batch, so they must stay in this one event.
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Choice_Min", -10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Choice_Max", 10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Ch_Dummy_Delay_Left_Choice", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Ch_Dummy_Delay_Left_Choice_Min", -10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Ch_Dummy_Delay_Left_Choice_Max", 10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Ch_Dummy_Delay_Right_Choice", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Ch_Dummy_Delay_Right_Choice_Min", -10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Ch_Dummy_Delay_Right_Choice_Max", 10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Ch_Dummy_Delay", 1000,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Ch_Dummy_Delay_Min", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Ch_Dummy_Delay_Max", 96000,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Ch_Dummy_Delay_2x2", 1000,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Ch_Dummy_Delay_2x2_Min", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Ch_Dummy_Delay_2x2_Max", 96000,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Left", 1.41,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Left_Min", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Left_Max", 16,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Right", 1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Right_Min", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Right_Max", 2,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Left", 1.41,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Left_Min", 0.1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Left_Max", 11,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Right", 0.1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Right_Min", 0.1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Right_Max", 10,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Gain", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Gain_Min", -15,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Op_Gain_Max", 15,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 // IndexOf gives -1 if no EFilterTypes name equals this text.
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_LstFilterInUse", AllFilterTypes.IndexOf("Dual Biquad"),
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Fs1_Left_Channel", true,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Op_2x2_Fs1_Right_Channel", false,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Left_Gain", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Left_Gain_Min", -15,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Left_Gain_Max", 15,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Right_Gain", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Right_Gain_Min", -15,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Dw_Right_Gain_Max", 15,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Constant_FL_0_Left_2x2_Fs1_RAM", true,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Constant_FL_0_Right_2x2_Fs1_RAM", true,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
-                    filterBase + "_Control_Constant_VarName", (EFirstOrderFilterType.Gain),
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    filterBase + "_Control_Constant_VarName", (EFirstOrderFilterType.Lowpass),
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
-                    filterBase + "_Control_Constant_Up_Down", (EFirstOrderFilterType.AgainstAll),
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    filterBase + "_Control_Constant_Up_Down", (EFirstOrderFilterType.Lowpass),
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Control_Constant_FL_0", 1,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Control_Constant_FL_1", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Control_Constant_FL_2", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Control_Constant_FR_0", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
 
                 prop.NewProperties.Add(AddPluginProperty(
                     filterBase + "_Control_Constant_FR_1", 0,
-                    EPluginPropertyType.Int,
-                    EPropertyUsage.Hidden));
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.None));
             }
 
             // Applied to this block first so parameters exist before listeners react to the

@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList();
 
         protected static List<string> PrecisionTypesSupported =>
-            new List<string> { EPrecisionType.Frac8_24.ToString() };
+            new List<string> { EPrecisionType.SinglePrecision.ToString() };
 
         /// <summary>
         ///     Initializes a new instance of the <see cref="GeneralEqBlendExtAlgorithm" /> class.
@@ -76,8 +76,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 new PinDefinition
                     {
                         Name = Strings.AudioInputs,
-                        PinType = EPinType.DualPin,
-                        DataType = EDataType.DSP,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 new PinDefinition
                     {
                         Name = Strings.Sync,
-                        PinType = EPinType.DualPin,
-                        DataType = EDataType.Frame,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -104,8 +104,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 new PinDefinition
                     {
                         Name = Strings.AudioOutputs,
-                        PinType = EPinType.DualPin,
-                        DataType = EDataType.Frame,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -126,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         ///     Gets the shape category of the node.
         /// </summary>
         /// <value>The shape category.</value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Filter;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         ///     Gets the number of reps up.
@@ -593,8 +593,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = s + Strings.Sync,
-                        PinType = EPinType.DualPin,
-                        DataType = EDataType.DSP,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -811,31 +811,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (numericParameter.Name.Contains(Strings.LevelLinear))
             {
                 numericParameter.Offset = (uint)((11 * t) + 2);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.Gain;
             }
             else if (numericParameter.Name.Contains(Strings.LGC2))
             {
                 numericParameter.Offset = (uint)((11 * t) + 1);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.Gain;
             }
             else if (numericParameter.Name.Contains(Strings.LGC))
             {
                 numericParameter.Offset = (uint)((11 * t));
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.Gain;
             }
             else if (numericParameter.Name.Contains(Strings.UGC2))
             {
                 numericParameter.Offset = (uint)((11 * t) + 4);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.Gain;
             }
             else if (numericParameter.Name.Contains(Strings.UGC))
             {
                 numericParameter.Offset = (uint)((11 * t) + 3);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.Gain;
             }
 
@@ -844,19 +844,19 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (numericParameter.Name.Contains(Strings.QualityFactor2))
             {
                 numericParameter.Offset = (uint) ((11*t) + 7);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.QualityFactorGroup;
             }
             else if (numericParameter.Name.Contains(Strings.QualityFactor))
             {
                 numericParameter.Offset = (uint)((11 * t) + 6);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.QualityFactorGroup;
             }
             else if (numericParameter.Name.Contains(Strings.Quality2))
             {
                 numericParameter.Offset = (uint)((11 * t) + 5);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.QualityFactorGroup;
             }
             else if (numericParameter.Name.Contains(Strings.Quality))
@@ -864,13 +864,13 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // Slot 9 is out of sequence with Quality2 at slot 5. Slot 10 stays reserved for
                 // the sample-rate parameter.
                 numericParameter.Offset = (uint)((11 * t) + 9);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.QualityFactorGroup;
             }
             else if (numericParameter.Name.Contains(Strings.Q2))
             {
                 numericParameter.Offset = (uint)((11 * t) + 8);
-                numericParameter.Mode = EPackageMode.Write;
+                numericParameter.Mode = EPackageMode.MemWrite;
                 numericParameter.Group = name.Split('_')[0] + Strings.QualityFactorGroup;
             }
         }
@@ -903,8 +903,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = Strings.NumberOfStages,
                         Value = numberOfStagePerChannel,
-                        PropertyType = EPluginPropertyType.Int,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToDom,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         PropertyUsage = EPropertyUsage.None,
                         Description = Strings.NumberOfStagesDescription,
                         ItemSource = GenerateUIntCollection(1u, PluginDefaults.FilterMaxStages)
@@ -915,8 +915,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = Strings.NumberOfChannelFilters,
                         Value = numberOfChannelFilters,
-                        PropertyType = EPluginPropertyType.Int,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToDom,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         PropertyUsage = EPropertyUsage.None,
                         Description = Strings.NumberOfChannelFiltersDescription,
                         ItemSource = GenerateUIntCollection(1u, PluginDefaults.FilterMaxChannels)
@@ -930,11 +930,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 id = prefix;
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.FilterTypeSuffix, 0.01, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.FilterTypeSuffix, 0.01, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.StepSuffix, 0.01, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.StepSuffix, 0.01, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.NumberOfPairs, 1, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.NumberOfPairs, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 if (i == 0)
                 {
@@ -948,102 +948,102 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // The shared FilterType, Step and NumberOfPairs names do not depend on i, so each
                 // is added twice per stage.
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Level, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Level, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.LevelMin, -10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.LevelMin, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.LevelMax, 10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.LevelMax, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Trim, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Trim, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.TrimMin, -10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.TrimMin, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.TrimMax, 10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.TrimMax, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Tuning, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Tuning, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.TuningMin, -10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.TuningMin, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.TuningMax, 10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.TuningMax, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Freq, 1000, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Freq, 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.FreqMin, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.FreqMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.FreqMax, 96000, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.FreqMax, 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.CenterFrequency, 1000, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.CenterFrequency, 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.CenterFrequencyMin, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.CenterFrequencyMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.CenterFrequencyMax, 96000, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.CenterFrequencyMax, 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Q, 1.41, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Q, 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.QMin, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.QMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.QMax, 16, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.QMax, 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Threshold, 1, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Threshold, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.ThresholdMin, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.ThresholdMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.ThresholdMax, 2, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.ThresholdMax, 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Bandwidth, 1.41, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Bandwidth, 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.BandwidthMin, 0.1, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.BandwidthMin, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.BandwidthMax, 11, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.BandwidthMax, 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.AttackTime, 0.1, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.AttackTime, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.AttackTimeMin, 0.1, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.AttackTimeMin, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.AttackTimeMax, 10, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.AttackTimeMax, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Range, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Range, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.RangeMin, -15, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.RangeMin, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.RangeMax, 15, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.RangeMax, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 // IndexOf returns -1 when the alternate name is not one of the EFilterTypes names.
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Order, AllFilterTypes.IndexOf(Strings.BlendEqExtAlgorithmAlternateName0), EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Order, AllFilterTypes.IndexOf(Strings.BlendEqExtAlgorithmAlternateName0), EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.AmpLinked, true, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.AmpLinked, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.PhaseLinked, false, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.PhaseLinked, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.BandMinAvg, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.BandMinAvg, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.BandMinAvg2, -15, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.BandMinAvg2, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.BandMaxAvg, 15, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.BandMaxAvg, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.LevelMinAvg, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.LevelMinAvg, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.LevelMinAvg2, -15, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.LevelMinAvg2, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.LevelMaxAvg, 15, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.LevelMaxAvg, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Mute, true, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Mute, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.Bypass, true, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.Bypass, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.ModeSuffix, EFirstOrderFilterType.Lowpass, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.ModeSuffix, EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.ModeSuffixAlt, EFirstOrderFilterType.Highpass, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.ModeSuffixAlt, EFirstOrderFilterType.Highpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.OresolCheck, 1, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.OresolCheck, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.OreslctrCheck, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.OreslctrCheck, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                   AddPluginProperty(id + Strings.OrdselCheck, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                   AddPluginProperty(id + Strings.OrdselCheck, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.OrderCheck, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.OrderCheck, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 updateProperty.NewProperties.Add(
-                    AddPluginProperty(id + Strings.OrderCheck2, 0, EPluginPropertyType.Int, EPropertyUsage.Internal));
+                    AddPluginProperty(id + Strings.OrderCheck2, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             }
 
             // The stage is configured before listeners are told, so its parameters already exist

@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// Gets the precision types supported.
         /// </summary>
-        protected static List<string> PrecisionTypesSupported => new List<string> { EPrecisionType.Fixed.ToString() };
+        protected static List<string> PrecisionTypesSupported => new List<string> { EPrecisionType.SinglePrecision.ToString() };
 
         #endregion Protected Properties
 
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             args.NewPins.Add(new PinDefinition
             {
                 Name = Resources.PinDefinitionSourceName,
-                PinType = EPinType.Stereo,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -91,7 +91,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             args.NewPins.Add(new PinDefinition
             {
                 Name = Resources.PinDefinitionSinkName,
-                PinType = EPinType.Stereo,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// Gets the shape category.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Rectangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the rep count.
@@ -500,7 +500,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             // The module copy of the cutoff goes in slot 1 and is shown as a
                             // drop-down in the "Filter Type" group.
                             updateData1.Offset = 1;
-                            updateData1.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                            updateData1.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                             updateData1.Group = "Filter Type";
                         }
 
@@ -693,31 +693,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (updateData.Name.Contains(Resources.MinOrder1))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 4);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + " " + "Number of Orders";
             }
             else if (updateData.Name.Contains(Resources.MaxOrder1))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 3);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + " " + "Number of Orders";
             }
             else if (updateData.Name.Contains(Resources.MinOrder2))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 2);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + " " + "Number of Orders";
             }
             else if (updateData.Name.Contains(Resources.MaxOrder2))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 6);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + " " + "Number of Orders";
             }
             else if (updateData.Name.Contains(Resources.MinOrder3))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 5);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + " " + "Number of Orders";
             }
 
@@ -726,31 +726,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (updateData.Name.Contains(Resources.MaxOrder3))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 9);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + Resources.OrdersGroupName;
             }
             else if (updateData.Name.Contains(Resources.MinOrder4))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 8);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + Resources.OrdersGroupName;
             }
             else if (updateData.Name.Contains(Resources.MaxOrder4))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 7);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + Resources.OrdersGroupName;
             }
             else if (updateData.Name.Contains(Resources.MinOrder5))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 11);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + Resources.OrdersGroupName;
             }
             else if (updateData.Name.Contains(Resources.MaxOrder5))
             {
                 updateData.Offset = (uint)(10 * stageNumber + 10);
-                updateData.Mode = EPackageMode.Drop; //Nuparameter transformed into drop down listbox.
+                updateData.Mode = EPackageMode.MemWrite; //Nuparameter transformed into drop down listbox.
                 updateData.Group = stage.Split('_')[0] + Resources.OrdersGroupName;
             }
         }
@@ -788,9 +788,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "RepCount2",
                     Value = _numStages,
-                    PropertyType = EPluginPropertyType.Default,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.UserInterface,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Resources.StagesDescription,
                     ItemSource = GenerateUIntCollection(1u, PluginDefaults.FilterMaxStages)
                 });
@@ -799,9 +799,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = Resources.NumChannels,
                     Value = _numChannels,
-                    PropertyType = EPluginPropertyType.Default,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.UserInterface,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Resources.ChannelsDescription,
                     ItemSource = GenerateUIntCollection(1u, PluginDefaults.FilterMaxChannels)
                 });
@@ -861,8 +861,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 AddStageProperty(changedEventArgs, filterName + Resources.Boost3Max, 15);
                 AddStageProperty(changedEventArgs, filterName + Resources.Switch3, true);
                 AddStageProperty(changedEventArgs, filterName + Resources.Switch4, true);
-                AddStageProperty(changedEventArgs, filterName + Resources.FilterType1, EFirstOrderFilterType.HighPass);
-                AddStageProperty(changedEventArgs, filterName + Resources.FilterType2, EFirstOrderFilterType.LowPass);
+                AddStageProperty(changedEventArgs, filterName + Resources.FilterType1, EFirstOrderFilterType.Highpass);
+                AddStageProperty(changedEventArgs, filterName + Resources.FilterType2, EFirstOrderFilterType.Lowpass);
                 AddStageProperty(changedEventArgs, filterName + Resources.Q, 1);
                 AddStageProperty(changedEventArgs, filterName + Resources.Gain2, 0);
                 AddStageProperty(changedEventArgs, filterName + Resources.Fc2, 0);
@@ -884,7 +884,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <param name="value">The default value.</param>
         private void AddStageProperty(PluginPropertyChangedEventArgs changedEventArgs, string name, object value)
         {
-            changedEventArgs.NewProperties.Add(AddPluginProperty(name, value, EPluginPropertyType.Default, EPropertyUsage.Internal));
+            changedEventArgs.NewProperties.Add(AddPluginProperty(name, value, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// The precision types supported by the algorithm
         /// </summary>
-        protected static List<string> PrecisionTypesSupported => new List<string>{EPrecisionType.Float.ToString()};
+        protected static List<string> PrecisionTypesSupported => new List<string>{EPrecisionType.SinglePrecision.ToString()};
 
         /// <summary>
         /// Constructor.
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             info.NewPins.Add(new PinDefinition
             {
                 Name = "AudioThru",
-                PinType = EPinType.Input,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -79,8 +79,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             info.NewPins.Add(new PinDefinition
             {
                 Name = "AudioExtBlend",
-                PinType = EPinType.Input,
-                DataType = EDataType.Data,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -92,8 +92,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             info.NewPins.Add(new PinDefinition
             {
                 Name = "AudioOut",
-                PinType = EPinType.Input,
-                DataType = EDataType.Data,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// could differ for a number of reasons, for instance, graphical/user interaction limitations due to the number
         /// of inputs/outputs of the module.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Custom;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The number of repeating pins and modules
@@ -740,7 +740,7 @@ eg. If Cutoff is set at 300Hz (low) to 1000Hz (high), this represents 300-1000Hz
         {
             // The offset is cast to uint, so a negative stage would wrap around rather than fail.
             parameter.Offset = (uint)offset;
-            parameter.Mode = EPackageMode.Coefficient;
+            parameter.Mode = EPackageMode.MemWrite;
             parameter.Group = group;
         }
 
@@ -821,9 +821,9 @@ eg. If Cutoff is set at 300Hz (low) to 1000Hz (high), this represents 300-1000Hz
                 {
                     Name = "FilterStages",
                     Value = _filterStages,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.ToHost,
-                    PropertyUsage = EPropertyUsage.ReadWrite,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Describes the number of stages for this individual filter",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages),
                 });
@@ -832,28 +832,28 @@ eg. If Cutoff is set at 300Hz (low) to 1000Hz (high), this represents 300-1000Hz
                 {
                     Name = "FilterChannels",
                     Value = _numChannels,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.ToHost,
-                    PropertyUsage = EPropertyUsage.ReadWrite,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Describes how the filter is configured",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels),
                 });
 
-                args.NewProperties.Add(AddPluginProperty(str + "Cutoff", 0.01, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Lower", 0.01, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Upper", 1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
+                args.NewProperties.Add(AddPluginProperty(str + "Cutoff", 0.01, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Lower", 0.01, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Upper", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 // Blend starts at 0, which selects the High coefficient set in CalculateTF.
-                args.NewProperties.Add(AddPluginProperty("Blend", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty("Blend_min", 0.0001, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty("Blend_max", 1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
+                args.NewProperties.Add(AddPluginProperty("Blend", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty("Blend_min", 0.0001, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty("Blend_max", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 // Set Enable to false so ui can build correctly
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = "Enable",
                     Value = false,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.ToHost,
-                    PropertyUsage = EPropertyUsage.ReadWrite,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Enables or disables the filter."
                 });
             }
@@ -874,57 +874,57 @@ eg. If Cutoff is set at 300Hz (low) to 1000Hz (high), this represents 300-1000Hz
                     str += "High_";
                 }
 
-                args.NewProperties.Add(AddPluginProperty(str + "Gain", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_min", -10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_max", 10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_off", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_off_min", -10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_off_max", 10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_on", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_on_min", -10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Gain_on_max", 10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Freq", 1000, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Freq_min", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Freq_max", 96000, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Freq_off", 1000, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Freq_off_min", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Freq_off_max", 96000, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Q", 1.41, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Q_min", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Q_max", 16, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Slope", 1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Slope_min", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Slope_max", 2, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Width", 1.41, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Width_min", 0.1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Width_max", 11, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Ratio", 0.1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Ratio_min", 0.1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Ratio_max", 10, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Level", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Level_min", -15, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Level_max", 15, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "EBT", AllFilterTypes.IndexOf("EQ"), EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "ExtraFilterInfo", true, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "ExtraFilterFlag", false, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Boost", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Boost_min", -15, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Boost_max", 15, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Trim", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Trim_min", -15, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "Trim_max", 15, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "ProcType", true, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "ProcMode", true, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "FilterModule", EFirstOrderFilterType.HighPass, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "FilterSubModule", EFirstOrderFilterType.LowPass, EPluginPropertyType.Integer, EPropertyUsage.Internal));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_off", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_off_min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_off_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_on", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_on_min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Gain_on_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Freq", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Freq_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Freq_max", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Freq_off", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Freq_off_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Freq_off_max", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Q", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Q_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Q_max", 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Slope", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Slope_min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Slope_max", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Width", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Width_min", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Width_max", 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Ratio", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Ratio_min", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Ratio_max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Level", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Level_min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Level_max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "EBT", AllFilterTypes.IndexOf("EQ"), EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "ExtraFilterInfo", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "ExtraFilterFlag", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Boost", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Boost_min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Boost_max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Trim", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Trim_min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "Trim_max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "ProcType", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "ProcMode", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "FilterModule", EFirstOrderFilterType.Highpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "FilterSubModule", EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 // B0 = 1 with the other coefficients at 0 starts each stage as a unity
                 // pass-through, so newly added stages leave the response unchanged until they are
                 // tuned.
-                args.NewProperties.Add(AddPluginProperty(str + "B0", 1, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "B1", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "B2", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "A1", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
-                args.NewProperties.Add(AddPluginProperty(str + "A2", 0, EPluginPropertyType.Integer, EPropertyUsage.Internal));
+                args.NewProperties.Add(AddPluginProperty(str + "B0", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "B1", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "B2", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "A1", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+                args.NewProperties.Add(AddPluginProperty(str + "A2", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             }
             // The new properties are processed through this module's own Configure before the host
             // is notified, so that parameters exist once the host reacts.

@@ -35,16 +35,16 @@ namespace DortaTor.Plugins.Algorithms.Filters
       _moduleParameters.Add(new DortaTor.TypeDefinitions.Parameters.NumericArrayParameter() { Name = @"Coefficients", Values = coeff.ToList(), ModuleId = Uid });
 
       DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args = new DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs();
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Fixed_Point", Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_UI_out });
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Bit_Width", Value = 10, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_plugin_out });
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Max_Value", Value = 1000, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_UI_out });
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Maximum_Error", Value = 1.41, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_UI_out });
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Custom_Pass_band", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_UI_out });
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Passband_Oscillation", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_UI_out });
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Stopband_Attenuation", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_UI_out });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Fixed_Point", Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Bit_Width", Value = 10, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Max_Value", Value = 1000, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Maximum_Error", Value = 1.41, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Custom_Pass_band", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Passband_Oscillation", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Stopband_Attenuation", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
       // The UI offers 1 to 14 repetitions. Changing this value adds or removes pin pairs through
       // ChangePins.
-      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Number_Of_Reps", Value = _reps, OwnerUid = Uid, PropertyType = EPluginPropertyType.bool_type, UpdateDirection = EPropertyUpdateDirection.in_only, PropertyUsage = EPropertyUsage.UI_in_pins_out, Description = @"Controls Pin Properties", ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 14) });
+      args.NewProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = @"Number_Of_Reps", Value = _reps, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = @"Controls Pin Properties", ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 14) });
 
       // Sends the seed properties through the normal Configure path, so parameters and pins are
       // built the same way as for later UI changes.
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     {
       get
       {
-        return EShapeCategory.custom_shape_lite;
+        return EShapeCategory.Processing;
       }
     }
 
@@ -469,8 +469,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
       {
         for (int i = target; i < _reps; i++)
         {
-          pinChange.NewPins.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition() { Name = "Input" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.analog, DataType = EDataType.FLOAT, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new DortaTor.TypeDefinitions.Position(0.0, (i + 1) * targetIncrement), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-          pinChange.NewPins.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition() { Name = "Output" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.analog, DataType = EDataType.FLOAT, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new DortaTor.TypeDefinitions.Position(1.0, (i + 1) * sourceIncrement), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+          pinChange.NewPins.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition() { Name = "Input" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new DortaTor.TypeDefinitions.Position(0.0, (i + 1) * targetIncrement), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+          pinChange.NewPins.Add(new DortaTor.TypeDefinitions.Plugins.PinDefinition() { Name = "Output" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new DortaTor.TypeDefinitions.Position(1.0, (i + 1) * sourceIncrement), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
         }
       }
 

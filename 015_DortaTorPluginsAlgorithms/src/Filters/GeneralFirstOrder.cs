@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinsChangedArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "In1",
-                PinType = EPinType.Sink,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinsChangedArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Out1",
-                PinType = EPinType.Sink,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
@@ -64,8 +64,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = Constants.PRECISION_TYPE_STRING,
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.InGroup,
-                PropertyType = EPluginPropertyType.Dropdown,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = this.Uid,
                 ItemSource = precisionTypes.Cast<object>().ToList(),
                 Description = "The Precision Type"
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Number of filters",
                 Value = FIRST_ORDER_NUM_OF_REPS,
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.InGroup,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection(1, 10)
             });
 
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         }
         public override string ComputeReference => "firstorderfilter";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Blocks;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Returns 0 when the count property has not been registered yet, instead of failing.
@@ -275,7 +275,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             Name = "_configData" + (Rep + 1).ToString(CultureInfo.InvariantCulture),
                             Value = 0,
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Hidden,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Config" + (Rep + 1).ToString(CultureInfo.InvariantCulture)
                         });
                         _moduleParameters.Add(new NumericParameter()
@@ -283,7 +283,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             Name = "_fcIn" + (Rep + 1).ToString(CultureInfo.InvariantCulture),
                             Value = 1,
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Hidden,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Config" + (Rep + 1).ToString(CultureInfo.InvariantCulture)
                         });
                         _moduleParameters.Add(new NumericParameter()
@@ -291,7 +291,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             Name = "_fs" + (Rep + 1).ToString(CultureInfo.InvariantCulture),
                             Value = 0,
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Hidden,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Config" + (Rep + 1).ToString(CultureInfo.InvariantCulture)
                         });
                     }

@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             CreateFirstStageProperties();
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.FunctionBlock;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Both counts are read from the stored properties rather than from _numStages and
@@ -401,31 +401,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // For stage 2 in the default layout, the offsets come out as address 12, safeload
                 // 11, ram_block 10, MULT_DM 13 and reg_base_addr 14.
                 param.Offset = (uint)(this.Name.Contains("6 Channel") || this.Name.Contains("TDM") ? 5 * currentStage : (5 * currentStage) + 2);
-                param.Mode = EPackageMode.Legacy;
+                param.Mode = EPackageMode.MemWrite;
                 param.Group = "Hidden control keys";
             }
             else if (param.Name.Contains("safeload"))
             {
                 param.Offset = (uint)(this.Name.Contains("6 Channel") || this.Name.Contains("TDM") ? (5 * currentStage) + 1 : (5 * currentStage) + 1);
-                param.Mode = EPackageMode.Legacy;
+                param.Mode = EPackageMode.MemWrite;
                 param.Group = "Hidden control keys";
             }
             else if (param.Name.Contains("ram_block"))
             {
                 param.Offset = (uint)(this.Name.Contains("6 Channel") || this.Name.Contains("TDM") ? (5 * currentStage) + 2 : 5 * currentStage);
-                param.Mode = EPackageMode.Legacy;
+                param.Mode = EPackageMode.MemWrite;
                 param.Group = "Hidden control keys";
             }
             else if (param.Name.Contains("reg_base_addr"))
             {
                 param.Offset = (uint)(this.Name.Contains("6 Channel") || this.Name.Contains("TDM") ? (5 * currentStage) + 3 : (5 * currentStage) + 4);
-                param.Mode = EPackageMode.Legacy;
+                param.Mode = EPackageMode.MemWrite;
                 param.Group = "Hidden control keys";
             }
             else if (param.Name.Contains("MULT_DM"))
             {
                 param.Offset = (uint)(this.Name.Contains("6 Channel") || this.Name.Contains("TDM") ? (5 * currentStage) + 4 : (5 * currentStage) + 3);
-                param.Mode = EPackageMode.Legacy;
+                param.Mode = EPackageMode.MemWrite;
                 param.Group = "Hidden control keys";
             }
 
@@ -545,7 +545,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = $"{i}",
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -558,7 +558,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = $"{i}",
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -629,9 +629,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "NumberOfStages",
                     Value = _numStages,
-                    PropertyType = EPluginPropertyType.INT,
-                    UpdateDirection = EPropertyUpdateDirection.FromTreeToModule,
-                    PropertyUsage = EPropertyUsage.AbstractHidden,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Indicates of sub-filters to cascade together",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -640,69 +640,69 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "NumberOfChannels",
                     Value = _numChannels,
-                    PropertyType = EPluginPropertyType.INT,
-                    UpdateDirection = EPropertyUpdateDirection.FromTreeToModule,
-                    PropertyUsage = EPropertyUsage.AbstractHidden,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     Description = "Indicates of sub-filters to cascade together",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
             }
 
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b0", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b0_offset", -10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b0_range", 10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b1", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b1_offset", -10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b1_range", 10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b2", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b2_offset", -10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b2_range", 10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_nolimits", true, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a0", 1000, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a0_offset", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a0_range", 96000, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a1", 1000, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a1_offset", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a1_range", 96000, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a2", 1.41, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a2_offset", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a2_range", 16, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_gain", 1, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_gain_offset", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_gain_range", 2, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_q", 1.41, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_q_offset", 0.1, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_q_range", 11, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_bandwidth", 0.1, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_bandwidth_offset", 0.1, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_bandwidth_range", 10, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_boost", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_boost_offset", -15, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_boost_range", 15, EPluginPropertyType.INT, EPropertyUsage.Always));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b0", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b0_offset", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b0_range", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b1", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b1_offset", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b1_range", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b2", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b2_offset", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_b2_range", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_nolimits", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a0", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a0_offset", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a0_range", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a1", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a1_offset", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a1_range", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a2", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a2_offset", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_a2_range", 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_gain", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_gain_offset", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_gain_range", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_q", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_q_offset", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_q_range", 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_bandwidth", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_bandwidth_offset", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_bandwidth_range", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_boost", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_boost_offset", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_boost_range", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // The filter kind is stored as an index into EFilterTypes, so reordering that enum
             // changes what saved values mean.
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_filter", AllFilterTypes.IndexOf("Generic"), EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_on", true, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_mute", false, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_flags_const", false, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_low_level", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_low_level_offset", -15, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_low_level_range", 15, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_high_level", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_high_level_offset", -15, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_high_level_range", 15, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_is_variable", true, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_flags_clip", true, EPluginPropertyType.INT, EPropertyUsage.Always));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_filter", AllFilterTypes.IndexOf("Generic"), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_on", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_mute", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_flags_const", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_low_level", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_low_level_offset", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_low_level_range", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_high_level", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_high_level_offset", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_high_level_range", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_is_variable", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "param_flags_clip", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //
             // file bridge specific properties
             //
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_filter_type", EFirstOrderFilterType.BypassPathOnly, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_cell_type_1", EFirstOrderFilterType.FilterPathAndBypassPath, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "address", 1, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "safeload", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "ram_block", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "reg_base_addr", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
-            args.NewProperties.Add(AddPluginProperty(StagePrefix + "MULT_DM", 0, EPluginPropertyType.INT, EPropertyUsage.Always));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_filter_type", EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "_cell_type_1", EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "address", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "safeload", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "ram_block", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "reg_base_addr", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(StagePrefix + "MULT_DM", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Configure is called first so these properties become parameters before listeners are
             // told about them.

@@ -29,8 +29,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             argsPins.NewPins.Add(new PinDefinition
             {
                 Name = Resources.PinInput,
-                PinType = EPinType.Sample,
-                DataType = EDataType.Uint32,
+                PinType = EPinType.SampleAnalog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             argsPins.NewPins.Add(new PinDefinition
             {
                 Name = Resources.PinHighShelfOutput,
-                PinType = EPinType.Sample,
-                DataType = EDataType.Uint32,
+                PinType = EPinType.SampleAnalog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -60,9 +60,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.PropertyNameNumStages,
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.Dynamic | EPropertyUsage.Parameter,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.Tune,
                 ItemSource = new List<object>()
                         {
                             1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19,20
@@ -89,18 +89,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameNominalGain + i.ToString(CultureInfo.CurrentCulture),
                     Value = 0,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings,
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = Resources.PropertyNameHighOrderShelfOrder + i.ToString(CultureInfo.CurrentCulture),
                     Value = 2,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.Tune
                 });
 
                 args.NewProperties.Add(new PluginProperty
@@ -108,9 +108,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameHighOrderShelfEnable + i.ToString(CultureInfo.CurrentCulture),
                     Value = false,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.Tune
                 });
 
                 args.NewProperties.Add(new PluginProperty
@@ -118,9 +118,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameHighOrderShelfTopologySelect + i.ToString(CultureInfo.CurrentCulture),
                     Value = 1,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.Tune
                 });
 
                 args.NewProperties.Add(new PluginProperty
@@ -128,9 +128,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameLowFc + i.ToString(CultureInfo.CurrentCulture),
                     Value = false,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
                 args.NewProperties.Add(new PluginProperty
@@ -138,9 +138,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameHighOrderShelfFlip + i.ToString(CultureInfo.CurrentCulture),
                     Value = false,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
                 args.NewProperties.Add(new PluginProperty
@@ -148,18 +148,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameLowFreqMin + i.ToString(CultureInfo.CurrentCulture),
                     Value = 100,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = Resources.PropertyNameLowFreqMax + i.ToString(CultureInfo.CurrentCulture),
                     Value = 500,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
                 // The default values here match those in AddStageProperties, so a stage looks the
                 // same whether the constructor or a stage-count change created it.
@@ -168,9 +168,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameLowFreqVal + i.ToString(CultureInfo.CurrentCulture),
                     Value = 223.6,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
 
 
@@ -179,18 +179,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.PropertyNameHighFreqMin + i.ToString(CultureInfo.CurrentCulture),
                     Value = 400,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
                 args.NewProperties.Add(new PluginProperty
                 {
                     Name = Resources.PropertyNameHighFreqMax + i.ToString(CultureInfo.CurrentCulture),
                     Value = 2.322,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BothWays,
-                    PropertyUsage = EPropertyUsage.Static
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
             Configure(this, args);
@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         public int Gain => Convert.ToInt32((_abstractedParameters.FirstOrDefault(x => x.Name == Resources.ParamNameGain) as NumericParameter).Value);
         public int NumStages => Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name == Resources.PropertyNameNumStages).Value, CultureInfo.CurrentCulture);
         public override string ComputeReference => Resources.referenceAlgorithmBiquadShelve;
-        public override EShapeCategory ShapeCategory => EShapeCategory.Response;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override int RepCount
         {
             get
@@ -326,7 +326,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         property.Name.Contains(Resources.PropertyNameHighOrderShelfTopologySelect))
                     {
                         // Single throws unless exactly one plugin property has this name.
-                        _pluginProperties.Single(t => t.Name == property.Name).PropertyUsage = EPropertyUsage.Parameter;
+                        _pluginProperties.Single(t => t.Name == property.Name).PropertyUsage = EPropertyUsage.Tune;
                     }
                 }
 
@@ -359,7 +359,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         // One reps array in Q1.23 format is added per stage, grouped by stage
                         // index.
-                        _moduleParameters.Add(new NumericArrayParameter { Name = Resources.ParamNameReps + i.ToString(CultureInfo.CurrentCulture) + Resources.Value, Group = Resources.ParamNameAlignmentGroup + i.ToString(CultureInfo.CurrentCulture), Mode = EPackageMode.ReadWrite, ModuleId = Uid, DataFormat = EDataFormat.Q1_23});
+                        _moduleParameters.Add(new NumericArrayParameter { Name = Resources.ParamNameReps + i.ToString(CultureInfo.CurrentCulture) + Resources.Value, Group = Resources.ParamNameAlignmentGroup + i.ToString(CultureInfo.CurrentCulture), Mode = EPackageMode.ReadWrite, ModuleId = Uid, DataFormat = EDataFormat.FixPoint1d31});
                     }
 
                     _abstractedParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture), ModuleId = Uid });
@@ -394,8 +394,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = name,
                 Value = value,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = usage
             };
         }
@@ -407,41 +407,41 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // these names.
             string index = stage.ToString(CultureInfo.CurrentCulture);
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameNominalGain + index, 0, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameNominalGain + index, 0, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameNominalGain + index, Value = 0, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfOrder + index, 2, EPropertyUsage.Parameter));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfOrder + index, 2, EPropertyUsage.Tune));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameHighOrderShelfOrder + index, Value = 2, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfEnable + index, false, EPropertyUsage.Parameter));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfEnable + index, false, EPropertyUsage.Tune));
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfTopologySelect + index, 1, EPropertyUsage.Parameter));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfTopologySelect + index, 1, EPropertyUsage.Tune));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameHighOrderShelfTopologySelect + index, Value = 1, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFc + index, false, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFc + index, false, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new BooleanParameter { Name = Resources.PropertyNameLowFc + index, Value = false, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfFlip + index, false, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighOrderShelfFlip + index, false, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new BooleanParameter { Name = Resources.PropertyNameHighOrderShelfFlip + index, Value = false, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFreqMin + index, 100, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFreqMin + index, 100, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameLowFreqMin + index, Value = 100, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFreqMax + index, 500, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFreqMax + index, 500, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameLowFreqMax + index, Value = 500, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFreqVal + index, 223.6, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameLowFreqVal + index, 223.6, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameLowFreqVal + index, Value = 223.6, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighFreqMin + index, 400, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighFreqMin + index, 400, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameHighFreqMin + index, Value = 400, ModuleId = Uid });
 
-            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighFreqMax + index, 2.322, EPropertyUsage.Static));
+            responseArgs.NewProperties.Add(CreateStageProperty(Resources.PropertyNameHighFreqMax + index, 2.322, EPropertyUsage.ModuleSettings));
             _abstractedParameters.Add(new NumericParameter { Name = Resources.PropertyNameHighFreqMax + index, Value = 2.322, ModuleId = Uid });
 
             // The name is built as ParamNameReps + index + Value. It must match the names built in
             // Configure and RemoveStageProperties so that removal finds it.
-            _moduleParameters.Add(new NumericArrayParameter { Name = Resources.ParamNameReps + index + Resources.Value, Group = Resources.ParamNameAlignmentGroup + index, Mode = EPackageMode.ReadWrite, ModuleId = Uid, DataFormat = EDataFormat.Q1_23 });
+            _moduleParameters.Add(new NumericArrayParameter { Name = Resources.ParamNameReps + index + Resources.Value, Group = Resources.ParamNameAlignmentGroup + index, Mode = EPackageMode.ReadWrite, ModuleId = Uid, DataFormat = EDataFormat.FixPoint1d31 });
         }
 
         private void RemoveStageProperties(PluginPropertyChangedEventArgs responseArgs, int stage)

@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "INPUT_PIN",
-                PinType = EPinType.Logical,
+                PinType = EPinType.Control,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -64,8 +64,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 pinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = "CONTROL_PIN",
-                    PinType = EPinType.Logical,
-                    DataType = EDataType.String,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "OUTPUT_PIN",
-                PinType = EPinType.Logical,
+                PinType = EPinType.Control,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
@@ -98,17 +98,17 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "NumStages_",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.DisplayDropDownSetable,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object> { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20 }
             });
             propertyArgs.NewProperties.Add(new PluginProperty
             {
                 Name = "PRECISION_PROPERTY",
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.DisplayDropDownSetable,
-                PropertyType = EPluginPropertyType.Int,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = _supportedPrecisionTypes.ToList<object>(),
                 Description = "PRECISION_DESCRIPTION"
@@ -120,17 +120,17 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 // The index suffix is formatted with the current culture, and every lookup formats
                 // it the same way. Keep that consistent or the names will stop matching.
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "qStage_value" + i.ToString(CultureInfo.CurrentCulture), Value = 12, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "wStage_value" + i.ToString(CultureInfo.CurrentCulture), Value = -12, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "PageSize_" + i.ToString(CultureInfo.CurrentCulture), Value = 2, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayContinuousSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "ShelfType_" + i.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayContinuousSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "QuantizeQnm1_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "BypassFilter_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "lowCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture), Value = 100, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "highCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture), Value = 500, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "gbwHz_" + i.ToString(CultureInfo.CurrentCulture), Value = 223.6, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "gaindB_" + i.ToString(CultureInfo.CurrentCulture), Value = 400, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
-                propertyArgs.NewProperties.Add(new PluginProperty { Name = "levelneg3dB_" + i.ToString(CultureInfo.CurrentCulture), Value = 2.322, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.DisplayImmutableSetable });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "qStage_value" + i.ToString(CultureInfo.CurrentCulture), Value = 12, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "wStage_value" + i.ToString(CultureInfo.CurrentCulture), Value = -12, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "PageSize_" + i.ToString(CultureInfo.CurrentCulture), Value = 2, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "ShelfType_" + i.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "QuantizeQnm1_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "BypassFilter_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "lowCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture), Value = 100, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "highCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture), Value = 500, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "gbwHz_" + i.ToString(CultureInfo.CurrentCulture), Value = 223.6, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "gaindB_" + i.ToString(CultureInfo.CurrentCulture), Value = 400, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                propertyArgs.NewProperties.Add(new PluginProperty { Name = "levelneg3dB_" + i.ToString(CultureInfo.CurrentCulture), Value = 2.322, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             }
             Configure(this, propertyArgs);
         }
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         public int NumStages => Convert.ToInt32((_pluginProperties.FirstOrDefault(x => x.Name == "NumStages_")).Value, CultureInfo.CurrentCulture);
         public override string ComputeReference => "HighOrderShelvingTableInterpolator";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.FullyDynamic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Unlike NumStages, this returns 0 instead of throwing when the stage-count property does
@@ -501,9 +501,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "qStage_value" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 12,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "qStage_value" + i.ToString(CultureInfo.CurrentCulture), Value = 12, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -511,9 +511,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "wStage_value" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = -12,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "wStage_value" + i.ToString(CultureInfo.CurrentCulture), Value = -12, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -521,9 +521,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "PageSize_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 2,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayContinuousSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "PageSize_" + i.ToString(CultureInfo.CurrentCulture), Value = 2, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -531,9 +531,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "ShelfType_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 1,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayContinuousSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "ShelfType_" + i.ToString(CultureInfo.CurrentCulture), Value = 1, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -541,9 +541,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "QuantizeQnm1_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = false,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             // The flag properties QuantizeQnm1_ and BypassFilter_ are stored as
                             // BooleanParameter. GendataArrCalc casts them to that type, so using
@@ -554,9 +554,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "BypassFilter_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = false,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new BooleanParameter { Name = "BypassFilter_" + i.ToString(CultureInfo.CurrentCulture), Value = false, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -564,9 +564,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "lowCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 100,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "lowCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture), Value = 100, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -574,9 +574,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "highCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 500,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "highCutoffFrequency_" + i.ToString(CultureInfo.CurrentCulture), Value = 500, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -584,9 +584,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "gbwHz_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 223.6,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "gbwHz_" + i.ToString(CultureInfo.CurrentCulture), Value = 223.6, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -594,9 +594,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "gaindB_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 400,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "gaindB_" + i.ToString(CultureInfo.CurrentCulture), Value = 400, ModuleId = Uid });
                             updatedArgs.NewProperties.Add(new PluginProperty
@@ -604,9 +604,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 Name = "levelneg3dB_" + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 2.322,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Int,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.DisplayImmutableSetable
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             _abstractedParameters.Add(new NumericParameter { Name = "levelneg3dB_" + i.ToString(CultureInfo.CurrentCulture), Value = 2.322, ModuleId = Uid });
 
@@ -619,8 +619,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 pinArgs.NewPins.Add(new PinDefinition
                                 {
                                     Name = "outputChannelName_" + i.ToString(CultureInfo.CurrentCulture),
-                                    PinType = EPinType.Logical,
-                                    DataType = EDataType.String,
+                                    PinType = EPinType.Control,
+                                    DataType = EDataType.Control,
                                     IsTarget = true,
                                     IsSource = false,
                                     IsEnabled = true,
@@ -706,7 +706,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         // The other per-stage properties keep immutable-setable usage.
                         if (newProperty.Name.Contains("PageSize_") || newProperty.Name.Contains("ShelfType_"))
                         {
-                            _pluginProperties.Single(t => t.Name == newProperty.Name).PropertyUsage = EPropertyUsage.DisplayContinuousSetable;
+                            _pluginProperties.Single(t => t.Name == newProperty.Name).PropertyUsage = EPropertyUsage.UserSetting;
                         }
                     }
 
@@ -717,8 +717,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         pinArgs.NewPins.Add(new PinDefinition
                         {
                             Name = "outputChannelName_" + temp.ToString(CultureInfo.CurrentCulture),
-                            PinType = EPinType.Logical,
-                            DataType = EDataType.String,
+                            PinType = EPinType.Control,
+                            DataType = EDataType.Control,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -757,18 +757,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         AddNumericParam("RepCount", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(t => t.Name.Contains("RepCount")).Value, CultureInfo.CurrentCulture));
                     }
                     NumStages_ = Convert.ToInt32(newProperty.Value, CultureInfo.CurrentCulture);
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "a0Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.Write, ModuleId = Uid, DataFormat = EDataFormat.ShortFractional });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "a1Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.Write, ModuleId = Uid, DataFormat = EDataFormat.ShortFractional });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "a2Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.Write, ModuleId = Uid, DataFormat = EDataFormat.ShortFractional });
-                    _moduleParameters.Add(new NumericParameter { Name = "stepSizeFactor_", ModuleId = Uid, DataFormat = EDataFormat.Double, Value = 0 });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "a0Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.MemWrite, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "a1Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.MemWrite, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "a2Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.MemWrite, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+                    _moduleParameters.Add(new NumericParameter { Name = "stepSizeFactor_", ModuleId = Uid, DataFormat = EDataFormat.ExtendedPrecisionFloat, Value = 0 });
                     // shape_Index is seeded from RepCount, which is the stage count. It is a
                     // module parameter distinct from the abstracted "shape_index_" added below,
                     // which starts at 0.
-                    _moduleParameters.Add(new NumericParameter { Name = "shape_Index", ModuleId = Uid, DataFormat = EDataFormat.Double, Value = RepCount });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "a1_state", ModuleId = Uid, DataFormat = EDataFormat.Double });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "a2_state", ModuleId = Uid, DataFormat = EDataFormat.Double });
-                    _moduleParameters.Add(new NumericParameter { Name = "releaseTime", ModuleId = Uid, DataFormat = EDataFormat.Double, Value = 0 });
-                    _moduleParameters.Add(new NumericParameter { Name = "clock", ModuleId = Uid, DataFormat = EDataFormat.Double, Value = 0 });
+                    _moduleParameters.Add(new NumericParameter { Name = "shape_Index", ModuleId = Uid, DataFormat = EDataFormat.ExtendedPrecisionFloat, Value = RepCount });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "a1_state", ModuleId = Uid, DataFormat = EDataFormat.ExtendedPrecisionFloat });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "a2_state", ModuleId = Uid, DataFormat = EDataFormat.ExtendedPrecisionFloat });
+                    _moduleParameters.Add(new NumericParameter { Name = "releaseTime", ModuleId = Uid, DataFormat = EDataFormat.ExtendedPrecisionFloat, Value = 0 });
+                    _moduleParameters.Add(new NumericParameter { Name = "clock", ModuleId = Uid, DataFormat = EDataFormat.ExtendedPrecisionFloat, Value = 0 });
 
                     _abstractedParameters.Add(new NumericParameter() { Name = newProperty.Name, Value = Convert.ToInt32(newProperty.Value, CultureInfo.CurrentCulture), ModuleId = Uid });
                     _abstractedParameters.Add(new NumericParameter() { Name = "shape_index_", Value = 0, ModuleId = Uid });

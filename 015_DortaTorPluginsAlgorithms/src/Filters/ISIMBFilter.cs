@@ -49,8 +49,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             _filterTypes = new List<string> { Resources.anyIIRFilter, Resources.analogFilter, Resources.band_passFilter, Resources.band_stopFilter, Resources.low_passFilter, Resources.low_shelfFilter, Resources.high_passFilter, Resources.high_shelfFilter, Resources.parametricFilter, Resources.highBlockerFilter, Resources.FIRFilter, Resources.loopFilter, Resources.customTFFilter, Resources.multiplyFilter, Resources.wdf };
 
             var pins = new List<EPrecisionType>();
-            pins.Add(EPrecisionType.CascadesFirst);
-            pins.Add(EPrecisionType.RepsFirst);
+            pins.Add(EPrecisionType.SinglePrecision);
+            pins.Add(EPrecisionType.SinglePrecision);
             _precisionTypes = pins.Select(x => x.ToString()).ToList();
 
             _slewTypes = new List<string> { };
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             newPins.NewPins.Add(new PinDefinition
             {
                 Name = Resources.targetPinName,
-                PinType = EPinType.Numeric,
+                PinType = EPinType.Control,
                 DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
@@ -73,8 +73,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             newPins.NewPins.Add(new PinDefinition
             {
                 Name = Resources.denPinName,
-                PinType = EPinType.Numeric,
-                DataType = EDataType.Real,
+                PinType = EPinType.Control,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -86,8 +86,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             newPins.NewPins.Add(new PinDefinition
             {
                 Name = Resources.sourcePinName,
-                PinType = EPinType.Numeric,
-                DataType = EDataType.Real,
+                PinType = EPinType.Control,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// Gets the filters shape
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.LTILine;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -379,9 +379,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = Resources.SlewCoefficient,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float,
+                        DataFormat = EDataFormat.SinglePrecisionFloat,
                         Value = Math.Exp(-1 / (timeConstant * FS)),
-                        Mode = EPackageMode.Automatic,
+                        Mode = EPackageMode.MemWrite,
                         Group = Resources.ConfigXNWIthPlusUnderscore
                     });
                 }
@@ -438,7 +438,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // rebuilding, so a0 parameters are never duplicated across mode switches.
             _moduleParameters.RemoveAll(x => x.Name.EndsWith(Resources.a0, StringComparison.CurrentCulture));
 
-            if (filterType == EPrecisionType.CascadesFirst.ToString())
+            if (filterType == EPrecisionType.SinglePrecision.ToString())
             {
                 // CascadesFirst: adds a repetition-level a0 for each parameter whose name contains
                 // the first-cascade coefficient string, created at offset 0 and moved later by
@@ -452,7 +452,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = numParameter.Name.Split('_')[0] + Resources.a0,
                         ModuleId = Uid,
                         Value = 1,
-                        Mode = EPackageMode.Manual,
+                        Mode = EPackageMode.MemWrite,
                         Offset = 0
                     });
                 }
@@ -469,7 +469,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = numParameter.Name.Replace(Resources.a1, Resources.a0),
                         ModuleId = Uid,
                         Value = 1,
-                        Mode = EPackageMode.Manual,
+                        Mode = EPackageMode.MemWrite,
                         Offset = 0,
                         Group = numParameter.Group
                     });
@@ -518,8 +518,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     pinArgs.NewPins.Add(new PinDefinition
                     {
                         Name = Resources.secondDenPinName,
-                        PinType = EPinType.Numeric,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Control,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -530,8 +530,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     pinArgs.NewPins.Add(new PinDefinition
                     {
                         Name = Resources.secondSourcePinName,
-                        PinType = EPinType.Numeric,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Control,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -593,13 +593,13 @@ namespace DortaTor.Plugins.Algorithms.Filters
             }
             else if (Name.Contains(Resources.filterName))
             {
-                if (GetPrecisionType() == EPrecisionType.RepsFirst.ToString())
+                if (GetPrecisionType() == EPrecisionType.SinglePrecision.ToString())
                 {
                     // RepsFirst reserves two extra header slots and 5 slots per cascade. Example:
                     // RepCount 2, flat index 3 gives 2 + 2 + 15 = 19.
                     totalOffset = (uint)(RepCount + 2 + offsetHolder * 5);
                 }
-                else if (GetPrecisionType() == EPrecisionType.CascadesFirst.ToString())
+                else if (GetPrecisionType() == EPrecisionType.SinglePrecision.ToString())
                 {
                     // CascadesFirst stores 4 slots per cascade plus one shared slot per earlier
                     // repetition, which is the per-repetition a0. Example: RepCount 2, repetition
@@ -645,7 +645,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             // Four slots. There is no per-cascade a0 slot here because CascadesFirst keeps a
             // single a0 per repetition at offset + 4.
-            if (precisionType == EPrecisionType.CascadesFirst.ToString())
+            if (precisionType == EPrecisionType.SinglePrecision.ToString())
             {
                 if (filterString == Resources.c)
                 {
@@ -709,7 +709,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = repName + Resources.a0,
                         ModuleId = Uid,
                         Value = 1,
-                        Mode = EPackageMode.Manual,
+                        Mode = EPackageMode.MemWrite,
                         Group = variableName,
                         Offset = offset + 4
                     };
@@ -725,7 +725,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = variableName + Resources.a0,
                     ModuleId = Uid,
                     Value = 1,
-                    Mode = EPackageMode.Manual,
+                    Mode = EPackageMode.MemWrite,
                     Group = variableName,
                     Offset = offset + GetCascadeOffset(Resources.e)
                 };
@@ -738,7 +738,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = variableName + Resources.a1,
                 ModuleId = Uid,
                 Value = 0,
-                Mode = EPackageMode.Manual,
+                Mode = EPackageMode.MemWrite,
                 Group = variableName,
                 Offset = offset + GetCascadeOffset(Resources.f)
             };
@@ -750,7 +750,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = variableName + Resources.a2,
                 ModuleId = Uid,
                 Value = 0,
-                Mode = EPackageMode.Manual,
+                Mode = EPackageMode.MemWrite,
                 Group = variableName,
                 Offset = offset + GetCascadeOffset(Resources.g)
             };
@@ -762,7 +762,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = variableName + Resources.b1,
                 ModuleId = Uid,
                 Value = 0,
-                Mode = EPackageMode.Manual,
+                Mode = EPackageMode.MemWrite,
                 Group = variableName,
                 Offset = offset + GetCascadeOffset(Resources.d)
             };
@@ -774,7 +774,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = variableName + Resources.b2,
                 ModuleId = Uid,
                 Value = 0,
-                Mode = EPackageMode.Manual,
+                Mode = EPackageMode.MemWrite,
                 Group = variableName,
                 Offset = offset + GetCascadeOffset(Resources.c)
             };
@@ -796,7 +796,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     // length is kept equal to _cascades.
                     for (uint repItter = 0; repItter < _cascades; repItter++)
                     {
-                        UpdateRepParameter(repItter, precisionType == EPrecisionType.CascadesFirst.ToString());
+                        UpdateRepParameter(repItter, precisionType == EPrecisionType.SinglePrecision.ToString());
 
                         for (uint cascItter = 0; cascItter < _numberOfCoeffsArray[(int)repItter]; cascItter++)
                         {
@@ -829,7 +829,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = "R" + repIndex + Resources.a0,
                     ModuleId = Uid,
                     Value = 1,
-                    Mode = EPackageMode.Manual
+                    Mode = EPackageMode.MemWrite
                 };
                 _moduleParameters.Add(precisionTypeParameter);
                 return;
@@ -847,7 +847,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     ModuleId = Uid,
                     Value = 0,
                     Group = t.Name.Replace(Resources.b1, string.Empty),
-                    Mode = EPackageMode.Manual
+                    Mode = EPackageMode.MemWrite
                 }));
         }
 
@@ -901,8 +901,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     Name = Resources.ReductionFactor,
                     ModuleId = Uid,
                     Values = itemsSource,
-                    DataFormat = EDataFormat.Int32,
-                    Mode = EPackageMode.Manual,
+                    DataFormat = EDataFormat.Integer32,
+                    Mode = EPackageMode.MemWrite,
                     Group = Resources.ConfigXNWIthPlusUnderscore
                 };
 
@@ -937,10 +937,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         MaxValue = 0,
                         MinValue = 0,
-                        DataFormat = EDataFormat.Int32,
+                        DataFormat = EDataFormat.Integer32,
                         Offset = 0,
                         Value = GetTotalCascadeFilter() * 5 + RepCount,
-                        Mode = EPackageMode.Manual,
+                        Mode = EPackageMode.MemWrite,
                         Group = Resources.ConfigXNWIthPlusUnderscore
                     };
                     _abstractedParameters.Add(xnNumericParameter);
@@ -960,10 +960,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         MaxValue = 0,
                         MinValue = 0,
-                        DataFormat = EDataFormat.Int32,
+                        DataFormat = EDataFormat.Integer32,
                         Offset = 1,
                         Value = 4 * GetMaxCascade(),
-                        Mode = EPackageMode.Manual,
+                        Mode = EPackageMode.MemWrite,
                         Group = Resources.ConfigXNWIthPlusUnderscore
                     };
                     _abstractedParameters.Add(filterTypeNumericParameter);
@@ -1281,9 +1281,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = Resources.NumCascades,
                     Value = _cascades,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-                    PropertyUsage = EPropertyUsage.Editable,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Resources.repetitionToolTip,
                     ItemSource = GenerateUIntCollection(1, 16),
                 });
@@ -1296,9 +1296,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = Resources.PrecisionType,
                         Value = PrecisionTypes.First(),
-                        PropertyUsage = EPropertyUsage.Editable,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.BiDirectional,
+                        PropertyUsage = EPropertyUsage.UserSetting,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         Description = Resources.PrecisionCheckToolTip,
                         ItemSource = PrecisionTypes.ToList<object>(),
                     });
@@ -1309,9 +1309,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = Resources.SlewType,
                         Value = SlewTypes.First(),
-                        PropertyUsage = EPropertyUsage.Editable,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.BiDirectional,
+                        PropertyUsage = EPropertyUsage.UserSetting,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         Description = Resources.slewPropToolTip,
                         ItemSource = SlewTypes.ToList<object>(),
                     });
@@ -1322,18 +1322,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = Resources.ChannelType,
                         Value = ChannelTypes.First(),
-                        PropertyUsage = EPropertyUsage.Editable,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.BiDirectional,
+                        PropertyUsage = EPropertyUsage.UserSetting,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         Description = Resources.toolTipChannelType,
                         ItemSource = ChannelTypes.ToList<object>(),
                     });
                 }
             }
 
-            pluginConfig.NewProperties.Add(AddPluginProperty(precisionString + Resources.FilterType, precisionString.Split('_')[0], EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            pluginConfig.NewProperties.Add(AddPluginProperty(precisionString + Resources.isAnalogBool, enablePluginProperties, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            pluginConfig.NewProperties.Add(AddPluginProperty(precisionString + Resources.CascadeCount, 1, EPluginPropertyType.Integer, EPropertyUsage.ReadOnly));
+            pluginConfig.NewProperties.Add(AddPluginProperty(precisionString + Resources.FilterType, precisionString.Split('_')[0], EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginConfig.NewProperties.Add(AddPluginProperty(precisionString + Resources.isAnalogBool, enablePluginProperties, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginConfig.NewProperties.Add(AddPluginProperty(precisionString + Resources.CascadeCount, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // The repetition properties must be applied first, because cascade creation reads its
             // CascadeCount and the precision type.
@@ -1403,22 +1403,22 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <param name="cascadeAdd"></param>
         private void Create_R_PropParameters(string offsetValue, PluginPropertyChangedEventArgs cascadeAdd)
         {
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.minimum, 0, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.minimum, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Defaults are stored as given: minimum 0, maximum -20 and offset 20.
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.maximum, -20, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.offsetValue, 20, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.sampleFreq, 1000, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.startFreq, 0, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.endFreq, 96000, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.centerFreq, 1.41, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainDb, 0.1, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.QValue, 15, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainLinear, 0, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainMin, -15, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainMax, 15, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.filterTypeIndex, _filterTypes.IndexOf(Resources.band_passFilter), EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.isSatBool, true, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
-            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.showButton, false, EPluginPropertyType.Integer, EPropertyUsage.EdgeCaseJson));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.maximum, -20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.offsetValue, 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.sampleFreq, 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.startFreq, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.endFreq, 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.centerFreq, 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainDb, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.QValue, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainLinear, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainMin, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.gainMax, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.filterTypeIndex, _filterTypes.IndexOf(Resources.band_passFilter), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.isSatBool, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            cascadeAdd.NewProperties.Add(AddPluginProperty(offsetValue + Resources.showButton, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             CreateNumCoeffSection(offsetValue);
         }
 
@@ -1479,7 +1479,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             var filterString = "R" + repetitionIndex + Resources.CascadeSeparator + cascadeIndex;
             var offset = Get_Offset(repetitionIndex, cascadeIndex);
             var lutprec = false;
-            if (Name.Contains(Resources.filterName) && GetPrecisionType() == EPrecisionType.CascadesFirst.ToString())
+            if (Name.Contains(Resources.filterName) && GetPrecisionType() == EPrecisionType.SinglePrecision.ToString())
             {
                 lutprec = true;
             }

@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Equalizer; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = this.Uid,
                 Value = 1,
                 Offset = (uint)(this.Name.Contains(ModuleProperties.SWITCH_HS) || this.Name.Contains(ModuleProperties.ALGS_HVOL) ? 5 * stageIndex : 5 * stageIndex + 2),
-                Mode = EPackageMode.Automatic,
+                Mode = EPackageMode.MemWrite,
                 Group = Resources.PackageFilters,
             };
 
@@ -555,7 +555,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = this.Uid,
                 Value = 0,
                 Offset = (uint)(this.Name.Contains(ModuleProperties.SWITCH_HS) || this.Name.Contains(ModuleProperties.ALGS_HVOL) ? 5 * stageIndex + 1 : 5 * stageIndex + 1),
-                Mode = EPackageMode.Automatic,
+                Mode = EPackageMode.MemWrite,
                 Group = Resources.PackageFilters,
             };
 
@@ -565,7 +565,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = this.Uid,
                 Value = 0,
                 Offset = (uint)(this.Name.Contains(ModuleProperties.SWITCH_HS) || this.Name.Contains(ModuleProperties.ALGS_HVOL) ? 5 * stageIndex + 2 : 5 * stageIndex),
-                Mode = EPackageMode.Automatic,
+                Mode = EPackageMode.MemWrite,
                 Group = Resources.PackageFilters,
             };
 
@@ -575,7 +575,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = this.Uid,
                 Value = 0,
                 Offset = (uint)(this.Name.Contains(ModuleProperties.SWITCH_HS) || this.Name.Contains(ModuleProperties.ALGS_HVOL) ? 5 * stageIndex + 3 : 5 * stageIndex + 4),
-                Mode = EPackageMode.Automatic,
+                Mode = EPackageMode.MemWrite,
                 Group = Resources.PackageFilters,
             };
 
@@ -585,7 +585,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = this.Uid,
                 Value = 0,
                 Offset = (uint)(this.Name.Contains(ModuleProperties.SWITCH_HS) || this.Name.Contains(ModuleProperties.ALGS_HVOL) ? 5 * stageIndex + 4 : 5 * stageIndex + 3),
-                Mode = EPackageMode.Automatic,
+                Mode = EPackageMode.MemWrite,
                 Group = Resources.PackageFilters,
             };
 
@@ -622,9 +622,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                     {
                                         Name = ModuleProperties.SIGMA_NUM_STAGES,
                                         Value = this._numStages,
-                                        PropertyType = EPluginPropertyType.String,
-                                        UpdateDirection = EPropertyUpdateDirection.None,
-                                        PropertyUsage = EPropertyUsage.Manual,
+                                        PropertyType = EPluginPropertyType.PluginSpecific,
+                                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                        PropertyUsage = EPropertyUsage.UserSetting,
                                         Description = Resources.NumStagesDescription,
                                         ItemSource = BaseAlgorithm.GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                                     });
@@ -634,54 +634,54 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                         {
                                             Name = ModuleProperties.SIGMA_NUM_CHANNELS,
                                             Value = this._numChannels,
-                                            PropertyType = EPluginPropertyType.String,
-                                            UpdateDirection = EPropertyUpdateDirection.None,
-                                            PropertyUsage = EPropertyUsage.Manual,
+                                            PropertyType = EPluginPropertyType.PluginSpecific,
+                                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                            PropertyUsage = EPropertyUsage.UserSetting,
                                             Description = Resources.NumChannelsDescription,
                                             ItemSource = BaseAlgorithm.GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                                         });
             }
 
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + Resources.StageFcName, 0, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + Resources.StageFcName, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_GAIN, -10, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_GAIN, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_GAIN, 10, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_GAIN, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.STEPSIZE, 1000, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.STEPSIZE, 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_STEPSIZE, 0, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_STEPSIZE, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_STEPSIZE, 96000, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_STEPSIZE, 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.DEFAULT, 1.41, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.DEFAULT, 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_BW, 0, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_BW, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_BW, 16, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_BW, 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MIN_FILTERTYPE, 1, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MIN_FILTERTYPE, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_Q, 0, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_Q, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_Q, 2, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_Q, 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_GAIN_LIMIT, 0, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_GAIN_LIMIT, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_GAIN_THRESHOLD, -15, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MINIMUM_GAIN_THRESHOLD, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_GAIN_THRESHOLD, 15, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.MAXIMUM_GAIN_THRESHOLD, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             // The NUMBER_OF_STAGES property is seeded with the index of the allpass filter type,
             // which is 0 in the constructor's list.
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.NUMBER_OF_STAGES, _filterTypes.IndexOf(Resources.FilterTypeAllpass), EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.NUMBER_OF_STAGES, _filterTypes.IndexOf(Resources.FilterTypeAllpass), EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.TUNE, true, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.TUNE, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.NORMALIZE, false, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.NORMALIZE, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             plgPropertyChanges.NewProperties.Add(
-                                this.AddPluginProperty(stageName + ModuleProperties.ZOOMY, false, EPluginPropertyType.String, EPropertyUsage.Internal));
+                                this.AddPluginProperty(stageName + ModuleProperties.ZOOMY, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
             // Configure runs on the new properties before the notification goes out, so parameters
             // and the compute exist before listeners see the properties.

@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ExtensionDB; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 // Switch pins are stage controls with no signal path, so only signal inputs that
                 // already carry a response are cascaded.
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Switch && _pinDefinitions[i].TransferFunction != null)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Logic && _pinDefinitions[i].TransferFunction != null)
                 {
                     transferFunction = _pinDefinitions[i].TransferFunction;
 
@@ -533,9 +533,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "_Stage",
                     Value = this.numStages,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-                    PropertyUsage = EPropertyUsage.Normal,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Number of filter stages. each stage has an individual coefficient register.",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -543,9 +543,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "_Channel",
                     Value = this.numChannels,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-                    PropertyUsage = EPropertyUsage.Normal,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "The number to generate of output references, each output multiplied by an output gain and a biquad.",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
@@ -553,38 +553,38 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "Numeric Precision",
                     Value = this.PrecisionTypesSupported.ElementAt(0),
-                    PropertyUsage = EPropertyUsage.Normal,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.ReadWrite,
+                    PropertyUsage = EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     Description = "Select Fixed or Floating Precision",
                     ItemSource = this.PrecisionTypesSupported.ToList<object>()
                 });
             }
 
             // EQ Slew Extension properties
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X0", 0, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X0_Min", -10, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X0_Max", 10, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F0", 1000, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F0_Min", 0, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F0_Max", 96000, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_BW0", 1.41, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_BW0_Min", 0, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_BW0_Max", 16, EPluginPropertyType.Int, EPropertyUsage.Hidden));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X0", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X0_Min", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X0_Max", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F0", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F0_Min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F0_Max", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_BW0", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_BW0_Min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_BW0_Max", 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X1", 1, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X1_Min", 0, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X1_Max", 2, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F1", 0, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F1_Min", -15, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F1_Max", 15, EPluginPropertyType.Int, EPropertyUsage.Hidden));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X1", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X1_Min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_X1_Max", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F1", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F1_Min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_F1_Max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
             // This stores the position of "0" in the extension list, not the string itself, so the
             // default is 0.
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_SetPoint", this.slewExtIndex.IndexOf("0"), EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_Enabled", true, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_Invert", false, EPluginPropertyType.Int, EPropertyUsage.Hidden));
-            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_Mute", false, EPluginPropertyType.Int, EPropertyUsage.Hidden));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_SetPoint", this.slewExtIndex.IndexOf("0"), EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_Enabled", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_Invert", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pluginPropertyChanged.NewProperties.Add(this.AddPluginProperty(temp + "_Mute", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
             // Configure runs before the host is notified, so parameters and pins already exist
             // when listeners see the new properties.
@@ -660,9 +660,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <returns>Event args that contains all the updated pins</returns>
         protected virtual PinChangedEventArgs UpdatePins()
         {
-            int numInputs = _pinDefinitions.Count(pin => pin.IsTarget && pin.DataType != EDataType.Switch);
+            int numInputs = _pinDefinitions.Count(pin => pin.IsTarget && pin.DataType != EDataType.Logic);
             int numOutputs = _pinDefinitions.Count(pin => !pin.IsTarget);
-            int controls = _pinDefinitions.Count(pin => pin.IsTarget && pin.DataType == EDataType.Switch);
+            int controls = _pinDefinitions.Count(pin => pin.IsTarget && pin.DataType == EDataType.Logic);
             int targNum = this.numStages;
             int slewNum = this.numChannels;
             // Inputs on the left edge are spaced evenly over stages plus channels plus one,
@@ -682,7 +682,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 PinDefinition curPin = _pinDefinitions[i];
 
-                if (curPin.IsTarget && curPin.DataType == EDataType.Switch)
+                if (curPin.IsTarget && curPin.DataType == EDataType.Logic)
                 {
                     // The counter is incremented before the comparison. The first pin beyond the
                     // stage count is therefore marked deleted, while the others are repositioned
@@ -734,7 +734,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "Control_" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Switch,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -755,7 +755,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "Input_" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Signal,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -770,7 +770,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "Output_" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Signal,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -807,7 +807,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 1,
                 Offset = (uint)(alternateOrder ? 5 * stageIndex : 5 * stageIndex + 2),
-                Mode = EPackageMode.SafeLoad,
+                Mode = EPackageMode.Safeload,
                 Group = "Coefficients"
             };
             var a1 = new NumericParameter
@@ -816,7 +816,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(5 * stageIndex + 1),
-                Mode = EPackageMode.SafeLoad,
+                Mode = EPackageMode.Safeload,
                 Group = "Coefficients"
             };
             var a2 = new NumericParameter
@@ -825,7 +825,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(alternateOrder ? 5 * stageIndex + 2 : 5 * stageIndex),
-                Mode = EPackageMode.SafeLoad,
+                Mode = EPackageMode.Safeload,
                 Group = "Coefficients"
             };
             var b1 = new NumericParameter
@@ -834,7 +834,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(alternateOrder ? 5 * stageIndex + 3 : 5 * stageIndex + 4),
-                Mode = EPackageMode.SafeLoad,
+                Mode = EPackageMode.Safeload,
                 Group = "Coefficients"
             };
             var b2 = new NumericParameter
@@ -843,7 +843,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(alternateOrder ? 5 * stageIndex + 4 : 5 * stageIndex + 3),
-                Mode = EPackageMode.SafeLoad,
+                Mode = EPackageMode.Safeload,
                 Group = "Coefficients"
             };
 
@@ -851,11 +851,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // left at the parameter's default.
             if (isSigma300)
             {
-                a0.DataFormat = EDataFormat.Fixed8_24;
-                a1.DataFormat = EDataFormat.Fixed8_24;
-                a2.DataFormat = EDataFormat.Fixed8_24;
-                b1.DataFormat = EDataFormat.Fixed8_24;
-                b2.DataFormat = EDataFormat.Fixed8_24;
+                a0.DataFormat = EDataFormat.FixPoint8d24;
+                a1.DataFormat = EDataFormat.FixPoint8d24;
+                a2.DataFormat = EDataFormat.FixPoint8d24;
+                b1.DataFormat = EDataFormat.FixPoint8d24;
+                b2.DataFormat = EDataFormat.FixPoint8d24;
             }
 
             _moduleParameters.Add(a0);

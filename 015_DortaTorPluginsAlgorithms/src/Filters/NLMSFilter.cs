@@ -37,14 +37,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
             AddNumericParam("mu", true, 0, 1, 0.1);
             // A read-only module-level copy of mu at offset 0. UpdatePropertiesAndParameters keeps
             // its ModuleId in step with this block's Uid.
-            _moduleParameters.Add(new NumericParameter() { Name = "mu", Value = 0.1, ModuleId = Uid, Offset = 0, Mode = EPackageMode.ReadOnly, Group = GroupName });
+            _moduleParameters.Add(new NumericParameter() { Name = "mu", Value = 0.1, ModuleId = Uid, Offset = 0, Mode = EPackageMode.ReadRequest, Group = GroupName });
 
             // Add the plugin Properties
             PluginPropertyChangedEventArgs pluginPropertyArgs = new PluginPropertyChangedEventArgs();
             // The property defaults (256 taps, mu 0.1) match the parameter defaults registered
             // above. The first Configure therefore leaves the parameters unchanged.
-            pluginPropertyArgs.NewProperties.Add(AddPluginProperty("NumFilTaps", 256, EPluginPropertyType.Double, EPropertyUsage.DynamicGui));
-            pluginPropertyArgs.NewProperties.Add(AddPluginProperty("mu", 0.1, EPluginPropertyType.Double, EPropertyUsage.Advanced));
+            pluginPropertyArgs.NewProperties.Add(AddPluginProperty("NumFilTaps", 256, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyArgs.NewProperties.Add(AddPluginProperty("mu", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // This runs UpdatePropertiesAndParameters for each new property, then
             // ComputeAndTuneNotify.
             Configure(this, pluginPropertyArgs);
@@ -53,14 +53,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             // Target pins sit on the left edge (x = 0) at a quarter, half and three-quarter
             // height. Each one registers its own audio channel name.
-            pinArgs.NewPins.Add(new PinDefinition { Name = "In", PinType = EPinType.StreamingMeta, DataType = EDataType.Float, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.25), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Desired", PinType = EPinType.StreamingMeta, DataType = EDataType.Float, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "In", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.25), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Desired", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             // This pin carries Bool data, unlike the Float signal pins.
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Learn", PinType = EPinType.StreamingMeta, DataType = EDataType.Bool, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.75), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Learn", PinType = EPinType.Analog, DataType = EDataType.Logic, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.75), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
             // Source pins sit on the right edge (x = 1.0).
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Out", PinType = EPinType.StreamingMeta, DataType = EDataType.Float, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition { Name = "EMu", PinType = EPinType.StreamingMeta, DataType = EDataType.Bool, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Out", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "EMu", PinType = EPinType.Analog, DataType = EDataType.Logic, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, pinArgs);
         }
 
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             }
         }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Rectangle; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override string LicenseCategory
         {
             get

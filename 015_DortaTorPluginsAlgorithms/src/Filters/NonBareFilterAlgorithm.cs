@@ -20,8 +20,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
         {
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             // Pins are configured before any parameter is added.
-            pinArgs.NewPins.Add(InsertPin("In", true, new Position(0.0, 0.5), EPinType.StreamingMeta, EDataType.Float));
-            pinArgs.NewPins.Add(InsertPin("Out", false, new Position(1.0, 0.5), EPinType.StreamingMeta, EDataType.Float));
+            pinArgs.NewPins.Add(InsertPin("In", true, new Position(0.0, 0.5), EPinType.Analog, EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("Out", false, new Position(1.0, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, pinArgs);
 
             // The abstracted parameters (true) are the user-facing settings. The entries that
@@ -45,10 +45,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
             PluginPropertyChangedEventArgs propertyArgs = new PluginPropertyChangedEventArgs();
 
             // Property defaults match the abstracted defaults above: 0, 1000, 1.71 and 1.
-            propertyArgs.NewProperties.Add(AddPluginProperty("Wp_freq", 0, EPluginPropertyType.Double, EPropertyUsage.Advanced));
-            propertyArgs.NewProperties.Add(AddPluginProperty("Ws_freq", 1000, EPluginPropertyType.Double, EPropertyUsage.Advanced));
-            propertyArgs.NewProperties.Add(AddPluginProperty("Ripple", 1.71, EPluginPropertyType.Double, EPropertyUsage.Advanced));
-            propertyArgs.NewProperties.Add(AddPluginProperty("LowFrequency", 1, EPluginPropertyType.Double, EPropertyUsage.Advanced));
+            propertyArgs.NewProperties.Add(AddPluginProperty("Wp_freq", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyArgs.NewProperties.Add(AddPluginProperty("Ws_freq", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyArgs.NewProperties.Add(AddPluginProperty("Ripple", 1.71, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyArgs.NewProperties.Add(AddPluginProperty("LowFrequency", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // This pushes the default properties through UpdateParameters and notifies the
             // processing side once.
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             }
         }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Rectangle; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         
         public override string Caption
         {

@@ -44,113 +44,113 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "type",
                 Value = _filterType.IndexOf("butterworth"),
-                PropertyUsage = EPropertyUsage.Advanced,
-                PropertyType = EPluginPropertyType.String,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = this.Uid
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "lowpass",
                 Value = true,
-                PropertyUsage = EPropertyUsage.Advanced,
-                PropertyType = EPluginPropertyType.String,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = this.Uid
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "allPass",
                 Value = true,
-                PropertyUsage = EPropertyUsage.Advanced,
-                PropertyType = EPluginPropertyType.String,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = this.Uid
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "auto_gain",
                 Value = true,
-                PropertyUsage = EPropertyUsage.Advanced,
-                PropertyType = EPluginPropertyType.String,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = this.Uid
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "stages",
                 Value = _stages,
-                PropertyUsage = EPropertyUsage.Locked,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "order",
                 Value = 6,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "high_frequency",
                 Value = 2,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "low_frequency",
                 Value = 20,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "filter_ripple",
                 Value = 1000,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "ripple",
                 Value = 3,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "attenuation",
                 Value = 30000,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "gain",
                 Value = 1,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "low_atten",
                 Value = 0.1,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "high_atten",
                 Value = 20,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // Configure runs from the constructor, so parameters and pins are built as soon as the
             // object exists. Every property here carries this Uid, which is what makes Configure
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <value>
         /// The shape category.
         /// </value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Filter;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion
 
@@ -438,7 +438,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                         // NumberOfFilterPeaks sits at offset 0, ahead of the section parameters,
                         // which start at offset 1.
-                        var moduleParam = new NumericParameter { Name = "NumberOfFilterPeaks", ModuleId = Uid, DataFormat = EDataFormat.UInt16, Offset = 0 };
+                        var moduleParam = new NumericParameter { Name = "NumberOfFilterPeaks", ModuleId = Uid, DataFormat = EDataFormat.Integer32, Offset = 0 };
                         _moduleParameters.Add(moduleParam);
                     }
 
@@ -734,7 +734,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "ti" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -747,7 +747,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "to" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -819,7 +819,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = "Section_One" + j.ToString(CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = Convert.ToUInt32(j * 5 + 4),
-                        Mode = EPackageMode.Advanced,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Section" + j.ToString(CultureInfo.CurrentCulture)
                     };
                     NumericParameter sample2 = new NumericParameter
@@ -827,7 +827,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = "Section_Two" + j.ToString(CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = Convert.ToUInt32(j * 5 + 5),
-                        Mode = EPackageMode.Advanced,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Section" + j.ToString(CultureInfo.CurrentCulture)
                     };
                     NumericParameter sample3 = new NumericParameter
@@ -835,7 +835,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = "Gain_One" + j.ToString(CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = Convert.ToUInt32(j * 5 + 1),
-                        Mode = EPackageMode.Advanced,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Section" + j.ToString(CultureInfo.CurrentCulture)
                     };
                     NumericParameter sample4 = new NumericParameter
@@ -843,7 +843,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = "Gain_Two" + j.ToString(CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = Convert.ToUInt32(j * 5 + 2),
-                        Mode = EPackageMode.Advanced,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Section" + j.ToString(CultureInfo.CurrentCulture)
                     };
                     NumericParameter sample5 = new NumericParameter
@@ -851,7 +851,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = "Gain_Three" + j.ToString(CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = Convert.ToUInt32(j * 5 + 3),
-                        Mode = EPackageMode.Advanced,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Section" + j.ToString(CultureInfo.CurrentCulture)
                     };
 

@@ -68,8 +68,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 Name = "Precision",
                 Value = Name.Contains("ICs") ? precisionTypes64.ElementAt(0) : PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.MandatoryUser,
-                PropertyType = EPluginPropertyType.Enum,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = Name.Contains("ICs") ? precisionTypes64.ToList<object>() : precisionTypesNo64.ToList<object>(),
                 Description = "Accuracy level that changes the number of bits used in the library computations."
@@ -80,9 +80,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Channels",
                 Value = _numChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.MandatoryUser
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -90,9 +90,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "NumFilters",
                 Value = _numFilters,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Optional
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -100,9 +100,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "FilterIndex",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // -1 is the initial value that the removal logic reads back as the starting filter
@@ -112,9 +112,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "ViewAll",
                 Value = -1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -122,9 +122,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "sampleRate",
                 Value = 20,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -132,9 +132,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "samplingRate",
                 Value = 24000,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -142,9 +142,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "magMin",
                 Value = -60,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -152,9 +152,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "magMax",
                 Value = 30,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.UInt32,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // Per-filter properties are created only after the shared ones, so Configure sees
@@ -171,7 +171,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         public override string ComputeReference => "BaseAlgorithms.Filters.ParametricEQ";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Rectangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The repetition count follows the "Channels" property and is 0 until that property
@@ -382,7 +382,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         ModuleId = Uid,
                         Offset = 0,
                         Value = Convert.ToInt32(i.Value, CultureInfo.CurrentCulture),
-                        DataFormat = EDataFormat.fract28
+                        DataFormat = EDataFormat.TargetDefined
                     });
 
                     // Offset 1 places the coefficient array right after the filter count, which
@@ -812,8 +812,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "in_" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Signal,
-                        DataType = EDataType.Double,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -825,8 +825,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "out_" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Signal,
-                        DataType = EDataType.Double,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -895,8 +895,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 62.5 * Math.Pow(2, i),
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -904,8 +904,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 1000,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -913,8 +913,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 5,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -922,8 +922,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -931,8 +931,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -940,8 +940,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 1.41,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -949,8 +949,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0.1,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -958,8 +958,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -967,8 +967,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -976,8 +976,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -985,8 +985,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = true,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -994,8 +994,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = true,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -1003,8 +1003,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = false,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -1012,8 +1012,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = false,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -1021,8 +1021,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = new List<double>(iirCoefficients),
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
         }
 

@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Value = 0,
                 ModuleId = Uid,
                 Offset = (uint)0,
-                Mode = EPackageMode.Default
+                Mode = EPackageMode.MemWrite
             });
 
             _moduleParameters.Add(new NumericParameter
@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Master Gain",
                 Value = 0,
                 ModuleId = Uid,
-                Offset = (uint)(ProcessingType == EProcessingType.Bypass ? 1 : 15),
-                Mode = EPackageMode.Default
+                Offset = (uint)(ProcessingType == EProcessingType.Block ? 1 : 15),
+                Mode = EPackageMode.MemWrite
             });
 
             _moduleParameters.Add(new NumericArrayParameter
@@ -49,19 +49,19 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Coefficients",
                 Values = _coefficients,
                 ModuleId = Uid,
-                Offset = (uint)(ProcessingType == EProcessingType.Bypass ? 2 : 1),
-                Mode = EPackageMode.Default
+                Offset = (uint)(ProcessingType == EProcessingType.Block ? 2 : 1),
+                Mode = EPackageMode.MemWrite
             });
 
             var propertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-            propertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Gain", -10, EPluginPropertyType.Numeric, EPropertyUsage.Advanced));
-            propertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Master Gain", 0, EPluginPropertyType.Numeric, EPropertyUsage.Advanced));
+            propertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Gain", -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Master Gain", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // This runs UpdateParameters and then ComputeAndTuneNotify with the new properties.
             Configure(this, propertyChangedEventArgs);
 
             var pinChangedEventArgs = new PinChangedEventArgs();
-            pinChangedEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Input, EDataType.Audio));
-            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Input, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio));
             // Pin 0 is Input and pin 1 is Output. CalculateTF reads and writes the pins by these
             // indices, so the insertion order matters.
             Configure(this, pinChangedEventArgs);
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         public override string ComputeReference => "BaseAlgorithms.Filters.PinkFilter";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.filter;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         protected override void CalculateTF()
         {

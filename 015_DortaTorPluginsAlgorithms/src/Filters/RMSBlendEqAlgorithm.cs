@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// </summary>
         protected static List<string> FilterTypes => Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList();
 
-        protected static List<string> PrecisionTypesSupported => new List<string> { EPrecisionType.DoublePrecision.ToString() };
+        protected static List<string> PrecisionTypesSupported => new List<string> { EPrecisionType.ExtendedPrecision.ToString() };
 
         #region ctors
 
@@ -78,8 +78,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinsChangedArgs.NewPins.Add(new PinDefinition
             {
                 Name = Strings.Input,
-                PinType = EPinType.Stream,
-                DataType = EDataType.Frequency,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinsChangedArgs.NewPins.Add(new PinDefinition
             {
                 Name = Strings.External_TF,
-                PinType = EPinType.Stream,
-                DataType = EDataType.Value,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -103,8 +103,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             pinsChangedArgs.NewPins.Add(new PinDefinition
             {
                 Name = Strings.Output,
-                PinType = EPinType.Stream,
-                DataType = EDataType.Value,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         #region Basic plugin properties
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Filter;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -667,31 +667,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // Within a block the order is deliberately not the declaration order, so keep
                 // these offsets in step with the compute side.
                 moduleParam.Offset = (uint)((10 * stageNum) + 7 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.FirstBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.FirstBlockParam2))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 6 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.FirstBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.FirstBlockParam3))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 5 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.FirstBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.FirstBlockParam4))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 9 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.FirstBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.FirstBlockParam5))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 8 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.FirstBlockGroup;
             }
             // This is a separate if rather than else-if, so a name matching both a first-block and
@@ -699,31 +699,31 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (moduleParam.Name.Contains(Strings.SecondBlockParam1))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 12 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.SecondBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.SecondBlockParam2))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 11 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.SecondBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.SecondBlockParam3))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 10 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.SecondBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.SecondBlockParam4))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 14 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.SecondBlockGroup;
             }
             else if (moduleParam.Name.Contains(Strings.SecondBlockParam5))
             {
                 moduleParam.Offset = (uint)((10 * stageNum) + 13 + LogTable.Length);
-                moduleParam.Mode = EPackageMode.TransposedShfquarts;
+                moduleParam.Mode = EPackageMode.MemWrite;
                 moduleParam.Group = param.Split('_')[0] + Strings.SecondBlockGroup;
             }
         }
@@ -759,9 +759,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = StagesProperty,
                     Value = _previousStages,
-                    PropertyType = EPluginPropertyType.Double,
-                    UpdateDirection = EPropertyUpdateDirection.ToolToPlugin,
-                    PropertyUsage = EPropertyUsage.Visible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Strings.StagesDescription,
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -770,65 +770,65 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = ChannelsProperty,
                     Value = _previousNumberChannels,
-                    PropertyType = EPluginPropertyType.Double,
-                    UpdateDirection = EPropertyUpdateDirection.ToolToPlugin,
-                    PropertyUsage = EPropertyUsage.Visible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Strings.ChannelsDescription,
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.LpfCutOff), 0.01, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.LpfCutOff), 0.01, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.LpfCutOffMin), 0.01, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.LpfCutOffMin), 0.01, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.LpfCutOffMax), 1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.LpfCutOffMax), 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqCenterFreq), 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqCenterFreq), 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqCenterFreqMin), -90, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqCenterFreqMin), -90, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqCenterFreqMax), 24, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqCenterFreqMax), 24, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqQFactor), 0.0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqQFactor), 0.0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqQFactorMin), -90, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqQFactorMin), -90, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqQFactorMax), 24, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqQFactorMax), 24, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqAmplitude), 0.001, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqAmplitude), 0.001, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.PeqAmplitudeMin), 0.001, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.PeqAmplitudeMin), 0.001, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    (stage + Strings.RmsWindow), 6, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    (stage + Strings.RmsWindow), 6, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                  Strings.RmsGainLinear, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                  Strings.RmsGainLinear, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                  Strings.WetDry, 0.0001, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                  Strings.WetDry, 0.0001, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(base.AddPluginProperty(
-                  Strings.OutputGainlinear, 1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                  Strings.OutputGainlinear, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 args.NewProperties.Add(new PluginProperty()
                 {
                     Name = Strings.ToggleProperty,
                     Value = false,
-                    PropertyType = EPluginPropertyType.Double,
-                    UpdateDirection = EPropertyUpdateDirection.ToolToPlugin,
-                    PropertyUsage = EPropertyUsage.Visible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Strings.ToggleDescription
                 });
             }
@@ -852,129 +852,129 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                 // Filter Block Param
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.BlockParam, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.BlockParam, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.BlockMax, -10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.BlockMax, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.BlockMin, 10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.BlockMin, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Quadrature Param Spec
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMax, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMax, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMin, -10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMin, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamParam, 10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamParam, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Quadrature Param Mask 1
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMaskMax, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMaskMax, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMaskMin, -10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMaskMin, -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMaskParam, 10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMaskParam, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Quadrature Param Mask 2
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMask2Max, 1000, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMask2Max, 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMask2Min, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMask2Min, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadParamMask2Param, 96000, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadParamMask2Param, 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Quadrature Param Mask Switch 
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadPMaskSwitchMax, 1000, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadPMaskSwitchMax, 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadPMaskSwitchMin, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadPMaskSwitchMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.QuadPMaskSwitchParam, 96000, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.QuadPMaskSwitchParam, 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Gain blend increase
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendInc, 1.41, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendInc, 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendIncMin, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendIncMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendIncMax, 16, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendIncMax, 16, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Blend order
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.BlendOrder, 1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.BlendOrder, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.BlendOrderMin, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.BlendOrderMin, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.BlendOrderMax, 2, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.BlendOrderMax, 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Gain blend decrease
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendDec, 1.41, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendDec, 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendDecMin, 0.1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendDecMin, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendDecMax, 11, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendDecMax, 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Attack time
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.AttackTime, 0.1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.AttackTime, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.AttackTimeMin, 0.1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.AttackTimeMin, 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.AttackTimeMax, 10, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.AttackTimeMax, 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Gain blend EQ
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendEQ, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendEQ, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendEQMin, -15, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendEQMin, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.MaxGainBlendEQMax, 15, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.MaxGainBlendEQMax, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Filter type and bypass
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.FilterType, AllFilterTypes.IndexOf("Chebyshev"), EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.FilterType, AllFilterTypes.IndexOf("Chebyshev"), EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.LpfBypass, true, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.LpfBypass, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.HpfBypass, false, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.HpfBypass, false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Gain boost
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.GainBoost, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.GainBoost, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.GainBoostMin, -15, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.GainBoostMin, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.GainBoostMax, 15, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.GainBoostMax, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Gain cut
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.GainCut, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.GainCut, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.GainCutMin, -15, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.GainCutMin, -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.GainCutMax, 15, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.GainCutMax, 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Reset and order
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.LpfReset, true, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.LpfReset, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.HpfReset, true, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.HpfReset, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.LpfOrder, EFirstOrderFilterType.HighPass, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.LpfOrder, EFirstOrderFilterType.Highpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.HpfOrder, EFirstOrderFilterType.LowPass, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.HpfOrder, EFirstOrderFilterType.Lowpass, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
                 // Coefficient parameters
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.Metrics, 1, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.Metrics, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.OutScale, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.OutScale, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.Rms, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.Rms, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.Scale, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.Scale, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
                 args.NewProperties.Add(base.AddPluginProperty(
-                    stage2 + Strings.Limit, 0, EPluginPropertyType.Double, EPropertyUsage.Hidden));
+                    stage2 + Strings.Limit, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             }
             // This configures locally before notifying, so the parameters already exist when
             // listeners react to the new properties.

@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         Value = 73,
         ModuleId = this.Uid,
         Offset = 0,
-        Mode = EPackageMode.Control,
+        Mode = EPackageMode.MemWrite,
         Group = "Control"
       });
 
@@ -46,14 +46,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
         Value = 0.71,
         ModuleId = this.Uid,
         Offset = 1,
-        Mode = EPackageMode.Control,
+        Mode = EPackageMode.MemWrite,
         Group = "Control"
       });
 
       PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
 
-      args.NewProperties.Add(AddPluginProperty("Cutoff", 73, EPluginPropertyType.Float, EPropertyUsage.Control));
-      args.NewProperties.Add(AddPluginProperty("Q", 0.71, EPluginPropertyType.Float, EPropertyUsage.Control));
+      args.NewProperties.Add(AddPluginProperty("Cutoff", 73, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+      args.NewProperties.Add(AddPluginProperty("Q", 0.71, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
       // Configure runs UpdateParameters and ComputeAndTuneNotify, so the properties above take
       // effect before any pins exist.
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           true,
           new Position(0, 0.5),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       pinChanged.NewPins.Add(
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.25),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       pinChanged.NewPins.Add(
@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.5),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       pinChanged.NewPins.Add(
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.75),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
 
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     public override string ComputeReference { get { return "MultifunctionFilterCompute"; } }
-    public override EShapeCategory ShapeCategory { get { return EShapeCategory.Module; } }
+    public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
     
     /// <summary>
     /// Builds each output's response from the input pin's response. When the input has none, the

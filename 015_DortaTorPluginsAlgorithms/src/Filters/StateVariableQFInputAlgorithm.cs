@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           true,
           new Position(0, 0.25),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       // Cutoff and Q are Data pins rather than Frequency pins, because they carry control values
@@ -36,7 +36,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           true,
           new Position(0, 0.5),
           EPinType.Analog,
-          EDataType.Data
+          EDataType.Audio
           )
         );
       args.NewPins.Add(
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           true,
           new Position(0, 0.75),
           EPinType.Analog,
-          EDataType.Data
+          EDataType.Audio
           )
         );
       args.NewPins.Add(
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.25),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       args.NewPins.Add(
@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.5),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       args.NewPins.Add(
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.75),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
 
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     /// MultifunctionFilterCompute.
     /// </summary>
     public override string ComputeReference { get { return ""; } }
-    public override EShapeCategory ShapeCategory { get { return EShapeCategory.Module; } }
+    public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
     
     public override string Caption { get { return "Signal Splitter(Q as signal)"; } } //This text is what shows in the plugin box
     public override string UiReference { get { return "SplitterInputCanvas"; } }

@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
       PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
 
       // Only Cutoff is exposed as a plugin property.
-      args.NewProperties.Add(AddPluginProperty("Cutoff", 73, EPluginPropertyType.Float, EPropertyUsage.Control));
+      args.NewProperties.Add(AddPluginProperty("Cutoff", 73, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
       this.Configure(this, args);
       
@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           true,
           new Position(0, 0.35),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       // Data pin carrying the external control value that the description says sets the centre
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           true,
           new Position(0, 0.7),
           EPinType.Analog,
-          EDataType.Data
+          EDataType.Audio
           )
         );
       pinChanged.NewPins.Add(
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.25),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       pinChanged.NewPins.Add(
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.5),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
       pinChanged.NewPins.Add(
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
           false,
           new Position(1, 0.75),
           EPinType.Analog,
-          EDataType.Frequency
+          EDataType.Complex
           )
         );
 
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     /// Uses the same compute reference as the fixed-parameter splitter.
     /// </summary>
     public override string ComputeReference { get { return "MultifunctionFilterCompute"; } }
-    public override EShapeCategory ShapeCategory { get { return EShapeCategory.Module; } }
+    public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
     public override string Caption { get { return "Highly Flexible Band Splitter(Q as Input)"; } } //This text is what shows in the plugin box
     public override string UiReference { get { return "MultibandSplitterQInputCanvas"; } }

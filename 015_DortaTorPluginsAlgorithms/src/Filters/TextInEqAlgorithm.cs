@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <summary>
         /// Shape category for the plugin
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Balanced;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Maximum Filter Stages
@@ -386,7 +386,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 1,
                 Offset = (uint)(directOrder ? 5 * stageIndex : 5 * stageIndex + 2),
-                Mode = EPackageMode.Parameter,
+                Mode = EPackageMode.MemWrite,
                 Group = CoefficientsGroup
             };
             NumericParameter b1 = new NumericParameter
@@ -395,7 +395,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(5 * stageIndex + 1),
-                Mode = EPackageMode.Parameter,
+                Mode = EPackageMode.MemWrite,
                 Group = CoefficientsGroup
             };
             NumericParameter b2 = new NumericParameter
@@ -404,7 +404,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(directOrder ? 5 * stageIndex + 2 : 5 * stageIndex),
-                Mode = EPackageMode.Parameter,
+                Mode = EPackageMode.MemWrite,
                 Group = CoefficientsGroup
             };
             NumericParameter a1 = new NumericParameter
@@ -413,7 +413,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(directOrder ? 5 * stageIndex + 3 : 5 * stageIndex + 4),
-                Mode = EPackageMode.Parameter,
+                Mode = EPackageMode.MemWrite,
                 Group = CoefficientsGroup
             };
             NumericParameter a2 = new NumericParameter
@@ -422,7 +422,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 ModuleId = Uid,
                 Value = 0,
                 Offset = (uint)(directOrder ? 5 * stageIndex + 4 : 5 * stageIndex + 3),
-                Mode = EPackageMode.Parameter,
+                Mode = EPackageMode.MemWrite,
                 Group = CoefficientsGroup
             };
 
@@ -456,9 +456,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = PluginDefaults.Db,
                     Value = _FilterType,
-                    PropertyType = EPluginPropertyType.Numeric,
-                    UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-                    PropertyUsage = EPropertyUsage.DefaultVisible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Change the amount of filter stages",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -467,32 +467,32 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = PluginDefaults.ChannelsCount,
                     Value = _StagesCount,
-                    PropertyType = EPluginPropertyType.Numeric,
-                    UpdateDirection = EPropertyUpdateDirection.ReadWrite,
-                    PropertyUsage = EPropertyUsage.DefaultVisible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "Change the amount of filter channels",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
             }
 
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Phase", 0, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Phase_Min", -30, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Phase_Max", 30, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Hz", 1000, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Hz_Min", 0, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Hz_Max", 96000, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Q", 1.41, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Q_Min", 0.1, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Q_Max", 20, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Gain", 1.41, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Gain_Min", 0.1, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Gain_Max", 11, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Db", 0, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Db_Min", -15, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Db_Max", 15, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Slope", FilterTypes.IndexOf("Lowpass 36dB/oct"), EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Inverted", true, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
-            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Chosen", false, EPluginPropertyType.Numeric, EPropertyUsage.Normal));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Phase", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Phase_Min", -30, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Phase_Max", 30, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Hz", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Hz_Min", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Hz_Max", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Q", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Q_Min", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Q_Max", 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Gain", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Gain_Min", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Gain_Max", 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Db", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Db_Min", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Db_Max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Slope", FilterTypes.IndexOf("Lowpass 36dB/oct"), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Inverted", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            variable.NewProperties.Add(AddPluginProperty(uniqueIdentifier + "_Chosen", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Configure runs before the notification so that parameters exist locally before
             // listeners react to the new properties.
@@ -606,7 +606,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "In" + index.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Real,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -619,7 +619,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "Out" + index.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Real,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

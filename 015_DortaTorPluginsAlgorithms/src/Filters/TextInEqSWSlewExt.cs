@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// </summary>
         public override string ComputeReference => "ceqsw";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Trapezoid;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Reports 0 until the NoOfFilterChannels property exists, so loops over RepCount do
@@ -475,11 +475,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // The Sigma300 variant stores every coefficient as a 28-bit integer.
             if (isSigma300)
             {
-                g.DataFormat = EDataFormat.Integer28;
-                b1.DataFormat = EDataFormat.Integer28;
-                b2.DataFormat = EDataFormat.Integer28;
-                a1.DataFormat = EDataFormat.Integer28;
-                a2.DataFormat = EDataFormat.Integer28;
+                g.DataFormat = EDataFormat.Integer32;
+                b1.DataFormat = EDataFormat.Integer32;
+                b2.DataFormat = EDataFormat.Integer32;
+                a1.DataFormat = EDataFormat.Integer32;
+                a2.DataFormat = EDataFormat.Integer32;
             }
 
             _moduleParameters.Add(g);
@@ -508,9 +508,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "NoOfFilterChannels",
                     Value = _filterChannels,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.Auto,
-                    PropertyUsage = EPropertyUsage.User | EPropertyUsage.IsAbstracted,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                     Description = "Selects how many adjustable filter stages are In this algorithm.",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -519,9 +519,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "NoOfFilterStages",
                     Value = _filterStages,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.Auto,
-                    PropertyUsage = EPropertyUsage.User | EPropertyUsage.IsAbstracted,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                     Description = "Selects how many adjustable filter Channels are In this algorithm.",
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
@@ -530,38 +530,38 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     Name = "PrecisionType",
                     Value = PrecisionTypesSupported.ElementAt(0),
-                    PropertyUsage = EPropertyUsage.User | EPropertyUsage.IsAbstracted,
-                    PropertyType = EPluginPropertyType.Integer,
-                    UpdateDirection = EPropertyUpdateDirection.Auto,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     Description = "Selects the precision type of the algorithm",
                     ItemSource = PrecisionTypesSupported.ToList<object>()
                 });
             }
 
-            args.NewProperties.Add(AddPluginProperty(channel + "_A2", 0, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_A2_ExpSign", -30, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_A2_Exp", 30, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
+            args.NewProperties.Add(AddPluginProperty(channel + "_A2", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_A2_ExpSign", -30, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_A2_Exp", 30, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            args.NewProperties.Add(AddPluginProperty(channel + "_A1", 1000, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_A1_ExpSign", 0, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_A1_Exp", 96000, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
+            args.NewProperties.Add(AddPluginProperty(channel + "_A1", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_A1_ExpSign", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_A1_Exp", 96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            args.NewProperties.Add(AddPluginProperty(channel + "_B2", 1.41, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_B2_ExpSign", 0.1, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_B2_Exp", 20, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B2", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B2_ExpSign", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B2_Exp", 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            args.NewProperties.Add(AddPluginProperty(channel + "_B1", 1.41, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_B1_ExpSign", 0.1, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_B1_Exp", 11, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B1", 1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B1_ExpSign", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B1_Exp", 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            args.NewProperties.Add(AddPluginProperty(channel + "_B0", 0, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_B0_ExpSign", -15, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "_B0_Exp", 15, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B0", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B0_ExpSign", -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "_B0_Exp", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // The default filter type is LLSH, matching the default picked for F0_FilterType in
             // OnNewProperties.
-            args.NewProperties.Add(AddPluginProperty(channel + "F0_FilterType", FilterTypes.IndexOf("LLSH"), EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "NormalChSel", true, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
-            args.NewProperties.Add(AddPluginProperty(channel + "MSel", false, EPluginPropertyType.Integer, EPropertyUsage.IsAbstracted));
+            args.NewProperties.Add(AddPluginProperty(channel + "F0_FilterType", FilterTypes.IndexOf("LLSH"), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "NormalChSel", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty(channel + "MSel", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Configure runs before listeners are told, so this object's own parameters already
             // exist when the change is announced.
@@ -714,7 +714,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "Input" + j2.ToString(System.Globalization.CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Sigma,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -728,7 +728,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = "Output" + j2.ToString(System.Globalization.CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Sigma,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

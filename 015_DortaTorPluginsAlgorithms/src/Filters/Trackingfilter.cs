@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             popp.NewPins.Add(InsertPin(Resources.InputTag1, true, new Position(0, 0.33)));
             // The second input carries control data rather than audio and is marked as
             // user-connected.
-            popp.NewPins.Add(InsertPin(Resources.InputTag2, true, new Position(0, 0.66), EPinType.UserConnected, EDataType.Control));
+            popp.NewPins.Add(InsertPin(Resources.InputTag2, true, new Position(0, 0.66), EPinType.Analog, EDataType.Control));
             popp.NewPins.Add(InsertPin(Resources.OutputTag1, false, new Position(1, 0.5)));
 
             Configure(this, popp);
@@ -45,27 +45,27 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = Resources.TrackingFilter_TripThresholdDb,
                 Value = _tripThresholdDb,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.PluginToGui,
-                PropertyUsage = EPropertyUsage.UserConfig,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
             });
             init.NewProperties.Add(new PluginProperty()
             {
                 Name = Resources.TrackingFilter_AverageWindowSamples,
                 Value = _averageWindowSamples,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.PluginToGui,
-                PropertyUsage = EPropertyUsage.UserConfig,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
             });
             init.NewProperties.Add(new PluginProperty()
             {
                 Name = Resources.TrackingFilter_AttenuationDb,
                 Value = _attentuationDb,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.PluginToGui,
-                PropertyUsage = EPropertyUsage.UserConfig,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
             });
             // Every property here has OwnerUid set to Uid, so this call always reaches
             // ReactToNewProperties.
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Functional; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption
@@ -197,7 +197,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         Name = Resources.TrackingFilter_AverageArray,
                         ModuleId = Uid,
                         Group = Resources.TrackingFilter_GraphGroup,
-                        Mode = EPackageMode.Configuration,
+                        Mode = EPackageMode.MemWrite,
                     });
                 }
 

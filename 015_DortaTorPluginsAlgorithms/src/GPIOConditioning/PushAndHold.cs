@@ -30,14 +30,14 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             this.AddNumericParam("Holddown Released Delay [ms]", true, 0, 10000, 250);
             this.AddNumericParam("Audio sample rate", true, 1, 1000000, 48000);
             // Size and buffer length start at zero and are never set in this class.
-            this._moduleParameters.Add(new NumericParameter { Name = ComputeInfoParams.Size, Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Raw });
-            this._moduleParameters.Add(new NumericParameter { Name = ComputeInfoParams.BufferSizeInMs, Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Raw });
+            this._moduleParameters.Add(new NumericParameter { Name = ComputeInfoParams.Size, Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter { Name = ComputeInfoParams.BufferSizeInMs, Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // The Mode property must be added before Configure runs, since handling it is what
             // creates the pins; the block has no pins until then.
-            args.NewProperties.Add(new PluginProperty { Name = "Mode", Value = this.modes.ElementAt(0), PropertyUsage = EPropertyUsage.StrongTuner, PropertyType = EPluginPropertyType.Integer, ItemSource = this.modes.ToList<object>(), Description = "Push with one switch, two switches with one either having N.C. or N.O. or three switches with one N.C. and one N.O. switch"});
-            args.NewProperties.Add(this.AddPluginProperty("Hold time [ms]", 500, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
-            args.NewProperties.Add(this.AddPluginProperty("Holddown Released Delay [ms]", 250, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
+            args.NewProperties.Add(new PluginProperty { Name = "Mode", Value = this.modes.ElementAt(0), PropertyUsage = EPropertyUsage.Tune, PropertyType = EPluginPropertyType.PluginSpecific, ItemSource = this.modes.ToList<object>(), Description = "Push with one switch, two switches with one either having N.C. or N.O. or three switches with one N.C. and one N.O. switch"});
+            args.NewProperties.Add(this.AddPluginProperty("Hold time [ms]", 500, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(this.AddPluginProperty("Holddown Released Delay [ms]", 250, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // Runs the same path as a later property edit, so the defaults and the initial pin
             // layout are applied in one place.
             this.Configure(this, args);
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
 
         public override string ComputeReference => "PushAndHoldCmp";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Diagram;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Push-and-Hold";
 
@@ -133,25 +133,25 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
                 if (s == this.modes.ElementAt(0))
                 {
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In1", true, new TypeDefinitions.Position(0, 0.5), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out1", false, new TypeDefinitions.Position(1, 0.5), EPinType.Analog, EDataType.Feature));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In1", true, new TypeDefinitions.Position(0, 0.5), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out1", false, new TypeDefinitions.Position(1, 0.5), EPinType.Analog, EDataType.Control));
                 }
                 else if (s == this.modes.ElementAt(1))
                 {
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In1", true, new TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In2", true, new TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out1", false, new TypeDefinitions.Position(1, 0.35), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out2", false, new TypeDefinitions.Position(1, 0.7), EPinType.Analog, EDataType.Feature));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In1", true, new TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In2", true, new TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out1", false, new TypeDefinitions.Position(1, 0.35), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out2", false, new TypeDefinitions.Position(1, 0.7), EPinType.Analog, EDataType.Control));
                 }
                 else if (s == this.modes.ElementAt(2))
                 {
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In1", true, new TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In2", true, new TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Feature));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In1", true, new TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("In2", true, new TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Control));
                     // With three outputs the spacing is 0.25, 0.5 and 0.75, while the two inputs
                     // keep the 0.35 and 0.7 positions of the two-switch mode.
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out1", false, new TypeDefinitions.Position(1, 0.25), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out2", false, new TypeDefinitions.Position(1, 0.5), EPinType.Analog, EDataType.Feature));
-                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out3", false, new TypeDefinitions.Position(1, 0.75), EPinType.Analog, EDataType.Feature));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out1", false, new TypeDefinitions.Position(1, 0.25), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out2", false, new TypeDefinitions.Position(1, 0.5), EPinType.Analog, EDataType.Control));
+                    pinChangedEventArgs.NewPins.Add(this.InsertPin("Out3", false, new TypeDefinitions.Position(1, 0.75), EPinType.Analog, EDataType.Control));
                 }
 
                 this.Configure(this, pinChangedEventArgs);

@@ -21,38 +21,38 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             this.AddNumericParam("Min. Event Interval [ms]", true, 0d, 1000.00d, 20.0d);
             this.AddBooleanParam("Filter pulses on serial port", true, true);
             // Size starts at 20 here and nothing in this class changes it.
-            this._moduleParameters.Add(new NumericParameter { Name = ComputeInfoParams.Size, Value = 20.0, ModuleId = this.Uid, DataFormat = EDataFormat.Raw });
+            this._moduleParameters.Add(new NumericParameter { Name = ComputeInfoParams.Size, Value = 20.0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
             PinChangedEventArgs pinChangedEventsArg = new PinChangedEventArgs();
             // All four pins are added in the constructor and no property handled here adds or
             // removes pins.
-            pinChangedEventsArg.NewPins.Add(this.InsertPin("Obey", true, new TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Feature));
-            pinChangedEventsArg.NewPins.Add(this.InsertPin("Disobey", true, new TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Feature));
-            pinChangedEventsArg.NewPins.Add(this.InsertPin("Left", false, new TypeDefinitions.Position(1, 0.35), EPinType.Analog, EDataType.Feature));
-            pinChangedEventsArg.NewPins.Add(this.InsertPin("Right", false, new TypeDefinitions.Position(1, 0.7), EPinType.Analog, EDataType.Feature));
+            pinChangedEventsArg.NewPins.Add(this.InsertPin("Obey", true, new TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Control));
+            pinChangedEventsArg.NewPins.Add(this.InsertPin("Disobey", true, new TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Control));
+            pinChangedEventsArg.NewPins.Add(this.InsertPin("Left", false, new TypeDefinitions.Position(1, 0.35), EPinType.Analog, EDataType.Control));
+            pinChangedEventsArg.NewPins.Add(this.InsertPin("Right", false, new TypeDefinitions.Position(1, 0.7), EPinType.Analog, EDataType.Control));
             // Pins are configured before the properties so the property pass finds the pin layout
             // already in place.
             this.Configure(this, pinChangedEventsArg);
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(this.AddPluginProperty("Min. Event Interval [ms]", 20, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
+            args.NewProperties.Add(this.AddPluginProperty("Min. Event Interval [ms]", 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // The boolean value is declared as an Integer property type; HandleProperties reads it
             // with Convert.ToBoolean.
-            args.NewProperties.Add(this.AddPluginProperty("Filter pulses on serial port", true, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
+            args.NewProperties.Add(this.AddPluginProperty("Filter pulses on serial port", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // Only the interval and the filter flag are copied into parameters in
             // HandleProperties; the properties added after them are stored and shown but reach no
             // parameter in this class.
-            args.NewProperties.Add(this.AddPluginProperty("Max. number of pulses per revolution", 1000, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
-            args.NewProperties.Add(this.AddPluginProperty("Velocity threshold 1 [rad/s]", 0, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
-            args.NewProperties.Add(this.AddPluginProperty("Velocity threshold 2 [rad/s]", 60, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
-            args.NewProperties.Add(this.AddPluginProperty("Velocity threshold -1 [rad/s]", -60, EPluginPropertyType.Integer, EPropertyUsage.Tuner));
+            args.NewProperties.Add(this.AddPluginProperty("Max. number of pulses per revolution", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(this.AddPluginProperty("Velocity threshold 1 [rad/s]", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(this.AddPluginProperty("Velocity threshold 2 [rad/s]", 60, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(this.AddPluginProperty("Velocity threshold -1 [rad/s]", -60, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // This value is display text rather than a number, so it must not be sent through the
             // numeric conversion in HandleProperties.
-            args.NewProperties.Add(this.AddPluginProperty("Baud rate on serial port", @"115200 baud (recommended)", EPluginPropertyType.Integer, EPropertyUsage.Tuner));
+            args.NewProperties.Add(this.AddPluginProperty("Baud rate on serial port", @"115200 baud (recommended)", EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             this.Configure(this, args);
         }
 
         public override string ComputeReference => "RotaryEncoderCmp";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Diagram;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Rotary Encoder";
 

@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     Name = "Number_of_Outputs",
                     Value =1,
                     ModuleId = this.Uid,
-                    DataFormat = EDataFormat.U32
+                    DataFormat = EDataFormat.TargetDefined
                 });
                 this._moduleParameters.Add(new NumericParameter
                 {
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     Name = "Rised_Cosine_Alpha",
                     Value = 1,
                     ModuleId = this.Uid,
-                    DataFormat = EDataFormat.U32,
+                    DataFormat = EDataFormat.TargetDefined,
                 });
                 this._moduleParameters.Add(new NumericParameter
                 {
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     Name = "Threshold_gain_Control",
                     Value = 1,
                     ModuleId = this.Uid,
-                    DataFormat = EDataFormat.Float
+                    DataFormat = EDataFormat.SinglePrecisionFloat
                 }); 
                 this._moduleParameters.Add(new NumericArrayParameter
                 {
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     Values = Nintey,
                     
                     ModuleId = this.Uid,
-                    DataFormat = EDataFormat.Float
+                    DataFormat = EDataFormat.SinglePrecisionFloat
                 });
 
                 // Pins are positioned as fractions of the block: inputs on the left edge (x 0) at
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "Audio input 1",
-                    PinType = EPinType.Target,
+                    PinType = EPinType.Analog,
                     DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "Audio input 2",
-                    PinType = EPinType.Target,
+                    PinType = EPinType.Analog,
                     DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "Multi_Audio",
-                    PinType = EPinType.Target,
-                    DataType = EDataType.Data,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true, // this might be changed
@@ -122,8 +122,8 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 args.NewPins.Add(new PinDefinition
                     {
                         Name = "Control",
-                        PinType = EPinType.Target,
-                        DataType = EDataType.Command,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true, // this might be changed
@@ -134,8 +134,8 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Output",
-                        PinType = EPinType.Target,
-                        DataType = EDataType.Data,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true, // this might be changed
@@ -146,8 +146,8 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Audio_Output",
-                        PinType = EPinType.Target,
-                        DataType = EDataType.Command,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true, // this might be changed
@@ -170,19 +170,19 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     Name ="# Channels",
                     Value = _psTriggerThreshold,
                     OwnerUid = this.Uid,
-                    PropertyType = EPluginPropertyType.UInt,
-                    UpdateDirection = EPropertyUpdateDirection.ClientToServerAndServerToClient,
-                    PropertyUsage = EPropertyUsage.Editor | EPropertyUsage.Expanded,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                     Description = "Number of out Audio chaanenl",
                     ItemSource = BaseAlgorithm.GenerateUIntCollection(1,20)
                 });
-                args2.NewProperties.Add(this.AddPluginProperty("FixLUT", false, EPluginPropertyType.UInt, EPropertyUsage.Control));
+                args2.NewProperties.Add(this.AddPluginProperty("FixLUT", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 // These property defaults match the defaults of the tunable parameters of the same
                 // name declared above.
-                args2.NewProperties.Add(this.AddPluginProperty("Number_of_Outputs", 33, EPluginPropertyType.UInt, EPropertyUsage.Editor));
-                args2.NewProperties.Add(this.AddPluginProperty("LUT_Sine", Nintey, EPluginPropertyType.UInt, EPropertyUsage.Control));
-                args2.NewProperties.Add(this.AddPluginProperty("Rised_Cosine_Alpha", 12, EPluginPropertyType.UInt, EPropertyUsage.Control));
-                args2.NewProperties.Add(this.AddPluginProperty("Threshold_gain_Control", 22, EPluginPropertyType.UInt, EPropertyUsage.Control));
+                args2.NewProperties.Add(this.AddPluginProperty("Number_of_Outputs", 33, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                args2.NewProperties.Add(this.AddPluginProperty("LUT_Sine", Nintey, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                args2.NewProperties.Add(this.AddPluginProperty("Rised_Cosine_Alpha", 12, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+                args2.NewProperties.Add(this.AddPluginProperty("Threshold_gain_Control", 22, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 this.Configure(this, args2);
         }
 
@@ -190,7 +190,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
         //
         public override string ComputeReference => "mib_val";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Box;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {

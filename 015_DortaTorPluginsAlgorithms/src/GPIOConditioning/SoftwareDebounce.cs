@@ -26,12 +26,12 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 Name = "Debounce time (ms)",
                 Value = 20,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Uint32
+                DataFormat = EDataFormat.Integer32
             });
 
             var pinArgs = new PinChangedEventArgs();
-            pinArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.Sample, EDataType.IIO));
-            pinArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.Sample, EDataType.IIO));
+            pinArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.5), EPinType.SampleAnalog, EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.5), EPinType.SampleAnalog, EDataType.Control));
             Configure(this, pinArgs);
 
             var propArgs = new PluginPropertyChangedEventArgs();
@@ -40,9 +40,9 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 Name = "Channels count",
                 Value = _channelsCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Uint16,
-                UpdateDirection = EPropertyUpdateDirection.ToFromDevice,
-                PropertyUsage = EPropertyUsage.AccessibleInDevice,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Contains the number of channels",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
@@ -50,12 +50,12 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             // is built before the parameter value is synced.
             propArgs.NewProperties.Add(AddPluginProperty("Number of channels",
                 20,
-                EPluginPropertyType.Uint16,
-                EPropertyUsage.ReadOnly));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             Configure(this, propArgs);
         }
         public override string ComputeReference => "ad636e21-a448-4822-9f79-f34ff4bf0169";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Box;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override int RepCount
         {
             get
@@ -197,8 +197,8 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     pinsEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "inChannel" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Sample,
-                        DataType = EDataType.IIO,
+                        PinType = EPinType.SampleAnalog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -210,8 +210,8 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                     pinsEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "outChannel" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Sample,
-                        DataType = EDataType.IIO,
+                        PinType = EPinType.SampleAnalog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

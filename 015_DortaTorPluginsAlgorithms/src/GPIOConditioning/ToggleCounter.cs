@@ -22,30 +22,30 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 Name = "Delta",
                 Value = 3,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Uint32
+                DataFormat = EDataFormat.Integer32
             });
 
             var pinArgs = new PinChangedEventArgs();
             // Audio and logic pins share heights on both sides, 0.35 and 0.7, so each input lines
             // up with its output.
-            pinArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.35), EPinType.Sample, EDataType.Audio));
-            pinArgs.NewPins.Add(InsertPin("Input_Toggle", true, new Position(0, 0.7), EPinType.Sample, EDataType.Logic));
-            pinArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.35), EPinType.Sample, EDataType.Audio));
-            pinArgs.NewPins.Add(InsertPin("Count_Output", false, new Position(1, 0.7), EPinType.Sample, EDataType.Logic));
+            pinArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.35), EPinType.SampleAnalog, EDataType.Audio));
+            pinArgs.NewPins.Add(InsertPin("Input_Toggle", true, new Position(0, 0.7), EPinType.SampleAnalog, EDataType.Logic));
+            pinArgs.NewPins.Add(InsertPin("Output", false, new Position(1, 0.35), EPinType.SampleAnalog, EDataType.Audio));
+            pinArgs.NewPins.Add(InsertPin("Count_Output", false, new Position(1, 0.7), EPinType.SampleAnalog, EDataType.Logic));
             Configure(this, pinArgs);
        
             var propArgs = new PluginPropertyChangedEventArgs();
-            propArgs.NewProperties.Add(AddPluginProperty("Max Files Count", 3, EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
-            propArgs.NewProperties.Add(AddPluginProperty("Save To File", true, EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
-            propArgs.NewProperties.Add(AddPluginProperty("Offset", 100, EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
-            propArgs.NewProperties.Add(AddPluginProperty("Start Time", 3, EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
-            propArgs.NewProperties.Add(AddPluginProperty("End Time", 40, EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
-            propArgs.NewProperties.Add(AddPluginProperty("Moving Avg Window Size (ms)", 9.542, EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
-            propArgs.NewProperties.Add(AddPluginProperty("Expected Id", "urn:uuid:f508a179-0178-46c5-9316-0b793dcde475", EPluginPropertyType.Uint16, EPropertyUsage.ReadOnly));
+            propArgs.NewProperties.Add(AddPluginProperty("Max Files Count", 3, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propArgs.NewProperties.Add(AddPluginProperty("Save To File", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propArgs.NewProperties.Add(AddPluginProperty("Offset", 100, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propArgs.NewProperties.Add(AddPluginProperty("Start Time", 3, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propArgs.NewProperties.Add(AddPluginProperty("End Time", 40, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propArgs.NewProperties.Add(AddPluginProperty("Moving Avg Window Size (ms)", 9.542, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propArgs.NewProperties.Add(AddPluginProperty("Expected Id", "urn:uuid:f508a179-0178-46c5-9316-0b793dcde475", EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, propArgs);
         }
         public override string ComputeReference => "3cd8d518-8f40-4597-a4c6-2f084c7bebbb";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Box;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "Toggle Counter CN0379";
         
         public override string UiReference => "9f35fd9b-5d17-44e0-b5aa-9e8ccad18118";

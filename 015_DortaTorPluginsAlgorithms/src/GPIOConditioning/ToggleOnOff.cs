@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
 
             // This module copy of "Frame Size" starts at 1, apart from the abstracted parameter
             // added just above.
-            _moduleParameters.Add( new NumericParameter() { Name = "Frame Size", Value = 1, ModuleId = Uid, DataFormat = EDataFormat.Int32 } );
+            _moduleParameters.Add( new NumericParameter() { Name = "Frame Size", Value = 1, ModuleId = Uid, DataFormat = EDataFormat.Integer32 } );
           
             var pprop = new PluginPropertyChangedEventArgs();
             pprop.NewProperties.Add( AddPluginProperty( "Gain", 0 ) );
@@ -30,9 +30,9 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             // Inputs sit on the left edge (x 0.0) and outputs on the right (x 1.0), at heights
             // 0.35 and 0.7.
             args.NewPins.Add( InsertPin( "In 2", true, new Position( 0.0, 0.35 ) ) );
-            args.NewPins.Add( InsertPin( "Row 2", true, new Position( 0.0, 0.7 ), EPinType.Data, EDataType.Pin ) );
+            args.NewPins.Add( InsertPin( "Row 2", true, new Position( 0.0, 0.7 ), EPinType.Digital, EDataType.Control ) );
             args.NewPins.Add( InsertPin( "Out 2", false, new Position( 1.0, 0.35 ) ) );
-            args.NewPins.Add( InsertPin( "Row Out 2", false, new Position( 1.0, 0.7 ), EPinType.Data, EDataType.Pin ) );
+            args.NewPins.Add( InsertPin( "Row Out 2", false, new Position( 1.0, 0.7 ), EPinType.Digital, EDataType.Control ) );
             Configure( this, args );
         }
         #endregion
@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
         #region Overrides
         public override string ComputeReference { get { return "MATH_SUBROW"; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Custom; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         public override string Caption { get { return "Toggle On Off"; } }
 

@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 Name = "NumberItemsMD",
                 Value = 1.0,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Int
+                DataFormat = EDataFormat.Integer32
             });
             // Values is the same list as _myArray at this point; after a "Data" update _myArray is
             // replaced, and this parameter keeps the old list.
@@ -54,22 +54,22 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
                 Name = "Data",
                 Values = _myArray,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.UFix16_12
+                DataFormat = EDataFormat.FixPoint16d16
             });
 
             var newPluginProperties = new PluginPropertyChangedEventArgs();
             newPluginProperties.NewProperties.Add(new PluginProperty()
             {
                 Name = "Type", Value = _typeSel.ElementAt(0),
-                PropertyUsage = EPropertyUsage.User | EPropertyUsage.Required,
-                PropertyType = EPluginPropertyType.String, ItemSource = _typeSel.ToList<object>(),
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific, ItemSource = _typeSel.ToList<object>(),
                 Description = @"Set type to USER to active the defintions of DATA.",
             });
-            newPluginProperties.NewProperties.Add(AddPluginProperty("AutoInitilize", false, EPluginPropertyType.String, EPropertyUsage.User));
+            newPluginProperties.NewProperties.Add(AddPluginProperty("AutoInitilize", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Hidden from the user; its value of 33 matches _myArrayLength and drives
             // "NumberItemsMD" when configured.
-            newPluginProperties.NewProperties.Add(AddPluginProperty("ArrayLength", 33, EPluginPropertyType.String, EPropertyUsage.Hidden));
-            newPluginProperties.NewProperties.Add(AddPluginProperty("Data", _myArray, EPluginPropertyType.String, EPropertyUsage.User));
+            newPluginProperties.NewProperties.Add(AddPluginProperty("ArrayLength", 33, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            newPluginProperties.NewProperties.Add(AddPluginProperty("Data", _myArray, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Running Configure from the constructor applies the "Type" default of "Auto" at once,
             // so the block starts with the Auto pin layout.
             Configure(this, newPluginProperties);
@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
         /// <summary>
         /// Get the shape category.
         /// </summary>
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Algorithm; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         /// <summary>
         /// The name of the plugin.
@@ -274,24 +274,24 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             // string compare is case-sensitive and must match the items of _typeSel exactly.
             if (Input == "Auto")
             {
-                newPins.NewPins.Add(InsertPin("AIN", true, new Position(0, 0.25), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("LOE", true, new Position(0, 0.5), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("DIN", true, new Position(0, 0.75), EPinType.Input, EDataType.AnalogComplex));
+                newPins.NewPins.Add(InsertPin("AIN", true, new Position(0, 0.25), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("LOE", true, new Position(0, 0.5), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("DIN", true, new Position(0, 0.75), EPinType.Analog, EDataType.Complex));
                 // The second argument is false for the right-hand pins, which sit at x = 1 and are
                 // the block's outputs in the drawing even though their pin type is Input.
-                newPins.NewPins.Add(InsertPin("IDX", false, new Position(1, 0.35), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("DOUT", false, new Position(1, 0.7), EPinType.Input, EDataType.AnalogComplex));
+                newPins.NewPins.Add(InsertPin("IDX", false, new Position(1, 0.35), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("DOUT", false, new Position(1, 0.7), EPinType.Analog, EDataType.Complex));
             }
             else if (Input == "User")
             {
                 // User mode adds the host-driven "INC" input, so the left side is spread over five
                 // slots at steps of 0.2.
-                newPins.NewPins.Add(InsertPin("AIN", true, new Position(0, 0.2), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("LOE", true, new Position(0, 0.4), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("INC", true, new Position(0, 0.6), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("DIN", true, new Position(0, 0.8), EPinType.Input, EDataType.AnalogComplex));
-                newPins.NewPins.Add(InsertPin("IDX", false, new Position(1, 0.35), EPinType.Input, EDataType.Digital));
-                newPins.NewPins.Add(InsertPin("DOUT", false, new Position(1, 0.7), EPinType.Input, EDataType.AnalogComplex));
+                newPins.NewPins.Add(InsertPin("AIN", true, new Position(0, 0.2), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("LOE", true, new Position(0, 0.4), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("INC", true, new Position(0, 0.6), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("DIN", true, new Position(0, 0.8), EPinType.Analog, EDataType.Complex));
+                newPins.NewPins.Add(InsertPin("IDX", false, new Position(1, 0.35), EPinType.Analog, EDataType.Logic));
+                newPins.NewPins.Add(InsertPin("DOUT", false, new Position(1, 0.7), EPinType.Analog, EDataType.Complex));
             }
             // Redraw the box with Notify
             Configure(this, newPins);

@@ -40,14 +40,14 @@ namespace DortaTor.Plugins.Algorithms.Gain
             // parameters. _numberOfChannels is already 1 here, so HandleAdditions matches the
             // channel 0 names in this same batch.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = ChannelCountNode, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Configuration });
+            args.NewProperties.Add(new PluginProperty { Name = ChannelCountNode, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // Only channel 0 is created here. Any further channels are added later by
             // HandleGenericProperties or HandleUpdates when the channel count grows.
-            args.NewProperties.Add(new PluginProperty { Name = ChannelGainNode + "0", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Invisible });
-            args.NewProperties.Add(new PluginProperty { Name = ChannelLinearGainNode + "0", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
-            args.NewProperties.Add(new PluginProperty { Name = ChannelMinLevelNode + "0", Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
-            args.NewProperties.Add(new PluginProperty { Name = ChannelMaxLevelNode + "0", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
-            args.NewProperties.Add(new PluginProperty { Name = ChannelVolumeEnableNode + "0", Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Invisible });
+            args.NewProperties.Add(new PluginProperty { Name = ChannelGainNode + "0", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+            args.NewProperties.Add(new PluginProperty { Name = ChannelLinearGainNode + "0", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = ChannelMinLevelNode + "0", Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = ChannelMaxLevelNode + "0", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = ChannelVolumeEnableNode + "0", Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
             this.Configure(this, args);
         }
 
@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ADAU; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -376,11 +376,11 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     string channelLinearGainNode = ChannelLinearGainNode + k.ToString(CultureInfo.CurrentCulture);
                     string channelMinLevelNode = ChannelMinLevelNode + k.ToString(CultureInfo.CurrentCulture);
                     string channelMaxLevelNode = ChannelMaxLevelNode + k.ToString(CultureInfo.CurrentCulture);
-                    ea.NewProperties.Add(new PluginProperty { Name = channelGainNode, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Invisible });
-                    ea.NewProperties.Add(new PluginProperty { Name = channelVolumeEnableNode, Value = true, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Invisible });
-                    ea.NewProperties.Add(new PluginProperty { Name = channelLinearGainNode, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
-                    ea.NewProperties.Add(new PluginProperty { Name = channelMinLevelNode, Value = -80, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
-                    ea.NewProperties.Add(new PluginProperty { Name = channelMaxLevelNode, Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
+                    ea.NewProperties.Add(new PluginProperty { Name = channelGainNode, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                    ea.NewProperties.Add(new PluginProperty { Name = channelVolumeEnableNode, Value = true, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                    ea.NewProperties.Add(new PluginProperty { Name = channelLinearGainNode, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    ea.NewProperties.Add(new PluginProperty { Name = channelMinLevelNode, Value = -80, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    ea.NewProperties.Add(new PluginProperty { Name = channelMaxLevelNode, Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                 }
 
                 // Configure is applied before the notification so that the plugin's own state
@@ -553,8 +553,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
             {
                 for (int i = currentTargets; i < this._numberOfChannels; i++)
                 {
-                    args.NewPins.Add(new PinDefinition { Name = "In" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Double, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * separationStep), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-                    args.NewPins.Add(new PinDefinition { Name = "Out" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, (i + 1) * separationStep2), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "In" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * separationStep), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "Out" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, (i + 1) * separationStep2), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
 
@@ -628,27 +628,27 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         // exists.
                         if (!this.PluginProperties.Any(t => t.Name.Contains(chanNode)))
                         {
-                            args.NewProperties.Add(new PluginProperty {  Name = chanNode, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Invisible });
+                            args.NewProperties.Add(new PluginProperty {  Name = chanNode, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                         }
 
                         if (!this.PluginProperties.Any(t => t.Name.Contains(chanNode2)))
                         {
-                            args.NewProperties.Add(new PluginProperty {  Name = chanNode2, Value = true, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Invisible });
+                            args.NewProperties.Add(new PluginProperty {  Name = chanNode2, Value = true, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                         }
 
                         if (!this.PluginProperties.Any(t => t.Name.Contains(chanNode3)))
                         {
-                            args.NewProperties.Add(new PluginProperty {  Name = chanNode3, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
+                            args.NewProperties.Add(new PluginProperty {  Name = chanNode3, Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
 
                         if (!this.PluginProperties.Any(t => t.Name.Contains(chanNode4)))
                         {
-                            args.NewProperties.Add(new PluginProperty {  Name = chanNode4, Value = -80, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
+                            args.NewProperties.Add(new PluginProperty {  Name = chanNode4, Value = -80, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
 
                         if (!this.PluginProperties.Any(t => t.Name.Contains(chanNode5)))
                         {
-                            args.NewProperties.Add(new PluginProperty {  Name = chanNode5, Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.DoublePrecision, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal });
+                            args.NewProperties.Add(new PluginProperty {  Name = chanNode5, Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
                     }
 

@@ -15,8 +15,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
         {
             var argsDefinition = new PinChangedEventArgs();
 
-            argsDefinition.NewPins.Add(new PinDefinition { Name = Designs.PinAudioInput, PinType = EPinType.InOut, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()), type = typeof(IChannel) });
-            argsDefinition.NewPins.Add(new PinDefinition { Name = Designs.PinAudioOutput, PinType = EPinType.InOut, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()), type = typeof(IChannel) });
+            argsDefinition.NewPins.Add(new PinDefinition { Name = Designs.PinAudioInput, PinType = EPinType.USB, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()), type = typeof(IChannel) });
+            argsDefinition.NewPins.Add(new PinDefinition { Name = Designs.PinAudioOutput, PinType = EPinType.USB, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()), type = typeof(IChannel) });
 
             // Pins are registered before the properties are added.
             Configure(this, argsDefinition);
@@ -25,14 +25,14 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
             // Every property carries OwnerUid = Uid so that the Configure override accepts it as
             // this block's own.
-            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyGainInDecibel, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.NumericManual, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.DisplayedToUser });
-            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyAdditionalShiftDecibel, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.NumericManual, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Parameter });
+            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyGainInDecibel, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyAdditionalShiftDecibel, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
             // The minimum gain, order and filtering flags are added as properties only. The
             // handlers here never turn them into parameters.
-            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyMinGainInDecibel, Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.NumericManual, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Parameter });
-            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyOrder, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.NumericManual, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Parameter });
-            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyEnableGain, Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.NumericManual, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.DisplayedToUser });
-            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyEnableFiltering, Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.NumericManual, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Parameter });
+            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyMinGainInDecibel, Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
+            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyOrder, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
+            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyEnableGain, Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = Designs.PropertyEnableFiltering, Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
             Configure(this, args);
         }
 
@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         {
             get
             {
-                return EShapeCategory.BlockRight;
+                return EShapeCategory.Processing;
             }
         }
 

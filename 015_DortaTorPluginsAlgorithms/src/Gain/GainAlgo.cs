@@ -47,10 +47,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
             // initial value of selectedSlewType.
             this.AddListParam(Constants.PARAM_SLEW_TYPE_NAME, true, this.SupportedSlewTypes, new List<string> { this.selectedSlewType });
 
-            // This relies on a property whose name contains the channel-count name already being
-            // present after base construction. FirstOrDefault returns null otherwise, and reading
-            // Value would then throw.
-            this._abstractedParameters.Add(this.moduleParameterFactory.Build(Constants.PARAM_CHANNEL_COUNT_NAME, Convert.ToInt32(this._pluginProperties.FirstOrDefault(x => x.Name.Contains(Constants.PARAM_CHANNEL_COUNT_NAME)).Value, CultureInfo.CurrentCulture)));
+            // The channel count comes from a property whose name contains the channel-count name;
+            // none exists yet after base construction, so the starting channel count is used.
+            this._abstractedParameters.Add(this.moduleParameterFactory.Build(Constants.PARAM_CHANNEL_COUNT_NAME, Convert.ToInt32(this._pluginProperties.FirstOrDefault(x => x.Name.Contains(Constants.PARAM_CHANNEL_COUNT_NAME))?.Value ?? this.inputChannels, CultureInfo.CurrentCulture)));
 
             // Pins are configured before properties, so the first channel's pin pair exists before
             // any property handling can touch pins.
@@ -81,7 +80,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Pointwise; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -286,7 +285,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     // removals above always find both.
                     if (!this._moduleParameters.Any(t => t.Name == Constants.PARAM_SLEW_HW_SAMPLES_MODULE_NAME))
                     {
-                        this._moduleParameters.Add(this.moduleParameterFactory.Build(Constants.PARAM_SLEW_HW_SAMPLES_MODULE_NAME, 8330, EDataFormat.U32DATAFORMAT));
+                        this._moduleParameters.Add(this.moduleParameterFactory.Build(Constants.PARAM_SLEW_HW_SAMPLES_MODULE_NAME, 8330, EDataFormat.Integer32));
                         this._abstractedParameters.Add(this.moduleParameterFactory.Build(Constants.PARAM_SLEW_HW_SAMPLES_NAME, 8330));
                     }
 
@@ -421,7 +420,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             var inputChannelOp = args.NewProperties.FirstOrDefault(t => t.Name == Constants.PROP_CHANNEL_COUNT_STRING);
             if (inputChannelOp != null)
             {
-                inputChannelOp.PropertyUsage = EPropertyUsage.kListBox;
+                inputChannelOp.PropertyUsage = EPropertyUsage.UserSetting;
                 // The 1 to 20 range here matches the bounds used when FinishUpdates builds the
                 // property.
                 inputChannelOp.ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20);
@@ -430,7 +429,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             var slewtype = args.NewProperties.FirstOrDefault(t => t.Name == Constants.PARAM_SLEW_TYPE_NAME);
             if (slewtype != null)
             {
-                slewtype.PropertyUsage = EPropertyUsage.kListBox;
+                slewtype.PropertyUsage = EPropertyUsage.UserSetting;
                 slewtype.ItemSource = this.SupportedSlewTypes.ToList<object>();
 
                 // Displayed slew labels are mapped to the internal names that Configure compares

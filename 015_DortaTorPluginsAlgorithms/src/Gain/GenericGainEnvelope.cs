@@ -43,11 +43,11 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Gain Envelope Type",
                 Value = GainEnvelopeTypeCollection.ElementAt(0),
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "A LINEAR gain envelope holds a given gain value up to a specified end time (END OFFSET), at which point the gain is set to the next gain value. An EXPONENTIAL gain envelope uses an exponential function to move from one gain value to the next over a specified period of time (DURATION).",
                 ItemSource = GainEnvelopeTypeCollection.ToList<object>(),
-                PropertyUsage = EPropertyUsage.ApplyConfig
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -55,11 +55,11 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Inputs",
                 Value = _numInputs,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "The number of input channels.",
                 ItemSource = GenerateUIntCollection(1, 20),
-                PropertyUsage = EPropertyUsage.ApplyConfig
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "ArraySize",
                 Value = InitialArraySize,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.Tunable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -77,9 +77,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "DurationArray",
                 Value = _initialDurations,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.Tunable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -87,9 +87,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "OffsetArray",
                 Value = _initialOffsets,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.Tunable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
 
@@ -98,9 +98,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "ActualArraySize",
                 Value = _actualInitialArraySize,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.Tunable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             _abstractedParameters.Add(new NumericParameter { Name = "SampleRate", Value = 48000, ModuleId = this.Uid });
@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Values = { 0 },
                 ModuleId = this.Uid,
                 Offset = 1,
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Uint32
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Integer32
             });
 
             // DurationArray is placed directly after the OffsetArray slots. It is later moved by
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             // module parameter by one. SetParameterOffsets applies that shift.
             if (Name.Contains("MultiChannel"))
             {
-                _moduleParameters.Add(new NumericParameter { Name = "NumInputChannels", Value = InitialArraySize - 1, ModuleId = this.Uid, Offset = 0, DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Uint32 });
+                _moduleParameters.Add(new NumericParameter { Name = "NumInputChannels", Value = InitialArraySize - 1, ModuleId = this.Uid, Offset = 0, DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Integer32 });
             }
 
             // Must come after _moduleParameters is populated, because property handling looks up
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Point2Point;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Returns 0 until the "Inputs" property exists. Otherwise it returns the configured
@@ -402,7 +402,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "ArrayIdx_Update",
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Event,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -417,7 +417,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "Source" + (i - 1).ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Value,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -429,7 +429,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "Output" + (i - 1).ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Value,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
 				Name = Strings.MultipleControlMute_ControlCount,
 				Value = _controlCount,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Boolean,
-				UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-				PropertyUsage = EPropertyUsage.All,
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting,
 				Description = Strings.MultipleControlMute_ControlCount_Tooltip,
 				ItemSource = GenerateUIntCollection(1, 20)
 			});
@@ -55,9 +55,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
 				Name = Strings.MultipleControlMute_Mute,
 				Value = false,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Boolean,
-				UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-				PropertyUsage = EPropertyUsage.Persistent
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			// Runs the initial properties through the normal new-property handling, which creates
 			// parameters and pins.
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
 		/// <value>
 		/// The shape category.
 		/// </value>
-		public override EShapeCategory ShapeCategory => EShapeCategory.TransparentWrappingEndPoints;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		/// <summary>
 		/// Gets the reps count for the block.
@@ -202,13 +202,13 @@ namespace DortaTor.Plugins.Algorithms.Gain
 			var prop = args.NewProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ControlCount);
 			if (prop != null)
 			{
-				prop.PropertyUsage = EPropertyUsage.All;
+				prop.PropertyUsage = EPropertyUsage.UserSetting;
 				prop.ItemSource = GenerateUIntCollection(1, 16);
 			}
 			var prop1 = args.NewProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_DataFormat);
 			if (prop1 != null)
 			{
-				prop1.PropertyUsage = EPropertyUsage.All;
+				prop1.PropertyUsage = EPropertyUsage.UserSetting;
 				prop1.ItemSource = paramDataFormats.ToList<object>();
 				// Stored numeric format codes are mapped to their display strings. Any value not
 				// listed is left unchanged.
@@ -289,7 +289,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
 						//add data format if not present
 						if (!_moduleParameters.Any(t => t.Name == Strings.MultipleControlMute_DataFormatParameter))
 						{
-							_moduleParameters.Add(new NumericParameter { Name = Strings.MultipleControlMute_DataFormatParameter, Value = 8030, ModuleId = Uid, DataFormat = EDataFormat.Hex });
+							_moduleParameters.Add(new NumericParameter { Name = Strings.MultipleControlMute_DataFormatParameter, Value = 8030, ModuleId = Uid, DataFormat = EDataFormat.Hexadecimal });
 						}
 
 					}
@@ -299,14 +299,14 @@ namespace DortaTor.Plugins.Algorithms.Gain
 					{ //float 
 						if (_pluginProperties.Any(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap))
 						{
-							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.Computed;
+							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.UserSetting;
 						}
 					}
 					else
 					{
 						if (_pluginProperties.Any(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap))
 						{
-							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.Persistent;
+							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.UserSetting;
 						}
 					}
 				}
@@ -366,21 +366,21 @@ namespace DortaTor.Plugins.Algorithms.Gain
 						//add data format if not present
 						if (!_moduleParameters.Any(t => t.Name == Strings.MultipleControlMute_DataFormatParameter))
 						{
-							_moduleParameters.Add(new NumericParameter { Name = Strings.MultipleControlMute_DataFormatParameter, Value = 8030, ModuleId = Uid, DataFormat = EDataFormat.Hex });
+							_moduleParameters.Add(new NumericParameter { Name = Strings.MultipleControlMute_DataFormatParameter, Value = 8030, ModuleId = Uid, DataFormat = EDataFormat.Hexadecimal });
 						}
 					}
 					if (dataOption == Strings.MultipleControlMute_String_5_Float)
 					{ //float 
 						if (_pluginProperties.Any(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap))
 						{
-							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.Computed;
+							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.UserSetting;
 						}
 					}
 					else
 					{
 						if (_pluginProperties.Any(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap))
 						{
-							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.Persistent;
+							_pluginProperties.FirstOrDefault(t => t.Name == Strings.MultipleControlMute_ShiftOrSwap).PropertyUsage = EPropertyUsage.UserSetting;
 						}
 					}
 
@@ -428,8 +428,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
 						Name = newPropName,
 						Value = false,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Boolean,
-						UpdateDirection = EPropertyUpdateDirection.Bidirectional
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel
 					}
 					);
 				}
@@ -550,8 +550,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
 					oargs.NewPins.Add(new PinDefinition
 					{
 						Name = Strings.MultipleControlMute_InputChannel + j,
-						PinType = EPinType.Signal,
-						DataType = EDataType.Channel,
+						PinType = EPinType.Analog,
+						DataType = EDataType.Audio,
 						IsTarget = true,
 						IsSource = false,
 						IsEnabled = true,
@@ -563,8 +563,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
 					oargs.NewPins.Add(new PinDefinition
 					{
 						Name = Strings.MultipleControlMute_OutputChannel + j,
-						PinType = EPinType.Signal,
-						DataType = EDataType.Channel,
+						PinType = EPinType.Analog,
+						DataType = EDataType.Audio,
 						IsTarget = false,
 						IsSource = true,
 						IsEnabled = true,

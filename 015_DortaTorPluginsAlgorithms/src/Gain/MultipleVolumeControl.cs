@@ -57,21 +57,21 @@ namespace DortaTor.Plugins.Algorithms.Gain
             var cfg = new PluginPropertyChangedEventArgs();
 
             // Properties
-            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_118(), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.Abstracted });
-            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_17134(), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.ReadOnly });
-            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_73916(), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
-            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_73944(), Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
-            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_73972(), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
-            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_74014(), Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.ReadOnly });
+            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_118(), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_17134(), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_73916(), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_73944(), Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_73972(), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_74014(), Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
             // Slew properties are added only for subclasses that opt in; without them SlewType
             // keeps returning the default and no slew parameters are created.
             if (IsSlewTypeSupported)
             {
-                cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_144(), OwnerUid = Uid, PropertyUsage = EPropertyUsage.Abstracted, Value = Localization.IQgyC72JPY_0(), ItemSource = SupportedSlewTypes.ToList<object>() });
+                cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_144(), OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting, Value = Localization.IQgyC72JPY_0(), ItemSource = SupportedSlewTypes.ToList<object>() });
                 // The slew time property starts at 8330, the same value the factory receives when
                 // the first non-default slew type is chosen.
-                cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_164(), OwnerUid = Uid, PropertyUsage = EPropertyUsage.AddressFallback, Value = 8330 });
+                cfg.NewProperties.Add(new PluginProperty { Name = Localization.IQgyC72JPY_164(), OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting, Value = 8330 });
             }
 
             // This runs while the base object is still being built; Configure adds the per-channel
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             {
                 // 8330 is used for every non-default type on this path; AddNewProperties and
                 // UpdateProperties pick a value per type instead.
-                _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8330, EDataFormat.I2Q20));
+                _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8330, EDataFormat.FixPoint2d30));
                 _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8330));
             }
         }
@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 // property does not duplicate it.
                 if (!_abstractedParameters.Any(t => t.Name == Localization.IQgyC72JPY_144()))
                 {
-                    var parameter = new ListParameter(SupportedSlewTypes) { Name = Localization.IQgyC72JPY_144(), DataFormat = EDataFormat.I2Q20, ModuleId = Uid };
+                    var parameter = new ListParameter(SupportedSlewTypes) { Name = Localization.IQgyC72JPY_144(), DataFormat = EDataFormat.FixPoint2d30, ModuleId = Uid };
                     parameter.SelectedValues.Add(currentSlewType);
                     _abstractedParameters.Add(parameter);
                 }
@@ -255,7 +255,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 {
                     if (!_moduleParameters.Any(t => t.Name == Localization.IQgyC72JPY_958()))
                     {
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8330, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8330, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8330));
                     }
                 }
@@ -265,7 +265,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         // Each slew type gets its own starting value: 8330, 8325 or 8320 for the
                         // fixed types.
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8325, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8325, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8325));
                     }
                 }
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 {
                     if (!_moduleParameters.Any(t => t.Name == Localization.IQgyC72JPY_958()))
                     {
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8320, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8320, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8320));
                     }
                 }
@@ -285,7 +285,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         // property instead of a fixed number; that property must exist or Single
                         // throws.
                         var z = Convert.ToInt32(_pluginProperties.Single(t => t.Name == Localization.IQgyC72JPY_164()).Value, CultureInfo.InvariantCulture);
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), z, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), z, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), z));
                     }
                 }
@@ -361,7 +361,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 {
                     // Adds a bare slew parameter when none exists; because of this, the per-type
                     // branches below find one already present and skip the factory.
-                    _moduleParameters.Add(new NumericParameter { Name = Localization.IQgyC72JPY_958(), DataFormat = EDataFormat.I2Q20, ModuleId = Uid });
+                    _moduleParameters.Add(new NumericParameter { Name = Localization.IQgyC72JPY_958(), DataFormat = EDataFormat.FixPoint2d30, ModuleId = Uid });
                 }
 
                 var selectedSlewType = SlewType;
@@ -377,7 +377,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 {
                     if (!_moduleParameters.Any(t => t.Name == Localization.IQgyC72JPY_958()))
                     {
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8330, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8330, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8330));
                     }
                 }
@@ -385,7 +385,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 {
                     if (!_moduleParameters.Any(t => t.Name == Localization.IQgyC72JPY_958()))
                     {
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8325, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8325, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8325));
                     }
                 }
@@ -393,7 +393,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 {
                     if (!_moduleParameters.Any(t => t.Name == Localization.IQgyC72JPY_958()))
                     {
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8320, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), 8320, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), 8320));
                     }
                 }
@@ -402,7 +402,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     if (!_moduleParameters.Any(t => t.Name == Localization.IQgyC72JPY_958()))
                     {
                         var z = Convert.ToInt32(_pluginProperties.Single(t => t.Name == Localization.IQgyC72JPY_164()).Value, CultureInfo.InvariantCulture);
-                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), z, EDataFormat.I2Q20));
+                        _moduleParameters.Add(slewParameterFactory.CreateModuleParameter(Localization.IQgyC72JPY_958(), z, EDataFormat.FixPoint2d30));
                         _abstractedParameters.Add(slewParameterFactory.CreateAbstractedParameter(Localization.IQgyC72JPY_164(), z));
                     }
                 }
@@ -482,12 +482,12 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     propmingain = Localization.IQgyC72JPY_74872() + i.ToString(CultureInfo.CurrentCulture);
                     propstepsgain = Localization.IQgyC72JPY_74926() + i.ToString(CultureInfo.CurrentCulture);
 
-                    newargs.NewProperties.Add(new PluginProperty { Name = paramname, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.ReadOnly });
+                    newargs.NewProperties.Add(new PluginProperty { Name = paramname, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     // New channels start with mute set to true.
-                    newargs.NewProperties.Add(new PluginProperty { Name = propmutename, Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.ReadOnly });
-                    newargs.NewProperties.Add(new PluginProperty { Name = propmaxgain, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
-                    newargs.NewProperties.Add(new PluginProperty { Name = propmingain, Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
-                    newargs.NewProperties.Add(new PluginProperty { Name = propstepsgain, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
+                    newargs.NewProperties.Add(new PluginProperty { Name = propmutename, Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    newargs.NewProperties.Add(new PluginProperty { Name = propmaxgain, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    newargs.NewProperties.Add(new PluginProperty { Name = propmingain, Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    newargs.NewProperties.Add(new PluginProperty { Name = propstepsgain, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                 }
 
                 Configure(this, newargs);
@@ -643,7 +643,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = Localization.IQgyC72JPY_1002() + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Real,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -656,7 +656,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = Localization.IQgyC72JPY_1016() + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Real,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -733,27 +733,27 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         // includes this one also counts as present.
                         if (!PluginProperties.Any(t => t.Name.Contains(paramname)))
                         {
-                            newargs.NewProperties.Add(new PluginProperty { Name = paramname, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.ReadOnly });
+                            newargs.NewProperties.Add(new PluginProperty { Name = paramname, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
 
                         if (!PluginProperties.Any(t => t.Name.Contains(propmutename)))
                         {
-                            newargs.NewProperties.Add(new PluginProperty { Name = propmutename, Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.ReadOnly });
+                            newargs.NewProperties.Add(new PluginProperty { Name = propmutename, Value = true, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
 
                         if (!PluginProperties.Any(t => t.Name.Contains(gainMax)))
                         {
-                            newargs.NewProperties.Add(new PluginProperty { Name = gainMax, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
+                            newargs.NewProperties.Add(new PluginProperty { Name = gainMax, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
 
                         if (!PluginProperties.Any(t => t.Name.Contains(gainMin)))
                         {
-                            newargs.NewProperties.Add(new PluginProperty { Name = gainMin, Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
+                            newargs.NewProperties.Add(new PluginProperty { Name = gainMin, Value = -80, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
 
                         if (!PluginProperties.Any(t => t.Name.Contains(gainSteps)))
                         {
-                            newargs.NewProperties.Add(new PluginProperty { Name = gainSteps, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToSource, PropertyUsage = EPropertyUsage.UI });
+                            newargs.NewProperties.Add(new PluginProperty { Name = gainSteps, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
                     }
 
@@ -800,7 +800,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             var property = args.NewProperties.FirstOrDefault(t => t.Name == Localization.IQgyC72JPY_144());
             if (property != null)
             {
-                property.PropertyUsage = EPropertyUsage.Abstracted;
+                property.PropertyUsage = EPropertyUsage.UserSetting;
                 property.ItemSource = SupportedSlewTypes.ToList<object>();
                 if (property.Value.ToString() == Localization.IQgyC72JPY_27398())
                 {

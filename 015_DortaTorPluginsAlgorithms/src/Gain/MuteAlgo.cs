@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         {
             get
             {
-                return EShapeCategory.Gain;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         // FirstOrDefault can return null here, and setting PropertyUsage on it
                         // then throws, so the property must be registered before a slew type with
                         // a delay is dropped.
-                        _pluginProperties.FirstOrDefault(t => t.Name == "slew_Delay_Delay_Count").PropertyUsage = EPropertyUsage.ReadOnly;
+                        _pluginProperties.FirstOrDefault(t => t.Name == "slew_Delay_Delay_Count").PropertyUsage = EPropertyUsage.UserSetting;
                     }
                 }
                 else if (SelectedSlewType == "IIR 1st order")
@@ -233,7 +233,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         _moduleParameters.Remove(_moduleParameters.Single(t => t.Name == "Slew_Delay"));
                         _abstractedParameters.Remove(_abstractedParameters.Single(t => t.Name == "slew_Delay_Delay_Count"));
-                        _pluginProperties.FirstOrDefault(t => t.Name == "slew_Delay_Delay_Count").PropertyUsage = EPropertyUsage.ReadOnly;
+                        _pluginProperties.FirstOrDefault(t => t.Name == "slew_Delay_Delay_Count").PropertyUsage = EPropertyUsage.UserSetting;
                     }
                 }
                 else
@@ -242,9 +242,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     // duplicate parameters, which would break the Single lookups.
                     if (!_moduleParameters.Any(t => t.Name == "Slew_Delay"))
                     {
-                        _moduleParameters.Add(SigmaStudioParamFactory.CreateFixPointParameter<double>("Slew_Delay", 8330, EDataFormat._28_4));
+                        _moduleParameters.Add(SigmaStudioParamFactory.CreateFixPointParameter<double>("Slew_Delay", 8330, EDataFormat.FixPoint28d4));
                         _abstractedParameters.Add(SigmaStudioParamFactory.CreateDoubleParameter("slew_Delay_Delay_Count", 65535));
-                        _pluginProperties.FirstOrDefault(t => t.Name == "slew_Delay_Delay_Count").PropertyUsage = EPropertyUsage.ReadWrite;
+                        _pluginProperties.FirstOrDefault(t => t.Name == "slew_Delay_Delay_Count").PropertyUsage = EPropertyUsage.UserSetting;
                     }
                     if (_moduleParameters.Any(t => t.Name == "alpha"))
                     {
@@ -333,7 +333,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             PluginProperty instanceCountProperty = args.NewProperties.FirstOrDefault(t => t.Name == "instanceCount");
             if (instanceCountProperty != null)
             {
-                instanceCountProperty.PropertyUsage = EPropertyUsage.Hidden;
+                instanceCountProperty.PropertyUsage = EPropertyUsage.None;
                 // Limits the instance choice to 1 through 16, the same range as the default UInt
                 // property.
                 instanceCountProperty.ItemSource = GenerateUIntCollection(1, 16);
@@ -342,7 +342,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             PluginProperty allPassDelayOption = args.NewProperties.FirstOrDefault(t => t.Name == "Slew_Type");
             if (allPassDelayOption != null)
             {
-                allPassDelayOption.PropertyUsage = EPropertyUsage.Hidden;
+                allPassDelayOption.PropertyUsage = EPropertyUsage.None;
                 allPassDelayOption.ItemSource = SupportedSlewTypes.ToList<object>();
                 // A value that matches none of these names is kept as it stands.
                 if (allPassDelayOption.Value.ToString() == "All pass delay with Fixed Feedback")

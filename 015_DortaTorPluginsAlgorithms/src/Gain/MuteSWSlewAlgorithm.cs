@@ -34,18 +34,18 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
 
             /* Channel property */
-            args.NewProperties.Add(new PluginProperty { Name = P13n.Choice, Value = mNumChannels, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.Normal });
+            args.NewProperties.Add(new PluginProperty { Name = P13n.Choice, Value = mNumChannels, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             /* Mute property */
-            args.NewProperties.Add(new PluginProperty { Name = P13n.Mute, Value = false, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.Hidden });
+            args.NewProperties.Add(new PluginProperty { Name = P13n.Mute, Value = false, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
             /* Slew rate time constant property */
-            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC, Value = 12, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.Hidden });
+            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC, Value = 12, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
             /* Upper bounds for TC */
-            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC + "_Max", Value = 23, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.ReadOnly });
+            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC + "_Max", Value = 23, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             /* Lower bounds for TC */
-            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC + "_Min", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.ReadOnly });
+            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC + "_Min", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // The TC default of 12 and its 1..23 bounds with a step of 1 match the Exponential and
             // LinearInc range set in UpdateModuleParameters and LTIConfiguration.
-            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC + "_Collapse", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ModuleToUi, PropertyUsage = EPropertyUsage.ReadOnly });
+            args.NewProperties.Add(new PluginProperty { Name = P13n.SlewRateTC + "_Collapse", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             
             // Each property carries this Uid, so Configure takes its new-properties branch and
             // builds the pins and parameters.
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Rectangular; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "I" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ComputeReference,
+                        PinType = EPinType.Analog,
                         DataType = EDataType.Complex,
                         IsTarget = true,
                         IsSource = false,
@@ -555,7 +555,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     eventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "O" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ComputeReference,
+                        PinType = EPinType.Analog,
                         DataType = EDataType.Complex,
                         IsTarget = false,
                         IsSource = true,

@@ -59,21 +59,21 @@ namespace DortaTor.Plugins.Algorithms.Gain
             _abstractedParameters.Add(new NumericParameter { Name = Resources.SampleRate, Value = 48000, ModuleId = Uid, MaxValue = 2_000_000, MinValue = 1 });
             _abstractedParameters.Add(new NumericArrayParameter { Name = Resources.Weightsarray, Values = _Weights, ModuleId = Uid });
             // Initialize module parameters
-            _moduleParameters.Add(new NumericParameter { Name = Resources.VolumeDecay, Value = 500, ModuleId = Uid, MaxValue = 10000, MinValue = 1, DataFormat = EDataFormat.fractional });
-            _moduleParameters.Add(new NumericParameter { Name = Resources.VolumeDecayUnmute, Value = 250, ModuleId = Uid, MaxValue = 10000, MinValue = 1, DataFormat = EDataFormat.fractional });
-            _moduleParameters.Add(new NumericParameter { Name = Resources.Numberofsteps, Value = _Numberofsteps, ModuleId = Uid, MaxValue = 23, MinValue = 0, DataFormat = EDataFormat.int32 });
-            _moduleParameters.Add(new NumericParameter { Name = Resources.Gainchangepath, Value = 22, ModuleId = Uid, MaxValue = 800, MinValue = 2, DataFormat = EDataFormat.fractional });
-            _moduleParameters.Add(new NumericArrayParameter { Name = Resources.Weightsarray, Values = _Weights, ModuleId = Uid, DataFormat = EDataFormat.int32 });
+            _moduleParameters.Add(new NumericParameter { Name = Resources.VolumeDecay, Value = 500, ModuleId = Uid, MaxValue = 10000, MinValue = 1, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = Resources.VolumeDecayUnmute, Value = 250, ModuleId = Uid, MaxValue = 10000, MinValue = 1, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = Resources.Numberofsteps, Value = _Numberofsteps, ModuleId = Uid, MaxValue = 23, MinValue = 0, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = Resources.Gainchangepath, Value = 22, ModuleId = Uid, MaxValue = 800, MinValue = 2, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericArrayParameter { Name = Resources.Weightsarray, Values = _Weights, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
 
             var pinToInitialize = new PinChangedEventArgs();
 
-            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.signal, DataType = EDataType.Audio, PinType = EPinType.RealTimeSink, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.2), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.mutein, DataType = EDataType.Audio, PinType = EPinType.RealTimeSink, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.4), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.unmutein, DataType = EDataType.Packets, PinType = EPinType.RealTimeSink, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.6), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.semaphore, DataType = EDataType.Control, PinType = EPinType.RealTimeSink, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.8), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.signal, DataType = EDataType.Audio, PinType = EPinType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.2), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.mutein, DataType = EDataType.Audio, PinType = EPinType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.4), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.unmutein, DataType = EDataType.Control, PinType = EPinType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.6), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.semaphore, DataType = EDataType.Control, PinType = EPinType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.8), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
-            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.peaklevel, DataType = EDataType.Packets, PinType = EPinType.RealTimeSink, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.out1, DataType = EDataType.Control, PinType = EPinType.RealTimeSink, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.66), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.peaklevel, DataType = EDataType.Control, PinType = EPinType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.33), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinToInitialize.NewPins.Add(new PinDefinition { Name = Resources.out1, DataType = EDataType.Control, PinType = EPinType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.66), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
             // The pins are registered before the properties, so the Channelcount property handled
             // in the second Configure call can rebuild an existing pin set.
@@ -89,9 +89,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.Channelcount,
                 Value = _channelCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Static,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 ItemSource = GenerateUIntCollection(1, 10),
                 Description = Resources.Count_number_of_channel
             });
@@ -102,8 +102,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
             {
                 Name = Resources.Samplerate,
                 Value = ModesNames.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Static,
-                PropertyType = EPluginPropertyType.Int,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 ItemSource = new List<object>(ModesNames),
                 Description = Resources.Select_the_sampling_frequency
             });
@@ -113,9 +113,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.RampDown,
                 Value = _ramp_down,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Static
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             pProperties.NewProperties.Add(new PluginProperty
@@ -123,9 +123,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.VolumeDecay,
                 Value = 500,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pProperties.NewProperties.Add(new PluginProperty
@@ -133,9 +133,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.VolumeDecayUnmute,
                 Value = 250,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pProperties.NewProperties.Add(new PluginProperty
@@ -143,9 +143,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.Numberofsteps,
                 Value = _Numberofsteps,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pProperties.NewProperties.Add(new PluginProperty
@@ -153,9 +153,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.InstantMute,
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             pProperties.NewProperties.Add(new PluginProperty
@@ -163,9 +163,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.Weightsarray,
                 Value = _Weights,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
 
@@ -174,9 +174,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Resources.DBHeadroom,
                 Value = 12,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.FromUI,
-                PropertyUsage = EPropertyUsage.Dynamic
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
 
@@ -209,7 +209,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => Resources.PushButtonVolWithMuteCaption;
 
@@ -359,7 +359,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     // so the Weightsarray parameter is reassigned, and then it is raised so
                     // listeners learn the new length.
                     var pChanged = new PluginPropertyChangedEventArgs();
-                    pChanged.UpdatedProperties.Add(new PluginProperty { Name = Resources.Weightsarray, Value = _Weights, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.FromUI, PropertyUsage = EPropertyUsage.Unused });
+                    pChanged.UpdatedProperties.Add(new PluginProperty { Name = Resources.Weightsarray, Value = _Weights, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     // This re-enters Configure from inside the Numberofsteps handling. That runs
                     // ConfUpdateProperty and ComputeAndTuneNotify once more before the outer call
                     // finishes.
@@ -378,7 +378,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     }
                     _Weights = tempWeights;
                     var pChanged = new PluginPropertyChangedEventArgs();
-                    pChanged.UpdatedProperties.Add(new PluginProperty { Name = Resources.Weightsarray, Value = _Weights, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.FromUI, PropertyUsage = EPropertyUsage.Unused });
+                    pChanged.UpdatedProperties.Add(new PluginProperty { Name = Resources.Weightsarray, Value = _Weights, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     Configure(this, pChanged);
                     NotifyPropertyChanged(pChanged);
                 }

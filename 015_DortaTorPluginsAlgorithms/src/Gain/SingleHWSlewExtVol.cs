@@ -49,32 +49,32 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = Properties.Resources.NUMBER_OF_INPUT,
                 Value = _numInput,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.INT,
-                UpdateDirection = EPropertyUpdateDirection.INBOUND,
-                PropertyUsage = EPropertyUsage.USER_MODIFIABLE | EPropertyUsage.CACHABLE,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Description = Properties.Resources.NUMBER_OF_INPUT_DESCRIPTION,
                 ItemSource = GenerateUIntCollection(1, 20)
             });
             propertiesChangedEventArgs.NewProperties.Add(
-                AddPluginProperty(Properties.Resources.SLEWOP_LIST, 0, EPluginPropertyType.INT,
-                    EPropertyUsage.VISIBLE));
+                AddPluginProperty(Properties.Resources.SLEWOP_LIST, 0, EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.UserSetting));
             propertiesChangedEventArgs.NewProperties.Add(AddPluginProperty(Properties.Resources.LEFT_CHANNEL_MUX_LIST, 0,
-                EPluginPropertyType.INT,
-                EPropertyUsage.VISIBLE));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             // The right and back-left defaults are numeric values inside the 0 to 63 range applied
             // later.
             propertiesChangedEventArgs.NewProperties.Add(AddPluginProperty(Properties.Resources.RIGHT_CHANNEL_MUX_LIST,
-                8, EPluginPropertyType.INT,
-                EPropertyUsage.VISIBLE));
+                8, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             propertiesChangedEventArgs.NewProperties.Add(AddPluginProperty(
-                Properties.Resources.BACK_LEFT_CHANNEL_MUX_LIST, 8, EPluginPropertyType.INT,
-                EPropertyUsage.VISIBLE));
+                Properties.Resources.BACK_LEFT_CHANNEL_MUX_LIST, 8, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             propertiesChangedEventArgs.NewProperties.Add(AddPluginProperty(
-                Properties.Resources.CENTER_CHANNEL_MUX, 15, EPluginPropertyType.INT,
-                EPropertyUsage.VISIBLE));
+                Properties.Resources.CENTER_CHANNEL_MUX, 15, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             propertiesChangedEventArgs.NewProperties.Add(AddPluginProperty(
-                Properties.Resources.SUBWOOFER_CHANNEL_MUX, 15, EPluginPropertyType.INT,
-                EPropertyUsage.VISIBLE));
+                Properties.Resources.SUBWOOFER_CHANNEL_MUX, 15, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             // Configuring here runs the new-property path, which creates the initial pins and
             // parameters.
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         /// <summary>
         /// Gets the shape category.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.EXPANDED;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion
 
@@ -214,8 +214,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = Properties.Resources.UNIFIED_INPUT_PIN,
-                        PinType = EPinType.ALWAYS,
-                        DataType = EDataType.AUDIO,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         Name = Properties.Resources.MODE,
                         Value = Convert.ToDouble(0),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.IN_HEX_OUT_FLOAT
+                        DataFormat = EDataFormat.Hexadecimal
                     });
                     
                 }
@@ -416,8 +416,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = Properties.Resources.IN_PORT + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ALWAYS,
-                        DataType = EDataType.DATA,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -429,8 +429,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = Properties.Resources.OUT_PORT + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.ALWAYS,
-                        DataType = EDataType.DATA,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -58,9 +58,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "ConstantSpeedPreSlewDelay",
                 Value = _ConstantSpeedPreSlewDelay,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.UInt,
-                UpdateDirection = EPropertyUpdateDirection.Get,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             pluginPropertyChanged.NewProperties.Add(new PluginProperty()
@@ -68,9 +68,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "VolumeinDB",
                 Value = _VolumeCoeff,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.UInt,
-                UpdateDirection = EPropertyUpdateDirection.Get,
-                PropertyUsage = EPropertyUsage.GetSet
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             //Initialize with the default properties
@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Normal; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -219,8 +219,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     pinEventArgsLocSet.NewPins.Add(new PinDefinition()
                     {
                         Name = "combinedIn",
-                        PinType = EPinType.Interleaved,
-                        DataType = EDataType.Sigma28,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -457,8 +457,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     args.NewPins.Add(new PinDefinition()
                     {
                         Name = "AUDIO_IN" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Interleaved,
-                        DataType = EDataType.UNKNOWN32,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -472,8 +472,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     args.NewPins.Add(new PinDefinition()
                     {
                         Name = "AUDIO_OUT" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Interleaved,
-                        DataType = EDataType.UNKNOWN32,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -30,9 +30,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "NumChannels",
                 Value = _channelNum,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.AlwaysVisible,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of channels.",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20),
             });
@@ -42,9 +42,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "AttenuatedValue",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -52,9 +52,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Gain",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -62,9 +62,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "MinimumGain",
                 Value = -80,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -72,9 +72,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "LocalVolume",
                 Value = 1,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -82,9 +82,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "LocalMute",
                 Value = true,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "UseLocalVolume",
                 Value = false,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -102,9 +102,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "GainNumBits",
                 Value = 12,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Advanced,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -112,9 +112,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "AttenuatedNumBits",
                 Value = 23,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -122,9 +122,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "UseAttenNumBits",
                 Value = 1,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -132,9 +132,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "LocalVolumeNumBits",
                 Value = 1,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.INTEGER,
-                UpdateDirection = EPropertyUpdateDirection.READ_WRITE,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             Configure(this, args);
         }
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Process;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         protected override void CalculateTF()
         {
@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         Name = "LocalVolumeValue",
                         Value = 1,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                 }
 
@@ -307,7 +307,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         Name = "AttenFilterLambda",
                         Value = alpha,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
 
                     _moduleParameters.Add(new NumericParameter
@@ -315,7 +315,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         Name = "AttenFilterOneMinusLambda",
                         Value = 1 - alpha,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                 }
 
@@ -420,7 +420,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "In" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.FLOAT,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -432,7 +432,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "Out" + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.FLOAT,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -31,9 +31,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Channel",
                 Value = _numChannel,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.Configuration,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
                 Description = "Number of Channels",
                 ItemSource = GenerateUIntCollection(1, 20),
             });
@@ -42,17 +42,17 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "RC_Main_volume",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
-                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.Public
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting
             });
             propertyCollection.NewProperties.Add(new PluginProperty()
             {
                 Name = "RC_Main_volume_Max",
                 Value = 0,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private
             });
             propertyCollection.NewProperties.Add(new PluginProperty() 
@@ -60,8 +60,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "RC_Main_volume_Min", 
                 Value = -80, 
                 OwnerUid = this.Uid, 
-                PropertyType = EPluginPropertyType.Integer, 
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule, 
+                PropertyType = EPluginPropertyType.PluginSpecific, 
+                UpdateDirection = EPropertyUpdateDirection.Samelevel, 
                 PropertyUsage = EPropertyUsage.Private
             });
             propertyCollection.NewProperties.Add(new PluginProperty()
@@ -69,8 +69,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Gain status",
                 Value = 1,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private,
             });
             // The mute property is declared as Integer but holds a boolean;
@@ -80,26 +80,26 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Mute",
                 Value = true,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
-                PropertyUsage = EPropertyUsage.Public,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             propertyCollection.NewProperties.Add(new PluginProperty()
             {
                 Name = "Progress",
                 Value = 12,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
-                PropertyUsage = EPropertyUsage.Public,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             propertyCollection.NewProperties.Add(new PluginProperty()
             {
                 Name = "Max gain",
                 Value = 23,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private,
             });
             propertyCollection.NewProperties.Add(new PluginProperty()
@@ -107,8 +107,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Min gain",
                 Value = 1,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private,
             });
             propertyCollection.NewProperties.Add(new PluginProperty()
@@ -116,8 +116,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Stepsize",
                 Value = 1,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.OnlyToModule,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Private,
             });
             // Registering through Configure sends these properties through
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         {
 			get
 			{
-				return EShapeCategory.Square;
+				return EShapeCategory.Processing;
 			}
 		}
         
@@ -608,7 +608,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "Input " + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -621,7 +621,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     {
                         Name = "Output " + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

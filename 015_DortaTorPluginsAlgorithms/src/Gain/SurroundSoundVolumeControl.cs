@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Values = { 0 },
                 ModuleId = this.Uid,
                 Offset = 0x0000,
-                Mode = TypeDefinitions.Package.EPackageMode.Write,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Module Properties"
             });
 
@@ -67,8 +67,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                                 new PinDefinition()
                                  {
                                      Name = "Target",
-                                     PinType = EPinType.Event,
-                                     DataType = EDataType.Event,
+                                     PinType = EPinType.Analog,
+                                     DataType = EDataType.Control,
                                      IsTarget = true,
                                      IsSource = false,
                                      IsEnabled = true,
@@ -81,8 +81,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 new PinDefinition()
                  {
                      Name = "Source",
-                     PinType = EPinType.Event,
-                     DataType = EDataType.Event,
+                     PinType = EPinType.Analog,
+                     DataType = EDataType.Control,
                      IsTarget = false,
                      IsSource = true,
                      IsEnabled = true,
@@ -104,25 +104,25 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 Name = "Channels",
                 Value = this._channelsCount,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "The number of audio channels",
                 ItemSource = GenerateUIntCollection(1, 6),
-                PropertyUsage = EPropertyUsage.Custom
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Total Gain is shown as -32 while the numeric parameter added by the constructor
             // starts at 0. The two agree only after this property reaches UpdateParameters through
             // the Configure call below.
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Total Gain", Value = -32, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Left/Right", Value = this._leftRightList.ElementAt(0), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Front/Rear", Value = this._frontRearList.ElementAt(0), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Linkage", Value = 5, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "RearOffset", Value = 5, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Center", Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Surround", Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Center or Surround", Value = this._centerSurroundGains.ToList(), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
-            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Level Trim", Value = this._levelTrimGains.ToList(), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Display });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Total Gain", Value = -32, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Left/Right", Value = this._leftRightList.ElementAt(0), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Front/Rear", Value = this._frontRearList.ElementAt(0), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Linkage", Value = 5, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "RearOffset", Value = 5, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Center", Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Surround", Value = 0, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Center or Surround", Value = this._centerSurroundGains.ToList(), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            pluginPropertyChanged.NewProperties.Add(new PluginProperty() { Name = "Level Trim", Value = this._levelTrimGains.ToList(), OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
             // This feeds the properties back through Configure(PluginPropertyChangedEventArgs).
             // That pushes every starting value into the abstracted parameters and builds the pins
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
         public override string ComputeReference => "gain_algorithm_surround_sound_volume_control";
 
         /// <inheritdoc />
-        public override EShapeCategory ShapeCategory => EShapeCategory.Block;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the repetition count of the SPORT loop. Zero indicates auto-calculation.

@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
        
         public override string ComputeReference => "VOLUME_CONTROL";
-        public override EShapeCategory ShapeCategory => EShapeCategory.MIXER;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Calculate the frequency response
         /// </summary>
@@ -179,7 +179,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             {
                 // Marking the property Dynamic and replacing its ItemSource makes the drop-down
                 // offer exactly the current SupportedSlewTypes.
-                property.PropertyUsage = EPropertyUsage.Dynamic;
+                property.PropertyUsage = EPropertyUsage.UserSetting;
                 property.ItemSource = SupportedSlewTypes.ToList<object>();
                 if (property.Value.ToString() == "Slew (old)")
                 {
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     // The module parameter starts at the fixed constant, but the abstracted one
                     // takes defaultLevel. That way a level the user entered earlier comes back
                     // when switching away from None or Logarithmic and back.
-                    _moduleParameters.Add(parameterCreator.CreateNumberParameter(AlgorithmStringsResource.Default_Level_dB, 8330, EDataFormat.FIXED_POINT));
+                    _moduleParameters.Add(parameterCreator.CreateNumberParameter(AlgorithmStringsResource.Default_Level_dB, 8330, EDataFormat.Integer32));
                     _abstractedParameters.Add(parameterCreator.CreateNumberParameter(AlgorithmStringsResource.DefaultLevelPluginProperty, defaultLevel));
                 }
                 if (_moduleParameters.Any(t => t.Name == AlgorithmStringsResource.Slew_Rate))

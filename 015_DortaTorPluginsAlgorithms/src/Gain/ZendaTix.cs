@@ -64,14 +64,14 @@ namespace DortaTor.Plugins.Algorithms.Gain
             PluginPropertyChangedEventArgs propertyChangedMessage = new PluginPropertyChangedEventArgs();
             // Both properties start at the first list entry, matching the list parameters' default
             // selections.
-            propertyChangedMessage.NewProperties.Add(AddPluginProperty("numOutputChannels", NumOutputs.ElementAt(0), EPluginPropertyType.Configuration, EPropertyUsage.ExtendedSynopsis));
-            propertyChangedMessage.NewProperties.Add(AddPluginProperty("Frequency", AudioFrequency.ElementAt(0), EPluginPropertyType.Configuration, EPropertyUsage.ExtendedSynopsis));
+            propertyChangedMessage.NewProperties.Add(AddPluginProperty("numOutputChannels", NumOutputs.ElementAt(0), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            propertyChangedMessage.NewProperties.Add(AddPluginProperty("Frequency", AudioFrequency.ElementAt(0), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, propertyChangedMessage);
         }
 
         public override string ComputeReference => "HD Audio SigmaStudio ";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Software;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "RALDAREN Surround";
 
@@ -205,7 +205,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     Name = "param_" + i.ToString(),
                     Value = 0,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat._32_FX,
+                    DataFormat = EDataFormat.TargetDefined,
 
                 });
             }
@@ -218,7 +218,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     Name = sampleableParam[i],
                     Value = 0,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat._8_24FX
+                    DataFormat = EDataFormat.FixPoint8d24
                 });
             }
             for (int i = 0; i < samplableArray.Count(); i++)
@@ -228,7 +228,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     Name = samplableArray[i],
                     Value = 0,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat._32_FX
+                    DataFormat = EDataFormat.TargetDefined
                 });
             }
         }

@@ -23,13 +23,13 @@ namespace DortaTor.Plugins.Algorithms.Helpers
             {
                 Name = pinName,
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
                 RelativePosition = new Position(0, pos),
                 ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             };
         }
 
@@ -42,13 +42,13 @@ namespace DortaTor.Plugins.Algorithms.Helpers
             {
                 Name = pinName,
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1, pos),
                 ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             };
         }
 
@@ -191,11 +191,11 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 {
                     Name = "Out" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Single,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    Type = typeof(IChannel),
+                    type = typeof(IChannel),
                     ChannelName = PluginHelper.RegisterName(new Plugins.Channels.AudioChannel()),
                     RelativePosition = new Position(1, (i + 1) * ystepForInternalSourcePins)
                 });

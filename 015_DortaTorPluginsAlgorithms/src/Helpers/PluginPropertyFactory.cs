@@ -32,9 +32,9 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 Name = "NumChannels",
                 Value = channelCount,
                 OwnerUid = OwnerUid,
-                PropertyType = EPluginPropertyType.Unsigned,
-                UpdateDirection = EPropertyUpdateDirection.FromEditor,
-                PropertyUsage = EPropertyUsage.AllowedValues,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of channels",
                 ItemSource = GenerateRange(lowerLimit, upperLimit)
             };
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 Name = name,
                 Value = value,
                 OwnerUid = OwnerUid,
-                PropertyUsage = EPropertyUsage.Abstraction
+                PropertyUsage = EPropertyUsage.UserSetting
             };
         }
 
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 Name = name,
                 Value = value,
                 OwnerUid = OwnerUid,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyUsage = EPropertyUsage.ModuleSettings
             };
         }
 
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 Name = name,
                 Value = value,
                 OwnerUid = OwnerUid,
-                PropertyUsage = EPropertyUsage.AllowedValues,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = description,
                 ItemSource = allowedValues.ToList<object>()
             };
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 Name = name,
                 Value = value,
                 OwnerUid = OwnerUid,
-                PropertyUsage = EPropertyUsage.ExternalCommunication
+                PropertyUsage = EPropertyUsage.UserSetting
             };
         }
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Helpers
                 Name = name,
                 Value = value,
                 OwnerUid = OwnerUid,
-                PropertyUsage = EPropertyUsage.InternalResidual
+                PropertyUsage = EPropertyUsage.None
             };
         }
 

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.AdvancedDSP
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class CommonConstants
+    internal static partial class CommonConstants
     {
         internal const string BLOCKSIZE_IN = "BLOCKSIZE_IN";
         internal const string BLOCKSIZE_OUT = "BLOCKSIZE_OUT";
@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string AdvancedDSPHierarchy = "AdvancedDSPHierarchy";
         internal const string FftUiReference = "FftUiReference";
@@ -27,7 +27,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class DllConstants
+    internal static partial class DllConstants
     {
         internal const string DefaultLicenseCategory = "DefaultLicenseCategory";
         internal const string TreeHierarchyPath_BaseAlgorithms = "TreeHierarchyPath_BaseAlgorithms";
@@ -39,19 +39,19 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class EAppNoteParameterGroup
+    internal static partial class EAppNoteParameterGroup
     {
         internal const string Controls = "Controls";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class LicenseCategoryConstants
+    internal static partial class LicenseCategoryConstants
     {
         internal const string Standard = "Standard";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ModuleConstants
+    internal static partial class ModuleConstants
     {
         internal const string COEFF = "COEFF";
         internal const string ContentGroup = "ContentGroup";
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ParameterNames
+    internal static partial class ParameterNames
     {
         internal const string SIGNALS_DEFAULT_BLOCK_SIZE = "SIGNALS_DEFAULT_BLOCK_SIZE";
     }

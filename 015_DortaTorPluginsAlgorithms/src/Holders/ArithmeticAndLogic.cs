@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class AudioStrings
+    internal static partial class AudioStrings
     {
         internal const string AudioTreeHierarchy = "AudioTreeHierarchy";
         internal const string CalculationRMSWithTC = "CalculationRMSWithTC";
@@ -16,13 +16,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class BaseModule
+    internal static partial class BaseModule
     {
         internal const string ALGORITHM = "ALGORITHM";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Captions
+    internal static partial class Captions
     {
         internal const string C0100_ArithmeticAndLogicMenu_PathCaption = "C0100_ArithmeticAndLogicMenu_PathCaption";
         internal const string C1002_SqrtAlg_Caption = "C1002_SqrtAlg_Caption";
@@ -41,21 +41,21 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class CommonPropertyNames
+    internal static partial class CommonPropertyNames
     {
         internal const string CommonCaption = "CommonCaption";
         internal const string StateIndex = "StateIndex";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string PropKey_NoOfChannels = "PropKey_NoOfChannels";
         internal const string PropKey_SignalInversion = "PropKey_SignalInversion";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class LOC
+    internal static partial class LOC
     {
         internal const string Buffer = "Buffer";
         internal const string Description_BufferGate = "Description_BufferGate";
@@ -70,15 +70,15 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class LanguageHelper
+    internal static partial class LanguageHelper
     {
-        internal static class Descriptions
+        internal static partial class Descriptions
         {
             internal const string BitShift = "BitShift";
             internal const string Multiplier = "Multiplier";
             internal const string NumInputsMultiplier = "NumInputsMultiplier";
         }
-        internal static class Names
+        internal static partial class Names
         {
             internal const string AlgorithmInput = "AlgorithmInput";
             internal const string AlgorithmOutput = "AlgorithmOutput";
@@ -91,7 +91,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ParameterName
+    internal static partial class ParameterName
     {
         internal const string Constants = "Constants";
         internal const string Number = "Number";
@@ -101,16 +101,16 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class PluginAlternateNames
+    internal static partial class PluginAlternateNames
     {
         internal const string Constant2 = "Constant2";
         internal const string MinMaxAlgorithm = "MinMaxAlgorithm";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
-        internal static class ResourceService
+        internal static partial class ResourceService
         {
             /// <summary>The text stored under the key; no resource file exists, so the key itself.</summary>
             internal static string Get(string key) => key;
@@ -118,13 +118,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class RootFolders
+    internal static partial class RootFolders
     {
         internal const string ArithmeticAndLogic = "ArithmeticAndLogic";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Strings
+    internal static partial class Strings
     {
         internal const string PinDefaults_InputPinName = "PinDefaults_InputPinName";
         internal const string PinDefaults_OutputPinName = "PinDefaults_OutputPinName";

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class BasicAlgorithmsResources
+    internal static partial class BasicAlgorithmsResources
     {
         internal const string CounterAlgorithm_Caption = "CounterAlgorithm_Caption";
         internal const string CounterAlgorithm_Description = "CounterAlgorithm_Description";
@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string ALPHA_ATTACK_FIELD_NAME = "ALPHA_ATTACK_FIELD_NAME";
         internal const string ALPHA_RELEASE_FIELD_NAME = "ALPHA_RELEASE_FIELD_NAME";
@@ -55,13 +55,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class PluginPropertiesName
+    internal static partial class PluginPropertiesName
     {
         internal const string TargetCommunicatorEnable = "TargetCommunicatorEnable";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string AddrBytes = "AddrBytes";
         internal const string AudioTreeHierarchy = "AudioTreeHierarchy";
@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Strings
+    internal static partial class Strings
     {
         internal const string BasicTuningModules = "BasicTuningModules";
         internal const string Documentation = "Documentation";

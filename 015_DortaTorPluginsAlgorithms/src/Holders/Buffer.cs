@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.Buffer
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class PinValueChangedType
+    internal static partial class PinValueChangedType
     {
         internal const string OnFrame = "OnFrame";
         internal const string OnUpdate = "OnUpdate";

@@ -1,7 +1,7 @@
 namespace DortaTor.TypeDefinitions.Plugins.Sources
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ParameterHelper
+    internal static partial class ParameterHelper
     {
         internal const string ControlParamGroupName = "ControlParamGroupName";
     }

@@ -1,7 +1,7 @@
 namespace DortaTor.TypeDefinitions.Properties
 {
     /// <summary>Names and texts two timer algorithms read under this namespace (no resource file exists).</summary>
-    internal static class StringResources
+    internal static partial class StringResources
     {
         internal const string CAPTION_STOPWATCHEXTRESET = "CAPTION_STOPWATCHEXTRESET";
         internal const string CAPTION_TIMEREXTRESET = "CAPTION_TIMEREXTRESET";

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class AGC
+    internal static partial class AGC
     {
         internal const string AttackHoldTime = "AttackHoldTime";
         internal const string AttackThreshold = "AttackThreshold";
@@ -18,19 +18,19 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class BuilitionGroups
+    internal static partial class BuilitionGroups
     {
         internal const string Dynamics = "Dynamics";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class BuilitionSubGroups
+    internal static partial class BuilitionSubGroups
     {
         internal const string Limiters = "Limiters";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string A0Str = "A0Str";
         internal const string A1B0Str = "A1B0Str";
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string CoreCode_Caption = "CoreCode_Caption";
         internal const string CoreCode_Caption_c = "CoreCode_Caption_c";
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Strings
+    internal static partial class Strings
     {
         internal const string Input = "Input";
         internal const string OutputControlPin = "OutputControlPin";
@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class StringsTable
+    internal static partial class StringsTable
     {
         internal const string attackTime = "attackTime";
         internal const string compressionRatio = "compressionRatio";

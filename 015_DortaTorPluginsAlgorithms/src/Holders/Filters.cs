@@ -1,14 +1,14 @@
 namespace DortaTor.Plugins.Algorithms.Filters
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Compilers
+    internal static partial class Compilers
     {
         internal const string FIXED_32_0_TYPE_STRING = "FIXED_32_0_TYPE_STRING";
         internal const string FLOAT64_TYPE_STRING = "FLOAT64_TYPE_STRING";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ConstPrivateResources
+    internal static partial class ConstPrivateResources
     {
         internal const string CalculationAlgorithm = "CalculationAlgorithm";
         internal const string Caption = "Caption";
@@ -41,13 +41,13 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ConstPublicResources
+    internal static partial class ConstPublicResources
     {
         internal const string Filter = "Filter";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ConstSharedResources
+    internal static partial class ConstSharedResources
     {
         internal const string InputChannel = "InputChannel";
         internal const string LowDash = "LowDash";
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ConstUserResources
+    internal static partial class ConstUserResources
     {
         internal const string FIRPool_Sub_CalculationAlgorithm = "FIRPool_Sub_CalculationAlgorithm";
         internal const string Filter_Sub_TransferFunctionPause = "Filter_Sub_TransferFunctionPause";
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string PLUGIN_PROPERTY_PRECISION_STRING = "PLUGIN_PROPERTY_PRECISION_STRING";
         internal const string PRECISION_TYPE_STRING = "PRECISION_TYPE_STRING";
@@ -73,20 +73,20 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class DSP
+    internal static partial class DSP
     {
         internal const string FIX28 = "FIX28";
         internal const string FIX56 = "FIX56";
     }
 
-    internal static class DocumentationGenerator
+    internal static partial class DocumentationGenerator
     {
         /// <summary>The documentation text of a block: its caption and description.</summary>
         internal static string GenerateUniversal(DortaTor.TypeDefinitions.Plugins.IDiagramPlugin plugin) => plugin.Caption + ": " + plugin.Description;
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ModuleProperties
+    internal static partial class ModuleProperties
     {
         internal const string ALGS_HVOL = "ALGS_HVOL";
         internal const string DEFAULT = "DEFAULT";
@@ -118,16 +118,16 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Properties
+    internal static partial class Properties
     {
-        internal static class Resources
+        internal static partial class Resources
         {
             internal const string TreeHierarchy = "TreeHierarchy";
         }
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string A1Param = "A1Param";
         internal const string A2Param = "A2Param";
@@ -417,7 +417,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Strings
+    internal static partial class Strings
     {
         internal const string AmpLinked = "AmpLinked";
         internal const string AttackTime = "AttackTime";
@@ -630,14 +630,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
         internal const string WetDry = "WetDry";
     }
 
-    internal static class StringExtensions
+    internal static partial class StringExtensions
     {
         /// <summary>The text without its spaces ("Precision Type" gives "PrecisionType").</summary>
         internal static string RemoveSpaces(this string text) => text.Replace(" ", string.Empty);
     }
 
     /// <summary>The precision property the filter reads (written as MixedSignal Environment, which exists nowhere).</summary>
-    internal static class PrecisionEnvironment
+    internal static partial class PrecisionEnvironment
     {
         internal static readonly string PrecisionTypeName = DortaTor.TypeDefinitions.Plugins.PluginDefaults.AlgorithmPrecisionType;
         internal static readonly string PrecisionTypeFloat = DortaTor.TypeDefinitions.Plugins.PluginDefaults.FloatPrecisionType;

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.Gain
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Designs
+    internal static partial class Designs
     {
         internal const string AlgorithmGainStaticComplex = "AlgorithmGainStaticComplex";
         internal const string Maximum = "Maximum";
@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class P13n
+    internal static partial class P13n
     {
         internal const string Choice = "Choice";
         internal const string Choice1 = "Choice1";
@@ -34,9 +34,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Properties
+    internal static partial class Properties
     {
-        internal static class Resources
+        internal static partial class Resources
         {
             internal const string AH_DOUBLE_BEAM_WIDTH_TREE = "AH_DOUBLE_BEAM_WIDTH_TREE";
             internal const string BACK_LEFT_CHANNEL_MUX_LIST = "BACK_LEFT_CHANNEL_MUX_LIST";
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string Channelcount = "Channelcount";
         internal const string Count_number_of_channel = "Count_number_of_channel";
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Strings
+    internal static partial class Strings
     {
         internal const string MultipleControlMute_1024 = "MultipleControlMute_1024";
         internal const string MultipleControlMute_Caption = "MultipleControlMute_Caption";

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.IO
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string ALGO_INPUT = "ALGO_INPUT";
         internal const string CHANNEL_AUDIO = "CHANNEL_AUDIO";
@@ -22,13 +22,13 @@ namespace DortaTor.Plugins.Algorithms.IO
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class IntraPluginMessageKey
+    internal static partial class IntraPluginMessageKey
     {
         internal const string IOChannels = "IOChannels";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class LanguageResource
+    internal static partial class LanguageResource
     {
         internal const string AuxADCInputCaption = "AuxADCInputCaption";
         internal const string AuxilaryADCInputDocs = "AuxilaryADCInputDocs";
@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.IO
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Properties
+    internal static partial class Properties
     {
-        internal static class Resources
+        internal static partial class Resources
         {
             internal const string AlgorithmUnpack16bitAudio = "AlgorithmUnpack16bitAudio";
             internal const string AlgorithmUnpack16bitAudioDocs = "AlgorithmUnpack16bitAudioDocs";
@@ -58,13 +58,13 @@ namespace DortaTor.Plugins.Algorithms.IO
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class RefIds
+    internal static partial class RefIds
     {
         internal const string GenericIdRefUiOnly = "GenericIdRefUiOnly";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string CaptionUI = "CaptionUI";
         internal const string CurrentGPIO = "CurrentGPIO";
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.IO
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class UserStrings
+    internal static partial class UserStrings
     {
         internal const string ApplyCalibration = "ApplyCalibration";
         internal const string ClearUiPropertiesFlagName = "ClearUiPropertiesFlagName";

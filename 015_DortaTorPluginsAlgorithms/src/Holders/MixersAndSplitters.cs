@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ClassConstants
+    internal static partial class ClassConstants
     {
         internal const string AudioSubsysRepCt = "AudioSubsysRepCt";
         internal const string AudioSubsystemLabel = "AudioSubsystemLabel";
@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string AudioSignalRouterExtIndex = "AudioSignalRouterExtIndex";
         internal const string AudioSignalRouterExtIndexTreeHierarchy = "AudioSignalRouterExtIndexTreeHierarchy";
@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         internal const string Mute = "Mute";
         internal const string Output = "Output";
         internal const string PabstractedName = "PabstractedName";
-        internal static class Parameters
+        internal static partial class Parameters
         {
             internal const string N3 = "N3";
             internal const string NInstances = "NInstances";
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class PluginStrings
+    internal static partial class PluginStrings
     {
         internal const string AtInstance = "AtInstance";
         internal const string Attentuation = "Attentuation";
@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
     }
 
     /// <summary>Names and texts BalanceFaderGeneric reads (written as DortaTor.Resources.Strings, which exists nowhere).</summary>
-    internal static class BalanceFaderStrings
+    internal static partial class BalanceFaderStrings
     {
         internal const string Balance = "Balance";
         internal const string Balance_Fader_Generic_Mixers_And_Splitters_Label = "Balance Fader Generic Mixers And Splitters Label";

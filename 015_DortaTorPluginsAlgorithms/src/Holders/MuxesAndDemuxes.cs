@@ -1,9 +1,9 @@
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class L
+    internal static partial class L
     {
-        internal static class Loc
+        internal static partial class Loc
         {
             internal const string CaptionMux = "CaptionMux";
             internal const string CaptionMuxCode = "CaptionMuxCode";
@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string NMuxCaption = "NMuxCaption";
         internal const string NMuxDesc = "NMuxDesc";

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.NorraTor
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class AlgoParamNames
+    internal static partial class AlgoParamNames
     {
         internal const string DATA_ARRAY_1 = "DATA_ARRAY_1";
         internal const string DATA_ARRAY_2 = "DATA_ARRAY_2";
@@ -27,7 +27,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class DataResources
+    internal static partial class DataResources
     {
         internal const string Addr_attackKExtOffsetOffset = "Addr_attackKExtOffsetOffset";
         internal const string Addr_attackLowHighThreshold = "Addr_attackLowHighThreshold";
@@ -55,13 +55,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ModuleProperties
+    internal static partial class ModuleProperties
     {
         internal const string BiQuadCascadeDF1Reference = "BiQuadCascadeDF1Reference";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ModuleStrings
+    internal static partial class ModuleStrings
     {
         internal const string MAX_HARMONIC_FREQUENCY = "MAX_HARMONIC_FREQUENCY";
         internal const string MODE_DISABLED = "MODE_DISABLED";
@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ParNames
+    internal static partial class ParNames
     {
         internal const string Beta_YBL = "Beta_YBL";
         internal const string EnablePlugin = "EnablePlugin";
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ParameterNames
+    internal static partial class ParameterNames
     {
         internal const string AlwaysIncludedFormatSelect = "AlwaysIncludedFormatSelect";
         internal const string BlueFormatSelect = "BlueFormatSelect";
@@ -117,13 +117,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ProductDefinitions
+    internal static partial class ProductDefinitions
     {
         internal const string LICENSE_SENSORY_ENGINE = "LICENSE_SENSORY_ENGINE";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resource
+    internal static partial class Resource
     {
         internal const string DOCUMENTATION_PATH = "DOCUMENTATION_PATH";
         internal const string DataControl = "DataControl";
@@ -138,7 +138,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class StrConstId
+    internal static partial class StrConstId
     {
         internal const string ALGORITHM_LOUDNESS_HIGH_LOW = "ALGORITHM_LOUDNESS_HIGH_LOW";
         internal const string AUDIO = "AUDIO";
@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names and texts DynamicBassBoostStereoAlgorithm reads (written there as AbstractedParameters.X, which the inherited AbstractedParameters hides).</summary>
-    internal static class DynamicBassBoostNames
+    internal static partial class DynamicBassBoostNames
     {
         internal const string AccumulateFlag = "AccumulateFlag";
         internal const string Audio = "Audio";
@@ -188,7 +188,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
     }
 
     /// <summary>Names LoudnessWithFilterAlgorithm reads (written there as PluginProperties.X, which the inherited PluginProperties hides); Min/Max are the suffixes of a parameter's bound properties.</summary>
-    internal static class LoudnessPropertyNames
+    internal static partial class LoudnessPropertyNames
     {
         internal const string CascadeBiQuadSFIPinName = "CascadeBiQuadSFIPinName";
         internal const string CascadeBiQuadSFOPinName = "CascadeBiQuadSFOPinName";

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class SharedStrings
+    internal static partial class SharedStrings
     {
         internal const string AEC_ID = "AEC_ID";
         internal const string AEC_OUTPUT_PIN_NAME = "AEC_OUTPUT_PIN_NAME";

@@ -1,7 +1,7 @@
 namespace DortaTor.Plugins.Algorithms.Sources
 {
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ConstantStrings
+    internal static partial class ConstantStrings
     {
         internal const string DefaultEnvelope = "DefaultEnvelope";
         internal const string SquareWaveGeneratorCaption = "SquareWaveGeneratorCaption";
@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Constants
+    internal static partial class Constants
     {
         internal const string DefaultTreeHierarchyChannelSources = "DefaultTreeHierarchyChannelSources";
         internal const string NcoWithGate = "NcoWithGate";
@@ -28,14 +28,14 @@ namespace DortaTor.Plugins.Algorithms.Sources
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class ModuleTypes
+    internal static partial class ModuleTypes
     {
         internal const string Algorthims = "Algorthims";
         internal const string Sources = "Sources";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class PluginResources
+    internal static partial class PluginResources
     {
         internal const string ALinearChimeFrequencyPattern = "ALinearChimeFrequencyPattern";
         internal const string Aux_Chime1 = "Aux_Chime1";
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal const string MEASUREMENT_FREQ = "MEASUREMENT_FREQ";
         internal const string MEASUREMENT_SAMPLING_RATE = "MEASUREMENT_SAMPLING_RATE";

@@ -43,8 +43,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 pinArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "Input " + i.ToString(),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = (bool)channelEnabled[i-offset],
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Channel" + i.ToString(),
                     Value = true,
-                    PropertyUsage = EPropertyUsage.UiComposite
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             for (int i = 2; i < 16; ++i)
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Channel" + i.ToString(),
                     Value = false,
-                    PropertyUsage = EPropertyUsage.UiComposite
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             }
             this.Configure(this, propertyArgs);
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         {
             get
             {
-                return EShapeCategory.Parallelogram;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -193,8 +193,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = "ignoreLiveReconfig",
                 Value = true,
-                PropertyType = EPluginPropertyType.Hidden,
-                UpdateDirection = EPropertyUpdateDirection.ToUI
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(args);
         }
@@ -214,8 +214,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = "DeviceEnabled",
                     OwnerUid = this.Uid,
                     Value = true,
-                    UpdateDirection = EPropertyUpdateDirection.ToUI,
-                    PropertyType = EPluginPropertyType.Hidden
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
                 this.oldState = false;
             }
@@ -235,8 +235,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 Name = "DeviceEnabled",
                 OwnerUid = this.Uid,
                 Value = this.oldState? true : false,
-                UpdateDirection = EPropertyUpdateDirection.ToUI,
-                PropertyType = EPluginPropertyType.Hidden
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             NotifyPropertyChanged(args);
         }

@@ -45,9 +45,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = UserStrings.NumberOfOutputChanelsName,
                         Value = _numberOfOutputChannels,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Normal,
-                        UpdateDirection = EPropertyUpdateDirection.DoubleDirection,
-                        PropertyUsage = EPropertyUsage.IsSharedOutput,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         Description = RefIds.GenericIdRefUiOnly,
                         ItemSource = GenerateUIntCollection(1, 16)
                     },
@@ -56,27 +56,27 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = UserStrings.ApplyCalibration,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Normal,
-                        UpdateDirection = EPropertyUpdateDirection.DoubleDirection,
-                        PropertyUsage = EPropertyUsage.Default
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.None
                     },
                     new PluginProperty
                     {
                         Name = UserStrings.OutputGainSelectionGlobalCommon,
                         Value = 1,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Normal,
-                        UpdateDirection = EPropertyUpdateDirection.DoubleDirection,
-                        PropertyUsage = EPropertyUsage.IsSharedOutput
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty
                     {
                         Name = string.Format(CultureInfo.CurrentCulture,"{0}_0",UserStrings.OutputGainSelection),
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Normal,
-                        UpdateDirection = EPropertyUpdateDirection.DoubleDirection,
-                        PropertyUsage = EPropertyUsage.Default
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.None
                     }
                 }
             };
@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         public override string ComputeReference => UserStrings.EmptyString; 
 
         //this algorithm is abstract and there is no point in providing this getter
-        public override EShapeCategory ShapeCategory => EShapeCategory.Unique; 
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing; 
 
         public override int RepCount
         {
@@ -171,8 +171,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         OwnerUid = Uid,
                         Name = UserStrings.ClearUiPropertiesFlagName,
                         Value = true,
-                        PropertyType = EPluginPropertyType.UiOnly,
-                        UpdateDirection = EPropertyUpdateDirection.FromCoreToUi
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     }
                 }
             };
@@ -196,8 +196,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                             Name = UserStrings.ShouldResizeUiPropertyName,
                             OwnerUid = Uid,
                             Value = true,
-                            UpdateDirection = EPropertyUpdateDirection.FromCoreToUi,
-                            PropertyType = EPluginPropertyType.UiOnly
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         }
                     }
                 };
@@ -227,8 +227,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = UserStrings.ShouldResizeUiPropertyName,
                         OwnerUid = Uid,
                         Value = _previousAddRemoveStatus,
-                        UpdateDirection = EPropertyUpdateDirection.FromCoreToUi,
-                        PropertyType = EPluginPropertyType.UiOnly
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     }
                 }
             };
@@ -411,17 +411,17 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = gainName,
                         Value = 1,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Normal,
-                        UpdateDirection = EPropertyUpdateDirection.DoubleDirection
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                     argss.NewProperties.Add(new PluginProperty
                     {
                         Name = sharedGain,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Normal,
-                        UpdateDirection = EPropertyUpdateDirection.DoubleDirection,
-                        PropertyUsage = EPropertyUsage.Default
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.None
                     });
                 }
                 Configure(this, argss);
@@ -568,7 +568,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = UserStrings.PinNameInput + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.UInt32,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

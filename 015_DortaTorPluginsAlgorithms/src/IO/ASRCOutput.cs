@@ -33,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         public override string ComputeReference => null;
 
         /// <inheritdoc />
-        public override EShapeCategory ShapeCategory => EShapeCategory.Square;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         protected virtual string SelectedChannel { get; set; }
         private string target { get; set; }
@@ -51,8 +51,8 @@ namespace DortaTor.Plugins.Algorithms.IO
             var data1 = new PinChangedEventArgs();
             data1.NewPins.Add(new PinDefinition
             {
-                PinType = EPinType.Regular,
-                DataType = EDataType.MathIO,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = "Input",
@@ -73,9 +73,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "SELECTED_CHANNEL",
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.Invisible,
-                UpdateDirection = EPropertyUpdateDirection.Incoming,
-                PropertyUsage = EPropertyUsage.DefaultInvisibility
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             Configure(this, data2);
@@ -102,8 +102,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "UI_MANAGER_IGNORES_INCOMING_PPU",
                 Value = true,
-                PropertyType = EPluginPropertyType.Hidden,
-                UpdateDirection = EPropertyUpdateDirection.Outgoing
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
             });
 
             this.NotifyPropertyChanged(args);
@@ -125,8 +125,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "SELECTED_CHANNEL",
                         OwnerUid = Uid,
                         Value = target,
-                        UpdateDirection = EPropertyUpdateDirection.Incoming,
-                        PropertyType = EPluginPropertyType.Invisible
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
             }
 
@@ -143,8 +143,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "RELEASED_CHANNEL",
                 Value = SelectedChannel,
-                PropertyType = EPluginPropertyType.Hidden,
-                UpdateDirection = EPropertyUpdateDirection.Outgoing
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
             });
 
             this.NotifyPropertyChanged(args);
@@ -188,8 +188,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = "SELECTED_CHANNEL",
                     OwnerUid = Uid,
                     Value = SelectedChannel,
-                    UpdateDirection = EPropertyUpdateDirection.Outgoing,
-                    PropertyType = EPluginPropertyType.Hidden
+                    UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -218,8 +218,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "SELECTED_CHANNEL",
                         OwnerUid = Uid,
                         Value = SelectedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.Outgoing,
-                        PropertyType = EPluginPropertyType.Hidden
+                        UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
 
                     notify.UpdatedProperties.Add(new PluginProperty
@@ -227,8 +227,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "RELEASED_CHANNEL",
                         OwnerUid = Uid,
                         Value = ReleasedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.Outgoing,
-                        PropertyType = EPluginPropertyType.Hidden
+                        UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                 }
 

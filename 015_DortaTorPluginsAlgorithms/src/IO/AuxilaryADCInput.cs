@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var pin = new PinDefinition()
             {
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = LanguageResource.MustBeNotNull,
@@ -98,9 +98,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = LanguageResource.SelectChannel,
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.List,
-                UpdateDirection = EPropertyUpdateDirection.Int2Ui,
-                PropertyUsage = EPropertyUsage.Hardware,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             };
 
             propertyChanges.NewProperties.Add(selectedChannelsProperty);
@@ -128,8 +128,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = LanguageResource.PropertiesChanged,
                 Value = true,
-                PropertyType = EPluginPropertyType.Detection,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             };
 
             propertyChanges.UpdatedProperties.Add(isSelectedPropertiesChanged);
@@ -149,8 +149,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = LanguageResource.SelectChannel,
                     OwnerUid = this.Uid,
                     Value = SelectedChannelKey,
-                    UpdateDirection = EPropertyUpdateDirection.Int2Ui,
-                    PropertyType = EPluginPropertyType.List,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                 };
 
                 propertyChanged.UpdatedProperties.Add(updatedChannelList);
@@ -169,8 +169,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = LanguageResource.ReleasedChannelName,
                 Value = SelectedChannel,
-                PropertyType = EPluginPropertyType.Detection,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             };
 
             propertyChanges.UpdatedProperties.Add(releasedChannelNameProperty);
@@ -215,8 +215,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = LanguageResource.SelectChannel,
                     OwnerUid = this.Uid,
                     Value = SelectedChannel,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyType = EPluginPropertyType.Detection
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 };
 
                 propertyChanges.UpdatedProperties.Add(selectChannelProperty);
@@ -245,8 +245,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     ReleasedChannel = SelectedChannel;
                     SelectedChannel = args.UpdatedProperties.Single(t => t.Name.Contains(LanguageResource.SelectChannel)).Value.ToString();
 
-                    propertyChanges.UpdatedProperties.Add(new PluginProperty { Name = LanguageResource.SelectChannel, OwnerUid = this.Uid, Value = SelectedChannel, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyType = EPluginPropertyType.Detection });
-                    propertyChanges.UpdatedProperties.Add(new PluginProperty { Name = LanguageResource.ReleasedChannelName, OwnerUid = this.Uid, Value = ReleasedChannel, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyType = EPluginPropertyType.Detection });
+                    propertyChanges.UpdatedProperties.Add(new PluginProperty { Name = LanguageResource.SelectChannel, OwnerUid = this.Uid, Value = SelectedChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
+                    propertyChanges.UpdatedProperties.Add(new PluginProperty { Name = LanguageResource.ReleasedChannelName, OwnerUid = this.Uid, Value = ReleasedChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                 }
 
                 if (propertyChanges.UpdatedProperties.Any())
@@ -317,7 +317,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         
         public override EProcessingType ProcessingType => m_ProcessingType;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Miscellaneous;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion
     }

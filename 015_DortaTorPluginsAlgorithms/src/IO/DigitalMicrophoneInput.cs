@@ -45,8 +45,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 pinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = SignalPinNamePrefix + i.ToString() + SignalPinNamePostfix,
-                    PinType = EPinType.Signal,
-                    DataType = EDataType.Float,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = ChannelEnabled[i - FirstNonFixedChannelIndex],
@@ -65,13 +65,13 @@ namespace DortaTor.Plugins.Algorithms.IO
             {
                 ChannelEnabled[i - FirstNonFixedChannelIndex] = true;
                 args.NewProperties.Add(new PluginProperty
-                { Name = ChannelEnabledPropertyNamePrefix + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.User });
+                { Name = ChannelEnabledPropertyNamePrefix + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.UserSetting });
             }
             for (int i = 2; i < 4; i++)
             {
                 ChannelEnabled[i - FirstNonFixedChannelIndex] = false;
                 args.NewProperties.Add(new PluginProperty
-                { Name = ChannelEnabledPropertyNamePrefix + i.ToString(), Value = false, PropertyUsage = EPropertyUsage.User });
+                { Name = ChannelEnabledPropertyNamePrefix + i.ToString(), Value = false, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             #endregion
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         #region ------- Properties Of This Class -------------------------------------------------------------------------------------
         public override string ComputeReference => string.Empty;
-        public override EShapeCategory ShapeCategory => EShapeCategory.None;
+        public override EShapeCategory ShapeCategory => EShapeCategory.NonProcessing;
         public override string Caption => "Microphone Input";
         public override string TreeHierarchy => "IO";
         public override string Documentation => "Microphone.htm";
@@ -144,8 +144,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = RunWhenOccupiedPropertyName,
                 Value = true,
-                PropertyType = EPluginPropertyType.Normal,
-                UpdateDirection = EPropertyUpdateDirection.OutOfPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(updateArgs);
         }
@@ -166,8 +166,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     OwnerUid = Uid,
                     Value = true,
                     UpdateDirection =
-                            EPropertyUpdateDirection.OutOfPlugin,
-                    PropertyType = EPluginPropertyType.Normal
+                            EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
                 SensorOccupied = false;
             }
@@ -188,8 +188,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 Name = RunWhenOccupiedPropertyName,
                 OwnerUid = Uid,
                 Value = SensorOccupied ? true : false,
-                UpdateDirection = EPropertyUpdateDirection.OutOfPlugin,
-                PropertyType = EPluginPropertyType.Normal
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             NotifyPropertyChanged(deleteArgs);
         }

@@ -27,8 +27,8 @@ namespace DortaTor.Plugins.Algorithms.IO
             var args = new PinChangedEventArgs();
             args.NewPins.Add(new PinDefinition()
             {
-                PinType = EPinType.Input,
-                DataType = EDataType.Boolean,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Logic,
                 IsSource = true,
                 IsTarget = false,
                 Name = "GPIO",
@@ -48,9 +48,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "GPIOs",
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.ValueList,
-                UpdateDirection = EPropertyUpdateDirection.FromPlugin,
-                PropertyUsage = EPropertyUsage.PopulatedByRun
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             Configure(this, propArgs);
         }
@@ -75,8 +75,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "ReReadGPIOs",
                 Value = true,
-                PropertyType = EPluginPropertyType.Action,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -95,8 +95,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = "GPIOs",
                     OwnerUid = Uid,
                     Value = _releasedGPIO,
-                    UpdateDirection = EPropertyUpdateDirection.FromPlugin,
-                    PropertyType = EPluginPropertyType.ValueList
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -112,8 +112,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "FreeUpGPIO",
                 Value = SelectedChannel,
-                PropertyType = EPluginPropertyType.Action,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         {
             get
             {
-                return EShapeCategory.Algorithm;
+                return EShapeCategory.Processing;
             }
         }
         #endregion
@@ -176,8 +176,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = "GPIOs",
                     OwnerUid = Uid,
                     Value = SelectedChannel,
-                    UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                    PropertyType = EPluginPropertyType.Action
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
             #endregion
@@ -213,8 +213,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "GPIOs",
                         OwnerUid = Uid,
                         Value = SelectedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                        PropertyType = EPluginPropertyType.Action
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
 
                     // The new pin is claimed before the old one is freed, because both go out in
@@ -224,8 +224,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "FreeUpGPIO",
                         OwnerUid = Uid,
                         Value = ReleasedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                        PropertyType = EPluginPropertyType.Action
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                 }
 

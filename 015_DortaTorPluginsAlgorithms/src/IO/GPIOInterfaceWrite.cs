@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms.IO
             var newPins = new PinChangedEventArgs();
             newPins.NewPins.Add(new PinDefinition()
             {
-                PinType = EPinType.Input,
-                DataType = EDataType.Boolean,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Logic,
                 IsSource = false,
                 IsTarget = true,
                 Name = Resources.GPIOInput,
@@ -59,9 +59,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = Resources.CurrentGPIO,
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.Write,
-                PropertyUsage = EPropertyUsage.ValuesMustMatch
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             Configure(this, newProps);
         }
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = Resources.ProfileIsUpdated,
                 Value = true,
-                PropertyType = EPluginPropertyType.Internal,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = Resources.CurrentGPIO,
                     OwnerUid = Uid,
                     Value = _selectedGPIOProperty,
-                    UpdateDirection = EPropertyUpdateDirection.Write,
-                    PropertyType = EPluginPropertyType.Text
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -128,8 +128,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = Resources.ReleasedChannel,
                 Value = SelectedChannel,
-                PropertyType = EPluginPropertyType.Internal,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(args);
         }
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Process;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion Public Properties
 
@@ -201,8 +201,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = Resources.CurrentGPIO,
                     OwnerUid = Uid,
                     Value = SelectedChannel,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyType = EPluginPropertyType.Internal
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -233,16 +233,16 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = Resources.CurrentGPIO,
                         OwnerUid = Uid,
                         Value = SelectedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                        PropertyType = EPluginPropertyType.Internal
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                     props.UpdatedProperties.Add(new PluginProperty()
                     {
                         Name = Resources.ReleasedChannel,
                         OwnerUid = Uid,
                         Value = ReleasedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                        PropertyType = EPluginPropertyType.Internal
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                 }
 

@@ -31,8 +31,8 @@ namespace DortaTor.Plugins.Algorithms.IO
             // audio channel.
             pinChangedEventArgs_0.NewPins.Add(new PinDefinition()
             {
-                PinType = EPinType.Generic,
-                DataType = EDataType.Int32,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsSource = true,
                 IsTarget = false,
                 Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(1016),
@@ -51,9 +51,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = "SelectedChannel",
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.RW,
-                UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-                PropertyUsage = EPropertyUsage.Serialized | EPropertyUsage.Visible
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             this.Configure(this, args);
 
@@ -79,8 +79,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = "FinishUpdates",
                 Value = true,
-                PropertyType = EPluginPropertyType.RO,
-                UpdateDirection = EPropertyUpdateDirection.PluginToEntity,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             NotifyPropertyChanged(args);
@@ -101,8 +101,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = "SelectedChannel",
                     OwnerUid = this.Uid,
                     Value = this._sineWave,
-                    UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-                    PropertyType = EPluginPropertyType.RW,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                 });
 
             }
@@ -122,8 +122,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = "ReleasedChannel",
                 Value = SelectedChannel,
-                PropertyType = EPluginPropertyType.RO,
-                UpdateDirection = EPropertyUpdateDirection.PluginToEntity,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             NotifyPropertyChanged(args);
@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         public override string ComputeReference { get { return null; } }
 
         /// <inheritdoc/>
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Process; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         private void ConfigurePropertiesFromUi(PluginPropertyChangedEventArgs args)
         {
@@ -221,8 +221,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = "SelectedChannel",
                     OwnerUid = this.Uid,
                     Value = this.SelectedChannel,
-                    UpdateDirection = EPropertyUpdateDirection.PluginToEntity,
-                    PropertyType = EPluginPropertyType.RO,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                 });
             }
 
@@ -253,8 +253,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "SelectedChannel",
                         OwnerUid = this.Uid,
                         Value = this.SelectedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToEntity,
-                        PropertyType = EPluginPropertyType.RO,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
                     });
 
                     newServiceargs.UpdatedProperties.Add(new PluginProperty()
@@ -262,8 +262,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = "ReleasedChannel",
                         OwnerUid = this.Uid,
                         Value = this.ReleasedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToEntity,
-                        PropertyType = EPluginPropertyType.RO
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                 }
 

@@ -55,8 +55,8 @@ namespace DortaTor.Plugins.Algorithms.IO
 
             pinChangeArgs.NewPins.Add(new PinDefinition()
             {
-                PinType = EPinType.PassiveInputAndOutput,
-                DataType = EDataType.Sample,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsSource = false,
                 IsTarget = true,
                 Name = "IN",
@@ -78,9 +78,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = this.Uid,
                 Name = "GpoOutputSelect",
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.Enum,
-                UpdateDirection = EPropertyUpdateDirection.BidRectetional,
-                PropertyUsage = EPropertyUsage.MenuItem | EPropertyUsage.ContextMenu
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
 
             Configure(this, propertyUpdateArgs);
@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     OwnerUid = this.Uid,
                     Name = "GpoRuntimeUpdate",
                     Value = true,
-                    PropertyType = EPluginPropertyType.String,
-                    UpdateDirection = EPropertyUpdateDirection.Outgoing
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
                 });
 
             NotifyPropertyChanged(pluginPropertyUpdate);
@@ -133,8 +133,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                             Name = "GpoOutputSelect",
                             OwnerUid = this.Uid,
                             Value = ActiveChannelName,
-                            UpdateDirection = EPropertyUpdateDirection.BidRectetional,
-                            PropertyType = EPluginPropertyType.Enum
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         });
             }
 
@@ -153,8 +153,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         OwnerUid = this.Uid,
                         Name = "GpoReleaseChannel",
                         Value = SelectedChannel,
-                        PropertyType = EPluginPropertyType.String,
-                        UpdateDirection = EPropertyUpdateDirection.Outgoing
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
                     });
 
             NotifyPropertyChanged(pluginPropertyUpdateArgs);
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         public override string ComputeReference => null;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.FixedNumberOfPins;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         #endregion
 
@@ -221,8 +221,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                             Name = "GpoOutputSelect",
                             OwnerUid = Uid,
                             Value = SelectedChannel,
-                            UpdateDirection = EPropertyUpdateDirection.Outgoing,
-                            PropertyType = EPluginPropertyType.String
+                            UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         }
                     );
             }
@@ -255,8 +255,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                             Name = "GpoOutputSelect",
                             OwnerUid = Uid,
                             Value = SelectedChannel,
-                            UpdateDirection = EPropertyUpdateDirection.Outgoing,
-                            PropertyType = EPluginPropertyType.String
+                            UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         }
                     );
 
@@ -268,8 +268,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                             Name = "GpoReleaseChannel",
                             OwnerUid = Uid,
                             Value = ReleasedChannel,
-                            UpdateDirection = EPropertyUpdateDirection.Outgoing,
-                            PropertyType = EPluginPropertyType.String
+                            UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                            PropertyType = EPluginPropertyType.PluginSpecific
                         }
                     );
                 }

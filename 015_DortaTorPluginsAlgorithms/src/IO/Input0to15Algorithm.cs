@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Input_" + i.ToString(),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Double,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = ChannelEnabled[i - _channelOffset],
@@ -65,13 +65,13 @@ namespace DortaTor.Plugins.Algorithms.IO
             for (int i = 0; i < 2; i++)
             {
                 ChannelEnabled[i - _channelOffset] = true;
-                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.EditableInstance });
+                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             for (int i = 2; i < 16; i++)
             {
                 ChannelEnabled[i - _channelOffset] = false;
-                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + i.ToString(), Value = false, PropertyUsage = EPropertyUsage.EditableInstance });
+                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + i.ToString(), Value = false, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             Configure(this, pluginPropertyChangedEventArgs);
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Special;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption { get { return "Input0 - Input15"; } }
 
@@ -130,8 +130,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "PinsCreated",
                 Value = true,
-                PropertyType = EPluginPropertyType.Configuration,
-                UpdateDirection = EPropertyUpdateDirection.Target
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(pluginPropertyChangedEventArgs);
@@ -154,8 +154,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = nameof(_pinsCreated),
                     OwnerUid = Uid,
                     Value = true,
-                    UpdateDirection = EPropertyUpdateDirection.Target,
-                    PropertyType = EPluginPropertyType.Configuration
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
                 _propertiesUpdated = false;
             }
@@ -176,8 +176,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 Name = nameof(_pinsCreated),
                 OwnerUid = Uid,
                 Value = (_propertiesUpdated ? true : false),
-                UpdateDirection = EPropertyUpdateDirection.Target,
-                PropertyType = EPluginPropertyType.Configuration
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             NotifyPropertyChanged(args);

@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Input_" + j.ToString(),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Double,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = ChannelEnabled[j - _channelOffset],
@@ -68,13 +68,13 @@ namespace DortaTor.Plugins.Algorithms.IO
             for (int j = 16; j <= 17; j++)
             {
                 ChannelEnabled[j - _channelOffset] = true;
-                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + j.ToString(), Value = true, PropertyUsage = EPropertyUsage.EditableInstance });
+                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + j.ToString(), Value = true, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             for (int j = 18; j < 32; j++)
             {
                 ChannelEnabled[j - _channelOffset] = false;
-                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + j.ToString(), Value = false, PropertyUsage = EPropertyUsage.EditableInstance });
+                pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input" + j.ToString(), Value = false, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             Configure(this, pluginPropertyChangedEventArgs);
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Special;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption { get { return "Input16 - Input31"; } }
 
@@ -131,8 +131,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = "PinsCreated",
                 Value = true,
-                PropertyType = EPluginPropertyType.Configuration,
-                UpdateDirection = EPropertyUpdateDirection.Target
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(pluginPropertyChangedEventArgs);
@@ -154,8 +154,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = nameof(_pinsCreated),
                     OwnerUid = Uid,
                     Value = true,
-                    UpdateDirection = EPropertyUpdateDirection.Target,
-                    PropertyType = EPluginPropertyType.Configuration
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
                 _propertiesUpdated = false;
             }
@@ -176,8 +176,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 Name = nameof(_pinsCreated),
                 OwnerUid = Uid,
                 Value = (_propertiesUpdated ? true : false),
-                UpdateDirection = EPropertyUpdateDirection.Target,
-                PropertyType = EPluginPropertyType.Configuration
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             NotifyPropertyChanged(args);

@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             {
                 // Pins stack down the right edge: index 0 sits at 0.1556 and each next pin is
                 // 0.0662 lower, so index 7 lands near 0.619.
-                pinChanges.NewPins.Add(new PinDefinition { Name = "In " + i, PinType = EPinType.Node, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = ChannelEnabled[i - _startIndex], ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel), RelativePosition = new Position(1, (0.15555555555555556 + (0.06622516556291391 * index++))) });
+                pinChanges.NewPins.Add(new PinDefinition { Name = "In " + i, PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = ChannelEnabled[i - _startIndex], ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel), RelativePosition = new Position(1, (0.15555555555555556 + (0.06622516556291391 * index++))) });
             }
 
             // Pins must exist before the UsePin properties below, because UpdatePinAvailability
@@ -57,13 +57,13 @@ namespace DortaTor.Plugins.Algorithms.IO
                 ChannelEnabled[i - _startIndex] = true;
                 // These properties carry no OwnerUid, so the Configure filter on Uid decides
                 // whether they reach UpdatePinAvailability.
-                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.Invisible });
+                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.None });
             }
 
             for (var i = 34; i < 40; i++)
             {
                 ChannelEnabled[i - _startIndex] = false;
-                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i, Value = false, PropertyUsage = EPropertyUsage.Invisible });
+                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i, Value = false, PropertyUsage = EPropertyUsage.None });
             }
 
             // Every pin change found here goes out in one NotifyPinChange call.
@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Default;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Generic Input 32-39";
 
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var propertyChanges = new PluginPropertyChangedEventArgs();
             // Tells connected blocks this node exists; their UpdateDirectionFlagState reads it to
             // set their own _needsUpdate.
-            propertyChanges.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "IsNodeCreated", Value = true, PropertyType = EPluginPropertyType.CustomProperty, UpdateDirection = EPropertyUpdateDirection.FromTarget });
+            propertyChanges.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "IsNodeCreated", Value = true, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             NotifyPropertyChanged(propertyChanges);
         }
 
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             if (_needsUpdate)
             {
                 args = new PluginPropertyChangedEventArgs();
-                args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = true, UpdateDirection = EPropertyUpdateDirection.FromTarget, PropertyType = EPluginPropertyType.CustomProperty });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = true, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                 _updateDirectionToTarget = false;
             }
             else
@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var args = new PluginPropertyChangedEventArgs();
             // On delete, sends the direction last chosen by GetPropertiesToBeUpdated, or false if
             // that was never called.
-            args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = _updateDirectionToTarget, UpdateDirection = EPropertyUpdateDirection.FromTarget, PropertyType = EPluginPropertyType.CustomProperty });
+            args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = _updateDirectionToTarget, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
             NotifyPropertyChanged(args);
         }
 

@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             {
                 // Vertical offset is 0.1556 plus 0.0662 per index, the same layout as the 32 to 39
                 // block.
-                pinChanges.NewPins.Add(new PinDefinition { Name = "In " + i, PinType = EPinType.Node, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = ChannelEnabled[i - _startIndex], ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel), RelativePosition = new Position(1, (0.15555555555555556 + (0.06622516556291391 * index++))) });
+                pinChanges.NewPins.Add(new PinDefinition { Name = "In " + i, PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = ChannelEnabled[i - _startIndex], ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel), RelativePosition = new Position(1, (0.15555555555555556 + (0.06622516556291391 * index++))) });
             }
 
             // Pins must exist before the UsePin properties, because UpdatePinAvailability writes
@@ -55,13 +55,13 @@ namespace DortaTor.Plugins.Algorithms.IO
             for (var i = 40; i < 42; i++)
             {
                 ChannelEnabled[i - _startIndex] = true;
-                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.Invisible });
+                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i.ToString(), Value = true, PropertyUsage = EPropertyUsage.None });
             }
 
             for (var i = 42; i < 48; i++)
             {
                 ChannelEnabled[i - _startIndex] = false;
-                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i, Value = false, PropertyUsage = EPropertyUsage.Invisible });
+                propertyChanges.NewProperties.Add(new PluginProperty { Name = "UsePin" + i, Value = false, PropertyUsage = EPropertyUsage.None });
             }
 
             Configure(this, propertyChanges);
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Default;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Generic Input 40-47";
 
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var propertyChanges = new PluginPropertyChangedEventArgs();
             // Announces this node to connected blocks, which set their _needsUpdate from this
             // value.
-            propertyChanges.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "IsNodeCreated", Value = true, PropertyType = EPluginPropertyType.CustomProperty, UpdateDirection = EPropertyUpdateDirection.FromTarget });
+            propertyChanges.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "IsNodeCreated", Value = true, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             NotifyPropertyChanged(propertyChanges);
         }
 
@@ -126,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             if (_needsUpdate)
             {
                 args = new PluginPropertyChangedEventArgs();
-                args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = true, UpdateDirection = EPropertyUpdateDirection.FromTarget, PropertyType = EPluginPropertyType.CustomProperty });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = true, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                 _updateDirectionToTarget = false;
             }
             else
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var args = new PluginPropertyChangedEventArgs();
             // Reports false if GetPropertiesToBeUpdated never ran, because the field defaults to
             // false.
-            args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = _updateDirectionToTarget, UpdateDirection = EPropertyUpdateDirection.FromTarget, PropertyType = EPluginPropertyType.CustomProperty });
+            args.UpdatedProperties.Add(new PluginProperty { Name = "UpdateDirectionToTarget", OwnerUid = Uid, Value = _updateDirectionToTarget, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
             NotifyPropertyChanged(args);
         }
 

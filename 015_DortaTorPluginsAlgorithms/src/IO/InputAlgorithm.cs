@@ -53,19 +53,19 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = Constants.KEY_CHANNEL_ACTIVE + i,
                     Value = i < 2,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
                 dataProcessingAlgorithmPropertyArgs.NewProperties.Add(new PluginProperty
                 {
                     Name = Constants.KEY_CHANNEL_GROUNDED + i,
                     Value = false,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
                 dataProcessingAlgorithmPropertyArgs.NewProperties.Add(new PluginProperty
                 {
                     Name = Constants.KEY_CHANNEL_TYPE + i,
                     Value = Constants.CHANNEL_AUDIO,
-                    PropertyUsage = EPropertyUsage.Configurable
+                    PropertyUsage = EPropertyUsage.ModuleSettings
                 });
             }
 
@@ -80,8 +80,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 baseDiagramPluginPinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Constants.KEY_CHANNEL_ACTIVE + i + Constants.KEY_CHANNEL_OUTPUT,
-                    PinType = EPinType.FrameOutput,
-                    DataType = EDataType.Value,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.SubblockOnly;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override int RepCount
         {
             get
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = Constants.KEY_CHANNEL_ACTIVE + number,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     // Each new channel property is added both to the outgoing notification and
                     // directly to the local list, so the duplicate check above sees it when a
@@ -168,35 +168,35 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = Constants.KEY_CHANNEL_ACTIVE + number,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     dataProcessingAlgorithmPropertyArgs.NewProperties.Add(new PluginProperty
                     {
                         Name = Constants.KEY_CHANNEL_GROUNDED + number,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     _pluginProperties.Add(new PluginProperty
                     {
                         Name = Constants.KEY_CHANNEL_GROUNDED + number,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     dataProcessingAlgorithmPropertyArgs.NewProperties.Add(new PluginProperty
                     {
                         Name = Constants.KEY_CHANNEL_TYPE + number,
                         Value = Constants.CHANNEL_AUDIO,
                         OwnerUid = Uid,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     _pluginProperties.Add(new PluginProperty
                     {
                         Name = Constants.KEY_CHANNEL_TYPE + number,
                         Value = Constants.CHANNEL_AUDIO,
                         OwnerUid = Uid,
-                        PropertyUsage = EPropertyUsage.Configurable
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
 
                     dataProcessingAlgorithmPropertyArgs.UpdatedProperties.Add(new PluginProperty
@@ -204,8 +204,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = Constants.KEY_BROWSABLE_PROPERTIES,
                         OwnerUid = Uid,
                         Value = Constants.KEY_CHANNEL_ACTIVE + number,
-                        PropertyType = EPluginPropertyType.Browsing,
-                        UpdateDirection = EPropertyUpdateDirection.PerUCBroadcast
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
 
                     // MaxChannels grows to the highest index plus one, so it can exceed the real
@@ -220,8 +220,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     diagramPluginPinArgs.NewPins.Add(new PinDefinition
                     {
                         Name = item.Name + Constants.KEY_CHANNEL_OUTPUT,
-                        PinType = EPinType.FrameOutput,
-                        DataType = EDataType.Value,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = false,
@@ -261,8 +261,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     pinArgs.NewPins.Add(new PinDefinition
                     {
                         Name = item.Name + Constants.KEY_CHANNEL_OUTPUT,
-                        PinType = EPinType.FrameOutput,
-                        DataType = EDataType.Value,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = (bool) item.Value,
@@ -281,8 +281,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = Constants.KEY_BROWSABLE_PROPERTIES,
                         OwnerUid = Uid,
                         Value = item.Name,
-                        PropertyType = EPluginPropertyType.Browsing,
-                        UpdateDirection = EPropertyUpdateDirection.PerUCBroadcast
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
 
@@ -320,8 +320,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                             : Constants.KEY_BROWSABLE_PROPERTIES_REMOVE,
                         OwnerUid = Uid,
                         Value = item.Name,
-                        PropertyType = EPluginPropertyType.Browsing,
-                        UpdateDirection = EPropertyUpdateDirection.PerUCBroadcast
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
 
@@ -351,8 +351,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = Constants.KEY_BROWSABLE_PROPERTIES_REMOVE,
                         OwnerUid = Uid,
                         Value = item.Name,
-                        PropertyType = EPluginPropertyType.Browsing,
-                        UpdateDirection = EPropertyUpdateDirection.PerUCBroadcast
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
 
@@ -395,8 +395,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = Constants.KEY_FORCE_UPDATE,
                 Value = true,
-                PropertyType = EPluginPropertyType.Browsing,
-                UpdateDirection = EPropertyUpdateDirection.PerUCBroadcast
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(args);
         }
@@ -416,7 +416,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Value = true,
                         OwnerUid = Uid,
                         UpdateDirection = default(EPropertyUpdateDirection),
-                        PropertyType = EPluginPropertyType.File
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
             }
 
@@ -436,8 +436,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     OwnerUid = Uid,
                     Value = Constants.KEY_CHANNEL_ACTIVE +
                             i.ToString(CultureInfo.InvariantCulture),
-                    UpdateDirection = EPropertyUpdateDirection.PerUCBroadcast,
-                    PropertyType = EPluginPropertyType.Browsing
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
 
             NotifyPropertyChanged(args);

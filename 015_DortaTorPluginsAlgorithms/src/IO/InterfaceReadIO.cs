@@ -51,9 +51,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = nameof(SelectedIRChannel),
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.Enum,
-                UpdateDirection = EPropertyUpdateDirection.UIToPlugin,
-                PropertyUsage = EPropertyUsage.Expert
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             Configure(this, propArgs);
@@ -80,8 +80,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = nameof(FinishUpdates),
                 Value = true,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUI
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -102,8 +102,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = nameof(SelectedIRChannel),
                     OwnerUid = Uid,
                     Value = UsedChannel,
-                    UpdateDirection = EPropertyUpdateDirection.UIToPlugin,
-                    PropertyType = EPluginPropertyType.Enum
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -121,8 +121,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 OwnerUid = Uid,
                 Name = nameof(ReleasedChannel),
                 Value = SelectedIRChannel,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUI
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -168,8 +168,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     Name = nameof(SelectedIRChannel),
                     OwnerUid = Uid,
                     Value = SelectedIRChannel,
-                    UpdateDirection = EPropertyUpdateDirection.PluginToUI,
-                    PropertyType = EPluginPropertyType.String
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -200,16 +200,16 @@ namespace DortaTor.Plugins.Algorithms.IO
                         Name = nameof(SelectedIRChannel),
                         OwnerUid = Uid,
                         Value = SelectedIRChannel,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToUI,
-                        PropertyType = EPluginPropertyType.String
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                     tempArgs.UpdatedProperties.Add(new PluginProperty
                     {
                         Name = nameof(ReleasedChannel),
                         OwnerUid = Uid,
                         Value = ReleasedChannel,
-                        UpdateDirection = EPropertyUpdateDirection.PluginToUI,
-                        PropertyType = EPluginPropertyType.String
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyType = EPluginPropertyType.PluginSpecific
                     });
                 }
 
@@ -257,6 +257,6 @@ namespace DortaTor.Plugins.Algorithms.IO
         public override string Description => "IO Read Plugin base class";
         public override string ComputeReference => null;
         public override EProcessingType ProcessingType => processingType;
-        public override EShapeCategory ShapeCategory => EShapeCategory.Values;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
     }
 }

@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = "Audio Frame",
@@ -80,65 +80,65 @@ namespace DortaTor.Plugins.Algorithms.IO
             // Each property below is paired with an abstracted parameter of the same name and
             // initial value. The pairing lets later property updates be copied by name.
             PluginPropertyChangedEventArgs pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "ID", Value = SelectedIWChannel, OwnerUid = Uid, PropertyType = EPluginPropertyType.Dropdown, UpdateDirection = EPropertyUpdateDirection.ToFromPlugin, PropertyUsage = EPropertyUsage.DataContract | EPropertyUsage.Interface });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "ID", Value = SelectedIWChannel, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new StringParameter { Name = "ID", Value = SelectedIWChannel, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Interface_Type", Value = "Interface", OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Interface_Type", Value = "Interface", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new StringParameter { Name = "Interface_Type", Value = "Interface", ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input_Buffer_Count", Value = 1, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input_Buffer_Count", Value = 1, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Input_Buffer_Count", Value = 1, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Buffer_Count", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Buffer_Count", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Output_Buffer_Count", Value = 0, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input_Buffer_Size", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input_Buffer_Size", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Input_Buffer_Size", Value = 0, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Buffer_Size", Value = 400, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Buffer_Size", Value = 400, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Output_Buffer_Size", Value = 400, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Product_Name", Value = "Not Set", OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Product_Name", Value = "Not Set", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new StringParameter { Name = "Product_Name", Value = "Not Set", ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Device_IP", Value = "192.168.0.100", OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Device_IP", Value = "192.168.0.100", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new StringParameter { Name = "Device_IP", Value = "192.168.0.100", ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Interface_Number", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Interface_Number", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Interface_Number", Value = 0, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Index_ID", Value = 3, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Index_ID", Value = 3, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Output_Index_ID", Value = 3, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Sample_Rate", Value = 50, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Sample_Rate", Value = 50, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Sample_Rate", Value = 50, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "CachePriority", Value = 100, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "CachePriority", Value = 100, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "CachePriority", Value = 100, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Interface_Mode", Value = "Mode 0", OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract, ItemSource = new List<object>() { "Mode 0", "Mode 1" } });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Interface_Mode", Value = "Mode 0", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting, ItemSource = new List<object>() { "Mode 0", "Mode 1" } });
             _abstractedParameters.Add(new StringParameter { Name = "Interface_Mode", Value = "Mode 0", ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Channel_Mask", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Channel_Mask", Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Channel_Mask", Value = 0, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "M0_Input_Data_Width", Value = 1, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "M0_Input_Data_Width", Value = 1, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "M0_Input_Data_Width", Value = 1, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "M0_Output_Data_Width", Value = 2, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "M0_Output_Data_Width", Value = 2, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "M0_Output_Data_Width", Value = 2, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input_Single_Frame_Type", Value = 3, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Input_Single_Frame_Type", Value = 3, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Input_Single_Frame_Type", Value = 3, ModuleId = Uid });
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Single_Frame_Type", Value = 6, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "Output_Single_Frame_Type", Value = 6, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             _abstractedParameters.Add(new NumericParameter { Name = "Output_Single_Frame_Type", Value = 6, ModuleId = Uid });
 
             // The property holds the enum value, and its dropdown lists the enum names. The
             // matching parameter stores the numeric value, which Configure later replaces with the
             // index of the selected name.
-            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "M1_Input_Channel_Order", Value = EInterfaceWriteMode.Interleaved, OwnerUid = Uid, PropertyUsage = EPropertyUsage.DataContract | EPropertyUsage.UserInterface, ItemSource = new List<object>(Enum.GetNames(typeof(EInterfaceWriteMode)).ToList()) });
-            _abstractedParameters.Add(new NumericParameter { Name = "M1_Input_Channel_Order", Value = (double)EInterfaceWriteMode.Interleaved, ModuleId = Uid });
+            pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { Name = "M1_Input_Channel_Order", Value = EInterfaceWriteMode.ValueChange, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting, ItemSource = new List<object>(Enum.GetNames(typeof(EInterfaceWriteMode)).ToList()) });
+            _abstractedParameters.Add(new NumericParameter { Name = "M1_Input_Channel_Order", Value = (double)EInterfaceWriteMode.ValueChange, ModuleId = Uid });
 
             // Channel_Number_Display exists both as an abstracted parameter and as a module
             // parameter. The register-map handler writes the same computed value to both.
@@ -146,16 +146,16 @@ namespace DortaTor.Plugins.Algorithms.IO
             _abstractedParameters.Add(new NumericParameter { Name = "ISP_IW0_Enable", Value = (double)StackBase, ModuleId = Uid });
             _abstractedParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate", Value = (double)48000, ModuleId = Uid });
 
-            _moduleParameters.Add(new NumericParameter { Name = "Channel_Number_Display", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32, Group = "Interface Channel Parameters" });
-            _moduleParameters.Add(new NumericParameter { Name = "ADC Analog Gain", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_0", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_1", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_2", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_3", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_4", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_5", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_6", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
-            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_7", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Int32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Channel_Number_Display", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32, Group = "Interface Channel Parameters" });
+            _moduleParameters.Add(new NumericParameter { Name = "ADC Analog Gain", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_0", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_1", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_2", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_3", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_4", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_5", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_6", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate_7", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
 
             // All properties are submitted in one batch, so Configure takes the new-properties
             // path once for them all.
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         }
 
         //Properties
-        public override EShapeCategory ShapeCategory => EShapeCategory.Pass;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string ComputeReference => "ComputeReference.dll";
 
@@ -208,7 +208,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                         pinChangedEventArgs.NewPins.Add(new PinDefinition
                         {
                             PinType = EPinType.Analog,
-                            DataType = EDataType.Int32,
+                            DataType = EDataType.Control,
                             IsSource = false,
                             IsTarget = true,
                             Name = "Sampling Clock",
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                             pinChangedEventArgs.NewPins.Add(new PinDefinition
                             {
                                 PinType = EPinType.Analog,
-                                DataType = EDataType.Int32,
+                                DataType = EDataType.Control,
                                 IsSource = false,
                                 IsTarget = true,
                                 Name = "Sampling Clock",
@@ -287,7 +287,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var newProperties = new PluginPropertyChangedEventArgs();
             // The finishProperty flag tells the host that this block's batch of updates is
             // complete.
-            newProperties.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "finishProperty", Value = true, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.FromPlugin });
+            newProperties.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "finishProperty", Value = true, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             this.NotifyPropertyChanged(newProperties);
         }
 
@@ -300,7 +300,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             if (!string.IsNullOrEmpty(_iwMessage))
             {
                 newProperties = new PluginPropertyChangedEventArgs();
-                newProperties.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = _iwMessage, UpdateDirection = EPropertyUpdateDirection.ToFromPlugin, PropertyType = EPluginPropertyType.Dropdown });
+                newProperties.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = _iwMessage, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
             }
 
             return newProperties;
@@ -311,7 +311,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var newProperties = new PluginPropertyChangedEventArgs();
             // On delete, the currently selected channel is published as released so it can be
             // claimed again.
-            newProperties.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "releaseProperty", Value = SelectedIWChannel, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.FromPlugin });
+            newProperties.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "releaseProperty", Value = SelectedIWChannel, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             this.NotifyPropertyChanged(newProperties);
         }
 
@@ -343,7 +343,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 // The ID is echoed back from the plugin, and the channel-number parameter is bound
                 // to this interface's register-map entry. The key uses InterfaceNumber, so it
                 // depends on the ID that was just stored.
-                returnValue.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = SelectedIWChannel, UpdateDirection = EPropertyUpdateDirection.FromPlugin, PropertyType = EPluginPropertyType.Normal });
+                returnValue.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = SelectedIWChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                 (_moduleParameters.SingleOrDefault(t => { return t.Name == "Channel_Number_Display"; }) as NumericParameter).AddressMapKey = "ADI_REGMAP.IFFT[" + InterfaceNumber.ToString() + "].IFFT_CHANNEL_SELECTION";
             }
 
@@ -367,8 +367,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                     ReleasedIWChannel = SelectedIWChannel;
                     SelectedIWChannel = args.UpdatedProperties.Single(t => { return t.Name.Contains("ID"); }).Value.ToString();
 
-                    returnValue.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = SelectedIWChannel, UpdateDirection = EPropertyUpdateDirection.FromPlugin, PropertyType = EPluginPropertyType.Normal });
-                    returnValue.UpdatedProperties.Add(new PluginProperty { Name = "releaseProperty", OwnerUid = Uid, Value = ReleasedIWChannel, UpdateDirection = EPropertyUpdateDirection.FromPlugin, PropertyType = EPluginPropertyType.Normal });
+                    returnValue.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = SelectedIWChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
+                    returnValue.UpdatedProperties.Add(new PluginProperty { Name = "releaseProperty", OwnerUid = Uid, Value = ReleasedIWChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                 }
 
                 (_moduleParameters.SingleOrDefault(t => { return t.Name == "Channel_Number_Display"; }) as NumericParameter).AddressMapKey = "ADI_REGMAP.IFFT[" + InterfaceNumber.ToString() + "].IFFT_CHANNEL_SELECTION";

@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var update = new PinChangedEventArgs();
             update.NewPins.Add(new PinDefinition
             {
-                PinType = EPinType.Analog, DataType = EDataType.Sample, IsSource = false, IsTarget = true, Name = "Data",
+                PinType = EPinType.Analog, DataType = EDataType.Audio, IsSource = false, IsTarget = true, Name = "Data",
                 IsEnabled = true, RelativePosition = new Position(0, 0.5),
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)
             });
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             // The selection property is hidden and starts empty. Passing it through Configure runs
             // ConfigureFromHostAppObjectChanged, so SelectedChannel is set to empty and a ToUi
             // notification is sent during construction.
-            update2.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "SelectedChannel", Value = string.Empty, PropertyType = EPluginPropertyType.StringList, UpdateDirection = EPropertyUpdateDirection.FromUi, PropertyUsage = EPropertyUsage.Hidden});
+            update2.NewProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "SelectedChannel", Value = string.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None});
             Configure(this, update2);
         }
 
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         {
             var args = new PluginPropertyChangedEventArgs();
             // Value is the boolean true, although the property type is declared as String.
-            args.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "ProcessingFinished", Value = true, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.ToUi});
+            args.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "ProcessingFinished", Value = true, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel});
             NotifyPropertyChanged(args);
         }
 
@@ -136,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             if (!string.IsNullOrEmpty(SelectedChannel_Name))
             {
                 args = new PluginPropertyChangedEventArgs();
-                args.UpdatedProperties.Add(new PluginProperty { Name = "SelectedChannel", OwnerUid = Uid, Value =SelectedChannel_Name , UpdateDirection = EPropertyUpdateDirection.FromUi, PropertyType = EPluginPropertyType.StringList});
+                args.UpdatedProperties.Add(new PluginProperty { Name = "SelectedChannel", OwnerUid = Uid, Value =SelectedChannel_Name , UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific});
             }
 
             return args;
@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             var update = new PluginPropertyChangedEventArgs();
             // The channel freed by the deletion is the one still selected, not ReleasedChannel,
             // which only holds the channel before the last change.
-            update.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "ReleasedChannel", Value = SelectedChannel, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.ToUi});
+            update.UpdatedProperties.Add(new PluginProperty { OwnerUid = Uid, Name = "ReleasedChannel", Value = SelectedChannel, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel});
             NotifyPropertyChanged(update);
         }
 
@@ -222,13 +222,13 @@ namespace DortaTor.Plugins.Algorithms.IO
         /// <value>
         ///     The type of the processing.
         /// </value>
-        public override EProcessingType ProcessingType { get; } = EProcessingType.Cpu;
+        public override EProcessingType ProcessingType { get; } = EProcessingType.Block;
 
 
         /// <summary>
         ///     Gets the output type of the plugin. The BaseSoftwarePlugin provides the corresponding enumeration
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Output;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Sink;
 
         #endregion
 
@@ -259,7 +259,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 // incoming NewProperties hold more than one entry whose name contains
                 // SelectedChannel, including entries of other owners.
                 SelectedChannel = args.NewProperties.Single(t => t.Name.Contains("SelectedChannel")).Value.ToString();
-                notifyArgs.UpdatedProperties.Add(new PluginProperty { Name = "SelectedChannel", OwnerUid = Uid, Value = SelectedChannel, UpdateDirection = EPropertyUpdateDirection.ToUi, PropertyType = EPluginPropertyType.String });
+                notifyArgs.UpdatedProperties.Add(new PluginProperty { Name = "SelectedChannel", OwnerUid = Uid, Value = SelectedChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
             }
 
             if (notifyArgs.UpdatedProperties.Any()) NotifyPropertyChanged(notifyArgs);
@@ -280,8 +280,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     ReleasedChannel = SelectedChannel;
                     SelectedChannel = args.UpdatedProperties.Single(t => t.Name.Contains("SelectedChannel")).Value.ToString();
-                    notifyArgs.UpdatedProperties.Add(new PluginProperty { Name = "SelectedChannel", OwnerUid = Uid, Value = SelectedChannel, UpdateDirection = EPropertyUpdateDirection.ToUi, PropertyType = EPluginPropertyType.String });
-                    notifyArgs.UpdatedProperties.Add(new PluginProperty { Name = "ReleasedChannel", OwnerUid = Uid, Value = ReleasedChannel, UpdateDirection = EPropertyUpdateDirection.ToUi, PropertyType = EPluginPropertyType.String });
+                    notifyArgs.UpdatedProperties.Add(new PluginProperty { Name = "SelectedChannel", OwnerUid = Uid, Value = SelectedChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
+                    notifyArgs.UpdatedProperties.Add(new PluginProperty { Name = "ReleasedChannel", OwnerUid = Uid, Value = ReleasedChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                 }
 
                 if (notifyArgs.UpdatedProperties.Any()) NotifyPropertyChanged(notifyArgs);

@@ -22,18 +22,18 @@ namespace DortaTor.Plugins.Algorithms.IO
                 Name = "Number of channels packed",
                 Value = _noChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Normal,
-                UpdateDirection = EPropertyUpdateDirection.Get,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "dither_on",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Normal,
-                UpdateDirection = EPropertyUpdateDirection.Get,
-                PropertyUsage = EPropertyUsage.Boolean
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Registering both properties through Configure also builds the pins for the starting
             // single channel.
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         /// <summary>
         /// Gets the Shape of this algorithm in the VisualStudio Diagram
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Oval;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Pack16Bits";
 
@@ -218,7 +218,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Input " + (index * 2).ToString(),
                     PinType = EPinType.Digital,
-                    DataType = EDataType.Wave,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -230,7 +230,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Input " + (index * 2 + 1).ToString(),
                     PinType = EPinType.Digital,
-                    DataType = EDataType.Wave,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -242,7 +242,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 {
                     Name = "Output " + index.ToString(),
                     PinType = EPinType.Digital,
-                    DataType = EDataType.Wave,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.IO
 
             PinDefinition targetPin =
                                         new PinDefinition
-                                        { PinType = EPinType.ChannelSharable,
+                                        { PinType = EPinType.Analog,
                                                         DataType = EDataType.Audio,
                                                         IsSource = false,
                                                         IsTarget = true,
@@ -96,13 +96,13 @@ namespace DortaTor.Plugins.Algorithms.IO
                                                                     Name = "AD2ChannelConsumptionOut",
                                                                     Value = string.Empty,
                                                                     PropertyType =
-                                                                            EPluginPropertyType.String,
+                                                                            EPluginPropertyType.PluginSpecific,
                                                                     UpdateDirection =
                                                                             EPropertyUpdateDirection
-                                                                                    .Outgoing,
+                                                                                    .SamelevelOutput,
                                                                     PropertyUsage =
                                                                             EPropertyUsage
-                                                                                    .CreateProxyAudioDAC
+                                                                                    .UserSetting
                                                                 };
             propertyChanged.NewProperties.Add (chan);
 
@@ -146,9 +146,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                     new PluginProperty { OwnerUid = Uid,
                                                    Name = "UpdateDAC",
                                                    Value = true,
-                                                   PropertyType = EPluginPropertyType.Update,
+                                                   PropertyType = EPluginPropertyType.PluginSpecific,
                                                    UpdateDirection =
-                                                           EPropertyUpdateDirection.Incoming
+                                                           EPropertyUpdateDirection.Samelevel
                                                });
             // Sent on every call, with no condition on whether anything changed.
             NotifyPropertyChanged (updateProperties);
@@ -173,9 +173,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                                                                Value = _boolString,
                                                                UpdateDirection =
                                                                        EPropertyUpdateDirection.
-                                                                               Outgoing,
+                                                                               SamelevelOutput,
                                                                PropertyType =
-                                                                       EPluginPropertyType.String
+                                                                       EPluginPropertyType.PluginSpecific
                                                            });
             }
 
@@ -194,9 +194,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                     new PluginProperty { OwnerUid = Uid,
                                                    Name = "ChannelToRelease",
                                                    Value = SelectedChannel,
-                                                   PropertyType = EPluginPropertyType.Update,
+                                                   PropertyType = EPluginPropertyType.PluginSpecific,
                                                    UpdateDirection =
-                                                           EPropertyUpdateDirection.Incoming
+                                                           EPropertyUpdateDirection.Samelevel
                                                });
             NotifyPropertyChanged (updateProperties);
         }
@@ -299,7 +299,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.VariableSourceSink; }
+            get { return EShapeCategory.Source; }
         }
 
         #endregion
@@ -337,9 +337,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                                                        OwnerUid = Uid,
                                                        Value = SelectedChannel,
                                                        UpdateDirection =
-                                                               EPropertyUpdateDirection.Incoming,
+                                                               EPropertyUpdateDirection.Samelevel,
                                                        PropertyType =
-                                                               EPluginPropertyType.Update
+                                                               EPluginPropertyType.PluginSpecific
                                                    });
             }
 
@@ -375,18 +375,18 @@ namespace DortaTor.Plugins.Algorithms.IO
                                                            OwnerUid = Uid,
                                                            Value = SelectedChannel,
                                                            UpdateDirection =
-                                                                   EPropertyUpdateDirection.Incoming,
+                                                                   EPropertyUpdateDirection.Samelevel,
                                                            PropertyType =
-                                                                   EPluginPropertyType.Update
+                                                                   EPluginPropertyType.PluginSpecific
                                                        });
                     updateProperties.UpdatedProperties.Add (
                             new PluginProperty { Name = "ChannelToRelease",
                                                            OwnerUid = Uid,
                                                            Value = ReleasedChannel,
                                                            UpdateDirection =
-                                                                   EPropertyUpdateDirection.Incoming,
+                                                                   EPropertyUpdateDirection.Samelevel,
                                                            PropertyType =
-                                                                   EPluginPropertyType.Update
+                                                                   EPluginPropertyType.PluginSpecific
                                                        });
                 }
 

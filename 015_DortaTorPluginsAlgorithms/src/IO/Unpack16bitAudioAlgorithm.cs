@@ -35,9 +35,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 Name = nameof(Properties.Resources.NrAudioOut),
                 Value = _numAudioOut,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Normal,
-                UpdateDirection = EPropertyUpdateDirection.UiUpdatesModule,
-                PropertyUsage = EPropertyUsage.Normal | EPropertyUsage.Save | EPropertyUsage.DataCollection
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
 
             // call algo (not plugin) method!!! there is also one in base plugin
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                                                                       CultureInfo.InvariantCulture)
                                                     : 0;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Fixed;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => nameof(Properties.Resources.Unpack_16bit_audio);
 
@@ -230,8 +230,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 pce.NewPins.Add(new PinDefinition
                 {
                     Name = "Pin_" + i.ToString(CultureInfo.CurrentCulture),
-                                PinType = EPinType.Parent,
-                                DataType = EDataType.Float,
+                                PinType = EPinType.Analog,
+                                DataType = EDataType.Control,
                                 IsTarget = true,
                                 IsSource = false,
                                 IsEnabled = true,
@@ -244,8 +244,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 pce.NewPins.Add(new PinDefinition
                 {
                     Name = "Pin_" + (i*2).ToString(CultureInfo.CurrentCulture),
-                                PinType = EPinType.Parent,
-                                DataType = EDataType.Float,
+                                PinType = EPinType.Analog,
+                                DataType = EDataType.Control,
                                 IsTarget = false,
                                 IsSource = true,
                                 IsEnabled = true,
@@ -256,8 +256,8 @@ namespace DortaTor.Plugins.Algorithms.IO
                 pce.NewPins.Add(new PinDefinition
                 {
                     Name = "Pin_" + (i * 2 + 1).ToString(CultureInfo.CurrentCulture),
-                                PinType = EPinType.Parent,
-                                DataType = EDataType.Float,
+                                PinType = EPinType.Analog,
+                                DataType = EDataType.Control,
                                 IsTarget = false,
                                 IsSource = true,
                                 IsEnabled = true,

@@ -82,36 +82,36 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
             // General
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty() { Name = "Number of lanes", Value = this._lanes, PropertyUsage = EPropertyUsage.ItemSourceUpdates, OwnerUid = this.Uid, ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 32) });
-            args.NewProperties.Add(new PluginProperty() { Name = "Programming mode", Value = "Single File", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Processor type", Value = "ASCII", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Download clock rate (kHz)", Value = 10000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Minimum processor clock (MHz)", Value = "Single Mode (40-100MHz)", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "I2C Slave addressing (7-bit Hex)", Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Bus Width", Value = 256, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Start address", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Enable CRC", Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Command type", Value = 2, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Enable direct turnaround", Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "Scan", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
+            args.NewProperties.Add(new PluginProperty() { Name = "Number of lanes", Value = this._lanes, PropertyUsage = EPropertyUsage.UserSetting, OwnerUid = this.Uid, ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 32) });
+            args.NewProperties.Add(new PluginProperty() { Name = "Programming mode", Value = "Single File", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Processor type", Value = "ASCII", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Download clock rate (kHz)", Value = 10000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Minimum processor clock (MHz)", Value = "Single Mode (40-100MHz)", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "I2C Slave addressing (7-bit Hex)", Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Bus Width", Value = 256, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Start address", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Enable CRC", Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Command type", Value = 2, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Enable direct turnaround", Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "Scan", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
 
             // Hidden
-            args.NewProperties.Add(new PluginProperty() { Name = "code_progDeviceAddr_reg", Value = 152, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "code_wrDataAddr_reg", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "code_rdDataAddr_reg", Value = 216, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "wrDataCycCount_reg", Value = 6, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "wrCrcConfig_reg", Value = 199, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "CrcComputeCyc_reg", Value = 5, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
+            args.NewProperties.Add(new PluginProperty() { Name = "code_progDeviceAddr_reg", Value = 152, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "code_wrDataAddr_reg", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "code_rdDataAddr_reg", Value = 216, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "wrDataCycCount_reg", Value = 6, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "wrCrcConfig_reg", Value = 199, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "CrcComputeCyc_reg", Value = 5, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // redMaskData_reg is the value sent as pTest_mcp_wr_cyc in the startup and
             // custom-version parameters.
-            args.NewProperties.Add(new PluginProperty() { Name = "redMaskData_reg", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.DerivedOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "isForcedMode", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-            args.NewProperties.Add(new PluginProperty() { Name = "maxRdIrqPollCyc", Value = 400, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
+            args.NewProperties.Add(new PluginProperty() { Name = "redMaskData_reg", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "isForcedMode", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "maxRdIrqPollCyc", Value = 400, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
 
             for (int i = 0; i < this._lanes; i++)
             {
-                args.NewProperties.Add(new PluginProperty() { Name = "File" + i.ToString(CultureInfo.CurrentCulture), Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-                args.NewProperties.Add(new PluginProperty() { Name = "Mask value" + i.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
+                args.NewProperties.Add(new PluginProperty() { Name = "File" + i.ToString(CultureInfo.CurrentCulture), Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+                args.NewProperties.Add(new PluginProperty() { Name = "Mask value" + i.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
                 args.NewProperties.Add(new PluginProperty() { Name = "isCrcSWactive" + i.ToString(CultureInfo.CurrentCulture), Value = i == 0 ? true : false, OwnerUid = this.Uid });
             }
 
@@ -126,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
         #region properties
         public override string ComputeReference => string.Empty;
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Falls back to 0 when the lane-count property has not been created yet.
         /// </summary>
@@ -216,14 +216,14 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     this._moduleParameters.Clear();
                 }
 
-                this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 // Sends a 512-entry zeroed cfgData array as the initial module state.
                 code_startup = new double[512];
                 for (int i = 0; i < 512; i++) code_startup[i] = (double)0;
-                this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = code_startup, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                this._moduleParameters.Add(new NumericParameter() { Name = "algoType", Value = 1, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = code_startup, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "algoType", Value = 1, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
 
                 // The startup parameters are only sent when this hidden flag is true. Its default
                 // is false.
@@ -233,9 +233,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     int redMaskData_reg = Convert.ToInt32(this._pluginProperties.Single(i => i.Name == "redMaskData_reg").Value, CultureInfo.CurrentCulture);
 
                     //start up
-                    this._moduleParameters.Add(new NumericParameter() { Name = "I3C_SLV_ADDR", Value = code_rdDataAddr_reg << 24, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                    this._moduleParameters.Add(new NumericParameter() { Name = "pTest_mcp_wr_cyc", Value = redMaskData_reg, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                    this._moduleParameters.Add(new NumericParameter() { Name = "controlWord_1", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                    this._moduleParameters.Add(new NumericParameter() { Name = "I3C_SLV_ADDR", Value = code_rdDataAddr_reg << 24, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                    this._moduleParameters.Add(new NumericParameter() { Name = "pTest_mcp_wr_cyc", Value = redMaskData_reg, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                    this._moduleParameters.Add(new NumericParameter() { Name = "controlWord_1", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 }
 
                 this.NotifyTuneEvent(this._moduleParameters);
@@ -266,8 +266,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 // creates. Only lane 0 has CRC active by default.
                 for (int i = prev_laneCount; i < this._lanes; i++)
                 {
-                    n.NewProperties.Add(new PluginProperty() { Name = "File" + i.ToString(CultureInfo.CurrentCulture), Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
-                    n.NewProperties.Add(new PluginProperty() { Name = "Mask value" + i.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.AllUpdates });
+                    n.NewProperties.Add(new PluginProperty() { Name = "File" + i.ToString(CultureInfo.CurrentCulture), Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+                    n.NewProperties.Add(new PluginProperty() { Name = "Mask value" + i.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
                     n.NewProperties.Add(new PluginProperty() { Name = "isCrcSWactive" + i.ToString(CultureInfo.CurrentCulture), Value = i == 0 ? true : false, OwnerUid = this.Uid });
                 }
 
@@ -321,9 +321,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             int code_rdDataAddr_reg = Convert.ToInt32(this._pluginProperties.Single(i => i.Name == "code_rdDataAddr_reg").Value, CultureInfo.CurrentCulture);
             int redMaskData_reg = Convert.ToInt32(this._pluginProperties.Single(i => i.Name == "redMaskData_reg").Value, CultureInfo.CurrentCulture);
 
-            this._moduleParameters.Add(new NumericParameter() { Name = "I3C_SLV_ADDR", Value = code_rdDataAddr_reg << 24, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-            this._moduleParameters.Add(new NumericParameter() { Name = "pTest_mcp_wr_cyc", Value = redMaskData_reg, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-            this._moduleParameters.Add(new NumericParameter() { Name = "controlWord_1", Value = 1, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+            this._moduleParameters.Add(new NumericParameter() { Name = "I3C_SLV_ADDR", Value = code_rdDataAddr_reg << 24, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+            this._moduleParameters.Add(new NumericParameter() { Name = "pTest_mcp_wr_cyc", Value = redMaskData_reg, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+            this._moduleParameters.Add(new NumericParameter() { Name = "controlWord_1", Value = 1, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
             this.NotifyTuneEvent(this._moduleParameters);
         }
 
@@ -361,7 +361,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     for (int x = 0; x < chunkCount; x++)
                     {
                         args = new MessageEventArgs(this.Uid);
-                        args.Messages.Add(new Message("Download Chunk " + x + "...", EMessageType.None));
+                        args.Messages.Add(new Message("Download Chunk " + x + "...", EMessageType.Information));
                         this.OutputMessagesEvent?.Invoke(this, args);
 
                         // Values per chunk: a bus width of 256 divided by 4 bytes per register
@@ -389,15 +389,15 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                             this._parameters.Clear();
                         }
 
-                        this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                        this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                        this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                        this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                         this.NotifyTuneEvent(this._moduleParameters);
 
                         // These pauses give the tune write time to land before the read is
                         // requested, and give the read time to answer before polling starts.
                         Thread.Sleep(20);
 
-                        this._parameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = new double[bytesSize], ModuleId = this.Uid, Mode = EPackageMode.OutPut, DataFormat = EDataFormat.Int32 });
+                        this._parameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = new double[bytesSize], ModuleId = this.Uid, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.Integer32 });
                         this.NotifyReadEvent(this._parameters);
 
                         Thread.Sleep(50);
@@ -494,7 +494,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         else
                         {
                             args = new MessageEventArgs(this.Uid);
-                            args.Messages.Add(new Message("Push action successful", EMessageType.Result_Psynergy_Pass));
+                            args.Messages.Add(new Message("Push action successful", EMessageType.PositiveNotification));
                             this.OutputMessagesEvent?.Invoke(this, args);
                         }
                     }
@@ -516,7 +516,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             for (int i = 0; i < chunkCount; i++)
             {
                 args = new MessageEventArgs(this.Uid);
-                args.Messages.Add(new Message("Download Chunk " + i + "...", EMessageType.None));
+                args.Messages.Add(new Message("Download Chunk " + i + "...", EMessageType.Information));
                 this.OutputMessagesEvent?.Invoke(this, args);
 
                 int bytesSize = this.BusWidth / registerSize;
@@ -536,13 +536,13 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     this._parameters.Clear();
                 }
 
-                this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 this.NotifyTuneEvent(this._moduleParameters);
 
                 Thread.Sleep(20);
 
-                this._parameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = new double[bytesSize], ModuleId = this.Uid, Mode = EPackageMode.OutPut, DataFormat = EDataFormat.Int32 });
+                this._parameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = new double[bytesSize], ModuleId = this.Uid, Mode = EPackageMode.MemWrite, DataFormat = EDataFormat.Integer32 });
 
                 this.NotifyReadEvent(this._parameters);
                 Thread.Sleep(50);
@@ -623,7 +623,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 else
                 {
                     args = new MessageEventArgs(this.Uid);
-                    args.Messages.Add(new Message("Push action successful", EMessageType.Result_Psynergy_Pass));
+                    args.Messages.Add(new Message("Push action successful", EMessageType.PositiveNotification));
                     this.OutputMessagesEvent?.Invoke(this, args);
                 }
             }
@@ -705,7 +705,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     for (int i = 0; i < chunkCount; i++)
                     {
                         args = new MessageEventArgs(this.Uid);
-                        args.Messages.Add(new Message("Download Chunk " + i + "...", EMessageType.None));
+                        args.Messages.Add(new Message("Download Chunk " + i + "...", EMessageType.Information));
                         this.OutputMessagesEvent?.Invoke(this, args);
 
                         int bytesSize = this.BusWidth / registerSize;
@@ -722,16 +722,16 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
                         // Unlike the verify flow, this sends the chunk data itself along with the
                         // address and byte count, and waits a fixed time instead of confirming.
-                        this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = chunkSizedLane1, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                        this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                        this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                        this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = chunkSizedLane1, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                        this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                        this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                         this.NotifyTuneEvent(this._moduleParameters);
                         Thread.Sleep(50);
                     }
                 }
 
                 args = new MessageEventArgs(this.Uid);
-                args.Messages.Add(new Message("Push Complete", EMessageType.Result_Psynergy_Pass));
+                args.Messages.Add(new Message("Push Complete", EMessageType.PositiveNotification));
                 this.OutputMessagesEvent?.Invoke(this, args);
 
                 return;
@@ -741,7 +741,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             for (int i = 0; i < chunkCount; i++)
             {
                 args = new MessageEventArgs(this.Uid);
-                args.Messages.Add(new Message("Download Chunk " + i + "...", EMessageType.None));
+                args.Messages.Add(new Message("Download Chunk " + i + "...", EMessageType.Information));
                 this.OutputMessagesEvent?.Invoke(this, args);
 
                 int bytesSize = this.BusWidth / registerSize;
@@ -756,15 +756,15 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     this._moduleParameters.Clear();
                 }
 
-                this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = chunkSizedLane1, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
-                this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Int32 });
+                this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = chunkSizedLane1, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = address, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
+                this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = bytesSize * registerSize, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 this.NotifyTuneEvent(this._moduleParameters);
                 Thread.Sleep(50);
             }
 
             args = new MessageEventArgs(this.Uid);
-            args.Messages.Add(new Message("Push Complete", EMessageType.Result_Psynergy_Pass));
+            args.Messages.Add(new Message("Push Complete", EMessageType.PositiveNotification));
             this.OutputMessagesEvent?.Invoke(this, args);
 
         }
@@ -793,7 +793,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 if (!File.Exists(x))
                 {
                     args.Messages.Clear();
-                    args.Messages.Add(new Message("File on wrong directory. '" + x + "'.", EMessageType.Result_Psynergy_Fail));
+                    args.Messages.Add(new Message("File on wrong directory. '" + x + "'.", EMessageType.NegativeNotification));
                     this.OutputMessagesEvent?.Invoke(this, args);
                     return null;
                 }
@@ -814,7 +814,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         if (sr == null)
                         {
                             args.Messages.Clear();
-                            args.Messages.Add(new Message("Can't open the file '" + x + "'.", EMessageType.Result_Psynergy_Fail));
+                            args.Messages.Add(new Message("Can't open the file '" + x + "'.", EMessageType.NegativeNotification));
                             this.OutputMessagesEvent?.Invoke(this, args);
                             return null;
                         }
@@ -949,7 +949,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 catch
                 {
                     args.Messages.Clear();
-                    args.Messages.Add(new Message("Cannot open file '" + x + "'.", EMessageType.Result_Psynergy_Fail));
+                    args.Messages.Add(new Message("Cannot open file '" + x + "'.", EMessageType.NegativeNotification));
                     this.OutputMessagesEvent?.Invoke(this, args);
                     return null;
                 }

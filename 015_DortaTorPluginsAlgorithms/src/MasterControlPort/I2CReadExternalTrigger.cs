@@ -22,48 +22,48 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             {
                 Name = "Mode",
                 Value = "MRR",
-                PropertyType = EPluginPropertyType.Hash,
-                PropertyUsage = EPropertyUsage.UiAndCode,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid,
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "I2CAddress",
                 Value = 2,
-                PropertyType = EPluginPropertyType.Hash,
-                PropertyUsage = EPropertyUsage.UiAndCode,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid,
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "WriteMode",
                 Value = "Data_Only",
-                PropertyType = EPluginPropertyType.Hash,
-                PropertyUsage = EPropertyUsage.UiAndCode,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid,
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "NumToWrite",
                 Value = 4,
-                PropertyType = EPluginPropertyType.Hash,
-                PropertyUsage = EPropertyUsage.UiAndCode,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid,
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "DefaultTimeout",
                 Value = 400,
-                PropertyType = EPluginPropertyType.Hash,
-                PropertyUsage = EPropertyUsage.UiAndCode,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid,
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "NumToRead",
                 Value = 2,
-                PropertyType = EPluginPropertyType.Hash,
-                PropertyUsage = EPropertyUsage.UiAndCode,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 OwnerUid = Uid,
             });
 
@@ -76,16 +76,16 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 {
                     Name = "OutputSelect_" + i.ToString(CultureInfo.CurrentCulture),
                     Value = 0,
-                    PropertyType = EPluginPropertyType.Hash,
-                    PropertyUsage = EPropertyUsage.UiAndCode,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     OwnerUid = Uid,
                 });
                 args.NewProperties.Add(new PluginProperty()
                 {
                     Name = "StreamSelect_" + i.ToString(CultureInfo.CurrentCulture),
                     Value = 0,
-                    PropertyType = EPluginPropertyType.Hash,
-                    PropertyUsage = EPropertyUsage.UiAndCode,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     OwnerUid = Uid,
                 });
             }
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
         public override string ComputeReference => "MCP.I2CReadExternalTrigger";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.ModuleToModule;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -190,7 +190,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         Name = "OutputSelect",
                         Values = new double[_numRead],
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Int
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
                 else if (p.Name.Contains("Select_"))
@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                             Name = "NumToWrite",
                             Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture),
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Int
+                            DataFormat = EDataFormat.Integer32
                         });
                     }
                     else if (p.Name == "DefaultTimeout")
@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                             Name = "Timeout",
                             Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture),
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Int
+                            DataFormat = EDataFormat.Integer32
                         });
                     }
                     else if (p.Name == "I2CAddress")
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                             Name = "I2CAddress",
                             Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture),
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Int
+                            DataFormat = EDataFormat.Integer32
                         });
                     }
                 }
@@ -294,16 +294,16 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     {
                         Name = "OutputSelect_" + i.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
-                        PropertyType = EPluginPropertyType.Hash,
-                        PropertyUsage = EPropertyUsage.UiAndCode,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         OwnerUid = Uid,
                     });
                     args.NewProperties.Add(new PluginProperty()
                     {
                         Name = "StreamSelect_" + i.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
-                        PropertyType = EPluginPropertyType.Hash,
-                        PropertyUsage = EPropertyUsage.UiAndCode,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         OwnerUid = Uid,
                     });
                 }
@@ -401,8 +401,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 args.NewPins.Add(new PinDefinition()
                 {
                     Name = "Output " + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.ActiveLow,
-                    DataType = EDataType.Array,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

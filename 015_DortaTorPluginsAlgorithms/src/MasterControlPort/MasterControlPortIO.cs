@@ -40,29 +40,29 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
         {
             //Configure the plugin
             PluginPropertyChangedEventArgs properties = new PluginPropertyChangedEventArgs();
-            properties.NewProperties.Add(new PluginProperty { Name = CHIP_FILENAME, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = CHIP_INDEX, Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_TYPE, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_OPERATION_FREQUENCY, Value = 400, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_IO_PINS, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_OUTPUT_VALUE, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_INPUT_VALUE, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MESSAGING_INPUT_PIN, Value = "MIN", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR_CONTROL, Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR, Value = 100, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_HARDWARE_PROPERTIES_FILENAME, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_ENABLE_INTERRUPTS, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORES, Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_ENABLE_WATCHDOG, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_WATCHDOG_TIMEOUT_MS, Value = 6, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = MESSAGING_STATUS_RETRIEVAL_INTERVAL_SEC, Value = "0", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = SUPPORTED_DATA_FORMATS, Value = String.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Hidden });
+            properties.NewProperties.Add(new PluginProperty { Name = CHIP_FILENAME, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = CHIP_INDEX, Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_TYPE, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_OPERATION_FREQUENCY, Value = 400, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_IO_PINS, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_OUTPUT_VALUE, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_INPUT_VALUE, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MESSAGING_INPUT_PIN, Value = "MIN", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR_CONTROL, Value = 3, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORE_CLOCK_FACTOR, Value = 100, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_HARDWARE_PROPERTIES_FILENAME, Value = "", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_ENABLE_INTERRUPTS, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_CORES, Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_ENABLE_WATCHDOG, Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MASTER_CONTROL_PORT_WATCHDOG_TIMEOUT_MS, Value = 6, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = MESSAGING_STATUS_RETRIEVAL_INTERVAL_SEC, Value = "0", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = SUPPORTED_DATA_FORMATS, Value = String.Empty, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.None });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = DATABUFFER_REFILL_MODE,
                 Value = "Cyclic",
                 OwnerUid = this.Uid,
-                PropertyUsage = EPropertyUsage.Enum,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object>() { "Cyclic", "Single-Pass" }
             });
 
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.RectangularBlockWithProperties;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string ComputeReference => string.Empty;
 
@@ -96,8 +96,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     Name = UPDATE_STATUS,
                     Value = -1,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.Set
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             NotifyPropertyChanged(properties);
         }
@@ -113,8 +113,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     Name = UPDATE_STATUS,
                     Value = 999,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.Set
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             NotifyPropertyChanged(properties);
@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
         {
             base.Configure(sender, args);
 
-            if (args.UpdatedProperties.Any(_ => _.Name.Contains(UPDATE_STATUS) && _.PropertyType == EPluginPropertyType.Int))
+            if (args.UpdatedProperties.Any(_ => _.Name.Contains(UPDATE_STATUS) && _.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 var properties = new PluginPropertyChangedEventArgs();
 
@@ -186,8 +186,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         Name = UPDATE_STATUS,
                         Value = _pluginProperties.Single(_ => _.Name == MASTER_CONTROL_PORT_TYPE).Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Int,
-                        UpdateDirection = EPropertyUpdateDirection.Set
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 NotifyPropertyChanged(properties);
             }

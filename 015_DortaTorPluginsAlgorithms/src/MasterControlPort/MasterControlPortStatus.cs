@@ -16,8 +16,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "IN",
-                PinType = EPinType.Channel,
-                DataType = EDataType.Int,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -29,8 +29,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "EVENT",
-                PinType = EPinType.Channel,
-                DataType = EDataType.Int,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "OUT",
-                PinType = EPinType.Channel,
-                DataType = EDataType.Int,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.RectangularBlockWithProperties;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "MCP I/O";
         public override string UiReference => "MasterControlPortViews|MasterControlPortViewModels|MasterControlPortStatus.xaml";

@@ -44,30 +44,30 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             // be deserialized before any mode is added.
             serializedString = JsonConvert.SerializeObject(modeData, serializerSettings);
             PluginPropertyChangedEventArgs pPEA = new PluginPropertyChangedEventArgs();
-            pPEA.NewProperties.Add(AddPluginProperty("I2C Speed", 1048576, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("SPI Mode", "Mode 3", EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("SPI/I2C Selection", 256, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("SPI Frequency", 10000, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("SPI/I2C R/W Address", 3, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("Interface Type", "SPI", EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("SPI/I2C Register Ptr Bytes", 3, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("CRC", 0, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("Device Address", "", EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("Supported Mode", "O", EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("I2C Stop", "Repeated Start", EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("Have Defaults", true, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("Temp Code2", true, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
+            pPEA.NewProperties.Add(AddPluginProperty("I2C Speed", 1048576, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("SPI Mode", "Mode 3", EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("SPI/I2C Selection", 256, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("SPI Frequency", 10000, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("SPI/I2C R/W Address", 3, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("Interface Type", "SPI", EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("SPI/I2C Register Ptr Bytes", 3, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("CRC", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("Device Address", "", EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("Supported Mode", "O", EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("I2C Stop", "Repeated Start", EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("Have Defaults", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("Temp Code2", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             // MsAhte holds the selected mode index, StrINteger holds the serialized modes, and
             // Toggle triggers a send.
-            pPEA.NewProperties.Add(AddPluginProperty("MsAhte", 0, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("StrINteger", serializedString, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("Toggle", false, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
-            pPEA.NewProperties.Add(AddPluginProperty("IsRepeatedStart", false, EPluginPropertyType.PLUGIN, EPropertyUsage.INTERNAL));
+            pPEA.NewProperties.Add(AddPluginProperty("MsAhte", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("StrINteger", serializedString, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("Toggle", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            pPEA.NewProperties.Add(AddPluginProperty("IsRepeatedStart", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             // Registering the properties through Configure runs the same path as a later update.
             // The new properties are not updated entries, so none of the branches fire.
             Configure(this, pPEA);
             PinChangedEventArgs pCEA = new PinChangedEventArgs();
-            pCEA.NewPins.Add(InsertPin("USB (Blank)", true, new Position(0, 0.5), EPinType.CONNECTED, EDataType.NUMERIC));
+            pCEA.NewPins.Add(InsertPin("USB (Blank)", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
             Configure(this, pCEA);
         }
 
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
         {
             get
             {
-                return EShapeCategory.GROUP_BOX;
+                return EShapeCategory.NonProcessing;
             }
         }
 
@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 {
                     if (item.Name == "IsRepeatedStart")
                     {
-                        ApplicationEventArgs appEA = new ApplicationEventArgs(EApplicationEventType.SEND_PLUGIN_DATA_TOKEN_TO_APP, base.Uid);
+                        ApplicationEventArgs appEA = new ApplicationEventArgs(EApplicationEventType.Default, base.Uid);
                         base.NotifyApplicationOperationEvent(this, appEA);
                         // serialized still holds the value from the previous external
                         // IsRepeatedStart update, because the assignment below runs after this
@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     }
                 }
             }
-            else if (args.UpdatedProperties.Any(i => i.PropertyType == EPluginPropertyType.PROPAGATED))
+            else if (args.UpdatedProperties.Any(i => i.PropertyType == EPluginPropertyType.Hierarchical))
             {
                 foreach (PluginProperty item in args.UpdatedProperties)
                 {
@@ -513,12 +513,12 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     Protocol = EPartProtocol.I2C,
                     RegisterByteLength = item.ByteLength,
                     PacketSender = item.Sender,
-                    Mode = EPackageMode.READ_WRITE,
-                    DataFormat = EDataFormat.HEX,
-                    PayloadType = EPayloadType.PARAM_DATA,
+                    Mode = EPackageMode.MemWrite,
+                    DataFormat = EDataFormat.Hexadecimal,
+                    PayloadType = EPayloadType.Data,
                     DeviceID = 0,
                     AddressByteLength = 2,
-                    PackSenderType = ESenderType.SPECIFICIC,
+                    PackSenderType = ESenderType.Shape,
                 };
 
                 foreach (string item1 in item.Data.Replace(" ", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -562,8 +562,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 OwnerUid = Uid,
                 Name = $"IsDeleteReceived {Uid}",
                 Value = true,
-                PropertyType = EPluginPropertyType.PROPAGATED,
-                UpdateDirection = EPropertyUpdateDirection.OUT
+                PropertyType = EPluginPropertyType.Hierarchical,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(pPEA);
         }
@@ -612,8 +612,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     OwnerUid = Uid,
                     Name = "Toggle",
                     Value = true,
-                    PropertyType = EPluginPropertyType.PROPAGATED,
-                    UpdateDirection = EPropertyUpdateDirection.OUT
+                    PropertyType = EPluginPropertyType.Hierarchical,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 NotifyPropertyChanged(pPEA);
             }

@@ -28,14 +28,14 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             args.NewProperties.Add(new PluginProperty() { Name = "id", Value = 100, OwnerUid = Uid });
             // Properties marked ViewModelOnly keep this usage flag, while id, source, target,
             // count, read-amount and repeat use the default usage.
-            args.NewProperties.Add(new PluginProperty() { Name = "read-interval-us", Value = "0.001", OwnerUid = Uid, PropertyUsage = EPropertyUsage.ViewModelOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "read-spi-address", Value = "0x2000", OwnerUid = Uid, PropertyUsage = EPropertyUsage.ViewModelOnly });
-            args.NewProperties.Add(new PluginProperty() { Name = "read-int-source", Value = 0, OwnerUid = Uid , PropertyUsage = EPropertyUsage.ViewModelOnly});
+            args.NewProperties.Add(new PluginProperty() { Name = "read-interval-us", Value = "0.001", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "read-spi-address", Value = "0x2000", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty() { Name = "read-int-source", Value = 0, OwnerUid = Uid , PropertyUsage = EPropertyUsage.UserSetting});
             args.NewProperties.Add(new PluginProperty() { Name = "source", Value = 1, OwnerUid = Uid });
             args.NewProperties.Add(new PluginProperty() { Name = "target", Value = 2, OwnerUid = Uid });
             args.NewProperties.Add(new PluginProperty() { Name = "count", Value = 1, OwnerUid = Uid });
             args.NewProperties.Add(new PluginProperty() { Name = "read-amount", Value = 1, OwnerUid = Uid });
-            args.NewProperties.Add(new PluginProperty() { Name = "accumulate", Value = 0, OwnerUid = Uid , PropertyUsage = EPropertyUsage.ViewModelOnly});
+            args.NewProperties.Add(new PluginProperty() { Name = "accumulate", Value = 0, OwnerUid = Uid , PropertyUsage = EPropertyUsage.UserSetting});
             args.NewProperties.Add(new PluginProperty() { Name = "repeat", Value = 0, OwnerUid = Uid });
 
             // Properties are configured before the pin, so the base class already holds the
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
             // This is the block's only pin, a source that emits INT32 multichannel data. It sits
             // at relative position (1, 0.5), the middle of the right edge.
-            inConfig.NewPins.Add(new PinDefinition() { Name = "out1", PinType = EPinType.MultiChannel, DataType = EDataType.INT32, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            inConfig.NewPins.Add(new PinDefinition() { Name = "out1", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
 
             Configure(this, inConfig);
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
         {
             get
             {
-                return EShapeCategory.EEG;             
+                return EShapeCategory.Processing;             
             }
         }
         
@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         // carries the hardware name "ModuleId". Both start from the same converted
                         // value.
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "ModuleId", ModuleId = Uid, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "ModuleId", ModuleId = Uid, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "read-interval-us")
@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         _abstractedParameters.Add(new StringParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToString(p.Value, CultureInfo.CurrentCulture) });
                         // The interval stays a string in the abstracted list, so "0.001" is kept
                         // as typed and is never parsed here with the culture's decimal separator.
-                        _moduleParameters.Add(new NumericParameter() { Name = "ReadInterval", ModuleId = Uid, DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "ReadInterval", ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "read-spi-address")
@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         // going to even (2.5 becomes 2). It throws for text that isn't an integer
                         // and for values outside the Int32 range.
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "ReadIntSource", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "ReadIntSource", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "source")
@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     if (!_abstractedParameters.Any(t => t.Name == p.Name))
                     {
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "Source", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "Source", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "target")
@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     if (!_abstractedParameters.Any(t => t.Name == p.Name))
                     {
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "Target", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "Target", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "count")
@@ -228,7 +228,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     if (!_abstractedParameters.Any(t => t.Name == p.Name))
                     {
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "Count", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "Count", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "read-amount")
@@ -236,7 +236,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     if (!_abstractedParameters.Any(t => t.Name == p.Name))
                     {
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "ReadAmount", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "ReadAmount", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
                 else if (p.Name == "accumulate")
@@ -244,7 +244,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     if (!_abstractedParameters.Any(t => t.Name == p.Name))
                     {
                         _abstractedParameters.Add(new NumericParameter() { Name = p.Name, ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture) });
-                        _moduleParameters.Add(new NumericParameter() { Name = "Accumulate", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.STRING });
+                        _moduleParameters.Add(new NumericParameter() { Name = "Accumulate", ModuleId = Uid, Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture), DataFormat = EDataFormat.TargetDefined });
                     }
                 }
             }

@@ -22,29 +22,29 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             // The two control inputs are always the first two pins; ConfigurePinStates relies on
             // indices 0 and 1 and on anything after them being outputs it created.
-            pinArgs.NewPins.Add(new PinDefinition() { Name = "SampleInControl", PinType = EPinType.Input, DataType = EDataType.Continuous, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.33),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition() { Name = "WavControl", PinType = EPinType.Input, DataType = EDataType.Continuous, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.66),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = "SampleInControl", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.33),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = "WavControl", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.66),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             this.Configure(this, pinArgs);
 
             PluginPropertyChangedEventArgs argsSelf = new PluginPropertyChangedEventArgs();
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SoundFiles", Value = this.maxSoundFiles, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleRate", Value = 2, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleRatePlay", Value = "High Accuracy", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleSize", Value = 10000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleSizePlayString", Value = "10000 (151.5 Seconds)", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SelectFile", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "BitDepthPlayString", Value = 2, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "StartOffset", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "NumChanna", Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "FilePathDisplay", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "Looping", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Hidden });
-            argsSelf.NewProperties.Add(new PluginProperty() { Name = "FilePathHeight", Value = 32, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SoundFiles", Value = this.maxSoundFiles, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleRate", Value = 2, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleRatePlay", Value = "High Accuracy", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleSize", Value = 10000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SampleSizePlayString", Value = "10000 (151.5 Seconds)", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "SelectFile", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "BitDepthPlayString", Value = 2, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "StartOffset", Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "NumChanna", Value = 1, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "FilePathDisplay", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "Looping", Value = false, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.None });
+            argsSelf.NewProperties.Add(new PluginProperty() { Name = "FilePathHeight", Value = 32, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // One URL and one width setting per file, numbered from zero; UpdateProperties extends
             // or trims this same numbering when the file count changes.
             for (int i = 0; i < this.maxSoundFiles; i++)
             {
-                argsSelf.NewProperties.Add(new PluginProperty() { Name = "EditorURL" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-                argsSelf.NewProperties.Add(new PluginProperty() { Name = "EditorControlWidth" + i.ToString(CultureInfo.CurrentCulture), Value = 192000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
+                argsSelf.NewProperties.Add(new PluginProperty() { Name = "EditorURL" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+                argsSelf.NewProperties.Add(new PluginProperty() { Name = "EditorControlWidth" + i.ToString(CultureInfo.CurrentCulture), Value = 192000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             }
 
             this.Configure(this, argsSelf);
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.BlockDiagram; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override int RepCount
@@ -167,12 +167,12 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
                     if (!this._moduleParameters.Any(t => t.Name == "MasterEditorURL" + num.ToString() + "1"))
                     {
-                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + num.ToString() + "1", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hex });
+                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + num.ToString() + "1", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hexadecimal });
                     }
 
                     if (!this._moduleParameters.Any(t => t.Name == "MasterEditorURL" + num.ToString() + "2"))
                     {
-                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + num.ToString() + "2", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hex });
+                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + num.ToString() + "2", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hexadecimal });
                     }
                 }
                 else if (p.Name == "SampleRate" || p.Name == "FilePathDisplay")
@@ -215,8 +215,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 var newPropertyAdded = new PluginPropertyChangedEventArgs();
                 for (var j = oldNumbOfChan; j < this.maxSoundFiles; j++)
                 {
-                    newPropertyAdded.NewProperties.Add(new PluginProperty() { Name = "EditorURL" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
-                    newPropertyAdded.NewProperties.Add(new PluginProperty() { Name = "EditorControlWidth" + j.ToString(CultureInfo.CurrentCulture), Value = 192000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.Visible });
+                    newPropertyAdded.NewProperties.Add(new PluginProperty() { Name = "EditorURL" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+                    newPropertyAdded.NewProperties.Add(new PluginProperty() { Name = "EditorControlWidth" + j.ToString(CultureInfo.CurrentCulture), Value = 192000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
                 }
 
              if (newPropertyAdded.NewProperties.Any()) 
@@ -310,8 +310,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             // 0.75.
             if (isStereo)
             {
-                var micLeft = new PinDefinition() { Name = "sample_in_Left", PinType = EPinType.Input, DataType = EDataType.Continuous, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.75),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
-                var micRight = new PinDefinition() { Name = "sample_in", PinType = EPinType.Input, DataType = EDataType.Continuous, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
+                var micLeft = new PinDefinition() { Name = "sample_in_Left", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.75),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
+                var micRight = new PinDefinition() { Name = "sample_in", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
                 pinArgs.NewPins.Add(micLeft);
                 pinArgs.NewPins.Add(micRight);
                 this._pinDefinitions[0].RelativePosition = new Position(0, 0.25);
@@ -323,11 +323,11 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             {
                 // With two channels the outputs sit at one third and two thirds of the height; a
                 // single output is centred at 0.5.
-                var outputPin = new PinDefinition() { Name = "sample_in", PinType = EPinType.Input, DataType = EDataType.Continuous, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = numChannels == 2 ? new Position(1, 0.33) : new Position(1, 0.5),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
+                var outputPin = new PinDefinition() { Name = "sample_in", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = numChannels == 2 ? new Position(1, 0.33) : new Position(1, 0.5),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
                 pinArgs.NewPins.Add(outputPin);
                 if (numChannels == 2)
                 {
-                    var outputPinRight = new PinDefinition() { Name = "sample_out_Right", PinType = EPinType.Input, DataType = EDataType.Continuous, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.66),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
+                    var outputPinRight = new PinDefinition() { Name = "sample_out_Right", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.66),  ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) };
                     pinArgs.NewPins.Add(outputPinRight);
                 }
 

@@ -78,13 +78,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // ConfigPropertyAdded, so the parameters, arrays and pins come into being the same way
             // they do when properties are loaded.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.NoOfSubsystems, Value = CurrentSubsystemNo_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.NrOfInputPins, Value = NumberOfInputs_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.EditableWhenNotGenerated });
-            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.NrOfOutputPins, Value = NumberOfOutPuts_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.EditableWhenNotGenerated });
+            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.NoOfSubsystems, Value = CurrentSubsystemNo_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.NrOfInputPins, Value = NumberOfInputs_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.NrOfOutputPins, Value = NumberOfOutPuts_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // MDimensionLength_Router is still 0 here, so the seeded selection is subsystem 0,
             // which always exists.
-            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.AudioSubsystemLabel, Value = MDimensionLength_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.AudioSubsysRepCt, Value = NDimensionLength_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.AudioSubsystemLabel, Value = MDimensionLength_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = ClassConstants.AudioSubsysRepCt, Value = NDimensionLength_Router, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // For each subsystem the block seeds: a value and a status cell for each input pin,
             // the same pair for each output pin, and a value and a status cell for each
             // input/output pair in the internal matrix. With the defaults that is 2*2 + 1*2 +
@@ -93,14 +93,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 for (int j = 0; j < NumberOfInputs_Router; j++)
                 {
-                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                 }
 
                 for (int j = 0; j < NumberOfOutPuts_Router; j++)
                 {
-                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    args.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                 }
 
                 for (int j = 0; j < NumberOfOutPuts_Router; j++)
@@ -111,8 +111,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         // output index, and true everywhere else. For 2 inputs and 1 output, input
                         // 0 to output 0 gets false and input 1 to output 0 gets true.
                         bool sameIndex = k == j ? false : true;
-                        args.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                        args.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                        args.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                        args.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
                 }
             }
@@ -141,7 +141,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         {
             get
             {
-                return EShapeCategory.Integral;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -737,14 +737,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int j = 0; j < NumberOfInputs_Router; j++)
                     {
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
 
                     for (int j = 0; j < NumberOfOutPuts_Router; j++)
                     {
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnStatus + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
 
                     for (int j = 0; j < NumberOfOutPuts_Router; j++)
@@ -754,8 +754,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             // The default status rule here matches the constructor: false on the
                             // diagonal and true elsewhere.
                             bool sameIndex = k == j ? false : true;
-                            eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                            eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                            eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                            eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + k.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + i.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                         }
                     }
                 }
@@ -830,8 +830,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     // subsystem.
                     for (int i = oldRows; i < NumberOfOutPuts_Router; i++)
                     {
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnCell + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnStatus + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnCell + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticOutConnStatus + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
                 }
 
@@ -874,8 +874,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     // subsystem.
                     for (int i = oldCols; i < NumberOfInputs_Router; i++)
                     {
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnCell + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnStatus + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnCell + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                        eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.StaticConnStatus + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
                 }
 
@@ -925,8 +925,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             for (int j = oldCols; j < NumberOfInputs_Router; j++)
                             {
                                 bool sameIndex = j == i ? false : true;
-                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                             }
                         }
                     }
@@ -943,8 +943,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 // Here j is the output index and i the input, so the diagonal test
                                 // compares output index with input index.
                                 bool sameIndex = j == i ? false : true;
-                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
-                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.ConfigProperty, PropertyUsage = EPropertyUsage.ReadOnly });
+                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelInputConnCell + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                                eventArgs.NewProperties.Add(new PluginProperty { Name = ClassConstants.LabelNetworkConnMat + i.ToString(CultureInfo.CurrentCulture) + ClassConstants.IntMtxIn + j.ToString(CultureInfo.CurrentCulture) + ClassConstants.StaticConnVal + ds.ToString(CultureInfo.CurrentCulture), Value = sameIndex, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                             }
                         }
                     }
@@ -1118,12 +1118,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // their position follows on from the existing ones.
             for (int i = targetPinCount; i < NumberOfInputs_Router; i++)
             {
-                eventArgsPinChange.NewPins.Add(new PinDefinition { Name = ClassConstants.PinIn + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Double, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(0, (i + 1) * yOffsetIn), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                eventArgsPinChange.NewPins.Add(new PinDefinition { Name = ClassConstants.PinIn + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(0, (i + 1) * yOffsetIn), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             }
 
             for (int i = sourcePinCount; i < NumberOfOutPuts_Router; i++)
             {
-                eventArgsPinChange.NewPins.Add(new PinDefinition { Name = ClassConstants.PinOut + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(1, (i + 1) * yOffsetOut), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                eventArgsPinChange.NewPins.Add(new PinDefinition { Name = ClassConstants.PinOut + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new TypeDefinitions.Position(1, (i + 1) * yOffsetOut), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             }
 
             // The search starts past the end, so removals take the last target pins in list order

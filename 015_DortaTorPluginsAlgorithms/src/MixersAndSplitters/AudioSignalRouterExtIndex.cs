@@ -78,13 +78,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             _delayRepCount = 12;
 
             var args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyOutputChannelsCount, Value = _RepCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyInputChannelsCount, Value = _inputPins, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Runtime });
-            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyOutputChannelsCounts, Value = _outputPins, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Runtime });
+            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyOutputChannelsCount, Value = _RepCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyInputChannelsCount, Value = _inputPins, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
+            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyOutputChannelsCounts, Value = _outputPins, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
             // _gainRepCount has not been assigned yet, so this property starts at 0. Its declared
             // range allows 0.
-            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainCount, Value = _gainRepCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayCount, Value = _delayRepCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainCount, Value = _gainRepCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+            args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayCount, Value = _delayRepCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
             // Property names end in _input_repetition, or _input_output_repetition for routing.
             // The index readers and the resize code rebuild exactly these names, so this format
             // must stay in step with them.
@@ -92,13 +92,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 for (var i = 0; i < _inputPins; i++)
                 {
-                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainMuteId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainMuteId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                 }
                 for (var i = 0; i < _outputPins; i++)
                 {
-                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayMuteId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                    args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayMuteId + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                 }
                 for (var i = 0; i < _outputPins; i++)
                 {
@@ -108,8 +108,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         // output index. A fresh block therefore passes input 0 to output 0 and so
                         // on. Inputs with no matching output stay silent.
                         var init = m == i ? false : true;
-                        args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + m.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                        args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + m.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                        args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + m.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                        args.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + m.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                     }
                 }
             }
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
         public override string ComputeReference => Constants.AudioSignalRouterExtIndex;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Square;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Despite its name, this returns the input channel count property, or 0 when that property
@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         ModuleId = Uid,
                         MinValue = 1,
                         MaxValue = 8,
-                        DataFormat = EDataFormat.S32,
+                        DataFormat = EDataFormat.TargetDefined,
                         Offset = 1
                     });
                 }
@@ -664,14 +664,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int j = 0; j < this._inputPins; j++)
                     {
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                     }
 
                     for (var k = 0; k < this._outputPins; k++)
                     {
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayMuteId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayMuteId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                     }
 
                     for (var k = 0; k < this._outputPins; k++)
@@ -680,8 +680,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         {
                             var init = j == k ? false : true;
 
-                            changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                            changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                            changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                            changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                     }
                 }
@@ -744,8 +744,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int k = outputPinsOld; k < this._outputPins; k++)
                     {
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayMuteId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyDelayMuteId + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                     }
                 }
 
@@ -780,8 +780,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int j = inputPinOld; j < this._inputPins; j++)
                     {
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                        changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyGainMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                     }
                 }
                 Configure(this, changeArgs);
@@ -821,8 +821,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             for (int j = inputPinOld; j < this._inputPins; j++)
                             {
                                 var init = j == k ? false : true;
-                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                             }
                         }
                     }
@@ -834,8 +834,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             for (int k = outputPinsOld; k < this._outputPins; k++)
                             {
                                 var init = j == k ? false : true;
-                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
-                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Design });
+                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteGainId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                                changeArgs.NewProperties.Add(new PluginProperty { Name = Constants.PropertyRouteMuteId + @"_" + j.ToString(CultureInfo.CurrentCulture) + @"_" + k.ToString(CultureInfo.CurrentCulture) + @"_" + i.ToString(CultureInfo.CurrentCulture), Value = init, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                             }
                         }
                     }
@@ -992,8 +992,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     returnArgs.NewPins.Add(new PinDefinition
                     {
                         Name = Constants.Control,
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Bit,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -1008,8 +1008,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 returnArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Constants.Input + @"_" + (i - 1).ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Double,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -1024,8 +1024,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 returnArgs.NewPins.Add(new PinDefinition
                 {
                     Name = Constants.Output + @"_" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Input,
-                    DataType = EDataType.Double,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

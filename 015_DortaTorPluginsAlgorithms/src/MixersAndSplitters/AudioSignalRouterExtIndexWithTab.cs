@@ -50,12 +50,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // The constructor routes every initial property through Configure, not straight into
             // the collections. That way the same code builds the parameters and pins as when a
             // saved design is loaded.
-            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33458), Value = _indexChannelCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(23518), Value = _outputs, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Configuration, Description = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(34510), ItemSource = GenerateUIntCollection(2, 32) });
-            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(23540), Value = _inputs, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Configuration, Description = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(34546), ItemSource = GenerateUIntCollection(1, 32) });
-            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33478), Value = _deviceChannelCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35214), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(18640), Value = _dynamicChannelCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33458), Value = _indexChannelCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(23518), Value = _outputs, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(34510), ItemSource = GenerateUIntCollection(2, 32) });
+            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(23540), Value = _inputs, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(34546), ItemSource = GenerateUIntCollection(1, 32) });
+            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33478), Value = _deviceChannelCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35214), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+            args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(18640), Value = _dynamicChannelCount, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
             // Each table j gets a full block of hidden properties for the current counts. That
             // block is output gain and mute, input gain and solo, and a gain and isolation cell
@@ -65,14 +65,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 for (int i = 0; i < _outputs; i++)
                 {
-                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33498) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33536) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33498) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33536) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
                 }
                 for (int i = 0; i < _inputs; i++)
                 {
-                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33560) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33586) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33560) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                    args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33586) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                 }
                 for (int i = 0; i < _inputs; i++)
                 {
@@ -82,8 +82,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         // index, and to true everywhere else. With 2 outputs and 1 input, cell
                         // (0,0) is false and cell (1,0) is true.
                         var value = o == i ? false : true;
-                        args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                        args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                        args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                        args.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                     }
                 }
             }
@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// <summary>
         /// Gets the shape that will be used to visualize the module within a diagram.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.SimplifiedSideBorder;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the CountIO for inreasing/decreasing of ln outputs.
@@ -238,7 +238,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     // This value is held twice: as an abstracted parameter under the property
                     // name, and as an Int module parameter under its own name.
                     _abstractedParameters.Add(new NumericParameter { Name = prop.Name, Value = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid });
-                    _moduleParameters.Add(new NumericParameter { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35702), Value = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid, DataFormat = EDataFormat.Int });
+                    _moduleParameters.Add(new NumericParameter { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35702), Value = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
                 }
                 else if (prop.Name == S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(18640))
                 {
@@ -246,8 +246,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     _abstractedParameters.Add(new NumericParameter { Name = prop.Name, Value = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1, MaxValue = 24 });
                     // The dynamic channel count itself is not pushed to the module. It only brings
                     // in these two fixed parallel-mode parameters in a shared group.
-                    _moduleParameters.Add(new NumericParameter { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35726), Value = 0.9, ModuleId = Uid, Mode = EPackageMode.Parallel, Group = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35740) });
-                    _moduleParameters.Add(new NumericParameter { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35766), Value = 0.5, ModuleId = Uid, Mode = EPackageMode.Parallel, Group = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35740) });
+                    _moduleParameters.Add(new NumericParameter { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35726), Value = 0.9, ModuleId = Uid, Mode = EPackageMode.MemWrite, Group = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35740) });
+                    _moduleParameters.Add(new NumericParameter { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35766), Value = 0.5, ModuleId = Uid, Mode = EPackageMode.MemWrite, Group = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(35740) });
                 }
             }
 
@@ -503,21 +503,21 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int i = 0; i < outp; i++)
                     {
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33498) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33536) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33498) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33536) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                     }
                     for (int i = 0; i < inpu; i++)
                     {
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33560) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33586) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33560) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33586) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                     }
                     for (int i = 0; i < inpu; i++)
                     {
                         for (int o = 0; o < outp; o++)
                         {
                             var value = o == i ? false : true;
-                            newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                            newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                            newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                            newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + o.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                         }
                     }
                 }
@@ -582,8 +582,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     // table.
                     for (int i = oldIn; i < inpu; i++)
                     {
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33560) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33586) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33560) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33586) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
                     }
                 }
@@ -617,8 +617,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int i = oldOut; i < outp; i++)
                     {
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33498) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
-                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33536) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33498) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
+                        newPropsIo.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33536) + i.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
                     }
                 }
@@ -666,9 +666,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 // For example, going from 2 to 3 outputs with 1 input adds cell
                                 // (2,0) with isolation true.
                                 bool value = outIdx == inIdx ? false : true;
-                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
-                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
                             }
                         }
@@ -680,9 +680,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             for (int inIdx = oldIn; inIdx < inpu; inIdx++)
                             {
                                 bool value = outIdx == inIdx ? false : true;
-                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33612) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
 
-                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Auto, PropertyUsage = EPropertyUsage.Hidden });
+                                newPropsMatrix.NewProperties.Add(new PluginProperty { Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33654) + outIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33640) + inIdx.ToString(CultureInfo.CurrentCulture) + S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(33522) + j.ToString(CultureInfo.CurrentCulture), Value = value, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.None });
                             }
                         }
                     }
@@ -849,8 +849,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(1002) + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Signal,
-                    DataType = EDataType.Frame,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -865,8 +865,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinArgs.NewPins.Add(new PinDefinition
                 {
                     Name = S8jV3GC2HiqdCycvSn.JbVp2IrJ2WBlp0TFeX.uYBNVKvX1sW(1016) + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Signal,
-                    DataType = EDataType.Frame,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -42,18 +42,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = PluginStrings.NumInstances,
                 Value = _numTables,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Source,
-                PropertyUsage = EPropertyUsage.Configuration
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = PluginStrings.NumInputChannels,
                 Value = _numChannels_Input,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Source,
-                PropertyUsage = EPropertyUsage.Expected,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = PluginStrings.NumInputChannelsDesc,
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(2, 32)
             });
@@ -62,9 +62,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = PluginStrings.NumOutputChannels,
                 Value = _numChannels_Output,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Source,
-                PropertyUsage = EPropertyUsage.Expected,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = PluginStrings.NumOutputChannelsDesc,
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 32)
             });
@@ -73,18 +73,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = PluginStrings.DataBitSize,
                 Value = _numbersPackedPerWord,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Source,
-                PropertyUsage = EPropertyUsage.Configuration
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = PluginStrings.NumberSize,
                 Value = _numBits,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Source,
-                PropertyUsage = EPropertyUsage.Configuration
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Property names are a prefix, the channel index, the instance marker and the instance
             // index. Attenuation names also carry the output index after the input index. Every
@@ -98,18 +98,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = PluginStrings.SelectionOfChannelToRouteTo + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.Source,
-                        PropertyUsage = EPropertyUsage.Configuration
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                     args.NewProperties.Add(new PluginProperty()
                     {
                         Name = PluginStrings.SelectionOfChannelToRouteFrom + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.Source,
-                        PropertyUsage = EPropertyUsage.Configuration
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                 }
 
@@ -120,9 +120,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = PluginStrings.OutputSelectionOfChannelToRouteFrom + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.Source,
-                        PropertyUsage = EPropertyUsage.Configuration
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
                     args.NewProperties.Add(new PluginProperty()
@@ -130,9 +130,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = PluginStrings.OutputSelectionOfChannelToRouteTo + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.Source,
-                        PropertyUsage = EPropertyUsage.Configuration
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                 }
 
@@ -148,18 +148,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = PluginStrings.AttentuationType + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + i1.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                         args.NewProperties.Add(new PluginProperty()
                         {
                             Name = PluginStrings.Attentuation + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + i1.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = val,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
                 }
@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Structural; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "NumTables",
                         Value = (Convert.ToInt32(i.Value, CultureInfo.CurrentCulture) - 1),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Bool,
+                        DataFormat = EDataFormat.TargetDefined,
                     });
 
                     // The gain block size is in*out + in + out, computed from the counts known at
@@ -329,7 +329,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "moduleGainSize",
                         Value = _numChannels_Input * _numChannels_Output + _numChannels_Input + _numChannels_Output,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Bool,
+                        DataFormat = EDataFormat.TargetDefined,
                     });
                     continue;
                 }
@@ -354,7 +354,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "padMatrixUsingFractionalNumbers",
                         Value = 0.9,
                         ModuleId = Uid,
-                        Mode = EPackageMode.Development,
+                        Mode = EPackageMode.MemWrite,
                         Group = "AuditionTools",
                     });
 
@@ -363,7 +363,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "DIGITAL_0dB",
                         Value = 0.5,
                         ModuleId = Uid,
-                        Mode = EPackageMode.Development,
+                        Mode = EPackageMode.MemWrite,
                         Group = "AuditionTools",
                     });
                     continue;
@@ -650,18 +650,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = PluginStrings.SelectionOfChannelToRouteTo + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                         args2.NewProperties.Add(new PluginProperty()
                         {
                             Name = PluginStrings.SelectionOfChannelToRouteFrom + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
 
@@ -673,9 +673,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = PluginStrings.OutputSelectionOfChannelToRouteFrom + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         args2.NewProperties.Add(new PluginProperty()
@@ -683,9 +683,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = PluginStrings.OutputSelectionOfChannelToRouteTo + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
 
@@ -702,18 +702,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = PluginStrings.AttentuationType + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + i1.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                                 Value = 0,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Integer,
-                                UpdateDirection = EPropertyUpdateDirection.Source,
-                                PropertyUsage = EPropertyUsage.Configuration
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                             args2.NewProperties.Add(new PluginProperty()
                             {
                                 Name = PluginStrings.Attentuation + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + i1.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                                 Value = val,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Integer,
-                                UpdateDirection = EPropertyUpdateDirection.Source,
-                                PropertyUsage = EPropertyUsage.Configuration
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         }
                     }
@@ -781,18 +781,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = PluginStrings.OutputSelectionOfChannelToRouteFrom + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                         args2.NewProperties.Add(new PluginProperty()
                         {
                             Name = PluginStrings.OutputSelectionOfChannelToRouteTo + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
                 }
@@ -836,18 +836,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = PluginStrings.SelectionOfChannelToRouteTo + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                         args2.NewProperties.Add(new PluginProperty()
                         {
                             Name = PluginStrings.SelectionOfChannelToRouteFrom + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Source,
-                            PropertyUsage = EPropertyUsage.Configuration
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
                 }
@@ -899,18 +899,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = PluginStrings.AttentuationType + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                                     Value = 0,
                                     OwnerUid = Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.Source,
-                                    PropertyUsage = EPropertyUsage.Configuration
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                                 args3.NewProperties.Add(new PluginProperty()
                                 {
                                     Name = PluginStrings.Attentuation + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                                     Value = val,
                                     OwnerUid = Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.Source,
-                                    PropertyUsage = EPropertyUsage.Configuration
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
                         }
@@ -928,18 +928,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = PluginStrings.AttentuationType + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                                     Value = 0,
                                     OwnerUid = Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.Source,
-                                    PropertyUsage = EPropertyUsage.Configuration
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                                 args3.NewProperties.Add(new PluginProperty()
                                 {
                                     Name = PluginStrings.Attentuation + j.ToString(CultureInfo.CurrentCulture) + PluginStrings.To + k.ToString(CultureInfo.CurrentCulture) + PluginStrings.AtInstance + i.ToString(CultureInfo.CurrentCulture),
                                     Value = val,
                                     OwnerUid = Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.Source,
-                                    PropertyUsage = EPropertyUsage.Configuration
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
                         }
@@ -1120,11 +1120,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 if (i == 0)
                 {
-                    args3.NewPins.Add(new PinDefinition() { Name = PluginStrings.Voltage, PinType = EPinType.Input, DataType = EDataType.Voltage, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * baseInSpace), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args3.NewPins.Add(new PinDefinition() { Name = PluginStrings.Voltage, PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * baseInSpace), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
                 else
                 {
-                    args3.NewPins.Add(new PinDefinition() { Name = PluginStrings.InitialInputCaption + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Input, DataType = EDataType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * baseInSpace), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args3.NewPins.Add(new PinDefinition() { Name = PluginStrings.InitialInputCaption + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * baseInSpace), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
 
@@ -1132,7 +1132,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // edge.
             for (int i = oldOutPinCount; i < _numChannels_Output; ++i)
             {
-                args3.NewPins.Add(new PinDefinition() { Name = PluginStrings.InitialOutputCaption + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Input, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, (i + 1) * baseOutSpace), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                args3.NewPins.Add(new PinDefinition() { Name = PluginStrings.InitialOutputCaption + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, (i + 1) * baseOutSpace), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             }
             // Surplus pins are removed from the end of the list backwards, so the lowest-numbered
             // channels survive a shrink. The search restarts below the last pin removed, so no pin

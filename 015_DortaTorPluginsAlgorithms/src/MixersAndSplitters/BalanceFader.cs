@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.Action,
+                Mode = EPackageMode.MemWrite,
                 Group = "Input Parameters",
             });
             _moduleParameters.Add(new NumericParameter
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 1,
-                Mode = EPackageMode.Action,
+                Mode = EPackageMode.MemWrite,
                 Group = "Input Parameters",
             });
             // Balance is the only Monitor parameter, grouped under outputs, unlike the Action
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 2,
-                Mode = EPackageMode.Monitor,
+                Mode = EPackageMode.MemWrite,
                 Group = "Output Parameters",
             });
             // The static list itself is assigned here, not a new list per instance.
@@ -77,17 +77,17 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Values = temp,
                 ModuleId = Uid,
                 Offset = 3,
-                Mode = EPackageMode.Action,
+                Mode = EPackageMode.MemWrite,
                 Group = "Input Parameters",
             });
 
             var pluginConfig = new PluginPropertyChangedEventArgs();
 
-            pluginConfig.NewProperties.Add(AddPluginProperty("Amplitude 1", 0, EPluginPropertyType.Double, EPropertyUsage.InOut));
+            pluginConfig.NewProperties.Add(AddPluginProperty("Amplitude 1", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            pluginConfig.NewProperties.Add(AddPluginProperty("Amplitude 2", 0, EPluginPropertyType.Double, EPropertyUsage.InOut));
+            pluginConfig.NewProperties.Add(AddPluginProperty("Amplitude 2", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            pluginConfig.NewProperties.Add(AddPluginProperty("Balance", 11, EPluginPropertyType.Double, EPropertyUsage.InOut));
+            pluginConfig.NewProperties.Add(AddPluginProperty("Balance", 11, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // This virtual call runs the override below during construction, so
             // ComputeAndTuneNotify already fires before the pins exist.

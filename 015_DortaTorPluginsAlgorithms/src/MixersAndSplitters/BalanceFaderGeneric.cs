@@ -62,51 +62,51 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // differ only in which of the three curves they point to.
             var modulePluginArgs = new PluginPropertyChangedEventArgs();
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("monoPanParam1", 0, numericProperty, staticReadOnly));
+                AddPluginProperty("monoPanParam1", 0, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("stereoPanParam1", 0, numericProperty, staticReadOnly));
+                AddPluginProperty("stereoPanParam1", 0, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panType2", _control_mapping_panType2, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panType2", _control_mapping_panType2, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panType1", _control_mapping_panType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panType1", _control_mapping_panType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panType3", _control_mapping_panType2, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panType3", _control_mapping_panType2, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panType4", _control_mapping_panType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panType4", _control_mapping_panType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panLevelType1", _control_mapping_panLevelType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panLevelType1", _control_mapping_panLevelType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panLevelType2", _control_mapping_panLevelType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panLevelType2", _control_mapping_panLevelType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panLevelType3", _control_mapping_panType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panLevelType3", _control_mapping_panType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_panLevelType4", _control_mapping_panType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_panLevelType4", _control_mapping_panType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_balType1", _control_mapping_panType2, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_balType1", _control_mapping_panType2, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_balType2", _control_mapping_panType2, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_balType2", _control_mapping_panType2, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_balLevelType1", _control_mapping_panLevelType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_balLevelType1", _control_mapping_panLevelType1, PluginSpecific, UserSetting));
 
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("controlmapping_balLevelType2", _control_mapping_panLevelType1, numericProperty, staticReadOnly));
+                AddPluginProperty("controlmapping_balLevelType2", _control_mapping_panLevelType1, PluginSpecific, UserSetting));
 
             // The default of 11 matches the default given to AddNumericParam for
             // param_num_channels, whose range is 1..24.
             modulePluginArgs.NewProperties.Add(
-                AddPluginProperty("param_num_channels", 11, numericProperty, staticReadOnly));
+                AddPluginProperty("param_num_channels", 11, PluginSpecific, UserSetting));
 
             // The displayed value and the item source both come from _numbers. The initial
             // selection is therefore the first entry of that list.
@@ -115,9 +115,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = S.Channel_Count,
                 Value = _numbers.First().ToString(System.Globalization.CultureInfo.CurrentCulture),
                 OwnerUid = Uid,
-                PropertyType = numericProperty,
-                UpdateDirection = toModule,
-                PropertyUsage = usageEnum,
+                PropertyType = PluginSpecific,
+                UpdateDirection = Samelevel,
+                PropertyUsage = UserSetting,
                 ItemSource = _numbers.ToList<object>(),
                 Description = S.Balance_Fader_Generic_Plugin_Property_Binding_Description
             });
@@ -129,29 +129,29 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // Inputs sit on the left edge (x = 0) and outputs on the right edge (x = 1). On each
             // side the pins are spaced 0.15 apart from 0.15 down to 0.9.
             var diagramPluginArgs = new PinChangedEventArgs();
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_In, true, new Position(0, 0.15), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_In, true, new Position(0, 0.15), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_In, true, new Position(0, 0.3), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_In, true, new Position(0, 0.3), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Mon_In, true, new Position(0, 0.45), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Mon_In, true, new Position(0, 0.45), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Mon_In, true, new Position(0, 0.6), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Mon_In, true, new Position(0, 0.6), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Balance, true, new Position(0, 0.75), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Balance, true, new Position(0, 0.75), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Level, true, new Position(0, 0.9), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Level, true, new Position(0, 0.9), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Out, false, new Position(1, 0.15), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Out, false, new Position(1, 0.15), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Out, false, new Position(1, 0.3), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Out, false, new Position(1, 0.3), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Scaled, false, new Position(1, 0.45), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Scaled, false, new Position(1, 0.45), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Scaled, false, new Position(1, 0.6), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Scaled, false, new Position(1, 0.6), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Mon_Out, false, new Position(1, 0.75), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Left_Mon_Out, false, new Position(1, 0.75), Analog, EDataType.Audio));
 
-            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Mon_Out, false, new Position(1, 0.9), Input, ambisonicFrame));
+            diagramPluginArgs.NewPins.Add(InsertPin(S.Right_Mon_Out, false, new Position(1, 0.9), Analog, EDataType.Audio));
 
             Configure(this, diagramPluginArgs);
             #endregion InsertPin
@@ -159,7 +159,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
         #region Properties
         public override string ComputeReference => "BaseAlgorithms.vst3";
-        public override EShapeCategory ShapeCategory => process;
+        public override EShapeCategory ShapeCategory => Processing;
         public override string Caption => S.Balance_Fader_Generic_Plugin_Caption;
         public override string UiReference => "BalanceFaderGeneric.svelte";
         public override string DefaultExpandedUiReference => string.Empty;

@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "RepCount",
                 Value = _repCount,
-                PropertyUsage = EPropertyUsage.Default,
+                PropertyUsage = EPropertyUsage.None,
                 Description = "Defines, how many data blocks the block splitter must divide signal in to",
                 ItemSource = GenerateUIntCollection(_repCount, 14),
             });
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// <summary>
         /// Category of the shape according to that, the diagram component drawing is chosen.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Standard;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Parameter, that is redefing how much this algorithm must repeat in order to achieve
@@ -189,8 +189,8 @@ PROPERTIES
             reconfigArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "input",
-                PinType = EPinType.Frequency,
-                DataType = EDataType.Frequency,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Complex,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -209,8 +209,8 @@ PROPERTIES
                 reconfigArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "output" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Frequency,
-                    DataType = EDataType.Frequency,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Complex,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -256,8 +256,8 @@ PROPERTIES
                 reconfigArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "output" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Frequency,
-                    DataType = EDataType.Frequency,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Complex,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

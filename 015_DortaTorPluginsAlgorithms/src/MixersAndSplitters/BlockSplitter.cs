@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "RepCount",
                 Value = _repCount,
-                PropertyUsage = EPropertyUsage.Default,
+                PropertyUsage = EPropertyUsage.None,
                 Description = "Defines, how many data blocks the block splitter must divide signal in to",
                 ItemSource = GenerateUIntCollection(_repCount, 14),
             });
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// <summary>
         /// Category of the shape according to that, the diagram component drawing is chosen.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Standard;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Parameter, that is redefing how much this algorithm must repeat in order to achieve
@@ -188,8 +188,8 @@ PROPERTIES
             reconfigArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "input",
-                PinType = EPinType.TimeDomain,
-                DataType = EDataType.Signal,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -208,8 +208,8 @@ PROPERTIES
                 reconfigArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "output" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.TimeDomain,
-                    DataType = EDataType.Signal,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -255,8 +255,8 @@ PROPERTIES
                 reconfigArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "output" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.TimeDomain,
-                    DataType = EDataType.Signal,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -26,8 +26,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = "Inputs",
                     Value = _inputs,
-                    PropertyUsage = EPropertyUsage.PluginProperty | EPropertyUsage.ShowInTreeView |
-                                    EPropertyUsage.ShowInPropertyGrid,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting |
+                                    EPropertyUsage.UserSetting,
                     Description = "Input Count",
                     ItemSource = GenerateUIntCollection(_inputs, PluginDefaults.MixersAndSplittersMaxChannels)
                 });
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Block;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Returns 0 while the "Inputs" property is not yet registered, so CalculateTF then loops
@@ -127,12 +127,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// </summary>
         protected virtual EPinType GetPinType()
         {
-            return EPinType.Unknown;
+            return EPinType.Analog;
         }
 
         protected virtual EDataType GetDataType()
         {
-            return EDataType.Unknown;
+            return EDataType.Control;
         }
 
         private PinChangedEventArgs AddRemoveInputPins()

@@ -33,18 +33,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Input",
                 Value = "Input Module",
                 OwnerUid = this.Uid,
-                PropertyType = Plugins.EPluginPropertyType.Int,
-                UpdateDirection = Plugins.EPropertyUpdateDirection.NonEditable,
-                PropertyUsage = Plugins.EPropertyUsage.Cpp
+                PropertyType = Plugins.EPluginPropertyType.PluginSpecific,
+                UpdateDirection = Plugins.EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = Plugins.EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new Plugins.PluginProperty
             {
                 Name = "NumberOfN",
                 Value = this._numberOfN,
                 OwnerUid = this.Uid,
-                PropertyType = Plugins.EPluginPropertyType.Int,
-                UpdateDirection = Plugins.EPropertyUpdateDirection.NonEditable,
-                PropertyUsage = Plugins.EPropertyUsage.UI,
+                PropertyType = Plugins.EPluginPropertyType.PluginSpecific,
+                UpdateDirection = Plugins.EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = Plugins.EPropertyUsage.UserSetting,
                 Description = "Set Number of Inputs",
                 ItemSource = (IList<object>)Plugins.BaseAlgorithm.GenerateUIntCollection(1, 20)
             });
@@ -60,9 +60,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                j.ToString(CultureInfo.CurrentCulture) + "]",
                         Value = 1,
                         OwnerUid = this.Uid,
-                        PropertyType = Plugins.EPluginPropertyType.Int,
-                        UpdateDirection = Plugins.EPropertyUpdateDirection.NonEditable,
-                        PropertyUsage = Plugins.EPropertyUsage.Hidden
+                        PropertyType = Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = Plugins.EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = Plugins.EPropertyUsage.None
                     });
                 }
             }
@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             }
         }
 
-        public override Plugins.EShapeCategory ShapeCategory => Plugins.EShapeCategory.DSP;
+        public override Plugins.EShapeCategory ShapeCategory => Plugins.EShapeCategory.Processing;
 
         protected override void CalculateTF()
         {
@@ -275,7 +275,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = "Matrix_A" +
                                            i.ToString("00", CultureInfo.InvariantCulture) +
                                            j.ToString("00", CultureInfo.InvariantCulture),
-                                    DataFormat = Data.EDataFormat.Q4d11,
+                                    DataFormat = Data.EDataFormat.FixPoint4d28,
                                     Value = 0,
                                     ModuleId = this.Uid
                                 });
@@ -396,9 +396,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = "Matrix[" + i.ToString(CultureInfo.CurrentCulture) + "][" + j.ToString(CultureInfo.CurrentCulture) + "]",
                             Value = 1,
                             OwnerUid = Uid,
-                            PropertyType = Plugins.EPluginPropertyType.Int,
-                            UpdateDirection = Plugins.EPropertyUpdateDirection.NonEditable,
-                            PropertyUsage = Plugins.EPropertyUsage.Hidden
+                            PropertyType = Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = Plugins.EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = Plugins.EPropertyUsage.None
                         });
                     }
                 }
@@ -450,9 +450,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = "Matrix[" + i.ToString(CultureInfo.CurrentCulture) + "][" + j.ToString(CultureInfo.CurrentCulture) + "]",
                             Value = 1,
                             OwnerUid = Uid,
-                            PropertyType = Plugins.EPluginPropertyType.Int,
-                            UpdateDirection = Plugins.EPropertyUpdateDirection.NonEditable,
-                            PropertyUsage = Plugins.EPropertyUsage.Hidden
+                            PropertyType = Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = Plugins.EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = Plugins.EPropertyUsage.None
                         });
                     }
                 }
@@ -607,8 +607,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 e.NewPins.Add(new Plugins.PinDefinition {
                     Name = "Input_" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = Plugins.EPinType.Sink,
-                    DataType = Plugins.EDataType.Real,
+                    PinType = Plugins.EPinType.Analog,
+                    DataType = Plugins.EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -623,8 +623,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 e.NewPins.Add(new Plugins.PinDefinition {
                     Name = "Output_" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = Plugins.EPinType.Sink,
-                    DataType = Plugins.EDataType.Real,
+                    PinType = Plugins.EPinType.Analog,
+                    DataType = Plugins.EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -36,9 +36,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Reference",
                 Value = ComputeReference,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Expression
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -46,9 +46,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "RepeatCount",
                 Value = _nRow,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Design,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Number of Instances to Create",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
@@ -61,9 +61,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "TFMatrix_" + i.ToString(CultureInfo.CurrentCulture) + "_" + j.ToString(CultureInfo.CurrentCulture),
                         Value = 1,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Double,
-                        UpdateDirection = EPropertyUpdateDirection.None,
-                        PropertyUsage = EPropertyUsage.UserInput
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
             //Shows up in the UI
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "NumberFormat",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Dropdown,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = "H.18Q2",
                 ItemSource = new List<object> { "H.18Q2", "H.26Q2", "H.34Q2", "H.42Q2" }
             });
@@ -80,7 +80,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "Version",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Abstract,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = 8330
             });
 
@@ -89,9 +89,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     Name = "Min",
                     Value = -128,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Double,
-                    UpdateDirection = EPropertyUpdateDirection.None,
-                    PropertyUsage = EPropertyUsage.UserInput
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             args.NewProperties.Add(new PluginProperty
@@ -99,9 +99,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     Name = "Max",
                     Value = 127.99,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Double,
-                    UpdateDirection = EPropertyUpdateDirection.None,
-                    PropertyUsage = EPropertyUsage.UserInput
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             Configure(this, args);
@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// </summary>
         public override int RepCount => _pluginProperties.Any(p => p.Name == "RepeatCount") ? Convert.ToInt32(_pluginProperties.FirstOrDefault(p => p.Name == "RepeatCount").Value, CultureInfo.InvariantCulture) : 0;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Mixer;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         protected override void CalculateTF()
         {
@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = "numberFormat",
-                            DataFormat = EDataFormat.Hex32,
+                            DataFormat = EDataFormat.Hexadecimal,
                             ModuleId = Uid
                         });
                     }
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     _moduleParameters.Add(new NumericParameter
                     {
                         Name = "numberFormat",
-                        DataFormat = EDataFormat.Hex32,
+                        DataFormat = EDataFormat.Hexadecimal,
                         ModuleId = Uid
                     });
                 }
@@ -381,7 +381,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 _moduleParameters.Add(new NumericParameter
                                 {
                                     Name = "TFmat_" + i.ToString(CultureInfo.InvariantCulture) + @"_" + j.ToString(CultureInfo.InvariantCulture),
-                                    DataFormat = EDataFormat.Fract32,
+                                    DataFormat = EDataFormat.FixPoint1d31,
                                     Value = 0,
                                     ModuleId = Uid
                                 });
@@ -480,7 +480,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int j = 0; j < _ncolumn; j++)
                     {
-                        changes.NewProperties.Add(new PluginProperty { Name = @"TFMatrix_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.None, PropertyUsage = EPropertyUsage.UserInput });
+                        changes.NewProperties.Add(new PluginProperty { Name = @"TFMatrix_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
                 }
                 // The recursive Configure registers the new entries as module and abstracted
@@ -517,7 +517,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     for (int j = previousColumns; j < _ncolumn; j++)
                     {
-                        changes.NewProperties.Add(new PluginProperty { Name = @"TFMatrix_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.None, PropertyUsage = EPropertyUsage.UserInput });
+                        changes.NewProperties.Add(new PluginProperty { Name = @"TFMatrix_" + i.ToString(CultureInfo.CurrentCulture) + @"_" + j.ToString(CultureInfo.CurrentCulture), Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
                     }
                 }
                 Configure(this, changes);
@@ -657,7 +657,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = @"target" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Double,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -673,7 +673,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = @"source" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Double,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

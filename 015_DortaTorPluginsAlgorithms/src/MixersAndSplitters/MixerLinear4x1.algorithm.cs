@@ -64,9 +64,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "LinearGains",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Default,
-                PropertyUsage = EPropertyUsage.Normal,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = string.Empty
             });
 
@@ -75,9 +75,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Columns",
                 Value = _columnCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Default,
-                PropertyUsage = EPropertyUsage.Structural,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Add two sinks to both branches",
                 ItemSource = GenerateUIntCollection(1, 20),
             });
@@ -93,9 +93,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "MixVector" + col.ToString(CultureInfo.CurrentCulture) + "_" + row.ToString(CultureInfo.CurrentCulture),
                         Value = 1,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Default,
-                        PropertyUsage = EPropertyUsage.Preference
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                 }
             }
@@ -149,7 +149,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// Gets the module shape category
 
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.ComplexCategory;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
 
@@ -380,7 +380,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 _moduleParameters.Add(new NumericParameter
                                 {
                                     Name = "gain_linear_" + col.ToString(CultureInfo.InvariantCulture) + "_" + row.ToString(CultureInfo.InvariantCulture),
-                                    DataFormat = EDataFormat.Q28_28,
+                                    DataFormat = EDataFormat.FixPoint28d4,
                                     Value = 0,
                                     ModuleId = Uid
                                 });
@@ -516,9 +516,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = "MixVector" + i.ToString(CultureInfo.CurrentCulture) + "_" + j.ToString(CultureInfo.CurrentCulture),
                             Value = 1,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Numeric,
-                            UpdateDirection = EPropertyUpdateDirection.Default,
-                            PropertyUsage = EPropertyUsage.Preference
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
                 }
@@ -573,9 +573,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = "MixVector" + i.ToString(CultureInfo.CurrentCulture) + "_" + j.ToString(CultureInfo.CurrentCulture),
                             Value = 1,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Numeric,
-                            UpdateDirection = EPropertyUpdateDirection.Default,
-                            PropertyUsage = EPropertyUsage.Preference
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
                 }
@@ -742,8 +742,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinChanged.NewPins.Add(new PinDefinition()
                 {
                     Name = "Input " + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Stream,
-                    DataType = EDataType.Any,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -760,8 +760,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinChanged.NewPins.Add(new PinDefinition()
                 {
                     Name = "Output " + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Stream,
-                    DataType = EDataType.Any,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

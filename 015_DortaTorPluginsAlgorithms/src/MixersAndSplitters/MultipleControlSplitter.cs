@@ -19,6 +19,42 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 {
 	public abstract class MultipleControlSplitter : BaseAlgorithm, IPropertyReplacePlugin
 	{
+	    // Names this block reads (missing from the file).
+	    private const string CAPTION = "CAPTION";
+	    private const string COMPUTE_TF = "COMPUTE_TF";
+	    private const string DESCRIPTION = "DESCRIPTION";
+	    private const string DESCRIPTION_PROP_SLEW_TYPE = "DESCRIPTION_PROP_SLEW_TYPE";
+	    private const string DOCUMENTATION_LINK = "DOCUMENTATION_LINK";
+	    private const string INT_INDEX = "INT_INDEX";
+	    private const string LEGACY_ACO_A = "LEGACY_ACO_A";
+	    private const string LEGACY_ACO_F = "LEGACY_ACO_F";
+	    private const string LEGACY_ACO_LAP = "LEGACY_ACO_LAP";
+	    private const string LEGACY_ACO_NONE = "LEGACY_ACO_NONE";
+	    private const string NAME_PROP_OFFSET_A_G = "NAME_PROP_OFFSET_A_G";
+	    private const string NAME_PROP_SLEW_TYPE = "NAME_PROP_SLEW_TYPE";
+	    private const string PROP_COF_HP_DB = "PROP_COF_HP_DB";
+	    private const string PROP_COF_LP_DB = "PROP_COF_LP_DB";
+	    private const string PROP_DESCRIPTION_PROP_NUM_CONTROLS = "PROP_DESCRIPTION_PROP_NUM_CONTROLS";
+	    private const string PROP_FREQ_LP = "PROP_FREQ_LP";
+	    private const string PROP_GAIN_DB = "PROP_GAIN_DB";
+	    private const string PROP_MOD_COF_HP_LABEL = "PROP_MOD_COF_HP_LABEL";
+	    private const string PROP_MOD_GAIN_LABEL = "PROP_MOD_GAIN_LABEL";
+	    private const string PROP_MOD_ORDER_HP_LABEL = "PROP_MOD_ORDER_HP_LABEL";
+	    private const string PROP_MOD_QVALUEHP_LABEL = "PROP_MOD_QVALUEHP_LABEL";
+	    private const string PROP_NUM_CONTROLS = "PROP_NUM_CONTROLS";
+	    private const string PROP_ORDER_HP = "PROP_ORDER_HP";
+	    private const string PROP_ORDER_LP = "PROP_ORDER_LP";
+	    private const string PROP_QVALUEHP_LP = "PROP_QVALUEHP_LP";
+	    private const string PROP_QVALUELP_LP = "PROP_QVALUELP_LP";
+	    private const string TF_ACCELERATION_G = "TF_ACCELERATION_G";
+	    private const string TF_A_WEIGHTED = "TF_A_WEIGHTED";
+	    private const string TF_F_WEIGHTED = "TF_F_WEIGHTED";
+	    private const string TF_LAP = "TF_LAP";
+	    private const string TF_LAP_FULL = "TF_LAP_FULL";
+	    private const string TF_NONE = "TF_NONE";
+	    private const string TRANSFER_FUNCTION_UI_REFERENCE = "TRANSFER_FUNCTION_UI_REFERENCE";
+	    private const string _TREEHIERARCHY_MXR_SPLITTERS = "TREEHIERARCHY_MXR_SPLITTERS";
+
 		#region Fields
 
 		/// <summary>
@@ -59,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			{
 				Name = PROP_NUM_CONTROLS,
 				Value = _numControl,
-				PropertyUsage = EPropertyUsage.BasicPropertyTypeList,
+				PropertyUsage = EPropertyUsage.UserSetting,
 				ItemSource = GenerateUIntCollection(2, 20),
 				Description = PROP_DESCRIPTION_PROP_NUM_CONTROLS
 			});
@@ -68,78 +104,78 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 				Name = PROP_GAIN_DB,
 				Value = 0,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_COF_HP_DB,
 				Value = -36,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_ORDER_HP,
 				Value = 6,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_QVALUEHP_LP,
 				Value = 1.0,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_COF_LP_DB,
 				Value = 0,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_ORDER_LP,
 				Value = -36,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_QVALUELP_LP,
 				Value = 6,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = PROP_FREQ_LP,
 				Value = 1.0,
 				OwnerUid = Uid,
-				PropertyType = EPluginPropertyType.Double,
-				UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-				PropertyUsage = EPropertyUsage.Portable
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
 			{
 				Name = NAME_PROP_SLEW_TYPE,
 				OwnerUid = Uid,
-				PropertyUsage = EPropertyUsage.BasicPropertyTypeList,
+				PropertyUsage = EPropertyUsage.UserSetting,
 				Value = TF_NONE,
 				ItemSource = new List<object>
 				{
@@ -155,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			{
 				Name = NAME_PROP_OFFSET_A_G,
 				OwnerUid = Uid,
-				PropertyUsage = EPropertyUsage.Dynamic,
+				PropertyUsage = EPropertyUsage.UserSetting,
 				Value = 8330
 			});
 			// The initial properties pass through Configure so that the same path used for loaded
@@ -165,7 +201,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
 		public override string ComputeReference => COMPUTE_TF;
 
-		public override EShapeCategory ShapeCategory => EShapeCategory.Generic;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		/// <summary>
 		/// Reports the number of outputs from the stored property. It returns 0 before that
@@ -311,7 +347,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			var pluginProperty = args.NewProperties.FirstOrDefault(t => t.Name == NAME_PROP_SLEW_TYPE);
 			if (pluginProperty != null)
 			{
-				pluginProperty.PropertyUsage = EPropertyUsage.BasicPropertyTypeList;
+				pluginProperty.PropertyUsage = EPropertyUsage.UserSetting;
 				pluginProperty.ItemSource = SupportedSlewTypes.ToList<object>();
 				if (pluginProperty.Value.ToString() == LEGACY_ACO_A)
 				{
@@ -365,7 +401,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			}
 			else if (!_moduleParameters.Any(t => t.Name == NAME_PROP_OFFSET_A_G))
 			{
-				_moduleParameters.Add(_unitHelper.CreateMathScriptParameter(NAME_PROP_OFFSET_A_G, 8330, EDataFormat.ControlDouble));
+				_moduleParameters.Add(_unitHelper.CreateMathScriptParameter(NAME_PROP_OFFSET_A_G, 8330, EDataFormat.ExtendedPrecisionFloat));
 				_abstractedParameters.Add(_unitHelper.CreateAbstractedParameter(NAME_PROP_OFFSET_A_G, 8330));
 			}
 		}
@@ -524,36 +560,36 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 						Name = str6,
 						Value = 0,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Double,
-						UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-						PropertyUsage = EPropertyUsage.Portable
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.UserSetting
 					});
 					pluginPropertyChangedEventArgs2.NewProperties.Add(new PluginProperty
 					{
 						Name = str7,
 						Value = -36,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Double,
-						UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-						PropertyUsage = EPropertyUsage.Portable
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.UserSetting
 					});
 					pluginPropertyChangedEventArgs2.NewProperties.Add(new PluginProperty
 					{
 						Name = str8,
 						Value = 6,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Double,
-						UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-						PropertyUsage = EPropertyUsage.Portable
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.UserSetting
 					});
 					pluginPropertyChangedEventArgs2.NewProperties.Add(new PluginProperty
 					{
 						Name = str9,
 						Value = 1.0,
 						OwnerUid = Uid,
-						PropertyType = EPluginPropertyType.Double,
-						UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-						PropertyUsage = EPropertyUsage.Portable
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.Samelevel,
+						PropertyUsage = EPropertyUsage.UserSetting
 					});
 				}
 				Configure(this, pluginPropertyChangedEventArgs2);
@@ -664,8 +700,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 				pinChangedEventArgs.NewPins.Add(new PinDefinition
 				{
 					Name = "In_" + index2.ToString(CultureInfo.CurrentCulture),
-					PinType = EPinType.Stream,
-					DataType = EDataType.Real,
+					PinType = EPinType.Analog,
+					DataType = EDataType.Audio,
 					IsTarget = true,
 					IsSource = false,
 					IsEnabled = true,
@@ -681,8 +717,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 				pinChangedEventArgs.NewPins.Add(new PinDefinition
 				{
 					Name = "Out_" + index2.ToString(CultureInfo.CurrentCulture),
-					PinType = EPinType.Stream,
-					DataType = EDataType.Real,
+					PinType = EPinType.Analog,
+					DataType = EDataType.Audio,
 					IsTarget = false,
 					IsSource = true,
 					IsEnabled = true,
@@ -741,9 +777,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 								Name = gainKey,
 								Value = 0,
 								OwnerUid = Uid,
-								PropertyType = EPluginPropertyType.Double,
-								UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-								PropertyUsage = EPropertyUsage.Portable
+								PropertyType = EPluginPropertyType.PluginSpecific,
+								UpdateDirection = EPropertyUpdateDirection.Samelevel,
+								PropertyUsage = EPropertyUsage.UserSetting
 							});
 						}
 						if (!PluginProperties.Any(t => t.Name == orderHpKey))
@@ -753,9 +789,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 								Name = orderHpKey,
 								Value = 6,
 								OwnerUid = Uid,
-								PropertyType = EPluginPropertyType.Double,
-								UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-								PropertyUsage = EPropertyUsage.Portable
+								PropertyType = EPluginPropertyType.PluginSpecific,
+								UpdateDirection = EPropertyUpdateDirection.Samelevel,
+								PropertyUsage = EPropertyUsage.UserSetting
 							});
 						}
 						if (!PluginProperties.Any(t => t.Name == cofHpKey))
@@ -765,9 +801,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 								Name = cofHpKey,
 								Value = -36,
 								OwnerUid = Uid,
-								PropertyType = EPluginPropertyType.Double,
-								UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-								PropertyUsage = EPropertyUsage.Portable
+								PropertyType = EPluginPropertyType.PluginSpecific,
+								UpdateDirection = EPropertyUpdateDirection.Samelevel,
+								PropertyUsage = EPropertyUsage.UserSetting
 							});
 						}
 						if (!PluginProperties.Any(t => t.Name == qValueHpKey))
@@ -777,9 +813,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 								Name = qValueHpKey,
 								Value = 1.0,
 								OwnerUid = Uid,
-								PropertyType = EPluginPropertyType.Double,
-								UpdateDirection = EPropertyUpdateDirection.RwAbstractedModule,
-								PropertyUsage = EPropertyUsage.Portable
+								PropertyType = EPluginPropertyType.PluginSpecific,
+								UpdateDirection = EPropertyUpdateDirection.Samelevel,
+								PropertyUsage = EPropertyUsage.UserSetting
 							});
 						}
 					}

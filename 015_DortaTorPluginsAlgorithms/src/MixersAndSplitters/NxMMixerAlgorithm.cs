@@ -63,9 +63,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     Name = _stringOperations.Get(23518).ToString(),
                     Value = _numInputs,
                     OwnerUid = this.Uid,
-                    PropertyType = EPluginPropertyType.Number,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = (EPropertyUsage.Visible | EPropertyUsage.Editable)
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = (EPropertyUsage.UserSetting | EPropertyUsage.UserSetting)
                 });
             e.NewProperties.Add(
                 new PluginProperty
@@ -73,9 +73,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     Name = _stringOperations.Get(23540).ToString(),
                     Value = _numOutputs,
                     OwnerUid = this.Uid,
-                    PropertyType = EPluginPropertyType.Number,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = (EPropertyUsage.Visible | EPropertyUsage.Editable)
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = (EPropertyUsage.UserSetting | EPropertyUsage.UserSetting)
                 });
             // Every output/input cell gets five properties. Each name is a prefix, then the output
             // index, then a separator, then the input index. SynchronizeCellProperties parses
@@ -93,9 +93,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = _stringOperations.Get(39752) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Number,
-                            UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                            PropertyUsage = EPropertyUsage.Mandatory
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     e.NewProperties.Add(
                         new PluginProperty
@@ -103,9 +103,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = _stringOperations.Get(42238) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                             Value = 6,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Number,
-                            UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                            PropertyUsage = EPropertyUsage.Visible
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     e.NewProperties.Add(
                         new PluginProperty
@@ -113,9 +113,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = _stringOperations.Get(42262) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                             Value = -30,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Number,
-                            UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                            PropertyUsage = EPropertyUsage.Visible
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     e.NewProperties.Add(
                         new PluginProperty
@@ -123,9 +123,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = _stringOperations.Get(42286) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                             Value = 1,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Number,
-                            UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                            PropertyUsage = EPropertyUsage.Visible
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     e.NewProperties.Add(
                         new PluginProperty
@@ -133,9 +133,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = _stringOperations.Get(40640) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                             Value = true,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Number,
-                            UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                            PropertyUsage = EPropertyUsage.Mandatory
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                 }
             }
@@ -162,7 +162,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             get { return _pluginProperties.Any(t => t.Name == _stringOperations.Get(23540).ToString()) ? Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == _stringOperations.Get(23540).ToString()).Value, CultureInfo.InvariantCulture) : 0; }
         }
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Mixer;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Combines the transfer functions of connected input pins into one result per output pin.
@@ -377,7 +377,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     // default.
                     if (!this._moduleParameters.Any(i => i.Name == _stringOperations.Get(958).ToString()))
                     {
-                        this._moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 8330, EDataFormat.Float));
+                        this._moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 8330, EDataFormat.SinglePrecisionFloat));
 
                         this._abstractedParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(164).ToString(), 8330));
                     }
@@ -460,7 +460,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     var listParam = new ListParameter(this.SupportedSlewTypes)
                     {
                         Name = _stringOperations.Get(144).ToString(),
-                        DataFormat = EDataFormat.Float,
+                        DataFormat = EDataFormat.SinglePrecisionFloat,
                         ModuleId = this.Uid
                     };
 
@@ -484,7 +484,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     if (!_moduleParameters.Any(i => i.Name == _stringOperations.Get(958).ToString()))
                     {
-                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 6250, EDataFormat.Float));
+                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 6250, EDataFormat.SinglePrecisionFloat));
 
                         this._abstractedParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(164).ToString(), 6250));
                     }
@@ -493,7 +493,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     if (!_moduleParameters.Any(i => i.Name == _stringOperations.Get(958).ToString()))
                     {
-                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 6245, EDataFormat.Float));
+                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 6245, EDataFormat.SinglePrecisionFloat));
 
                         this._abstractedParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(164).ToString(), 6245));
                     }
@@ -502,7 +502,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     if (!_moduleParameters.Any(i => i.Name == _stringOperations.Get(958).ToString()))
                     {
-                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 6240, EDataFormat.Float));
+                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), 6240, EDataFormat.SinglePrecisionFloat));
 
                         this._abstractedParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(164).ToString(), 6240));
                     }
@@ -516,7 +516,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         // Single throws.
                         int slewValue = Convert.ToInt32(this._pluginProperties.Single(t => t.Name == _stringOperations.Get(164).ToString()).Value, CultureInfo.InvariantCulture);
 
-                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), slewValue, EDataFormat.Float));
+                        _moduleParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(958).ToString(), slewValue, EDataFormat.SinglePrecisionFloat));
 
                         this._abstractedParameters.Add(this._parameterHandler.CreateNumericParameter(_stringOperations.Get(164).ToString(), slewValue));
                     }
@@ -638,7 +638,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Values = val,
                         ModuleId = this.Uid,
                         Offset = 0,
-                        DataFormat = EDataFormat.None
+                        DataFormat = EDataFormat.TargetDefined
                     });
 
                 // This runs after the counts are set, since UpdatePins sizes the pin list from
@@ -665,7 +665,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         new NumericParameter
                         {
                             Name = _stringOperations.Get(958).ToString(),
-                            DataFormat = EDataFormat.Float,
+                            DataFormat = EDataFormat.SinglePrecisionFloat,
                             ModuleId = this.Uid
                         });
                 }
@@ -778,9 +778,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(39752) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = 0,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Mandatory
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -788,9 +788,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(42238) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = 6,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Visible
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -798,9 +798,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(42262) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = -30,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Visible
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -808,9 +808,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(42286) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = 1,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Visible
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -818,9 +818,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(40640) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = true,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Mandatory
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                     }
                 }
@@ -876,9 +876,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(39752) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = 0,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Mandatory
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -886,9 +886,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(42238) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = 6,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Visible
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -896,9 +896,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(42262) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = -30,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Visible
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -906,9 +906,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(42286) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = 1,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Visible
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                         eventArgs.NewProperties.Add(
                             new PluginProperty
@@ -916,9 +916,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = _stringOperations.Get(40640) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                 Value = true,
                                 OwnerUid = this.Uid,
-                                PropertyType = EPluginPropertyType.Number,
-                                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                PropertyUsage = EPropertyUsage.Mandatory
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.UserSetting
                             });
                     }
                 }
@@ -1084,7 +1084,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = _stringOperations.Get(1002) + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Real,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -1100,7 +1100,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = _stringOperations.Get(1016) + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Real,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -1190,9 +1190,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                         Name = _stringOperations.Get(39752) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                         Value = 0,
                                         OwnerUid = this.Uid,
-                                        PropertyType = EPluginPropertyType.Number,
-                                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                        PropertyUsage = EPropertyUsage.Mandatory
+                                        PropertyType = EPluginPropertyType.PluginSpecific,
+                                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                        PropertyUsage = EPropertyUsage.UserSetting
                                     });
                             }
 
@@ -1204,9 +1204,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(42238) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = 6,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Visible
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
 
@@ -1218,9 +1218,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(42262) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = -30,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Visible
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
 
@@ -1232,9 +1232,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(42286) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = 1,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Visible
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
 
@@ -1246,9 +1246,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(40640) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = true,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Mandatory
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
                         }
@@ -1287,9 +1287,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                         Name = _stringOperations.Get(39752) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                         Value = 0,
                                         OwnerUid = this.Uid,
-                                        PropertyType = EPluginPropertyType.Number,
-                                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                        PropertyUsage = EPropertyUsage.Mandatory
+                                        PropertyType = EPluginPropertyType.PluginSpecific,
+                                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                        PropertyUsage = EPropertyUsage.UserSetting
                                     });
                             }
 
@@ -1301,9 +1301,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(42238) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = 6,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Visible
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
 
@@ -1315,9 +1315,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(42262) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = -30,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Visible
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
 
@@ -1329,9 +1329,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(42286) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = 1,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Visible
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
 
@@ -1343,9 +1343,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = _stringOperations.Get(40640) + i.ToString(CultureInfo.CurrentCulture) + _stringOperations.Get(39782) + j.ToString(CultureInfo.CurrentCulture),
                                     Value = true,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Number,
-                                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                                    PropertyUsage = EPropertyUsage.Mandatory
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
                         }

@@ -31,9 +31,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Nb Inputs",
                 Value = _pinsInput,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.NeedsGeometricConfiguration,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Number of Inputs of the block",
                 ItemSource = GenerateUIntCollection(1, 32)
             });
@@ -43,9 +43,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "MULTIPLE_AND_CASCADABLE",
                 Value = "False",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Setup
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -53,9 +53,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Nb Outputs",
                 Value = _pinsOutput,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.NeedsGeometricConfiguration,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Number of Outputs of the block",
                 ItemSource = GenerateUIntCollection(1, 32)
             });
@@ -72,9 +72,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = "Gain[" + i.ToString(CultureInfo.CurrentCulture) + "," + j.ToString(CultureInfo.CurrentCulture),
                         Value = 1,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.ReadWrite,
-                        UpdateDirection = EPropertyUpdateDirection.None,
-                        PropertyUsage = EPropertyUsage.NeedsTuning
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.Tune
                     });
                 }
             }
@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "Input Type",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.NeedsGeometricConfiguration,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Value = "Voltage",
                 ItemSource = new List<object>() {"Voltage", "Current", "Pressure", "Velocity", "Acceleration", "Force"}
             });
@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "sample rate",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Diagram,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = 6250
             });
 
@@ -101,9 +101,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Lower Data Range Bound",
                 Value = (int) -128,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.NeedsTuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -111,9 +111,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Upper Data Range Bound",
                 Value = 127.99,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.NeedsTuning
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             // Routes the initial properties through Configure, the same path used at runtime. That
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 CultureInfo.InvariantCulture)
             : 0;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Mixer;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Calculates the block's overall transfer function. 
         /// </summary>
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         _moduleParameters.Add(new NumericParameter()
                         {
                             Name = "Generate Large Number of Parameters",
-                            DataFormat = EDataFormat.Integer,
+                            DataFormat = EDataFormat.Integer32,
                             ModuleId = Uid
                         });
                     }
@@ -337,7 +337,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                             Name = "Gain" + i + "," + j,
                                             Value = -1,
                                             ModuleId = Uid,
-                                            DataFormat = EDataFormat.Integer
+                                            DataFormat = EDataFormat.Integer32
                                         });
                                     }
                                 }
@@ -367,7 +367,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         _moduleParameters.Add(new NumericParameter()
                         {
                             Name = "Generate Large Number of Parameters",
-                            DataFormat = EDataFormat.Integer,
+                            DataFormat = EDataFormat.Integer32,
                             ModuleId = Uid,
                         });
                     }
@@ -432,7 +432,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = "Gain" + i + "," + j,
                                     Value = -1,
                                     ModuleId = Uid,
-                                    DataFormat = EDataFormat.Integer
+                                    DataFormat = EDataFormat.Integer32
                                 });
                             }
                         }
@@ -740,9 +740,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                    j.ToString(CultureInfo.CurrentCulture),
                             Value = 1,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.ReadWrite,
-                            UpdateDirection = EPropertyUpdateDirection.None,
-                            PropertyUsage = EPropertyUsage.NeedsTuning
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.Tune
                         });
                     }
                 }
@@ -795,9 +795,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                    j.ToString(CultureInfo.CurrentCulture),
                             Value = 1,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.ReadWrite,
-                            UpdateDirection = EPropertyUpdateDirection.None,
-                            PropertyUsage = EPropertyUsage.NeedsTuning
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.Tune
                         });
                     }
                 }
@@ -943,7 +943,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = "in[" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Original,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -959,7 +959,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = "out[" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Original,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -1047,9 +1047,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                        i.ToString(CultureInfo.CurrentCulture),
                                 Value = 1,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.ReadWrite,
-                                UpdateDirection = EPropertyUpdateDirection.None,
-                                PropertyUsage = EPropertyUsage.NeedsTuning
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.Tune
                             });
                         }
                     }
@@ -1088,9 +1088,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                        i.ToString(CultureInfo.CurrentCulture),
                                 Value = 1,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.ReadWrite,
-                                UpdateDirection = EPropertyUpdateDirection.None,
-                                PropertyUsage = EPropertyUsage.NeedsTuning
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                PropertyUsage = EPropertyUsage.Tune
                             });
                         }
                     }

@@ -55,6 +55,16 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
     [ModuleId("A03002")]
     public abstract class SimpleRouterAlgorithm : BaseAlgorithm
     {
+        // Names this block reads (missing from the file).
+        private const string CutBoost = "CutBoost";
+        private const string OutputMap = "OutputMap";
+        private const string OutputMapMatrixSet = "OutputMapMatrixSet";
+        private const string SlewType = "SlewType";
+        private const string SlewType24dB = "SlewType24dB";
+        private const string SlewTypeDescription = "SlewTypeDescription";
+        private const string SlewTypeNone = "SlewTypeNone";
+        private const string TransferFunctionName = "TransferFunctionName";
+
         #region Fields
         /// <summary>
         /// The number input pins count.
@@ -146,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = SlewType,
                     OwnerUid = this.Uid,
-                    PropertyUsage = EPropertyUsage.Constant,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Value = this.selectedSlewType,
                     ItemSource = this.SupportedSlewTypes.ToList<object>(),
                 });
@@ -158,9 +168,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                         Name = ParameterNames.NumberInputPins,
                                         Value = this.nPinsInputCount,
                                         OwnerUid = this.Uid,
-                                        PropertyType = EPluginPropertyType.Integer,
-                                        UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                        PropertyUsage = EPropertyUsage.Constant
+                                        PropertyType = EPluginPropertyType.PluginSpecific,
+                                        UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                        PropertyUsage = EPropertyUsage.UserSetting
                                     });
 
             propName.NewProperties.Add(
@@ -169,9 +179,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = ParameterNames.NumberOutputPins,
                             Value = this.nPinsOutputCount,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                            PropertyUsage = EPropertyUsage.Constant,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                            PropertyUsage = EPropertyUsage.UserSetting,
                         });
 
             propName.NewProperties.Add(
@@ -180,9 +190,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = ParameterNames.RouterSize,
                             Value = this.nRouterSize,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                            PropertyUsage = EPropertyUsage.Property,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                            PropertyUsage = EPropertyUsage.UserSetting,
                         });
 
             propName.NewProperties.Add(
@@ -191,9 +201,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = ParameterNames.RouterSizeChannels,
                             Value = this.nRouterSizeChannels,
                             OwnerUid = this.Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                            PropertyUsage = EPropertyUsage.Parameter,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                            PropertyUsage = EPropertyUsage.Tune,
                         });
 
             // Append router switches for every combination
@@ -209,9 +219,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = ParameterNames.RouterPropertyName + x.ToString(CultureInfo.CurrentCulture) + "_" + y.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = this.Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                        PropertyUsage = EPropertyUsage.Parameter,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                        PropertyUsage = EPropertyUsage.Tune,
                     });
 
                     propName.NewProperties.Add(
@@ -220,9 +230,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = ParameterNames.RouterPropertyNameMute + x.ToString(CultureInfo.CurrentCulture) + "_" + y.ToString(CultureInfo.CurrentCulture),
                         Value = false,
                         OwnerUid = this.Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                        PropertyUsage = EPropertyUsage.Parameter,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                        PropertyUsage = EPropertyUsage.Tune,
                     });
 
                     propName.NewProperties.Add(
@@ -231,9 +241,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         Name = ParameterNames.RouterPropertyNameGain + x.ToString(CultureInfo.CurrentCulture) + "_" + y.ToString(CultureInfo.CurrentCulture),
                         Value = 0,
                         OwnerUid = this.Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                        PropertyUsage = EPropertyUsage.Parameter,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                        PropertyUsage = EPropertyUsage.Tune,
                     });
                 }
             }
@@ -253,7 +263,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         public override int RepCount2 => this._pluginProperties.Any(t => t.Name == ParameterNames.NumberOutputPins) ? Convert.ToInt32(this._pluginProperties.FirstOrDefault(t => t.Name == ParameterNames.NumberOutputPins).Value, CultureInfo.InvariantCulture) : 0;
 
         /// <inheritdoc/>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Widget;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc/>
         protected override void CalculateTF()
@@ -701,7 +711,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     Name = OutputMapMatrixSet,
                     Values = values,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Int,
+                    DataFormat = EDataFormat.Integer32,
                     Offset = (uint)this.nPinsOutputCount,
                 });
 
@@ -710,7 +720,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     Name = OutputMap,
                     Values = numArray1,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Float,
+                    DataFormat = EDataFormat.SinglePrecisionFloat,
                     Offset = 0,
                 });
             }
@@ -872,9 +882,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = ParameterNames.RouterPropertyName + index.ToString(CultureInfo.CurrentCulture) + "_" + index1.ToString(CultureInfo.CurrentCulture),
                                 Value = 0,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Integer,
-                                UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                PropertyUsage = EPropertyUsage.Parameter
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                PropertyUsage = EPropertyUsage.Tune
                             });
 
                         e.NewProperties.Add(
@@ -883,9 +893,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = ParameterNames.RouterPropertyNameMute + index.ToString(CultureInfo.CurrentCulture) + "_" + index1.ToString(CultureInfo.CurrentCulture),
                                 Value = false,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Integer,
-                                UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                PropertyUsage = EPropertyUsage.Parameter
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                PropertyUsage = EPropertyUsage.Tune
                             });
 
                         e.NewProperties.Add(
@@ -894,9 +904,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                 Name = ParameterNames.RouterPropertyNameGain + index.ToString(CultureInfo.CurrentCulture) + "_" + index1.ToString(CultureInfo.CurrentCulture),
                                 Value = 0,
                                 OwnerUid = Uid,
-                                PropertyType = EPluginPropertyType.Integer,
-                                UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                PropertyUsage = EPropertyUsage.Parameter
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                PropertyUsage = EPropertyUsage.Tune
                             });
                     }
                 }
@@ -947,9 +957,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = ParameterNames.RouterPropertyName + index.ToString(CultureInfo.CurrentCulture) + "_" + index1.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                            PropertyUsage = EPropertyUsage.Parameter
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                            PropertyUsage = EPropertyUsage.Tune
                         });
 
                         e.NewProperties.Add(new PluginProperty()
@@ -957,9 +967,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = ParameterNames.RouterPropertyNameMute + index.ToString(CultureInfo.CurrentCulture) + "_" + index1.ToString(CultureInfo.CurrentCulture),
                             Value = false,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                            PropertyUsage = EPropertyUsage.Parameter
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                            PropertyUsage = EPropertyUsage.Tune
                         });
 
                         e.NewProperties.Add(new PluginProperty()
@@ -967,9 +977,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Name = ParameterNames.RouterPropertyNameGain + index.ToString(CultureInfo.CurrentCulture) + "_" + index1.ToString(CultureInfo.CurrentCulture),
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                            PropertyUsage = EPropertyUsage.Parameter
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                            PropertyUsage = EPropertyUsage.Tune
                         });
                     }
                 }
@@ -1069,8 +1079,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "ABT" + index.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Source,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -1084,8 +1094,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "DBT" + index.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Source,
-                    DataType = EDataType.Digital,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Logic,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -1157,8 +1167,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "ABT" + nPinsInputCount.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Source,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -1172,8 +1182,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = "DBT" + nPinsOutputCount.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Source,
-                    DataType = EDataType.Analog,
+                    PinType = EPinType.Control,
+                    DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -1247,9 +1257,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = str1,
                                     Value = 0,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                    PropertyUsage = EPropertyUsage.Parameter
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                    PropertyUsage = EPropertyUsage.Tune
                                 });
                             if (!this.PluginProperties.Any(t => t.Name == str2))
                                 propName.NewProperties.Add(new PluginProperty()
@@ -1257,9 +1267,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = str2,
                                     Value = false,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                    PropertyUsage = EPropertyUsage.Parameter
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                    PropertyUsage = EPropertyUsage.Tune
                                 });
                             if (!this.PluginProperties.Any(t => t.Name == str3))
                                 propName.NewProperties.Add(new PluginProperty()
@@ -1267,9 +1277,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = str3,
                                     Value = 0,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                    PropertyUsage = EPropertyUsage.Parameter
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                    PropertyUsage = EPropertyUsage.Tune
                                 });
                         }
                     }
@@ -1302,9 +1312,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = str1,
                                     Value = 0,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                    PropertyUsage = EPropertyUsage.Parameter
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                    PropertyUsage = EPropertyUsage.Tune
                                 });
                             if (!this.PluginProperties.Any(t => t.Name == str2))
                                 propName.NewProperties.Add(new PluginProperty()
@@ -1312,9 +1322,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = str2,
                                     Value = false,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                    PropertyUsage = EPropertyUsage.Parameter
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                    PropertyUsage = EPropertyUsage.Tune
                                 });
                             if (!this.PluginProperties.Any(t => t.Name == str3))
                                 propName.NewProperties.Add(new PluginProperty()
@@ -1322,9 +1332,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                     Name = str3,
                                     Value = 0,
                                     OwnerUid = this.Uid,
-                                    PropertyType = EPluginPropertyType.Integer,
-                                    UpdateDirection = EPropertyUpdateDirection.UpdateEngine,
-                                    PropertyUsage = EPropertyUsage.Parameter
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
+                                    PropertyUsage = EPropertyUsage.Tune
                                 });
                         }
                     }

@@ -111,10 +111,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             changedArgs.NewProperties.Add(_propertyFactory.CreateMixerCountProperty(_numInputs, 2u, 20u));
             changedArgs.NewProperties.Add(_propertyFactory.CreateListProperty(Constants.CInteractiveSlewTypePropertyName, _selectedSlewType, SupportedSlewTypes, Constants.SlewTypePropertyDescription));
             changedArgs.NewProperties.Add(_propertyFactory.CreateProperty(Constants.TargetGainPropertyName, 8330));
-            changedArgs.NewProperties.Add(AddPluginProperty(Constants.CPropertyAudioInput1Name, 0, EPluginPropertyType.DOUBLE, EPropertyUsage.PERSISTENT));
-            changedArgs.NewProperties.Add(AddPluginProperty(Constants.TargetGainDbPropertyName, _targetGain, EPluginPropertyType.DOUBLE, EPropertyUsage.PERSISTENT));
-            changedArgs.NewProperties.Add(AddPluginProperty(Constants.FadeTimePropertyName, _fadeTime, EPluginPropertyType.DOUBLE, EPropertyUsage.PERSISTENT));
-            changedArgs.NewProperties.Add(AddPluginProperty(Constants.T96DbPropertyName, _t96Db, EPluginPropertyType.DOUBLE, EPropertyUsage.PERSISTENT));
+            changedArgs.NewProperties.Add(AddPluginProperty(Constants.CPropertyAudioInput1Name, 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            changedArgs.NewProperties.Add(AddPluginProperty(Constants.TargetGainDbPropertyName, _targetGain, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            changedArgs.NewProperties.Add(AddPluginProperty(Constants.FadeTimePropertyName, _fadeTime, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            changedArgs.NewProperties.Add(AddPluginProperty(Constants.T96DbPropertyName, _t96Db, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Configure runs on the initial properties, so the pins, the slew parameters and the
             // exposed values are built through the same path that later changes use.
             Configure(this, changedArgs);
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// </value>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.BLOCK; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary> 
@@ -286,7 +286,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // The property may be absent from this batch, so it is changed only when found.
             if (numInputsProp is object)
             {
-                numInputsProp.PropertyUsage = EPropertyUsage.TRANSIENT;
+                numInputsProp.PropertyUsage = EPropertyUsage.UserSetting;
                 // The selectable input counts offered here start at 1, while the mixer count
                 // property is created with a lower bound of 2.
                 numInputsProp.ItemSource = GenerateUIntCollection(1u, 20u);
@@ -295,7 +295,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             PluginProperty selectedSlewTypeProperty = args.NewProperties.FirstOrDefault(t => t.Name == Constants.CInteractiveSlewTypePropertyName);
             if (selectedSlewTypeProperty is object)
             {
-                selectedSlewTypeProperty.PropertyUsage = EPropertyUsage.TRANSIENT;
+                selectedSlewTypeProperty.PropertyUsage = EPropertyUsage.UserSetting;
                 selectedSlewTypeProperty.ItemSource = SupportedSlewTypes.ToList<object>();
                 // Slew type names saved under their old spelling are mapped to the current
                 // constants. This keeps a stored value inside the list offered by ItemSource.
@@ -338,7 +338,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 if (!_moduleParameters.Any(t => t.Name == Constants.TargetGainParameter))
                 {
-                    _moduleParameters.Add(_parameterFactory.CreateSlewModuleParameter(Constants.TargetGainParameter, 8330d, EDataFormat.HEX));
+                    _moduleParameters.Add(_parameterFactory.CreateSlewModuleParameter(Constants.TargetGainParameter, 8330d, EDataFormat.Hexadecimal));
                     _abstractedParameters.Add(_parameterFactory.CreateNumericParameter(Constants.TargetGainPropertyName, 65535d));
                 }
             }
@@ -408,8 +408,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             pinChanges.NewPins.Add(new PinDefinition
             {
                 Name = Constants.CPinAudioOutput1,
-                PinType = EPinType.STANDARD,
-                DataType = EDataType.AUDIO,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -429,8 +429,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     new PinDefinition
                     {
                         Name = Constants.CPinAudioInput + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.STANDARD,
-                        DataType = EDataType.AUDIO,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -482,8 +482,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     new PinDefinition
                     {
                         Name = Constants.CPinAudioInput + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.STANDARD,
-                        DataType = EDataType.AUDIO,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.Use,
+                Mode = EPackageMode.MemWrite,
                 Group = "Gain"
             });
 
@@ -47,15 +47,15 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "Number of inputs",
                 Value = _inputs,
-                PropertyUsage = EPropertyUsage.Manual,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "This value sets the number of inputs to the mixer",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(2, 20)
             });
-            args.NewProperties.Add(AddPluginProperty("Gain scale", 0, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
+            args.NewProperties.Add(AddPluginProperty("Gain scale", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //font related
-            args.NewProperties.Add(AddPluginProperty("SmallFontSize", smallFontSize, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
-            args.NewProperties.Add(AddPluginProperty("LargeFontSize", largeFontSize, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
-            args.NewProperties.Add(AddPluginProperty("FontSizeSpacing", fontSizeSpacing, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
+            args.NewProperties.Add(AddPluginProperty("SmallFontSize", smallFontSize, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("LargeFontSize", largeFontSize, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("FontSizeSpacing", fontSizeSpacing, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
 
             // Runs the module's own Configure, so the first "Number of inputs" property builds the
@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             Configure(this, args);
         }
         public override string ComputeReference => "A13002";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Gain;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Input count as held in the property list. It is 0 until "Number of inputs" has been
         /// registered, so loops over it do nothing before Configure has run.
@@ -188,7 +188,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = "output",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Real,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = "input" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Real,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -250,7 +250,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = "input" + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Real,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

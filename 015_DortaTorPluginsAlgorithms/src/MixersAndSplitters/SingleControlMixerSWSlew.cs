@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.Use,
+                Mode = EPackageMode.MemWrite,
                 Group = "Gain"
             });
 
@@ -47,17 +47,17 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 Name = "Number of inputs",
                 Value = _inputs,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Dynamic,
-                UpdateDirection = EPropertyUpdateDirection.TargetToSource,
-                PropertyUsage = EPropertyUsage.ByUpdate,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "This value sets the number of inputs to the mixer.",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(2, 20)
             });
-            args.NewProperties.Add(AddPluginProperty("Gain scale", 0, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
+            args.NewProperties.Add(AddPluginProperty("Gain scale", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             //font related
-            args.NewProperties.Add(AddPluginProperty("SmallFontSize", smallFontSize, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
-            args.NewProperties.Add(AddPluginProperty("LargeFontSize", largeFontSize, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
-            args.NewProperties.Add(AddPluginProperty("FontSizeSpacing", fontSizeSpacing, EPluginPropertyType.Dynamic, EPropertyUsage.Automatic));
+            args.NewProperties.Add(AddPluginProperty("SmallFontSize", smallFontSize, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("LargeFontSize", largeFontSize, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("FontSizeSpacing", fontSizeSpacing, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
 
             // Properties are configured before the fixed pins below are added, so the
@@ -69,14 +69,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             var args2 = new PinChangedEventArgs();
             // Fixed pins: gain modulation at the top left, signal at mid-left and output at
             // mid-right.
-            args2.NewPins.Add(InsertPin("gainMod", true, new Position(0, 0.25), EPinType.Analog, EDataType.Real));
-            args2.NewPins.Add(InsertPin("signal", true, new Position(0, 0.5), EPinType.Analog, EDataType.Real));
-            args2.NewPins.Add(InsertPin("output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Real));
+            args2.NewPins.Add(InsertPin("gainMod", true, new Position(0, 0.25), EPinType.Analog, EDataType.Audio));
+            args2.NewPins.Add(InsertPin("signal", true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio));
+            args2.NewPins.Add(InsertPin("output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio));
 
             Configure(this, args2);
         }
         public override string ComputeReference => "A13002";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Gain;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Input count as held in the property list, or 0 before "Number of inputs" has been
         /// registered.

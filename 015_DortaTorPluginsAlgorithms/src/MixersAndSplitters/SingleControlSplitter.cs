@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                                                            new List<string> { _slewType }));
             _moduleParameters.Add(_parameterFactory.CreateParameter(Strings.GainDbUi, 0, 0u));
             var allPins = new PinChangedEventArgs();
-            allPins.NewPins.Add(InsertPin(Strings.Input, true, new Position(0, 0.5), EPinType.Audio, EDataType.Fixed));
+            allPins.NewPins.Add(InsertPin(Strings.Input, true, new Position(0, 0.5), EPinType.Audio, EDataType.Control));
             Configure(this, allPins);
             var moduleParameters = new PluginPropertyChangedEventArgs();
             // The output count selector allows 2 to 20 outputs and starts at _outputCount.
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                                                    {
                                                        Name = Strings.GainSpUi,
                                                        OwnerUid = Uid,
-                                                       PropertyUsage = EPropertyUsage.Hidden,
+                                                       PropertyUsage = EPropertyUsage.None,
                                                        Value = 8330
                                                    });
             Configure(this, moduleParameters);
@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Template; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             var slewRateProps = args.NewProperties.FirstOrDefault(t => t.Name == Strings.GainSlewRate);
             if (slewRateProps != null)
             {
-                slewRateProps.PropertyUsage = EPropertyUsage.Enum;
+                slewRateProps.PropertyUsage = EPropertyUsage.UserSetting;
                 slewRateProps.ItemSource = SupportedSlewTypes.ToList<object>();
 
                 // Older saved slew settings are mapped to their current names, so a loaded
@@ -288,7 +288,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             else if (!_moduleParameters.Any(t => t.Name == Strings.SlewRateSpUi))
             {
                 _moduleParameters.Add(_parameterFactory.CreateNumericWithStringFormat(Strings.SlewRateSpUi, 8330,
-                                                                                     EDataFormat.frc));
+                                                                                     EDataFormat.TargetDefined));
                 _abstractedParameters.Add(_parameterFactory.CreateParameter(Strings.GainSpUi,
                                                                            65535));
             }

@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = StringTable.Get(118),
                 Value = _numOutputs,
-                PropertyUsage = EPropertyUsage.ViewOnly | EPropertyUsage.Settable,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Description = StringTable.Get(3236),
                 ItemSource = GenerateUIntCollection(_numOutputs, PluginDefaults.MixersAndSplittersMaxChannels),
             });
@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.MixerSplitter; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override int RepCount
@@ -131,7 +131,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 Name = StringTable.Get(1002),
                 PinType = EPinType.Analog,
-                DataType = EDataType.LongInt,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -149,7 +149,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = StringTable.Get(1016) + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.LongInt,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     Name = StringTable.Get(1016) + i.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.LongInt,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

@@ -38,14 +38,14 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "REP_COUNT",
                 Value = this._rep_count,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.BOOLEAN,
-                UpdateDirection = EPropertyUpdateDirection.NOTIFY_TO_DIAGRAM_AND_OTHER_VISUALIZATION_ELEMENT,
-                PropertyUsage = EPropertyUsage.ENUMERATION,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "The number of input/output pairs of pins. The number of target pins will temporarely be twice the number inputted in this pin.",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
 
-            ppceArgs.NewProperties.Add(AddPluginProperty("TUNE_PIN_COUNT", 12, EPluginPropertyType.BOOLEAN, EPropertyUsage.TUNABLE));
+            ppceArgs.NewProperties.Add(AddPluginProperty("TUNE_PIN_COUNT", 12, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             Configure(this, ppceArgs);
 
             // Two numeric parameters share the TUNE_PIN_COUNT name, and both have default 12. The
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         {
             get
             {
-                return EShapeCategory.MUX;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -341,8 +341,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition()
                     {
                         Name = "Fade_In_Activate",
-                        PinType = EPinType.AUDIO,
-                        DataType = EDataType.INT16_BIT,
+                        PinType = EPinType.Audio,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -356,8 +356,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition()
                     {
                         Name = "Input_" + (i - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.AUDIO,
-                        DataType = EDataType.NONE,
+                        PinType = EPinType.Audio,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -375,8 +375,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         args.NewPins.Add(new PinDefinition()
                         {
                             Name = "Output_" + ((i / 2) - 1).ToString(CultureInfo.CurrentCulture),
-                            PinType = EPinType.AUDIO,
-                            DataType = EDataType.NONE,
+                            PinType = EPinType.Audio,
+                            DataType = EDataType.Control,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,

@@ -42,10 +42,10 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             var args = new PluginPropertyChangedEventArgs();
             // Both counts start at 1. Passing these properties through Configure builds the first
             // Input0 property, the parameters and one pin of each kind.
-            args.NewProperties.Add(new PluginProperty { Name = "NumberOfInputs", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Optional });
-            args.NewProperties.Add(new PluginProperty { Name = "NumberOfOutputs", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Optional });
+            args.NewProperties.Add(new PluginProperty { Name = "NumberOfInputs", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = "NumberOfOutputs", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // Simd is fixed at 0 and is not otherwise used by this class.
-            args.NewProperties.Add(new PluginProperty { Name = "Simd", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Fixed });
+            args.NewProperties.Add(new PluginProperty { Name = "Simd", Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             Configure(this, args);
         }
         #region Properties
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         /// <summary>
         /// Gets the shape category.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Rectangular;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Gets the repetition count, i.e. the number of inputs.
         /// </summary>
@@ -209,7 +209,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         _abstractedParameters.Add(new NumericParameter { Name = plugin.Name, Value = Convert.ToDouble(plugin.Value, CultureInfo.CurrentCulture), ModuleId = Uid });
                         // The input index doubles as the parameter offset and as its group name.
                         // The value is stored as a 64-bit float.
-                        _moduleParameters.Add(new NumericParameter { Name = plugin.Name, Value = Convert.ToDouble(plugin.Value, CultureInfo.CurrentCulture), ModuleId = Uid, Offset = Convert.ToUInt32(j), Mode = EPackageMode.ReadWrite, Group = "Input" + j.ToString(CultureInfo.CurrentCulture), DataFormat = EDataFormat.Float64Bit });
+                        _moduleParameters.Add(new NumericParameter { Name = plugin.Name, Value = Convert.ToDouble(plugin.Value, CultureInfo.CurrentCulture), ModuleId = Uid, Offset = Convert.ToUInt32(j), Mode = EPackageMode.ReadWrite, Group = "Input" + j.ToString(CultureInfo.CurrentCulture), DataFormat = EDataFormat.ExtendedPrecisionFloat });
                     }
                 }
 
@@ -318,8 +318,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         Name = name,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     });
                 }                
 
@@ -454,8 +454,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "Input " + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Stream,
-                    DataType = EDataType.Vector,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -470,8 +470,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "Output " + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.Stream,
-                    DataType = EDataType.Vector,
+                    PinType = EPinType.Analog,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
@@ -546,9 +546,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                             Name = name,
                             Value = 0,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                            PropertyUsage = EPropertyUsage.Fixed
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
                     }
 

@@ -63,8 +63,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             #endregion
 
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
-            pinChangedEventArgs.NewPins.Add(InsertPin(Names.SELECT, true, new Position(0, 0.33), EPinType.Input, EDataType.Scalar));
-            pinChangedEventArgs.NewPins.Add(InsertPin(Names.IN, true, new Position(0, 0.66), EPinType.Input, EDataType.Vector));
+            pinChangedEventArgs.NewPins.Add(InsertPin(Names.SELECT, true, new Position(0, 0.33), EPinType.Analog, EDataType.Control));
+            pinChangedEventArgs.NewPins.Add(InsertPin(Names.IN, true, new Position(0, 0.66), EPinType.Analog, EDataType.Control));
 
             // The select and input pins are configured before the output count property is added.
             // Configure rebuilds channels from args, so the pins must already exist at that point.
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             PluginPropertyChangedEventArgs newProperties = new PluginPropertyChangedEventArgs();
             // The default of two outputs matches the lower bound of the selectable range set
             // below.
-            newProperties.NewProperties.Add(AddPluginProperty(BaseEditableMultiplierAlgorithm.NumberOfOutputs, INPUTS_CHANNEL_LIMIT, EPluginPropertyType.Integer, EPropertyUsage.ReadyOnly));
+            newProperties.NewProperties.Add(AddPluginProperty(BaseEditableMultiplierAlgorithm.NumberOfOutputs, INPUTS_CHANNEL_LIMIT, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             Configure(this, newProperties);
 
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         /// <summary>
         /// Gets the shape category of the plugin
         /// </summary>
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Algorithm; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         /// <summary>
         /// Gets Caption for the Plugin
@@ -309,7 +309,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             if (!_moduleParameters.Any(t => t.Name == EditableMultiplier_Slew.ConstPlFormat))
             {
                 // Add module parameter
-                _moduleParameters.Add(slewParameter.ReturnSwitchModuleParameter(EditableMultiplier_Slew.ConstPlFormat, 8330d, EDataFormat.NumericData));
+                _moduleParameters.Add(slewParameter.ReturnSwitchModuleParameter(EditableMultiplier_Slew.ConstPlFormat, 8330d, EDataFormat.TargetDefined));
 
                 // Add abstracted parameter
                 _abstractedParameters.Add(slewParameter.UpdateSwitchParameter(EditableMultiplier_Slew.ConstSlewRate, 8330d));

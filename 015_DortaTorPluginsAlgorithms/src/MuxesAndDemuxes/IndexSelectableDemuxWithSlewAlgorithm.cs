@@ -22,23 +22,23 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             // The Scale parameter has no offset and is packaged as removable under the "Filter
             // Range" group.
             scaleParam.Offset = 0;
-            scaleParam.Mode = EPackageMode.Removable;
+            scaleParam.Mode = EPackageMode.MemWrite;
             scaleParam.Group = "Filter Range";
 
             // Setup pins here
             PinChangedEventArgs pinEventArgs = new PinChangedEventArgs();
-            pinEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.25), EPinType.Input, EDataType.Audio));
-            pinEventArgs.NewPins.Add(InsertPin("Control", true, new Position(0, 0.5), EPinType.Input, EDataType.Real));
-            pinEventArgs.NewPins.Add(InsertPin("Control Enable", true, new Position(0, 0.75), EPinType.Input, EDataType.Real));
+            pinEventArgs.NewPins.Add(InsertPin("Input", true, new Position(0, 0.25), EPinType.Analog, EDataType.Audio));
+            pinEventArgs.NewPins.Add(InsertPin("Control", true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio));
+            pinEventArgs.NewPins.Add(InsertPin("Control Enable", true, new Position(0, 0.75), EPinType.Analog, EDataType.Audio));
             // The pins are registered before the plugin properties, so the Width handling in
             // Configure has the inputs in place when it adds the outputs.
             Configure(this, pinEventArgs);
 
             // Setup Plugin Properties here.
             PluginPropertyChangedEventArgs pluginPropertyEventArgs = new PluginPropertyChangedEventArgs();
-            pluginPropertyEventArgs.NewProperties.Add(AddPluginProperty("Scale", 11d, EPluginPropertyType.Numeric, EPropertyUsage.Package));
+            pluginPropertyEventArgs.NewProperties.Add(AddPluginProperty("Scale", 11d, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // The field initializer has already run here, so Width starts at 2.
-            pluginPropertyEventArgs.NewProperties.Add(AddPluginProperty("Width", channels, EPluginPropertyType.Numeric, EPropertyUsage.UIVisible));
+            pluginPropertyEventArgs.NewProperties.Add(AddPluginProperty("Width", channels, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, pluginPropertyEventArgs);
 
             var wProp = _pluginProperties.Single(t => t.Name == "Width");
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
         public override string ComputeReference => "A04003_Compute.dll";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Routing;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Index Selectable Demux w/ Slew";
 

@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = "Channels",
                 Value = nChannels,
-                PropertyUsage = EPropertyUsage.Visible | EPropertyUsage.ReadOnly,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Description = "[In Code] Selects the number of channels presented for multiplexing",
                 ItemSource = GenerateUIntCollection(2, 20)
             });
@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = "Set Duration",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.ReadWrite | EPropertyUsage.Advanced,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Value = 8330//default
             });
             // Run Configure at construction so the default channel count builds the pins straight
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         public override string ComputeReference => "Index Selectable Multiplexer Mono (No Slew)";
 
         // Provide a category that describes how the shape is used
-        public override EShapeCategory ShapeCategory => EShapeCategory.Operation;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         // Provide the number of repetitions for the algorithm
         public override int RepCount => _pluginProperties.Any(t => t.Name == "Channels") ? Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "Channels").Value, CultureInfo.InvariantCulture) : 0;
@@ -173,7 +173,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             var slewTypeProperty = args.NewProperties.FirstOrDefault(x => x.Name == "Slew Type");
             if (slewTypeProperty != null)
             {
-                slewTypeProperty.PropertyUsage = EPropertyUsage.Visible | EPropertyUsage.ReadOnly;
+                slewTypeProperty.PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting;
                 slewTypeProperty.ItemSource = SupportedSlewTypes.ToList<object>();
                 if (slewTypeProperty.Value.ToString() == "Very Fast")
                     slewTypeProperty.Value = KnobListPropertySupplier.VeryFast;
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     _abstractedParameters.Remove(_abstractedParameters.Single(t => t.Name == "Duration (ms)"));
                 }
                 if (_pluginProperties.Any(t => t.Name == "Duration (ms)"))
-                    _pluginProperties.FirstOrDefault(t => t.Name == "Duration (ms)").PropertyUsage = EPropertyUsage.ReadWrite;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "Duration (ms)").PropertyUsage = EPropertyUsage.UserSetting;
             }
             else if (SelectedSlewType == KnobListPropertySupplier.Duration)
             {
@@ -279,7 +279,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 }
 
                 if (_pluginProperties.Any(t => t.Name == "Duration (ms)"))
-                    _pluginProperties.FirstOrDefault(t => t.Name == "Duration (ms)").PropertyUsage = EPropertyUsage.ReadWrite | EPropertyUsage.Basic;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "Duration (ms)").PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting;
             }
             else
             {
@@ -287,11 +287,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 // pair, guarded by the module parameter only.
                 if (!_moduleParameters.Any(t => t.Name == KnobListPropertySupplier.NoneDurationUnits))
                 {
-                    _moduleParameters.Add(_durationPropertySupplier.GetNumericParameter(KnobListPropertySupplier.NoneDurationUnits, 8330.0, EDataFormat.Integer));
+                    _moduleParameters.Add(_durationPropertySupplier.GetNumericParameter(KnobListPropertySupplier.NoneDurationUnits, 8330.0, EDataFormat.Integer32));
                     _abstractedParameters.Add(_durationPropertySupplier.GetAbstractedNumericParameter("Set Duration", 65535.0));
                 }
                 if (_pluginProperties.Any(t => t.Name == "Duration (ms)"))
-                    _pluginProperties.FirstOrDefault(t => t.Name == "Duration (ms)").PropertyUsage = EPropertyUsage.ReadWrite;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "Duration (ms)").PropertyUsage = EPropertyUsage.UserSetting;
             }
         }
 
@@ -308,8 +308,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             pins.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.Bus,
-                DataType = EDataType.Scalar,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -329,8 +329,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pins.NewPins.Add(new PinDefinition
                     {
                         Name = "Address",
-                        PinType = EPinType.Bus,
-                        DataType = EDataType.MultiStateDigital,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -344,8 +344,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pins.NewPins.Add(new PinDefinition
                     {
                         Name = "Input " + (i - 1),
-                        PinType = EPinType.Bus,
-                        DataType = EDataType.Scalar,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -393,8 +393,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pins.NewPins.Add(new PinDefinition
                     {
                         Name = "Address",
-                        PinType = EPinType.Bus,
-                        DataType = EDataType.MultiStateDigital,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Logic,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -408,8 +408,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pins.NewPins.Add(new PinDefinition
                     {
                         Name = "Input " + (i - 1),
-                        PinType = EPinType.Bus,
-                        DataType = EDataType.Scalar,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 			{
 				Name = Diagram.RepCount,
 				Value =_numSources,
-				PropertyUsage =EPropertyUsage.ReadOlnyNotPersistent,
+				PropertyUsage =EPropertyUsage.UserSetting,
 				Description="Maximum target0 pin index; setting sets number of inputs (2 to 20) in the MUX (targets 1 to n) - total number = number of inputs +1",
 				ItemSource = GenerateUIntCollection(2, 20)
 			});
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 		#region PluginInfo
 
 		public override string ComputeReference => Global.PluginFileName;
-		public override EShapeCategory ShapeCategory => EShapeCategory.Software;
+		public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
 		/// <summary>
 		/// This returns 0 when the repeat-count property is not present.
@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 			var slewTypeProperty = args.NewProperties.FirstOrDefault(t => t.Name == Global.SelectedSlewType);
 			if (slewTypeProperty != null)
 			{
-				slewTypeProperty.PropertyUsage = EPropertyUsage.ReadOlnyNotPersistent;
+				slewTypeProperty.PropertyUsage = EPropertyUsage.UserSetting;
 				slewTypeProperty.ItemSource = SupportedSlewTypes.ToList<object>();
 				//adding slew Algos for model backwards compatibility...
 				if (slewTypeProperty.Value.ToString() == Global.LinearDown)
@@ -206,7 +206,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 				if (!_moduleParameters.Any(t => t.Name == Global.SlewTimeMS))
 				{
 					_moduleParameters.Add(_slewCustomAlgo.GenerateCustomSlewParameter(Global.SlewTimeMS,
-						8330d, EDataFormat.Double));
+						8330d, EDataFormat.ExtendedPrecisionFloat));
 					_abstractedParameters.Add(_slewCustomAlgo.GenerateAbstractedCustomSlewParameter(Global.DoServerSlew, 8330d));
 
 				}
@@ -264,7 +264,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 				}
 				if (_pluginProperties.Any(t => t.Name == Global.DefaultRampTime))
 				{
-					_pluginProperties.FirstOrDefault(t => t.Name == Global.DefaultRampTime).PropertyUsage = EPropertyUsage.Hidden;
+					_pluginProperties.FirstOrDefault(t => t.Name == Global.DefaultRampTime).PropertyUsage = EPropertyUsage.None;
 				}
 			}
 			else if (SelectedSlewType == Global.SlewCustom)
@@ -281,7 +281,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 				}
 				if (_pluginProperties.Any(t => t.Name == Global.DefaultRampTime))
 				{
-					_pluginProperties.FirstOrDefault(t => t.Name == Global.DefaultRampTime).PropertyUsage = EPropertyUsage.ReadWritePersistent;
+					_pluginProperties.FirstOrDefault(t => t.Name == Global.DefaultRampTime).PropertyUsage = EPropertyUsage.UserSetting;
 				}
 			}
 			else
@@ -289,14 +289,14 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 				if (!_moduleParameters.Any(t => t.Name == Global.SlewTimeMS))
 				{
 					_moduleParameters.Add(_slewCustomAlgo.GenerateCustomSlewParameter(Global.SlewTimeMS,
-						8330d, EDataFormat.Double));
+						8330d, EDataFormat.ExtendedPrecisionFloat));
 					_abstractedParameters.Add(_slewCustomAlgo.GenerateAbstractedCustomSlewParameter(Global.DoServerSlew, 8330d));
 				}
 				// For timed slew types the ramp-time property stays in place but is hidden, so its
 				// value is kept if custom slew is chosen again.
 				if (_pluginProperties.Any(t => t.Name == Global.DefaultRampTime))
 				{
-					_pluginProperties.FirstOrDefault(t => t.Name == Global.DefaultRampTime).PropertyUsage = EPropertyUsage.Hidden;
+					_pluginProperties.FirstOrDefault(t => t.Name == Global.DefaultRampTime).PropertyUsage = EPropertyUsage.None;
 				}
 			}
 		}
@@ -331,7 +331,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 					args.NewPins.Add(new PinDefinition
 					{
 						Name = Global.IndexTargetName, PinType = EPinType.Complex,
-						DataType = EDataType.Command, IsTarget = true, IsSource = false,
+						DataType = EDataType.Control, IsTarget = true, IsSource = false,
 						IsEnabled = true, RelativePosition = new Position(0.0, (j + 1)*displaceValue),
 						ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)
 					});
@@ -381,7 +381,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 					args.NewPins.Add(new PinDefinition
 					{
 						Name = Global.IndexTargetName, PinType = EPinType.Complex,
-						DataType = EDataType.Command, IsTarget = true, IsSource = false,
+						DataType = EDataType.Control, IsTarget = true, IsSource = false,
 						IsEnabled = true, RelativePosition = new Position(0.0, (j + 1)*displaceValue),
 						ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)
 					});

@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         public override string ComputeReference => $@"IndexSelectableMuxStereo_SW_Slew_Compute";
 
         /// <inheritdoc cref="IPluginInformation.ShapeCategory"/>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Type2;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Stores the total number of target pins, not the number of stereo inputs: Configure sets
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = "Inputs",
                 Value = _inputs,
-                PropertyUsage = EPropertyUsage.OutsideForm | EPropertyUsage.Mask,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Description =
                     "Determines the number of stereo inputs present, this number is equal to the number of data inputs.",
 
@@ -86,8 +86,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
             // The default of 11 lies within the 8 to 16 range of the first "Slew Rate" parameter.
             pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Slew Rate", 11,
-                EPluginPropertyType.NumericUpDown,
-                EPropertyUsage.InsideForm));
+                EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
 
             // Sent as new properties, so the "Inputs" entry goes through PinsChanged and the whole
             // pin set is built.
@@ -175,7 +175,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = "Output L",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Shared,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -188,7 +188,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = "Output R",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Shared,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Channel Select",
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Parameter,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Input " + (i - 1),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Shared,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -276,7 +276,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Channel Select",
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Parameter,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -291,7 +291,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Input " + (i - 1),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Shared,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

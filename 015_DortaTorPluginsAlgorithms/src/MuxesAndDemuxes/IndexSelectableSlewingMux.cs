@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = Resources.Switches,
                 Value = numSwitchesParam,
-                PropertyUsage = EPropertyUsage.User,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = Resources.SelNumSwitches,
                 ItemSource = GenerateUIntCollection(2, 20),
             });
@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 Name = Resources.NumSlews,
                 Value = 12,
-                PropertyUsage = EPropertyUsage.InternalOnly,
+                PropertyUsage = EPropertyUsage.None,
                 PropertyType = 0,
             });
             // Runs the new-property path, which sets numSwitchesParam and builds the first set of
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         #region IPlugin Properties
         public override string ComputeReference { get { return Resources.ReferenceString; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Settings; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override int RepCount
         {
             get
@@ -158,8 +158,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             loc.NewPins.Add(new PinDefinition()
             {
                 Name = Resources.PinOutput,
-                PinType = EPinType.Input,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -177,8 +177,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     loc.NewPins.Add(new PinDefinition()
                     {
                         Name = Resources.PinIndex,
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Integer,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -192,8 +192,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     var newPin = new PinDefinition()
                     {
                         Name = Resources.PinInput + (i - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -240,8 +240,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     loc.NewPins.Add(new PinDefinition()
                     {
                         Name = Resources.PinIndex,
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Integer,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -255,8 +255,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     var newPin = new PinDefinition()
                     {
                         Name = Resources.PinInput + (i - 1).ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Input,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

@@ -93,9 +93,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Name = "N",
                     Value = 2,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.UInt32,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.Permanent,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     ItemSource = BaseAlgorithm.GenerateUIntCollection(2, 20),
                     Description = "Number of input signals (from 2 to 20)",
                 });
@@ -105,16 +105,16 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Name = "Mod Index",
                     Value = 0,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.UInt32,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                    PropertyUsage = EPropertyUsage.Visible,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                 });
             eventArguments.NewProperties.Add(
                 new PluginProperty()
                 {
                     Name = SlewTypeProvider.SwitchingTimePropertyName,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.Editable,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Value = 8330
                 });
             // Configure is called directly, and each property is handled because OwnerUid equals
@@ -132,7 +132,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         /// Gets the shape associated with the plugin.
         /// </summary>
         /// <value>The plugin shape.</value>
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Device; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         /// <summary>
         /// Gets the rep count.
@@ -406,7 +406,7 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
 
             if (prop != null)
             {
-                prop.PropertyUsage = EPropertyUsage.Permanent;
+                prop.PropertyUsage = EPropertyUsage.UserSetting;
                 prop.ItemSource = this.SupportedSlewTypes.ToList<object>();
                 if (prop.Value.ToString() == "Ins")
                 {
@@ -492,7 +492,7 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                             Value = 0.00,
                             ModuleId = this.Uid,
                             Offset = 0,
-                            DataFormat = EDataFormat.Float
+                            DataFormat = EDataFormat.SinglePrecisionFloat
                             });
                 }
             }
@@ -519,7 +519,7 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                                     Value = 0.00,
                                     ModuleId = this.Uid,
                                     Offset = Convert.ToUInt32( channelIndex ),
-                                    Mode = EPackageMode.Dynamic,
+                                    Mode = EPackageMode.MemWrite,
                                     Group = "SlewIndex"
                                 } );
                     }
@@ -541,7 +541,7 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                     // only add if not already defined
                     this._moduleParameters.Add(
                         this._ctrlParamManager.GetSlopeParam(
-                            SlewTypeProvider.SwitchingTimePropertyName, 8330, EDataFormat.Float ) );
+                            SlewTypeProvider.SwitchingTimePropertyName, 8330, EDataFormat.SinglePrecisionFloat ) );
                     
                     this._abstractedParameters.Add(
                         this._ctrlParamManager.GetSlewValueAbstractedParam( SlewTypeProvider.SwitchingTimePropertyName, 65535 ) );
@@ -607,7 +607,7 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                                         Value = 0.00,
                                         ModuleId = this.Uid,
                                         Offset = Convert.ToUInt32( channelIndex ),
-                                        Mode = EPackageMode.Dynamic,
+                                        Mode = EPackageMode.MemWrite,
                                         Group = "SlewIndex"
                                     } );
                         }
@@ -779,7 +779,7 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                                     Value = 0.00,
                                     ModuleId = this.Uid,
                                     Offset = 0,
-                                    DataFormat = EDataFormat.Float
+                                    DataFormat = EDataFormat.SinglePrecisionFloat
                                 } );
                     }
                     
@@ -930,8 +930,8 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                         new PinDefinition
                             {
                             Name = "x1",
-                            PinType = EPinType.Stream,
-                            DataType = EDataType.Real,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Audio,
                             IsTarget = true,
                             IsSource = false,
                             IsEnabled = true,
@@ -945,8 +945,8 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                         new PinDefinition
                             {
                             Name = "y" + idx.ToString( CultureInfo.CurrentCulture ),
-                            PinType = EPinType.Stream,
-                            DataType = EDataType.Real,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Audio,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,
@@ -961,8 +961,8 @@ y1..yN - Active output signal. If index is set to 0, y1 = x1, etc.";
                         new PinDefinition
                             {
                             Name = "y" + idx.ToString( CultureInfo.CurrentCulture ),
-                            PinType = EPinType.Stream,
-                            DataType = EDataType.Real,
+                            PinType = EPinType.Analog,
+                            DataType = EDataType.Audio,
                             IsTarget = false,
                             IsSource = true,
                             IsEnabled = true,

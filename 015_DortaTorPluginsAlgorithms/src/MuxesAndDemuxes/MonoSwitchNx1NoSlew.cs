@@ -37,9 +37,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "Input_Count",
                 Value = 2,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int32,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUI,
-                PropertyUsage = EPropertyUsage.PrimaryInput,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection(2, 20),
                 Description = "Number of inputs",
             });
@@ -49,9 +49,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "Selector",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int32,
-                UpdateDirection = EPropertyUpdateDirection.PluginToUI,
-                PropertyUsage = EPropertyUsage.SecondaryInput,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             Configure(this, args);
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
         #region Public override properties
         public override string ComputeReference => "A04010";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Signal;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// RepCount is the number of inputs read from the Input_Count property. It is 0 before that
         /// property exists, which makes CalculateTF process no inputs.
@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 0,
-                        DataFormat = EDataFormat.U8,
+                        DataFormat = EDataFormat.TargetDefined,
                     });
 
                     PinChangedEventArgs pinChangedArgs = ModifyPinDefinitions();
@@ -323,7 +323,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Output",
-                        PinType = EPinType.Stream,
+                        PinType = EPinType.Analog,
                         DataType = EDataType.Complex,
                         IsTarget = false,
                         IsSource = true,
@@ -335,7 +335,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Stream,
+                        PinType = EPinType.Analog,
                         DataType = EDataType.Complex,
                         IsTarget = true,
                         IsSource = false,
@@ -350,7 +350,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = "Input" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Stream,
+                        PinType = EPinType.Analog,
                         DataType = EDataType.Complex,
                         IsTarget = true,
                         IsSource = false,

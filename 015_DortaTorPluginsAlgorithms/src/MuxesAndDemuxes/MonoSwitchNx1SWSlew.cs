@@ -82,9 +82,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Name = Constants.N,
                     Value = _n,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.INTEGER,
-                    UpdateDirection = EPropertyUpdateDirection.BOTH,
-                    PropertyUsage = EPropertyUsage.MAIN,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     ItemSource = GenerateUIntCollection(2, 20),
                     Description = "Number of inputs (N)"
                 });
@@ -95,9 +95,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Name = "SlewStepFactor",
                     Value = 10,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.INTEGER,
-                    UpdateDirection = EPropertyUpdateDirection.BOTH,
-                    PropertyUsage = EPropertyUsage.ADVANCED
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
             // HandleInitialConfigurations does not handle SlewStepFactor, so the field is set here
             // to match the property's initial value.
@@ -109,9 +109,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Name = Constants.IndexOfSelectedChannel,
                     Value = 0,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.INTEGER,
-                    UpdateDirection = EPropertyUpdateDirection.BOTH,
-                    PropertyUsage = EPropertyUsage.HIDDEN
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None
                 });
 
             args.NewProperties.Add(_pluginPropertyBuilder.ComboBox(
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         public override string ComputeReference => "cs_mnsws";
 
         /// <inheritdoc/>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Matrixes;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc/>
         public override int RepCount
@@ -334,7 +334,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                                 Value = 0,
                                 ModuleId = Uid,
                                 Offset = 0,
-                                DataFormat = EDataFormat.I4
+                                DataFormat = EDataFormat.Integer32
                             });
                     }
 
@@ -467,8 +467,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     var outputPinDefinition = new PinDefinition
                     {
                         Name = "Out1",
-                        PinType = EPinType.analog,
-                        DataType = EDataType.REAL,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -480,8 +480,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     var inputPinDefinition = new PinDefinition
                     {
                         Name = "In" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.analog,
-                        DataType = EDataType.REAL,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -498,8 +498,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     var inputPinDefinition = new PinDefinition
                     {
                         Name = "In" + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.analog,
-                        DataType = EDataType.REAL,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

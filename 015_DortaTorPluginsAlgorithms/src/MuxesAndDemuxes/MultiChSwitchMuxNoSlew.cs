@@ -35,9 +35,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = L.Loc.TextMuxChannelSelect,
                 Value = 2,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Number,
-                UpdateDirection = EPropertyUpdateDirection.ProcessorToUi,
-                PropertyUsage = EPropertyUsage.Editable | EPropertyUsage.Visible,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection((uint)2, MaxGrowth),
                 Description = L.Loc.TextMuxChannelSelectDes,
             });
@@ -46,9 +46,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = L.Loc.TextMuxChannelConstant,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Number,
-                UpdateDirection = EPropertyUpdateDirection.ProcessorToUi,
-                PropertyUsage = EPropertyUsage.Constant,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             // Both properties are applied through Configure. This runs HandleAddedProp and so
             // builds the initial pins and parameters.
@@ -194,7 +194,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     if (!_abstractedParameters.Any(t => t.Name == L.Loc.TextMuxChannelConstant)) this._abstractedParameters.Add(new NumericParameter() { Name = L.Loc.TextMuxChannelConstant, Value = 0, ModuleId = this.Uid });
                     // The index parameter name ends with ChannelConfiguration. IsIndexParam uses
                     // the same naming to find it, and it is added only once.
-                    if (!_moduleParameters.Any(IsIndexParam)) this._moduleParameters.Add(new NumericParameter() { Name = L.Loc.CaptionMuxModuleParameter + ChannelConfiguration.ToString(CultureInfo.CurrentCulture), Value = 0, ModuleId = Uid, Offset = 0, DataFormat = EDataFormat.Float32 });
+                    if (!_moduleParameters.Any(IsIndexParam)) this._moduleParameters.Add(new NumericParameter() { Name = L.Loc.CaptionMuxModuleParameter + ChannelConfiguration.ToString(CultureInfo.CurrentCulture), Value = 0, ModuleId = Uid, Offset = 0, DataFormat = EDataFormat.SinglePrecisionFloat });
                     NotifyPinChange(UpdatePins());
                 }
             }

@@ -40,9 +40,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = Resources._PLUGIN_PROTOTYPE_PROPERTY_CHANNELS,
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.In,
-                PropertyUsage = EPropertyUsage.AdvancedProperty,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection(1, 20),
                 Description = Resources._PLUGIN_PROTOTYPE_PROPERTY_CHANNELS_DESCRIPTION
             });
@@ -51,9 +51,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = Resources._PLUGIN_SOLO_PROPERTY_CHANNEL_FUNCTION,
                 Value = _channelsPropertyValues.First().ToString(CultureInfo.CurrentCulture),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.In,
-                PropertyUsage = EPropertyUsage.AdvancedProperty,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = _channelsPropertyValues.ToList<object>(),
                 Description = Resources._PLUGIN_SOLO_PROPERTY_CHANNEL_FUNCTION_DESCRIPTION
             });
@@ -62,27 +62,27 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = Resources._PLUGIN_PROTOTYPE_PROPERTY_BYPASS,
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.In,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources._PLUGIN_GAINAMPLIFIER__PROPERTY_TUNE_OFF,
                 Value = 10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.In,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Resources._PLUGIN_VOLUMECONTROL_PROPERTY_MUTE,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.In,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Must run after all five properties are added, because OnNewProperties creates the
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         #region Properties
         public override string ComputeReference => Resources._ALGORITHM_SOLO_COMPUTE_REFERENCE;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Node;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Number of repetitions, taken from the channels property. It is 0 when that property is
@@ -381,8 +381,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = Resources._PLUGIN_PROTOTYPE_PIN_INPUT + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Channel,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -393,8 +393,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     args.NewPins.Add(new PinDefinition
                     {
                         Name = Resources._PLUGIN_PROTOTYPE_PIN_OUTPUT + i.ToString(CultureInfo.CurrentCulture),
-                        PinType = EPinType.Channel,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         /// <summary>
         /// The shapre category of this module, which is command
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Command;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The reps number of software which contains this module at current, may be different from the rep of plugin
@@ -76,9 +76,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             // same way as when properties come from the host.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             //States
-            args.NewProperties.Add(new PluginProperty { Name = "States", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.Regular, Description = "#", ItemSource = GenerateUIntCollection(1, 20) });
-            args.NewProperties.Add(new PluginProperty { Name = "State 1", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.ConfigOnly });
-            args.NewProperties.Add(new PluginProperty { Name = "Module 1", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.ConfigOnly });
+            args.NewProperties.Add(new PluginProperty { Name = "States", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = "#", ItemSource = GenerateUIntCollection(1, 20) });
+            args.NewProperties.Add(new PluginProperty { Name = "State 1", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+            args.NewProperties.Add(new PluginProperty { Name = "Module 1", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
             //Configure
             Configure(this, args);
         }
@@ -253,8 +253,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 {
                     string HighControl = $"Module {i}".ToString(CultureInfo.CurrentCulture);
                     string LowControl = $"State {i}".ToString(CultureInfo.CurrentCulture);
-                    propertyArgs.NewProperties.Add(new PluginProperty { Name = HighControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.ConfigOnly });
-                    propertyArgs.NewProperties.Add(new PluginProperty { Name = LowControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.ConfigOnly });
+                    propertyArgs.NewProperties.Add(new PluginProperty { Name = HighControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                    propertyArgs.NewProperties.Add(new PluginProperty { Name = LowControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                 }
                 // Growing the count builds a default pair (value 1) for every index from StateOld
                 // up to StateNum - 1. It feeds them back through Configure, which re-enters this
@@ -384,15 +384,15 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 // 0" and "Source 0".
                 if (i == 0)
                 {
-                    args.NewPins.Add(new PinDefinition { Name = "Control", PinType = EPinType.Analog, DataType = EDataType.Float, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * YAxisRatio), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "Control", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * YAxisRatio), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
                 else
                 {
-                    args.NewPins.Add(new PinDefinition { Name = "Target " + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Multi, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * YAxisRatio), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "Target " + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * YAxisRatio), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                     // The source created alongside target i sits at slot i of the StateNum + 1
                     // source grid. For example, i = 1 with StateNum 3 lands at 1/4, which matches
                     // the first source position in the update loop above.
-                    args.NewPins.Add(new PinDefinition { Name = "Source " + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Multi, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, i * YAxisRatioOldSc), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "Source " + (i - 1).ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, i * YAxisRatioOldSc), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
             //Mark deleted pins of target if needed
@@ -452,11 +452,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         string LowControl = $"State {i}".ToString(CultureInfo.CurrentCulture);
                         if (!PluginProperties.Any(x => x.Name == HighControl))
                         {
-                            patchArg.NewProperties.Add(new PluginProperty { Name = HighControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.ConfigOnly });
+                            patchArg.NewProperties.Add(new PluginProperty { Name = HighControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                         if (!PluginProperties.Any(x => x.Name == LowControl))
                         {
-                            patchArg.NewProperties.Add(new PluginProperty { Name = LowControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.UInt32, UpdateDirection = EPropertyUpdateDirection.Both, PropertyUsage = EPropertyUsage.ConfigOnly });
+                            patchArg.NewProperties.Add(new PluginProperty { Name = LowControl, Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                         }
                     }
                     Configure(this, patchArg);

@@ -41,9 +41,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Name = "Number of 2ch inputs",
                     Value = 2,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.NumberOfInputs,
-                    UpdateDirection = EPropertyUpdateDirection.Tune,
-                    PropertyUsage = EPropertyUsage.Hidden,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None,
                     ItemSource = GenerateUIntCollection(2, 20),
                     Description = "Default value is 2, for X:(2-20) possible switch combinations.\nThere will be 2X channels.",
                 });
@@ -55,9 +55,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "1HzBlink",
                 Value =  0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NumberOfInputs,
-                UpdateDirection = EPropertyUpdateDirection.Tune,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
                 
             });
 
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         /// <value>
         /// The high level category.
         /// </value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the count of parameters.
@@ -231,7 +231,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 0,
-                        DataFormat = EDataFormat.UnsignedInt32,
+                        DataFormat = EDataFormat.Integer32,
                     });
 
                     // Pins are built after _numberOfInputs is set, because UpdatePins derives the
@@ -368,8 +368,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "In" + i,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.PCM,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -381,8 +381,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "In" + (i + 1),
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.PCM,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -394,8 +394,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "Out" + i,
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.PCM,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -410,8 +410,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
                     {
                         Name = "Out" + (i),
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.PCM,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

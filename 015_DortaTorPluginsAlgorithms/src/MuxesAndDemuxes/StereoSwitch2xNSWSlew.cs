@@ -58,9 +58,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = AlgorithmI18N.str_slewRate_playbackSemantics,
                 Value = _numInputs,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.ToAndFromOwner,
-                PropertyUsage = EPropertyUsage.EnumeratedInteger,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = GenerateUIntCollection(2, 20),
                 Description = AlgorithmI18N.desc_slewRate_playbackSemantics
             });
@@ -70,16 +70,16 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = AlgorithmI18N.str_modeOfOperation,
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.ToAndFromOwner,
-                PropertyUsage = EPropertyUsage.Integer,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
 
             args.NewProperties.Add(new PluginProperty
             {
                 Name = AlgorithmI18N.str_sampleRate,
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Frequency,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = 8330
             });
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
         /// <summary>
         /// Identifies the shape category of this module.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Switch;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The channel count is read from the property list. It is 0 when that property is not
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             if (newProp == null) return;
             // The value is turned into a choice from the supported slew types, so stored values
             // are mapped to the current names below.
-            newProp.PropertyUsage = EPropertyUsage.EnumeratedInteger;
+            newProp.PropertyUsage = EPropertyUsage.UserSetting;
             newProp.ItemSource = SupportedSlewTypes.ToList<object>();
             // Each mapping returns at once, so a value that has just been replaced is never
             // matched by a later test.
@@ -348,7 +348,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     Value = 0,
                     ModuleId = Uid,
                     Offset = 0,
-                    DataFormat = EDataFormat.Float
+                    DataFormat = EDataFormat.SinglePrecisionFloat
                 });
             }
             else if (SelectedSlewType != AlgorithmI18N.value_1HzPerSec && IsSingleModIndexSupported)
@@ -368,7 +368,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         Value = 0,
                         ModuleId = Uid,
                         Offset = Convert.ToUInt32(i),
-                        Mode = EPackageMode.RunTimeLoad,
+                        Mode = EPackageMode.MemWrite,
                         Group = AlgorithmI18N.str_MuteChannels
                     });
                 }
@@ -383,7 +383,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             {
                 if (!_moduleParameters.Any(t => t.Name == AlgorithmI18N.str_slewRateMOP))
                 {
-                    _moduleParameters.Add(_commonAbstractedParameters.CreateModuleParameter(AlgorithmI18N.str_slewRateMOP, 8330, EDataFormat.Float));
+                    _moduleParameters.Add(_commonAbstractedParameters.CreateModuleParameter(AlgorithmI18N.str_slewRateMOP, 8330, EDataFormat.SinglePrecisionFloat));
                     _abstractedParameters.Add(_commonAbstractedParameters.CreateAbstractedParameter(AlgorithmI18N.str_sampleRate, 65535));
                 }
             }
@@ -425,7 +425,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                             Value = 0,
                             ModuleId = Uid,
                             Offset = Convert.ToUInt32(i),
-                            Mode = EPackageMode.RunTimeLoad,
+                            Mode = EPackageMode.MemWrite,
                             Group = AlgorithmI18N.str_SelectedChannels
                         });
                     }
@@ -579,7 +579,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                             Value = 0,
                             ModuleId = Uid,
                             Offset = 0,
-                            DataFormat = EDataFormat.Float
+                            DataFormat = EDataFormat.SinglePrecisionFloat
                         });
                     var updateDisplayInformationBlock = UpdatePins();
                     NotifyPinChange(updateDisplayInformationBlock);

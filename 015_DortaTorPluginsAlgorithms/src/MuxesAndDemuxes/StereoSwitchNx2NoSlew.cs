@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
                 UpdateDirection = default(EPropertyUpdateDirection),
-                PropertyUsage = EPropertyUsage.Edit,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(2, 20),
                 Description =
                     @"Select the input size, i.e. 2 is a Mux/Demux from stereo input/output to mono."
@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
                 UpdateDirection = default(EPropertyUpdateDirection),
-                PropertyUsage = EPropertyUsage.Integrated
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Both properties carry this instance's Uid, so Configure treats them as its own. That
             // creates the parameters and the initial pins.
@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
         public override string ComputeReference => "computeStereoSwitchNx2NoSlew";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Vertical;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// The size comes from the stored plugin property, not from m_size. It is 0 when that
@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         Value = 0.0,
                         ModuleId = Uid,
                         Offset = 0,
-                        DataFormat = EDataFormat.Int32
+                        DataFormat = EDataFormat.Integer32
                     });
 
                     // Create Pins
@@ -324,8 +324,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     retVal.NewPins.Add(new PinDefinition
                     {
                         Name = "Input_" + i,
-                        PinType = EPinType.Strong,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -336,8 +336,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     retVal.NewPins.Add(new PinDefinition
                     {
                         Name = "Input_" + (i + 1),
-                        PinType = EPinType.Strong,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -348,8 +348,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     retVal.NewPins.Add(new PinDefinition
                     {
                         Name = "Output_" + i,
-                        PinType = EPinType.Strong,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -363,8 +363,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     retVal.NewPins.Add(new PinDefinition
                     {
                         Name = "Output_" + i,
-                        PinType = EPinType.Strong,
-                        DataType = EDataType.Real,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

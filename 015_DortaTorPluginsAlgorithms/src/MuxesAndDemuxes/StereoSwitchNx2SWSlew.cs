@@ -46,9 +46,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "_numberChannels",
                 Value = 2,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.ComboBox,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = (IList<object>)GenerateUIntCollection(2u, 20u),
                 Description = "Number of channels"
             });
@@ -58,9 +58,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "_crossoverSlewFactor",
                 Value = 10,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // This mirrors the "_crossoverSlewFactor" default of 10. It is set directly because
@@ -73,9 +73,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 Name = "_activeSwitch",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.Parameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             // Configuring from the constructor creates the parameters and pins through
@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Fader; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 0,
-                        DataFormat = EDataFormat.XY
+                        DataFormat = EDataFormat.TargetDefined
                     });
 
                     PinChangedEventArgs pinArgs = SetPinProperties();
@@ -473,7 +473,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Source" + pinPairIndex,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Signal,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -485,7 +485,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Source" + (pinPairIndex + 1),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Signal,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -497,7 +497,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Target" + pinPairIndex,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Signal,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -512,7 +512,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         Name = "Target" + pinPairIndex,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Signal,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

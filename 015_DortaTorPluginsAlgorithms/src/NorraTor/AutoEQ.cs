@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.AnalysisTools; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -823,7 +823,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = string.Empty,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -832,7 +832,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 90,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -840,7 +840,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0.71,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty()
@@ -849,7 +849,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -857,7 +857,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -865,7 +865,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = false,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
@@ -873,7 +873,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = false,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                PropertyUsage = EPropertyUsage.Write
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
         }
@@ -1022,7 +1022,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             // Coefficients are written as fractional values in write mode, tagged with this
             // module's Uid.
-            _moduleParameters.Add(new NumericParameter() { Name = name, Offset = offset, Group = group, DataFormat = EDataFormat.Fractional, Mode = EPackageMode.Write, ModuleId = Uid, Value = value });
+            _moduleParameters.Add(new NumericParameter() { Name = name, Offset = offset, Group = group, DataFormat = EDataFormat.TargetDefined, Mode = EPackageMode.MemWrite, ModuleId = Uid, Value = value });
         }
         #endregion
 

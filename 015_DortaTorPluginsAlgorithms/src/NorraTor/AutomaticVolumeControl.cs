@@ -62,21 +62,21 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = _numberOfChannels,
                 OwnerUid = this.Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.ToAndFrom,
-                PropertyUsage = EPropertyUsage.Visible,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = null,
                 ItemSource = GenerateUIntCollection(2, 8)
             });
 
             // These mirror the numeric and list parameters above under the same names, so
             // UpdatePluginProperty can find the matching abstracted parameter for each one.
-            newProperties.NewProperties.Add(AddPluginProperty("Enabled", true, default(EPluginPropertyType), EPropertyUsage.NotVisible));
-            newProperties.NewProperties.Add(AddPluginProperty("Compression Ratio", "4.00", default(EPluginPropertyType), EPropertyUsage.NotVisible));
-            newProperties.NewProperties.Add(AddPluginProperty("Maximum Gain (dB)", 18, default(EPluginPropertyType), EPropertyUsage.NotVisible));
-            newProperties.NewProperties.Add(AddPluginProperty("Minimum Gain (dB)", -18, default(EPluginPropertyType), EPropertyUsage.NotVisible));
-            newProperties.NewProperties.Add(AddPluginProperty("Tracking Speed (ms)", 12, default(EPluginPropertyType), EPropertyUsage.NotVisible));
-            newProperties.NewProperties.Add(AddPluginProperty("MPO (dBFS)", -36, default(EPluginPropertyType), EPropertyUsage.NotVisible));
-            newProperties.NewProperties.Add(AddPluginProperty("Chip Instruction Set", "8KHz CHIP", default(EPluginPropertyType), EPropertyUsage.NotVisible));
+            newProperties.NewProperties.Add(AddPluginProperty("Enabled", true, default(EPluginPropertyType), EPropertyUsage.UserSetting));
+            newProperties.NewProperties.Add(AddPluginProperty("Compression Ratio", "4.00", default(EPluginPropertyType), EPropertyUsage.UserSetting));
+            newProperties.NewProperties.Add(AddPluginProperty("Maximum Gain (dB)", 18, default(EPluginPropertyType), EPropertyUsage.UserSetting));
+            newProperties.NewProperties.Add(AddPluginProperty("Minimum Gain (dB)", -18, default(EPluginPropertyType), EPropertyUsage.UserSetting));
+            newProperties.NewProperties.Add(AddPluginProperty("Tracking Speed (ms)", 12, default(EPluginPropertyType), EPropertyUsage.UserSetting));
+            newProperties.NewProperties.Add(AddPluginProperty("MPO (dBFS)", -36, default(EPluginPropertyType), EPropertyUsage.UserSetting));
+            newProperties.NewProperties.Add(AddPluginProperty("Chip Instruction Set", "8KHz CHIP", default(EPluginPropertyType), EPropertyUsage.UserSetting));
 
             // Applying these properties goes through UpdatePluginProperty. That includes
             // NumChannels, so the pins are laid out again right after construction.
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => "AutomaticVolumeControl";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithm;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -237,23 +237,23 @@ Chip Instruction Set:	This parameter determines the sample rate/sets of the algo
             // Creates one zero-valued numeric parameter for each of the nine setting names.
             for (int i = 0; i < inputSettings.Count(); i++)
             {
-                _moduleParameters.Add(new NumericParameter { Name = inputSettings[i], Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
+                _moduleParameters.Add(new NumericParameter { Name = inputSettings[i], Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
             }
 
-            _moduleParameters.Add(new NumericParameter { Name = "param__slave_adr", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
+            _moduleParameters.Add(new NumericParameter { Name = "param__slave_adr", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
             // toIC is a fixed array of 13 values, all zero at start.
-            _moduleParameters.Add(new NumericArrayParameter { Name = "toIC", Values = new double[13], ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "Fs", Value = 10, ModuleId = Uid, DataFormat = EDataFormat.Int });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_Ver", Value = -1, ModuleId = Uid, DataFormat = EDataFormat.Int });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_Reg_Write", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_Reg_Read", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_Cores_Used", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_Sample_Rate", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_Cores", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "SREst_raw", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_FWLsb", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "IC_FWMsb", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
-            _moduleParameters.Add(new NumericParameter { Name = "SR_Check", Value = 0.1, ModuleId = Uid, DataFormat = EDataFormat.ADAU145x_dot28 });
+            _moduleParameters.Add(new NumericArrayParameter { Name = "toIC", Values = new double[13], ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "Fs", Value = 10, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_Ver", Value = -1, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_Reg_Write", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_Reg_Read", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_Cores_Used", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_Sample_Rate", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_Cores", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "SREst_raw", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_FWLsb", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "IC_FWMsb", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "SR_Check", Value = 0.1, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
         }
 
         /// <summary>
@@ -324,8 +324,8 @@ Chip Instruction Set:	This parameter determines the sample rate/sets of the algo
             {
                 for (int i = numOfTargetPins; i < _numberOfChannels; i++)
                 {
-                    p.NewPins.Add(new PinDefinition { Name = "PIN_I" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Analog, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * targetIndex), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-                    p.NewPins.Add(new PinDefinition { Name = "PIN_O" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Analog, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, (i + 1) * sourceIndex), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    p.NewPins.Add(new PinDefinition { Name = "PIN_I" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, (i + 1) * targetIndex), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+                    p.NewPins.Add(new PinDefinition { Name = "PIN_O" + i.ToString(CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, (i + 1) * sourceIndex), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
                 }
             }
 

@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => "ALG_2INOUT127.023";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.AUDIO;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string LicenseCategory => "Audio";
 
@@ -49,8 +49,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             enginePinChangedEvent.NewPins.Add(new PinDefinition
             {
                 Name = "Input",
-                PinType = EPinType.Static,
-                DataType = EDataType.Fractional,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -61,8 +61,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             enginePinChangedEvent.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.Static,
-                DataType = EDataType.Fractional,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -79,148 +79,148 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Switch Point 1 (Hz)",
                 Value = 250,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Switch Gain Factor",
                 Value = 20,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Switch Point 2 (Hz)",
                 Value = 250,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Max Low Frequency Gain (dB)",
                 Value = -5,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Boost Gain Level 1",
                 Value = -45,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Boost Gain Level 2",
                 Value = 10,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Start Point(Hz)",
                 Value = 100,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Mid Point(Hz)",
                 Value = 0,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Stop Point(Hz)",
                 Value = 500,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Maximum Boost(dB)",
                 Value = -25,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Minimum Boost(dB)",
                 Value = -100,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Low Level(dB)",
                 Value = -20,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Gain Mask Number",
                 Value = 3,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Control Bit",
                 Value = 1,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Peak Detector Attack",
                 Value = 15,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "IIR Filter Number",
                 Value = 6,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Band Number",
                 Value = 0,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Peak Detector Hold",
                 Value = 16,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Peak Detector Wait",
                 Value = 60,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Peak Detector Release",
                 Value = 20,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyChangedEvent.NewProperties.Add(new PluginProperty
             {
                 Name = "Detector Time Constant",
                 Value = 300,
-                PropertyUsage = EPropertyUsage.Int,
-                PropertyType = EPluginPropertyType.Normal
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             Configure(this, propertyChangedEvent);
         }
@@ -307,7 +307,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     Values = LogCoeffs,
                     ModuleId = base.Uid,
                     Offset = 7u,
-                    Mode = EPackageMode.DECLARE_OFFSET,
+                    Mode = EPackageMode.MemWrite,
                     Group = "Switch Point 1 (Hz)"
                 });
             }
@@ -360,7 +360,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Value = Convert.ToDouble(newProperty.Value, CultureInfo.CurrentCulture),
                         ModuleId = base.Uid,
                         Offset = 6u,
-                        Mode = EPackageMode.DECLARE_OFFSET
+                        Mode = EPackageMode.MemWrite
                     });
                 }
                 // Peak Detector Wait goes to both lists as well. It is the packed module value at
@@ -373,7 +373,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Value = Convert.ToDouble(newProperty.Value, CultureInfo.CurrentCulture),
                         ModuleId = base.Uid,
                         Offset = 0u,
-                        Mode = EPackageMode.DECLARE_OFFSET
+                        Mode = EPackageMode.MemWrite
                     });
                 }
             }
@@ -426,7 +426,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "BandNumberMaskRight",
                 ModuleId = base.Uid,
                 Offset = 4u,
-                Mode = EPackageMode.DECLARE_OFFSET,
+                Mode = EPackageMode.MemWrite,
                 Group = "Switch Point 1 (Hz)"
             };
             NumericParameter item2 = new NumericParameter
@@ -434,7 +434,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "BandNumberMaskLeft",
                 ModuleId = base.Uid,
                 Offset = 5u,
-                Mode = EPackageMode.DECLARE_OFFSET,
+                Mode = EPackageMode.MemWrite,
                 Group = "Switch Point 1 (Hz)"
             };
             NumericParameter item3 = new NumericParameter
@@ -442,7 +442,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "GAIN_BIT_SHIFT_RIGHT_RELEASE_MASK",
                 ModuleId = base.Uid,
                 Offset = 1u,
-                Mode = EPackageMode.DECLARE_OFFSET,
+                Mode = EPackageMode.MemWrite,
                 Group = "Switch Point 1 (Hz)"
             };
             NumericParameter item4 = new NumericParameter
@@ -450,7 +450,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "GAIN_BIT_SHIFT_RIGHT_HOLD_MASK",
                 ModuleId = base.Uid,
                 Offset = 2u,
-                Mode = EPackageMode.DECLARE_OFFSET,
+                Mode = EPackageMode.MemWrite,
                 Group = "Switch Point 1 (Hz)"
             };
             NumericParameter item5 = new NumericParameter
@@ -458,7 +458,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "GAIN_BIT_SHIFT_RIGHT_ATTACK_MASK",
                 ModuleId = base.Uid,
                 Offset = 3u,
-                Mode = EPackageMode.DECLARE_OFFSET,
+                Mode = EPackageMode.MemWrite,
                 Group = "Switch Point 1 (Hz)"
             };
             _moduleParameters.Add(item);
@@ -484,7 +484,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Values = array.ToList(),
                 ModuleId = base.Uid,
                 Offset = (uint)(7 + LogCoeffs.Length),
-                Mode = EPackageMode.DECLARE_OFFSET,
+                Mode = EPackageMode.MemWrite,
                 Group = "Switch Point 1 (Hz)"
             };
             _moduleParameters.Add(item);

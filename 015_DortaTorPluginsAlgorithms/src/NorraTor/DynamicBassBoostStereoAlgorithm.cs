@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             }
         }
         public override string ComputeReference => DynamicBassBoostNames.DynamicBassBoostStereoAlgorithm;
-        public override EShapeCategory ShapeCategory => EShapeCategory.Audio;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string LicenseCategory => DynamicBassBoostNames.Audio;
         public override string Caption => DynamicBassBoostNames.DynamicBassBoostCaption;
         public override string Documentation => DynamicBassBoostNames.DynamicBassBoostDocumentation;
@@ -57,8 +57,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     new PinDefinition()
                     {
                         Name = "Left In",
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -69,8 +69,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     new PinDefinition()
                     {
                         Name = "Right In",
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -81,8 +81,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     new PinDefinition()
                     {
                         Name = "Left Out",
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -93,8 +93,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     new PinDefinition()
                     {
                         Name = "Right Out",
-                        PinType = EPinType.Stream,
-                        DataType = EDataType.Float,
+                        PinType = EPinType.Analog,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -115,127 +115,127 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     {
                         Name = DynamicBassBoostNames.DynamicBassLowXover,
                         Value = 250,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.DynamicBassAttackTime,
                         Value = 20,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.DynamicBassLowFreq,
                         Value = 250,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.DynamicBassMaxGain,
                         Value = -5,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.DynamicBassThreshold,
                         Value = -45,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.DynamicBassReleaseTime,
                         Value = 10,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.ProcessInPlaceEnable,
                         Value = 100,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.InputGain,
                         Value = 0,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.MaxInputSigLevel,
                         Value = 500,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.LevelMeterMin,
                         Value = -25,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.LevelMeterMax,
                         Value = -100,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.SigLevelMax,
                         Value = -20,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.Channels,
                         Value = 3,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.OutputChan,
                         Value = 1,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.SlewRate,
                         Value = 15,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.Ducking,
                         Value = 6,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.Debug,
                         Value = 0,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.DynamicRange,
                         Value = 16,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.SigLevelMin,
                         Value = 60,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.SigLevelMinOffset,
                         Value = 20,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = DynamicBassBoostNames.MaxOutputSigLevel,
                         Value = 300,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyUsage = EPropertyUsage.UserSetting
                     }
                 }
             };
@@ -312,7 +312,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     Values = _logCoeffs,
                     ModuleId = Uid,
                     Offset = 7,
-                    Mode = EPackageMode.Read,
+                    Mode = EPackageMode.ReadRequest,
                     Group = DynamicBassBoostNames.DynamicBassLowXover
                 });
             }
@@ -373,7 +373,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Value = Convert.ToDouble(item.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = 6,
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = DynamicBassBoostNames.DynamicBassLowXover
                     });
                 }
@@ -385,7 +385,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Value = Convert.ToDouble(item.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = 0,
-                        Mode = EPackageMode.Read,
+                        Mode = EPackageMode.ReadRequest,
                         Group = DynamicBassBoostNames.DynamicBassLowXover
                     });
                 }
@@ -427,7 +427,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = DynamicBassBoostNames.AccumulateFlag,
                 ModuleId = Uid,
                 Offset = 4,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
@@ -436,7 +436,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = DynamicBassBoostNames.Factor,
                 ModuleId = Uid,
                 Offset = 5,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
@@ -445,7 +445,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = DynamicBassBoostNames.FCoeff,
                 ModuleId = Uid,
                 Offset = 1,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
@@ -454,7 +454,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = DynamicBassBoostNames.GPrev,
                 ModuleId = Uid,
                 Offset = 2,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 
@@ -463,7 +463,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = DynamicBassBoostNames.P,
                 ModuleId = Uid,
                 Offset = 3,
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = DynamicBassBoostNames.DynamicBassLowXover
             };
             // The list order differs from the offset order (4, 5, 1, 2, 3). Placement in memory
@@ -499,7 +499,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Values = temp.ToList(),
                 ModuleId = Uid,
                 Offset = (uint)(7 + LogCoeffs.Length),
-                Mode = EPackageMode.Read,
+                Mode = EPackageMode.ReadRequest,
                 Group = DynamicBassBoostNames.DynamicBassLowXover
             };
 

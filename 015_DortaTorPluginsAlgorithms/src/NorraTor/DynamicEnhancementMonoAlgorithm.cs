@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         /// </summary>
         public override string ComputeReference => "ADAU-algorithms\\dynamicenhancement\\dynamicenhancement.params#@algorithm.DynamicEnhancement";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Dynamic;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string LicenseCategory => ProductDefinitions.LICENSE_SENSORY_ENGINE;
 
@@ -64,35 +64,35 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // Offsets used in this constructor are 0 to 8, each used once: OFFSET 0, arrays 3/4/5
             // at 1/2/3, arrays 1/2 at 4/5, LIMIT 6, THRESHOLD 7, RATIO 8.
             thresh.Offset = 7u;
-            thresh.Mode = EPackageMode.Compiled;
+            thresh.Mode = EPackageMode.MemWrite;
             // The group is the setting's own name, so each compiled value is grouped on its own
             // rather than with the data arrays.
             thresh.Group = AlgoParamNames.THRESHOLD;
             AddNumericParam(AlgoParamNames.LIMIT, false, 0, 500, 100);
             var lim = _moduleParameters.Single(t => t.Name == AlgoParamNames.LIMIT) as NumericParameter;
             lim.Offset = 6u;
-            lim.Mode = EPackageMode.Compiled;
+            lim.Mode = EPackageMode.MemWrite;
             lim.Group = AlgoParamNames.LIMIT;
             AddNumericParam(AlgoParamNames.RATIO, false, 0, 20, 6);
             var rat = _moduleParameters.Single(t => t.Name == AlgoParamNames.RATIO) as NumericParameter;
             rat.Offset = 8u;
-            rat.Mode = EPackageMode.Compiled;
+            rat.Mode = EPackageMode.MemWrite;
             rat.Group = AlgoParamNames.RATIO;
             AddNumericParam(AlgoParamNames.OFFSET, false, 20, 300, 60);
             var off = _moduleParameters.Single(t => t.Name == AlgoParamNames.OFFSET) as NumericParameter;
             // Offset 0 is a real slot here, not an unset default.
             off.Offset = 0u;
-            off.Mode = EPackageMode.Compiled;
+            off.Mode = EPackageMode.MemWrite;
             off.Group = AlgoParamNames.OFFSET;
             
 
             // The data arrays have no bounds or default value and are created directly instead of
             // through AddNumericParam. Their ModuleId is set to Uid again in Configure below.
-            var dataArray1 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_1, ModuleId = Uid, Offset = 4u, Mode = EPackageMode.Compiled, Group = "Data Arrays"};
-            var dataArray2 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_2, ModuleId = Uid, Offset = 5u, Mode = EPackageMode.Compiled, Group = "Data Arrays"};
-            var dataArray3 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_3, ModuleId = Uid, Offset = 1u, Mode = EPackageMode.Compiled, Group = "Data Arrays"};
-            var dataArray4 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_4, ModuleId = Uid, Offset = 2u, Mode = EPackageMode.Compiled, Group = "Data Arrays"};
-            var dataArray5 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_5, ModuleId = Uid, Offset = 3u, Mode = EPackageMode.Compiled, Group = "Data Arrays"};
+            var dataArray1 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_1, ModuleId = Uid, Offset = 4u, Mode = EPackageMode.MemWrite, Group = "Data Arrays"};
+            var dataArray2 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_2, ModuleId = Uid, Offset = 5u, Mode = EPackageMode.MemWrite, Group = "Data Arrays"};
+            var dataArray3 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_3, ModuleId = Uid, Offset = 1u, Mode = EPackageMode.MemWrite, Group = "Data Arrays"};
+            var dataArray4 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_4, ModuleId = Uid, Offset = 2u, Mode = EPackageMode.MemWrite, Group = "Data Arrays"};
+            var dataArray5 = new NumericParameter { Name = AlgoParamNames.DATA_ARRAY_5, ModuleId = Uid, Offset = 3u, Mode = EPackageMode.MemWrite, Group = "Data Arrays"};
             // Adding them to _moduleParameters is what lets Configure restamp their ModuleId along
             // with the other numeric parameters.
             _moduleParameters.Add(dataArray1);
@@ -104,18 +104,18 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // Each value, min and max here repeats the default and bounds given to AddNumericParam
             // above. For example, THRESHOLD is -15 within -24..20 in both places, so a change to
             // one must be made to the other.
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.THRESHOLD, Value = -15, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.THRESHOLD_MIN, Value = -24, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.THRESHOLD_MAX, Value = 20, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.LIMIT, Value = 100, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.LIMIT_MIN, Value = 0, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.LIMIT_MAX, Value = 500, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.RATIO, Value = 6, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.RATIO_MIN, Value = 0, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.RATIO_MAX, Value = 20, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.OFFSET, Value = 60, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.OFFSET_MIN, Value = 20, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
-            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.OFFSET_MAX, Value = 300, PropertyUsage = EPropertyUsage.Value, PropertyType = EPluginPropertyType.Double });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.THRESHOLD, Value = -15, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.THRESHOLD_MIN, Value = -24, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.THRESHOLD_MAX, Value = 20, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.LIMIT, Value = 100, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.LIMIT_MIN, Value = 0, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.LIMIT_MAX, Value = 500, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.RATIO, Value = 6, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.RATIO_MIN, Value = 0, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.RATIO_MAX, Value = 20, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.OFFSET, Value = 60, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.OFFSET_MIN, Value = 20, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = AlgoParamNames.OFFSET_MAX, Value = 300, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
             // Properties are applied before the pins are inserted, so the parameters already hold
             // their starting values when the pin change triggers the next recompute.
             Configure(this, args);
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // Input and output sit at the same height, 0.45, on the left (x = 0) and right (x = 1)
             // edges. Only the input is marked as a terminal pin.
-            pinChangedEventArgs.NewPins.Add(InsertPin("Input1", isInput: true, new Position(0d, 0.45), EPinType.Terminal));
+            pinChangedEventArgs.NewPins.Add(InsertPin("Input1", isInput: true, new Position(0d, 0.45), EPinType.Analog));
             pinChangedEventArgs.NewPins.Add(InsertPin("Output1", isInput: false, new Position(1d, 0.45)));
             Configure(this, pinChangedEventArgs);
         }

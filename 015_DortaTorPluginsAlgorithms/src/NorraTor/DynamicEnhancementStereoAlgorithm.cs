@@ -29,25 +29,25 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             thresholdParam.Offset = 7;
             // EPackageMode.Off is set on every hidden word here, so none of them is packaged by
             // this block itself.
-            thresholdParam.Mode = TypeDefinitions.Package.EPackageMode.Off;
+            thresholdParam.Mode = TypeDefinitions.Package.EPackageMode.MemWrite;
             thresholdParam.Group = "Threshold [dB]";
 
             AddNumericParam("Ratio [%]", false, 0, 500, 100);
             var ratioParam = _moduleParameters.Single(t => t.Name == "Ratio [%]") as NumericParameter;
             ratioParam.Offset = 6;
-            ratioParam.Mode = TypeDefinitions.Package.EPackageMode.Off;
+            ratioParam.Mode = TypeDefinitions.Package.EPackageMode.MemWrite;
             ratioParam.Group = "Ratio [%]";
             
             AddNumericParam("Noise suppressor [dB]", false, 0, 20, 6);
             var noiseSuppressorParam = _moduleParameters.Single(t => t.Name == "Noise suppressor [dB]") as NumericParameter;
             noiseSuppressorParam.Offset = 8;
-            noiseSuppressorParam.Mode = TypeDefinitions.Package.EPackageMode.Off;
+            noiseSuppressorParam.Mode = TypeDefinitions.Package.EPackageMode.MemWrite;
             noiseSuppressorParam.Group = "Noise suppressor [dB]";
             
             AddNumericParam("Release [ms]", false, 20, 300, 60);
             var releaseParam = _moduleParameters.Single(t => t.Name == "Release [ms]") as NumericParameter;
             releaseParam.Offset = 0;
-            releaseParam.Mode = TypeDefinitions.Package.EPackageMode.Off;
+            releaseParam.Mode = TypeDefinitions.Package.EPackageMode.MemWrite;
             releaseParam.Group = "Release [ms]";
 
             
@@ -57,35 +57,35 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "samplingFrequency", ModuleId = Uid,
                 Offset = (uint)4,
-                Mode = TypeDefinitions.Package.EPackageMode.Off,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicEnableControl", ModuleId = Uid,
                 Offset = (uint)5,
-                Mode = TypeDefinitions.Package.EPackageMode.Off,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicEnhancementThresholdControl", ModuleId = Uid,
                 Offset = (uint)1,
-                Mode = TypeDefinitions.Package.EPackageMode.Off,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicNoiseSuppressorControl", ModuleId = Uid,
                 Offset = (uint)2,
-                Mode = TypeDefinitions.Package.EPackageMode.Off,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicRatioControl", ModuleId = Uid,
                 Offset = (uint)3,
-                Mode = TypeDefinitions.Package.EPackageMode.Off,
+                Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
 
@@ -93,18 +93,18 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             Configure(this, new PluginPropertyChangedEventArgs()
             {
                 NewProperties = {
-                    new PluginProperty() { Name = "Threshold [dB]", Value = -15, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementNoiseSuppressor", Value = -24, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementMaximumRatio", Value = 20, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "Ratio [%]", Value = 100, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementEnable", Value = 0, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementReleaseTime_ms", Value = 500, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "Noise suppressor [dB]", Value = 6, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementNoiseSuppressorControl", Value = 0, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementRatioControl", Value = 20, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "Release [ms]", Value = 60, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementRatioMin", Value = 20, PropertyUsage = EPropertyUsage.BothTuneAndCompute},  
-                    new PluginProperty() { Name = "dynamicEnhancementReleaseTimeMin_ms", Value = 300, PropertyUsage = EPropertyUsage.BothTuneAndCompute}
+                    new PluginProperty() { Name = "Threshold [dB]", Value = -15, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementNoiseSuppressor", Value = -24, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementMaximumRatio", Value = 20, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "Ratio [%]", Value = 100, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementEnable", Value = 0, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementReleaseTime_ms", Value = 500, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "Noise suppressor [dB]", Value = 6, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementNoiseSuppressorControl", Value = 0, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementRatioControl", Value = 20, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "Release [ms]", Value = 60, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementRatioMin", Value = 20, PropertyUsage = EPropertyUsage.Tune},  
+                    new PluginProperty() { Name = "dynamicEnhancementReleaseTimeMin_ms", Value = 300, PropertyUsage = EPropertyUsage.Tune}
                 }
             });
 
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         }
         
         public override string ComputeReference => "DynamicEnhancement_Stereo";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Library;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string LicenseCategory => "algorithmsAdvanced";
         public override string Caption => "Newprocessing_STEREO";
         public override string Documentation => "https://wiki.vendor.example/resources/tools-software/sigmastudio/moduleblocks/newprocessing";

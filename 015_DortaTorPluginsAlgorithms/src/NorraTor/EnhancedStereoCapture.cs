@@ -23,10 +23,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // Pins sit at one third and two thirds of the block height. Left-edge pins pass true
             // and right-edge pins pass false; all four are created with EPinType.Input.
-            pinChangedEventArgs.NewPins.Add(InsertPin("A1", true, new Position( 0.00, 0.333 ), EPinType.Input, EDataType.SampleFloat));
-            pinChangedEventArgs.NewPins.Add(InsertPin("A2", true, new Position( 0.00, 0.666 ), EPinType.Input, EDataType.SampleFloat));
-            pinChangedEventArgs.NewPins.Add(InsertPin("B1", false, new Position( 1.00, 0.333 ), EPinType.Input, EDataType.SampleFloat));
-            pinChangedEventArgs.NewPins.Add(InsertPin("B2", false, new Position( 1.00, 0.666 ), EPinType.Input, EDataType.SampleFloat));
+            pinChangedEventArgs.NewPins.Add(InsertPin("A1", true, new Position( 0.00, 0.333 ), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(InsertPin("A2", true, new Position( 0.00, 0.666 ), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(InsertPin("B1", false, new Position( 1.00, 0.333 ), EPinType.Analog, EDataType.Audio));
+            pinChangedEventArgs.NewPins.Add(InsertPin("B2", false, new Position( 1.00, 0.666 ), EPinType.Analog, EDataType.Audio));
             // Pins are configured before the property so they exist when the property's Configure
             // call runs ComputeAndTuneNotify.
             Configure(this, pinChangedEventArgs);
@@ -39,16 +39,16 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "Gain (dB)",
                 Value = mGainDb,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NUMERIC,
-                UpdateDirection = EPropertyUpdateDirection.BOTH_DIRECTION,
-                PropertyUsage = EPropertyUsage.NON_UI_VIEW_PROPERTY
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             Configure(this, pluginPropertyChangedEventArgs);
         }
 
         public override string ComputeReference => "BaseAlgorithms.EnhancedStereoCapture.ComputeReference";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.BLOCK;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "EnhancedStereoCapture";
 
@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         ModuleId = Uid,
                         MinValue = -20.0,
                         MaxValue = 20.0,
-                        DataFormat = EDataFormat.FLOAT
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                     // This needs a property whose name contains "Sampling Frequency" in
                     // _pluginProperties. If none exists, FirstOrDefault returns null and reading
@@ -132,16 +132,16 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Name = "Gain",
                         ModuleId = Uid,
                         Group = "Gain",
-                        Mode = EPackageMode.WRITE,
-                        DataFormat = EDataFormat.FLOAT
+                        Mode = EPackageMode.MemWrite,
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                     _moduleParameters.Add(new NumericArrayParameter
                     {
                         Name = "Reserved",
                         ModuleId = Uid,
                         Group = "Reserved",
-                        Mode = EPackageMode.WRITE,
-                        DataFormat = EDataFormat.FLOAT
+                        Mode = EPackageMode.MemWrite,
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                 }
             }

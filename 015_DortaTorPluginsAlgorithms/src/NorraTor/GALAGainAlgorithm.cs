@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0.1,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.WRITE,
+                Mode = EPackageMode.MemWrite,
                 Group = "Parameters"
             });
             _moduleParameters.Add(new NumericParameter
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 1u,
-                Mode = EPackageMode.WRITE,
+                Mode = EPackageMode.MemWrite,
                 Group = "Parameters"
             });
             _moduleParameters.Add(new NumericParameter
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 2u,
-                Mode = EPackageMode.WRITE,
+                Mode = EPackageMode.MemWrite,
                 Group = "Parameters"
             });
             _moduleParameters.Add(new NumericParameter
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 3u,
-                Mode = EPackageMode.WRITE,
+                Mode = EPackageMode.MemWrite,
                 Group = "Parameters"
             });
 
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // Only one input pin is declared here; the other channels come from UpdateChannels
             // inside Configure.
-            pinChangedEventArgs.NewPins.Add(InsertPin("IN 0", true, new Position(0.00, 0.25), EPinType.Input, EDataType.Sample24));
+            pinChangedEventArgs.NewPins.Add(InsertPin("IN 0", true, new Position(0.00, 0.25), EPinType.Analog, EDataType.Audio));
 
             // Pins are configured before properties so that channel expansion has a base pin to
             // copy.
@@ -93,16 +93,16 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "Channel Count",
                 Value = mChannelCount,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.NUMERIC,
-                UpdateDirection = EPropertyUpdateDirection.BOTH_DIRECTION,
-                PropertyUsage = EPropertyUsage.HIDDEN_PROPERTY,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None,
                 Description = "The channel count represents how many channels are pushed for the object in the concentrator",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
 
 
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Gain (°)", 0.1, EPluginPropertyType.NUMERIC, EPropertyUsage.NON_UI_VIEW_PROPERTY));
-            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Step Count", 0, EPluginPropertyType.NUMERIC, EPropertyUsage.NON_UI_VIEW_PROPERTY));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Gain (°)", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginPropertyChangedEventArgs.NewProperties.Add(AddPluginProperty("Step Count", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             Configure(this, pluginPropertyChangedEventArgs);
 
@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => "BaseAlgorithms.GALAGainAlgorithm.ComputeReference";
         
-        public override EShapeCategory ShapeCategory => EShapeCategory.BLOCK;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         
         /// <summary>
         /// Returns 0 when no "Channel Count" property exists. Otherwise it parses the value with

@@ -72,31 +72,31 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             errorParameter.Offset = 0;
             // Only the five signal parameters are marked as outputs and grouped under "Signals";
             // StepSize, FFT_Size and the two path gains keep their default mode and group.
-            errorParameter.Mode = EPackageMode.Output;
+            errorParameter.Mode = EPackageMode.MemWrite;
             errorParameter.Group = "Signals";
 
             AddNumericModuleParam("Compensated", 0.01);
             var compensatedParameter = _moduleParameters.Single(t => t.Name == "Compensated") as NumericParameter;
             compensatedParameter.Offset = 1;
-            compensatedParameter.Mode = EPackageMode.Output;
+            compensatedParameter.Mode = EPackageMode.MemWrite;
             compensatedParameter.Group = "Signals";
 
             AddNumericModuleParam("Noise", 0.01);
             var noiseParameter = _moduleParameters.Single(t => t.Name == "Noise") as NumericParameter;
             noiseParameter.Offset = 2;
-            noiseParameter.Mode = EPackageMode.Output;
+            noiseParameter.Mode = EPackageMode.MemWrite;
             noiseParameter.Group = "Signals";
 
             AddNumericModuleParam("Ambient", 0.01);
             var ambientParameter = _moduleParameters.Single(t => t.Name == "Ambient") as NumericParameter;
             ambientParameter.Offset = 3;
-            ambientParameter.Mode = EPackageMode.Output;
+            ambientParameter.Mode = EPackageMode.MemWrite;
             ambientParameter.Group = "Signals";
 
             AddNumericModuleParam("Ref", 0.01);
             var refParameter = _moduleParameters.Single(t => t.Name == "Ref") as NumericParameter;
             refParameter.Offset = 4;
-            refParameter.Mode = EPackageMode.Output;
+            refParameter.Mode = EPackageMode.MemWrite;
             refParameter.Group = "Signals";
 
             // This module parameter has the same name as the numeric parameter added above, so any
@@ -128,8 +128,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinChannelDefinition.NewPins.Add(new PinDefinition
                                      {
                                          Name = "Reference",
-                                         PinType = EPinType.Target,
-                                         DataType = EDataType.Time,
+                                         PinType = EPinType.Analog,
+                                         DataType = EDataType.Audio,
                                          IsTarget = true,
                                          IsSource = false,
                                          IsEnabled = true,
@@ -146,30 +146,30 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             #region 3 - Algorithm Properties Definition
 
             var algoProperties = new PluginPropertyChangedEventArgs();
-            algoProperties.NewProperties.Add(AddPluginProperty("NumberOfChannels", _numberOfChannels, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Mandatory));
+            algoProperties.NewProperties.Add(AddPluginProperty("NumberOfChannels", _numberOfChannels, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Stores the index of "One" in _eStandardRepNumbers, which is 0, and not the label
             // itself.
-            algoProperties.NewProperties.Add(AddPluginProperty("RepNumber", _eStandardRepNumbers.IndexOf("One"), EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("Offset_Init", 0, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("OffsetNoise_Min", -20, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("OffsetNoise_Max", 20, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("StepSize", 0.1, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("StepSize_Min", 0.010, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("StepSize_Max", 1, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("FFT_Size", 0, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("FFT", 0, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("FFT_Max", 15, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("CutOffFrequency", 1000, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("FC_Min", 20, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("FC_Max", 20000, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("OffsetNoise", 0, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("NoiseOffset_Min", -12.6, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("NoiseOffset_Max", 12.6, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("ConvergenceTime", 1.4, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("TimeMax", 0, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("TimeMax_Max", 15, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("VarianceFilter", false, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
-            algoProperties.NewProperties.Add(AddPluginProperty("OutputErrorSignal", true, EPluginPropertyType.PinConfigurationChangingProperty, EPropertyUsage.Info));
+            algoProperties.NewProperties.Add(AddPluginProperty("RepNumber", _eStandardRepNumbers.IndexOf("One"), EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("Offset_Init", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("OffsetNoise_Min", -20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("OffsetNoise_Max", 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("StepSize", 0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("StepSize_Min", 0.010, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("StepSize_Max", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("FFT_Size", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("FFT", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("FFT_Max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("CutOffFrequency", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("FC_Min", 20, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("FC_Max", 20000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("OffsetNoise", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("NoiseOffset_Min", -12.6, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("NoiseOffset_Max", 12.6, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("ConvergenceTime", 1.4, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("TimeMax", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("TimeMax_Max", 15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("VarianceFilter", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            algoProperties.NewProperties.Add(AddPluginProperty("OutputErrorSignal", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Runs the overridden Configure, which updates parameters and channels and then calls
             // ComputeAndTuneNotify while the constructor is still running.
@@ -225,7 +225,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => "GenericID";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Curve;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string LicenseCategory => "RALDARENAuthoringToolSubCategory";
 

@@ -36,12 +36,12 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // Declared as an INT but given a boolean default; it is MetaData, so it is not one of
             // the parameterization settings.
-            args.NewProperties.Add(AddPluginProperty("_absmodEnabled", true, EPluginPropertyType.INT, EPropertyUsage.MetaData));
-            args.NewProperties.Add(AddPluginProperty("_gainLow", 0, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
-            args.NewProperties.Add(AddPluginProperty("_gainThresholdHigh", 36, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
-            args.NewProperties.Add(AddPluginProperty("_gainHigh", 0, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
-            args.NewProperties.Add(AddPluginProperty("_bandwidth", 10, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
-            args.NewProperties.Add(AddPluginProperty("_pivotFrequency", 14000, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
+            args.NewProperties.Add(AddPluginProperty("_absmodEnabled", true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            args.NewProperties.Add(AddPluginProperty("_gainLow", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("_gainThresholdHigh", 36, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("_gainHigh", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("_bandwidth", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("_pivotFrequency", 14000, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // Configure sees these properties under NewProperties, so AddAbsModParam runs once per
             // name here; calling Configure again with the same names would add the module
             // parameters a second time.
@@ -52,10 +52,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             // Inputs sit on the left edge (x = 0) and outputs on the right edge (x = 1), with the
             // main signal at 0.35 and the biquad path at 0.7 of the height.
-            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_INPUT, PinType = EPinType.AUDIO, DataType = EDataType.FLOAT, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_BIQUAD_INPUT, PinType = EPinType.AUDIO, DataType = EDataType.FLOAT, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_OUYPUT, PinType = EPinType.AUDIO, DataType = EDataType.FLOAT, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_BIQUAD_FB, PinType = EPinType.AUDIO, DataType = EDataType.FLOAT, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_INPUT, PinType = EPinType.Audio, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_BIQUAD_INPUT, PinType = EPinType.Audio, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_OUYPUT, PinType = EPinType.Audio, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = _PIN_REF_BIQUAD_FB, PinType = EPinType.Audio, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, pinArgs);
         }
 
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         /// <summary>
         /// Gets the shape category of the algorithm.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.TRANSFORMATION;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the license category of the algorithm.

@@ -103,8 +103,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // Configure already sees the route pin.
             var pinoptions = new PinChangedEventArgs();
             pinoptions.NewPins.Add(InsertPin(DataResources.Pin_RouteInfo, true, new Position(0, 0.25),
-                EPinType.Sink,
-                EDataType.LogicConnection));
+                EPinType.Analog,
+                EDataType.Logic));
             Configure(this, pinoptions);
 
             // Property defaults mirror the numeric parameter defaults above, for example gain 12
@@ -114,22 +114,22 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = DataResources.Channel,
                 Value = _clockDividers,
-                PropertyUsage = EPropertyUsage.Enum,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Number of tdm4 channels",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
-            options.NewProperties.Add(AddPluginProperty(DataResources.RouteInfo, true, EPluginPropertyType.Int,
-                EPropertyUsage.Advanced));
+            options.NewProperties.Add(AddPluginProperty(DataResources.RouteInfo, true, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.UserSetting));
             options.NewProperties.Add(AddPluginProperty(DataResources.Addr_gainMax, 12, 
-                        EPluginPropertyType.Int,EPropertyUsage.Normal));
+                        EPluginPropertyType.PluginSpecific,EPropertyUsage.UserSetting));
             options.NewProperties.Add(AddPluginProperty(DataResources.Addr_attackKExtOffsetOffset, 36, 
-                        EPluginPropertyType.Int,EPropertyUsage.Normal));
+                        EPluginPropertyType.PluginSpecific,EPropertyUsage.UserSetting));
             options.NewProperties.Add(AddPluginProperty(DataResources.Addr_releaseKExtOffsetOffset, 0, 
-                        EPluginPropertyType.Int,EPropertyUsage.Normal));
+                        EPluginPropertyType.PluginSpecific,EPropertyUsage.UserSetting));
             options.NewProperties.Add(AddPluginProperty(DataResources.Addr_attackLowHighThreshold, 10, 
-                        EPluginPropertyType.Int,EPropertyUsage.Normal));
+                        EPluginPropertyType.PluginSpecific,EPropertyUsage.UserSetting));
             options.NewProperties.Add(AddPluginProperty(DataResources.Addr_boostLowHighThreshold, 14000, 
-                        EPluginPropertyType.Int,EPropertyUsage.Normal));
+                        EPluginPropertyType.PluginSpecific,EPropertyUsage.UserSetting));
             Configure(this, options);
         }
         /// <summary>
@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         /// <summary>
         /// Shape Category
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Legacy;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         /// <summary>
         /// Rep Count 
         /// </summary>

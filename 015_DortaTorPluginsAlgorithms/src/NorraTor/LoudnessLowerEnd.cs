@@ -38,21 +38,21 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
             // All four module values are hidden and grouped together, taking offsets 0 to 3 in
             // order, so adding one means shifting every offset after it.
-            _moduleParameters.Add(new NumericParameter() { Name = "_gainLow", Value = 0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.HIDDEN, Group= StrConstId.GROUP_LOW_END_LOUDNESS });
+            _moduleParameters.Add(new NumericParameter() { Name = "_gainLow", Value = 0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.MemWrite, Group= StrConstId.GROUP_LOW_END_LOUDNESS });
             // The hidden module value starts at 32, while the tunable setting of the same name
             // defaults to 36 (range 0 to 100); the two are kept separately.
-            _moduleParameters.Add(new NumericParameter() { Name = "_gainThresholdHigh", Value = 32, ModuleId = Uid, Offset = 1, Mode = EPackageMode.HIDDEN, Group = StrConstId.GROUP_LOW_END_LOUDNESS });
+            _moduleParameters.Add(new NumericParameter() { Name = "_gainThresholdHigh", Value = 32, ModuleId = Uid, Offset = 1, Mode = EPackageMode.MemWrite, Group = StrConstId.GROUP_LOW_END_LOUDNESS });
             // The two time constants have no tunable setting; they stay at 0.1 unless something
             // else writes them.
-            _moduleParameters.Add(new NumericParameter() { Name = "_Tau1", Value = 0.1, ModuleId = Uid, Offset = 2, Mode = EPackageMode.HIDDEN, Group = StrConstId.GROUP_LOW_END_LOUDNESS });
-            _moduleParameters.Add(new NumericParameter() { Name = "_Tau2", Value = 0.1, ModuleId = Uid, Offset = 3, Mode = EPackageMode.HIDDEN, Group = StrConstId.GROUP_LOW_END_LOUDNESS });
+            _moduleParameters.Add(new NumericParameter() { Name = "_Tau1", Value = 0.1, ModuleId = Uid, Offset = 2, Mode = EPackageMode.MemWrite, Group = StrConstId.GROUP_LOW_END_LOUDNESS });
+            _moduleParameters.Add(new NumericParameter() { Name = "_Tau2", Value = 0.1, ModuleId = Uid, Offset = 3, Mode = EPackageMode.MemWrite, Group = StrConstId.GROUP_LOW_END_LOUDNESS });
 
             // Only three settings are declared as properties here: the sampling rate is a
             // parameter with no matching property, and the block has no pivot frequency.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(AddPluginProperty("_gainLow", 0, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
-            args.NewProperties.Add(AddPluginProperty("_gainThresholdHigh", 36, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
-            args.NewProperties.Add(AddPluginProperty("_bandwidth", 10, EPluginPropertyType.INT, EPropertyUsage.ParameterizationData));
+            args.NewProperties.Add(AddPluginProperty("_gainLow", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("_gainThresholdHigh", 36, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
+            args.NewProperties.Add(AddPluginProperty("_bandwidth", 10, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
             // Configure here only pushes the initial property values into the existing parameters;
             // it builds no new ones.
             Configure(this, args);
@@ -63,8 +63,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = _PIN_REF_INPUT,
-                PinType = EPinType.AUDIO,
-                DataType = EDataType.FLOAT,
+                PinType = EPinType.Audio,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -75,8 +75,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = _PIN_REF_BIQUAD_INPUT,
-                PinType = EPinType.AUDIO,
-                DataType = EDataType.FLOAT,
+                PinType = EPinType.Audio,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -87,8 +87,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = _PIN_REF_OUYPUT,
-                PinType = EPinType.AUDIO,
-                DataType = EDataType.FLOAT,
+                PinType = EPinType.Audio,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -99,8 +99,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = _PIN_REF_BIQUAD_FB,
-                PinType = EPinType.AUDIO,
-                DataType = EDataType.FLOAT,
+                PinType = EPinType.Audio,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         /// <summary>
         /// Gets the shape category of the algorithm.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.TRANSFORMATION;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Gets the license category of the algorithm.

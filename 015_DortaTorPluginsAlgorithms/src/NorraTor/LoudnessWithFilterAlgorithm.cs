@@ -30,35 +30,35 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // PRIVATE PROPERTIES - ONLY USED TO CONFIGURE THE ALGORITHM. NOT LINKED TO PARAMETERS BECAUSE THEY ARE CONSTRAINTS.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
 
-            args.NewProperties.Add(new PluginProperty { Name = "App_Analog_OnOff", Value = 0, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "WireSampleRate", Value = 1000, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "ADAU1962A_AD1974_VolumeControl", Value = 1.41, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "SigGenChannel", Value = 0, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "PostLoudnessControl", Value = true, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "BassTrebleCharacter", Value = false, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
+            args.NewProperties.Add(new PluginProperty { Name = "App_Analog_OnOff", Value = 0, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "WireSampleRate", Value = 1000, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "ADAU1962A_AD1974_VolumeControl", Value = 1.41, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "SigGenChannel", Value = 0, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "PostLoudnessControl", Value = true, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "BassTrebleCharacter", Value = false, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
             // Stores the index of "S/PDIF" in _filterChannels, which is 0 as the list is built
             // above.
-            args.NewProperties.Add(new PluginProperty { Name = "Input_Selector_Position", Value = _filterChannels.IndexOf("S/PDIF"), PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
+            args.NewProperties.Add(new PluginProperty { Name = "Input_Selector_Position", Value = _filterChannels.IndexOf("S/PDIF"), PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
 
             args.NewProperties.Add(new PluginProperty
             {
                 Name = LoudnessPropertyNames.RepCount,
                 Value = _numberOfFilters,
-                PropertyType = EPluginPropertyType.UIntProperty,
-                UpdateDirection = EPropertyUpdateDirection.FromModule,
-                PropertyUsage = EPropertyUsage.DynamicConfiguration,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Number of EQ Filters.",
                 ItemSource = GenerateUIntCollection(1u, PluginDefaults.FilterMaxChannels)
             });
 
-            args.NewProperties.Add(new PluginProperty { Name = "Gain_MinValue", Value = -20, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Gain_MaxValue", Value = 20, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Q_MinValue", Value = 20, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Q_MaxValue", Value = 20000, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Freq_MinValue", Value = 0, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Freq_MaxValue", Value = 10, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Gain_LF_MinValue", Value = -15, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
-            args.NewProperties.Add(new PluginProperty { Name = "Gain_HF_MinValue", Value = 15, PropertyUsage = EPropertyUsage.Architectural, PropertyType = EPluginPropertyType.UIntProperty });
+            args.NewProperties.Add(new PluginProperty { Name = "Gain_MinValue", Value = -20, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Gain_MaxValue", Value = 20, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Q_MinValue", Value = 20, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Q_MaxValue", Value = 20000, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Freq_MinValue", Value = 0, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Freq_MaxValue", Value = 10, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Gain_LF_MinValue", Value = -15, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
+            args.NewProperties.Add(new PluginProperty { Name = "Gain_HF_MinValue", Value = 15, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific });
 
             // The constructor sends its own defaults through the normal Configure path, so a fresh
             // module gets the same parameters and pins as one configured by the host.
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => ModuleProperties.BiQuadCascadeDF1Reference;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Irregular;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override int RepCount
         {
@@ -179,7 +179,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     {
                         Name = LoudnessPropertyNames.VolumeChannelName,
                         PinType = EPinType.Audio,
-                        DataType = EDataType.Integer,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -302,11 +302,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             // Offsets 0 to 4 give each selector its own consecutive slot within the Loudness
             // group.
-            NumericParameter redFormatSelect = new NumericParameter { Name = ParameterNames.RedFormatSelect, ModuleId = Uid, Offset = 0u, Mode = EPackageMode.Provider, Group = ParameterNames.Loudness };
-            NumericParameter blueFormatSelect = new NumericParameter { Name = ParameterNames.BlueFormatSelect, ModuleId = Uid, Offset = 1u, Mode = EPackageMode.Provider, Group = ParameterNames.Loudness };
-            NumericParameter yellowFormatSelect = new NumericParameter { Name = ParameterNames.YellowFormatSelect, ModuleId = Uid, Offset = 2u, Mode = EPackageMode.Provider, Group = ParameterNames.Loudness };
-            NumericParameter greenFormatSelect = new NumericParameter { Name = ParameterNames.GreenFormatSelect, ModuleId = Uid, Offset = 3u, Mode = EPackageMode.Provider, Group = ParameterNames.Loudness };
-            NumericParameter alwaysIncludedFormatSelect = new NumericParameter { Name = ParameterNames.AlwaysIncludedFormatSelect, ModuleId = Uid, Offset = 4u, Mode = EPackageMode.Provider, Group = ParameterNames.Loudness };
+            NumericParameter redFormatSelect = new NumericParameter { Name = ParameterNames.RedFormatSelect, ModuleId = Uid, Offset = 0u, Mode = EPackageMode.MemWrite, Group = ParameterNames.Loudness };
+            NumericParameter blueFormatSelect = new NumericParameter { Name = ParameterNames.BlueFormatSelect, ModuleId = Uid, Offset = 1u, Mode = EPackageMode.MemWrite, Group = ParameterNames.Loudness };
+            NumericParameter yellowFormatSelect = new NumericParameter { Name = ParameterNames.YellowFormatSelect, ModuleId = Uid, Offset = 2u, Mode = EPackageMode.MemWrite, Group = ParameterNames.Loudness };
+            NumericParameter greenFormatSelect = new NumericParameter { Name = ParameterNames.GreenFormatSelect, ModuleId = Uid, Offset = 3u, Mode = EPackageMode.MemWrite, Group = ParameterNames.Loudness };
+            NumericParameter alwaysIncludedFormatSelect = new NumericParameter { Name = ParameterNames.AlwaysIncludedFormatSelect, ModuleId = Uid, Offset = 4u, Mode = EPackageMode.MemWrite, Group = ParameterNames.Loudness };
             _moduleParameters.Add(redFormatSelect);
             _moduleParameters.Add(blueFormatSelect);
             _moduleParameters.Add(yellowFormatSelect);
@@ -396,7 +396,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 {
                     Name = LoudnessPropertyNames.CascadeBiQuadSFIPinName + filterIndex.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Audio,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -408,7 +408,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 {
                     Name = LoudnessPropertyNames.CascadeBiQuadSFOPinName + filterIndex.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Audio,
-                    DataType = EDataType.Float,
+                    DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,

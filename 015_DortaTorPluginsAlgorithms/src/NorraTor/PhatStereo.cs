@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 0,
-                Mode = EPackageMode.OutNoInit,
+                Mode = EPackageMode.MemWrite,
                 Group = "Make Params"
             });
 
@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 1,
-                Mode = EPackageMode.OutNoInit,
+                Mode = EPackageMode.MemWrite,
                 Group = "Make Params"
             });
 
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Input",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "FB_In",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Output",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -91,7 +91,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "FB_Out",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -109,16 +109,16 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
             // These defaults of 150 and -70 match the values given to AddNumericParam above;
             // change both places together.
-            p.NewProperties.Add(AddPluginProperty("BANDWIDTH", 150, EPluginPropertyType.Integer, EPropertyUsage.Editable));
+            p.NewProperties.Add(AddPluginProperty("BANDWIDTH", 150, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
-            p.NewProperties.Add(AddPluginProperty("GAIN", -70, EPluginPropertyType.Integer, EPropertyUsage.Editable));
+            p.NewProperties.Add(AddPluginProperty("GAIN", -70, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             Configure(this, p);
             
         }
 
         public override string ComputeReference => "RALDAREN#PhatStereoAlg#1.0.0.1#";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithms;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string LicenseCategory => "BaseAlgorithms";
         public override string Caption => "Phat stereo";
         public override string UiReference => "RALDAREN#PhatStereoAlg#1.0.0.1#true";

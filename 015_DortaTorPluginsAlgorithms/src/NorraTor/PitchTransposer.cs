@@ -42,9 +42,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "DataLength",
                 Value = _tManagerMinDataLengthInSamples,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             p.NewProperties.Add(new PluginProperty
@@ -52,9 +52,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "DestinationFrequency",
                 Value = _tManagerFreqChangeInHz,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             p.NewProperties.Add(new PluginProperty
@@ -62,9 +62,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "TransposeFactor",
                 Value = _tManagerTransposeFactor,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection =EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection =EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
 
             });
 
@@ -74,9 +74,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "Simulate",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Integer,
-                UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                PropertyUsage = EPropertyUsage.ReadOnly
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
 
             });
             
@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         }
 
         public override string ComputeReference => "RALDAREN#PitchTransposerAlg#1.0.0.1#";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithms;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "Pitch Transposer";
         public override string UiReference => "RALDAREN#PitchTransposerAlg#1.0.0.1#true";
         public override string DefaultExpandedUiReference => string.Empty;
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Name="MIN_DATALENGTH",
                         Value=Convert.ToDouble(plugProp.Value, CultureInfo.CurrentCulture),
                         ModuleId=Uid,
-                        DataFormat = EDataFormat._INT24_INT24_INT24_INT24_
+                        DataFormat = EDataFormat.Integer32
                     });
 
                 } else if (plugProp.Name.Equals("TransposeFactor", StringComparison.CurrentCultureIgnoreCase)) {

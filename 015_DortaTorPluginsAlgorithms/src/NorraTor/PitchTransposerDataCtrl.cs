@@ -27,9 +27,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             var pinArgs = new PinChangedEventArgs();
             // Inputs sit on the left edge at one-third and two-thirds of the height; the single
             // output sits on the right edge at mid-height.
-            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_SAMPLE_RATE, true, new Position(0, 0.33), EPinType.Default, EDataType.Value));
-            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_BLOCK_SIZE, true, new Position(0, 2 * 0.33), EPinType.Default, EDataType.Experimental));
-            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_DELAY, false, new Position(1, 0.5), EPinType.Default, EDataType.Value));
+            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_SAMPLE_RATE, true, new Position(0, 0.33), EPinType.Analog, EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_BLOCK_SIZE, true, new Position(0, 2 * 0.33), EPinType.Analog, EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_DELAY, false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             this.Configure(this, pinArgs);
 
             #endregion
@@ -45,9 +45,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = ModuleStrings.MAX_HARMONIC_FREQUENCY,
                 Value = 300,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Value,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             propertyArgs.NewProperties.Add(new PluginProperty
@@ -55,9 +55,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = ModuleStrings.MODULE_DATA_BYPASS,
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Value,
-                UpdateDirection = EPropertyUpdateDirection.Both,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
 
             // The mode is stored by name, not by index; the trailing numbers record each entry's
@@ -66,10 +66,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = ModuleStrings.MODULE_TRANSPOSE_MODE,
                 Value =  ModuleStrings.MODE_VALUE,
-                PropertyType = EPluginPropertyType.Value,
-                PropertyUsage = EPropertyUsage.Gui,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = ModuleStrings.TRANSPOSE_MODE_DESCRIPTION,
-                UpdateDirection = EPropertyUpdateDirection.Both,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 ItemSource = new List<object>
                 {
                     ModuleStrings.MODE_DISABLED, //0
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => Resource.PITCH_TRANSPOSER_DATA_CTRL;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithms;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => Resource.DataControl;
 
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Name = ModuleStrings.PRECOMPUTED_DELTA_PHI,
                         Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.F2_24_FLOAT
+                        DataFormat = EDataFormat.SinglePrecisionFloat
                     });
                 }
                 else if (property.Name.Equals(ModuleStrings.MODULE_SAMPLE_RATE, StringComparison.CurrentCultureIgnoreCase))

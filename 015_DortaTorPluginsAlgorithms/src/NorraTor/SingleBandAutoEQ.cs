@@ -37,8 +37,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = ModuleStrings.MODULE_INPUT_A,
-                PinType = EPinType.Default,
-                DataType = EDataType.Value,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -49,8 +49,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = ModuleStrings.MODULE_SAMPLE_RATE,
-                PinType = EPinType.Default,
-                DataType = EDataType.Value,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -69,23 +69,23 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
            {
                Name = ModuleStrings.MODULE_SAMPLE_RATE,
                Value = string.Empty,
-               PropertyUsage = EPropertyUsage.Dsp,
-               PropertyType = EPluginPropertyType.Value
+               PropertyUsage = EPropertyUsage.UserSetting,
+               PropertyType = EPluginPropertyType.PluginSpecific
            });
          
             propertyArgs.NewProperties.Add(new PluginProperty
             {
                 Name = ModuleStrings.MODULE_NUM_FILTER_SECTIONS_0,
                 Value = Band0FilterCount,
-                PropertyUsage = EPropertyUsage.Module,
-                PropertyType = EPluginPropertyType.Value
+                PropertyUsage = EPropertyUsage.ModuleSettings,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             propertyArgs.NewProperties.Add(new PluginProperty
             {
                 Name = ModuleStrings.MODULE_NUM_PHASE_SECT_0,
                 Value = Band0PhaseFilterCount,
-                PropertyUsage = EPropertyUsage.Module,
-                PropertyType = EPluginPropertyType.Value
+                PropertyUsage = EPropertyUsage.ModuleSettings,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // The filter count has to be handled before the default parameters are built, because
             // those parameters read the band 0 counts.

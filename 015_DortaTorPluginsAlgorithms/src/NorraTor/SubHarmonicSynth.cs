@@ -30,14 +30,14 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 ModuleId = Uid
             });
             var pinArgs = new PinChangedEventArgs();
-            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_INPUT_A, true, new Position(0, 0.5), EPinType.Default,EDataType.Value));
-            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_OUTPUT_A, false, new Position(1, 0.5), EPinType.Default, EDataType.Value));
+            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_INPUT_A, true, new Position(0, 0.5), EPinType.Analog,EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin(ModuleStrings.MODULE_OUTPUT_A, false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             this.Configure(this, pinArgs);
         }
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Algorithms;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => Resource.SubharmonicSynth;
 

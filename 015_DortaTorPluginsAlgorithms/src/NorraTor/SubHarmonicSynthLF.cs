@@ -30,8 +30,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             var PinArgs = new PinChangedEventArgs();
             // The input pin sits on the left edge and the output on the right, both vertically
             // centered.
-            PinArgs.NewPins.Add(InsertPin("Audio_input", true, new Position(0d, 0.5), EPinType.Analog, EDataType.Analog));
-            PinArgs.NewPins.Add(InsertPin("Audio_output", false, new Position(1d, 0.5), EPinType.Analog, EDataType.Analog));
+            PinArgs.NewPins.Add(InsertPin("Audio_input", true, new Position(0d, 0.5), EPinType.Analog, EDataType.Audio));
+            PinArgs.NewPins.Add(InsertPin("Audio_output", false, new Position(1d, 0.5), EPinType.Analog, EDataType.Audio));
             // Pins are registered before the property so the Configure call below runs against a
             // block that already has its pins.
             Configure(this, PinArgs);
@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
           
             // Target direction and Tunable usage let the cutoff be changed at run time; its
             // initial value is _threshold.
-            propArgs.NewProperties.Add(new PluginProperty() { Name = "SignalCutoffFrequency", Value = _threshold, OwnerUid = Uid, PropertyType = EPluginPropertyType.Primitive, UpdateDirection = EPropertyUpdateDirection.Target, PropertyUsage = EPropertyUsage.Tunable });
+            propArgs.NewProperties.Add(new PluginProperty() { Name = "SignalCutoffFrequency", Value = _threshold, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
             Configure(this, propArgs);
         }
 
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             get
             {
-                return EShapeCategory.Algorithm;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -222,9 +222,9 @@ Single Channel Single Precision Floating Point number output audio signal";
                     // per named module parameter below.
                     double[] coeff1 = new double[] { _coefficients3.B2, _coefficients3.B1, _coefficients3.B0, -1 * _coefficients3.A2, -1 * _coefficients3.A1};
                     double[] coeff2 = new double[] {_coefficients2.B2, _coefficients2.B1, _coefficients2.B0, -1 * _coefficients2.A2,  -1 * _coefficients2.A1 };
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "LowPassIIR_biquad1_SOS", ModuleId = Uid, Values = ret1, Group = "IIR_Biquad", Mode = EPackageMode.Link });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "IIR_biquad2_SOS", ModuleId = Uid, Values = coeff2, Group = "Filter2SOS", Mode = EPackageMode.Link });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "LowPassFilter_SOS", ModuleId = Uid, Values = coeff1, Group = "LowPassFilter", Mode = EPackageMode.Link });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "LowPassIIR_biquad1_SOS", ModuleId = Uid, Values = ret1, Group = "IIR_Biquad", Mode = EPackageMode.MemWrite });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "IIR_biquad2_SOS", ModuleId = Uid, Values = coeff2, Group = "Filter2SOS", Mode = EPackageMode.MemWrite });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "LowPassFilter_SOS", ModuleId = Uid, Values = coeff1, Group = "LowPassFilter", Mode = EPackageMode.MemWrite });
 
                 }            
             }

@@ -110,10 +110,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // The public defaults here must match the values passed to the module parameters
             // above: 1.3, 1.2, 90 and true. Otherwise the UI and the module memory start out
             // different.
-            properties.NewProperties.Add(AddPluginProperty(ParNames.XIn, 1.3, EPluginPropertyType.Public, EPropertyUsage.CreateExpandedUi));
-            properties.NewProperties.Add(AddPluginProperty(ParNames.XOff, 1.2, EPluginPropertyType.Public, EPropertyUsage.CreateExpandedUi));
-            properties.NewProperties.Add(AddPluginProperty(ParNames.FcUi, 90, EPluginPropertyType.Public, EPropertyUsage.CreateExpandedUi));
-            properties.NewProperties.Add(AddPluginProperty(ParNames.EnablePlugin, true, EPluginPropertyType.Public, EPropertyUsage.CreateExpandedUi));
+            properties.NewProperties.Add(AddPluginProperty(ParNames.XIn, 1.3, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty(ParNames.XOff, 1.2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty(ParNames.FcUi, 90, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            properties.NewProperties.Add(AddPluginProperty(ParNames.EnablePlugin, true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Applies the new properties once during construction, so the defaults are pushed
             // through the same path that later edits use.
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference => "SuperBassComputeEngine";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Audio;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string LicenseCategory => "";
         public override string Documentation => "https://ezynsupport.ad";
         public override string UiReference => "ParametricUIMV";
@@ -168,7 +168,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             args.NewPins.Add(new PinDefinition
             {
                 Name = "input",
-                PinType = EPinType.Sink,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             args.NewPins.Add(new PinDefinition
             {
                 Name = "output",
-                PinType = EPinType.Sink,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,

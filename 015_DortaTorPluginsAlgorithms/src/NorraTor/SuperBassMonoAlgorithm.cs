@@ -26,8 +26,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "input",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -40,8 +40,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "output",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

@@ -26,8 +26,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "inputLeft",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -39,8 +39,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "inputRight",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "outputLeft",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -67,8 +67,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "outputRight",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

@@ -52,8 +52,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "input",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -67,8 +67,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "bassOut",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -82,8 +82,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "midsOut",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -95,8 +95,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pinEvent.NewPins.Add(new PinDefinition
             {
                 Name = "highsOut",
-                PinType = EPinType.Generic,
-                DataType = EDataType.Null,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -117,22 +117,22 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Selected bands:",
                 Value = string.Empty,
-                PropertyUsage = EPropertyUsage.Hidden,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band0FilterCount",
                 Value = Band0FilterCount,
-                PropertyUsage = EPropertyUsage.Input,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band0PhaseFilterCount",
                 Value = Band0PhaseFilterCount,
-                PropertyUsage = EPropertyUsage.Input,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // The delay properties are hidden, so they keep the value of the matching band field,
             // 0 by default, unless set elsewhere.
@@ -140,50 +140,50 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Band0Delay",
                 Value = Band0Delay,
-                PropertyUsage = EPropertyUsage.Hidden,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band1FilterCount",
                 Value = Band1FilterCount,
-                PropertyUsage = EPropertyUsage.Input,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band1PhaseFilterCount",
                 Value = Band1PhaseFilterCount,
-                PropertyUsage = EPropertyUsage.Input,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band1Delay",
                 Value = Band1Delay,
-                PropertyUsage = EPropertyUsage.Hidden,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band2FilterCount",
                 Value = Band2FilterCount,
-                PropertyUsage = EPropertyUsage.Input,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band2PhaseFilterCount",
                 Value = Band2PhaseFilterCount,
-                PropertyUsage = EPropertyUsage.Input,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = "Band2Delay",
                 Value = Band2Delay,
-                PropertyUsage = EPropertyUsage.Hidden,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             // The active flags start false as properties, while the module parameters of the same
             // names start at 1, so the two do not begin in agreement.
@@ -191,15 +191,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = nameof(IsBassActive),
                 Value = false,
-                PropertyUsage = EPropertyUsage.Hidden,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             properties.NewProperties.Add(new PluginProperty
             {
                 Name = nameof(IsMidActive),
                 Value = false,
-                PropertyUsage = EPropertyUsage.Hidden,
-                PropertyType = EPluginPropertyType.NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             // Runs after every filter-count property has been added, so it sees the complete set.
@@ -262,19 +262,19 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = nameof(IsBassActive),
                 Offset = 0,
-                DataFormat = EDataFormat.Q15,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1,
-                Mode = EPackageMode.Allways
+                Mode = EPackageMode.MemWrite
             });
             _moduleParameters.Add(new NumericParameter
             {
                 Name = nameof(IsMidActive),
                 Offset = 1,
-                DataFormat = EDataFormat.Q15,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1,
-                Mode = EPackageMode.Allways
+                Mode = EPackageMode.MemWrite
             });
             // Delays are sent as 1 + the band delay, so the default of 0 goes out as 1, and a
             // delay of 3 goes out as 4.
@@ -282,28 +282,28 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Band0Delay",
                 Offset = 5,
-                DataFormat = EDataFormat.Fractional32,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1 + Band0Delay,
-                Mode = EPackageMode.Allways
+                Mode = EPackageMode.MemWrite
             });
             _moduleParameters.Add(new NumericParameter
             {
                 Name = "Band1Delay",
                 Offset = 6,
-                DataFormat = EDataFormat.Fractional32,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1 + Band1Delay,
-                Mode = EPackageMode.Allways
+                Mode = EPackageMode.MemWrite
             });
             _moduleParameters.Add(new NumericParameter
             {
                 Name = "Band2Delay",
                 Offset = 7,
-                DataFormat = EDataFormat.Fractional32,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1 + Band2Delay,
-                Mode = EPackageMode.Allways
+                Mode = EPackageMode.MemWrite
             });
         }
     }

@@ -47,8 +47,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             PinChangedEventArgs pinChangedArgs = new PinChangedEventArgs();
             pinChangedArgs.NewPins.Add(new PinDefinition() { 
                     Name = "Input", 
-                    PinType = EPinType.ADIPIN_SIGNAL, 
-                    DataType = EDataType.DATA_TYPE_DOUBLE, 
+                    PinType = EPinType.Analog, 
+                    DataType = EDataType.Control, 
                     IsTarget = true, IsSource = false, IsEnabled = true, 
                     RelativePosition = new Position(0, 0.5), 
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()), 
@@ -59,8 +59,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // beside the centred input.
             pinChangedArgs.NewPins.Add(new PinDefinition() { 
                     Name = "Output 1", 
-                    PinType = EPinType.ADIPIN_SIGNAL, 
-                    DataType = EDataType.DATA_TYPE_DOUBLE, 
+                    PinType = EPinType.Analog, 
+                    DataType = EDataType.Control, 
                     IsTarget = false, IsSource = true, IsEnabled = true, 
                     RelativePosition = new Position(1, 0.33), 
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()), 
@@ -69,8 +69,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
             pinChangedArgs.NewPins.Add(new PinDefinition() { 
                     Name = "Output 2", 
-                    PinType = EPinType.ADIPIN_SIGNAL, 
-                    DataType = EDataType.DATA_TYPE_DOUBLE, 
+                    PinType = EPinType.Analog, 
+                    DataType = EDataType.Control, 
                     IsTarget = false, IsSource = true, IsEnabled = true, 
                     RelativePosition = new Position(1, 0.67), 
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()), 
@@ -87,42 +87,42 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                 Name = VALID_FIRS, 
                 Value = String.Empty,
-                PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE, 
-                PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                PropertyUsage = EPropertyUsage.None, 
+                PropertyType = EPluginPropertyType.PluginSpecific });
             // Filter counts are visible, so the user can edit them.
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                     Name =BAND_0_FIR,
                     Value = Band0FilterCount,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_NORMAL, 
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                    PropertyUsage = EPropertyUsage.UserSetting, 
+                    PropertyType = EPluginPropertyType.PluginSpecific });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                     Name =BAND_0_PHASE_FIR,
                     Value = Band0PhaseFilterCount,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_NORMAL, 
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                    PropertyUsage = EPropertyUsage.UserSetting, 
+                    PropertyType = EPluginPropertyType.PluginSpecific });
             // Delay properties are hidden. The delays reach the hardware only through the module
             // parameters.
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                     Name =BAND_0_DELAY,
                     Value = Band1Delay,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE, 
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                    PropertyUsage = EPropertyUsage.None, 
+                    PropertyType = EPluginPropertyType.PluginSpecific });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                     Name =BAND_1_FIR,
                     Value = Band1FilterCount,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_NORMAL, 
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                    PropertyUsage = EPropertyUsage.UserSetting, 
+                    PropertyType = EPluginPropertyType.PluginSpecific });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                     Name =BAND_1_PHASE_FIR,
                     Value = Band1PhaseFilterCount,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_NORMAL, 
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                    PropertyUsage = EPropertyUsage.UserSetting, 
+                    PropertyType = EPluginPropertyType.PluginSpecific });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty() { 
                     Name =BAND_1_DELAY,
                     Value = Band1Delay,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE, 
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE });
+                    PropertyUsage = EPropertyUsage.None, 
+                    PropertyType = EPluginPropertyType.PluginSpecific });
 
 
             // Phase enables are stored as hidden properties so they persist with the block without
@@ -131,15 +131,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Enable0Phase",
                 Value = false,
-                PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE,
-                PropertyType = EPluginPropertyType.ADI_REG_NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty()
             {
                 Name = "Enable1Phase",
                 Value = false,
-                PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE,
-                PropertyType = EPluginPropertyType.ADI_REG_NONE
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             // Runs on the collected property batch before it is applied. This lets the inherited
@@ -206,20 +206,20 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = "Enable0Phase",
                 Offset = 0,
-                DataFormat = EDataFormat.ADI_REG_DATA_FORMAT_BOOL,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1,
-                Mode = EPackageMode.ePACKAGE_MODE_DIRECT
+                Mode = EPackageMode.MemWrite
             });
 
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "Enable1Phase",
                 Offset = 1,
-                DataFormat = EDataFormat.ADI_REG_DATA_FORMAT_BOOL,
+                DataFormat = EDataFormat.TargetDefined,
                 ModuleId = Uid,
                 Value = 1,
-                Mode = EPackageMode.ePACKAGE_MODE_DIRECT
+                Mode = EPackageMode.MemWrite
             });
 
             // Per-band delays go to offsets 4 and 5 in 14.2 integer format. The written value is
@@ -228,20 +228,20 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 Name = DELAY_0_CH,
                 Offset = 4,
-                DataFormat = EDataFormat.ADI_REG_DATA_FORMAT_INTEGER_14_2,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = (1 + Band0Delay),
-                Mode = EPackageMode.ePACKAGE_MODE_DIRECT
+                Mode = EPackageMode.MemWrite
             });
 
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = DELAY_1_CH,
                 Offset = 5,
-                DataFormat = EDataFormat.ADI_REG_DATA_FORMAT_INTEGER_14_2,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = (1 + Band1Delay),
-                Mode = EPackageMode.ePACKAGE_MODE_DIRECT
+                Mode = EPackageMode.MemWrite
             });
         }
         #endregion

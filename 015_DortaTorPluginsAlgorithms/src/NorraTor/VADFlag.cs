@@ -34,10 +34,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             // Both pins carry integer data, unlike the double-valued audio pins of the filter
             // blocks.
             pinChangedArgs.NewPins.Add(
-                InsertPin(VOICE, true, new Position(0, 0.5), EPinType.ADIPIN_SIGNAL, EDataType.DATA_TYPE_INT));
+                InsertPin(VOICE, true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
 
             pinChangedArgs.NewPins.Add(
-                InsertPin(GATED_AUDIO,false, new Position(1,0.5), EPinType.ADIPIN_SIGNAL, EDataType.DATA_TYPE_INT));
+                InsertPin(GATED_AUDIO,false, new Position(1,0.5), EPinType.Analog, EDataType.Control));
             
             // Pins are configured first, so the property batch below is applied to a block that
             // already has its connections.
@@ -53,9 +53,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     Name = THRESHOLD,
                     Value = -30,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE,
-                    UpdateDirection = EPropertyUpdateDirection.PROPERTY_REFRESH_RIGHT_LEFT,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None
                 });
             // Default timeout of 250 lies inside the 1 to 10000 range of its tuning parameter.
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -64,9 +64,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     Name = TIMEOUT,
                     Value = 250,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.ADI_REG_NONE,
-                    UpdateDirection = EPropertyUpdateDirection.PROPERTY_REFRESH_RIGHT_LEFT,
-                    PropertyUsage = EPropertyUsage.ePROPERTY_USAGE_INVISIBLE
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.None
                 });
 
 
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ADI_CATEGORY_COUNTER; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption
@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     {
                         Name = THRESHOLD_LEVEL,
                         Value = Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture),
-                        Mode = EPackageMode.ePACKAGE_MODE_SAFELOAD,
+                        Mode = EPackageMode.Safeload,
                         Group = THRESHOLD,
                         ModuleId = Uid
                     });
@@ -219,9 +219,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Name       = HOLD_TIMEOUT,
                         Value      = Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture),
                         ModuleId   = Uid,
-                        Mode       = EPackageMode.ePACKAGE_MODE_SAFELOAD,
+                        Mode       = EPackageMode.Safeload,
                         Group      = TIMEOUT,
-                        DataFormat = EDataFormat.ADI_REG_DATA_FORMAT_INTEGER_14_2
+                        DataFormat = EDataFormat.Integer32
                     });
                 }
             }

@@ -28,11 +28,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             Configure(this, initArgs);
 
             var initProperties = new PluginPropertyChangedEventArgs();
-            initProperties.NewProperties.Add(new PluginProperty {Name = "SamplingFrequency", Value = _sampleRate, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal});
-            initProperties.NewProperties.Add(new PluginProperty {Name = "NoiseLevel", Value = _noiseLevel, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal});
-            initProperties.NewProperties.Add(new PluginProperty {Name = "ThresholdFactor", Value = _thresholdFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal});
-            initProperties.NewProperties.Add(new PluginProperty {Name = "HangOverTime", Value = _hangOverTC, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal});
-            initProperties.NewProperties.Add(new PluginProperty {Name = "MinShortSpeechTime", Value = _minShortSpeech, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.Bidirectional, PropertyUsage = EPropertyUsage.Normal});
+            initProperties.NewProperties.Add(new PluginProperty {Name = "SamplingFrequency", Value = _sampleRate, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+            initProperties.NewProperties.Add(new PluginProperty {Name = "NoiseLevel", Value = _noiseLevel, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+            initProperties.NewProperties.Add(new PluginProperty {Name = "ThresholdFactor", Value = _thresholdFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+            initProperties.NewProperties.Add(new PluginProperty {Name = "HangOverTime", Value = _hangOverTC, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+            initProperties.NewProperties.Add(new PluginProperty {Name = "MinShortSpeechTime", Value = _minShortSpeech, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
             Configure(this, initProperties);
         }
 
@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
 
         public override string ComputeReference { get; } = "VAD_rev4_20_30_50_120_2_1K_Flag";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Subroutine;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Voice Activity Detector";
 

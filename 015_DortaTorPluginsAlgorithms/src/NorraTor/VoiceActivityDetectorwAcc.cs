@@ -34,15 +34,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             var args = new PinChangedEventArgs();
             //creating a list of pins
             args.NewPins.Add(InsertPin("Acoustic Modality", true, new Position(0, 0.5),
-                EPinType.Input, EDataType.Float));
+                EPinType.Analog, EDataType.Control));
             // These four are marked as outputs by their captions and placed on the right edge at x
             // = 1. They are still declared as EPinType.Input.
-            args.NewPins.Add(InsertPin("No Detection", false, new Position(1, 0.2), EPinType.Input, EDataType.Float));
-            args.NewPins.Add(InsertPin("Voice Detection", false, new Position(1, 0.4), EPinType.Input, EDataType.Float));
-            args.NewPins.Add(InsertPin("Presence Detection", false, new Position(1, 0.6), EPinType.Input, EDataType.Float));
+            args.NewPins.Add(InsertPin("No Detection", false, new Position(1, 0.2), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin("Voice Detection", false, new Position(1, 0.4), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin("Presence Detection", false, new Position(1, 0.6), EPinType.Analog, EDataType.Control));
 
-            args.NewPins.Add(InsertPin("Detection Confidence", false, new Position(1, 0.8),  EPinType.Input,
-                EDataType.Float));
+            args.NewPins.Add(InsertPin("Detection Confidence", false, new Position(1, 0.8),  EPinType.Analog,
+                EDataType.Control));
 
             Configure(this, args);
 
@@ -55,9 +55,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "TriggerAViadThreshold_dB",
                 Value = _TriggerAViadThreshold_dB,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
             propArgs.NewProperties.Add(new PluginProperty()
@@ -65,9 +65,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "AConfidence",
                 Value = _AConfidence,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -76,9 +76,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "PowerAvgTime_ms",
                 Value = _PowerAvgTime_ms,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
             });
 
             propArgs.NewProperties.Add(new PluginProperty()
@@ -86,9 +86,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "AcousticSamplingRate",
                 Value = _AcousticSamplingRate,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -97,9 +97,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "DataPeriod_mS",
                 Value = _DataPeriod_mS,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -108,9 +108,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "MaxTriggerValue",
                 Value = _maxTriggerAbstractValue,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -119,9 +119,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "TriggerHold_mS",
                 Value = _TriggerHold_mS,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -130,9 +130,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "TriggerAttack_mS",
                 Value = _TriggerAttack_mS,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -141,9 +141,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 Name = "TriggerDecay_mS",
                 Value = _TriggerDecay_mS,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double,
-                UpdateDirection = EPropertyUpdateDirection.BothWays,
-                PropertyUsage = EPropertyUsage.ModuleInitializationParameter
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.Tune
 
             });
 
@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         public override string ComputeReference =>
             "RALDAREN.DortaTor.Plugins.Algorithms.NorraTor.dll";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Rectangular;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Voice Activity Detector";
 
@@ -312,7 +312,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     });
                     // AConfidence and AcousticSamplingRate are the only module parameters given
                     // DataFormat Int32. The others keep the default format.
-                    _moduleParameters.Add(new NumericParameter {Name = "AConfidence", ModuleId = Uid, DataFormat = EDataFormat.Int32});
+                    _moduleParameters.Add(new NumericParameter {Name = "AConfidence", ModuleId = Uid, DataFormat = EDataFormat.Integer32});
                 }
                 else if (pluginProperty.Name.Equals("PowerAvgTime_ms", StringComparison.CurrentCultureIgnoreCase))
                 {
@@ -333,7 +333,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         ModuleId = Uid,
 
                     });
-                    _moduleParameters.Add(new NumericParameter {Name = "AcousticSamplingRate", ModuleId = Uid, DataFormat = EDataFormat.Int32});
+                    _moduleParameters.Add(new NumericParameter {Name = "AcousticSamplingRate", ModuleId = Uid, DataFormat = EDataFormat.Integer32});
                 }
                 else if (pluginProperty.Name.Equals("DataPeriod_mS", StringComparison.CurrentCultureIgnoreCase))
                 {

@@ -58,9 +58,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "Order",
                 Value = Order,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.HostToPlugin,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -68,9 +68,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "MagnitudeValues",
                 Value = MagnitudeValues,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.HostToPlugin,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -78,9 +78,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "FrequencyValues",
                 Value = FrequencyValues,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.HostToPlugin,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -88,9 +88,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "CalculationAccuracy",
                 Value = CalculationAccuracy,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.HostToPlugin,
-                PropertyUsage = EPropertyUsage.Normal
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Fs exists only as an abstracted parameter and has no matching plugin property. Its
@@ -188,7 +188,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         /// Gets the shape category.
         /// </summary>
         /// <value>The shape category.</value>
-        public override EShapeCategory ShapeCategory => EShapeCategory.UserControl;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Called from environment whenever a property changed.
@@ -322,7 +322,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = "Source",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Measurement,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -375,7 +375,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "Trigger",
                 Value = 0,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Float
+                DataFormat = EDataFormat.SinglePrecisionFloat
             });
 
             // OutputArray and MaskIndexes start with a single zero entry rather than empty.
@@ -384,7 +384,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "OutputArray",
                 Values = { 0.0 },
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Float
+                DataFormat = EDataFormat.SinglePrecisionFloat
             });
 
             _moduleParameters.Add(new NumericArrayParameter

@@ -80,8 +80,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     Value = NumChimeStages,
                     OwnerUid = Uid,
                     PropertyType = default(EPluginPropertyType),
-                    UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                    PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
                 });
             // ChimeStage Frequencies in Hz
             args.NewProperties.Add(new PluginProperty
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = ChimeFreqinHz,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             // ChimeStage Gains frequency breakpoints
             args.NewProperties.Add(new PluginProperty
@@ -100,8 +100,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = ChimeGains,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
@@ -109,8 +109,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = NumCascades,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             // ChimeStage Gains in dB
             args.NewProperties.Add(new PluginProperty
@@ -119,8 +119,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = ChimeFreqOutputGain,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
@@ -128,8 +128,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = ChimeGains2,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
@@ -137,8 +137,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = FileWave,
                 OwnerUid = Uid,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.Symmetric,
-                PropertyUsage = EPropertyUsage.Persistable | EPropertyUsage.DisplayInUi
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             });
             // Fs exists only as an abstracted parameter with no plugin property behind it, so no
             // property event updates it unless one named "Fs" arrives from outside.
@@ -281,7 +281,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         {
             get
             {
-                return EShapeCategory.LINE;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -406,8 +406,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 0,
-                DataFormat = EDataFormat.FRACTIONAL | EDataFormat.UNSIGNED,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.TargetDefined | EDataFormat.Integer32,
+                Mode = EPackageMode.MemWrite,
                 Group = "Module1"
             });
 
@@ -417,8 +417,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = 0,
                 ModuleId = Uid,
                 Offset = 1,
-                DataFormat = EDataFormat.FRACTIONAL | EDataFormat.UNSIGNED,
-                Mode =EPackageMode.Write,
+                DataFormat = EDataFormat.TargetDefined | EDataFormat.Integer32,
+                Mode =EPackageMode.MemWrite,
                 Group = "Module1"
             });
 
@@ -428,8 +428,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Values = { 0 },
                 ModuleId = Uid,
                 Offset = 2,
-                DataFormat = EDataFormat.FLOAT,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.SinglePrecisionFloat,
+                Mode = EPackageMode.MemWrite,
                 Group = "Module1"
             });
             // Offset is the stage count plus one, so with the default 6 stages this array starts
@@ -440,8 +440,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Values = { 0 },
                 ModuleId = Uid,
                 Offset = Convert.ToUInt32(NumberOfFreqPoints+ 1),
-                DataFormat = EDataFormat.FRACTIONAL |EDataFormat.SIGNED |EDataFormat.FLOAT,
-                Mode = EPackageMode.Write,
+                DataFormat = EDataFormat.TargetDefined |EDataFormat.Integer32 |EDataFormat.SinglePrecisionFloat,
+                Mode = EPackageMode.MemWrite,
                 Group = "Module1"
             });
 
@@ -454,7 +454,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Value = 0,
                 ModuleId = Uid,
                 Offset = Convert.ToUInt32(NumberOfFreqPoints - 1)*5+ 2,
-                Mode = EPackageMode.Write,
+                Mode = EPackageMode.MemWrite,
                 Group = "Module1"
             });
 
@@ -466,8 +466,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                   Values = { 0 },
                   ModuleId = Uid,
                   Offset = Convert.ToUInt32(NumberOfFreqPoints - 1) * 5 + 3,
-                  DataFormat = EDataFormat.FLOAT,
-                  Mode = EPackageMode.Write,
+                  DataFormat = EDataFormat.SinglePrecisionFloat,
+                  Mode = EPackageMode.MemWrite,
                   Group = "Module1"
               });
 
@@ -479,7 +479,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Values = { 0 },
                 ModuleId = Uid,
                 Offset = Convert.ToUInt32((NumberOfFreqPoints - 1) * 5 + (NumberOfGainPoints - 1) + 3),
-                Mode = EPackageMode.Write,
+                Mode = EPackageMode.MemWrite,
                 Group = "Module1"
             });
         }
@@ -492,7 +492,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = "input_" + "In",
                 PinType = EPinType.Analog,
-                DataType = EDataType.MultiChannel,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -504,7 +504,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = "output_" + "Out",
                 PinType = EPinType.Analog,
-                DataType = EDataType.MultiChannel,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -517,7 +517,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = "output_" + "avgenergy",
                 PinType = EPinType.Analog,
-                DataType = EDataType.ComplexFloat,
+                DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

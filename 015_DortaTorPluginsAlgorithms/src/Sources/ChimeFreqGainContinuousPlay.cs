@@ -45,17 +45,17 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // Properties are registered under the field names through nameof, and the lookups in
             // NumberOfFreqPoints, NumberOfGainPoints and ConfigureAbstractedParameters find them
             // by that same name, so renaming a field renames the property too.
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneLength), Value = _chimeToneLength, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneLength), Value = _chimeToneLength, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
             // The live list is passed as the property value, while the abstracted parameters below
             // get copies made by ToList.
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneTimes), Value = _chimeToneTimes, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneFrequencies), Value = _chimeToneFrequencies, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneTimes), Value = _chimeToneTimes, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneFrequencies), Value = _chimeToneFrequencies, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
 
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_booInterval), Value = _booInterval, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneGains), Value = _chimeToneGains, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_booToneTimes), Value = _booToneTimes, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_booInterval), Value = _booInterval, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeToneGains), Value = _chimeToneGains, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_booToneTimes), Value = _booToneTimes, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
 
-            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeStartTime), Value = _chimeStartTime, OwnerUid = Uid, PropertyType = EPluginPropertyType.Numeric, UpdateDirection = EPropertyUpdateDirection.UpdateState, PropertyUsage = EPropertyUsage.Internal });
+            lPluginArgs.NewProperties.Add(new PluginProperty { Name = nameof(_chimeStartTime), Value = _chimeStartTime, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyUp, PropertyUsage = EPropertyUsage.None });
 
             //Register default parameters
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override string ComputeReference => "BezierProcess.cs";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.AlwaysRectangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <summary>
         /// Applies incoming property changes to the abstracted parameters, rebinds the module
@@ -194,17 +194,17 @@ namespace DortaTor.Plugins.Algorithms.Sources
         {
             //Register module parameters                  
            
-            _moduleParameters.Add(new NumericArrayParameter { Name = "_wireChimeFrequencies", Values = { 0 }, ModuleId = Uid, DataFormat = EDataFormat.Fractional });
-            _moduleParameters.Add(new NumericArrayParameter { Name = "_wireChimeGains", Values = { 0 }, ModuleId = Uid, DataFormat = EDataFormat.ByteArray });
+            _moduleParameters.Add(new NumericArrayParameter { Name = "_wireChimeFrequencies", Values = { 0 }, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericArrayParameter { Name = "_wireChimeGains", Values = { 0 }, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
             _moduleParameters.Add(new NumericParameter { Name = "_NoteCtr", Value = 0, ModuleId = Uid});
             _moduleParameters.Add(new NumericParameter { Name = "_BooCtr", Value = 0, ModuleId = Uid });
             // 40 divided by FS, computed when the block is built, so it depends on whatever FS
             // holds at that moment.
             _moduleParameters.Add(new NumericParameter { Name = "_initialSampleTime", Value = 40/FS, ModuleId = Uid });
             _moduleParameters.Add(new NumericParameter { Name = "_Fs", Value = 0.00000010, ModuleId = Uid });
-            _moduleParameters.Add(new NumericParameter { Name = "_wireDuration", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Fractional });
-            _moduleParameters.Add(new NumericParameter { Name = "_BooDur", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Fractional });
-            _moduleParameters.Add(new NumericArrayParameter { Name = "_BooToneTimes", Values = { 0 }, ModuleId = Uid, DataFormat = EDataFormat.Fractional });
+            _moduleParameters.Add(new NumericParameter { Name = "_wireDuration", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = "_BooDur", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericArrayParameter { Name = "_BooToneTimes", Values = { 0 }, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
             _moduleParameters.Add(new NumericArrayParameter { Name = "_TerminateMsg", Values = { 0 }, ModuleId = Uid});
         }
 
@@ -218,10 +218,10 @@ namespace DortaTor.Plugins.Algorithms.Sources
             var pinArgs = new PinChangedEventArgs();
 
             //Register input pins
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Enable", PinType = EPinType.SingleLine, DataType = EDataType.Numeric, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName =PluginHelper.RegisterName(new AudioChannel()), type=typeof(IChannel)});
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Enable", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName =PluginHelper.RegisterName(new AudioChannel()), type=typeof(IChannel)});
 
             //Register output pins
-            pinArgs.NewPins.Add(new PinDefinition { Name = "Output", PinType = EPinType.SingleLine, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition { Name = "Output", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
             // Pins are sent through the same Configure path, which also ends in
             // ComputeAndTuneNotify.

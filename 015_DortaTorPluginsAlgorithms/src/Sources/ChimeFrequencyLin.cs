@@ -41,10 +41,10 @@ namespace DortaTor.Plugins.Algorithms.Sources
            
             // Transform to user properties
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargNumberOfSegments, Value = NumberOfSegments, OwnerUid = Uid, PropertyType = EPluginPropertyType.ENUMERATED, UpdateDirection = EPropertyUpdateDirection.FROM_UI_TO_ALGORITHM, PropertyUsage = EPropertyUsage.PARAMETER });
-            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargDwellTime, Value = DwellTimes, OwnerUid = Uid, PropertyType = EPluginPropertyType.ENUMERATED, UpdateDirection = EPropertyUpdateDirection.FROM_UI_TO_ALGORITHM, PropertyUsage = EPropertyUsage.PARAMETER });
-            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargDwellTone, Value = DwellTones, OwnerUid = Uid, PropertyType = EPluginPropertyType.ENUMERATED, UpdateDirection = EPropertyUpdateDirection.FROM_UI_TO_ALGORITHM, PropertyUsage = EPropertyUsage.PARAMETER });
-            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargStopFrequency, Value = StopFrequency, OwnerUid = Uid, PropertyType = EPluginPropertyType.ENUMERATED, UpdateDirection = EPropertyUpdateDirection.FROM_UI_TO_ALGORITHM, PropertyUsage = EPropertyUsage.PARAMETER });
+            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargNumberOfSegments, Value = NumberOfSegments, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
+            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargDwellTime, Value = DwellTimes, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
+            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargDwellTone, Value = DwellTones, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
+            args.NewProperties.Add(new PluginProperty { Name = PluginResources.KwargStopFrequency, Value = StopFrequency, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.Tune });
             // This registers the segment count as a plugin property. InitializeModuleParameters
             // reads it back through NumberOfPoints, so this call has to come first.
             Configure(this, args);
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         #region Generic descriptions          
         // base class properties
         public override string ComputeReference { get { return PluginResources.FrequencyLinearChime; } }
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.ARBITRARY_BASE_CLASS; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
         public override string Caption { get { return PluginResources.ALinearChimeFrequencyPattern; } }
         public override string UiReference { get { return PluginResources.ChimeFrequencyLinearUiReference; } }
         public override string DefaultExpandedUiReference { get { return String.Empty; } }
@@ -150,9 +150,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
         void InitializePins()
         {
             PinChangedEventArgs args = new PinChangedEventArgs();
-            args.NewPins.Add(new PinDefinition { Name = PluginResources.TriggerInputPin_Description, PinType = EPinType.SINGLE, DataType = EDataType.INTEGER, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            args.NewPins.Add(new PinDefinition { Name = PluginResources.ChimeFrequencyLinearOutPin_Description, PinType = EPinType.SINGLE, DataType = EDataType.DOUBLE, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            args.NewPins.Add(new PinDefinition { Name = PluginResources.Aux_Chime1, PinType = EPinType.SINGLE, DataType = EDataType.INTEGER, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = PluginResources.TriggerInputPin_Description, PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = PluginResources.ChimeFrequencyLinearOutPin_Description, PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            args.NewPins.Add(new PinDefinition { Name = PluginResources.Aux_Chime1, PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, args);
         }
         #endregion
@@ -165,12 +165,12 @@ namespace DortaTor.Plugins.Algorithms.Sources
         {
             // The module parameter offsets are control at 0, segment count at 1, dwell times from
             // 2, and the tone table at a slot derived from the segment count.
-            _moduleParameters.Add(new NumericParameter { Name = PluginResources.ChimeFrequencyLinearControl, Value = 0, ModuleId = Uid, Offset = 0, DataFormat = EDataFormat.I4, Mode = EPackageMode.WRITE_ONLY, Group = PluginResources.ParameterGroup_Addresses });
-            _moduleParameters.Add(new NumericParameter { Name = PluginResources.ChimeFrequencyLinearSegmentCount, Value = 0, ModuleId = Uid, Offset = 1, DataFormat = EDataFormat.I4, Mode = EPackageMode.WRITE_ONLY, Group = PluginResources.ParameterGroup_Addresses });
-            _moduleParameters.Add(new NumericArrayParameter { Name = PluginResources.KwargDwellTime, Values = { 0 }, ModuleId = Uid, Offset = 2, DataFormat = EDataFormat.F4, Mode = EPackageMode.WRITE_ONLY, Group = PluginResources.ParameterGroup_Addresses });
+            _moduleParameters.Add(new NumericParameter { Name = PluginResources.ChimeFrequencyLinearControl, Value = 0, ModuleId = Uid, Offset = 0, DataFormat = EDataFormat.Integer32, Mode = EPackageMode.MemWrite, Group = PluginResources.ParameterGroup_Addresses });
+            _moduleParameters.Add(new NumericParameter { Name = PluginResources.ChimeFrequencyLinearSegmentCount, Value = 0, ModuleId = Uid, Offset = 1, DataFormat = EDataFormat.Integer32, Mode = EPackageMode.MemWrite, Group = PluginResources.ParameterGroup_Addresses });
+            _moduleParameters.Add(new NumericArrayParameter { Name = PluginResources.KwargDwellTime, Values = { 0 }, ModuleId = Uid, Offset = 2, DataFormat = EDataFormat.TargetDefined, Mode = EPackageMode.MemWrite, Group = PluginResources.ParameterGroup_Addresses });
             // The tone table offset is NumberOfPoints + 1, so with the default 5 segments it is 6.
             // Changing the segment count later does not move this offset.
-            _moduleParameters.Add(new NumericArrayParameter { Name = PluginResources.ChimeFrequencyLinearToneTable, Values = { 0 }, ModuleId = Uid, Offset = Convert.ToUInt32(NumberOfPoints + 1), DataFormat = EDataFormat.U4, Mode = EPackageMode.WRITE_ONLY, Group = PluginResources.ParameterGroup_Addresses });
+            _moduleParameters.Add(new NumericArrayParameter { Name = PluginResources.ChimeFrequencyLinearToneTable, Values = { 0 }, ModuleId = Uid, Offset = Convert.ToUInt32(NumberOfPoints + 1), DataFormat = EDataFormat.TargetDefined, Mode = EPackageMode.MemWrite, Group = PluginResources.ParameterGroup_Addresses });
         }
         #endregion
 

@@ -37,12 +37,12 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // Defaults
             var configureArgs = new PluginPropertyChangedEventArgs();
             {
-                configureArgs.NewProperties.Add(new PluginProperty { Name = "NumberOfPoints", Value = numberOfSubsections, OwnerUid = Uid, PropertyType = EPluginPropertyType.Number, UpdateDirection = EPropertyUpdateDirection.PushToData, PropertyUsage = EPropertyUsage.Finite });
-                configureArgs.NewProperties.Add(new PluginProperty { Name = "Amplitudes", Value = completedFunctionProfile, OwnerUid = Uid, PropertyType = EPluginPropertyType.Number, UpdateDirection = EPropertyUpdateDirection.PushToData, PropertyUsage = EPropertyUsage.Finite });
+                configureArgs.NewProperties.Add(new PluginProperty { Name = "NumberOfPoints", Value = numberOfSubsections, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                configureArgs.NewProperties.Add(new PluginProperty { Name = "Amplitudes", Value = completedFunctionProfile, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
                 // Times gets a copy of the list. Amplitudes gets the field's own list, so later
                 // changes to that property's list also reach completedFunctionProfile.
-                configureArgs.NewProperties.Add(new PluginProperty { Name = "Times", Value = completedFrequencyProfile.ToList<double>(), OwnerUid = Uid, PropertyType = EPluginPropertyType.Number, UpdateDirection = EPropertyUpdateDirection.PushToData, PropertyUsage = EPropertyUsage.Finite });
-                configureArgs.NewProperties.Add(new PluginProperty { Name = "EndValue", Value = endValue, OwnerUid = Uid, PropertyType = EPluginPropertyType.Number, UpdateDirection = EPropertyUpdateDirection.PushToData, PropertyUsage = EPropertyUsage.Finite });
+                configureArgs.NewProperties.Add(new PluginProperty { Name = "Times", Value = completedFrequencyProfile.ToList<double>(), OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
+                configureArgs.NewProperties.Add(new PluginProperty { Name = "EndValue", Value = endValue, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.ModuleSettings });
             }
 
             // These are the parameters that will be placed in module entry
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         public override string DefaultExpandedUiReference => string.Empty;
 
         /// <inheritdoc/>
-        public override EShapeCategory ShapeCategory => EShapeCategory.ComputeToGraph;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         /// <inheritdoc/>
         public override string Caption => "Chime Frequency Log";
@@ -185,9 +185,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
         private void SetPins()
         {
             var pinConfiguration = new PinChangedEventArgs();
-            pinConfiguration.NewPins.Add(new PinDefinition { Name = "In", PinType = EPinType.InputReplaying, DataType = EDataType.Long, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinConfiguration.NewPins.Add(new PinDefinition { Name = "Out", PinType = EPinType.InputReplaying, DataType = EDataType.Long, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
-            pinConfiguration.NewPins.Add(new PinDefinition { Name = "Log", PinType = EPinType.InputReplaying, DataType = EDataType.Double, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfiguration.NewPins.Add(new PinDefinition { Name = "In", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfiguration.NewPins.Add(new PinDefinition { Name = "Out", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.35), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinConfiguration.NewPins.Add(new PinDefinition { Name = "Log", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.7), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 
             Configure(this, pinConfiguration);
         }
@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             _moduleParameters.Add(new NumericParameter { Name = "t0", Value = 0.0d, ModuleId = Uid, Offset = 1, Mode = EPackageMode.ReadWrite, Group = "INPUT" });
 
             // Amplitude profile
-            _moduleParameters.Add(new NumericArrayParameter { Name = "Amplitudes", Values = { 0.0d }, ModuleId = Uid, Offset = 2, DataFormat = EDataFormat.Float32, Mode = EPackageMode.ReadWrite, Group = "INPUT" });
+            _moduleParameters.Add(new NumericArrayParameter { Name = "Amplitudes", Values = { 0.0d }, ModuleId = Uid, Offset = 2, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.ReadWrite, Group = "INPUT" });
 
             // Time profile
             _moduleParameters.Add(new NumericArrayParameter { Name = "Times", Values = { 0.0d }, ModuleId = Uid, Offset = Convert.ToUInt32(NumberOfPoints + 2), Mode = EPackageMode.ReadWrite, Group = "INPUT" });

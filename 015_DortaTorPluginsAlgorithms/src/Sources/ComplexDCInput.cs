@@ -33,8 +33,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.ADI_SYS_PIN_OUT,
-                DataType = EDataType.COMPLEX,
+                PinType = EPinType.SPI,
+                DataType = EDataType.Complex,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -54,40 +54,40 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 OwnerUid = this.Uid,
                 Name = "Initial",
                 Value = true,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "Channels",
                 Value = 1,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "Target 1",
                 Value = 0,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "sig_bits",
                 Value = 8,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "max_prec",
                 Value = 24,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
 
             // All five properties go through the override in one event, so the abstracted and
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ADI_SHAPE_RECTANGLE; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption

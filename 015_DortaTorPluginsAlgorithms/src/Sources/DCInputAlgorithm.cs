@@ -34,8 +34,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pinArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Output",
-                PinType = EPinType.ADI_SYS_PIN_OUT,
-                DataType = EDataType.INT32_R,
+                PinType = EPinType.SPI,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 OwnerUid = this.Uid,
                 Name = "Initial",
                 Value = true,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             // "value" is the only property that also gets a module parameter, at address 0 and
             // offset 0.
@@ -63,24 +63,24 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 OwnerUid = this.Uid,
                 Name = "value",
                 Value = 1,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "is_signed",
                 Value = 32,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             args.NewProperties.Add(new PluginProperty
             {
                 OwnerUid = this.Uid,
                 Name = "sig_bits",
                 Value = 0,
-                PropertyType = EPluginPropertyType.ADI_PROPERTY_INT32,
-                UpdateDirection = EPropertyUpdateDirection.FROM_DLL,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
             });
             // The single property event creates every parameter. The "Initial" flag matches none
             // of the prefixes, so it produces no parameter.
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.ADI_SHAPE_RECTANGLE; }
+            get { return EShapeCategory.Processing; }
         }
 
         public override string Caption

@@ -28,64 +28,64 @@ namespace DortaTor.Plugins.Algorithms.Sources
 				Name = "GrootSize", 
 				Value = 1, 
 				OwnerUid = Uid, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				OwnerUid = Uid, 
 				Name = "Enabled", 
 				Value = true, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.Active 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.UserSetting 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				OwnerUid = Uid, 
 				Name = "Gain", 
 				Value = 1, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.Active 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.UserSetting 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				Name = "Settings", 
 				Value = ParamNoMips, 
 				OwnerUid = Uid, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.Active 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.UserSetting 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				Name = "UIParams", 
 				Value = "", 
 				OwnerUid = Uid, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.Active 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.UserSetting 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				Name = "UIBinding", 
 				Value = 0, 
 				OwnerUid = Uid, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.Active 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.UserSetting 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				OwnerUid = Uid, 
 				Name = "CalcBits", 
 				Value = 8, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.Active 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.UserSetting 
 			});
 			args.NewProperties.Add(new PluginProperty { 
 				Name = "g_hasAcceptedEULA", 
 				Value = false, 
 				OwnerUid = Uid, 
-				PropertyType = EPluginPropertyType.Int, 
-				UpdateDirection = EPropertyUpdateDirection.Uni_DirectionAtoB, 
-				PropertyUsage = EPropertyUsage.System 
+				PropertyType = EPluginPropertyType.PluginSpecific, 
+				UpdateDirection = EPropertyUpdateDirection.Samelevel, 
+				PropertyUsage = EPropertyUsage.None 
 			});
 
 			// Configure runs once at construction with these defaults as new properties, so
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
 		public override EShapeCategory ShapeCategory {
 			get {
-				return EShapeCategory.Miscellaneous;
+				return EShapeCategory.Processing;
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 			// Only a UIParams update of type NotSpecified is forwarded, which is the shape
 			// ReceiveIntraPluginMessage sends. The Int-typed UIParams made in the constructor does
 			// not match.
-			if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.NotSpecified && t.Name == "UIParams"))
+			if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.PluginSpecific && t.Name == "UIParams"))
 			{
 				// Single throws if two UIParams entries arrive in one update.
 				string bindingInfo = args.UpdatedProperties.Single(t => t.Name == "UIParams").Value.ToString();
@@ -198,8 +198,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
 				var newProperty = new PluginProperty {
 					Name = "UIParams",
 					OwnerUid = Uid,
-					PropertyType = EPluginPropertyType.NotSpecified,
-					UpdateDirection = EPropertyUpdateDirection.Uni_DirectionBtoA,
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel,
 				};
 
 				var eventArgs = new PluginPropertyChangedEventArgs();
@@ -237,15 +237,15 @@ namespace DortaTor.Plugins.Algorithms.Sources
 					{
 						Name = item.Value.SelectedModuleParam,
 						Address = Convert.ToUInt32(item.Value.ParamAddress),
-						Protocol = EPartProtocol.SigmaStudio,
+						Protocol = EPartProtocol.All,
 						RegisterByteLength = 4,
 						PacketSender = Uid,
-						Mode = EPackageMode.SIG_RDWR,
+						Mode = EPackageMode.MemWrite,
 						DataFormat = GetGroupSize(),
-						PayloadType = EPayloadType.Param,
+						PayloadType = EPayloadType.Data,
 						DeviceID = 0,
 						AddressByteLength = 2,
-						PackSenderType=ESenderType.Device
+						PackSenderType=ESenderType.Platform
 					};
 
 				}
@@ -301,23 +301,23 @@ namespace DortaTor.Plugins.Algorithms.Sources
 			// Single throws if the CalcBits property is missing or appears more than once. Values
 			// other than 2, 5 or 8 fall back to Signed32.
 			var groupSize = Convert.ToInt32(PluginProperties.ToList().Single(x => x.Name.Equals("CalcBits", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.CurrentCulture);
-			var res = EDataFormat.Signed32;
+			var res = EDataFormat.Integer32;
 			switch (groupSize)
 			{
 				case 2:
-					res = EDataFormat.SigmaFixed2_30;
+					res = EDataFormat.FixPoint2d30;
 					break;
 				case 5:
-					res = EDataFormat.SigmaFixed5_27;
+					res = EDataFormat.FixPoint5d27;
 					break;
 				case 8:
-					res = EDataFormat.SigmaFixed8_24;
+					res = EDataFormat.FixPoint8d24;
 					break;
 				case 32:
-					res = EDataFormat.Signed32;
+					res = EDataFormat.Integer32;
 					break;
 				default:
-					res = EDataFormat.Signed32;
+					res = EDataFormat.Integer32;
 					break;
 			}
 

@@ -32,8 +32,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 gain1.Offset = 0;
                 // With "RCV" in the name Gain is packed as ShortFractional; otherwise it is
                 // FixedPoint. Both branches keep Gain at offset 0 in the "Channels" group.
-                gain1.DataFormat = EDataFormat.ShortFractional;
-                gain1.Mode = EPackageMode.Set;
+                gain1.DataFormat = EDataFormat.Integer32;
+                gain1.Mode = EPackageMode.MemWrite;
                 gain1.Group = "Channels";
             }
             else
@@ -41,8 +41,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 base.AddNumericModuleParam("Gain", 0);
                 NumericParameter gain2 = _moduleParameters.Single(t => t.Name == "Gain") as NumericParameter;
                 gain2.Offset = 0;
-                gain2.DataFormat = EDataFormat.FixedPoint;
-                gain2.Mode = EPackageMode.Set;
+                gain2.DataFormat = EDataFormat.Integer32;
+                gain2.Mode = EPackageMode.MemWrite;
                 gain2.Group = "Channels";
             }
             // "Enable" is registered only for names without "RCV"; with "RCV" the block has just
@@ -54,8 +54,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 // Enable sits at offset 1 with a default of 1, so the block is enabled from the
                 // start unless this value is changed.
                 enable1.Offset = 1;
-                enable1.DataFormat = EDataFormat.FixedPoint;
-                enable1.Mode = EPackageMode.Set;
+                enable1.DataFormat = EDataFormat.Integer32;
+                enable1.Mode = EPackageMode.MemWrite;
                 enable1.Group = "Channels";
             }
             // Start always goes to offset 2; only its data format depends on "RCV",
@@ -69,14 +69,14 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 // other two don't make Single fail.
                 NumericParameter enable2 = _moduleParameters.Single(t => t.Name == "Start") as NumericParameter;
                 enable2.Offset = 2;
-                enable2.DataFormat = EDataFormat.ShortFractional;
+                enable2.DataFormat = EDataFormat.Integer32;
             }
             else
             {
                 base.AddNumericModuleParam("Start", 0);
                 NumericParameter enable3 = _moduleParameters.Single(t => t.Name == "Start") as NumericParameter;
                 enable3.Offset = 2;
-                enable3.DataFormat = EDataFormat.Fractional824;
+                enable3.DataFormat = EDataFormat.TargetDefined;
             }
 
             // Register output port
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pinChangedEventArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Output",
-                PinType = EPinType.OutPin,
+                PinType = EPinType.Audio,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
@@ -103,15 +103,15 @@ namespace DortaTor.Plugins.Algorithms.Sources
             var pluginEventArgs = new PluginPropertyChangedEventArgs();
             // "Start" is stored as an Integer property with the default false. The settings panel
             // shows it in the "Enable" row through Properties[Start].
-            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Start", false, EPluginPropertyType.Integer, EPropertyUsage.Full));
-            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Frequency (Hz)", 1000, EPluginPropertyType.Integer, EPropertyUsage.Full));
+            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Start", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Frequency (Hz)", 1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Max Frequency is read-only and holds 20000, the same upper bound as the "Frequency
             // (Hz)" numeric parameter.
-            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Max Frequency (Hz)", 20000, EPluginPropertyType.Integer, EPropertyUsage.ReadOnly));
+            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Max Frequency (Hz)", 20000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Output Sample Rate starts at 0 as a read-only property, while the numeric parameter
             // of the same name defaults to 48000. The panel labels it as read from the global
             // settings.
-            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Output Sample Rate (Hz)", 0, EPluginPropertyType.Integer, EPropertyUsage.ReadOnly));
+            pluginEventArgs.NewProperties.Add(base.AddPluginProperty("Output Sample Rate (Hz)", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Handing the new properties to Configure pushes them into the plugin, abstract and
             // module parameter sets in a single pass.
             Configure(this, pluginEventArgs);
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         // unique reference for each plugin.
         public override string ComputeReference { get { return "AD1939_BeepSource"; } }
 
-        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Algorithm; } }
+        public override EShapeCategory ShapeCategory { get { return EShapeCategory.Processing; } }
 
         // Caption to display on schematic.
         public override string Caption { get { return @"Beep Source"; } }

@@ -35,8 +35,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // when the tied setting changes.
             _moduleParameters.Add(new NumericParameter { Name = "CurrFi", Value = 0, ModuleId = Uid, });
             _moduleParameters.Add(new NumericParameter { Name = "Real", Value = 0, ModuleId = Uid, });
-            _moduleParameters.Add(new NumericParameter { Name = "Imaginary", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.RealImaginary, });
-            _moduleParameters.Add(new NumericParameter { Name = "Magnitude", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.RealImaginary, });
+            _moduleParameters.Add(new NumericParameter { Name = "Imaginary", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined, });
+            _moduleParameters.Add(new NumericParameter { Name = "Magnitude", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined, });
             _moduleParameters.Add(new NumericParameter { Name = "Phase", Value = 0, ModuleId = Uid, });
 
             var changedEvent = new PinChangedEventArgs();
@@ -49,10 +49,10 @@ namespace DortaTor.Plugins.Algorithms.Sources
             var props = new PluginPropertyChangedEventArgs();
             // Published as Integer although the parameter accepts 0.5; a fractional F1 set through
             // the parameter is not shown in this property.
-            props.NewProperties.Add(new PluginProperty { Name = "F1", Value = 20, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.PluginToUx, PropertyUsage = EPropertyUsage.Analysis });
-            props.NewProperties.Add(new PluginProperty { Name = "F2", Value = 20000, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.PluginToUx, PropertyUsage = EPropertyUsage.Analysis });
-            props.NewProperties.Add(new PluginProperty { Name = "Fsi", Value = 4, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.PluginToUx, PropertyUsage = EPropertyUsage.Analysis });
-            props.NewProperties.Add(new PluginProperty { Name = "Sweep Ratio / s", Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.PluginToUx, PropertyUsage = EPropertyUsage.Analysis });
+            props.NewProperties.Add(new PluginProperty { Name = "F1", Value = 20, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            props.NewProperties.Add(new PluginProperty { Name = "F2", Value = 20000, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            props.NewProperties.Add(new PluginProperty { Name = "Fsi", Value = 4, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            props.NewProperties.Add(new PluginProperty { Name = "Sweep Ratio / s", Value = 5, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // This call runs the override, so every published value is copied into its parameter
             // and the interface is notified while constructing.
             Configure(this, props);
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         /// </summary>
         public override string ComputeReference => "Sweep Sine Generator";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.IconOnly;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "LSGA_F";
 

@@ -44,13 +44,13 @@ namespace DortaTor.Plugins.Algorithms.Sources
             _moduleParameters.Add(new NumericParameter() { Name = Resources.MEASUREMENT_SAMPLING_RATE, Value = 0, ModuleId = Uid });
             _moduleParameters.Add(new NumericParameter() { Name = Resources.SWEEP_DWELLING_TIME, Value = 0, ModuleId = Uid });
             _moduleParameters.Add(new NumericParameter() { Name = Resources.SWEEP_POINTS, Value = 0, ModuleId = Uid });
-            _moduleParameters.Add(new NumericParameter() { Name = Resources.SWEEP_FREQ, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.FloatingPoint });
-            _moduleParameters.Add(new NumericParameter() { Name = Resources.MEASUREMENT_FREQ, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.FloatingPoint });
+            _moduleParameters.Add(new NumericParameter() { Name = Resources.SWEEP_FREQ, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat });
+            _moduleParameters.Add(new NumericParameter() { Name = Resources.MEASUREMENT_FREQ, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat });
             _moduleParameters.Add(new NumericParameter() { Name = Resources.USEFUL_BUFFER_SIZE, Value = 0, ModuleId = Uid });
 
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
 
-            pinArgs.NewPins.Add(InsertPin(Resources.OUTPUT_PIN, false, new Position(1, 0.5), EPinType.PASS_THROUGH, EDataType.SAMPLE_STREAM));
+            pinArgs.NewPins.Add(InsertPin(Resources.OUTPUT_PIN, false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio));
 
             // Pins are configured before properties, so the output pin exists when the property
             // handling and the recomputation at the end of the property configuration run.
@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     Name = Resources.START_FREQ,
                     Value = 20,//default value
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DOUBLE,
-                    UpdateDirection = EPropertyUpdateDirection.BIDIRECTIONAL,
-                    PropertyUsage = EPropertyUsage.SETTING
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             propArgs.NewProperties.Add(
@@ -78,9 +78,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     Name = Resources.STOP_FREQ,
                     Value = 20000,//default value
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DOUBLE,
-                    UpdateDirection = EPropertyUpdateDirection.BIDIRECTIONAL,
-                    PropertyUsage = EPropertyUsage.SETTING
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             propArgs.NewProperties.Add(
@@ -89,9 +89,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     Name = Resources.POINTS_PER_DECADE,
                     Value = 4,//default value
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DOUBLE,
-                    UpdateDirection = EPropertyUpdateDirection.BIDIRECTIONAL,
-                    PropertyUsage = EPropertyUsage.SETTING
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             propArgs.NewProperties.Add(
@@ -100,9 +100,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     Name = Resources.MEASUREMENT_SAMPLING_RATE_MULTIPLIER,
                     Value = 5,//default value
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DOUBLE,
-                    UpdateDirection = EPropertyUpdateDirection.BIDIRECTIONAL,
-                    PropertyUsage = EPropertyUsage.SETTING
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             propArgs.NewProperties.Add(
@@ -111,9 +111,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     Name = Resources.USE_SMALL_SAMPLING_RATE,
                     Value = false,//default value
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DOUBLE,
-                    UpdateDirection = EPropertyUpdateDirection.BIDIRECTIONAL,
-                    PropertyUsage = EPropertyUsage.SETTING
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             Configure(this, propArgs);
@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override string ComputeReference => "868b5a19-36b6-497f-851e-7e02010f5b6e";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.NONE;
+        public override EShapeCategory ShapeCategory => EShapeCategory.NonProcessing;
 
         public override string Caption => "Linear Sweep Switch";
 

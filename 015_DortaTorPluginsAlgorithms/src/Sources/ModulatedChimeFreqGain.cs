@@ -44,63 +44,63 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = StringTable.Get(7766),
                 Value = _chimeTimeSamples,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = StringTable.Get(7806),
                 Value = _basicChimeFreq,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = StringTable.Get(7840),
                 Value = _chimeFreqDelta,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = StringTable.Get(8786),
                 Value = _modFreqTimeSamples,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = StringTable.Get(8816),
                 Value = _gainValue,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = StringTable.Get(8840),
                 Value = _gainPosition,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChangedEventArgs.NewProperties.Add(new PluginProperty
             {
                 Name = StringTable.Get(7882),
                 Value = _signalLength,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Undefined,
-                UpdateDirection = EPropertyUpdateDirection.Undefined,
-                PropertyUsage = EPropertyUsage.Editable
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // The sample rate parameter starts at 48000 and is not registered as an editable
             // property, so only a property named 1076 coming from outside changes it.
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         {
             get
             {
-                return EShapeCategory.Unique;
+                return EShapeCategory.Processing;
             }
         }
 
@@ -296,14 +296,14 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = StringTable.Get(8644),
                 Value = 0.0d,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Decimal
+                DataFormat = EDataFormat.TargetDefined
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = StringTable.Get(9880),
                 Value = 0.0d,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Decimal
+                DataFormat = EDataFormat.TargetDefined
             });
             // Each array starts with a single zero entry, so it is never empty before the first
             // computation.
@@ -312,7 +312,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = StringTable.Get(8676),
                 Values = { 0.0 },
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Decimal
+                DataFormat = EDataFormat.TargetDefined
             });
             _moduleParameters.Add(new NumericArrayParameter()
             {
@@ -331,7 +331,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = StringTable.Get(9920),
                 Values = { 0.0 },
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Decimal
+                DataFormat = EDataFormat.TargetDefined
             });
             _moduleParameters.Add(new NumericArrayParameter()
             {
@@ -350,7 +350,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = StringTable.Get(8720),
                 PinType = EPinType.Analog,
-                DataType = EDataType.Vector,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -362,7 +362,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = StringTable.Get(8760),
                 PinType = EPinType.Analog,
-                DataType = EDataType.Scalar,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

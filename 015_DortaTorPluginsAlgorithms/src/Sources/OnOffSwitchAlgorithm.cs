@@ -31,8 +31,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pinChange.NewPins.Add(new PinDefinition
             {
                 Name = "OUT",                        
-                PinType = EPinType.OUTPUT,                  
-                DataType = EDataType.FLOAT,               
+                PinType = EPinType.Analog,                  
+                DataType = EDataType.Control,               
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -51,8 +51,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // parameters registered above.
             args.NewProperties.Add(
                 AddPluginProperty("Module Enable", false,
-                    EPluginPropertyType.BUTTON,
-                    EPropertyUsage.VISIBLE
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.UserSetting
                     )
             );
             this.Configure(this, args);
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         /// </summary>
         public override string ComputeReference => nameof(ComputeReference);
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.UTILITIES;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "On-Off Switch Algorithm";
 

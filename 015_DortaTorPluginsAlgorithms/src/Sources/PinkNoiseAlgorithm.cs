@@ -24,8 +24,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pinChange.NewPins.Add(new PinDefinition
             {
                 Name = "OUT",
-                PinType = EPinType.OUTPUT,
-                DataType = EDataType.INT32,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -42,8 +42,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             var args = new PluginPropertyChangedEventArgs();
             args.NewProperties.Add(
                 AddPluginProperty("Level", false,
-                    EPluginPropertyType.BUTTON,
-                    EPropertyUsage.VISIBLE
+                    EPluginPropertyType.PluginSpecific,
+                    EPropertyUsage.UserSetting
                     )
             );
             // This runs the overridden Configure below, so a compute and tune notification fires
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override string ComputeReference => nameof(ComputeReference);
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.UTILITIES;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Pink Noise Algorithm";
 

@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
             //Add the property:
             var args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(AddPluginProperty("Module Enable", false, EPluginPropertyType.BUTTON, EPropertyUsage.VISIBLE));
+            args.NewProperties.Add(AddPluginProperty("Module Enable", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // The property is configured before any pin exists, so this first notification runs
             // without pins.
             this.Configure(this, args);
@@ -39,11 +39,11 @@ namespace DortaTor.Plugins.Algorithms.Sources
             var pinChange = new PinChangedEventArgs();
 
             // configure input pins
-            pinChange.NewPins.Add(InsertPin("INP", true, new DortaTor.TypeDefinitions.Position(0, 0.35), EPinType.OUTPUT, EDataType.FLOAT));
-            pinChange.NewPins.Add(InsertPin("IN2", true, new DortaTor.TypeDefinitions.Position(0, 0.7), EPinType.OUTPUT, EDataType.FLOAT));
+            pinChange.NewPins.Add(InsertPin("INP", true, new DortaTor.TypeDefinitions.Position(0, 0.35), EPinType.Analog, EDataType.Control));
+            pinChange.NewPins.Add(InsertPin("IN2", true, new DortaTor.TypeDefinitions.Position(0, 0.7), EPinType.Analog, EDataType.Control));
 
             // configure output pins
-            pinChange.NewPins.Add(InsertPin("OUT", false, new DortaTor.TypeDefinitions.Position(1, 0.5), EPinType.OUTPUT, EDataType.INT32));
+            pinChange.NewPins.Add(InsertPin("OUT", false, new DortaTor.TypeDefinitions.Position(1, 0.5), EPinType.Analog, EDataType.Control));
 
             this.Configure(this, pinChange);
         }
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         #region properties
         public override string ComputeReference => nameof(ComputeReference);
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.DIAMOND;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Pulse with Input Algorithm";
 

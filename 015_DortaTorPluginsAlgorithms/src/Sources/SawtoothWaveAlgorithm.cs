@@ -27,7 +27,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 Name = "Output 1",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Float,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -43,18 +43,18 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "Frequency",
                 Value = (int)500,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Number,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Play,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             pluginPropertyChanged.NewProperties.Add(new PluginProperty
             {
                 Name = "Forward",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Number,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Play,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             // The two Manual-usage properties, IsControlSource and Caption, produce no abstracted
             // or module parameters in SetNewProperties. They only live in the plugin property
@@ -64,18 +64,18 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "IsControlSource",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Number,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Manual
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             pluginPropertyChanged.NewProperties.Add(new PluginProperty
             {
                 Name = "Caption",
                 Value = "Control Source",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Number,
-                UpdateDirection = EPropertyUpdateDirection.None,
-                PropertyUsage = EPropertyUsage.Manual
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // This call goes to the override below, which builds the parameter lists from these
             // four properties.
@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         #region BasePlugin
 
         public override string ComputeReference => "WaveAlgorithm";
-        public override EShapeCategory ShapeCategory => EShapeCategory.Circle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "Sawtooth Wave Shift Sine/Cosine";
         public override string UiReference => "Plugins.Algorithms.Sources.SawtoothWaveAlgorithm";
         public override string DefaultExpandedUiReference => string.Empty;
@@ -171,9 +171,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Name = "OscAndAlgPackage_00",
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.DataFormat34,
+                        DataFormat = EDataFormat.TargetDefined,
                         Offset = 2,
-                        Mode = EPackageMode.Auto,
+                        Mode = EPackageMode.MemWrite,
                         Group = "OscillatorAndAlgorithmParameters",
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -181,9 +181,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Name = "OscAndAlgPackage_01",
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.DataFormat34,
+                        DataFormat = EDataFormat.TargetDefined,
                         Offset = 1,
-                        Mode = EPackageMode.Auto,
+                        Mode = EPackageMode.MemWrite,
                         Group = "OscillatorAndAlgorithmParameters",
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 0,
-                        Mode = EPackageMode.Auto,
+                        Mode = EPackageMode.MemWrite,
                         Group = "OscillatorAndAlgorithmParameters",
                     });
                 }

@@ -33,45 +33,45 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 Name = "NumChannels",
                 Value = _numChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                PropertyUsage = EPropertyUsage.User
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Frequency (Hz)",
                 Value = 500,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Channel_1_En",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Channel_1_Amplitude (dBFS)",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Channel_1_Phase",
                 Value = 0,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                PropertyUsage = EPropertyUsage.Module
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings
             });
             // The defaults go through the same Configure path as later changes. This builds the
             // parameters and pins in one place.
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             }
         }
 
-        public override EShapeCategory ShapeCategory { get; } = EShapeCategory.Diagram;
+        public override EShapeCategory ShapeCategory { get; } = EShapeCategory.Processing;
 
         public override string Caption { get; } = "Sine Tone";
 
@@ -173,8 +173,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     _abstractedParameters.Add(new NumericParameter { Name = _pluginProperties.FirstOrDefault(x => x.Name.Contains("Amplitude")).Name, Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("Amplitude")).Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1, MaxValue = 100000 });
                     // Enable sits at offset 1 and frequency at offset 0. Together with Phase at
                     // offset 2, these fix the device memory layout.
-                    _moduleParameters.Add(new NumericParameter { Name = "Ch0_En", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Offset = 0x1, Mode = EPackageMode.Write, Group = "Signal Source" });
-                    _moduleParameters.Add(new NumericParameter { Name = "Frequency", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Offset = 0, Mode = EPackageMode.Write, Group = "Signal Source" });
+                    _moduleParameters.Add(new NumericParameter { Name = "Ch0_En", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Offset = 0x1, Mode = EPackageMode.MemWrite, Group = "Signal Source" });
+                    _moduleParameters.Add(new NumericParameter { Name = "Frequency", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Offset = 0, Mode = EPackageMode.MemWrite, Group = "Signal Source" });
                 }
                 if (property.Name.Equals("NumChannels", StringComparison.CurrentCultureIgnoreCase))
                 {
@@ -199,7 +199,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     // The amplitude offset comes right after the phase block, which starts at 2
                     // and spans 2 * channels values. For 2 channels this gives 6.
                     _moduleParameters.Add(new NumericArrayParameter { Name = "ChannelAmplitude", Values = amp, ModuleId = Uid, Offset = Convert.ToUInt32(2 + 2 * (_numChannels)) });
-                    _moduleParameters.Add(new NumericArrayParameter { Name = "Phase", Values = phase, ModuleId = Uid, DataFormat = EDataFormat.Float, Offset = 2 });
+                    _moduleParameters.Add(new NumericArrayParameter { Name = "Phase", Values = phase, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Offset = 2 });
                 }
             }
             // This pass is separate so that it runs only after NumChannels in the same batch has
@@ -305,27 +305,27 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Name = ampName,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                        PropertyUsage = EPropertyUsage.Module
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     newArgs.NewProperties.Add(new PluginProperty
                     {
                         Name = phName,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                        PropertyUsage = EPropertyUsage.Module
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                     newArgs.NewProperties.Add(new PluginProperty
                     {
                         Name = enName,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.ConfigureOnly,
-                        PropertyUsage = EPropertyUsage.Module
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings
                     });
                 }
                 Configure(this, newArgs);

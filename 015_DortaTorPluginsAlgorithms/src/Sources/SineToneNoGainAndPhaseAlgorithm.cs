@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override string ComputeReference => "";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Modular;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Sine Tone AMP";
 

@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     {
                         //[LOC]
                         Name = "Output",
-                        PinType = EPinType.Out,
+                        PinType = EPinType.Analog,
                         DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
@@ -63,9 +63,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Name = "Frequency",
                         Value = 500,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.UserDefined,
-                        UpdateDirection = EPropertyUpdateDirection.Node,
-                        PropertyUsage = EPropertyUsage.NoneUiProperty
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
@@ -73,27 +73,27 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Name = "Abstracted state",
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.UserDefined,
-                        UpdateDirection = EPropertyUpdateDirection.Node,
-                        PropertyUsage = EPropertyUsage.NoneUiProperty
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = "Module state",
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.UserDefined,
-                        UpdateDirection = EPropertyUpdateDirection.Node,
-                        PropertyUsage = EPropertyUsage.UiProperty
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     },
                     new PluginProperty()
                     {
                         Name = "Envelope",
                         Value = ConstantStrings.DefaultEnvelope,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.UserDefined,
-                        UpdateDirection = EPropertyUpdateDirection.Node,
-                        PropertyUsage = EPropertyUsage.UiProperty
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     }
                 }
             });
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         /// <summary>
         /// Gets the shape category.
         /// </summary>
-        public override EShapeCategory ShapeCategory => EShapeCategory.Smallsized;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => ConstantStrings.SquareWaveGeneratorCaption;
 
@@ -181,11 +181,11 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     _abstractedParameters.Add(new NumericParameter { Name = prop.Name, Value = Convert.ToDouble(prop.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1, MaxValue = 24000});
 
                     //Define Module Write Parameter
-                    _moduleParameters.Add(new NumericParameter { Name = "WriteIndicator", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.I4, Offset = 1, Mode = EPackageMode.Write, Group = "SquareWaveGeneratorAlgorithm" });
+                    _moduleParameters.Add(new NumericParameter { Name = "WriteIndicator", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Integer32, Offset = 1, Mode = EPackageMode.MemWrite, Group = "SquareWaveGeneratorAlgorithm" });
                     // Within the "SquareWaveGeneratorAlgorithm" group, frequency sits at offset 0,
                     // the write indicator at 1 and the state at 2; both I4 entries start at 0
                     // here.
-                    _moduleParameters.Add(new NumericParameter { Name = "FrequencyProperty", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.I4, Offset = 0, Mode = EPackageMode.Write, Group = "SquareWaveGeneratorAlgorithm" });
+                    _moduleParameters.Add(new NumericParameter { Name = "FrequencyProperty", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Integer32, Offset = 0, Mode = EPackageMode.MemWrite, Group = "SquareWaveGeneratorAlgorithm" });
                 }
                 //State
                 else if (prop.Name.Equals("Abstracted state", StringComparison.CurrentCultureIgnoreCase))

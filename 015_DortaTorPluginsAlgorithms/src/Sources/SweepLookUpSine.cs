@@ -24,23 +24,23 @@ namespace DortaTor.Plugins.Algorithms.Sources
         public SweepLookUpSine() : base()
         {
             // Pin definitions
-            this.Configure(this, new PinChangedEventArgs { NewPins = { new PinDefinition { Name = "sweep output", PinType = EPinType.Output, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) } } });
+            this.Configure(this, new PinChangedEventArgs { NewPins = { new PinDefinition { Name = "sweep output", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) } } });
 
             // Plugin property definitions
             this.Configure(this, new PluginPropertyChangedEventArgs { NewProperties =
                 {
-                    new PluginProperty { Name = "fs",Value = 150, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.OneTime, PropertyUsage = EPropertyUsage.Auto},
-                    new PluginProperty { Name = "fs_mantissa", Value = 10000, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.OneTime, PropertyUsage = EPropertyUsage.Auto},
-                    new PluginProperty { Name = "fs_exponent", Value = 16, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.OneTime, PropertyUsage = EPropertyUsage.Auto },
-                    new PluginProperty { Name = "fs_mantissa_tmp", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.OneTime, PropertyUsage = EPropertyUsage.Auto},
-                    new PluginProperty { Name = "scale", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Normal, UpdateDirection = EPropertyUpdateDirection.OneTime, PropertyUsage = EPropertyUsage.Auto},
+                    new PluginProperty { Name = "fs",Value = 150, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting},
+                    new PluginProperty { Name = "fs_mantissa", Value = 10000, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting},
+                    new PluginProperty { Name = "fs_exponent", Value = 16, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting },
+                    new PluginProperty { Name = "fs_mantissa_tmp", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting},
+                    new PluginProperty { Name = "scale", Value = 1, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting},
                 }
             });
         }
 
         public override string ComputeReference => "SweepLookUpSine";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Block;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
         public override string Caption => "Sweep (Input)";
         public override string UiReference => "SweepLookUpSineUi";
         public override string DefaultExpandedUiReference => string.Empty;
@@ -106,7 +106,7 @@ The addition of a Frequency inverse filter, available within the sweep’s Ui, w
                     _abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 0.5, MaxValue = 96000 });
 
                     // Add in the module parameter
-                    _moduleParameters.Add(new NumericParameter { Name = "fs_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Mode = EPackageMode.HarvestOnly, Group = "scale" });
+                    _moduleParameters.Add(new NumericParameter { Name = "fs_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.MemWrite, Group = "scale" });
                 }
                 else
                 if (p.Name.Equals("fs_mantissa", StringComparison.CurrentCultureIgnoreCase))
@@ -114,7 +114,7 @@ The addition of a Frequency inverse filter, available within the sweep’s Ui, w
                     _abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 0.5, MaxValue = 96000 });
 
                     // Add in the module parameter
-                    _moduleParameters.Add(new NumericParameter { Name = "fs_mantissa_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Mode = EPackageMode.HarvestOnly, Group = "scale" });
+                    _moduleParameters.Add(new NumericParameter { Name = "fs_mantissa_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.MemWrite, Group = "scale" });
                 }
                 // Exponent ////////////////////////////////////////////////////////////////////////////
                 else
@@ -125,7 +125,7 @@ The addition of a Frequency inverse filter, available within the sweep’s Ui, w
                     _abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 6, MaxValue = 23 });
 
                     // Add in the module parameter
-                    _moduleParameters.Add(new NumericParameter { Name = "fs_exponent_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Mode = EPackageMode.HarvestOnly, Group = "scale" });
+                    _moduleParameters.Add(new NumericParameter { Name = "fs_exponent_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.MemWrite, Group = "scale" });
                 }
                 else
                 if (p.Name.Equals("fs_mantissa_tmp", StringComparison.CurrentCultureIgnoreCase))
@@ -134,7 +134,7 @@ The addition of a Frequency inverse filter, available within the sweep’s Ui, w
                     _abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1, MaxValue = 12 });
 
                     // Add in the module parameter
-                    _moduleParameters.Add(new NumericParameter { Name = "fs_mantissa_tmp_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Mode = EPackageMode.HarvestOnly, Group = "scale" });
+                    _moduleParameters.Add(new NumericParameter { Name = "fs_mantissa_tmp_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.MemWrite, Group = "scale" });
                 }
                 else
                 // Scale ////////////////////////////////////////////////////////////////////////////
@@ -145,7 +145,7 @@ The addition of a Frequency inverse filter, available within the sweep’s Ui, w
                     _abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 0, MaxValue = 1 });
 
                     // Add in the module parameter
-                    _moduleParameters.Add(new NumericParameter { Name = "scale_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Float, Mode = EPackageMode.HarvestOnly, Group = "scale" });
+                    _moduleParameters.Add(new NumericParameter { Name = "scale_send", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.MemWrite, Group = "scale" });
                 }
 
             }

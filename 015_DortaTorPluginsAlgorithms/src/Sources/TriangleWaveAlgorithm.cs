@@ -23,14 +23,14 @@ namespace DortaTor.Plugins.Algorithms.Sources
             sourcePins.NewPins.Add(new PinDefinition
             {
                 Name = "mm",
-                PinType = EPinType.Static,
-                DataType = EDataType.Channel,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1, 0.5),
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
 
             // Pins are configured before properties, so the output channel exists when the
@@ -39,17 +39,17 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
             // Properties
             var properties = new PluginPropertyChangedEventArgs();
-            properties.NewProperties.Add(new PluginProperty { Name = "Frequency", Value = 500, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Input, PropertyUsage = EPropertyUsage.Core });
-            properties.NewProperties.Add(new PluginProperty { Name = "Sine Wave Enabled", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Input, PropertyUsage = EPropertyUsage.Core });
-            properties.NewProperties.Add(new PluginProperty { Name = "Tune", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Input, PropertyUsage = EPropertyUsage.Normal });
-            properties.NewProperties.Add(new PluginProperty { Name = "Alias", Value = "Tune", OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Input, PropertyUsage = EPropertyUsage.Normal });
+            properties.NewProperties.Add(new PluginProperty { Name = "Frequency", Value = 500, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = "Sine Wave Enabled", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = "Tune", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            properties.NewProperties.Add(new PluginProperty { Name = "Alias", Value = "Tune", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
             Configure(this, properties);
         }
 
         public override string ComputeReference => "TriangleSourceComputations";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.TransferalControllType;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Triangle wave";
         public override string UiReference => "TriangleWave_M2K";
@@ -132,8 +132,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 2,
-                        DataFormat = EDataFormat.DATAFORMAT_STD_WORD,
-                        Mode = EPackageMode.Write,
+                        DataFormat = EDataFormat.Integer32,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Sources"
                     });
                     _moduleParameters.Add(new NumericParameter
@@ -142,8 +142,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 1,
-                        DataFormat = EDataFormat.DATAFORMAT_STD_WORD,
-                        Mode = EPackageMode.Write,
+                        DataFormat = EDataFormat.Integer32,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Sources"
                     });
                     // Unlike the two words above, this one sets no DataFormat.
@@ -153,7 +153,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         Value = 0,
                         ModuleId = Uid,
                         Offset = 0,
-                        Mode = EPackageMode.Write,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Sources"
                     });
                 }

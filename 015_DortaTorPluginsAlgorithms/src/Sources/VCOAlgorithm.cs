@@ -38,33 +38,33 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
             // Each parameter is looked up by name right after it is added; Single throws if the
             // name is missing or registered twice.
-            _moduleParameters.Single(t => t.Name == Constants.ParameterSampleRate).UpdateDataFormat(EDataFormat.Float64);
+            _moduleParameters.Single(t => t.Name == Constants.ParameterSampleRate).UpdateDataFormat(EDataFormat.ExtendedPrecisionFloat);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == Constants.ParameterSampleRate)).Offset = 0;
 
             // Frequency defaults to 0, so output stays at its starting phase until the gate input
             // drives it.
             AddNumericParam(Constants.ParameterFrequency, false, 0.0, 0.001, 0.0);
 
-            _moduleParameters.Single(t => t.Name == Constants.ParameterFrequency).UpdateDataFormat(EDataFormat.Float64);
+            _moduleParameters.Single(t => t.Name == Constants.ParameterFrequency).UpdateDataFormat(EDataFormat.ExtendedPrecisionFloat);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == Constants.ParameterFrequency)).Offset = 1;
 
             AddNumericParam(Constants.ParameterAmplitude, false, 1.0, 1.0, 1.0);
 
             // Amplitude is the only scalar stored as 32-bit; offsets 0 to 4 fix each parameter's
             // slot and must stay unique and in sequence.
-            _moduleParameters.Single(t => t.Name == Constants.ParameterAmplitude).UpdateDataFormat(EDataFormat.Float32);
+            _moduleParameters.Single(t => t.Name == Constants.ParameterAmplitude).UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == Constants.ParameterAmplitude)).Offset = 2;
 
             AddNumericParam(Constants.ParameterRange, false, Math.PI, Math.PI, Math.PI);
 
-            _moduleParameters.Single(t => t.Name == Constants.ParameterRange).UpdateDataFormat(EDataFormat.Float64);
+            _moduleParameters.Single(t => t.Name == Constants.ParameterRange).UpdateDataFormat(EDataFormat.ExtendedPrecisionFloat);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == Constants.ParameterRange)).Offset = 3;
 
             base.AddNumericArrayParam(Constants.ParameterCoefficients, false, _coefficients);
 
             // The coefficient array is stored as 32-bit even though it is built from doubles, so
             // values lose precision.
-            _moduleParameters.Single(t => t.Name == Constants.ParameterCoefficients).UpdateDataFormat(EDataFormat.Float32);
+            _moduleParameters.Single(t => t.Name == Constants.ParameterCoefficients).UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
             ((NumericArrayParameter)_moduleParameters.Single(t => t.Name == Constants.ParameterCoefficients)).Offset = 4;
 
             var changed = new PinChangedEventArgs();
@@ -72,8 +72,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinGateInput,
-                PinType = EPinType.Input,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -85,8 +85,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinOutput,
-                PinType = EPinType.Input,
-                DataType = EDataType.None,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         public override string ComputeReference => string.Empty;
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Generator;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Source;
 
         public override string Caption => "VCO";
 

@@ -21,8 +21,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinGateInput,
-                PinType = EPinType.Input,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -34,8 +34,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinOutputQ,
-                PinType = EPinType.Input,
-                DataType = EDataType.None,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -47,8 +47,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinOutputI,
-                PinType = EPinType.Input,
-                DataType = EDataType.None,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

@@ -26,8 +26,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinStartGateInput,
-                PinType = EPinType.Input,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -39,8 +39,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinGateInput,
-                PinType = EPinType.Input,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -52,8 +52,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             changed.NewPins.Add(new PinDefinition()
             {
                 Name = Constants.PinOutput,
-                PinType = EPinType.Input,
-                DataType = EDataType.None,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
          {
             Name = "Out",
             PinType = EPinType.Analog,
-            DataType = EDataType.Analog,
+            DataType = EDataType.Audio,
             IsTarget = false,
             IsSource = true,
             IsEnabled = true,
@@ -101,18 +101,18 @@ namespace DortaTor.Plugins.Algorithms.Sources
             Name = "Start",
             Value = false,
             OwnerUid = Uid,
-            PropertyType = EPluginPropertyType.Bool,
-            UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-            PropertyUsage = EPropertyUsage.Public
+            PropertyType = EPluginPropertyType.PluginSpecific,
+            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+            PropertyUsage = EPropertyUsage.UserSetting
          });
          props.NewProperties.Add(new PluginProperty
          {
             Name = "DoneInterrupt.[Bool]",
             Value = false,
             OwnerUid = Uid,
-            PropertyType = EPluginPropertyType.Bool,
-            UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-            PropertyUsage = EPropertyUsage.Public
+            PropertyType = EPluginPropertyType.PluginSpecific,
+            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+            PropertyUsage = EPropertyUsage.UserSetting
          });
          props.NewProperties.Add(
             new PluginProperty
@@ -120,18 +120,18 @@ namespace DortaTor.Plugins.Algorithms.Sources
                Name = "UserMode",
                Value = "Fixed",
                OwnerUid = Uid,
-               PropertyType = EPluginPropertyType.Bool,
-               UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-               PropertyUsage = EPropertyUsage.Public
+               PropertyType = EPluginPropertyType.PluginSpecific,
+               UpdateDirection = EPropertyUpdateDirection.Samelevel,
+               PropertyUsage = EPropertyUsage.UserSetting
             });
          props.NewProperties.Add(new PluginProperty
          {
             Name = "FileBitCount",
             Value = 3,
             OwnerUid = Uid,
-            PropertyType = EPluginPropertyType.Bool,
-            UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-            PropertyUsage = EPropertyUsage.Public
+            PropertyType = EPluginPropertyType.PluginSpecific,
+            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+            PropertyUsage = EPropertyUsage.UserSetting
          });
          props.NewProperties.Add(
             new PluginProperty
@@ -139,27 +139,27 @@ namespace DortaTor.Plugins.Algorithms.Sources
                Name = "Volume",
                Value = 0,
                OwnerUid = Uid,
-               PropertyType = EPluginPropertyType.Bool,
-               UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-               PropertyUsage = EPropertyUsage.Public
+               PropertyType = EPluginPropertyType.PluginSpecific,
+               UpdateDirection = EPropertyUpdateDirection.Samelevel,
+               PropertyUsage = EPropertyUsage.UserSetting
             });
          props.NewProperties.Add(new PluginProperty
          {
             Name = "Format",
             Value = "Binary",
             OwnerUid = Uid,
-            PropertyType = EPluginPropertyType.Bool,
-            UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-            PropertyUsage = EPropertyUsage.Public
+            PropertyType = EPluginPropertyType.PluginSpecific,
+            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+            PropertyUsage = EPropertyUsage.UserSetting
          });
          props.NewProperties.Add(new PluginProperty
          {
             Name = "FileIn.[DirectoryDialog]",
             Value = "",
             OwnerUid = Uid,
-            PropertyType = EPluginPropertyType.Bool,
-            UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-            PropertyUsage = EPropertyUsage.Public
+            PropertyType = EPluginPropertyType.PluginSpecific,
+            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+            PropertyUsage = EPropertyUsage.UserSetting
          });
          props.NewProperties.Add(
             new PluginProperty
@@ -167,9 +167,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
                Name = "Repeat",
                Value = 1,
                OwnerUid = Uid,
-               PropertyType = EPluginPropertyType.Bool,
-               UpdateDirection = EPropertyUpdateDirection.BiDirectional,
-               PropertyUsage = EPropertyUsage.Public
+               PropertyType = EPluginPropertyType.PluginSpecific,
+               UpdateDirection = EPropertyUpdateDirection.Samelevel,
+               PropertyUsage = EPropertyUsage.UserSetting
             });
          // Configuring with these defaults runs them through LoadModuleParameter. The empty file
          // name leads LoadFile to return null, so no file is read at construction.
@@ -189,13 +189,13 @@ namespace DortaTor.Plugins.Algorithms.Sources
          _abstractedParameters.Add(new ListParameter(_userModeOptions) { Name = "UserMode", ModuleId = Uid });
          _abstractedParameters.Add(new ListParameter(_formatOptions) { Name = "Format", ModuleId = Uid });
 
-         _moduleParameters.Add(new NumericArrayParameter { Name = "Data", ModuleId = Uid, DataFormat = EDataFormat.Ignore });
-         _moduleParameters.Add(new NumericParameter { Name = "Volume", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Ignore });
-         _moduleParameters.Add(new NumericParameter { Name = "FileBitCount", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Ignore });
-         _moduleParameters.Add(new NumericParameter { Name = "Start", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Ignore });
-         _moduleParameters.Add(new NumericParameter { Name = "DoneInterrupt", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Ignore });
-         _moduleParameters.Add(new NumericParameter { Name = "Repeat", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Ignore });
-         _moduleParameters.Add(new NumericParameter { Name = "Length", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.Ignore });
+         _moduleParameters.Add(new NumericArrayParameter { Name = "Data", ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+         _moduleParameters.Add(new NumericParameter { Name = "Volume", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+         _moduleParameters.Add(new NumericParameter { Name = "FileBitCount", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+         _moduleParameters.Add(new NumericParameter { Name = "Start", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+         _moduleParameters.Add(new NumericParameter { Name = "DoneInterrupt", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+         _moduleParameters.Add(new NumericParameter { Name = "Repeat", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
+         _moduleParameters.Add(new NumericParameter { Name = "Length", Value = 0, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
       }
 
       private void LoadModuleParameter(PluginProperty prop)

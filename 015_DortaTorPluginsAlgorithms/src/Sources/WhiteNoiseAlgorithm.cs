@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             AddNumericParam("Seed", false, 0, 65535, 0);
             // Seed covers the full 0..65535 range, so it is stored as a 16-bit unsigned value. A
             // wider format would not match the range.
-            _moduleParameters.Single(t => t.Name == "Seed").UpdateDataFormat(EDataFormat.UINT16_BIT);
+            _moduleParameters.Single(t => t.Name == "Seed").UpdateDataFormat(EDataFormat.Integer32);
             ((NumericParameter)(_moduleParameters.Single(t => t.Name == "Seed"))).Offset = 0;
 
             // Adding the pin defintion 
@@ -38,8 +38,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pinArgs.NewPins.Add(new PinDefinition()
             {
                 Name = "Noise",
-                PinType = EPinType.AUDIO,
-                DataType = EDataType.NONE,
+                PinType = EPinType.Audio,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             PluginPropertyChangedEventArgs ppceArgs = new PluginPropertyChangedEventArgs();
             // Is_Playing is also exposed as a tunable plugin property, so it can be toggled at run
             // time, not only set at design time.
-            ppceArgs.NewProperties.Add(AddPluginProperty("Is_Playing", false, EPluginPropertyType.BOOLEAN, EPropertyUsage.TUNABLE));
+            ppceArgs.NewProperties.Add(AddPluginProperty("Is_Playing", false, EPluginPropertyType.PluginSpecific, EPropertyUsage.Tune));
 
             Configure(this, ppceArgs);
         }
@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
         {
             get
             {
-                return EShapeCategory.SOURCE;
+                return EShapeCategory.Source;
             }
         }
 

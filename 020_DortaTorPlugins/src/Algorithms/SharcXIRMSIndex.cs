@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms
             {
                 // Frame processing means the generated routine is called once per block of
                 // samples, not once per sample.
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
         private int NumParams
@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.Algorithms
             {
                 // CBuffered marks this block as C source. ISharcXIAlgorithm.Code returns an empty
                 // string, so CSource is the only place that yields header text.
-                return DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.CBuffered;
+                return DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.InternalC;
             }
         }
         public ICollection<string> Properties

@@ -55,8 +55,8 @@ namespace DortaTor.Plugins.Schematics
 							Name = $"{Resources.RX}{sai}",
 							OwnerUid = Uid,
 							Value = true,
-							PropertyType = EPluginPropertyType.BLOCK_STATE,
-							UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.Samelevel
 						});
 					}
 
@@ -73,8 +73,8 @@ namespace DortaTor.Plugins.Schematics
 							Name = $"{Resources.RX}{sai}",
 							OwnerUid = Uid,
 							Value = false,
-							PropertyType = EPluginPropertyType.BLOCK_STATE,
-							UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.Samelevel
 						});
 					}
 				}
@@ -89,8 +89,8 @@ namespace DortaTor.Plugins.Schematics
 						Name = $"{Resources.RX}{i}",
 						OwnerUid = Uid,
 						Value = !_sai[i],
-						PropertyType = EPluginPropertyType.SCHEMATIC_PROPERTY,
-						UpdateDirection = EPropertyUpdateDirection.OUTGOING_UPDATE
+						PropertyType = EPluginPropertyType.PluginSpecific,
+						UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
 					});
 				}
 
@@ -101,8 +101,8 @@ namespace DortaTor.Plugins.Schematics
 					Name = Resources.DpiSaiRX,
 					OwnerUid = Uid,
 					Value = properties,
-					PropertyType = EPluginPropertyType.SCHEMATIC_PROPERTY,
-					UpdateDirection = EPropertyUpdateDirection.OUTGOING_UPDATE
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
 				});
 			}
 			
@@ -130,8 +130,8 @@ namespace DortaTor.Plugins.Schematics
 							                        Name = $"{Resources.TX}{sai}",
 							                        OwnerUid = Uid,
 							                        Value = true,
-							                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-							                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+							                        PropertyType = EPluginPropertyType.PluginSpecific,
+							                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 						                        });
 					}
 
@@ -148,8 +148,8 @@ namespace DortaTor.Plugins.Schematics
 							                        Name = $"{Resources.TX}{sai}",
 							                        OwnerUid = Uid,
 							                        Value = false,
-							                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-							                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+							                        PropertyType = EPluginPropertyType.PluginSpecific,
+							                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 						                        });
 					}
 
@@ -169,8 +169,8 @@ namespace DortaTor.Plugins.Schematics
 								Name = $"{Resources.RX}{i}",
 								OwnerUid = Uid,
 								Value = !_saiTxExist[i],
-								PropertyType = EPluginPropertyType.SCHEMATIC_PROPERTY,
-								UpdateDirection = EPropertyUpdateDirection.OUTGOING_UPDATE
+								PropertyType = EPluginPropertyType.PluginSpecific,
+								UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
 							});
 						}
 
@@ -179,8 +179,8 @@ namespace DortaTor.Plugins.Schematics
 							Name = nameof(SchematicProperties.SaiTxExistFlags),
 							OwnerUid = Uid,
 							Value = properties,
-							PropertyType = EPluginPropertyType.SCHEMATIC_PROPERTY,
-							UpdateDirection = EPropertyUpdateDirection.OUTGOING_UPDATE
+							PropertyType = EPluginPropertyType.PluginSpecific,
+							UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
 						});
 					}
 				}
@@ -202,8 +202,8 @@ namespace DortaTor.Plugins.Schematics
 					Name = Resources.NumberOfCores,
 					OwnerUid = Uid,
 					Value = count,
-					PropertyType = EPluginPropertyType.BLOCK_STATE,
-					UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel
 				});
 			}
 
@@ -278,7 +278,7 @@ namespace DortaTor.Plugins.Schematics
 				while (previousValue < _coresNumber)
 				{
 					subCoreArgs.NewProperties.Add(new PluginProperty
-					                { Name = $"{Resources.RX}{previousValue}", OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.BLOCK_STATE, UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE });
+					                { Name = $"{Resources.RX}{previousValue}", OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 					++previousValue;
 				}
 
@@ -287,7 +287,7 @@ namespace DortaTor.Plugins.Schematics
 					// The pre-decrement names the removed entries from the top down. Shrinking
 					// from 4 to 2 deletes RX3 and then RX2.
 					subCoreArgs.DeletedProperties.Add(new PluginProperty
-					                  { Name = $"{Resources.RX}{--previousValue}", OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.BLOCK_STATE, UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE });
+					                  { Name = $"{Resources.RX}{--previousValue}", OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 				}
 			}
 
@@ -315,8 +315,8 @@ namespace DortaTor.Plugins.Schematics
 					Name = nameof(SchematicProperties.SAI1UsageFlags),
 					OwnerUid = Uid,
 					Value = _sai1WidgetValue,
-					PropertyType = EPluginPropertyType.BLOCK_STATE,
-					UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel
 				});
 			}
 
@@ -329,8 +329,8 @@ namespace DortaTor.Plugins.Schematics
 					Name = nameof(SchematicProperties.SAI2UsageFlags),
 					OwnerUid = Uid,
 					Value = _sai2WidgetValue,
-					PropertyType = EPluginPropertyType.BLOCK_STATE,
-					UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel
 				});
 			}
 
@@ -347,8 +347,8 @@ namespace DortaTor.Plugins.Schematics
 					Name = nameof(SchematicProperties.ImmersiveModeUsageFlag),
 					OwnerUid = Uid,
 					Value = _immersiveModeFlag,
-					PropertyType = EPluginPropertyType.BLOCK_STATE,
-					UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel
 				});
 			}
 
@@ -365,8 +365,8 @@ namespace DortaTor.Plugins.Schematics
 					Name = nameof(SchematicProperties.NarrowBandUsageFlag),
 					OwnerUid = Uid,
 					Value = _narrowBandFlag,
-					PropertyType = EPluginPropertyType.BLOCK_STATE,
-					UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel
 				});
 			}
 
@@ -382,8 +382,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.SoftwareVersion),
 					                        Value = _softwareVersion,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -395,8 +395,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.StreamType),
 					                        Value = _streamType,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -410,8 +410,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.CoreToCoreBufferSize),
 					                        Value = _hmgControllerTxrControlIn,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -424,8 +424,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.CoreToCoreBaseAddress),
 					                        Value = _c2CBase,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -437,8 +437,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.TotalSlots),
 					                        Value = _totalSlots,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -450,8 +450,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.PacketSize),
 					                        Value = _packetSize,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -466,8 +466,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.SelectedCore),
 					                        Value = _selectedCore,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -479,8 +479,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.MinAURAVersion),
 					                        Value = _minAuraVersion,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -492,8 +492,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.DeviceType),
 					                        Value = _deviceType,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.BLOCK_STATE,
-					                        UpdateDirection = EPropertyUpdateDirection.INCOMING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 				                        });
 			}
 
@@ -676,8 +676,8 @@ namespace DortaTor.Plugins.Schematics
 					                        Name = nameof(SchematicProperties.NumberOfCores),
 					                        Value = _totalCoresNumber,
 					                        OwnerUid = Uid,
-					                        PropertyType = EPluginPropertyType.SCHEMATIC_PROPERTY,
-					                        UpdateDirection = EPropertyUpdateDirection.OUTGOING_UPDATE
+					                        PropertyType = EPluginPropertyType.PluginSpecific,
+					                        UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
 				                        });
 				NotifyPropertyChanged(subCoreArgs);
 			}

@@ -247,7 +247,7 @@ namespace DortaTor.Plugins.Schematics
                 // The table is added even when it is empty, so listeners always receive a
                 // parameter table for this core after any compile that had algorithms.
                 schematicCompileResult.DSPParamTables.DSPParameterTableCollection.Add(StringConstants.SharcIdentifier, dataTable);
-                schematicCompileResult.DSPParamTables.DataFormats.Add(EDataFormat.ADSP2);
+                schematicCompileResult.DSPParamTables.DataFormats.Add(EDataFormat.TargetDefined);
                 this.ParamDetailsEventHandler(this, new ParamEventArgs(this.Uid, schematicCompileResult.DSPParamTables, false));
             }
             else
@@ -280,7 +280,7 @@ namespace DortaTor.Plugins.Schematics
 
             this.dVL69AdKN4 = JsonConvert.SerializeObject(this.fyozISIqT, this.qSW6fmaFZm);
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.UpdatedProperties.Add(new PluginProperty { Name = StringConstants.SchematicMemoryMap, Value = this.dVL69AdKN4, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Advanced, UpdateDirection = EPropertyUpdateDirection.PluginToClient });
+            args.UpdatedProperties.Add(new PluginProperty { Name = StringConstants.SchematicMemoryMap, Value = this.dVL69AdKN4, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             this.NotifyPropertyChanged(args);
         }
 

@@ -36,7 +36,7 @@ namespace DortaTor.Plugins.Schematics
             bool multicoreEnabled = FMH6hmlwBa == "Serial";
             // The foreach casts every element to NumericParameter, so an array parameter here
             // would throw an InvalidCastException; this pass expects only scalar parameters.
-            IList<IParameter> readWriteParameters = args.ReadWriteParameters.Where(x => x.Mode != EPackageMode.Read).ToList();
+            IList<IParameter> readWriteParameters = args.ReadWriteParameters.Where(x => x.Mode != EPackageMode.ReadRequest).ToList();
             foreach (NumericParameter parameter in readWriteParameters)
             {
                 if (!groupName.Contains(parameter.Group))
@@ -60,8 +60,8 @@ namespace DortaTor.Plugins.Schematics
                                 PacketSender = parameterGroup.ModuleId,
                                 Mode = parameterGroup.Mode,
                                 SkipCaptureDisplay = parameterGroup.SkipCaptureDisplay,
-                                PayloadType = EPayloadType.DSPParameter,
-                                DataFormat = parameterGroup.DataFormat == EDataFormat.UNDEFINED ? EDataFormat.UINT32 : parameterGroup.DataFormat,
+                                PayloadType = EPayloadType.Data,
+                                DataFormat = parameterGroup.DataFormat == EDataFormat.TargetDefined ? EDataFormat.Integer32 : parameterGroup.DataFormat,
                                 RegisterByteLength = 4
                             };
 
@@ -121,10 +121,10 @@ namespace DortaTor.Plugins.Schematics
                             PacketSender = parameter.ModuleId,
                             Mode = parameter.Mode,
                             SkipCaptureDisplay = parameter.SkipCaptureDisplay,
-                            PayloadType = EPayloadType.DSPParameter,
-                            DataFormat = parameter.DataFormat == EDataFormat.UNDEFINED ? EDataFormat.UINT32 : parameter.DataFormat,
+                            PayloadType = EPayloadType.Data,
+                            DataFormat = parameter.DataFormat == EDataFormat.TargetDefined ? EDataFormat.Integer32 : parameter.DataFormat,
                             RegisterByteLength = 4,
-                            ProcessingPlugin = parameter.Mode == EPackageMode.Process ? Uid : null
+                            ProcessingPlugin = parameter.Mode == EPackageMode.Custom ? Uid : null
                         };
 
                         parameterData.Values.Add(numericParameter.Value);
@@ -154,10 +154,10 @@ namespace DortaTor.Plugins.Schematics
                             PacketSender = parameter.ModuleId,
                             Mode = parameter.Mode,
                             SkipCaptureDisplay = parameter.SkipCaptureDisplay,
-                            PayloadType = EPayloadType.DSPParameter,
-                            DataFormat = parameter.DataFormat == EDataFormat.UNDEFINED ? EDataFormat.UINT32 : parameter.DataFormat,
+                            PayloadType = EPayloadType.Data,
+                            DataFormat = parameter.DataFormat == EDataFormat.TargetDefined ? EDataFormat.Integer32 : parameter.DataFormat,
                             RegisterByteLength = 4,
-                            ProcessingPlugin = parameter.Mode == EPackageMode.Process ? Uid : null
+                            ProcessingPlugin = parameter.Mode == EPackageMode.Custom ? Uid : null
                         };
 
                         foreach (double val in numericArrayParameter.Values)
@@ -190,11 +190,11 @@ namespace DortaTor.Plugins.Schematics
                         Address = 0x0,
                         PacketSender = parameter.ModuleId,
                         Mode = parameter.Mode,
-                        PayloadType = EPayloadType.DSPParameter,
+                        PayloadType = EPayloadType.Data,
                         SkipCaptureDisplay = parameter.SkipCaptureDisplay,
-                        DataFormat = parameter.DataFormat == EDataFormat.UNDEFINED ? EDataFormat.UINT32 : parameter.DataFormat,
+                        DataFormat = parameter.DataFormat == EDataFormat.TargetDefined ? EDataFormat.Integer32 : parameter.DataFormat,
                         RegisterByteLength = 4,
-                        ProcessingPlugin = parameter.Mode == EPackageMode.Process ? Uid : null
+                        ProcessingPlugin = parameter.Mode == EPackageMode.Custom ? Uid : null
                     };
 
                     parameterData.Values.Add(0);
@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.Schematics
                 dspParamtable.DSPParameterTableCollection.Add("DSP_PARAM", paramInfo);
                 // The table is always declared as FLOAT32, whatever data format the individual
                 // packets use.
-                dspParamtable.DataFormats.Add(EDataFormat.FLOAT32);
+                dspParamtable.DataFormats.Add(EDataFormat.SinglePrecisionFloat);
                 ParamDetailsEventHandler(this, new ParamEventArgs(Uid, dspParamtable, true));
             }
             catch (Exception ex)
@@ -314,7 +314,7 @@ namespace DortaTor.Plugins.Schematics
                 Type = typeof(IChannel),
                 SourceIndex = 0,
                 SourcePin = "out1",
-                SourcePinType = EPinType.Data,
+                SourcePinType = EPinType.Digital,
                 TargetIndex = 1,
                 TargetPin = "in1"
             });
@@ -326,7 +326,7 @@ namespace DortaTor.Plugins.Schematics
                 Type = typeof(IChannel),
                 SourceIndex = 0,
                 SourcePin = "out2",
-                SourcePinType = EPinType.Data,
+                SourcePinType = EPinType.Digital,
                 TargetIndex = 2,
                 TargetPin = "in1"
             });

@@ -155,8 +155,8 @@ namespace DortaTor.Plugins.Schematics
                 Name = "Map Plugin Name",
                 OwnerUid = Uid,
                 Value = json,
-                PropertyType = EPluginPropertyType.Text,
-                UpdateDirection = EPropertyUpdateDirection.INPUT
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.Schematics
         void PublishError(string text)
         {
             MessageEventArgs args = new MessageEventArgs(Uid);
-            args.Messages.Add(new Message(text, EMessageType.ErrorNotOptional));
+            args.Messages.Add(new Message(text, EMessageType.Error));
 
             OutputMessageEventHandler(this, args);
         }
@@ -175,7 +175,7 @@ namespace DortaTor.Plugins.Schematics
         void PublishMessage(string text)
         {
             MessageEventArgs args = new MessageEventArgs(Uid);
-            args.Messages.Add(new Message(text, EMessageType.Normal));
+            args.Messages.Add(new Message(text, EMessageType.Information));
 
             OutputMessageEventHandler(this, args);
         }
@@ -285,7 +285,7 @@ namespace DortaTor.Plugins.Schematics
 
         byte[] GetParameterBytes(IParameter parameter)
         {
-            return ParameterConvert.GetBytes(parameter, EDataFormat.HEX).ToArray();
+            return ParameterConvert.GetBytes(parameter, EDataFormat.Hexadecimal).ToArray();
         }
     }
 }

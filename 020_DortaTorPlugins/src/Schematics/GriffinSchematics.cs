@@ -115,12 +115,12 @@ namespace DortaTor.Plugins.Schematics
             // All properties are collected into one change event marked WRITE, so the host gets
             // the full default set at once.
             PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ChainCount), OwnerUid = Uid, Value = _chainCount, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => DeviceCount), OwnerUid = Uid, Value = _deviceCount, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ActiveDevice), OwnerUid = Uid, Value = _activeDevice, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => BusWidth), OwnerUid = Uid, Value = _busWidth, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ExtendWordLengthEnable), OwnerUid = Uid, Value = _extendWordLengthEnable, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => WordLength), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ChainCount), OwnerUid = Uid, Value = _chainCount, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => DeviceCount), OwnerUid = Uid, Value = _deviceCount, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ActiveDevice), OwnerUid = Uid, Value = _activeDevice, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => BusWidth), OwnerUid = Uid, Value = _busWidth, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ExtendWordLengthEnable), OwnerUid = Uid, Value = _extendWordLengthEnable, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => WordLength), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             // One FlagIn entry is published per device, named FlagIn0, FlagIn1 and so on; with
             // _deviceCount at 8 that gives FlagIn0 to FlagIn7. The loop reads _deviceCount, so it
@@ -129,41 +129,41 @@ namespace DortaTor.Plugins.Schematics
             {
                 // The index suffix uses the current culture; for non-negative Int32 values this
                 // yields plain digits.
-                e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => FlagIn) + i.ToString(CultureInfo.CurrentCulture), OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+                e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => FlagIn) + i.ToString(CultureInfo.CurrentCulture), OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             }
 
             // SelectedJTAGSpeed goes out as the integer 0, not as a string from _jtagSpeedOptions.
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedJTAGSpeed), OwnerUid = Uid, Value = 0, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedJTAGSpeed), OwnerUid = Uid, Value = 0, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => InputSampleRate), OwnerUid = Uid, Value = _inputSampleRate, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => OutputSampleRate), OwnerUid = Uid, Value = _outputSampleRate, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => InputSampleRate), OwnerUid = Uid, Value = _inputSampleRate, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => OutputSampleRate), OwnerUid = Uid, Value = _outputSampleRate, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             // Both SPORT config lists are still empty here, so each one is sent as the JSON text
             // "[]". These calls use JsonConvert's default settings, not _jsonSettings.
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs0), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig0), PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs1), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig1), PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel0), OwnerUid = Uid, Value = "SPORT 0A", PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel1), OwnerUid = Uid, Value = "SPORT 0B", PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs0), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig0), PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs1), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig1), PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel0), OwnerUid = Uid, Value = "SPORT 0A", PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel1), OwnerUid = Uid, Value = "SPORT 0B", PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             // By default SPORT 0A is enabled and SPORT 0B is disabled, and channel 0 and channel 1
             // are matched to them by the labels above.
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AEnable), OwnerUid = Uid, Value = true, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BEnable), OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AMode), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BMode), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AEnable), OwnerUid = Uid, Value = true, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BEnable), OwnerUid = Uid, Value = false, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AMode), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BMode), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             // Both SPORT word lengths go out as the unsigned value 3, while the backing fields
             // stay at 0 until they are set.
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AWordLength), OwnerUid = Uid, Value = 3u, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BWordLength), OwnerUid = Uid, Value = 3u, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => FlashCodeOptions), OwnerUid = Uid, Value = _emulatorCapability, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedFlashCodeOption), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0AWordLength), OwnerUid = Uid, Value = 3u, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SPort0BWordLength), OwnerUid = Uid, Value = 3u, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => FlashCodeOptions), OwnerUid = Uid, Value = _emulatorCapability, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedFlashCodeOption), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             // ReferenceIndex is sent as the Int32 value 1, but _referenceIndex is still 0 and is a
             // UInt32.
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ReferenceIndex), OwnerUid = Uid, Value = 1, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => ReferenceIndex), OwnerUid = Uid, Value = 1, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             // The calibration entry is keyed by FileUtility.CALIBRATIONBASE64STRING instead of a
             // property name, and it starts out empty to match _calibrationbase64string.
-            e.NewProperties.Add(new PluginProperty { Name = FileUtility.CALIBRATIONBASE64STRING, OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => PackageString), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PARAMETER, UpdateDirection = EPropertyUpdateDirection.WRITE });
+            e.NewProperties.Add(new PluginProperty { Name = FileUtility.CALIBRATIONBASE64STRING, OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => PackageString), OwnerUid = Uid, Value = String.Empty, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             // Every default is handed to the host in one event at the end of construction, so each
             // field used above must be assigned before this call.

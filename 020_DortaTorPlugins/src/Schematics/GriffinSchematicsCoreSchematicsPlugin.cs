@@ -577,7 +577,7 @@ namespace DortaTor.Plugins.Schematics
                 if (config != null)
                 {
                     // Set the data.
-                    config.BitClockSyncPolarity = ((data == 1) ? ClockPolarity.Positive : ClockPolarity.Negative);
+                    config.BitClockSyncPolarity = ((data == 1) ? ClockPolarity.RisingEdge : ClockPolarity.FallingEdge);
 
                     // Create the plugin property.
                     PluginProperty doStuff = new PluginProperty
@@ -644,7 +644,7 @@ namespace DortaTor.Plugins.Schematics
                 if (config != null)
                 {
                     // Set the data.
-                    config.FrameSyncPolarity = ((data == 1) ? ClockPolarity.Positive : ClockPolarity.Negative);
+                    config.FrameSyncPolarity = ((data == 1) ? ClockPolarity.RisingEdge : ClockPolarity.FallingEdge);
 
                     // Create the plugin property.
                     PluginProperty doStuff = new PluginProperty
@@ -920,7 +920,7 @@ namespace DortaTor.Plugins.Schematics
                 // Response direction marks this as the reply to GetBitFillFormatKey, not a new
                 // request. Both values are added to the MessageInfo of this single message.
                 message.Messages.Add(new InterPlugInMessage { Name = SigmaConstants.BitFillFormatKey,
-                Direction = EInterPlugInMessageDirection.Response});
+                Direction = EInterPlugInMessageDirection.Samelevel});
                 ((IDictionary<string, object>)(message.Messages.Last().MessageInfo)).Add
                 (SigmaConstants.DataKey, this.bitFillData);
                 ((IDictionary<string, object>)(message.Messages.Last().MessageInfo)).Add
@@ -981,7 +981,7 @@ namespace DortaTor.Plugins.Schematics
                             // The sender Uid of the request, not this plugin's Uid, is placed on
                             // the event, so the report is tied to the plugin that asked for the
                             // file.
-                            messageEvent.Messages.Add(new Message(SigmaConstants.SigmaPath, EMessageType.Info));
+                            messageEvent.Messages.Add(new Message(SigmaConstants.SigmaPath, EMessageType.Information));
                             // The path is appended to the message text as given, so an empty path
                             // yields the bare message text.
                             messageEvent.Messages.Add(new Message(SigmaConstants.GeneratingFileMessage + path));

@@ -73,8 +73,8 @@ namespace DortaTor.Plugins.Schematics
             // Byte or Short-Byte.
             TargetPackage pack = new TargetPackage()
             {
-                Mode = EPackageMode.Read,
-                Status = EPackageState.None,
+                Mode = EPackageMode.ReadRequest,
+                Status = EPackageState.ToBeSend,
                 Values = IsLowMemReadOperation(e) ? new byte[(processor_ID_num * 4) + 1] : new byte[(processor_ID_num * 4)],
                 DoubleValues = new Collection<double>(),
                 PacketSender = e.PacketSender,
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Schematics
                 Mode = EPackageMode.Exception,
                 PacketSender = e.PacketSender,
                 RegisterByteLength = 4,
-                Status = EPackageState.ControllerResponseError,
+                Status = EPackageState.Error,
                 TimeStamp = DateTime.Now,
                 Name = e.Name,
                 DoubleValues = new Collection<double>(),
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Schematics
                     Mode = EPackageMode.Exception,
                     PacketSender = e.PacketSender,
                     RegisterByteLength = 4,
-                    Status = EPackageState.ControllerResponseError,
+                    Status = EPackageState.Error,
                     TimeStamp = DateTime.Now,
                     Name = e.Name,
                     DoubleValues = new Collection<double>(),
@@ -257,10 +257,10 @@ namespace DortaTor.Plugins.Schematics
             {
                 Mode = EPackageMode.Exception,
                 RegisterByteLength = 4,
-                Status = EPackageState.Ok,
+                Status = EPackageState.Sent,
                 TimeStamp = DateTime.Now,
                 PacketSender = sender,
-                PayloadType = EPayloadType.write,
+                PayloadType = EPayloadType.Raw,
                 DoubleValues = new Collection<double>(),
                 Values = new Collection<byte>(),
                 Name = name

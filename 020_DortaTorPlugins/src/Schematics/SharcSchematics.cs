@@ -81,48 +81,48 @@ namespace DortaTor.Plugins.Schematics
                 Name = Strings.InputChannelCountLabel,
                 OwnerUid = this.Uid,
                 Value = this.inputChannelCount,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.OutputChannelCountLabel,
                 OwnerUid = this.Uid,
                 Value = this.outputChannelCount,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.OutputBlockSizeLabel,
                 OwnerUid = this.Uid,
                 Value = this.blockSize,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.FixedAddressModeLabel,
                 OwnerUid = this.Uid,
                 Value = this.isFixedAddressEnabled,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.FixedMemoryJson,
                 OwnerUid = this.Uid,
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.InstanceIdLabel,
                 OwnerUid = this.Uid,
                 Value = this.instanceId,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // One Output flag is published per default output channel, and all of them start as
             // false.
@@ -133,8 +133,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.Output + i.ToString(CultureInfo.CurrentCulture),
                     OwnerUid = this.Uid,
                     Value = false,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             args.NewProperties.Add(new PluginProperty
@@ -142,72 +142,72 @@ namespace DortaTor.Plugins.Schematics
                 Name = Strings.TotalOutputCountLabel,
                 OwnerUid = this.Uid,
                 Value = 0,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.SharcLayout,
                 OwnerUid = this.Uid,
                 Value = Strings.FirstLayout,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.DebugVerbosityWarningOption,
                 OwnerUid = this.Uid,
                 Value = Strings.DefaultDebugOption,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.IPABufferLabel,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.InterleavedBufferLabel,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.CacheLabel,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.VISAModeLabel,
                 OwnerUid = this.Uid,
                 Value = true,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.ToolChainLabel,
                 OwnerUid = this.Uid,
                 Value = Strings.VisualDspToolChainInstaller,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.ToolChainPath,
                 OwnerUid = this.Uid,
                 Value = this.toolChain,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // The published default core selection is 1, but the field keeps its default of 0
             // until Configure reads this property back.
@@ -216,16 +216,16 @@ namespace DortaTor.Plugins.Schematics
                 Name = Strings.CoreIdSelectionLabel,
                 OwnerUid = this.Uid,
                 Value = 1,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Strings.DXEPathLabel,
                 OwnerUid = this.Uid,
                 Value = string.Empty,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // Configure is called on the instance's own defaults here so that the fields and the
             // base property list start out matching.
@@ -279,8 +279,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = Strings.Output + id.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = this.Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Custom,
-                            UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
 
@@ -293,8 +293,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = Strings.Output + id.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Custom,
-                            UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -309,8 +309,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = Strings.PinPrefix + i.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = this.Uid,
                         Value = !this.inputs[i],
-                        PropertyType = EPluginPropertyType.Array,
-                        UpdateDirection = EPropertyUpdateDirection.Constant
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 e.UpdatedProperties.Add(new PluginProperty
@@ -318,8 +318,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.UpdateOutput,
                     OwnerUid = this.Uid,
                     Value = plist1,
-                    PropertyType = EPluginPropertyType.Array,
-                    UpdateDirection = EPropertyUpdateDirection.Constant
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -339,8 +339,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = Strings.Input + id.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = this.Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Custom,
-                            UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
 
@@ -355,8 +355,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = Strings.Input + id.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Custom,
-                            UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
 
@@ -372,8 +372,8 @@ namespace DortaTor.Plugins.Schematics
                                 Name = Strings.PinPrefix + i.ToString(CultureInfo.CurrentCulture),
                                 OwnerUid = this.Uid,
                                 Value = !this.outputs[i],
-                                PropertyType = EPluginPropertyType.Array,
-                                UpdateDirection = EPropertyUpdateDirection.Constant
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel
                             });
                         }
                         e.UpdatedProperties.Add(new PluginProperty
@@ -381,8 +381,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = Strings.UpdateInput,
                             OwnerUid = this.Uid,
                             Value = plist,
-                            PropertyType = EPluginPropertyType.Array,
-                            UpdateDirection = EPropertyUpdateDirection.Constant
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -405,8 +405,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.TotalOutputCountLabel,
                     OwnerUid = this.Uid,
                     Value = totalOutput,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -440,8 +440,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.SharcLayout,
                     OwnerUid = this.Uid,
                     Value = this.sharcLayout,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -453,8 +453,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.DebugVerbosityWarningOption,
                     OwnerUid = this.Uid,
                     Value = this.debugOption,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -466,8 +466,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.IPABufferLabel,
                     OwnerUid = this.Uid,
                     Value = this.isIPAEnabled,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -479,8 +479,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.InterleavedBufferLabel,
                     OwnerUid = this.Uid,
                     Value = this.isNonInterleaved,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -492,8 +492,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.CacheLabel,
                     OwnerUid = this.Uid,
                     Value = this.cacheEnabled,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -505,8 +505,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.VISAModeLabel,
                     OwnerUid = this.Uid,
                     Value = this.isVisaModeEnabled,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -518,8 +518,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.ToolChainLabel,
                     OwnerUid = this.Uid,
                     Value = this.toolChainInstaller,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -531,8 +531,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.ToolChainPath,
                     OwnerUid = this.Uid,
                     Value = this.toolChain,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -546,8 +546,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.CoreIdSelectionLabel,
                     OwnerUid = this.Uid,
                     Value = this.coreIdSelection,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 // A core id change is sent without an undo entry.
@@ -562,8 +562,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = Strings.DXEPathLabel,
                     OwnerUid = this.Uid,
                     Value = this.applicationDXE,
-                    PropertyType = EPluginPropertyType.Custom,
-                    UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -875,7 +875,7 @@ namespace DortaTor.Plugins.Schematics
                 // Add throws ArgumentException if a table with this name is already in the
                 // collection.
                 compileResult.DSPParamTables.DSPParameterTableCollection.Add(Strings.ParamTable, localList);
-                compileResult.DSPParamTables.DataFormats.Add(EDataFormat.Hex);
+                compileResult.DSPParamTables.DataFormats.Add(EDataFormat.Hexadecimal);
 
                 this.ParamDetailsEventHandler(this, new ParamEventArgs(this.Uid, compileResult.DSPParamTables, false));
             }
@@ -897,7 +897,7 @@ namespace DortaTor.Plugins.Schematics
             ICollection<string> uniqueGroups = new Collection<string>();
             // Bulk numeric parameters are sent per group. Bulk array parameters are handled by the
             // single-parameter loop further down.
-            IList<IParameter> bulkParams = args.ReadWriteParameters.Where(t => t.IsModified && t.Mode == EPackageMode.Bulk && t is NumericParameter).ToList();
+            IList<IParameter> bulkParams = args.ReadWriteParameters.Where(t => t.IsModified && t.Mode == EPackageMode.Safeload && t is NumericParameter).ToList();
 
             foreach (IParameter bulkParam in bulkParams)
             {
@@ -922,7 +922,7 @@ namespace DortaTor.Plugins.Schematics
                                 Mode = groupParam.Mode,
                                 SkipCaptureDisplay = groupParam.SkipCaptureDisplay,
                                 PayloadType = EPayloadType.Data,
-                                DataFormat = groupParam.DataFormat == EDataFormat.None ? EDataFormat.Float : groupParam.DataFormat,
+                                DataFormat = groupParam.DataFormat == EDataFormat.TargetDefined ? EDataFormat.SinglePrecisionFloat : groupParam.DataFormat,
                                 RegisterByteLength = 4
                             };
                             ((IDictionary<string, object>)result.Properties).Add(Strings.CoreIdKey, this.coreIdSelection);
@@ -950,7 +950,7 @@ namespace DortaTor.Plugins.Schematics
                 }
             }
 
-            foreach (IParameter singleParam in args.ReadWriteParameters.Where(t => t.IsModified && (t.Mode != EPackageMode.Bulk || (t.Mode == EPackageMode.Bulk && t is NumericArrayParameter))))
+            foreach (IParameter singleParam in args.ReadWriteParameters.Where(t => t.IsModified && (t.Mode != EPackageMode.Safeload || (t.Mode == EPackageMode.Safeload && t is NumericArrayParameter))))
             {
                 if (addressMap.Keys.Contains(singleParam.ModuleId))
                 {
@@ -965,9 +965,9 @@ namespace DortaTor.Plugins.Schematics
                             Mode = singleParam.Mode,
                             SkipCaptureDisplay = singleParam.SkipCaptureDisplay,
                             PayloadType = EPayloadType.Data,
-                            DataFormat = singleParam.DataFormat == EDataFormat.None ? EDataFormat.Float : singleParam.DataFormat,
+                            DataFormat = singleParam.DataFormat == EDataFormat.TargetDefined ? EDataFormat.SinglePrecisionFloat : singleParam.DataFormat,
                             RegisterByteLength = 4,
-                            ProcessingPlugin = singleParam.Mode == EPackageMode.Read ? this.Uid : null
+                            ProcessingPlugin = singleParam.Mode == EPackageMode.ReadRequest ? this.Uid : null
                         };
                         result.Values.Add(numericParam.Value);
                         ((IDictionary<string, object>)result.Properties).Add(Strings.CoreIdKey, this.coreIdSelection);
@@ -991,9 +991,9 @@ namespace DortaTor.Plugins.Schematics
                                 Mode = singleParam.Mode,
                                 SkipCaptureDisplay = singleParam.SkipCaptureDisplay,
                                 PayloadType = EPayloadType.Data,
-                                DataFormat = singleParam.DataFormat == EDataFormat.None ? EDataFormat.Float : singleParam.DataFormat,
+                                DataFormat = singleParam.DataFormat == EDataFormat.TargetDefined ? EDataFormat.SinglePrecisionFloat : singleParam.DataFormat,
                                 RegisterByteLength = 4,
-                                ProcessingPlugin = singleParam.Mode == EPackageMode.Read ? this.Uid : null
+                                ProcessingPlugin = singleParam.Mode == EPackageMode.ReadRequest ? this.Uid : null
                             };
                             foreach (double value in arrayParam.Values)
                             {
@@ -1030,7 +1030,7 @@ namespace DortaTor.Plugins.Schematics
                 }
 
                 tables.DSPParameterTableCollection[Strings.ParamTable] = localList;
-                tables.DataFormats.Add(EDataFormat.Hex);
+                tables.DataFormats.Add(EDataFormat.Hexadecimal);
                 this.ParamDetailsEventHandler(this, new ParamEventArgs(this.Uid, tables, true));
             }
             catch (Exception ex)
@@ -1087,7 +1087,7 @@ namespace DortaTor.Plugins.Schematics
                     Type = typeof(IChannel),
                     SourceIndex = 0,
                     SourcePin = Strings.RecordOutputPin,
-                    SourcePinType = EPinType.MultiplePin,
+                    SourcePinType = EPinType.Analog,
                     TargetIndex = 1,
                     TargetPin = Strings.RecordInputPin
                 },
@@ -1097,7 +1097,7 @@ namespace DortaTor.Plugins.Schematics
                     Type = typeof(IChannel),
                     SourceIndex = 0,
                     SourcePin = Strings.SecondRecordOutputPin,
-                    SourcePinType = EPinType.MultiplePin,
+                    SourcePinType = EPinType.Analog,
                     TargetIndex = 2,
                     TargetPin = Strings.RecordInputPin
                 }
@@ -1279,8 +1279,8 @@ namespace DortaTor.Plugins.Schematics
                 Name = Strings.FixedMemoryJson,
                 OwnerUid = this.Uid,
                 Value = str,
-                PropertyType = EPluginPropertyType.Custom,
-                UpdateDirection = EPropertyUpdateDirection.SchematicToPlugin
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             this.NotifyPropertyChanged(e);
@@ -1296,7 +1296,7 @@ namespace DortaTor.Plugins.Schematics
         private void OutputSuccessMessage(string s)
         {
             MessageEventArgs args = new MessageEventArgs(this.Uid);
-            args.Messages.Add(new Message(s, EMessageType.Success));
+            args.Messages.Add(new Message(s, EMessageType.PositiveNotification));
             this.OutputMessageEventHandler(this, args);
         }
 
@@ -1364,7 +1364,7 @@ namespace DortaTor.Plugins.Schematics
 
         private byte[] GetParameterBytes(IParameter tuneParam)
         {
-            return ParameterConvert.GetBytes(tuneParam, EDataFormat.Float).ToArray();
+            return ParameterConvert.GetBytes(tuneParam, EDataFormat.SinglePrecisionFloat).ToArray();
         }
         #endregion private_methods
         #endregion methods

@@ -256,8 +256,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             var dataResult =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 2,
                 Name = @"R/W",
                 Address = value.AddressWrite,
@@ -302,8 +302,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             var dataResult =
             new DataResult
             {
-                Mode = EPackageMode.Read,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.ReadRequest,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 2,
                 Name = @"R/W",
                 Address = value.AddressRead,
@@ -366,8 +366,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             var time =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 4,
                 Name = @"MemorySelect",
                 Address = 0x6000 + selectMemory,
@@ -396,8 +396,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 time =
                 new DataResult
                 {
-                    Mode = EPackageMode.Write,
-                    PayloadType = EPayloadType.TwoBytesAddress,
+                    Mode = EPackageMode.MemWrite,
+                    PayloadType = EPayloadType.ProtocolWrapped,
                     RegisterByteLength = 4,
                     Name = @"MemorySelect",
                     Address = 0x6005,
@@ -432,8 +432,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             var time =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 4,
                 Name = @"MemorySelect",
                 Address = 0x6006,
@@ -463,8 +463,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             var time =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 4,
                 Name = @"MemorySelect",
                 Address = 0x6006,
@@ -487,8 +487,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             DataResult dataResult2 =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 4,
                 Name = @"MemorySelect",
                 Address = 0x6007,
@@ -516,8 +516,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             var time =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 4,
                 Name = @"MemorySelect",
                 Address = 0x6006,
@@ -537,8 +537,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             DataResult dataResult2 =
             new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.TwoBytesAddress,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.ProtocolWrapped,
                 RegisterByteLength = 4,
                 Name = @"MemorySelect",
                 Address = 0x6007,

@@ -4,7 +4,6 @@ namespace DortaTor.Plugins.Algorithms
     using System.Collections.ObjectModel;
     using TypeDefinitions.Plugins;
     using DortaTor.Plugins.Algorithms.BasicAlgorithms;
-    using DortaTor.AudioChannels.Interfaces;
 
     public sealed class Sigma300LevelDetectorDesigner : LevelDetectorDesigner, ISigma300Algorithm
     {
@@ -25,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms
         { 
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 

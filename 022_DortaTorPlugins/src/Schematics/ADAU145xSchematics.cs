@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.Schematics
                     Type = typeof(IChannel),
                     SourceIndex = 0,
                     SourcePin = "ch_L",
-                    SourcePinType = EPinType.Output,
+                    SourcePinType = EPinType.Analog,
                     TargetIndex = 1,
                     TargetPin = "In"
                 },
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Schematics
                     Type = typeof(IChannel),
                     SourceIndex = 0,
                     SourcePin = "ch_R",
-                    SourcePinType = EPinType.Output,
+                    SourcePinType = EPinType.Analog,
                     TargetIndex = 2,
                     TargetPin = "In"
                 },
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Schematics
                 DataResult pack = new TypeDefinitions.CodeGenerator.DataResult()
                 {
                     Name = "SW_RESET_DELAY_CYCLES",
-                    Mode = EPackageMode.SetTarget,
+                    Mode = EPackageMode.Custom,
                     PacketSender = senderUid,
                     DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
                 };
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Schematics
                 DataResult pack = new TypeDefinitions.CodeGenerator.DataResult()
                 {
                     Name = "SW_RESET_CYCLES",
-                    Mode = EPackageMode.SetTarget,
+                    Mode = EPackageMode.Custom,
                     PacketSender = senderUid,
                     DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
                 };
@@ -162,7 +162,7 @@ namespace DortaTor.Plugins.Schematics
                         DataResult pack = new TypeDefinitions.CodeGenerator.DataResult()
                         {
                             Name = "SW_RESET_DELAY_CYCLES",
-                            Mode = EPackageMode.SetTarget,
+                            Mode = EPackageMode.Custom,
                             DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
                         };
                         pack.Data.Add(0x00);
@@ -533,7 +533,7 @@ namespace DortaTor.Plugins.Schematics
             DataResult dly_pck = new TypeDefinitions.CodeGenerator.DataResult()
             {
                 Name = "SW_RESET_DELAY_CYCLES",
-                Mode = EPackageMode.SetTarget,
+                Mode = EPackageMode.Custom,
                 DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
             };
             dly_pck.Data.Add(0x00);
@@ -549,7 +549,7 @@ namespace DortaTor.Plugins.Schematics
             dly_pck = new TypeDefinitions.CodeGenerator.DataResult()
             {
                 Name = "SW_RESET_DELAY_CYCLES",
-                Mode = EPackageMode.SetTarget,
+                Mode = EPackageMode.Custom,
                 DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
             };
             dly_pck.Data.Add(0x00);
@@ -603,7 +603,7 @@ namespace DortaTor.Plugins.Schematics
             DataResult dly_pck = new TypeDefinitions.CodeGenerator.DataResult()
             {
                 Name = "SW_RESET_DELAY_CYCLES",
-                Mode = EPackageMode.SetTarget,
+                Mode = EPackageMode.Custom,
                 DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
             };
             dly_pck.Data.Add(0x00);
@@ -625,7 +625,7 @@ namespace DortaTor.Plugins.Schematics
             dly_pck = new TypeDefinitions.CodeGenerator.DataResult()
             {
                 Name = "SW_RESET_DELAY_CYCLES",
-                Mode = EPackageMode.SetTarget,
+                Mode = EPackageMode.Custom,
                 DataFormat = TypeDefinitions.Data.EDataFormat.Hexadecimal
             };
             dly_pck.Data.Add(0x00);
@@ -657,7 +657,7 @@ namespace DortaTor.Plugins.Schematics
         {
             //Add the address of the param.
             uint numSafeloadRegAddress = (uint)(MemAlloc.DM1LookupList[MemDirectoryTableAllocator.LUT_TYPE_SEC].address + DspInfo.DM1StartAddress);
-            schematicParameters.Add(new NumericParameter() { Name = ParamNameNumSafeload, ModuleId = "safeload_num", Address = numSafeloadRegAddress, DataFormat = EDataFormat.Integer });
+            schematicParameters.Add(new NumericParameter() { Name = ParamNameNumSafeload, ModuleId = "safeload_num", Address = numSafeloadRegAddress, DataFormat = EDataFormat.Integer32 });
             AddressInfo addressInfo = CreateAddressInfo((uint)MemAlloc.DM1LookupList[MemDirectoryTableAllocator.LUT_TYPE_SEC].address, MEM.DM1);
             addressMap.Add(ParamNameNumSafeload, addressInfo);
         }
@@ -671,8 +671,8 @@ namespace DortaTor.Plugins.Schematics
                 PacketSender = param.ModuleId,
                 SkipCaptureDisplay = param.SkipCaptureDisplay,
                 Mode = param.Mode,
-                PayloadType = EPayloadType.Parameter,
-                DataFormat = (param.DataFormat == EDataFormat.None) ? EDataFormat.Float : param.DataFormat,
+                PayloadType = EPayloadType.Data,
+                DataFormat = (param.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.SinglePrecisionFloat : param.DataFormat,
                 AddressByteLength = 2,
                 RegisterByteLength = 4
             };
@@ -693,8 +693,8 @@ namespace DortaTor.Plugins.Schematics
                 PacketSender = param.ModuleId,
                 SkipCaptureDisplay = param.SkipCaptureDisplay,
                 Mode = param.Mode,
-                PayloadType = EPayloadType.Parameter,
-                DataFormat = (param.DataFormat == EDataFormat.None) ? EDataFormat.Float : param.DataFormat,
+                PayloadType = EPayloadType.Data,
+                DataFormat = (param.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.SinglePrecisionFloat : param.DataFormat,
                 AddressByteLength = 2,
                 RegisterByteLength = 4
             };

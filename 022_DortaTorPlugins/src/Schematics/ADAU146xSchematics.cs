@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.Schematics
                                      Type = typeof(IChannel),
                                      SourceIndex = 0,
                                      SourcePin = "TDM Out L",
-                                     SourcePinType = EPinType.Serial,
+                                     SourcePinType = EPinType.Analog,
                                      TargetIndex = 1,
                                      TargetPin = "In 0",
                                      },
@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.Schematics
                                      Type = typeof(IChannel),
                                      SourceIndex = 0,
                                      SourcePin = "TDM Out R",
-                                     SourcePinType = EPinType.Serial,
+                                     SourcePinType = EPinType.Analog,
                                      TargetIndex = 2,
                                      TargetPin = "In 0",
                                      }
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Schematics
 
                 // A delay pack carries its length in the two data bytes. Muting uses 0x00 0xFF,
                 // and unmuting uses the shorter 0x00 0x01.
-                DataResult registerMute = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, PacketSender = senderUid, DataFormat = EDataFormat.ByteArray };
+                DataResult registerMute = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, PacketSender = senderUid, DataFormat = EDataFormat.Integer32 };
                 registerMute.Data.Add(0x00);
                 registerMute.Data.Add(0xFF);
                 packList.Add(this.UpdatePack(registerMute));
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Schematics
                 packList.Add(this.UpdatePack(this.registers.START_CORE.PerformChange(0, this.Caption, 2)));
                 packList.Add(this.UpdatePack(this.registers.START_CORE.PerformChange(1, this.Caption, 2)));
 
-                DataResult registerMute = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, PacketSender = senderUid, DataFormat = EDataFormat.ByteArray };
+                DataResult registerMute = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, PacketSender = senderUid, DataFormat = EDataFormat.Integer32 };
                 registerMute.Data.Add(0x00);
                 registerMute.Data.Add(0x01);
                 packList.Add(this.UpdatePack(registerMute));
@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.Schematics
                 {
                     if (group.Name == RegsStrings.Core)
                     {
-                        DataResult delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.ByteArray };
+                        DataResult delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.Integer32 };
                         delay.Data.Add(0x00);
                         delay.Data.Add(0xFF);
                         packList.Add(this.UpdatePack(delay)); 
@@ -565,7 +565,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        protected override DortaTor.Plugins.Cores.Sigma300.BaseFrameWork SetFramework(int version, int revision)
+        protected override global::Sigma300.BaseFrameWork SetFramework(int version, int revision)
         {
             this.FrameworkVersion = version;
 
@@ -644,7 +644,7 @@ namespace DortaTor.Plugins.Schematics
             this.Assembler.CodeLines = this.FrameWork.GetCode();
 
             // Setup Module allocator to run within Framework
-            DortaTor.Plugins.Cores.Sigma300.MemoryAllocator moduleAllocator = this.Assembler.CompileMemory();
+            global::Sigma300.MemoryAllocator moduleAllocator = this.Assembler.CompileMemory();
             this.FrameWork.Clean();
             this.FrameWork.Build(moduleAllocator);
             this.Assembler.CodeLines = this.FrameWork.GetCode();
@@ -719,7 +719,7 @@ namespace DortaTor.Plugins.Schematics
             programBuffers.Clear();
 
             // add Core Register
-            DataResult delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.ByteArray };
+            DataResult delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.Integer32 };
             delay.Data.Add(0x00);
             delay.Data.Add(0xFF);
             programBuffers.Add(this.UpdatePack(delay));
@@ -729,7 +729,7 @@ namespace DortaTor.Plugins.Schematics
                 programBuffers.Add(this.GetDataBuffers("Program", (uint)this.DspInfo.ProgMemStartAddress, this.Assembler.ProgramData));
             }
 
-            delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.ByteArray };
+            delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.Integer32 };
             delay.Data.Add(0x00);
             delay.Data.Add(0xFF);
             programBuffers.Add(this.UpdatePack(delay));
@@ -809,7 +809,7 @@ namespace DortaTor.Plugins.Schematics
             }
 
             // add Core Register
-            DataResult delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.ByteArray };
+            DataResult delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.Integer32 };
             delay.Data.Add(0x00);
             delay.Data.Add(0xFF);
             dataBuffers.Add(this.UpdatePack(delay));
@@ -824,7 +824,7 @@ namespace DortaTor.Plugins.Schematics
                 dataBuffers.Add(this.GetDataBuffers("DM1Data", (uint)this.DspInfo.DM1StartAddress, this.DM1TargetPack.Values));
             }
 
-            delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.ByteArray };
+            delay = new DataResult { Name = "Delay", Mode = EPackageMode.Delay, DataFormat = EDataFormat.Integer32 };
             delay.Data.Add(0x00);
             delay.Data.Add(0xFF);
             dataBuffers.Add(this.UpdatePack(delay));
@@ -895,7 +895,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = "NUM_SAFELOAD_DATA_A",
                 ModuleId = "Sigma300_NUM_SAFELOAD_DATA_A",
                 Address = param_addr,
-                DataFormat = EDataFormat.Double
+                DataFormat = EDataFormat.ExtendedPrecisionFloat
             });
 
             AddressInfo addressInfo = this.CreateAddressInfo((uint)this.MemAlloc.DM1LookupList["NUM_SAFELOAD_DATA_A"].address, MEM.DM1);
@@ -908,7 +908,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = "NUM_SAFELOAD_DATA_B",
                 ModuleId = "Sigma300_NUM_SAFELOAD_DATA_A",
                 Address = param_addr,
-                DataFormat = EDataFormat.Double
+                DataFormat = EDataFormat.ExtendedPrecisionFloat
             });
             addressInfo = this.CreateAddressInfo((uint)this.MemAlloc.DM1LookupList["NUM_SAFELOAD_DATA_B"].address, MEM.DM1);
             addressMap.Add("NUM_SAFELOAD_DATA_B", addressInfo);
@@ -931,8 +931,8 @@ namespace DortaTor.Plugins.Schematics
                 PacketSender = param.ModuleId,
                 SkipCaptureDisplay = param.SkipCaptureDisplay,
                 Mode = param.Mode,
-                PayloadType = EPayloadType.RegisterWrite,
-                DataFormat = (param.DataFormat == EDataFormat.None) ? EDataFormat.CS1_64 : param.DataFormat,
+                PayloadType = EPayloadType.Register,
+                DataFormat = (param.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint1d31 : param.DataFormat,
                 AddressByteLength = 2,
                 RegisterByteLength = 4,
             };
@@ -968,8 +968,8 @@ namespace DortaTor.Plugins.Schematics
                     PacketSender = param.ModuleId,
                     Mode = param.Mode,
                     SkipCaptureDisplay = param.SkipCaptureDisplay,
-                    PayloadType = EPayloadType.RegisterWrite,
-                    DataFormat = (param.DataFormat == EDataFormat.None) ? EDataFormat.CS1_64 : param.DataFormat,
+                    PayloadType = EPayloadType.Register,
+                    DataFormat = (param.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint1d31 : param.DataFormat,
                     AddressByteLength = 2,
                     RegisterByteLength = 4,
                 };
@@ -1005,8 +1005,8 @@ namespace DortaTor.Plugins.Schematics
                     Address = addrInfo.Address,
                     PacketSender = param.ModuleId,
                     Mode = param.Mode,
-                    PayloadType = EPayloadType.RegisterWrite,
-                    DataFormat = (param.DataFormat == EDataFormat.None) ? EDataFormat.CS1_64 : param.DataFormat,
+                    PayloadType = EPayloadType.Register,
+                    DataFormat = (param.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint1d31 : param.DataFormat,
                     RegisterByteLength = 4,
                 };
 
@@ -1032,8 +1032,8 @@ namespace DortaTor.Plugins.Schematics
                     Address = addrInfo.Address,
                     PacketSender = param.ModuleId,
                     Mode = param.Mode,
-                    PayloadType = EPayloadType.RegisterWrite,
-                    DataFormat = (param.DataFormat == EDataFormat.None) ? EDataFormat.CS1_64 : param.DataFormat,
+                    PayloadType = EPayloadType.Register,
+                    DataFormat = (param.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint1d31 : param.DataFormat,
                     RegisterByteLength = 4,
                 };
 
@@ -1326,28 +1326,28 @@ namespace DortaTor.Plugins.Schematics
         /// must be threaded through in order. Processing the entries out of order would replace the
         /// wrong lines.
         /// </summary>
-        private void FixOffsetInstructions(DortaTor.Plugins.Cores.Sigma300.Assembler assembler)
+        private void FixOffsetInstructions(global::Sigma300.Assembler assembler)
         {
             int lineOffset = 0;
             for (int index = 0; index < assembler.Program.OffsetInfo.Count; index++)
             {
                 switch (assembler.Program.OffsetInfo[index].Instructio_Type)
                 {//ADD WRAP FOR PROGRAM MEMORY VARIABLES
-                    case DortaTor.Plugins.Cores.Sigma300.Instructions.ADD:
-                    case DortaTor.Plugins.Cores.Sigma300.Instructions.ADD_NP:
+                    case global::Sigma300.Instructions.ADD:
+                    case global::Sigma300.Instructions.ADD_NP:
                         lineOffset = this.FixAddInstruction(assembler, index, lineOffset);
                         break;
 
-                    case DortaTor.Plugins.Cores.Sigma300.Instructions.DMOV:
+                    case global::Sigma300.Instructions.DMOV:
                         lineOffset = this.FixDmovInstruction(assembler, index, lineOffset);
                         break;
 
-                    case DortaTor.Plugins.Cores.Sigma300.Instructions.ADD_MODIFY:
+                    case global::Sigma300.Instructions.ADD_MODIFY:
                         lineOffset = this.FixAddModifyInstruction(assembler, index, lineOffset);
                         break;
 
-                    case DortaTor.Plugins.Cores.Sigma300.Instructions.MODIFY:
-                    case DortaTor.Plugins.Cores.Sigma300.Instructions.MODIFY_MC:
+                    case global::Sigma300.Instructions.MODIFY:
+                    case global::Sigma300.Instructions.MODIFY_MC:
 
                         lineOffset = this.FixModifyInstruction(assembler, index, lineOffset);
                         break;
@@ -1355,7 +1355,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private int FixModifyInstruction(DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
+        private int FixModifyInstruction(global::Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
         {
             string data_type = "";
             int val = 0;
@@ -1372,7 +1372,7 @@ namespace DortaTor.Plugins.Schematics
             {
                 case "DM0":
                     var data_names0 = assembler.MemAlloc.DM0AllocList.Values.Where(data_name => data_name.name == assembler.Program.OffsetInfo[offsetIndex].OffsetVariable && data_name.Module == assembler.Program.OffsetInfo[offsetIndex].Module);
-                    foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo md_data in data_names0)
+                    foreach (global::Sigma300.MemInfo md_data in data_names0)
                     {
                         num_modulo = this.GetModuloRelativeAddress(md_data, MEM.DM0);
                     }
@@ -1381,7 +1381,7 @@ namespace DortaTor.Plugins.Schematics
                 case "DM1":
                     var data_names1 = assembler.MemAlloc.DM1AllocList.Values.Where(data_name => data_name.name == assembler.Program.OffsetInfo[offsetIndex].OffsetVariable && data_name.Module == assembler.Program.OffsetInfo[offsetIndex].Module);
 
-                    foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo md_data in data_names1)
+                    foreach (global::Sigma300.MemInfo md_data in data_names1)
                     {
                         num_modulo = this.GetModuloRelativeAddress(md_data, MEM.DM1);
                     }
@@ -1422,7 +1422,7 @@ namespace DortaTor.Plugins.Schematics
             return lineOffset;
         }
 
-        private int FixAddModifyInstruction(DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
+        private int FixAddModifyInstruction(global::Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
         {
             string data_type = "";
             int val = 0;
@@ -1435,7 +1435,7 @@ namespace DortaTor.Plugins.Schematics
             {
                 case "DM0":
                     var data_names0 = assembler.MemAlloc.DM0AllocList.Values.Where(data_name => data_name.name == assembler.Program.OffsetInfo[offsetIndex].OffsetVariable && data_name.Module == assembler.Program.OffsetInfo[offsetIndex].Module);
-                    foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo md_data in data_names0)
+                    foreach (global::Sigma300.MemInfo md_data in data_names0)
                     {
                         num_modulo = this.GetModuloRelativeAddress(md_data, MEM.DM0);
                     }
@@ -1443,7 +1443,7 @@ namespace DortaTor.Plugins.Schematics
                     break;
                 case "DM1":
                     var data_names1 = assembler.MemAlloc.DM1AllocList.Values.Where(data_name => data_name.name == assembler.Program.OffsetInfo[offsetIndex].OffsetVariable && data_name.Module == assembler.Program.OffsetInfo[offsetIndex].Module);
-                    foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo md_data in data_names1)
+                    foreach (global::Sigma300.MemInfo md_data in data_names1)
                     {
                         num_modulo = this.GetModuloRelativeAddress(md_data, MEM.DM1);
                     }
@@ -1482,7 +1482,7 @@ namespace DortaTor.Plugins.Schematics
             return lineOffset;
         }
 
-        private int FixDmovInstruction(DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
+        private int FixDmovInstruction(global::Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
         {
             string data_type = "";
             int val = 0;
@@ -1495,7 +1495,7 @@ namespace DortaTor.Plugins.Schematics
             {
                 case "DM0":
                     var data_names0 = assembler.MemAlloc.DM0AllocList.Values.Where(data_name => data_name.name == assembler.Program.OffsetInfo[offsetIndex].OffsetVariable && data_name.Module == assembler.Program.OffsetInfo[offsetIndex].Module);
-                    foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo md_data in data_names0)
+                    foreach (global::Sigma300.MemInfo md_data in data_names0)
                     {
                         num_modulo = this.GetModuloRelativeAddress(md_data, MEM.DM0);
                     }
@@ -1503,7 +1503,7 @@ namespace DortaTor.Plugins.Schematics
                     break;
                 case "DM1":
                     var data_names1 = assembler.MemAlloc.DM1AllocList.Values.Where(data_name => data_name.name == assembler.Program.OffsetInfo[offsetIndex].OffsetVariable && data_name.Module == assembler.Program.OffsetInfo[offsetIndex].Module);
-                    foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo md_data in data_names1)
+                    foreach (global::Sigma300.MemInfo md_data in data_names1)
                     {
                         num_modulo = this.GetModuloRelativeAddress(md_data, MEM.DM1);
                     }
@@ -1542,7 +1542,7 @@ namespace DortaTor.Plugins.Schematics
             return lineOffset;
         }
 
-        private int FixAddInstruction(DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
+        private int FixAddInstruction(global::Sigma300.Assembler assembler, int offsetIndex, int lineOffset)
         {
             // ADD instructions look in both DM0 and DM1, matching on module.Name, and DM0 takes
             // precedence when both match.
@@ -1557,7 +1557,7 @@ namespace DortaTor.Plugins.Schematics
             string other_num_to_sub_line = "";
             if (in_the_DM0 > 0)
             {
-                foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo mem_data in data_names0)
+                foreach (global::Sigma300.MemInfo mem_data in data_names0)
                 {
                     if (assembler.Program.OffsetInfo[offsetIndex].IsAddition)
                     {
@@ -1571,7 +1571,7 @@ namespace DortaTor.Plugins.Schematics
             }
             else if (in_the_DM1 > 0)
             {
-                foreach (DortaTor.Plugins.Cores.Sigma300.MemInfo mem_data in data_names1)
+                foreach (global::Sigma300.MemInfo mem_data in data_names1)
                 {
                     if (assembler.Program.OffsetInfo[offsetIndex].IsAddition)
                     {
@@ -1604,7 +1604,7 @@ namespace DortaTor.Plugins.Schematics
         /// first "Circular" pool with that modulo in the same memory. Other variables, or those
         /// with no matching pool, keep their absolute address.
         /// </summary>
-        private int GetModuloRelativeAddress(DortaTor.Plugins.Cores.Sigma300.MemInfo memInfo, MEM memory)
+        private int GetModuloRelativeAddress(global::Sigma300.MemInfo memInfo, MEM memory)
         {
             int val = memInfo.address;
             if (memInfo.modulo == 1)
@@ -1786,7 +1786,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormModifyAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormModifyAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             string pointer = "";
             pointer = assembler.Program.OffsetInfo[index].ProgramLineCode.Substring(assembler.Program.OffsetInfo[index].ProgramLineCode.IndexOf(',') + 1, assembler.Program.OffsetInfo[index].ProgramLineCode.LastIndexOf('=') - (assembler.Program.OffsetInfo[index].ProgramLineCode.IndexOf(',') + 1));
@@ -1824,7 +1824,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormModifySubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormModifySubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             string pointer = "";
             pointer = assembler.Program.OffsetInfo[index].ProgramLineCode.Substring(assembler.Program.OffsetInfo[index].ProgramLineCode.IndexOf(',') + 1, assembler.Program.OffsetInfo[index].ProgramLineCode.LastIndexOf('=') - (assembler.Program.OffsetInfo[index].ProgramLineCode.IndexOf(',') + 1));
@@ -1858,7 +1858,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormAddModifyAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormAddModifyAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             string pointer = "";
             if (assembler.Program.OffsetInfo[index].ProgramLineCode.Contains("I0+"))
@@ -2011,7 +2011,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormAddModifySubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormAddModifySubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             string pointer = "";
             if (assembler.Program.OffsetInfo[index].ProgramLineCode.Contains("I0-"))
@@ -2068,7 +2068,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormDmovAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormDmovAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             string pointer = "";
             if (assembler.Program.OffsetInfo[index].ProgramLineCode.Contains("I0+"))
@@ -2128,7 +2128,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormDmovSubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormDmovSubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             string pointer = "";
             if (assembler.Program.OffsetInfo[index].ProgramLineCode.Contains("I0-"))
@@ -2185,7 +2185,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormAddAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormAddAddition(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             SplitOffset(out firstOffset, out secondOffset, offset);
             // With a single sign in the line, the access form depends on whether "I0+" appears.
@@ -2228,7 +2228,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private static void FormAddSubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, DortaTor.Plugins.Cores.Sigma300.Assembler assembler, int index, int offset)
+        private static void FormAddSubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
             // For "I0-" forms, both halves are written with '+' and the absolute value of the
             // offset.

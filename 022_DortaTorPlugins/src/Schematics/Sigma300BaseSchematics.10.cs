@@ -14,7 +14,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Cores.Sigma300;
 using Sigma300;
 using MEM = Sigma300.MEM;
-using SigmaStudioAlgorithms;
 
 #endregion
 
@@ -40,7 +39,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.SLAddress0Label,
                 ModuleId = Resources.SigmaStudioBroadcast,
                 Address = (uint)(I7l24pmHbx - 2),
-                DataFormat = EDataFormat.Binary,
+                DataFormat = EDataFormat.TargetDefined,
                 Value = zPB2EwHnEK
             });
             // Parameter addresses are absolute, but the address map stores them relative to the
@@ -54,7 +53,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.SLAddress1Label,
                 ModuleId = Resources.SigmaStudioBroadcast,
                 Address = (uint)(I7l24pmHbx - 1),
-                DataFormat = EDataFormat.Binary,
+                DataFormat = EDataFormat.TargetDefined,
                 Value = TvE2Cu8SWN
             });
             tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 1), MEM.Safeload);
@@ -82,8 +81,8 @@ namespace DortaTor.Plugins.Schematics
                             Value = ipat.ParamValue,
                             DataFormat = ipat.SelectedFormat ==
                                          Resources.FixedAddrTableFormatFloat
-                                             ? EDataFormat.Float
-                                             : EDataFormat.Binary
+                                             ? EDataFormat.SinglePrecisionFloat
+                                             : EDataFormat.TargetDefined
                         });
 
                         // The same index drives both the absolute parameter address and the
@@ -100,8 +99,8 @@ namespace DortaTor.Plugins.Schematics
                             Address = (uint)(varOffset + addrCounter),
                             DataFormat = ipat.SelectedFormat ==
                                          Resources.FixedAddrTableFormatFloat
-                                             ? EDataFormat.Float
-                                             : EDataFormat.Binary
+                                             ? EDataFormat.SinglePrecisionFloat
+                                             : EDataFormat.TargetDefined
                         });
                         tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.Safeload);
                         addresses.Add(Resources.Address + addrCounter, tmpAddress);
@@ -129,7 +128,7 @@ namespace DortaTor.Plugins.Schematics
                 ModuleId = Resources.Framework,
                 Address = tmpAddress,
                 Value = v.Major,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.FrameworkVersionMajor, t);
@@ -141,7 +140,7 @@ namespace DortaTor.Plugins.Schematics
                 ModuleId = Resources.Framework,
                 Address = tmpAddress,
                 Value = v.Minor,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.FrameworkVersionMinor, t);
@@ -157,7 +156,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.DebugByte,
                 ModuleId = Resources.Debugging,
                 Address = tmpAddress,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             // The addresses are looked up in the DM0 list but registered as DM1 memory; keep this
             // pairing as the rest of the code expects it when changing either side.
@@ -170,7 +169,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.Alert1Byte,
                 ModuleId = Resources.Debugging,
                 Address = tmpAddress,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.Alert1Byte, t);
@@ -181,7 +180,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.Alert2Byte,
                 ModuleId = Resources.Debugging,
                 Address = tmpAddress,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.Alert2Byte, t);
@@ -192,7 +191,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.Alert3Byte,
                 ModuleId = Resources.Debugging,
                 Address = tmpAddress,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.Alert3Byte, t);
@@ -216,7 +215,7 @@ namespace DortaTor.Plugins.Schematics
                     Name = v.Replace(@"RTOS_", ""),
                     ModuleId = Resources.Debugging,
                     Address = tmpAddress,
-                    DataFormat = EDataFormat.Binary
+                    DataFormat = EDataFormat.TargetDefined
                 });
                 // Added in the same order as OverrunErrorCounterVariables so the names and
                 // addresses sent in the two properties below match by index.
@@ -230,16 +229,16 @@ namespace DortaTor.Plugins.Schematics
             {
                 Name = @"RTOSErrorCounterNames",
                 Value = x1LXqBxBfl.OverrunErrorCounterVariables,
-                PropertyType = EPluginPropertyType.DataList,
-                UpdateDirection = EPropertyUpdateDirection.FromCore
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             err.UpdatedProperties.Add(new PluginProperty()
             {
                 Name = @"RTOSErrorCounters",
                 Value = errorCounterAddresses,
-                PropertyType = EPluginPropertyType.DataList,
-                UpdateDirection = EPropertyUpdateDirection.FromCore
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_WatermarkLookup].address;
@@ -248,7 +247,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.Watermark,
                 ModuleId = Resources.Debugging,
                 Address = tmpAddress,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
 
             tmpAddressInfo = CreateAddressInfo(tmpAddress, MEM.DM1);
@@ -258,8 +257,8 @@ namespace DortaTor.Plugins.Schematics
             {
                 Name = @"DebugWatermark",
                 Value = (int)tmpAddress,
-                PropertyType = EPluginPropertyType.DataList,
-                UpdateDirection = EPropertyUpdateDirection.FromCore
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             // Raised once after every property is filled, so listeners see the counter names,
@@ -275,7 +274,7 @@ namespace DortaTor.Plugins.Schematics
                 Name = Resources.MaximumCycles,
                 ModuleId = Resources.Debugging,
                 Address = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_CycleLookup].address,
-                DataFormat = EDataFormat.Binary
+                DataFormat = EDataFormat.TargetDefined
             });
             AddressInfo t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.MaximumCycles, t);
@@ -316,14 +315,14 @@ namespace DortaTor.Plugins.Schematics
         private void DisplayProjectInfoMessage(string id, string messageText)
         {
             var m = new MessageEventArgs(id);
-            m.Messages.Add(new Message(messageText, EMessageType.Info));
+            m.Messages.Add(new Message(messageText, EMessageType.Information));
             OutputMessageEventHandler(this, m);
         }
 
         private void DisplayGeneralInfoMessage(string messageText)
         {
             var m = new MessageEventArgs(Uid);
-            m.Messages.Add(new Message(messageText, EMessageType.Debug));
+            m.Messages.Add(new Message(messageText, EMessageType.Information));
             OutputMessageEventHandler(this, m);
         }
 
@@ -344,7 +343,7 @@ namespace DortaTor.Plugins.Schematics
         private void DisplayNormalMessage(string messageText)
         {
             var m = new MessageEventArgs(Uid);
-            m.Messages.Add(new Message(messageText, EMessageType.Normal));
+            m.Messages.Add(new Message(messageText, EMessageType.Information));
             OutputMessageEventHandler(this, m);
         }
 
@@ -353,7 +352,7 @@ namespace DortaTor.Plugins.Schematics
             var m = new MessageEventArgs(Uid);
             foreach (var message in messageText)
             {
-                m.Messages.Add(new Message(message, EMessageType.Debug));
+                m.Messages.Add(new Message(message, EMessageType.Information));
             }
             OutputMessageEventHandler(this, m);
         }

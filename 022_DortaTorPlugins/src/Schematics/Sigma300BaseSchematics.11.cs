@@ -4,21 +4,17 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Algorithms.Sigma300.SystemNodes;
 using DortaTor.Plugins.Cores.Sigma300;
-using DortaTor.Plugins.Variant;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.Plugins.Algorithms.MasterControlPort;
-using DortaTor.TypeDefinitions.Visual;
 using Newtonsoft.Json;
 using Sigma300;
 using System.Globalization;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Package;
-using DortaTor.Plugins.Algorithms.Converter;
 
 namespace DortaTor.Plugins.Schematics
 {
@@ -262,7 +258,7 @@ namespace DortaTor.Plugins.Schematics
             m_VariantAdapter.Variant_Addresses.Clear();
             m_VariantAdapter.Num_Commands_p_Variant.Clear();
             m_VariantAdapter.Variant_Data.Clear();
-            var l_Modes = JsonConvert.DeserializeObject<ObservableCollection<RealTimeVariantHelper.Mode>>(SerializedModeData, m_JsonSettings);
+            var l_Modes = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, m_JsonSettings);
             // The first image starts one page boundary up from the start address, plus three
             // pages. For example, with PageSize 32 and a start of 100: ceil(100/32)=4, 4+3=7, and
             // 7*32=224.
@@ -399,7 +395,7 @@ namespace DortaTor.Plugins.Schematics
         {
             string l_SERIALIZED_DRC = Convert.ToString(this.PluginProperties.ToList().Single(i => i.Name == Constants.GUIPropertyNames.ModeData).Value, CultureInfo.CurrentCulture);
             int selectedModeIndex = SelectedModeIndex;
-            ObservableCollection<RealTimeVariantHelper.Mode> modeData = JsonConvert.DeserializeObject<ObservableCollection<RealTimeVariantHelper.Mode>>(l_SERIALIZED_DRC, m_JsonSettings);
+            ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> modeData = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(l_SERIALIZED_DRC, m_JsonSettings);
             // A missing or empty mode list yields null rather than an empty collection, so callers
             // must check for null.
             if (modeData == null || modeData.Count == 0)
@@ -422,12 +418,12 @@ namespace DortaTor.Plugins.Schematics
                     Protocol = EPartProtocol.SPI,
                     RegisterByteLength = sequence.ByteLength,
                     PacketSender = sequence.Sender,
-                    Mode = EPackageMode.WRITE,
-                    DataFormat = EDataFormat.HEX,
-                    PayloadType = EPayloadType.RegisterData,
+                    Mode = EPackageMode.MemWrite,
+                    DataFormat = EDataFormat.Hexadecimal,
+                    PayloadType = EPayloadType.Register,
                     DeviceID = 0,
                     AddressByteLength = 2,
-                    PackSenderType = ESenderType.PARAMETER
+                    PackSenderType = ESenderType.ParamWindow
                 };
                 var dataSplit = sequence.Data.Replace("{ ", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var tmpData in dataSplit)
@@ -458,7 +454,7 @@ namespace DortaTor.Plugins.Schematics
         protected DataResult UpdatePack(DataResult inPack)
         {
             inPack.Properties.Add(Constants.TargetDataProperties.PROP_ISDATAEEPROM, 1);
-            inPack.PayloadType = EPayloadType.RegisterData;
+            inPack.PayloadType = EPayloadType.Register;
             inPack.PacketSender = Uid;
             return inPack;
         }

@@ -149,13 +149,13 @@ namespace DortaTor.Plugins.Schematics
         {
             DortaTor.TypeDefinitions.CodeGenerator.DataResult dbuf = new DortaTor.TypeDefinitions.CodeGenerator.DataResult
             {
-                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.BINARY,
+                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
                 RegisterByteLength = 4,
                 AddressByteLength = 2,
                 Name = name,
                 Address = address,
                 PacketSender = Uid,
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal
             };
             // The bytes are appended to whatever Data already holds, with no clear first.
             for (int i = 0; i < programData.Length; i++)
@@ -169,13 +169,13 @@ namespace DortaTor.Plugins.Schematics
         {
             DortaTor.TypeDefinitions.CodeGenerator.DataResult dbuf = new DortaTor.TypeDefinitions.CodeGenerator.DataResult
             {
-                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.BINARY,
+                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
                 RegisterByteLength = 4,
                 AddressByteLength = 2,
                 Name = name,
                 Address = address,
                 PacketSender = Uid,
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal
             };
             // Clears Data first so the pack holds exactly the bytes of programData.
             dbuf.Data.Clear();
@@ -265,9 +265,9 @@ namespace DortaTor.Plugins.Schematics
             DataResult dataData = new DataResult
             {
                 Name = FrameWork.DataMapName,
-                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.REGISTER,
-                PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.ADDRESS_DATA,
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX,
+                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
+                PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
                 Address = dataAddr,
                 AddressByteLength = 2,
             };
@@ -279,9 +279,9 @@ namespace DortaTor.Plugins.Schematics
             DataResult addrData = new DataResult
             {
                 Name = FrameWork.AddressMapName,
-                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.REGISTER,
-                PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.ADDRESS_DATA,
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX,
+                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
+                PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
                 Address = addrAddr,
                 AddressByteLength = 2,
             };
@@ -299,9 +299,9 @@ namespace DortaTor.Plugins.Schematics
                     DataResult safeload_dataData = new DataResult
                     {
                         Name = Sigma300.Safeload_Algorithm_base.SAFELOAD_PARAM_ADDR,
-                        Mode = DortaTor.TypeDefinitions.Package.EPackageMode.REGISTER,
-                        PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.ADDRESS_DATA,
-                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX,
+                        Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
+                        PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
+                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
                         Address = (uint)FQhXwbVfuX[Sigma300.Safeload_Algorithm_base.SAFELOAD_PARAM_ADDR],
                         AddressByteLength = 2,
                     };
@@ -314,9 +314,9 @@ namespace DortaTor.Plugins.Schematics
                     DataResult safeload_addrData = new DataResult
                     {
                         Name = Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_ADDR,
-                        Mode = DortaTor.TypeDefinitions.Package.EPackageMode.REGISTER,
-                        PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.ADDRESS_DATA,
-                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX,
+                        Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
+                        PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
+                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
                         Address = (uint)FQhXwbVfuX[Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_ADDR],
                         AddressByteLength = 2,
                     };
@@ -327,9 +327,9 @@ namespace DortaTor.Plugins.Schematics
                     DataResult safeload_dataData = new DataResult
                     {
                         Name = Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_DATA,
-                        Mode = DortaTor.TypeDefinitions.Package.EPackageMode.REGISTER,
-                        PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.ADDRESS_DATA,
-                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.HEX,
+                        Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
+                        PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
+                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
                         Address = (uint)FQhXwbVfuX[Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_DATA],
                         AddressByteLength = 2,
                     };

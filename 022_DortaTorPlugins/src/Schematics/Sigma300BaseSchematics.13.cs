@@ -1,11 +1,5 @@
-using DortaTor.Core.Interface;
-using DortaTor.Plugins.Algorithms.Interfaces;
-using DortaTor.Plugins.Parameters.Interfaces;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.HardwareController;
-using DortaTor.TypeDefinitions.Packets.USBPackets;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Project;
 using System;
 using System.Collections.Generic;
 using System.Linq;

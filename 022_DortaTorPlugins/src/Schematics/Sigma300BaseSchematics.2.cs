@@ -196,38 +196,38 @@ namespace DortaTor.Plugins.Schematics
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(311100),
                         Value = false,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(311134),
                         Value = 0,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(311168),
                         Value = global::Resources.EncodedStrings.Get(2104),
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(311190),
                         Value = new global::System.Collections.Generic.List<string>(),
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(311220),
                         Value = new global::System.Collections.Generic.List<string>(),
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(311280),
                         Value = new global::System.Collections.Generic.List<int>(),
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             // Serialises the mode collection while it is still empty, which gives an indented
             // empty JSON array. This must run before the property at 182, which takes this string
@@ -240,66 +240,66 @@ namespace DortaTor.Plugins.Schematics
             // These CreateProperty calls give default values of mixed runtime types, such as int,
             // string, bool and a dictionary. Yet every one is declared as the String property
             // type. 1048576 is 1024 × 1024, and 256 and 10000 are plain defaults.
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311330), 1048576, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311380), global::Resources.EncodedStrings.Get(311426), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311436), 256, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311482), 10000, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311532), 3, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311592), global::Resources.EncodedStrings.Get(311636), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311656), 3, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311722), 0, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311330), 1048576, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311380), global::Resources.EncodedStrings.Get(311426), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311436), 256, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311482), 10000, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311532), 3, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311592), global::Resources.EncodedStrings.Get(311636), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311656), 3, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311722), 0, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
             // This is an empty string literal, not an encoded lookup. It is the only literal
             // default in this list.
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311770), "", global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311830), global::Resources.EncodedStrings.Get(311910), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311928), global::Resources.EncodedStrings.Get(312004), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312028), true, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312102), true, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312176), 0, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311770), "", global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311830), global::Resources.EncodedStrings.Get(311910), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(311928), global::Resources.EncodedStrings.Get(312004), global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312028), true, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312102), true, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312176), 0, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
             // This takes the snapshot string from 166, not the live collection.
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312240), _realTimeVariantModesJson, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312240), _realTimeVariantModesJson, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
             // These two boolean options start false. The neighbouring ones at 179, 180 and 187
             // start true.
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312308), false, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312370), false, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312308), false, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312370), false, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
             // The dictionary object itself is passed, not a copy. Flags added to _optionFlags
             // later are visible through this property's value, and changes made through the
             // property reach the field.
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312434), _optionFlags, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312498), false, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
-            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312552), true, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadWrite));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312434), _optionFlags, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312498), false, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
+            evnt.NewProperties.Add(this.CreateProperty(global::Resources.EncodedStrings.Get(312552), true, global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting));
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         // Each value here is read from its field at this moment. Ints and bools
                         // are copied into the property, and strings cannot change in place. So
                         // later assignments to these fields do not update the published values.
                         Name = global::Resources.EncodedStrings.Get(312632),
                         Value = this._propertyValue01,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312664),
                         Value = this._textSettingD,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312688),
                         Value = this._textSettingB,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312714),
                         Value = this._textSettingC,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312740),
                         Value = this._propertyValue02,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             // This entry and the next are marked ReadOnly. The other hand-built properties leave
             // PropertyUsage at whatever the type defaults to. The CreateProperty entries are all
@@ -307,48 +307,48 @@ namespace DortaTor.Plugins.Schematics
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312766),
                         Value = this._readOnlyText,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
-                        PropertyUsage = global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
             });
             // _settingC is 5 at this point and is published read-only. _settingA, _settingB and
             // _settingD, all 1, are published without a usage setting.
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312804),
                         Value = this._settingC,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
-                        PropertyUsage = global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.ReadOnly,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = global::DortaTor.TypeDefinitions.Plugins.EPropertyUsage.UserSetting,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312830),
                         Value = this._settingA,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312852),
                         Value = this._propertyValue03,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312888),
                         Value = this._settingB,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312918),
                         Value = this._settingD,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(312954),
                         Value = this._textSettingA,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             // From here on each property carries this.Uid as OwnerUid. The earlier hand-built
             // properties, and those after the slot loops from 485 on, do not set it.
@@ -356,106 +356,106 @@ namespace DortaTor.Plugins.Schematics
                         Name = global::Resources.EncodedStrings.Get(312994),
                         OwnerUid = this.Uid,
                         Value = this._optionEnabledA,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313026),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue04,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313062),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue05,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313104),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue06,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313140),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue07,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313176),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue08,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313226),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue09,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313260),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue10,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313308),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue11,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313340),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue12,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313382),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue13,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313406),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue14,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313438),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue15,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313472),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue16,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313506),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue17,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             // Adds one property per slot of pool A. The name is a fixed prefix followed by the
             // slot index, so 48 slots give prefix0 to prefix47. Each starts false, matching the
@@ -467,30 +467,30 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313540) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313560),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue18,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313590),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue19,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313628),
                         OwnerUid = this.Uid,
                         Value = this._propertyValue20,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             // The slot properties for B, C and D follow the same scheme, and each count comes from
             // its pool size. If a size changes, both the usage table and the property list change
@@ -501,8 +501,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313656) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             for (int i = 0; (i < _poolSizeC); i = (i + 1))
@@ -511,8 +511,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313686) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             for (int i = 0; (i < _poolSizeD); i = (i + 1))
@@ -521,8 +521,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313714) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             // There are two loops over _poolSizeE, each with its own name prefix. They line up
@@ -533,8 +533,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313730) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             for (int i = 0; (i < _poolSizeE); i = (i + 1))
@@ -543,8 +543,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313746) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             for (int i = 0; (i < _poolSizeF); i = (i + 1))
@@ -553,8 +553,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313762) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             // The properties for G and H use the same per-slot naming, 20 each. They have no usage
@@ -565,8 +565,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313782) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             for (int i = 0; (i < _poolSizeH); i = (i + 1))
@@ -575,8 +575,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = (global::Resources.EncodedStrings.Get(313794) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
                             OwnerUid = this.Uid,
                             Value = false,
-                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                            PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
             // CoreName was set at 89, before this point, so this property carries that value and
@@ -585,28 +585,28 @@ namespace DortaTor.Plugins.Schematics
                         Name = global::Resources.EncodedStrings.Get(313806),
                         OwnerUid = this.Uid,
                         Value = this.CoreName,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             // These three properties start at 0 and, unlike the ones just before them, carry no
             // OwnerUid.
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313826),
                         Value = 0,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313878),
                         Value = 0,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(313936),
                         Value = 0,
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         // The default Value is the same string as the first entry of ItemSource,
@@ -615,8 +615,8 @@ namespace DortaTor.Plugins.Schematics
                         // that the property already owns.
                         Name = global::Resources.EncodedStrings.Get(313964),
                         Value = global::Resources.EncodedStrings.Get(112),
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                         ItemSource = {
                             global::Resources.EncodedStrings.Get(112),
                             global::Resources.EncodedStrings.Get(134),
@@ -635,8 +635,8 @@ namespace DortaTor.Plugins.Schematics
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(314136),
                         Value = this._textProvider.GetText(global::Resources.EncodedStrings.Get(112)),
-                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.String,
-                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Unknown,
+                        PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
             ((global::DortaTor.TypeDefinitions.Plugins.BasePlugin)this).Configure(this, evnt);
         }

@@ -5,27 +5,12 @@ using System.Collections;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Delegates;
-using DortaTor.TypeDefinitions.Communication;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.FileTransferProtocol;
-using DortaTor.TypeDefinitions.IIOController;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.PowerAgent;
-using DortaTor.TypeDefinitions.SinusoidalExcitation;
 using DortaTor.TypeDefinitions.CodeGenerator;
-using DortaTor.TypeDefinitions.TaskBasedParameterUpdate;
-using DortaTor.TypeDefinitions.TIS;
-using DortaTor.TypeDefinitions.WarningManger;
-using DortaTor.ADAU145XCompiler;
-using DortaTor.BaseAlgorithms;
-using DortaTor.BaseAlgorithms.Algorithms;
-using DortaTor.BaseAlgorithms.Configurations;
-using DortaTor.BaseAlgorithms.Device;
 using System.Globalization;
-using DortaTor.TypeDefinitions.Plugins.PluginServices;
 
 namespace DortaTor.Plugins.Schematics
 {
@@ -144,16 +129,16 @@ namespace DortaTor.Plugins.Schematics
                         // The in-progress event carries this instance's Uid. The completed event
                         // is raised only for IsWndSelected. The IsWndReady branch raises only the
                         // in-progress event.
-                        ApplicationEventArgs myEvent = new ApplicationEventArgs(EApplicationEventType.OperationInProgress, this.Uid);
+                        ApplicationEventArgs myEvent = new ApplicationEventArgs(EApplicationEventType.Default, this.Uid);
                         NotifyApplicationOperationEvent(this, myEvent);
                         UpdateDeviceRegistersForWnd(dataResult);
-                        myEvent = new ApplicationEventArgs(EApplicationEventType.OperationCompleted);
+                        myEvent = new ApplicationEventArgs(EApplicationEventType.Default);
 
                         NotifyApplicationOperationEvent(this, myEvent);
                     }
                     else if (updatedProperty.Name == "IsWndReady")
                     {
-                        ApplicationEventArgs myEvent = new ApplicationEventArgs(EApplicationEventType.OperationInProgress, this.Uid);
+                        ApplicationEventArgs myEvent = new ApplicationEventArgs(EApplicationEventType.Default, this.Uid);
                         NotifyApplicationOperationEvent(this, myEvent);
                         UpdateDeviceRegistersForWnd(dataResult);
                     }
@@ -168,8 +153,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputValuesDM0",
                             OwnerUid = Uid,
                             Value = updatedProperty.Value,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToFrontend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
 
                         this.NotifyPropertyChanged(myargs);
@@ -187,8 +172,8 @@ namespace DortaTor.Plugins.Schematics
                                 Name = "HeapIsUpdated" + args.UpdatedProperties.Single(x => x.Name.Equals("IsAppBinded")).OwnerUid,
                                 OwnerUid = Uid,
                                 Value = _heapUpdatedFlag,
-                                PropertyType = EPluginPropertyType.Register,
-                                UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                                PropertyType = EPluginPropertyType.PluginSpecific,
+                                UpdateDirection = EPropertyUpdateDirection.Samelevel
 
                             }
                         );
@@ -209,8 +194,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "HeapIsUpdatedDM0",
                         OwnerUid = Uid,
                         Value = true,
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
 
                     }
                 );
@@ -224,8 +209,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "MuteIo0DM0State",
                     OwnerUid = Uid,
                     Value = !MuteIo0DM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name == "MuteIo1DM0Request"))
@@ -235,8 +220,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "MuteIo1DM0State",
                     OwnerUid = Uid,
                     Value = !MuteIo1DM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name == "PowerSupplyMuteIo0DM0Request"))
@@ -246,8 +231,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "PowerSupplyMuteIo0DM0State",
                     OwnerUid = Uid,
                     Value = !PowerSupplyMuteIo0DM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name == "PowerSupplyMuteIo1DM0Request"))
@@ -257,8 +242,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "PowerSupplyMuteIo1DM0State",
                     OwnerUid = Uid,
                     Value = !PowerSupplyMuteIo1DM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name == "IsWndVisibleDM0Request"))
@@ -268,8 +253,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "IsWndVisibleDM0State",
                     OwnerUid = Uid,
                     Value = !IsWndVisibleDM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name == "IsSchematicsCompletedDM0Request"))
@@ -279,8 +264,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "IsSchematicsCompletedDM0State",
                     OwnerUid = Uid,
                     Value = !IsSchematicsCompletedDM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -294,8 +279,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "MuteDM0Control",
                     OwnerUid = Uid,
                     Value = MuteDM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name.Equals("MuteIo0DM0")))
@@ -306,8 +291,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "MuteIo0DM0Control",
                     OwnerUid = Uid,
                     Value = MuteIo0DM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name.Equals("MuteIo1DM0")))
@@ -318,8 +303,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "MuteIo1DM0Control",
                     OwnerUid = Uid,
                     Value = MuteIo1DM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name.Equals("PowerSupplyMuteIo0DM0")))
@@ -330,8 +315,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "PowerSupplyMuteIo0DM0Control",
                     OwnerUid = Uid,
                     Value = PowerSupplyMuteIo0DM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name.Equals("PowerSupplyMuteIo1DM0")))
@@ -342,8 +327,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "PowerSupplyMuteIo1DM0Control",
                     OwnerUid = Uid,
                     Value = PowerSupplyMuteIo1DM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name.Equals("IsWndVisibleDM0")))
@@ -354,8 +339,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "IsWndVisibleDM0Control",
                     OwnerUid = Uid,
                     Value = IsWndVisibleDM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             if (args.UpdatedProperties.Any(x => x.Name.Equals("IsSchematicsCompletedDM0")))
@@ -366,8 +351,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "IsSchematicsCompletedDM0Control",
                     OwnerUid = Uid,
                     Value = IsSchematicsCompletedDM0,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -388,8 +373,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputEnableDM0O" + outputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveOutputEnableDM0") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -401,8 +386,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputEnableDM0O" + outputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -416,8 +401,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "OutputEnableDM0Flag" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !OutputEnableDM0[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -425,8 +410,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "OutputEnableDM0Flags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -443,8 +428,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputEnableDM1O" + outputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveOutputEnableDM1") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -456,8 +441,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputEnableDM1O" + outputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -469,8 +454,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "Output" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !OutputEnableDM1[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -478,8 +463,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "OutputEnableDM1Flags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -496,8 +481,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputEnableAuxO" + outputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveOutputEnableAux") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -509,8 +494,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputEnableAuxO" + outputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -522,8 +507,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "Output" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !OutputEnableAux[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -531,8 +516,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "OutputEnableAuxFlags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             #endregion
@@ -551,8 +536,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputSourceDM0OutPin" + outputPinNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveOutputPinDM0") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -564,8 +549,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputSourceDM0OutPin" + outputPinNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -577,8 +562,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "OutPin" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !SelectedOutputPin[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -586,8 +571,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "SelectedOutputPinDM0Flags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -604,8 +589,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputSourceDM1OutPin" + outputPinNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveOutputPinDM1") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -617,8 +602,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputSourceDM1OutPin" + outputPinNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -630,8 +615,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "OutputPin" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !SelectedOutputPinDM1[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -639,8 +624,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "SelectedOutputPinDM1Flags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -657,8 +642,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputSourceAuxOutPin" + outputPinNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveOutputPinAux") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -670,8 +655,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "OutputSourceAuxOutPin" + outputPinNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -683,8 +668,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "OutputPin" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !SelectedOutputPinAux[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -692,8 +677,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "SelectedOutputPinAuxFlags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             #endregion
@@ -712,8 +697,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "InputEnableDM0I" + inputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveInputEnableDM0") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -725,8 +710,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "InputEnableDM0I" + inputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -738,8 +723,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "InputEnableDM0I" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !InputEnableDM0[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -747,8 +732,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "InputEnableDM0Flags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -765,8 +750,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "InputEnableDM1I" + inputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveInputEnableDM1") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -778,8 +763,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "InputEnableDM1I" + inputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -791,8 +776,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "InputEnableDM1I" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !InputEnableDM1[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -800,8 +785,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "InputEnableDM1Flags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -818,8 +803,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "InputEnableAuxI" + inputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = true,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     if (prop.Name.Contains("RemoveInputEnableAux") && prop.OwnerUid != Uid && !string.IsNullOrEmpty((string)prop.Value))
@@ -831,8 +816,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "InputEnableAuxI" + inputEnableNumber.ToString(CultureInfo.CurrentCulture),
                             OwnerUid = Uid,
                             Value = false,
-                            PropertyType = EPluginPropertyType.Parameter,
-                            UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -844,8 +829,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "InputEnableAuxI" + index.ToString(CultureInfo.CurrentCulture),
                         OwnerUid = Uid,
                         Value = !InputEnableAux[index],
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty
@@ -853,8 +838,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "InputEnableAuxFlags",
                     OwnerUid = Uid,
                     Value = flags,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
             #endregion
@@ -867,8 +852,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = args.UpdatedProperties.Single(x => x.Name.Equals("ClipDetectionFD")).Name,
                     Value = args.UpdatedProperties.Single(x => x.Name.Equals("ClipDetectionFD")).Value,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = Uid
                 });
             }
@@ -878,8 +863,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = args.UpdatedProperties.Single(x => x.Name.Equals("ClipDetectionREO")).Name,
                     Value = args.UpdatedProperties.Single(x => x.Name.Equals("ClipDetectionREO")).Value,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = Uid
                 });
             }
@@ -889,8 +874,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = args.UpdatedProperties.Single(x => x.Name.Equals("IsClipDetected")).Name,
                     Value = args.UpdatedProperties.Single(x => x.Name.Equals("IsClipDetected")).Value,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = Uid
                 });
             }
@@ -914,16 +899,16 @@ namespace DortaTor.Plugins.Schematics
                         {
                             Name = "InstanceIndexDM0",
                             Value = _instanceIndicesDM0[ownerUid],
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
                             OwnerUid = ownerUid
                         });
                         monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                         {
                             Name = "InstanceCountDM0",
                             Value = _instanceIndicesDM0.Count,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
                             OwnerUid = ownerUid
                         });
                     }
@@ -946,16 +931,16 @@ namespace DortaTor.Plugins.Schematics
                         {
                             Name = "InstanceIndexDM1",
                             Value = _instanceIndicesDM1[ownerUid],
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
                             OwnerUid = ownerUid
                         });
                         monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                         {
                             Name = "InstanceCountDM1",
                             Value = _instanceIndicesDM1.Count,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
                             OwnerUid = ownerUid
                         });
                     }
@@ -972,8 +957,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = args.UpdatedProperties.Single(x => x.Name.Equals("OutputLevelInfoDM0Verbose")).Name,
                     Value = args.UpdatedProperties.Single(x => x.Name.Equals("OutputLevelInfoDM0Verbose")).Value,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = Uid
                 });
             }
@@ -983,8 +968,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = args.UpdatedProperties.Single(x => x.Name.Equals("OutputLevelInfoDM1Verbose")).Name,
                     Value = args.UpdatedProperties.Single(x => x.Name.Equals("OutputLevelInfoDM1Verbose")).Value,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = Uid
                 });
             }
@@ -1049,8 +1034,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = "AvailableDelay",
                     Value = maxDelay,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = ownerUid
                 });
             }
@@ -1098,8 +1083,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = "AvailableDelay",
                     Value = maxDelay,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     OwnerUid = ownerUid
                 });
             }
@@ -1113,8 +1098,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "CoreNameControl",
                     OwnerUid = Uid,
                     Value = selectedCoreName,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 RefreshCoreName();
             }
@@ -1174,8 +1159,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "AllocatedChannels" + ownerUid,
                             Value = releasedChannels,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                     else
@@ -1204,8 +1189,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "AllocatedChannels" + ownerUid,
                         Value = newChannels,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
             }
@@ -1220,8 +1205,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = "TotalChannelCount",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     Value = totalChannelCount
                 });
             }
@@ -1251,16 +1236,16 @@ namespace DortaTor.Plugins.Schematics
                             Name = "SlotCount",
                             OwnerUid = Uid,
                             Value = _slotAssignments.Count,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                         monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                         {
                             Name = "SlotIndex" + ownerUid,
                             OwnerUid = Uid,
                             Value = freeSlot,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -1275,8 +1260,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "SlotCount",
                             OwnerUid = Uid,
                             Value = _slotAssignments.Count,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                         // Iterates over a copy because entries are removed and re-added inside the
                         // loop. Every slot above the released one moves down by one, so the slot
@@ -1295,8 +1280,8 @@ namespace DortaTor.Plugins.Schematics
                                     Name = "SlotIndex" + slot.Key,
                                     OwnerUid = Uid,
                                     Value = newSlot,
-                                    PropertyType = EPluginPropertyType.Register,
-                                    UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                                 });
                             }
                         }
@@ -1327,8 +1312,8 @@ namespace DortaTor.Plugins.Schematics
                             Name = "SlotIndex" + ownerSlot.Key,
                             OwnerUid = Uid,
                             Value = occupiedSlot.Value,
-                            PropertyType = EPluginPropertyType.Register,
-                            UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel
                         });
                     }
                 }
@@ -1362,8 +1347,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "OutputNameControl",
                     OwnerUid = Uid,
                     Value = outputText,
-                    PropertyType = EPluginPropertyType.Parameter,
-                    UpdateDirection = EPropertyUpdateDirection.FrontendToBackend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 // The same collection is notified a second time, so any entries already sent at
                 // the earlier notification are sent again together with the output name.
@@ -1459,16 +1444,16 @@ namespace DortaTor.Plugins.Schematics
                     Name = "SoftMute3DM0State",
                     OwnerUid = Uid,
                     Value = SoftMute3DM0,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToFrontend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 tempDeletedProperties.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = "PowerOnDM1State",
                     OwnerUid = Uid,
                     Value = PowerOnDM1,
-                    PropertyType = EPluginPropertyType.Register,
-                    UpdateDirection = EPropertyUpdateDirection.BackendToFrontend
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 this.NotifyPropertyChanged(tempDeletedProperties);
             }
@@ -1485,8 +1470,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "FixedAddressTable",
                         Value = val,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 if ((object)DM1TargetPack != null)
@@ -1496,8 +1481,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = "DM1TargetPackAddress",
                         Value = DM1TargetPack.Address,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Register,
-                        UpdateDirection = EPropertyUpdateDirection.BackendToBackend
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
                 // This notification also resends everything already collected in this call.

@@ -1,4 +1,3 @@
-using DortaTor.LogTracing;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.Plugins.Cores.Sigma300;
 using DortaTor.TypeDefinitions;
@@ -176,12 +175,12 @@ namespace DortaTor.Plugins.Schematics
 
             // These event types skip the full build and return m_result as left by
             // PluginSpecialCompile. That result is not recreated on this path.
-            if (projectInfo.EventType == EApplicationEventType.CompileCachedPlugin ||
-                projectInfo.EventType == EApplicationEventType.GetAlgorithmSettingsInterface ||
-                projectInfo.EventType == EApplicationEventType.GetProgramSnippet ||
-                projectInfo.EventType == EApplicationEventType.GetAlgorithmSettingsStrings ||
-                projectInfo.EventType == EApplicationEventType.GetParamTable ||
-                projectInfo.EventType == EApplicationEventType.GetAssemblyLines)
+            if (projectInfo.EventType == EApplicationEventType.Link ||
+                projectInfo.EventType == EApplicationEventType.Default ||
+                projectInfo.EventType == EApplicationEventType.Default ||
+                projectInfo.EventType == EApplicationEventType.Default ||
+                projectInfo.EventType == EApplicationEventType.Default ||
+                projectInfo.EventType == EApplicationEventType.Default)
             {
                 PluginSpecialCompile(algorithms, algorithmMap, links, memoryMap, isCleanBuild, projectInfo, null);
                 return m_result;
@@ -409,7 +408,7 @@ namespace DortaTor.Plugins.Schematics
             // bits.
             SamplesInstructions = -SamplesInstructions;
             P2VoidInstructions = ((int)SamplesInstructions).ToString("x");
-            pluginPropertyChangedEvt.UpdatedProperties.Add(new PluginProperty() { Name = "Advanced Proc Size", Value = P2VoidInstructions, PropertyType = EPluginPropertyType.System, UpdateDirection = EPropertyUpdateDirection.Local });
+            pluginPropertyChangedEvt.UpdatedProperties.Add(new PluginProperty() { Name = "Advanced Proc Size", Value = P2VoidInstructions, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             SamplesInstructions = 0;
             // The sum starts at word index MemAlloc.StackSize, so the words before it in DM0 are
@@ -421,7 +420,7 @@ namespace DortaTor.Plugins.Schematics
             }
             SamplesInstructions = -SamplesInstructions;
             P1VoidInstructions = ((int)SamplesInstructions).ToString("x");
-            pluginPropertyChangedEvt.UpdatedProperties.Add(new PluginProperty() { Name = "Core Proc Size", Value = P1VoidInstructions, PropertyType = EPluginPropertyType.System, UpdateDirection = EPropertyUpdateDirection.Local });
+            pluginPropertyChangedEvt.UpdatedProperties.Add(new PluginProperty() { Name = "Core Proc Size", Value = P1VoidInstructions, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             SamplesInstructions = 0;
             // If DM1 holds no data, the sum stays zero and "Stack Size" is shown as "0".
@@ -435,7 +434,7 @@ namespace DortaTor.Plugins.Schematics
                 SamplesInstructions = -SamplesInstructions;
             }
             P1StackSize = ((int)SamplesInstructions).ToString("x");
-            pluginPropertyChangedEvt.UpdatedProperties.Add(new PluginProperty() { Name = "Stack Size", Value = P1StackSize, PropertyType = EPluginPropertyType.System, UpdateDirection = EPropertyUpdateDirection.Local });
+            pluginPropertyChangedEvt.UpdatedProperties.Add(new PluginProperty() { Name = "Stack Size", Value = P1StackSize, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             // All three sizes are sent together in one property-changed notification, after every
             // sum has been computed.
@@ -490,8 +489,8 @@ namespace DortaTor.Plugins.Schematics
                             Address = address,
                             PacketSender = rwp.ModuleId,
                             Mode = rwp.Mode,
-                            PayloadType = EPayloadType.DATA,
-                            DataFormat = (rwp.DataFormat == EDataFormat.Fractional) ? EDataFormat.Q5_28 : rwp.DataFormat, //Return Q5_28 instead of fractional (backwards compatibility)
+                            PayloadType = EPayloadType.Data,
+                            DataFormat = (rwp.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint5d27 : rwp.DataFormat, //Return Q5_28 instead of fractional (backwards compatibility)
                             RegisterByteLength = 4,
                             AddressByteLength = 2
                         };
@@ -510,8 +509,8 @@ namespace DortaTor.Plugins.Schematics
                                     Address = addr,
                                     PacketSender = wp.ModuleId,
                                     Mode = wp.Mode,
-                                    PayloadType = EPayloadType.DATA,
-                                    DataFormat = (wp.DataFormat == EDataFormat.Fractional) ? EDataFormat.Q5_28 : wp.DataFormat, //Return Q5_28 instead of fractional (backwards compatibility)
+                                    PayloadType = EPayloadType.Data,
+                                    DataFormat = (wp.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint5d27 : wp.DataFormat, //Return Q5_28 instead of fractional (backwards compatibility)
                                     RegisterByteLength = 4,
                                     AddressByteLength = 2
                                 };
@@ -542,8 +541,8 @@ namespace DortaTor.Plugins.Schematics
                     Address = address,
                     PacketSender = rwp.ModuleId,
                     Mode = rwp.Mode,
-                    PayloadType = EPayloadType.DATA,
-                    DataFormat = (rwp.DataFormat == EDataFormat.Fractional) ? EDataFormat.Q5_28 : rwp.DataFormat, //Return Q5_28 instead of fractional (backwards compatibility)
+                    PayloadType = EPayloadType.Data,
+                    DataFormat = (rwp.DataFormat == EDataFormat.TargetDefined) ? EDataFormat.FixPoint5d27 : rwp.DataFormat, //Return Q5_28 instead of fractional (backwards compatibility)
                     RegisterByteLength = 4,
                     AddressByteLength = 2
                 };
@@ -611,8 +610,8 @@ namespace DortaTor.Plugins.Schematics
             // The read-write table is always reported empty here.
             rwMap.DSPParameterTableCollection["ReadWrite"] = ReadMap;
 
-            rwMap.DataFormats.Add(EDataFormat.Q5_28);
-            rwMap.DataFormats.Add(EDataFormat.Q1_31);
+            rwMap.DataFormats.Add(EDataFormat.FixPoint5d27);
+            rwMap.DataFormats.Add(EDataFormat.FixPoint1d31);
 
             ParamDetailsEventHandler(this, new ParamEventArgs(Uid, rwMap, true));
             return tuneData;

@@ -37,14 +37,14 @@ namespace DortaTor.Plugins.Schematics
                 var packMem0 = new DataResult
                 {
                     Name = "EEPROM",
-                    Mode = EPackageMode.Read,
+                    Mode = EPackageMode.ReadRequest,
                     DataFormat = EDataFormat.Integer32,
                     Data = {0x00, 0xFF}
                 };
                 var packMem1 = new DataResult
                 {
                     Name = "EEPROM",
-                    Mode = EPackageMode.Read,
+                    Mode = EPackageMode.ReadRequest,
                     DataFormat = EDataFormat.Integer32,
                     Data = {0x00, 0xFF}
                 };
@@ -54,14 +54,14 @@ namespace DortaTor.Plugins.Schematics
                 var EEPROMPack = new DataResult
                 {
                     Name = "EEPROM",
-                    Mode = EPackageMode.Read,
+                    Mode = EPackageMode.ReadRequest,
                     DataFormat = EDataFormat.Integer32,
                     Data = {0x00, 0xFF}
                 };
                 var tempPack = new DataResult
                 {
                     Name = "EEPROM",
-                    Mode = EPackageMode.Read,
+                    Mode = EPackageMode.ReadRequest,
                     DataFormat = EDataFormat.Integer32,
                     Data = {0x00, 0xFF}
                 };
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Schematics
                         Values = val2,
                         ModuleId = Uid,
                         DataFormat = EDataFormat.Integer32,
-                        Mode = EPackageMode.Write,
+                        Mode = EPackageMode.MemWrite,
                         SkipCaptureDisplay = false
                     }
                 };
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Schematics
                 // The compile runs with the event type forced to Bypassed. Because projectInfo is
                 // the same object as YtjXICehMa, the original type is saved first and put back
                 // afterwards.
-                schematicCompileData.EventType = EApplicationEventType.Bypassed;
+                schematicCompileData.EventType = EApplicationEventType.Default;
                 uHm2xbNa6L = Compile(inputs, identifiers, connections, extraData, allowReplacePins,
                     schematicCompileData);
 
@@ -144,8 +144,8 @@ namespace DortaTor.Plugins.Schematics
 
                 // For EEPROM update and read-back, assembly is skipped and the result from Compile
                 // is returned as-is.
-                if (applicationEventType != EApplicationEventType.UpdateEEPROM &&
-                    applicationEventType != EApplicationEventType.ReadBackEEPROM)
+                if (applicationEventType != EApplicationEventType.WriteE2PROM &&
+                    applicationEventType != EApplicationEventType.GetEEPROMProgramDataDetails)
                 {
                     uHm2xbNa6L = assembleSchematic(inputs, applicationEventType, AX82Sd7HtV, serializedModuleData);
                 }
@@ -182,8 +182,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "CodeAndData",
                     Value = codeAndData,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.CompileInfo,
-                    UpdateDirection = EPropertyUpdateDirection.OutOfSchematic
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             NotifyPropertyChanged(pluginPropertyChangedEventArgs);
         }
@@ -346,8 +346,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = "EEPROMSize",
                     Value = memorySpaceSize,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.CompileInfo,
-                    UpdateDirection = EPropertyUpdateDirection.InAndOutOfSchematic
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             NotifyPropertyChanged(pluginPropertyChangedEventArgs);
 
@@ -571,7 +571,7 @@ namespace DortaTor.Plugins.Schematics
                         PluginProperties.ToList().Single(c => c.Name == Resources.hardwareMode).Value,
                         CultureInfo.CurrentCulture);
 
-                if (eventType == EApplicationEventType.RenderProject)
+                if (eventType == EApplicationEventType.Link)
                 {
                     if (UfR2hUMHYr != null)
                     {
@@ -594,7 +594,7 @@ namespace DortaTor.Plugins.Schematics
                         }
                     }
                 }
-                else if (eventType == EApplicationEventType.DownloadProject)
+                else if (eventType == EApplicationEventType.LinkCompileDownload)
                 {
                     if (!string.IsNullOrEmpty(serializedModuleData))
                     {
@@ -614,15 +614,15 @@ namespace DortaTor.Plugins.Schematics
 
                 createAndAddBinDataOutputFile(assemblyData);
                 _configurePortSettings(assemblyData);
-                if (eventType == EApplicationEventType.RenderProject)
+                if (eventType == EApplicationEventType.Link)
                 {
                     createAndAddEncryptedFile(assemblyData);
                 }
-                else if (eventType == EApplicationEventType.DownloadProject)
+                else if (eventType == EApplicationEventType.LinkCompileDownload)
                 {
                     createAndAddCspDataFile(assemblyData);
                 }
-                else if (eventType == EApplicationEventType.BuildProject)
+                else if (eventType == EApplicationEventType.SelfBootCompile)
                 {
                     createAndAddStpFile(assemblyData);
                 }

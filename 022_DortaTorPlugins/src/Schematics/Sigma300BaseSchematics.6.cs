@@ -4,24 +4,15 @@ using System.Linq;
 using System.Text;
 
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Log;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.DspAction;
-using DortaTor.TypeDefinitions.DspDatasheet;
-using DortaTor.TypeDefinitions.DspErrorCode;
-using DortaTor.TypeDefinitions.DspRegister;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
-using DortaTor.TypeDefinitions.ErrorDetection;
-using DortaTor.TypeDefinitions.Exceptions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.Plugins;
-using DortaTor.Plugins.Cores.SigmaStudioFW;
 using DortaTor.Plugins.Cores.Sigma300;
 
 using Newtonsoft.Json;
-using RALDAREN.ADAU145x.Compiler.TargetModel.Operations;
 using System.Runtime.CompilerServices;
 
 namespace DortaTor.Plugins.Schematics
@@ -54,9 +45,9 @@ namespace DortaTor.Plugins.Schematics
                     Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317450) + i.Name + (i.Values.Count > t ? Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(310192) + by.ToString() + Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317482) : "") + Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317488),
                     Address = x,
                     PacketSender = i.PacketSender,
-                    Mode = EPackageMode.SIGMA300_WRITE,
-                    PayloadType = EPayloadType.PAYLOAD_EXTERNAL,
-                    DataFormat = i.DataFormat == EDataFormat.NONE ? EDataFormat.FIXED_8_24 : i.DataFormat,
+                    Mode = EPackageMode.MemWrite,
+                    PayloadType = EPayloadType.ProtocolWrapped,
+                    DataFormat = i.DataFormat == EDataFormat.TargetDefined ? EDataFormat.FixPoint8d24 : i.DataFormat,
                     RegisterByteLength = 4,
                     AddressByteLength = 2
                 };
@@ -79,9 +70,9 @@ namespace DortaTor.Plugins.Schematics
                     Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317494) + i.Name + (i.Values.Count > t ? Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(310192) + by.ToString() + Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317482) : "") + Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317488),
                     Address = @as,
                     PacketSender = i.PacketSender,
-                    Mode = EPackageMode.SIGMA300_WRITE,
-                    PayloadType = EPayloadType.PAYLOAD_EXTERNAL,
-                    DataFormat = EDataFormat.INTEGER_32,
+                    Mode = EPackageMode.MemWrite,
+                    PayloadType = EPayloadType.ProtocolWrapped,
+                    DataFormat = EDataFormat.Integer32,
                     RegisterByteLength = 4,
                     AddressByteLength = 2
                 };
@@ -109,8 +100,8 @@ namespace DortaTor.Plugins.Schematics
                      DataResult x = new DataResult()
                     {
                         Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308674),
-                        Mode = EPackageMode.SIGMA300_DEBUG_SCLK_MODE,
-                        DataFormat = EDataFormat.PACKET,
+                        Mode = EPackageMode.MemWrite,
+                        DataFormat = EDataFormat.TargetDefined,
                     };
                     x.Data.Add(4);
                     x.Data.Add(255);
@@ -132,8 +123,8 @@ namespace DortaTor.Plugins.Schematics
                  DataResult @as = new DataResult()
                 {
                     Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308674),
-                    Mode = EPackageMode.SIGMA300_DEBUG_SCLK_MODE,
-                    DataFormat = EDataFormat.PACKET
+                    Mode = EPackageMode.MemWrite,
+                    DataFormat = EDataFormat.TargetDefined
                 };
                 @as.Data.Add(0);
                 @as.Data.Add(47);
@@ -150,8 +141,8 @@ namespace DortaTor.Plugins.Schematics
                  DataResult s = new DataResult()
                 {
                     Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308674),
-                    Mode = EPackageMode.SIGMA300_DEBUG_SCLK_MODE,
-                    DataFormat = EDataFormat.PACKET
+                    Mode = EPackageMode.MemWrite,
+                    DataFormat = EDataFormat.TargetDefined
                 };
                 s.Data.Add(4);
                 s.Data.Add(255);
@@ -186,8 +177,8 @@ namespace DortaTor.Plugins.Schematics
             DataResult jo = new DataResult()
             {
                 Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308674),
-                Mode = EPackageMode.SIGMA300_DEBUG_SCLK_MODE,
-                DataFormat = EDataFormat.PACKET
+                Mode = EPackageMode.MemWrite,
+                DataFormat = EDataFormat.TargetDefined
             };
             jo.Data.Add(4);
             jo.Data.Add(255);
@@ -197,8 +188,8 @@ namespace DortaTor.Plugins.Schematics
             DataResult jp = new DataResult()
             {
                 Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308674),
-                Mode = EPackageMode.SIGMA300_DEBUG_SCLK_MODE,
-                DataFormat = EDataFormat.PACKET
+                Mode = EPackageMode.MemWrite,
+                DataFormat = EDataFormat.TargetDefined
             };
             jp.Data.Add(4);
             jp.Data.Add(255);
@@ -247,8 +238,8 @@ namespace DortaTor.Plugins.Schematics
              DataResult kc = new DataResult()
             {
                 Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308674),
-                Mode = EPackageMode.SIGMA300_DEBUG_SCLK_MODE,
-                DataFormat = EDataFormat.PACKET
+                Mode = EPackageMode.MemWrite,
+                DataFormat = EDataFormat.TargetDefined
             };
             kc.Data.Add(4);
             kc.Data.Add(255);
@@ -266,13 +257,13 @@ namespace DortaTor.Plugins.Schematics
             byte[] t = BitConverter.GetBytes(k).Reverse().ToArray();
              DataResult x = new DataResult()
             {
-                Mode = EPackageMode.SIGMA300_WRITE,
+                Mode = EPackageMode.MemWrite,
                 RegisterByteLength = 4,
                 AddressByteLength = 2,
                 Name = i,
                 Address = (uint)ParameterAddresses[i],
                 PacketSender = base.Uid,
-                DataFormat = EDataFormat.PACKET
+                DataFormat = EDataFormat.TargetDefined
             };
             for (int @as = 0; @as < t.Length; @as++)
             {

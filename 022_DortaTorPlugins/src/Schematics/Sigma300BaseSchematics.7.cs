@@ -343,8 +343,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = "FIXED_ADDRESS_TABLE",
                     Value = updatedDict,
-                    PropertyType = EPluginPropertyType.LINE,
-                    UpdateDirection = EPropertyUpdateDirection.GUI_TO_PLUGIN
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 this.NotifyPropertyChanged(args);
@@ -356,8 +356,8 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = "FIXED_ADDRESS_TABLE",
                     Value = updatedDict,
-                    PropertyType = EPluginPropertyType.BLOB,
-                    UpdateDirection = EPropertyUpdateDirection.PLUGIN_ONLY
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 this.NotifyPropertyChanged(args);
@@ -371,7 +371,7 @@ namespace DortaTor.Plugins.Schematics
             // Send notification to Core
             if (JUZ2icwPYv || dsO2RdiLKk || (b9mXZQaCQP != null && Ev72oalNtZ))
             {
-                NotifyApplicationOperationEvent(new ApplicationEventArgs(EApplicationEventType.APPLICATION_COMPILE));
+                NotifyApplicationOperationEvent(new ApplicationEventArgs(EApplicationEventType.Link));
             }
         }
 
@@ -460,8 +460,8 @@ namespace DortaTor.Plugins.Schematics
             {
                 Name = "SHOW_MIPS",
                 Value = umZ28kfmhf,
-                PropertyType = EPluginPropertyType.LINE,
-                UpdateDirection = EPropertyUpdateDirection.GUI_TO_PLUGIN
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             if (umZ28kfmhf)
@@ -473,16 +473,16 @@ namespace DortaTor.Plugins.Schematics
                 {
                     Name = "PLUGIN_MIPS",
                     Value = max_cycles.ToString(),
-                    PropertyType = EPluginPropertyType.LINE,
-                    UpdateDirection = EPropertyUpdateDirection.GUI_TO_PLUGIN
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
                 args.UpdatedProperties.Add(new PluginProperty
                 {
                     Name = "PLUGIN_MIPS_FRAMEWORK",
                     Value = x1LXqBxBfl.FrameworkList,
-                    PropertyType = EPluginPropertyType.LINE,
-                    UpdateDirection = EPropertyUpdateDirection.GUI_TO_PLUGIN
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 

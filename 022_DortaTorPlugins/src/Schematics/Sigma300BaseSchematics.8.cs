@@ -281,9 +281,9 @@ datastartAddrProp.Value = iYYXWU15qR;
 }
 
 PluginPropertyChangedEventArgs ppChanged = new PluginPropertyChangedEventArgs();
-ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826), OwnerUid = Uid, Value = dAddress, PropertyType = EPluginPropertyType.PREDEFINED, UpdateDirection = EPropertyUpdateDirection.DSPUPDATE });
-ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878), OwnerUid = Uid, Value = pAddress, PropertyType = EPluginPropertyType.PREDEFINED, UpdateDirection = EPropertyUpdateDirection.DSPUPDATE });
-ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936), OwnerUid = Uid, Value = iYYXWU15qR, PropertyType = EPluginPropertyType.PREDEFINED, UpdateDirection = EPropertyUpdateDirection.DSPUPDATE });
+ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826), OwnerUid = Uid, Value = dAddress, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878), OwnerUid = Uid, Value = pAddress, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936), OwnerUid = Uid, Value = iYYXWU15qR, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 if (ppChanged.UpdatedProperties.Any())
 {
 NotifyPropertyChanged(ppChanged);
@@ -353,8 +353,8 @@ SetAllAlgorithmMemory(TYCXKYhC0V.DM1AllocList, algoToCompile, MEM.DM1, heap1Buff
 debugInformation.DSPParameterTableCollection[Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(84)] = heap0_debugInformation;
 debugInformation.DSPParameterTableCollection[Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(94)] = heap1_debugInformation;
 
-debugInformation.DataFormats.Add(EDataFormat.FIXPT);
-debugInformation.DataFormats.Add(EDataFormat.FLOAT_32BIT);
+debugInformation.DataFormats.Add(EDataFormat.TargetDefined);
+debugInformation.DataFormats.Add(EDataFormat.SinglePrecisionFloat);
 rLeX1YEVOU.Values = heap0Buffer;
 FCRXNdrLKc.Values = heap1Buffer;
 // The package starts at the lowest address in the sorted table; First throws when a heap produced

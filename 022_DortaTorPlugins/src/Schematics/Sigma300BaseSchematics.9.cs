@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.Schematics
         /// <returns>byte array of 4 length.</returns>
         private byte[] Get4ByteValue(TypeDefinitions.Parameters.IParameter parameter)
         {
-            var data = TypeDefinitions.Parameters.ParameterConvert.GetBytes(parameter, DortaTor.TypeDefinitions.Data.EDataFormat.Fract8_24).ToArray();
+            var data = TypeDefinitions.Parameters.ParameterConvert.GetBytes(parameter, DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24).ToArray();
             return data;
         }
 
@@ -386,8 +386,8 @@ namespace DortaTor.Plugins.Schematics
                         Name = TypeDefinitions.Properties.IUSchematicProperties.SystemRegAutoReadConfig,
                         Value = SysRegStart,
                         OwnerUid = Uid,
-                        PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.Internal,
-                        UpdateDirection = TypeDefinitions.Plugins.EPropertyUpdateDirection.Outgoing
+                        PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = TypeDefinitions.Plugins.EPropertyUpdateDirection.SamelevelOutput
                     });
                 // push to app framework
                 base.NotifyPropertyChanged(pluginPropChanged);
@@ -467,8 +467,8 @@ namespace DortaTor.Plugins.Schematics
                     Name = CoreConstants.DYNAMIC_PARAM_PARAM_PREFIX + i.ToString(),
                     ModuleId = CoreConstants.APP_FW_MODULEID,
                     Address = dm1,
-                    Mode = DortaTor.TypeDefinitions.Package.EPackageMode.Write,
-                    DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Fract8_24,
+                    Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
+                    DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24,
                 });
                 addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address + i, Sigma300.MEM.MemDM1);
                 // Add throws if the map already holds these names, so this must run once per fresh
@@ -484,8 +484,8 @@ namespace DortaTor.Plugins.Schematics
                 Name = CoreConstants.DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT,
                 ModuleId = CoreConstants.APP_FW_MODULEID,
                 Address = dm1address,
-                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.Write,
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Fract8_24,
+                Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24,
             });
             addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address, Sigma300.MEM.MemDM1);
             AddressMap.Add(CoreConstants.DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT, addr);

@@ -4,28 +4,16 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using DortaTor.Plugins.Algorithms.MasterControlPort;
-using DortaTor.Plugins.Algorithms.SlewMux;
 using DortaTor.Plugins.Cores.Sigma300;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
-using DortaTor.TypeDefinitions.DataAccess;
-using DortaTor.TypeDefinitions.Hardware;
-using DortaTor.TypeDefinitions.Helper;
 using DortaTor.TypeDefinitions.Modules;
 using DortaTor.TypeDefinitions.Package;
-using DortaTor.TypeDefinitions.TypeDefinitions;
-using AudioChannels.Plugins.Channels;
-using BaseAlgorithms.Plugins.Algorithms.OutputChannel;
-using BaseAlgorithms.Plugins.Bridges;
-using BaseAlgorithms.Plugins.Bridges.Slew;
 using Newtonsoft.Json;
-using ADAU145XCompiler;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Project;
-using BaseAlgorithms.Properties;
 using Sigma300;
 
 namespace DortaTor.Plugins.Schematics
@@ -114,7 +102,7 @@ namespace DortaTor.Plugins.Schematics
 
 		public MemoryField SafeLoadAddressRegs;
 
-		private ObservableCollection<RealTimeVariantHelper.Mode> rtAfterSafeLoadRange;
+		private ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> rtAfterSafeLoadRange;
 
 		private string newOperationRateTextFnc;
 

@@ -1,5 +1,4 @@
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.Helpers;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;

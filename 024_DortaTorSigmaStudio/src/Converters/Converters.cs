@@ -25,16 +25,16 @@ namespace DortaTor.SigmaStudio.Converters
             // returned.
             if (viewType == "Binary")
             {
-                if (result.Any(t => t.PayloadType == EPayloadType.Module))
+                if (result.Any(t => t.PayloadType == EPayloadType.Data))
                 {
-                    return result.Where(t => t.PayloadType == EPayloadType.Module);
+                    return result.Where(t => t.PayloadType == EPayloadType.Data);
                 }
             }
             else if (viewType == "ASCII")
             {
-                if (result.Any(t => t.PayloadType == EPayloadType.Value))
+                if (result.Any(t => t.PayloadType == EPayloadType.Data))
                 {
-                    return result.Where(t => t.PayloadType == EPayloadType.Value);
+                    return result.Where(t => t.PayloadType == EPayloadType.Data);
                 }
             }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using DortaTor.SigmaStudio;
 using Thrift;
-using Thrift.Collections;
 using System.Xml.Serialization;
 using Thrift.Protocol;
 using Thrift.Transport;

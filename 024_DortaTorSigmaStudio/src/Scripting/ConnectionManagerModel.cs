@@ -1,4 +1,3 @@
-using SigmaStudioFE.ViewModel.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Windows;
 using Thrift;
 using Thrift.Protocol;
 using Thrift.Transport;
-using SigmaStudioFW.Model.Ipc;
 
 namespace DortaTor.SigmaStudio.Scripting
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Linq;
 using Thrift;
-using Thrift.Collections;
 using System.Xml.Serialization;
 using Thrift.Protocol;
 using Thrift.Transport;

@@ -1,7 +1,7 @@
 namespace DortaTor.SigmaStudio.Scripting
 {
     using DortaTor.Components.Sdk;
-    using DortaTor.SigmaStudio.ViewModel;
+    using DortaTor.Components.ComponentManager;
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.Data;
     using DortaTor.TypeDefinitions.Dom.SsprjDom;
@@ -48,8 +48,8 @@ namespace DortaTor.SigmaStudio.Scripting
 
             // Both services are resolved once at construction; every call on this handler shares
             // the same facade and plugin manager.
-            this.sdkfacade = ViewModelGlobals.Manager.Create<ISdkFacade>();
-            this.pluginManager = ViewModelGlobals.Manager.Create<DortaTor.TypeDefinitions.Components.IPluginManager>();
+            this.sdkfacade = ManagerInstance.Instance.Create<ISdkFacade>();
+            this.pluginManager = ManagerInstance.Instance.Create<DortaTor.TypeDefinitions.Components.IPluginManager>();
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace DortaTor.SigmaStudio.Scripting
                             Name = "Address",
                             Value = 1,
                             ModuleId = elementUid,
-                            Mode = EPackageMode.Standard,
+                            Mode = EPackageMode.MemWrite,
                         },
                     };
                     // SPI interfaces also carry a direct-mode data word at offset 0, so the
@@ -616,9 +616,9 @@ namespace DortaTor.SigmaStudio.Scripting
                             Value = 0,
                             ModuleId = elementUid,
                             Offset = 0,
-                            Mode = EPackageMode.Direct,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Interface",
-                            DataFormat = EDataFormat.Integer,
+                            DataFormat = EDataFormat.Integer32,
                         });
                         (parameters.First(t => t.Name == "Address") as NumericParameter).Offset = 1;
                     }
@@ -989,7 +989,7 @@ namespace DortaTor.SigmaStudio.Scripting
             {
                 // Timer marks this as a non-interactive trigger; the facade's boolean result
                 // becomes the reported outcome directly.
-                result = this.sdkfacade.LinkCompileConnect(EApplicationEventType.Timer, null);
+                result = this.sdkfacade.LinkCompileConnect(EApplicationEventType.Default, null);
                 if (result)
                 {
                     SSPResultMSG.Add(SRT + " Project Linked, Compiled, Connected in SSP Successfully");
@@ -1030,7 +1030,7 @@ namespace DortaTor.SigmaStudio.Scripting
             {
                 // The first argument is true and the remaining optional inputs are null, with
                 // Timer as the event type, matching the LinkCompileConnect call.
-                result = this.sdkfacade.LinkCompileDownload(true, null, EApplicationEventType.Timer, null);
+                result = this.sdkfacade.LinkCompileDownload(true, null, EApplicationEventType.Default, null);
                 if (result)
                 {
                     SSPResultMSG.Add(SRT + " Project Linked, Compiled, Downloaded in SSP Successfully");

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Thrift;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 
@@ -23,11 +22,11 @@ namespace DortaTor.SigmaStudio.Scripting {
 			{
 				get
 				{
-					return soRKjsnI3WD;
+					return _success;
 				}
 				set
 				{
-					soRKjsnI3WD = value;
+					_success = value;
 					// Assigning through the property marks the field present even when the value
 					// is null; only the null check in Write keeps such a value off the wire.
 					this.__isset.success = true;

@@ -57,6 +57,9 @@ namespace DortaTor.SigmaStudio.ViewModel
         ShowProgressBar,
         HideProgressBar,
         ItemClicked,
+        BuildComplete,
+        FrequencyResponse,
+        SearchShape
 
     }
 }

@@ -1,5 +1,3 @@
-using DortaTor.SigmaStudio.Communication;
-using DortaTor.SigmaStudio.Controls;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
@@ -235,7 +233,7 @@ namespace DortaTor.SigmaStudio.ViewModel
             var _eventArgs = new PluginPropertyChangedEventArgs();
             // Only packets in Write mode become updates, and their sender is taken as the owner.
             // When a batch has no writes, the args that come back are empty.
-            foreach (var packet in e.Packets.Where((t)=>t.Mode == EPackageMode.Write))
+            foreach (var packet in e.Packets.Where((t)=>t.Mode == EPackageMode.MemWrite))
             {
                 var property = new PluginProperty()
                 {
@@ -282,11 +280,11 @@ namespace DortaTor.SigmaStudio.ViewModel
             var eventArgs = new PluginPropertyChangedEventArgs();
             foreach (var property in properties)
             {
-                var propertyUsageType = EPropertyUsage.Normal;
+                var propertyUsageType = EPropertyUsage.UserSetting;
                 var propertyDesc = string.Empty;
                 IList<object> propertyItemSource = new List<object>();
-                var propertyType = EPluginPropertyType.Normal;
-                var propertyUpdateDirection = EPropertyUpdateDirection.ControlToApp;
+                var propertyType = EPluginPropertyType.PluginSpecific;
+                var propertyUpdateDirection = EPropertyUpdateDirection.Samelevel;
                 var propertyDisplayText = string.Empty;
                 // Metadata is copied only when the plugin declares a property of the same name.
                 // Otherwise the defaults above apply: Normal usage and type, ControlToApp
@@ -336,14 +334,14 @@ namespace DortaTor.SigmaStudio.ViewModel
                 {
                     // Hierarchy properties are dropped, so that only Normal ones reach the plugin.
                     // New and deleted properties pass through unchanged.
-                    if (item.PropertyType == EPluginPropertyType.Normal)
+                    if (item.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         eventArgs.NewProperties.Add(item);
                     }
                 }
                 foreach (var item in e.UpdatedProperties)
                 {
-                    if (item.PropertyType == EPluginPropertyType.Normal)
+                    if (item.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         // An update that matches a property the plugin declares is rebuilt from
                         // that declaration's direction, type and usage, keeping only the incoming
@@ -370,7 +368,7 @@ namespace DortaTor.SigmaStudio.ViewModel
                 }
                 foreach (var item in e.DeletedProperties)
                 {
-                    if (item.PropertyType == EPluginPropertyType.Normal)
+                    if (item.PropertyType == EPluginPropertyType.PluginSpecific)
                     {
                         eventArgs.DeletedProperties.Add(item);
                     }
@@ -391,21 +389,21 @@ namespace DortaTor.SigmaStudio.ViewModel
             var eventArgs = new PluginPropertyChangedEventArgs() { IsUndoRequired = e.IsUndoRequired };
             foreach (var item in e.NewProperties)
             {
-                if(item.PropertyType == EPluginPropertyType.Hierarchy)
+                if(item.PropertyType == EPluginPropertyType.Hierarchical)
                 {
                     eventArgs.NewProperties.Add(item);
                 }
             }
             foreach (var item in e.UpdatedProperties)
             {
-                if (item.PropertyType == EPluginPropertyType.Hierarchy)
+                if (item.PropertyType == EPluginPropertyType.Hierarchical)
                 {
                     eventArgs.UpdatedProperties.Add(item);
                 }
             }
             foreach (var item in e.DeletedProperties)
             {
-                if (item.PropertyType == EPluginPropertyType.Hierarchy)
+                if (item.PropertyType == EPluginPropertyType.Hierarchical)
                 {
                     eventArgs.DeletedProperties.Add(item);
                 }

@@ -9,8 +9,6 @@ using DortaTor.SigmaStudio.ViewModel.TopToolBar;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Programs;
-using SigmaStudioFE;
 
 namespace DortaTor.SigmaStudio.ViewModel
 {

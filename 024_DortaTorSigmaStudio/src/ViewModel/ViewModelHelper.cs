@@ -181,7 +181,7 @@ namespace DortaTor.SigmaStudio.ViewModel
       // Notifications go through the static event with a null sender, so subscribers cannot tell
       // which instance raised them.
       MessageEventArgs args = new MessageEventArgs(string.Empty);
-      args.Messages.Add(new Message(message, EMessageType.Successful));
+      args.Messages.Add(new Message(message, EMessageType.PositiveNotification));
 
       if (OutputMessagesEvent != null)
       {
@@ -226,7 +226,7 @@ namespace DortaTor.SigmaStudio.ViewModel
     public static void HandleFatalErrors(string error)
     {
       MessageEventArgs args = new MessageEventArgs(string.Empty);
-      args.Messages.Add(new Message(error, EMessageType.Critical));
+      args.Messages.Add(new Message(error, EMessageType.FatalError));
 
       if (OutputMessagesEvent != null)
       {
@@ -243,7 +243,7 @@ namespace DortaTor.SigmaStudio.ViewModel
       MessageEventArgs args = new MessageEventArgs(string.Empty);
       // Exceptions are reported as Critical, while the string and AdiError overloads report plain
       // errors.
-      args.Messages.Add(new Message(error.Message, EMessageType.Critical));
+      args.Messages.Add(new Message(error.Message, EMessageType.FatalError));
 
       if (OutputMessagesEvent != null)
       {
@@ -920,7 +920,7 @@ namespace DortaTor.SigmaStudio.ViewModel
       this.ExecutedCommand = "Close";
 
       // Close notifies plugins with the Load operation rather than Exit or Save.
-      this.NotifyPlugins(EApplicationOperation.Load);
+      this.NotifyPlugins(EApplicationOperation.Open);
 
       if (!this.IsSavePromptRequired())
       {
@@ -1160,7 +1160,7 @@ namespace DortaTor.SigmaStudio.ViewModel
 
       // compileOnly is captured before the task starts so the background work does not read
       // e.Parameter off the UI thread.
-      await Task.Run(() => this.sdkFacade.LinkCompileDownload(compileOnly, null, EApplicationEventType.Other, null)).ConfigureAwait(false);      
+      await Task.Run(() => this.sdkFacade.LinkCompileDownload(compileOnly, null, EApplicationEventType.Default, null)).ConfigureAwait(false);      
     }
 
     /// <summary>
@@ -1400,7 +1400,7 @@ namespace DortaTor.SigmaStudio.ViewModel
             var targetPlugin = this.GetPluginInstance(instanceId) as IDiagramPlugin;
             if (targetPlugin != null)
             {
-              var targetPluginProps = targetPlugin.PluginProperties.Where(t => IsPresetPropertyUsage(t.PropertyUsage, EPropertyUsage.HasPreset)).ToList();
+              var targetPluginProps = targetPlugin.PluginProperties.Where(t => IsPresetPropertyUsage(t.PropertyUsage, EPropertyUsage.Tune)).ToList();
               // Controls without any preset property are left out entirely, so a preset may hold
               // fewer entries than there are controls.
               if (targetPluginProps.Any())
@@ -2041,7 +2041,7 @@ namespace DortaTor.SigmaStudio.ViewModel
     {
       // ShowInProperties alone counts as a preset property, so properties shown to the user are
       // captured even when HasPreset is not set.
-      if (usage == EPropertyUsage.ShowInProperties && requiredUsage == EPropertyUsage.HasPreset)
+      if (usage == EPropertyUsage.UserSetting && requiredUsage == EPropertyUsage.Tune)
       {
         return true;
       }
@@ -2094,7 +2094,7 @@ namespace DortaTor.SigmaStudio.ViewModel
     /// <returns><c>true</c> if link was successful;otherwise, <c>false</c>.</returns>
     private bool LinkCompileConnect()
     {
-      return this.sdkFacade.LinkCompileConnect(EApplicationEventType.Other, null);
+      return this.sdkFacade.LinkCompileConnect(EApplicationEventType.Default, null);
     }
   }
 }

@@ -126,7 +126,7 @@ namespace DortaTor.SigmaStudio.Views
 
         private int DoesListContainValidConnection(CanvasConnectionPoint o, CanvasObject bo, int index, string uid)
         {
-            if (!o.IsSource && o.Type != EPinType.Relative_Data.ToString())
+            if (!o.IsSource && o.Type != EPinType.Analog.ToString())
             {
                 // Pin being connect to dst of existing connection
                 var dstofExisting = (this.BeginItem as DiagramContentItem).IncomingConnectors;
@@ -160,7 +160,7 @@ namespace DortaTor.SigmaStudio.Views
             var p = ViewModelHelper.Instance.GetPluginInstance(bo.Uid) as IDiagramPlugin;
             if (p != null && p is ISigma300Algorithm)
             {
-                if (((BaseAlgorithm)p).ProcessingType == EProcessingType.Control || (((BaseAlgorithm)p).ProcessingType == EProcessingType.Signal && p.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Data_And_Control)))
+                if (((BaseAlgorithm)p).ProcessingType == EProcessingType.Block || (((BaseAlgorithm)p).ProcessingType == EProcessingType.Block && p.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Control)))
                 {
                     // Pin being connect to dst of existing connection
                     var dstofExisting = (this.BeginItem as DiagramContentItem).IncomingConnectors;
@@ -196,7 +196,7 @@ namespace DortaTor.SigmaStudio.Views
         private int DoesEndItemListContainValidConnection(CanvasConnectionPoint o, CanvasObject bo, int index, string uid)
         {
             var endContent = this.EndItem as DiagramContentItem;
-            if (!o.IsSource && o.Type != EPinType.Relative_Data.ToString())
+            if (!o.IsSource && o.Type != EPinType.Analog.ToString())
             {
                 // Pin being connect to dst of existing connection
                 var incoming = endContent.IncomingConnectors;
@@ -229,7 +229,7 @@ namespace DortaTor.SigmaStudio.Views
             if (plugin != null && plugin is ISigma300Algorithm)
             {
                 var algorithm = (BaseAlgorithm)plugin;
-                if (algorithm.ProcessingType == EProcessingType.Control || (algorithm.ProcessingType == EProcessingType.Signal && plugin.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Data_And_Control)))
+                if (algorithm.ProcessingType == EProcessingType.Block || (algorithm.ProcessingType == EProcessingType.Block && plugin.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Control)))
                 {
                     var incoming = endContent.IncomingConnectors;
                     incoming.ToList();
@@ -335,9 +335,9 @@ namespace DortaTor.SigmaStudio.Views
 
                 if (pin.Type != psPoint.Type)
                 {
-                    if (pin.Type != EPinType.Any.ToString())
+                    if (pin.Type != EPinType.Analog.ToString())
                     {
-                        if (psPoint.Type != EPinType.Any.ToString())
+                        if (psPoint.Type != EPinType.Analog.ToString())
                         {
                             this.DisplayLogError($"Cannot connect {pin.Type} to {psPoint.Type}");
                             return -1;

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Core.Serialization;
 using DevExpress.Xpf.Diagram;
-using DortaTor.SigmaStudio.View;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
 using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.TypeDefinitions.Plugins;
@@ -264,7 +263,7 @@ namespace DortaTor.SigmaStudio.Views
                         // Generic joins with anything, but two different non-Generic types are
                         // refused.
                         if (cp.Type != oppositeCanvasPoint.Type &&  //should match source/sink
-                              (cp.Type != EPinType.Generic.ToString() && oppositeCanvasPoint.Type != EPinType.Generic.ToString()))
+                              (cp.Type != EPinType.Analog.ToString() && oppositeCanvasPoint.Type != EPinType.Analog.ToString()))
                             connstate.State = ConnectionElementState.Customized_2;
 
                         //should not connect with itself
@@ -323,7 +322,7 @@ namespace DortaTor.SigmaStudio.Views
             IAlgorithm pBegin = ViewModel.ViewModelGlobals.Helper.GetPluginInstance(connstart) as IAlgorithm;
             if (pBegin != null)
             {
-                if (pBegin.ProcessingType == EProcessingType.Frame)
+                if (pBegin.ProcessingType == EProcessingType.Block)
                 {
                     if (pBegin.PluginProperties.Any(t => t.Name == CommonConstants.StrId))
                     {

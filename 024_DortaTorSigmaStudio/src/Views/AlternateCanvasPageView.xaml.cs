@@ -11,20 +11,16 @@ using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
 using System.ComponentModel;
 using System.Windows.Data;
-using DortaTor.SigmaStudio.ViewModel.Commands;
 using System.Windows.Media;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Threading;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.SigmaStudio;
-using DortaTor.SigmaStudio.ViewModel.ModelBase;
 using System.Text.RegularExpressions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.ErrorInfoToolTip;
 using DevExpress.Diagram.Core.Serializing;
 using DortaTor.TypeDefinitions;
-using DortaTor.SigmaStudio.ViewModel.AbstractView.Sidebar;
 using DortaTor.TypeDefinitions.Events;
 using DevExpress.Xpf.Diagram.Themes;
 using System.Collections;
@@ -713,14 +709,14 @@ namespace DortaTor.SigmaStudio.Views
             // they are checked before data type, so for example a Control pin stays BurlyWood even
             // if its data type is Integer.
             SolidColorBrush pinBrush = connectionPoint.IsTarget ? Brushes.WhiteSmoke : Brushes.Cyan;
-            if (connectionPoint.Type == EPinType.IO_Audio.ToString())
+            if (connectionPoint.Type == EPinType.Analog.ToString())
             {
                 // For audio pins, a numeric data type takes precedence over direction.
-                if (connectionPoint.DataType == EDataType.Integer)
+                if (connectionPoint.DataType == EDataType.Control)
                 {
                     pinBrush = Brushes.DarkOrange;
                 }
-                else if (connectionPoint.DataType == EDataType.Float)
+                else if (connectionPoint.DataType == EDataType.Control)
                 {
                     pinBrush = Brushes.DarkOliveGreen;
                 }
@@ -729,39 +725,39 @@ namespace DortaTor.SigmaStudio.Views
                     pinBrush = connectionPoint.IsTarget ? Brushes.LightPink : Brushes.CornflowerBlue;
                 }
             }
-            else if (connectionPoint.Type == EPinType.IO_Port.ToString())
+            else if (connectionPoint.Type == EPinType.Analog.ToString())
             {
                 pinBrush = connectionPoint.IsTarget ? Brushes.DarkMagenta : Brushes.DarkGreen;
             }
-            else if (connectionPoint.Type == EPinType.IO_Control.ToString())
+            else if (connectionPoint.Type == EPinType.Control.ToString())
             {
                 pinBrush = Brushes.BurlyWood;
             }
-            else if (connectionPoint.Type == EPinType.IO_Data.ToString())
+            else if (connectionPoint.Type == EPinType.Analog.ToString())
             {
                 pinBrush = Brushes.Turquoise;
             }
-            else if (connectionPoint.Type == EPinType.ST_GPIO.ToString())
+            else if (connectionPoint.Type == EPinType.Control.ToString())
             {
                 pinBrush = connectionPoint.IsTarget ? Brushes.Yellow : Brushes.LightCoral;
             }
-            else if (connectionPoint.Type == EPinType.IO_InvControl.ToString())
+            else if (connectionPoint.Type == EPinType.Control.ToString())
             {
                 pinBrush = connectionPoint.IsTarget ? (SolidColorBrush)new BrushConverter().ConvertFrom("#FFAFE8F2") : (SolidColorBrush)new BrushConverter().ConvertFrom("#F5EFD4");
             }
-            else if (connectionPoint.Type == EPinType.IO_RALDARENLink.ToString())
+            else if (connectionPoint.Type == EPinType.Analog.ToString())
             {
                 pinBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#2cda9d");
             }
-            else if (connectionPoint.Type == EPinType.IO_AUXAudio.ToString())
+            else if (connectionPoint.Type == EPinType.Analog.ToString())
             {
                 pinBrush = Brushes.Yellow;
             }
-            else if (connectionPoint.DataType == EDataType.Integer)
+            else if (connectionPoint.DataType == EDataType.Control)
             {
                 pinBrush = Brushes.DarkOrange;
             }
-            else if (connectionPoint.DataType == EDataType.Float)
+            else if (connectionPoint.DataType == EDataType.Control)
             {
                 pinBrush = Brushes.DarkOliveGreen;
             }
@@ -1498,8 +1494,8 @@ namespace DortaTor.SigmaStudio.Views
         {
             // Counts shapes, not pins. The result is true when more shapes have an IO_Channel pin
             // than have an IO_Audio pin.
-            int expectChanncelCount = _viewModel.Diagram.Count(t => t.ConnectionPoints.Any(s => s.Type == EPinType.IO_Channel.ToString()));
-            int actualChannelCount = _viewModel.Diagram.Count(t => t.ConnectionPoints.Any(s => s.Type == EPinType.IO_Audio.ToString()));
+            int expectChanncelCount = _viewModel.Diagram.Count(t => t.ConnectionPoints.Any(s => s.Type == EPinType.Analog.ToString()));
+            int actualChannelCount = _viewModel.Diagram.Count(t => t.ConnectionPoints.Any(s => s.Type == EPinType.Analog.ToString()));
             if (expectChanncelCount > actualChannelCount)
             {
                 return true;

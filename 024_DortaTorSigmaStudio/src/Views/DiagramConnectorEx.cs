@@ -179,12 +179,12 @@ namespace DortaTor.SigmaStudio.Views
         {
             int result = 0;
             
-            if (!point.IsSource && (point.Type != EPinType.MultiInput.ToString()))
+            if (!point.IsSource && (point.Type != EPinType.Analog.ToString()))
             {
                 result = this.checkSystemAllMuteConnections(point, co, index, beginuid);
                 return result;
             }
-            else if (point.IsSource && point.Type == EPinType.AudioType.ToString())
+            else if (point.IsSource && point.Type == EPinType.Analog.ToString())
             {
                 var outgoing = (this.BeginItem as DiagramContentItem).OutgoingConnectors;
                 outgoing.ToList();
@@ -246,8 +246,8 @@ namespace DortaTor.SigmaStudio.Views
             if (null != p && p is ISigma300Algorithm)
             {
                 // The cast to BaseAlgorithm is assumed to succeed for every ISigma300Algorithm.
-                if ((p as BaseAlgorithm).ProcessingType == EProcessingType.SIGMA_STUDIO_PROCESSING
-                    || ((p as BaseAlgorithm).ProcessingType == EProcessingType.HOST_PROCESSING && p.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.SigmaStudioOutput)))
+                if ((p as BaseAlgorithm).ProcessingType == EProcessingType.Block
+                    || ((p as BaseAlgorithm).ProcessingType == EProcessingType.Block && p.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Analog)))
                 {
                     var incoming = (this.BeginItem as DiagramContentItem).IncomingConnectors;
                     incoming.ToList();
@@ -371,7 +371,7 @@ namespace DortaTor.SigmaStudio.Views
                     return -1;
                 }
                 else if (endItemPoint.Type != beginItemPoint.Type
-                    && endItemPoint.Type != EPinType.Signal.ToString() && beginItemPoint.Type != EPinType.Signal.ToString())
+                    && endItemPoint.Type != EPinType.Analog.ToString() && beginItemPoint.Type != EPinType.Analog.ToString())
 
                 {
                     this.handleErrors("Cannot make connections between different types items with non signal type.");
@@ -404,14 +404,14 @@ namespace DortaTor.SigmaStudio.Views
                 return -1;
             }
 
-            if (!endItemPoint.IsSource && (endItemPoint.Type != EPinType.MultiInput.ToString()))
+            if (!endItemPoint.IsSource && (endItemPoint.Type != EPinType.Analog.ToString()))
             {
                 // Same rules as the begin-side overloads, applied to the end block and its pin
                 // index.
                 result = this.checkSystemAllMuteConnections(beginItemPoint, endItemPoint, co, index, beginUid, endUid);
                 return result;
             }
-            else if (endItemPoint.IsSource && endItemPoint.Type == EPinType.AudioType.ToString())
+            else if (endItemPoint.IsSource && endItemPoint.Type == EPinType.Analog.ToString())
             {
                 var outgoing = (this.EndItem as DiagramContentItem).OutgoingConnectors;
                 outgoing.ToList();
@@ -462,8 +462,8 @@ namespace DortaTor.SigmaStudio.Views
             if (null != p && p is ISigma300Algorithm)
             {
                 var pType = (p as BaseAlgorithm).ProcessingType;
-                if (pType == EProcessingType.SIGMA_STUDIO_PROCESSING
-                    || (pType == EProcessingType.HOST_PROCESSING && p.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.SigmaStudioOutput)))
+                if (pType == EProcessingType.Block
+                    || (pType == EProcessingType.Block && p.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Analog)))
                 {
                     var incoming = (this.EndItem as DiagramContentItem).IncomingConnectors;
                     incoming.ToList();

@@ -365,9 +365,9 @@ namespace DortaTor.SigmaStudio.Views
                     {
                         if (point.Type != hoveredOppositeConnectionPoint.Type)
                         {
-                            if (point.Type != EPinType.Generic.ToString())
+                            if (point.Type != EPinType.Analog.ToString())
                             {
-                                if (hoveredOppositeConnectionPoint.Type != EPinType.Generic.ToString())
+                                if (hoveredOppositeConnectionPoint.Type != EPinType.Analog.ToString())
                                 {
                                     _point.State = ConnectionElementState.Disabled;
                                 }
@@ -445,7 +445,7 @@ namespace DortaTor.SigmaStudio.Views
             IAlgorithm p = ViewModelGlobals.Helper.GetPluginInstance(beginItemUid) as IAlgorithm;
             if (p != null)
             {
-                if (p.ProcessingType == EProcessingType.MIPS)
+                if (p.ProcessingType == EProcessingType.Block)
                 {
                     // Do we have MIPS Cycles property?
                     if (p.PluginProperties.Any(t => t.Name == "MIPS Cycles"))
@@ -669,8 +669,8 @@ namespace DortaTor.SigmaStudio.Views
                     }
 
                     if (drageLink_sourcepoint.Type != sourcePoint.Type
-                        && drageLink_sourcepoint.Type != EPinType.Generic.ToString()
-                        && sourcePoint.Type != EPinType.Generic.ToString())
+                        && drageLink_sourcepoint.Type != EPinType.Analog.ToString()
+                        && sourcePoint.Type != EPinType.Analog.ToString())
                     {
                         ViewModelHelper.HandleErrors("Cannot drag-drop between different pin types!");
                         drageLink_sourceitem = null;

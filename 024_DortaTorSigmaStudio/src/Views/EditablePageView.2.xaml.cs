@@ -9,7 +9,6 @@ using System.Windows.Input;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
-using DortaTor.SigmaStudio.ViewModel.UndoRedoCommands;
 using DortaTor.TypeDefinitions.Components;
 using DevExpress.Xpf.Core;
 using DortaTor.SigmaStudio.ViewModel;

@@ -1,11 +1,5 @@
-using DortaTor.SigmaStudio.Behaviors;
-using DortaTor.SigmaStudio.Enums;
-using DortaTor.SigmaStudio.Helpers;
-using DortaTor.SigmaStudio.IView;
 using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
-using DortaTor.SigmaStudioFW.Implementation;
-using DortaTor.SigmaStudioFW.Interface;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DevExpress.Diagram.Core;

@@ -1,12 +1,7 @@
-using DortaTor.SigmaStudio.Controls;
-using DortaTor.SigmaStudio.Helpers;
-using DortaTor.SigmaStudio.SharedUI;
 using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
-using DortaTor.SigmaStudio.ViewModel.Factories;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
-using DortaTor.TypeDefinitions.Enumerations;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
 using DevExpress.Xpf.Diagram.ObjectModel;

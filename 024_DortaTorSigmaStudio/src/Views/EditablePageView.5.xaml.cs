@@ -1,7 +1,6 @@
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
-using SigmaStudioSerializerFacade;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using DortaTor.SigmaStudio.Helpers;
 using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;

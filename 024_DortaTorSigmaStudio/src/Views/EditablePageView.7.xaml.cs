@@ -8,13 +8,11 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using DortaTor.SigmaStudio.ServiceFacade;
 using DevExpress.Xpf.Diagram;
 using Grid = System.Windows.Controls.Grid;
 using DevExpress.Diagram.Core;
 using DortaTor.SigmaStudio.ViewModel;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.ViewModel.AD1940PlugIn;
 using DortaTor.TypeDefinitions.Plugins;
 using DevExpress.Diagram.Core.Routing.Native;
 using DevExpress.Mvvm.Native;
@@ -495,15 +493,15 @@ namespace DortaTor.SigmaStudio.Views
             var color = c.IsTarget ? Brushes.WhiteSmoke : Brushes.Cyan;
             // Types are compared as strings against the enum names, so c.Type must hold the exact
             // enum member name.
-            if (c.Type == EPinType.OUTPUT.ToString())
+            if (c.Type == EPinType.Analog.ToString())
             {
                 // On OUTPUT pins the data type decides first: String is orange, Array is olive,
                 // and any other data type is coloured by direction.
-                if (c.DataType == EDataType.String)
+                if (c.DataType == EDataType.Control)
                 {
                     color = Brushes.DarkOrange;
                 }
-                else if (c.DataType == EDataType.Array)
+                else if (c.DataType == EDataType.Control)
                 {
                     color = Brushes.DarkOliveGreen;
                 }
@@ -512,41 +510,41 @@ namespace DortaTor.SigmaStudio.Views
                     color = c.IsTarget ? Brushes.LightPink : Brushes.CornflowerBlue;
                 }
             }
-            else if (c.Type == EPinType.INPUTREF.ToString())
+            else if (c.Type == EPinType.Analog.ToString())
             {
                 color = c.IsTarget ? Brushes.DarkMagenta : Brushes.DarkGreen;
             }
-            else if (c.Type == EPinType.OUTPUT_MULTIPLE.ToString())
+            else if (c.Type == EPinType.Analog.ToString())
             {
                 color = Brushes.BurlyWood;
             }
-            else if (c.Type == EPinType.BLOCKOUTPUT.ToString())
+            else if (c.Type == EPinType.BlockAnalog.ToString())
             {
                 color = Brushes.Turquoise;
             }
-            else if (c.Type == EPinType.MULTIPLE_INPUT.ToString())
+            else if (c.Type == EPinType.Analog.ToString())
             {
                 color = c.IsTarget ? Brushes.Yellow : Brushes.LightCoral;
             }
-            else if (c.Type == EPinType.INPUTBINARY.ToString())
+            else if (c.Type == EPinType.Control.ToString())
             {
                 // The hex strings are parsed on every call. The parse yields fixed ARGB colours: a
                 // lighter green for targets and a darker green for sources.
                 color = c.IsTarget ? (SolidColorBrush)new BrushConverter().ConvertFrom("#FF65D745") : (SolidColorBrush)new BrushConverter().ConvertFrom("#FF198801");
             }
-            else if (c.Type == EPinType.DATA_INPUT.ToString())
+            else if (c.Type == EPinType.Analog.ToString())
             {
                 color = (SolidColorBrush)new BrushConverter().ConvertFrom("#FFFFBB00");
             }
-            else if (c.Type == EPinType.DATA_OUTPUT.ToString())
+            else if (c.Type == EPinType.Analog.ToString())
             {
                 color = Brushes.Yellow;
             }
-            else if (c.DataType == EDataType.String)
+            else if (c.DataType == EDataType.Control)
             {
                 color = Brushes.DarkOrange;
             }
-            else if (c.DataType == EDataType.Array)
+            else if (c.DataType == EDataType.Control)
             {
                 color = Brushes.DarkOliveGreen;
             }

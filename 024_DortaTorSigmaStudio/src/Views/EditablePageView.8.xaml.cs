@@ -14,7 +14,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Shapes;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.ShapeConnectors;
 
 namespace DortaTor.SigmaStudio.Views
 {

@@ -1,14 +1,8 @@
-using DortaTor.Message.Thrift;
-using DortaTor.SigmaStudio.Common;
-using DortaTor.SigmaStudio.Helpers;
-using DortaTor.SigmaStudio.Message.Thrift;
 using DortaTor.SigmaStudio.ViewModel.DiagramControl;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
 using DevExpress.Xpf.Diagram.Themes;
 using Newtonsoft.Json;
-using SigmaStudio_UserControls.Dialogs;
-using SigmaStudio_UserControls.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using DortaTor.SigmaStudio.ViewModel.Memory;
-using DevExpress.Xpf.Dialogs;
+using Microsoft.Win32;
 
 namespace DortaTor.SigmaStudio.Views
 {
@@ -27,7 +27,7 @@ namespace DortaTor.SigmaStudio.Views
 
         private void ViewModel_ShowSaveFileDialogEvent(object sender, EventArgs e)
         {
-            var saveFileDlg = new DXSaveFileDialog()
+            var saveFileDlg = new SaveFileDialog()
             {
                 Title = "Save memory results to file",
                 FileName = this.mViewModel.SelectedSchematic.Replace(".dspproj", "_Memory"),

@@ -210,7 +210,7 @@ namespace DortaTor.SigmaStudio.Views
         private int CkechCoerceBeginItemPointIndex(CanvasConnectionPoint connectionPoint, CanvasObject canvasObject, int pointIndex, string itemUid)
         {
             // Check that a connector which has a same-direction connection point are not connected.
-            if (!connectionPoint.IsSource && connectionPoint.Type != EPinType.EPinType_Control.ToString())
+            if (!connectionPoint.IsSource && connectionPoint.Type != EPinType.Control.ToString())
             {
                 var connectors = ((DiagramItem)(BeginItem as DiagramContentItem)).IncomingConnectors;
                 connectors.ToList();
@@ -243,9 +243,9 @@ namespace DortaTor.SigmaStudio.Views
                 // other plugin may fan out freely.
                 if (plugin is IDiagramPlugin diagramPlugin && diagramPlugin is ISigma300Algorithm)
                 {
-                    if (((BaseAlgorithm) plugin).ProcessingType == EProcessingType.Fixed ||
-                        (((BaseAlgorithm) plugin).ProcessingType == EProcessingType.Parameter &&
-                         diagramPlugin.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.EPinType_Control)))
+                    if (((BaseAlgorithm) plugin).ProcessingType == EProcessingType.Block ||
+                        (((BaseAlgorithm) plugin).ProcessingType == EProcessingType.Block &&
+                         diagramPlugin.PinDefinitions.Any(t => t.IsSource && t.PinType == EPinType.Control)))
                     {
                         var connectors = ((DiagramItem) (BeginItem as DiagramContentItem)).IncomingConnectors;
                         connectors.ToList();
@@ -377,8 +377,8 @@ namespace DortaTor.SigmaStudio.Views
                     {
                         // A control pin may join a pin of any type. Only two non-control pins of
                         // different types are refused.
-                        if (endCanvasConnectionPoint.Type != EPinType.EPinType_Control.ToString() &&
-                            canvasConnectionPoint.Type != EPinType.EPinType_Control.ToString())
+                        if (endCanvasConnectionPoint.Type != EPinType.Control.ToString() &&
+                            canvasConnectionPoint.Type != EPinType.Control.ToString())
                         {
                             HandleErrors("CoerceEndItem : The type of the destination connection point does not match. ");
                             return -1;

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Diagram;
 using System;
 using System.Linq;
-using DortaTor.SigmaStudio.UserControls;
 using DevExpress.Xpf.Core;
 using System.Windows;
 using System.Windows.Input;
@@ -254,7 +253,7 @@ namespace DortaTor.SigmaStudio.Views
                         {
                             // A pin typed Unknown matches any type; two pins are refused only when
                             // both carry a known type and the types differ.
-                            if ((myCanvasCPoint.Type != EPinType.Unknown.ToString()) && (oppoCanvasCPoint.Type != EPinType.Unknown.ToString()))
+                            if ((myCanvasCPoint.Type != EPinType.Analog.ToString()) && (oppoCanvasCPoint.Type != EPinType.Analog.ToString()))
                             {
                                 point.State = ConnectionElementState.Disabled;
                             }

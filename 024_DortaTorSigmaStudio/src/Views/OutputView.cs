@@ -1,5 +1,4 @@
 using DortaTor.SigmaStudio.ViewModel.Output;
-using DevExpress.Xpf.Dialogs;
 using System;
 using System.Text;
 using System.Windows;

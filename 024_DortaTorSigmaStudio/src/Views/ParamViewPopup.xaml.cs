@@ -1,4 +1,3 @@
-using DortaTor.SigmaStudio.ViewModel.HelperClasses.ExtensionMethods;
 using DortaTor.SigmaStudio.ViewModel.ParamWindow;
 using System;
 using System.Windows;
@@ -49,7 +48,7 @@ namespace DortaTor.SigmaStudio.Views
         {
             try
             {
-                DevExpress.Xpf.Dialogs.DXSaveFileDialog saveFileDialog = new DevExpress.Xpf.Dialogs.DXSaveFileDialog
+                Microsoft.Win32.SaveFileDialog saveFileDialog = new Microsoft.Win32.SaveFileDialog
                 {
                     AddExtension = true,
                     RestoreDirectory = true,

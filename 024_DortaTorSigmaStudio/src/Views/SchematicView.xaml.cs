@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DortaTor.SigmaStudio.Helpers;
 using DortaTor.SigmaStudio.ViewModel.SchematicWindow;
 
 namespace DortaTor.SigmaStudio.Views

@@ -1,4 +1,3 @@
-using DortaTor.SigmaStudio.Helpers;
 using System;
 using System.Globalization;
 using System.Reflection;

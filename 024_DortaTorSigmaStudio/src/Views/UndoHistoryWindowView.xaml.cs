@@ -1,4 +1,3 @@
-using DortaTor.SigmaStudio.ViewModel.UndoHistoryWindow;
 using System;
 using System.Windows;
 using System.Windows.Controls;

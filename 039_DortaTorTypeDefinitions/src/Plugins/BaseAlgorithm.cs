@@ -286,16 +286,16 @@ namespace DortaTor.TypeDefinitions.Plugins
         #region Properties and parameters
 
         protected PluginProperty AddPluginProperty(string name, object value,
-            EPluginPropertyType propertyType = EPluginPropertyType.PluginSpecific,
-            EPropertyUsage propertyUsage = EPropertyUsage.UserSetting)
+            EPluginPropertyType type = EPluginPropertyType.PluginSpecific,
+            EPropertyUsage usage = EPropertyUsage.UserSetting)
         {
             return new PluginProperty
             {
                 Name = name,
                 Value = value,
                 OwnerUid = Uid,
-                PropertyType = propertyType,
-                PropertyUsage = propertyUsage
+                PropertyType = type,
+                PropertyUsage = usage
             };
         }
 
@@ -483,22 +483,24 @@ namespace DortaTor.TypeDefinitions.Plugins
         }
 
         /// <summary>
-        /// Makes the output (updateSourceChannels) and input (updateTargetChannels) pins number
-        /// channelCount: pins are added like the last one of their side (named by ComputePinUid)
-        /// or removed from the end, then all pins are spread evenly. The changes are applied here;
-        /// the caller notifies them.
+        /// Makes the input (updateInputs) and output (updateOutputs) pins number the block's
+        /// channel count: RepCount once the block has its channel property, channelCount before.
+        /// Pins are added like the last one of their side (named by ComputePinUid) or removed from
+        /// the end, then all pins are spread evenly. A mixer updates its inputs only, a demux its
+        /// outputs only. The changes are applied here; the caller notifies them.
         /// </summary>
         protected PinChangedEventArgs UpdateChannels(PluginPropertyChangedEventArgs args, uint channelCount,
-            bool updateSourceChannels = true, bool updateTargetChannels = true)
+            bool updateInputs = true, bool updateOutputs = true)
         {
             var pinArgs = new PinChangedEventArgs();
-            if (updateTargetChannels)
+            int count = RepCount > 0 ? RepCount : (int)channelCount;
+            if (updateInputs)
             {
-                ResizeSide(pinArgs, false, (int)channelCount);
+                ResizeSide(pinArgs, false, count);
             }
-            if (updateSourceChannels)
+            if (updateOutputs)
             {
-                ResizeSide(pinArgs, true, (int)channelCount);
+                ResizeSide(pinArgs, true, count);
             }
             Configure(this, pinArgs);
             foreach (var pin in UpdatePinPositions(true))

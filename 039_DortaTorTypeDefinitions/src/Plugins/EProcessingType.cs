@@ -8,6 +8,7 @@ namespace DortaTor.TypeDefinitions.Plugins
         Block,
         Sample,
         BlockSample,
-        Sigma300
+        Sigma300,
+        Buffer
     }
 }

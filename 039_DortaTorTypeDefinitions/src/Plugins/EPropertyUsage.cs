@@ -12,5 +12,8 @@ namespace DortaTor.TypeDefinitions.Plugins
         ExcludeCopy = 8,
         HexNumericUserSetting = 16,
         NumericTextUserSetting=32,
+        Private = 64,
+        ShapeLock = 128,
+        UxLocked = 256
     }
 }

@@ -61,6 +61,19 @@ namespace DortaTor.TypeDefinitions.Plugins
 
         public static string FloatPrecisionType => "Float";
 
+        /// <summary>
+        /// Names of the text-in EQ's stage-count and channel-count properties (the stage-count
+        /// parameter is taken from the property whose name contains StageCount) and of its
+        /// filter-type list.
+        /// </summary>
+        public static string Db => "NumberOfStages";
+
+        public static string StageCount => "Stages";
+
+        public static string ChannelsCount => "NumberOfChannels";
+
+        public static string Filter => "FilterType";
+
         public static uint CanvasHeight
         {
             get

@@ -1,4 +1,4 @@
-namespace Sigma300.EncodingTables
+namespace Sigma300
 {
     /// <summary>
     /// Class that implements the ADAU145X instructions set

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Sigma300.EncodingTables
+namespace Sigma300
 {
     internal static partial class InstructionTable
     {

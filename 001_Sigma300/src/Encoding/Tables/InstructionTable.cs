@@ -1,4 +1,4 @@
-namespace Sigma300.EncodingTables
+namespace Sigma300
 {
     internal static partial class InstructionTable
     {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DortaTor.Plugins.SigmaStudioControls.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ABInOutConditionInternals
 {

@@ -435,7 +435,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 case EFilterType.LinkwitzRileyLP12:
                     for (int i = 0; i < 2; i++)
                     {
-                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.LowPass, gain, FS));
+                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Lowpass, gain, FS));
                         gain = 0;
                     }
                     break;
@@ -454,7 +454,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         filts.Add(FilterMath.ButterWorthLowPassHigherOrder(freq, gain, FS, 3, 0));
                         gain = 0;
 
-                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.LowPass, gain, FS));
+                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Lowpass, gain, FS));
                     }
                     break;
                 case EFilterType.LinkwitzRileyLP48:
@@ -474,7 +474,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 case EFilterType.LinkwitzRileyHP12:
                     for (int i = 0; i < 2; i++)
                     {
-                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.HighPass, gain, FS));
+                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Highpass, gain, FS));
                         gain = 0;
                     }
                     break;
@@ -491,7 +491,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         filts.Add(FilterMath.ButterWorthHighPassHigherOrder(freq, gain, FS, 3, 0));
                         gain = 0;
 
-                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.HighPass, gain, FS));
+                        filts.Add(FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Highpass, gain, FS));
                     }
                     break;
                 case EFilterType.LinkwitzRileyHP48:
@@ -541,9 +541,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 case EFilterType.BesselHighPass:
                     return FilterMath.BesselHighPass(freq, gain, fs);
                 case EFilterType.FirstOrderLowPass:
-                    return FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.LowPass, gain, fs);
+                    return FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Lowpass, gain, fs);
                 case EFilterType.FirstOrderHighPass:
-                    return FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.HighPass, gain, fs);
+                    return FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Highpass, gain, fs);
                 default:
                     return null;
             }
@@ -573,7 +573,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     array = new FilterCoefficients[2];
                     for (int i = 0; i < 2; i++)
                     {
-                        array[i] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.LowPass, gain, fs);
+                        array[i] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Lowpass, gain, fs);
                         // Multiplying the section responses cascades the sections. As in
                         // GetXoverCoeffs, the gain is zeroed after the first section.
                         E *= complexArray.Polinomial(array[i].A1, array[i].A2, array[i].B0, array[i].B1, array[i].B2, complexArray2, complexArray3);
@@ -597,7 +597,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         E *= complexArray.Polinomial(array[k].A1, array[k].A2, array[k].B0, array[k].B1, array[k].B2, complexArray2, complexArray3);
                         gain = 0;
 
-                        array[k + 1] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.LowPass, gain, fs);
+                        array[k + 1] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Lowpass, gain, fs);
                         E *= complexArray.Polinomial(array[k + 1].A1, array[k + 1].A2, array[k + 1].B0, array[k + 1].B1, array[k + 1].B2, complexArray2, complexArray3);
                     }
                     break;
@@ -620,7 +620,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     array = new FilterCoefficients[2];
                     for (int m = 0; m < 2; m++)
                     {
-                        array[m] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.HighPass, gain, fs);
+                        array[m] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Highpass, gain, fs);
                         E *= complexArray.Polinomial(array[m].A1, array[m].A2, array[m].B0, array[m].B1, array[m].B2, complexArray2, complexArray3);
                         gain = 0;
                     }
@@ -641,7 +641,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         array[num] = FilterMath.ButterWorthHighPassHigherOrder(freq, gain, fs, 3, 0);
                         E *= complexArray.Polinomial(array[num].A1, array[num].A2, array[num].B0, array[num].B1, array[num].B2, complexArray2, complexArray3);
                         gain = 0;
-                        array[num + 1] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.HighPass, gain, fs);
+                        array[num + 1] = FilterMath.ButterFirstOrderFilter(freq, EFirstOrderFilterType.Highpass, gain, fs);
                         E *= complexArray.Polinomial(array[num + 1].A1, array[num + 1].A2, array[num + 1].B0, array[num + 1].B1, array[num + 1].B2, complexArray2, complexArray3);
                     }
                     break;

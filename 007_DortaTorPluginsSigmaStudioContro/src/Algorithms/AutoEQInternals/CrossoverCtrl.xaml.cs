@@ -522,7 +522,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         for (int j = 0; j < 2; j++)
                         {
                             // Order 2 is two first-order stages.
-                            flt[j] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.LowPass, volume, sampleRate);
+                            flt[j] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.Lowpass, volume, sampleRate);
                             // Stages multiply together, so the magnitudes add in dB.
                             combined *= Img.Polinomial(flt[j].A1, flt[j].A2, flt[j].B0, flt[j].B1, flt[j].B2, Real, Real2);
                             // The volume goes only into the first stage. Later stages get 0 so the
@@ -549,7 +549,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                             flt[0] = FilterMath.ButterWorthLowPassHigherOrder(f0, volume, sampleRate, 3, 0);
                             combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                             volume = 0;
-                            flt[0] =(FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.LowPass, volume, sampleRate);
+                            flt[0] =(FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.Lowpass, volume, sampleRate);
                             combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                         }
                     }
@@ -576,7 +576,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     {
                         for (int j = 0; j < 2; j++)
                         {
-                            flt[j] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.HighPass, volume, sampleRate);
+                            flt[j] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.Highpass, volume, sampleRate);
                             combined *= Img.Polinomial(flt[j].A1, flt[j].A2, flt[j].B0, flt[j].B1, flt[j].B2, Real, Real2);
                             volume = 0;
                         }
@@ -597,7 +597,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                             flt[0] = FilterMath.ButterWorthHighPassHigherOrder(f0, volume, sampleRate, 3, 0);
                             combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                             volume = 0;
-                            flt[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.HighPass, volume, sampleRate);
+                            flt[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.Highpass, volume, sampleRate);
                             combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                         }
                     }
@@ -631,7 +631,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         flt[0] = FilterMath.ButterWorthLowPassHigherOrder(f0, volume, sampleRate, 3, 0);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                         volume = 0;
-                        flt[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.LowPass, volume, sampleRate);
+                        flt[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.Lowpass, volume, sampleRate);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                     }
                     else if (filterOrder == 4)
@@ -658,7 +658,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         flt[0] = FilterMath.ButterWorthHighPassHigherOrder(f0, volume, sampleRate, 3, 0);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                         volume = 0;
-                        flt[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.HighPass, volume, sampleRate);
+                        flt[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(f0, EFirstOrderFilterType.Highpass, volume, sampleRate);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                     }
                     else if (filterOrder == 4)
@@ -685,7 +685,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         volume = 0;
                         // For order 3 the extra stage is built with both a low-pass and a
                         // high-pass first-order setting passed in.
-                        flt[0] = FilterMath.ButterFirstOrderFilters(f0, EFirstOrderFilterType.LowPass, f0, EFirstOrderFilterType.HighPass, volume, volume, true, false, sampleRate);
+                        flt[0] = FilterMath.ButterFirstOrderFilters(f0, EFirstOrderFilterType.Lowpass, f0, EFirstOrderFilterType.Highpass, volume, volume, true, false, sampleRate);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                     }
                     else if (filterOrder == 4)
@@ -710,7 +710,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         flt[0] = FilterMath.BesselHighPass(f0, volume, sampleRate);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                         volume = 0;
-                        flt[0] = FilterMath.ButterFirstOrderFilters(f0, EFirstOrderFilterType.HighPass, f0, EFirstOrderFilterType.HighPass, volume, volume, true, false, sampleRate);
+                        flt[0] = FilterMath.ButterFirstOrderFilters(f0, EFirstOrderFilterType.Highpass, f0, EFirstOrderFilterType.Highpass, volume, volume, true, false, sampleRate);
                         combined *= Img.Polinomial(flt[0].A1, flt[0].A2, flt[0].B0, flt[0].B1, flt[0].B2, Real, Real2);
                     }
                     else if (filterOrder == 4)

@@ -624,12 +624,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 case EFilterType.FirstOrderLowPass:
                     // First-order results are cast to FilterCoefficients so they can fill the same
                     // A1/A2/B0/B1/B2 fields as the biquads.
-                    fltr.FiterCoeffs = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.LPF, gain, SamplingFrequency);
+                    fltr.FiterCoeffs = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Lowpass, gain, SamplingFrequency);
                     break;
 
                 /// prepare first order HPF formula 
                 case EFilterType.FirstOrderHighPass:
-                    fltr.FiterCoeffs = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.HPF, gain, SamplingFrequency);
+                    fltr.FiterCoeffs = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Highpass, gain, SamplingFrequency);
                     break;
             }
 

@@ -1,6 +1,5 @@
 using LiveCharts;
 using Newtonsoft.Json;
-using SigmaStudioUserControls.Windows;
 using System;
 using System.ComponentModel;
 

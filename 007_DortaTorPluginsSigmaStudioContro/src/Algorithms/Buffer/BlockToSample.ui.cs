@@ -4,7 +4,6 @@ using DortaTor.Plugins.SigmaStudioControls.Resources;
 using DortaTor.TypeDefinitions.Controls;
 using Path = System.Windows.Shapes.Path;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.SigmaStudioControls.Wires.Wire;
 using DortaTor.TypeDefinitions.Events;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer

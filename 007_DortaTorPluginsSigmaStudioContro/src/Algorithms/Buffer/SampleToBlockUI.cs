@@ -38,11 +38,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
             // "BlockSize" triggers the matching branch.
             if (e.PropertyName.Contains("Memory"))
             {
-                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "Memory", Value = _minimized.ViewModel.Memory, OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.Explicit, UpdateDirection = TypeDefinitions.Plugins.EPropertyUpdateDirection.SigmaStudio });
+                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "Memory", Value = _minimized.ViewModel.Memory, OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, UpdateDirection = TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel });
                 NotifyPropertyChanged(args);
 
                 args.UpdatedProperties.Clear();
-                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "Memory", Value = _minimized.ViewModel.Memory, OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.Schematic });
+                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "Memory", Value = _minimized.ViewModel.Memory, OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific });
                 NotifyPropertyChanged(args);
 
             }
@@ -50,11 +50,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
             {
                 // BlockSize is a string on the view model and is converted back to an int here.
                 // This throws if the text is not numeric.
-                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "BlockSize", Value = Convert.ToInt32(_minimized.ViewModel.BlockSize), OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.Explicit, UpdateDirection = TypeDefinitions.Plugins.EPropertyUpdateDirection.SigmaStudio, RelatedPropertyName= "ismem1" });
+                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "BlockSize", Value = Convert.ToInt32(_minimized.ViewModel.BlockSize), OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, UpdateDirection = TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel, RelatedPropertyName= "ismem1" });
                 NotifyPropertyChanged(args);
 
                 args.UpdatedProperties.Clear();
-                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "BlockSize", Value = Convert.ToInt32(_minimized.ViewModel.BlockSize), OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.Schematic });
+                args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty() { Name = "BlockSize", Value = Convert.ToInt32(_minimized.ViewModel.BlockSize), OwnerUid = this.Uid, PropertyType = TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific });
                 NotifyPropertyChanged(args);
 
             }

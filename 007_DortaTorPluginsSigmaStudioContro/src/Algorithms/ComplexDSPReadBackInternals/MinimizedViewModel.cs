@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
-using Analog.SigmaStudio.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ComplexDSPReadBackInternals
 {

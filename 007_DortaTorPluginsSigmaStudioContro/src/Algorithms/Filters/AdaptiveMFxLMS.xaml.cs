@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Helpers;
 using System.Windows.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters

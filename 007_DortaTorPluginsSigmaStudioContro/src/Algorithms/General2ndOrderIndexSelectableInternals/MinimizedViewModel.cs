@@ -525,21 +525,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
             FrequencyList = new List<double> {1, 2, 3, 4, 5, 6, 7, 8, 9, 10,
                 20, 30, 40, 50, 60, 70, 80, 90, 100, 200, 300, 400, 500, 600, 700, 800, 900, 1000,
                 2000, 3000, 4000, 5000, 6000, 7000, 8000, 9000, 10000, 20000, 30000, 40000, 50000, 60000};
-            FilterTypes.Add(EFilterType.Low_Pass);
-            FilterTypes.Add(EFilterType.Low_Shelf);
-            FilterTypes.Add(EFilterType.High_Pass);
-            FilterTypes.Add(EFilterType.High_Shelf);
-            FilterTypes.Add(EFilterType.Bandpass);
-            FilterTypes.Add(EFilterType.Notch);
-            FilterTypes.Add(EFilterType.Notch_Single);
-            FilterTypes.Add(EFilterType.Allpass);
-            FilterTypes.Add(EFilterType.Allpass_Single);
-            FilterTypes.Add(EFilterType.Ripple_Low);
-            FilterTypes.Add(EFilterType.Ripple_High);
-            FilterTypes.Add(EFilterType.ListenUp);
-            FilterTypes.Add(EFilterType.Import);
-            FilterTypes.Add(EFilterType.Threshold_Gain);
-            FilterTypes.Add(EFilterType.CD_Deemphasis);
+            FilterTypes.Add(EFilterType.GeneralLowPass);
+            FilterTypes.Add(EFilterType.ToneLowShelf);
+            FilterTypes.Add(EFilterType.GeneralHighPass);
+            FilterTypes.Add(EFilterType.ToneHighShelf);
+            FilterTypes.Add(EFilterType.GeneralLowPass);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.ToneLowShelf);
+            FilterTypes.Add(EFilterType.ToneHighShelf);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
             // GraphCollection is still empty at this point, so this call changes no flags. The
             // type list is filled first so it exists before any binding reads it.
             SetEnabledForControls();
@@ -605,7 +605,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                 // Every branch sets all eleven flags, so no flag from the previous type carries
                 // over. Boost is on only for Low_Pass, High_Pass, Low_Shelf and CD_Deemphasis, and
                 // Q is on only for Low_Pass, High_Pass, the shelves, Bandpass and Threshold_Gain.
-                if (FilterTypeSelected == EFilterType.Low_Pass)
+                if (FilterTypeSelected == EFilterType.GeneralLowPass)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -619,7 +619,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Threshold_Gain)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -634,7 +634,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     ViewEnabled = false;
 
                 }
-                else if (FilterTypeSelected == EFilterType.Allpass_Single)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -648,7 +648,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Allpass)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -662,7 +662,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Notch_Single)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -676,7 +676,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Notch)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -690,7 +690,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Ripple_High)
+                else if (FilterTypeSelected == EFilterType.ToneHighShelf)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -704,7 +704,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Ripple_Low)
+                else if (FilterTypeSelected == EFilterType.ToneLowShelf)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -718,7 +718,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.ListenUp)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -733,7 +733,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     ViewEnabled = true;
                 }
 
-                else if (FilterTypeSelected == EFilterType.CD_Deemphasis)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -748,7 +748,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     ViewEnabled = true;
                 }
 
-                else if (FilterTypeSelected == EFilterType.Bandpass)
+                else if (FilterTypeSelected == EFilterType.GeneralLowPass)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -763,7 +763,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     ViewEnabled = false;
                 }
 
-                else if (FilterTypeSelected == EFilterType.High_Shelf)
+                else if (FilterTypeSelected == EFilterType.ToneHighShelf)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -778,7 +778,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     ViewEnabled = false;
                 }
               
-                else if (FilterTypeSelected == EFilterType.Import)
+                else if (FilterTypeSelected == EFilterType.PeakingFilter)
                 {
                     ImportEnabled = true;
                     Frequency1Enabled = false;
@@ -795,7 +795,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                   
                 }
 
-                else if (FilterTypeSelected == EFilterType.High_Pass)
+                else if (FilterTypeSelected == EFilterType.GeneralHighPass)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;
@@ -809,7 +809,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     Active2Enabled = false;
                     ViewEnabled = false;
                 }
-                else if (FilterTypeSelected == EFilterType.Low_Shelf)
+                else if (FilterTypeSelected == EFilterType.ToneLowShelf)
                 {
                     Frequency1Enabled = true;
                     Gain1Enabled = true;

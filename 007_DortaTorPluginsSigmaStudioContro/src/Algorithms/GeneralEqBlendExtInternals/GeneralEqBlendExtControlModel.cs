@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             {
                 List<string> list = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList();
 
-                list.Remove(EGeneralSecondOrderFilterTypes.LowOrder.ToString());
+                list.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                 return list;
             }
         }
@@ -449,8 +449,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                 OnGeneralFilterTypeChanged();
                 // Equals is an instance call, so a null selection throws here, after the
                 // notification and the subtype event have already gone out.
-                if (_generalFilterTypeSelected.Equals(EGeneralFilterType.HighPass_OnePole.ToString(), StringComparison.InvariantCultureIgnoreCase)
-                    || _generalFilterTypeSelected.Equals(EGeneralFilterType.LowPass_OnePole.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                if (_generalFilterTypeSelected.Equals(EGeneralFilterType.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase)
+                    || _generalFilterTypeSelected.Equals(EGeneralFilterType.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
                 {
                     // The one-pole subtypes have no Q parameter, so the Q field is collapsed and
                     // bandwidth is shown in its place.
@@ -1379,45 +1379,45 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             }
             // Both shelving codes map to the one Shelving family, and the subtype string then
             // tells them apart.
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ShelvingLow || stageToUpdate.FilterType == (int)EFilterTypes.ShelvingHigh)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelf || stageToUpdate.FilterType == (int)EFilterTypes.HighShelf)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Shelving.ToString();
                 SetFilterImageForShelvingFilterType(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.ShelvingLow)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelf)
                 {
                     // This setter goes through OnShelvingFilterTypeChanged, which compares the
                     // string with the EShelvingFilterType names and raises SubFilterTypeChanged
                     // itself.
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.ShelvingLow.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelf.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.ShelvingHigh)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.HighShelf)
                 {
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.ShelvingHigh.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ShelvingFilterTypeSelected, this));
             }
             // Four general codes share the General family. Setting GeneralFilterTypeSelected also
             // switches the Q / bandwidth controls below.
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowPass_OnePole || stageToUpdate.FilterType == (int)EFilterTypes.HighPass_OnePole ||
-                stageToUpdate.FilterType == (int)EFilterTypes.HighPass_SecondOrder || stageToUpdate.FilterType == (int)EFilterTypes.LowPass_SecondOrder)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder || stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder ||
+                stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass || stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
                 SetFilterImageForGeneralFilterType(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.LowPass_OnePole)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowPass_OnePole.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FirstOrder.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.HighPass_OnePole)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighPass_OnePole.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FirstOrder.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.HighPass_SecondOrder)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighPass_SecondOrder.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralHighPass.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.LowPass_SecondOrder)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowPass_SecondOrder.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(GeneralFilterTypeSelected, this));
             }
@@ -1461,9 +1461,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             }
             // The numeric code is GeneralIIR, but the family text is CustomIIR.
             // UpdateFrequencyVisibility keys on CustomIIR to hide both frequency controls.
-            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralIIR)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.IIRCoefficient)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.CustomIIR.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
                 SetFilterImageForIIRCoeffFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
@@ -1542,16 +1542,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         public System.Windows.Media.Geometry GetFilterImageForFilterTypeText(string FilterTypeText)
         {
-            if (FilterTypeText == EFilterTypes.ShelvingHigh.ToString())
+            if (FilterTypeText == EFilterTypes.HighShelf.ToString())
             {
                 return _shelvingHighImage;
             }
-            else if (FilterTypeText == EFilterTypes.ShelvingLow.ToString())
+            else if (FilterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return _shelvingLowImage;
 
             }
-            else if (FilterTypeText == EFilterTypes.Parametric.ToString() || FilterTypeText == EFilterTypes.HighPass_SecondOrder.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString() || FilterTypeText == EFilterTypes.GeneralHighPass.ToString())
             {
                 return _parametricFilterImage;
             }
@@ -1559,7 +1559,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             {
                 return _peakingFilterImage;
             }
-            else if (FilterTypeText == EFilterTypes.GeneralIIR.ToString())
+            else if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 return _generalIIRFilterImage;
             }
@@ -1571,18 +1571,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             {
                 return _allPassFilterImage;
             }
-            else if (FilterTypeText == EFilterTypes.LowPass_SecondOrder.ToString())
+            else if (FilterTypeText == EFilterTypes.GeneralLowPass.ToString())
             {
                 return _secondOrderLowPassImage;
             }
-            else if (FilterTypeText == EFilterTypes.LowPass_OnePole.ToString() ||
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString() ||
                      FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
                      FilterTypeText == EFilterTypes.BesselLowPass.ToString()||
                      FilterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
             {
                 return _lowPassFilterImage;
             }
-            else if (FilterTypeText == EFilterTypes.HighPass_OnePole.ToString() ||
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString() ||
                      FilterTypeText == EFilterTypes.ButterworthHighPass.ToString() ||
                      FilterTypeText == EFilterTypes.BesselHighPass.ToString()||
                      FilterTypeText == EFilterTypes.ChebyshevHighPass.ToString())
@@ -1662,11 +1662,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         public void SetFilterImageForShelvingFilterType(GeneralEqBlendExtControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ShelvingHigh)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.HighShelf)
             {
                 stageToUpdate.FilterButtonImage = _shelvingHighImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ShelvingLow)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelf)
             {
                 stageToUpdate.FilterButtonImage = _shelvingLowImage;
             }
@@ -1691,19 +1691,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         public void SetFilterImageForGeneralFilterType(GeneralEqBlendExtControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowPass_OnePole)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder)
             {
                 stageToUpdate.FilterButtonImage = _lowPassFilterImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.HighPass_OnePole)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder)
             {
                 stageToUpdate.FilterButtonImage = _highPassFilterImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.HighPass_SecondOrder)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
             {
                 stageToUpdate.FilterButtonImage = _parametricFilterImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowPass_SecondOrder)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
             {
                 stageToUpdate.FilterButtonImage = _secondOrderLowPassImage;
             }
@@ -1725,7 +1725,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             }
             // CustomIIR is edited through the coefficients B0 to A2, so neither frequency control
             // applies. This check comes last so it overrides the ones above.
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.CustomIIR.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
             {
                 this.FrequencyVisibility = Visibility.Hidden;
                 this.Frequency2Visibility = Visibility.Hidden;
@@ -1738,9 +1738,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         private void OnSimpleFilterTypeChanged()
         {
-            if (FilterTypeText == EFilterTypes.GeneralIIR.ToString())
+            if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
-                FilterType = (int)EFilterTypes.GeneralIIR;
+                FilterType = (int)EFilterTypes.IIRCoefficient;
             }
             else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
@@ -1776,13 +1776,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         private void OnShelvingFilterTypeChanged()
         {
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.Low.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
             {
-                FilterType = (int)EFilterTypes.ShelvingLow;
+                FilterType = (int)EFilterTypes.LowShelf;
             }
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.High.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
             {
-                FilterType = (int)EFilterTypes.ShelvingHigh;
+                FilterType = (int)EFilterTypes.HighShelf;
             }
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ShelvingFilterTypeSelected, this));
         }
@@ -1793,21 +1793,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         private void OnGeneralFilterTypeChanged()
         {
-            if (GeneralFilterTypeSelected == EGeneralFilterType.HighPass_SecondOrder.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralHighPass.ToString())
             {
-                FilterType = (int)EFilterTypes.HighPass_SecondOrder;
+                FilterType = (int)EFilterTypes.GeneralHighPass;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.LowPass_SecondOrder.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.LowPass_SecondOrder;
+                FilterType = (int)EFilterTypes.GeneralLowPass;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.HighPass_OnePole.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralHighPass.ToString())
             {
-                FilterType = (int)EFilterTypes.HighPass_OnePole;
+                FilterType = (int)EFilterTypes.FirstOrder;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.LowPass_OnePole.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.LowPass_OnePole;
+                FilterType = (int)EFilterTypes.FirstOrder;
             }
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(GeneralFilterTypeSelected, this));
         }
@@ -1848,11 +1848,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         private void OnChebyshevFilterTypeChanged()
         {
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.HighPass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevHighPass.ToString())
             {
                 FilterType = (int)EFilterTypes.ChebyshevHighPass;
             }
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.LowPass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
             {
                 FilterType = (int)EFilterTypes.ChebyshevLowPass;
             }

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInternals.Utilities;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInternals;
 using DortaTor.TypeDefinitions.Modules;
 using DortaTor.TypeDefinitions.Plugins;
@@ -187,7 +186,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                     {
                         // Each family shows one grid, matched by its XAML Name. After the match
                         // the loop breaks, so at most one grid becomes visible.
-                        if (currentFilter.Value == EGeneralSecondOrderFilterTypes.Linkwitz_Riley.ToString())
+                        if (currentFilter.Value == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
                         {
                             if (grid.Name == "linkwitzGrid")
                             {
@@ -195,7 +194,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                 break;
                             }
                         }
-                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.Flat.ToString())
+                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (grid.Name == "flatGrid")
                             {
@@ -203,7 +202,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                 break;
                             }
                         }
-                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.Tilt.ToString())
+                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
                         {
                             if (grid.Name == "tiltGrid")
                             {
@@ -219,7 +218,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                 break;
                             }
                         }
-                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.Null.ToString())
+                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (grid.Name == "NullTypeGrid")
                             {
@@ -227,7 +226,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                 break;
                             }
                         }
-                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.Band_Pass.ToString())
+                        else if (currentFilter.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (grid.Name == "bandPassGrid")
                             {
@@ -251,7 +250,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                             KeyValuePair<int, string> otherFilterMatched = modelContext.AllFilterTypesKVP.FirstOrDefault(x => x.Value == selectedFilterType);
                             if(otherFilterMatched.Value != null)
                             {
-                               if(otherFilterMatched.Value == EFilterTypes.Gaussian.ToString() || otherFilterMatched.Value == EFilterTypes.Low_Shelf_2nd_Order_Resonant.ToString())
+                               if(otherFilterMatched.Value == EFilterTypes.Parametric.ToString() || otherFilterMatched.Value == EFilterTypes.LowShelf.ToString())
                                 {
                                     if (grid.Name == "shelvingResonantGrid")
                                     {
@@ -259,7 +258,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                         break;
                                     }
                                 }
-                                else if (otherFilterMatched.Value == EFilterTypes.Low_Pass__1st_Order_.ToString() || otherFilterMatched.Value == EFilterTypes.High_Pass__1st_Order_.ToString())
+                                else if (otherFilterMatched.Value == EFilterTypes.FirstOrder.ToString() || otherFilterMatched.Value == EFilterTypes.FirstOrder.ToString())
                                 {
                                     if (grid.Name == "order1FilterGrid")
                                     {
@@ -267,7 +266,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                         break;
                                     }
                                 }
-                                else if (otherFilterMatched.Value == EFilterTypes.LRAPF1_360_Deg_Phase.ToString() || otherFilterMatched.Value == EFilterTypes.Zero_Phase_1st_Order.ToString())
+                                else if (otherFilterMatched.Value == EFilterTypes.AllPass.ToString() || otherFilterMatched.Value == EFilterTypes.FirstOrder.ToString())
                                 {
                                     if (grid.Name == "order1AllPassGrid")
                                     {
@@ -275,7 +274,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                         break;
                                     }
                                 }
-                                else if (otherFilterMatched.Value == EFilterTypes.Low_Shelf_1st_Order__6dB_oct__Rising_.ToString() || otherFilterMatched.Value == EFilterTypes.High_Shelf_1st_Order__6dB_oct__Rising_.ToString())
+                                else if (otherFilterMatched.Value == EFilterTypes.LowShelf.ToString() || otherFilterMatched.Value == EFilterTypes.HighShelf.ToString())
                                 {
                                     if (grid.Name == "order1ShelvingGrid")
                                     {
@@ -283,10 +282,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                         break;
                                     }
                                 }
-                                else if (otherFilterMatched.Value == EFilterTypes.LP2_Lin_Phase_48dB_Oct.ToString() 
-                                    || otherFilterMatched.Value == EFilterTypes.LP2_Off.ToString()
-                                    || otherFilterMatched.Value == EFilterTypes.HP2_Lin_Phase_48dB_Oct.ToString()
-                                    || otherFilterMatched.Value == EFilterTypes.HP2_Off.ToString())
+                                else if (otherFilterMatched.Value == EFilterTypes.GeneralLowPass.ToString() 
+                                    || otherFilterMatched.Value == EFilterTypes.GeneralLowPass.ToString()
+                                    || otherFilterMatched.Value == EFilterTypes.GeneralHighPass.ToString()
+                                    || otherFilterMatched.Value == EFilterTypes.GeneralHighPass.ToString())
                                 {
                                     if (grid.Name == "defaultFilterGrid")
                                     {

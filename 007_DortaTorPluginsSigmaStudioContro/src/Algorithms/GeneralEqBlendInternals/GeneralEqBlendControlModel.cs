@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
 			get
 			{
 				List<String> filterTypes = System.Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList();
-				filterTypes.Remove(EGeneralSecondOrderFilterTypes.Crossover.ToString());
+				filterTypes.Remove(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
 				return filterTypes;
 			}
 		}
@@ -77,9 +77,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
 
 		public static List<String> GeneralFilterSubTypes => System.Enum.GetNames(typeof(EGeneralFilterType)).ToList();
 
-		public List<String> BesselFilterSubTypes => new List<string>() { EButterworthFilterType.Bessel1.ToString(), EButterworthFilterType.Bessel2.ToString() };
+		public List<String> BesselFilterSubTypes => new List<string>() { EButterworthFilterType.BesselLowPass.ToString(), EButterworthFilterType.BesselLowPass.ToString() };
 
-		public List<String> ButterFilterSubTypes => new List<string>() { EButterworthFilterType.Butter1.ToString(), EButterworthFilterType.Butter2.ToString() };
+		public List<String> ButterFilterSubTypes => new List<string>() { EButterworthFilterType.ButterworthLowPass.ToString(), EButterworthFilterType.ButterworthLowPass.ToString() };
 
 		public static List<String> ChebyshevFilterSubTypes => System.Enum.GetNames(typeof(EChebyshevFilterType)).ToList();
 
@@ -227,7 +227,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
             {
                 SetFilterTypeFromFilterTypeTextForGeneralFilter();
             }
-            if(FilterTypeText == EGeneralSecondOrderFilterTypes.Butter.ToString())
+            if(FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
             {
 				SetFilterTypeFromFilterTypeTextForButterworthFilter();
             }
@@ -277,8 +277,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
 
 				// The comparison ignores case and uses the invariant culture, unlike the ordinal
 				// checks elsewhere. Parametric sub-types show a bandwidth field in place of Q.
-				if (_generalFilterTypeSelected.Equals(EFilterTypes.PARAMETRIC.ToString(), StringComparison.InvariantCultureIgnoreCase) ||
-					_generalFilterTypeSelected.Equals(EFilterTypes.PARAMETRIC_INVERSE.ToString(), StringComparison.InvariantCultureIgnoreCase))
+				if (_generalFilterTypeSelected.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase) ||
+					_generalFilterTypeSelected.Equals(EFilterTypes.Parametric.ToString(), StringComparison.InvariantCultureIgnoreCase))
 				{
 					QLabelContent = "Bandwidth";
 					QFactorVisibility = Visibility.Collapsed;
@@ -1648,11 +1648,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                 // therefore produce more than one event.
                 if (stageToUpdate.FilterType == 2)
                 {
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LOW_SHELVING.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelf.ToString();
                 }
                 if (stageToUpdate.FilterType == 3)
                 {
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HIGH_SHELVING.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ShelvingFilterTypeSelected, this));
             }
@@ -1664,19 +1664,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                 this.SetFilterImageForGeneralFilterType(stageToUpdate);
                 if (stageToUpdate.FilterType == 4)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.BUTTER3.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == 5)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.BUTTER4.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == 6)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.PARAMETRIC_INVERSE.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
                 }
                 if (stageToUpdate.FilterType == 7)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FIR_COEF_FILTER.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.IIRCoefficient.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.GeneralFilterTypeSelected, this));
             }
@@ -1688,49 +1688,49 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                 this.SetFilterImageForButterworthFilter(stageToUpdate);
                 if (stageToUpdate.FilterType == 8)
                 {
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BESSEL1.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == 9)
                 {
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BESSEL2.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.BesselFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == 10 || stageToUpdate.FilterType == 11)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butter.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butterworth.ToString();
                 this.SetFilterImageForButterworthFilter(stageToUpdate);
                 if (stageToUpdate.FilterType == 10)
                 {
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.BUTTER1.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == 11)
                 {
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.BUTTER2.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ButterworthFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == 12)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Tone_Control.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ToneControl.ToString();
                 this.SetFilterImageForToneControlFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == 13)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIR_Coeffs.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
                 this.SetFilterImageForIIRCoeffFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == 14)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.First_Order.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrder.ToString();
                 this.SetFilterImageForFirstOrderFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == 15)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.All_Pass.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.AllPass.ToString();
                 this.SetFilterImageForAllPassFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
@@ -1746,11 +1746,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                 this.SetFilterImageForChebychevFilterType(stageToUpdate);
                 if (stageToUpdate.FilterType == 17)
                 {
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.CHEBY1.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == 18)
                 {
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.CHEBY2.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ChebyshevFilterTypeSelected, this));
             }
@@ -1931,59 +1931,59 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         public System.Windows.Media.Geometry GetFilterImageForFilterTypeText(String FilterTypeText)
         {
-            if(FilterTypeText == EFilterTypes.HIGH_SHELVING.ToString())
+            if(FilterTypeText == EFilterTypes.HighShelf.ToString())
             {
                 return this._highShelvingFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.LOW_SHELVING.ToString())
+            if(FilterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return this._lowShelvingFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.PARAMETRIC.ToString() || FilterTypeText == EFilterTypes.PARAMETRIC_INVERSE.ToString() )
+            if(FilterTypeText == EFilterTypes.Parametric.ToString() || FilterTypeText == EFilterTypes.Parametric.ToString() )
             {
                 return this._parametricFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.PEAKING.ToString())
+            if(FilterTypeText == EFilterTypes.Parametric.ToString())
             {
                 return this._peakingFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.IIR_COEFF_FILTER.ToString())
+            if(FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 return this._iirCoeffFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.NOTCH.ToString())
+            if(FilterTypeText == EFilterTypes.Notch.ToString())
             {
                 return this._notchFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.ALLPASS.ToString())
+            if(FilterTypeText == EFilterTypes.AllPass.ToString())
             {
                 return this._allPassFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.FIR_COEF_FILTER.ToString())
+            if(FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 return this._firCoeffFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.BUTTER3.ToString() ||
-                FilterTypeText == EFilterTypes.BUTTER1.ToString() ||
-                FilterTypeText == EFilterTypes.BESSEL1.ToString() ||
-                FilterTypeText == EFilterTypes.CHEBY1.ToString())
+            if(FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.BesselLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
             {
                 return this._lowPass_ButterButterworthFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.BUTTER4.ToString() ||
-                FilterTypeText == EFilterTypes.BUTTER2.ToString() ||
-                FilterTypeText == EFilterTypes.BESSEL2.ToString() ||
-                FilterTypeText == EFilterTypes.CHEBY2.ToString())
+            if(FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.BesselLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
             {
                 return this._highPass_ButterButterworthFilterButtonImage;
             }
-            if(FilterTypeText == EFilterTypes.TONE_CONTROL.ToString())
+            if(FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
                 return this._toneControlFilterButtonImage;
             }
             // First order is matched by its EGeneralSecondOrderFilterTypes name, not an
             // EFilterTypes name.
-            if(FilterTypeText == EGeneralSecondOrderFilterTypes.First_Order.ToString())
+            if(FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString())
             {
                 return this._firstOrderFilterButtonImage;
             }
@@ -2000,12 +2000,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
             this.Frequency2Visibility = Visibility.Hidden;
 
             // First-order and tone-control filters use a second frequency.
-            if(this.FilterTypeText == EGeneralSecondOrderFilterTypes.First_Order.ToString() || this.FilterTypeText == EGeneralSecondOrderFilterTypes.Tone_Control.ToString())
+            if(this.FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString() || this.FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
             {
                 this.Frequency2Visibility = Visibility.Visible;
             }
             // The IIR coefficient entry has no frequency, so both fields are hidden.
-            if(this.FilterTypeText == EGeneralSecondOrderFilterTypes.IIR_Coeffs.ToString())
+            if(this.FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
             {
                 this.FrequencyVisibility = Visibility.Hidden;
                 this.Frequency2Visibility = Visibility.Hidden;
@@ -2019,31 +2019,31 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         private void SetFilterTypeFromFilterTypeTextForPeakingFilter()
         {
-            if (FilterTypeText == EFilterTypes.IIR_COEFF_FILTER.ToString())
+            if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 FilterType = 13;
             }
-            else if (FilterTypeText == EFilterTypes.TONE_CONTROL.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
                 FilterType = 12;
             }
-            else if (FilterTypeText == EFilterTypes.FIRST_ORDER.ToString())
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
             {
                 FilterType = 14;
             }
-            else if (FilterTypeText == EFilterTypes.PEAKING.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
             {
                 FilterType = 0;
             }
-            else if (FilterTypeText == EFilterTypes.PARAMETRIC.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
             {
                 FilterType = 1;
             }
-            else if (FilterTypeText == EFilterTypes.ALLPASS.ToString())
+            else if (FilterTypeText == EFilterTypes.AllPass.ToString())
             {
                 FilterType = 15;
             }
-			else if (FilterTypeText == EFilterTypes.NOTCH.ToString())
+			else if (FilterTypeText == EFilterTypes.Notch.ToString())
 			{
 				FilterType = 16;
 			}
@@ -2057,11 +2057,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         private void SetFilterTypeFromFilterTypeTextForShelvingFilter()
         {
-            if (this.ShelvingFilterTypeSelected == EShelvingFilterType.Low_Shelving.ToString())
+            if (this.ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
             {
                 FilterType = 2;
             }
-            if (this.ShelvingFilterTypeSelected == EShelvingFilterType.High_Shelving.ToString())
+            if (this.ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
             {
                 FilterType = 3;
             }
@@ -2075,19 +2075,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         private void SetFilterTypeFromFilterTypeTextForGeneralFilter()
         {
-            if (this.GeneralFilterTypeSelected == EGeneralFilterType.LOW_SHELVING.ToString())
+            if (this.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = 6;
             }
-            if (this.GeneralFilterTypeSelected == EGeneralFilterType.HIGH_SHELVING.ToString())
+            if (this.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = 7;
             }
-            if (this.GeneralFilterTypeSelected == EGeneralFilterType.PARAMETRIC_INVERSE.ToString())
+            if (this.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = 5;
             }
-            if (this.GeneralFilterTypeSelected == EGeneralFilterType.PARAMETRIC.ToString())
+            if (this.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = 4;
             }
@@ -2100,11 +2100,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         private void SetFilterTypeFromFilterTypeTextForButterworthFilter()
         {
-            if (this.ButterworthFilterTypeSelected == EButterworthFilterType.Butter2.ToString())
+            if (this.ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
             {
                 this.FilterType = 11;
             }
-            if (this.ButterworthFilterTypeSelected == EButterworthFilterType.Butter1.ToString())
+            if (this.ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
             {
                 this.FilterType = 10;
             }
@@ -2117,11 +2117,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         private void SetFilterTypeFromFilterTypeTextForBesselFilter()
         {
-            if (this.BesselFilterTypeSelected == EButterworthFilterType.Bessel2.ToString())
+            if (this.BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
             {
                 this.FilterType = 9;
             }
-            if (this.BesselFilterTypeSelected == EButterworthFilterType.Bessel1.ToString())
+            if (this.BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
             {
                 this.FilterType = 8;
             }
@@ -2133,11 +2133,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         /// </summary>
         private void SetFilterTypeFromFilterTypeTextForChebyshevFilter()
         {
-            if (this.ChebyshevFilterTypeSelected == EChebyshevFilterType.Cheby2.ToString())
+            if (this.ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
             {
                 this.FilterType = 18;
             }
-            if (this.ChebyshevFilterTypeSelected == EChebyshevFilterType.Cheby1.ToString())
+            if (this.ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
             {
                 this.FilterType = 17;
             }

@@ -191,14 +191,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                     {
                         // The basic second-order types each stop on their own marker. The continue
                         // skips the family checks below for every other grid.
-                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.Lowpass.ToString())
+                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (gComponent.Name == Strings.LowPassFilterColor)
                             { gComponent.Visibility = Visibility.Visible; break; }
                             continue;
                         }
 
-                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.Highpass.ToString())
+                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (gComponent.Name == Strings.HighPassFilterColor)
                             { gComponent.Visibility = Visibility.Visible; break; }
@@ -206,7 +206,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                         }
 
 
-                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.Bandpass.ToString())
+                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (gComponent.Name == Strings.BandPassFilterColor)
                             { gComponent.Visibility = Visibility.Visible; break; }
@@ -214,7 +214,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                         }
 
 
-                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.Bandstop.ToString())
+                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (gComponent.Name == Strings.BandStopFilterColor)
                             { gComponent.Visibility = Visibility.Visible; break; }
@@ -222,7 +222,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                         }
 
 
-                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.Allpass.ToString())
+                        if (itemChecked.Value == EGeneralSecondOrderFilterTypes.AllPass.ToString())
                         {
                             if (gComponent.Name == Strings.AllPassFilterColor)
                             { gComponent.Visibility = Visibility.Visible; break; }
@@ -252,27 +252,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                         if (null != itemCheckedFilterType.Value)
                         {
                             // The HP and LP variants of a family share one marker.
-                            if ((itemCheckedFilterType.Value == EFilterTypes.ButterworthHP.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.ButterworthLP.ToString()))
+                            if ((itemCheckedFilterType.Value == EFilterTypes.ButterworthHighPass.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.ButterworthLowPass.ToString()))
                             {
                                 if (gComponent.Name == Strings.ButterWorthFilterColor)
                                 { gComponent.Visibility = Visibility.Visible; break; }
                             }
-                            if ((itemCheckedFilterType.Value == EFilterTypes.CrossoverButterworthHP.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.CrossoverButterworthLP.ToString()))
+                            if ((itemCheckedFilterType.Value == EFilterTypes.ButterworthHighPass.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.ButterworthLowPass.ToString()))
                             {
                                 if (gComponent.Name == Strings.CrossoverButterworthColor)
                                 { gComponent.Visibility = Visibility.Visible; break; }
                             }
-                            if ((itemCheckedFilterType.Value == EFilterTypes.LinkwitzRileyHP.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.LinkwitzRileyLP.ToString()))
+                            if ((itemCheckedFilterType.Value == EFilterTypes.ButterworthHighPass.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.ButterworthLowPass.ToString()))
                             {
                                 if (gComponent.Name == Strings.LinkwitzRileyColor)
                                 { gComponent.Visibility = Visibility.Visible; break; }
                             }
-                            if ((itemCheckedFilterType.Value == EFilterTypes.BesselHP.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.BesselLP.ToString()))
+                            if ((itemCheckedFilterType.Value == EFilterTypes.BesselHighPass.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.BesselLowPass.ToString()))
                             {
                                 if (gComponent.Name == Strings.BesselColor)
                                 { gComponent.Visibility = Visibility.Visible; break; }
                             }
-                            if ((itemCheckedFilterType.Value == EFilterTypes.FIRFilterCoeff1.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.FIRFilterCoeff3.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.FIRFilterCoeff5.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.FIRFilterCoeffShorten.ToString()))
+                            if ((itemCheckedFilterType.Value == EFilterTypes.IIRCoefficient.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.IIRCoefficient.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.IIRCoefficient.ToString()) || (itemCheckedFilterType.Value == EFilterTypes.IIRCoefficient.ToString()))
                             {
                                 if (gComponent.Name == Strings.FIRFilterColor)
                                 { gComponent.Visibility = Visibility.Visible; break; }
@@ -359,7 +359,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
             {
                 typeValue = modelContext.GeneralFilterTypeSelected;
             }
-            else if (modelContext.FilterTypeText == EGeneralSecondOrderFilterTypes.ButterWorth.ToString())
+            else if (modelContext.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
             {
                 typeValue = modelContext.ButterworthFilterTypeSelected;
             }

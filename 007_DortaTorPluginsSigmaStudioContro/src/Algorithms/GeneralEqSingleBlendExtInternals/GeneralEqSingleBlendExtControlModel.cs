@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		{
 			// Builds a new two-item list on every read. Both items are EButterworthFilterType
 			// members, and BesselFilterTypeSelectedEvent compares against these same members.
-			get { return new List<string>() { EButterworthFilterType.Bessel_1.ToString(), EButterworthFilterType.Bessel_2.ToString() }; }
+			get { return new List<string>() { EButterworthFilterType.BesselLowPass.ToString(), EButterworthFilterType.BesselLowPass.ToString() }; }
 		}
 
 		/// <summary>
@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		{
 			// Builds a new two-item list on every read. Butter_8 maps to FilterType 10 and
 			// Butter_12 to 11 in ButterworthFilterTypeSelectedEvent.
-			get { return new List<string>() { EButterworthFilterType.Butter_8.ToString(), EButterworthFilterType.Butter_12.ToString() }; }
+			get { return new List<string>() { EButterworthFilterType.ButterworthLowPass.ToString(), EButterworthFilterType.ButterworthLowPass.ToString() }; }
 		}
 
 		/// <summary>
@@ -325,7 +325,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			{
 				GeneralFilterTypeSelectedEvent();
 			}
-			else if (this.FilterTypeText == EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString())
+			else if (this.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
 			{
 				// LinkwitzRiley is handled through the Butterworth sub-selection.
 				ButterworthFilterTypeSelectedEvent();
@@ -1994,17 +1994,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		/// <returns>Returns the geometry to use for the picture of the filter</returns>
 		public Geometry GetFilterImageForFilterTypeText(string FilterTypeText)
 		{
-			if (FilterTypeText == EFilterTypes.HighShelving.ToString())
+			if (FilterTypeText == EFilterTypes.HighShelf.ToString())
 			{
 				return this._highShelvingImage;
 			}
-			if (FilterTypeText == EFilterTypes.LowShelving.ToString())
+			if (FilterTypeText == EFilterTypes.LowShelf.ToString())
 			{
 				return this._lowShelvingImage;
 			}
 			// Phone_Beta shares the Parametric icon, in line with
 			// SetFilterImageForGeneralFilterType for index 6.
-			if (FilterTypeText == EFilterTypes.Parametric.ToString() || FilterTypeText == EFilterTypes.Phone_Beta.ToString())
+			if (FilterTypeText == EFilterTypes.Parametric.ToString() || FilterTypeText == EFilterTypes.Parametric.ToString())
 			{
 				return this._parametricImage;
 			}
@@ -2012,29 +2012,29 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			{
 				return this._peakingImage;
 			}
-			if (FilterTypeText == EFilterTypes.IIRCoeff.ToString())
+			if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
 			{
 				return this._iirCoeffImage;
 			}
-			if (FilterTypeText == EFilterTypes.Series_Notch.ToString())
+			if (FilterTypeText == EFilterTypes.Notch.ToString())
 			{
 				return this._notchImage;
 			}
-			if (FilterTypeText == EFilterTypes.AllPassFirstOrder.ToString())
+			if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
 			{
 				return this._allPassImage;
 			}
-			if (FilterTypeText == EFilterTypes.Fixed_Filter.ToString())
+			if (FilterTypeText == EFilterTypes.Parametric.ToString())
 			{
 				return this._fixedFilterImage;
 			}
 			// All the low-pass style types, including Allpass, share one icon. The high-pass group
 			// below does the same.
-			if (FilterTypeText == EFilterTypes.Allpass.ToString() || FilterTypeText == EFilterTypes.ButterworthLP.ToString() || FilterTypeText == EFilterTypes.BesselL.ToString() || FilterTypeText == EFilterTypes.Chebyshev_Lowpass.ToString())
+			if (FilterTypeText == EFilterTypes.AllPass.ToString() || FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() || FilterTypeText == EFilterTypes.BesselLowPass.ToString() || FilterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
 			{
 				return this._lowPassImage;
 			}
-			if (FilterTypeText == EFilterTypes.Phone_Alpha.ToString() || FilterTypeText == EFilterTypes.ButterworthHP.ToString() || FilterTypeText == EFilterTypes.BesselH.ToString() || FilterTypeText == EFilterTypes.Chebyshev_IIHP.ToString())
+			if (FilterTypeText == EFilterTypes.Parametric.ToString() || FilterTypeText == EFilterTypes.ButterworthHighPass.ToString() || FilterTypeText == EFilterTypes.BesselLowPass.ToString() || FilterTypeText == EFilterTypes.ChebyshevHighPass.ToString())
 			{
 				return this._highPassImage;
 			}
@@ -2122,9 +2122,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 				// and raises SubFilterTypeChanged. One call here can therefore raise the event
 				// twice.
 				if (stageToUpdate.FilterType == 2)
-					stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelving.ToString();
+					stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelf.ToString();
 				if (stageToUpdate.FilterType == 3)
-					stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelving.ToString();
+					stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
 				OnChildFilterTypeChange(ShelvingFilterTypeSelected);
 			}
 
@@ -2133,13 +2133,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
 				SetFilterImageForGeneralFilterType(stageToUpdate);
 				if (stageToUpdate.FilterType == 4)
-					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Allpass.ToString();
+					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.AllPass.ToString();
 				if (stageToUpdate.FilterType == 5)
-					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Phone_Alpha.ToString();
+					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
 				if (stageToUpdate.FilterType == 6)
-					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Phone_Beta.ToString();
+					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
 				if (stageToUpdate.FilterType == 7)
-					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Fixed_Filter.ToString();
+					stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
 				OnChildFilterTypeChange(GeneralFilterTypeSelected);
 			}
 
@@ -2150,26 +2150,26 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 				// well as 10 and 11.
 				SetFilterImageForButterworthFilter(stageToUpdate);
 				if (stageToUpdate.FilterType == 8)
-					stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselL.ToString();
+					stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
 				if (stageToUpdate.FilterType == 9)
-					stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselH.ToString();
+					stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
 				OnChildFilterTypeChange(BesselFilterTypeSelected);
 			}
 
 			if ((stageToUpdate.FilterType == 10) || (stageToUpdate.FilterType == 11))
 			{
-				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString();
+				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butterworth.ToString();
 				SetFilterImageForButterworthFilter(stageToUpdate);
 				if (stageToUpdate.FilterType == 10)
-					stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLP.ToString();
+					stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
 				if (stageToUpdate.FilterType == 11)
-					stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthHP.ToString();
+					stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthHighPass.ToString();
 				OnChildFilterTypeChange(ButterworthFilterTypeSelected);
 			}
 
 			if (stageToUpdate.FilterType == 12)
 			{
-				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.TrebleBassControl.ToString();
+				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ToneControl.ToString();
 				SetFilterImageForToneControlFilter(stageToUpdate);
 				OnChildFilterTypeChange(FilterTypeText);
 			}
@@ -2177,7 +2177,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 
 			if (stageToUpdate.FilterType == 13)
 			{
-				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoeff.ToString();
+				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
 				SetFilterImageForIIRCoeffFilter(stageToUpdate);
 				OnChildFilterTypeChange(FilterTypeText);
 			}
@@ -2189,7 +2189,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			}
 			if (stageToUpdate.FilterType == 15)
 			{
-				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.AllPassFirstOrder.ToString();
+				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrder.ToString();
 				SetFilterImageForAllPassFilter(stageToUpdate);
 				OnChildFilterTypeChange(FilterTypeText);
 			}
@@ -2206,9 +2206,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 				stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Chebyshev.ToString();
 				SetFilterImageForChebychevFilterType(stageToUpdate);
 				if (stageToUpdate.FilterType == 17)
-					stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.Chebyshev_Lowpass.ToString();
+					stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
 				if (stageToUpdate.FilterType == 18)
-					stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.Chebyshev_IIHP.ToString();
+					stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevHighPass.ToString();
 				OnChildFilterTypeChange(ChebyshevFilterTypeSelected);
 			}
 
@@ -2378,7 +2378,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			FrequencyVisibility = Visibility.Visible;
 			Frequency2Visibility = Visibility.Hidden;
 
-			if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.TrebleBassControl.ToString())
+			if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
 			{
 				Frequency2Visibility = Visibility.Visible;
 
@@ -2386,7 +2386,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 
 			// This check runs last, so for IIRCoeff it wins over the earlier branch and hides both
 			// frequency controls.
-			if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoeff.ToString())
+			if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
 			{
 				FrequencyVisibility = Visibility.Hidden;
 				Frequency2Visibility = Visibility.Hidden;
@@ -2398,7 +2398,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			// Covers only the leaf types whose index can be read from the text alone. Group names
 			// and the other leaves leave FilterType unchanged, but the event below is still
 			// raised.
-			if (FilterTypeText == EFilterTypes.IIRCoeff.ToString())
+			if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
 			{
 				FilterType = 13;
 			}
@@ -2418,11 +2418,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			{
 				FilterType = 1;
 			}
-			else if (FilterTypeText == EFilterTypes.AllPassFirstOrder.ToString())
+			else if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
 			{
 				FilterType = 15;
 			}
-			else if (FilterTypeText == EFilterTypes.Series_Notch.ToString())
+			else if (FilterTypeText == EFilterTypes.Notch.ToString())
 			{
 				FilterType = 16;
 			}
@@ -2434,12 +2434,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 			// Compares against EShelvingFilterType names. GetFilterImageUrlForFilterType assigns
 			// EFilterTypes names, so the index only changes here when the two enums share member
 			// names.
-			if (ShelvingFilterTypeSelected == EShelvingFilterType.Low_Shelving.ToString())
+			if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
 			{
 				FilterType = 2;
 			}
 
-			if (ShelvingFilterTypeSelected == EShelvingFilterType.High_Shelving.ToString())
+			if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
 			{
 				FilterType = 3;
 			}
@@ -2452,22 +2452,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		{
 			// The branches are independent ifs, but a single string can match at most one name, so
 			// the order does not matter.
-			if (GeneralFilterTypeSelected == EGeneralFilterType.Phone_Beta.ToString())
+			if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
 			{
 				FilterType = 6;
 			}
 
-			if (GeneralFilterTypeSelected == EGeneralFilterType.Fixed_Filter.ToString())
+			if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
 			{
 				FilterType = 7;
 			}
 
-			if (GeneralFilterTypeSelected == EGeneralFilterType.Phone_Alpha.ToString())
+			if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
 			{
 				FilterType = 5;
 			}
 
-			if (GeneralFilterTypeSelected == EGeneralFilterType.Allpass.ToString())
+			if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
 			{
 				FilterType = 4;
 			}
@@ -2482,12 +2482,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		{
 			// The value is compared against EButterworthFilterType names (Butter_8/Butter_12), not
 			// the EFilterTypes names ButterworthLP/ButterworthHP.
-			if (ButterworthFilterTypeSelected == EButterworthFilterType.Butter_12.ToString())
+			if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
 			{
 				FilterType = 11;
 			}
 
-			if (ButterworthFilterTypeSelected == EButterworthFilterType.Butter_8.ToString())
+			if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
 			{
 				FilterType = 10;
 			}
@@ -2501,12 +2501,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		{
 			// Bessel selections are also compared against EButterworthFilterType members: Bessel_1
 			// maps to 8 and Bessel_2 to 9.
-			if (BesselFilterTypeSelected == EButterworthFilterType.Bessel_2.ToString())
+			if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
 			{
 				FilterType = 9;
 			}
 
-			if (BesselFilterTypeSelected == EButterworthFilterType.Bessel_1.ToString())
+			if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
 			{
 				FilterType = 8;
 			}
@@ -2520,12 +2520,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 		{
 			// Chebyshev_Lowpass maps to 17 and Chebyshev_IIHP to 18, matching the indices in
 			// SetFilterImageForChebychevFilterType.
-			if (ChebyshevFilterTypeSelected == EChebyshevFilterType.Chebyshev_IIHP.ToString())
+			if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevHighPass.ToString())
 			{
 				FilterType = 18;
 			}
 
-			if (ChebyshevFilterTypeSelected == EChebyshevFilterType.Chebyshev_Lowpass.ToString())
+			if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
 			{
 				FilterType = 17;
 			}

@@ -215,7 +215,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                 {
                     if (filterControl is Grid sp)
                     {
-                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.LowPass.ToString())
+                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (sp.Name == "grdLowPassFilterParameter")
                             {
@@ -224,7 +224,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                             }
                             continue;
                         }
-                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.HighPass.ToString())
+                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (sp.Name == "grdHighPassFilterParameter")
                             {
@@ -233,7 +233,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                             }
                             continue;
                         }
-                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.BandPass.ToString())
+                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (sp.Name == "grdBandPassFilterParameter")
                             {
@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                             continue;
                         }
 
-                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.Allpass.ToString())
+                        if (selectedKVPair.Value == EGeneralSecondOrderFilterTypes.AllPass.ToString())
                         {
                             if (sp.Name == "grdAllPassFilterParameter")
                             {
@@ -289,7 +289,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 
                         if (subHOkvp.Value != null)
                         {
-                            if (subHOkvp.Value == EFilterTypes.SubsonicButterworth.ToString() || subHOkvp.Value == EFilterTypes.SubsonicBessel.ToString())
+                            if (subHOkvp.Value == EFilterTypes.ButterworthLowPass.ToString() || subHOkvp.Value == EFilterTypes.BesselLowPass.ToString())
                             {
                                 if (sp.Name == "grdSubHiOrdFilterParameter")
                                 {
@@ -303,7 +303,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                             // and high-pass ones open grdLoPassHiOrdFilterParameter; the mapping
                             // is written to these names, so renaming either grid in the XAML
                             // changes which panel appears.
-                            if (subHOkvp.Value == EFilterTypes.LowPassBessel.ToString() || subHOkvp.Value == EFilterTypes.LowPassButterworth.ToString())
+                            if (subHOkvp.Value == EFilterTypes.BesselLowPass.ToString() || subHOkvp.Value == EFilterTypes.ButterworthLowPass.ToString())
                             {
                                 if (sp.Name == "grdHiPassHiOrdFilterParameter")
                                 {
@@ -313,7 +313,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                                 continue;
                             }
 
-                            if (subHOkvp.Value == EFilterTypes.HighPassBesselHiOrd.ToString() || subHOkvp.Value == EFilterTypes.HighPassButterworthHiOrd.ToString())
+                            if (subHOkvp.Value == EFilterTypes.BesselHighPass.ToString() || subHOkvp.Value == EFilterTypes.ButterworthHighPass.ToString())
                             {
                                 if (sp.Name == "grdLoPassHiOrdFilterParameter")
                                 {
@@ -323,7 +323,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                                 continue;
                             }
 
-                            if (subHOkvp.Value == EFilterTypes.ButterworthBandPass.ToString() || subHOkvp.Value == EFilterTypes.BesselBandPass.ToString())
+                            if (subHOkvp.Value == EFilterTypes.GeneralBandPass.ToString() || subHOkvp.Value == EFilterTypes.GeneralBandPass.ToString())
                             {
                                 if (sp.Name == "grdBandPassHiOrdFilterParameter")
                                 {
@@ -333,7 +333,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                                 continue;
                             }
 
-                            if (subHOkvp.Value == EFilterTypes.Chebyshev1.ToString() || subHOkvp.Value == EFilterTypes.Chebyshev2.ToString() || subHOkvp.Value == EFilterTypes.Elliptic.ToString() || subHOkvp.Value == EFilterTypes.EllipticHiOrd.ToString())
+                            if (subHOkvp.Value == EFilterTypes.ChebyshevLowPass.ToString() || subHOkvp.Value == EFilterTypes.ChebyshevLowPass.ToString() || subHOkvp.Value == EFilterTypes.Parametric.ToString() || subHOkvp.Value == EFilterTypes.HighShelf.ToString())
                             {
                                 if (sp.Name == "grdChebyshevHiOrdFilterParameter")
                                 {

@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
             {
                 var temp = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList();
                 // LastFilter is a sentinel value, not a selectable type.
-                temp.Remove(EGeneralSecondOrderFilterTypes.LastFilter.ToString());
+                temp.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                 return temp;
             }
         }
@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         {
             get
             {
-                return new List<string> { EButterworthFilterType.Bessel_LowPass.ToString(), EButterworthFilterType.Bessel_HighPass.ToString() };
+                return new List<string> { EButterworthFilterType.BesselLowPass.ToString(), EButterworthFilterType.BesselHighPass.ToString() };
             }
         }
 
@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         {
             get
             {
-                return new List<string> { EButterworthFilterType.Butterworth_LowPass.ToString(), EButterworthFilterType.Butterworth_HighPass.ToString() };
+                return new List<string> { EButterworthFilterType.ButterworthLowPass.ToString(), EButterworthFilterType.ButterworthHighPass.ToString() };
             }
         }
 
@@ -306,8 +306,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                 // Matching is case-insensitive here but exact in _updateGeneralFilterType.
                 // Shelving sub-types show Bandwidth in place of Q; every other value, including an
                 // empty one, shows Q.
-                if (_generalFilterTypeSelected.Equals(EGeneralFilterType.HighShelving.ToString(), StringComparison.InvariantCultureIgnoreCase)
-                || _generalFilterTypeSelected.Equals(EGeneralFilterType.LowShelving.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                if (_generalFilterTypeSelected.Equals(EGeneralFilterType.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase)
+                || _generalFilterTypeSelected.Equals(EGeneralFilterType.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
                 {
                     this.QLabelContent = "Bandwidth";
                     this.QFactorVisibility = Visibility.Collapsed;
@@ -1399,35 +1399,35 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         /// </summary>
         public System.Drawing.Image GetFilterImageUrlForFilterType(GeneralEqSingleBlendControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.PeakingFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Peaking.ToString();
                 SetFilterImageForPeakingFilter(stageToUpdate);
                 // The sender is null, so handlers must take the stage from the event args.
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ParametricFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Parametric.ToString();
                 SetFilterImageForParametricFilter(stageToUpdate);
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelvingFilter ||
-                stageToUpdate.FilterType == (int)EFilterTypes.HighShelvingFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelf ||
+                stageToUpdate.FilterType == (int)EFilterTypes.HighShelf)
             {
                 // Setting FilterTypeText also refreshes the frequency field visibility.
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Shelving.ToString();
                 SetFilterImageForShelvingFilterType(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelvingFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelf)
                 {
                     // Assigning the selection runs _updateShelvingFilterType, which writes
                     // FilterType again and raises SubFilterTypeChanged before the event below, so
                     // handlers may see it twice for one call.
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelvingFilter.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelf.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.HighShelvingFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.HighShelf)
                 {
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelvingFilter.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
                 }
                 // This event carries the sub-type name, not the family name, as does each family
                 // branch below.
@@ -1436,107 +1436,107 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
             // Four numeric types fall under the General family. Each one is stored by its
             // EFilterTypes name, and _updateGeneralFilterType compares against EGeneralFilterType
             // names, so the mapping holds only if those names agree.
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ReversePolesFilter ||
-                stageToUpdate.FilterType == (int)EFilterTypes.ForwardPolesFilter ||
-                stageToUpdate.FilterType == (int)EFilterTypes.LowPassFilter ||
-                stageToUpdate.FilterType == (int)EFilterTypes.HighPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric ||
+                stageToUpdate.FilterType == (int)EFilterTypes.Parametric ||
+                stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass ||
+                stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
                 SetFilterImageForGeneralFilterType(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.ReversePolesFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric)
                 {
                     // Going through the GeneralFilterTypeSelected setter also switches the Q and
                     // Bandwidth labels and visibility.
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.ReversePolesFilter.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.ForwardPolesFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.ForwardPolesFilter.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.LowPassFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowPassFilter.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralLowPass.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.HighPassFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighPassFilter.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralHighPass.ToString();
                 }
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.GeneralFilterTypeSelected, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.PlainBesselLowPassFilter ||
-                stageToUpdate.FilterType == (int)EFilterTypes.PlainBesselHighPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.BesselLowPass ||
+                stageToUpdate.FilterType == (int)EFilterTypes.BesselHighPass)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Bessel.ToString();
                 // Bessel types share the Butterworth icon method, which handles both the Bessel
                 // and the Butterworth FilterType values.
                 SetFilterImageForButterworthFilter(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.PlainBesselLowPassFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.BesselLowPass)
                 {
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.PlainBesselLowPassFilter.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.PlainBesselHighPassFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.BesselHighPass)
                 {
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.PlainBesselHighPassFilter.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselHighPass.ToString();
                 }
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.BesselFilterTypeSelected, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.PlainButterworthLowPassFilter ||
-                stageToUpdate.FilterType == (int)EFilterTypes.PlainButterworthHighPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.ButterworthLowPass ||
+                stageToUpdate.FilterType == (int)EFilterTypes.ButterworthHighPass)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butterworth.ToString();
                 SetFilterImageForButterworthFilter(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.PlainButterworthLowPassFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.ButterworthLowPass)
                 {
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.PlainButterworthLowPassFilter.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.PlainButterworthHighPassFilter)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.ButterworthHighPass)
                 {
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.PlainButterworthHighPassFilter.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthHighPass.ToString();
                 }
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ButterworthFilterTypeSelected, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ToneControlFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.ToneControl)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ToneControl.ToString();
                 SetFilterImageForToneControlFilter(stageToUpdate);
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.IIRCoefficientFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.IIRCoefficient)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficients.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
                 SetFilterImageForIIRCoeffFilter(stageToUpdate);
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.OneFirstOrderFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.FirstOrder)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrder.ToString();
                 SetFilterImageForFirstOrderFilter(stageToUpdate);
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.AllPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.AllPass)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.AllPass.ToString();
                 SetFilterImageForAllPassFilter(stageToUpdate);
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.NotchFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.Notch)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Notch.ToString();
                 SetFilterImageForNotchFilter(stageToUpdate);
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowPassFilter_Cheybyshev ||
-                stageToUpdate.FilterType == (int)EFilterTypes.HighPassFilter_Cheybyshev)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass ||
+                stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
             {
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Chebyshev.ToString();
                 SetFilterImageForChebychevFilterType(stageToUpdate);
-                if (stageToUpdate.FilterType == (int)EFilterTypes.LowPassFilter_Cheybyshev)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
                 {
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.LowPassFilter_Cheybyshev.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.GeneralLowPass.ToString();
                 }
-                if (stageToUpdate.FilterType == (int)EFilterTypes.HighPassFilter_Cheybyshev)
+                if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
                 {
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.HighPassFilter_Cheybyshev.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.GeneralHighPass.ToString();
                 }
                 this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ChebyshevFilterTypeSelected, this));
             }
@@ -1554,15 +1554,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         }
         public void SetFilterImageForButterworthFilter(GeneralEqSingleBlendControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.PlainBesselLowPassFilter || stageToUpdate.FilterType == (int)EFilterTypes.PlainButterworthLowPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.BesselLowPass || stageToUpdate.FilterType == (int)EFilterTypes.ButterworthLowPass)
             {
                 stageToUpdate.FilterButtonImage = _lowPassCurveImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.PlainBesselHighPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.BesselHighPass)
             {
                 stageToUpdate.FilterButtonImage = _highPassCurveImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.PlainButterworthHighPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.ButterworthHighPass)
             {
                 stageToUpdate.FilterButtonImage = _highPassCurveImage;
             }
@@ -1589,22 +1589,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         }
         public void SetFilterImageForShelvingFilterType(GeneralEqSingleBlendControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.HighShelvingFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.HighShelf)
             {
                 stageToUpdate.FilterButtonImage = _highShelvingImage;   //high shelving filter
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelvingFilter) //low shelving filter
+            if (stageToUpdate.FilterType == (int)EFilterTypes.LowShelf) //low shelving filter
             {
                 stageToUpdate.FilterButtonImage = _lowShelvingImage;
             }
         }
         public void SetFilterImageForChebychevFilterType(GeneralEqSingleBlendControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowPassFilter_Cheybyshev)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
             {
                 stageToUpdate.FilterButtonImage = _lowPassCurveImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.HighPassFilter_Cheybyshev)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
             {
                 stageToUpdate.FilterButtonImage = _highPassCurveImage;
             }
@@ -1615,19 +1615,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         /// </summary>
         public void SetFilterImageForGeneralFilterType(GeneralEqSingleBlendControlModel stageToUpdate)
         {
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ReversePolesFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric)
             {
                 stageToUpdate.FilterButtonImage = _lowPassCurveImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.ForwardPolesFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.Parametric)
             {
                 stageToUpdate.FilterButtonImage = _highPassCurveImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.HighPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralHighPass)
             {
                 stageToUpdate.FilterButtonImage = _parametricImage;
             }
-            if (stageToUpdate.FilterType == (int)EFilterTypes.LowPassFilter)
+            if (stageToUpdate.FilterType == (int)EFilterTypes.GeneralLowPass)
             {
                 stageToUpdate.FilterButtonImage = _lowPassImage;
             }
@@ -1643,54 +1643,54 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         /// </summary>
         public Geometry GetFilterImageForFilterTypeText(string FilterTypeText)
         {
-            if (FilterTypeText == EFilterTypes.HighShelvingFilter.ToString())
+            if (FilterTypeText == EFilterTypes.HighShelf.ToString())
             {
                 return _highShelvingImage;
             }
-            else if (FilterTypeText == EFilterTypes.LowShelvingFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return _lowShelvingImage;
             }
-            else if (FilterTypeText == EFilterTypes.ParametricFilter.ToString() ||
-                FilterTypeText == EFilterTypes.HighPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString() ||
+                FilterTypeText == EFilterTypes.GeneralHighPass.ToString())
             {
                 return _parametricImage;
             }
-            else if (FilterTypeText == EFilterTypes.PeakingFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
             {
                 return _peakingImage;
             }
-            else if (FilterTypeText == EFilterTypes.IIRCoefficientFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 return _iirCoefficientImage;
             }
-            else if (FilterTypeText == EFilterTypes.NotchFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Notch.ToString())
             {
                 return _notchImage;
             }
-            else if (FilterTypeText == EFilterTypes.AllPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.AllPass.ToString())
             {
                 return _allPassImage;
             }
-            else if (FilterTypeText == EFilterTypes.LowPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.GeneralLowPass.ToString())
             {
                 return _lowPassImage;
             }
-            else if (FilterTypeText == EFilterTypes.ReversePolesFilter.ToString() ||
-                FilterTypeText == EFilterTypes.LowPassFilter_Cheybyshev.ToString() ||
-                FilterTypeText == EFilterTypes.PlainButterworthLowPassFilter.ToString()
-                || FilterTypeText == EFilterTypes.PlainBesselLowPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString() ||
+                FilterTypeText == EFilterTypes.GeneralLowPass.ToString() ||
+                FilterTypeText == EFilterTypes.ButterworthLowPass.ToString()
+                || FilterTypeText == EFilterTypes.BesselLowPass.ToString())
             {
                 return _lowPassCurveImage;
             }
-            else if (FilterTypeText == EFilterTypes.ForwardPolesFilter.ToString() ||
-                FilterTypeText == EFilterTypes.HighPassFilter_Cheybyshev.ToString() ||
-                FilterTypeText == EFilterTypes.PlainButterworthHighPassFilter.ToString() ||
-                FilterTypeText == EFilterTypes.PlainBesselHighPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString() ||
+                FilterTypeText == EFilterTypes.GeneralHighPass.ToString() ||
+                FilterTypeText == EFilterTypes.ButterworthHighPass.ToString() ||
+                FilterTypeText == EFilterTypes.BesselHighPass.ToString())
             {
                 return _highPassCurveImage;
             }
-            else if (FilterTypeText == EFilterTypes.ToneControlFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
                 return _toneControlImage;
             }
@@ -1716,7 +1716,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
             {
                 Frequency2Visibility = Visibility.Visible;
             }
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficients.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
             {
                 FrequencyVisibility = Visibility.Hidden;
                 Frequency2Visibility = Visibility.Hidden;
@@ -1728,33 +1728,33 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         /// </summary>
         private void _updateFilterTypeFromFilterTypeText()
         {
-            if (FilterTypeText == EFilterTypes.IIRCoefficientFilter.ToString())
+            if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
-                FilterType = (int)EFilterTypes.IIRCoefficientFilter;
+                FilterType = (int)EFilterTypes.IIRCoefficient;
             }
-            else if (FilterTypeText == EFilterTypes.ToneControlFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
-                FilterType = (int)EFilterTypes.ToneControlFilter;
+                FilterType = (int)EFilterTypes.ToneControl;
             }
-            else if (FilterTypeText == EFilterTypes.OneFirstOrderFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
             {
-                FilterType = (int)EFilterTypes.OneFirstOrderFilter;
+                FilterType = (int)EFilterTypes.FirstOrder;
             }
-            else if (FilterTypeText == EFilterTypes.PeakingFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
             {
-                FilterType = (int)EFilterTypes.PeakingFilter;
+                FilterType = (int)EFilterTypes.Parametric;
             }
-            else if (FilterTypeText == EFilterTypes.ParametricFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
             {
-                FilterType = (int)EFilterTypes.ParametricFilter;
+                FilterType = (int)EFilterTypes.Parametric;
             }
-            else if (FilterTypeText == EFilterTypes.AllPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.AllPass.ToString())
             {
-                FilterType = (int)EFilterTypes.AllPassFilter;
+                FilterType = (int)EFilterTypes.AllPass;
             }
-            else if (FilterTypeText == EFilterTypes.NotchFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Notch.ToString())
             {
-                FilterType = (int)EFilterTypes.NotchFilter;
+                FilterType = (int)EFilterTypes.Notch;
             }
             this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.FilterTypeText, this));
         }
@@ -1764,13 +1764,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         /// </summary>
         private void _updateShelvingFilterType()
         {
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelving.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
             {
-                FilterType = (int)EFilterTypes.LowShelvingFilter;
+                FilterType = (int)EFilterTypes.LowShelf;
             }
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelving.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
             {
-                FilterType = (int)EFilterTypes.HighShelvingFilter;
+                FilterType = (int)EFilterTypes.HighShelf;
             }
             this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ShelvingFilterTypeSelected, this));
         }
@@ -1779,57 +1779,57 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         /// </summary>
         private void _updateGeneralFilterType()
         {
-            if (GeneralFilterTypeSelected == EGeneralFilterType.HighPass.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralHighPass.ToString())
             {
-                FilterType = (int)EFilterTypes.HighPassFilter;
+                FilterType = (int)EFilterTypes.GeneralHighPass;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.LowPass.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.LowPassFilter;
+                FilterType = (int)EFilterTypes.GeneralLowPass;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.ForwardPoles.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.ForwardPolesFilter;
+                FilterType = (int)EFilterTypes.Parametric;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.ReversePoles.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.ReversePolesFilter;
+                FilterType = (int)EFilterTypes.Parametric;
             }
             this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.GeneralFilterTypeSelected, this));
         }
         private void _updateButterworthFilterType()
         {
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.Butterworth_HighPass.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthHighPass.ToString())
             {
-                FilterType = (int)EFilterTypes.PlainButterworthHighPassFilter;
+                FilterType = (int)EFilterTypes.ButterworthHighPass;
             }
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.Butterworth_LowPass.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.PlainButterworthLowPassFilter;
+                FilterType = (int)EFilterTypes.ButterworthLowPass;
             }
             this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ButterworthFilterTypeSelected, this));
         }
         private void _updateBesselFilterType()
         {
-            if (BesselFilterTypeSelected == EButterworthFilterType.Bessel_HighPass.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselHighPass.ToString())
             {
-                FilterType = (int)EFilterTypes.PlainBesselHighPassFilter;
+                FilterType = (int)EFilterTypes.BesselHighPass;
             }
-            if (BesselFilterTypeSelected == EButterworthFilterType.Bessel_LowPass.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.PlainBesselLowPassFilter;
+                FilterType = (int)EFilterTypes.BesselLowPass;
             }
             this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.BesselFilterTypeSelected, this));
         }
         private void _updateChebyshevFilterType()
         {
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.Chebyshev_HighPass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevHighPass.ToString())
             {
-                FilterType = (int)EFilterTypes.HighPassFilter_Cheybyshev;
+                FilterType = (int)EFilterTypes.GeneralHighPass;
             }
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.Chebyshev_LowPass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
             {
-                FilterType = (int)EFilterTypes.LowPassFilter_Cheybyshev;
+                FilterType = (int)EFilterTypes.GeneralLowPass;
             }
             this.SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(this.ChebyshevFilterTypeSelected, this));
         }

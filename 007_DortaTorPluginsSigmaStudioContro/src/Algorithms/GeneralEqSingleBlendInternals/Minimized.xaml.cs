@@ -1,5 +1,4 @@
 using DortaTor.Plugins.SigmaStudioUserControls.Numeric;
-using DortaTor.TypeDefinitions.Algorithm;
 using DortaTor.TypeDefinitions.Modules;
 using DortaTor.TypeDefinitions.Plugins;
 using DevExpress.Xpf.Dialogs;
@@ -232,7 +231,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                     Grid filterTypeImage = filterImage as Grid;
                     if (filterTypeImage != null)
                     {
-                        if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.Tone.ToString())
+                        if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
                         {
                             if (filterTypeImage.Name == BandCAlgorithmConstants.SHELVING_FILTER)
                             {
@@ -248,7 +247,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                 break;
                             }
                         }
-                        else if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.LowPass.ToString())
+                        else if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (filterTypeImage.Name == BandCAlgorithmConstants.BUTTERWORTH_FILTER)
                             {
@@ -256,7 +255,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                 break;
                             }
                         }
-                        else if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.HighPass.ToString())
+                        else if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (filterTypeImage.Name == BandCAlgorithmConstants.BESSEL_FILTER)
                             {
@@ -280,7 +279,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                 break;
                             }
                         }
-                        else if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.Custom.ToString())
+                        else if (selectedFilterKVP.Value == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
                         {
                             if (filterTypeImage.Name == BandCAlgorithmConstants.CUSTOM_FILTER)
                             {
@@ -296,8 +295,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                             var filterTypeToFind = modelContext.AllFilterTypesKVP.FirstOrDefault(x => x.Value == selectedFilterType);
                             if (filterTypeToFind.Value != null)
                             {
-                                if ((filterTypeToFind.Value == EFilterTypes.SinglePoleLPF.ToString()) ||
-                                    (filterTypeToFind.Value == EFilterTypes.SinglePoleHPF.ToString()))
+                                if ((filterTypeToFind.Value == EFilterTypes.FirstOrder.ToString()) ||
+                                    (filterTypeToFind.Value == EFilterTypes.FirstOrder.ToString()))
                                 {
                                     if (filterTypeImage.Name == BandCAlgorithmConstants.LOW_HIGH_CUT_FILTER)
                                     {
@@ -305,8 +304,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                         break;
                                     }
                                 }
-                                else if (filterTypeToFind.Value == EFilterTypes.BE_BiquadLowPass.ToString() ||
-                                    filterTypeToFind.Value == EFilterTypes.BE_BiquadHighPass.ToString())
+                                else if (filterTypeToFind.Value == EFilterTypes.IIRCoefficient.ToString() ||
+                                    filterTypeToFind.Value == EFilterTypes.IIRCoefficient.ToString())
                                 {
                                     if (filterTypeImage.Name == BandCAlgorithmConstants.BIQUAD_FILTER)
                                     {
@@ -314,8 +313,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                         break;
                                     }
                                 }
-                                else if (filterTypeToFind.Value == EFilterTypes.DE_11ThLowPass.ToString() ||
-                                    filterTypeToFind.Value == EFilterTypes.DE_11ThHighPass.ToString())
+                                else if (filterTypeToFind.Value == EFilterTypes.GeneralLowPass.ToString() ||
+                                    filterTypeToFind.Value == EFilterTypes.GeneralHighPass.ToString())
                                 {
                                     if (filterTypeImage.Name == BandCAlgorithmConstants.HIGH_HARMONIC_DIST_CUT_FILTER)
                                     {
@@ -323,8 +322,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                         break;
                                     }
                                 }
-                                else if (filterTypeToFind.Value == EFilterTypes.FIRLowPass.ToString() ||
-                                    filterTypeToFind.Value == EFilterTypes.FIRHighPass.ToString())
+                                else if (filterTypeToFind.Value == EFilterTypes.GeneralLowPass.ToString() ||
+                                    filterTypeToFind.Value == EFilterTypes.GeneralHighPass.ToString())
                                 {
                                     if (filterTypeImage.Name == BandCAlgorithmConstants.FIR_FILTER)
                                     {
@@ -332,10 +331,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                         break;
                                     }
                                 }
-                                else if (filterTypeToFind.Value == EFilterTypes.FIRSymmetricLowPass.ToString() ||
-                                    filterTypeToFind.Value == EFilterTypes.FIRSymmetricHighPass.ToString()||
-                                    filterTypeToFind.Value == EFilterTypes.FIRSymmetricBandPass.ToString() ||
-                                    filterTypeToFind.Value == EFilterTypes.FIRSymmetricBandStop.ToString())
+                                else if (filterTypeToFind.Value == EFilterTypes.GeneralLowPass.ToString() ||
+                                    filterTypeToFind.Value == EFilterTypes.GeneralHighPass.ToString()||
+                                    filterTypeToFind.Value == EFilterTypes.GeneralBandPass.ToString() ||
+                                    filterTypeToFind.Value == EFilterTypes.GeneralBandStop.ToString())
                                 {
                                     if (filterTypeImage.Name == BandCAlgorithmConstants.FIR_SYMMETRIC_FILTER)
                                     {

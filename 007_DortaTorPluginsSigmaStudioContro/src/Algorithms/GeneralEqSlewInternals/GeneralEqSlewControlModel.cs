@@ -13,12 +13,7 @@ using DevExpress.Xpf.Core;
 using System.Windows.Data;
 using static DortaTor.Plugins.SigmaStudioControls.Common.Common;
 using System.Windows.Shapes;
-using DortaTor.Plugins.SigmaStudioControls.Common;
-using DortaTor.Plugins.SigmaStudioControls.HelpDocuments;
-using DortaTor.Plugins.SigmaStudioControls.Modules;
-using DortaTor.Plugins.SigmaStudioControls.Controls;
 using DortaTor.Plugins.SigmaStudioControls.Resources;
-using DortaTor.Plugins.SigmaStudioControls.Instruction;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
 {
@@ -38,7 +33,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             get
             {
                 List<string> filterTypes = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList<string>();
-                filterTypes.Remove(EGeneralSecondOrderFilterTypes.FrtypeGaconffil.ToString());
+                filterTypes.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                 return filterTypes;
             }
         }
@@ -66,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         {
             get
             {
-                return new List<string>() { EButterworthFilterType.FrtypeBesA.ToString(), EButterworthFilterType.FrtypeBesB.ToString() };
+                return new List<string>() { EButterworthFilterType.BesselLowPass.ToString(), EButterworthFilterType.BesselLowPass.ToString() };
             }
         }
 
@@ -74,7 +69,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         {
             get
             {
-                 return new List<string>() { EButterworthFilterType.FrtypeButterworthsA.ToString(), EButterworthFilterType.FrtypeButterworthsB.ToString() };
+                 return new List<string>() { EButterworthFilterType.ButterworthLowPass.ToString(), EButterworthFilterType.ButterworthLowPass.ToString() };
             }
         }
 
@@ -223,7 +218,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                 SetFilterTypeFromMainFilterType();
                 return;
             }
-            if(FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeShelving.ToString())
+            if(FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString())
             {
                 // This branch is reached only when the lookup returned null, so the button image
                 // is set to null here.
@@ -231,21 +226,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                 // Refresh the Sub type ,So that Instructions can be formed.
                 SetFilterTypeFromShelvingType();
             }
-            else if(FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeGenericmode.ToString())
+            else if(FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
             {
                 SetFilterTypeFromGenericType();
             }
-            else if(FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeBes.ToString())
+            else if(FilterTypeText == EGeneralSecondOrderFilterTypes.Bessel.ToString())
             {
                 // Refresh the Sub type ,So that Instructions can be formed.
                 SetFilterTypeFromBesselType();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeButterworth.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
             {
                 //Refresh the Sub Type.
                 SetFilterTypeFromButterworthType();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeChebyshev.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString())
             {
                 //Refresh the Chebychev sub Type.
                 SetFilterTypeFromChebychevType();
@@ -280,8 +275,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                 // Case-insensitive check. First-order low and high pass show Bandwidth in place of
                 // Q. This runs after SetFilterTypeFromGenericType, so FilterType is already
                 // updated. A null value throws here.
-                if (_generalFilterTypeSelected.Equals(EFilterTypes.FrtypeLopass1.ToString(), StringComparison.InvariantCultureIgnoreCase)
-                    || _generalFilterTypeSelected.Equals(EFilterTypes.FrtypeHipass1.ToString(), StringComparison.InvariantCultureIgnoreCase))
+                if (_generalFilterTypeSelected.Equals(EFilterTypes.GeneralLowPass.ToString(), StringComparison.InvariantCultureIgnoreCase)
+                    || _generalFilterTypeSelected.Equals(EFilterTypes.GeneralHighPass.ToString(), StringComparison.InvariantCultureIgnoreCase))
                 {
                     QLabelContent = "Bandwidth";
                     QFactorVisibility = Visibility.Collapsed;
@@ -1295,7 +1290,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             if (stageToUpdate.FilterType == (int)EInstructionTypes.Peaking)
             {
                 // Setting FilterTypeText also recomputes which frequency fields are visible.
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypePeaking.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Peaking.ToString();
                 SetFilterImageForPeakingFilter(stageToUpdate);
                 // The event is sent with a null sender. The model is passed in FilterTypeEventArgs
                 // instead. Note that the text comes from this instance, not from stageToUpdate.
@@ -1303,7 +1298,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.Parametric)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeParameq.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Parametric.ToString();
                 SetFilterImageForParametricFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
@@ -1311,50 +1306,50 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             {
                 // The family text must be set before the sub-type. The sub-type setters call
                 // SetFilterTypeFrom*Type, which re-derives FilterType from the selected name.
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeShelving.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Shelving.ToString();
                 SetFilterImageForShelvingFilterType(stageToUpdate);
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.Lowpass)
                 {
                     // This assigns an EFilterTypes name, but SetFilterTypeFromShelvingType
                     // compares against EShelvingFilterType names. FilterType stays Lowpass only
                     // when those names have the same text.
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.FrtypeShelvinglow.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelf.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.Highpass)
                 {
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.FrtypeShelvinghigh.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ShelvingFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.HighPassFirstOrder || stageToUpdate.FilterType == (int)EInstructionTypes.LowpassFirstOrder ||
                 stageToUpdate.FilterType == (int)EInstructionTypes.LowShelvingFirstOrder || stageToUpdate.FilterType == (int)EInstructionTypes.HighShelvingFirstOrder)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeGenericmode.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
                 SetFilterImageForGeneralFilterType(stageToUpdate);
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.LowpassFirstOrder)
                 {
                     // Setting this also switches the Q/Bandwidth label and visibility through the
                     // setter.
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FrtypeLopass1.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.HighPassFirstOrder)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FrtypeHipass1.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralHighPass.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.LowShelvingFirstOrder)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FrtypeLoshelf1.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowShelf.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.HighShelvingFirstOrder)
                 {
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FrtypeHishelf1.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighShelf.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(GeneralFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.Bessel2nd || stageToUpdate.FilterType == (int)EInstructionTypes.Bessel3rd)
             {
                 // Updating to button type.
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeBes.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Bessel.ToString();
                 // Bessel reuses the Butterworth icon selector, which also handles the Bessel
                 // codes.
                 SetFilterImageForButterworthFilter(stageToUpdate);
@@ -1363,77 +1358,77 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                     // This sets an EFilterTypes name. SetFilterTypeFromBesselType checks only
                     // FrtypeBesA and FrtypeBesB, so FilterType is re-derived only if one of those
                     // names matches.
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.FrtypeBes2nd.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.Bessel3rd)
                 {
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.FrtypeBes3rd.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(BesselFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.Butterworth2ndA || stageToUpdate.FilterType == (int)EInstructionTypes.Butterworth3rdA)
             {
                 // Updating to button type.
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeButterworth.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butterworth.ToString();
                 SetFilterImageForButterworthFilter(stageToUpdate);
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.Butterworth2ndA)
                 {
                     // SetFilterTypeFromButterworthType matches only FrtypeButterworthsA and
                     // FrtypeButterworthsB. With this name, FilterType keeps its current value
                     // unless the strings coincide.
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.FrtypeButterworthsA2nd.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.Butterworth3rdA)
                 {
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.FrtypeButterworthsA3rd.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ButterworthFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.ToneControl)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeTonecontrol.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ToneControl.ToString();
                 SetFilterImageForToneControlFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.IIRCoeff)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeIircoeff.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
                 SetFilterImageForIIRCoeffFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.FirstOrderFilter)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeFirst.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrder.ToString();
                 SetFilterImageForFirstOrderFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.Allpass)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeAllpass.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.AllPass.ToString();
                 SetFilterImageForAllPassFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.Notch)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeNotch.ToString();                    
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Notch.ToString();                    
                 SetFilterImageForNotchFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == (int)EInstructionTypes.ChebyshevLowpass || stageToUpdate.FilterType == (int)EInstructionTypes.ChebyshevHighpass)
             {
                 // Updating to button type.
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FrtypeChebyshev.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Chebyshev.ToString();
                 SetFilterImageForChebychevFilterType(stageToUpdate);
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.ChebyshevLowpass)
                 {
                     // The Chebyshev setter maps the 2nd-order lowpass name to ChebyshevLowpass and
                     // the 4th-order lowpass name to ChebyshevHighpass. This assignment follows
                     // that same pairing.
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.FrtypeChebyshev2ndLowpas.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.LowShelf.ToString();
                 }
                 if (stageToUpdate.FilterType == (int)EInstructionTypes.ChebyshevHighpass)
                 {
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.FrtypeChebyshev4thLowpass.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
                 }
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ChebyshevFilterTypeSelected, this));
             }
@@ -1589,17 +1584,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         /// </summary>
         private Geometry GetFilterImageUrlForControlTypeText(string filterTypeText)
         {
-            if (filterTypeText == EFilterTypes.FrtypeShelvinghigh.ToString())
+            if (filterTypeText == EFilterTypes.HighShelf.ToString())
             {
                 return _highPassGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.FrtypeShelvinglow.ToString())
+            if (filterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return _lowPassGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.Parametric.ToString() || filterTypeText == EFilterTypes.FrtypeLoshelf1.ToString())
+            if (filterTypeText == EFilterTypes.Parametric.ToString() || filterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return _parametricGeometry;
             }
@@ -1609,7 +1604,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                 return _peakingGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.IIRBQC.ToString())
+            if (filterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 return _iirCoeffGeometry;
             }
@@ -1624,24 +1619,24 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                 return _allPassGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.FrtypeHishelf1.ToString())
+            if (filterTypeText == EFilterTypes.HighShelf.ToString())
             {
                return _bessel2ndOrderGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.FrtypeLopass1.ToString() || filterTypeText == EFilterTypes.FrtypeButterworthsA2nd.ToString()
-                 || filterTypeText == EFilterTypes.FrtypeBes2nd.ToString() || filterTypeText == EFilterTypes.FrtypeChebyshev2ndLowpas.ToString())
+            if (filterTypeText == EFilterTypes.GeneralLowPass.ToString() || filterTypeText == EFilterTypes.ButterworthLowPass.ToString()
+                 || filterTypeText == EFilterTypes.BesselLowPass.ToString() || filterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return _chebyshev2ndOrderLowPassGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.FrtypeHipass1.ToString() || filterTypeText == EFilterTypes.FrtypeButterworthsA3rd.ToString()
-                || filterTypeText == EFilterTypes.FrtypeBes3rd.ToString() || filterTypeText == EFilterTypes.FrtypeChebyshev4thLowpass.ToString())
+            if (filterTypeText == EFilterTypes.GeneralHighPass.ToString() || filterTypeText == EFilterTypes.ButterworthLowPass.ToString()
+                || filterTypeText == EFilterTypes.BesselLowPass.ToString() || filterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
             {
                 return _chebyshev4thOrderLowPassGeometry;
             }
 
-            if (filterTypeText == EFilterTypes.FilterTone.ToString())
+            if (filterTypeText == EFilterTypes.ToneControl.ToString())
             {
                 return _toneGeometry;
             }
@@ -1649,7 +1644,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             // This compares against the EGeneralSecondOrderFilterTypes name, while every other
             // check uses EFilterTypes names. A text matching either enum's FirstOrder name
             // therefore has to be handled separately.
-            if (filterTypeText == EGeneralSecondOrderFilterTypes.FrtypeFirst.ToString())
+            if (filterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString())
             {
                 return _firstOrderGeometry;
             }
@@ -1667,15 +1662,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             Frequency2Visibility = Visibility.Collapsed;
 
             // First-order and tone-control stages use two frequencies.
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeFirst.ToString()
-                || FilterTypeText == EGeneralSecondOrderFilterTypes.FrtypeTonecontrol.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString()
+                || FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
             {
                 Frequency2Visibility = Visibility.Visible;
             }
 
             // IIR coefficient stages are set directly through A1, A2, B0, B1 and B2, so both
             // frequency fields are hidden.
-            if (FilterTypeText== EGeneralSecondOrderFilterTypes.FrtypeIircoeff.ToString())            
+            if (FilterTypeText== EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())            
             {
                 FrequencyVisibility = Visibility.Collapsed;
                 Frequency2Visibility = Visibility.Collapsed;
@@ -1689,11 +1684,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         {
             // Only the seven main types below change FilterType. Any other text leaves FilterType
             // as it was, and the event is still raised.
-            if (FilterTypeText == EFilterTypes.IIRBQC.ToString())
+            if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 FilterType = (int)EInstructionTypes.IIRCoeff;
             }
-            else if (FilterTypeText == EFilterTypes.FilterTone.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
                 FilterType = (int)EInstructionTypes.ToneControl;
             }
@@ -1731,12 +1726,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         {
             // The comparisons are exact, case-sensitive matches on enum names. An empty or unknown
             // selection leaves FilterType unchanged but still raises the event.
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.FrtypeShelvinglow.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
             {
                 FilterType = (int)EInstructionTypes.Lowpass;
             }
 
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.FrtypeShelvinghigh.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
             {
                 FilterType = (int)EInstructionTypes.Highpass;
             }
@@ -1751,19 +1746,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         private void SetFilterTypeFromGenericType()
         {
             // Independent ifs. At most one can match, because the enum names differ.
-            if (GeneralFilterTypeSelected == EGeneralFilterType.FrtypeLopass1.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.LowpassFirstOrder;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.FrtypeHipass1.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralHighPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.HighPassFirstOrder;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.FrtypeLoshelf1.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.LowShelvingFirstOrder;
             }
-            if (GeneralFilterTypeSelected == EGeneralFilterType.FrtypeHishelf1.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.HighShelvingFirstOrder;
             }
@@ -1777,11 +1772,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         private void SetFilterTypeFromButterworthType()
         {
             // B maps to the 3rd-order code and A maps to the 2nd-order code.
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.FrtypeButterworthsB.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.Butterworth3rdA;
             }
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.FrtypeButterworthsA.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.Butterworth2ndA;
             }
@@ -1796,11 +1791,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         {
             // The Bessel sub-types use the Bessel-named members of EButterworthFilterType: B maps
             // to 3rd order and A maps to 2nd order.
-            if (BesselFilterTypeSelected == EButterworthFilterType.FrtypeBesB.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.Bessel3rd;
             }
-            if (BesselFilterTypeSelected == EButterworthFilterType.FrtypeBesA.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.Bessel2nd;
             }
@@ -1815,11 +1810,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
         {
             // The 4th-order lowpass name maps to the ChebyshevHighpass instruction, and the
             // 2nd-order name maps to ChebyshevLowpass.
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.FrtypeChebyshev4thLowpass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.ChebyshevHighpass;
             }
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.FrtypeChebyshev2ndLowpas.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
             {
                 FilterType = (int)EInstructionTypes.ChebyshevLowpass;
             }

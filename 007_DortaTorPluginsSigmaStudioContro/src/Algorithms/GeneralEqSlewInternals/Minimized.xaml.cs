@@ -175,7 +175,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                     }
                     continue;
                 }
-                if (filterTypeText == EGeneralSecondOrderFilterTypes.Bandpass.ToString())
+                if (filterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
                 {
                     if (grid.Name == "BandpassGrid")
                     {
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                     }
                     continue;
                 }
-                if (filterTypeText == EGeneralSecondOrderFilterTypes.Coefficients.ToString())
+                if (filterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
                 {
                     if (grid.Name == "CoefficientsGrid")
                     {
@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                     }
                     continue;
                 }
-                if (filterTypeText == EGeneralSecondOrderFilterTypes.Tone.ToString())
+                if (filterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
                 {
                     if (grid.Name == "ToneGrid")
                     {
@@ -257,7 +257,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                     }
                     continue;
                 }
-                if (subFilterText == EFilterTypes.HighPass.ToString() || subFilterText == EFilterTypes.LowPass.ToString())
+                if (subFilterText == EFilterTypes.GeneralHighPass.ToString() || subFilterText == EFilterTypes.GeneralLowPass.ToString())
                 {
                     if (grid.Name == "PassFilterGrid")
                     {

@@ -188,7 +188,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                 // name.
                 List<string> numFilterTypes = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).Distinct().ToList();
                 // BilinearCoefficientCalc is always taken out of the offered families.
-                numFilterTypes.Remove(EGeneralSecondOrderFilterTypes.BilinearCoefficientCalc.ToString());
+                numFilterTypes.Remove(EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString());
                 if (IsCoeffCalculation)
                 {
                     // In coefficient calculation mode, any name containing Tone, IIR or First is
@@ -270,8 +270,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             {
                 return new List<string>()
                 {
-                    EButterworthFilterType.LowPassMinus12dB.ToString(),
-                    EButterworthFilterType.HighPassMinus12dB.ToString()
+                    EButterworthFilterType.BesselLowPass.ToString(),
+                    EButterworthFilterType.BesselHighPass.ToString()
                 };   
             }
             // The stored list is not read back by the getter.
@@ -291,8 +291,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             {
                 return new List<string>()
                 {
-                   EButterworthFilterType.LowPass.ToString(),
-                   EButterworthFilterType.HighPass.ToString()
+                   EButterworthFilterType.BesselLowPass.ToString(),
+                   EButterworthFilterType.BesselHighPass.ToString()
                 };
             }
             set
@@ -300,8 +300,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                 if (IsCoeffCalculation)
                 {
                     List<string> butterList = new List<string>();
-                    butterList.Add(EButterworthFilterType.LowPass.ToString());
-                    butterList.Add(EButterworthFilterType.HighPass.ToString());
+                    butterList.Add(EButterworthFilterType.BesselLowPass.ToString());
+                    butterList.Add(EButterworthFilterType.BesselHighPass.ToString());
                 }
             }
         }
@@ -432,13 +432,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                 // then reads the stored sub-type selection.
                 if (FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString())
                     ShelvingFilterTypeSelectionChangedHelper();
-                if (FilterTypeText == EGeneralSecondOrderFilterTypes.LowPass.ToString())
+                if (FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
                     GeneralFilterTypeSelectionChangedHelper();
                 if (FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
                     ButterworthFilterTypeSelectionChangedHelper();
-                if (FilterTypeText == EGeneralSecondOrderFilterTypes.HighPass.ToString())
+                if (FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
                     BesselFilterTypeSelectionChangedHelper();
-                if (FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev1.ToString())
+                if (FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString())
                     ChebyshevFilterTypeSelectionChangedHelper();
             }
         }
@@ -1378,7 +1378,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             }
             if (stageToUpdate.FilterType == 1)
             {               
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ParametricEQ.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Parametric.ToString();
                 SetFilterImageForParametricFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
@@ -1394,7 +1394,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                 // ShelvingFilterTypeSelectionChangedHelper. That helper only assigns FilterType
                 // for BassShelf or TrebleShelf, so these values keep 2 or 3 unchanged.
                 if(stageToUpdate.FilterType == 2)
-                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.ShelfFlat.ToString();
+                    stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
                 if (stageToUpdate.FilterType == 3)
                     stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.Peaking.ToString();
 
@@ -1404,20 +1404,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             // first-order low pass, first-order high pass, biquad low pass and biquad high pass.
             if (stageToUpdate.FilterType == 4 || stageToUpdate.FilterType == 5 || stageToUpdate.FilterType == 6 || stageToUpdate.FilterType == 7)
             {
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.LowPass.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
                    
                 SetFilterImageForGeneralFilterType(stageToUpdate);
                 // Setting GeneralFilterTypeSelected also switches between the Q and Bandwidth
                 // controls in its setter. It then runs the helper that maps EGeneralFilterType
                 // names to FilterType.
                 if(stageToUpdate.FilterType == 4)
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowPass1stOrder.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FirstOrder.ToString();
                 if (stageToUpdate.FilterType == 5)
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighPass1stOrder.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.FirstOrder.ToString();
                 if (stageToUpdate.FilterType == 6)
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowPassBiquadFilter.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.IIRCoefficient.ToString();
                 if (stageToUpdate.FilterType == 7)
-                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighPassBiquadFilter.ToString();
+                    stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.IIRCoefficient.ToString();
 
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(GeneralFilterTypeSelected, this));
             }
@@ -1427,12 +1427,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             if (stageToUpdate.FilterType == 8 || stageToUpdate.FilterType == 9)
             {
                 
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.HighPass.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
                 SetFilterImageForButterworthFilter(stageToUpdate);
                 if(stageToUpdate.FilterType == 8)
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.LowPass.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.GeneralLowPass.ToString();
                 if (stageToUpdate.FilterType == 9)
-                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.HighPass.ToString();
+                    stageToUpdate.BesselFilterTypeSelected = EFilterTypes.GeneralHighPass.ToString();
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(BesselFilterTypeSelected, this));
             }
             // 10 and 11 are the Butterworth low pass and high pass. Their icons are the same as
@@ -1443,9 +1443,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                 stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butterworth.ToString();
                 SetFilterImageForButterworthFilter(stageToUpdate);
                 if(stageToUpdate.FilterType == 10)
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.LowPassButter.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
                 if (stageToUpdate.FilterType == 11)
-                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.HighPassButter.ToString();
+                    stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthHighPass.ToString();
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ButterworthFilterTypeSelected, this));
             }
             if (stageToUpdate.FilterType == 12)
@@ -1456,13 +1456,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             }
             if (stageToUpdate.FilterType == 13)
             {               
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoeff.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
                 SetFilterImageForIIRCoeffFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
             if (stageToUpdate.FilterType == 14)
             {               
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.First.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrder.ToString();
                 SetFilterImageForFirstOrderFilter(stageToUpdate);
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(FilterTypeText, this));
             }
@@ -1482,12 +1482,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             // high pass icons.
             if (stageToUpdate.FilterType == 17 || stageToUpdate.FilterType == 18)
             {                
-                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Chebyshev1.ToString();
+                stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Chebyshev.ToString();
                 SetFilterImageForChebychevFilterType(stageToUpdate);
                 if(stageToUpdate.FilterType == 17)
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.LowPassChebyshev1.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
                 if(stageToUpdate.FilterType == 18)
-                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.HighPassChebyshev1.ToString();
+                    stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevHighPass.ToString();
                 SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ChebyshevFilterTypeSelected, this));
             }
             return null;
@@ -1598,37 +1598,37 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         /// </summary>
         private Geometry GetUriOfImageForFilterText(string filterType)
         {
-            if (filterType == EFilterTypes.ShelfFlat.ToString())
+            if (filterType == EFilterTypes.HighShelf.ToString())
                 return ShelfFlatFiltImage;
             if (filterType == EFilterTypes.Peaking.ToString())
                 return ParaEQFiltImage;
             // The biquad low pass shares the parametric icon here, while the biquad high pass has
             // its own.
-            if (filterType == EFilterTypes.Parametric.ToString() || filterType == EFilterTypes.LowPassBiquadFilter.ToString())
+            if (filterType == EFilterTypes.Parametric.ToString() || filterType == EFilterTypes.IIRCoefficient.ToString())
                 return ParametricFiltImage;
-            if (filterType == EFilterTypes.FridmanPNFilter.ToString())
+            if (filterType == EFilterTypes.Parametric.ToString())
             {
                 return FridmanFiltImage;
             }
-            if (filterType == EFilterTypes.IIRFilterAPV.ToString())
+            if (filterType == EFilterTypes.IIRCoefficient.ToString())
                 return IIRFilterAPVImage;
             if (filterType == EFilterTypes.Notch.ToString())
                 return NotchFiltImage;
-            if (filterType == EFilterTypes.AllPassFilter.ToString())
+            if (filterType == EFilterTypes.AllPass.ToString())
                 return AllPassImage;
-            if (filterType == EFilterTypes.HighPassBiquadFilter.ToString())
+            if (filterType == EFilterTypes.IIRCoefficient.ToString())
                 return HighPassBiquadFiltImage;
             // First-order, Butterworth, Bessel and Chebyshev low pass names all map to one icon.
             // The high pass names below do the same.
-            if(filterType == EFilterTypes.LowPass1stOrder.ToString() || filterType == EFilterTypes.LowPassButter.ToString() || filterType == EFilterTypes.LowPass.ToString() || filterType == EFilterTypes.LowPassChebyshev1.ToString() )
+            if(filterType == EFilterTypes.FirstOrder.ToString() || filterType == EFilterTypes.ButterworthLowPass.ToString() || filterType == EFilterTypes.GeneralLowPass.ToString() || filterType == EFilterTypes.ChebyshevLowPass.ToString() )
                 return LowPassFiltImage;
-            if (filterType == EFilterTypes.HighPass1stOrder.ToString() || filterType == EFilterTypes.HighPassButter.ToString() || filterType == EFilterTypes.HighPass.ToString() || filterType == EFilterTypes.HighPassChebyshev1.ToString())
+            if (filterType == EFilterTypes.FirstOrder.ToString() || filterType == EFilterTypes.ButterworthHighPass.ToString() || filterType == EFilterTypes.GeneralHighPass.ToString() || filterType == EFilterTypes.ChebyshevHighPass.ToString())
                 return HighPassFiltImage;           
-            if(filterType == EFilterTypes.ToneControlFilter.ToString())
+            if(filterType == EFilterTypes.ToneControl.ToString())
                 return ToneControlFilterImg;
             // This name comes from EGeneralSecondOrderFilterTypes rather than EFilterTypes,
             // matching the text set for FilterType 14.
-            if (filterType == EGeneralSecondOrderFilterTypes.First.ToString())
+            if (filterType == EGeneralSecondOrderFilterTypes.FirstOrder.ToString())
                 return FirstFilterImage;
             
                 
@@ -1649,11 +1649,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             // Hidden, unlike Collapsed, keeps the control's layout space, so the panel does not
             // shift when the second frequency appears.
             Frequency2Visibility = Visibility.Hidden;
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.First.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
             {
                 Frequency2Visibility = Visibility.Visible;
             }
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoeff.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
             {
                 FrequencyVisibility = Visibility.Hidden;
                 Frequency2Visibility = Visibility.Hidden;
@@ -1670,17 +1670,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             // The numbers here must match the cases in GetFilterImageUrlForFilterType, which turns
             // a number back into text and an icon. For example, IIRFilterAPV becomes 13, and 13
             // maps back to IIRCoeff with the IIR icon.
-            if (FilterTypeText == EFilterTypes.IIRFilterAPV.ToString())
+            if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
                 FilterType = 13;
-            else if (FilterTypeText == EFilterTypes.ToneControlFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
                 FilterType = 12;
-            else if (FilterTypeText == EFilterTypes.FirstOrderFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
                 FilterType = 14;
-            else if (FilterTypeText == EFilterTypes.FridmanPNFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
                 FilterType = 0;
             else if (FilterTypeText == EFilterTypes.Parametric.ToString())
                 FilterType = 1;
-            else if (FilterTypeText == EFilterTypes.AllPassFilter.ToString())
+            else if (FilterTypeText == EFilterTypes.AllPass.ToString())
                 FilterType = 15;
             else if (FilterTypeText == EFilterTypes.Notch.ToString())
                 FilterType = 16;
@@ -1696,9 +1696,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         /// </summary>
         private void ShelvingFilterTypeSelectionChangedHelper()
         {
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.BassShelf.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
                 FilterType = 2;
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.TrebleShelf.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
                 FilterType = 3;
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ShelvingFilterTypeSelected, this));
         }
@@ -1709,14 +1709,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         /// </summary>
         private void GeneralFilterTypeSelectionChangedHelper()
         {
-            if (GeneralFilterTypeSelected == EGeneralFilterType._2ndOrderLowPass.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
                 FilterType = 6;
-            if (GeneralFilterTypeSelected == EGeneralFilterType._2ndOrderHighPass.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralHighPass.ToString())
                 FilterType = 7;
 
-            if (GeneralFilterTypeSelected == EGeneralFilterType.PeakingFilter.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
                 FilterType = 5;
-            if (GeneralFilterTypeSelected == EGeneralFilterType.ParametricFilter.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
                 FilterType = 4;
             
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(GeneralFilterTypeSelected, this));
@@ -1727,9 +1727,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         /// </summary>
         private void ButterworthFilterTypeSelectionChangedHelper()
         {
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.HighPass.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.BesselHighPass.ToString())
                 FilterType = 11;
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.LowPass.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
                 FilterType = 10;
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ButterworthFilterTypeSelected, this));
         }
@@ -1740,9 +1740,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         /// </summary>
         private void BesselFilterTypeSelectionChangedHelper()
         {
-            if (BesselFilterTypeSelected == EButterworthFilterType.HighPassMinus12dB.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselHighPass.ToString())
                 FilterType = 9;
-            if (BesselFilterTypeSelected == EButterworthFilterType.LowPassMinus12dB.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
                 FilterType = 8;
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(BesselFilterTypeSelected, this));
         }
@@ -1751,9 +1751,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         /// </summary>
         private void ChebyshevFilterTypeSelectionChangedHelper()
         {
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.HighPass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevHighPass.ToString())
                 FilterType = 18;
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.LowPass.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
                 FilterType = 17;
             SubFilterTypeChanged?.Invoke(null, new FilterTypeEventArgs(ChebyshevFilterTypeSelected, this));
         }

@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 continue;
                             }
                         }
-                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.SecondOrder.ToString())
+                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (grid.Name == "SecondOrder")
                             {
@@ -231,7 +231,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 continue;
                             }
                         }
-                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.Scatter.ToString())
+                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (grid.Name == "Scatter")
                             {
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 continue;
                             }
                         }
-                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.BandPass.ToString())
+                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.General.ToString())
                         {
                             if (grid.Name == "BandPass")
                             {
@@ -279,7 +279,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 continue;
                             }
                         }
-                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.SimpleEQ.ToString())
+                        else if (applyableFilterType.Value == EGeneralSecondOrderFilterTypes.Peaking.ToString())
                         {
                             if (grid.Name == "SimpleEQ")
                             {
@@ -301,7 +301,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 // Each pair of related types shares one panel. For example, both
                                 // 12 dB/oct high-pass and low-pass use
                                 // "LowPassOrHighPass_1stOrderAPF".
-                                if(filter.Value == EFilterTypes.Highpass12dBOct.ToString() || filter.Value == EFilterTypes.Lowpass12dBOct.ToString())
+                                if(filter.Value == EFilterTypes.GeneralHighPass.ToString() || filter.Value == EFilterTypes.GeneralLowPass.ToString())
                                 {
                                     if(grid.Name == "LowPassOrHighPass_1stOrderAPF")
                                     {
@@ -309,7 +309,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         break;
                                     }
                                 }
-                                else if(filter.Value == EFilterTypes.Highpass24dBOct.ToString() || filter.Value == EFilterTypes.Lowpass24dBOct.ToString())
+                                else if(filter.Value == EFilterTypes.GeneralHighPass.ToString() || filter.Value == EFilterTypes.GeneralLowPass.ToString())
                                 {
                                     if(grid.Name == "HighPassLowPass")
                                     {
@@ -317,7 +317,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         break;
                                     }
                                 }
-                                else if(filter.Value == EFilterTypes.ShelvingLow1storder.ToString() || filter.Value == EFilterTypes.ShelvingHigh1storder.ToString())
+                                else if(filter.Value == EFilterTypes.LowShelf.ToString() || filter.Value == EFilterTypes.HighShelf.ToString())
                                 {
                                     if(grid.Name == "ShelvingLOhi12dB")
                                     {
@@ -325,7 +325,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         break;
                                     }
                                 }
-                                else if(filter.Value == EFilterTypes.BandPass.ToString() || filter.Value == EFilterTypes.BandReject.ToString())
+                                else if(filter.Value == EFilterTypes.GeneralBandPass.ToString() || filter.Value == EFilterTypes.GeneralBandStop.ToString())
                                 {
                                     if(grid.Name == "BandPassOrReject")
                                     {
@@ -333,10 +333,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         break;
                                     }
                                 }
-                                else if(filter.Value == EFilterTypes.ParametricEQ.ToString() || 
-                                        filter.Value == EFilterTypes.ShelvingLow.ToString() ||
-                                        filter.Value == EFilterTypes.ShelvingHigh.ToString() ||
-                                        filter.Value == EFilterTypes.HighOrderAPF.ToString())
+                                else if(filter.Value == EFilterTypes.Peaking.ToString() || 
+                                        filter.Value == EFilterTypes.LowShelf.ToString() ||
+                                        filter.Value == EFilterTypes.HighShelf.ToString() ||
+                                        filter.Value == EFilterTypes.AllPass.ToString())
                                 {
                                     if(grid.Name == "AllPass_2handShelv_ParEQ_CustomBWGain")
                                     {
@@ -399,7 +399,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                 // is shown. Any other type passes its own FilterTypeText through.
                 selectedFilterType = viewModel.ShelvingFilterTypeSelected;
             }
-            else if (viewModel.FilterTypeText == EGeneralSecondOrderFilterTypes.GeneralFilterType.ToString())
+            else if (viewModel.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
             {
                 selectedFilterType = viewModel.GeneralFilterTypeSelected;
             }

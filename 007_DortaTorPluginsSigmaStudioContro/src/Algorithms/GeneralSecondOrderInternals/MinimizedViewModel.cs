@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Data;
 using DortaTor.TypeDefinitions.Modules;
-using SigmaStudioFW.Utilities;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInternals
 {
@@ -253,9 +252,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 }
                                 // Enabling a subtype also ensures its family is listed, so the
                                 // subtype can be selected.
-                                if (!ShelvingFiltertypes.Any(t => t == EShelvingFilterType.High.ToString()))
+                                if (!ShelvingFiltertypes.Any(t => t == EShelvingFilterType.HighShelf.ToString()))
                                 {
-                                    ShelvingFiltertypes.Add(EShelvingFilterType.High.ToString());
+                                    ShelvingFiltertypes.Add(EShelvingFilterType.HighShelf.ToString());
                                 }
                             }
                             else
@@ -271,13 +270,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Shelving.ToString());
                                     }
                                 }
-                                if (ShelvingFiltertypes.Any(t => t == EShelvingFilterType.High.ToString()))
+                                if (ShelvingFiltertypes.Any(t => t == EShelvingFilterType.HighShelf.ToString()))
                                 {
-                                    ShelvingFiltertypes.Remove(EShelvingFilterType.High.ToString());
+                                    ShelvingFiltertypes.Remove(EShelvingFilterType.HighShelf.ToString());
                                 }
                                 // Only channels on Shelving with the High subtype selected are
                                 // moved. Low-shelf channels keep their setting.
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString() && t.ShelvingFilterTypeSelected == EShelvingFilterType.High.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString() && t.ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -290,9 +289,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Shelving.ToString());
                                 }
-                                if (!ShelvingFiltertypes.Any(t => t == EShelvingFilterType.Low.ToString()))
+                                if (!ShelvingFiltertypes.Any(t => t == EShelvingFilterType.LowShelf.ToString()))
                                 {
-                                    ShelvingFiltertypes.Add(EShelvingFilterType.Low.ToString());
+                                    ShelvingFiltertypes.Add(EShelvingFilterType.LowShelf.ToString());
                                 }
                             }
                             else
@@ -306,13 +305,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Shelving.ToString());
                                     }
                                 }
-                                if (ShelvingFiltertypes.Any(t => t == EShelvingFilterType.Low.ToString()))
+                                if (ShelvingFiltertypes.Any(t => t == EShelvingFilterType.LowShelf.ToString()))
                                 {
-                                    ShelvingFiltertypes.Remove(EShelvingFilterType.Low.ToString());
+                                    ShelvingFiltertypes.Remove(EShelvingFilterType.LowShelf.ToString());
                                 }
                                 // Only channels on Shelving with the Low subtype selected are
                                 // moved.
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString() && t.ShelvingFilterTypeSelected == EShelvingFilterType.Low.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString() && t.ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -325,9 +324,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.General.ToString());
                                 }
-                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type1.ToString()))
+                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Add(EGeneralFilterType.Type1.ToString());
+                                    GeneralFiltertypes.Add(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
                             }
                             else
@@ -341,11 +340,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                                     }
                                 }
-                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type1.ToString()))
+                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Remove(EGeneralFilterType.Type1.ToString());
+                                    GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.Type1.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -358,9 +357,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.General.ToString());
                                 }
-                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type2.ToString()))
+                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Add(EGeneralFilterType.Type2.ToString());
+                                    GeneralFiltertypes.Add(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
                             }
                             else
@@ -372,11 +371,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                                     }
                                 }
-                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type2.ToString()))
+                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Remove(EGeneralFilterType.Type2.ToString());
+                                    GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.Type2.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -389,9 +388,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.General.ToString());
                                 }
-                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type3.ToString()))
+                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Add(EGeneralFilterType.Type3.ToString());
+                                    GeneralFiltertypes.Add(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
                             }
                             else
@@ -403,11 +402,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                                     }
                                 }
-                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type3.ToString()))
+                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Remove(EGeneralFilterType.Type3.ToString());
+                                    GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.Type3.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -420,9 +419,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.General.ToString());
                                 }
-                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type4.ToString()))
+                                if (!GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Add(EGeneralFilterType.Type4.ToString());
+                                    GeneralFiltertypes.Add(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
                             }
                             else
@@ -434,11 +433,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
                                     }
                                 }
-                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.Type4.ToString()))
+                                if (GeneralFiltertypes.Any(t => t == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
-                                    GeneralFiltertypes.Remove(EGeneralFilterType.Type4.ToString());
+                                    GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.Type4.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -451,9 +450,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                 }
-                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Highpass.ToString()))
+                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.BesselHighPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Add(EButterworthFilterType.Highpass.ToString());
+                                    ButterworthFiltertypes.Add(EButterworthFilterType.BesselHighPass.ToString());
                                 }
                             }
                             else
@@ -468,11 +467,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                     }
                                 }
-                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Highpass.ToString()))
+                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.BesselHighPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Remove(EButterworthFilterType.Highpass.ToString());
+                                    ButterworthFiltertypes.Remove(EButterworthFilterType.BesselHighPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.Highpass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.BesselHighPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -485,9 +484,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                 }
-                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Lowpass.ToString()))
+                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.BesselLowPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Add(EButterworthFilterType.Lowpass.ToString());
+                                    ButterworthFiltertypes.Add(EButterworthFilterType.BesselLowPass.ToString());
                                 }
                             }
                             else
@@ -499,11 +498,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                     }
                                 }
-                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Lowpass.ToString()))
+                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.BesselLowPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Remove(EButterworthFilterType.Lowpass.ToString());
+                                    ButterworthFiltertypes.Remove(EButterworthFilterType.BesselLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.Lowpass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.BesselLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -516,9 +515,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                 }
-                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Bandpass.ToString()))
+                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Add(EButterworthFilterType.Bandpass.ToString());
+                                    ButterworthFiltertypes.Add(EButterworthFilterType.ButterworthLowPass.ToString());
                                 }
                             }
                             else
@@ -530,11 +529,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                     }
                                 }
-                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Bandpass.ToString()))
+                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Remove(EButterworthFilterType.Bandpass.ToString());
+                                    ButterworthFiltertypes.Remove(EButterworthFilterType.ButterworthLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.Bandpass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -547,9 +546,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                 }
-                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Notch.ToString()))
+                                if (!ButterworthFiltertypes.Any(t => t == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Add(EButterworthFilterType.Notch.ToString());
+                                    ButterworthFiltertypes.Add(EButterworthFilterType.ButterworthLowPass.ToString());
                                 }
                             }
                             else
@@ -561,11 +560,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                     }
                                 }
-                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.Notch.ToString()))
+                                if (ButterworthFiltertypes.Any(t => t == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
-                                    ButterworthFiltertypes.Remove(EButterworthFilterType.Notch.ToString());
+                                    ButterworthFiltertypes.Remove(EButterworthFilterType.ButterworthLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.Notch.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -597,17 +596,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                         case 12:
                             if (filter)
                             {
-                                if (!Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString()))
+                                if (!Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.Butterworth.ToString()))
                                 {
-                                    Filtertypes.Add(EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString());
+                                    Filtertypes.Add(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
                                 }
                             }
                             else
                             {
-                                if (Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString()))
+                                if (Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.Butterworth.ToString()))
                                 {
-                                    Filtertypes.Remove(EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString());
-                                    foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.LinkwitzRiley.ToString()))
+                                    Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Butterworth.ToString());
+                                    foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString()))
                                     {
                                         controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                     }
@@ -617,17 +616,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                         case 13:
                             if (filter)
                             {
-                                if (!Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.Transitional.ToString()))
+                                if (!Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.General.ToString()))
                                 {
-                                    Filtertypes.Add(EGeneralSecondOrderFilterTypes.Transitional.ToString());
+                                    Filtertypes.Add(EGeneralSecondOrderFilterTypes.General.ToString());
                                 }
                             }
                             else
                             {
-                                if (Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.Transitional.ToString()))
+                                if (Filtertypes.Any(t => t == EGeneralSecondOrderFilterTypes.General.ToString()))
                                 {
-                                    Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Transitional.ToString());
-                                    foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Transitional.ToString()))
+                                    Filtertypes.Remove(EGeneralSecondOrderFilterTypes.General.ToString());
+                                    foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString()))
                                     {
                                         controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                     }
@@ -641,9 +640,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Chebyshev.ToString());
                                 }
-                                if (!ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.Type1.ToString()))
+                                if (!ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
-                                    ChebyshevFiltertypes.Add(EChebyshevFilterType.Type1.ToString());
+                                    ChebyshevFiltertypes.Add(EChebyshevFilterType.ChebyshevLowPass.ToString());
                                 }
                             }
                             else
@@ -657,11 +656,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Chebyshev.ToString());
                                     }
                                 }
-                                if (ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.Type1.ToString()))
+                                if (ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
-                                    ChebyshevFiltertypes.Remove(EChebyshevFilterType.Type1.ToString());
+                                    ChebyshevFiltertypes.Remove(EChebyshevFilterType.ChebyshevLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.FilterTypeText == EChebyshevFilterType.Type1.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.FilterTypeText == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -674,9 +673,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     Filtertypes.Add(EGeneralSecondOrderFilterTypes.Chebyshev.ToString());
                                 }
-                                if (!ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.Type2.ToString()))
+                                if (!ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
-                                    ChebyshevFiltertypes.Add(EChebyshevFilterType.Type2.ToString());
+                                    ChebyshevFiltertypes.Add(EChebyshevFilterType.ChebyshevLowPass.ToString());
                                 }
                             }
                             else
@@ -688,11 +687,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                         Filtertypes.Remove(EGeneralSecondOrderFilterTypes.Chebyshev.ToString());
                                     }
                                 }
-                                if (ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.Type2.ToString()))
+                                if (ChebyshevFiltertypes.Any(t => t == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
-                                    ChebyshevFiltertypes.Remove(EChebyshevFilterType.Type2.ToString());
+                                    ChebyshevFiltertypes.Remove(EChebyshevFilterType.ChebyshevLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.FilterTypeText == EChebyshevFilterType.Type2.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.FilterTypeText == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }

@@ -161,8 +161,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
             // and 3.
             for (uint i = (uint)_defaultUI.ViewModel.ChannelModels.Count; i < viewModel.NumChannels; i++)
             {
-                args.NewProperties.Add(new PluginProperty() { Name = nameof(ChannelModel.Name) + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double });
-                args.NewProperties.Add(new PluginProperty() { Name = nameof(ChannelModel.InputType) + i.ToString(CultureInfo.CurrentCulture), Value = "14 bit TDM", OwnerUid = Uid, PropertyType = EPluginPropertyType.Double });
+                args.NewProperties.Add(new PluginProperty() { Name = nameof(ChannelModel.Name) + i.ToString(CultureInfo.CurrentCulture), Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
+                args.NewProperties.Add(new PluginProperty() { Name = nameof(ChannelModel.InputType) + i.ToString(CultureInfo.CurrentCulture), Value = "14 bit TDM", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific });
             }
 
             // Shrinks from the top, for example 4 to 2 deletes channels 3 and then 2.
@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
                 Name = nameof(ChannelModel.Name) + channelNumber.ToString(CultureInfo.CurrentCulture),
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             _pluginProperties.Add(new PluginProperty()
@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
                 Name = nameof(ChannelModel.InputType)+ channelNumber.ToString(CultureInfo.CurrentCulture),
                 Value = "14 bit TDM",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Double
+                PropertyType = EPluginPropertyType.PluginSpecific
             });
 
             ChannelModel model = new ChannelModel()

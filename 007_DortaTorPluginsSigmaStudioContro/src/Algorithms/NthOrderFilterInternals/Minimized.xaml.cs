@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Utilities;
 using DortaTor.Plugins.SigmaStudioControls.Resources;
 using System.ComponentModel;
 using System.Media;

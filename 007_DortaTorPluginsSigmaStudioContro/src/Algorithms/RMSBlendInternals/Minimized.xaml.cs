@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
             {
                 if (item1 is Grid grid1)
                 {
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.INLINEGAIN.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.General.ToString())
                     {
                         if (grid1.Name == "GridGain")
                         {
@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             continue;
                         }
                     }
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.LRLOWPASSFB.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
                     {
                         if (grid1.Name == "GridLr")
                         {
@@ -208,7 +208,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             continue;
                         }
                     }
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.SECONDORDERALLPASS.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.AllPass.ToString())
                     {
                         if (grid1.Name == "GridAllpass")
                         {
@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             continue;
                         }
                     }
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.FIRSTORDERLOWSHELF.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.Shelving.ToString())
                     {
                         if (grid1.Name == "Grid1storderShelving")
                         {
@@ -232,7 +232,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             continue;
                         }
                     }
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.PEQ.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.Peaking.ToString())
                     {
                         if (grid1.Name == "GridPeq")
                         {
@@ -244,7 +244,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             continue;
                         }
                     }
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.LOWSHELVEVAR1.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.Shelving.ToString())
                     {
                         if (grid1.Name == "Grid1storderLowShelve")
                         {
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             continue;
                         }
                     }
-                    if (generalFilter == EGeneralSecondOrderFilterTypes.FIRSTORDERPASS.ToString())
+                    if (generalFilter == EGeneralSecondOrderFilterTypes.FirstOrder.ToString())
                     {
                         if (grid1.Name == "Grid1storderLowHighPass")
                         {
@@ -274,8 +274,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                     KeyValuePair<int, string> resultsAll = modelContext.AllFilterTypesKVP.FirstOrDefault(x => x.Value == selectedFilterType);
                     if (resultsAll.Value != null)
                     {
-                        if (resultsAll.Value == EFilterTypes.HIGHPASS.ToString() ||
-                            resultsAll.Value == EFilterTypes.LOWPASS.ToString())
+                        if (resultsAll.Value == EFilterTypes.GeneralHighPass.ToString() ||
+                            resultsAll.Value == EFilterTypes.GeneralLowPass.ToString())
                         {
                             if (grid1.Name == "GridHiLoPass")
                             {
@@ -283,8 +283,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                                 return;
                             }
                         }
-                        if (resultsAll.Value == EFilterTypes.LRHIGHPASSFB.ToString() ||
-                            resultsAll.Value == EFilterTypes.LRLOWPASSFB.ToString())
+                        if (resultsAll.Value == EFilterTypes.ButterworthHighPass.ToString() ||
+                            resultsAll.Value == EFilterTypes.ButterworthLowPass.ToString())
                         {
                             if (grid1.Name == "GridLr")
                             {
@@ -292,8 +292,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                                 return;
                             }
                         }
-                        if (resultsAll.Value == EFilterTypes.HPLOWSHELVEVAR1.ToString() ||
-                            resultsAll.Value == EFilterTypes.LPLOWSHELVEVAR1.ToString())
+                        if (resultsAll.Value == EFilterTypes.LowShelf.ToString() ||
+                            resultsAll.Value == EFilterTypes.LowShelf.ToString())
                         {
                             if (grid1.Name == "Grid1storderLowShelve")
                             {
@@ -301,8 +301,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                                 return;
                             }
                         }
-                        if (resultsAll.Value == EFilterTypes.FIRSTORDERHIGHSHELF.ToString() ||
-                            resultsAll.Value == EFilterTypes.FIRSTORDERLOWSHELF.ToString())
+                        if (resultsAll.Value == EFilterTypes.HighShelf.ToString() ||
+                            resultsAll.Value == EFilterTypes.LowShelf.ToString())
                         {
                             if (grid1.Name == "Grid1storderShelving")
                             {
@@ -310,10 +310,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                                 return;
                             }
                         }
-                        if (resultsAll.Value == EFilterTypes.HPFIRSTORDERVAR2.ToString() ||
-                            resultsAll.Value == EFilterTypes.LPFIRSTORDERVAR2.ToString() ||
-                            resultsAll.Value == EFilterTypes.HPFIRSTORDERVAR1.ToString() ||
-                            resultsAll.Value == EFilterTypes.LPFIRSTORDERVAR1.ToString())
+                        if (resultsAll.Value == EFilterTypes.FirstOrder.ToString() ||
+                            resultsAll.Value == EFilterTypes.FirstOrder.ToString() ||
+                            resultsAll.Value == EFilterTypes.FirstOrder.ToString() ||
+                            resultsAll.Value == EFilterTypes.FirstOrder.ToString())
                         {
                             if (grid1.Name == "Grid1storderLowHighPass")
                             {
@@ -397,23 +397,23 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
 
             // Grouped filter types store their concrete subtype in a separate property. Any other
             // type is passed on by its own FilterTypeText.
-            if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.SHELVING.ToString())
+            if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString())
             {
                 selectedFilterTypeStr = dataContext.ShelvingFilterTypeSelected;
             }
-            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.GENERAL.ToString())
+            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
             {
                 selectedFilterTypeStr = dataContext.GeneralFilterTypeSelected;
             }
-            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.BUTTERWORTH.ToString())
+            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
             {
                 selectedFilterTypeStr = dataContext.ButterworthFilterTypeSelected;
             }
-            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.BESSEL.ToString())
+            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.Bessel.ToString())
             {
                 selectedFilterTypeStr = dataContext.BesselFilterTypeSelected;
             }
-            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.CHEBYSHEV.ToString())
+            else if (dataContext.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString())
             {
                 selectedFilterTypeStr = dataContext.ChebyshevFilterTypeSelected;
             }

@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
               List<string> order = ((EGeneralSecondOrderFilterTypes[])Enum.GetValues(typeof(EGeneralSecondOrderFilterTypes))).Select(c => c.ToString()).ToList();
               // List.Remove drops only the first match and returns false if the name is absent. A
               // missing entry leaves the list unchanged and does not throw.
-              order.Remove(EGeneralSecondOrderFilterTypes.ButterworthBesselFilterType.ToString());
+              order.Remove(EGeneralSecondOrderFilterTypes.ButterworthOrBessel.ToString());
                 
                 return order;
 
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         {
             get
             {
-                return  new List<string>{EButterworthFilterType.BesselFilterTypeNormalized.ToString(), EButterworthFilterType.BesselFilterTypeReorganized.ToString()};
+                return  new List<string>{EButterworthFilterType.BesselLowPass.ToString(), EButterworthFilterType.BesselLowPass.ToString()};
             }
         }
 
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
             get
             {
 
-                return new List<string>{EButterworthFilterType.ButterworthFilterTypeNormalized.ToString(), EButterworthFilterType.ButterworthFilterTypeReorganized.ToString()};
+                return new List<string>{EButterworthFilterType.ButterworthLowPass.ToString(), EButterworthFilterType.ButterworthLowPass.ToString()};
             }
         }
         public static List<string> ChebyshevFilterSubTypes
@@ -327,23 +327,23 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 FilterButtonImage = imageSource;
                 OnFilterTypeTextChanged();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.ShelvingFilterType.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.Shelving.ToString())
             {
                 OnShelvingFilterTypeSelectedChanged();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.GeneralFilterType.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString())
             {
                 OnGeneralFilterTypeSelectedChanged();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.ButterworthFilterType.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString())
             {
                 OnButterworthFilterTypeSelectedChanged();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.BesselFilterType.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.Bessel.ToString())
             {
                 OnBesselFilterTypeSelectedChanged();
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.ChebyshevFilterType.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString())
             {
                 OnChebyshevFilterTypeSelectedChanged();
             }
@@ -1460,7 +1460,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 {
                     // Setting FilterTypeText first also recomputes the frequency visibility before
                     // the icon is chosen.
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.PeakingFilter.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Peaking.ToString();
                     SetFilterImageForPeakingFilter(stageToUpdate);
 
                     // The event is raised with a null sender. Its text and stage come from this
@@ -1472,7 +1472,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
 
                 if (stageToUpdate.FilterType == 1)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ParametricFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Parametric.ToString();
                     SetFilterImageForParametricFilter(stageToUpdate);
 
                     if (SubFilterTypeChanged != null)
@@ -1482,17 +1482,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 // Codes 2 and 3 form the shelving family: 2 is low shelf and 3 is high shelf.
                 if (stageToUpdate.FilterType == 2 || stageToUpdate.FilterType == 3)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ShelvingFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Shelving.ToString();
                     SetFilterImageForShelvingFilterType(stageToUpdate);
 
                     // Setting the subtype runs OnShelvingFilterTypeSelectedChanged on the stage.
                     // That raises SubFilterTypeChanged once there before this method raises it
                     // again.
                     if (stageToUpdate.FilterType == 2)
-                        stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelvingFilterType.ToString();
+                        stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.LowShelf.ToString();
 
                     if (stageToUpdate.FilterType == 3)
-                        stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelvingFilterType.ToString();
+                        stageToUpdate.ShelvingFilterTypeSelected = EFilterTypes.HighShelf.ToString();
 
                     if (SubFilterTypeChanged != null)
                         SubFilterTypeChanged(null, new FilterTypeEventArgs(ShelvingFilterTypeSelected, this));
@@ -1502,17 +1502,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 // Codes 4 to 7 form the general second-order family.
                 if (stageToUpdate.FilterType == 4 || stageToUpdate.FilterType == 5 || stageToUpdate.FilterType == 6 || stageToUpdate.FilterType == 7)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.GeneralFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.General.ToString();
                     SetFilterImageForGeneralFilterType(stageToUpdate);
 
                     if (stageToUpdate.FilterType == 4)
-                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.LowPassFilterType.ToString();
+                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralLowPass.ToString();
                     if (stageToUpdate.FilterType == 5)
-                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.BandPassFilterType.ToString();
+                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralBandPass.ToString();
                     if (stageToUpdate.FilterType == 6)
-                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.HighPassFilterType.ToString();
+                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.GeneralHighPass.ToString();
                     if (stageToUpdate.FilterType == 7)
-                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.UnityFilterType.ToString();
+                        stageToUpdate.GeneralFilterTypeSelected = EFilterTypes.Parametric.ToString();
 
                     if (SubFilterTypeChanged != null)
                         SubFilterTypeChanged(null, new FilterTypeEventArgs(GeneralFilterTypeSelected, this));
@@ -1523,14 +1523,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 // helper, which also handles 8 and 9.
                 if (stageToUpdate.FilterType == 8 || stageToUpdate.FilterType == 9)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.BesselFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Bessel.ToString();
                     SetFilterImageForButterworthFilter(stageToUpdate);
 
                     if (stageToUpdate.FilterType == 8)
-                         stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselFilterTypeNormalized.ToString();
+                         stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
 
                     if (stageToUpdate.FilterType == 9)
-                        stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselFilterTypeReorganized.ToString();
+                        stageToUpdate.BesselFilterTypeSelected = EFilterTypes.BesselLowPass.ToString();
 
                     if (SubFilterTypeChanged != null)
                         SubFilterTypeChanged(null, new FilterTypeEventArgs(BesselFilterTypeSelected, this));
@@ -1541,14 +1541,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 // reorganized.
                 if (stageToUpdate.FilterType == 10 || stageToUpdate.FilterType == 11)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ButterworthFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Butterworth.ToString();
                     SetFilterImageForButterworthFilter(stageToUpdate);
 
                     if (stageToUpdate.FilterType == 10)
-                        stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthFilterTypeNormalized.ToString();
+                        stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
 
                     if (stageToUpdate.FilterType == 11)
-                        stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthFilterTypeReorganized.ToString();
+                        stageToUpdate.ButterworthFilterTypeSelected = EFilterTypes.ButterworthLowPass.ToString();
 
                     if (SubFilterTypeChanged != null)
                         SubFilterTypeChanged(null, new FilterTypeEventArgs(ButterworthFilterTypeSelected, this));
@@ -1559,7 +1559,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 // text and the icon.
                 if (stageToUpdate.FilterType == 12)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ToneControlFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ToneControl.ToString();
                     SetFilterImageForToneControlFilter(stageToUpdate);
 
                     if (SubFilterTypeChanged != null)
@@ -1569,7 +1569,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
 
                 if (stageToUpdate.FilterType == 13)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoeffFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString();
                     SetFilterImageForIIRCoeffFilter(stageToUpdate);
 
                     if (SubFilterTypeChanged != null)
@@ -1578,7 +1578,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
 
                 if (stageToUpdate.FilterType == 14)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrderFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.FirstOrder.ToString();
                     SetFilterImageForFirstOrderFilter(stageToUpdate);
 
                     if (SubFilterTypeChanged != null)
@@ -1587,7 +1587,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
 
                 if (stageToUpdate.FilterType == 15)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.AllPass1FilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.AllPass.ToString();
                     SetFilterImageForAllPassFilter(stageToUpdate);
 
                     if (SubFilterTypeChanged != null)
@@ -1596,7 +1596,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
 
                 if (stageToUpdate.FilterType == 16)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.NotchFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Notch.ToString();
                     SetFilterImageForNotchFilter(stageToUpdate);
 
                     if (SubFilterTypeChanged != null)
@@ -1607,14 +1607,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 // and 18 is the "Normalized" subtype.
                 if (stageToUpdate.FilterType == 17 || stageToUpdate.FilterType == 18)
                 {
-                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.ChebyshevFilterType.ToString();
+                    stageToUpdate.FilterTypeText = EGeneralSecondOrderFilterTypes.Chebyshev.ToString();
                     SetFilterImageForChebychevFilterType(stageToUpdate);
 
                     if (stageToUpdate.FilterType == 17)
-                        stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevFilterTypeFromNormalized.ToString();
+                        stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
 
                     if (stageToUpdate.FilterType == 18)
-                        stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevFilterTypeNormalized.ToString();
+                        stageToUpdate.ChebyshevFilterTypeSelected = EFilterTypes.ChebyshevLowPass.ToString();
 
                     if (SubFilterTypeChanged != null)
                         SubFilterTypeChanged(null, new FilterTypeEventArgs(ChebyshevFilterTypeSelected, this));
@@ -1801,55 +1801,55 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         public Geometry GetFilterImageForFilterTypeText(string FilterTypeText)
         {
 
-            if (FilterTypeText == EFilterTypes.HighShelvingFilterType.ToString())
+            if (FilterTypeText == EFilterTypes.HighShelf.ToString())
             {
                 return _filterHighShelving;
             }
-            else if (FilterTypeText == EFilterTypes.LowShelvingFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.LowShelf.ToString())
             {
                 return _filterLowShelving;
 
             }
-            else if (FilterTypeText == EFilterTypes.ParametricFilterType.ToString() ||
-                         FilterTypeText == EFilterTypes.HighPassFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString() ||
+                         FilterTypeText == EFilterTypes.GeneralHighPass.ToString())
             {
                 return _filterParametric;
             }
-            else if (FilterTypeText == EFilterTypes.PeakingFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Peaking.ToString())
             {
                 return _filterPeaking;
             }
-            else if (FilterTypeText == EFilterTypes.IIRCoeffsFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
             {
                 return _filterIIRFilter;
             }
-            else if (FilterTypeText == EFilterTypes.NotchFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Notch.ToString())
             {
                 return _filterNotch;
             }
-            else if (FilterTypeText == EFilterTypes.AllPass1FilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.AllPass.ToString())
             {
                 return _filterAllPass;
             }
-            else if (FilterTypeText == EFilterTypes.UnityFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
             {
                 return _filterBypass;
             }
-            else if (FilterTypeText == EFilterTypes.LowPassFilterType.ToString() || FilterTypeText == EFilterTypes.ButterworthFilterTypeNormalized.ToString() ||
-               FilterTypeText == EFilterTypes.BesselFilterTypeNormalized.ToString() || FilterTypeText == EFilterTypes.ChebyshevFilterTypeFromNormalized.ToString())
+            else if (FilterTypeText == EFilterTypes.GeneralLowPass.ToString() || FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
+               FilterTypeText == EFilterTypes.BesselLowPass.ToString() || FilterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
             {
                 return _filterButterworthBessel1;
             }
-            else if (FilterTypeText == EFilterTypes.BandPassFilterType.ToString() || FilterTypeText == EFilterTypes.ButterworthFilterTypeReorganized.ToString() ||
-               FilterTypeText == EFilterTypes.BesselFilterTypeReorganized.ToString() || FilterTypeText == EFilterTypes.ChebyshevFilterTypeNormalized.ToString())
+            else if (FilterTypeText == EFilterTypes.GeneralBandPass.ToString() || FilterTypeText == EFilterTypes.ButterworthLowPass.ToString() ||
+               FilterTypeText == EFilterTypes.BesselLowPass.ToString() || FilterTypeText == EFilterTypes.ChebyshevLowPass.ToString())
             {
                 return _filterButterworthBessel2;
             }
-            else if (FilterTypeText == EFilterTypes.ToneControlFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
             {
                 return _filterToneControl;
             }
-            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrderFilterType.ToString())
+            else if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString())
             {
                 return _filterFirstOrder;
             }
@@ -1868,12 +1868,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
             Frequency2Visibility = Visibility.Hidden;
 
             // First-order and tone-control filters take two frequencies.
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrderFilterType.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControlFilterType.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.ToneControl.ToString())
             {
                 Frequency2Visibility = Visibility.Visible;
             }
             // IIR stages are set directly by coefficients, so both frequency fields are hidden.
-            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoeffFilterType.ToString())
+            if (FilterTypeText == EGeneralSecondOrderFilterTypes.IIRCoefficient.ToString())
             {
                 FrequencyVisibility = Visibility.Hidden;
                 Frequency2Visibility = Visibility.Hidden;
@@ -1890,19 +1890,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         /// </summary>
         void OnFilterTypeTextChanged()
         {
-            if (FilterTypeText == EFilterTypes.IIRCoeffsFilterType.ToString())
+            if (FilterTypeText == EFilterTypes.IIRCoefficient.ToString())
                 FilterType = 13;
-            else if (FilterTypeText == EFilterTypes.ToneControlFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.ToneControl.ToString())
                 FilterType = 12;
-            else if (FilterTypeText == EFilterTypes.FirstOrderFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
                 FilterType = 14;
-            else if (FilterTypeText == EFilterTypes.PeakingFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Peaking.ToString())
                 FilterType = 0;
-            else if (FilterTypeText == EFilterTypes.ParametricFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Parametric.ToString())
                 FilterType = 1;
-            else if (FilterTypeText == EFilterTypes.AllPass1FilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.AllPass.ToString())
                 FilterType = 15;
-            else if (FilterTypeText == EFilterTypes.NotchFilterType.ToString())
+            else if (FilterTypeText == EFilterTypes.Notch.ToString())
                 FilterType = 16;
 
             if (SubFilterTypeChanged != null)
@@ -1916,9 +1916,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         void OnShelvingFilterTypeSelectedChanged()
         {
 
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelvingFilterType.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.LowShelf.ToString())
                 FilterType = 2;
-            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelvingFilterType.ToString())
+            if (ShelvingFilterTypeSelected == EShelvingFilterType.HighShelf.ToString())
                 FilterType = 3;
 
             if (SubFilterTypeChanged != null)
@@ -1932,13 +1932,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         /// </summary>
         void OnGeneralFilterTypeSelectedChanged()
         {
-            if (GeneralFilterTypeSelected == EGeneralFilterType.LowPassFilterType.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
                 FilterType = 6;
-            if (GeneralFilterTypeSelected == EGeneralFilterType.HighPassFilterType.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralHighPass.ToString())
                 FilterType = 7;
-            if (GeneralFilterTypeSelected == EGeneralFilterType.BandPassFilterType.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralBandPass.ToString())
                 FilterType = 5;
-            if (GeneralFilterTypeSelected == EGeneralFilterType.BypassFilterType.ToString())
+            if (GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString())
                 FilterType = 4;
 
             if (SubFilterTypeChanged != null)
@@ -1951,9 +1951,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         /// </summary>
         void OnButterworthFilterTypeSelectedChanged()
         {
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthFilterTypeReorganized.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
                 FilterType = 11;
-            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthFilterTypeNormalized.ToString())
+            if (ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString())
                 FilterType = 10;
 
             if (SubFilterTypeChanged != null)
@@ -1965,9 +1965,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         /// </summary>
         void OnBesselFilterTypeSelectedChanged()
         {
-            if (BesselFilterTypeSelected == EButterworthFilterType.BesselFilterTypeReorganized.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
                 FilterType = 9;
-            if (BesselFilterTypeSelected == EButterworthFilterType.BesselFilterTypeNormalized.ToString())
+            if (BesselFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString())
                 FilterType = 8;
 
             if (SubFilterTypeChanged != null)
@@ -1979,9 +1979,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         /// </summary>
         void OnChebyshevFilterTypeSelectedChanged()
         {
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevFilterTypeNormalized.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
                 FilterType = 18;
-            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevFilterTypeFromNormalized.ToString())
+            if (ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString())
                 FilterType = 17;
 
             if (SubFilterTypeChanged != null)

@@ -8,7 +8,6 @@ using LiveCharts;
 using System.Windows.Input;
 using System.ComponentModel;
 using LiveCharts.Defaults;
-using DortaTor.Plugins.SigmaStudioControls.Components.DcRms;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using DortaTor.Plugins.SigmaStudioControls.SSLib.Common;
-using DortaTor.Plugins.SigmaStudioControls.SSLib.Messages.Factory;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.TextInEqInternals
 {

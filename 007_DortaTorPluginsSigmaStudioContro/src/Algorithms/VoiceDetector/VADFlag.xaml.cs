@@ -1,10 +1,7 @@
 #if SIGMASTUDIOWPFDEMO
-using RALDAREN.SigmaStudio.SAL.Viewmodel;
 #else 
-using DortaTor.SigmaStudioFW.SAL.Viewmodel;
 #endif
 
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Resources;
 using LiveCharts;
 
 using System.Windows;

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Resources;
 using LiveCharts;
 using System;
 using System.ComponentModel;

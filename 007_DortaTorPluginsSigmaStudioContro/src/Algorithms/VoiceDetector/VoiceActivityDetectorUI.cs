@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Resources;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Controls;

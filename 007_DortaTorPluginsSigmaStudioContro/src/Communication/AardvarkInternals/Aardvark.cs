@@ -4,7 +4,6 @@ using DortaTor.Plugins.SigmaStudioControls.Communication.AardvarkInternals;
 using System;
 using System.Linq;
 using System.Numerics;
-using UIControlPropertyNameSpace;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Communication.AardvarkInternals
 {
@@ -131,7 +130,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Communication.AardvarkInternals
                 DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args = new DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs();
                 // The update is marked as flowing from the control to the plug-in so the host
                 // treats it as a user choice.
-                args.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = "SelectedDevice", Value = _minimized.ViewModel.SelectedDevice, OwnerUid = Uid, PropertyType = DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.Generic, UpdateDirection = EPropertyUpdateDirection.CONTROL_UPDATES_PLUGIN});
+                args.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty { Name = "SelectedDevice", Value = _minimized.ViewModel.SelectedDevice, OwnerUid = Uid, PropertyType = DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel});
                 NotifyPropertyChanged(args);
             }
         }

@@ -87,9 +87,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Communication.TCPIP
                         {
                             Name = e.PropertyName,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.INT,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.MaxBufferSize,
-                            PropertyUsage = EPropertyUsage.PROPERTY
+                            PropertyUsage = EPropertyUsage.UserSetting
                         }
                     );
                 }
@@ -100,10 +100,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Communication.TCPIP
                         {
                             Name = e.PropertyName,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.INT,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.IPAddressA + "." + model.IPAddressB + "." + model.IPAddressC +
                                     "." + model.IPAddressD,
-                            PropertyUsage = EPropertyUsage.PROPERTY
+                            PropertyUsage = EPropertyUsage.UserSetting
                         }
                     );
                 }
@@ -116,9 +116,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Communication.TCPIP
                         {
                             Name = e.PropertyName,
                             OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.INT,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             Value = model.Port,
-                            PropertyUsage = EPropertyUsage.PROPERTY
+                            PropertyUsage = EPropertyUsage.UserSetting
                         }
                     );
                 }

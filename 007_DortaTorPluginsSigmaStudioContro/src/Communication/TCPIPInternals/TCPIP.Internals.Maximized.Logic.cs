@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DortaTor.Plugins.SigmaStudioControls.Communication.Internals;
 using System.ComponentModel;
 using System.Linq;
 

@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICore
 
                     // Value 1 with Reading mode, tagged with this control's Uid so the reply can
                     // be routed back.
-                    parameters.Add(new DortaTor.TypeDefinitions.Parameters.NumericParameter() { Name = "sharc_check_cores", Value =1, ModuleId = this.Uid, Mode = TypeDefinitions.Package.EPackageMode.Reading });
+                    parameters.Add(new DortaTor.TypeDefinitions.Parameters.NumericParameter() { Name = "sharc_check_cores", Value =1, ModuleId = this.Uid, Mode = TypeDefinitions.Package.EPackageMode.ReadRequest });
 
                     NotifyReadWriteEvent(new ReadWriteEventArgs(parameters));
                 }

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Dummy;
 using DevExpress.Xpf.Dialogs;
 using System;
 using System.IO;

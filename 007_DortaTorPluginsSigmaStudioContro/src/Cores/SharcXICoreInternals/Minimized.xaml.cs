@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DortaTor.Plugins.SigmaStudioControls.Helper;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;

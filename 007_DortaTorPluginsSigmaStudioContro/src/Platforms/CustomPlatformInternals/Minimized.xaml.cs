@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Dummy;
 using System;
 using System.ComponentModel;
 using System.Windows;

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Dummy;
 using System.Windows;
 using System.Windows.Controls;
 

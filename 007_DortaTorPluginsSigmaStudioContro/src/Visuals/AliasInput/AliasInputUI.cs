@@ -1,6 +1,5 @@
 using System;
 using DortaTor.Plugins.SigmaStudioControls.Visuals.AliasInputInternals;
-using DortaTor.Plugins.SigmaStudioControls.Visuals.Internals;
 using DortaTor.TypeDefinitions.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Visuals.AliasInput

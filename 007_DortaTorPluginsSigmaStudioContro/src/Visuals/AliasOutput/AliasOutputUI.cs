@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Visuals.AliasOutputInternals;
-using DortaTor.Plugins.SigmaStudioControls.Visuals.Internals;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

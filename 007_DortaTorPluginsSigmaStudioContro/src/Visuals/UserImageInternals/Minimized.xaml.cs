@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Media;
 using DevExpress.Xpf.Dialogs;
-using DortaTor.Plugins.SigmaStudioControls.Visuals.UserImageInternals.ViewModels;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Visuals.UserImageInternals
 {

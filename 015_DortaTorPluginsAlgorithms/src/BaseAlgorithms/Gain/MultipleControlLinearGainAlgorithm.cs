@@ -69,7 +69,7 @@ namespace BaseAlgorithms.Gain
                     Name = AlgorithmPropertyNames.NumberOfControls,
                     Value = _numberOfControls,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DiffusionHidden,
+                    PropertyUsage = EPropertyUsage.None,
                     ItemSource = GenerateUIntCollection(1, 16)    //magic number
                 }
             );
@@ -81,7 +81,7 @@ namespace BaseAlgorithms.Gain
                 {
                     Name = AlgorithmPropertyNames.Type,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DiffusionHidden,
+                    PropertyUsage = EPropertyUsage.None,
                     Value = AlgorithmSlewTypes.Inst,
                     ItemSource = SupportedSlewTypes.ToList<object>()
                 }
@@ -93,7 +93,7 @@ namespace BaseAlgorithms.Gain
                 {
                     Name = AlgorithmPropertyNames.DefaultSlewRate,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.DiffusionSerializable | EPropertyUsage.Procedural,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                     Value = 8330
                 });
 
@@ -105,7 +105,7 @@ namespace BaseAlgorithms.Gain
                     {
                         Name = AlgorithmPropertyNames.GainName + i.ToString(CultureInfo.InvariantCulture),
                         Value = 1,
-                        PropertyUsage = EPropertyUsage.DiffusionSerializable,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         OwnerUid = Uid
                     }
                 );
@@ -132,7 +132,7 @@ namespace BaseAlgorithms.Gain
         /// </summary>
         public override EShapeCategory ShapeCategory
         {
-            get { return EShapeCategory.Pin; }
+            get { return EShapeCategory.Processing; }
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace BaseAlgorithms.Gain
                     slewTypeParameter = new ListParameter(SupportedSlewTypes)
                     {
                         Name = AlgorithmPropertyNames.Type,
-                        DataFormat = EDataFormat.FormattedDecimal,
+                        DataFormat = EDataFormat.Integer32,
                         ModuleId = Uid
                     };
 
@@ -340,7 +340,7 @@ namespace BaseAlgorithms.Gain
                     case AlgorithmSlewTypes.Slow:
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8325, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8325, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, 8325));
                         }
 
@@ -350,7 +350,7 @@ namespace BaseAlgorithms.Gain
                     case AlgorithmSlewTypes.Med:
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8330, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8330, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, 8330));
                         }
 
@@ -360,7 +360,7 @@ namespace BaseAlgorithms.Gain
                     case AlgorithmSlewTypes.VerySlow:
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8320, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8320, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, 8320));
                         }
 
@@ -373,7 +373,7 @@ namespace BaseAlgorithms.Gain
                             // Single requires exactly one DefaultSlewRate property in
                             // _pluginProperties. The constructor supplies it.
                             int slowerSlewRate = Convert.ToInt32(_pluginProperties.Single(t => (t.Name == AlgorithmPropertyNames.DefaultSlewRate)).Value, CultureInfo.InvariantCulture);
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, slowerSlewRate, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, slowerSlewRate, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, slowerSlewRate));
                         }
 
@@ -476,7 +476,7 @@ namespace BaseAlgorithms.Gain
                     case AlgorithmSlewTypes.Slow:
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8325, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8325, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, 8325));
                         }
 
@@ -486,7 +486,7 @@ namespace BaseAlgorithms.Gain
                     case AlgorithmSlewTypes.Med:
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8330, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8330, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, 8330));
                         }
 
@@ -496,7 +496,7 @@ namespace BaseAlgorithms.Gain
                     case AlgorithmSlewTypes.VerySlow:
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8320, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, 8320, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, 8320));
                         }
 
@@ -507,7 +507,7 @@ namespace BaseAlgorithms.Gain
                         if (!_moduleParameters.Any(t => t.Name == AlgorithmDefaultValues.DefaultSlewRate))
                         {
                             int slowerSlewRate = Convert.ToInt32(_pluginProperties.Single(t => (t.Name == AlgorithmPropertyNames.DefaultSlewRate)).Value, CultureInfo.InvariantCulture);
-                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, slowerSlewRate, EDataFormat.FormattedDecimal));
+                            _moduleParameters.Add(_parameterFactory.Instantiate(AlgorithmDefaultValues.DefaultSlewRate, slowerSlewRate, EDataFormat.Integer32));
                             _abstractedParameters.Add(_parameterFactory.Instantiate(AlgorithmPropertyNames.DefaultSlewRate, slowerSlewRate));
                         }
 
@@ -545,7 +545,7 @@ namespace BaseAlgorithms.Gain
                     {
                         Name = AlgorithmPropertyNames.GainName + i.ToString(CultureInfo.InvariantCulture),
                         Value = 1,
-                        PropertyUsage = EPropertyUsage.DiffusionSerializable,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         OwnerUid = Uid
                     });
                 }
@@ -681,7 +681,7 @@ namespace BaseAlgorithms.Gain
                     {
                         Name = AlgorithmPinNames.GainIn + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Real,
+                        DataType = EDataType.Audio,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -694,7 +694,7 @@ namespace BaseAlgorithms.Gain
                     {
                         Name = AlgorithmPinNames.GainOut + i.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Real,
+                        DataType = EDataType.Audio,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -757,7 +757,7 @@ namespace BaseAlgorithms.Gain
             if (number != null)
             {
                 // Set the UI visibility
-                number.PropertyUsage = EPropertyUsage.DiffusionHidden;
+                number.PropertyUsage = EPropertyUsage.None;
                 // Loaded settings are offered counts from 1 to 20.
                 number.ItemSource = GenerateUIntCollection(1, 20); // Magic number
             }
@@ -767,7 +767,7 @@ namespace BaseAlgorithms.Gain
             if (slewType != null)
             {
                 // Set the UI visibility
-                slewType.PropertyUsage = EPropertyUsage.DiffusionHidden;
+                slewType.PropertyUsage = EPropertyUsage.None;
                 slewType.ItemSource = SupportedSlewTypes.ToList<object>();
 
                 // Old slew names are rewritten to the current ones, so the stored value matches an

@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// <summary>
         /// Indicates where the plugin is implmented 
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.SourceCode;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Used to indicate this property must be included (at least one) in an algorithm for
@@ -136,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// <summary>
         /// Retrives plugin processing type
         /// </summary>
-        public override EProcessingType ProcessingType=> EProcessingType.Audio;
+        public override EProcessingType ProcessingType=> EProcessingType.Block;
 
         /// <summary>
         /// Retrives the name of the algorithm

@@ -25,11 +25,11 @@ namespace DortaTor.Plugins.Cores.Sharc
         /// </summary>
         public ICollection<DataResult> WrapProtocol(DataResult pack)
         {
-            if (pack.Mode == EPackageMode.SigmaWrite)
+            if (pack.Mode == EPackageMode.MemWrite)
                 return WrapSigmaWrite(pack);
-            if (pack.Mode == EPackageMode.SigmaRead)
+            if (pack.Mode == EPackageMode.ReadRequest)
                 return WrapSigmaRead(pack);
-            if (pack.Mode == EPackageMode.SafeLoad)
+            if (pack.Mode == EPackageMode.Safeload)
                 return WrapSafeLoad(pack);
             return new Collection<DataResult>();
         }
@@ -41,11 +41,11 @@ namespace DortaTor.Plugins.Cores.Sharc
         public ICollection<DataResult> WrapProtocol(IList<DataResult> packs)
         {
             ICollection<DataResult> payLoad=new Collection<DataResult>();
-            if (packs[0].Mode == EPackageMode.SigmaWrite)
+            if (packs[0].Mode == EPackageMode.MemWrite)
                 return WrapSigmaWrite(packs);
-            if (packs[0].Mode == EPackageMode.SigmaRead)
+            if (packs[0].Mode == EPackageMode.ReadRequest)
                 return WrapSigmaRead(packs);
-            if (packs[0].Mode == EPackageMode.SafeLoad)
+            if (packs[0].Mode == EPackageMode.Safeload)
                 return WrapSafeLoad(packs);
             return payLoad;
         }
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Cores.Sharc
             {
                 var loopByteCount = 0;
                 var toBytes = Math.Min(this.maxPacketSize, pack.Data.Count - totalByteCount);
-                var tData = new DataResult(pack, false){PayloadType=EPayloadType.SAFELOAD};
+                var tData = new DataResult(pack, false){PayloadType=EPayloadType.Data};
                 while (loopByteCount < toBytes)
                 {
                     tData.Data.Add(pack.Data[totalByteCount]);
@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.Cores.Sharc
             while (currentPackByteCount < totalPackByteCount)
             {
                 var temp = totalPackByteCount - currentPackByteCount;
-                var tData = new DataResult(pack, false){PayloadType=EPayloadType.SAFELOAD};
+                var tData = new DataResult(pack, false){PayloadType=EPayloadType.Data};
 
                 for (var j = 0; j < Math.Min(this.safeLoadLength, temp); j++)
                 {
@@ -166,10 +166,10 @@ namespace DortaTor.Plugins.Cores.Sharc
                 {
                     Name = packs.FirstOrDefault().Name,
                     Address = 0x0,
-                    PayloadType = EPayloadType.SAFELOAD,
+                    PayloadType = EPayloadType.Data,
                     RegisterByteLength = 4,
                     PacketSender = packs.FirstOrDefault().PacketSender,
-                    Mode = EPackageMode.SigmaRead,
+                    Mode = EPackageMode.ReadRequest,
                 };
                 packs.FirstOrDefault().Properties.ToList().ForEach(toSend.Properties.Add);
 
@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Cores.Sharc
         {
             ICollection<DataResult> payLoad = new Collection<DataResult>();
 
-            var toSend = new DataResult(pack, false){PayloadType=EPayloadType.SAFELOAD};
+            var toSend = new DataResult(pack, false){PayloadType=EPayloadType.Data};
             AddAddress(toSend.Data, 0x01);
             
             switch (pack.Name)
@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.Cores.Sharc
         private ICollection<DataResult> WrapSafeLoad(IList<DataResult> pack)
         {
             ICollection<DataResult> payLoad = new Collection<DataResult>();
-            var toPack = new DataResult(pack[0], false){Name = "PDC", PayloadType = EPayloadType.SAFELOAD, Address =0 };
+            var toPack = new DataResult(pack[0], false){Name = "PDC", PayloadType = EPayloadType.Data, Address =0 };
             uint length=0;
             for(int i=0;i<pack.Count;i++){
                 switch (pack[i].Name)
@@ -387,19 +387,19 @@ namespace DortaTor.Plugins.Cores.Sharc
                 default:
                     switch (e.Mode)
                     {
-                        case EPackageMode.SigmaWrite:
+                        case EPackageMode.MemWrite:
                             dummyEntry.Add(0xF4190BE6 | (uint) chipType << 12);
                             dummyEntry.Add(0xFFA1F05E);
                             // Only SigmaWrite carries the packet address in the trailing address
                             // word. Every other path sends 0 there.
                             address = e.Address;
                             break;
-                        case EPackageMode.SigmaRead:
+                        case EPackageMode.ReadRequest:
                             dummyEntry.Add(0xF4190BE6 | (uint) chipType << 12);
                             dummyEntry.Add(0xA5015AFE);
                             address = 0;
                             break;
-                        case EPackageMode.SafeLoad:
+                        case EPackageMode.Safeload:
                             dummyEntry.Add(0xF4190BE6 | (uint) chipType << 12);
                             dummyEntry.Add(0xF3D20C2D);
                             break;

@@ -105,8 +105,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.SIGMA_CODE_DIR}",
                     OwnerUid = Uid,
                     Value = "DefaultSigmaCodeDir",
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -115,8 +115,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.COMPILER}",
                     OwnerUid = Uid,
                     Value = _compiler,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -125,8 +125,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.FLASH_APPLICATION}",
                     OwnerUid = Uid,
                     Value = true,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -135,8 +135,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.CRTL}",
                     OwnerUid = Uid,
                     Value = false,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -145,8 +145,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.SYSTEM_DEFINITION_FILE}",
                     OwnerUid = Uid,
                     Value = _systemDefinitionFile,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -155,8 +155,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.EXECUTABLE}",
                     OwnerUid = Uid,
                     Value = _executable,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.STATIC_ROM_WIDTH}",
                     OwnerUid = Uid,
                     Value = 3u,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -175,8 +175,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.STATIC_RAM_WIDTH}",
                     OwnerUid = Uid,
                     Value = 3u,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             pluginPropertyChangedEventArgs.NewProperties.Add(
@@ -185,8 +185,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.CRTL_SYMBOLS}",
                     OwnerUid = Uid,
                     Value = _symbols,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
 
             // This is the only property marked for Start usage, and Configure matches its name
@@ -197,9 +197,9 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.MODIFY_BUILD_OPTIONS}",
                     OwnerUid = Uid,
                     Value = false,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None,
-                    PropertyUsage = EPropertyUsage.Start
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting
                 });
 
             // Runs the same path as any later configuration, so the fields are seeded from these
@@ -297,7 +297,7 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.CORE_ID}",
                     Value = args.UpdatedProperties.FirstOrDefault(t => t.Name.Contains(PluginPropertyName.CORE_ID)).Value,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Passive,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                 });
             }
 
@@ -311,8 +311,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                         Name = updatedProperty.Name,
                         Value = updatedProperty.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Superset,
-                        UpdateDirection = EPropertyUpdateDirection.AddressToValue,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     });
                 }
             }
@@ -329,8 +329,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.SIGMA_CODE_DIR}",
                     OwnerUid = Uid,
                     Value = _sigmaCodeDir,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -343,8 +343,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.COMPILER}",
                     OwnerUid = Uid,
                     Value = _compiler,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -357,8 +357,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.FLASH_APPLICATION}",
                     OwnerUid = Uid,
                     Value = _isFlashApp,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -371,8 +371,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.CRTL}",
                     OwnerUid = Uid,
                     Value = _isCrtl,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -386,8 +386,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.SYSTEM_DEFINITION_FILE}",
                     OwnerUid = Uid,
                     Value = _systemDefinitionFile,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -400,8 +400,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.EXECUTABLE}",
                     OwnerUid = Uid,
                     Value = _executable,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -417,8 +417,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.STATIC_ROM_WIDTH}",
                     OwnerUid = Uid,
                     Value = _staticFlashWidth,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -431,8 +431,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.STATIC_RAM_WIDTH}",
                     OwnerUid = Uid,
                     Value = _staticRAMWidth,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -445,8 +445,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.CRTL_SYMBOLS}",
                     OwnerUid = Uid,
                     Value = _symbols,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -459,8 +459,8 @@ namespace DortaTor.Plugins.Cores.Sharc
                     Name = $"{PluginPropertyName.MODIFY_BUILD_OPTIONS}",
                     OwnerUid = Uid,
                     Value = args.UpdatedProperties.FirstOrDefault(t => t.Name == $"{PluginPropertyName.MODIFY_BUILD_OPTIONS}").Value,
-                    PropertyType = EPluginPropertyType.Passive,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -532,12 +532,12 @@ namespace DortaTor.Plugins.Cores.Sharc
         /// <summary>
         /// Gets the DefaultDataFormat
         /// </summary>
-        public override EDataFormat DefaultDataFormat => EDataFormat.Q31;
+        public override EDataFormat DefaultDataFormat => EDataFormat.FixPoint1d31;
 
         /// <summary>
         /// Gets the DataEndianness
         /// </summary>
-        public override EDataEndianness DataEndianness => EDataEndianness.Little;
+        public override EDataEndianness DataEndianness => EDataEndianness.LittleEndian;
 
         /// <summary>
         /// Formats and returns the plugin code associated with this plugin

@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Cores.SharcV
                     Name = CoreElements.CORE_IDENTIFIER,
                     Value = args.UpdatedProperties.FirstOrDefault(t => t.Name.Contains(CoreElements.CORE_IDENTIFIER)).Value,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Designtime
+                    PropertyType = EPluginPropertyType.PluginSpecific
                 });
             }
 
@@ -79,8 +79,8 @@ namespace DortaTor.Plugins.Cores.SharcV
                         Name = property.Name,
                         Value = property.Value,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Link,
-                        UpdateDirection = EPropertyUpdateDirection.Both
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
             }
@@ -100,9 +100,9 @@ namespace DortaTor.Plugins.Cores.SharcV
 
         public override Type AlgorithmInterfaceType => typeof(ISharc46xAlgorithm);
 
-        public override EDataFormat DefaultDataFormat => EDataFormat.Float;
+        public override EDataFormat DefaultDataFormat => EDataFormat.SinglePrecisionFloat;
 
-        public override EDataEndianness DataEndianness => EDataEndianness.Little;
+        public override EDataEndianness DataEndianness => EDataEndianness.LittleEndian;
 
         public override string GetCode(IAlgorithm algorithm) => (algorithm as ISharcXIAlgorithm).Code;
 

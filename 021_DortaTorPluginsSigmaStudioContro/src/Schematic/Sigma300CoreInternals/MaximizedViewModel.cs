@@ -20,7 +20,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
     using DortaTor.TypeDefinitions.Package;
     using DortaTor.TypeDefinitions.Parameters;
     using Newtonsoft.Json;
-    using Sigma300Core;
 
     public class MaximizedViewModel : INotifyPropertyChanged
     {
@@ -242,9 +241,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
             DataResult checkSum = new DataResult
             {
                 Name = Sigma300CoreTypes.ReadCheckSum,
-                DataFormat = EDataFormat.Hex32,
-                Mode = EPackageMode.Read,
-                PayloadType = EPayloadType.Param,
+                DataFormat = EDataFormat.Hexadecimal,
+                Mode = EPackageMode.ReadRequest,
+                PayloadType = EPayloadType.Data,
                 RegisterByteLength = 4,
                 AddressByteLength = 2,
                 Address = (uint)this.PMCheckSumAddr
@@ -818,8 +817,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                     Value = value,
                     Name = $"{Sigma300CoreTypes.TableEntriesName}{relativeAddrNo}",
                     Address = (uint)entry.IPATAddress,
-                    DataFormat = format == IPATEntry.ParamFormatList[0] ? EDataFormat.Sigma48 : EDataFormat.Hex32,
-                    Mode = EPackageMode.Write
+                    DataFormat = format == IPATEntry.ParamFormatList[0] ? EDataFormat.TargetDefined : EDataFormat.Hexadecimal,
+                    Mode = EPackageMode.MemWrite
                 };
                 rwList.Add(rwParam);
             }
@@ -839,16 +838,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 Value = (uint)iPatStartAddress,
                 Name = TriggerParameters.StartAddr,
                 Address = (uint)(this.BaseAddress - 2),
-                DataFormat = EDataFormat.Hex32,
-                Mode = EPackageMode.Write
+                DataFormat = EDataFormat.Hexadecimal,
+                Mode = EPackageMode.MemWrite
             };
             IParameter iPatNumOfLoadParam = new NumericParameter
             {
                 Value = numOfLoads,
                 Name = TriggerParameters.LoadNum,
                 Address = (uint)(this.BaseAddress - 1),
-                DataFormat = EDataFormat.Hex32,
-                Mode = EPackageMode.Write
+                DataFormat = EDataFormat.Hexadecimal,
+                Mode = EPackageMode.MemWrite
             };
 
             rwList.Add(iPatStartAddrParam);
@@ -867,8 +866,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
             {
                 Name = $"{Sigma300CoreTypes.TableEntriesName}{relativeAddrNo}",
                 Address = (uint)tableEntries.IPATAddress,
-                DataFormat = format == IPATEntry.ParamFormatList[0] ? EDataFormat.Sigma48 : EDataFormat.Hex32,
-                Mode = EPackageMode.Read
+                DataFormat = format == IPATEntry.ParamFormatList[0] ? EDataFormat.TargetDefined : EDataFormat.Hexadecimal,
+                Mode = EPackageMode.ReadRequest
             };
             rwList.Add(rwParam);
 
@@ -1457,11 +1456,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 {
                     Name = Sigma300CoreTypes.OverrunCodeAddrParam,
                     Address = 62562,
-                    DataFormat = EDataFormat.Hex32,
-                    Mode = EPackageMode.Write,
+                    DataFormat = EDataFormat.Hexadecimal,
+                    Mode = EPackageMode.MemWrite,
                     RegisterByteLength = 4,
                     AddressByteLength = 2,
-                    PayloadType = EPayloadType.Param
+                    PayloadType = EPayloadType.Data
                 };
                 foreach (var item in b)
                 {
@@ -1484,11 +1483,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                     {
                         Name = this.OverrunErrorCounterVariables[i],
                         Address = (uint)this.OverrunErrorCounterAddr[i],
-                        DataFormat = EDataFormat.Hex32,
-                        Mode = EPackageMode.Write,
+                        DataFormat = EDataFormat.Hexadecimal,
+                        Mode = EPackageMode.MemWrite,
                         RegisterByteLength = 4,
                         AddressByteLength = 2,
-                        PayloadType = EPayloadType.Param
+                        PayloadType = EPayloadType.Data
                     };
                     foreach (var item in b)
                     {
@@ -1504,11 +1503,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 {
                     Name = Sigma300CoreTypes.OverrunCodeAddrParam,
                     Address = (uint)this.OverrunCodeAddr,
-                    DataFormat = EDataFormat.Hex32,
-                    Mode = EPackageMode.Write,
+                    DataFormat = EDataFormat.Hexadecimal,
+                    Mode = EPackageMode.MemWrite,
                     RegisterByteLength = 4,
                     AddressByteLength = 2,
-                    PayloadType = EPayloadType.Param
+                    PayloadType = EPayloadType.Data
                 };
                 foreach (var item in b)
                 {
@@ -1531,9 +1530,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
             DataResult frame = new DataResult
             {
                 Name = Sigma300CoreTypes.FrameworkCyclesUsed,
-                DataFormat = EDataFormat.Sigma24,
-                Mode = EPackageMode.Read,
-                PayloadType = EPayloadType.Param,
+                DataFormat = EDataFormat.TargetDefined,
+                Mode = EPackageMode.ReadRequest,
+                PayloadType = EPayloadType.Data,
                 RegisterByteLength = 4,
                 AddressByteLength = 2,
                 Address = 62566
@@ -1553,9 +1552,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 DataResult stat = new DataResult
                 {
                     Name = Sigma300CoreTypes.OverrunCodeAddrParam,
-                    DataFormat = EDataFormat.Sigma24,
-                    Mode = EPackageMode.Read,
-                    PayloadType = EPayloadType.Param,
+                    DataFormat = EDataFormat.TargetDefined,
+                    Mode = EPackageMode.ReadRequest,
+                    PayloadType = EPayloadType.Data,
                     RegisterByteLength = 4,
                     AddressByteLength = 2,
                     Address = (uint)this.OverrunCodeAddr

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DortaTor.BasicAlgorithms.Lib;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
@@ -25,18 +24,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				OwnerUid = Uid,
 				Name = "Integer Bit Length",
 				Value = 8,
-				PropertyType = EPluginPropertyType.Read,
-				UpdateDirection = EPropertyUpdateDirection.PluginToProject,
-				PropertyUsage = EPropertyUsage.Api
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			e.NewProperties.Add(new PluginProperty()
 			{
 				OwnerUid = Uid,
 				Name = "Decimal Bit Length",
 				Value = 24,
-				PropertyType = EPluginPropertyType.Read,
-				UpdateDirection = EPropertyUpdateDirection.PluginToProject,
-				PropertyUsage = EPropertyUsage.Api
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.Samelevel,
+				PropertyUsage = EPropertyUsage.UserSetting
 			});
 			// Runs the new-property path through Configure so the parameter data format is set
 			// from the default 24 fractional bits at construction.
@@ -59,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
 				// Zero fractional bits maps to Fractional; any other length must match an
 				// EDataFormat member named S<int>P<frac>, or Enum.Parse throws.
-				EDataFormat format = length == 0 ? EDataFormat.Fractional : (EDataFormat)Enum.Parse(typeof(EDataFormat), "S" + integerLength.ToString(CultureInfo.CurrentCulture) + "P" + length.ToString(CultureInfo.CurrentCulture));
+				EDataFormat format = length == 0 ? EDataFormat.TargetDefined : (EDataFormat)Enum.Parse(typeof(EDataFormat), "S" + integerLength.ToString(CultureInfo.CurrentCulture) + "P" + length.ToString(CultureInfo.CurrentCulture));
 
 				foreach (IParameter parameter in _moduleParameters)
 				{
@@ -68,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			}
 		}
 
-		public override EProcessingType ProcessingType => EProcessingType.Signal;
+		public override EProcessingType ProcessingType => EProcessingType.Block;
 		public override string UiReference => @"/DortaTor.BasicAlgorithms;component/Sigma300/DSPReadback/DSPReadBackView.xaml";
 
 		string ISigma300Algorithm.Code

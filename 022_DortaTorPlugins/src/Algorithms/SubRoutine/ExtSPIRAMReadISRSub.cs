@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using DortaTor.Plugins.Schematics;
-using DortaTor.Plugins.Algorithms.Base;
 using Newtonsoft.Json;
 
 namespace DortaTor.Plugins.Algorithms.SubRoutine

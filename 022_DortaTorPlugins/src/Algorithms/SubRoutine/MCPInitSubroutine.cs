@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using DortaTor.Plugins.Schematics;
-using DortaTor.Plugins.Algorithms.Base;
 using Newtonsoft.Json;
 using System.Collections;
 

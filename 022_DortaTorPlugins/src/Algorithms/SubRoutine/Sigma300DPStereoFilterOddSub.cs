@@ -3,7 +3,6 @@ using System.Text;
 
 
 using DortaTor.Plugins.Schematics;
-using DortaTor.Plugins.Algorithms.Base;
 using Newtonsoft.Json;
 using DortaTor.Plugins.Algorithms.SubRoutine;
 

@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 
-using DortaTor.Host.core;
-using DortaTor.Host.Connection.HostCommand;
-using DortaTor.Plugins.Core;
-using DortaTor.Plugins.Core.Controls;
 
-using DortaTor.ADAU145XFramework.ADAU145XCore;
-using DortaTor.ADAU145XFramework.ADAU145XCore.ADAU145XParameters;
 
 namespace DortaTor.Plugins.Cores.Sigma300 {
     /// <summary>
@@ -22,7 +16,7 @@ namespace DortaTor.Plugins.Cores.Sigma300 {
         /// ADAU145XFrameWork.
         /// </summary>
         public ADAU145XFrameWork_IRQWORKAROUND_B(
-            DortaTor.Host.core.CoreInformation coreinfo, int maxSafeLoad)
+            CoreInformation coreinfo, int maxSafeLoad)
             : base(coreinfo, maxSafeLoad, 0) {
         }
 

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using Sigma300;
 using System.Resources;
-using ADAU145X_Compiler;
 using DortaTor.TypeDefinitions.Data;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using SigmaStudioFW;
 using Sigma300;
 
 namespace DortaTor.Plugins.Cores.Sigma300

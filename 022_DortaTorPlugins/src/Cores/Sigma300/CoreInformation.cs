@@ -1,4 +1,3 @@
-using DortaTor.CompilerTools;
 using Sigma300;
 using System.Collections.Generic;
 using System.Xml;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
-using DortaTor.TypeDefinitions.Signals;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Data;
@@ -115,9 +114,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     Mode = EPackageMode.Safeload,
                     AddressByteLength = AddrBytes,
                     RegisterByteLength = 1,
-                    PayloadType = EPayloadType.Memory,
+                    PayloadType = EPayloadType.Data,
                     Protocol = EPartProtocol.SPI,
-                    DataFormat = EDataFormat.Binary,
+                    DataFormat = EDataFormat.TargetDefined,
                 };
 
                 newpage.Data.Clear();
@@ -157,11 +156,11 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     var preamble = new DataResult
                     {
                         Name = "BlockModePreBody",
-                        DataFormat = EDataFormat.Binary,
+                        DataFormat = EDataFormat.TargetDefined,
                         Mode = EPackageMode.Safeload,
                         RegisterByteLength = 1,
                         AddressByteLength = 0,
-                        PayloadType = EPayloadType.Memory,
+                        PayloadType = EPayloadType.Data,
                         Protocol = EPartProtocol.SPI,
                     };
                     pages.Add(preamble);
@@ -170,11 +169,11 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     newpage = new DataResult
                     {
                         Name = "WriteCStagingMemory_Page" + addr.ToString() + "_" + pageSize.ToString() + "_" + numberPages.ToString() + "_" + i.ToString(),
-                        DataFormat = EDataFormat.Binary,
+                        DataFormat = EDataFormat.TargetDefined,
                         Mode = EPackageMode.Safeload,
                         AddressByteLength = AddrBytes,
                         RegisterByteLength = 1,
-                        PayloadType = EPayloadType.Memory,
+                        PayloadType = EPayloadType.Data,
                         Protocol = EPartProtocol.SPI,
                     };
                     // The memory write opcode goes in the command, ahead of the AddrBytes-long
@@ -187,12 +186,12 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     newpage = new DataResult
                     {
                         Name = "WriteCStagingMemory_Page" + addr.ToString() + "_" + pageSize.ToString() + "_" + numberPages.ToString() + "_" + i.ToString(),
-                        DataFormat = EDataFormat.Binary,
+                        DataFormat = EDataFormat.TargetDefined,
                         Mode = EPackageMode.Safeload,
                         AddressByteLength = 2,
                         RegisterByteLength = 1,
-                        PayloadType = EPayloadType.Memory,
-                        Protocol = EPartProtocol.CCR_WBit,
+                        PayloadType = EPayloadType.Data,
+                        Protocol = EPartProtocol.SPI,
                     };
                 }
 
@@ -211,10 +210,10 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 var postbody = new DataResult
                 {
                     Name = "BlockModePostBody",
-                    Mode = EPackageMode.Template,
+                    Mode = EPackageMode.Custom,
                     RegisterByteLength = 1,
-                    PayloadType = EPayloadType.Response,
-                    Protocol = bit_size == 1 ? EPartProtocol.SPI : EPartProtocol.CCR_WBit
+                    PayloadType = EPayloadType.Raw,
+                    Protocol = bit_size == 1 ? EPartProtocol.SPI : EPartProtocol.SPI
                 };
                 // The postbody data is the fixed pair 0, 100.
                 postbody.Data.Add(0);
@@ -333,9 +332,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     Mode = EPackageMode.Safeload,
                     AddressByteLength = AddrBytes,
                     RegisterByteLength = 1,
-                    PayloadType = EPayloadType.Memory,
+                    PayloadType = EPayloadType.Data,
                     Protocol = EPartProtocol.SPI,
-                    DataFormat = EDataFormat.Binary
+                    DataFormat = EDataFormat.TargetDefined
                 };
 
                 newpage.Data.Clear();
@@ -360,11 +359,11 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     var newvarpage = new DataResult
                     {
                         Name = varPackArray[i].Name + "_PACKET" + j,
-                        DataFormat = EDataFormat.Binary,
+                        DataFormat = EDataFormat.TargetDefined,
                         Mode = EPackageMode.Safeload,
                         AddressByteLength = AddrBytes,
                         RegisterByteLength = 1,
-                        PayloadType = EPayloadType.Memory,
+                        PayloadType = EPayloadType.Data,
                         Protocol = EPartProtocol.SPI
                     };
                     newvarpage.Address = varaddress;

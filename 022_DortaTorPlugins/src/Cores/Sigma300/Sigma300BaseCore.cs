@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using DortaTor.Generic.PluginHelper.Interface;
-using DortaTor.Generic.PluginHelper.Manager;
-using ADAU145XCompiler.Core;
-using ADAU145XCompiler.Core.IOPlugin.Interface;
+using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.CodeGenerator.CompileResult;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
-using DortaTor.TypeDefinitions.Dom.SdrefhDom.Design;
-using DortaTor.TypeDefinitions.Dom.SdrefhDom.Metadata;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 
@@ -27,7 +22,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
             // IsSource is false and IsTarget is true.
             _pinDefinitions.Add(new PinDefinition()
             {
-                PinType = EPinType.Source,
+                PinType = EPinType.Control,
                 IsSource = false,
                 IsTarget = true,
                 Name = ResourceStrings.PinCaption_OutputSigmaProject,
@@ -95,8 +90,8 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     Name = ResourceStrings.Core2_Clock,
                     Value = args.UpdatedProperties.Single(t => t.Name.Contains(ResourceStrings.Core2_Clock)).Value,
                     OwnerUid = this.Uid,
-                    PropertyType = EPluginPropertyType.DirectInjection,
-                    UpdateDirection = EPropertyUpdateDirection.None
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
             }
 
@@ -127,7 +122,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
         {
             get
             {
-                return EDataFormat.Format1_23;
+                return EDataFormat.FixPoint1d31;
             }
         }
 

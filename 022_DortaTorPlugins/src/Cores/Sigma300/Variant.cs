@@ -1,13 +1,9 @@
-using DortaTor.SigmaStudioFW.DefaultCoreData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 using DortaTor.TypeDefinitions.Package;
-using DortaTor.CompilerAPI;
-using DortaTor.SigmaStudioFW.ADAU1401CustomCore;
-using DortaTor.SigmaStudioFW.Package;
 using System.Xml.XPath;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;

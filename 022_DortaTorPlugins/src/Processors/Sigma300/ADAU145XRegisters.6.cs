@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.Resources;
 
 namespace DortaTor.Plugins.Processors.Sigma300
 {

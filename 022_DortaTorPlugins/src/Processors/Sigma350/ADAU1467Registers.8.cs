@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.BaseAlgorithms.ExceptionHandling;
 
 namespace DortaTor.Plugins.Processors.Sigma350
 {

@@ -166,7 +166,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ABTesting
 
             // Compile and download happen before a preset is activated, so the activation applies
             // to the freshly downloaded program.
-            _sdkFacade.LinkCompileDownload(false, null, DortaTor.TypeDefinitions.EApplicationEventType.OnCompileAndDownloadIC, null);
+            _sdkFacade.LinkCompileDownload(false, null, DortaTor.TypeDefinitions.EApplicationEventType.LinkCompileDownload, null);
 
             if (randomInt % 2 == 0)
             {

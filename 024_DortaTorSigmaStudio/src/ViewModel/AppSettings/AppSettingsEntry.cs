@@ -1,5 +1,3 @@
-using DortaTor.Components.Controls;
-using DortaTor.SigmaStudio.SignalPath;
 
 namespace DortaTor.SigmaStudio.ViewModel.AppSettings
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Data;
 using System.Windows.Input;
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.DAWFramework;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
@@ -218,8 +217,8 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
 
                 if (SelectedDisplayType == DCapture.StrRAM)
                 {
-                    if (CaptureViewEntries.Any(t => t.PayloadType == EPayloadType.RAM))
-                        return CaptureViewEntries.Where(t => t != null && t.Sender == SelectedFilter && t.PayloadType == EPayloadType.RAM).Reverse();
+                    if (CaptureViewEntries.Any(t => t.PayloadType == EPayloadType.Data))
+                        return CaptureViewEntries.Where(t => t != null && t.Sender == SelectedFilter && t.PayloadType == EPayloadType.Data).Reverse();
                 }
 
                 // Reached when the display type is "both", or the chosen kind has no entries yet.
@@ -235,8 +234,8 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
 
             if (SelectedDisplayType == DCapture.StrRAM)
             {
-                if (CaptureViewEntries.Any(t => t.PayloadType == EPayloadType.RAM))
-                    return CaptureViewEntries.Where(t => t != null && t.PayloadType == EPayloadType.RAM)
+                if (CaptureViewEntries.Any(t => t.PayloadType == EPayloadType.Data))
+                    return CaptureViewEntries.Where(t => t != null && t.PayloadType == EPayloadType.Data)
                         .Reverse();
             }
 
@@ -344,7 +343,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
                         }
                     }
                 }
-                else if (packet.PayloadType == EPayloadType.RAM)
+                else if (packet.PayloadType == EPayloadType.Data)
                 {
                     if (!DisplayTypes.Contains(DCapture.StrRAM))
                     {
@@ -495,9 +494,9 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
         private string GetPacketMode(EPackageMode packetMode)
         {
             if (packetMode == EPackageMode.Calibration)
-                return EPackageMode.Read.ToString();
+                return EPackageMode.ReadRequest.ToString();
             if (packetMode == EPackageMode.DeviceCompile)
-                return EPackageMode.Write.ToString();
+                return EPackageMode.MemWrite.ToString();
 
             return packetMode.ToString();
         }
@@ -507,8 +506,8 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
         /// </summary>
         private string GetPacketStatus(EPackageMode packetMode, EPackageState packetStatus)
         {
-            if (packetMode == EPackageMode.Calibration || packetMode == EPackageMode.Read)
-                return EPackageMode.Read.ToString();
+            if (packetMode == EPackageMode.Calibration || packetMode == EPackageMode.ReadRequest)
+                return EPackageMode.ReadRequest.ToString();
 
             return packetStatus.ToString();
         }
@@ -542,7 +541,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
         private void ProjectStateChanged(object sender, ProjectStateChangedEventArgs projectState)
         {
             // Controls are disabled only while compiling. Any other state enables them again.
-            if (projectState.State == EProjectState.compiling)
+            if (projectState.State == EProjectState.Processing)
             {
                 IsControlsActive = false;
                 return;

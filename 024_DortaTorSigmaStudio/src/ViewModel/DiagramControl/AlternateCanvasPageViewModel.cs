@@ -10,7 +10,6 @@ using System.Windows.Data;
 using System.Windows.Media.Effects;
 using DortaTor.Components.Sdk;
 using DortaTor.SigmaStudio.Commands;
-using DortaTor.SigmaStudio.ViewModel.Core;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Components;
@@ -513,7 +512,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // NotLoaded always turns the controls off. Any other state turns them back on only
             // when the view is not read-only, so a read-only view stays inactive.
-            if (e.State == EProjectState.NotLoaded)
+            if (e.State == EProjectState.Design)
             {
                 IsControlsInActive = true;
             }
@@ -616,7 +615,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             var caPinState = new InterPlugInMessageEventArgs();
             var plugInMessage = new InterPlugInMessage { Name = @"SetPinLinkState" };
             plugInMessage.MessageInfo.Add("PinName", list.SourcePinName);
-            var linkChange = EPinLinkChange.Connected;
+            var linkChange = EPinLinkChange.NewLinkConnected;
             plugInMessage.MessageInfo.Add("PinLinkChange", linkChange);
             caPinState.Messages.Add(plugInMessage);
             plugInMessage.MessageInfo.Clear();

@@ -1,4 +1,3 @@
-using DortaTor.SigmaStudio.UserControls.Converters;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections.ObjectModel;

@@ -553,8 +553,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             if (this.loadedPlugin != null)
             {
                 if (e.Packets.Any(t => t != null
-                                       && t.Mode == EPackageMode.Response
-                                       && t.Status != EPackageState.Successful))
+                                       && t.Mode == EPackageMode.ReadResult
+                                       && t.Status != EPackageState.Sent))
                 {
                     var propertyArgs = ConfigurePluginProperties(e);
 
@@ -664,7 +664,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Controls are disabled only while the project is closed. Every other state enables
             // them.
-            if (e.State == EProjectState.Closed)
+            if (e.State == EProjectState.Design)
             {
                 this.IsControlsActive = false;
             }

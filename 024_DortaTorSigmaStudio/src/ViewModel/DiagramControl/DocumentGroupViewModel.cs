@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.Helpers;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Controls;
@@ -1424,11 +1423,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 {
                     foreach (var element in args.Shapes)
                     {
-                        if (args.ActionType == EMessageType.Highlight)
+                        if (args.ActionType == EMessageType.Warning)
                         {
                             page.SetOrResetCanvasItemHighlight(true, element, true);
                         }
-                        else if (args.ActionType == EMessageType.ErrorHighlight)
+                        else if (args.ActionType == EMessageType.Error)
                         {
                             page.SetOrResetCanvasItemHighlight(true, element, false);
                         }

@@ -14,7 +14,6 @@ using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Serialization;
 
 namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 {

@@ -8,22 +8,15 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Xml.Serialization;
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.FrontEnd.ErrorOutput;
-using DortaTor.SigmaStudio.Helpers;
-using DortaTor.SigmaStudio.PluginManager;
 
-using DortaTor.SigmaStudio.UserControls;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Enums;
 using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
-using DortaTor.SigmaStudio.FrontEnd.DiagramControl.ModelLayer;
-using DortaTor.SigmaStudio.FrontEnd.DiagramControl.ViewLayer;
 using Size = DortaTor.TypeDefinitions.Size;
 
 

@@ -11,7 +11,6 @@ using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.ViewModel;
 using DevExpress.Diagram.Core;
 using Newtonsoft.Json;
 

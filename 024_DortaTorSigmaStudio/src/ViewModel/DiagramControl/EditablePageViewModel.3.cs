@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using DortaTor.Components.Sdk;
-using DortaTor.Resources;
 using DortaTor.SigmaStudio.Commands;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;

@@ -1,7 +1,6 @@
 using DortaTor.Components.Sdk;
 using DortaTor.SigmaStudio.Commands;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Commands;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;

@@ -8,15 +8,8 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.SigmaStudio.ViewModel.Tree;
-using DortaTor.TypeDefinitions.CustomAttributes;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.ItemTemplateDefinitions;
-using DortaTor.TypeDefinitions.MinerModel;
-using DortaTor.SigmaStudio.ViewModel.Dialogs;
-using DortaTor.SigmaStudio.Dialogs;
-using DortaTor.TypeDefinitions.ExtensionMethods;
 
 namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 {

@@ -1,8 +1,6 @@
 using DortaTor.Components.Sdk;
-using DortaTor.Configuration.CustomControls;
 using DortaTor.SigmaStudio.Commands;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Commands;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
@@ -54,7 +52,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 {
                     // Device properties and the host uid are never copied in the first pass; the
                     // host uid is sent after, in the second update.
-                    if (HasFlag(property.PropertyUsage, EPropertyUsage.Device) || property.Name == PropertyNames.HostUidPropName)
+                    if (HasFlag(property.PropertyUsage, EPropertyUsage.ModuleSettings) || property.Name == PropertyNames.HostUidPropName)
                     {
                         continue;
                     }

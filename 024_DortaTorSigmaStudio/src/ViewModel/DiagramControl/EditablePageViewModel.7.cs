@@ -1,6 +1,5 @@
 using DortaTor.Components.Sdk;
 using DortaTor.SigmaStudio.Commands;
-using DortaTor.SigmaStudio.ViewModel.SigmaStudioCommands;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Controls;
@@ -202,8 +201,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     var eventArgs = new PluginPropertyChangedEventArgs();
                     // Key and lock flag go in one event so the shape receives both changes in a
                     // single update.
-                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardKey, Value = boardKey, OwnerUid = boardUid, PropertyType = EPluginPropertyType.String });
-                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.ShapeLock, Value = true, OwnerUid = boardUid, PropertyType = EPluginPropertyType.String });
+                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardKey, Value = boardKey, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
+                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.ShapeLock, Value = true, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
                     this.TQXu8vEYit.UpdateProperties(boardShape, eventArgs);
                     // Listeners are told after the properties are updated, so the project window
                     // sees the board already locked.
@@ -238,9 +237,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     // Both keys are cleared together with the lock flag, so an unlocked board
                     // keeps no key.
                     var eventArgs = new PluginPropertyChangedEventArgs();
-                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardKey, Value = string.Empty, OwnerUid = boardUid, PropertyType = EPluginPropertyType.String });
-                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardUnLockKey, Value = string.Empty, OwnerUid = boardUid, PropertyType = EPluginPropertyType.String });
-                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.ShapeLock, Value = false, OwnerUid = boardUid, PropertyType = EPluginPropertyType.String });
+                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardKey, Value = string.Empty, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
+                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardUnLockKey, Value = string.Empty, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
+                    eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.ShapeLock, Value = false, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
                     this.TQXu8vEYit.UpdateProperties(boardShape, eventArgs);
                     var arg = new ViewModelEventArgs { VMEventType = EViewModelEventType.ProjectWindowNodeUnlock, Uid = boardUid };
                     this.AVDuqVQUC5?.Invoke(this, arg);
@@ -268,12 +267,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 // The FFT length drives the frequency grid; the upper bound is floor((n - 1) / 2),
                 // so n = 1024 gives 511.
                 var fftLength = Convert.ToInt32(algorithm.PluginProperties.Single(Propertypluginproperty => Propertypluginproperty.Name == ViewModelConstants.FFTLength).Value);
-                var arr = new ComplexArray(new FrequencyArray(fftLength, 300, EFrequencyArrayType.FFT, 3, Math.Floor((fftLength - 1) / 2.0)), 0.0, algorithm.Uid) { SenderName = algorithm.Uid };
+                var arr = new ComplexArray(new FrequencyArray(fftLength, 300, EFrequencyArrayType.Linear, 3, Math.Floor((fftLength - 1) / 2.0)), 0.0, algorithm.Uid) { SenderName = algorithm.Uid };
                 // Only the first non-stream target pin receives the input array; later target pins
                 // are left untouched.
                 foreach (var defination in algorithm.PinDefinitions)
                 {
-                    if (defination.IsTarget && defination.DataType != EDataType.Stream)
+                    if (defination.IsTarget && defination.DataType != EDataType.Audio)
                     {
                         defination.TransferFunction = arr;
                         break;
@@ -463,7 +462,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                 foreach (var item in selectedBlock.PluginProperties)
                 {
-                    if (CheckType(item.PropertyUsage, EPropertyUsage.PublicWritable))
+                    if (CheckType(item.PropertyUsage, EPropertyUsage.UserSetting))
                     {
                         // This property is listed only when the enclosing transceiver's data flow
                         // is the output flow.

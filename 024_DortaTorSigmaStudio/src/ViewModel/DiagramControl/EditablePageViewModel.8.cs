@@ -15,7 +15,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Globalization;
-using DortaTor.SigmaStudio.ViewModel.Window;
 using SigmaStudio;
 
 
@@ -143,7 +142,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     foreach (var item in ViewModelGlobals.ClipBoard.PropertyColleciton)
                     {
                         // Rate-changeable properties are never pasted.
-                        if (!item.PropertyUsage.Equals(EPropertyUsage.RateChangeable))
+                        if (!item.PropertyUsage.Equals(EPropertyUsage.ModuleSettings))
                         {
                             // Only names the target plugin declares are sent. The others are
                             // dropped without an error.
@@ -214,7 +213,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         private void HelperObj_ProjectStateChanged(object sender, ProjectStateChangedEventArgs e)
         {
             // While the project runs, controls are always made inactive.
-            if (e.State == EProjectState.Started)
+            if (e.State == EProjectState.Processing)
             {
                 this.IsControlsInActive = true;
             }
@@ -586,7 +585,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             message.MessageInfo.Add(PluginResources.LnkChangeSourcePin, link.SourcePinName);
 
-            EPinLinkChange pinLinkChange = EPinLinkChange.LinkAdded;
+            EPinLinkChange pinLinkChange = EPinLinkChange.NewLinkConnected;
 
             message.MessageInfo.Add(PluginResources.LnkChangeTypeInfo, pinLinkChange);
 

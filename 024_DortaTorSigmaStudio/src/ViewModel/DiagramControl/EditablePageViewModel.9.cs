@@ -9,16 +9,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
     using System.Linq;
     using System.Windows.Controls;
     using System.Windows.Documents;
-    using DortaTor.Components.Helpers;
-    using DortaTor.Components.Module;
     using DortaTor.Components.Sdk;
     using DortaTor.SigmaStudio.Commands;
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.Controls;
     using DortaTor.TypeDefinitions.Dom.SsprjDom;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.SigmaStudio.ViewModel.Modules.MuteDropPlugin;
-    using DortaTor.SigmaStudio.ViewModel.Modules.MuteCounterPlugin;
     using DortaTor;
 
     using DevExpress.Diagram.Core;
@@ -290,13 +286,13 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             switch (e.EventType)
             {
-                case EApplicationEventType.ScanNetwork:
+                case EApplicationEventType.NetworkScan:
                     this.TQXu8vEYit.ScanNetwork(e.PluginUid);
                     break;
                 case EApplicationEventType.Link:
                     this.TQXu8vEYit.Link();
                     break;
-                case EApplicationEventType.CompileDownload:
+                case EApplicationEventType.LinkCompileDownload:
                     this.TQXu8vEYit.LinkCompileConnect();
                     break;
                 case EApplicationEventType.Download:

@@ -6,23 +6,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
-using DortaTor.Components.Container;
-using DortaTor.Components.DataLogging;
-using DortaTor.Components.ExceptionHandling;
-using DortaTor.Components.Facade;
-using DortaTor.Components.ZipFile;
-using DortaTor.FileSystem;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Attributes;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Configurations;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.HardwarePanel;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Helpers;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Messenger;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Properties;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.ToolBox;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Warnings;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Warnings.Command;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Warnings.Listener;
-using DortaTor.SigmaStudio.ViewModel.DiagramControl.Warnings.ParameterTypes;
 using DevExpress.Diagram.Core;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
@@ -31,37 +14,13 @@ using DevExpress.Xpf.Diagram;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using NuGet;
-using SigmaStudioUserControls;
-using TypeDefinitions.Controls.Interface;
-using TypeDefinitions.Plugins.Interface;
-using TypeDefinitions.ViewModel.ToolBox.Interface;
-using DortaTor.Components.FactoryFetcher;
 using DortaTor.Components.Sdk;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.API;
-using DortaTor.TypeDefinitions.Ac5ProxyImpl;
-using DortaTor.TypeDefinitions.Behavior;
-using DortaTor.TypeDefinitions.Behavior.Facade;
-using DortaTor.TypeDefinitions.Behavior.Facade.Shape;
-using DortaTor.TypeDefinitions.Behavior.Persistence;
-using DortaTor.TypeDefinitions.Behavior.Status;
-using DortaTor.TypeDefinitions.Compiler;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
-using DortaTor.TypeDefinitions.Dom.SsproDom;
-using DortaTor.TypeDefinitions.Dom.SsproDom.Interfaces;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Exceptions;
-using DortaTor.TypeDefinitions.FileSystem;
-using DortaTor.TypeDefinitions.HardwareProperties;
-using DortaTor.TypeDefinitions.HardwareProperties.StandAloneMode;
-using DortaTor.TypeDefinitions.NotificationBar;
-using DortaTor.TypeDefinitions.PlugIns;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.RemoteProxyManager;
-using DortaTor.TypeDefinitions.Service;
-using DortaTor.TypeDefinitions.ViewModel;
 
 namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 {
@@ -207,7 +166,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // Every system shape is reported as removed when the project closes, so the error
                 // tool window can drop entries for all of them at once.
-                ShapeModifiedEventArgs shapeModifiedEventArgs = new ShapeModifiedEventArgs(EShapeModifiedEventType.Remove,_sDK.GetSystemShapes().ToList());
+                ShapeModifiedEventArgs shapeModifiedEventArgs = new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesDeleted,_sDK.GetSystemShapes().ToList());
                 // Mediator notification is marshalled onto the UI dispatcher with a synchronous
                 // Invoke, so this handler blocks until the listeners have run. That matters when
                 // the close event is raised from a background thread.

@@ -1,5 +1,4 @@
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.Logger;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;

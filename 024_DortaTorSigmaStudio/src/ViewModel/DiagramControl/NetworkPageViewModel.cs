@@ -699,7 +699,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // When the project reaches the Loaded state, the controls are disabled. In any other
             // state they are re-enabled, but only on an editable page, so a read-only page stays
             // inactive.
-            if (projectArgs.State == EProjectState.Loaded)
+            if (projectArgs.State == EProjectState.Initialized)
             {
                 IsControlsInActive = true;
             }
@@ -827,7 +827,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // Log for source pin
             var msg = new InterPlugInMessage { Name = "Message from CanvasEditorViewModel" };
             msg.MessageInfo.Add("PinName", link.SourcePinName);
-            var val = EPinLinkChange.AddLink;
+            var val = EPinLinkChange.NewLinkConnected;
             msg.MessageInfo.Add("Test", val);
             messageInfo.Messages.Add(msg);
 

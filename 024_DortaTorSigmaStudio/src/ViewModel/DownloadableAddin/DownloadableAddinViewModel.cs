@@ -2,7 +2,7 @@ using DortaTor.Components.Sdk;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DevExpress.Xpf.Dialogs;
+using Microsoft.Win32;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -144,7 +144,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DownloadableAddin
             string filePath = null;
             bool IsPluginAlreadyAdded = false;
 
-            DXOpenFileDialog dlg = new DXOpenFileDialog
+            OpenFileDialog dlg = new OpenFileDialog
             {
                 InitialDirectory = AppDomain.CurrentDomain.BaseDirectory,
                 Filter =StudioResources.BinaryFileAddin,
@@ -189,7 +189,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DownloadableAddin
                 }
                 else
                 {
-                    var messageArgs = new MessageEventArgs(string.Empty) { Messages = { new Message(StudioResources.AddinAlreadyadded, EMessageType.Info) } };
+                    var messageArgs = new MessageEventArgs(string.Empty) { Messages = { new Message(StudioResources.AddinAlreadyadded, EMessageType.Information) } };
                     ViewModelHelper.HandleMessage(messageArgs);
                 }
             }

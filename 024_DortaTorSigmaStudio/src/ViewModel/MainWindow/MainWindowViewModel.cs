@@ -1,7 +1,6 @@
 namespace DortaTor.SigmaStudio.ViewModel.MainWindow
 {
     using DortaTor.Components.Sdk;
-    using DortaTor.SigmaStudio.Core;
     using DortaTor.SigmaStudio.Views;
     using DortaTor.TypeDefinitions;
     using DortaTor.TypeDefinitions.Controls;
@@ -389,11 +388,11 @@ namespace DortaTor.SigmaStudio.ViewModel.MainWindow
             // leave both values unchanged.
             switch (e.State)
             {
-                case EProjectState.Open:
+                case EProjectState.Initialized:
                     ProjectState = "Open";
                     ProgressBarVisibility = "Hidden";
                     break;
-                case EProjectState.Closed:
+                case EProjectState.Design:
                     ProjectState = "Closed";
                     ProgressBarVisibility = "Hidden";
                     break;
@@ -401,7 +400,7 @@ namespace DortaTor.SigmaStudio.ViewModel.MainWindow
                     ProjectState = "Compiled";
                     ProgressBarVisibility = "Hidden";
                     break;
-                case EProjectState.Modified:
+                case EProjectState.Active:
                     ProjectState = "Modified";
                     ProgressBarVisibility = "Hidden";
                     break;
@@ -409,7 +408,7 @@ namespace DortaTor.SigmaStudio.ViewModel.MainWindow
                     ProjectState = "Saved";
                     ProgressBarVisibility = "Hidden";
                     break;
-                case EProjectState.Loading:
+                case EProjectState.Processing:
                     ProjectState = "Loading";
                     ProgressBarVisibility = "Visible";
                     break;
@@ -683,7 +682,7 @@ namespace DortaTor.SigmaStudio.ViewModel.MainWindow
         {
             // Continues only if at least one packet is a read that did not fail. Writes and failed
             // reads alone are ignored.
-            if (!e.Packets.Any(packet => packet.Mode == EPackageMode.Read && packet.Status != EPackageState.Error))
+            if (!e.Packets.Any(packet => packet.Mode == EPackageMode.ReadRequest && packet.Status != EPackageState.Error))
             {
                 return;
             }

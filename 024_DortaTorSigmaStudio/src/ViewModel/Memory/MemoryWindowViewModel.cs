@@ -289,7 +289,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
         /// <param name="e">The state change</param>
         private void OnProjectStateChanged(object sender, ProjectStateChangedEventArgs e)
         {
-            if (e.State == EProjectState.Stopped)
+            if (e.State == EProjectState.Design)
             {
                 // A stopped run empties tables, schematic names and messages and disables the
                 // controls; any other state enables them again.

@@ -115,7 +115,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Output
                 // The entry itself is the sender. Anything that is not an error, warnings
                 // included, is reported as Message.
                 this.VMEvent?.Invoke(selectedEntry,
-                    new ViewModelEventArgs() { VMEventType = EViewModelEventType.ActivateSelection, Uid = selectedEntry.Uid, ActionType = selectedEntry.IsError ? TypeDefinitions.EMessageType.Error : TypeDefinitions.EMessageType.Message });
+                    new ViewModelEventArgs() { VMEventType = EViewModelEventType.ActivateSelection, Uid = selectedEntry.Uid, ActionType = selectedEntry.IsError ? TypeDefinitions.EMessageType.Error : TypeDefinitions.EMessageType.Information });
             }
         }
         #endregion
@@ -148,7 +148,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Output
                     Message = string.IsNullOrEmpty(sourceUid + message.Text) ? string.Empty : "[" + sourceUid + message.Text,
                     IsError = (message.Type == TypeDefinitions.EMessageType.Error),
                     IsWarning = (message.Type == TypeDefinitions.EMessageType.Warning),
-                    IsInformation = (message.Type == TypeDefinitions.EMessageType.Message)
+                    IsInformation = (message.Type == TypeDefinitions.EMessageType.Information)
                 };
 
                 this.OutputMessageEntries.Add(entry);

@@ -1,5 +1,4 @@
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.Helpers;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.Events;
@@ -389,9 +388,9 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
                 {
                     var result = new DataResult
                     {
-                        Mode = EPackageMode.Read,
-                        PayloadType = EPayloadType.Parameter,
-                        PackSenderType = ESenderType.Parameter,
+                        Mode = EPackageMode.ReadRequest,
+                        PayloadType = EPayloadType.Data,
+                        PackSenderType = ESenderType.ParamWindow,
                         Address = settingsEntry.Address,
                         AddressByteLength = 2
                     };
@@ -602,11 +601,11 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
 
         private void SdkFacade_ProjectStateChangedEvent(object sender, ProjectStateChangedEventArgs e)
         {
-            if(e.State == EProjectState.Normal)
+            if(e.State == EProjectState.Initialized)
             {
                 IsControlsActive = true;
             }
-            else if(e.State == EProjectState.CleanCompile)
+            else if(e.State == EProjectState.Processing)
             {
                 // A clean compile is handled like a project change: records, schematic choice and
                 // options are cleared and controls are turned off.
@@ -1020,9 +1019,9 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
                     var result = new DataResult
                     {
                         Name = item.Value.ParamName,
-                        Mode = EPackageMode.Read,
-                        PayloadType = EPayloadType.Parameter,
-                        PackSenderType = ESenderType.Parameter,
+                        Mode = EPackageMode.ReadRequest,
+                        PayloadType = EPayloadType.Data,
+                        PackSenderType = ESenderType.ParamWindow,
                         Address = item.Key,
                         PacketSender = item.Value.Module,
                         RegisterByteLength = item.Value.Data.Count,

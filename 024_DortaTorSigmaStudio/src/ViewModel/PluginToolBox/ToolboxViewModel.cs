@@ -1,11 +1,5 @@
-using DortaTor.Components.ComponentServiceClient;
-using DortaTor.Components.Definitions;
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.SigmaStudioHelper;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Dom.CoreDom;
-using DortaTor.TypeDefinitions.Dom.FeatureDom;
-using DortaTor.TypeDefinitions.Dom.PlatformDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -553,7 +547,7 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
             IList<IPlugin> removePlugin = new List<IPlugin>();
             // Algorithms marked Any are kept in both modes; only algorithms tied to the other mode
             // are removed.
-            result.Where(t => (t is IAlgorithm) && (t as IAlgorithm).ProcessingType != procType && (t as IAlgorithm).ProcessingType != EProcessingType.Any).ToList().ForEach(t => removePlugin.Add(t));
+            result.Where(t => (t is IAlgorithm) && (t as IAlgorithm).ProcessingType != procType && (t as IAlgorithm).ProcessingType != EProcessingType.BlockSample).ToList().ForEach(t => removePlugin.Add(t));
             return removePlugin;
         }
         #endregion Method

@@ -5,12 +5,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.Plugins.PluginToolBox.Properties;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Services;
 using Timer = System.Timers.Timer;
 
 namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
@@ -319,7 +317,7 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
 
         void OnProjectStateChangedEventHandler(object sender, ProjectStateChangedEventArgs e)
         {
-            if (e.State == EProjectState.AddingToolboxItem)
+            if (e.State == EProjectState.Processing)
             {
                 IsControlsActive = false;
                 return;
@@ -936,7 +934,7 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
             {
                 var algo = t as IAlgorithm;
                 return algo != null && algo.ProcessingType != filterProcessingType &&
-                    algo.ProcessingType != EProcessingType.Both;
+                    algo.ProcessingType != EProcessingType.BlockSample;
             }).ToList();
         }
 

@@ -1,12 +1,9 @@
 using DortaTor.Components.Sdk;
-using DortaTor.SigmaStudio.Dialog.Command;
-using DortaTor.SigmaStudio.View.Project;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DevExpress.Mvvm.Native;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -88,7 +85,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
         {
             // Only LoadStarted disables the controls. Every other state, including any failure
             // state, turns them back on.
-            if (e.State == EProjectState.LoadStarted)
+            if (e.State == EProjectState.Processing)
             {
                 IsControlsActive = false;
             }
@@ -185,7 +182,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
         /// </summary>
         private void MoveShapeUp()
         {
-            this._sdkFacade.ReorderShapeList(this.SelectedICUid, EShapeListReorder.MoveUp);
+            this._sdkFacade.ReorderShapeList(this.SelectedICUid, EShapeListReorder.MoveShapeUp);
         }
 
         /// <summary>
@@ -249,7 +246,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
         /// </summary>
         private void MoveShapeDown()
         {
-            this._sdkFacade.ReorderShapeList(this.SelectedICUid, EShapeListReorder.MoveDown);
+            this._sdkFacade.ReorderShapeList(this.SelectedICUid, EShapeListReorder.MoveShapeDown);
         }
 
         /// <summary>
@@ -321,7 +318,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
                         // The owning node is sent, but the clicked entry's type and caption are
                         // passed through. TriggerEvent then sets its view flags and tab name from
                         // the leaf rather than from the owner.
-                        TriggerEvent(selectedNode, null, node.Type, EMessageType.Common, node.Caption);
+                        TriggerEvent(selectedNode, null, node.Type, EMessageType.Information, node.Caption);
                     }
                 }
             }
@@ -331,7 +328,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
             {
                 ViewModelGlobals.IsDiagramHighlightRequired = true;
                 node.IsSelected = true;
-                HandleEvent(node, new ViewModelEventArgs() { VMEventType = EViewModelEventType.ActivateSelection, Uid = node.Uid, ActionType = EMessageType.FindUnconnectedBlock });
+                HandleEvent(node, new ViewModelEventArgs() { VMEventType = EViewModelEventType.ActivateSelection, Uid = node.Uid, ActionType = EMessageType.Warning });
             }
         }
 
@@ -362,7 +359,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
         /// <param name="uid">Uid of shape</param>
         public void Download(string uid)
         {
-            _sdkFacade.LinkCompileDownload(false, uid, EApplicationEventType.DownloadShape, null);
+            _sdkFacade.LinkCompileDownload(false, uid, EApplicationEventType.LinkCompileDownload, null);
         }
 
         /// <summary>
@@ -547,7 +544,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
                     IsNetwork = node.IsNetwork && type == PluginNames.NetworkItem,
                     IsAlternateCanvas = type == PluginNames.AlterCanvasItem,
                     IsConfigurable = node.IsConfigurable && type == PluginNames.CommChannel,
-                    ActionType = col == null || col.Count == 0 ? EMessageType.Common : action,
+                    ActionType = col == null || col.Count == 0 ? EMessageType.Information : action,
                     Shapes = col
                 };
 

@@ -40,7 +40,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
             {
                 // Editing is disabled only while the project is closed. Any other state enables it
                 // again.
-                if (e.State == EProjectState.ProjectClosed)
+                if (e.State == EProjectState.Design)
                     IsControlsActive = false;
                 else
                     IsControlsActive = true;
@@ -233,7 +233,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
             // Only properties flagged List, HexNumeric or NumericText are considered. Because the
             // usage is a bit-flag test, a property with several of these flags is routed by the
             // first branch that matches below.
-            foreach (PluginProperty vmPluginProperty in GetPluginProperties(c).Where(t => GetPropertyUsage(t.PropertyUsage, EPropertyUsage.List) || GetPropertyUsage(t.PropertyUsage, EPropertyUsage.HexNumeric) || GetPropertyUsage(t.PropertyUsage, EPropertyUsage.NumericText)))
+            foreach (PluginProperty vmPluginProperty in GetPluginProperties(c).Where(t => GetPropertyUsage(t.PropertyUsage, EPropertyUsage.UserSetting) || GetPropertyUsage(t.PropertyUsage, EPropertyUsage.HexNumericUserSetting) || GetPropertyUsage(t.PropertyUsage, EPropertyUsage.NumericTextUserSetting)))
             {
                 // A non-empty ItemSource always makes the entry a list, whatever its other usage
                 // flags are.
@@ -276,7 +276,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
                         this.Properties.Add(listEntry);
                     }
                 }
-                else if ((GetPropertyUsage(vmPluginProperty.PropertyUsage, EPropertyUsage.HexNumeric)))
+                else if ((GetPropertyUsage(vmPluginProperty.PropertyUsage, EPropertyUsage.HexNumericUserSetting)))
                 {
                     // Hex entries appear only for auto-lockable blocks; see d in
                     // FetchPropertyObjectValue.
@@ -298,7 +298,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
                         }
                     }
                 }
-                else if ((GetPropertyUsage(vmPluginProperty.PropertyUsage, EPropertyUsage.NumericText)))
+                else if ((GetPropertyUsage(vmPluginProperty.PropertyUsage, EPropertyUsage.NumericTextUserSetting)))
                 {
                     NumericTextPropertiesEntry numEntry = new NumericTextPropertiesEntry
                     {
@@ -490,8 +490,8 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
             }
 
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            EPropertyUpdateDirection updateDirection = EPropertyUpdateDirection.Read;
-            EPluginPropertyType propertyType = EPluginPropertyType.Custom;
+            EPropertyUpdateDirection updateDirection = EPropertyUpdateDirection.Samelevel;
+            EPluginPropertyType propertyType = EPluginPropertyType.PluginSpecific;
             // The update direction and property type are copied from the plugin's own definition
             // when a property with that name exists. Otherwise the update is sent as Read and
             // Custom. Single requires that the name occurs only once.
@@ -560,9 +560,9 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
         private bool IsPropertyPluginProperty(IShapeModel c, ShapeModifiedEventArgs e)
         {
             var pluginProperty = GetPluginProperties(c).Where(t =>
-                            GetPropertyUsage(t.PropertyUsage, EPropertyUsage.List) ||
-                            GetPropertyUsage(t.PropertyUsage, EPropertyUsage.HexNumeric) ||
-                            GetPropertyUsage(t.PropertyUsage, EPropertyUsage.NumericText));
+                            GetPropertyUsage(t.PropertyUsage, EPropertyUsage.UserSetting) ||
+                            GetPropertyUsage(t.PropertyUsage, EPropertyUsage.HexNumericUserSetting) ||
+                            GetPropertyUsage(t.PropertyUsage, EPropertyUsage.NumericTextUserSetting));
 
             foreach (var property in e.PropertiesUpdated)
             {

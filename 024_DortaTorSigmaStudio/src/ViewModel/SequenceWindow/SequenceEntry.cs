@@ -312,11 +312,11 @@ namespace DortaTor.SigmaStudio.ViewModel.SequenceWindow
                 this.modeStr = value;
                 if (this.modeStr == a0CahyUOnGFsmtI96r.anYu0HffFJwUqSCgxu.idrKe6Xjq1G(38728))
                 {
-                    this.Mode = EPackageMode.Write;
+                    this.Mode = EPackageMode.MemWrite;
                 }
                 else if (this.modeStr == a0CahyUOnGFsmtI96r.anYu0HffFJwUqSCgxu.idrKe6Xjq1G(12962))
                 {
-                    this.Mode = EPackageMode.Read;
+                    this.Mode = EPackageMode.ReadRequest;
                 }
                 else if (this.modeStr == a0CahyUOnGFsmtI96r.anYu0HffFJwUqSCgxu.idrKe6Xjq1G(38742))
                 {
@@ -431,10 +431,10 @@ namespace DortaTor.SigmaStudio.ViewModel.SequenceWindow
                 this.packageMode = value;
                 switch (this.packageMode)
                 {
-                    case EPackageMode.Write:
+                    case EPackageMode.MemWrite:
                         this.ModeString = a0CahyUOnGFsmtI96r.anYu0HffFJwUqSCgxu.idrKe6Xjq1G(38728);
                         break;
-                    case EPackageMode.Read:
+                    case EPackageMode.ReadRequest:
                         this.ModeString = a0CahyUOnGFsmtI96r.anYu0HffFJwUqSCgxu.idrKe6Xjq1G(12962);
                         break;
                     case EPackageMode.ReadWrite:

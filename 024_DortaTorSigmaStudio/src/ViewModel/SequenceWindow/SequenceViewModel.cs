@@ -20,7 +20,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Text.RegularExpressions;
 using DortaTor.SigmaStudio.ViewModel.Capture;
-using DevExpress.Xpf.Dialogs;
+using Microsoft.Win32;
 using Microsoft.Win32;
 using System.Reflection;
 
@@ -476,7 +476,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
 
     private void _sdkFacade_ProjectStateChangedEvent(object sender, ProjectStateChangedEventArgs args)
     {
-        if (args.State == EProjectState.Stopped)
+        if (args.State == EProjectState.Design)
         {
             IsControlsActive = false;
         }
@@ -512,21 +512,21 @@ public class SequenceViewModel : ViewModelBase, IViewModel
             {
                 continue;
             }
-            EPackageMode mode = EPackageMode.Write;
+            EPackageMode mode = EPackageMode.MemWrite;
             switch (captureSelectedEntry.Mode)
             {
                 case "Write":
-                    mode = EPackageMode.Write;
+                    mode = EPackageMode.MemWrite;
                     break;
                 case "WriteII":
-                    mode = EPackageMode.WriteII;
+                    mode = EPackageMode.MemWrite;
                     break;
                 case "Read":
-                    mode = EPackageMode.Read;
+                    mode = EPackageMode.ReadRequest;
                     break;
             }
             num = captureSelectedEntry.DeviceID;
-            if (captureSelectedEntry.Protocol == EPartProtocol.Spi)
+            if (captureSelectedEntry.Protocol == EPartProtocol.SPI)
             {
                 num = captureSelectedEntry.DeviceID >> 1;
             }
@@ -571,12 +571,12 @@ public class SequenceViewModel : ViewModelBase, IViewModel
                 PacketSender = collectionItem.PacketSender,
                 Mode = collectionItem.Mode,
                 DataFormat = collectionItem.DataFormat,
-                PayloadType = EPayloadType.Code,
+                PayloadType = EPayloadType.Data,
                 DeviceID = collectionItem.DeviceID,
                 AddressByteLength = collectionItem.AddressByteWidth,
-                PackSenderType = ESenderType.PacketSender
+                PackSenderType = ESenderType.SequenceWindow
             };
-            if (collectionItem.Mode == EPackageMode.Read)
+            if (collectionItem.Mode == EPackageMode.ReadRequest)
             {
                 dataResult.Command.Clear();
                 dataResult.Command.Add(1);
@@ -645,13 +645,13 @@ public class SequenceViewModel : ViewModelBase, IViewModel
             {
                 case "Write":
                 case "0":
-                    item.Mode = EPackageMode.Write;
+                    item.Mode = EPackageMode.MemWrite;
                     break;
                 case "WriteII":
-                    item.Mode = EPackageMode.WriteII;
+                    item.Mode = EPackageMode.MemWrite;
                     break;
                 case "Read":
-                    item.Mode = EPackageMode.Read;
+                    item.Mode = EPackageMode.ReadRequest;
                     break;
             }
         }
@@ -700,14 +700,14 @@ public class SequenceViewModel : ViewModelBase, IViewModel
             switch (attribute2)
             {
                 case "Spi":
-                    item.Protocol = EPartProtocol.Spi;
+                    item.Protocol = EPartProtocol.SPI;
                     return;
                 case "I2C":
                     item.Protocol = EPartProtocol.I2C;
                     return;
             }
         }
-        item.Protocol = EPartProtocol.Undefined;
+        item.Protocol = EPartProtocol.All;
     }
 
     private void ReadCharacters(XmlTextReader reader, SequenceEntry item, ref int tabIndex)
@@ -722,7 +722,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
             {
                 uint num = uint.Parse(reader.GetAttribute("DeviceAddress"), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
                 uint num2 = uint.Parse(reader.GetAttribute("DeviceID"), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                if (item.Protocol == EPartProtocol.Spi)
+                if (item.Protocol == EPartProtocol.SPI)
                 {
                     item.DeviceID = num;
                 }
@@ -736,7 +736,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
             {
                 uint num = uint.Parse(reader.GetAttribute("DeviceAddress"), CultureInfo.InvariantCulture);
                 uint num2 = uint.Parse(reader.GetAttribute("DeviceID"), CultureInfo.InvariantCulture);
-                if (item.Protocol == EPartProtocol.Spi)
+                if (item.Protocol == EPartProtocol.SPI)
                 {
                     item.DeviceID = num;
                 }
@@ -939,7 +939,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
         }
         if (item.ToggleFormat)
         {
-            if (item.Protocol == EPartProtocol.Spi)
+            if (item.Protocol == EPartProtocol.SPI)
             {
                 node.SetAttribute("DeviceAddress", item.DeviceID.ToString("X", CultureInfo.InvariantCulture));
                 node.SetAttribute("DeviceID", "0");
@@ -950,7 +950,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
                 node.SetAttribute("DeviceID", item.DeviceID.ToString("X", CultureInfo.InvariantCulture));
             }
         }
-        else if (item.Protocol == EPartProtocol.Spi)
+        else if (item.Protocol == EPartProtocol.SPI)
         {
             node.SetAttribute("DeviceAddress", item.DeviceID.ToString(CultureInfo.InvariantCulture));
             node.SetAttribute("DeviceID", "0");
@@ -1215,7 +1215,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
         bool result = false;
         try
         {
-            DXOpenFileDialog dXOpenFileDialog = new DXOpenFileDialog
+            OpenFileDialog dXOpenFileDialog = new OpenFileDialog
             {
                 DefaultExt = ".ssq",
                 Filter = "Sequence Files (.ssq)|*.ssq",
@@ -1247,7 +1247,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
         bool result = false;
         try
         {
-            DXSaveFileDialog dXSaveFileDialog = new DXSaveFileDialog
+            SaveFileDialog dXSaveFileDialog = new SaveFileDialog
             {
                 DefaultExt = ".ssq",
                 Filter = "Sequence Files (.ssq)|*.ssq",
@@ -1286,7 +1286,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
     {
         try
         {
-            DXSaveFileDialog dXSaveFileDialog = new DXSaveFileDialog
+            SaveFileDialog dXSaveFileDialog = new SaveFileDialog
             {
                 AddExtension = true,
                 Filter = "ASM|*.asm"
@@ -1373,7 +1373,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
                     Uid = _dataSNCtr++.ToString(CultureInfo.InvariantCulture),
                     Name = "Sequence " + _sequenceSNCtr++.ToString(CultureInfo.InvariantCulture),
                     AddressHex = "0",
-                    Mode = EPackageMode.Write,
+                    Mode = EPackageMode.MemWrite,
                     Address = 0u,
                     AddressByteWidth = 2,
                     Protocol = EPartProtocol.I2C,
@@ -1381,7 +1381,7 @@ public class SequenceViewModel : ViewModelBase, IViewModel
                     RegisterByteLength = 4,
                     NoOfDataBytes = 1,
                     ToggleFormat = _isModifiedFormat,
-                    PayloadType = EPayloadType.Code
+                    PayloadType = EPayloadType.Data
                 };
                 sequenceTab.SequenceViewEntries.Add(item);
             }

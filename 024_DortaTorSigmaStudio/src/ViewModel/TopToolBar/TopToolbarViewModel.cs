@@ -1,24 +1,14 @@
 using System.Windows;
 using System.Windows.Controls;
 using DortaTor.Components.Sdk;
-using DortaTor.Resources;
-using DortaTor.SigmaStudioFE.PropertyServices;
-using DortaTor.SidebarDockUserControls.Model;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using OutputUserControls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DortaTor.CircuitBreaker;
-using ProjectUserControls.Model;
-using ProjMenuUserControls;
 using System.Linq;
-using DortaTor.TypeDefinitions.Dom.GenericDom;
-using ProjectUserControls;
-using ViewModel;
 
 namespace DortaTor.SigmaStudio.ViewModel.TopToolBar
 {
@@ -277,24 +267,24 @@ namespace DortaTor.SigmaStudio.ViewModel.TopToolBar
             // Unlisted states leave both the text and the toolbar as they were.
             switch (e.State)
             {
-                case EProjectState.Ready:
+                case EProjectState.Initialized:
                     ProjectState = "Ready";
                     TopToolbarActive = true;
                     break;
-                case EProjectState.Ok:
+                case EProjectState.Active:
                     // EProjectState.Ok is shown as "None", not "Ok".
                     ProjectState = "None";
                     TopToolbarActive = true;
                     break;
-                case EProjectState.Troubled:
+                case EProjectState.Error:
                     ProjectState = "Troubled";
                     TopToolbarActive = true;
                     break;
-                case EProjectState.UpToDate:
+                case EProjectState.Compiled:
                     ProjectState = "UpToDate";
                     TopToolbarActive = true;
                     break;
-                case EProjectState.WaitingServices:
+                case EProjectState.Design:
                     ProjectState = "WaitingServices";
                     TopToolbarActive = true;
                     break;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using DortaTor.Components.Sdk;
-using DortaTor.Components.UiLoader;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;

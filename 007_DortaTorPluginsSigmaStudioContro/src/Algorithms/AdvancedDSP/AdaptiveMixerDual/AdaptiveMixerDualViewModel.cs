@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Data;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Control;
 using LiveCharts;
 using LiveCharts.Defaults;
 using LiveCharts.Wpf;

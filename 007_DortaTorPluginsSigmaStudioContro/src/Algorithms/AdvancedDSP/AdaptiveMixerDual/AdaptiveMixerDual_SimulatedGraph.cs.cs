@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
             SimulatedResponseCalculation.SimulatedResponseGraphCalculation simObj = new SimulatedResponseCalculation.SimulatedResponseGraphCalculation();
             // Math.Floor(23999.5) is 23999, one below half of 48000. This placeholder is built on
             // every call, even when both inputs exist.
-            var defaultTransferFunction = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray(48000, 300, EFrequencyArrayType.Log, 3, Math.Floor(23999.5)), 0, this.Uid);
+            var defaultTransferFunction = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray(48000, 300, EFrequencyArrayType.Linear, 3, Math.Floor(23999.5)), 0, this.Uid);
             // Reset to visible first, so a redraw with both inputs present shows the chart again
             // after an earlier hide.
             SimulatedGraphDock.Visibility = Visibility.Visible;

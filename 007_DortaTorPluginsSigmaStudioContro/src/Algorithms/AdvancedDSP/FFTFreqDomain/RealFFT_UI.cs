@@ -1,6 +1,5 @@
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using Log;
 using System;
 using System.ComponentModel;
 using System.Windows;

@@ -2,7 +2,6 @@ using DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using Log;
 using System;
 using Path = System.Windows.Shapes.Path;
 

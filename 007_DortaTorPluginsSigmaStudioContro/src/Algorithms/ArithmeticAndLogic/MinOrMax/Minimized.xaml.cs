@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Input;
-using DortaTor.Plugins.SigmaStudioControls.Extensions;
 using DortaTor.Plugins.SigmaStudioControls.Resources;
 using Microsoft.Win32;
 using static System.Math;

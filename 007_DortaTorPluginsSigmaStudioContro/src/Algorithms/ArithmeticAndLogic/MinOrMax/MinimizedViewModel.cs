@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Extensions;
 using DortaTor.Plugins.SigmaStudioControls.Resources;
 using System.ComponentModel;
 using System.Windows;

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Plugins.Parameter.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

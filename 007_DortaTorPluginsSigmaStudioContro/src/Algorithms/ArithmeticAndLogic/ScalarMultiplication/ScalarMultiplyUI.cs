@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Controls;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.ScalarMultiplication

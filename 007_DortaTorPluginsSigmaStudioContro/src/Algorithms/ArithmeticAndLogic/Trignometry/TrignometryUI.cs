@@ -1,5 +1,4 @@
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.TrignometryInternal;
-using DortaTor.Plugins.SigmaStudioControls.Presentation.Editor;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

@@ -3,7 +3,6 @@ using System.Windows.Shapes;
 using System;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals;
 using DortaTor.TypeDefinitions.Controls;
-using DortaTor.TypeDefinitions.Dataflow;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ComplexMerger
 {

@@ -2,7 +2,6 @@ using System.Windows.Media;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals;
 using DortaTor.TypeDefinitions.Controls;
 using System;
-using DortaTor.TypeDefinitions.Dataflow;
 using System.Windows.Shapes;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ComplexMerger

@@ -5,7 +5,6 @@ using DortaTor.TypeDefinitions.Events;
 using System.Collections.Generic;
 using System.Reflection;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Dataflow;
 using System.Linq;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.IndexLookUpTableStandard

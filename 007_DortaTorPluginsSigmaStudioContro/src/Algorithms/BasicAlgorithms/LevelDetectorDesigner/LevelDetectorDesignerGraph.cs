@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
 
             // 62 log-spaced points running from 3 Hz up to floor((fs-1)/2); at 44100 this is 22049
             // Hz.
-            FrequencyArray frqFloat = new FrequencyArray(_fs, 62, EFrequencyArrayType.Log, 3, Math.Floor((_fs - 1) / 2));
+            FrequencyArray frqFloat = new FrequencyArray(_fs, 62, EFrequencyArrayType.Linear, 3, Math.Floor((_fs - 1) / 2));
 
             //Create complex unity which represents 1 z(2nd order constant section of a filter)
             ComplexArray ComplexUn1 = new ComplexArray(frqFloat, -1, this.Name);

@@ -243,7 +243,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             this.mode = "Read";
 
             // Utilize preferred data type
-            this.dataFormat = EDataFormat.FIXPOINT.ToString();
+            this.dataFormat = EDataFormat.Integer32.ToString();
             // Default upper bound for the address. Nothing in this class enforces it against
             // Address.
             this.maxAddress = 1000;
@@ -255,7 +255,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             this.listLockChannels = new object();
 
             // Only these 2 formats are supported
-            this.dataFormats = new Collection<string> { EDataFormat.FLOAT.ToString(), EDataFormat.FIXPOINT.ToString() };
+            this.dataFormats = new Collection<string> { EDataFormat.SinglePrecisionFloat.ToString(), EDataFormat.Integer32.ToString() };
 
             // Initialize Defaults
             this.DisplayLabel = "Parameter Write";
@@ -344,9 +344,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             {
                 // A saved value of UNDEFINED becomes FLOAT, so the UI always shows one of the two
                 // supported formats.
-                if (Convert.ToString(value) == EDataFormat.UNDEFINED.ToString())
+                if (Convert.ToString(value) == EDataFormat.TargetDefined.ToString())
                 {
-                    this.DataFormat = EDataFormat.FLOAT.ToString();
+                    this.DataFormat = EDataFormat.SinglePrecisionFloat.ToString();
                 }
                 else
                 {

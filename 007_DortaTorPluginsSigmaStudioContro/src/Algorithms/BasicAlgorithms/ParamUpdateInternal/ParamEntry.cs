@@ -9,9 +9,6 @@ using Newtonsoft.Json.Linq;
 using System.Collections.ObjectModel;
 using DortaTor.TypeDefinitions.Parameters;
 using System.Windows;
-using DortaTor.TypeDefinitions.Validation;
-using DortaTor.TypeDefinitions.Compilation;
-using DortaTor.SigmaStudioFW;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamUpdateInternal
 {

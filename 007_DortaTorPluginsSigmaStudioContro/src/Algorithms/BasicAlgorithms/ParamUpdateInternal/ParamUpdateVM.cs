@@ -1,9 +1,5 @@
-using DortaTor.SigmaStudioFW;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Compilation;
 using DortaTor.TypeDefinitions.Parameters;
-using DortaTor.TypeDefinitions.Schematic;
-using DortaTor.TypeDefinitions.Validation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

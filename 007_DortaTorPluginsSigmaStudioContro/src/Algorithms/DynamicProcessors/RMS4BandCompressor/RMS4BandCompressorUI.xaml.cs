@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                     // Filter selections are always sent with ReadOnly usage, whatever usage the
                     // stored property has.
                     if (e.PropertyName.Contains("Filt1Sel") || e.PropertyName.Contains("Filt2Sel"))
-                        p.PropertyUsage = EPropertyUsage.ReadOnly;
+                        p.PropertyUsage = EPropertyUsage.UserSetting;
 
                     changedArgs = new PluginPropertyChangedEventArgs();
                     changedArgs.UpdatedProperties.Add(p);
@@ -385,7 +385,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                     };
 
                     if (e.PropertyName.Contains("Filt1Sel") || e.PropertyName.Contains("Filt2Sel"))
-                        p.PropertyUsage = EPropertyUsage.ReadOnly;
+                        p.PropertyUsage = EPropertyUsage.UserSetting;
 
                     changedArgs = new PluginPropertyChangedEventArgs();
                     changedArgs.UpdatedProperties.Add(p);

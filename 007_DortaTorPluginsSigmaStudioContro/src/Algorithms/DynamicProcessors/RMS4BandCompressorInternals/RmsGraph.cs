@@ -9,8 +9,6 @@ using LiveCharts.Wpf;
 using DortaTor.TypeDefinitions.Operations;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Modules;
-using DortaTor.Descriptors;
-using DortaTor.Properties;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4BandCompressorInternals
 {
@@ -197,7 +195,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
             ViewModel.ReflevelDetector.LevelIndicatorsEnabled = false;
 
             //compute filter frequency response function
-            var frqarray = new FrequencyArray(44100, _nSamples, EFrequencyArrayType.Lin, _scale, Math.Floor((44100 - (double)1) / 2));
+            var frqarray = new FrequencyArray(44100, _nSamples, EFrequencyArrayType.Linear, _scale, Math.Floor((44100 - (double)1) / 2));
             // Slots are created before any UpdateFilter call, because each update writes into them
             // and CombinedFilter reads all of them.
             for (int i = 0; i < _compArray.Length; i++)
@@ -295,7 +293,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
 
             // Same axis as the slots in _compArray (same fs, _nSamples and upper bound), so bin i
             // means the same frequency in every slot.
-            var frqarray = new FrequencyArray(fs, _nSamples, EFrequencyArrayType.Lin, _scale, Math.Floor((fs - 1) / 2));
+            var frqarray = new FrequencyArray(fs, _nSamples, EFrequencyArrayType.Linear, _scale, Math.Floor((fs - 1) / 2));
 
             ComplexArray resDenArray = new ComplexArray(frqarray, -1.0, this.Name);
             ComplexArray resNumArray = new ComplexArray(frqarray, -2.0, this.Name);
@@ -313,7 +311,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                         {
                             for (int i = 0; i < 2; i++)
                             {
-                                filters[i] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.HighPass, firstOrderFilterGain, fs);
+                                filters[i] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.Highpass, firstOrderFilterGain, fs);
                                 dResp *= nResp.Polinomial(filters[i].A1, filters[i].A2, filters[i].B0, filters[i].B1, filters[i].B2, resDenArray, resNumArray);
                                 firstOrderFilterGain = 0;
                             }
@@ -336,7 +334,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                                 filters[0] = FilterMath.ButterWorthHighPassHigherOrder(nyqFilterFrequency, firstOrderFilterGain, fs, 3, 0);
                                 dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                                 firstOrderFilterGain = 0;
-                                filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.HighPass, firstOrderFilterGain, fs);
+                                filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.Highpass, firstOrderFilterGain, fs);
                                 dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                             }
                         }
@@ -368,7 +366,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                         {
                             for (int i = 0; i < 2; i++)
                             {
-                                filters[i] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.LowPass, firstOrderFilterGain, fs);
+                                filters[i] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.Lowpass, firstOrderFilterGain, fs);
                                 dResp *= nResp.Polinomial(filters[i].A1, filters[i].A2, filters[i].B0, filters[i].B1, filters[i].B2, resDenArray, resNumArray);
                                 firstOrderFilterGain = 0;
                             }
@@ -389,7 +387,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                                 filters[0] = FilterMath.ButterWorthLowPassHigherOrder(nyqFilterFrequency, firstOrderFilterGain, fs, 3, 0);
                                 dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                                 firstOrderFilterGain = 0;
-                                filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.LowPass, firstOrderFilterGain, fs);
+                                filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.Lowpass, firstOrderFilterGain, fs);
                                 dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                             }
                         }
@@ -423,7 +421,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                             filters[0] = FilterMath.ButterWorthLowPassHigherOrder(nyqFilterFrequency, firstOrderFilterGain, fs, 3, 0);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                             firstOrderFilterGain = 0;
-                            filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.LowPass, firstOrderFilterGain, fs);
+                            filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.Lowpass, firstOrderFilterGain, fs);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                         }
                         else if (numFilters == 4) //4th order Butterworth Low Pass
@@ -451,7 +449,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                             filters[0] = FilterMath.ButterWorthHighPassHigherOrder(nyqFilterFrequency, firstOrderFilterGain, fs, 3, 0);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                             firstOrderFilterGain = 0;
-                            filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.HighPass, firstOrderFilterGain, fs);
+                            filters[0] = FilterMath.ButterFirstOrderFilter(nyqFilterFrequency, EFirstOrderFilterType.Highpass, firstOrderFilterGain, fs);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                         }
                         else if (numFilters == 4) //4th Butterworth High Pass
@@ -479,7 +477,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                             firstOrderFilterGain = 0;
                             // The trailing flags select one of the two first-order stages passed
                             // in.
-                            filters[0] = FilterMath.ButterFirstOrderFilters(nyqFilterFrequency, EFirstOrderFilterType.LowPass, nyqFilterFrequency, EFirstOrderFilterType.HighPass, firstOrderFilterGain, firstOrderFilterGain, true, false, fs);
+                            filters[0] = FilterMath.ButterFirstOrderFilters(nyqFilterFrequency, EFirstOrderFilterType.Lowpass, nyqFilterFrequency, EFirstOrderFilterType.Highpass, firstOrderFilterGain, firstOrderFilterGain, true, false, fs);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                         }
                         else if (numFilters == 4) //4th order Bessel Filter (Two Biquads)
@@ -505,7 +503,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                             filters[0] = FilterMath.BesselHighPass(nyqFilterFrequency, firstOrderFilterGain, fs);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                             firstOrderFilterGain = 0;
-                            filters[0] = FilterMath.ButterFirstOrderFilters(nyqFilterFrequency, EFirstOrderFilterType.HighPass, nyqFilterFrequency, EFirstOrderFilterType.HighPass, firstOrderFilterGain, firstOrderFilterGain, true, false, fs);
+                            filters[0] = FilterMath.ButterFirstOrderFilters(nyqFilterFrequency, EFirstOrderFilterType.Highpass, nyqFilterFrequency, EFirstOrderFilterType.Highpass, firstOrderFilterGain, firstOrderFilterGain, true, false, fs);
                             dResp *= nResp.Polinomial(filters[0].A1, filters[0].A2, filters[0].B0, filters[0].B1, filters[0].B2, resDenArray, resNumArray);
                         }
                         else if (numFilters == 4) //4th order Bessel (two biquads)

@@ -1,5 +1,4 @@
 using DortaTor.Plugins.SigmaStudioUserControls.ToggleControl;
-using DortaTor.SigmaStudioPlugins.SigmaStudio.SigmaStudioFW5.Algorithm.DynamicProcessors.RMSIpMaxAverageControl.DataClasses;
 using DortaTor.TypeDefinitions.Plugins;
 using LiveCharts;
 using System;

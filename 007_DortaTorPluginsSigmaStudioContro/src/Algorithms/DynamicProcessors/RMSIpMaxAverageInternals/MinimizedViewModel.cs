@@ -1,6 +1,5 @@
 using LiveCharts;
 using LiveCharts.Defaults;
-using DortaTor.SigmaStudioPlugins.SigmaStudio.SigmaStudioFW5.Algorithm.DynamicProcessors.RMSIpMaxAverageControl.DataClasses;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Windows.Data;

@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                         for (int i = 0; i < 2; i++)
                         {
                             // Order 2 is two identical first-order stages in series.
-                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LowPass, gain, sampleRate));
+                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                             // Gain goes into the first stage only. Every later stage passes 0, so
                             // the total gain is applied exactly once.
                             gain = 0;
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                         {
                             cascade(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                             gain = 0;
-                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LowPass, gain, sampleRate));
+                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                         }
                     }
                     else if (order == 8)
@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                     {
                         for (int i = 0; i < 2; i++)
                         {
-                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HighPass, gain, sampleRate));
+                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, sampleRate));
                             gain = 0;
                         }
                     }
@@ -209,7 +209,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                         {
                             cascade(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                             gain = 0;
-                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HighPass, gain, sampleRate));
+                            cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, sampleRate));
                         }
                     }
                     else if (order == 8)
@@ -230,7 +230,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                     {
                         cascade(FilterMath.ButterWorthLowPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                         gain = 0;
-                        cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LowPass, gain, sampleRate));
+                        cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, gain, sampleRate));
                     }
                     else if (order == 4)
                     {
@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                     {
                         cascade(FilterMath.ButterWorthHighPassHigherOrder(frequency, gain, sampleRate, 3, 0));
                         gain = 0;
-                        cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HighPass, gain, sampleRate));
+                        cascade((FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, gain, sampleRate));
                     }
                     else if (order == 4)
                     {
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                         cascade(FilterMath.BesselLowPass(frequency, gain, sampleRate));
                         gain = 0;
                         cascade(FilterMath.ButterFirstOrderFilters(
-                                    frequency, EFirstOrderFilterType.LowPass, frequency, EFirstOrderFilterType.HighPass,
+                                    frequency, EFirstOrderFilterType.Lowpass, frequency, EFirstOrderFilterType.Highpass,
                                         gain, gain, true, false, sampleRate));
                     }
                     else if (order == 4)
@@ -295,7 +295,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
                         cascade(FilterMath.BesselHighPass(frequency, gain, sampleRate));
                         gain = 0;
                         cascade(FilterMath.ButterFirstOrderFilters(
-                                    frequency, EFirstOrderFilterType.HighPass, frequency, EFirstOrderFilterType.HighPass,
+                                    frequency, EFirstOrderFilterType.Highpass, frequency, EFirstOrderFilterType.Highpass,
                                         gain, gain, true, false, sampleRate));
                     }
                     else if (order == 4)

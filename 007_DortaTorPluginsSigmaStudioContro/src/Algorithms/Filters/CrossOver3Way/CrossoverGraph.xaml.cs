@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                         // twice.
                         for (int i = 0; i < 2; i++)
                         {                            
-                            singleFilters[i] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LP, setZero, fs);
+                            singleFilters[i] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, setZero, fs);
                             cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[i].A1, singleFilters[i].A2, singleFilters[i].B0, singleFilters[i].B1, singleFilters[i].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                             setZero = 0;
                         }
@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                             setZero = 0;
 
                             // 1st Order LPF
-                            singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LP, setZero, fs);
+                            singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, setZero, fs);
                             cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                         }
                     }
@@ -240,7 +240,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                         for (int i = 0; i < 2; i++)
                         {
                             
-                            singleFilters[i] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HP, setZero, fs);
+                            singleFilters[i] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, setZero, fs);
                             cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[i].A1, singleFilters[i].A2, singleFilters[i].B0, singleFilters[i].B1, singleFilters[i].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                             setZero = 0;
                         }
@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                             singleFilters[0] = FilterMath.ButterWorthHighPassHigherOrder(frequency, setZero, fs, 3, 0);
                             cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                             setZero = 0;
-                            singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HP, setZero, fs);
+                            singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, setZero, fs);
                             cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
 
                         }
@@ -300,7 +300,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                         singleFilters[0] = FilterMath.ButterWorthLowPassHigherOrder(frequency, setZero, fs, 3, 0);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                         setZero = 0;
-                        singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.LP, setZero, fs);
+                        singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Lowpass, setZero, fs);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                     }
                     // Second and Second Order TRUE Butterworth L.P.F
@@ -327,7 +327,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                         singleFilters[0] = FilterMath.ButterWorthHighPassHigherOrder(frequency, setZero, fs, 3, 0);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                         setZero = 0;
-                        singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.HP, setZero, fs);
+                        singleFilters[0] = (FilterCoefficients)FilterMath.ButterFirstOrderFilter(frequency, EFirstOrderFilterType.Highpass, setZero, fs);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                     }
                     // Second and Second Order TRUE Butterworth H.P.F
@@ -354,7 +354,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                         singleFilters[0] = FilterMath.BesselLowPass(frequency, setZero, fs);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                         setZero = 0;
-                        singleFilters[0] = FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.LP, frequency, EFirstOrderFilterType.HP, setZero, setZero, true, false, fs);
+                        singleFilters[0] = FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Lowpass, frequency, EFirstOrderFilterType.Highpass, setZero, setZero, true, false, fs);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                     }
                     else if (order == 4)
@@ -378,7 +378,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
                         singleFilters[0] = FilterMath.BesselHighPass(frequency, setZero, fs);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                         setZero = 0;
-                        singleFilters[0] = FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.HP, frequency, EFirstOrderFilterType.HP, setZero, setZero, true, false, fs);
+                        singleFilters[0] = FilterMath.ButterFirstOrderFilters(frequency, EFirstOrderFilterType.Highpass, frequency, EFirstOrderFilterType.Highpass, setZero, setZero, true, false, fs);
                         cxArrFilter *= cxArrTotalPoleZ.Polinomial(singleFilters[0].A1, singleFilters[0].A2, singleFilters[0].B0, singleFilters[0].B1, singleFilters[0].B2, cxArrSinglePoleZ, cxArrDoublePoleZ);
                     }
                     else if (order == 4)

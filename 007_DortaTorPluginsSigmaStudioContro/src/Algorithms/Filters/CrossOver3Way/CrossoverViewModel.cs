@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Volume;
 using LiveCharts;
 using System;
 using System.Collections.Generic;

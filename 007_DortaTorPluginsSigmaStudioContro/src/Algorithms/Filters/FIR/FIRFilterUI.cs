@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIR
                     // tell a tap-count change apart from plain UI edits.
                     if (currentPropertyFromPlugin.Name.Equals(Resources.FilterLen, StringComparison.CurrentCulture))
                     {
-                        propertyCopy.PropertyUsage = EPropertyUsage.Algorithm;
+                        propertyCopy.PropertyUsage = EPropertyUsage.UserSetting;
                     }
 
                     args = new PluginPropertyChangedEventArgs();

@@ -86,17 +86,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
 
             if (viewModel.FilterSubType == "1ST LOWPASS")
             {
-                actual = FilterMath.FirstOrderFilter(fc, EFirstOrderFilterType.FstOrderLPF, Gain, FS);
+                actual = FilterMath.FirstOrderFilter(fc, EFirstOrderFilterType.Lowpass, Gain, FS);
             }
             else
             {
-                actual = FilterMath.FirstOrderFilter(fc, EFirstOrderFilterType.FstOrderHPF, Gain, FS);
+                actual = FilterMath.FirstOrderFilter(fc, EFirstOrderFilterType.Highpass, Gain, FS);
             }
             // This is the largest whole frequency below Nyquist. At 48000 Hz it gives 23999.
             var frequencySize = Math.Floor((FS - 1) / 2);
 
             const double sizeAddFactor = 2;
-            var frequencyArrayType_2 = new FrequencyArray(FS, DEFAULT_FRQ_ARRAY_SIZE, EFrequencyArrayType.Type_0, sizeAddFactor, frequencySize);
+            var frequencyArrayType_2 = new FrequencyArray(FS, DEFAULT_FRQ_ARRAY_SIZE, EFrequencyArrayType.Linear, sizeAddFactor, frequencySize);
 
             ComplexArray fi = new ComplexArray(frequencyArrayType_2, -1, Name);
 

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
-using DortaTor.Plugins.SigmaStudioControls.Resources.Algorithms.Filters.GeneralFIRFilter;
 using DictionaryExtensions = DortaTor.Plugins.SigmaStudioControls.Resources.DictionaryExtensions;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GeneralFIRFilter

@@ -294,19 +294,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.ParametricEQIn
             // below register this controller's collections.
             ViewController = new ParametricEQViewModelController();
             ViewController.FrequencyList = FrequencyList;
-            FilterTypes.Add(EFilterType.LowPass);
-            FilterTypes.Add(EFilterType.Hishelf);
-            FilterTypes.Add(EFilterType.LowShelf);
-            FilterTypes.Add(EFilterType.Ridder);
-            FilterTypes.Add(EFilterType.Allpass);
-            FilterTypes.Add(EFilterType.PEQ);
-            FilterTypes.Add(EFilterType.Both);
-            FilterTypes.Add(EFilterType.HighPass1);
-            FilterTypes.Add(EFilterType.HighPass2);
-            FilterTypes.Add(EFilterType.GraphicEQ);
-            FilterTypes.Add(EFilterType.BandPass1);
-            FilterTypes.Add(EFilterType.BandPass2);
-            FilterTypes.Add(EFilterType.DCBlock);
+            FilterTypes.Add(EFilterType.GeneralLowPass);
+            FilterTypes.Add(EFilterType.ToneHighShelf);
+            FilterTypes.Add(EFilterType.ToneLowShelf);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.GeneralHighPass);
+            FilterTypes.Add(EFilterType.GeneralHighPass);
+            FilterTypes.Add(EFilterType.PeakingFilter);
+            FilterTypes.Add(EFilterType.GeneralLowPass);
+            FilterTypes.Add(EFilterType.GeneralLowPass);
+            FilterTypes.Add(EFilterType.PeakingFilter);
 
 
             // Lets bound views observe these collections while they are changed from other

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Properties;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDownControlLUT

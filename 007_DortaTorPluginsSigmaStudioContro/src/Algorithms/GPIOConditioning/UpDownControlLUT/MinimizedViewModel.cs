@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Data;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Properties;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDownControlLUT

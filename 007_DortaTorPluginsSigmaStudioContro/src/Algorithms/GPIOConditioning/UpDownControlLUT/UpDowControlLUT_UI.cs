@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Worksheet;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDownControlLUT
 {

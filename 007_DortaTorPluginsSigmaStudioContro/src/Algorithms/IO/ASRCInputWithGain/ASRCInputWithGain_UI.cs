@@ -111,7 +111,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.ASRCInputWithGain
                                     Name = "run_no_pop",
                                     Value = property.Value,
                                     OwnerUid = property.OwnerUid,
-                                    PropertyUsage = EPropertyUsage.Metadata
+                                    PropertyUsage = EPropertyUsage.UserSetting
                                 });
                             }
                         }

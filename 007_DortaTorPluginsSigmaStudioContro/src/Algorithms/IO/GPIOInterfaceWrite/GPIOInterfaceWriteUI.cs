@@ -146,9 +146,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.GPIOInterfaceWrite
                 Name = "selectedChannel",
                 Value = this.minimizedView.ViewModel.SelectedChannel,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.CustomControl1,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.UI
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             };
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             args.UpdatedProperties.Add(pluginProperty);

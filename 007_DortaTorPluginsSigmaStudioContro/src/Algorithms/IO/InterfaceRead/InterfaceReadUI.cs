@@ -124,9 +124,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceRead
                 Name = InterfaceReadConstants.SelectedIRChannel,
                 Value = _minimized.ViewModel.SelectedIRChannel,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.FromControlToCore,
-                PropertyUsage = EPropertyUsage.IsHidden | EPropertyUsage.IsReadOnly | EPropertyUsage.IsPhysical
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting
             };
 
             var eventArgs = new PluginPropertyChangedEventArgs();

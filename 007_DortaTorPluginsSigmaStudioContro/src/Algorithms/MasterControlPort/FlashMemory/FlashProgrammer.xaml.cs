@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.ModifiedAlgorithms;
 using DortaTor.TypeDefinitions.Plugins;
 using Microsoft.Win32;
 using System.Windows;

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Utilities;
 using System.Collections.ObjectModel;
 using System;
 using System.ComponentModel;
@@ -6,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Data;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Common;
 using DortaTor.Plugins.SigmaStudioUserControls.Utilities.ObjectUIPortViewModel;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.I2CRead

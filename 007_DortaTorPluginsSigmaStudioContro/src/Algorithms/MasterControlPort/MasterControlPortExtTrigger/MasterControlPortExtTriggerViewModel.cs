@@ -7,12 +7,10 @@ using System.Windows.Forms;
 using System.Linq;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.AlgorithmEnvironment;
 using System.Collections.ObjectModel;
 using System.Windows.Threading;
 using System.Windows.Data;
 using System.Xml.XPath;
-using DortaTor.Plugins.SigmaStudioControls.TypeDefinitions;
 using System.Windows.Media.Effects;
 
 

@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.PowerLineCommunication.PowerLineComunicationIO;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.MasterControlPortIO;
 using System.Windows.Controls.Primitives;
 

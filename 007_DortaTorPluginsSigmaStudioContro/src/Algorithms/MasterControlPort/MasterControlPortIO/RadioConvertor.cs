@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.PowerLineCommunication.PowerLineComunicationIO;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.MasterControlPortIO
 {

@@ -89,8 +89,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
                 Name = "channels",
                 Value = viewModel.NumChannels,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.DefinedByThisControl,
-                UpdateDirection = EPropertyUpdateDirection.Default
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             base.NotifyPropertyChanged(eventArgs);
         }

@@ -1,4 +1,3 @@
-using VelveRel;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using DortaTor.Plugins.SigmaStudioControls.Utilities;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.SoloInternals
 {

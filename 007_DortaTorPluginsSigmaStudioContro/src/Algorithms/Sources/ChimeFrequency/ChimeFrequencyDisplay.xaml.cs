@@ -1,4 +1,3 @@
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Common;
 using LiveCharts;
 using LiveCharts.Wpf;
 using System;

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Admin;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

@@ -1,10 +1,8 @@
-using RalviDex.Enums;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using DortaTor.Plugins.SigmaStudioControls.LCS.Numeric;
 using Microsoft.Win32;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer

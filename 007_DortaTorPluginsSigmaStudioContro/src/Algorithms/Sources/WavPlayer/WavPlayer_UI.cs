@@ -1,12 +1,9 @@
-using RalviDex.Delegates;
-using DortaTor.Plugins.SigmaStudioControls.LCS.Numeric;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Schema;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
 {

@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Controls;
-using DortaTor.TypeDefinitions.Interfaces;
 using LiveCharts;
 using LiveCharts.Defaults;
 using System;

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
+using static DortaTor.TypeDefinitions.PlatformConstants;
 
 namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 {

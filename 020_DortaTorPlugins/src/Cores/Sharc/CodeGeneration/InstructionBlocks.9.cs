@@ -605,8 +605,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         }
 
         #endregion
-        public static ArrayList aPushInst { get { return IVDt9dur8J; } }
-        public static ArrayList aRestoreInst { get { return iGVt6A0aES; } }
-        public static ArrayList aAssignInst { get { return AONtqokbwe; } }
+        public static ArrayList aPushInst { get; } = new ArrayList();
+        public static ArrayList aRestoreInst { get; } = new ArrayList();
+        public static ArrayList aAssignInst { get; } = new ArrayList();
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json;
-using SigmaCodeGen;
+using static DortaTor.Plugins.Cores.Sharc.CodeGeneration.SigmaCodeGen;
 
 namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 {

@@ -102,20 +102,20 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 uint nRegs = 1;
 
                 // Float values are stored as Fix28 in the image, not in float format.
-                if (paramTest.DataFormat == TypeDefinitions.Data.EDataFormat.Float)
+                if (paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.SinglePrecisionFloat)
                 {
-                    converted = TypeDefinitions.Data.DataConvert.ConvertToBytes(paramTest.Value,
-                        TypeDefinitions.Data.EDataFormat.Fix28, true).ToArray();
+                    converted = DortaTor.TypeDefinitions.Data.DataConvert.ConvertToBytes(paramTest.Value,
+                        DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint5d27, true).ToArray();
                 }
                 else
                 {
-                    converted = TypeDefinitions.Data.DataConvert.ConvertToBytes(paramTest.Value,
+                    converted = DortaTor.TypeDefinitions.Data.DataConvert.ConvertToBytes(paramTest.Value,
                         paramTest.DataFormat, true).ToArray();
                 }
 
                 // Fix56 takes two registers; with 4-byte registers that copies 8 bytes, which
                 // assumes the converter returned at least that many.
-                if (paramTest.DataFormat == TypeDefinitions.Data.EDataFormat.Fix56)
+                if (paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined)
                 {
                     nRegs = 2;
                 }
@@ -136,21 +136,21 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 byte[] converted = null;
 
                 uint nRegs = 1;
-                if (paramArrayTest.DataFormat == TypeDefinitions.Data.EDataFormat.Fix56)
+                if (paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined)
                 {
                     nRegs = 2;
                 }
 
                 foreach (var value in paramArrayTest.Values)
                 {
-                    if (paramArrayTest.DataFormat == TypeDefinitions.Data.EDataFormat.Float)
+                    if (paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.SinglePrecisionFloat)
                     {
-                        converted = TypeDefinitions.Data.DataConvert.ConvertToBytes(value,
-                            TypeDefinitions.Data.EDataFormat.Fix28, true).ToArray();
+                        converted = DortaTor.TypeDefinitions.Data.DataConvert.ConvertToBytes(value,
+                            DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint5d27, true).ToArray();
                     }
                     else
                     {
-                        converted = TypeDefinitions.Data.DataConvert.ConvertToBytes(value,
+                        converted = DortaTor.TypeDefinitions.Data.DataConvert.ConvertToBytes(value,
                             paramArrayTest.DataFormat, true).ToArray();
                     }
 

@@ -21,15 +21,15 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             Array.Reverse(data);
             DataResult versionCheck = new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.First,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.Raw,
                 RegisterByteLength = 4,
-                Name = TDlABV7VdL.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776316) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776338),
+                Name = rules.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776316) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776338),
                 Address = 0,
-                PacketSender = TDlABV7VdL.SchematicName
+                PacketSender = rules.SchematicName
             };
-            versionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), TDlABV7VdL.CoreID);
-            versionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), TDlABV7VdL.InstanceID);//Add instance ID for GCG
+            versionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), rules.CoreID);
+            versionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), rules.InstanceID);//Add instance ID for GCG
             
             foreach (byte td in data)
             {
@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     // Both branches add the same Length, Address and Type properties, so every
                     // wrapped buffer carries them whatever its mode.
-                    if (wrapBuffer.Mode == EPackageMode.Write)
+                    if (wrapBuffer.Mode == EPackageMode.MemWrite)
                     {
                         wrapBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(9716), wrapBuffer.RegisterByteLength);
                         wrapBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(9768), wrapBuffer.Address);
@@ -61,8 +61,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             var defaultPackage = new DataResult
             {
                 Name = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777338),
-                Mode = EPackageMode.Script,
-                PacketSender = TDlABV7VdL.SchematicName,
+                Mode = EPackageMode.Custom,
+                PacketSender = rules.SchematicName,
             };
 
             // A two-byte payload of 0x00 then 0x64 for the script package; it is added to the
@@ -83,15 +83,15 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             DataResult firmwareVersionCheck = new DataResult
             {
-                Mode = EPackageMode.Write,
-                PayloadType = EPayloadType.First,
+                Mode = EPackageMode.MemWrite,
+                PayloadType = EPayloadType.Raw,
                 RegisterByteLength = 4,
-                Name = TDlABV7VdL.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776388) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776424),
+                Name = rules.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776388) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776424),
                 Address = 0,
-                PacketSender = TDlABV7VdL.SchematicName
+                PacketSender = rules.SchematicName
             };
-            firmwareVersionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), TDlABV7VdL.CoreID);
-            firmwareVersionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), TDlABV7VdL.InstanceID);//Add instance ID for GCG
+            firmwareVersionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), rules.CoreID);
+            firmwareVersionCheck.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), rules.InstanceID);//Add instance ID for GCG
 
             foreach (byte fwData in data)
             {
@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // When version checking is bypassed the buffer is built but neither added nor wrapped,
             // so no version check reaches the device.
-            if (!TDlABV7VdL.IsVersionCheckBypassed)
+            if (!rules.IsVersionCheckBypassed)
             {
                 schematicCompileResult.MetadataBuffers.Add(firmwareVersionCheck);
 
@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 hWVAmrDrfS.WrapProtocol(firmwareVersionCheck).ToList()
                     .ForEach(wrapBuffer =>
                     {
-                        if (wrapBuffer.Mode == EPackageMode.Write)
+                        if (wrapBuffer.Mode == EPackageMode.MemWrite)
                         {
                             wrapBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(9716), wrapBuffer.RegisterByteLength);
                             wrapBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(9768), wrapBuffer.Address);
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             string s = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777352);
 
             // Core IDs other than 1 and 2 keep the default suffix chosen above.
-            switch (TDlABV7VdL.CoreID)
+            switch (rules.CoreID)
             {
                 case 1:
                     s = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777364);
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // The code section and the data section are read from the same build file path; a null
             // result means that section could not be extracted.
-            byte[] programData = DiffDXEManager.ExtractCodeSection(TDlABV7VdL.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777404));
+            byte[] programData = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777404));
          
 
             // A missing code section is skipped without failing; only a missing second section
@@ -152,12 +152,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // program buffer
                 DataResult programBuffer = new DataResult
                 {
-                    Mode = EPackageMode.Write,
-                    PayloadType = EPayloadType.First,
+                    Mode = EPackageMode.MemWrite,
+                    PayloadType = EPayloadType.Raw,
                     RegisterByteLength = 2,
-                    Name = TDlABV7VdL.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776198) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776238),
+                    Name = rules.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776198) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776238),
                     Address = 0,
-                    PacketSender = TDlABV7VdL.SchematicName
+                    PacketSender = rules.SchematicName
                 };
 
                 foreach (byte programDatum in programData)
@@ -165,8 +165,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     programBuffer.Data.Add(programDatum);
                 }
 
-                programBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), TDlABV7VdL.CoreID);
-                programBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), TDlABV7VdL.InstanceID);//Add instance ID for GCG
+                programBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), rules.CoreID);
+                programBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), rules.InstanceID);//Add instance ID for GCG
 
                 schematicCompileResult.ProgramBuffers.Add(programBuffer);
 
@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 hWVAmrDrfS.WrapProtocol(programBuffer).ToList()
                     .ForEach(wrapBuffer =>
                     {
-                        if (wrapBuffer.Mode == EPackageMode.Write)
+                        if (wrapBuffer.Mode == EPackageMode.MemWrite)
                         {
                             wrapBuffer.Properties.Add("Length", wrapBuffer.RegisterByteLength);
                             wrapBuffer.Properties.Add("Address", wrapBuffer.Address);
@@ -189,19 +189,19 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     });
             }
 
-            byte[] programDataSection = DiffDXEManager.ExtractCodeSection(TDlABV7VdL.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777436));
+            byte[] programDataSection = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777436));
 
             if (programDataSection != null)
             {
                 // program buffer
                 DataResult programBufferSection = new DataResult
                 {
-                    Mode = EPackageMode.Write,
-                    PayloadType = EPayloadType.First,
+                    Mode = EPackageMode.MemWrite,
+                    PayloadType = EPayloadType.Raw,
                     RegisterByteLength = 2,
-                    Name = TDlABV7VdL.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776094) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776130),
+                    Name = rules.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776094) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(776130),
                     Address = 0,
-                    PacketSender = TDlABV7VdL.SchematicName
+                    PacketSender = rules.SchematicName
                 };
 
                 foreach (byte programDatum in programDataSection)
@@ -209,8 +209,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     programBufferSection.Data.Add(programDatum);
                 }
 
-                programBufferSection.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), TDlABV7VdL.CoreID);
-                programBufferSection.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), TDlABV7VdL.InstanceID);//Add instance ID for GCG
+                programBufferSection.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), rules.CoreID);
+                programBufferSection.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), rules.InstanceID);//Add instance ID for GCG
 
                 schematicCompileResult.ProgramBuffers.Add(programBufferSection);
 
@@ -218,7 +218,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 hWVAmrDrfS.WrapProtocol(programBufferSection).ToList()
                     .ForEach(wrapBuffer =>
                     {
-                        if (wrapBuffer.Mode == EPackageMode.Write)
+                        if (wrapBuffer.Mode == EPackageMode.MemWrite)
                         {
                             wrapBuffer.Properties.Add("Length", wrapBuffer.RegisterByteLength);
                             wrapBuffer.Properties.Add("Address", wrapBuffer.Address);
@@ -242,7 +242,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             string s = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777352);
 
-            switch (TDlABV7VdL.CoreID)
+            switch (rules.CoreID)
             {
                 case 1:
                     s = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777364);
@@ -254,18 +254,18 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // The parameter data extraction also depends on the target processor and the core ID,
             // unlike the program sections.
-            byte[] parameterData = DiffDXEManager.ExtractDataSection(TDlABV7VdL.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, TargetProcessor, (int)TDlABV7VdL.CoreID);
+            byte[] parameterData = DiffDXEManager.ExtractDataSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, TargetProcessor, (int)rules.CoreID);
             // A null parameter section adds no buffer and returns false.
             if (parameterData != null)
             {
                 DataResult parameterBuffer = new DataResult
                 {
-                    Mode = EPackageMode.Write,
-                    PayloadType = EPayloadType.First,
+                    Mode = EPackageMode.MemWrite,
+                    PayloadType = EPayloadType.Raw,
                     RegisterByteLength = 4,
-                    Name = TDlABV7VdL.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777506) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777466),
+                    Name = rules.CoreID == 1 ? rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777506) : rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777466),
                     Address = 0,
-                    PacketSender = TDlABV7VdL.SchematicName
+                    PacketSender = rules.SchematicName
                 };
 
                 foreach (byte pData in parameterData)
@@ -273,8 +273,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     parameterBuffer.Data.Add(pData);
                 }
 
-                parameterBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), TDlABV7VdL.CoreID);
-                parameterBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), TDlABV7VdL.InstanceID);//Add instance ID for GCG
+                parameterBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4252), rules.CoreID);
+                parameterBuffer.Properties.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(4268), rules.InstanceID);//Add instance ID for GCG
 
                 schematicCompileResult.ParameterBuffers.Add(parameterBuffer);
 
@@ -282,7 +282,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 hWVAmrDrfS.WrapProtocol(parameterBuffer).ToList()
                     .ForEach(wrapBuffer =>
                     {
-                        if (wrapBuffer.Mode == EPackageMode.Write)
+                        if (wrapBuffer.Mode == EPackageMode.MemWrite)
                         {
                             wrapBuffer.Properties.Add("Length", wrapBuffer.RegisterByteLength);
                             wrapBuffer.Properties.Add("Address", wrapBuffer.Address);
@@ -311,17 +311,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // then bit 0 for interleaved buffers and bit 4 (0x10) for master bypass; channel
             // counts above 255 are truncated by the byte cast.
             byte[] config = new byte[4];
-            config[0] = (byte)TDlABV7VdL.InputChannelCount;
-            config[1] = (byte)TDlABV7VdL.OutputChannelCount;
-            config[2] = (byte)(TDlABV7VdL.IsVisaModeEnabled ? 1 : 0);
+            config[0] = (byte)rules.InputChannelCount;
+            config[1] = (byte)rules.OutputChannelCount;
+            config[2] = (byte)(rules.IsVisaModeEnabled ? 1 : 0);
             // For example interleaved with master bypass active gives 0x11, master bypass alone
             // gives 0x10.
-            config[3] = (byte)(((TDlABV7VdL.IsBuffersInterleaved ? 1 : 0)) | ((TDlABV7VdL.IsMasterBypassActivated ? 0x10 : 0)));
+            config[3] = (byte)(((rules.IsBuffersInterleaved ? 1 : 0)) | ((rules.IsMasterBypassActivated ? 0x10 : 0)));
 
             var hexParameter = new HexParameter
             {
                 Value = config,
-                Name = TDlABV7VdL.SchematicName + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777546),
+                Name = rules.SchematicName + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777546),
                 Address = 0,
                 Offset = 0,
                 ModuleId = string.Empty
@@ -362,7 +362,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             Value = dMem,
                             IntBits = 32,
                             DecimalBits = 0,
-                            Name = TDlABV7VdL.SchematicName + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777560),
+                            Name = rules.SchematicName + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777560),
                             Offset = FHQ0a5Zy20,
                             Length = (uint)dMem.Length,
                             ModuleId = string.Empty
@@ -381,18 +381,18 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             foreach (GriffinAlgorithm module in modules)
             {
-                switch (TDlABV7VdL.CoreID)
+                switch (rules.CoreID)
                 {
                     case 1:
                         // In dual core mode core 1 only takes modules assigned to CoreID 0 and
                         // core 2 only those assigned to CoreID 1, except BlkOutAlg modules, which
                         // are added on both cores. Outside dual core mode, or for any other core
                         // ID, every module is added.
-                        if (TDlABV7VdL.IsDualCoreMode && module.CoreID != 0 && !module.BlkOutAlg)
+                        if (rules.IsDualCoreMode && module.CoreID != 0 && !module.BlkOutAlg)
                             continue;
                         break;
                     case 2:
-                        if (TDlABV7VdL.IsDualCoreMode && module.CoreID != 1 && !module.BlkOutAlg)
+                        if (rules.IsDualCoreMode && module.CoreID != 1 && !module.BlkOutAlg)
                             continue;
                         break;
                 }
@@ -477,7 +477,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             {
                 if (modules.Count != 0)
                 {
-                    error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777578));
+                    error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777578));
                     return error;
                 }
             }
@@ -486,11 +486,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             StringBuilder errormessage = new StringBuilder();
             bool flag;
 
-            int PayloadBlockSize = (int)TDlABV7VdL.GlobalBlockSize;
+            int PayloadBlockSize = (int)rules.GlobalBlockSize;
             // If no output pin links to an input pin, pinlink_blocksize keeps the value from the
             // previous match (or the global block size at first), so an unmatched input is
             // compared against that carried-over size.
-            int pinlink_blocksize = (int)TDlABV7VdL.GlobalBlockSize;
+            int pinlink_blocksize = (int)rules.GlobalBlockSize;
             foreach (GriffinAlgorithm controller in controllers)
             {
                 int noof_pins = (int)controller.PinCount;
@@ -560,7 +560,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // only reported once earlier ones pass.
             if (errormessage.Length > 0)
             {
-                error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777854) + errormessage.ToString());
+                error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777854) + errormessage.ToString());
                 return error;
             }
 
@@ -568,7 +568,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             StringBuilder exceedzerosString = new StringBuilder();
             foreach (GriffinAlgorithm searchmod in controllers)
             {
-                if (searchmod.BlockSize > TDlABV7VdL.GlobalBlockSize)
+                if (searchmod.BlockSize > rules.GlobalBlockSize)
                 {
                     exceedzerosString.AppendLine(searchmod.Text + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778218) + searchmod.BlockSize.ToString() + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(16222));
                 }
@@ -576,7 +576,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             if (exceedzerosString.Length > 0)
             {
-                error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778248) + exceedzerosString.ToString());
+                error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778248) + exceedzerosString.ToString());
                 return error;
             }
 
@@ -595,7 +595,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             if (lackzerosString.Length > 0)
             {
-                error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778524) + lackzerosString.ToString());
+                error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778524) + lackzerosString.ToString());
                 return error;
             }
 
@@ -606,9 +606,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // first one that does not ends validation.
                 if (searchmod.IGenericInput || searchmod.IOutput)
                 {
-                    if (searchmod.BlockSize != TDlABV7VdL.GlobalBlockSize)
+                    if (searchmod.BlockSize != rules.GlobalBlockSize)
                     {
-                        error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778646));
+                        error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778646));
                         return error;
                     }
                 }
@@ -634,7 +634,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         {
                             if (node_name.ContainsKey(searchmod.sEntryPoint) == true)
                             {
-                                error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778836) + searchmod.sEntryPoint + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778866) + searchmod.AlgorithmType + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778898) + node_name[searchmod.sEntryPoint] + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778916));
+                                error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778836) + searchmod.sEntryPoint + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778866) + searchmod.AlgorithmType + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778898) + node_name[searchmod.sEntryPoint] + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778916));
                                 return error;
                             }
                             else
@@ -663,7 +663,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                         if (node_name.ContainsKey(searchmod.sEntryPoint) == true)
                         {
-                            error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778836) + searchmod.sEntryPoint + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778866) + searchmod.AlgorithmType + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778898) + node_name[searchmod.sEntryPoint] + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778916));
+                            error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778836) + searchmod.sEntryPoint + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778866) + searchmod.AlgorithmType + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778898) + node_name[searchmod.sEntryPoint] + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(778916));
                             return error;
                         }
                         else
@@ -674,13 +674,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             }
             // In dual core mode any controller with IFeedback set is rejected.
-            if (TDlABV7VdL.IsDualCoreMode)
+            if (rules.IsDualCoreMode)
             {
                 foreach (GriffinAlgorithm m in controllers)
                 {
                     if (m.IFeedback)
                     {
-                        error.AddError(TDlABV7VdL.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(779032));
+                        error.AddError(rules.CoreName, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(779032));
                         return error;
                     }
                 }

@@ -158,24 +158,24 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         private void RemoveBuildFiles(ArrayList headFiles, ArrayList asmFiles, List<string> cFiles, List<string> objFiles)
         {
             //Deleting Built File
-            if (File.Exists(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dlb"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dlb"))
             {
-                File.Delete(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dlb");
+                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dlb");
             }
 
-            if (File.Exists(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dxe"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dxe"))
             {
-                File.Delete(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dxe");
+                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dxe");
             }
 
-            if (File.Exists(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mk"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mk"))
             {
-                File.Delete(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mk");
+                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mk");
             }
 
-            if (File.Exists(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mkdep"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mkdep"))
             {
-                File.Delete(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mkdep");
+                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mkdep");
             }
 
 
@@ -205,18 +205,18 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         private string SetSharcTools()
         {
             string curDir = Directory.GetCurrentDirectory();
-            if (!Directory.Exists(this.TDlABV7VdL.BuildPath))
+            if (!Directory.Exists(this.rules.BuildPath))
             {
-                Directory.CreateDirectory(this.TDlABV7VdL.BuildPath);
+                Directory.CreateDirectory(this.rules.BuildPath);
             }
 
             // The working directory is process-wide, so this affects every relative path used in
             // the process until it is restored.
-            Directory.SetCurrentDirectory(this.TDlABV7VdL.BuildPath);
+            Directory.SetCurrentDirectory(this.rules.BuildPath);
 
-            if (!Directory.Exists(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH))
+            if (!Directory.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH))
             {
-                Directory.CreateDirectory(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH);
+                Directory.CreateDirectory(this.rules.BuildPath + @"\" + this.E4i0LvFPTH);
             }
 
             return curDir;
@@ -237,7 +237,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // CoreID 1 selects the dual-memory buffer files with init enabled, and CoreID 2
             // selects single-memory without init. Any other ID leaves bufferType empty, so the
             // file names below come out with no suffix, for example "ADISS_.asm".
-            switch (this.TDlABV7VdL.CoreID)
+            switch (this.rules.CoreID)
             {
                 case 1:
                     bufferType = "dual";
@@ -255,13 +255,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             {
                 // SS.h is written before the C declaration file. Its failure lowers result, but an
                 // exception from either step is reported as a message instead.
-                result &= DiffDXEManager.GenerateHeaderFile(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SS.h",
-                    this.TDlABV7VdL.IsDualCoreMode, this.GsKADpwwET || this.tK0AzB7fgi);
+                result &= DiffDXEManager.GenerateHeaderFile(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SS.h",
+                    this.rules.IsDualCoreMode, this.GsKADpwwET || this.tK0AzB7fgi);
 
                 sw =
                     new StreamWriter(
                         new FileStream(
-                            this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SignalInformation_" + bufferType + ".C", FileMode.Create,
+                            this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SignalInformation_" + bufferType + ".C", FileMode.Create,
                             FileAccess.Write));
                 foreach (string head in info.CFuncionDeclarationHeader)
                 {
@@ -293,35 +293,35 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                 // Only the framework file is merged with init set, taken from the core type. Each
                 // merged .asm is added to linkOutput and its matching .h to output.
-                result &= MergerShLinkAdi(info.Framework, this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".asm",
+                result &= MergerShLinkAdi(info.Framework, this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".asm",
                     false, bisInit, false, true);
-                output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".h");
-                linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".asm");
-                result &= MergerShLinkAdi(info.ASMModules, this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".asm",
+                output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".asm");
+                result &= MergerShLinkAdi(info.ASMModules, this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".asm",
                     false, false, false, true);
-                output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".h");
-                linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".asm");
+                output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".asm");
 
                 // The user-code, internal C module and C module files are produced only when there
                 // is at least one entry in that collection.
                 if (this.ugy0ji4CNU.Count != 0)
                 {
                     result &= MergerShLinkAdi(info.FrameworkUtilities,
-                        this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".asm", false, false, false, true);
-                    output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".h");
-                    linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".asm");
+                        this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".asm", false, false, false, true);
+                    output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".h");
+                    linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".asm");
 
                     //Compiling InternalCModule C Code
                     result &= MergerShLinkAdi(info.InternalCModules,
-                        this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".asm", false, false, false, true);
-                    output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".h");
-                    linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".asm");
+                        this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".asm", false, false, false, true);
+                    output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".h");
+                    linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".asm");
 
                     //Compiling CModule C Code
-                    result &= MergerShLinkAdi(info.CModules, this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".asm",
+                    result &= MergerShLinkAdi(info.CModules, this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".asm",
                         false, false, false, true);
-                    output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".h");
-                    linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".asm");
+                    output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".h");
+                    linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".asm");
                 }
 
                 // The parameter length must be set, and the parameter info built, before the
@@ -332,21 +332,21 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 ProcessModuleParameters(this.ugy0ji4CNU, this.gAH0xknfm8);
 
                 result &= DiffDXEManager.WriteParamFile(this.mv808C6nOF, info.ParameterBufferSize,
-                    this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm", bufferType);
+                    this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm", bufferType);
 
 
                 // The C modules are merged into the same InlineParams file that WriteParamFile
                 // just produced. The true flag differs from the earlier merges, so this step is
                 // ordered after the parameter file is written.
                 result &= MergerShLinkAdi(info.CModules,
-                    this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm", true, false, false, true);
+                    this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm", true, false, false, true);
 
-                output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".h");
-                linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm");
+                output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm");
 
                 if (this.ugy0ji4CNU.Count != 0)
                 {
-                    if(this.TDlABV7VdL.IsOldFWEnabled)
+                    if(this.rules.IsOldFWEnabled)
                     {
                         // The older framework gets one numbered inline-parameter file per index
                         // from 1 to the count inclusive, for example 3 gives InlineParamFile1,
@@ -355,25 +355,25 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         for (int i = 1; i < (this.ceB0eMdns8 + 1); i++)
                         {
                             result &= MergerShLinkAdi(null,
-                                this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".asm", true, false, false, true);
-                            output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".h");
-                            linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".asm");
+                                this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".asm", true, false, false, true);
+                            output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".h");
+                            linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".asm");
                         }
                     }
                     else
                     {
                         result &= MergerShLinkAdi(null,
-                            this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".asm", true, false, false, true);
-                        output.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".h");
-                        linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".asm");
+                            this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".asm", true, false, false, true);
+                        output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".h");
+                        linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".asm");
                     }
                 }
 
                 // These sources are passed to the link step but are not added to output, so the
                 // failure cleanup below never deletes them.
-                linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SS.h");
-                linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\SignalInformation_" + bufferType + ".C");
-                linkOutput.Add(this.TDlABV7VdL.BuildPath + @"\" + this.E4i0LvFPTH + @"\Sigmawizx_" + bufferType + ".C");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SS.h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SignalInformation_" + bufferType + ".C");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\Sigmawizx_" + bufferType + ".C");
 
             }
 
@@ -381,7 +381,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // is replaced with a new empty list. linkOutput keeps whatever was added.
             if (!result)
             {
-                if (this.TDlABV7VdL.IsGeneratedFilesToBeDeleted)
+                if (this.rules.IsGeneratedFilesToBeDeleted)
                 {
                     foreach (string obj in output)
                     {

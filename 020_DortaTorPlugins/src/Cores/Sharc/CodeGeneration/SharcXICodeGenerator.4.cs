@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // Without parentheses this reads as (IPA enabled and plain hash file missing) or
                 // (IPA enabled and structure hash file missing). Either missing file forces a
                 // fresh digest and a compile. It is evaluated only for non-.c sources.
-                isFileExist = (!TDlABV7VdL.IsIPADisabled) && (!File.Exists(sourceFileHashFilePath)) || (!TDlABV7VdL.IsIPADisabled) && (!File.Exists(sourceStructureFileHashFilePath));
+                isFileExist = (!rules.IsIPADisabled) && (!File.Exists(sourceFileHashFilePath)) || (!rules.IsIPADisabled) && (!File.Exists(sourceStructureFileHashFilePath));
             }
 
             // Compute hash of content
@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // When IPA is enabled the source is rewritten even if the digest matched, so the
                 // file on disk always reflects sourceLines. The compile below still depends only
                 // on the mismatch flag.
-                if (sourceFileHashMismatch || !TDlABV7VdL.IsIPADisabled)
+                if (sourceFileHashMismatch || !rules.IsIPADisabled)
                 {
                     try
                     {
@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             List<string> alOptions = new List<string>();
             
-            if (TDlABV7VdL.IsDebugModeEnabled)
+            if (rules.IsDebugModeEnabled)
             {
                 alOptions.Add("MULTIBUILD=1");
             }
@@ -152,17 +152,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             {
                 alOptions.Add("MULTIBUILD=1");
                 alOptions.Add("RELEASEBUILD=1");
-                if (!TDlABV7VdL.IsOldFWEnabled && !TDlABV7VdL.IsIPADisabled)
+                if (!rules.IsOldFWEnabled && !rules.IsIPADisabled)
                     alOptions.Add("_DO_HASH_VERIFICATION=1");
             }
             alOptions.Add("RM_DM0_CLEAR=1");
             alOptions.Add("ENABLE_ESIM=1");
-            if (!TDlABV7VdL.IsGeneratedFilesToBeDeleted)
+            if (!rules.IsGeneratedFilesToBeDeleted)
                 alOptions.Add("ENABLE_ISIM=1");
             
             if (sourceFileHashMismatch)
             {
-                DiffDXEManager.SetCCESPath(TDlABV7VdL.ActiveToolPath);
+                DiffDXEManager.SetCCESPath(rules.ActiveToolPath);
                 if (DiffDXEManager.CompileSourceFile(filePath, TargetProcessor, alOptions, out stdoutput, out stderroutput))
                 {
                     if (showMsgInGrid)
@@ -254,8 +254,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     }
                 }
 
-                compileroutput.Insert(0, "Toolchain : " + TDlABV7VdL.ActiveToolChain);
-                compileroutputfile.Insert(0, "Toolchain : " + TDlABV7VdL.ActiveToolChain);
+                compileroutput.Insert(0, "Toolchain : " + rules.ActiveToolChain);
+                compileroutputfile.Insert(0, "Toolchain : " + rules.ActiveToolChain);
             }
             // Temp sources are deleted even after a failed compile.
             if (isTempFile)
@@ -271,7 +271,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             #region Boot Code Compilation
 
-            if (TDlABV7VdL.IsGeneratedFilesToBeDeleted)
+            if (rules.IsGeneratedFilesToBeDeleted)
             {
                 GenerateFile();
             }
@@ -281,10 +281,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // The first link pass uses the default map, because buffer sizes are not known yet.
             // The second pass (isInIPA true) uses the map produced by AllocateMemory.
             if (isInIPA)
-                ssnMemMapBoot = il9AWqk9hs.GetSSnMemMap(TDlABV7VdL.CodeSectionBufferMap, aDataSectionList, aCodeSectionList);
+                ssnMemMapBoot = il9AWqk9hs.GetSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList);
             else
-                ssnMemMapBoot = il9AWqk9hs.GetDefaultSSnMemMap(TDlABV7VdL.CodeSectionBufferMap, aDataSectionList, aCodeSectionList, 
-                                                               BW70fMGbsQ, TDlABV7VdL.IsL3ControllerAbsent, KBP0chBlR9);
+                ssnMemMapBoot = il9AWqk9hs.GetDefaultSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList, 
+                                                               BW70fMGbsQ, rules.IsL3ControllerAbsent, KBP0chBlR9);
 
             // One extra slot is reserved for the Module_c_CM.obj path. When IOP0FDTlSt is empty,
             // the single slot stays an empty string unless that object is added.
@@ -310,12 +310,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
 
 
-            if (TDlABV7VdL.IsGeneratedFilesToBeDeleted)
+            if (rules.IsGeneratedFilesToBeDeleted)
             {
                 // With a non-empty IOP0FDTlSt this writes into the reserved last slot. With an
                 // empty list it overwrites slot 0. The object itself is written by GenerateFile
                 // above.
-                options[counter++] = TDlABV7VdL.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj";
+                options[counter++] = rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj";
             }
 
             string[] keys = new String[1];
@@ -347,7 +347,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
         private bool AllocateMemory(String compFile)
         {
-            int coreIndex = (int)TDlABV7VdL.CoreID;
+            int coreIndex = (int)rules.CoreID;
 
             uint intStackLen = 16;
             uint coeffBuffLen = 128;
@@ -366,9 +366,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     aCodeSectionList.Add("C_CODE_CLONE");
                 }
-                if (!TDlABV7VdL.CodeSectionBufferMap.Contains("C_CODE_CLONE"))
+                if (!rules.CodeSectionBufferMap.Contains("C_CODE_CLONE"))
                 {
-                    TDlABV7VdL.CodeSectionBufferMap.Add("C_CODE_CLONE", "C_CODE_SHORT");
+                    rules.CodeSectionBufferMap.Add("C_CODE_CLONE", "C_CODE_SHORT");
                 }
             }
             fnCodeLength = DiffDXEManager.GetCodeLength(compFile, "C_CODE_CLONE_DMDM_LONG");
@@ -379,9 +379,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     aCodeSectionList.Add("C_CODE_CLONE");
                 }
-                if (!TDlABV7VdL.CodeSectionBufferMap.Contains("C_CODE_CLONE"))
+                if (!rules.CodeSectionBufferMap.Contains("C_CODE_CLONE"))
                 {
-                    TDlABV7VdL.CodeSectionBufferMap.Add("C_CODE_CLONE", "C_CODE_LONG");
+                    rules.CodeSectionBufferMap.Add("C_CODE_CLONE", "C_CODE_LONG");
                 }
             }
 
@@ -404,20 +404,20 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             il9AWqk9hs.Set_SS_SIZE_BUFFER10(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (aBR07DQqkx + intStackLen));
 
             //Set Fixed Address mode and address accordingly
-            il9AWqk9hs.SetFixedAddressMode(TDlABV7VdL.IsFixedAddressModeEnabled);
+            il9AWqk9hs.SetFixedAddressMode(rules.IsFixedAddressModeEnabled);
             il9AWqk9hs.SetFixedParamAddress(hdE0l491BY);
             il9AWqk9hs.SetFixedParamBlock(DKt0C9Rwic);
 
             //Check if we need to B Buffer
-            if ((string)TDlABV7VdL.ParamSectionBufferMap["Parameter_Buffer"] == "Parameter_Buffer_B")
+            if ((string)rules.ParamSectionBufferMap["Parameter_Buffer"] == "Parameter_Buffer_B")
                 il9AWqk9hs.DoUseParamB = true;
             else
                 il9AWqk9hs.DoUseParamB = false;
 
-            bool result = il9AWqk9hs.AllocateMemory(TDlABV7VdL.InstanceID);
+            bool result = il9AWqk9hs.AllocateMemory(rules.InstanceID);
 
             // For dual core mode
-            if (TDlABV7VdL.IsDualCoreMode && TDlABV7VdL.CoreID == 2)
+            if (rules.IsDualCoreMode && rules.CoreID == 2)
             {
                 (il9AWqk9hs.SSnMemoryBuffers[10] as InstanceBuffer).Address = (AtKApTPy2Z.SSnMemoryBuffers[10] as InstanceBuffer).Address;
                 (il9AWqk9hs.SSnMemoryBuffers[10] as InstanceBuffer).Size = (AtKApTPy2Z.SSnMemoryBuffers[10] as InstanceBuffer).Size;
@@ -426,7 +426,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // In fixed-address mode a moved parameter base is reported as an error. The new
             // address and block are still stored for the next build, but result stays true.
-            if (result && TDlABV7VdL.IsFixedAddressModeEnabled && hdE0l491BY != il9AWqk9hs.GetParamMemoryAddress())
+            if (result && rules.IsFixedAddressModeEnabled && hdE0l491BY != il9AWqk9hs.GetParamMemoryAddress())
             {
                 // A stored address of 0 means none has been recorded yet, so the first allocated
                 // address is adopted without a message.
@@ -451,9 +451,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             bool result = true;
             // The image name gets a _1 or _2 suffix for cores 1 and 2. Any other CoreID gives a
             // plain .dxe name.
-            string dxeFilePath = TDlABV7VdL.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\CodeGenOutputs\" + GetDxeBaseName();
+            string dxeFilePath = rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\CodeGenOutputs\" + GetDxeBaseName();
 
-            switch (TDlABV7VdL.CoreID)
+            switch (rules.CoreID)
             {
                 case 1:
                     dxeFilePath += "_1.dxe";
@@ -466,7 +466,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     break;
             }
 
-            Path.GetFullPath(TDlABV7VdL.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Temp");
+            Path.GetFullPath(rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Temp");
 
             DiscoverSectionsForProject(gAH0xknfm8, ugy0ji4CNU);
             // Two-pass build: link once to measure section lengths, size and place buffers from
@@ -485,14 +485,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     result = ValidateCompileGriffinAlgoCode(dxeFilePath, alAlgorithmFileNames, true);
                     if (result)
                     {
-                        int coreIndex = (int)TDlABV7VdL.CoreID;
+                        int coreIndex = (int)rules.CoreID;
                         uint codeLength1 = DiffDXEManager.GetCodeLength(dxeFilePath, "C_CODE_SHORT");
                         uint codeLength2 = DiffDXEManager.GetCodeLength(dxeFilePath, "C_CODE_LONG");
                         uint paramLength = DiffDXEManager.GetParamLength(dxeFilePath, TargetProcessor, coreIndex);
 
-                        if (TDlABV7VdL.InstanceID == 0)
+                        if (rules.InstanceID == 0)
                         {
-                            if (TDlABV7VdL.IsDualCoreMode)
+                            if (rules.IsDualCoreMode)
                             {
                                 AddMessageToGrid("Dual core build.");
                                 AddMessageToGrid("Firmware file: " + Path.GetFullPath(tYF0Q03Plo));
@@ -505,16 +505,16 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                         // CoreID is 1-based while messages are 0-based. The subtraction is
                         // unsigned, so a CoreID of 0 wraps to uint.MaxValue.
-                        uint coreNumber = TDlABV7VdL.CoreID - 1;
+                        uint coreNumber = rules.CoreID - 1;
                         AddMessageToGrid("Core " + coreNumber.ToString(CultureInfo.CurrentCulture) + " built successfully.");
                         ReportMemoryUsage(alCompGenDxeMsg, ugy0ji4CNU, (int)codeLength1, (int)codeLength2, (int)paramLength);
-                        il9AWqk9hs.OutputMemoryDisplay((int)TDlABV7VdL.InstanceID);
+                        il9AWqk9hs.OutputMemoryDisplay((int)rules.InstanceID);
                     }
                 }
             }
 
             // Generated files are deleted whether or not the build succeeded.
-            if (TDlABV7VdL.IsGeneratedFilesToBeDeleted)
+            if (rules.IsGeneratedFilesToBeDeleted)
             {
                 foreach (object generatedFile in X9X0POyeob)
                 {
@@ -529,13 +529,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             // The embedded object is written only once. An existing file, even a stale one, is
             // kept.
-            if (!File.Exists(TDlABV7VdL.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj"))
+            if (!File.Exists(rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj"))
             {
                 CModuleLibrary cModuleLib = new CModuleLibrary();
 
                 byte[] data = cModuleLib.CModuleLib;
 				
-                FileStream fs = new FileStream(TDlABV7VdL.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj", FileMode.Create, FileAccess.Write);
+                FileStream fs = new FileStream(rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj", FileMode.Create, FileAccess.Write);
                 BinaryWriter writer = new BinaryWriter(fs);
 
                 writer.Write(data);
@@ -549,20 +549,20 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         private void AddParamAndStateSections()
         {
             //added sections to accomodate new State buffers
-            if (!TDlABV7VdL.StateSectionBufferMap.Contains("State_Buffer"))
+            if (!rules.StateSectionBufferMap.Contains("State_Buffer"))
             {
                 // All three state names map to State_Buffer_A. They are added together, guarded
                 // only by State_Buffer, so if either 64 name already exists without State_Buffer,
                 // Add throws.
-                TDlABV7VdL.StateSectionBufferMap.Add("State_Buffer", "State_Buffer_A");
-                TDlABV7VdL.StateSectionBufferMap.Add("State_Buffer_A_64", "State_Buffer_A");
-                TDlABV7VdL.StateSectionBufferMap.Add("State_Buffer_B_64", "State_Buffer_A");
+                rules.StateSectionBufferMap.Add("State_Buffer", "State_Buffer_A");
+                rules.StateSectionBufferMap.Add("State_Buffer_A_64", "State_Buffer_A");
+                rules.StateSectionBufferMap.Add("State_Buffer_B_64", "State_Buffer_A");
             }
                         
             //added sections to accomodate new Param buffers
-            if (!TDlABV7VdL.ParamSectionBufferMap.Contains("Parameter_Buffer"))
+            if (!rules.ParamSectionBufferMap.Contains("Parameter_Buffer"))
             {
-                TDlABV7VdL.ParamSectionBufferMap.Add("Parameter_Buffer", "Parameter_Buffer_A");
+                rules.ParamSectionBufferMap.Add("Parameter_Buffer", "Parameter_Buffer_A");
             }
         }
 

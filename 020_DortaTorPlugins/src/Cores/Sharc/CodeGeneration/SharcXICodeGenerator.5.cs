@@ -16,11 +16,6 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
     public partial class SharcXICodeGenerator
 	{		
 		/// <summary>
-		/// Read for the core selection and dual-core mode, for the state section buffer map and for
-		/// the build path and schematic names.
-		/// </summary>
-		private readonly Config config;
-		/// <summary>
 		/// When set, the scratch, feedback and common memory totals follow the smaller runtime
 		/// formula, and the object file is searched for the byte-address conversion symbols.
 		/// </summary>
@@ -45,29 +40,6 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 		private string passedSharcRootDir;
         Dictionary<string, uint[]> rmmInfo = new Dictionary<string, uint[]>();
 
-        /// <summary>
-        /// Gets the size of offset io.
-        /// Offset &amp; IO  Size : 1 (Size = 1)
-        /// </summary>
-        /// <value>The size of offset io.</value>
-        public int SizeOffsetIO
-        {
-            // This value goes into the common 32-bit data memory total when runtimeC is off.
-            get
-            {
-                return 1;
-            }
-        }
-        /// <summary>
-        /// Gets or sets the target processor.
-        /// </summary>
-        /// <value>The target processor.</value>
-        public string TargetProcessor { get; set; }
-        /// <summary>
-        /// Maps a module's Text to the name of its state section. Modules with no entry use
-        /// "DefaultInternalState".
-        /// </summary>
-        protected Hashtable htStateAlgSectionMap;
 
         #region GetExternalObjList + MD5 Validation Methods
         /// <summary>
@@ -258,17 +230,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // In dual-core mode, core 1 keeps modules with CoreID 0 and core 2 keeps modules
                 // with CoreID 1. Block-output modules are kept on both cores. Any other CoreID
                 // value keeps every module.
-                switch (config.CoreID)
+                switch (rules.CoreID)
                 {
                     case 1:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 0 && (!(alg as GriffinAlgorithm).BlkOutAlg))
                                 continue;
                         }
                         break;
                     case 2:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 1 && (!(alg as GriffinAlgorithm).BlkOutAlg))
                                 continue;
@@ -298,18 +270,18 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     {
                             sizeState32MemSize += (alg as GriffinAlgorithm).SizeState32Mem;
                     }
-                    else if ((string)config.StateSectionBufferMap[secName] == "L0_B_CACHE")
+                    else if ((string)rules.StateSectionBufferMap[secName] == "L0_B_CACHE")
                     {
                         sizeState32MemSize += (alg as GriffinAlgorithm).SizeState32Mem;
                     }
-                    else if ((string)config.StateSectionBufferMap[secName] == "L1_CACHE")
+                    else if ((string)rules.StateSectionBufferMap[secName] == "L1_CACHE")
                     {
 						// The module's 32-bit state size is charged to the B bank here, not its
 						// SizeState32BMem. A section that maps to none of these three buffers adds
 						// no 32-bit state at all.
 						sizeState32BMemSize += (alg as GriffinAlgorithm).SizeState32Mem;
                     }
-                    else if ((string)config.StateSectionBufferMap[secName] == "L2_CACHE")
+                    else if ((string)rules.StateSectionBufferMap[secName] == "L2_CACHE")
                     {
 						sizeState32CMemSize += (alg as GriffinAlgorithm).SizeState32Mem;
                     }
@@ -370,17 +342,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             bool bOutputExists = false;
             foreach (GriffinAlgorithm alg in algs)
             {
-                switch (config.CoreID)
+                switch (rules.CoreID)
                 {
                     case 1:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 0 && (!(alg as GriffinAlgorithm).BlkOutAlg))
                                 continue;
                         }
                         break;
                     case 2:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 1 && (!(alg as GriffinAlgorithm).BlkOutAlg))
                                 continue;
@@ -417,17 +389,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     }
                 }
 
-                switch (config.CoreID)
+                switch (rules.CoreID)
                 {
                     case 1:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 0 && (!(alg as GriffinAlgorithm).BlkOutAlg))
                                 continue;
                         }
                         break;
                     case 2:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 1 && (!(alg as GriffinAlgorithm).BlkOutAlg))
                                 continue;
@@ -445,17 +417,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // This filter has no block-output exception, unlike the loops above.
             foreach (GriffinAlgorithm alg in algs)
             {
-                switch (config.CoreID)
+                switch (rules.CoreID)
                 {
                     case 1:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 0)
                                 continue;
                         }
                         break;
                     case 2:
-                        if (config.IsDualCoreMode)
+                        if (rules.IsDualCoreMode)
                         {
                             if ((alg as GriffinAlgorithm).CoreID != 1)
                                 continue;
@@ -521,10 +493,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 (int)sizeState32BMemSize * 4,
                 (int)sizeState32CMemSize * 4,
                 symtranAlgSize * 2));
-            string schematicName = config.SchematicName;
+            string schematicName = rules.SchematicName;
             // On the second core of a dual-core design, the report is named with a "_Core2" suffix
             // so it is kept apart from core 1's report.
-            if (config.CoreID == 2 && config.IsDualCoreMode)
+            if (rules.CoreID == 2 && rules.IsDualCoreMode)
             {
                 schematicName = schematicName + "_Core2";
             }
@@ -563,7 +535,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         private bool getSourceFileName(GriffinAlgorithm algo, ref string sourceFileName)
         {
             bool ret = false;
-            string sourceFilePath = config.BuildPath + "\\" + this.passedSharcRootDir + "\\"
+            string sourceFilePath = rules.BuildPath + "\\" + this.passedSharcRootDir + "\\"
                        + algo.sEntryPoint + ".c";
             // The path is recorded before the file is written, so it is tracked even if a later
             // step fails.
@@ -672,7 +644,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     ret = true;
                     break;
                 }
-                string headerFilePath = config.BuildPath + "\\" + this.passedSharcRootDir + "\\"
+                string headerFilePath = rules.BuildPath + "\\" + this.passedSharcRootDir + "\\"
                     + fileName;
                 this.allSourceFileNames.Add(headerFilePath);
                 try
@@ -724,7 +696,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 if (ModuleFile.IsDesignerModule)
                     path = Path.GetDirectoryName(ModuleFile.GetType().Assembly.Location);
                 else if (ModuleFile.IDiffDXEExt)
-                    path = System.IO.Directory.GetParent(this.config.WorkingSchematicName).FullName;
+                    path = System.IO.Directory.GetParent(this.rules.WorkingSchematicName).FullName;
                 foreach (string lib in ModuleFile.aRefDLBs)
                 {
                     string req_lib_name = Path.GetFullPath(Path.Combine(path, lib));
@@ -780,7 +752,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             compErr = true;
                             break;
                         }                
-                        string libName = config.BuildPath + "\\" + this.passedSharcRootDir + "\\"
+                        string libName = rules.BuildPath + "\\" + this.passedSharcRootDir + "\\"
                                 + ModuleFile.sEntryPoint + "_ext_lib_" + (count++).ToString(CultureInfo.CurrentCulture) + ".elf";
                         try
                         {

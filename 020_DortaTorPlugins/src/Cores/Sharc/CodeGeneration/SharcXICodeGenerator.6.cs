@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     if (!string.IsNullOrEmpty(curTargetProcessor))
                     {
-                        string codeGeneratorProcessorName = TDlABV7VdL.ProcessorName;
+                        string codeGeneratorProcessorName = rules.ProcessorName;
                         string stringArray = codeGeneratorProcessorName.Substring(0, (codeGeneratorProcessorName.Length - 1));
                         // The file's processor replaces the recorded one before the family flags
                         // are set, so later files are compared against this value.

@@ -550,11 +550,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // appends to them.
             foreach (GriffinAlgorithm gAlg in algorithmarray)
             {
-                if (gAlg.ProcessingType == EProcessingType.ePT_GeneralPurpose)
+                if (gAlg.ProcessingType == EProcessingType.Block)
                 {
                     this.generalModuleList.Add(gAlg);
                 }
-                else if (gAlg.ProcessingType == EProcessingType.ePT_Accelerator)
+                else if (gAlg.ProcessingType == EProcessingType.Block)
                 {
                     this.accelModuleList.Add(gAlg);
                 }
@@ -706,7 +706,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             var dataResult = new DataResult
             {
                 Name = "SMAP",
-                Mode = EPackageMode.SIGMASTUDIO_RPC_REQUEST_SET,
+                Mode = EPackageMode.Custom,
                 PacketSender = this.rules.SchematicName
             };
             dataResult.Data.Add((byte)0x00);
@@ -716,8 +716,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             var cregData = new DataResult
             {
-                Mode = EPackageMode.SIGMASTUDIO_BLOCK_WRITE,
-                PayloadType = EPayloadType.RAN_BLOCK,
+                Mode = EPackageMode.Safeload,
+                PayloadType = EPayloadType.Data,
                 RegisterByteLength = 4,
                 Name = this.rules.CoreID == 1 ? SigmaRegC0 : SigmaRegC1,
                 Address = 0x00000000U,
@@ -748,7 +748,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 var InstanceData = new DataResult
                 {
                     Name = "SMAP",
-                    Mode = EPackageMode.SIGMASTUDIO_RPC_REQUEST_SET,
+                    Mode = EPackageMode.Custom,
                     PacketSender = this.rules.SchematicName
                 };
 

@@ -17,7 +17,8 @@ namespace DortaTor.Plugins.Cores.Sharc.TypeDefinitions
             I2S = 0,
             TDM4 = 1,
             TDM8 = 2,
-            TDM16 = 3
+            TDM16 = 3,
+            AUTO = 4
         }
 
         private int m_SportNumber;

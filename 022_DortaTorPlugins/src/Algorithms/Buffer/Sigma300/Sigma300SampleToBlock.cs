@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.Buffer.Sigma300
     {
         /// <summary>
         /// Gets the processing type of this plugin </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.Schematic; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         /// <summary>
         /// Gets the name of this plugin </summary>

@@ -1,4 +1,3 @@
-using ADAU145XCompiler;
 using System.Collections;
 
 namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines

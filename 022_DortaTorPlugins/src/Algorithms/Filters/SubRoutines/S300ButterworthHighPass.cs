@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using ADAU145XCompiler;
 
 namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
 {

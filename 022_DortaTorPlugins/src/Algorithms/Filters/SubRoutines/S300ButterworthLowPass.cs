@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DortaTor.Plugins.TypeDefinitions.BaseConstructs;
 
 namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
 {

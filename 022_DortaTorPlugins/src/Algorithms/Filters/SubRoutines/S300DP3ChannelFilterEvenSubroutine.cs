@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using DortaTor.ADAU145XCompiler.DataTypes;
 using DortaTor.Plugins;
-using DortaTor.Plugins.DataTypes;
-using DortaTor.Plugins.Emitters;
 
 namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
 {

@@ -5,7 +5,6 @@ using DortaTor.Plugins.Algorithms;
 
 
 using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
-using DortaTor.Plugins.Algorithms.TypeDefinitions;
 
 
 

@@ -3,15 +3,13 @@ namespace DortaTor.Plugins.Algorithms.IO.SubRoutines
     using System.Collections;
     using System;
 
-    using DortaTor.ConverterModel.IO.Transport;
-    using DortaTor.SystemDesigner.Common;
 
     #region Subroutine for Setting up Master Control Port and Common Init
     /// <summary>
     /// Emits the soft-port setup routines as assembly text, one string per line, with the
     /// SPI/serial choice fixed when the text is built.
     /// </summary>
-    public class S300MasterControlPortCommonInitSub : ISubroutine
+    public class S300MasterControlPortCommonInitSub
     {
         #region Constructor
         /// <summary>
@@ -573,8 +571,6 @@ namespace DortaTor.Plugins.Algorithms.IO.SubRoutines
     using System.Collections;
     using System;
 
-    using DortaTor.ConverterModel.IO.Transport;
-    using DortaTor.SystemDesigner.Common;
 
     #region Sub for master control port writes
     /// <summary>
@@ -582,7 +578,7 @@ namespace DortaTor.Plugins.Algorithms.IO.SubRoutines
     /// SPIHD_CTR. It uses the same static-list rule as the setup routine, so a new instance
     /// rewrites the shared code.
     /// </summary>
-    public class S300MasterCtrlWriteISRSub : ISubroutine
+    public class S300MasterCtrlWriteISRSub
     {
         #region Constructor
         /// <summary>

@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.IO.SubRoutines
 
             mspi_mode = 1;
 
-            minterface_writemode = EInterfaceWriteMode.INTERFACEBURST;
+            minterface_writemode = EInterfaceWriteMode.ValueChange;
 
             // Default SPI opcodes are read 0x03, chip erase 0xC7 and write enable 0x06; the write
             // instruction is left at zero.

@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
         #endregion
 
         #region Constructors
-        public S300ControlPortSlaveBootSubroutine(double Fs, ControlPortProperites properties, List<DortaTor.TypeDefinitions.Package.SequenceEntry> downloadData, int instcount, bool bCompatible, string cellLabel)
+        public S300ControlPortSlaveBootSubroutine(double Fs, ControlPortProperites properties, List<SequenceEntry> downloadData, int instcount, bool bCompatible, string cellLabel)
         {
             // Clearing first keeps lines from an earlier instance out of this routine, since the
             // list is shared.
@@ -231,8 +231,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 // the table if they carry bytes.
                 switch (entry.Mode)
                 {
-                    case DortaTor.TypeDefinitions.Package.EPackageMode.Write:
-                    case DortaTor.TypeDefinitions.Package.EPackageMode.SFRWrite:    // write to an SFR/SPORT register or a chip memory location (note, not I/O memory)
+                    case DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite:
+                    case DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite:    // write to an SFR/SPORT register or a chip memory location (note, not I/O memory)
                         // For writes, the declared byte count must equal the parsed hex length in
                         // bytes. If it doesn't, the whole table is replaced by the placeholder.
                         if (numBytes != (entryData.Length / 2)) bOutOfBounds = true;

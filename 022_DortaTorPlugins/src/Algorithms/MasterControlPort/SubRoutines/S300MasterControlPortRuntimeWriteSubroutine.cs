@@ -122,7 +122,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 uint t_address = entry.Address;
 
                 switch (entry.Mode) {
-                    case EPackageMode.DATA_WITH_ADDRESS: // Data                                
+                    case EPackageMode.MemWrite: // Data                                
                         // The declared byte count must match the hex length, otherwise the loop
                         // stops and both tables become "0x0".
                         if (entry.NoOfDataBytes == (str_t.Length / 2)) {}
@@ -130,14 +130,14 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                             dataMismatch = true;
                         }
                         break;
-                    case EPackageMode.DATA_WITHOUT_ADDRESS:
+                    case EPackageMode.NonModulo:
                         flags = 1;
                         break;
 
                     // For a STOP entry the data string holds the value that goes into the address
                     // word, capped at 16 bits. It also switches on the range block emitted further
                     // down.
-                    case EPackageMode.STOP:
+                    case EPackageMode.Delay:
                         // An empty or non-hex string throws here, and Convert.ToUInt32 also throws
                         // if the value is wider than 32 bits.
                         t_address = Convert.ToUInt32(str_t, 16);

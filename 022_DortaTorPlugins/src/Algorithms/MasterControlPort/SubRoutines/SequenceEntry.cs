@@ -1,6 +1,4 @@
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.Device;
-using DortaTor.TypeDefinitions.Framework;
 using DortaTor.TypeDefinitions.Package;
 using System;
 using System.Collections;
@@ -237,7 +235,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                     {
                         if (modeString == Resources.EntryModewrite)
                         {
-                            Mode = EPackageMode.Write;
+                            Mode = EPackageMode.MemWrite;
                         }
                         else if (modeString == Resources.EntryModethreeByteBurst)
                         {
@@ -362,7 +360,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 // The field is set before ModeString so that the ModeString setter's mapping
                 // reproduces the same mode and changes nothing.
                 mode = value;
-                if (mode == EPackageMode.Write)
+                if (mode == EPackageMode.MemWrite)
                 {
                     this.ModeString = Resources.EntryModewrite;
                 }

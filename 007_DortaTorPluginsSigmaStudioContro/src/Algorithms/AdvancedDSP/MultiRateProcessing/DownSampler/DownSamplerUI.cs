@@ -2,7 +2,6 @@ using DortaTor.Plugins.SigmaStudioControls.Algorithms.DownSamplerInternals;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using Log;
 using System;
 using System.ComponentModel;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Shapes;
-using DortaTor.Plugins.SigmaStudioControls.Properties;
 using DortaTor.Plugins.SigmaStudioControls.Resources;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;

@@ -118,9 +118,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ReadBa
                 {
                     Name = Properties.Resources.PropNameRead,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.BOOL,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = minimized.ViewModel.Read_Enable,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyUsage = EPropertyUsage.Tune
                 });
             }
             else if (e.PropertyName == Properties.Resources.PropNameIsDouble)
@@ -129,9 +129,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ReadBa
                 {
                     Name = Properties.Resources.PropNameDisp,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.BOOL,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = minimized.ViewModel.Is_double,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyUsage = EPropertyUsage.Tune
                 });
             }
             else if (e.PropertyName == Properties.Resources.PropNameFormatX)
@@ -140,9 +140,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ReadBa
                 {
                     Name = Properties.Resources.PropNameFormatX,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.BOOL,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = minimized.ViewModel.FormatX,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyUsage = EPropertyUsage.Tune
                 });
             }
             else if (e.PropertyName == Properties.Resources.PropNameFormatY)
@@ -151,9 +151,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ReadBa
                 {
                     Name = Properties.Resources.PropNameFormatY,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.BOOL,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
                     Value = minimized.ViewModel.FormatY,
-                    PropertyUsage = EPropertyUsage.Parameter
+                    PropertyUsage = EPropertyUsage.Tune
                 });
             }
             // Raised for every notification, including read requests and unmatched names, in which

@@ -119,8 +119,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
                 Name = "NumChannels",
                 Value = vm.NumChannels,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Algorithm,
-                UpdateDirection = EPropertyUpdateDirection.ToBackend
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(info);

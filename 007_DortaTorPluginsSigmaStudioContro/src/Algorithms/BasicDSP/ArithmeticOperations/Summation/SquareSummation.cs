@@ -131,8 +131,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
                 Name = "NumChannels",
                 Value = propertyChangedObject.NumChannels,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.ProcessReload,
-                UpdateDirection = EPropertyUpdateDirection.AcceptPropertyValue
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             NotifyPropertyChanged(args);
         }

@@ -106,8 +106,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
                 Name = "channels",
                 Value = vm.NumChannels,
                 OwnerUid = this.Uid,
-                PropertyType = PluginPropertyType.Int,
-                UpdateDirection = PropertyUpdateDirection.TowardController
+                PropertyType = PluginPropertyType.PluginSpecific,
+                UpdateDirection = PropertyUpdateDirection.HierarchyUp
             });
             NotifyPropertyChanged(childEventParent);
         }

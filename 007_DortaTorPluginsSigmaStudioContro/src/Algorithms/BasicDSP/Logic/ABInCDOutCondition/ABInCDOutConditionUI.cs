@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInCDO
                     Name = StateValue,
                     Value = Convert.ToInt32(_minimized.ViewModel.StateValue),
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.UserParameter,
+                    PropertyUsage = EPropertyUsage.Tune,
                 });
             }
 

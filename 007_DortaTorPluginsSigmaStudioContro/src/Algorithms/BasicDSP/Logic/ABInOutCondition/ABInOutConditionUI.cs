@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInOut
                     Name = StateValue,
                     Value = Convert.ToInt32(_minimized.ViewModel.StateValue),
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.UserParameter,
+                    PropertyUsage = EPropertyUsage.Tune,
                 });
             }
 

@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LevelDetectorsAndLookU
                             Name = toBeUpdated.Name,
                             Value = toBeUpdated.Value,
                             OwnerUid = toBeUpdated.OwnerUid,
-                            PropertyUsage = EPropertyUsage.PluginInternalProperty
+                            PropertyUsage = EPropertyUsage.None
                         };
 
                         pluginChangedArgs.UpdatedProperties.Add(newTableProperty);

@@ -1,7 +1,6 @@
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Interfaces;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.DalnoVik;
 using System;
 using System.ComponentModel;

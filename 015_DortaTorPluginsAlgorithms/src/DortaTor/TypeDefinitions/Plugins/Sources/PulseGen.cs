@@ -45,7 +45,7 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
             // The four control parameters take offsets 0 to 3 in the order Stop, Period, Timeout,
             // Start. Keep these offsets distinct so that no two values share a slot.
             parameterStop.Offset = 0;
-            parameterStop.Mode = EPackageMode.Dynamic;
+            parameterStop.Mode = EPackageMode.MemWrite;
             parameterStop.Group = ParameterHelper.ControlParamGroupName;
 
 
@@ -55,7 +55,7 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
             // that name.
             var @param = _moduleParameters.Single(t => t.Name == "Period") as NumericParameter;
             @param.Offset = 1;
-            @param.Mode = EPackageMode.Dynamic;
+            @param.Mode = EPackageMode.MemWrite;
             @param.Group = ParameterHelper.ControlParamGroupName;
 
 
@@ -63,7 +63,7 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
             AddNumericModuleParam("Timeout (sec)", 0);
             var paramTimeout = _moduleParameters.Single(t => t.Name == "Timeout (sec)") as NumericParameter;
             paramTimeout.Offset = 2;
-            paramTimeout.Mode = EPackageMode.Dynamic;
+            paramTimeout.Mode = EPackageMode.MemWrite;
             paramTimeout.Group = ParameterHelper.ControlParamGroupName;
 
 
@@ -71,7 +71,7 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
             AddNumericModuleParam("Start", 1);
             var parameterStart = _moduleParameters.Single(t => t.Name == "Start") as NumericParameter;
             parameterStart.Offset = 3;
-            parameterStart.Mode = EPackageMode.Dynamic;
+            parameterStart.Mode = EPackageMode.MemWrite;
             parameterStart.Group = ParameterHelper.ControlParamGroupName;
 
             // The single output pin sits on the right edge at half height.
@@ -81,13 +81,13 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
             {
                 Name = "Out",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Single,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1, 0.5),
                 ChannelName = PluginHelper.RegisterName(new DortaTor.Plugins.Channels.AudioChannel()),
-                Type = typeof(IChannel)
+                type = typeof(IChannel)
             });
 
             // Pins are configured before the plugin properties, so the pin set already exists when
@@ -128,7 +128,7 @@ namespace DortaTor.TypeDefinitions.Plugins.Sources
 
         public override string ComputeReference => @"pulse.exe";
 
-        public override EShapeCategory ShapeCategory => EShapeCategory.Rectangle;
+        public override EShapeCategory ShapeCategory => EShapeCategory.Processing;
 
         public override string Caption => "Pulse Generator";
 

@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
         /// CCode tells the tool to take this block's code from CSource rather than from an assembly
         /// listing.
         /// </summary>
-        public new EAlgorithmSource SourceType => EAlgorithmSource.CCode;
+        public new EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public new ICollection<string> Properties => new Collection<string>();
 
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
         /// Samples are 32-bit floating point, which is why every memory size here is counted in
         /// 32-bit words.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.FloatingPoint_32Bit;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// This name and the version below identify the block; changing either can stop saved

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Algorithms.Base.Algorithm;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections;
@@ -30,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
 		{
 			get
 			{
-				return EProcessingType.Float;
+				return EProcessingType.Block;
 			}
 
 		}

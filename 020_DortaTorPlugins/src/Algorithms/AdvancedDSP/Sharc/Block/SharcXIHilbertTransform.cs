@@ -98,11 +98,11 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
         /// <summary>
         /// CCode, so the tool uses the CSource text even though it is built from AsmCode.
         /// </summary>
-        public new EAlgorithmSource SourceType => EAlgorithmSource.CCode;
+        public new EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public new ICollection<string> Properties => new Collection<string>();
 
-        public override EProcessingType ProcessingType => EProcessingType.FloatingPoint_32Bit;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Name and version identify the block to the tool; keep them stable for saved designs.

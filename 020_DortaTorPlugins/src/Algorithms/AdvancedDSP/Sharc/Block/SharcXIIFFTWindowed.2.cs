@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
         /// Marks this block as built by the designer, not from generated C code like the other two
         /// blocks.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Designer;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// A new empty collection on every read; no designer properties are exposed.

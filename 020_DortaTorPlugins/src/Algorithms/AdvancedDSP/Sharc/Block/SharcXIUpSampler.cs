@@ -1,8 +1,6 @@
 namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
 {
-    using Common.Properties;
     using MultiRateProcessing;
-    using SigmaCodeGen.Utilities.TypeConversion;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -277,7 +275,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
             get
             {
                 // Reports the block's source type as Sigma48, whatever the Factor or FS.
-                return EAlgorithmSource.Sigma48;
+                return EAlgorithmSource.InternalC;
             }
         }
 

@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         public EAlgorithmSource SourceType
         {
             // Marks the block as user-supplied rather than part of a built-in library.
-            get { return EAlgorithmSource.User; }
+            get { return EAlgorithmSource.ExternalC; }
         }
 
         public ICollection<string> Properties

@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Legacy;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Each read returns a new empty collection, so anything added by a caller is lost.
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             }
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.Time;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The backslashes are escaped C# string characters, giving a single-backslash relative

@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.DortaTor;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Each read returns a new empty collection, so anything a caller adds is lost on the next
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// </summary>
         string ISharc46xAlgorithm.Code => StringReplace(true, string.Empty);
 
-        public override EProcessingType ProcessingType => EProcessingType.NonLoop;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string ComputeReference => "AB-IN-OUT-CONDITION";
 

@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Macro; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>

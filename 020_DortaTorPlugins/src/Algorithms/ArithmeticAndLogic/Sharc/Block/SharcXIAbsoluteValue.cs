@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Macro; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties

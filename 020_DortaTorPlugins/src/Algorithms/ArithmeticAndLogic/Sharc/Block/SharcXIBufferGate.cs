@@ -222,7 +222,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             {
                 // Both blocks report a C source type, which is why each exposes CSource alongside
                 // the assembly text.
-                return EAlgorithmSource.CSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             {
                 // Reported as fixed processing, though the base summary says cluster code
                 // generation ignores this value.
-                return EProcessingType.Fixed;
+                return EProcessingType.Block;
             }
         }
 
@@ -527,7 +527,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.CSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -559,7 +559,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EProcessingType.Fixed;
+                return EProcessingType.Block;
             }
         }
 

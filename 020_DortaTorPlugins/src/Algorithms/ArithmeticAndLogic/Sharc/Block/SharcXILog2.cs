@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         public long SizeTableMem { get { return 0; } }
         public long SizeState32BMem { get { return 0; } }
         public long SizeState32CMem { get { return 0; } }
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Code; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
         public ICollection<string> Properties { get { return new Collection<string>(); } }
         /// <summary>
         /// The 46x variant uses unprefixed routine names and adds one nop after each call block.

@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.SPORT;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Double; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

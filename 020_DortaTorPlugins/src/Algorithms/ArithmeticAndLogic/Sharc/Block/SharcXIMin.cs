@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
     {
         get
         {
-            return EAlgorithmSource.SPORT;
+            return EAlgorithmSource.InternalC;
         }
     }
 
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
     public override EProcessingType ProcessingType
     {
-      get { return EProcessingType.Double; }
+      get { return EProcessingType.Block; }
     }
 
     /// <summary>

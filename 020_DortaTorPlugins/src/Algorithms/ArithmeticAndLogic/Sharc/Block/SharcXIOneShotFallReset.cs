@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Kernel;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EProcessingType.SampleByCase;
+                return EProcessingType.Sample;
             }
         }
 

@@ -215,7 +215,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Kernel;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -251,7 +251,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EProcessingType.SampleByCase;
+                return EProcessingType.Sample;
             }
         }
 

@@ -231,7 +231,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Native_C;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -274,7 +274,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EProcessingType.FrameProcessing;
+                return EProcessingType.Block;
             }
         }
 

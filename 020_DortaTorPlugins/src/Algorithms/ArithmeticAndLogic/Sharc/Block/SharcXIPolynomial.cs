@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Native_C;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EProcessingType.FrameProcessing;
+                return EProcessingType.Block;
             }
         }
 

@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// <summary>
         /// Gets the source type for the plugin
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Code;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the additional properties for processing the algorithm core
@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.SingleChannel; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
         public long SizeState32CMem { get { return 0; } }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Custom; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.ExternalC; } }
 
         public ICollection<string> Properties { get { return new Collection<string>(); } }
 
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             var t = new StringBuilder();
             for (var x = 0; x < _pinDefinitions.Count; x++)
             {
-                if (_pinDefinitions[x].IsTarget && _pinDefinitions[x].DataType == EDataType.Sigma)
+                if (_pinDefinitions[x].IsTarget && _pinDefinitions[x].DataType == EDataType.Control)
                 {
                     t.AppendLine(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(40126));
                     // Pin index x goes into this part and x + 1 into the next, so for pin 2 these

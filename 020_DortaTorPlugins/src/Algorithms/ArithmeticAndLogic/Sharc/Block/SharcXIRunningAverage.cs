@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Code;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.TimeDomain; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

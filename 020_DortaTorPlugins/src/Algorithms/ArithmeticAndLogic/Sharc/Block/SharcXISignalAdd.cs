@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Code;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.TimeDomain; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -92,8 +92,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get { return 0; }
         }
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.AudioWeaver; } }
-        public override EProcessingType ProcessingType { get { return EProcessingType.Time; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
         public override string Name { get { return Protected.String262_230; } }
         public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
         public ICollection<string> Properties { get { return new Collection<string>(); } }

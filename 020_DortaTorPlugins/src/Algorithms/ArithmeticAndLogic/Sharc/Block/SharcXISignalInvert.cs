@@ -63,10 +63,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             0L;
 
         public EAlgorithmSource SourceType =>
-            EAlgorithmSource.AudioWeaver;
+            EAlgorithmSource.InternalC;
 
         public override EProcessingType ProcessingType =>
-            EProcessingType.Time;
+            EProcessingType.Block;
 
         public override string Name =>
             Protected.String262_83;

@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// Where this algorithm comes from?
         /// </summary>
         /// <value></value>
-        public EAlgorithmSource SourceType => EAlgorithmSource.SigmastudioXI;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets a list of <see cref="string"/> of properties for this algorithm.
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// Gets the block type of the algorithm
         /// </summary>
         /// <value></value>
-        public override EProcessingType ProcessingType => EProcessingType.Control;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name

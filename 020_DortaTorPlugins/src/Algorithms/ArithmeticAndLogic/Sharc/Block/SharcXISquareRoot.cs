@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             {
                 // Block processing: the generated loop walks a whole block per call rather than
                 // one sample.
-                return EProcessingType.EBlockProcessing;
+                return EProcessingType.Block;
             }
         }
         /// <summary>
@@ -233,7 +233,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             {
                 // Reported as C source, which pairs this block with the CSource text rather than
                 // hand-written assembly.
-                return EAlgorithmSource.ECSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 

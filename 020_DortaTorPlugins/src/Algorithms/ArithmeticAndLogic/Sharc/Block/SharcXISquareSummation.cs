@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EProcessingType.EBlockProcessing;
+                return EProcessingType.Block;
             }
         }
         /// <summary>
@@ -215,7 +215,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.ECSource;
+                return EAlgorithmSource.InternalC;
             }
         }
         /// <summary>

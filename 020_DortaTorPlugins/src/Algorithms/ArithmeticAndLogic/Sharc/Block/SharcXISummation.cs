@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             get
             {
                 // Marks this block as a built-in template rather than a user-defined one.
-                return EAlgorithmSource.SigmaStudio;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -225,7 +225,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             get
             {
                 // The processing type is fixed and does not depend on the block or pin settings.
-                return EProcessingType.Efficient;
+                return EProcessingType.Block;
             }
         }
 

@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.ASM;
+                return EAlgorithmSource.InternalC;
             }
         }
 

@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             get { return 0; }
         }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Site; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         public ICollection<string> Properties { get { return new Collection<string>(); } }
 

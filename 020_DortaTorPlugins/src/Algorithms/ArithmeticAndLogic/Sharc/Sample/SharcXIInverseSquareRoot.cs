@@ -4,7 +4,6 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
     using System.Text;
     using System.Collections.ObjectModel;
     using System.Collections.Generic;
-    using TypeDefinitions.Plugins.PluginsAssembly;
     using TypeDefinitions.Plugins;
 
     /// <summary>Sharc XI Inverse Square Root algorithm.</summary>
@@ -53,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         public long SizeState32CMem => 0;
 
         /// <summary>Gets the algorithm source.</summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Block;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>Gets the initial property Ids of the algorithms.</summary>
         public ICollection<string> Properties => new Collection<string>();
@@ -62,7 +61,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         string ISharc46xAlgorithm.Code { get => this.GetCodeSharc(); }
 
         /// <summary>Gets the processing type of this algorithm.</summary>
-        public override EProcessingType ProcessingType => EProcessingType.AudioBlock;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>Gets the name of the algorithm.</summary>
         public override string Name => ("Inverse Square Root");

@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Algorithm; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.LowLevelCode; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

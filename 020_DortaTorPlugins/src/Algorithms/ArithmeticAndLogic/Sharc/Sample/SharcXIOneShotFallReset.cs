@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Algorithm; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.LowLevelCode; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>
@@ -152,14 +152,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                 // A discrete target pin contributes only a bare label line, pins.<Uid>_<Name>_In,
                 // with no instructions.
                 if (_pinDefinitions[i].IsTarget && 
-                    _pinDefinitions[i].DataType == EDataType.Discrete)
+                    _pinDefinitions[i].DataType == EDataType.Logic)
                 {
                     builder.AppendLine("\t" + "pins." + Uid + "_" +  _pinDefinitions[i].Name + "_In");
                 }
                 // Kept as a separate if rather than else-if. A pin has one DataType, so at most
                 // one branch matches per pin.
                 if (_pinDefinitions[i].IsTarget &&
-                _pinDefinitions[i].DataType == EDataType.Binary)
+                _pinDefinitions[i].DataType == EDataType.Logic)
                 {
                 // Need to do unique labels for each block throughout design.
                     builder.AppendLine("\t" + "// In = pins." + Uid + "_" +_pinDefinitions[i].Name + "_In");

@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Algorithm; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.LowLevelCode; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>
@@ -150,14 +150,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             {
                 // A discrete target pin emits only its label line.
                 if (_pinDefinitions[i].IsTarget && 
-                _pinDefinitions[i].DataType == EDataType.Discrete)
+                _pinDefinitions[i].DataType == EDataType.Logic)
                 {
                     builder.AppendLine("\t" + "pins." + Uid + "_"+  _pinDefinitions[i].Name + "_In");
                 }
                 // A separate if is used rather than else-if. One DataType per pin means at most
                 // one branch runs.
                 if (_pinDefinitions[i].IsTarget && 
-                    _pinDefinitions[i].DataType == EDataType.Binary)
+                    _pinDefinitions[i].DataType == EDataType.Logic)
                 {
                     // Need to do unique labels for each block throughout design.
                     builder.AppendLine("\t" + "// In = pins." + Uid + "_" + _pinDefinitions[i].Name + "_In");

@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Algorithm; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         string ISharc46xAlgorithm.Code
@@ -135,7 +135,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// </value>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.LowLevelCode; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         public long SizeTableMem { get { return 0; } }
         public long SizeState32BMem { get { return 0; } }
         public long SizeState32CMem { get { return 0; } }
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Code; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
         public ICollection<string> Properties { get { return new Collection<string>(); } }
 
         string ISharc46xAlgorithm.Code
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             }
         }
 
-        public override EProcessingType ProcessingType { get { return EProcessingType.Time; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
         public override string Name { get { return "Monitor RMS with Time Contstant C"; } }
         public override System.Version VersionNumber { get { return new System.Version(1, 0, 0, 0); } }
 

@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// <summary>
         /// Gets the source type.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.None;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets a list of property descriptors.
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// <summary>
         /// Gets the preferred processing type.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Processing_32;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name.

@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// <summary>
         /// Gets the source type.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.None;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets a list of property descriptors.
@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
         /// </summary>
         /// <returns><see cref="EProcessingType"/> containing the preferred processing type.</returns>
         [NotNull]
-        public override EProcessingType ProcessingType => EProcessingType.Processing_32;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name.

@@ -216,7 +216,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Platform;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -255,7 +255,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             // Seven Band Level Detector".
             get
             {
-                return EProcessingType.BlockBased;
+                return EProcessingType.Block;
             }
         }
 

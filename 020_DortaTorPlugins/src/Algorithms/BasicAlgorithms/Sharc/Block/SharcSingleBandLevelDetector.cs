@@ -5,8 +5,6 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Text;
 
-using DortaTor.Plugins.Algorithms.BasicAlgorithms.Block.DynamicRange;
-using DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block.DynamicRange;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
@@ -72,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         public string CSource => BaseAlgorithm.ArrayListToString(CommonCodeArrayList());
 
         /// <inheritdoc />
-        public EAlgorithmSource SourceType => EAlgorithmSource.FromBinary;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <inheritdoc />
         public ICollection<string> Properties => new Collection<string>();

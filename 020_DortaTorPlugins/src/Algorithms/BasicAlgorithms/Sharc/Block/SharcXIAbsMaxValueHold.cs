@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins._common_lib.algorithms;
-using DortaTor.TypeDefinitions.Resources;
 using System.Text;
 using System.Collections.ObjectModel;
 using DortaTor.TypeDefinitions.Events;
@@ -21,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 			    PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
 			    // The report window choices come from GenerateUIntCollection(1U, 20u), and the
 			    // default value of 1 sits inside that range.
-			    e.NewProperties.Add(new PluginProperty { Name = Strings.ReportWindowSize, Value = 1, PropertyUsage = EPropertyUsage.EditableDontCare, Description = Strings.Desc_ReportWindowSize, ItemSource = GenerateUIntCollection ( 1U, 20u )} );
+			    e.NewProperties.Add(new PluginProperty { Name = Strings.ReportWindowSize, Value = 1, PropertyUsage = EPropertyUsage.UserSetting, Description = Strings.Desc_ReportWindowSize, ItemSource = GenerateUIntCollection ( 1U, 20u )} );
 		        // Configure receives the new property set before any code can be generated, so
 		        // RepCount and the other values read later already reflect it.
 		        Configure(this,e);
@@ -100,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 	    /// <summary>
 	    /// Gets the algorithm source type.
 	    /// </summary>
-	    public EAlgorithmSource SourceType => EAlgorithmSource.XML;
+	    public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 	    
 	    /// <summary>
 	    /// Returns attributes for the algorithm.

@@ -100,14 +100,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// <summary>
         ///  Gets the source type for this algorithm
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Prebuilt;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         /// <summary>
         /// A new empty collection is returned on every read, so anything added to it by a caller is
         /// not kept.
         /// </summary>
         public ICollection<string> Properties => new Collection<string>();
 
-        public override EProcessingType ProcessingType => EProcessingType.FixedPoint;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         #region IAlgorithm
 
         #region ProtoMethods

@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Internal;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// A new empty collection is built on every access, so callers cannot share or mutate a
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
         string ISharc46xAlgorithm.Code => BuildCode(true, string.Empty);
 
-        public override EProcessingType ProcessingType => EProcessingType.Setup;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => Executor.CodeDspReadBackString();
 

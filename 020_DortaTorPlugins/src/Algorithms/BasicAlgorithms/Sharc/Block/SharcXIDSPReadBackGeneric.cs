@@ -34,13 +34,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Internal;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string>();
 
         string ISharc46xAlgorithm.Code => BuildCode(true, string.Empty);
 
-        public override EProcessingType ProcessingType => EProcessingType.Setup;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => Executor.CodeDspReadBackGenericString();
 

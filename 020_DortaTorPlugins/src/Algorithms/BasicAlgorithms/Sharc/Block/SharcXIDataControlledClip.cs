@@ -153,7 +153,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get 
             {
-                return EAlgorithmSource.ASM;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -294,7 +294,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get 
             {
-                return EProcessingType.ControlProcessing;
+                return EProcessingType.Block;
             }
         }
 

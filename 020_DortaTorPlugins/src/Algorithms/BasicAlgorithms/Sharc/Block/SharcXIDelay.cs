@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get 
             {
-                return EAlgorithmSource.ASM;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get 
             {
-                return EProcessingType.ControlProcessing;
+                return EProcessingType.Block;
             }
         }
 

@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Internal;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// The feedback property marks this block for the tool. A fresh collection is returned on
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
         string ISharc46xAlgorithm.Code => BuildCode(true, string.Empty, false);
 
-        public override EProcessingType ProcessingType => EProcessingType.Setup;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => Executor.CodeFeedbackString();
 

@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             // ASM_AND_XML marks that this block uses both the assembly library and the XML
             // descriptor.
-            get { return EAlgorithmSource.ASM_AND_XML; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Realtime; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

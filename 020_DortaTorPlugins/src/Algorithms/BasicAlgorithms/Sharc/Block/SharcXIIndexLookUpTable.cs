@@ -216,7 +216,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             // An XML source type means the descriptor text from BuildCode drives the block, not
             // hand-written assembly.
-            get { return EAlgorithmSource.XML; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Realtime; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

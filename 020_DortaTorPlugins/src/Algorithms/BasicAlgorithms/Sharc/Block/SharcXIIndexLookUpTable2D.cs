@@ -257,7 +257,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.XML; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Realtime; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Definitions;
 using System.Collections.Generic;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -175,7 +174,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.Embedded;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -191,7 +190,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 		{
 			get
 			{
-				return EProcessingType.Sharc;
+				return EProcessingType.Block;
 			}
 		}
 

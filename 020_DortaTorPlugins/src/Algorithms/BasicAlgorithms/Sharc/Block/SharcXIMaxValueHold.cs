@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 			{
 				Name = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(223470),
 				Value = _defaultRepCount,
-				PropertyUsage = EPropertyUsage.EnterCode | EPropertyUsage.Get | EPropertyUsage.Set,
+				PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
 				Description = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(516186),
 				ItemSource = BaseAlgorithm.GenerateUIntCollection(1u, 20u)
 			});
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.Native;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -190,7 +190,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 		{
 			get
 			{
-				return EProcessingType.Sharc;
+				return EProcessingType.Block;
 			}
 		}
 

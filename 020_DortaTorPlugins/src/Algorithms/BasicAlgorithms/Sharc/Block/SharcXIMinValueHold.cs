@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             {
                 Name = "RepCount",
                 Value = _uidRepCount,
-                PropertyUsage = EPropertyUsage.Parameter,
+                PropertyUsage = EPropertyUsage.Tune,
                 Description = "Number of Reps",
                 ItemSource = GenerateUIntCollection(1, 20)
             });
@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// Source code type, e.g. the extension for the source file. Can be
         /// left to default.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Default;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Collection of assembler checkable properties.

@@ -126,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Xsharc;
+                return EAlgorithmSource.ADSP214xxASM;
             }
         }
 

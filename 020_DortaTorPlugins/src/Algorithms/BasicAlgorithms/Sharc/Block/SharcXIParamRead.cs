@@ -131,7 +131,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.C;
+                return EAlgorithmSource.InternalC;
             }
         }
 

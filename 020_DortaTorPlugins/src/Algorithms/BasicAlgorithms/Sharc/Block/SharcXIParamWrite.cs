@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
 		public long SizeState32CMem => 0L;
 
-		public EAlgorithmSource SourceType => EAlgorithmSource.SIGMA_STUDIO;
+		public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
 		public override EProcessingType ProcessingType => EProcessingType.Block;
 

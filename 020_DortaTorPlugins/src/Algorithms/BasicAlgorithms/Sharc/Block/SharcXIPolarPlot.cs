@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
 		public long SizeState32CMem => 0L;
 
-		public EAlgorithmSource SourceType => EAlgorithmSource.SIGMA_STUDIO;
+		public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
 		/// <summary>
 		/// Each read returns a new empty collection, so additions are not kept.

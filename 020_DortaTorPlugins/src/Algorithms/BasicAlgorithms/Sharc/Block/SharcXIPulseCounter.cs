@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Algorithm; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Standard; }
+            get { return EProcessingType.Block; }
         }
 
         #endregion

@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Assembly; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>

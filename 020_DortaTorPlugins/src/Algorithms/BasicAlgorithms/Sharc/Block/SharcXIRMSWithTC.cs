@@ -10,7 +10,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using EPropertyUsage = DortaTor.TypeDefinitions.Plugins.EPropertyUsage;
 using EDataType = DortaTor.TypeDefinitions.Plugins.EDataType;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.Plugins.Library;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 {
@@ -34,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // The property is usable at design time only, and its value must be one of the entries
             // of GenerateUIntCollection(1, 20).
-            args.NewProperties.Add(new PluginProperty() { Name = Resources.strTimeConst32, Value = mTC32, PropertyUsage = EPropertyUsage.DesignTime, Description = Resources.strTimeConst32Desc, ItemSource = GenerateUIntCollection(1, 20) });
+            args.NewProperties.Add(new PluginProperty() { Name = Resources.strTimeConst32, Value = mTC32, PropertyUsage = EPropertyUsage.ModuleSettings, Description = Resources.strTimeConst32Desc, ItemSource = GenerateUIntCollection(1, 20) });
             // Configure runs last in the constructor, so the property list is built before the
             // base class receives it.
             Configure(this, args);			
@@ -123,7 +122,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 		///<summary>
 		/// source type of the algorithm
 		/// </summary>
-		public EAlgorithmSource SourceType { get { return EAlgorithmSource.Native; } }
+		public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         /// <summary>
         /// Collection of properties that must be hidden from UI
@@ -147,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// <summary>
         /// Processing type for this algorithm
         /// </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.Core; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
 		/// <summary>
 		/// Name of the algorithm
@@ -170,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.DATATYPE_INT)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     sb.AppendLine("//RMSWithTC:");
                     sb.AppendLine(".section /dm seg_dmda;");

@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.GUI; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public System.Collections.Generic.ICollection<string> Properties
@@ -134,7 +134,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.STANDARD; }
+            get { return EProcessingType.Block; }
         }
 
 

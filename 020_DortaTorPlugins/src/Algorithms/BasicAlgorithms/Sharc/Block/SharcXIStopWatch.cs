@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// <summary>
         /// Gets the source location of the external library.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Embedded;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the c runtime properties
@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         /// <summary>
         /// Gets the type of processing (inplace or outofplace).
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.OutOfPlace;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the generator's displayname in the tool.

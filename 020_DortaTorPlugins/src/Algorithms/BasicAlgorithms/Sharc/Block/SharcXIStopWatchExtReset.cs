@@ -173,7 +173,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             {
                 // Native marks this source as written for the target rather than generated from a
                 // model.
-                return EAlgorithmSource.Native;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -227,7 +227,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                return EProcessingType.Generic;
+                return EProcessingType.Block;
             }
         }
 

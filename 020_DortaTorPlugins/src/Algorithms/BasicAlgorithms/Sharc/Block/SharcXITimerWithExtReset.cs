@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Native;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -225,7 +225,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                return EProcessingType.Generic;
+                return EProcessingType.Block;
             }
         }
 

@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             get { return 0; }
         }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Site; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         /// <summary>
         /// A new empty collection is returned on each read, so callers cannot share or mutate a
@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             get { return CodeHelperFunction(true, string.Empty); }
         }
 
-        public override EProcessingType ProcessingType { get { return EProcessingType.Frame; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         public override string Name
         {

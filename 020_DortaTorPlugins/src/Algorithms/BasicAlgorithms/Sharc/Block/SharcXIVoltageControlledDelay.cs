@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             get { return 0; }
         }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Site; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         public ICollection<string> Properties { get { return new Collection<string>(); } }
 
@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             get { return CodeHelperFunction(true, string.Empty, false); }
         }
 
-        public override EProcessingType ProcessingType { get { return EProcessingType.Frame; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
         public override string ComputeReference { get { return Cr.U("ComputeReference"); } }
         public override string Name { get { return Cr.U("Name"); } }
 

@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
 
     public string CSource => string.Empty;
 
-    public EAlgorithmSource SourceType => EAlgorithmSource.Code;
+    public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
     public ICollection<string> Properties => new Collection<string>();
 
@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
 
     public override EProcessingType ProcessingType
     {
-      get { return EProcessingType.Frame; }
+      get { return EProcessingType.Block; }
     }
     public override string Name
     {

@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
             // The block is configured as one vector before any code is generated, so pin
             // definitions exist when Code is read.
             var e = new DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs();
-            e.NewProperties.Add(new PluginProperty() { Name = "Vectors", Value = 1, PropertyUsage = EPropertyUsage.IsVisibleAndEvaluable});
+            e.NewProperties.Add(new PluginProperty() { Name = "Vectors", Value = 1, PropertyUsage = EPropertyUsage.UserSetting});
             Configure(this, e);
         }
 
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Embedded;
+                return EAlgorithmSource.InternalC;
             }
         }
         public System.Collections.Generic.ICollection<string> Properties
@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Audio;
+                return EProcessingType.Block;
             }
         }
         public override string Name

@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Embedded;
+                return EAlgorithmSource.InternalC;
             }
         }
         public System.Collections.Generic.ICollection<string> Properties
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Audio;
+                return EProcessingType.Block;
             }
         }
         public override string Name

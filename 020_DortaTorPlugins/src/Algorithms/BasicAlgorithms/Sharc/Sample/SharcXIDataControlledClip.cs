@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Embedded;
+                return EAlgorithmSource.InternalC;
             }
         }
         public System.Collections.Generic.ICollection<string> Properties
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Audio;
+                return EProcessingType.Block;
             }
         }
         public override string Name
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
             {
                 // A Real target pin gets only a module header with no closing line, and the first
                 // and later Real pins emit identical text, so the first flag changes nothing.
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Real)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     if (first)
                     {
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
                 }
                 // An Int target pin gets a complete module: a header, two stores and a closing
                 // line.
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Int)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     sb.AppendLine(".MODULE /SEG=rt_proc_dm_sigma300_instance_" + Uid + "_data_" + _pinDefinitions[i].Name + "01;");
                     sb.AppendLine("DM(I0,M1) = l10;");

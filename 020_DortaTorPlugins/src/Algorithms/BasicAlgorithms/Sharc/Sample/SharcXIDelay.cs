@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Embedded;
+                return EAlgorithmSource.InternalC;
             }
         }
         public System.Collections.Generic.ICollection<string> Properties
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Audio;
+                return EProcessingType.Block;
             }
         }
         public override string Name

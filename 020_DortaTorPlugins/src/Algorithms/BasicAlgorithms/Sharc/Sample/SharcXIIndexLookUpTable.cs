@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.eMnemonics;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.eTarget;
+                return EProcessingType.Block;
             }
         }
 

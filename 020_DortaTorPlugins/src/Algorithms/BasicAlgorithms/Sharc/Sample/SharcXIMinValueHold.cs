@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             TypeDefinitions.Events.PluginPropertyChangedEventArgs e = new TypeDefinitions.Events.PluginPropertyChangedEventArgs();
             // The lane count is fixed at 1 and hidden, so users cannot change it.
-            e.NewProperties.Add(new TypeDefinitions.Plugins.PluginProperty { Name = Resources.SharcXIMinValueHold_LaneCountProperty, Value = 1, PropertyUsage = TypeDefinitions.Plugins.EPropertyUsage.eHide});
+            e.NewProperties.Add(new TypeDefinitions.Plugins.PluginProperty { Name = Resources.SharcXIMinValueHold_LaneCountProperty, Value = 1, PropertyUsage = TypeDefinitions.Plugins.EPropertyUsage.None});
             // Configure runs inside the constructor, so the lane-count property is in place before
             // any size or code is read.
             Configure(this, e);
@@ -153,7 +153,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.eMnemonics;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -180,7 +180,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.eTarget;
+                return EProcessingType.Block;
             }
         }
 

@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.eMnemonics;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.eTarget;
+                return EProcessingType.Block;
             }
         }
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Fx = DortaTor.Fx;
 using System.Text;
 using System.Globalization;
-using DortaTor.Properties;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
 {
@@ -85,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         }
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Graphical; }
+            get { return EAlgorithmSource.InternalC; }
         }
         public ICollection<string> Properties
         {
@@ -99,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         }
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Class1; }
+            get { return EProcessingType.Block; }
         }
         public override string Name
         {

@@ -1,4 +1,3 @@
-using DortaTor.Properties;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -21,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         public SharcXIRMSWithTC()
         {
            var args =  new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = Resources.SharcXIRMSWithTCNameProperty, Value = 1, PropertyUsage = EPropertyUsage.Hidden, Description = Resources.SharcXIRMSWithTCDescrProperty1 });
+            args.NewProperties.Add(new PluginProperty { Name = Resources.SharcXIRMSWithTCNameProperty, Value = 1, PropertyUsage = EPropertyUsage.None, Description = Resources.SharcXIRMSWithTCDescrProperty1 });
             this.Configure(this, args);
         }
         string ISharcXIAlgorithm.Code
@@ -97,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         }
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Graphical; }
+            get { return EAlgorithmSource.InternalC; }
         }
         public ICollection<string> Properties
         {
@@ -114,7 +113,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         }
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Class1; }
+            get { return EProcessingType.Block; }
         }
         public override string Name
         {

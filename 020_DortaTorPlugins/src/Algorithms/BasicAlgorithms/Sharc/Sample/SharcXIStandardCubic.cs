@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
 
     public long SizeState32CMem => 0;
 
-    public EAlgorithmSource SourceType => EAlgorithmSource.Code;
+    public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
     public ICollection<string> Properties => new Collection<string>();
 
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
 
     public override EProcessingType ProcessingType
     {
-      get { return EProcessingType.Frame; }
+      get { return EProcessingType.Block; }
     }
 
     public override string Name

@@ -131,7 +131,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Generated;
+                return EAlgorithmSource.InternalC;
             }
         }
 

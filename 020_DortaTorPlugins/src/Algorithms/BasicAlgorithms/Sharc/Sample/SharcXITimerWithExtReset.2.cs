@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Time;
+                return EProcessingType.Block;
             }
         }
 

@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Time;
+                return EProcessingType.Block;
             }
         }
 
@@ -49,12 +49,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
             {
                 if(_pinDefinitions[i].IsTarget)
                 {
-                    if (_pinDefinitions[i].DataType == EDataType.Boolean)
+                    if (_pinDefinitions[i].DataType == EDataType.Logic)
                     {
                         sb.AppendLine("{; ValueHold " + this.Uid + " : " + _pinDefinitions[i].Name + " */");
                     }
 
-                    if (_pinDefinitions[i].DataType == EDataType.Float)
+                    if (_pinDefinitions[i].DataType == EDataType.Control)
                     {
                         sb.AppendLine("{; ValueHold " + this.Uid + " : " + _pinDefinitions[i].Name + " */");
 

@@ -136,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Generated;
+                return EAlgorithmSource.InternalC;
             }
         }
 

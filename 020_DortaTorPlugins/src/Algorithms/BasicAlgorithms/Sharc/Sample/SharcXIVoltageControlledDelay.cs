@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Generated;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -198,7 +198,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
                 if(_pinDefinitions[i].IsTarget)
                 {
                     
-                    if (_pinDefinitions[i].DataType == EDataType.Float)
+                    if (_pinDefinitions[i].DataType == EDataType.Control)
                     {
                         sb.AppendLine("{; VoltageControlledDelay " + this.Uid + " : " + _pinDefinitions[i].Name + " */");
                         // The number is formatted with the current culture, so the emitted text
@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
                         sb.AppendLine("avr3 = f12;");
                     }
 
-                    if (_pinDefinitions[i].DataType == EDataType.Boolean)
+                    if (_pinDefinitions[i].DataType == EDataType.Logic)
                     {
                         sb.AppendLine("{; VoltageControlledDelay " + this.Uid + " : " + _pinDefinitions[i].Name + " */");
 

@@ -49,13 +49,13 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Assembly;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string>();
 
         String ISharc46xAlgorithm.Code => GetCode(true, String.Empty);
 
-        public override EProcessingType ProcessingType => EProcessingType.GenericBlock;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override String Name => "Envelope Peak With ExtDecay";
 

@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// <summary>
         /// Gets the type of algorithm code.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.CSource;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the properties of the algorithm.

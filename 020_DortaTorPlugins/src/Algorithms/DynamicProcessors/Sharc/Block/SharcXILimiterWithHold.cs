@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         public long SizeState32CMem => 0L;
         #endregion
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Native;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// A new empty collection is returned on each read, so callers never share or keep
@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// Static processing type; the shown block exposes no run-time reconfiguration beyond its
         /// ramped parameters.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Static;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Limiter with Hold";
 

@@ -198,11 +198,11 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         public long SizeState32CMem => 0L;
         #endregion
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Native;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string>();
 
-        public override EProcessingType ProcessingType => EProcessingType.Static;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Single Band Noise Gate";
 

@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
         public long SizeState32CMem => 0;
 
-        public override EProcessingType ProcessingType => EProcessingType.Native;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The carriage return splits the displayed name over two lines in the design tool.
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.File;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// The older chip family passes an empty include path, so every quoted reference comes out

@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Closed;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// A fresh empty collection is returned on every read, so items a caller adds are never
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// </summary>
         string ISharc46xAlgorithm.Code => GenerateCode(true, String.Empty);
 
-        public override EProcessingType ProcessingType => EProcessingType.ProcessingOut;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Peak Detector no Ext Input";
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             // pin order, not a pin identifier.
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.SigmaStudio)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     sb.AppendLine("");
                     sb.AppendLine("@MODULE_TARGET@EXTERNAL@INFO.PORT.INFO.INFO.INFO.SIGMASTUDIOTYPE " + i.ToString() + "_tgt;");

@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// <summary>
         /// Gets the type of the source of this algorithm (assembly, file, codegen)
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Core;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets a list of the properties that this algorithm can be configured with
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// <summary>
         /// Gets the processing type used by this algorithm
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Time;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the name of the RMS External Input algorithm

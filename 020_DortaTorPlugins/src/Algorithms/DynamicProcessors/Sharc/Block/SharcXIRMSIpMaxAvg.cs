@@ -4,10 +4,7 @@ using System.Globalization;
 using System.Collections.ObjectModel;
 using System.Text;
 using Newtonsoft.Json;
-using DortaTor.Plugins.SerializationUtils;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Resources;
-using DortaTor.Plugins.AlgorithmUtils;
 
 namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 {
@@ -138,7 +135,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Manual; }
+            get { return EAlgorithmSource.InternalC; }
         }
         /// <summary>
         /// The properties of the algorithm.
@@ -171,7 +168,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Manual; }   
+            get { return EProcessingType.Block; }   
         }
         #endregion OverrideProperties
 

@@ -35,8 +35,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             pinChangedEventArgs.NewPins.Add( new PinDefinition
             {
                 Name = "SOURCE_OUT",
-                PinType = EPinType.Output,
-                DataType = EDataType.Numerical,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.AlgorithmFile;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         {
             get
             {
-                return EProcessingType.Inline;
+                return EProcessingType.Block;
             }
         }
 

@@ -10,8 +10,6 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
     using DortaTor.TypeDefinitions.Package;
     using DortaTor.TypeDefinitions.Parameters;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.TypeDefinitions.Plugins.Block.IDP.Metering;
-    using DortaTor.TypeDefinitions.Plugins.Block.IDP.Metering.Mono;
     using System.Globalization;
 
     /// <summary>
@@ -127,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// <summary>
         /// Gets the source type for this algorithm.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Native;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         ///   Gets the properties of the block DEFINED IN C primarily used for downloading algorithms.
@@ -159,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// <summary>
         /// Gets the type of processing this plugin does.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.FrameByFrame;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the plugin name.
@@ -193,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
                     Value = 0,
                     Offset = OffsetOneByNumPoints,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Integer
+                    DataFormat = EDataFormat.Integer32
                 });
 
                 // The readback list is rebuilt to hold exactly one hidden coefficient, at
@@ -204,9 +202,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
                     Name = "Number Of Points",
                     Value = 6,
                     Offset = OffsetDisplayCoeffs,
-                    Mode = EPackageMode.Hidden,
+                    Mode = EPackageMode.MemWrite,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Integer
+                    DataFormat = EDataFormat.Integer32
                 });
             }
 
@@ -232,10 +230,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             var pinArgs = new PinChangedEventArgs();
             // Source pins sit on the left edge (x = 0) and the others on the right edge (x = 1),
             // at one third and two thirds of the height.
-            pinArgs.NewPins.Add(InsertPin("Power", isSource: true, position: new Position(0, 0.33), pinType: EPinType.Normal, dataType: EDataType.Float));
-            pinArgs.NewPins.Add(InsertPin("VRMS RT", isSource: true, position: new Position(0, 0.66), pinType: EPinType.Normal, dataType: EDataType.Float));
-            pinArgs.NewPins.Add(InsertPin("dBFS", isSource: false, position: new Position(1, 0.33), pinType: EPinType.Normal, dataType: EDataType.Float));
-            pinArgs.NewPins.Add(InsertPin("dBFS RT", isSource: false, position: new Position(1, 0.66), pinType: EPinType.Normal, dataType: EDataType.Float));
+            pinArgs.NewPins.Add(InsertPin("Power", isSource: true, position: new Position(0, 0.33), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("VRMS RT", isSource: true, position: new Position(0, 0.66), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("dBFS", isSource: false, position: new Position(1, 0.33), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("dBFS RT", isSource: false, position: new Position(1, 0.66), pinType: EPinType.Analog, dataType: EDataType.Control));
 
             // Passing the new pins through the base Configure registers them.
             base.Configure(this, pinArgs);

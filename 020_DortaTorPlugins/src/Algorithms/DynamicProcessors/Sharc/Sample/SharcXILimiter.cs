@@ -135,7 +135,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Template;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -165,7 +165,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
             {
                 // Inline processing means the output is written over the input buffer rather than
                 // into a separate one.
-                return EProcessingType.Inline;
+                return EProcessingType.Block;
             }
         }
 

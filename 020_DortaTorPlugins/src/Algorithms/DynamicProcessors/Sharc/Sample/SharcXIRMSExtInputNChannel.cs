@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Globalization;
-using DortaTor.Plugins.DiagramElements;
 using DortaTor.Plugins.Channels;
-using DortaTor.TypeDefinitions.DiagramElements;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 
@@ -51,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public long SizeState32CMem { get { return 0; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public EAlgorithmSource SourceType  {     get {   return EAlgorithmSource.Algorithms;   }   }
+        public EAlgorithmSource SourceType  {     get {   return EAlgorithmSource.InternalC;   }   }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public ICollection<String> Properties        {     get { return new Collection<String>();   } }
@@ -60,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
         string ISharc46xAlgorithm.Code        {     get { return GenerateCode(true, string.Empty); } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public override EProcessingType ProcessingType        {     get { return EProcessingType.Signal; } }
+        public override EProcessingType ProcessingType        {     get { return EProcessingType.Block; } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public override string Name        {     get {  return code[8]; }  }
@@ -85,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
             {
                 // The cast throws if IsTarget is a nullable bool without a value. A pin that is
                 // neither Array nor Float emits nothing.
-                if ((bool)_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Array)
+                if ((bool)_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     lines.Add(code[9] + base.Uid + code[10] + _pinDefinitions[i].Name + code[6]);
                     lines.Add(code[11]);
@@ -138,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
                 }
                 // This is a separate if, not an else, but an Array pin cannot also be Float, so
                 // each pin emits at most one block.
-                if ((bool)_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Float)
+                if ((bool)_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     lines.Add(code[48] + base.Uid + code[10] + _pinDefinitions[i].Name + code[6]);
                     lines.Add(code[49]);

@@ -3,13 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using DortaTor.Plugins.DiagramElements;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Delegates;
-using DortaTor.TypeDefinitions.DiagramElements;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Languages;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
@@ -34,7 +30,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
             // The new pin is a source only (IsTarget false), so GenerateCode never emits code for
             // it even though its PinType is Target.
-            pinArgs.NewPins.Add(new PinDefinition() { Name = code[115], PinType = EPinType.Target, DataType = EDataType.Float, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1d, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+            pinArgs.NewPins.Add(new PinDefinition() { Name = code[115], PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1d, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
             Configure(this, pinArgs);
 
             PluginPropertyChangedEventArgs propertyArgs = new PluginPropertyChangedEventArgs();
@@ -86,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
         public long SizeState32CMem { get { return 0; } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public EAlgorithmSource SourceType  {     get {   return EAlgorithmSource.Algorithms;   }   }
+        public EAlgorithmSource SourceType  {     get {   return EAlgorithmSource.InternalC;   }   }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public ICollection<String> Properties        {     get { return new Collection<String>();   } }
@@ -95,7 +91,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
         string ISharc46xAlgorithm.Code        {     get { return GenerateCode(true, string.Empty); } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public override EProcessingType ProcessingType        {     get { return EProcessingType.Signal; } }
+        public override EProcessingType ProcessingType        {     get { return EProcessingType.Block; } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public override string Name        {     get {  return code[137]; }  }

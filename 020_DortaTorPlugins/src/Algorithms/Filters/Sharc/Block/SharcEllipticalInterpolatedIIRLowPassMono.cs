@@ -7,7 +7,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
     using System.Globalization;
     using System.Linq;
     using System.Text;
-    using DortaTor.Plugins.Algorithms.Filters.BlockFilterAlgorithms;
     using TypeDefinitions.Plugins;
 
     /// <summary>
@@ -177,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         public EAlgorithmSource SourceType
         {
             // Reported as a library source, unlike the DC blocking block, which reports IP.
-            get { return EAlgorithmSource.Lib; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -191,7 +190,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         }
 
         /// <inheritdoc />
-        public override sealed EProcessingType ProcessingType => EProcessingType.Time;
+        public override sealed EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <inheritdoc />
         public override sealed string Name => "Elliptical Interpolated IIR LPF - Time (Mono)";

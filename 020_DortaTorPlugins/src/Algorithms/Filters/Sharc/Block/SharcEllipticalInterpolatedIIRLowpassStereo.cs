@@ -160,7 +160,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.Source;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			{
 				// Frame processing means the generated code runs on a block of samples per call,
 				// not one sample at a time.
-				return EProcessingType.Frame;
+				return EProcessingType.Block;
 			}
 		}
 

@@ -41,9 +41,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 Name = Resources.NameRepCount,
                 Value = this.repCount,
                 OwnerUid = this.Uid,
-                PropertyType = EPluginPropertyType.DropDownList,
-                UpdateDirection = EPropertyUpdateDirection.PluginPropertyListToOutput,
-                PropertyUsage = EPropertyUsage.ImplementationReuse,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.SamelevelOutput,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = Resources.NameRepCountD,
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 16)
             });
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 Name = Resources.NamePrecisionSPU,
                 Value = this.PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.ImplementationReuse,
-                PropertyType = EPluginPropertyType.DropDownList,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 ItemSource = this.properties.ToList<object>(),
                 Description = Resources.PrecisionSPU
             });
@@ -272,7 +272,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             get
             {
                 // For the XI family this algorithm reports itself as coming from the user library.
-                return EAlgorithmSource.UserLibrary;
+                return EAlgorithmSource.ExternalC;
             }
         }
 
@@ -301,7 +301,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             get
             {
                 // For the 46x family it reports a different source kind from the XI family.
-                return EAlgorithmSource.Analog;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -387,7 +387,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         {
             get
             {
-                return EProcessingType.Blockwise;
+                return EProcessingType.Block;
             }
         }
 

@@ -51,8 +51,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			{
 				Name = "Precision",
 				Value = PrecisionTypesSupported.ElementAt(0),
-				PropertyUsage = EPropertyUsage.Constant,
-				PropertyType = EPluginPropertyType.Description,
+				PropertyUsage = EPropertyUsage.UserSetting,
+				PropertyType = EPluginPropertyType.PluginSpecific,
 				OwnerUid = base.Uid,
 				ItemSource = supportedPrecisions.ToList<object>(),
 				Description = "Precision"
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		/// </summary>
 		public string CSource => BaseAlgorithm.ArrayListToString(GetCSourceLines());
 
-		public EAlgorithmSource SourceType => EAlgorithmSource.Assembly;
+		public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
 		public ICollection<string> Properties => new Collection<string>();
 
@@ -201,7 +201,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             StringBuilder stringBuilder = new StringBuilder();
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Float)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
     			{
                     stringBuilder.AppendLine(".section/dm seg_pmda;");
                     stringBuilder.AppendLine(".var FIO2_Comp[22] = ");
@@ -452,7 +452,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             StringBuilder stringBuilder = new StringBuilder();
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Float)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     stringBuilder.AppendLine(".section/dm seg_pmda;");
                     stringBuilder.AppendLine(".var FIO2_Comp[22] = ");

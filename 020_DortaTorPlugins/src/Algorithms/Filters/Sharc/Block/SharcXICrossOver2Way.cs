@@ -256,13 +256,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Block source
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.INTERNAL;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// The block is frame based, so the generated code processes BlockSize samples per call
         /// rather than one sample at a time.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.FRAME_BASED;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name
         {

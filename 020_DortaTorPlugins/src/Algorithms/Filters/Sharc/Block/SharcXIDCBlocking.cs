@@ -6,7 +6,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
     using System.Collections.ObjectModel;
     using System.Globalization;
     using System.Text;
-    using DortaTor.Plugins.Algorithms.Filters.BlockFilterAlgorithms;
     using TypeDefinitions.Plugins;
 
     /// <summary>
@@ -118,11 +117,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <inheritdoc />
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.IP; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <inheritdoc />
-        public override sealed EProcessingType ProcessingType => EProcessingType.Time;
+        public override sealed EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <inheritdoc />
         public override sealed string Name => "DC Removal - Blocking";

@@ -50,8 +50,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             var args = new PluginPropertyChangedEventArgs();
 
             // The block size offered in the interface is limited to the values 1 to 16.
-            args.NewProperties.Add(new PluginProperty {Name = "Block Size", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Expert, Description = "Block size in samples. The actual block size will be Block Size * Rep Count.", ItemSource = GenerateUIntCollection(1, 16)});
-            args.NewProperties.Add(new PluginProperty {Name = "PropertyEntryPoint", Value = _entryVariant, PropertyUsage = EPropertyUsage.Normal, PropertyType = EPluginPropertyType.Int32, UpdateDirection = EPropertyUpdateDirection.ToPlugin, Description = "Indicates which algorithm variant to use (SIMD or non-SIMD). Applicable for Single and Dual precision Float and Fixed models only."});
+            args.NewProperties.Add(new PluginProperty {Name = "Block Size", Value = 1, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = "Block size in samples. The actual block size will be Block Size * Rep Count.", ItemSource = GenerateUIntCollection(1, 16)});
+            args.NewProperties.Add(new PluginProperty {Name = "PropertyEntryPoint", Value = _entryVariant, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, Description = "Indicates which algorithm variant to use (SIMD or non-SIMD). Applicable for Single and Dual precision Float and Fixed models only."});
             Configure(this, args);
         }
 
@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
         public string CSource => string.Empty;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.C_EMBED_ASM;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string> { "SigmaStudio.prop" };
 
@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // Only a string ComputeModelName owned by another plug-in changes the model; the
             // property this plug-in publishes itself in FinishUpdates carries its own Uid and is
             // ignored here.
-            if (args.UpdatedProperties.Any(e => e.Name == "ComputeModelName" && e.OwnerUid != Uid && e.PropertyType == EPluginPropertyType.String))
+            if (args.UpdatedProperties.Any(e => e.Name == "ComputeModelName" && e.OwnerUid != Uid && e.PropertyType == EPluginPropertyType.PluginSpecific))
             {
                 // Single throws if the update carries more than one ComputeModelName entry,
                 // including this plug-in's own entry alongside another's.
@@ -159,7 +159,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                     // directly, so the PropertyEntryPoint property must already exist in the
                     // collection.
                     _pluginProperties.FirstOrDefault(t => t.Name == "PropertyEntryPoint").ItemSource = new List<object> { 0, 1 };
-                    _pluginProperties.FirstOrDefault(t => t.Name == "PropertyEntryPoint").PropertyUsage = EPropertyUsage.Expert;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "PropertyEntryPoint").PropertyUsage = EPropertyUsage.UserSetting;
                 }
                 else
                 {
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                     if (_pluginProperties.Any(t => t.Name == "PropertyEntryPoint"))
                     {
                         _pluginProperties.FirstOrDefault(t => t.Name == "PropertyEntryPoint").ItemSource = null;
-                        _pluginProperties.FirstOrDefault(t => t.Name == "PropertyEntryPoint").PropertyUsage = EPropertyUsage.Normal;
+                        _pluginProperties.FirstOrDefault(t => t.Name == "PropertyEntryPoint").PropertyUsage = EPropertyUsage.UserSetting;
                     }
                 }
             }
@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
             // Announces the compute model property as flowing from the plug-in, so the system can
             // supply its value in a later Configure call.
-            args.UpdatedProperties.Add(new PluginProperty { Name = "ComputeModelName", OwnerUid = Uid, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.FromPlugin });
+            args.UpdatedProperties.Add(new PluginProperty { Name = "ComputeModelName", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             NotifyPropertyChanged(args);
         }
@@ -230,7 +230,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 // Requests the current compute model from the system before the library is chosen,
                 // so that the switch below reads the model last reported through Configure rather
                 // than the constructor default.
-                args.UpdatedProperties.Add(new PluginProperty { Name = "ComputeModelName", OwnerUid = Uid, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.FromPlugin });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "ComputeModelName", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
                 NotifyPropertyChanged(args);
 

@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using System.Globalization;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.Filters.Sharc.Math;
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 {
     #region FIR Filter Sharc--Block--Filter--Plugin
@@ -163,7 +162,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.ASM; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties
@@ -193,7 +192,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         {
             get
             {
-                return EProcessingType.Time_Domain;
+                return EProcessingType.Block;
             }
         }
 

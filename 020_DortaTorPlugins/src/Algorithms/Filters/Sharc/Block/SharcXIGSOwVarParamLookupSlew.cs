@@ -201,7 +201,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.Assembly;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 

@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // The property defaults to the first list entry, Precision32, so a new block reports
             // the 32-bit sizes and source until the user picks otherwise. It is persisted with the
             // algorithm and updated in one direction only.
-            table.NewProperties.Add(new PluginProperty() { Name = propName_algorithmPrecisionType, Value = _precisionList.ElementAt(0), PropertyUsage = EPropertyUsage.Client | EPropertyUsage.PersistAlgorithm, PropertyType = EPluginPropertyType.Selection, UpdateDirection = EPropertyUpdateDirection.Unidirectional, Description = "Set the Precision Type for the Algorithm.", ItemSource = _precisionList.ToList<object>() });
+            table.NewProperties.Add(new PluginProperty() { Name = propName_algorithmPrecisionType, Value = _precisionList.ElementAt(0), PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, Description = "Set the Precision Type for the Algorithm.", ItemSource = _precisionList.ToList<object>() });
             // This must run after the precision list is filled, because the property's default
             // value and item source are taken from that list.
             Configure(this, table);
@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Tells the host to take the program text from CSource rather than from a Code member.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.FromNativeCode;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         /// <summary>
         /// A new empty collection is returned on each read, so callers changing it affect nothing
         /// shared.

@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // The precision property is read-only to the user and offers exactly the entries of
             // PrecisionTypes as its choices.
             newProperties.NewProperties.Add(
-                new PluginProperty{Name = propertyNamePrecisionType, Value = PrecisionTypes.ElementAt(0), PropertyUsage = EPropertyUsage.ReadOnly, PropertyType = EPluginPropertyType.ValuesList, UpdateDirection = EPropertyUpdateDirection.AlgorithmChanged,
+                new PluginProperty{Name = propertyNamePrecisionType, Value = PrecisionTypes.ElementAt(0), PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     Description = global::SharcXICore.Properties.Resources.PrecisionTypeDescription,
                     ItemSource = PrecisionTypes.ToList<object>()
                 });
@@ -384,7 +384,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Gets the Algorithm source
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.T2; 
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC; 
 
         /// <summary>
         /// Gets the Read/Write properties ids for the Algorithms
@@ -393,7 +393,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.TimeDomain;}
+            get { return EProcessingType.Block;}
         }
 
         /// <summary>

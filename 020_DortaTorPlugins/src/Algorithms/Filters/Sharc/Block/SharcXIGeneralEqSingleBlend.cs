@@ -49,9 +49,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 Name = RALDAREN.AnyAD.SharcProcessingSys.SigmaStudio.Re.Target,
                 Value = _supportedSilicon.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Advanced,
-                PropertyType = EPluginPropertyType.Dropdown,
-                UpdateDirection = EPropertyUpdateDirection.Both,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = RALDAREN.AnyAD.SharcProcessingSys.SigmaStudio.Re.Filters,
                 ItemSource = _supportedSilicon.ToList<object>()
             });
@@ -378,7 +378,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <value>
         /// The type of the source.
         /// </value>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Assembly;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Returns an empty properties collection
@@ -388,7 +388,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// The processing type of this algo
         /// </summary> 
-        public override EProcessingType ProcessingType => EProcessingType.MajorBlock;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The maximum number of allowed channels of this algo instance

@@ -25,9 +25,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		    {
 		      Name = "algo_precision",
 		      Value = _precisionOptions.ElementAt(0),
-		      PropertyUsage = EPropertyUsage.FromFile | EPropertyUsage.FromUi | EPropertyUsage.IsEnabled,
-		      PropertyType = EPluginPropertyType.DropDownBox,
-		      UpdateDirection = EPropertyUpdateDirection.FromProperty,
+		      PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
+		      PropertyType = EPluginPropertyType.PluginSpecific,
+		      UpdateDirection = EPropertyUpdateDirection.Samelevel,
 		      Description = null,
 		      ItemSource = _precisionOptions.ToList<object>()
 		    });
@@ -134,7 +134,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
 		#region UI Only
 		public EAlgorithmSource SourceType
-		    => EAlgorithmSource.BuiltIn;
+		    => EAlgorithmSource.InternalC;
 
 		public ICollection<string> Properties => new Collection<string>();
 		#endregion

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Base;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -90,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         }
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Dynamic; }
+            get { return EAlgorithmSource.InternalC; }
 
         }
         public ICollection<string> Properties
@@ -120,9 +119,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 Name = PluginProperties.PropertyDataType,
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.User,
-                PropertyType = EPluginPropertyType.ComboBox,
-                UpdateDirection = EPropertyUpdateDirection.ParameterToProperty,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "Select the hardware data type for 32 bit peripherals",
                 ItemSource = PrecisionTypesSupported.ToList<object>()
             });
@@ -147,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Sequential; }
+            get { return EProcessingType.Block; }
         }
         public long SizeState32Mem
         {

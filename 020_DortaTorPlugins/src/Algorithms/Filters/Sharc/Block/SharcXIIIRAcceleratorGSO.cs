@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		public SharcXIIIRAcceleratorGSO()
 		{
 			// Registers the instance property at construction with the default index 0.
-			PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs {NewProperties = {new PluginProperty {Name = CsResStrings.Key_11, Value = _instanceIndex, PropertyUsage = EPropertyUsage.RequiresUpdate, PropertyType = EPluginPropertyType.Integer, UpdateDirection = EPropertyUpdateDirection.OutputFromPlugin, Description = CsResStrings.Key_96}}};
+			PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs {NewProperties = {new PluginProperty {Name = CsResStrings.Key_11, Value = _instanceIndex, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput, Description = CsResStrings.Key_96}}};
 			Configure(this, args);
 		}
 
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			}
 		}
 
-		public override EProcessingType ProcessingType => EProcessingType.FixedPoint;
+		public override EProcessingType ProcessingType => EProcessingType.Block;
 
 		/// <summary>
 		/// Five parameter words per repetition, e.g. 4 gives 20.
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
 		public string CSource => string.Empty;
 
-		public EAlgorithmSource SourceType => EAlgorithmSource.Sigma;
+		public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
 		public ICollection<string> Properties => new Collection<string> { CsResStrings.Key_98 };
 
@@ -104,18 +104,18 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
 			// Reacts only to a processor name pushed in from outside this block (owner differs
 			// from Uid), not to the request this block raises itself.
-			if (args.UpdatedProperties.Any(e => e.Name == CsResStrings.Key_23 && e.OwnerUid != Uid && e.PropertyType == EPluginPropertyType.String))
+			if (args.UpdatedProperties.Any(e => e.Name == CsResStrings.Key_23 && e.OwnerUid != Uid && e.PropertyType == EPluginPropertyType.PluginSpecific))
 			{
 				_processorName = args.UpdatedProperties.Single(t => t.Name == CsResStrings.Key_23).Value.ToString();
 				if (_fourInstanceProcessors.Contains(_processorName))
 				{
 					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).ItemSource = new List<object> { 0, 1, 2, 3 };
-					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).PropertyUsage = EPropertyUsage.ReadOnly;
+					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).PropertyUsage = EPropertyUsage.UserSetting;
 				}
 				else if (_eightInstanceProcessors.Contains(_processorName))
 				{
 					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).ItemSource = new List<object> { 0, 1, 2, 3, 4, 5, 6, 7 };
-					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).PropertyUsage = EPropertyUsage.ReadOnly;
+					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).PropertyUsage = EPropertyUsage.UserSetting;
 				}
 				else
 				{
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 					// so EntryPoint falls back to the default entry.
 					_instanceIndex = 0;
 					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).ItemSource = null;
-					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).PropertyUsage = EPropertyUsage.RequiresUpdate;
+					_pluginProperties.FirstOrDefault(t => t.Name == CsResStrings.Key_11).PropertyUsage = EPropertyUsage.UserSetting;
 				}
 			}
 
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		public override void FinishUpdates()
 		{
 			// Requests the processor name once updates finish, so the instance limits are applied.
-			PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs {UpdatedProperties = {new PluginProperty {Name = CsResStrings.Key_23, OwnerUid = Uid, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.InputToPlugin}}};
+			PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs {UpdatedProperties = {new PluginProperty {Name = CsResStrings.Key_23, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel}}};
 			NotifyPropertyChanged(args);
 		}
 
@@ -160,7 +160,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			{
 				// Asks the host for the current processor name before choosing libraries, so the
 				// list follows the latest selection and not only the last Configure call.
-				PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs {UpdatedProperties = {new PluginProperty {Name = CsResStrings.Key_23, OwnerUid = Uid, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.InputToPlugin}}};
+				PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs {UpdatedProperties = {new PluginProperty {Name = CsResStrings.Key_23, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel}}};
 				NotifyPropertyChanged(args);
 				var aList = new ArrayList();
 

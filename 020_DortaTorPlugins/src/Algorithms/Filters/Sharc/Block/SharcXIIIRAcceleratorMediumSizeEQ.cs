@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // Registers the entry-point property and runs it through Configure, so _entryPoint
             // holds its initial value of 0 from construction.
             var initialProps = new PluginPropertyChangedEventArgs();
-            initialProps.NewProperties.Add(new PluginProperty { Name = "EntryPointSelect", Value = _entryPoint, PropertyUsage = EPropertyUsage.Input, PropertyType = EPluginPropertyType.Standard, UpdateDirection = EPropertyUpdateDirection.Outgoing, Description = "Entry point selection" });
+            initialProps.NewProperties.Add(new PluginProperty { Name = "EntryPointSelect", Value = _entryPoint, PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput, Description = "Entry point selection" });
             Configure(this, initialProps);
         }
 
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
         public string CSource { get { return string.Empty; } }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.SharcXI_DLB; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.ADSP214xxASM; } }
 
         public ICollection<string> Properties
         {
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             base.Configure(sender, args);
             // Only a relational "RcvdBy_EntryPointSelect" from another block counts, so this
             // block's own request in FinishUpdates is not read back as an upstream description.
-            if (args.UpdatedProperties.Any(e => (e.Name == "RcvdBy_EntryPointSelect" && e.OwnerUid != this.Uid && e.PropertyType == EPluginPropertyType.Relational)))
+            if (args.UpdatedProperties.Any(e => (e.Name == "RcvdBy_EntryPointSelect" && e.OwnerUid != this.Uid && e.PropertyType == EPluginPropertyType.Hierarchical)))
             {
                 // Single throws if the update holds no property or more than one property with
                 // this name.
@@ -173,12 +173,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 if (_fordwardPreProcessDescription.Contains(_prevProcDescription))
                 {
                     _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").ItemSource = new List<object>() { 0, 1, 2, 3 };
-                    _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").PropertyUsage = EPropertyUsage.ReadOnly;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").PropertyUsage = EPropertyUsage.UserSetting;
                 }
                 else if (_preProcessBufferCountDescription.Contains(_prevProcDescription))
                 {
                     _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").ItemSource = new List<object>() { 0, 1, 2, 3, 4, 5, 6, 7 };
-                    _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").PropertyUsage = EPropertyUsage.ReadOnly;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").PropertyUsage = EPropertyUsage.UserSetting;
                 }
                 else
                 {
@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                     // EntryPoint falls back to "_EQ_Cascade".
                     _entryPoint = 0;
                     _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").ItemSource = null;
-                    _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").PropertyUsage = EPropertyUsage.Input;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "EntryPointSelect").PropertyUsage = EPropertyUsage.UserSetting;
                 }
             }
 
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             var updatedProps = new PluginPropertyChangedEventArgs();
 
             // Requests the relational entry-point description from the block that feeds this one.
-            updatedProps.UpdatedProperties.Add(new PluginProperty { Name = "RcvdBy_EntryPointSelect", OwnerUid = Uid, PropertyType = EPluginPropertyType.Relational, UpdateDirection = EPropertyUpdateDirection.Incoming });
+            updatedProps.UpdatedProperties.Add(new PluginProperty { Name = "RcvdBy_EntryPointSelect", OwnerUid = Uid, PropertyType = EPluginPropertyType.Hierarchical, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
             NotifyPropertyChanged(updatedProps);
         }
@@ -242,7 +242,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 // Asks the feeding block to resend its description before the referenced library
                 // list is built from _prevProcDescription.
                 var updatedProps = new PluginPropertyChangedEventArgs();
-                updatedProps.UpdatedProperties.Add(new PluginProperty { Name = "RcvdBy_EntryPointSelect", OwnerUid = Uid, PropertyType = EPluginPropertyType.Relational, UpdateDirection = EPropertyUpdateDirection.Incoming });
+                updatedProps.UpdatedProperties.Add(new PluginProperty { Name = "RcvdBy_EntryPointSelect", OwnerUid = Uid, PropertyType = EPluginPropertyType.Hierarchical, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 
                 NotifyPropertyChanged(updatedProps);
                 ArrayList archList = new ArrayList();

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.Utility;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 {
@@ -43,9 +42,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 Name = "Memory",
                 Value = _tsrSlot,
-                PropertyUsage = EPropertyUsage.Data,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 PropertyType = default(EPluginPropertyType),
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "The Tsr Slot identifier for circular buffer updating"
             });
             // Registers the Memory property through the normal Configure path; _mem is already
@@ -150,7 +149,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Gets a value indicating whether the algorithm should be compiled
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.CompiledInSoftware;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets a list of properties
@@ -160,7 +159,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Gets the processing type of the algorithm
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Fixed;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         ///     Gets the maximum number of channels
@@ -206,13 +205,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                     // 32-bit memory offers four slots, 0 to 3, and the Memory property turns into
                     // a circular buffer choice.
                     _pluginProperties.FirstOrDefault(t => t.Name == "Memory").ItemSource = new List<object> {0, 1, 2, 3};
-                    _pluginProperties.FirstOrDefault(t => t.Name == "Memory").PropertyUsage = EPropertyUsage.CircularBuffer;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "Memory").PropertyUsage = EPropertyUsage.UserSetting;
                 }
                 else if (_memory48.Contains(_mem))
                 {
                     // 48-bit memory offers eight slots, 0 to 7.
                     _pluginProperties.FirstOrDefault(t => t.Name == "Memory").ItemSource = new List<object> {0, 1, 2, 3, 4, 5, 6, 7};
-                    _pluginProperties.FirstOrDefault(t => t.Name == "Memory").PropertyUsage = EPropertyUsage.CircularBuffer;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "Memory").PropertyUsage = EPropertyUsage.UserSetting;
                 }
                 else // zero address it in place
                 {
@@ -220,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                     // data with no choices.
                     _tsrSlot = 0;
                     _pluginProperties.FirstOrDefault(t => t.Name == "Memory").ItemSource = null;
-                    _pluginProperties.FirstOrDefault(t => t.Name == "Memory").PropertyUsage = EPropertyUsage.Data;
+                    _pluginProperties.FirstOrDefault(t => t.Name == "Memory").PropertyUsage = EPropertyUsage.UserSetting;
                 }
             }
 
@@ -251,8 +250,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 Name = "Request Circ Buffer",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.DSPHardware,
-                UpdateDirection = EPropertyUpdateDirection.ToDSP
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             NotifyPropertyChanged(args);
@@ -281,8 +280,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 {
                     Name = "Request Circ Buffer",
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.DSPHardware,
-                    UpdateDirection = EPropertyUpdateDirection.ToDSP
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
                 // Asks the host for the circular buffer first, so the reply, handled in Configure,
                 // can refresh _mem before the library name is chosen.
@@ -339,6 +338,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// Excluding our own Uid keeps the outgoing request, which has the same name and type, from
         /// being read as a reply.
         /// </summary>
-        private bool IsTsrSlotUpdated(PluginProperty e) => e.Name == "Request Circ Buffer" && e.OwnerUid != Uid && e.PropertyType == EPluginPropertyType.DSPHardware;
+        private bool IsTsrSlotUpdated(PluginProperty e) => e.Name == "Request Circ Buffer" && e.OwnerUid != Uid && e.PropertyType == EPluginPropertyType.PluginSpecific;
     }
 }

@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 // SIMD branch.
                 if (ShouldPopulateInSIMD())
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // SIMD fixed point needs four words per cascade. For example, a maximum
                         // cascade of 3 gives 12.
@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 else
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // Sequential fixed point needs four extra words on top of four per
                         // cascade. For example, a maximum cascade of 3 gives 4 + 12 = 16.
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 if (ShouldPopulateInSIMD())
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return 0;
                     }
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 else
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FLOAT, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // Sequential float needs four words per cascade. For example, a maximum
                         // cascade of 3 gives 12.
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // The parameter size depends only on the precision, not on the layout.
             get
             {
-                if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                 {
                     // Fixed point stores five words per cascade stage, one per repetition, and two
                     // more. For example, 6 stages and RepCount 2 give 30 + 2 + 2 = 34.
@@ -159,7 +159,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 if (ShouldPopulateInSIMD())
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return 0;
                     }
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 else
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FLOAT, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // Sequential float takes two blocks. For example, BlockSize 64 gives 128.
                         return 2 * BlockSize;
@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 string codeToReturn = string.Empty;
                 if (ShouldPopulateInSIMD())
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         codeToReturn = CreateSimbFiltersFixed(false, SdkResources.SharcXII.Sharc_File_Name);
                     }
@@ -265,7 +265,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 else
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         codeToReturn = CreateSimbFiltersSequentialFixed(false, SdkResources.SharcXII.Sharc_File_Name);
                     }
@@ -289,7 +289,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 ArrayList builder = new ArrayList();
                 if (ShouldPopulateInSIMD())
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         builder = new ArrayList
                         {
@@ -429,7 +429,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 else
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         builder = new ArrayList
                         {
@@ -627,7 +627,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Standard;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -651,7 +651,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 string codeToReturn = string.Empty;
                 if (ShouldPopulateInSIMD())
                 {
-                    if (GetPropertyByName("Execution Type") == EPrecisionType.FIXED.ToString())
+                    if (GetPropertyByName("Execution Type") == EPrecisionType.SinglePrecision.ToString())
                     {
                         codeToReturn = CreateSimbFiltersFixed(true, string.Empty);
                     }
@@ -662,7 +662,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 else
                 {
-                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.FIXED, CultureInfo.CurrentCulture))
+                    if (GetPropertyByName("Execution Type") == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         codeToReturn = CreateSimbFiltersSequentialFixed(true, string.Empty);
                     }
@@ -754,7 +754,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             StringBuilder stringBuilder = new StringBuilder();
             // Nothing is emitted unless the first pin is a target of FLOAT data type; otherwise
             // the result is an empty string. ElementAt(0) throws when there are no pins.
-            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.FLOAT)
+            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 stringBuilder.AppendLine(SdkResources.SharcXII.Include);
                 stringBuilder.AppendLine(SdkResources.SharcXII.IncludeIfDefSharc);
@@ -841,7 +841,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             StringBuilder stringBuilder = new StringBuilder();
             // The same guard as the SIMD fixed generator applies: without a FLOAT target on the
             // first pin, the result is empty.
-            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.FLOAT)
+            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 stringBuilder.AppendLine(SdkResources.SharcXII.Include);
                 stringBuilder.AppendLine(SdkResources.SharcXII.IncludeIfDefSharc);
@@ -960,7 +960,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             StringBuilder stringBuilder = new StringBuilder();
             // Like the other generators, this emits nothing unless the first pin is a FLOAT
             // target. isOldWay is not consulted here.
-            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.FLOAT)
+            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 stringBuilder.AppendLine(SdkResources.SharcXII.Include);
                 stringBuilder.AppendLine(SdkResources.SharcXII.IncludeIfDefSharc);
@@ -1077,7 +1077,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             StringBuilder stringBuilder = new StringBuilder();
             // Like the other generators, this emits nothing unless the first pin is a FLOAT
             // target. isOldWay is not consulted here.
-            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.FLOAT)
+            if (PinDefinitions.ElementAt(0).IsTarget && PinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 stringBuilder.AppendLine(SdkResources.SharcXII.Include);
                 stringBuilder.AppendLine(SdkResources.SharcXII.IncludeIfDefSharc);

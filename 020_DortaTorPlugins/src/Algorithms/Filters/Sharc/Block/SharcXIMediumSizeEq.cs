@@ -48,9 +48,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 {
                     Name = "PrecisionType",
                     Value = this.PrecisionTypesSupported.ElementAt(0),
-                    PropertyUsage = EPropertyUsage.InternalUse,
-                    PropertyType = EPluginPropertyType.StringListPlusNumericAndString,
-                    UpdateDirection = EPropertyUpdateDirection.Bidirectional,
+                    PropertyUsage = EPropertyUsage.None,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     Description = "Precision",
                     ItemSource = this.PrecisionTypesSupported.ToList<object>()
                 }
@@ -359,7 +359,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             });
 
         /// <summary> Gets the source type of the algorithm. </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.BLOCK_INTERNAL;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary> Gets the algorithm properties (such as channel offset) supported by the algorithm. </summary>
         public ICollection<string> Properties => new Collection<string>();
@@ -368,7 +368,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         string ISharc46xAlgorithm.Code => this.CreateSource(true, string.Empty);
 
         /// <summary> Gets the type of processing performed- serial or parallel. </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Serial;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary> Gets the maximum number of channels supported by the algorithm. </summary>
         public override int MaxChannels => 20;

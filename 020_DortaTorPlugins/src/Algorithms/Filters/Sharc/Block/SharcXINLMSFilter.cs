@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.Filters.Base;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 {
@@ -86,7 +85,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Gets if this algorithm is from a source file or is created dynamically.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Dynamic;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the properties file contents.
@@ -102,7 +101,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// <summary>
         /// Gets the Processing Type of the algorithm.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.TimeDomain;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the name of the algorithm

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
     public sealed class SharcXINthOrderFilter : NthOrderFilterAlgorithm, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
 
-        public override EProcessingType ProcessingType => EProcessingType.Frames;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "НМагистральный фильтр" ;
 
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
         public string CSource => CombineToCFile();
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.None;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string>();
 

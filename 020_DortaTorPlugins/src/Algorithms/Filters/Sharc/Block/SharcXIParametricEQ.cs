@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 // SourceType is always LIB, so by the CSource comment above, CSource is not the
                 // path used to build this block.
-                return EAlgorithmSource.LIB;
+                return EAlgorithmSource.InternalC;
             }
         }
 //          Returns a collection of strings 
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 // This is DM regardless of BlockLoc. The memory sizes and generated code still
                 // branch on BlockLoc.
-                return EProcessingType.DM;
+                return EProcessingType.Block;
             }
         }
 //          Returns the name of the block

@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
     public EAlgorithmSource SourceType
     {
       [System.Diagnostics.DebuggerStepThrough()]
-      get { return EAlgorithmSource.BASELIB; }
+      get { return EAlgorithmSource.InternalC; }
     }
 
     /// <summary>
@@ -197,7 +197,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
     public override EProcessingType ProcessingType
     {
       [System.Diagnostics.DebuggerStepThrough()]
-      get { return EProcessingType.Native; }
+      get { return EProcessingType.Block; }
     }
 
     /// <summary>

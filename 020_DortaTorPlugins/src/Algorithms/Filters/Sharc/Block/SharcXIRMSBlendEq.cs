@@ -49,9 +49,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			{
 				Name = StringTable.Get(223536),
 				Value = _precisionOptions.ElementAt(0),
-				PropertyUsage = EPropertyUsage.Filter,
-				PropertyType = EPluginPropertyType.String,
-				UpdateDirection = EPropertyUpdateDirection.Up,
+				PropertyUsage = EPropertyUsage.UserSetting,
+				PropertyType = EPluginPropertyType.PluginSpecific,
+				UpdateDirection = EPropertyUpdateDirection.HierarchyUp,
 				Description = StringTable.Get(237392),
 				ItemSource = _precisionOptions.ToList<object>()
 			});
@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.Native;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		{
 			get
 			{
-				return EProcessingType.TimeDomain;
+				return EProcessingType.Block;
 			}
 		}
 

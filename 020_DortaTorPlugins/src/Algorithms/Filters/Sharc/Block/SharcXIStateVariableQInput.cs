@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Native;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// An empty collection is returned on every read; additions to it are not kept.

@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 Name = PrecisionType,
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Browsable | EPropertyUsage.Category,
-                PropertyType = EPluginPropertyType.Enumeration,
-                UpdateDirection = EPropertyUpdateDirection.Algorithm,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = PrecisionTypeDescription,
                 ItemSource = PrecisionTypesSupported.ToList<object>()
             });
@@ -374,7 +374,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Internal;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -413,7 +413,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         public override EProcessingType ProcessingType
         {
             // In-place processing: the generated code writes its output over the input buffer.
-            get { return EProcessingType.InPlace; }
+            get { return EProcessingType.Block; }
         }
         /// <summary>
         /// Gets the maximum number of channels in the audio stream.

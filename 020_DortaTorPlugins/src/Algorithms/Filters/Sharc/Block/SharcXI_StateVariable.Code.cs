@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Native;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// A new empty collection is built on every read, so anything added to the returned value

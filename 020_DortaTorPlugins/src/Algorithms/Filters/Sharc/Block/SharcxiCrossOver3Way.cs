@@ -210,7 +210,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.ALGORITHM_SOURCE_SIGMASTUDIOBLOCK;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -254,7 +254,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 		{
 			get
 			{
-				return EProcessingType.FRAME_PROCESSING;
+				return EProcessingType.Block;
 			}
 		}
 

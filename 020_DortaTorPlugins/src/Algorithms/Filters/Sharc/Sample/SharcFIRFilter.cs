@@ -6,14 +6,10 @@ using System.Collections.ObjectModel;
 using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Core;
-using DortaTor.TypeDefinitions.Devices;
-using Sigma.Core.Utils;
 using System.Globalization;
 using System.Windows;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using DortaTor.Plugins.Algorithms.Filters.Sharc.Sample.Resources;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 {
@@ -37,10 +33,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             // Both properties are display-only. Repetition Count offers only the value 1 through
             // GenerateUIntCollection(1, 1), so users cannot pick another count.
             PluginPropertyChangedEventArgs prop = new PluginPropertyChangedEventArgs();
-            prop.NewProperties.Add(new PluginProperty() { Name = "Repetition Count", Value = _internalReps, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Int, UpdateDirection = EPropertyUpdateDirection.Get, PropertyUsage = EPropertyUsage.DisplayOnly, Description = "Specifies the number of sequential executions that will be performed by the plugin when it is executed.", ItemSource = GenerateUIntCollection(1, 1) });
+            prop.NewProperties.Add(new PluginProperty() { Name = "Repetition Count", Value = _internalReps, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, Description = "Specifies the number of sequential executions that will be performed by the plugin when it is executed.", ItemSource = GenerateUIntCollection(1, 1) });
             // The initial precision is the first supported type. The listed choices come from
             // _precisionSupported, which holds "32" and "48".
-            prop.NewProperties.Add(new PluginProperty() { Name = "Precision", Value = PrecisionTypesSupported.ElementAt(0), PropertyUsage = EPropertyUsage.DisplayOnly, PropertyType = EPluginPropertyType.Int, ItemSource = _precisionSupported.ToList<object>(), Description = "Specifies the precision type for the internal buffer." });
+            prop.NewProperties.Add(new PluginProperty() { Name = "Precision", Value = PrecisionTypesSupported.ElementAt(0), PropertyUsage = EPropertyUsage.UserSetting, PropertyType = EPluginPropertyType.PluginSpecific, ItemSource = _precisionSupported.ToList<object>(), Description = "Specifies the precision type for the internal buffer." });
             
             // Configure receives the new properties, so the property lookups in this class rely on
             // it having run.
@@ -235,7 +231,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Embedded;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -274,7 +270,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EProcessingType.FrameProcessing;
+                return EProcessingType.Block;
             }
         }
 

@@ -4,15 +4,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
 using System.Linq;
-using DortaTor.TypeDefinitions.Core;
 using DortaTor.TypeDefinitions.Operations;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Project;
-using DortaTor.TypeDefinitions.Project.Sharc21369;
-using DortaTor.TypeDefinitions.Project.Sharc21479;
-using DortaTor.TypeDefinitions.Factories;
-using DortaTor.TypeDefinitions.ParameterInterfaces;
-using SigmaCodeGen;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 {
@@ -107,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
         public string CSource { get { return string.Empty; } }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.CodeSnippet; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         public ICollection<string> Properties { get { return new Collection<string>(); } }
 
@@ -135,7 +128,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Filter;
+                return EProcessingType.Block;
             }
         }
 

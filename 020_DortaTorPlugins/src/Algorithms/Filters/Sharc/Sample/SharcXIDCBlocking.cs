@@ -4,13 +4,10 @@ using System.Collections.ObjectModel;
 using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
-using Sigma.Core.Utils;
 using System.Windows;
 using System.CodeDom.Compiler;
-using DortaTor.TypeDefinitions.Core;
 using Microsoft.Win32;
 using System.Resources;
-using DortaTor.Plugins.Algorithms.Filters.Sharc.Sample.Resources;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 {
@@ -189,7 +186,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Embedded;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -225,7 +222,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EProcessingType.FrameProcessing;
+                return EProcessingType.Block;
             }
         }
 

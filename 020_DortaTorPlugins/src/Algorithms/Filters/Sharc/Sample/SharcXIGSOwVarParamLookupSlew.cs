@@ -239,7 +239,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.GenericSigmaStudioSupported;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -293,7 +293,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Filter;
+                return EProcessingType.Block;
             }
         }
 
@@ -352,7 +352,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 {
                     // Only target pins of 32-bit data type get the state declarations. Pins that
                     // are not targets are skipped in both passes.
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM32_Data)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Audio)
                     {
                         sb.AppendLine("." + this.Uid + "target: " + this._pinDefinitions[i].Name + ", .nomacro;");
                         sb.AppendLine("fract " + "gsowVP" + "'s.real ,gsowVP" + "'s.cur;");
@@ -394,7 +394,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
                     // Each control target gets its own target header. The copy directive is added
                     // only when there is more than one repetition.
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM_Control)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                     {
                         sb.AppendLine("." + this.Uid + "target: " + this._pinDefinitions[i].Name + ", .nomacro;");
                         if (this.RepCount > 1)
@@ -411,7 +411,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 // with pin order kept within each pass.
                 for (int i = 0; i < this._pinDefinitions.Count; i++)
                 {
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM32_Data)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Audio)
                     {
                         if (this.RepCount > 1)
                         {
@@ -457,7 +457,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 // target declaration
                 for (int i = 0; i < this._pinDefinitions.Count; i++)
                 {
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM32_Data)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Audio)
                     {
                         sb.AppendLine("." + this.Uid + "target: " + this._pinDefinitions[i].Name + ", .nomacro;");
                         sb.AppendLine("fract " + "gsowVP" + "'s.real ,gsowVP" + "'s.cur;");
@@ -504,7 +504,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         sb.AppendLine("int " + "gsowVP" + "'init[3]= " + (5 * this.SlewStep).ToString(CultureInfo.CurrentCulture) + ", " + suffix + ";");
                     }
 
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM_Control)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                     {
                         sb.AppendLine("." + this.Uid + "target: " + this._pinDefinitions[i].Name + ", .nomacro;");
                         if (this.RepCount > 1)
@@ -520,7 +520,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
                 for (int i = 0; i < this._pinDefinitions.Count; i++)
                 {
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM32_Data)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Audio)
                     {
                         if (this.RepCount > 1)
                         {
@@ -573,7 +573,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             // target declaration
             for (int i = 0; i < this._pinDefinitions.Count; i++)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM32_Data)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     sb.AppendLine("." + this.Uid + "target: " + this._pinDefinitions[i].Name + ", .nomacro;");
                     sb.AppendLine("fract " + "gsowVP" + "'s.real ,gsowVP" + "'s.cur;");
@@ -612,7 +612,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                     sb.AppendLine("." + "t: " + "GsOw0" + ";");
                 }
 
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM_Control)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                 {
                     sb.AppendLine("." + this.Uid + "target: " + this._pinDefinitions[i].Name + ", .nomacro;");
                     if (this.RepCount > 1)
@@ -626,7 +626,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; i++)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.MEM32_Data)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     if (this.RepCount > 1)
                     {

@@ -50,9 +50,9 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
         {
             Name = "Precision Type",
             Value = PrecisionTypesSupported.ElementAt(0),
-            PropertyUsage = EPropertyUsage.ConfigurationOnly,
-            PropertyType = EPluginPropertyType.Enum,
-            UpdateDirection = EPropertyUpdateDirection.OneWay,
+            PropertyUsage = EPropertyUsage.ModuleSettings,
+            PropertyType = EPluginPropertyType.PluginSpecific,
+            UpdateDirection = EPropertyUpdateDirection.Samelevel,
             Description = "Input signal precision type. Only a 16-bit or 32-bit integers are possible. For 16-bit fixed point arithmetic, add a rounding and conversion stage.",
             ItemSource = PrecisionTypesSupported.ToList<object>()
         });
@@ -326,7 +326,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
     {
         get
         {
-            return EAlgorithmSource.Source;
+            return EAlgorithmSource.InternalC;
         }
     }
 
@@ -354,7 +354,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
     {
         get
         {
-            return EProcessingType.DataFlow;
+            return EProcessingType.Block;
         }
     }
 

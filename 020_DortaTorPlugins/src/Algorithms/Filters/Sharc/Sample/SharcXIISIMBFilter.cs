@@ -1,6 +1,4 @@
-using DortaTor.TypeDefinitions.DataTypes;
 using DortaTor.TypeDefinitions.Modules;
-using DortaTor.TypeDefinitions.Modules.ModuleClasses;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Linq;
@@ -42,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             {
                 // SIMD is reported here even though the "Processing Mode" property can select the
                 // non-SIMD sizes and code paths.
-                return EProcessingType.SIMD;
+                return EProcessingType.Block;
             }
         }
         /// <inheritdoc/>
@@ -89,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                     // Convert.ToString on an enum yields its member name whatever the culture, so
                     // this is a plain name comparison against the precision property text. Any
                     // value that is not "Float" lands in the fixed branch.
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Float, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return 0;
                     }
@@ -114,7 +112,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             {
                 if (!IsSimdMode())
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Float, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // Float without SIMD puts the same 3 + 2 * GetMaxCascade() words in 48-bit
                         // memory instead of 32-bit memory. For example, a longest cascade of 4
@@ -128,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 else
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Float, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // SIMD float doubles the non-SIMD size: 6 + 4 * GetMaxCascade(). For
                         // example, a longest cascade of 4 gives 22.
@@ -173,7 +171,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 {
                     // Any precision other than "Fixed" falls through to 0 here, so SIMD float
                     // reserves nothing in this pool.
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // SIMD fixed point needs twice the non-SIMD fixed size, 6 + 4 *
                         // GetMaxCascade(). For example, 4 stages give 22. SharcFixedSimdSource
@@ -234,7 +232,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 // those two arguments.
                 if (IsSimdMode())
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return SharcFixedSimdSource(false, UniverseContext.Context.GetResources().TRMTCleanCoefFixed);
                     }
@@ -245,7 +243,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 else
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return SharcFixedNoSimdSource(false, UniverseContext.Context.GetResources().TRMTCleanCoefFixed);
                     }
@@ -269,7 +267,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 ArrayList code = new ArrayList();
                 if (IsSimdMode())
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // SIMD fixed-point C source. The SSF fragments are numbered in emission
                         // order, with shared clean-up pieces inserted between them.
@@ -448,7 +446,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 else
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         // The non-SIMD fixed source reuses many SIMD fixed SSF fragments and swaps
                         // in NSFixed ones where the code differs. Edits to a shared SSF resource
@@ -597,7 +595,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 			get
 			{
                 // This reports C as the algorithm source, matching the text that CSource returns.
-                return EAlgorithmSource.CSource;
+                return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -622,7 +620,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 // declarations are left blank.
                 if (IsSimdMode())
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return SharcFixedSimdSource(true, string.Empty);
                     }
@@ -634,7 +632,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 else
                 {
-                    if (PowerMode() == Convert.ToString(EPrecisionType.Fixed, CultureInfo.CurrentCulture))
+                    if (PowerMode() == Convert.ToString(EPrecisionType.SinglePrecision, CultureInfo.CurrentCulture))
                     {
                         return SharcFixedNoSimdSource(true, string.Empty);
                     }
@@ -671,7 +669,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
             // ElementAt(0) throws on an empty pin list, so at least one pin is required. The
             // header block is emitted only when pin 0 is a target input pin.
-            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Input)
+            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm1 + base.Uid + UniverseContext.Context.GetResources().TRMTAsm2 + _pinDefinitions[0].Name + UniverseContext.Context.GetResources().TRMTAsm3);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm4);
@@ -695,7 +693,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             // whose data type is Output get a block.
             for (int i = 1; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Output)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm19);
                     buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm20 + comment + UniverseContext.Context.GetResources().TRMTAsm6);
@@ -733,7 +731,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
             // The fixed SIMD header declares a circular length of 4 * GetMaxCascade() + 6, the
             // same as SizeSIMDCirc32Mem.
-            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Input)
+            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm1 + base.Uid + UniverseContext.Context.GetResources().TRMTAsm2 + _pinDefinitions[0].Name + UniverseContext.Context.GetResources().TRMTAsm3);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm41);
@@ -794,7 +792,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
             // In the non-SIMD variants the parameter declaration is part of the pin 0 header
             // block, so it is omitted whenever pin 0 is not a target input.
-            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Input)
+            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm1 + base.Uid + UniverseContext.Context.GetResources().TRMTAsm2 + _pinDefinitions.ElementAt(0).Name + UniverseContext.Context.GetResources().TRMTAsm3);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm41);
@@ -852,7 +850,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 
             // Same header as the float non-SIMD variant, with a circular length of 2 *
             // GetMaxCascade() + 3, matching SizeCirc32Mem for fixed precision.
-            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Input)
+            if (_pinDefinitions.ElementAt(0).IsTarget && _pinDefinitions.ElementAt(0).DataType == EDataType.Control)
             {
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm1 + base.Uid + UniverseContext.Context.GetResources().TRMTAsm2 + _pinDefinitions[0].Name + UniverseContext.Context.GetResources().TRMTAsm3);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm41);

@@ -50,9 +50,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             {
                 Name = "Precision Type",
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Control,
-                PropertyType = EPluginPropertyType.Dropdown,
-                UpdateDirection = EPropertyUpdateDirection.TargetToAlgorithm,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "Determines which precision will be used.",
                 ItemSource = PrecisionTypesSupported.ToList<object>()
             });
@@ -354,7 +354,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             get
             {
                 // Code returns assembly declarations and defines; CSource supplies no C routine.
-                return EAlgorithmSource.Assembly;
+                return EAlgorithmSource.InternalC;
             }
         }
 #endregion ISharcXIdAlgorithm Members
@@ -392,7 +392,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         public override EProcessingType ProcessingType {
             get
             {
-                return EProcessingType.TimeDomain;
+                return EProcessingType.Block;
             }
         }
 

@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         /// <summary>
         /// Gets the type of the code source.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Assembly;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         #endregion
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         /// <summary>
         /// Returns the general processing type of the algorithm.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Library;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the print friendly name of this instruction codelet

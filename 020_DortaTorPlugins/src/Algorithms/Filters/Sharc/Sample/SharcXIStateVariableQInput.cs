@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         /// <summary>
         /// Gets the type of the code source.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Assembly;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         #endregion
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         /// <summary>
         /// Returns the general processing type of the algorithm.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Library;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the print friendly name of this instruction codelet
@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                     // the output.
                     switch (this._pinDefinitions[pinNum].DataType)
                     {
-                        case EDataType.SigmaDatatype:
+                        case EDataType.Control:
                             strBldr.AppendLine("/* #include " + this.Uid + space + this._pinDefinitions[pinNum].Name + " */");
                             break;
 

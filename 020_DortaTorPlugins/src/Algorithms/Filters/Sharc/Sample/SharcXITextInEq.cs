@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             // The precision property defaults to the first entry of PrecisionTypesSupported and
             // offers the whole list as its choices. It can be read and written, and its updates
             // flow toward the plug-in.
-            configArgs.NewProperties.Add(new PluginProperty { Name = AlgmPrecTypeStr, Value = PrecisionTypesSupported.ElementAt(0), Description = "Sets the Excution Precision to in Fixed or Floating Point Format", PropertyType = EPluginPropertyType.Enum, PropertyUsage = EPropertyUsage.Read | EPropertyUsage.Write, UpdateDirection = EPropertyUpdateDirection.ToPlugin, ItemSource = PrecisionTypesSupported.ToList<object>() });
+            configArgs.NewProperties.Add(new PluginProperty { Name = AlgmPrecTypeStr, Value = PrecisionTypesSupported.ElementAt(0), Description = "Sets the Excution Precision to in Fixed or Floating Point Format", PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting, UpdateDirection = EPropertyUpdateDirection.Samelevel, ItemSource = PrecisionTypesSupported.ToList<object>() });
             // Routes the new property through Configure, the same path a later change takes, so
             // the override below also runs at construction.
             this.Configure(this, configArgs);
@@ -456,7 +456,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.UserManaged; }
+            get { return EAlgorithmSource.ExternalC; }
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ProcessingType_AudioChannels; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// <summary>
         /// Gets the processing type of the algorithm
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         #endregion
 
         #region SHARC ALGORITHM INTERFACE
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// Gets a value indicating whether the plugin contains SIGMASTUDIOTYPE.DSP_ 
         /// or SIGMASTUDIOTYPEEXTERNAL.DSP. This Property is set in the parser.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Dsp;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets Sharc46x algorithm properties

@@ -54,9 +54,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         Name = SetupConstantStrings.GndMuteSwSlewMemorySize,
                         Value = SetupConstantStrings.Internal,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Enum,
-                        UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                        PropertyUsage = EPropertyUsage.Public,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting,
                         ItemSource = new List<object>
                         {
                             SetupConstantStrings.Internal,
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// <see cref="ProcessingType"/> is a specific enum used to define whether the processing the algorithm performs is sample
         /// based, block based, or super-framing based.
         /// </remarks>
-        public override EProcessingType ProcessingType => EProcessingType.SampleBased;
+        public override EProcessingType ProcessingType => EProcessingType.Sample;
 
         /// <summary>
         /// Gets the size of the algorithms state memory, in 32-bit words
@@ -216,7 +216,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// Gets the compatible algorithm source type.
         /// </summary>
         /// <value>ISharc46xAlgorithm's algorithm's source type.</value>
-        public EAlgorithmSource SourceType => MemsizeGndmuteswslew == SetupConstantStrings.Internal ? EAlgorithmSource.AssemblyDspCode : EAlgorithmSource.Csource;
+        public EAlgorithmSource SourceType => MemsizeGndmuteswslew == SetupConstantStrings.Internal ? EAlgorithmSource.InternalC : EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Selected property

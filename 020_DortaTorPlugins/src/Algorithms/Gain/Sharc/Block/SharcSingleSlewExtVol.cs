@@ -51,9 +51,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                 Name = "OpMode",
                 Value = "Coefficient",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Enumeration,
-                UpdateDirection = EPropertyUpdateDirection.ReadOnly,
-                PropertyUsage = EPropertyUsage.DropDownMenu,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object>() { "Coefficient", "Runtime Register" },
                 Description = "OpMode"
             });
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         {
             get
             {
-                return EProcessingType.Native;
+                return EProcessingType.Block;
             }
         }
 
@@ -237,7 +237,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.FromSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 

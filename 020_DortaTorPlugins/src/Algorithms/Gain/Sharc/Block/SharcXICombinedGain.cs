@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
       
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.AssemblyInLine; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties
@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.FrameBased; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Binary; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties
@@ -187,7 +187,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// The block is declared single-sample, even though the generated loops step through
         /// BlockSize samples.
         /// </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.SingleSample; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Sample; } }
 
         #endregion
 
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
 
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if(_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Extended)
+                if(_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     code.AppendLine("<G_EXIT> = <entry_address>;");
                     code.AppendLine("AUTO_INIT = <init_state>;");
@@ -334,7 +334,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
 
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Extended)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     code.AppendLine("<G_EXIT> = <entry_address>;");
                     code.AppendLine("AUTO_INIT = <init_state>;");

@@ -23,7 +23,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         {
             get
             {
-                return EProcessingType.Sharc;
+                return EProcessingType.Block;
             }
         }
 
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.IncludedInFramework;
+                return EAlgorithmSource.InternalC;
             }
         }
 

@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// Gets the compatible algorithm source type.
         /// </summary>
         /// <value>ISharc46xAlgorithm's algorithm's source type.</value>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Csource;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Selected property
@@ -161,7 +161,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
         /// Gets the processing type
         /// </summary>
         /// <value>The processing type</value>
-        public override EProcessingType ProcessingType => EProcessingType.SampleBased;
+        public override EProcessingType ProcessingType => EProcessingType.Sample;
 
         /// <summary>
         /// Gets the name for the object.

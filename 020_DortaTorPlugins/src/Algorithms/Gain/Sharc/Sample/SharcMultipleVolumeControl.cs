@@ -6,7 +6,6 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
     using System;
     using System.Text;
     using System.Globalization;
-    using DortaTor.TypeDefinitions.Extensions;
     using DortaTor.TypeDefinitions.Plugins;
 
 
@@ -36,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Feedforward; }
+            get { return EProcessingType.Block; }
         }
 
         private int GetNrOfChannels()
@@ -133,7 +132,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// <summary>
         /// Gets the source type of this plugin.
         /// </summary>
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Adi; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         /// <summary>
         /// Gets files associated with the algorithm.

@@ -27,9 +27,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
                                     Name = ModePropertyName,
                                     Value = DefaultModeOption,
                                     OwnerUid = Uid,
-                                    PropertyType = EPluginPropertyType.Changeable,
-                                    UpdateDirection = EPropertyUpdateDirection.TwoWay,
-                                    PropertyUsage = EPropertyUsage.Visibility,
+                                    PropertyType = EPluginPropertyType.PluginSpecific,
+                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                                    PropertyUsage = EPropertyUsage.UserSetting,
                                     ItemSource = new List<object>
                                                  {
                                                      DefaultModeOption,
@@ -203,7 +203,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.ASM; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>

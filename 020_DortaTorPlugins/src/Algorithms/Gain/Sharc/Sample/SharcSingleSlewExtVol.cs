@@ -6,7 +6,6 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
     using System;
     using System.Text;
     using System.Globalization;
-    using DortaTor.TypeDefinitions.Extensions;
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor.TypeDefinitions.Properties;
     using DortaTor.TypeDefinitions.Events;
@@ -27,7 +26,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
             var newProp = new PluginPropertyChangedEventArgs();
             // OwnerUid ties the property to this instance, and ToPlugin sets the direction in
             // which updates flow.
-            newProp.NewProperties.Add(new PluginProperty() { Name = DefinitionsHelper.LabelString, Value = "Algorithm Identifier", OwnerUid = Uid, PropertyType = EPluginPropertyType.String, UpdateDirection = EPropertyUpdateDirection.ToPlugin, PropertyUsage = EPropertyUsage.Normal, ItemSource = new List<object> { "Algorithm Identifier" }, Description = DefinitionsHelper.LabelString });
+            newProp.NewProperties.Add(new PluginProperty() { Name = DefinitionsHelper.LabelString, Value = "Algorithm Identifier", OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting, ItemSource = new List<object> { "Algorithm Identifier" }, Description = DefinitionsHelper.LabelString });
             // Applies the new property through the same Configure path used for property changes,
             // with this instance as the sender.
             this.Configure(this, newProp);
@@ -54,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Feedforward; }
+            get { return EProcessingType.Block; }
         }
 
         private int GetNrOfChannels()
@@ -150,7 +149,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// <summary>
         /// Gets the source type of this plugin.
         /// </summary>
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Adi; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         /// <summary>
         /// Gets files associated with the algorithm.
@@ -194,7 +193,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
                 {
                     // Message pins are tested first, so a pin that is both a Message and a target
                     // produces a DATA_IN_FLOAT32 line, never a GAINMIX line.
-                    if (_pinDefinitions[i].DataType == EDataType.Message)
+                    if (_pinDefinitions[i].DataType == EDataType.Control)
                     {
                         // The input variable is the Uid and pin name prefixed with dbGain_.
                         sb.AppendLine("DATA_IN_FLOAT32(dbGain_" + this.Uid + "_" + _pinDefinitions[i].Name + "); ");
@@ -215,7 +214,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
             {
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                 {
-                    if (_pinDefinitions[i].DataType == EDataType.Message)
+                    if (_pinDefinitions[i].DataType == EDataType.Control)
                     {
                         sb.AppendLine("DATA_IN_FLOAT32(dbGain_" + this.Uid + "_" + _pinDefinitions[i].Name + "); ");
                     }

@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Plugins.Schematic;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -40,9 +39,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
                 Name = "NumberOfChannels",
                 Value = "2",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.INT,
-                UpdateDirection = EPropertyUpdateDirection.ToDevice,
-                PropertyUsage = EPropertyUsage.General,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object>() { "2" },
                 Description = "NumberOfChannels"
             });
@@ -61,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         public override EProcessingType ProcessingType
-           => EProcessingType.FLOATING;    // Only supported by SHARC automatically
+           => EProcessingType.Block;    // Only supported by SHARC automatically
 
         /// <summary>
         /// Read only property.
@@ -148,7 +147,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// <summary>
         /// This should point to the folder where the source is located.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Sigma;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string>();
 

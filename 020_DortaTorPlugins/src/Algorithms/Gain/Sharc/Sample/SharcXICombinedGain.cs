@@ -111,13 +111,13 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         /// <summary>
         /// This should point to the folder where the source is located.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Sigma;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties
             => new Collection<string>();
 
         public override EProcessingType ProcessingType
-            => EProcessingType.FLOATING;    // Only supported by SHARC automatically
+            => EProcessingType.Block;    // Only supported by SHARC automatically
 
         /// <summary>
         /// Generates .dxe file that is created at compile time of algorithm.

@@ -3,8 +3,6 @@ using System.Text;
 using System.Globalization;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Clanguage;
-using SigmaStudio.Plugin;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
 {
@@ -152,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         {
             get
             {
-                return TypeDefinitions.Plugins.EAlgorithmSource.A2B;
+                return TypeDefinitions.Plugins.EAlgorithmSource.InternalC;
             }
         }
 
@@ -190,7 +188,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         {
             get
             {
-                return TypeDefinitions.Plugins.EProcessingType.SIMD;
+                return TypeDefinitions.Plugins.EProcessingType.Block;
             }
         }
 

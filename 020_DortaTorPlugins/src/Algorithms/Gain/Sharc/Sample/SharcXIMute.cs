@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
-using Clanguage;
 using System.Globalization;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
@@ -43,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         {
             get
             {
-                return TypeDefinitions.Plugins.EProcessingType.SIMD;
+                return TypeDefinitions.Plugins.EProcessingType.Block;
             }
         }
 
@@ -165,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         {
             get
             {
-                return TypeDefinitions.Plugins.EAlgorithmSource.A2B;
+                return TypeDefinitions.Plugins.EAlgorithmSource.InternalC;
             }
         }
 

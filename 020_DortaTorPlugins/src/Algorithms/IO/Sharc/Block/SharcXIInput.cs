@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
         public long SizeState32BMem { get { return 0; } }
         public long SizeState32CMem { get { return 0; } }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Algorithm; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         public ICollection<string> Properties { get { return new Collection<string> { "iReg", "jReg", "mReg", "lReg" }; } }
 

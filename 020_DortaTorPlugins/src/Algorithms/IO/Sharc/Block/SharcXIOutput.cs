@@ -3,7 +3,6 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
-    using DortaTor.TypeDefinitions.Extensions;
     using DortaTor.TypeDefinitions.Plugins;
     using System.Text;
     using DortaTor.TypeDefinitions.Events;
@@ -136,7 +135,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
         /// <summary>
         /// Gets the source type of this plugin.
         /// </summary>
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.AdiWithCSource; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         /// <summary>
         /// Gets names of the associated files in a plugin.

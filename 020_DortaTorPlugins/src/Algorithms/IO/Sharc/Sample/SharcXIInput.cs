@@ -14,8 +14,8 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
     [ComVisible(false),
     Guid("6E29694F-F470-434b-94E4-EC102032A253"),
     AlgorithmType(BaseAlgorithm.g_sIOAlgType, BaseAlgorithm.g_sInputAlgorithmType, AlgorithmUtility.g_64Bit),
-    ProcessingTypes(EProcessingType.Sharc46x, EProcessingType.SharcXI),
-    Source(EAlgorithmSource.D2B, RestrictedTo = RestrictedTo.None)]
+    ProcessingTypes(EProcessingType.Block, EProcessingType.Block),
+    Source(EAlgorithmSource.InternalC, RestrictedTo = RestrictedTo.None)]
     public sealed class SharcXIInput : InputAlgorithm, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
         string ISharcXIAlgorithm.Code
@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.D2B; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
         {
             get
             {
-                return EProcessingType.SHARC;
+                return EProcessingType.Block;
             }
         }
 

@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
 
         public long SizeState32CMem { get { return 0; } }
 
-        public EAlgorithmSource SourceType { get { return EAlgorithmSource.Algorithm; } }
+        public EAlgorithmSource SourceType { get { return EAlgorithmSource.InternalC; } }
 
         /// <summary>
         /// A new collection is built on each read, so changes by a caller are not kept.
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Batch; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -33,9 +33,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
                 Name = "Processor",
                 Value = "SHARC Default",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Drop,
-                UpdateDirection = EPropertyUpdateDirection.GlobalOnly,
-                PropertyUsage = EPropertyUsage.Browsable,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object> {"SHARC Default", "SHARC HGA"},
                 Description = "Supported Processors"
             });
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.None; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Audio; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         public long SizeTableMem => 0;
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
-        public EAlgorithmSource SourceType => EAlgorithmSource.Uint;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         /// <summary>
         /// Each read returns a new, empty collection, so items added by a caller are never kept.
         /// </summary>
@@ -138,7 +138,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
                 return GenerateCode(true, string.Empty);
             }
         }
-        public override EProcessingType ProcessingType => EProcessingType.FixedPoint;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         [SpecialName]
         private string GetCSource()

@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Default;
+                return EAlgorithmSource.InternalC;
             }
         }
         public ICollection<string> Properties
@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         {
             get
             {
-                return EProcessingType.Audio;
+                return EProcessingType.Block;
             }
         }
 

@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         /// <summary>
         /// Gets the source type of the algorithm
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Default;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         /// <summary>
         /// Gets the properties for the algorithm
         /// </summary>

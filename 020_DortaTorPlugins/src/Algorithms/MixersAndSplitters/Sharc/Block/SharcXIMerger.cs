@@ -1,10 +1,8 @@
-using DortaTor.Plugins.Algorithms.Base;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections;
 using System.Globalization;
 using System.Text;
-using DortaTor.Plugins.Managers;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
 {
@@ -177,7 +175,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.KernelBlock;
+                return EAlgorithmSource.InternalC;
             }
         }
 

@@ -165,7 +165,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Web;
+                return EAlgorithmSource.InternalC;
             }
         }
 

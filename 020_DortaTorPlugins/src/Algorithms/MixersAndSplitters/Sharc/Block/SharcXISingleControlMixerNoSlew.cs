@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         public long SizeTableMem => 0;
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
-        public EAlgorithmSource SourceType => EAlgorithmSource.Uint;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         /// <summary>
         /// Each read returns a new, empty collection.
         /// </summary>
@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
                 return GenerateCode(true, string.Empty);
             }
         }
-        public override EProcessingType ProcessingType => EProcessingType.FixedPoint;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         [SpecialName]
         private static ArrayList GetCSourceLines()

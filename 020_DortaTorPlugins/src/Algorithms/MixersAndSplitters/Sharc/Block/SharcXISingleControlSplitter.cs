@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
     /// Block splitter for the Sharc46x and SharcXI processing types. What it generates depends on
     /// the selected slew type: circular or low-stall.
     /// </summary>
-    [ComVisible(false), Guid("6A320455-1473-11DF-A4E1-002421F3BDAB"), AlgorithmType(BaseAlgorithm.g_sProcessingType, BaseAlgorithm.g_sBlockAlgorithmType, AlgorithmUtility.g_64Bit), ProcessingTypes(EProcessingType.Sharc46x, EProcessingType.SharcXI), Source(EAlgorithmSource.D2B, RestrictedTo = RestrictedTo.None)]
+    [ComVisible(false), Guid("6A320455-1473-11DF-A4E1-002421F3BDAB"), AlgorithmType(BaseAlgorithm.g_sProcessingType, BaseAlgorithm.g_sBlockAlgorithmType, AlgorithmUtility.g_64Bit), ProcessingTypes(EProcessingType.Block, EProcessingType.Block), Source(EAlgorithmSource.InternalC, RestrictedTo = RestrictedTo.None)]
     public sealed class SharcXISingleControlSplitter : SingleControlSplitter, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
         #region ctor
@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.D2B; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
         {
             get
             {
-                return EProcessingType.Sharc46x;
+                return EProcessingType.Block;
             }
         }
 

@@ -26,9 +26,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Internal;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Mixer (SHARC XI)";
         public override System.Version VersionNumber => new System.Version(1, 0, 0, 0);
 

@@ -34,13 +34,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
         public long SizeState32BMem => 0;
         public long SizeState32CMem => 0;
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Internal;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public System.Collections.Generic.ICollection<string> Properties => new System.Collections.ObjectModel.Collection<string>();
 
         string ISharc46xAlgorithm.Code => SelectedSlewType == SLEWNONE ? GetCodeGenerationStringNoSlew("", true) : GetCodeGenerationStringLinear("", true);
 
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Splitter (Control-rate)";
 

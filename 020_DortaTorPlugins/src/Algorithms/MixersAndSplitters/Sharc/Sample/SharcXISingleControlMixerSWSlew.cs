@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Schematic;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -224,7 +224,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Processing;
+                return EProcessingType.Block;
             }
         }
 

@@ -199,7 +199,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Schematic;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
         /// </value>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Processing; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

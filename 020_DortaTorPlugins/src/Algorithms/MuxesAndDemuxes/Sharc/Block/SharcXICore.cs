@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             {
                 // Frame processing matches the block-sized input array emitted in the generated
                 // code.
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 
@@ -309,7 +309,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             {
                 // This is reported as Block, while the solo block reports File, even though both
                 // build their text in code.
-                return EAlgorithmSource.Block;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -447,7 +447,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         {
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 
@@ -694,7 +694,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             get
             {
                 // This is reported as Block, in line with the six-channel variant.
-                return EAlgorithmSource.Block;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -997,7 +997,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             get
             {
                 // This is File rather than Block, unlike the two switch variants.
-                return EAlgorithmSource.File;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -1043,7 +1043,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             get
             {
                 // This matches the frame processing reported by the switch variants.
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 

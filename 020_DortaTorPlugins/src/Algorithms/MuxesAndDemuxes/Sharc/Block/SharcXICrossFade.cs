@@ -251,7 +251,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.UserDefined; }
+            get { return EAlgorithmSource.ExternalC; }
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         {
             get
             {
-                return EProcessingType.GeneralProcessing;
+                return EProcessingType.Block;
             }
         }
 

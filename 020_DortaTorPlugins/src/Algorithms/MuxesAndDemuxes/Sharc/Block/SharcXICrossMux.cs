@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.Runtime;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 

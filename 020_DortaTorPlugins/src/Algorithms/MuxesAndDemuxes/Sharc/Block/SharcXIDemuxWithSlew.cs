@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             {
                 // Must stay CSource so that the text from the CSource property is used, since both
                 // Code getters are empty.
-                return EAlgorithmSource.CSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 

@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         public long SizeState32CMem => 0;
 
 
-        public EAlgorithmSource SourceType => EAlgorithmSource.Assembly_file;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
 
         #endregion
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         string ISharc46xAlgorithm.Code => SelectedSlewType == SlewSelector.NoSlew ? GetCodeSharcXINoSlew(true, string.Empty) : GetCodeSharcXI(true, string.Empty);
 
 
-        public override EProcessingType ProcessingType => EProcessingType.Frequency_Domain;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
 
         public override string Name => "Index Selectable Mux";

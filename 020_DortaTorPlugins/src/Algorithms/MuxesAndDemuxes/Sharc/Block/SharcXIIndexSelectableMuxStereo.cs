@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         {
             get
             {
-                return EProcessingType.Audio;
+                return EProcessingType.Block;
             }
         }
 
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             {
                 // "None" is reported as in-line source, any other slew type as C source; the
                 // memory sizes below switch on the same test.
-                return this.SelectedSlewType == "None" ? EAlgorithmSource.InLine : EAlgorithmSource.C;
+                return this.SelectedSlewType == "None" ? EAlgorithmSource.InternalC : EAlgorithmSource.InternalC;
             }
         }
 

@@ -162,7 +162,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.HyperCore; }
+            get { return EAlgorithmSource.InternalC; }
         }
         #endregion
 
@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         {
             // Runs on a block-by-block basis, which matches the per-block loop count that the
             // builders derive from BlockSize.
-            get { return EProcessingType.BlockProcessing; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

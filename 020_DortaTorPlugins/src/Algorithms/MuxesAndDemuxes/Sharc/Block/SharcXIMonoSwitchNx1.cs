@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 			{
 				// valid options are EProcessingType.Assembly, EProcessingType.C
 				// and EProcessingType.SigmaStudioFW.
-				return EProcessingType.Assembly;
+				return EProcessingType.Block;
 			}
 		}
 
@@ -296,7 +296,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.AlgorithmAndWrapperCode;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 

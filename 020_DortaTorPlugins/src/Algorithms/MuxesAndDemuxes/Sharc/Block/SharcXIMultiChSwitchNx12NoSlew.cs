@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 			{
 				// valid options are EProcessingType.Assembly, EProcessingType.C
 				// and EProcessingType.SigmaStudioFW.
-				return EProcessingType.Assembly;
+				return EProcessingType.Block;
 			}
 		}
 
@@ -321,7 +321,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 		{
 			get
 			{
-				return EAlgorithmSource.AlgorithmAndWrapperCode;
+				return EAlgorithmSource.InternalC;
 			}
 		} // SourceType
 

@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.NONE; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
 
@@ -306,7 +306,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             {
                 // Reported as a control block rather than an audio algorithm, though the generated
                 // code still walks the audio target pins.
-                return EProcessingType.Control;
+                return EProcessingType.Block;
             }
         }
         #endregion
@@ -351,7 +351,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             // result is an empty string.
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.AUDIO)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     sport.AppendLine("/* asm 01 */");
                     sport.AppendLine("/* asm 02 */");

@@ -224,7 +224,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         }
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.NONE; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
 
@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             get
             {
                 // Reported as a control block, the same as the state machine.
-                return EProcessingType.Control;
+                return EProcessingType.Block;
             }
         }
         #endregion

@@ -179,7 +179,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Base; }
+            get { return EAlgorithmSource.InternalC; }
         }
         #endregion
 

@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 		/// <summary>
 		/// define that our Code is Custom Code, and is not provided as a file from another repository
 		/// </summary>
-		public EAlgorithmSource SourceType => EAlgorithmSource.Custom;
+		public EAlgorithmSource SourceType => EAlgorithmSource.ExternalC;
 
 		/// <summary>
 		/// A new empty collection is returned on each read, so items added by a caller are not

@@ -136,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.DirectSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 

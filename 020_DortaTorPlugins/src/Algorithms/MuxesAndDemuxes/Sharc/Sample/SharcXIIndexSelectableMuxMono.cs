@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 		/// <summary>
 		/// define that our Code is Custom Code, and is not provided as a file from another repository
 		/// </summary>
-		public EAlgorithmSource SourceType => EAlgorithmSource.Custom;
+		public EAlgorithmSource SourceType => EAlgorithmSource.ExternalC;
 
 		public ICollection<string> Properties => new Collection<string>();
 

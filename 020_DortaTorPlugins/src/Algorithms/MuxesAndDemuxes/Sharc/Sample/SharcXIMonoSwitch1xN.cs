@@ -224,7 +224,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 		{
 			get
 			{
-				return EAlgorithmSource.NotApplicable;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 		{
 			get
 			{
-				return EProcessingType.Flow;
+				return EProcessingType.Block;
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 			bool hasControl = this._pluginProperties.Any((PluginProperty t) => t.Name == "Control");
 			if (hasControl)
 			{
-				this._pluginProperties.First((PluginProperty t) => t.Name == "Control").PropertyUsage = EPropertyUsage.ReadOnly;
+				this._pluginProperties.First((PluginProperty t) => t.Name == "Control").PropertyUsage = EPropertyUsage.UserSetting;
 			}
 		}
 
@@ -294,7 +294,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 		{
 			get
 			{
-				return EAlgorithmSource.NotApplicable;
+				return EAlgorithmSource.InternalC;
 			}
 		}
 
@@ -329,7 +329,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 		{
 			get
 			{
-				return EProcessingType.Flow;
+				return EProcessingType.Block;
 			}
 		}
 

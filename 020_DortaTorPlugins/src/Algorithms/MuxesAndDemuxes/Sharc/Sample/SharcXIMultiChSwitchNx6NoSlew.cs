@@ -206,7 +206,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
     {
       get
       {
-        return EAlgorithmSource.Internal;
+        return EAlgorithmSource.InternalC;
       }
     }
     #endregion

@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Managed; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties
@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.RunTime; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -168,7 +168,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
     /// </summary>
     public EAlgorithmSource SourceType
     {
-      get { return EAlgorithmSource.BuiltIn; }
+      get { return EAlgorithmSource.InternalC; }
     }
 
     public ICollection<string> Properties
@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
     {
       get
       {
-        return EProcessingType.Sharc;
+        return EProcessingType.Block;
       }
     }
 
@@ -238,7 +238,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
       // such a property exists.
       if (_pluginProperties.Any(t => t.Name == RuleOrSlewProperty.DisplayName))
       {
-        ((RuleOrSlewProperty)_pluginProperties.First(t => t.Name == RuleOrSlewProperty.DisplayName)).PropertyUsage = EPropertyUsage.CodeGeneration;
+        ((RuleOrSlewProperty)_pluginProperties.First(t => t.Name == RuleOrSlewProperty.DisplayName)).PropertyUsage = EPropertyUsage.UserSetting;
       }
     }
 

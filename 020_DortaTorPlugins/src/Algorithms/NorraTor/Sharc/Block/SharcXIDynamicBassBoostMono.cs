@@ -231,7 +231,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// </summary>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Sharc; }
+            get { return EAlgorithmSource.ADSP214xxASM; }
         }
 
         public ICollection<string> Properties
@@ -243,7 +243,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.SharcEdit; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

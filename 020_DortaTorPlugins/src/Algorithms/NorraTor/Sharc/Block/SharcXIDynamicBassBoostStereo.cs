@@ -211,7 +211,7 @@ BaseAlgorithm.ArrayListToString(new ArrayList
         /// <summary>
         /// Marks the C template as VisualDSP source, which is the form CSource is written in.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.VisualDSP;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Block type, matching the BlockSize parameter that opens the generated C signature.

@@ -168,7 +168,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <summary>
         /// VisualDSP source type, the same as the stereo boost.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.VisualDSP;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Block processing, consistent with BlockSize as the first C parameter.

@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Assembly; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.RealTime; }
+            get { return EProcessingType.Block; }
         }
 
 

@@ -292,7 +292,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <summary>
         /// Gets the source of the algorithm.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Block;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the algorithm properties required for loading.
@@ -302,7 +302,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <summary>
         /// Gets the processing type for the algorithm.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Runtime;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name.

@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Native;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         {
             get
             {
-                return EProcessingType.SingleBlock;
+                return EProcessingType.Block;
             }
         }
 

@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             {
                 // The block reports itself as reusing an existing algorithm rather than supplying
                 // new source.
-                return EAlgorithmSource.ReuseAlgorithm;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         {
             // Processing is declared as fractional, which matches the fixed parameter and state
             // layout reported above.
-            get { return EProcessingType.Fractional; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

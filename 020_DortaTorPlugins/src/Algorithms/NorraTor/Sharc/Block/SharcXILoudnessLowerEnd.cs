@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <summary>
         /// Gets the source type of the plugin
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.ASM;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the list of properties to be serialized/deserialized
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <summary>
         /// Gets the processing type of the algorithm (type I, type II or type III)
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Type1;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the name of the algorithm

@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block {
         /// This declares the language of the CSource text to the host tool.
         /// </summary>
         public EAlgorithmSource SourceType {
-            get { return EAlgorithmSource.CppPlusPlus; }
+            get { return EAlgorithmSource.InternalC; }
         }
         /// <summary>
         /// A new empty collection is built on every read. Anything a caller adds to it is lost and

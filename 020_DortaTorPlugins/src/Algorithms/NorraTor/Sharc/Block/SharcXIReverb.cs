@@ -38,30 +38,30 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             // Offsets run 0 to 9 in the order the parameters are added. Each offset is a word
             // position inside the parameter block, so reordering or skipping an offset moves every
             // setting the generated code reads.
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(717970), Value = 0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(717970), Value = 0, ModuleId = Uid, Offset = 0, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718006), Value = 0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718006), Value = 0, ModuleId = Uid, Offset = 1, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718024), Value = 0, ModuleId = Uid, Offset = 2, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718024), Value = 0, ModuleId = Uid, Offset = 2, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718042), Value = 0, ModuleId = Uid, Offset = 3, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718042), Value = 0, ModuleId = Uid, Offset = 3, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718050), Value = 0, ModuleId = Uid, Offset = 4, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718050), Value = 0, ModuleId = Uid, Offset = 4, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718062), Value = 0, ModuleId = Uid, Offset = 5, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718062), Value = 0, ModuleId = Uid, Offset = 5, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718070), Value = 0, ModuleId = Uid, Offset = 6, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718070), Value = 0, ModuleId = Uid, Offset = 6, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718086), Value = 0, ModuleId = Uid, Offset = 7, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718086), Value = 0, ModuleId = Uid, Offset = 7, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
             // This count must equal coef.Length (49). If the table is replaced with one of a
             // different length, update this value and SizeParamMem together, or the processor
             // reads past the table or stops short of it.
-            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718106), Value = 49, ModuleId = Uid, DataFormat = EDataFormat.Integer, Offset = 8, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericParameter { Name = EncodedStrings.Get(718106), Value = 49, ModuleId = Uid, DataFormat = EDataFormat.Integer32, Offset = 8, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
 
             // The array object is handed over directly, not copied, so later writes to coef show
             // up in this parameter's Values.
-            _moduleParameters.Add(new NumericArrayParameter { Name = EncodedStrings.Get(718128), Values = coef, ModuleId = Uid, Offset = 9, Mode = EPackageMode.Automated, Group = EncodedStrings.Get(717990) });
+            _moduleParameters.Add(new NumericArrayParameter { Name = EncodedStrings.Get(718128), Values = coef, ModuleId = Uid, Offset = 9, Mode = EPackageMode.MemWrite, Group = EncodedStrings.Get(717990) });
         }
         #region ISharcXIAlgorithm Members
         /// <summary>
@@ -506,7 +506,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Internal; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Time; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

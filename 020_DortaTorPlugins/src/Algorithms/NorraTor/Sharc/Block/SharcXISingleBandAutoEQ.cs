@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         }
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.CSource; }
+            get { return EAlgorithmSource.InternalC; }
         }
         public ICollection<string> Properties
         {
@@ -192,10 +192,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             {
                 Name = "",
                 Offset = 0u,
-                DataFormat = EDataFormat.Int32,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = this.Uid,
                 Value = Band0FilterCount + Band0PhaseFilterCount,
-                Mode = EPackageMode.Normal
+                Mode = EPackageMode.MemWrite
             });
         }
     }

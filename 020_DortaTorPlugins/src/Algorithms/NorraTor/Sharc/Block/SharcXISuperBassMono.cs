@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <value>The source type.</value>
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Algorithm ; }
+            get { return EAlgorithmSource.InternalC ; }
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <include file='XMLComments.xml' path='XMLComments/Algorithm/ProcessingType'/>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Algorithm; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

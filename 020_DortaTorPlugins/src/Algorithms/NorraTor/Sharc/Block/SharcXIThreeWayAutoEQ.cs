@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Assembly;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -223,28 +223,28 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             {
                 Name = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(740806),
                 Offset = 2u,
-                DataFormat = EDataFormat.Integer,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = Band0FilterCount + Band0PhaseFilterCount,
-                Mode = EPackageMode.Default
+                Mode = EPackageMode.MemWrite
             });
             _moduleParameters.Add(new NumericParameter
             {
                 Name = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(770230),
                 Offset = 3u,
-                DataFormat = EDataFormat.Integer,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = Band1FilterCount + Band1PhaseFilterCount,
-                Mode = EPackageMode.Default
+                Mode = EPackageMode.MemWrite
             });
             _moduleParameters.Add(new NumericParameter
             {
                 Name = rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(770258),
                 Offset = 4u,
-                DataFormat = EDataFormat.Integer,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = Band2FilterCount + Band2PhaseFilterCount,
-                Mode = EPackageMode.Default
+                Mode = EPackageMode.MemWrite
             });
         }
 

@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// <summary>
         /// Returns a new empty collection on each read, so items added by a caller are not kept.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Original;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         public ICollection<string> Properties => new Collection<string>();
 
@@ -174,20 +174,20 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             {
                 Name = FilterCountForB0,
                 Offset = 2,
-                DataFormat = EDataFormat.Short,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = Band0FilterCount + Band0PhaseFilterCount,
-                Mode = EPackageMode.Unchecked
+                Mode = EPackageMode.MemWrite
             });
             // The band 1 count goes at offset 3, next to band 0, as another unchecked short.
             _moduleParameters.Add(new NumericParameter
             {
                 Name = FilterCountForB1,
                 Offset = 3,
-                DataFormat = EDataFormat.Short,
+                DataFormat = EDataFormat.Integer32,
                 ModuleId = Uid,
                 Value = Band1FilterCount + Band1PhaseFilterCount,
-                Mode = EPackageMode.Unchecked
+                Mode = EPackageMode.MemWrite
             });
         }
     }

@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Source Type.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.File;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the properties for non-supplied files.
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Processing Type
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name
@@ -291,7 +291,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Source Type.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.File;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the properties for non-supplied files.
@@ -306,7 +306,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Processing Type
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name
@@ -504,7 +504,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Source Type.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.File;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the properties for non-supplied files.
@@ -520,7 +520,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Processing Type
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name
@@ -723,7 +723,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Source Type.
         /// </summary>
-        public EAlgorithmSource SourceType => EAlgorithmSource.File;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
         /// <summary>
         /// Gets the properties for non-supplied files.
@@ -738,7 +738,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         /// <summary>
         /// Gets the Processing Type
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the algorithm name

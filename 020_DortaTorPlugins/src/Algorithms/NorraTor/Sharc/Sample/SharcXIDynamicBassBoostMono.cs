@@ -268,7 +268,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         public EAlgorithmSource SourceType
         {
             // Reports that the effect is provided as source code rather than as a prebuilt binary.
-            get { return EAlgorithmSource.AlgorithmSourceSrcCode; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
         {
             // The mono processing type matches the single-input Process_Inplace_Mono entry in the
             // generated code.
-            get { return EProcessingType.EProcessingMono; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -216,7 +216,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Sample
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.Builtin; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties

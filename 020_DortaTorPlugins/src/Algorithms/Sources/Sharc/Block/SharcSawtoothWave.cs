@@ -122,7 +122,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block {
         /// <inheritdoc />
         public EAlgorithmSource SourceType {
             get {
-                return EAlgorithmSource.ANALOG;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block {
         /// </summary>
         public override EProcessingType ProcessingType {
             get {
-                return EProcessingType.TIME;
+                return EProcessingType.Block;
             }
         }
 

@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.BlockSource; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         public ICollection<string> Properties

@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
 		public EAlgorithmSource SourceType
 		{
-			get{return EAlgorithmSource.File;}
+			get{return EAlgorithmSource.InternalC;}
 		}
 
 		public System.Collections.Generic.ICollection<string> Properties
@@ -160,7 +160,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
 		public override EProcessingType ProcessingType
 		{
-			get { return EProcessingType.Time; }
+			get { return EProcessingType.Block; }
 		}
 
 		public override string Name

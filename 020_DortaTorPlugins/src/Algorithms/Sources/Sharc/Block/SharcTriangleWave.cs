@@ -161,7 +161,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EProcessingType.Both;
+                return EProcessingType.BlockSample;
             }
         }
         override public string Name

@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
         public EAlgorithmSource SourceType
         {
-            get { return EAlgorithmSource.SrcBlock; }
+            get { return EAlgorithmSource.InternalC; }
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Fix; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name 

@@ -5,7 +5,6 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
     using System.Collections.Generic;
     using System.Globalization;
     using System.Text;
-    using DortaTor.Plugins.Algorithms.Sources.Sharc.Basic;
     using DortaTor.TypeDefinitions.Plugins;
 
     /// <summary>
@@ -199,7 +198,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.PROPRIETARY;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -243,7 +242,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         public override EProcessingType ProcessingType
         {
             //We have only two : Control (Non-processing) and Signal (Processing)
-            get { return EProcessingType.CONTROL; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

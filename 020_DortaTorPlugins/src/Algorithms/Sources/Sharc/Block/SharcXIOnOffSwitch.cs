@@ -5,11 +5,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
     using System.Collections.Generic;
     using System.Globalization;
     using System.Text;
-    using DortaTor.Plugins.Algorithms.Sources.Sharc.Basic;
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor.Plugins.Algorithms.Sources.Sharc;
-    using DortaTor.Utilities;
-    using DortaTor.CloverDsp.NetAccess;
 
     /// <summary>
     /// On-Off Switch Algorithm for the SHARC-XI.
@@ -207,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.PROPRIETARY;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -250,7 +247,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         public override EProcessingType ProcessingType
         {
             // The only processing types are: Control (Non Processing) and Signal (Processing)
-            get { return EProcessingType.CONTROL; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -180,7 +180,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EProcessingType.Unknown;
+                return EProcessingType.Block;
             }
         }
 
@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.Kernel;
+                return EAlgorithmSource.InternalC;
             }
         }
 

@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.DirectSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -285,7 +285,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Generic; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

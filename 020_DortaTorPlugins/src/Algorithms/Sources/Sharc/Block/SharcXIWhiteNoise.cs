@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                return EAlgorithmSource.DirectSource;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
         public override DortaTor.TypeDefinitions.Plugins.EProcessingType ProcessingType
         {
-            get { return EProcessingType.Generic; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -138,7 +138,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Website;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -162,7 +162,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 

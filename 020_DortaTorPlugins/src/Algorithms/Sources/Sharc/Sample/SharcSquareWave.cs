@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Website;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 

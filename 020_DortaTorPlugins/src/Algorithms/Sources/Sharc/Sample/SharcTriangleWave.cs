@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Website;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -161,7 +161,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 

@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
             {
                 // Plain C source type, where the RMS block uses CBuffered. This matches the
                 // per-sample calling convention declared below.
-                return DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.C;
+                return DortaTor.TypeDefinitions.Plugins.EAlgorithmSource.InternalC;
             }
         }
         public System.Collections.Generic.ICollection<string> Properties

@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         public long SizeState32CMem => 0;
 
         ///<inheritdoc cref="ISharcXIAlgorithm.SourceType"/>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Original;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
         #endregion
 
         ///<inheritdoc cref="IConfigurable.Properties"/>
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
 
 
         ///<inheritdoc cref="BasePlugin.ProcessingType"/>
-        public override EProcessingType ProcessingType => EProcessingType.Frame;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
 
         ///<inheritdoc cref="BasePlugin.Name"/>

@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
 
 
         ///<inheritdoc cref="BasePlugin.ProcessingType"/>
-        public override EProcessingType ProcessingType => EProcessingType.Frame;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
 
         ///<inheritdoc cref="BasePlugin.Name"/>
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         ///<inheritdoc cref="ISharcXIAlgorithm.SourceType"/>
-        public EAlgorithmSource SourceType => EAlgorithmSource.Original;
+        public EAlgorithmSource SourceType => EAlgorithmSource.InternalC;
 
 
         /// <summary>

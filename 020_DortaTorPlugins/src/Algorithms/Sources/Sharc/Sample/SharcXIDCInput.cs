@@ -141,7 +141,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.Website;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -168,7 +168,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
 

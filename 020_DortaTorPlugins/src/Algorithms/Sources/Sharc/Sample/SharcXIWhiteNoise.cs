@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         {
             get
             {
-                return EAlgorithmSource.BuiltIn;
+                return EAlgorithmSource.InternalC;
             }
         }
 
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         /// <summary>
         /// Gets the processing type used by this algorithm (for routing and color grouping in the graphical user interface).
         /// </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.Source; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         /// <summary>
         /// Gets the name of the algorithm, as it is displayed to users.

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Algorithms.Resources;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.Plugins.Algorithms.SubRoutine;
 using DortaTor.TypeDefinitions.Plugins;
@@ -74,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
         /// <value>
         /// The type of the plugin processing.
         /// </value>
-        public override EProcessingType ProcessingType => EProcessingType.Float;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// overrides the name of the algorithm.

@@ -5,10 +5,8 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Properties;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.Design;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
@@ -97,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
             {
                 Name = @"Real/Complex",
                 Value = _radix.ElementAt(0),
-                PropertyUsage = EPropertyUsage.DoubleClickRequired,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = PropertyDescriptions.PluginDialogTypeRealOrComplex,
                 ItemSource = _radix.ToList<object>()
             });
@@ -362,7 +360,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.SignalProcessing; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>
@@ -432,32 +430,32 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                 _moduleParameters.Add(new NumericArrayParameter
                 {
                     Name = PropertyDescriptions.PluginDialogResultCos + (BlockSize / 2).ToString() + @"-points_for_" + AccessName,
-                    Mode = EPackageMode.Readback,
+                    Mode = EPackageMode.ReadRequest,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Format1_23,
+                    DataFormat = EDataFormat.FixPoint1d31,
                 });
                 _moduleParameters.Add(new NumericArrayParameter
                 {
                     Name = PropertyDescriptions.PluginDialogResultsin + (BlockSize / 2).ToString() + @"-points_for_" + AccessName,
-                    Mode = EPackageMode.Readback,
+                    Mode = EPackageMode.ReadRequest,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Format1_23,
+                    DataFormat = EDataFormat.FixPoint1d31,
                 });
                 return;
             }
             _moduleParameters.Add(new NumericArrayParameter
             {
                 Name = PropertyDescriptions.PluginDialogResultCosNoDM0 + AccessName,
-                Mode = EPackageMode.Readback,
+                Mode = EPackageMode.ReadRequest,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Format1_23,
+                DataFormat = EDataFormat.FixPoint1d31,
             });
             _moduleParameters.Add(new NumericArrayParameter
             {
                 Name = PropertyDescriptions.PluginDialogResultSinNoDM0 + AccessName,
-                Mode = EPackageMode.Readback,
+                Mode = EPackageMode.ReadRequest,
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Format1_23,
+                DataFormat = EDataFormat.FixPoint1d31,
             });
         }
     }

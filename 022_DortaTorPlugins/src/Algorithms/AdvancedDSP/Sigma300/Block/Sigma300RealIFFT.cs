@@ -86,12 +86,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                 Name = "DMUsage",
                 Value = _pluginUsages.ElementAt(0),
                 Description = ExternalPluginProperties.dDMUsage,
-                PropertyUsage = EPropertyUsage.eUser,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             Configure(this, pluginPropertyChanges);
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.eNotDefined;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name
         {
@@ -145,17 +145,17 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                 _moduleParameters.Add(new NumericArrayParameter
                 {
                     Name = "PM_SineTable_Array" + (BlockSize / 2).ToString() + AlternateDataMemory,
-                    Mode = EPackageMode.eAlgorithmParameter,
+                    Mode = EPackageMode.MemWrite,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.TwoNInteger
+                    DataFormat = EDataFormat.Integer32
                 });
 
                 _moduleParameters.Add(new NumericArrayParameter
                 {
                     Name = "PM_CosineTable_Array" + (BlockSize / 2).ToString() + AlternateDataMemory,
-                    Mode = EPackageMode.eAlgorithmParameter,
+                    Mode = EPackageMode.MemWrite,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.TwoNInteger
+                    DataFormat = EDataFormat.Integer32
                 });                
             }
             else
@@ -163,17 +163,17 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                 _moduleParameters.Add(new NumericArrayParameter
                 {
                     Name = "PM_Array_IfftRealTable" + AlternateDataMemory,
-                    Mode = EPackageMode.eAlgorithmParameter,
+                    Mode = EPackageMode.MemWrite,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.TwoNInteger
+                    DataFormat = EDataFormat.Integer32
                 });
 
                 _moduleParameters.Add(new NumericArrayParameter
                 {
                     Name = "DM_Array_IfftTwiddles" + AlternateDataMemory,
-                    Mode = EPackageMode.eAlgorithmParameter,
+                    Mode = EPackageMode.MemWrite,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.TwoNInteger
+                    DataFormat = EDataFormat.Integer32
                 });
             }
         }

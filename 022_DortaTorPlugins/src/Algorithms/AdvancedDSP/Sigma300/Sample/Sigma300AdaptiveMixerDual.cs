@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
   /// </summary>
   public sealed class Sigma300AdaptiveMixerDual : AdaptiveMixerDual, ISigma300Algorithm, IModuleTransferFunction
   {
-    public override EProcessingType ProcessingType { get { return EProcessingType.FixedPoint; } }
+    public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
     public override String Name { get { return "Sigma300 Adaptive Dual Mixer"; } }
     public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
 

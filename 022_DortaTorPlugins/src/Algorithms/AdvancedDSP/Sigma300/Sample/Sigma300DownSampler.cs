@@ -32,12 +32,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
       {
         Name = Constants.CONST_PROP_KNOWN_FS_VALUES_NAME,
         Value = _knownFSValues,
-        PropertyUsage = EPropertyUsage.Controlled,
+        PropertyUsage = EPropertyUsage.UserSetting,
       });
       Configure(this, args);
     }
 
-    public override EProcessingType ProcessingType { get { return EProcessingType.FixedPoint; } }
+    public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
     public override String Name { get { return "Sigma300 Down Sampler"; } }
     public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
     public override String Caption { get { return "Block-wise down sampling by fixed FS factors"; } }
@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
       var args = new PluginPropertyChangedEventArgs();
       // Integer division truncates: a block size of 100 with factor 3 yields 33; a factor of 0
       // throws.
-      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_BLOCK_SIZE_OUT_NAME, Value = blockSize / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.Secondary, UpdateDirection = EPropertyUpdateDirection.DownstreamOnly });
-      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_BLOCK_SIZE_OUT_NAME, Value = blockSize / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.Main, PropertyUsage = EPropertyUsage.Controlled, UpdateDirection = EPropertyUpdateDirection.None });
+      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_BLOCK_SIZE_OUT_NAME, Value = blockSize / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyDown });
+      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_BLOCK_SIZE_OUT_NAME, Value = blockSize / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting, UpdateDirection = EPropertyUpdateDirection.Samelevel });
       // The same value goes out twice: once as a secondary property passed downstream only, and
       // once as this block's own controlled main property.
       Configure(this, args);
@@ -103,8 +103,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
       var args = new PluginPropertyChangedEventArgs();
       // The output rate is the input rate divided by the master factor, e.g. 48000 / 6 = 8000;
       // remainders are dropped.
-      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_FS_OUT_NAME, Value = fs / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.Secondary, UpdateDirection = EPropertyUpdateDirection.DownstreamOnly });
-      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_FS_OUT_NAME, Value = fs / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.Main, PropertyUsage = EPropertyUsage.Controlled, UpdateDirection = EPropertyUpdateDirection.None });
+      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_FS_OUT_NAME, Value = fs / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.HierarchyDown });
+      args.UpdatedProperties.Add(new PluginProperty() { Name = Constants.CONST_PROP_FS_OUT_NAME, Value = fs / MasterFactor, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, PropertyUsage = EPropertyUsage.UserSetting, UpdateDirection = EPropertyUpdateDirection.Samelevel });
       Configure(this, args);
       this.NotifyPropertyChanged(args);
     }

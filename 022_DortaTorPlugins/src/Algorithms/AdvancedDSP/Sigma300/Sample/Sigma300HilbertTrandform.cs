@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
             _moduleParameters.Add(new NumericArrayParameter
             {
                 Name = "ALG0_COEFF_REAL",
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FXPT_1_23,
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint1d31,
                 ModuleId = Uid,
                 Values = (new List<double>(TempFiltcoeffs)).GetRange(0, (TempFiltcoeffs.Length / 2)).ToArray()
             });
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
             _moduleParameters.Add(new NumericArrayParameter
             {
                 Name = "ALG0_COEFF_IMAG",
-                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FXPT_1_23,
+                DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint1d31,
                 ModuleId = Uid,
                 Values = (new List<double>(TempFiltcoeffs)).GetRange((TempFiltcoeffs.Length / 2), (TempFiltcoeffs.Length / 2)).ToArray()
             });
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
         /// <summary>
         /// Dictates if the module processes in Time or Frequency Domain
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Time;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Descriptor of the module

@@ -1,5 +1,3 @@
-using Analog.AudioChannels.IControl;
-using DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Nodes;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -22,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Code;
+                return EProcessingType.Block;
             }
         }
         /// <summary>

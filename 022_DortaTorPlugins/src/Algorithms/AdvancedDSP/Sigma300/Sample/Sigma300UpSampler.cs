@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
             {
                 Name = "UpDownSampling",
                 Value = _upDownSamplingOptions.ElementAt(0),
-                PropertyUsage = EPropertyUsage.ReadWrite,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Specifies if the module operates as an upsampler or downsampler",
                 ItemSource = _upDownSamplingOptions.ToList<object>()
             });
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
             {
                 Name = "UpDownRate",
                 Value = _upDownRates,
-                PropertyUsage = EPropertyUsage.ReadWrite
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             this.Configure(this, pluginPropertyChangedEventArgs);
@@ -167,8 +167,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
                 Name = "BlockSize",
                 Value = (blockSize * FRateFromObject()),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Audio,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             pluginPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
@@ -176,9 +176,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
                 Name = "BlockSize",
                 Value = (blockSize * FRateFromObject()),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Control,
-                PropertyUsage = EPropertyUsage.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.AlgoToGui
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             // Configure runs before the notification so the stored properties already hold the new
             // values when listeners read them.
@@ -198,8 +198,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
                 Name = "FS",
                 Value = (fs * FRateFromObject()),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Audio,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
             pluginPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
@@ -207,9 +207,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
                 Name = "FS",
                 Value = (fs * FRateFromObject()),
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Control,
-                PropertyUsage = EPropertyUsage.ReadWrite,
-                UpdateDirection = EPropertyUpdateDirection.AlgoToGui
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
             this.Configure(this, pluginPropertyChangedEventArgs);
             NotifyPropertyChanged(pluginPropertyChangedEventArgs);

@@ -27,7 +27,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Signal; }
+            get { return EProcessingType.Block; }
         }
         
         /// <summary>

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.DataObjects;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DortaTor.TypeDefinitions.Helpers;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
 {
@@ -27,7 +26,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
             {
                 Name = Resources.PP_BIT_SIZE,
                 Value = Resources.DEFAULT_BIT_SIZE,
-                PropertyUsage = EPropertyUsage.ParamInRom,
+                PropertyUsage = EPropertyUsage.Tune,
                 Description = Resources.PP_DESC_BIT_SIZE,
                 ItemSource = new List<object> { Resources.DEFAULT_BIT_SIZE, Resources.DEFAULT_BIT_SIZE_EXTENDED_SIGN }
             });
@@ -59,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         public override void FinishUpdates()
         {
             base.FinishUpdates();
-            _pluginProperties.First(t => t.Name == Resources.PP_EXTENDEDSIGNED).PropertyUsage = EPropertyUsage.CompileTimeUserParameter;
+            _pluginProperties.First(t => t.Name == Resources.PP_EXTENDEDSIGNED).PropertyUsage = EPropertyUsage.Tune;
         }
 
         /// <summary>

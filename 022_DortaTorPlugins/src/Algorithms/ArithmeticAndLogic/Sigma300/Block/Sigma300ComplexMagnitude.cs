@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DortaTor.Plugins.ChannelDefinitions.Sigma360;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 
@@ -27,7 +26,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
             // Runs after the base finishes its updates so the block size property already exists;
             // First throws if it is absent. Hiding it keeps the value in PluginProperties, where
             // Code still reads it.
-            _pluginProperties.First(t => t.Name == Sigma300Constants.StrBlockSize).PropertyUsage = EPropertyUsage.Hidden;
+            _pluginProperties.First(t => t.Name == Sigma300Constants.StrBlockSize).PropertyUsage = EPropertyUsage.None;
         }
 
         /// <summary>

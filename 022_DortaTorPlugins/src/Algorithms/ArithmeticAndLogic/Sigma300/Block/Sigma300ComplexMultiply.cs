@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
             {
                 Name = Sigma300Constants.StrDataType,
                 Value = Sigma300Constants.DataType28,
-                PropertyUsage = EPropertyUsage.Read | EPropertyUsage.READONLY,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Description = Sigma300Constants.DescDataType,
                 ItemSource = new List<object> { Sigma300Constants.DataType28, Sigma300Constants.DataType32 }
             });
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         public override void FinishUpdates()
         {
             base.FinishUpdates();
-            _pluginProperties.First(t => t.Name == Sigma300Constants.StrBlockSize).PropertyUsage = EPropertyUsage.Hidden;
+            _pluginProperties.First(t => t.Name == Sigma300Constants.StrBlockSize).PropertyUsage = EPropertyUsage.None;
         }
 
         /// <summary>

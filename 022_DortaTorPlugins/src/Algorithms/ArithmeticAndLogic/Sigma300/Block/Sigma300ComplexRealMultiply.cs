@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         /// <summary>
         /// ProcessingType
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.PreCore;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Name

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.ADAU145XCompiler;
 using DortaTor.TypeDefinitions;
 using DortaTor.Plugins.Algorithms.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
@@ -19,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         /// <summary>
         /// ProcessingType
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.PreCore;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Name

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DortaTor.ADAU145XCompiler;
 using DortaTor.Plugins.Algorithms.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms;
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         /// <summary>
         /// ProcessingType
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.PreCore;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Name

@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
         {
             get
             {
-                return EProcessingType.Frame;
+                return EProcessingType.Block;
             }
         }
         public override string Name
@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
 
             // Runs after the base update so the property already exists; First throws if no
             // property is named "Scale Block Size".
-            _pluginProperties.First(t => t.Name == "Scale Block Size").PropertyUsage = EPropertyUsage.RowsPerChannel;
+            _pluginProperties.First(t => t.Name == "Scale Block Size").PropertyUsage = EPropertyUsage.UserSetting;
         }
 
         private string OutputType

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithm;
 using System.Text;
 using DortaTor.TypeDefinitions;
 
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Signal; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Dsp; }
+            get { return EProcessingType.Block; }
         }
         #endregion
         #region Properties
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                     {
                         Name = "IN_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Integer,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                     {
                         Name = "OUT_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Float,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

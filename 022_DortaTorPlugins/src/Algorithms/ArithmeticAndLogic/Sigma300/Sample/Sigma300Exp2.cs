@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Dsp; }
+            get { return EProcessingType.Block; }
         }
         #endregion
         #region Properties

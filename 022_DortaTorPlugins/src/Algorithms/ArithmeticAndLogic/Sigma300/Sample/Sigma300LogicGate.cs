@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DortaTor.ADAU145xCompiler.Serialization;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DortaTor.ADAU145xCompiler.Serialization;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample

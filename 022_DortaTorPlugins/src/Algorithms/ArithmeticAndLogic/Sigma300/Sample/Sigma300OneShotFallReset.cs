@@ -1,5 +1,4 @@
 using System;
-using DortaTor.ADAU145xCompiler.Serialization;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
     {
         #region Overrides of BaseAlgorithm
 
-        public override EProcessingType ProcessingType => (EProcessingType.Sigma300BareDsp);
+        public override EProcessingType ProcessingType => (EProcessingType.Sigma300);
 
         public override string Name => ("SignalAdd2ch");
 

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
     {
         #region Properties
 
-        public override EProcessingType ProcessingType => (EProcessingType.Sigma300BareDsp);
+        public override EProcessingType ProcessingType => (EProcessingType.Sigma300);
 
         /// <summary>
         /// ComputeReference returns exactly the expression text emitted below, so the two must

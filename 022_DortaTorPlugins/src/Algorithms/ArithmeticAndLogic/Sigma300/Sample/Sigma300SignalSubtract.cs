@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.DataObjects;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
 {
     public sealed class Sigma300SignalSubtract : SignalSubtractAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "SigmaStudio Signal Subtract";
 

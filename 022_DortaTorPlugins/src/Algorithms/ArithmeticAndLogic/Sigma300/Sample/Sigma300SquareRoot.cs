@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.DataObjects;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections;
@@ -9,7 +8,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
     public sealed class Sigma300SquareRoot : SquareRootAlgorithm, ISigma300Algorithm
     {
 
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The caption, group name, in the algorithm browser

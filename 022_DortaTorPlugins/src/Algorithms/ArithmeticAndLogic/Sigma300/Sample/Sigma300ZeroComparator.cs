@@ -1,6 +1,5 @@
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.DataObjects;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -13,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
 
     public sealed class Sigma300ZeroComparator : ZeroComparator, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The name.
@@ -151,7 +150,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                     {
                         Name = "Pin" + k.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.VarInt28,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -163,7 +162,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                     {
                         Name = "Pin" + k.ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.x8M24bit,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,

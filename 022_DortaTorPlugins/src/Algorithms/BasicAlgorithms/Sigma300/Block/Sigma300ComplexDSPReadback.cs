@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using DortaTor.Plugins.Algorithms.PC;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
         /// <summary>Simulink version number.</summary>
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
-        public override EProcessingType ProcessingType => EProcessingType.Synchronous;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         #region ISigma300Algorithm Members
         /// <summary>

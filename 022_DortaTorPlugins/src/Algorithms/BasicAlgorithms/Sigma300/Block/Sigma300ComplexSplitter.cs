@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.BasicAlgorithms.Plugins.Block;
 using DortaTor.TypeDefinitions;
 using System.Text;
 
@@ -19,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
         {
             get
             {
-                return EProcessingType.Undefined;
+                return EProcessingType.Block;
             }
         }
 

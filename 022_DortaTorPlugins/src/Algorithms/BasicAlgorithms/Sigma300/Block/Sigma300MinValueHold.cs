@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using DortaTor.Plugins.Algorithms.BasicAlgorithms.Properties;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Generic;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
 {
@@ -23,11 +21,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
         public Sigma300MinValueHold()
         {
             var e = new PluginPropertyChangedEventArgs();
-            e.NewProperties.Add(new PluginProperty { Name = Resources.MinValueHold_Magnitude, PropertyUsage = EPropertyUsage.User, Value = 1, Description = Resources.MinValueHold_RepBLockSliderDescription, ItemSource = BaseAlgorithm.GenerateUIntCollection(1u, 20u) });
+            e.NewProperties.Add(new PluginProperty { Name = Resources.MinValueHold_Magnitude, PropertyUsage = EPropertyUsage.UserSetting, Value = 1, Description = Resources.MinValueHold_RepBLockSliderDescription, ItemSource = BaseAlgorithm.GenerateUIntCollection(1u, 20u) });
             base.Configure(this, e);
         }
 
-        public override EProcessingType ProcessingType { get { return EProcessingType.Generic; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         public override string Name { get { return Resources.MinValueHold_Name_Title; } }
 
@@ -312,7 +310,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
                     {
                         Name = Properties.Resources.BlockTarg_Input,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Vector,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -325,7 +323,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
                     {
                         Name = Resources.MinMax_Pan0_WriteValue_3,
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Scalar,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -342,7 +340,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
                 {
                     Name = Properties.Resources.BlockTarg_Output + (i - 1).ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
-                    DataType = EDataType.Scalar,
+                    DataType = EDataType.Control,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

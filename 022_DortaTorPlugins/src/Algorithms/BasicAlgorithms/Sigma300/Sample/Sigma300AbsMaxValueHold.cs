@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
-using DortaTor.BasicAlgorithms.Lib;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
@@ -24,14 +23,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 			{
 				Name = "Repetition Count",
 				Value = 1,
-				PropertyUsage = EPropertyUsage.Ui,
+				PropertyUsage = EPropertyUsage.UserSetting,
 				Description = "Set the number of outputs that this levelistor supports",
 				ItemSource = GenerateUIntCollection(1, 20)
 			});
 			Configure(this, e);
 		}
 		
-		public override EProcessingType ProcessingType => EProcessingType.Signal;
+		public override EProcessingType ProcessingType => EProcessingType.Block;
 		public override string Name => "Sigma300 Max Value Hold";
 		public override Version VersionNumber => new Version(1, 0, 0, 0);
 
@@ -147,8 +146,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 					e.NewPins.Add(new PinDefinition
 					{
 						Name = "Input",
-						PinType = EPinType.Connection,
-						DataType = EDataType.SinglePrecisionFloat,
+						PinType = EPinType.Analog,
+						DataType = EDataType.Control,
 						IsTarget = true,
 						IsSource = false,
 						IsEnabled = true,
@@ -159,8 +158,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 					e.NewPins.Add(new PinDefinition
 					{
 						Name = "Output Current",
-						PinType = EPinType.Connection,
-						DataType = EDataType.NoType,
+						PinType = EPinType.Analog,
+						DataType = EDataType.Control,
 						IsTarget = false,
 						IsSource = true,
 						IsEnabled = true,
@@ -176,8 +175,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 					e.NewPins.Add(new PinDefinition
 					{
 						Name = "Repetition " + (i - 1).ToString(CultureInfo.CurrentCulture),
-						PinType = EPinType.Connection,
-						DataType = EDataType.NoType,
+						PinType = EPinType.Analog,
+						DataType = EDataType.Control,
 						IsTarget = true,
 						IsSource = false,
 						IsEnabled = true,

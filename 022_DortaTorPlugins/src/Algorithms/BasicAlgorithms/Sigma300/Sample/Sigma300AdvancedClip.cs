@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         /// <summary>
         /// The type of processing used by the algorithm.
         /// </summary>
-        override public EProcessingType ProcessingType => EProcessingType.Fixed;
+        override public EProcessingType ProcessingType => EProcessingType.Block;
         
         /// <summary>
         /// Display (unique) name of the algorithm.

@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Extended;
+                return EProcessingType.Block;
             }
         }
 

@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         /// The type of processing used by the algorithm.
         /// </summary>
         override public EProcessingType ProcessingType =>
-	        EProcessingType.Fixed;
+	        EProcessingType.Block;
         
         /// <summary>
         /// Display (unique) name of the algorithm.

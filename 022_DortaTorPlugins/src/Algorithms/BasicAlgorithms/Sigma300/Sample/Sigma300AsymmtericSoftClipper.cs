@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Extended;
+                return EProcessingType.Block;
             }
         }
 

@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         #region Properties
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Extended; }
+            get { return EProcessingType.Block; }
         }
         public override string Name
         {

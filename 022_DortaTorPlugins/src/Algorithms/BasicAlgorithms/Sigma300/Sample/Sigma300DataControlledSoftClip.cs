@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.SigmaStudio;
+                return EProcessingType.Block;
             }
         }
 

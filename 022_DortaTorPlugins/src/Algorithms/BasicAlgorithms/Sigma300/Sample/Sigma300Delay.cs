@@ -19,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         #region overrides
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Other; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

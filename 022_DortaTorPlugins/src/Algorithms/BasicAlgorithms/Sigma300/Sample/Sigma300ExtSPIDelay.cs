@@ -23,10 +23,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             // The instance count is numeric and ranges from 1 to 0x400000, with a default of 1.
             AddNumericParam(INSTANCE_COUNT, true, 1, 0x400000, 1);
             // Replicate is a compile-mode integer parameter with a default of 4.
-            _moduleParameters.Add(new NumericParameter { Name = "Replicate", Value = 4, ModuleId = Uid, Mode = EPackageMode.Compile, Group ="General",
-                                      DataFormat = EDataFormat.DF_INTEGER });
+            _moduleParameters.Add(new NumericParameter { Name = "Replicate", Value = 4, ModuleId = Uid, Mode = EPackageMode.MemWrite, Group ="General",
+                                      DataFormat = EDataFormat.Integer32 });
             PluginPropertyChangedEventArgs changeArgs = new PluginPropertyChangedEventArgs();
-            changeArgs.NewProperties.Add(AddPluginProperty(INSTANCE_COUNT, 1, EPluginPropertyType.Integer, EPropertyUsage.Visible));
+            changeArgs.NewProperties.Add(AddPluginProperty(INSTANCE_COUNT, 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Configure is applied once here with the initial instance-count property, so later
             // property changes go through the same path.
             Configure(this, changeArgs);
@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Control; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Control; }
+            get { return EProcessingType.Block; }
         }
 
         public ICollection<string> Properties

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Algorithm;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {
@@ -15,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
     {
         #region ISigma300Algorithm implementation
 
-        public override EProcessingType ProcessingType => EProcessingType.Embedded;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "SigmaStudio Fractional Delay";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Algorithm;
 using DortaTor.TypeDefinitions.Parameters;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
@@ -18,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         private int tableLength;
         private bool integerInput;
         #region ISigma300Algorithm implementation
-        public override EProcessingType ProcessingType => EProcessingType.Embedded;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "SigmaStudio Index Look-Up Table";
 

@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Algorithm;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Data;
 
@@ -16,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
     {
         private int tableSize;
         #region ISigma300Algorithm implementation
-        public override EProcessingType ProcessingType => EProcessingType.Embedded;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "SigmaStudio Index Look-Up Table 2D";
 
@@ -104,11 +103,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 // within _moduleParameters.
                 if (parameter.Name == "tableData")
                 {
-                    (System.Linq.Enumerable.SingleOrDefault(base._moduleParameters, (IParameter t) => t.Name == parameter.Name) as NumericArrayParameter).UpdateDataFormat(EDataFormat.Fractional1_23);
+                    (System.Linq.Enumerable.SingleOrDefault(base._moduleParameters, (IParameter t) => t.Name == parameter.Name) as NumericArrayParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
                 }
                 else
                 {
-                    (System.Linq.Enumerable.SingleOrDefault(base._moduleParameters, (IParameter t) => t.Name == parameter.Name) as NumericParameter).UpdateDataFormat(EDataFormat.Fractional1_23);
+                    (System.Linq.Enumerable.SingleOrDefault(base._moduleParameters, (IParameter t) => t.Name == parameter.Name) as NumericParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 
         public override TypeDefinitions.Plugins.EProcessingType ProcessingType
         {
-            get { return TypeDefinitions.Plugins.EProcessingType.Core; }
+            get { return TypeDefinitions.Plugins.EProcessingType.Block; }
         }
 
         public override string Name

@@ -23,13 +23,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             // Registers an "Integer Bits" property with a default of 1 through the same Configure
             // path that later pin updates use.
             PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
-            e.NewProperties.Add(new PluginProperty() { Name = "Integer Bits", Value = 1, PropertyUsage = EPropertyUsage.SigmaStudio, Description = "Log2 of number of ADSP-21469| cores.", ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 20) });
+            e.NewProperties.Add(new PluginProperty() { Name = "Integer Bits", Value = 1, PropertyUsage = EPropertyUsage.UserSetting, Description = "Log2 of number of ADSP-21469| cores.", ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 20) });
             this.Configure(this, e);
         }
 
         public override TypeDefinitions.Plugins.EProcessingType ProcessingType
         {
-            get { return TypeDefinitions.Plugins.EProcessingType.Core; }
+            get { return TypeDefinitions.Plugins.EProcessingType.Block; }
         }
 
         public override string Name
@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     {
                         Name = "Input",
                         PinType = EPinType.Analog,
-                        DataType = EDataType.FIXP,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     {
                         Name = "Output",
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Any,
+                        DataType = EDataType.Control,
                         IsTarget = false,
                         IsSource = true,
                         IsEnabled = true,
@@ -179,7 +179,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     {
                         Name = "Input" + (i - 1).ToString(CultureInfo.CurrentCulture),
                         PinType = EPinType.Analog,
-                        DataType = EDataType.Any,
+                        DataType = EDataType.Control,
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,

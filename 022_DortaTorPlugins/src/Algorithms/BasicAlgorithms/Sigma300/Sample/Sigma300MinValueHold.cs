@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
 
             args.NewProperties.Add(new PluginProperty { 
-                Name = "Number of Targets", Value = 1, PropertyUsage = EPropertyUsage.Compile, 
+                Name = "Number of Targets", Value = 1, PropertyUsage = EPropertyUsage.ModuleSettings, 
                 Description = "Number of input pins to the module",
                 ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20)
             });
@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.FloatingPoint; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>
@@ -192,12 +192,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 // middle of the right edge; later targets are named from "test0" upward.
                 if (i == 0)
                 {
-                    args.NewPins.Add(new PinDefinition { Name = "in", PinType = EPinType.Default, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * numPins), ChannelName = PluginHelper.RegisterName(new Channels.AudioChannel()), type = typeof(IChannel) });
-                    args.NewPins.Add(new PinDefinition { Name = "out", PinType = EPinType.Default, DataType = EDataType.Parameter, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.5), ChannelName = PluginHelper.RegisterName(new Channels.AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "in", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * numPins), ChannelName = PluginHelper.RegisterName(new Channels.AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "out", PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1.0, 0.5), ChannelName = PluginHelper.RegisterName(new Channels.AudioChannel()), type = typeof(IChannel) });
                 }
                 else
                 {
-                    args.NewPins.Add(new PinDefinition { Name = "test" + (i - 1).ToString(System.Globalization.CultureInfo.CurrentCulture), PinType = EPinType.Default, DataType = EDataType.Parameter, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * numPins), ChannelName = PluginHelper.RegisterName(new Channels.AudioChannel()), type = typeof(IChannel) });
+                    args.NewPins.Add(new PinDefinition { Name = "test" + (i - 1).ToString(System.Globalization.CultureInfo.CurrentCulture), PinType = EPinType.Analog, DataType = EDataType.Control, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0.0, (i + 1) * numPins), ChannelName = PluginHelper.RegisterName(new Channels.AudioChannel()), type = typeof(IChannel) });
                 }
             }
 

@@ -28,9 +28,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Allow External Delay Updates",
-                PropertyUsage = EPropertyUsage.Compile,
-                PropertyType = EPluginPropertyType.Default,
-                UpdateDirection = EPropertyUpdateDirection.Default,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 OwnerUid = Uid,
                 Value = "No"
             });
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.FloatingPoint; }
+            get { return EProcessingType.Block; }
         }
         #endregion
 

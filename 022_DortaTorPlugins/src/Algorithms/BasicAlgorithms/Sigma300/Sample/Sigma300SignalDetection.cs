@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300SignalDetection : SignalDetection, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.SigmaDSP;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string ComputeReference => "sigma300SignalDetection";
         public override string Name => "Signal Detection";
         public override Version VersionNumber => new Version(1,0,0,0);
@@ -29,12 +29,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         {
             if (_moduleParameters.Any(t => t.Name == "DSP"))
             {
-                _moduleParameters.Single(t => t.Name == "DSP").UpdateDataFormat(EDataFormat.Flt);
+                _moduleParameters.Single(t => t.Name == "DSP").UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
             }
 
             if (_moduleParameters.Any(t => t.Name == "Threshold"))
             {
-                _moduleParameters.Single(t => t.Name == "Threshold").UpdateDataFormat(EDataFormat.Flt);
+                _moduleParameters.Single(t => t.Name == "Threshold").UpdateDataFormat(EDataFormat.SinglePrecisionFloat);
             }
 
             if (_moduleParameters.Any(t => t.Name == "Filters Used"))
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 						Value = 0,
 						ModuleId = Uid,
 						Offset = 0,
-						Mode = EPackageMode.ReadOnly,
+						Mode = EPackageMode.ReadRequest,
 						Group ="Hidden"
 						}
                     );

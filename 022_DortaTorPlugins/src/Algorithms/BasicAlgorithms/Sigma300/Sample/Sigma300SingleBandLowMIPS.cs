@@ -23,9 +23,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 Name = "DSP",
                 Value = "Sigma300DSP",
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                PropertyUsage = EPropertyUsage.PropertyBox,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 ItemSource = new List<object>
                 {
                     "Sigma300DSP",
@@ -41,9 +41,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 Name = "IsSingleBand",
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -51,16 +51,16 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 Name = "SingleBand",
                 Value = true,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.String,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                PropertyUsage = EPropertyUsage.Hidden
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // The base Configure is applied right away, so the new block already carries these
             // properties before any user change.
             base.Configure(this, args);           
         }
-        public override EProcessingType ProcessingType => EProcessingType.SigmaDSP;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Sigma300 Single Band Low MIPS";
         public override Version VersionNumber => new Version(1,0,0,0);
 

@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.AudioProcessingFixedPoint;
+                return EProcessingType.Block;
             }
         }
 
@@ -67,18 +67,18 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
 
             // The two readback parameters are registered in this order, DELTA_FREQ then LEVEL; the
             // target values arrive through UpdatePluginPropertiesFromTarget.
-            _readBackModuleParameters.Add(new NumericParameter { DataFormat = EDataFormat.DWORD, Name = "DELTA_FREQ", Mode = EPackageMode.ReadBack, ModuleId = Uid });
-            _readBackModuleParameters.Add(new NumericParameter { DataFormat = EDataFormat.DWORD, Name = "LEVEL", Mode = EPackageMode.ReadBack, ModuleId = Uid });
+            _readBackModuleParameters.Add(new NumericParameter { DataFormat = EDataFormat.Integer32, Name = "DELTA_FREQ", Mode = EPackageMode.ReadRequest, ModuleId = Uid });
+            _readBackModuleParameters.Add(new NumericParameter { DataFormat = EDataFormat.Integer32, Name = "LEVEL", Mode = EPackageMode.ReadRequest, ModuleId = Uid });
 
-            _moduleParameters.Add(new NumericParameter { DataFormat = EDataFormat.DWORD, Name = "alpha", ModuleId = Uid, Value = f });
+            _moduleParameters.Add(new NumericParameter { DataFormat = EDataFormat.Integer32, Name = "alpha", ModuleId = Uid, Value = f });
             // Integer count of samples in one hundredth of a second, truncated by the cast; FS =
             // 48000 gives 480.
-            _moduleParameters.Add(new NumericParameter { DataFormat = EDataFormat.DWORD_INT, Name = "filt_dc", ModuleId = Uid, Value = (int)(FS * .01) });
+            _moduleParameters.Add(new NumericParameter { DataFormat = EDataFormat.Integer32, Name = "filt_dc", ModuleId = Uid, Value = (int)(FS * .01) });
             // Reciprocal seed scaled by 1000/(96*FS); FS = 48000 gives about 0.000217.
-            _moduleParameters.Add(new NumericParameter { DataFormat = EDataFormat.DWORD, Name = "one_over_state_var_init", ModuleId = Uid, Value = (double)(1000.0 / (96.0 * FS)) });
+            _moduleParameters.Add(new NumericParameter { DataFormat = EDataFormat.Integer32, Name = "one_over_state_var_init", ModuleId = Uid, Value = (double)(1000.0 / (96.0 * FS)) });
 
             var args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty() { Name = "is_out_of_date", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Output, UpdateDirection = EPropertyUpdateDirection.ToHost, PropertyUsage = EPropertyUsage.Normal });
+            args.NewProperties.Add(new PluginProperty() { Name = "is_out_of_date", Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // Runs Configure once with a non-empty property list, so the tune event carrying the
             // initial alpha, filt_dc and state values is sent at construction.
             Configure(this, args);

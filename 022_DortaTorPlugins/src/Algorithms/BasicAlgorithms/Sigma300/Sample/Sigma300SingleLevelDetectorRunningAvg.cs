@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             get
             {
 
-                return EProcessingType.AudioProcessingFixedPoint;
+                return EProcessingType.Block;
             }
         }
 

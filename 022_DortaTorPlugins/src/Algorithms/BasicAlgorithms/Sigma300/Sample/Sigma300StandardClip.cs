@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.AlgoInline; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 	{
 	    public override EProcessingType ProcessingType
 	    {
-	        get { return EProcessingType.AlgoInline; }
+	        get { return EProcessingType.Block; }
 	    }
 
 	    public override string Name
@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 	            {
 	                if (_pinDefinitions[i].IsTarget)
 	                {
-	                    if (_pinDefinitions[i].DataType == EDataType.BOOLEAN_TYPE)
+	                    if (_pinDefinitions[i].DataType == EDataType.Logic)
 	                    {
 	                        var name = Uid + _pinDefinitions[i].Name;
 	                        resetSweepBoolName.Add(name);

@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         /// Generated as a recursive block, so the recursive-call counters at the end of this class
         /// apply to it.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Recursive;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string ComputeReference => string.Empty;
 

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
     public sealed class Sigma300EnvelopePeak : EnvelopePeakAlgorithm, ISigma300Algorithm
     {
         #region ISigma300Algorithm Members
-        public override EProcessingType ProcessingType => EProcessingType.Floating;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Expects at least two pin definitions. In the interpolated entries, {{ and }} produce

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
     public sealed class Sigma300EnvelopePeakAccurate : EnvelopePeakAlgorithm, ISigma300Algorithm
     {
         #region ISigma300Algorithm Members
-        public override EProcessingType ProcessingType => EProcessingType.Floating;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Expects at least two pin definitions: pin 0 names the old_..._out1 state and pin 1 the

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.ADAU145XCompiler;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -11,7 +10,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
 {
     public sealed class Sigma300ExtDetcNChanlPeakNoGain : PeakNoExtInputAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Caption => "Multirate Stereo";
         public override string TreeHierarchy => "Sample";
         public override string Name => "Multirate_Stereo_Peak_NoGain_ExtInput";
@@ -26,10 +25,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             // below, which the code generator later splits by IsTarget and DataType.
             _pinDefinitions.Clear();
             PinChangedEventArgs pinChanged = new PinChangedEventArgs();
-            pinChanged.NewPins.Add(InsertPin("Attack Slow Ratio Select", true, new Position(0, 0.33), EPinType.Normal, EDataType.Param));
-            pinChanged.NewPins.Add(InsertPin("Detctr", true, new Position(0, 0.66), EPinType.Normal, EDataType.Feedback));
-            pinChanged.NewPins.Add(InsertPin("Attack Slow Ratio Select", false, new Position(1, 0.33), EPinType.Normal, EDataType.Param));
-            pinChanged.NewPins.Add(InsertPin("Detctr", false, new Position(1, 0.66), EPinType.Normal, EDataType.Feedback));
+            pinChanged.NewPins.Add(InsertPin("Attack Slow Ratio Select", true, new Position(0, 0.33), EPinType.Analog, EDataType.Control));
+            pinChanged.NewPins.Add(InsertPin("Detctr", true, new Position(0, 0.66), EPinType.Analog, EDataType.Audio));
+            pinChanged.NewPins.Add(InsertPin("Attack Slow Ratio Select", false, new Position(1, 0.33), EPinType.Analog, EDataType.Control));
+            pinChanged.NewPins.Add(InsertPin("Detctr", false, new Position(1, 0.66), EPinType.Analog, EDataType.Audio));
             // Pins are applied before the property loop, so anything Configure creates from the
             // new pins is already in _pluginProperties when the loop reads it.
             Configure(this, pinChanged);
@@ -110,7 +109,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 {
                     if (_pinDefinitions[i].IsTarget)
                     {
-                        if (_pinDefinitions[i].DataType == EDataType.Param)
+                        if (_pinDefinitions[i].DataType == EDataType.Control)
                         {
                             var pinName = Uid + _pinDefinitions[i].Name;
                             // If more than one Param target pin exists, only the last one's name
@@ -127,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                     }
                     else
                     {
-                        if (_pinDefinitions[i].DataType == EDataType.Param)
+                        if (_pinDefinitions[i].DataType == EDataType.Control)
                         {
                             var pinName = Uid + _pinDefinitions[i].Name;
                             // As with the attack pin, only the last Param source pin's name is

@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
     public sealed class Sigma300ExtGainOutputRMS : RMSExtInputAlgorithm, ISigma300Algorithm
     {
         #region Basic Information
-        public override EProcessingType ProcessingType => EProcessingType.BiQuad;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string ComputeReference => Strings.RmsExtInputWriterComputeRef;
         public override string Name => Strings.RmsExtInputWriterName;
         public override Version VersionNumber => new Version(1, 0, 0, 0);
@@ -35,10 +35,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             // pins in a different order changes which names Code emits.
             _pinDefinitions.Clear();
             PinChangedEventArgs args = new PinChangedEventArgs();
-            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin6, true, new Position(0, 0.33), EPinType.Input, EDataType.Raw));
-            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin4, true, new Position(0, 0.66), EPinType.Input, EDataType.Alg));
-            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin7, false, new Position(1, 0.33), EPinType.Output, EDataType.Raw));
-            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin5, false, new Position(1, 0.66), EPinType.Output, EDataType.Alg));
+            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin6, true, new Position(0, 0.33), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin4, true, new Position(0, 0.66), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin7, false, new Position(1, 0.33), EPinType.Analog, EDataType.Control));
+            args.NewPins.Add(InsertPin(Strings.RmsExtInputWriterPin5, false, new Position(1, 0.66), EPinType.Analog, EDataType.Control));
             Configure(this, args);
 
             PluginPropertyChangedEventArgs pluginArgs = new PluginPropertyChangedEventArgs();

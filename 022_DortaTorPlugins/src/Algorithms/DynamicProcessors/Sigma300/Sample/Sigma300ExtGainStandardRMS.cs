@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
         #region -- abstract base plugin elements
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ActiveDynamicProcessSigma300; }
+            get { return EProcessingType.Sigma300; }
         }
 
         public override string Name
@@ -62,13 +62,13 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             // whole new pin set in a single call.
             var arg = new PinChangedEventArgs();
             // Inputs
-            arg.NewPins.Add(InsertPin(Resources._in, true, new Position(0, 0.33), EPinType.Input, EDataType.FloatingPoint));
-            arg.NewPins.Add(InsertPin(Resources._sc, true, new Position(0, 0.66), EPinType.Input, EDataType.FloatingPoint));
+            arg.NewPins.Add(InsertPin(Resources._in, true, new Position(0, 0.33), EPinType.Analog, EDataType.Control));
+            arg.NewPins.Add(InsertPin(Resources._sc, true, new Position(0, 0.66), EPinType.Analog, EDataType.Control));
 
             // Outputs
-            arg.NewPins.Add(InsertPin(Resources._detectLevl, false, new Position(1, 0.25), EPinType.Input, EDataType.Int));
-            arg.NewPins.Add(InsertPin(Resources._out, false, new Position(1, 0.5), EPinType.Input, EDataType.FloatingPoint));
-            arg.NewPins.Add(InsertPin(Resources._sigLevl, false, new Position(1, 0.75), EPinType.Input, EDataType.FloatingPoint));
+            arg.NewPins.Add(InsertPin(Resources._detectLevl, false, new Position(1, 0.25), EPinType.Analog, EDataType.Control));
+            arg.NewPins.Add(InsertPin(Resources._out, false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
+            arg.NewPins.Add(InsertPin(Resources._sigLevl, false, new Position(1, 0.75), EPinType.Analog, EDataType.Control));
 
             Configure(this, arg);
         }

@@ -19,14 +19,14 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
         public Sigma300Limiter()
         {
             var arg = new PluginPropertyChangedEventArgs();
-            arg.NewProperties.Add(AddPluginProperty("LimitLevel", -100, EPluginPropertyType.Override, EPropertyUsage.Mandatory));
+            arg.NewProperties.Add(AddPluginProperty("LimitLevel", -100, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             Configure(this, arg);
         }
 
         #region -- abstract base plugin elements
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ActiveDynamicProcessSigma300; }
+            get { return EProcessingType.Sigma300; }
         }
 
         public override String ComputeReference

@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.AudioChannels;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -25,13 +24,13 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
           _pinDefinitions.Clear();
           PinChangedEventArgs eventArgs = new PinChangedEventArgs();
           //Add and configure pins according to this algorithm
-          eventArgs.NewPins.Add(InsertPin(DynamicsProcessor.Input, true, new Position(0.0, 0.5), EPinType.Normal, EDataType.Audio));
+          eventArgs.NewPins.Add(InsertPin(DynamicsProcessor.Input, true, new Position(0.0, 0.5), EPinType.Analog, EDataType.Audio));
           // The ALevel pin carries the numeric detector level. Code reads it at index 1 and writes
           // the metered level to it inside the schematic.
-          eventArgs.NewPins.Add(InsertPin(DynamicsProcessor.ALevel, false, new Position(1, 0.33), EPinType.Normal, EDataType.Numeric));
+          eventArgs.NewPins.Add(InsertPin(DynamicsProcessor.ALevel, false, new Position(1, 0.33), EPinType.Analog, EDataType.Control));
           // The Output pin passes the audio through. Code reads it at index 2 and writes to it
           // only after the schematic has ended.
-          eventArgs.NewPins.Add(InsertPin(DynamicsProcessor.Output, false, new Position(1.0, 0.66), EPinType.Normal, EDataType.Audio));
+          eventArgs.NewPins.Add(InsertPin(DynamicsProcessor.Output, false, new Position(1.0, 0.66), EPinType.Analog, EDataType.Audio));
 
           //finalize the changes  
           Configure(this, eventArgs);

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.AudioChannels;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;

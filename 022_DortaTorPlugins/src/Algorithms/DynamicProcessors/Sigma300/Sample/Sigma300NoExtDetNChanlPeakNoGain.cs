@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300NoExtDetNChanlPeakNoGain : PeakCompressorBaseAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Caption => "Peak Limiter-N Channels (no gain)";
         public override string TreeHierarchy => "Dynamic Processors/Peak Compressors";
@@ -31,9 +31,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             _pinDefinitions.Clear();
             AddBooleanParam("Bypass", true, true);
             var portChanges = new PinChangedEventArgs();
-            portChanges.NewPins.Add(InsertPin("InL", true, new Position(0.0, 0.5), EPinType.Digital, EDataType.Feedback));
+            portChanges.NewPins.Add(InsertPin("InL", true, new Position(0.0, 0.5), EPinType.Digital, EDataType.Audio));
             portChanges.NewPins.Add(InsertPin("OutMute", false, new Position(1.0, 0.33), EPinType.Digital, EDataType.Control));
-            portChanges.NewPins.Add(InsertPin("OutPeak", false, new Position(1.0, 0.66), EPinType.Digital, EDataType.Feedback));
+            portChanges.NewPins.Add(InsertPin("OutPeak", false, new Position(1.0, 0.66), EPinType.Digital, EDataType.Audio));
             
             // The pins are configured first, and the property defaults follow in a separate
             // Configure call.

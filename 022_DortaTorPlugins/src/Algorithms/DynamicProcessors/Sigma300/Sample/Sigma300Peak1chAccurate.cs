@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             pinBack.NewPins.Add( InsertPin(SIGOUT, false, new Position(1, .33)));
             // The aux pin is an output that carries feedback data; its data variable is the one
             // emitted as dataTemp.
-            pinBack.NewPins.Add( InsertPin(AUX, false, new Position(1, .66), EPinType.Output, EDataType.Feedback));
+            pinBack.NewPins.Add( InsertPin(AUX, false, new Position(1, .66), EPinType.Analog, EDataType.Audio));
             
             Configure(this, pinBack);
 

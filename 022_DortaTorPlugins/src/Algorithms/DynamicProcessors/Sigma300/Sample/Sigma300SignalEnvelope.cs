@@ -33,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Out",
-                PinType = EPinType.Input,
+                PinType = EPinType.Analog,
                 DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,

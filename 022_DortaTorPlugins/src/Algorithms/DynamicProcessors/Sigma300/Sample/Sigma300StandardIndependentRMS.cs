@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
         /// <summary>
         /// Returns this algorithm's processing type as EProcessing.Dynamic.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Dynamic;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Returns this algorithm's name.
@@ -48,13 +48,13 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             _pinDefinitions.Clear();
             PinChangedEventArgs pca = new PinChangedEventArgs();
             //------Inputs
-            pca.NewPins.Add(InsertPin(Resources.InputPin1Name, true, new Position(0, 0.33), EPinType.Analog, EDataType.Sigma300Feedback));
-            pca.NewPins.Add(InsertPin(Resources.InputPin2Name, true, new Position(0, 0.66), EPinType.Analog, EDataType.Sigma300Feedback));
+            pca.NewPins.Add(InsertPin(Resources.InputPin1Name, true, new Position(0, 0.33), EPinType.Analog, EDataType.Audio));
+            pca.NewPins.Add(InsertPin(Resources.InputPin2Name, true, new Position(0, 0.66), EPinType.Analog, EDataType.Audio));
             //------Outputs
-            pca.NewPins.Add(InsertPin(Resources.OutputPin1, false, new Position(1, 0.2), EPinType.Analog, EDataType.Feedback));
-            pca.NewPins.Add(InsertPin(Resources.OutputPin2, false, new Position(1, 0.4), EPinType.Analog, EDataType.Feedback));
-            pca.NewPins.Add(InsertPin(Resources.OutputPin3, false, new Position(1, 0.6), EPinType.Analog, EDataType.Sigma300Feedback));
-            pca.NewPins.Add(InsertPin(Resources.OutputPin4, false, new Position(1, 0.8), EPinType.Analog, EDataType.Sigma300Feedback));
+            pca.NewPins.Add(InsertPin(Resources.OutputPin1, false, new Position(1, 0.2), EPinType.Analog, EDataType.Audio));
+            pca.NewPins.Add(InsertPin(Resources.OutputPin2, false, new Position(1, 0.4), EPinType.Analog, EDataType.Audio));
+            pca.NewPins.Add(InsertPin(Resources.OutputPin3, false, new Position(1, 0.6), EPinType.Analog, EDataType.Audio));
+            pca.NewPins.Add(InsertPin(Resources.OutputPin4, false, new Position(1, 0.8), EPinType.Analog, EDataType.Audio));
             Configure(this, pca);
         }
         #endregion

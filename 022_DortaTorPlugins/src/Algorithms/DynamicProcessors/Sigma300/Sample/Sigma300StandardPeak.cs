@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             base.AddBooleanParam ( "BP", true, true );
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.Automatic;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Peak";
         public override Version VersionNumber => new Version ( 1, 0, 0, 0 );
 

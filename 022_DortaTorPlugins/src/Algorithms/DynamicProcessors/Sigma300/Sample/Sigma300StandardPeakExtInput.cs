@@ -39,9 +39,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             var pinChange = new PinChangedEventArgs();
             pinChange.NewPins.Add(InsertPin(Resources.InPin, true, new TypeDefinitions.Position(0.0, 0.2)));
             pinChange.NewPins.Add(InsertPin(Resources.InvertPin, true, new TypeDefinitions.Position(0.0, 0.4)));
-            pinChange.NewPins.Add(InsertPin(Resources.IndexPin, true, new TypeDefinitions.Position(0.0, 0.6), EPinType.Input, EDataType.Control));
-            pinChange.NewPins.Add(InsertPin(Resources.RMSAveragePin, true, new TypeDefinitions.Position(0.0, 0.8), EPinType.Input, EDataType.Control));
-            pinChange.NewPins.Add(InsertPin(Resources.OutPin, false, new TypeDefinitions.Position(1.0, 0.25), EPinType.Input, EDataType.Control));
+            pinChange.NewPins.Add(InsertPin(Resources.IndexPin, true, new TypeDefinitions.Position(0.0, 0.6), EPinType.Analog, EDataType.Control));
+            pinChange.NewPins.Add(InsertPin(Resources.RMSAveragePin, true, new TypeDefinitions.Position(0.0, 0.8), EPinType.Analog, EDataType.Control));
+            pinChange.NewPins.Add(InsertPin(Resources.OutPin, false, new TypeDefinitions.Position(1.0, 0.25), EPinType.Analog, EDataType.Control));
             pinChange.NewPins.Add(InsertPin(Resources.RmsOut, false, new TypeDefinitions.Position(1.0, 0.5)));
             pinChange.NewPins.Add(InsertPin(Resources.PeakOut, false, new TypeDefinitions.Position(1.0, 0.75)));
             // Pins are configured before properties, so the properties below are applied to a
@@ -49,14 +49,14 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             Configure(this, pinChange);
 
             var changed = new PluginPropertyChangedEventArgs();
-            changed.NewProperties.Add(new PluginProperty { Name = Resources.Hysteresis, Value = false, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserInterface });
-            changed.NewProperties.Add(new PluginProperty { Name = Resources.MaximumRmsBlockCount, Value = 40, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserInterface });
-            changed.NewProperties.Add(new PluginProperty { Name = Resources.MaximumRmsOutput, Value = -140, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserInterface });
+            changed.NewProperties.Add(new PluginProperty { Name = Resources.Hysteresis, Value = false, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            changed.NewProperties.Add(new PluginProperty { Name = Resources.MaximumRmsBlockCount, Value = 40, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            changed.NewProperties.Add(new PluginProperty { Name = Resources.MaximumRmsOutput, Value = -140, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // Bypass, Invert and NumChannels go into UpdatedProperties, while the three settings
             // above are new. The updated values replace ones the block already holds.
-            changed.UpdatedProperties.Add(new PluginProperty { Name = Resources.Bypass, Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Algorithm });
-            changed.UpdatedProperties.Add(new PluginProperty { Name = Resources.Invert, Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.Algorithm });
-            changed.UpdatedProperties.Add(new PluginProperty { Name = Resources.NumChannels, Value = 61, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserInterface });
+            changed.UpdatedProperties.Add(new PluginProperty { Name = Resources.Bypass, Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            changed.UpdatedProperties.Add(new PluginProperty { Name = Resources.Invert, Value = 0, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            changed.UpdatedProperties.Add(new PluginProperty { Name = Resources.NumChannels, Value = 61, OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // RMSdB2real is added as a boolean parameter set to true before the property change is
             // applied.
             AddBooleanParam("RMSdB2real", true, true);

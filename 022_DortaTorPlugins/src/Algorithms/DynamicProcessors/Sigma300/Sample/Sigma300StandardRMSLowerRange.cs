@@ -76,25 +76,25 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             this._pinDefinitions.Clear();
 
             PinChangedEventArgs pinArgs = new PinChangedEventArgs();
-            pinArgs.NewPins.Add(base.InsertPin("", true, new Position(0.0, 0.25), EPinType.Standard, EDataType.Audio));
-            pinArgs.NewPins.Add(base.InsertPin("", true, new Position(0.0, 0.5), EPinType.Standard, EDataType.Audio));
-            pinArgs.NewPins.Add(base.InsertPin("", true, new Position(0.0, 0.75), EPinType.Standard, EDataType.Control));
-            pinArgs.NewPins.Add(base.InsertPin("", false, new Position(1.0, 0.25), EPinType.Standard, EDataType.Control));
-            pinArgs.NewPins.Add(base.InsertPin("", false, new Position(1.0, 0.5), EPinType.Standard, EDataType.Audio));
-            pinArgs.NewPins.Add(base.InsertPin("", false, new Position(1.0, 0.75), EPinType.Standard, EDataType.Audio));
+            pinArgs.NewPins.Add(base.InsertPin("", true, new Position(0.0, 0.25), EPinType.Analog, EDataType.Audio));
+            pinArgs.NewPins.Add(base.InsertPin("", true, new Position(0.0, 0.5), EPinType.Analog, EDataType.Audio));
+            pinArgs.NewPins.Add(base.InsertPin("", true, new Position(0.0, 0.75), EPinType.Analog, EDataType.Control));
+            pinArgs.NewPins.Add(base.InsertPin("", false, new Position(1.0, 0.25), EPinType.Analog, EDataType.Control));
+            pinArgs.NewPins.Add(base.InsertPin("", false, new Position(1.0, 0.5), EPinType.Analog, EDataType.Audio));
+            pinArgs.NewPins.Add(base.InsertPin("", false, new Position(1.0, 0.75), EPinType.Analog, EDataType.Audio));
             // Pins are configured before the properties. Both configure calls receive this
             // instance as the owner.
             base.Configure(this, pinArgs);
 
             PluginPropertyChangedEventArgs propertyArgs = new PluginPropertyChangedEventArgs();
-            propertyArgs.NewProperties.Add(new PluginProperty { Name = "", Value = true, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.Hidden });
-            propertyArgs.NewProperties.Add(new PluginProperty { Name = "", Value = 20, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.Visible });
-            propertyArgs.NewProperties.Add(new PluginProperty { Name = "", Value = -135, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.Visible });
+            propertyArgs.NewProperties.Add(new PluginProperty { Name = "", Value = true, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.None });
+            propertyArgs.NewProperties.Add(new PluginProperty { Name = "", Value = 20, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            propertyArgs.NewProperties.Add(new PluginProperty { Name = "", Value = -135, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             // These entries go into UpdatedProperties rather than NewProperties, so they change
             // values that are already present instead of adding them.
-            propertyArgs.UpdatedProperties.Add(new PluginProperty { Name = "", Value = 72.0, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.Visible });
-            propertyArgs.UpdatedProperties.Add(new PluginProperty { Name = "", Value = 72.0, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.Visible });
-            propertyArgs.UpdatedProperties.Add(new PluginProperty { Name = "", Value = 53, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.Hidden });
+            propertyArgs.UpdatedProperties.Add(new PluginProperty { Name = "", Value = 72.0, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            propertyArgs.UpdatedProperties.Add(new PluginProperty { Name = "", Value = 72.0, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.UserSetting });
+            propertyArgs.UpdatedProperties.Add(new PluginProperty { Name = "", Value = 53, OwnerUid = base.Uid, PropertyUsage = EPropertyUsage.None });
             base.AddBooleanParam("", true, true);
             base.Configure(this, propertyArgs);
         }

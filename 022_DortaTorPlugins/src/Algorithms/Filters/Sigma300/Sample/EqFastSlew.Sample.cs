@@ -4,15 +4,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
-    using DortaTor.Plugins.Algorithm;
-    using DortaTor.Plugins.AudioChannel;
-    using DortaTor.Plugins.Algorithms.Generic;
-    using DortaTor.Plugins.Helper;
-    using DortaTor.Plugins.Service;
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor.Plugins.Algorithms.Sigma300;
-    using DortaTor.TypeDefinitions.Plugins.FdAdiIcc;
-    using DortaTor.TypeDefinitions.Plugins.FdAdiHal;
     using Newtonsoft.Json;
     
     

@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.FreqDomain;
+                return EProcessingType.Block;
             }
         }
 
@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // collection loop below.
             for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio) numberOfTargetChannels++;
             for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsSource && _pinDefinitions[i].DataType == EDataType.Audio) numberOfSources++;
-            for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Feedback) numberOfNoise++;
+            for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio) numberOfNoise++;
 
             ArrayList returnvalue = new ArrayList();
             // The header line identifies the generating class by its runtime type name, along with
@@ -183,13 +183,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     returnvalue.Add("" + varName + "");
                     xSignals.Add(varName);
                 }
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Feedback)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     var varName = Uid + _pinDefinitions[i].Name;
                     returnvalue.Add("" + varName + "");
                     errorMic.Add(varName);
                 }
-                if (_pinDefinitions[i].IsSource && _pinDefinitions[i].DataType == EDataType.Feedback)
+                if (_pinDefinitions[i].IsSource && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     var varName = Uid + _pinDefinitions[i].Name;
                     returnvalue.Add("" + varName + "");
@@ -565,7 +565,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             string noiseVariableNames = "";
             for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio) numberOfTargetChannels++;
             for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsSource && _pinDefinitions[i].DataType == EDataType.Audio) numberOfSources++;
-            for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Feedback) numberOfNoise++;
+            for (int i = 0; i < _pinDefinitions.Count; i++) if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio) numberOfNoise++;
 
             ArrayList returnvalue = new ArrayList();
             returnvalue.Add(String.Format(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.ToString() + " algorithm - Name: {0} UID: {1}", this.Name, this, this.Uid));
@@ -594,13 +594,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                     noiseLoudspeakers.Add(varName);
                 }
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Feedback)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     var varName = Uid + _pinDefinitions[i].Name;
                     returnvalue.Add("" + varName + "");
                     xSignals.Add(varName);
                 }
-                if (_pinDefinitions[i].IsSource && _pinDefinitions[i].DataType == EDataType.Feedback)
+                if (_pinDefinitions[i].IsSource && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     var varName = Uid + _pinDefinitions[i].Name;
                     returnvalue.Add("" + varName + "");

@@ -1,5 +1,6 @@
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
+using Sigma300Core.Algorithms;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
@@ -48,14 +49,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 Name = BYPASS_ENABLED_FOR_FILTER_TYPE_PROPERTY_NAME,
                 OwnerUid = Uid,
                 Value = bypassEnabledForFilterType.ToList(),
-                PropertyUsage = EPropertyUsage.InternalController
+                PropertyUsage = EPropertyUsage.None
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = PROPERTY_NAME_FOR_HAS_RECURSIVE_CODE,
                 OwnerUid = Uid,
                 Value = false,
-                PropertyUsage = EPropertyUsage.NormalPluginProperty
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // Only one precision type is offered, and the same single entry is used both as the
             // value and as the only choice.
@@ -63,9 +64,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = PROPERTY_NAME_FOR_PRECISION_TYPE,
                 Value = _precisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.InternalController,
-                PropertyType	= EPluginPropertyType.Int,
-                UpdateDirection	= EPropertyUpdateDirection.Inbound,
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType	= EPluginPropertyType.PluginSpecific,
+                UpdateDirection	= EPropertyUpdateDirection.Samelevel,
                 Description		= Plugin.COMPUTE_ALG_HELP_STR_PRECISION_TYPE,
                 ItemSource		= new List<object>(){_precisionTypesSupported.ElementAt(0)}
             });
@@ -77,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Gearbox;
+                return EProcessingType.Block;
             }
         }
         public sealed override string ComputeReference { get { return "Sigma300CoeffCalculationGSO"; } }
@@ -169,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             // The updated-property handler runs only when at least one Double property requests
             // the property service. ComputeAndTuneNotify runs after every Configure call.
-            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.Double && t.UpdateDirection == EPropertyUpdateDirection.RequestPropertyService))
+            if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.PluginSpecific && t.UpdateDirection == EPropertyUpdateDirection.Samelevel))
             {
                 HelperHandlerUpdatedProperties(args);
             }
@@ -181,14 +182,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // Deleting the block reports a stage count of 0 outbound, so listeners release this
             // block's stages.
-            args.UpdatedProperties.Add(new PluginProperty() { Name = PROPERTY_NAME_FOR_NUMSTAGES, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Outbound });
+            args.UpdatedProperties.Add(new PluginProperty() { Name = PROPERTY_NAME_FOR_NUMSTAGES, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput });
             NotifyPropertyChanged(args);
         }
 
         public sealed override void FinishUpdates()
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.UpdatedProperties.Add(new PluginProperty() { Name = PROPERTY_NAME_FOR_NUMSTAGES, Value = _numStages, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Outbound });
+            args.UpdatedProperties.Add(new PluginProperty() { Name = PROPERTY_NAME_FOR_NUMSTAGES, Value = _numStages, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput });
             NotifyPropertyChanged(args);
         }
 
@@ -334,7 +335,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     PluginPropertyChangedEventArgs args1 = new PluginPropertyChangedEventArgs();
                     // The new stage count is echoed outbound before the stage properties are added
                     // or removed.
-                    args1.UpdatedProperties.Add(new PluginProperty() { Name = PROPERTY_NAME_FOR_NUMSTAGES, Value = _numStages, OwnerUid = Uid, PropertyType = EPluginPropertyType.Double, UpdateDirection = EPropertyUpdateDirection.Outbound });
+                    args1.UpdatedProperties.Add(new PluginProperty() { Name = PROPERTY_NAME_FOR_NUMSTAGES, Value = _numStages, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.SamelevelOutput });
                     NotifyPropertyChanged(args1);
 
                     // Add or remove stage properties.
@@ -362,7 +363,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
 
                 // Check if this is a filter selection
-                if (item.Name == ALL_FILTER_TYPE + Uid && item.PropertyType == EPluginPropertyType.Double)
+                if (item.Name == ALL_FILTER_TYPE + Uid && item.PropertyType == EPluginPropertyType.PluginSpecific)
                 {
                     // The value of the filter selection property is expected to be an
                     // ICollection<int> of stage indices. Any other type becomes null, and ToList
@@ -389,7 +390,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
 
                 // Check if this is a sine/cos mode selection
-                if (item.Name == BI_BYPASS + Uid && item.PropertyType == EPluginPropertyType.Double)
+                if (item.Name == BI_BYPASS + Uid && item.PropertyType == EPluginPropertyType.PluginSpecific)
                 {
                     _sinCOSMode = Convert.ToInt32(item.Value);
                 }
@@ -459,19 +460,19 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = TIMEBASE_VARIABLE_0 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R5_23
+                    DataFormat = EDataFormat.FixPoint5d27
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = TIMEBASE_VARIABLE_1 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = TIMEBASE_VARIABLE_2 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23,
+                    DataFormat = EDataFormat.FixPoint9d23,
                     Group = SETTABLE
                 });
                 // This parameter starts as the sample period, 1/FS. At FS = 48000 that is about
@@ -480,32 +481,32 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = TIMEBASE_VARIABLE_N + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23,
+                    DataFormat = EDataFormat.FixPoint9d23,
                     Value = 1d/FS
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = TIMEBASE_VARIABLE_5 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R5_23
+                    DataFormat = EDataFormat.FixPoint5d27
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = TIMEBASE_VARIABLE_3 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R5_23
+                    DataFormat = EDataFormat.FixPoint5d27
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = TIMEBASE_VARIABLE_4 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = TIMEBASE_VARIABLE_6 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R5_23,
+                    DataFormat = EDataFormat.FixPoint5d27,
                     Value = 0
                 });
                 // Bi-Quad Outputs
@@ -513,38 +514,38 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = TIMEBASE_VARIABLE_7 + stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R5_23,
+                    DataFormat = EDataFormat.FixPoint5d27,
                     Group = OUTPUTS_GROUP
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = PREFIX_FOR_STAGE + stage.ToString() + INTERNAL_RANGE_CHECK_HELPER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = PREFIX_FOR_STAGE + stage.ToString() + PROPERTY_NAME_BB_IN + INTERNAL_RANGE_CHECK_HELPER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = PREFIX_FOR_STAGE + stage.ToString() + PROPERTY_NAME_BB_OUT + INTERNAL_RANGE_CHECK_HELPER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = PREFIX_FOR_STAGE + stage.ToString() + PROPERTY_NAME_BB_STATE_IN + INTERNAL_RANGE_CHECK_HELPER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
                 _moduleParameters.Add(new NumericParameter
                 {
                     Name = PREFIX_FOR_STAGE + stage.ToString() + PROPERTY_NAME_BB_STATE_OUT + INTERNAL_RANGE_CHECK_HELPER,
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.R9_23
+                    DataFormat = EDataFormat.FixPoint9d23
                 });
 
 
@@ -568,9 +569,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = PARAMETER_NAME_FOR_NUMSTAGES,
                     Value = _numStages,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.Inbound,
-                    PropertyUsage = EPropertyUsage.NormalPluginProperty,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Plugin.COMPUTE_ALG_HELP_STR_NUM_BIQUADS,
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
@@ -578,9 +579,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = PROPERTY_NAME_FOR_NUMCHANNELS,
                     Value = _numChannels,
-                    PropertyType = EPluginPropertyType.Int,
-                    UpdateDirection = EPropertyUpdateDirection.Inbound,
-                    PropertyUsage = EPropertyUsage.NormalPluginProperty,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.UserSetting,
                     Description = Plugin.COMPUTE_ALG_HELP_STR_NUM_CHANNELS,
                     ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
@@ -588,9 +589,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = PROPERTY_NAME_FOR_PRECISION_TYPE,
                     Value = PrecisionTypesSupported.ElementAt(0),
-                    PropertyUsage = EPropertyUsage.InternalController,
-                    PropertyType	= EPluginPropertyType.Int,
-                    UpdateDirection	= EPropertyUpdateDirection.Inbound,
+                    PropertyUsage = EPropertyUsage.None,
+                    PropertyType	= EPluginPropertyType.PluginSpecific,
+                    UpdateDirection	= EPropertyUpdateDirection.Samelevel,
                     Description		= Plugin.COMPUTE_ALG_HELP_STR_PRECISION_TYPE,
                     ItemSource		= new List<object>(){PrecisionTypesSupported.ElementAt(0)}
                 });
@@ -599,114 +600,114 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // Every range-checked value is created together with its min and max companions.
             // HelperHandleNewProperties reads all three from the same batch.
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CORNER_GAIN_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CORNER_GAIN_MIN_TEXT_FOR_PROPERTIES,
-                -10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CORNER_GAIN_MAX_TEXT_FOR_PROPERTIES,
-                10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + PARAMETRIC_GAIN_HELPER_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + PARAMETRIC_GAIN_HELPER_MIN_TEXT_FOR_PROPERTIES,
-                -10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + PARAMETRIC_GAIN_HELPER_MAX_TEXT_FOR_PROPERTIES,
-                10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CENTER_GAIN_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CENTER_GAIN_MIN_TEXT_FOR_PROPERTIES,
-                -10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                -10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CENTER_GAIN_MAX_TEXT_FOR_PROPERTIES,
-                10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + BYPASS_ENABLE_STAGE_CAPTION,
-                true, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                true, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CORNER_FREQUENCY_TEXT_FOR_PROPERTIES,
-                1000, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CORNER_FREQUENCY_MIN_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CORNER_FREQUENCY_MAX_TEXT_FOR_PROPERTIES,
-                96000, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CENTER_FREQUENCY_TEXT_FOR_PROPERTIES,
-                1000, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                1000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CENTER_FREQUENCY_MIN_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_CENTER_FREQUENCY_MAX_TEXT_FOR_PROPERTIES,
-                96000, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                96000, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_SHELF_GAIN_TEXT_FOR_PROPERTIES,
-                1.41, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_SHELF_GAIN_MIN_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_SHELF_GAIN_MAX_TEXT_FOR_PROPERTIES,
-                16, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                16, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_BANDWIDTH_TEXT_FOR_PROPERTIES,
-                1, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_BANDWIDTH_MIN_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_BANDWIDTH_MAX_TEXT_FOR_PROPERTIES,
-                2, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_QUALITY_TEXT_FOR_PROPERTIES,
-                1.41, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                1.41, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_QUALITY_MIN_TEXT_FOR_PROPERTIES,
-                0.1, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_QUALITY_MAX_TEXT_FOR_PROPERTIES,
-                11, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                11, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + PARAMETRIC_FREQUENCY_HELPER_TEXT_FOR_PROPERTIES,
-                0.1, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + PARAMETRIC_FREQUENCY_HELPER_MIN_TEXT_FOR_PROPERTIES,
-                0.1, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + PARAMETRIC_FREQUENCY_HELPER_MAX_TEXT_FOR_PROPERTIES,
-                10, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                10, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + ALL_PASS_FREQUENCY_HELPER_TEXT_FOR_PROPERTIES,
-                0, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + ALL_PASS_FREQUENCY_HELPER_MIN_TEXT_FOR_PROPERTIES,
-                -15, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                -15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + ALL_PASS_FREQUENCY_HELPER_MAX_TEXT_FOR_PROPERTIES,
-                15, EPluginPropertyType.Int, EPropertyUsage.Informational));
+                15, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // A new stage starts on the Bypass filter type.
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_N0_TEXT_FOR_PROPERTIES,
                 AllFilterTypes.IndexOf("Bypass"),
-                EPluginPropertyType.Int, EPropertyUsage.Informational));
+                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_BYPASSENABLE_TEXT_FOR_PROPERTIES,
                 true,
-                EPluginPropertyType.Int, EPropertyUsage.Informational));
+                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_SINBASS_TEXT_FOR_PROPERTIES,
                 false,
-                EPluginPropertyType.Int, EPropertyUsage.Informational));
+                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             args.NewProperties.Add(AddPluginProperty(StagePrefix + FILTER_HELPER_N1_TEXT_FOR_PROPERTIES,
                 false,
-                EPluginPropertyType.Int, EPropertyUsage.Informational));
+                EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // The new properties are configured locally first and then announced, so the
             // parameters exist before listeners react.
@@ -1405,8 +1406,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     Name = BI_BYPASS,
                     OwnerUid = Uid,
-                    PropertyType = EPluginPropertyType.Double,
-                    UpdateDirection = EPropertyUpdateDirection.Outbound
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.SamelevelOutput
                 });
                 // The notification is sent as a side effect each time Subroutines is read.
                 NotifyPropertyChanged(args);

@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.FIXED; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

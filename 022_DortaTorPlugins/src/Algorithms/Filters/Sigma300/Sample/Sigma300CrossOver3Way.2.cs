@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DortaTor.TypeDefinitions.AcousticAnalysis;
-using RALDAREN.TypeDefinitions.Framework;
-using DortaTor.TypeDefinitions.Connections.Audio;
 using DortaTor.TypeDefinitions.Operations;
 using DortaTor.TypeDefinitions.Plugins;
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

@@ -1,6 +1,5 @@
 using DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample;
 using DortaTor.TypeDefinitions.Plugins;
-using AudioChannels;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// <value>The type of functionality.</value>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.FunctionalBlock; }
+            get { return EProcessingType.Block; }
         }
         
         /// <summary>

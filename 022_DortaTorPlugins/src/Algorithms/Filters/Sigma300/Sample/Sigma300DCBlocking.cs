@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Plugins;
-using AudioChannels;
 using System;
 using System.Collections;
 

@@ -5,7 +5,6 @@ using System.Globalization;
 
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Core;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
@@ -26,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.DSP;
+                return EProcessingType.Block;
             }
         }
 
@@ -42,9 +41,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 Name = "NumRep",
                 Value = 1,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int32,
-                UpdateDirection = EPropertyUpdateDirection.In,
-                PropertyUsage = EPropertyUsage.Design,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings,
                 Description = "Determines the number of repeated instances of this algorithm currently in this signal processing node.",
                 ItemSource = GenerateUIntCollection(1, 16),
             });

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections;
-using DortaTor.Plugins.Algorithms.Generic;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Linq;
@@ -26,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Native; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ProcessingModeType; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name
@@ -261,8 +261,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             Name = PropertyLoadSelector,
                             Value = coeffSelection.ElementAt(0),
-                            PropertyUsage = EPropertyUsage.Parameter,
-                            PropertyType = EPluginPropertyType.Dropdown,
+                            PropertyUsage = EPropertyUsage.Tune,
+                            PropertyType = EPluginPropertyType.PluginSpecific,
                             OwnerUid = Uid,
                             ItemSource = coeffSelection.ToList<object>(),
                             Description = "Store coefficients load buffers in external memory (enabled) or use inline data copying macro (disabled)."
@@ -294,11 +294,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // including the default, gives UINT32.
                     if (SWLT == coeffSelection[1])
                     {
-                        (_moduleParameters.SingleOrDefault(t => t.Name == param.Name) as NumericParameter).DataFormat = EDataFormat.HEX32;
+                        (_moduleParameters.SingleOrDefault(t => t.Name == param.Name) as NumericParameter).DataFormat = EDataFormat.Hexadecimal;
                     }
                     else
                     {
-                        (_moduleParameters.SingleOrDefault(t => t.Name == param.Name) as NumericParameter).DataFormat = EDataFormat.UINT32;
+                        (_moduleParameters.SingleOrDefault(t => t.Name == param.Name) as NumericParameter).DataFormat = EDataFormat.Integer32;
                     }
                 }
             }

@@ -1,6 +1,5 @@
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
-using AudioChannels;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         Name = @"GSOw_VarParamLookupSlew1_ADC_1",
                         ModuleId = Uid,
                         Value = 6250,
-                        DataFormat = EDataFormat.AUTOFIXPT
+                        DataFormat = EDataFormat.TargetDefined
                     });
                 }
             }
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             base.Configure(sender, args);
         }
         public override string ComputeReference => @"GSOw_VarParamLookupSlew1_Sample_2_r0";
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         string ISigma300Algorithm.Code
         {
             get

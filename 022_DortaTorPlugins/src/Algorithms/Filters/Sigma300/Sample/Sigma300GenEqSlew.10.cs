@@ -5,11 +5,6 @@ using Newtonsoft.Json.Serialization;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.Plugins.Algorithms;
-using DortaTor.Plugins.Algorithms.Sigma300.PropertyDescriptors;
-using DortaTor.Plugins.Sigma300;
-using DortaTor.Plugins.AudioChannelDefinitions;
-using DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Properties;
-using DortaTor.Plugins.Algorithms.Filters.FilterSharedProperties;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -8,10 +8,8 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.FunctionalBlocks;
 using DortaTor.Plugins.Algorithms.Filters;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.CodeGeneration.DspAlgo;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.TypeDefinitions.Attributes;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Sigma300;
@@ -300,13 +299,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             //Add properties for target
             newState.NewProperties.Add
-                (AddPluginProperty(emulatingProp + "LinTargetOutput", 0, EPluginPropertyType.Primitive, EPropertyUsage.Shadow));
+                (AddPluginProperty(emulatingProp + "LinTargetOutput", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             //Add Properties for Model
             newState.NewProperties.Add
-                (AddPluginProperty(emulatingProp + "LinModelOutput", 0, EPluginPropertyType.Primitive, EPropertyUsage.Shadow));
+                (AddPluginProperty(emulatingProp + "LinModelOutput", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             newState.NewProperties.Add
-                (AddPluginProperty(emulatingProp + "LinModelOutput_Fine", 1, EPluginPropertyType.Primitive, EPropertyUsage.Shadow));
+                (AddPluginProperty(emulatingProp + "LinModelOutput_Fine", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Configure runs before the notification so listeners see the properties already in
             // place.
@@ -323,13 +322,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             //Delete properties for target
             newState.DeletedProperties.Add
-                (AddPluginProperty(emulatingProp + "LinTargetOutput", 0, EPluginPropertyType.Primitive, EPropertyUsage.Shadow));
+                (AddPluginProperty(emulatingProp + "LinTargetOutput", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             //Delete Properties for Model
             newState.DeletedProperties.Add
-                (AddPluginProperty(emulatingProp + "LinModelOutput", 0, EPluginPropertyType.Primitive, EPropertyUsage.Shadow));
+                (AddPluginProperty(emulatingProp + "LinModelOutput", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             newState.DeletedProperties.Add
-                (AddPluginProperty(emulatingProp + "LinModelOutput_Fine", 1, EPluginPropertyType.Primitive, EPropertyUsage.Shadow));
+                (AddPluginProperty(emulatingProp + "LinModelOutput_Fine", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Any guards First, which throws when nothing matches. Only the first match is
             // removed, and only the LinModelOutput name is looked for in these two lists.

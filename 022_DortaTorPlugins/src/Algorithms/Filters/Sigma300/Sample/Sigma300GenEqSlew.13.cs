@@ -4,14 +4,11 @@ using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DortaTor.Plugins.Algorithms.Filters.Sigma300.PostProcessingSrc;
-using DortaTor.Plugins.Algorithms.Filters.Sigma300.PreProcessing;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.Plugins.Algorithms.SubRoutine;
-using DortaTor.TypeDefinitions.AudioInformation;
+using Sigma300Core.Algorithms;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Util;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -12,12 +12,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     public sealed partial class Sigma300GenEqSlew : GeneralSecondOrderAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
     {
         /// <summary>
-        /// Name is used as a prefix in the generated slew index declaration, so changing it renames
-        /// that identifier in the emitted program.
-        /// </summary>
-        public override string Name => "Generic2ndOrder_Slew_4dec";
-
-        /// <summary>
         /// Sigma300GenEqSlew Dynamic lines
         /// </summary>
         /// <returns>Dynamic Lines</returns>        

@@ -1,6 +1,4 @@
 using DortaTor.Plugins.Algorithms;
-using DortaTor.Plugins.Algorithms.BaseSigma300;
-using DortaTor.Plugins.Algorithms.Filters.Sigma300.Common;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;

@@ -5,8 +5,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Filters;
 using DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Algorithms.Visitors;
-using DortaTor.Plugins.Algorithms.Visitors.Sigma300;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Algorithms.Filters.Visitors.Params;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
 using System;

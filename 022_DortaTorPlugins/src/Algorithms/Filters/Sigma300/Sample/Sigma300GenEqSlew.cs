@@ -34,19 +34,19 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "numofstages",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Critical,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = "Edit Stages",
                 ItemSource = new List<object>() { "Edit Stages", "Single" }
             });
-            configParams.NewProperties.Add(new PluginProperty() { Name = "numofchannels", OwnerUid = Uid, PropertyUsage = EPropertyUsage.Advanced, Value = 8330 });
+            configParams.NewProperties.Add(new PluginProperty() { Name = "numofchannels", OwnerUid = Uid, PropertyUsage = EPropertyUsage.UserSetting, Value = 8330 });
 
             configParams.NewProperties.Add(new PluginProperty()
             {
                 Name = "Precision",
                 Value = SupportedFormats.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Critical,
-                PropertyType = EPluginPropertyType.ComboBox,
-                UpdateDirection = EPropertyUpdateDirection.Both,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "Defines the precision of the underlying algorithms. Changing this property will cause the module parameters to be recreated from scratch (discarding whatever was done).",
                 ItemSource = SupportedFormats.ToList<object>()
             });
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             AddEmbeddedCode("Sigma300GeneralEQSlew.asm");
             isSigma300 = true;
         }
-        public override EProcessingType ProcessingType => EProcessingType.Reentrant;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Sigma300GenEqSlew";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
         public override string Caption => "General EQ";
@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     if (!_moduleParameters.Any(parameter => parameter.Name == "in0default" || parameter.Name == "in0" || parameter.Name == "in1" || parameter.Name == "in2" || parameter.Name == "in3" || parameter.Name == "in4" || parameter.Name == "in5" || parameter.Name == "in6" || parameter.Name == "in7"))
                     {
                         _abstractedParameters.Add(new NumericParameter() { Name = "numofchannels", Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(property => property.Name == "numofchannels").Value), ModuleId = Uid });
-                        _moduleParameters.Add(new NumericParameter() { Name = "totalchannels", DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Fractional, ModuleId = Uid });
+                        _moduleParameters.Add(new NumericParameter() { Name = "totalchannels", DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined, ModuleId = Uid });
                     }
                 }
                 else if (p.Name.Contains("_") & !p.Name.Contains("thisI") & !p.Name.Contains("thisV") & !p.Name.Contains("thisC") & !p.Name.Contains("numofchannels"))
@@ -159,7 +159,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         if (!_moduleParameters.Any(parameter => parameter.Name.Equals("in0default")))
                         {
                             _abstractedParameters.Add(new NumericParameter() { Name = "numofchannels", Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(property => property.Name == "numofchannels").Value), ModuleId = Uid });
-                            _moduleParameters.Add(new NumericParameter() { Name = "totalchannels", DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Fractional, ModuleId = Uid });
+                            _moduleParameters.Add(new NumericParameter() { Name = "totalchannels", DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined, ModuleId = Uid });
                         }
                     }
                     else

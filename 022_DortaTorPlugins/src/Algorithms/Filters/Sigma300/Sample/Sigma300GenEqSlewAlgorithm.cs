@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.AudioChannels;
 
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

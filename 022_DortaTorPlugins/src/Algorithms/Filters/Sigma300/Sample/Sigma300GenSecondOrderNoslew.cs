@@ -43,9 +43,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = Properties.Resources.PrecisionAttribute,
                 Value = _precisionTypesUpdate.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Required,
-                PropertyType = EPluginPropertyType.ENUM,
-                UpdateDirection = EPropertyUpdateDirection.Get,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = Properties.Resources.PrecisionAttributeDescription,
                 ItemSource = _precisionTypesUpdate.ToList<object>()
             });
@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Recursive; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

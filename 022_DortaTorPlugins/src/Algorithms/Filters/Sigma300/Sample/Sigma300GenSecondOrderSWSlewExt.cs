@@ -152,7 +152,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     lines.Add($@"glb_IP_SIG({targetName}, MEM_DATA);");
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // tempOPName is used later, in the final MRCS line.
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     lines.Add(@"new_block BYPASS;");
@@ -295,7 +295,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -304,7 +304,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("new_block BYPASS;"));
@@ -567,7 +567,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     lines.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -576,7 +576,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     lines.Add(@"new_block BYPASS;");
@@ -705,7 +705,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -714,7 +714,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("new_block BYPASS;"));
@@ -865,7 +865,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -874,7 +874,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("new_block BYPASS;"));
@@ -1137,7 +1137,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     lines.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -1146,7 +1146,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     // The code relies on pin order: the first RepCount pins are the MEM_DATA
                     // inputs, pin RepCount is the single-value input and pin RepCount + 1 is the
@@ -1303,7 +1303,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                 {
-                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                     {
                         string targetName = Uid + _pinDefinitions[i].Name;
                         lines.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -1312,7 +1312,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                 {
-                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                     {
                         string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                         lines.Add(@"new_block BYPASS;");
@@ -1402,7 +1402,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             List<string> tempInputNames = new List<string>();
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     code.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -1413,7 +1413,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // names drive the register pairs below.
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     tempSingleIntIPNames.Add(tempSingleIntIPName);
@@ -1632,7 +1632,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     lines.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -1641,7 +1641,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     lines.Add(@"new_block BYPASS;");
@@ -1754,7 +1754,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     lines.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -1763,7 +1763,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     lines.Add(@"new_block BYPASS;");
@@ -1855,7 +1855,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             //declare globals
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Audio)
                 {
                     string targetName = Uid + _pinDefinitions[i].Name;
                     lines.Add(string.Format("glb_IP_SIG({0}, MEM_DATA);", targetName));
@@ -1864,7 +1864,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                 {
                     string tempSingleIntIPName = Uid + _pinDefinitions[i].Name;
                     tempSingleIntIPNames.Add(tempSingleIntIPName);
@@ -2098,7 +2098,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // do not affect the choice.
                 for (int i = 0; i < PinDefinitions.Count; i++)
                 {
-                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.MEM_DATA)
+                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Audio)
                     {
                         string targIPName = Uid + _pinDefinitions[i].Name;
                         tempTargInputNames.Add(targIPName);
@@ -2323,7 +2323,7 @@ public long GetAmountOfRecursiveInstructions(int ixSubroutine)
 /// </summary>
 public long GetNumberOfSubroutineCalls(int ixSubroutine)
 {
-    int count = this.PinDefinitions.Count(t => t.DataType != DortaTor.TypeDefinitions.Plugins.EDataType.MEM_DATA) / 4;
+    int count = this.PinDefinitions.Count(t => t.DataType != DortaTor.TypeDefinitions.Plugins.EDataType.Audio) / 4;
     // With two subroutines, index 0 (three-channel) is called once and index 1 (stereo) takes the
     // rest. For example, 10 pins give 1 call for index 0 and 1 call for index 1.
     if (this.Subroutines.Count == 2)

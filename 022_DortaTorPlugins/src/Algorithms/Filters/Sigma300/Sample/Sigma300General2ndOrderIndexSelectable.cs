@@ -145,7 +145,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Processing;
+                return EProcessingType.Block;
             }
         }
 
@@ -504,8 +504,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = PLUGIN_PROPERTY_PRECISION,
                 Value = PrecisionTypesSupported.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Changable,
-                PropertyType = EPluginPropertyType.List,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = _pTypes.ToList<object>(),
                 Description = PLUGIN_PROPERTY_PRECISION_DESCRIPTION,
@@ -515,8 +515,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = USE_LIGHT_CODE,
                 Value = true,
-                PropertyUsage = EPropertyUsage.Changable,
-                PropertyType = EPluginPropertyType.List,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 Description = USE_LIGHT_CODE_DESCRIPTION,
             });
@@ -527,8 +527,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = OUTPUT_PRECIESION,
                 Value = _rTypes.Last(),
-                PropertyUsage = EPropertyUsage.Changable,
-                PropertyType = EPluginPropertyType.List,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
                 OwnerUid = Uid,
                 ItemSource = _rTypes.ToList<object>(),
                 Description = OUTPUT_PRECIESION_DESCRIPTION,
@@ -580,7 +580,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         Name = Resources.ParamBiquadCount,
                         ModuleId = Uid,
                         Value = 6250,
-                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Bits32,
+                        DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined,
                     });
                 }
             }

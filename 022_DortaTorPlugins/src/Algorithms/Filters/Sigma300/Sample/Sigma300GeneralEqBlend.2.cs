@@ -9,10 +9,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     public sealed partial class Sigma300GeneralEqBlend : GeneralEqBlendAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
     {
         /// <summary>
-        /// Although it is the Name property, the getter builds and returns the whole processor
-        /// script as one string, in pin, channel, program and per-pair order.
+        /// The getter builds and returns the whole processor script as one string, in pin,
+        /// channel, program and per-pair order.
         /// </summary>
-        public override string Name
+        public string Code
         {
             get
             {

@@ -2,7 +2,6 @@ using DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
 using Sigma300Core.Algorithms;
-using Sigma300Core.Core;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,7 +27,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     // Only output pins flagged as targets are counted. Their identifiers are
                     // collected, but only the number of them decides which subroutines are chosen.
-                    if (_pinDefinitions[i].IsTarget && (_pinDefinitions[i].DataType == EDataType.Output))
+                    if (_pinDefinitions[i].IsTarget && (_pinDefinitions[i].DataType == EDataType.Control))
                     {
                         string refPointerUid = Uid + _pinDefinitions[i].Name;
                         targets.Add(refPointerUid);

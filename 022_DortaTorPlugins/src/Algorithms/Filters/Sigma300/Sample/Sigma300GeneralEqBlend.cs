@@ -42,9 +42,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = Resources.PRECISION_TYPE_NAME,
                 Value = precisionTypes.ElementAt(0),
-                PropertyUsage = EPropertyUsage.UserView | EPropertyUsage.InputRead,
-                PropertyType = EPluginPropertyType.Dropdown,
-                UpdateDirection = EPropertyUpdateDirection.ReadWrite,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = Resources.PRECISION_TYPE_DESCRIPTION,
                 ItemSource = precisionTypes.ToList<object>()
             });

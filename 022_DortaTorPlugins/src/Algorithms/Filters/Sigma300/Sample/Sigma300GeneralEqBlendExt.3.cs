@@ -2,7 +2,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using System.Collections;
 using System.Collections.Generic;
-using ADAU145XCompiler.Plugins.ADAU145X;
 using System;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // subroutines. Pins of other types or non-target pins are ignored.
                 for (int i = 0; i < PinDefinitions.Count; i++)
                 {
-                    if (_pinDefinitions[i].IsTarget == true && _pinDefinitions[i].DataType == EDataType.Float)
+                    if (_pinDefinitions[i].IsTarget == true && _pinDefinitions[i].DataType == EDataType.Control)
                     {
                         string pin = this.Uid + _pinDefinitions[i].Name;
                         inputPins.Add(pin);

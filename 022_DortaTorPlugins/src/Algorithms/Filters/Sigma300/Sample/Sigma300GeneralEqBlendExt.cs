@@ -38,9 +38,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "Precision Type",
                 Value = _precisionFormats.ElementAt(0),
-                PropertyUsage = EPropertyUsage.PropertyChanging,
-                PropertyType = EPluginPropertyType.Options,
-                UpdateDirection = EPropertyUpdateDirection.DesignerToEngine,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "Select the Precision Precision Type.",
                 ItemSource = _precisionFormats.ToList<object>(),
             });
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ControlAndAudio; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     using System.Linq;
     using DortaTor.Plugins.Algorithms.Sigma300;
     using DortaTor.TypeDefinitions.Plugins;
-    using AudioChannels;
 
     public sealed partial class Sigma300GeneralEqBlendExt : GeneralEqBlendExtAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
     {

@@ -3,11 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 
-using DortaTor.Core.DataConvert;
-using DortaTor.Core.PluginInterface;
-using DortaTor.Core.PluginInterface.Algorithm;
 
-using AudioChannels = DortaTor.TypeDefinitions.Plugins.AudioChannels;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
-using AudioChannels;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

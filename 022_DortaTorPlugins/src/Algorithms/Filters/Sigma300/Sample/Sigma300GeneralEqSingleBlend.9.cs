@@ -15,12 +15,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     /// the same list the Subroutines getter builds, so the order of that list is part of the
     /// contract.
     /// </summary>
-    public sealed class Sigma300GeneralEqSingleBlend : GeneralEqSingleBlendAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
+    public sealed partial class Sigma300GeneralEqSingleBlend : GeneralEqSingleBlendAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
     {
-        /// <summary>
-        /// Name of the Sigma300 algorithm as shown in the topology view
-        /// </summary>
-        public override string Name => "Sigma300 General EQ Single Blend";
 
         /// <summary>
         /// Returns a list of subroutines which call other code snippets
@@ -37,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     // Only float target pins count as channels. Their number selects the routines
                     // below.
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Float)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                     {
                         string _TargetPin = Uid + this._pinDefinitions[i].Name;
                         l_TargetPins.Add(_TargetPin);

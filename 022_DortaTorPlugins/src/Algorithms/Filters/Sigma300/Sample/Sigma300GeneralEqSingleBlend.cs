@@ -34,9 +34,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(671534),
                 Value = _precisionOptions.ElementAt(0),                
-                PropertyUsage = EPropertyUsage.User,
-                PropertyType = EPluginPropertyType.StrList,
-                UpdateDirection = EPropertyUpdateDirection.ToAlgorithm,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(671564),
                 ItemSource = _precisionOptions.Cast<object>().ToList()
             });            

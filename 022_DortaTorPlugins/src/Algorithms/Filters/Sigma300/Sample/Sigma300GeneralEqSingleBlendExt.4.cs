@@ -2,15 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Algorithms.Sigma300.Common;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Sigma300;
-using DortaTor.TypeDefinitions.Sigma300.Instructions;
-using DortaTor.TypeDefinitions.Sigma300.Memory;
-using DortaTor.TypeDefinitions.Sigma300.Memory.Models;
-using DortaTor.TypeDefinitions.Sigma300.Memory.Types;
-using DortaTor.TypeDefinitions.Sigma300.Operands;
 using Newtonsoft.Json;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

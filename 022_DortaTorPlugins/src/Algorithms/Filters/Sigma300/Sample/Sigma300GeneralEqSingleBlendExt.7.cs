@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Algorithms.Filters.GeneralEq;
 using Newtonsoft.Json;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

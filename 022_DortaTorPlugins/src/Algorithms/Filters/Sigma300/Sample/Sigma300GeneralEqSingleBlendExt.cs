@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
-using DortaTor.Plugins.Algorithms.FilterResponse;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Filters;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
@@ -37,9 +35,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = E1,
                 Value = _precision.ElementAt(0),
-                PropertyUsage = EPropertyUsage.ReadOnly,
-                PropertyType = EPluginPropertyType.List,
-                UpdateDirection = EPropertyUpdateDirection.ToFromTarget,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "Sigma300 Precision",
                 ItemSource = _precision.ToList<object>()
             });

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using DortaTor.Plugins.Algorithms.Standard.Filters;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
 

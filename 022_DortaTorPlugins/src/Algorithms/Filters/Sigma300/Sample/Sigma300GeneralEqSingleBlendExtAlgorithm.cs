@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // prefixed with Uid, so the names differ between algorithm instances.
                 for (int ix = 0; ix < PinDefinitions.Count; ix++)
                 {
-                    if (_pinDefinitions[ix].IsTarget && _pinDefinitions[ix].DataType == EDataType.AudioSig)
+                    if (_pinDefinitions[ix].IsTarget && _pinDefinitions[ix].DataType == EDataType.Audio)
                     {
                         string pinName = Uid + _pinDefinitions[ix].Name;
                         m_objChannels.Add(pinName);

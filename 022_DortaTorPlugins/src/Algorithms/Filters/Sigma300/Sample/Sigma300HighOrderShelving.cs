@@ -11,7 +11,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     using DortaTor.TypeDefinitions.Plugins;
 
     using Newtonsoft.Json;
-    using DortaTor.TypeDefinitions.Policies;
     using DortaTor.TypeDefinitions;
     #endregion
 
@@ -88,7 +87,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 // Several inputs are handled together and produce several outputs. Channel i of
                 // the target pins feeds channel i of the source pins.
-                return EProcessingType.ManyFromMany;
+                return EProcessingType.Block;
             }
         }
 

@@ -41,8 +41,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             newPinDefinitions.NewPins.Add(new PinDefinition()
             {
                 Name = "Input 0",
-                PinType = EPinType.Plus,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -53,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             newPinDefinitions.NewPins.Add(new PinDefinition()
             {
                 Name = "Input 1",
-                PinType = EPinType.Plus,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -65,8 +65,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             newPinDefinitions.NewPins.Add(new PinDefinition()
             {
                 Name = "Output 0",
-                PinType = EPinType.Plus,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -77,8 +77,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             newPinDefinitions.NewPins.Add(new PinDefinition()
             {
                 Name = "Output 1",
-                PinType = EPinType.Plus,
-                DataType = EDataType.Real,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Audio,
 
                 IsTarget = false,
                 IsSource = true,

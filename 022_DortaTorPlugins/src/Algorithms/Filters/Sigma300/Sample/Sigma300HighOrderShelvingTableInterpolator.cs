@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         #region ISigma300Algorithm implementation/overrides
 
-        public override EProcessingType ProcessingType { get { return EProcessingType.Recursive; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         /// <summary>
         /// Builds the assembly text. The two TYPE branches differ in the stage addresses, the

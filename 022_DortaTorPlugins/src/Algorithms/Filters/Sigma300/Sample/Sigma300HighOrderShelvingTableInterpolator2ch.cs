@@ -5,12 +5,12 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using DortaTor.Plugins.Algorithms.Filters.SigmaStudio.Sample;
 using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.Plugins.Algorithms.Sigma300;
 using static DortaTor.TypeDefinitions.Plugins.PluginHelper;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
@@ -159,7 +159,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
     public override string Description => "Simd_Board";
 
-    public override EProcessingType ProcessingType => EProcessingType.Banked;
+    public override EProcessingType ProcessingType => EProcessingType.Block;
 
     /// <summary>
     /// The pins must be registered before the properties, because the generated code maps the first
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
       {
         Name = "LeftChannelIn",
         PinType = EPinType.Analog,
-        DataType = EDataType.Any,
+        DataType = EDataType.Control,
         IsTarget = true,
         IsSource = false,
         IsEnabled = true,
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
       {
         Name = "RightChannelIn",
         PinType = EPinType.Analog,
-        DataType = EDataType.Any,
+        DataType = EDataType.Control,
         IsTarget = true,
         IsSource = false,
         IsEnabled = true,
@@ -201,7 +201,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
       {
         Name = "LeftChannelOut",
         PinType = EPinType.Analog,
-        DataType = EDataType.Any,
+        DataType = EDataType.Control,
         IsTarget = false,
         IsSource = true,
         IsEnabled = true,
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
       {
         Name = "RightChannelOut",
         PinType = EPinType.Analog,
-        DataType = EDataType.Any,
+        DataType = EDataType.Control,
         IsTarget = false,
         IsSource = true,
         IsEnabled = true,

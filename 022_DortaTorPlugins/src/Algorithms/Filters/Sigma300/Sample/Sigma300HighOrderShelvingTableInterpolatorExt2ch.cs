@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.PostProcessing;
+                return EProcessingType.Block;
             }
         }
 
@@ -93,8 +93,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Source_1",
-                PinType = EPinType.Stereo,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -106,8 +106,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Source_2",
-                PinType = EPinType.Stereo,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -119,8 +119,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Destination_1",
-                PinType = EPinType.Stereo,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -132,8 +132,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             args.NewPins.Add(new PinDefinition()
             {
                 Name = "Destination_2",
-                PinType = EPinType.Stereo,
-                DataType = EDataType.Float,
+                PinType = EPinType.Analog,
+                DataType = EDataType.Control,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,

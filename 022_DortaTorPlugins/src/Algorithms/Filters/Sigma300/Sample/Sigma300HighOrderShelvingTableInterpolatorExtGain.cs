@@ -8,9 +8,7 @@ using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Exceptions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Sigma300;
 using Newtonsoft.Json;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
@@ -62,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     {
       get
       {
-        return EProcessingType.Recursive;
+        return EProcessingType.Block;
       }
     }
 

@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.DP;
+                return EProcessingType.Block;
             }
         }
 

@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// value.
         /// </summary>
         private readonly Collection<string> _precisionOptions;
-        public override EProcessingType ProcessingType { get { return EProcessingType.LessRAM; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         public Sigma300MediumSizeEqNoslew()
         {
@@ -43,9 +43,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     {
                         Name = ALG_PROPERTY_PRECISION,
                         Value = _precisionOptions.ElementAt(0),
-                        PropertyUsage = EPropertyUsage.Static,
-                        PropertyType = EPluginPropertyType.Dropdown,
-                        UpdateDirection = EPropertyUpdateDirection.Get,
+                        PropertyUsage = EPropertyUsage.ModuleSettings,
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         Description = string.Empty,
                         ItemSource = _precisionOptions.ToList<object>()
                     }

@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // target and falls through to the IsSource test.
                 for (int i = 0; i < this.PinDefinitions.Count; i++)
                 {
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADAU770x)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                     {
                         string pinUID = this.Uid + this._pinDefinitions[i].Name;
                         in700Targets.Add(pinUID);
@@ -380,7 +380,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             // Number of subroutine calls
             // get number of channels
-            int numTargetPins = this.PinDefinitions.Count(t => t.DataType != EDataType.ADAU770x) / 4;
+            int numTargetPins = this.PinDefinitions.Count(t => t.DataType != EDataType.Control) / 4;
 
             // The two-entry case only arises for an odd channel count above 3, with the 3-channel
             // routine at index 0.

@@ -1,11 +1,6 @@
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections;
-using DortaTor.Utilities;
-using DortaTor.AudioChannelModel;
-using DortaTor.AudioChannelModel.Pin;
-using DortaTor.CommunicationModel;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.CommunicationModel.Datastore;
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
     public sealed partial class Sigma300MediumSizeEqSlew : MediumSizeEqAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Linq;
 using System.Security.Cryptography;
 using DortaTor.Plugins.Algorithms.Filters.Sigma300;
-using DortaTor.Plugins.Algorithms.OptimizedBiquad_StereoMode.OptimizedBiquad12_StereoMode.Sigma300;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
 

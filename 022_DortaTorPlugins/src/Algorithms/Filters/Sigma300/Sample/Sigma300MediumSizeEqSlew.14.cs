@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.Interfaces.Sigma300.InstanceTypes;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Interfaces.Sigma300.CompilationTypes;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 
@@ -286,10 +284,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         private void AddSlewProperties(string prefix)
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(AddPluginProperty(prefix + "_SlewTarget", 0, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
-            args.NewProperties.Add(AddPluginProperty(prefix + "_SlewStep", 0, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
+            args.NewProperties.Add(AddPluginProperty(prefix + "_SlewTarget", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            args.NewProperties.Add(AddPluginProperty(prefix + "_SlewStep", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             // Slew starts enabled (1), while the target and step start at 0.
-            args.NewProperties.Add(AddPluginProperty(prefix + "_SlewEnable", 1, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
+            args.NewProperties.Add(AddPluginProperty(prefix + "_SlewEnable", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             ((BasePlugin)this).Configure(this, args);
             NotifyPropertyChanged(args);
         }
@@ -302,9 +300,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         private void RemoveSlewProperties(string prefix)
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.DeletedProperties.Add(AddPluginProperty(prefix + "_SlewTarget", 0, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
-            args.DeletedProperties.Add(AddPluginProperty(prefix + "_SlewStep", 0, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
-            args.DeletedProperties.Add(AddPluginProperty(prefix + "_SlewEnable", 1, EPluginPropertyType.Integer, EPropertyUsage.Hidden));
+            args.DeletedProperties.Add(AddPluginProperty(prefix + "_SlewTarget", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            args.DeletedProperties.Add(AddPluginProperty(prefix + "_SlewStep", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
+            args.DeletedProperties.Add(AddPluginProperty(prefix + "_SlewEnable", 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             // The Any check guards First, which throws InvalidOperationException when nothing
             // matches. Only the first parameter named exactly prefix is removed from each list.
             if (_moduleParameters.Any(parameter => parameter.Name == prefix))

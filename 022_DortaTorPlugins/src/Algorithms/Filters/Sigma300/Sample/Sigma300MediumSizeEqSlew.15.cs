@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.IPCore.Lib;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Algorithms.Sigma300.Filters.EqSl;
 using DortaTor.Plugins.Algorithms.SubRoutine;
-using DortaTor.Plugins.Attributes;
-using DortaTor.Plugins.Exceptions;
+using Sigma300Core.Algorithms;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.Enumerations;
-using AudioChannels;
 using System.Globalization;
 
 

@@ -1,5 +1,3 @@
-using DortaTor.Compiler.PreCompiledUtils;
-using DortaTor.Plugins.Algorithms.Generic;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;

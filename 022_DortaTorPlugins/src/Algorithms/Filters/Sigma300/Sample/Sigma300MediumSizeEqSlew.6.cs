@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json.Linq;
-using DortaTor.Plugins.MathTools;
 using DortaTor.Plugins.Algorithms.Sigma300;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

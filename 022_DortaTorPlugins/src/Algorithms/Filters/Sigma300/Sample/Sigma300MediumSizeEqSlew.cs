@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using DortaTor.AlgorithmFactory;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
@@ -10,7 +9,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using Audio.TypeDefinitions.Channels;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
@@ -52,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "NUM_BITS_Before_Slew_Rate_Null",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Internal,
+                PropertyUsage = EPropertyUsage.None,
                 Value = "Low Latency",
                 ItemSource = new List<object> { "Low Latency", "Fast" },
             });
@@ -60,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "nonSlewNumChan",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.AppReadOnly,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = 8330,
             });
             // The default comes from index 0 of the slew list rather than a literal, so reordering
@@ -69,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "PrecisionType",
                 Value = _slewPrecisionTypes.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Internal,
-                PropertyType = EPluginPropertyType.Standard,
-                UpdateDirection = EPropertyUpdateDirection.Both,
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "PropertyTypeStringDescription",
                 ItemSource = _slewPrecisionTypes.ToList<object>(),
             });
@@ -85,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         #region Plugin Overrides
         /// <summary>Gets the processing type of the plugin</summary>
-        public override EProcessingType ProcessingType => EProcessingType.Processing;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>Unique name of the Plugin.</summary>
         public override string Name => "Sigma300_ModuleEqualizerSlew";
@@ -151,7 +149,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = "IC_0_PARAM_ADDR",
-                            DataFormat = EDataFormat.TypeIs,
+                            DataFormat = EDataFormat.TargetDefined,
                             ModuleId = Uid,
                         });
                         continue;
@@ -180,7 +178,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                             // _moduleParameters, and the cast gives null if it is not a
                             // NumericParameter.
                             var parameter = _moduleParameters.First(moduleParameter => moduleParameter.Name == property.Name.Split('_').First() + "_Bypass") as NumericParameter;
-                            parameter.Mode = EPackageMode.ReadOnly;
+                            parameter.Mode = EPackageMode.ReadRequest;
                             parameter.Group = "Bypass";
                         }
 
@@ -251,7 +249,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                             _moduleParameters.Add(new NumericParameter
                             {
                                 Name = "IC_0_PARAM_ADDR",
-                                DataFormat = EDataFormat.TypeIs,
+                                DataFormat = EDataFormat.TargetDefined,
                                 ModuleId = Uid,
                             });
                         }
@@ -281,7 +279,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                             {
                                 AddNumericParam("Channel_" + i + "_Bypass", false, 0, 0, Convert.ToDouble(_pluginProperties.FirstOrDefault(p => p.Name == "Channel_" + i + "_Limit_Max").Value, CultureInfo.CurrentCulture));
                                 var bypassParameter = _moduleParameters.First(parameter => parameter.Name == "Channel_" + i + "_Bypass") as NumericParameter;
-                                bypassParameter.Mode = EPackageMode.ReadOnly;
+                                bypassParameter.Mode = EPackageMode.ReadRequest;
                                 bypassParameter.Group = "Bypass";
                             }
 

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// in so that max channel counts can be checked automatically in the
         /// hardware compatibility checks.
         /// </remarks>
-        public override EProcessingType ProcessingType { get { return EProcessingType.Core2Out0; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         /// <summary>
         /// Name of the algorithm

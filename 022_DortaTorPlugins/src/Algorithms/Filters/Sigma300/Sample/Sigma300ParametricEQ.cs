@@ -7,6 +7,7 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.Plugins.Algorithms.Filters;
 using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
+using Sigma300Core.Algorithms;
 using DortaTor.TypeDefinitions.Parameters;
 using System.Collections;
 using DortaTor.Plugins.Algorithms.Sigma300;
@@ -20,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
         /// Gets the ProcessingType value of the filter block instance
         /// </summary>
         /// <value>The type of the processing.</value>
-        public override TypeDefinitions.Plugins.EProcessingType ProcessingType { get { return EProcessingType.SIGMA300; } }
+        public override TypeDefinitions.Plugins.EProcessingType ProcessingType { get { return EProcessingType.Sigma300; } }
 
         /// <summary>
         /// Gets the ComputeReference value of the filter block instance
@@ -1179,7 +1180,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                             {
                                 Name = "Filter " + y.ToString() + " ._data_.Denominator (a2)",
                                 ModuleId = this.Uid,
-                                Mode = EPackageMode.Module,
+                                Mode = EPackageMode.MemWrite,
                                 Group = "Filter " + y.ToString(),
                             });
                         }
@@ -1189,7 +1190,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                             {
                                 Name = "Filter " + y.ToString() + " ._data_.Inumerator (b2)",
                                 ModuleId = this.Uid,
-                                Mode = EPackageMode.Module,
+                                Mode = EPackageMode.MemWrite,
                                 Group = "Filter " + y.ToString(),
                             });
                         }
@@ -1199,7 +1200,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                             {
                                 Name = "Filter " + y.ToString() + " ._data_.Inumerator (b1)",
                                 ModuleId = this.Uid,
-                                Mode = EPackageMode.Module,
+                                Mode = EPackageMode.MemWrite,
                                 Group = "Filter " + y.ToString(),
                             });
                         }
@@ -1209,7 +1210,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                             {
                                 Name = "Filter " + y.ToString() + " ._data_.Chunk (a1)",
                                 ModuleId = this.Uid,
-                                Mode = EPackageMode.Module,
+                                Mode = EPackageMode.MemWrite,
                                 Group = "Filter " + y.ToString(),
                             });
                         }
@@ -1219,7 +1220,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                             {
                                 Name = "Filter " + y.ToString() + " ._data_.Frequency2 (omega2)",
                                 ModuleId = this.Uid,
-                                Mode = EPackageMode.Module,
+                                Mode = EPackageMode.MemWrite,
                                 Group = "Filter " + y.ToString(),
                             });
                         }
@@ -1413,7 +1414,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         {
                             Name = "Filter " + i.ToString() + " ._data_.Denominator (a2)",
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Module,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Filter " + i.ToString(),
                         });
                     }
@@ -1424,7 +1425,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         {
                             Name = "Filter " + i.ToString() + " ._data_.Inumerator (b2)",
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Module,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Filter " + i.ToString(),
                         });
                     }
@@ -1435,7 +1436,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         {
                             Name = "Filter " + i.ToString() + " ._data_.Inumerator (b1)",
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Module,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Filter " + i.ToString(),
                         });
                     }
@@ -1446,7 +1447,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         {
                             Name = "Filter " + i.ToString() + " ._data_.Chunk (a1)",
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Module,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Filter " + i.ToString(),
                         });
                     }
@@ -1457,7 +1458,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         {
                             Name = "Filter " + i.ToString() + " ._data_.Frequency2 (omega2)",
                             ModuleId = this.Uid,
-                            Mode = EPackageMode.Module,
+                            Mode = EPackageMode.MemWrite,
                             Group = "Filter " + i.ToString(),
                         });
                     }

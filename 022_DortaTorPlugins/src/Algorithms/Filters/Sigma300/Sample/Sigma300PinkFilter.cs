@@ -23,7 +23,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// <summary>
         /// Marks this algorithm as a Sigma300 DSP Algorithm
         /// </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.Sigma300DSP; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Sigma300; } }
 
         /// <summary>
         /// Gets the algorithm name for the algorithm

@@ -1,6 +1,4 @@
 using DortaTor.Plugins.Algorithms.DynamicProcessors;
-using DortaTor.Plugins.Factory;
-using DortaTor.TypeDefinitions.ControlBlocks;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Globalization;
@@ -44,7 +42,7 @@ public override EProcessingType ProcessingType
 {
 get
 {
-return EProcessingType.CriticalLoad;
+return EProcessingType.Block;
 }
 }
 

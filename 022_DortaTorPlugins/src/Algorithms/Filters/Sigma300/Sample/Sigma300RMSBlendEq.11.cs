@@ -1,4 +1,5 @@
 using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
+using Sigma300Core.Algorithms;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using System;
 using System.Collections.Generic;
@@ -32,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // left out of the channel count that picks the subroutines.
                 for (var ixPinDef = 0; ixPinDef < PinDefinitions.Count; ixPinDef++)
                 {
-                    if (_pinDefinitions[ixPinDef].IsTarget && _pinDefinitions[ixPinDef].DataType == TD.EDataType.Stereo)
+                    if (_pinDefinitions[ixPinDef].IsTarget && _pinDefinitions[ixPinDef].DataType == TD.EDataType.Audio)
                     {
                         string nodeDataName = Uid + _pinDefinitions[ixPinDef].Name;
                         FilterNodeDef.Add(nodeDataName);

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.ADAU145X;
 using System;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample

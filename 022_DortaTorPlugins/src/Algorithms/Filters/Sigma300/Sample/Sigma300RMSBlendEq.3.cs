@@ -1,5 +1,4 @@
 using System;
-using DortaTor.ADAU145XCompiler;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections.Generic;
 using System.Collections;

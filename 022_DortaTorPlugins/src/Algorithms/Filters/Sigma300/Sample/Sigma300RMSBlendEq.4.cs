@@ -1,6 +1,4 @@
-using DortaTor.AudioChannels;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Filters;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections.Generic;
 

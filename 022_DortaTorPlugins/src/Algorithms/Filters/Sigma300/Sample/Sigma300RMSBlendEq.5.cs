@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.IO;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

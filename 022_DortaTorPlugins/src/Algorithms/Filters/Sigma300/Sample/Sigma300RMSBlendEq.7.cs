@@ -4,11 +4,8 @@ using System.Collections;
 using System.Linq;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.Filters.Biquads.Sample;
-using DortaTor.Plugins.Algorithms.Bridge;
 
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Algorithms.Sigma300.SigmaDSP;
 
 
 using System.Xml.Serialization;
@@ -22,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 	{
 
 		[Browsable(false)]
-		string ISigma300Algorithm.Sigma300BaseFileContent
+		string ISigma300Algorithm.Code
         {
             get
             {

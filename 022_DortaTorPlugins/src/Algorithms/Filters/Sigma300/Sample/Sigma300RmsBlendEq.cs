@@ -39,9 +39,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = Properties.ModelTypes,
                 Value = _modelTypes.ElementAt(0),
-                PropertyUsage = EPropertyUsage.WritablePersistable,
-                PropertyType = EPluginPropertyType.ItemOptions,
-                UpdateDirection = EPropertyUpdateDirection.TargetToTool,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = Resources.ModelTypesDescription,
                 ItemSource = _modelTypes.ToList<object>()
             });
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// <value>
         ///   <c>true</c> if dynamic; otherwise, <c>false</c>.
         /// </value>
-        public override EProcessingType ProcessingType => EProcessingType.Static;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the name of the algorithm.

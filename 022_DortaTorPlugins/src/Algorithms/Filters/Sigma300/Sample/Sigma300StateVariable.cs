@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         public override TD.EProcessingType ProcessingType
         {
             //If we don't override, the processing type defaults to Generic
-            get { return TD.EProcessingType.Hybrid; }
+            get { return TD.EProcessingType.BlockSample; }
         }
         #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using DortaTor.Adau145X.Algorithms.Filters.StateVariable;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
@@ -13,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         // INTERFACE IMPLEMENTATIONS ISigma300Algorithm
 
         /// <see cref="ISigma300Algorithm"/>
-        public override EProcessingType ProcessingType => EProcessingType.Algorithm;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <see cref="ISigma300Algorithm"/>
         public override string Name => "StateVariableViewableInput_ADI1";

@@ -6,11 +6,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
-using DortaTor.TypeDefinitions.Atom;
-using DortaTor.TypeDefinitions.Enums;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.XMLConfigIO;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
@@ -60,9 +57,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = StringArrays.GetString(671534),
                 Value = listOfPrecision.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Default,
-                PropertyType = EPluginPropertyType.EnumType,
-                UpdateDirection = EPropertyUpdateDirection.ToUpdater,
+                PropertyUsage = EPropertyUsage.None,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = StringArrays.GetString(671564),
                 ItemSource = listOfPrecision.ToList<object>(),
             });

@@ -5,11 +5,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.PluginContextObjects;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.TypeDefinitions.UI;
-using DortaTor.ADAU145XCompiler.InstructionDataClasses;
-using DortaTor.AudioChannels;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

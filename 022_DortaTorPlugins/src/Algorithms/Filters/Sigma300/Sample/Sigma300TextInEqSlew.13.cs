@@ -2,11 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.TypeDefinitions.DataModel;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.EqualityComparers;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
@@ -303,11 +301,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             var args = new PluginPropertyChangedEventArgs();
 
             args.NewProperties.Add(AddPluginProperty(uid + Strings.SigmaStudio_TextInEqGain,
-                0, EPluginPropertyType.Integer, EPropertyUsage.HiddenAllTabs));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             args.NewProperties.Add(AddPluginProperty(uid + Strings.SigmaStudio_TextInEqSlewRate,
-                0, EPluginPropertyType.Integer, EPropertyUsage.HiddenAllTabs));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             args.NewProperties.Add(AddPluginProperty(uid + Strings.SigmaStudio_TextInEqIC,
-                1, EPluginPropertyType.Integer, EPropertyUsage.HiddenAllTabs));
+                1, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             Configure(this, args);
             NotifyPropertyChanged(args);
         }
@@ -321,12 +319,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             var args = new PluginPropertyChangedEventArgs();
             args.DeletedProperties.Add(AddPluginProperty(uid + Strings.SigmaStudio_TextInEqGain,
-                0, EPluginPropertyType.Integer, EPropertyUsage.HiddenAllTabs));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             args.DeletedProperties.Add(AddPluginProperty(uid + Strings.SigmaStudio_TextInEqSlewRate,
-                0, EPluginPropertyType.Integer, EPropertyUsage.HiddenAllTabs));
+                0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             args.DeletedProperties.Add(AddPluginProperty(uid + Strings.SigmaStudio_TextInEqIC,
-                1, EPluginPropertyType.Integer,
-                EPropertyUsage.HiddenAllTabs));
+                1, EPluginPropertyType.PluginSpecific,
+                EPropertyUsage.None));
 
             // Only the first entry with this uid is removed from each list. Any is checked first
             // because First throws when nothing matches.

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.Plugins.DataCaptureDevices;
 using DortaTor.Plugins.Algorithms.SubRoutine;
+using Sigma300Core.Algorithms;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Helpers;
-using DortaTor.ADAU145X.Compiler;
 using System.Globalization;
-using DortaTor.Plugins.Parameters;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 

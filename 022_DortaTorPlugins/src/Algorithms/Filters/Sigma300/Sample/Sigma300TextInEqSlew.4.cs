@@ -2,10 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.TypeDefinitions.ADI;
-using DortaTor.TypeDefinitions.HardwareTypes;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Util;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -3,12 +3,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.Plugins.Algorithms.BaseFilters.Biquad;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.TypeDefinitions.Adau145x;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.AudioChannels.Sigma300;
-using static Rq8aQTaDPyj55XI775;
+using Rq8aQTaDPyj55XI775;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

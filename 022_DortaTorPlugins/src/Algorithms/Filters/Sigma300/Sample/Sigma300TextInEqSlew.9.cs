@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DortaTor.Plugins.Algorithms.Sigma300;
-using DortaTor.Plugins.Common;
 using DortaTor.TypeDefinitions.Plugins;
 // ReSharper disable PossibleNullReferenceException
 // ReSharper disable UseArrayCreationExpression

@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "plugin_precisionType",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Configuration,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = "Single",
                 ItemSource = new List<object>() { "Single", "Double" }
             });
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "param_repCount",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Form,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = 8330
             });
 
@@ -60,9 +60,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 Name = "module_twoRep",
                 Value = _supportedPrecisionTypes.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Configuration,
-                PropertyType = EPluginPropertyType.OneOfMany,
-                UpdateDirection = EPropertyUpdateDirection.ProcessorToAlgo,
+                PropertyUsage = EPropertyUsage.UserSetting,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 Description = "This module computes the coefficients for a 2nd-,4th-,6th-,or 8th-order cascaded biquad which are the sections of a digital filter realized in the time domain formula.",
                 ItemSource = _supportedPrecisionTypes.ToList<object>()
             });
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             isSigma300 = true;
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public bool DebugVisible => true;
 
@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = "param_repCount",
-                            DataFormat = EDataFormat.Fractional,
+                            DataFormat = EDataFormat.TargetDefined,
                             ModuleId = Uid
                         });
                         continue;
@@ -369,7 +369,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                             _moduleParameters.Add(new NumericParameter
                             {
                                 Name = "param_repCount",
-                                DataFormat = EDataFormat.Fractional,
+                                DataFormat = EDataFormat.TargetDefined,
                                 ModuleId = Uid
                             });
                         }

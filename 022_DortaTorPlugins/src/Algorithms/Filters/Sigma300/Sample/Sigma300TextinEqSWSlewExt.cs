@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // RepCount of them.
             for (int i = 0; i < _pinDefinitions.Count; ++i)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.ADDRESS)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string target_name = Uid + _pinDefinitions[i].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.ADDRESS)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Control)
                 {
                     // The pin is taken by index RepCount rather than by the loop index i, so every
                     // non-address target resolves to the same name. This index must exist in
@@ -292,7 +292,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -302,7 +302,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regiobuf");
@@ -411,7 +411,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int index1 = 0; index1 < this._pinDefinitions.Count; ++index1)
             {
-                if (this._pinDefinitions[index1].IsTarget && this._pinDefinitions[index1].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[index1].IsTarget && this._pinDefinitions[index1].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[index1].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -420,7 +420,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int index2 = 0; index2 < this._pinDefinitions.Count; ++index2)
             {
-                if (this._pinDefinitions[index2].IsTarget && this._pinDefinitions[index2].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[index2].IsTarget && this._pinDefinitions[index2].DataType != EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[index2].Name;
                     code.Add("@regiobuf");
@@ -510,7 +510,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             int channelCount;
             for (int NPointer = 0; NPointer < _pinDefinitions.Count; ++NPointer)
             {
-                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType == EDataType.ADDRESS)
+                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType == EDataType.Control)
                 {
                     string target_name = Uid + _pinDefinitions[NPointer].Name;
                     Code.Add("@regf " + target_name + " = 0;");
@@ -519,7 +519,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int NPointer = 0; NPointer < _pinDefinitions.Count; ++NPointer)
             {
-                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType != EDataType.ADDRESS)
+                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType != EDataType.Control)
                 {
                     string target_name = Uid + _pinDefinitions[NPointer].Name;
                     inputs.Add(target_name);
@@ -750,7 +750,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                 for (int i = 0; i < this._pinDefinitions.Count; ++i)
                 {
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.ADDRESS)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                     {
                         string target_name = Uid + this._pinDefinitions[i].Name;
                         code.Add("@regf " + target_name + " = 0;");
@@ -760,7 +760,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                 for (int i = 0; i < this._pinDefinitions.Count; ++i)
                 {
-                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADDRESS)
+                    if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                     {
                         string target_name = Uid + this._pinDefinitions[i].Name;
                         code.Add("@regiobuf");
@@ -853,7 +853,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     multiCode.Add("@regf " + target_name + " = 0;");
@@ -863,7 +863,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; i++)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     coef_b0.Add(target_name);
@@ -1079,7 +1079,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int index1 = 0; index1 < this._pinDefinitions.Count; ++index1)
             {
-                if (this._pinDefinitions[index1].IsTarget && this._pinDefinitions[index1].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[index1].IsTarget && this._pinDefinitions[index1].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[index1].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -1088,7 +1088,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             for (int index1 = 0; index1 < this._pinDefinitions.Count; ++index1)
             {
-                if (this._pinDefinitions[index1].IsTarget && this._pinDefinitions[index1].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[index1].IsTarget && this._pinDefinitions[index1].DataType != EDataType.Control)
                 {
                     str1 = Uid + this._pinDefinitions[index1].Name;
                     code.Add("@regiobuf");
@@ -1205,7 +1205,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -1215,7 +1215,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regiobuf");
@@ -1451,7 +1451,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -1461,7 +1461,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regiobuf");
@@ -1577,7 +1577,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regf " + target_name + " = 0;");
@@ -1587,7 +1587,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < this._pinDefinitions.Count; ++i)
             {
-                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.ADDRESS)
+                if (this._pinDefinitions[i].IsTarget && this._pinDefinitions[i].DataType != EDataType.Control)
                 {
                     string target_name = Uid + this._pinDefinitions[i].Name;
                     code.Add("@regiobuf");
@@ -1729,7 +1729,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int NPointer = 0; NPointer < _pinDefinitions.Count; ++NPointer)
             {
-                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType == EDataType.ADDRESS)
+                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType == EDataType.Control)
                 {
                     string target_name = Uid + _pinDefinitions[NPointer].Name;
                     Code.Add("@regf " + target_name + " = 0;");
@@ -1739,7 +1739,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int NPointer = 0; NPointer < _pinDefinitions.Count; ++NPointer)
             {
-                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType != EDataType.ADDRESS)
+                if (_pinDefinitions[NPointer].IsTarget && _pinDefinitions[NPointer].DataType != EDataType.Control)
                 {
                     string target_name = Uid + _pinDefinitions[NPointer].Name;
                     Code.Add("@regiobuf");
@@ -1985,7 +1985,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // _pinDefinitions. The two are assumed to have the same length.
                 for (int i = 0; i < base.PinDefinitions.Count; i++)
                 {
-                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.ADDRESS)
+                    if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType != EDataType.Control)
                     {
                         address = base.Uid + _pinDefinitions[i].Name;
                         inputs.Add(address);
@@ -2189,7 +2189,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// </summary>
         public long GetNumberOfSubroutineCalls(int ixSubroutine)
         {
-            int pinCount = this.PinDefinitions.Count(t => t.DataType != EDataType.ADDRESS) / 4;
+            int pinCount = this.PinDefinitions.Count(t => t.DataType != EDataType.Control) / 4;
 
             if (Subroutines.Count == 2)
             {

@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 		/// <summary>
 		/// Marks this block as floating-point, matching the single-precision core it targets.
 		/// </summary>
-		public override EProcessingType ProcessingType { get { return EProcessingType.Floating; } }
+		public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 		public override string Name { get { return "Tracking1"; } }
 		/// <summary>
 		/// A new Version object is built on every read.

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300PushAndHold : PushAndHold, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.GenericGpioAnalysis;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => @"Push & Hold (Sigma300)";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.PluginInterface;
 
 namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
 {
@@ -13,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300RotaryEncoder : RotaryEncoder, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.NxM;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Rotary Control (Sigma300)";
 

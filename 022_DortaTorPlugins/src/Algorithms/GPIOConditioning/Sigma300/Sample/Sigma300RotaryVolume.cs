@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.PluginInterface;
 
 namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
 {
@@ -15,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300RotaryVolume : RotaryVolume, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.NxM;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The doubled ampersand is part of the literal string as written.

@@ -1,6 +1,4 @@
-using DortaTor.TypeDefinitions.Common.Enums;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utilities;
 using System;
 using System.Text;
 

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
 	/// </summary>
 	public sealed class Sigma300UpDownControlLUT : UpDownControlLUT, TypeDefinitions.Plugins.ISigma300Algorithm
 	{
-        public override TypeDefinitions.Plugins.EProcessingType ProcessingType => TypeDefinitions.Plugins.EProcessingType.Aggregate;
+        public override TypeDefinitions.Plugins.EProcessingType ProcessingType => TypeDefinitions.Plugins.EProcessingType.Block;
 
         public override string Name => "Sigma300UpDownControlLUT";
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Collections.Generic;
-using AudioChannels.Plugins.Extentions;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Block
@@ -22,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.None; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Caption

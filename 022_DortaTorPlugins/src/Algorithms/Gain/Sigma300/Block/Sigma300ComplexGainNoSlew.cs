@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using AudioChannels.Plugins.Extentions;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Utils.Extentions;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Block
 {
@@ -27,14 +25,14 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Block
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                 {
                     _pinDefinitions[i].DataType = EDataType.Complex;
-                    _pinDefinitions[i].PinType = EPinType.Variable;
+                    _pinDefinitions[i].PinType = EPinType.Control;
                 }
             }
         }
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.None; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using AudioChannels.Plugins.Extentions;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Block
@@ -16,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Block
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.None; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
         {
             // IntegrationTime is stored as a float parameter; Source takes the parameter's default
             // data format.
-            _moduleParameters.Add(new NumericParameter() { Name = IntegrationTime, Value = 6d, ModuleId = Uid, DataFormat = EDataFormat.Float });
+            _moduleParameters.Add(new NumericParameter() { Name = IntegrationTime, Value = 6d, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat });
             _moduleParameters.Add(new NumericParameter() { Name = Source, Value = 2.5e-07, ModuleId = Uid });
         }
         #endregion
@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
         public override EProcessingType ProcessingType
         {
             // The block is processed once per sample rather than per block of samples.
-            get { return EProcessingType.PerSample; }
+            get { return EProcessingType.Sample; }
         }
 
         /// <summary>

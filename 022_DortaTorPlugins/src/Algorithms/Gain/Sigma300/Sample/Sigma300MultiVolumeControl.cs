@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
 
         public override System.Version VersionNumber => new System.Version(1, 0, 0, 0);
 
-        public override EProcessingType ProcessingType => EProcessingType.SigmaStudio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         string ISigma300Algorithm.Code
         {

@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.Core;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -38,7 +37,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
             {
                 Name = "SampleRate",
                 Value = _intSampleRateOptions.ElementAt(0),
-                PropertyUsage = EPropertyUsage.Public,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Sampling Rate",
                 ItemSource = _intSampleRateOptions.ToList<object>(),
             });
@@ -47,9 +46,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
                 Name = "Reps To Mute",
                 Value = 8330,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Int,
-                UpdateDirection = EPropertyUpdateDirection.Bidirectional,
-                PropertyUsage = EPropertyUsage.Public,
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting,
             });
             // Registers both properties before the block is used; SampleRate reads them back, so
             // Code fails if this call is skipped.
@@ -68,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Generic; }
+            get { return EProcessingType.Block; }
         }
 
         string ISigma300Algorithm.Code

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300Mute : MuteAlgo, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.PRIMARY;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Sigma300 Mute";
 

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Freeze;
+                return EProcessingType.Block;
             }
         }
 

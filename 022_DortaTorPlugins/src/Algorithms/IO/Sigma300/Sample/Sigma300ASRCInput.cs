@@ -7,7 +7,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
 
     sealed public class Sigma300ASRCInput : ASRCInput, ISigma300Algorithm
     {
-        override public EProcessingType ProcessingType { get { return EProcessingType.PROCESSING_ADAU145X; } }
+        override public EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         override public string Name { get { return "Sigma300_ASRC_Input_1x_Gain"; } }
 

@@ -8,7 +8,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
 
     sealed public class Sigma300ASRCInputWithGain : ASRCInputWithGain, ISigma300Algorithm
     {
-        override public EProcessingType ProcessingType { get { return EProcessingType.PROCESSING_ADAU145X; } }
+        override public EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         override public string Name { get { return "Sigma300_ASRC_Input"; } }
 

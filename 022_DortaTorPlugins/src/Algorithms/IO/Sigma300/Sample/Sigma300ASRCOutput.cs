@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
 
         override public Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
 
-        override public EProcessingType ProcessingType { get { return EProcessingType.PROCESSING_ADAU145X; } }
+        override public EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         string ISigma300Algorithm.Code
         {

@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.DSP; }
+            get { return EProcessingType.Block; }
         }
 
         string ISigma300Algorithm.Code

@@ -132,7 +132,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample {
       /// </summary>
       public override DortaTor.TypeDefinitions.Plugins.EProcessingType ProcessingType {
          get {
-            return DortaTor.TypeDefinitions.Plugins.EProcessingType.IO;
+            return DortaTor.TypeDefinitions.Plugins.EProcessingType.Block;
          }
       }
 
@@ -246,7 +246,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample {
             arList.Add(string.Format("sw _ctrl_port_wdata=vin [{0}]<<24;", Uid));                     //control port data
 
             if (!isI2C) {
-               if (this_cp.interface_writemode == DortaTor.TypeDefinitions.Plugins.EInterfaceWriteMode.Standard) {
+               if (this_cp.interface_writemode == DortaTor.TypeDefinitions.Plugins.EInterfaceWriteMode.ValueChange) {
                   arList.Add(";send SPI1 protocol write instruction");
                   arList.Add(";_ctrl_port_wdata = bytes 0,1,2,3 - control port byte aligned");
                   arList.Add("mw _ctrl_port_regm=0;");
@@ -317,7 +317,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample {
                // Each I2C write mode appends its own termination after the shared address sequence
                // above. Standard and the third mode clear the GPIO with ",1". WriteOnce instead
                // emits _ctrl_port_gpio_done.
-               if (this_cp.interface_writemode == DortaTor.TypeDefinitions.Plugins.EInterfaceWriteMode.Standard) {
+               if (this_cp.interface_writemode == DortaTor.TypeDefinitions.Plugins.EInterfaceWriteMode.ValueChange) {
                   arList.Add(";loop loadable, check writemode");
                   arList.Add("mw _ctrl_port_regm = vin[1];");
                   arList.Add("nop; nop;");

@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
 
         public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
 
-        public override EProcessingType ProcessingType { get; } = EProcessingType.Audio;
+        public override EProcessingType ProcessingType { get; } = EProcessingType.Block;
         
         string ISigma300Algorithm.Code
         {

@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300Unpack16bitAudio : Unpack16bitAudioAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType { get; } = EProcessingType.Audio;
+        public override EProcessingType ProcessingType { get; } = EProcessingType.Block;
 
         public override string Name { get; } = "Sample Sigma300 Unpack16bitAudio";
 

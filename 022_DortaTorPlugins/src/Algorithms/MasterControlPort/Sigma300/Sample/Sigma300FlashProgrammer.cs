@@ -33,7 +33,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 
 		public override EProcessingType ProcessingType
 		{
-			get { return EProcessingType.Processing; }
+			get { return EProcessingType.Block; }
 		}
 
 		#region Ready For Production

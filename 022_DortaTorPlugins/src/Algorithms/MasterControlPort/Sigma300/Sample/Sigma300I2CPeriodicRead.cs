@@ -7,7 +7,6 @@
  using DortaTor.TypeDefinitions.Events;
  using DortaTor.TypeDefinitions.Parameters;
  using DortaTor.TypeDefinitions.Plugins;
- using DortaTor.TypeDefinitions.UserInterface;
 
  using DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines;
  using DortaTor.Plugins.Algorithms.Sigma300;
@@ -63,8 +62,8 @@
              args.NewProperties.Add(new PluginProperty
              {
                  Name = "Loop Counter/Constant", Value = 1,
-                 PropertyType = EPluginPropertyType.INT32,
-                 PropertyUsage = EPropertyUsage.PublicGetSetRuntime,
+                 PropertyType = EPluginPropertyType.PluginSpecific,
+                 PropertyUsage = EPropertyUsage.Tune,
                  OwnerUid = Uid
              });
 
@@ -126,7 +125,7 @@
                              _moduleParameters.Add(new NumericParameter
                                  {
                                      Name = "SingleWordReadData", ModuleId = Uid, 
-                                     DataFormat = EDataFormat.FIXPOINT
+                                     DataFormat = EDataFormat.Integer32
                                  }); //Create it.
                           }
                      }
@@ -140,7 +139,7 @@
          {
              get 
              { 
-                 return EProcessingType.Sigma300WithRecursiveCont;
+                 return EProcessingType.Sigma300;
              }
          }
 

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Algorithms.MasterControlPort.AlgorithmControls;
 using DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Events;
@@ -54,8 +53,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                 diagramChange.NewPins.Add(new PinDefinition()
                 {
                     Name = "IN",
-                    PinType = TypeDefinitions.Plugins.EPinType.Master,
-                    DataType = EDataType.Digital,
+                    PinType = TypeDefinitions.Plugins.EPinType.Analog,
+                    DataType = EDataType.Logic,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -78,8 +77,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                 {
                     Name = "NumberOfBytes",
                     Value = 1,
-                    PropertyType = EPluginPropertyType.Integer,
-                    PropertyUsage = EPropertyUsage.DynamicAndStatic,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    PropertyUsage = EPropertyUsage.ModuleSettings,
                     OwnerUid = Uid,
                     ItemSource = new List<object>()
 {
@@ -137,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
             ComputeAndTuneNotify();
         }
         #region Algorithm
-        public override TypeDefinitions.Plugins.EProcessingType ProcessingType => TypeDefinitions.Plugins.EProcessingType.Assembler;
+        public override TypeDefinitions.Plugins.EProcessingType ProcessingType => TypeDefinitions.Plugins.EProcessingType.Block;
 
         /// <summary>
         /// The emitted text starts with the Uid and ends with ";end of file". Labels and variables

@@ -4,16 +4,11 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 
-using DortaTor.Plugins.CommandLineArguments;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines;
-using DortaTor.Plugins.DeviceSignalInformation;
-using DortaTor.TypeDefinitions.HardwareInterface;
-using DortaTor.TypeDefinitions.IDDProject;
 using DortaTor.Plugins.Algorithms;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Package;
-using DortaTor.Plugins.Algorithms.Sigma300.Sample;
 using System.IO;
 using System.Globalization;
 
@@ -151,7 +146,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Unconditional; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>
@@ -303,15 +298,15 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                                         // "Single Read" is stored as a write. A mode that is not
                                         // listed, or a missing Mode attribute, leaves the entry's
                                         // default mode.
-                                        item.Mode = EPackageMode.Write;
+                                        item.Mode = EPackageMode.MemWrite;
                                         break;
 
                                     case "Repeat Write":
-                                        item.Mode = EPackageMode.RepeatedWrite;
+                                        item.Mode = EPackageMode.MemWrite;
                                         break;
 
                                     case "Block Read":
-                                        item.Mode = EPackageMode.Read;
+                                        item.Mode = EPackageMode.ReadRequest;
                                         break;
                                 }
                             }
@@ -378,7 +373,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                                         }
                                         else
                                         {
-                                            item.Protocol = EPartProtocol.Both;
+                                            item.Protocol = EPartProtocol.All;
                                         }
                                     }
                                     else

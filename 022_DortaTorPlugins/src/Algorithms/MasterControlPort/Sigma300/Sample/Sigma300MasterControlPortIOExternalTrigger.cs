@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Synchronous; }
+            get { return EProcessingType.Block; }
         }
         /// <summary>
         /// Generate code for ISR code
@@ -454,13 +454,13 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                                     // "read" is mapped to Write mode, the same as "write"; only
                                     // "spi_read" gives Read mode. Unknown types leave the mode at
                                     // its default.
-                                    aPacket.Mode = EPackageMode.Write;
+                                    aPacket.Mode = EPackageMode.MemWrite;
                                     break;
                                 case "spi_wren":
-                                    aPacket.Mode = EPackageMode.SPIWREN;
+                                    aPacket.Mode = EPackageMode.HWWrite;
                                     break;
                                 case "spi_read":
-                                    aPacket.Mode = EPackageMode.Read;
+                                    aPacket.Mode = EPackageMode.ReadRequest;
                                     break;
                             }
                         }
@@ -530,7 +530,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                                     aPacket.Protocol = EPartProtocol.I2C;
                                     break;
                                 default:
-                                    aPacket.Protocol = EPartProtocol.Other;
+                                    aPacket.Protocol = EPartProtocol.All;
                                     break;
                             }
                         }

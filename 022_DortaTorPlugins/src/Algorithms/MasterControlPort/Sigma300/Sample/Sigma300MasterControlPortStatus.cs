@@ -17,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Software; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

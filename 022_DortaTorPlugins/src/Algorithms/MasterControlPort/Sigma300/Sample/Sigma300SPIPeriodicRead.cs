@@ -81,14 +81,14 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                             {
                                 Name = Sigma300SPIPeriodicRead.s_PropertyDelayCount,
                                 ModuleId = Uid,
-                                DataFormat = EDataFormat.Fix028,
+                                DataFormat = EDataFormat.FixPoint5d27,
                                 Value = Convert.ToDouble(p.Value)
                             });
                             _moduleParameters.Add(new NumericParameter()
                             {
                                 Name = "_x_" + "GP3",
                                 ModuleId = Uid,
-                                DataFormat = EDataFormat.Fix028
+                                DataFormat = EDataFormat.FixPoint5d27
                             });
                             // mod_modifyPeriodPulse starts at 1, while the GP3 parameter is left
                             // at its default value.
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                                 Name = "mod_modifyPeriodPulse",
                                 ModuleId = Uid,
                                 Value = 1,
-                                DataFormat = EDataFormat.Fix028
+                                DataFormat = EDataFormat.FixPoint5d27
                             });
                         }
                     }
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Software; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

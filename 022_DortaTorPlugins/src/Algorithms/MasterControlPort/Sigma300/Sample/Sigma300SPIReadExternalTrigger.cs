@@ -9,7 +9,6 @@ using DortaTor.Plugins.Algorithms.Sigma300;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor;
 using DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines;
-using DortaTor.Plugins.Constants;
 
 namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 {
@@ -39,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
             {
                 Name = AD1941_CM4.DigitalTriggerIn,
                 PinType = EPinType.Digital,
-                DataType = EDataType.UInt32,
+                DataType = EDataType.Control,
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
@@ -77,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Airwave_3rdParty_Code;  }
+            get { return EProcessingType.Block;  }
         }
 
         private int ExternalTriggerSetting

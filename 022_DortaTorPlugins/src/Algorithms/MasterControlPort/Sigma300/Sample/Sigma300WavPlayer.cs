@@ -8,7 +8,6 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
     using DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines;
     using DortaTor.Plugins.Algorithms.Sigma300;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.TypeDefinitions.TypeModel;
 
     /// <summary>
     /// Plugin block for the WAV player on the Sigma300 path. Every setting is read back from the
@@ -100,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
-        public override EProcessingType ProcessingType => EProcessingType.MCPBased;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Builds the full plugin description text. The property getters are re-evaluated many

@@ -1,7 +1,4 @@
-using DortaTor.Plugins.Core;
 using DortaTor.TypeDefinitions.Plugins;
-using DspCore;
-using ObjectCore.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

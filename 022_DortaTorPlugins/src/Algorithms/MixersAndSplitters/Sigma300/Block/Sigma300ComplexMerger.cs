@@ -5,11 +5,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
     using System.Globalization;
     using System.Linq;
     using System.Text;
-    using TypeDefinitions.Datas;
     using TypeDefinitions.Events;
     using TypeDefinitions.Parameters;
     using TypeDefinitions.Plugins;
-    using TypeDefinitions.Plugins.Pins;
 
     /// <summary>
     /// Merges several complex audio inputs into one output and generates the block's processing
@@ -34,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
         /// </summary>
         public override string ComputeReference => "D7D8DD8D-F1CA-47ee-AAE7-E770C4AD22AA";
 
-        public override EProcessingType ProcessingType => EProcessingType.SigmaStudio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         #endregion
 
@@ -280,12 +278,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
 
         protected override EPinType GetPinType()
         {
-            return EPinType.AudioComplex;
+            return EPinType.Complex;
         }
 
         protected override EDataType GetDataType()
         {
-            return EDataType.Signal;
+            return EDataType.Audio;
         }
 
         #endregion

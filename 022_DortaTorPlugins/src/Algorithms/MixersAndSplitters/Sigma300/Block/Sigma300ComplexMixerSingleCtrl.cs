@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Algorithms.MixersAndSplitters.Mixers;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
@@ -20,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
         SingleControlMixerNoSlew,
         ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.Sigma300ssm;
+        public override EProcessingType ProcessingType => EProcessingType.Sigma300;
 
         public override string Caption => "ComplexMixerSingleCtrl";
 
@@ -246,8 +245,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
             args.NewPins.Add(new PinDefinition
             {
                 Name = "OUTPUT",
-                PinType = EPinType.AUDIO,
-                DataType = EDataType.DATA,
+                PinType = EPinType.Audio,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
@@ -264,8 +263,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "INPUT" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.AUDIO,
-                    DataType = EDataType.DATA,
+                    PinType = EPinType.Audio,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
@@ -312,8 +311,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                 args.NewPins.Add(new PinDefinition
                 {
                     Name = "INPUT" + i.ToString(CultureInfo.CurrentCulture),
-                    PinType = EPinType.AUDIO,
-                    DataType = EDataType.DATA,
+                    PinType = EPinType.Audio,
+                    DataType = EDataType.Audio,
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,

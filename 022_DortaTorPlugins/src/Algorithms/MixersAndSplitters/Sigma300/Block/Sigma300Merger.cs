@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                     Name = "MergMixSlew",
                     Values = new[] {0.5,0.5},
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.intg28,
+                    DataFormat = EDataFormat.Integer32,
                 }
             );
         }
@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
             get { return "Mixers_and_Splitters_1"; }
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.BLOCK;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Merger";
         public override Version VersionNumber => new Version(1, 0,0, 0);

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Time; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -30,9 +30,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 					Name = "targetIndex",
 					Value = -144,
 					OwnerUid = Uid,
-					PropertyType = EPluginPropertyType.Integer,
-					UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-					PropertyUsage = EPropertyUsage.Normal,
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel,
+					PropertyUsage = EPropertyUsage.UserSetting,
 				});
 			i.NewProperties.Add(
 				new PluginProperty
@@ -40,9 +40,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 					Name = "sourceIndex",
 					Value = 42,
 					OwnerUid = Uid,
-					PropertyType = EPluginPropertyType.Integer,
-					UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-					PropertyUsage = EPropertyUsage.Normal,
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel,
+					PropertyUsage = EPropertyUsage.UserSetting,
 				});
 			i.NewProperties.Add(
 				new PluginProperty
@@ -50,9 +50,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 					Name = _crosspointsName,
 					Value = 24,
 					OwnerUid = Uid,
-					PropertyType = EPluginPropertyType.Integer,
-					UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-					PropertyUsage = EPropertyUsage.Normal,
+					PropertyType = EPluginPropertyType.PluginSpecific,
+					UpdateDirection = EPropertyUpdateDirection.Samelevel,
+					PropertyUsage = EPropertyUsage.UserSetting,
 				});
 			// The defaults are applied through Configure, which also passes them to the base
 			// class.
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 		}
 		public override EProcessingType ProcessingType
 		{
-			get { return EProcessingType.Frame; }
+			get { return EProcessingType.Block; }
 		}
 
 		public override string Name { get { return "AudioSignalRouter"; } }

@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         /// <summary>
         /// Gets a descriptor of the processing type of this algorithm.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.Audio;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Gets the unique name of this <c>AudioSignalRouterExtIndex</c> algorithm.

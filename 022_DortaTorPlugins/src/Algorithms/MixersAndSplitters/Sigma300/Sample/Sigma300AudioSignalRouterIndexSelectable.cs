@@ -2,11 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using DortaTor.TypeDefinitions.Audio;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Media;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utilities;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 {
@@ -25,9 +22,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         public Sigma300AudioSignalRouterIndexSelectable()
         {
             PluginPropertyChangedEventArgs msg = new PluginPropertyChangedEventArgs();
-            msg.NewProperties.Add(new PluginProperty { Name = "Cell0", Value = -144, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Paramenter, UpdateDirection = EPropertyUpdateDirection.DspToPlugin, PropertyUsage = EPropertyUsage.Configuration });
-            msg.NewProperties.Add(new PluginProperty { Name = "CoefficientStartAddress", Value = 42, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Paramenter, UpdateDirection = EPropertyUpdateDirection.DspToPlugin, PropertyUsage = EPropertyUsage.Configuration });
-            msg.NewProperties.Add(new PluginProperty { Name = "OutputsCount", Value = 24, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Paramenter, UpdateDirection = EPropertyUpdateDirection.DspToPlugin, PropertyUsage = EPropertyUsage.Configuration });
+            msg.NewProperties.Add(new PluginProperty { Name = "Cell0", Value = -144, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            msg.NewProperties.Add(new PluginProperty { Name = "CoefficientStartAddress", Value = 42, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            msg.NewProperties.Add(new PluginProperty { Name = "OutputsCount", Value = 24, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             // Must run after all three properties are added so Configure sees them in a single
             // change message.
             Configure(this, msg);
@@ -35,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         #endregion
 
         #region Properties
-        public override EProcessingType ProcessingType => EProcessingType.PostProcessing;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Audio Signal Router Index Selectable";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
         #endregion // Properties
@@ -72,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                         // A MemoryAddress target is the table selector, not audio. If several
                         // exist, only the last is kept. If none exists, indexPin stays empty and
                         // the INPUT_BUFFER line is emitted with empty parentheses.
-                        if (this._pinDefinitions[pin].DataType == EDataType.MemoryAddress)
+                        if (this._pinDefinitions[pin].DataType == EDataType.Control)
                         {
                             indexPin = targetName;
                         }

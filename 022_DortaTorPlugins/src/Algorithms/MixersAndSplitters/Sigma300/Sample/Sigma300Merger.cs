@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                 Name = Labels.Attenuation_Linear,
                 Values = new double[]{0.5,0.5},
                 ModuleId = Uid,
-                DataFormat = EDataFormat.Int
+                DataFormat = EDataFormat.Integer32
             });
         }
 
@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ProcessingWithData; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

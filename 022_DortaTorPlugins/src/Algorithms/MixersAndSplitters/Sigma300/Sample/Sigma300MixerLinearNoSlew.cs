@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using ADAU145XCompiler;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 {
@@ -21,12 +20,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         public Sigma3002x1MixerLinearNoSlew()
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultValue, Value = -128, OwnerUid = Uid, PropertyType = EPluginPropertyType.Float, UpdateDirection = EPropertyUpdateDirection.BiDirectional, PropertyUsage = EPropertyUsage.Regular });
-            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultTarget, Value = 127.99, OwnerUid = Uid, PropertyType = EPluginPropertyType.Float, UpdateDirection = EPropertyUpdateDirection.BiDirectional, PropertyUsage = EPropertyUsage.Regular });
+            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultValue, Value = -128, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultTarget, Value = 127.99, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
             Configure(this, args);
         }
-        public override EProcessingType ProcessingType => EProcessingType.PostLoad;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Alg300_MS_MX/DV_2x1_Mixer (4-to-28 bit, linear gain, no slew)";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
         /// <summary>
@@ -210,7 +209,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
     /// </summary>
     public sealed class Sigma3003x1MixerLinearNoSlew : MixerLinear3x1, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.PostLoad;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Alg300_MS_MX/DV_3x1_Mixer (4-to-28 bit, linear gain, no slew)";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
         string ISigma300Algorithm.Code
@@ -397,12 +396,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         public Sigma3004x1MixerLinearNoSlew()
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultValue, Value = -128, OwnerUid = Uid, PropertyType = EPluginPropertyType.Float, UpdateDirection = EPropertyUpdateDirection.BiDirectional, PropertyUsage = EPropertyUsage.Regular });
-            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultTarget, Value = 127.99, OwnerUid = Uid, PropertyType = EPluginPropertyType.Float, UpdateDirection = EPropertyUpdateDirection.BiDirectional, PropertyUsage = EPropertyUsage.Regular });
+            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultValue, Value = -128, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = AlgorithmPropertyNames.Sigma30x_DefaultTarget, Value = 127.99, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
             Configure(this, args);
         }
-        public override EProcessingType ProcessingType => EProcessingType.PostLoad;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
         public override string Name => "Alg300_MS_MX/DV_4x1_Mixer (4-to-28 bit, linear gain, no slew)";
         public override Version VersionNumber => new Version(1, 0, 0, 0);
         string ISigma300Algorithm.Code

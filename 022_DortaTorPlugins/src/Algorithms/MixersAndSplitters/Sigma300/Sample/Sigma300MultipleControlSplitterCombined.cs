@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ProcessingWithData; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

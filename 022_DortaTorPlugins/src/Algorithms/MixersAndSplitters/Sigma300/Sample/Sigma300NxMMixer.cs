@@ -1,10 +1,7 @@
-using DortaTor.Plugins.AudioChannels.AudioPath.Common.AudioSignal;
-using DortaTor.Plugins.AudioChannels.AudioSignal.CardSpecific.Sigma300.Sample.Data;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -67,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
             args.NewProperties.Add(new PluginProperty
             {
                 Name = ModuleProperties.SLEW_TYPE, OwnerUid=Uid,
-                PropertyUsage = EPropertyUsage.Both,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = Sigma300FilterSlewType.IMMEDIATE,
                 ItemSource = SupportedSlewTypes.ToList<object>()
             });
@@ -81,14 +78,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                 {
                     Name = ModuleProperties.SAMPLING_RATE,
                     OwnerUid = Uid,
-                    PropertyUsage = EPropertyUsage.Frontend | EPropertyUsage.Hidden,
+                    PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.None,
                     Value = 8330
                 });
 
             Configure(this, args);
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.RealTime;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string ComputeReference => "Sigma300NxMMixerAsm";
 
@@ -919,7 +916,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                     _moduleParameters.Add(
                         new NumericParameter {
                             Name = ModuleProperties.FGENERICMIXER,
-                            DataFormat = EDataFormat.NUM5P27, ModuleId = Uid});
+                            DataFormat = EDataFormat.FixPoint5d27, ModuleId = Uid});
 
                     switch (SlewType)
                     {
@@ -970,7 +967,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                         {
                                             Name = ModuleProperties.MODULE_GAIN_PREFIX + r + "_" + index,
                                             Value = -1, ModuleId = Uid,
-                                            DataFormat = EDataFormat.NUM5P27
+                                            DataFormat = EDataFormat.FixPoint5d27
                                         });
                                     }
                                 }
@@ -1091,7 +1088,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = ModuleProperties.MODULE_MATRIX_GAIN_PREFIX + r + "_" + index,
-                            DataFormat = EDataFormat.NUM9P23, Value = 0.0, ModuleId = Uid
+                            DataFormat = EDataFormat.FixPoint9d23, Value = 0.0, ModuleId = Uid
                         });
                     }
                 }
@@ -1171,7 +1168,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = ModuleProperties.FGENERICMIXER,
-                            DataFormat = EDataFormat.NUM5P27,
+                            DataFormat = EDataFormat.FixPoint5d27,
                             ModuleId = Uid
                         });
                     }
@@ -1233,7 +1230,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                 {
                                     Name = ModuleProperties.MODULE_GAIN_PREFIX + r + "_" + index,
                                     Value = -1, ModuleId = Uid,
-                                    DataFormat = EDataFormat.NUM5P27
+                                    DataFormat = EDataFormat.FixPoint5d27
                                 });
                             }
                         }
@@ -1325,45 +1322,45 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.GAIN_PREFIX + r + "_" + index, Value = 0,
-                            OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Frontend
+                            OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.MUTE_PREFIX + r + "_" + index,
                             Value = 6, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Abstracted
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.PHASE_PREFIX + r + "_" + index,
                             Value = -30, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Abstracted
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.ASRC_GAIN_PREFIX + r + "_" + index,
                             Value = 1, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Abstracted
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.MODULE_GAIN_PREFIX + r + "_" + index,
                             Value = true, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Frontend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         if (SlewType == Sigma300FilterSlewType.SHARC_500_STEP_ALIAS ||
@@ -1375,7 +1372,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                 {
                                     Name = ModuleProperties.MODULE_GAIN_PREFIX + r + "_" + index,
                                     Value = -1, ModuleId = Uid,
-                                    DataFormat = EDataFormat.NUM5P27
+                                    DataFormat = EDataFormat.FixPoint5d27
                                 });
                             }
                         }
@@ -1453,45 +1450,45 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.GAIN_PREFIX + r + "_" + index, Value = 0,
-                            OwnerUid = Uid, PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Frontend
+                            OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.MUTE_PREFIX + r + "_" + index,
                             Value = 6, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Abstracted
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.PHASE_PREFIX + r + "_" + index,
                             Value = -30, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Abstracted
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.ASRC_GAIN_PREFIX + r + "_" + index,
                             Value = 1, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Abstracted
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         eventArgs2.NewProperties.Add(new PluginProperty
                         {
                             Name = PluginConstants.MODULE_GAIN_PREFIX + r + "_" + index,
                             Value = true, OwnerUid = Uid,
-                            PropertyType = EPluginPropertyType.Integer,
-                            UpdateDirection = EPropertyUpdateDirection.FwUpdate,
-                            PropertyUsage = EPropertyUsage.Frontend
+                            PropertyType = EPluginPropertyType.PluginSpecific,
+                            UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                            PropertyUsage = EPropertyUsage.UserSetting
                         });
 
                         if (SlewType == Sigma300FilterSlewType.SHARC_500_STEP_ALIAS ||
@@ -1503,7 +1500,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                 {
                                     Name = ModuleProperties.MODULE_GAIN_PREFIX + r + "_" + index,
                                     Value = -1, ModuleId = Uid,
-                                    DataFormat = EDataFormat.NUM5P27
+                                    DataFormat = EDataFormat.FixPoint5d27
                                 });
                             }
                         }

@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
             Configure(this, args);
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.Process;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override String Name => CrqjlSgfS7P(507184);
 

@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Visitor;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
 {
@@ -28,18 +26,18 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                 Name = "ComboBox Property",
                 Value = -144,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.EDIT_BOX,
-                UpdateDirection = EPropertyUpdateDirection.NO_DIRECTION,
-                PropertyUsage = EPropertyUsage.USER_APPLICABLE
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "EditBox Property",
                 Value = 42,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.EDIT_BOX,
-                UpdateDirection = EPropertyUpdateDirection.NO_DIRECTION,
-                PropertyUsage = EPropertyUsage.USER_APPLICABLE
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Configure receives this instance and the property list together, so the properties
@@ -51,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.SIGMA300;
+                return EProcessingType.Sigma300;
             }
         }
 

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Both; }
+            get { return EProcessingType.BlockSample; }
         }
 
         /// <summary>

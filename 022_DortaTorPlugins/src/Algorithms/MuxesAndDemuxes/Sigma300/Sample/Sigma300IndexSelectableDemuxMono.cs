@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 Name = SLEW_TYPE,
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.Normal | EPropertyUsage.Enable | EPropertyUsage.AlwaysSetAsDsp,
+                PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
                 Value = "Linear",
                 ItemSource = SupportedSlewTypes.ToList<object>()
             });
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Signal;
+                return EProcessingType.Block;
             }
         }
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = SLEW_TIME_PARAMETER_NAME,
-                            DataFormat = EDataFormat.Integer,
+                            DataFormat = EDataFormat.Integer32,
                             ModuleId = Uid
                         });
                     }
@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter
                         {
                             Name = SLEW_TIME_PARAMETER_NAME,
-                            DataFormat = EDataFormat.Integer,
+                            DataFormat = EDataFormat.Integer32,
                             ModuleId = Uid
                         });
                     }
@@ -203,7 +203,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     {
                         if (_pinDefinitions[i].IsTarget)
                         {
-                            if (_pinDefinitions[i].DataType == EDataType.Boolean)
+                            if (_pinDefinitions[i].DataType == EDataType.Logic)
                             {
                                 string indexPin = Uid + _pinDefinitions[i].Name;
                                 indexPins.Add(indexPin);
@@ -260,7 +260,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     {
                         if (_pinDefinitions[k].IsTarget)
                         {
-                            if (_pinDefinitions[k].DataType == EDataType.Boolean)
+                            if (_pinDefinitions[k].DataType == EDataType.Logic)
                             {
                                 string indexPin = Uid + _pinDefinitions[k].Name;
                                 indexPins.Add(indexPin);

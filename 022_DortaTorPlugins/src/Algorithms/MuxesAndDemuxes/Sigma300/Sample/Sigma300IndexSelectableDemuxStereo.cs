@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 Name = "MixerMode",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.ReadOnly,
+                PropertyUsage = EPropertyUsage.UserSetting,
                 Value = "Disabled",
                 ItemSource = mSfOptions.ToList<object>()
             });
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 Name = "SigmaStudio Module Instance",
                 OwnerUid = Uid,
-                PropertyUsage = EPropertyUsage.ManagedInternally,
+                PropertyUsage = EPropertyUsage.None,
                 Value = 0x208a
             });
 
@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ModuleUsesParameters; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name
@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                             _moduleParameters.Add(new NumericParameter()
                             {
                                 Name = "MaxSampleRates",
-                                DataFormat = TypeDefinitions.Data.EDataFormat.FractionalPoint8Dot23Format,
+                                DataFormat = TypeDefinitions.Data.EDataFormat.Integer32,
                                 ModuleId = Uid
                             });
                         }
@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                         _moduleParameters.Add(new NumericParameter()
                         {
                             Name = "MaxSampleRates",
-                            DataFormat = TypeDefinitions.Data.EDataFormat.FractionalPoint8Dot23Format,
+                            DataFormat = TypeDefinitions.Data.EDataFormat.Integer32,
                             ModuleId = Uid
                         });
                     }
@@ -260,7 +260,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     {
                         if (_pinDefinitions[i].IsTarget)
                         {
-                            if (_pinDefinitions[i].DataType == EDataType.Data)
+                            if (_pinDefinitions[i].DataType == EDataType.Audio)
                             {
                                 var dataSelName = this.Uid + _pinDefinitions[i].Name;
                                 pinSelSource.Add(dataSelName);
@@ -338,7 +338,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     {
                         if (_pinDefinitions[i].IsTarget)
                         {
-                            if (_pinDefinitions[i].DataType == EDataType.Data)
+                            if (_pinDefinitions[i].DataType == EDataType.Audio)
                             {
                                 var dataSelName = this.Uid + _pinDefinitions[i].Name;
                                 pinSelSource.Add(dataSelName);

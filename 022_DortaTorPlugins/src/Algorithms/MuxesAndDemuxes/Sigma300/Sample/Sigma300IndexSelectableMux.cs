@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Generic; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 // Gen is tested before IsTarget, so a Gen pin is never counted as a target or a
                 // selectable input here.
-                if (_pinDefinitions[i].DataType == EDataType.Gen)
+                if (_pinDefinitions[i].DataType == EDataType.Control)
                 {
                     string Element = Uid + _pinDefinitions[i].Name;
                     selectPinsGen.Add(Element);
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 if (_pinDefinitions[i].IsTarget)
                 {
-                    if (_pinDefinitions[i].DataType == EDataType.Gen)
+                    if (_pinDefinitions[i].DataType == EDataType.Control)
                     {
                         string Name = Uid + _pinDefinitions[i].Name;
                         list.Add(".var/dm" + Name + " = 1;");

@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 
             for (int i = 0; i < _pinDefinitions.Count; i++)
             {
-                if (_pinDefinitions[i].DataType == EDataType.Integer)
+                if (_pinDefinitions[i].DataType == EDataType.Control)
                 {
                     String name = Uid + _pinDefinitions[i].Name;
                     nameList.Add(name);
@@ -136,7 +136,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                 // so every integer pin becomes a selector name there.
                 if (_pinDefinitions[i].IsTarget)
                 {
-                    if (_pinDefinitions[i].DataType == EDataType.Integer)
+                    if (_pinDefinitions[i].DataType == EDataType.Control)
                     {
                         String name = Uid + _pinDefinitions[i].Name;
                         nameList.Add(name);

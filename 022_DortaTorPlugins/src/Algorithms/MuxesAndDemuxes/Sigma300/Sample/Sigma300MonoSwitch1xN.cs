@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.FrequencyDomain; }
+            get { return EProcessingType.Block; }
         }
 
         #region Transfer Function Related Methods

@@ -1,6 +1,5 @@
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.DataFormats;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
@@ -11,10 +10,6 @@ using System.Linq;
 using Parameter = DortaTor.TypeDefinitions.Parameters;
 using System.Globalization;
 using System.Text;
-using DortaTor.TypeDefinitions.Commands;
-using DortaTor.TypeDefinitions.Dialogs;
-using DortaTor.TypeDefinitions.DataFormats.Chips;
-using DortaTor.TypeDefinitions.DataFormats.Tables;
 using DortaTor.TypeDefinitions.Parameters;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
@@ -103,7 +98,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             get => SelectedSlewType == "None" ? UpdateCode() : UpdateDSPCode();
         }
         public bool DebugVisible => true;
-        public override EProcessingType ProcessingType => EProcessingType.Signal;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// Updates the pins associated to the plugin

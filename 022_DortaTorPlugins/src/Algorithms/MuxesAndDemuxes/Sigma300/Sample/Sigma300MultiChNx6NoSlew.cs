@@ -26,7 +26,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
         /// <summary>
         /// Sigma300MultiChNx6NoSlew's specifies as an Control mode.
         /// </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.Control; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         /// <summary>
         /// Sigma300MultiChNx6NoSlew's name in Kit Builder.

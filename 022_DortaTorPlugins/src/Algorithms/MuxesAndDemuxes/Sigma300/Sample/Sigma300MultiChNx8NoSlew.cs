@@ -2,13 +2,10 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Class;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Channels;
 using System;
 using System.Linq;
 using System.Text;
-using DortaTor.TypeDefinitions.Pins;
 using System.Collections.Generic;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
-using DortaTor.Plugins.Algorithms.StateMachines;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.TypeDefinitions.Class;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Channels;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 {
@@ -112,8 +109,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     Name = PropObj.Name,
                     Value = Convert.ToDouble(PropObj.Value, CultureInfo.CurrentCulture),
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Fractional,
-                    Mode = EPackageMode.File,
+                    DataFormat = EDataFormat.TargetDefined,
+                    Mode = EPackageMode.MemWrite,
                     Group = "user1"
                 });
             }
@@ -131,8 +128,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     Name = PropObj.Name,
                     Value = Convert.ToDouble(PropObj.Value, CultureInfo.CurrentCulture),
                     ModuleId = Uid,
-                    DataFormat = EDataFormat.Fractional,
-                    Mode = EPackageMode.File,
+                    DataFormat = EDataFormat.TargetDefined,
+                    Mode = EPackageMode.MemWrite,
                     Group = "user1"
                 });
             }

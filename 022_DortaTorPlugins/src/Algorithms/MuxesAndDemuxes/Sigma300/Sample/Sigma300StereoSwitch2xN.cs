@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 // The fixed two-channel processing type matches the two input pins (0 and 1) that
                 // CalculateTF and the code generators assume.
-                return EProcessingType.TwoChannelSigma300;
+                return EProcessingType.Sigma300;
             }
         }
 

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Common;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Resources;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Parameters;
 
 namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
@@ -28,8 +25,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             // The first rating string, Simple, is the default value of the Rating property, and
             // both strings are offered as its choices. GetCode compares against these same list
             // entries, so reordering the list swaps the meaning of the default.
-            NorraTor.Sharc.Algorithms.Utils.AddProperty( ref Settings, "Rating", this._ratingStrings.ElementAt(0), EPropertyUsage.Normal,
-                EPluginPropertyType.Normal, EPropertyUpdateDirection.BothDirections, "Number of Used Band-Filter for Compensation", this._ratingStrings.ToList(),
+            NorraTor.Sharc.Algorithms.Utils.AddProperty( ref Settings, "Rating", this._ratingStrings.ElementAt(0), EPropertyUsage.UserSetting,
+                EPluginPropertyType.PluginSpecific, EPropertyUpdateDirection.Samelevel, "Number of Used Band-Filter for Compensation", this._ratingStrings.ToList(),
                 NorraTor.Sharc.Algorithms.Utils.HelpFriendlinessValues.NotHelpful, NorraTor.Sharc.Algorithms.Utils.HelpFriendlinessValues.NotHelpful);
             // The property must be registered here, in the constructor, because GetCode looks
             // Rating up by name every time Code is read.
@@ -63,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         /// </summary>
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.Float; }
+            get { return EProcessingType.Block; }
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.Hardware;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 

@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
         public override EProcessingType ProcessingType
         {
             // Always processed as Islands.
-            get { return EProcessingType.Islands; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name { get { return "AutoEQ"; } }

@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.PostProcessing;
+                return EProcessingType.Block;
             }
         }
 

@@ -31,29 +31,29 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
             // All scalar parameters start at 0. They are appended in a fixed order, so anything
             // that looks parameters up by position depends on this order. Insert new parameters at
             // the end rather than between existing ones.
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925394), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925416), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925434), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925452), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925460), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925472), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925480), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925498), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925520), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925394), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925416), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925434), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925452), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925460), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925472), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925480), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925498), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925520), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
             // This is an integer-format array with exactly two slots, created zero-filled by new
             // double[2]. Changing its length changes how many values the module exposes under this
             // name.
-            this._moduleParameters.Add(new NumericArrayParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925552), Values = new double[2], ModuleId = this.Uid, DataFormat = EDataFormat.Integer});
+            this._moduleParameters.Add(new NumericArrayParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925552), Values = new double[2], ModuleId = this.Uid, DataFormat = EDataFormat.Integer32});
             // This is a fractional array with 65 slots, all zero at start. The length is fixed
             // here, so a consumer that expects a different element count will not match.
-            this._moduleParameters.Add(new NumericArrayParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925572), Values = new double[65], ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
+            this._moduleParameters.Add(new NumericArrayParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925572), Values = new double[65], ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
             // This parameter and the ones at 36 and 37 are Integer format, while the surrounding
             // scalars are Fractional. The format decides how each value is represented, so keep
             // each parameter's DataFormat as it is when editing.
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925588), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer});
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925600), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Fractional });
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925616), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer});
-            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925634), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer});
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925588), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32});
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925600), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.TargetDefined });
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925616), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32});
+            this._moduleParameters.Add(new NumericParameter() { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(925634), Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32});
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.SigmaStudioOnly;
+                return EProcessingType.Block;
             }
         }
         

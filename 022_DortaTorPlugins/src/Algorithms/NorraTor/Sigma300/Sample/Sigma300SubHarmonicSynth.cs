@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
     /// <summary>
     /// Processing type SIGMA300
     /// </summary>
-    public override EProcessingType ProcessingType => EProcessingType.SIGMA300;
+    public override EProcessingType ProcessingType => EProcessingType.Sigma300;
 
     /// <summary>
     /// Name

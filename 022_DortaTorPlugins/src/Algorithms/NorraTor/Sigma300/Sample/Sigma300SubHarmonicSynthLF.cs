@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
 		{
 			get
 			{
-				return EProcessingType.Processing;
+				return EProcessingType.Block;
 			}
 		}
 

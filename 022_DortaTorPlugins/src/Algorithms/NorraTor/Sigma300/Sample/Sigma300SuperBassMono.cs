@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Processing300Core;
+                return EProcessingType.Block;
             }
         }
         public override string Name

@@ -1,6 +1,3 @@
-using DortaTor.ADAU145XCompiler;
-using DortaTor.ADAU145XSoftware.Algorithm;
-using DortaTor.TypeDefinitions.Enums;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 
@@ -16,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
         /// <summary>
         /// Reported as kernel-based, which the host uses to decide how to treat this block.
         /// </summary>
-        public override EProcessingType ProcessingType => EProcessingType.KernelBased;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         /// <summary>
         /// The display name comes from ProtectedStrings at runtime rather than from a literal, so

@@ -30,9 +30,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 Name = "VALUInverseOLD",
                 Value = VALUInverse,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.HiddenFromUserInterface
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
 
             // Shown read-only in the interface with a fixed false value. No code here updates it.
@@ -41,9 +41,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 Name = "bIsNot1452OLD",
                 Value = false,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Generic,
-                UpdateDirection = EPropertyUpdateDirection.Read,
-                PropertyUsage = EPropertyUsage.ReadOnlyInUserInterface
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Both properties are registered in a single Configure call after the collection is

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.fixedPoint; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

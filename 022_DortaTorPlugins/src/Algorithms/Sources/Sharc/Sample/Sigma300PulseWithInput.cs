@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.Plugins.Algorithms.Core;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
 {
@@ -12,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
     {
        public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.fixedPoint; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

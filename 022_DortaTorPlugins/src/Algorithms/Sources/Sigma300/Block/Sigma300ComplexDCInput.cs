@@ -10,7 +10,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
 
     public sealed class Sigma300ComplexDCInput : ComplexDCInput, ISigma300Algorithm, ISigma300ComplexInputAlgorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.FreqDomain;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "Sigma300 Complex Start Block";
 

@@ -35,15 +35,15 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                         OwnerUid = Uid,
                         Name = "stages",
                         Value = 8,
-                        PropertyType = EPluginPropertyType.Integer,
-                        UpdateDirection = EPropertyUpdateDirection.SetOnly,
-                        PropertyUsage = EPropertyUsage.UserInteraction
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     }
                 }
             });
         }
 
-        public override EProcessingType ProcessingType => EProcessingType.FreqDomain;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string UiReference => "stages";
 

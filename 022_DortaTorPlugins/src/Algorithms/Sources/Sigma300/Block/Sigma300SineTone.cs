@@ -3,12 +3,10 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Text;
 
-using DortaTor.Plugins.Algorithms.Meters;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Enums;
 using System.Globalization;
 using System.Resources;
 using DortaTor.TypeDefinitions.Package;
@@ -21,8 +19,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
         public Sigma300SineTone()
         {
             PluginPropertyChangedEventArgs every = new PluginPropertyChangedEventArgs();
-            every.NewProperties.Add(new PluginProperty() { Name = "GainMax", Value = 42, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
-            every.NewProperties.Add(new PluginProperty() { Name = "GainMin", Value = -144, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
+            every.NewProperties.Add(new PluginProperty() { Name = "GainMax", Value = 42, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            every.NewProperties.Add(new PluginProperty() { Name = "GainMin", Value = -144, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             Configure(this, every);
         }
         public override EProcessingType ProcessingType
@@ -30,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
             get
             {
 
-                return EProcessingType.SignalGenerator;
+                return EProcessingType.Block;
             }
         }
         public override string ComputeReference
@@ -186,9 +184,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                         Name = "MOD_WRITEXCOUNT",
                         Value = 0,
                         ModuleId = this.Uid,
-                        DataFormat = EDataFormat.NumericInt,
+                        DataFormat = EDataFormat.Integer32,
                         Offset = 1,
-                        Mode = EPackageMode.Register,
+                        Mode = EPackageMode.RegWrite,
                         Group = "Non-modifiable Registers"
                     });
                 }
@@ -213,7 +211,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                             Name = "Gain" + i.ToString(),
                             Value = 1.0,
                             ModuleId = this.Uid,
-                            DataFormat = EDataFormat.NumericInt,
+                            DataFormat = EDataFormat.Integer32,
                             MinValue = 0.0,
                             MaxValue = 127.0
                         });
@@ -229,7 +227,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                         twod[2 * i] = 0.0;
                         twod[2 * i + 1] = 0.0;
                     }
-                    this._moduleParameters.Add(new NumericArrayParameter() { Name = "MOD_PHI", Values = twod, ModuleId = Uid, DataFormat = EDataFormat.NumericFloat, Mode = EPackageMode.Register });
+                    this._moduleParameters.Add(new NumericArrayParameter() { Name = "MOD_PHI", Values = twod, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Mode = EPackageMode.RegWrite });
 
 
 
@@ -358,11 +356,11 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                     string Ben = "TestBin" + i.ToString(CultureInfo.CurrentCulture);
                     // New channels start with plugin Gain 0 and Theta 0, while their module Gain
                     // register starts at 1.0.
-                    g.NewProperties.Add(new PluginProperty() { Name = target, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
-                    g.NewProperties.Add(new PluginProperty() { Name = theta, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
-                    g.NewProperties.Add(new PluginProperty() { Name = Ben, Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
-                    g.NewProperties.Add(new PluginProperty() { Name = @"PhaseGainMax" + i.ToString(), Value = 42, OwnerUid = Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
-                    g.NewProperties.Add(new PluginProperty() { Name = @"PhaseGainMin" + i.ToString(), Value = -144, OwnerUid = Uid, PropertyType = EPluginPropertyType.Private, UpdateDirection = EPropertyUpdateDirection.InComing, PropertyUsage = EPropertyUsage.SimulationOnly });
+                    g.NewProperties.Add(new PluginProperty() { Name = target, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    g.NewProperties.Add(new PluginProperty() { Name = theta, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    g.NewProperties.Add(new PluginProperty() { Name = Ben, Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    g.NewProperties.Add(new PluginProperty() { Name = @"PhaseGainMax" + i.ToString(), Value = 42, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+                    g.NewProperties.Add(new PluginProperty() { Name = @"PhaseGainMin" + i.ToString(), Value = -144, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
 
                     this._moduleParameters.Add(new NumericParameter()
                     {
@@ -370,7 +368,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                         Name = "Gain" + i.ToString(),
                         Value = 1.0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.NumericInt,
+                        DataFormat = EDataFormat.Integer32,
                         MinValue = 0.0,
                         MaxValue = 127.0
                     });

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DortaTor.Plugins.Algorithms.Core;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
@@ -12,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.fixedPoint; }
+            get { return EProcessingType.Block; }
         }
 
         public override string ComputeReference

@@ -1,5 +1,4 @@
 using System;
-using DortaTor.Plugins.Algorithms.Core;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections;
 
@@ -13,7 +12,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.fixedPoint; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

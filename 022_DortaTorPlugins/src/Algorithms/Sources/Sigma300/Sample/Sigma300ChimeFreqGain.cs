@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300ChimeFreqGain : ChimeFreqGainContinuousPlay, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.Time;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "New Sigma300ChimeFreqGain";
 

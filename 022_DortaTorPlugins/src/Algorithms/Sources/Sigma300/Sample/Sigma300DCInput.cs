@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.ComponentTypes;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -23,9 +22,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 OwnerUid = Uid,
                 Name = "# of Target Pins",
                 Value = 8,
-                PropertyType = EPluginPropertyType.INT,
-                UpdateDirection = EPropertyUpdateDirection.ToPlugin,
-                PropertyUsage = EPropertyUsage.InternalUse
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.None
             });
             // Configure runs inside the constructor, so the pins exist as soon as the object is
             // created.
@@ -37,7 +36,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Sigma_300;
+                return EProcessingType.Sigma300;
             }
         }
         public override string UiReference => "/Sigma300;component/Algorithms/Sources/Sigma300DCInputContent.xaml";

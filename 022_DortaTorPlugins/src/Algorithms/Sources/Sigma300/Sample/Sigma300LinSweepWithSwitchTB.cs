@@ -10,7 +10,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300LinSweepWithSwitchTB : LinearSweepSwitchAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType { get {return EProcessingType.DEFAULT;} }
+        public override EProcessingType ProcessingType { get {return EProcessingType.Block;} }
         public override string Name { get { return "Sigma300 Linear Sweep With Switch (TB)"; } }
         public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
         public override string Caption { get { return "Linear Sweep with Switch (Test Bench)"; } }

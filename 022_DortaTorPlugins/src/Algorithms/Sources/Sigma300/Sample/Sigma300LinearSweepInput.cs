@@ -1,4 +1,3 @@
-using DortaTor.TypeDefinitions.ComponentTypes;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Sigma_300;
+                return EProcessingType.Sigma300;
             }
         }
 

@@ -11,7 +11,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     {
         #region Algorithm Overrides - Compute Group Methods
         //---------------------------------------------------------------------
-        override public EProcessingType ProcessingType { get { return EProcessingType.CONTINUOUS; } }
+        override public EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         // Computation reference that will be referenced in the generated firmware code
         override public string ComputeReference

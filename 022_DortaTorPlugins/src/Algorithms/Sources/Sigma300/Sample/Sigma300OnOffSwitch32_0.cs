@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Linq;
-using DortaTor.TypeDefinitions.Context;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using Attribute = DortaTor.TypeDefinitions.Data.Attribute;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {
@@ -15,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300OnOffSwitch32_0 : OnOffSwitchAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType { get { return EProcessingType.RealTime; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         public override string Name { get { return "Sigma300OnOffSwitch32 0"; } }
 
@@ -29,7 +27,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
             base.Configure(sender, args);
             // Only runs when an OnOff parameter exists, so configurations without it pass
             // untouched; Single throws if more than one parameter carries that name.
-            if (_moduleParameters.Any(t => t.Name == OnOff)) _moduleParameters.Single(t => t.Name == OnOff).UpdateDataFormat(EDataFormat.Double);
+            if (_moduleParameters.Any(t => t.Name == OnOff)) _moduleParameters.Single(t => t.Name == OnOff).UpdateDataFormat(EDataFormat.ExtendedPrecisionFloat);
         }
 
         public override string Caption { get { return "Sigma300OnOffSwitch32 0"; } }

@@ -1,12 +1,10 @@
 using System;
 using System.Collections;
-using DortaTor.TypeDefinitions.Context;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins.Sources;
-using Attribute = DortaTor.TypeDefinitions.Data.Attribute;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {
@@ -16,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300PulseGen : PulseGen, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType { get { return EProcessingType.RealTime; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         public override string Name { get { return "Sigma300PulseGen"; } }
 

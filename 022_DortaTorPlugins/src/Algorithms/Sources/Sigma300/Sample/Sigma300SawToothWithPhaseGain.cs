@@ -8,7 +8,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Plugins.ADAU145X;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -27,7 +26,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         public override EProcessingType ProcessingType
         {
             // Runs on the DSP hardware rather than in software.
-            get { return EProcessingType.Hardware; }
+            get { return EProcessingType.Block; }
         }
         /// <summary>
         /// Must name the compute definition for this block, and it matches UiReference.
@@ -105,9 +104,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 Name = "Number_Of_Channels",
                 Value = NUM_CHANNELS,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Neither,
-                PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
             };
 
             //add the properties created to the args, for the AlgorithmModel to process
@@ -119,9 +118,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 Name = OutputGainAttenuation + 0,
                 Value = 42,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Neither,
-                PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
             };
 
             //add the properties created to the args, for the AlgorithmModel to process
@@ -133,9 +132,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 Name = OutputGainAttenuation + 1,
                 Value = -144,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.Neither,
-                PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
             };
 
             //add the properties created to the args, for the AlgorithmModel to process
@@ -182,9 +181,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = Get2DecOutputFreqName(),
                         Value = 0,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Int28,
+                        DataFormat = EDataFormat.FixPoint5d27,
                         Offset = 1,
-                        Mode = EPackageMode.Coefficient,
+                        Mode = EPackageMode.MemWrite,
                         Group = "Coefficient_Contents"
                     });
                 }
@@ -219,7 +218,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                             Name = $"{OutputEnableGain}{i}",
                             Value = 1,
                             ModuleId = Uid,
-                            DataFormat = EDataFormat.Int28,
+                            DataFormat = EDataFormat.FixPoint5d27,
                             MinValue = 0,
                             MaxValue = 127
                         });
@@ -241,8 +240,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = "FixGain_Coefficients",
                         Values = vals,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Float32,
-                        Mode = EPackageMode.Coefficient
+                        DataFormat = EDataFormat.SinglePrecisionFloat,
+                        Mode = EPackageMode.MemWrite
                     });
                 }
             }
@@ -400,36 +399,36 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = $"{OutputEnableGain}{i}",
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Neither,
-                        PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
                     };
                     PluginProperty channelAmplitudeProperty = new PluginProperty
                     {
                         Name = $"{OutputGainAttenuation}{i}",
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Neither,
-                        PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
                     };
                     PluginProperty channelEnableProperty = new PluginProperty
                     {
                         Name = $"{OutputGainEnable}{i}",
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Neither,
-                        PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
                     };
                     PluginProperty channelAttenuationProperty0 = new PluginProperty
                     {
                         Name = OutputGainAttenuation + i,
                         Value = 42,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Neither,
-                        PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
                     };
                     // Uses the same name as the two OutputGainAttenuation properties above, so one
                     // index gets three entries with the values 0, 42 and -144.
@@ -438,9 +437,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = OutputGainAttenuation + i,
                         Value = -144,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.Neither,
-                        PropertyUsage = EPropertyUsage.Init | EPropertyUsage.UpdateSafeLoad
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
                     };
 
                     //add the properties created to the args, for the AlgorithmModel to process
@@ -457,7 +456,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = $"{OutputEnableGain}{i}",
                         Value = 1,
                         ModuleId = Uid,
-                        DataFormat = EDataFormat.Int28,
+                        DataFormat = EDataFormat.FixPoint5d27,
                         MinValue = 0,
                         MaxValue = 127
                     });

@@ -29,9 +29,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 Name = Resources.PropertyWaveOutputAmplitudeDBFS,
                 Value = 42,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                PropertyUsage = EPropertyUsage.Public
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             e.NewProperties.Add(new PluginProperty()
@@ -39,9 +39,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 Name = Resources.PropertyWaveOutputAttenuatorDBFS,
                 Value = -144,
                 OwnerUid = Uid,
-                PropertyType = EPluginPropertyType.Numeric,
-                UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                PropertyUsage = EPropertyUsage.Public
+                PropertyType = EPluginPropertyType.PluginSpecific,
+                UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             // Configure is given this block as the sender, so the new properties are handled by
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         /// <summary>
         /// Type of processing this algorithm performs
         /// </summary>
-        public override EProcessingType ProcessingType { get { return EProcessingType.DSP; } }
+        public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         /// <summary>
         /// This reference string is the compute code package name for the plug-in algorithm. It should match the folder name from the code package on disk.
@@ -196,7 +196,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     _abstractedParameters.Add(new NumericParameter() { Name = _pluginProperties.Where(t => t.Name.Contains(Resources.PropertySampleRate)).FirstOrDefault().Name, Value = Convert.ToInt32(_pluginProperties.Where(t => t.Name.Contains(Resources.PropertySampleRate)).FirstOrDefault().Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1, MaxValue = 768000 });
                     // The device-side frequency descriptor starts at 0 and is written once as a
                     // 32-bit float at offset 1. It does not get its value from the property here.
-                    _moduleParameters.Add(new NumericParameter() { Name = Resources.DescriptorSineFreq, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.FL32_ONE, Offset = 1, Mode = EPackageMode.OneShootWrite, Group = Resources.DescriptorSineFreqGroup});
+                    _moduleParameters.Add(new NumericParameter() { Name = Resources.DescriptorSineFreq, Value = 0, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, Offset = 1, Mode = EPackageMode.MemWrite, Group = Resources.DescriptorSineFreqGroup});
                 }
                 if (p.Name.Equals(Resources.PropertyNumConnected, StringComparison.CurrentCultureIgnoreCase))
                 {
@@ -214,7 +214,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     {
                         // Each channel gets a device gain starting at 1 with a range of 0 to 127.
                         // Its name matches the one looked up when channels are removed or reset.
-                        _moduleParameters.Add(new NumericParameter() { Name = Resources.PropertyChannelGain + i.ToString(), Value = 1, ModuleId = Uid,  DataFormat = EDataFormat.FL32_ONE, MinValue = 0, MaxValue =127});
+                        _moduleParameters.Add(new NumericParameter() { Name = Resources.PropertyChannelGain + i.ToString(), Value = 1, ModuleId = Uid,  DataFormat = EDataFormat.SinglePrecisionFloat, MinValue = 0, MaxValue =127});
                     }
 
                     // The phase array holds two zeroed entries per channel, so 3 channels give 6
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         values[2 * i + 1] = 0;
                     }
 
-                    _moduleParameters.Add(new NumericArrayParameter() { Name = Resources.PropertyPhaseArray, Values = values, ModuleId = Uid, DataFormat = EDataFormat.Array });
+                    _moduleParameters.Add(new NumericArrayParameter() { Name = Resources.PropertyPhaseArray, Values = values, ModuleId = Uid, DataFormat = EDataFormat.TargetDefined });
                 }
             }
 
@@ -354,18 +354,18 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = c1,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
                     newPinDef.NewProperties.Add(new PluginProperty()
                     {
                         Name = c2,
                         Value = 0,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
                     newPinDef.NewProperties.Add(new PluginProperty()
@@ -373,9 +373,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = c3,
                         Value = false,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
                     // Amplitude and attenuator defaults of 42 and -144 match the whole-block
@@ -385,9 +385,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = Resources.PropertyChannelAmplitudeDBFS + i.ToString(),
                         Value = 42,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
                     newPinDef.NewProperties.Add(new PluginProperty()
@@ -395,12 +395,12 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         Name = Resources.PropertyChannelAttenuatorDBFS + i.ToString(),
                         Value = -144,
                         OwnerUid = Uid,
-                        PropertyType = EPluginPropertyType.Numeric,
-                        UpdateDirection = EPropertyUpdateDirection.fromProjectToCPP,
-                        PropertyUsage = EPropertyUsage.Public
+                        PropertyType = EPluginPropertyType.PluginSpecific,
+                        UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                        PropertyUsage = EPropertyUsage.UserSetting
                     });
 
-                    _moduleParameters.Add(new NumericParameter() { Name = Resources.PropertyChannelGain + i.ToString(), Value = 1, ModuleId = Uid, DataFormat = EDataFormat.FL32_ONE, MinValue = 0, MaxValue = 127 });
+                    _moduleParameters.Add(new NumericParameter() { Name = Resources.PropertyChannelGain + i.ToString(), Value = 1, ModuleId = Uid, DataFormat = EDataFormat.SinglePrecisionFloat, MinValue = 0, MaxValue = 127 });
                 }
                 // The properties are registered on this block first, and only then is the change
                 // announced to listeners.

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
-using UI.VisualScripting;
-using DortaTor.Plugins.AlgorithmBaseClasses;
-using DortaTor.Plugins.ModelDefinitions;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {
@@ -20,7 +17,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         {
             // Reports SigmaStudio processing so the host treats this block as a script-producing
             // algorithm.
-            get { return EProcessingType.SigmaStudio; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -6,9 +6,7 @@ using System.Text;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Helpers;
 using DortaTor.TypeDefinitions.Data;
-using DortaTor.Plugins.Algorithms.Sigma300SystemLib.Sample;
 using DortaTor.TypeDefinitions.Package;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
@@ -20,8 +18,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
             // The two modulation limits are registered as soon as the block is built. The handlers
             // below look them up by name, so they must exist before any update arrives.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty { Name = "UpperModulationLimitInHz", Value = 42, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional });
-            args.NewProperties.Add(new PluginProperty { Name = "LowerModulationLimitInDb", Value = -144, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional });
+            args.NewProperties.Add(new PluginProperty { Name = "UpperModulationLimitInHz", Value = 42, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
+            args.NewProperties.Add(new PluginProperty { Name = "LowerModulationLimitInDb", Value = -144, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting });
             this.Configure(this, args);
         }
 
@@ -159,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     int upperLimit = Convert.ToInt32(_pluginProperties.FirstOrDefault(x=>x.Name.Contains("LowerModulationLimitInDb")).Value, CultureInfo.CurrentCulture);
                     _abstractedParameters.Add(new NumericParameter { Name = newProp.Name, Value = Convert.ToDouble(newProp.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, MinValue = 1, MaxValue = (upperLimit/2) });
                     _abstractedParameters.Add(new NumericParameter{Name = _pluginProperties.FirstOrDefault(x=>x.Name.Contains("LowerModulationLimitInDb")).Name, Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x=>x.Name.Contains("LowerModulationLimitInDb")).Value,CultureInfo.CurrentCulture), ModuleId=this.Uid, MinValue = 1, MaxValue=768000});
-                    _moduleParameters.Add(new NumericParameter {Name = "StepSizeMultiplier",Value = 0,ModuleId = this.Uid,DataFormat = EDataFormat.unsigned32, Offset = 1, Mode = EPackageMode.SigmaStudio, Group = "AlgoControl0"});
+                    _moduleParameters.Add(new NumericParameter {Name = "StepSizeMultiplier",Value = 0,ModuleId = this.Uid,DataFormat = EDataFormat.Integer32, Offset = 1, Mode = EPackageMode.MemWrite, Group = "AlgoControl0"});
                 }
 
                 // The channel count sets _numChannels before the per-channel pass below and
@@ -175,7 +173,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     // 0–127.
                     for(int i=0;i<_numChannels;i++)
                     {
-                        _moduleParameters.Add(new NumericParameter{Name = "Gain"+i.ToString(), Value =1, ModuleId = this.Uid, DataFormat = EDataFormat.unsigned32, MinValue = 0, MaxValue= 127});
+                        _moduleParameters.Add(new NumericParameter{Name = "Gain"+i.ToString(), Value =1, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32, MinValue = 0, MaxValue= 127});
                     }
 
                     // The array holds two slots per channel, all zero. For example, 3 channels
@@ -186,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         ratios[2*i] = 0;
                         ratios[(2*i)+1] = 0;
                     }
-                    _moduleParameters.Add(new NumericArrayParameter{Name = "OutputDelayRatios", Values = ratios, ModuleId = this.Uid, DataFormat = EDataFormat.signedcharvarmaskodd, Mode = EPackageMode.SigmaStudio});
+                    _moduleParameters.Add(new NumericArrayParameter{Name = "OutputDelayRatios", Values = ratios, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32, Mode = EPackageMode.MemWrite});
 
                 }
             }
@@ -298,12 +296,12 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 
                     // New per-channel properties start with a gain of 0, while the matching module
                     // Gain starts at 1.
-                    newDelayProps.NewProperties.Add(new PluginProperty{Name = gainName, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional});
-                    newDelayProps.NewProperties.Add(new PluginProperty{Name = phaseName, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional});
-                    newDelayProps.NewProperties.Add(new PluginProperty{Name = modName, Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional});
-                    newDelayProps.NewProperties.Add(new PluginProperty{Name = "UpperModulationLimitInHz"+i.ToString(), Value = 42, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional});
-                    newDelayProps.NewProperties.Add(new PluginProperty{Name = "LowerModulationLimitInDb"+i.ToString(), Value = -144, OwnerUid = Uid, PropertyType = EPluginPropertyType.unsignedint, UpdateDirection = EPropertyUpdateDirection.Writeable, PropertyUsage = EPropertyUsage.Optional});
-                    _moduleParameters.Add(new NumericParameter{Name = "Gain"+i.ToString(),Value = 1, ModuleId = this.Uid, DataFormat = EDataFormat.unsigned32, MinValue = 0, MaxValue = 127});
+                    newDelayProps.NewProperties.Add(new PluginProperty{Name = gainName, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+                    newDelayProps.NewProperties.Add(new PluginProperty{Name = phaseName, Value = 0, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+                    newDelayProps.NewProperties.Add(new PluginProperty{Name = modName, Value = false, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+                    newDelayProps.NewProperties.Add(new PluginProperty{Name = "UpperModulationLimitInHz"+i.ToString(), Value = 42, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+                    newDelayProps.NewProperties.Add(new PluginProperty{Name = "LowerModulationLimitInDb"+i.ToString(), Value = -144, OwnerUid = Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyUsage = EPropertyUsage.UserSetting});
+                    _moduleParameters.Add(new NumericParameter{Name = "Gain"+i.ToString(),Value = 1, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32, MinValue = 0, MaxValue = 127});
                 }
                 // The new properties go through Configure before listeners are notified, so they
                 // exist on this block when the change event is raised.

@@ -3,7 +3,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AudioChannels.Xml.Framework.Serialization;
 using System.Globalization;
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         {
             get
             {
-                return EProcessingType.Core;
+                return EProcessingType.Block;
             }
         }
 

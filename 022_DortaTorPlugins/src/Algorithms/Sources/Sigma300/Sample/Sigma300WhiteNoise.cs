@@ -7,7 +7,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {
     public sealed class Sigma300WhiteNoise : WhiteNoiseAlgorithm, ISigma300Algorithm
     {
-        public override EProcessingType ProcessingType => EProcessingType.TimeDomain;
+        public override EProcessingType ProcessingType => EProcessingType.Block;
 
         public override string Name => "White Noise [Sigma300]";
 

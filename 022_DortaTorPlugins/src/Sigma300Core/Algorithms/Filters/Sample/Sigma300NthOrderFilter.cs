@@ -9,7 +9,7 @@ namespace Sigma300Core.Algorithms.Filters.Sample
     {
         public override EProcessingType ProcessingType
         {
-            get { return EProcessingType.ProcessingType_ARM; }
+            get { return EProcessingType.Block; }
         }
 
         public override string Name

@@ -10,7 +10,7 @@ namespace Sigma300Core.Algorithms.GPIOConditioning.Sample
         {
             get
             {
-                return EProcessingType.ProcessingType_ARM;
+                return EProcessingType.Block;
             }
         }
         public override string Name

@@ -293,6 +293,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
                 }
                 catch (SocketException ex)
                 {
+                    // A socket that failed to connect is dropped, so the next call connects again.
+                    clientSocket = null;
                     MessageEventArgs mea = new MessageEventArgs(string.Empty);
                     mea.Messages.Add(new Message("Problems connecting to remote host" + ex.Message, EMessageType.Error));
                     outputMessagesEventHandler?.Invoke(this, mea);
@@ -409,6 +411,15 @@ namespace DortaTor.Plugins.Communication.TCPIP
             pack.TimeStamp = DateTime.Now;
             BuildReadCommand(pack);
 
+            // The package is queued with a tick count of 0 before the request goes out, so a
+            // prompt reply finds it, and stays queued even when the send fails. The timer then
+            // expires it later if no reply comes.
+            ArrayList al = new ArrayList();
+            al.Add(pack);
+            al.Add(0);
+
+            pendingReads.Add(al);
+
             var readWrite = SendCommand();
 
             if (readWrite)
@@ -419,14 +430,6 @@ namespace DortaTor.Plugins.Communication.TCPIP
             {
                 pack.Status = EPackageState.Error;
             }
-            // The package is queued with a tick count of 0 even when the send failed. The timer
-            // then expires it later if no reply comes.
-            ArrayList al = new ArrayList();
-            al.Add(pack);
-            al.Add(0);
-
-            pendingReads.Add(al);
-
             if (!readWrite)
             {
                 return null;
@@ -916,10 +919,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
                     //If timeout then give up reading and return results with flag of unknown errors.
 
 
-                    if (pendingReads.Count == 0)
-                    {
-                        timeoutTimer.Start();
-                    }
+                    timeoutTimer.Start();
 
                 }
                 catch

@@ -1,4 +1,3 @@
-using VelveRel;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS.StandardResolution.RMSExtInputInternals;
 using DortaTor.TypeDefinitions;
 using System;

@@ -4,7 +4,6 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Linq;
 using System;
-using DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.DynamicInternals;
 using DortaTor.Plugins.SigmaStudioControls.Resources;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multiplexers.CrossMux.CrossMuxInternals

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
-using DortaTor.Plugins.SigmaStudioControls.Utilities;
 using System.Reflection;
 using System.Windows.Data;
 using System.Text.RegularExpressions;

@@ -1,0 +1,20 @@
+// Placeholders for the hidden-string decoders the panels call: they decode nothing and return a marker naming the number.
+namespace ksrPhdWvwPcsUvpH96
+{
+    internal static class h9YsiKJFb2idrbVPPA
+    {
+        public static string J8t8bNyjk4I(int id) => "[hidden " + id + "]";
+    }
+}
+
+namespace theOyster
+{
+    internal static class Oyster
+    {
+        public static string r1(int id) => "[hidden " + id + "]";
+    }
+
+    internal static class Yoon
+    {
+    }
+}

@@ -1,1 +1,0 @@
-namespace VisualElements.Properties { internal static class Resources {} }

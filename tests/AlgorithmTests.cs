@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using DortaTor.Components.PluginManagerInternals;
+using DortaTor.TypeDefinitions.Components;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Parameters;
+using DortaTor.TypeDefinitions.Plugins;
+using Xunit;
+
+namespace DortaTor.Tests
+{
+    /// <summary>
+    /// Algorithms (015, on BaseAlgorithm) and their computes (008), loaded from the installed
+    /// plug-in folder out/SGPR_Plugins by the real PluginManager.
+    /// </summary>
+    [Collection("SdkSession")]
+    public class AlgorithmTests
+    {
+        // The app configuration the PluginManager reads: only the plug-in folder is asked for.
+        private sealed class PluginFolderConfig : RealProxy
+        {
+            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
+                return new ReturnMessage(result, null, 0, null, call);
+            }
+        }
+
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(
+            () => new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy()));
+
+        private static readonly ModuleBuilder Leaves = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("AlgorithmLeaves"), AssemblyBuilderAccess.Run).DefineDynamicModule("AlgorithmLeaves");
+
+        // A leaf of an abstract 015 algorithm (as 020/022 derive them), taken from the assembly the
+        // PluginManager loaded: only the members left abstract (name, version, processing type) are filled in.
+        private static readonly Dictionary<string, Type> LeafTypes = new Dictionary<string, Type>();
+
+        private static BaseAlgorithm Leaf(string abstractTypeName)
+        {
+            lock (LeafTypes)
+            {
+                if (!LeafTypes.TryGetValue(abstractTypeName, out var type))
+                {
+                    LeafTypes[abstractTypeName] = type = LeafType(abstractTypeName);
+                }
+
+                return (BaseAlgorithm)Activator.CreateInstance(type);
+            }
+        }
+
+        private static Type LeafType(string abstractTypeName)
+        {
+            var algorithms = Plugins.Value.Create<IAlgorithm>("DummyAlgorithm_ADI_1.0.0.0").GetType().Assembly;
+            var baseType = algorithms.GetType(abstractTypeName, true);
+            var leaf = Leaves.DefineType("Test" + baseType.Name, TypeAttributes.Public | TypeAttributes.Sealed, baseType);
+            foreach (var getter in baseType.GetProperties().Select(p => p.GetGetMethod()).Where(m => m != null && m.IsAbstract))
+            {
+                var method = leaf.DefineMethod(getter.Name, MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig | MethodAttributes.SpecialName, getter.ReturnType, Type.EmptyTypes);
+                var il = method.GetILGenerator();
+                if (getter.ReturnType == typeof(Version))
+                {
+                    il.Emit(OpCodes.Ldstr, "1.0.0.0");
+                    il.Emit(OpCodes.Newobj, typeof(Version).GetConstructor(new[] { typeof(string) }));
+                }
+                else if (getter.ReturnType == typeof(string))
+                {
+                    il.Emit(OpCodes.Ldstr, leaf.Name);
+                }
+                else
+                {
+                    il.Emit(OpCodes.Ldc_I4_0);
+                }
+
+                il.Emit(OpCodes.Ret);
+                leaf.DefineMethodOverride(method, getter);
+            }
+
+            return leaf.CreateType();
+        }
+
+        // A gain block joined to its compute as the SsManager joins them: the compute registered
+        // under the event's compute name turns the abstracted parameters into module parameters.
+        private static BaseAlgorithm ConnectedGain()
+        {
+            var gain = Leaf("DortaTor.Plugins.Algorithms.Gain.GainAlgo");
+            gain.SetUniqueID("Gain_0");
+            gain.ComputeEvent += (s, e) => ((ICompute)Plugins.Value.GetPlugin(e.ComputeName)).Compute(e.AbstractedParameters, e.ModuleParameters);
+            return gain;
+        }
+
+        [Fact]
+        public void PluginManagerCreatesAnAlgorithmAndTheComputeItsReferenceNames()
+        {
+            var algorithm = Plugins.Value.Create<IAlgorithm>("DummyAlgorithm_ADI_1.0.0.0");
+            Assert.Equal("DummyAlgorithm", algorithm.Name);
+
+            var compute = Plugins.Value.GetPlugin(ConnectedGain().ComputeReference) as ICompute;
+            Assert.Equal("DortaTor.Plugins.ComputeFunctions.Gain.Gain", compute?.Name);
+        }
+
+        [Fact]
+        public void AGainChangeRunsTheComputeAndTunesTheNewGain()
+        {
+            var gain = ConnectedGain();
+            var tuned = new List<IParameter>();
+            gain.ReadWriteEvent += (s, e) => tuned.AddRange(e.ReadWriteParameters);
+
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "GainIn dB, V/V", Value = 0.5, OwnerUid = "Gain_0" });
+            gain.Configure(gain, args);
+
+            // The property became the abstracted parameter, the compute wrote the module gain,
+            // and the module gain was sent to the target.
+            var moduleGain = (NumericParameter)gain.ModuleParameters.Single(t => t.Name == "GainIn dB, V/V");
+            Assert.Equal(0.5, moduleGain.Value);
+            Assert.Contains(moduleGain, tuned);
+        }
+
+        [Fact]
+        public void BlockSizeAndSampleRateFromUpstreamAreTakenAndHandedOn()
+        {
+            var gain = ConnectedGain();
+            var announced = new List<PluginProperty>();
+            gain.PropertyChangedEvent += (s, e) => announced.AddRange(e.UpdatedProperties);
+
+            var upstream = new PluginPropertyChangedEventArgs();
+            upstream.UpdatedProperties.Add(new PluginProperty { Name = "BlockSize", Value = 128u, OwnerUid = "Input_0" });
+            upstream.UpdatedProperties.Add(new PluginProperty { Name = "SampleRate", Value = 96000u, OwnerUid = "Input_0" });
+            gain.Configure(this, upstream);
+
+            Assert.Equal(128u, gain.BlockSize);
+            Assert.Equal(96000u, gain.FS);
+            Assert.All(announced, p => Assert.Equal(("Gain_0", EPluginPropertyType.Hierarchical, EPropertyUpdateDirection.SamelevelOutput), (p.OwnerUid, p.PropertyType, p.UpdateDirection)));
+            Assert.Equal(new object[] { 128u, 96000u }, announced.Select(p => p.Value));
+
+            // The block's own announcement coming back is not taken again.
+            announced.Clear();
+            gain.Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "BlockSize", Value = 64u, OwnerUid = "Gain_0" } } });
+            Assert.Empty(announced);
+        }
+    }
+}
