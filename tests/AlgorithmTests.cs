@@ -147,5 +147,22 @@ namespace DortaTor.Tests
             gain.Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "BlockSize", Value = 64u, OwnerUid = "Gain_0" } } });
             Assert.Empty(announced);
         }
+
+        [Fact]
+        public void ChannelCountAndSettingsReachPinsAndParameters()
+        {
+            var gate = Leaf("DortaTor.Plugins.Algorithms.DynamicProcessors.NoiseGateAlgorithm");
+            gate.SetUniqueID("Gate_0");
+
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "NumChannels", Value = 3, OwnerUid = "Gate_0" });
+            args.UpdatedProperties.Add(new PluginProperty { Name = "ThresholdDB", Value = 12, OwnerUid = "Gate_0" });
+            gate.Configure(gate, args);
+
+            // Three inputs and three outputs, each side spread evenly over the height.
+            Assert.Equal(new[] { 0.25, 0.5, 0.75 }, gate.PinDefinitions.Where(p => p.IsTarget).Select(p => p.RelativePosition.Y));
+            Assert.Equal(new[] { 0.25, 0.5, 0.75 }, gate.PinDefinitions.Where(p => p.IsSource).Select(p => p.RelativePosition.Y));
+            Assert.All(new[] { gate.AbstractedParameters, gate.ModuleParameters }, list => Assert.Equal(12, ((NumericParameter)list.Single(p => p.Name == "ThresholdDB")).Value));
+        }
     }
 }

@@ -18,3 +18,14 @@ namespace theOyster
     {
     }
 }
+
+namespace NGg9mm3GNNDpE1SHgL
+{
+    internal static class NWj5aDctUPla4bZhUS
+    {
+        // obfuscator start-up call with no argument: does nothing
+        public static void yutWkUNzEH8CW()
+        {
+        }
+    }
+}

@@ -1,5 +1,4 @@
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Model;
-using DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;

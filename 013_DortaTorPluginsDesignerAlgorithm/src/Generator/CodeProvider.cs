@@ -8,8 +8,7 @@ using System.Linq;
 using System.Reflection;
 
 using DortaTor.TypeDefinitions;
-using DortaTor.TypeDefinitions.ExtensionHelpers;
-using DependencyInjection.Interfaces;
+using DortaTor.TypeDefinitions.Plugins;
 using Microsoft.CSharp;
 
 namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator

@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
             }
             // Assembly-level attributes come from the whole project rather than from any single
             // plugin and are added to the unit's AssemblyCustomAttributes.
-            foreach (var declaration in generator.GetAssemblyAttributes(project))
+            foreach (CodeAttributeDeclaration declaration in generator.GetAssemblyAttributes(project))
             {
                 unit.AssemblyCustomAttributes.Add(declaration);
             }

@@ -56,8 +56,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                 // The static token becomes the bare Uid, and the instance token keeps itself with
                 // the Uid appended, so two blocks sharing the same code text still expand to
                 // distinct names.
-                return _code.Replace(IPlugin.UidStaticCodeToken, Uid)
-                            .Replace(IPlugin.UidInstanceCodeToken, $"{IPlugin.UidInstanceCodeToken}{Uid}");
+                return _code.Replace(UidStaticCodeToken, Uid)
+                            .Replace(UidInstanceCodeToken, $"{UidInstanceCodeToken}{Uid}");
             }
         }
 

@@ -18,6 +18,16 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
         EProcessingType _processingType;
 
         /// <summary>
+        /// Token in the designed code that is replaced by the block's Uid.
+        /// </summary>
+        public const string UidStaticCodeToken = "$Uid$";
+
+        /// <summary>
+        /// Token in the designed code that is kept and has the block's Uid appended.
+        /// </summary>
+        public const string UidInstanceCodeToken = "_Instance";
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="DesignerBaseAlgorithm"/> class.
         /// </summary>
         public DesignerBaseAlgorithm()

@@ -3,8 +3,6 @@ using DortaTor.Plugins.Designer.AlgorithmDesigner.Generator;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Model;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Package;
-using DortaTor.TypeDefinitions.Project;
-using App.MetadataResolution;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using System.Globalization;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Generator;
 using DortaTor.TypeDefinitions.Data;
-using App.MetadataResolution;
 
 namespace PluginCodeGeneration
 {

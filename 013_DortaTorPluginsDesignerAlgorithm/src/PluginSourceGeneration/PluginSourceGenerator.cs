@@ -9,11 +9,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Web;
-using Analog.SigmaStudio.DebugMessages;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Generator;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Model;
-using DortaTor.Plugins.Designer.AlgorithmDesigner.Model.Variables;
 using DortaTor.TypeDefinitions.Data;
 
 namespace PluginSourceGeneration

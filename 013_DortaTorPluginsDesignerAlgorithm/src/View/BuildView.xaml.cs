@@ -1,5 +1,5 @@
 using DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel;
-using DevExpress.Xpf.Dialogs;
+using Microsoft.Win32;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
         /// </summary>
         void _viewModel_ShowBuildFileDialog(object sender, EventArgs e)
         {
-            DXSaveFileDialog dialog = new DXSaveFileDialog();
+            SaveFileDialog dialog = new SaveFileDialog();
             dialog.DefaultExt = ".h";
             dialog.RestoreDirectory = true;
             dialog.Filter = "Header Files|*.h|All files (*.*)|*.*";

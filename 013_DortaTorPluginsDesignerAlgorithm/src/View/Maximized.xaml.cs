@@ -1,9 +1,10 @@
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Manager;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel;
+using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
-using DevExpress.Xpf.Dialogs;
+using Microsoft.Win32;
 using System;
 using System.Windows.Controls;
 
@@ -54,7 +55,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
         /// </summary>
         void _viewModel_ShowSaveFileDialog(object sender, EventArgs e)
         {
-            DXSaveFileDialog dialog = new DXSaveFileDialog();
+            SaveFileDialog dialog = new SaveFileDialog();
             dialog.Title = "Select location to save project";
             dialog.DefaultExt = ".dspchain";
             dialog.RestoreDirectory = true;
@@ -70,7 +71,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
         /// </summary>
         void _viewModel_ShowOpenFileDialog(object sender, EventArgs e)
         {
-            DXOpenFileDialog dialog = new DXOpenFileDialog();
+            OpenFileDialog dialog = new OpenFileDialog();
             dialog.DefaultExt = ".dspchain";
             dialog.RestoreDirectory = true;
             dialog.Filter = "Algorithm Files|*.dspchain|All files (*.*)|*.*";

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Dialogs;
 using System.Windows.Controls;
 
 namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View

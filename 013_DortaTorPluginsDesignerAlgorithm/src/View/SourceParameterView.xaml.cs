@@ -1,5 +1,4 @@
 using DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel;
-using DevExpress.Xpf.PropertyGrid;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,3 @@
-using DortaTor.Plugins.Designer.AlgorithmDesigner.Models;
 
 namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 {

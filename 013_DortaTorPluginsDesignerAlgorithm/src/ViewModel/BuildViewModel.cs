@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Input;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Manager;
-using DortaTor.Plugins.Designer.AlgorithmDesigner.WPF;
 using System.Globalization;
 using DortaTor.TypeDefinitions;
 using System.IO;

@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         /// <param name="pluginConfigurator">The plugin configurator.</param>
         public SourcePinViewModel(
             Manager.IDesignerManager designManager, 
-            Manager.IPluginConfigurator pluginConfigurator)
+            Definition.IPluginConfigurator pluginConfigurator)
         {
             // Must exist before InitializeDesigner, which fills it from the designer's existing
             // pins.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Input;
-using ICSharpCode.WpfDesign.XamlDom;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Manager;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Resources;

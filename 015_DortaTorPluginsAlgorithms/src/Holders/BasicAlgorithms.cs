@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         internal const string ModuleProperty_IsSNEnabledName = "ModuleProperty_IsSNEnabledName";
         internal const string ModuleProperty_Output = "ModuleProperty_Output";
         internal const string ModuleProperty_ShowParametersName = "ModuleProperty_ShowParametersName";
-        internal const string ModuleProperty_TableDefaultValue = "ModuleProperty_TableDefaultValue";
+        internal const string ModuleProperty_TableDefaultValue = "0";
         internal const string ModuleProperty_TableLengthName = "ModuleProperty_TableLengthName";
         internal const string ModuleProperty_TableName = "ModuleProperty_TableName";
         internal const string ModuleReference = "ModuleReference";

@@ -13,6 +13,7 @@ namespace DortaTor.Plugins.Schematics
     using DortaTor.TypeDefinitions.Package;
     using DortaTor.TypeDefinitions.Parameters;
     using DortaTor.TypeDefinitions.Plugins;
+    using global::Sigma300;
 
     /// <summary>
     /// ADAU146x Schematic manager.

@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Schematics
             // Parameter addresses are absolute, but the address map stores them relative to the
             // DM1 start; e.g. with a table base of 1010 and a DM1 start of 1000, the parameter
             // goes to 1008 and the map entry to 8.
-            var tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 2), MEM.Safeload);
+            var tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 2), MEM.DM1);
             addresses.Add(Resources.SLAddress0Label, tmpAddress);
 
             parameters.Add(new NumericParameter()
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.Schematics
                 DataFormat = EDataFormat.TargetDefined,
                 Value = TvE2Cu8SWN
             });
-            tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 1), MEM.Safeload);
+            tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 1), MEM.DM1);
             addresses.Add(Resources.SLAddress1Label, tmpAddress);
 
             // Some space for variables is always reserved
@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Schematics
 
                         // The same index drives both the absolute parameter address and the
                         // DM1-relative map entry, so the two stay in step for every entry.
-                        tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.Safeload);
+                        tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.DM1);
                         addresses.Add(Resources.Address + addrCounter + @" : " + ipat.SelectedModule + ipat.SelectedModuleParam, tmpAddress);
                     }
                     else
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Schematics
                                              ? EDataFormat.SinglePrecisionFloat
                                              : EDataFormat.TargetDefined
                         });
-                        tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.Safeload);
+                        tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.DM1);
                         addresses.Add(Resources.Address + addrCounter, tmpAddress);
                     }
                     // Counts every entry, assigned or not, so the table position always matches

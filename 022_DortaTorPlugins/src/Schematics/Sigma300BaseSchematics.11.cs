@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Schematics
                 data.Paired = false;
                 // Any memory other than MEM_0 falls into bucket 1, so only two memory groups
                 // exist.
-                var l_idx = (data.BufferMemory == MEM.MEM_0 ? 0 : 1);
+                var l_idx = (data.BufferMemory == MEM.DM0 ? 0 : 1);
                 if (!l_PackBufferSize[l_idx].ContainsKey(data.BlockSize))
                 {
                     l_PackBufferSize[l_idx][data.BlockSize] = new List<int>();
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Schematics
                 var data = l_Buffer.Value;
                 var key = l_Buffer.Key;
                 data.Paired = false;
-                var l_idx = (data.BufferMemory == MEM.MEM_0 ? 0 : 1);
+                var l_idx = (data.BufferMemory == MEM.DM0 ? 0 : 1);
                 if (!l_DMAPackBufferSize[l_idx].ContainsKey(data.BlockSize))
                 {
                     l_DMAPackBufferSize[l_idx][data.BlockSize] = new List<int>();

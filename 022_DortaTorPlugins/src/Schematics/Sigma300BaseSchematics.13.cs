@@ -32,9 +32,8 @@ namespace DortaTor.Plugins.Schematics
                 return _allProperties;
             }
         }
-        public override void ImportProjectData(Guid serialNum, string path)
+        public void ImportProjectData(Guid serialNum, string path)
         {
-            base.ImportProjectData(serialNum, path);
             // Runs after the base import so the channel count and mixer parameters come from the
             // newly loaded project rather than from earlier state.
             ResetMixerOutputChannels();

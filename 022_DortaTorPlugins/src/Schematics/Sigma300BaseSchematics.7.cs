@@ -111,7 +111,7 @@ namespace DortaTor.Plugins.Schematics
                 foreach (BlockInfo b in mem.MemoryPools.Values)
                 {
                     if (b.modulo > 0 && b.name.Contains("safe_load_hold") &&
-                        b.memory == MEM.DATA1)
+                        b.memory == MEM.DM1)
                     {
                         // Only modulo safe-load-hold pools in DATA1 are moved; pools in other
                         // memories keep the addresses the first compile gave them.
@@ -278,7 +278,7 @@ namespace DortaTor.Plugins.Schematics
 
                         // DATA1 entries are placed in the table as memory 0 with the DM0 base
                         // address, and all others as memory 1 with the DM1 base address.
-                        if (mi.Value.memory == MEM.DATA1)
+                        if (mi.Value.memory == MEM.DM1)
                         {
                             param.Address = mi.Value.address + DspInfo.DM0StartAddress;
                             param.Memory = 0;

@@ -23,11 +23,11 @@ namespace DortaTor.Plugins.Schematics
             // pool-relative.
             uint memStartAddr = 0;
 
-            if (currentMem == Sigma300.MEM.MemDM0)
+            if (currentMem == Sigma300.MEM.DM0)
             {
                 memStartAddr = (uint)DspInfo.DM0StartAddress;
             }
-            else if (currentMem == Sigma300.MEM.MemDM1)
+            else if (currentMem == Sigma300.MEM.DM1)
             {
                 memStartAddr = (uint)DspInfo.DM1StartAddress;
             }
@@ -470,7 +470,7 @@ namespace DortaTor.Plugins.Schematics
                     Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
                     DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24,
                 });
-                addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address + i, Sigma300.MEM.MemDM1);
+                addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address + i, Sigma300.MEM.DM1);
                 // Add throws if the map already holds these names, so this must run once per fresh
                 // map.
                 AddressMap.Add(CoreConstants.DYNAMIC_PARAM_PARAM_PREFIX + i.ToString(), addr);
@@ -487,7 +487,7 @@ namespace DortaTor.Plugins.Schematics
                 Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
                 DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24,
             });
-            addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address, Sigma300.MEM.MemDM1);
+            addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address, Sigma300.MEM.DM1);
             AddressMap.Add(CoreConstants.DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT, addr);
 
             AddNumSafeLoadToAddressMap(parameters, AddressMap);

@@ -7,6 +7,8 @@ namespace DortaTor.SigmaStudio.Views
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Linq;
+    using ViewModel.Capture;
+    using TypeDefinitions.Data;
     using System;
 
     public partial class CaptureView : UserControl, IDisposable

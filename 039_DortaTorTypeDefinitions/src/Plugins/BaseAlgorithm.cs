@@ -394,7 +394,10 @@ namespace DortaTor.TypeDefinitions.Plugins
         {
             foreach (var property in properties.ToList())
             {
-                foreach (var parameter in parameters.Where(t => t.Name == property.Name))
+                // A text that is no number (an operator formula, a list choice) is not a numeric
+                // parameter's value.
+                bool isText = property.Value is string text && !double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+                foreach (var parameter in parameters.Where(t => t.Name == property.Name && !(isText && t is NumericParameter)))
                 {
                     parameter.Update(property.Value);
                     parameter.ModuleId = Uid;

@@ -2,7 +2,8 @@ namespace DortaTor.Plugins.Cores.Sharc
 {
     /// <summary>
     /// Property names of the SHARC XI core. The core id is the name the processors (011) send to
-    /// their cores, IsEnabled the flag a core is switched on by; the others are the core's own.
+    /// their cores, IsEnabled the flag a core is switched on by; the others are the core's own. The
+    /// core matches names with Contains, so no name may hold another (CRTL is not "CRTL").
     /// </summary>
     internal static class PluginPropertyName
     {
@@ -16,7 +17,7 @@ namespace DortaTor.Plugins.Cores.Sharc
         internal const string SIGMA_CODE_DIR = "SIGMA_CODE_DIR";
         internal const string COMPILER = "COMPILER";
         internal const string FLASH_APPLICATION = "FLASH_APPLICATION";
-        internal const string CRTL = "CRTL";
+        internal const string CRTL = "USE_CRTL";
         internal const string CRTL_SYMBOLS = "CRTL_SYMBOLS";
         internal const string SYSTEM_DEFINITION_FILE = "SYSTEM_DEFINITION_FILE";
         internal const string EXECUTABLE = "EXECUTABLE";

@@ -235,19 +235,19 @@ namespace DortaTor.Plugins.Cores.Sigma300
             bool[] existmod = new bool[4];
             foreach (BlockInfo block in _modulos)
             {
-                if (block.memory == MEM.X && block.modulo == 1)
+                if (block.memory == MEM.DM0 && block.modulo == 1)
                 {
                     existmod[0] = true;
                 }
-                else if (block.memory == MEM.Y && block.modulo == 1)
+                else if (block.memory == MEM.DM1 && block.modulo == 1)
                 {
                     existmod[1] = true;
                 }
-                else if (block.memory == MEM.X && block.modulo == 2)
+                else if (block.memory == MEM.DM0 && block.modulo == 2)
                 {
                     existmod[2] = true;
                 }
-                else if (block.memory == MEM.Y && block.modulo == 2)
+                else if (block.memory == MEM.DM1 && block.modulo == 2)
                 {
                     existmod[3] = true;
                 }

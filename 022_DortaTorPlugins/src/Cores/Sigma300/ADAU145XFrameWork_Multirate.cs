@@ -618,7 +618,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 // culture. The start address is printed in hex and the length follows.
                 string modcode = string.Format(@"I_.Modulo{0}({1:X});     {2}", reg.ToUpper(CultureInfo.InvariantCulture), prioritizedModulo.start_address, prioritizedModulo.length);
 
-                if (prioritizedModulo.memory == MEM.MEM_DM3  && prioritizedModulo.modulo==1)
+                if (prioritizedModulo.memory == MEM.PM  && prioritizedModulo.modulo==1)
                     has0x300 = true;
 
                 rv.Add(modcode);
@@ -713,15 +713,15 @@ namespace DortaTor.Plugins.Cores.Sigma300
             {
                 if (prioritizedModulo.srate == (int)_activeSamplingRate)
                 {
-                    if (prioritizedModulo.memory == MEM.MEM_DM2 && prioritizedModulo.modulo == 1)
+                    if (prioritizedModulo.memory == MEM.DM1 && prioritizedModulo.modulo == 1)
                         hasModulo[0] = true;
-                    else if (prioritizedModulo.memory == MEM.MEM_DM1 && prioritizedModulo.modulo == 1)
+                    else if (prioritizedModulo.memory == MEM.DM0 && prioritizedModulo.modulo == 1)
                         hasModulo[1] = true;
-                    else if (prioritizedModulo.memory == MEM.MEM_DM2 && prioritizedModulo.modulo == 2)
+                    else if (prioritizedModulo.memory == MEM.DM1 && prioritizedModulo.modulo == 2)
                         hasModulo[2] = true;
-                    else if (prioritizedModulo.memory == MEM.MEM_DM1 && prioritizedModulo.modulo == 2)
+                    else if (prioritizedModulo.memory == MEM.DM0 && prioritizedModulo.modulo == 2)
                         hasModulo[3] = true;
-                    else if (prioritizedModulo.memory == MEM.MEM_DM3 && prioritizedModulo.modulo == 1)
+                    else if (prioritizedModulo.memory == MEM.PM && prioritizedModulo.modulo == 1)
                         hasModulo[4] = true;
                 }
             }

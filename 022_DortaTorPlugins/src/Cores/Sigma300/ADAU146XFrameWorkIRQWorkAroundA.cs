@@ -229,13 +229,13 @@ namespace DortaTor.Plugins.Cores.Sigma300
             bool[] isAccessed = new bool[4];
             foreach (BlockInfo blockInfo in this._modulos)
             {
-                if (blockInfo.memory == MEM.PARAM && blockInfo.modulo == 1)
+                if (blockInfo.memory == MEM.DM1 && blockInfo.modulo == 1)
                     isAccessed[0] = true;
-                else if (blockInfo.memory == MEM.DATA && blockInfo.modulo == 1)
+                else if (blockInfo.memory == MEM.DM0 && blockInfo.modulo == 1)
                     isAccessed[1] = true;
-                else if (blockInfo.memory == MEM.PARAM && blockInfo.modulo == 2)
+                else if (blockInfo.memory == MEM.DM1 && blockInfo.modulo == 2)
                     isAccessed[2] = true;
-                else if (blockInfo.memory == MEM.DATA && blockInfo.modulo == 2)
+                else if (blockInfo.memory == MEM.DM0 && blockInfo.modulo == 2)
                     isAccessed[3] = true;
             }
 

@@ -754,13 +754,13 @@ namespace DortaTor.Plugins.Cores.Sigma300
             {
                 if (Mod.srate == (int)ActiveSamplingRate)
                 {
-                    if (Mod.memory == MEM.DM && Mod.modulo == 1)
+                    if (Mod.memory == MEM.DM0 && Mod.modulo == 1)
                         CacheTemplate[0] = true;
-                    else if (Mod.memory == MEM.DM2 && Mod.modulo == 1)
+                    else if (Mod.memory == MEM.DM1 && Mod.modulo == 1)
                         CacheTemplate[1] = true;
-                    else if (Mod.memory == MEM.DM && Mod.modulo == 2)
+                    else if (Mod.memory == MEM.DM0 && Mod.modulo == 2)
                         CacheTemplate[2] = true;
-                    else if (Mod.memory == MEM.DM2 && Mod.modulo == 2)
+                    else if (Mod.memory == MEM.DM1 && Mod.modulo == 2)
                         CacheTemplate[3] = true;
                 }
             }

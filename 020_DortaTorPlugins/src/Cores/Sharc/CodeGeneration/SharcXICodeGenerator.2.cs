@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             schematicCompileResult.MetadataBuffers.Add(versionCheck);
 
             // wrap to protocol buffer, and add additional properties
-            hWVAmrDrfS.WrapProtocol(versionCheck).ToList()
+            protocol.WrapProtocol(versionCheck).ToList()
                 .ForEach(wrapBuffer =>
                 {
                     // Both branches add the same Length, Address and Type properties, so every
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 schematicCompileResult.MetadataBuffers.Add(firmwareVersionCheck);
 
                 // wrap to protocol buffer, and add additional properties
-                hWVAmrDrfS.WrapProtocol(firmwareVersionCheck).ToList()
+                protocol.WrapProtocol(firmwareVersionCheck).ToList()
                     .ForEach(wrapBuffer =>
                     {
                         if (wrapBuffer.Mode == EPackageMode.MemWrite)
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // The code section and the data section are read from the same build file path; a null
             // result means that section could not be extracted.
-            byte[] programData = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777404));
+            byte[] programData = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777404));
          
 
             // A missing code section is skipped without failing; only a missing second section
@@ -171,7 +171,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 schematicCompileResult.ProgramBuffers.Add(programBuffer);
 
                 // wrap to protocol buffer, and add additional properties
-                hWVAmrDrfS.WrapProtocol(programBuffer).ToList()
+                protocol.WrapProtocol(programBuffer).ToList()
                     .ForEach(wrapBuffer =>
                     {
                         if (wrapBuffer.Mode == EPackageMode.MemWrite)
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     });
             }
 
-            byte[] programDataSection = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777436));
+            byte[] programDataSection = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777436));
 
             if (programDataSection != null)
             {
@@ -215,7 +215,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 schematicCompileResult.ProgramBuffers.Add(programBufferSection);
 
                 // wrap to protocol buffer, and add additional properties
-                hWVAmrDrfS.WrapProtocol(programBufferSection).ToList()
+                protocol.WrapProtocol(programBufferSection).ToList()
                     .ForEach(wrapBuffer =>
                     {
                         if (wrapBuffer.Mode == EPackageMode.MemWrite)
@@ -254,7 +254,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // The parameter data extraction also depends on the target processor and the core ID,
             // unlike the program sections.
-            byte[] parameterData = DiffDXEManager.ExtractDataSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + E4i0LvFPTH + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, TargetProcessor, (int)rules.CoreID);
+            byte[] parameterData = DiffDXEManager.ExtractDataSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, TargetProcessor, (int)rules.CoreID);
             // A null parameter section adds no buffer and returns false.
             if (parameterData != null)
             {
@@ -279,7 +279,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 schematicCompileResult.ParameterBuffers.Add(parameterBuffer);
 
                 // wrap to protocol buffer, and add additional properties
-                hWVAmrDrfS.WrapProtocol(parameterBuffer).ToList()
+                protocol.WrapProtocol(parameterBuffer).ToList()
                     .ForEach(wrapBuffer =>
                     {
                         if (wrapBuffer.Mode == EPackageMode.MemWrite)
@@ -328,7 +328,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             };
 
             // add to generate params
-            cSA0uwl3T8.AddToParamBuffer(hexParameter);
+            allParams.AddToParamBuffer(hexParameter);
 
             // The memory table is only emitted when dGd0OxS6WT is set and both lists exist; an
             // empty pair of lists emits nothing.
@@ -369,7 +369,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         };
 
                         // add to generate params
-                        cSA0uwl3T8.AddToParamBuffer(dMemoryParameter);
+                        allParams.AddToParamBuffer(dMemoryParameter);
 
                     }
                 }
@@ -399,7 +399,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                 foreach (IParameter moduleParameter in module.ModuleParameters)
                 {
-                    cSA0uwl3T8.AddToParamBuffer(moduleParameter);
+                    allParams.AddToParamBuffer(moduleParameter);
                 }
             }
 
@@ -408,13 +408,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             {
                 foreach (IParameter controllerParameter in controller.ModuleParameters)
                 {
-                    cSA0uwl3T8.AddToParamBuffer(controllerParameter);
+                    allParams.AddToParamBuffer(controllerParameter);
                 }
             }
 
             // Parameter bytes are taken after every module and controller parameter has been
             // added, so this must stay the last step.
-            mv808C6nOF = cSA0uwl3T8.GetParamBytes();
+            downloadBytes = allParams.GetParamBytes();
         }
 
 

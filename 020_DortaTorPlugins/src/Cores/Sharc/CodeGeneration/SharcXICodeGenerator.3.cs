@@ -158,24 +158,24 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         private void RemoveBuildFiles(ArrayList headFiles, ArrayList asmFiles, List<string> cFiles, List<string> objFiles)
         {
             //Deleting Built File
-            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dlb"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.dlb"))
             {
-                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dlb");
+                File.Delete(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.dlb");
             }
 
-            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dxe"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.dxe"))
             {
-                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.dxe");
+                File.Delete(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.dxe");
             }
 
-            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mk"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.mk"))
             {
-                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mk");
+                File.Delete(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.mk");
             }
 
-            if (File.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mkdep"))
+            if (File.Exists(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.mkdep"))
             {
-                File.Delete(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SSLib_0.mkdep");
+                File.Delete(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SSLib_0.mkdep");
             }
 
 
@@ -214,9 +214,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // the process until it is restored.
             Directory.SetCurrentDirectory(this.rules.BuildPath);
 
-            if (!Directory.Exists(this.rules.BuildPath + @"\" + this.E4i0LvFPTH))
+            if (!Directory.Exists(this.rules.BuildPath + @"\" + this.passedSharcRootDir))
             {
-                Directory.CreateDirectory(this.rules.BuildPath + @"\" + this.E4i0LvFPTH);
+                Directory.CreateDirectory(this.rules.BuildPath + @"\" + this.passedSharcRootDir);
             }
 
             return curDir;
@@ -255,13 +255,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             {
                 // SS.h is written before the C declaration file. Its failure lowers result, but an
                 // exception from either step is reported as a message instead.
-                result &= DiffDXEManager.GenerateHeaderFile(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SS.h",
+                result &= DiffDXEManager.GenerateHeaderFile(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SS.h",
                     this.rules.IsDualCoreMode, this.GsKADpwwET || this.tK0AzB7fgi);
 
                 sw =
                     new StreamWriter(
                         new FileStream(
-                            this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SignalInformation_" + bufferType + ".C", FileMode.Create,
+                            this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SignalInformation_" + bufferType + ".C", FileMode.Create,
                             FileAccess.Write));
                 foreach (string head in info.CFuncionDeclarationHeader)
                 {
@@ -293,56 +293,56 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                 // Only the framework file is merged with init set, taken from the core type. Each
                 // merged .asm is added to linkOutput and its matching .h to output.
-                result &= MergerShLinkAdi(info.Framework, this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".asm",
+                result &= MergerShLinkAdi(info.Framework, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm",
                     false, bisInit, false, true);
-                output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".h");
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\ADISS_" + bufferType + ".asm");
-                result &= MergerShLinkAdi(info.ASMModules, this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".asm",
+                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm");
+                result &= MergerShLinkAdi(info.ASMModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm",
                     false, false, false, true);
-                output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".h");
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SP_" + bufferType + ".asm");
+                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm");
 
                 // The user-code, internal C module and C module files are produced only when there
                 // is at least one entry in that collection.
                 if (this.ugy0ji4CNU.Count != 0)
                 {
                     result &= MergerShLinkAdi(info.FrameworkUtilities,
-                        this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".asm", false, false, false, true);
-                    output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".h");
-                    linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SPUsrCode_" + bufferType + ".asm");
+                        this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".asm", false, false, false, true);
+                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".h");
+                    linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".asm");
 
                     //Compiling InternalCModule C Code
                     result &= MergerShLinkAdi(info.InternalCModules,
-                        this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".asm", false, false, false, true);
-                    output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".h");
-                    linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\cModules_" + bufferType + ".asm");
+                        this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".asm", false, false, false, true);
+                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".h");
+                    linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".asm");
 
                     //Compiling CModule C Code
-                    result &= MergerShLinkAdi(info.CModules, this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".asm",
+                    result &= MergerShLinkAdi(info.CModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm",
                         false, false, false, true);
-                    output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".h");
-                    linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\CModules_" + bufferType + ".asm");
+                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".h");
+                    linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm");
                 }
 
                 // The parameter length must be set, and the parameter info built, before the
                 // parameter file is written from that data.
-                this.cSA0uwl3T8.SetParameterLength((uint)info.ParameterBufferSize);
+                this.allParams.SetParameterLength((uint)info.ParameterBufferSize);
 
                 BuildParameterInfo();
                 ProcessModuleParameters(this.ugy0ji4CNU, this.gAH0xknfm8);
 
-                result &= DiffDXEManager.WriteParamFile(this.mv808C6nOF, info.ParameterBufferSize,
-                    this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm", bufferType);
+                result &= DiffDXEManager.WriteParamFile(this.downloadBytes, info.ParameterBufferSize,
+                    this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm", bufferType);
 
 
                 // The C modules are merged into the same InlineParams file that WriteParamFile
                 // just produced. The true flag differs from the earlier merges, so this step is
                 // ordered after the parameter file is written.
                 result &= MergerShLinkAdi(info.CModules,
-                    this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm", true, false, false, true);
+                    this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm", true, false, false, true);
 
-                output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".h");
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams_" + bufferType + ".asm");
+                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm");
 
                 if (this.ugy0ji4CNU.Count != 0)
                 {
@@ -355,25 +355,25 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         for (int i = 1; i < (this.ceB0eMdns8 + 1); i++)
                         {
                             result &= MergerShLinkAdi(null,
-                                this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".asm", true, false, false, true);
-                            output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".h");
-                            linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParamFile" + i.ToString() + bufferType + ".asm");
+                                this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParamFile" + i.ToString() + bufferType + ".asm", true, false, false, true);
+                            output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParamFile" + i.ToString() + bufferType + ".h");
+                            linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParamFile" + i.ToString() + bufferType + ".asm");
                         }
                     }
                     else
                     {
                         result &= MergerShLinkAdi(null,
-                            this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".asm", true, false, false, true);
-                        output.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".h");
-                        linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\InlineParams" + bufferType + ".asm");
+                            this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams" + bufferType + ".asm", true, false, false, true);
+                        output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams" + bufferType + ".h");
+                        linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams" + bufferType + ".asm");
                     }
                 }
 
                 // These sources are passed to the link step but are not added to output, so the
                 // failure cleanup below never deletes them.
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SS.h");
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\SignalInformation_" + bufferType + ".C");
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.E4i0LvFPTH + @"\Sigmawizx_" + bufferType + ".C");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SS.h");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SignalInformation_" + bufferType + ".C");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\Sigmawizx_" + bufferType + ".C");
 
             }
 

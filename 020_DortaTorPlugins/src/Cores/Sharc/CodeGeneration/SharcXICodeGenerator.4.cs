@@ -281,10 +281,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // The first link pass uses the default map, because buffer sizes are not known yet.
             // The second pass (isInIPA true) uses the map produced by AllocateMemory.
             if (isInIPA)
-                ssnMemMapBoot = il9AWqk9hs.GetSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList);
+                ssnMemMapBoot = memoryManager.GetSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList);
             else
-                ssnMemMapBoot = il9AWqk9hs.GetDefaultSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList, 
-                                                               BW70fMGbsQ, rules.IsL3ControllerAbsent, KBP0chBlR9);
+                ssnMemMapBoot = memoryManager.GetDefaultSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList, 
+                                                               isGriffinLite, rules.IsL3ControllerAbsent, bCoresSame);
 
             // One extra slot is reserved for the Module_c_CM.obj path. When IOP0FDTlSt is empty,
             // the single slot stays an empty string unless that object is added.
@@ -315,11 +315,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // With a non-empty IOP0FDTlSt this writes into the reserved last slot. With an
                 // empty list it overwrites slot 0. The object itself is written by GenerateFile
                 // above.
-                options[counter++] = rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj";
+                options[counter++] = rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\Module_c_CM.obj";
             }
 
             string[] keys = new String[1];
-            keys[0] = tYF0Q03Plo;
+            keys[0] = applicationDXE;
 
             String[] stdout = new String[1];
             stdout[0] = string.Empty;
@@ -388,59 +388,59 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // Each buffer size is its content length plus 16 stack words, scaled by the width
             // factor for its memory type. For example, codeLength1 = 1000 gives
             // BW_2_SW_SCALE_FACTOR * 1016.
-            il9AWqk9hs.Set_SS_SIZE_BUFFER1(InstructionBlocks.BW_2_SW_SCALE_FACTOR * (codeLength1 + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER1(InstructionBlocks.BW_2_SW_SCALE_FACTOR * (codeLength1 + intStackLen));
 
-            il9AWqk9hs.Set_SS_SIZE_BUFFER4(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (Mj90hnw53f + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER4(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (Mj90hnw53f + intStackLen));
             // The parameter length is added unscaled. Only the stack and the 128-word coefficient
             // area are scaled.
-            il9AWqk9hs.Set_SS_SIZE_BUFFER5(paramLength + InstructionBlocks.BW_2_DM_SCALE_FACTOR * (intStackLen + coeffBuffLen));
+            memoryManager.Set_SS_SIZE_BUFFER5(paramLength + InstructionBlocks.BW_2_DM_SCALE_FACTOR * (intStackLen + coeffBuffLen));
 
-            il9AWqk9hs.Set_SS_SIZE_BUFFER6(InstructionBlocks.BW_2_PM_SCALE_FACTOR * (sxG0ALCVjn + intStackLen));
-            il9AWqk9hs.Set_SS_SIZE_BUFFER7(InstructionBlocks.BW_2_SW_SCALE_FACTOR * (codeLength2 + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER6(InstructionBlocks.BW_2_PM_SCALE_FACTOR * (sxG0ALCVjn + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER7(InstructionBlocks.BW_2_SW_SCALE_FACTOR * (codeLength2 + intStackLen));
 
-            il9AWqk9hs.Set_SS_SIZE_BUFFER8(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (p9a0MFGWjE + intStackLen));
-            il9AWqk9hs.Set_SS_SIZE_BUFFER9(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (jVk0Rwr1oZ + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER8(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (p9a0MFGWjE + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER9(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (jVk0Rwr1oZ + intStackLen));
 
-            il9AWqk9hs.Set_SS_SIZE_BUFFER10(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (aBR07DQqkx + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER10(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (aBR07DQqkx + intStackLen));
 
             //Set Fixed Address mode and address accordingly
-            il9AWqk9hs.SetFixedAddressMode(rules.IsFixedAddressModeEnabled);
-            il9AWqk9hs.SetFixedParamAddress(hdE0l491BY);
-            il9AWqk9hs.SetFixedParamBlock(DKt0C9Rwic);
+            memoryManager.SetFixedAddressMode(rules.IsFixedAddressModeEnabled);
+            memoryManager.SetFixedParamAddress(hdE0l491BY);
+            memoryManager.SetFixedParamBlock(DKt0C9Rwic);
 
             //Check if we need to B Buffer
             if ((string)rules.ParamSectionBufferMap["Parameter_Buffer"] == "Parameter_Buffer_B")
-                il9AWqk9hs.DoUseParamB = true;
+                memoryManager.DoUseParamB = true;
             else
-                il9AWqk9hs.DoUseParamB = false;
+                memoryManager.DoUseParamB = false;
 
-            bool result = il9AWqk9hs.AllocateMemory(rules.InstanceID);
+            bool result = memoryManager.AllocateMemory(rules.InstanceID);
 
             // For dual core mode
             if (rules.IsDualCoreMode && rules.CoreID == 2)
             {
-                (il9AWqk9hs.SSnMemoryBuffers[10] as InstanceBuffer).Address = (AtKApTPy2Z.SSnMemoryBuffers[10] as InstanceBuffer).Address;
-                (il9AWqk9hs.SSnMemoryBuffers[10] as InstanceBuffer).Size = (AtKApTPy2Z.SSnMemoryBuffers[10] as InstanceBuffer).Size;
-                (il9AWqk9hs.SSnMemoryBuffers[10] as InstanceBuffer).Type = (AtKApTPy2Z.SSnMemoryBuffers[10] as InstanceBuffer).Type;
+                (memoryManager.SSnMemoryBuffers[10] as InstanceBuffer).Address = (memoryManagerC0.SSnMemoryBuffers[10] as InstanceBuffer).Address;
+                (memoryManager.SSnMemoryBuffers[10] as InstanceBuffer).Size = (memoryManagerC0.SSnMemoryBuffers[10] as InstanceBuffer).Size;
+                (memoryManager.SSnMemoryBuffers[10] as InstanceBuffer).Type = (memoryManagerC0.SSnMemoryBuffers[10] as InstanceBuffer).Type;
             }
 
             // In fixed-address mode a moved parameter base is reported as an error. The new
             // address and block are still stored for the next build, but result stays true.
-            if (result && rules.IsFixedAddressModeEnabled && hdE0l491BY != il9AWqk9hs.GetParamMemoryAddress())
+            if (result && rules.IsFixedAddressModeEnabled && hdE0l491BY != memoryManager.GetParamMemoryAddress())
             {
                 // A stored address of 0 means none has been recorded yet, so the first allocated
                 // address is adopted without a message.
                 if (hdE0l491BY != 0)
                 {
-                    AddErrorToGrid(FixedAddressManager.GetBaseAddressDiffMessage(hdE0l491BY, il9AWqk9hs.GetParamMemoryAddress()));
+                    AddErrorToGrid(FixedAddressManager.GetBaseAddressDiffMessage(hdE0l491BY, memoryManager.GetParamMemoryAddress()));
 
-                    hdE0l491BY = il9AWqk9hs.GetParamMemoryAddress();
-                    DKt0C9Rwic = il9AWqk9hs.GetParamMemoryBlock();
+                    hdE0l491BY = memoryManager.GetParamMemoryAddress();
+                    DKt0C9Rwic = memoryManager.GetParamMemoryBlock();
 
                     return result;
                 }
-                hdE0l491BY = il9AWqk9hs.GetParamMemoryAddress();
-                DKt0C9Rwic = il9AWqk9hs.GetParamMemoryBlock();
+                hdE0l491BY = memoryManager.GetParamMemoryAddress();
+                DKt0C9Rwic = memoryManager.GetParamMemoryBlock();
             }
 
             return result;
@@ -451,7 +451,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             bool result = true;
             // The image name gets a _1 or _2 suffix for cores 1 and 2. Any other CoreID gives a
             // plain .dxe name.
-            string dxeFilePath = rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\CodeGenOutputs\" + GetDxeBaseName();
+            string dxeFilePath = rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\CodeGenOutputs\" + GetDxeBaseName();
 
             switch (rules.CoreID)
             {
@@ -466,7 +466,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     break;
             }
 
-            Path.GetFullPath(rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Temp");
+            Path.GetFullPath(rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\Temp");
 
             DiscoverSectionsForProject(gAH0xknfm8, ugy0ji4CNU);
             // Two-pass build: link once to measure section lengths, size and place buffers from
@@ -495,11 +495,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             if (rules.IsDualCoreMode)
                             {
                                 AddMessageToGrid("Dual core build.");
-                                AddMessageToGrid("Firmware file: " + Path.GetFullPath(tYF0Q03Plo));
+                                AddMessageToGrid("Firmware file: " + Path.GetFullPath(applicationDXE));
                             }
                             else
                             {
-                                AddMessageToGrid("Firmware file: " + Path.GetFullPath(tYF0Q03Plo));
+                                AddMessageToGrid("Firmware file: " + Path.GetFullPath(applicationDXE));
                             }
                         }
 
@@ -508,7 +508,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         uint coreNumber = rules.CoreID - 1;
                         AddMessageToGrid("Core " + coreNumber.ToString(CultureInfo.CurrentCulture) + " built successfully.");
                         ReportMemoryUsage(alCompGenDxeMsg, ugy0ji4CNU, (int)codeLength1, (int)codeLength2, (int)paramLength);
-                        il9AWqk9hs.OutputMemoryDisplay((int)rules.InstanceID);
+                        memoryManager.OutputMemoryDisplay((int)rules.InstanceID);
                     }
                 }
             }
@@ -529,13 +529,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             // The embedded object is written only once. An existing file, even a stale one, is
             // kept.
-            if (!File.Exists(rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj"))
+            if (!File.Exists(rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\Module_c_CM.obj"))
             {
                 CModuleLibrary cModuleLib = new CModuleLibrary();
 
                 byte[] data = cModuleLib.CModuleLib;
 				
-                FileStream fs = new FileStream(rules.BuildPath + @"\CodeGenOutputs\" + E4i0LvFPTH + @"\Module_c_CM.obj", FileMode.Create, FileAccess.Write);
+                FileStream fs = new FileStream(rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\Module_c_CM.obj", FileMode.Create, FileAccess.Write);
                 BinaryWriter writer = new BinaryWriter(fs);
 
                 writer.Write(data);

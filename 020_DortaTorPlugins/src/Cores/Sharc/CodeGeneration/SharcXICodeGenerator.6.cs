@@ -23,16 +23,16 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         /// </summary>
         public event EventHandler<MessageEventArgs> OutputMessagesEvent
         {
-            add { Rg90XZ95dj += value; }
-            remove { Rg90XZ95dj -= value; }
+            add { onMessage += value; }
+            remove { onMessage -= value; }
         }
         /// <summary>
         /// Handlers are stored in a backing delegate raised only by EmitMemoryDetails.
         /// </summary>
         public event EventHandler<MemoryEventArgs> MemoryDetailsEvent
         {
-            add { cdk0GDyoI8 += value; }
-            remove { cdk0GDyoI8 -= value; }
+            add { onMemory += value; }
+            remove { onMemory -= value; }
         }
         /// <summary>
         /// Method to validate whether the target processor is present
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 string modfiedString = string.Empty;
                 // A name not in the supported list is still accepted when it matches the processor
                 // already recorded, so a second file for the same target passes.
-                if (GetListOfProcessors().Contains(curTargetProcessor) || HU00owWZT1 == curTargetProcessor)
+                if (GetListOfProcessors().Contains(curTargetProcessor) || targetProcessor == curTargetProcessor)
                 {
                     if (!string.IsNullOrEmpty(curTargetProcessor))
                     {
@@ -54,36 +54,36 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         string stringArray = codeGeneratorProcessorName.Substring(0, (codeGeneratorProcessorName.Length - 1));
                         // The file's processor replaces the recorded one before the family flags
                         // are set, so later files are compared against this value.
-                        HU00owWZT1 = curTargetProcessor;
+                        targetProcessor = curTargetProcessor;
                         // The last character is dropped so processor variants compare as one
                         // family; for example "SC589" becomes "SC58". A name shorter than one
                         // character cannot reach here because empty names are filtered above.
-                        modfiedString = HU00owWZT1.Substring(0, (HU00owWZT1.Length - 1));
-                        string subprocessorString = HU00owWZT1.Substring(0, (HU00owWZT1.Length - 2));
+                        modfiedString = targetProcessor.Substring(0, (targetProcessor.Length - 1));
+                        string subprocessorString = targetProcessor.Substring(0, (targetProcessor.Length - 2));
  
                         // A mismatch is reported only when messages are requested, and only on the
                         // family prefix, so files saved for another chip in the same family still
                         // load.
                         if (messagesDisplayed == true && stringArray != modfiedString)
                         {
-                            EmitMessage(Path.GetFileName(FileName) + "file was saved for TARGET_PROCESSOR: " + HU00owWZT1.ToString() + " Generation TARGET_PROCESSOR: " + codeGeneratorProcessorName.ToString());
+                            EmitMessage(Path.GetFileName(FileName) + "file was saved for TARGET_PROCESSOR: " + targetProcessor.ToString() + " Generation TARGET_PROCESSOR: " + codeGeneratorProcessorName.ToString());
                             return false;
                         }
                         // The family flag is recomputed on every accepted file, so it always
                         // reflects the last processor read, never an earlier one.
                         if (modfiedString == "SC53" || modfiedString == "SC58")
                         {
-                            BW70fMGbsQ = true;
+                            isGriffinLite = true;
                         }
                         else
                         {
-                            BW70fMGbsQ = false;
+                            isGriffinLite = false;
                         }
                         // This flag is only ever set, never cleared here, so once a "_Gen2" target
                         // has been seen it stays true for later files.
-                        if (HU00owWZT1.Contains("_Gen2"))
+                        if (targetProcessor.Contains("_Gen2"))
                         {
-                            KBP0chBlR9 = true;
+                            bCoresSame = true;
                         }
 
                         // As with the "_Gen2" flag, this is set only for the exact names listed
@@ -101,19 +101,19 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     // but with no family comparison and no message, so it returns true.
                     if (!string.IsNullOrEmpty(curTargetProcessor))
                     {
-                        HU00owWZT1 = curTargetProcessor;
-                        modfiedString = HU00owWZT1.Substring(0, (HU00owWZT1.Length - 1));
+                        targetProcessor = curTargetProcessor;
+                        modfiedString = targetProcessor.Substring(0, (targetProcessor.Length - 1));
                         if (modfiedString == "SC53" || modfiedString == "SC58")
                         {
-                            BW70fMGbsQ = true;
+                            isGriffinLite = true;
                         }
                         else
                         {
-                            BW70fMGbsQ = false;
+                            isGriffinLite = false;
                         }
-                        if (HU00owWZT1.Contains("_Gen2"))
+                        if (targetProcessor.Contains("_Gen2"))
                         {
-                            KBP0chBlR9 = true;
+                            bCoresSame = true;
                         }
                         if (curTargetProcessor == "SC598" || (curTargetProcessor == "SC589") || curTargetProcessor == "SC582")
                         {
@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // path is kept for later use.
             if ((DiffDXEManager.ReadTable(FileName, "CompensationFilterSubEQs")) != null)
             {
-                tYF0Q03Plo = FileName;
+                applicationDXE = FileName;
                 result = true;
             }
             else 
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 result = ValidateDBLandStoreMetadata(fileName);
                 if (result)
                 {
-                    result = il9AWqk9hs.ReadGMAP(fileName);
+                    result = memoryManager.ReadGMAP(fileName);
                     if (!result)
                     {
                         EmitMessage("Unable to read the memory map from " + Path.GetFullPath(fileName) + ".");
@@ -272,7 +272,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // nothing is reported.
             MessageEventArgs data = new MessageEventArgs(string.Empty);
             data.Messages.Add(new Message(strMessage, EMessageType.Error));
-            Rg90XZ95dj?.Invoke(this, data);
+            onMessage?.Invoke(this, data);
         }
         //function to throw the any info
         private void EmitMessageInfo(string strMessage)
@@ -280,14 +280,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             MessageEventArgs data = new MessageEventArgs(string.Empty);
             // Same as EmitMessage but marked Information, so hosts can tell it apart from errors.
             data.Messages.Add(new Message(strMessage, EMessageType.Information));
-            Rg90XZ95dj?.Invoke(this, data);
+            onMessage?.Invoke(this, data);
         }
         //function to pass the memory details to the IDE
         private void EmitMemoryDetails(MemoryEventArgs memoryDetails)
         {
             // The caller's object is passed through as is; nothing is sent if no handler is
             // attached.
-            cdk0GDyoI8?.Invoke(this, memoryDetails);
+            onMemory?.Invoke(this, memoryDetails);
         }
         #endregion Generic Message Passing Mechanisms
     }

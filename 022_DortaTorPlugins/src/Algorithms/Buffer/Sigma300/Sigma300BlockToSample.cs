@@ -193,11 +193,11 @@ namespace DortaTor.Plugins.Algorithms.Buffer.Sigma300
                 // memory.
                 if (this.PluginProperties.Single(t => t.Name == "Memory").Value.ToString() == "DM")
                 {
-                    return global::Sigma300.MEM.DM_E;
+                    return global::Sigma300.MEM.DM0;
                 }
                 else
                 {
-                    return global::Sigma300.MEM.PM_E;
+                    return global::Sigma300.MEM.PM;
                 }
             }
         }

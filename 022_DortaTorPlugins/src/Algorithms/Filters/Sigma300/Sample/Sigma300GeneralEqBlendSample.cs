@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     ///         H(z) = --------------------------------
     ///                 a0 + a1*z^-1 + a2*z^-2
     /// </summary>
-    public sealed partial class Sigma300GeneralEqBlend : Algorithms.Sigma300.GeneralEqBlend.GeneralEqBlendAlgorithm, ISigma300Algorithm, Algorithms.Sigma300.ISigma300RecursiveAlgorithm
+    public sealed partial class Sigma300GeneralEqBlend : GeneralEqBlendAlgorithm, ISigma300Algorithm, Algorithms.Sigma300.ISigma300RecursiveAlgorithm
     { 
         #region Sigma 300 Code Generation
         /// <summary>

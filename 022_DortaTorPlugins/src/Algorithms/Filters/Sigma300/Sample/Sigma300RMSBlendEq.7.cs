@@ -19,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 	{
 
 		[Browsable(false)]
-		string ISigma300Algorithm.Code
+		string Sigma300BaseFileContent
         {
             get
             {

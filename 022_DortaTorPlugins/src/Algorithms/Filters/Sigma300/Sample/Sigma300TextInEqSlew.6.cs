@@ -9,7 +9,7 @@ using DortaTor.Plugins.Algorithms.Sigma300;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
-    public sealed partial class Sigma300TextInEqSlew : Filters.Sigma300.Sample.TextInEqAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
+    public sealed partial class Sigma300TextInEqSlew : TextInEqAlgorithm, ISigma300Algorithm, ISigma300RecursiveAlgorithm
     {
         /// <summary>
         /// Builds the block's assembly text line by line in a fixed order: header, pin

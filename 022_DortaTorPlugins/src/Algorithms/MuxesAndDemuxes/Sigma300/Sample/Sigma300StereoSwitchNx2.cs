@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
     /// <summary>
     /// Implements a set of N two input stereo switches
     /// </summary>
-    public sealed class Sigma300StereoSwitchNx2 : Algorithms.MuxesAndDemuxes.StereoSwitching.StereoSwitch2xNSWSlew, TypeDefinitions.Plugins.ISigma300Algorithm
+    public sealed class Sigma300StereoSwitchNx2 : Algorithms.MuxesAndDemuxes.StereoSwitch2xNSWSlew, TypeDefinitions.Plugins.ISigma300Algorithm
     {
         #region CTOR
         public Sigma300StereoSwitchNx2()
