@@ -7,7 +7,8 @@ using Xunit;
 namespace DortaTor.Tests
 {
     /// <summary>
-    /// Drives the command-line program's Main on a copy of examples/demo.ssprj in a temp folder.
+    /// Drives the command-line program's Main on a copy of examples/demo.ssprj in a temp folder: a custom
+    /// platform (017) holding a gain (020) whose property is "GainIn dB, V/V", preset P1 sets it to 0.5.
     /// </summary>
     [Collection("SdkSession")]
     public class CommandLineTests : IDisposable
@@ -46,20 +47,20 @@ namespace DortaTor.Tests
             return output.ToString();
         }
 
+        private const string GainName = "GainIn dB, V/V";
+
         private string Saved => File.ReadAllText(project);
 
         [Fact]
         public void GetShapesListsTheChildrenOfAShape()
         {
-            string output = Run("", "getshapes", "-p", project, "-u", "Platform_0");
-            Assert.Contains("IC_0[hidden 426]", output);
-            Assert.DoesNotContain("Gain_0", output);
+            Assert.Contains("Gain_0[hidden 426]", Run("", "getshapes", "-p", project, "-u", "CustomPlatform_0"));
         }
 
         [Fact]
         public void GetPropertiesPrintsNameAndValue()
         {
-            Assert.Contains("Gain 1 ", Run("", "getproperties", "-p", project, "-u", "Gain_0"));
+            Assert.Contains(GainName + " 1 ", Run("", "getproperties", "-p", project, "-u", "Gain_0"));
         }
 
         [Fact]
@@ -71,14 +72,14 @@ namespace DortaTor.Tests
         [Fact]
         public void UpdateSavesOnlyWithTheHiddenWord()
         {
-            string output = Run("", "update", "-p", project, "-u", "Gain_0", "-n", "Gain", "-v", "2", "-s", "true");
-            Assert.Contains("[hidden 1174]Gain[hidden 1250]2", output);
+            string output = Run("", "update", "-p", project, "-u", "Gain_0", "-n", GainName, "-v", "2", "-s", "true");
+            Assert.Contains("[hidden 1174]" + GainName + "[hidden 1250]2", output);
             Assert.DoesNotContain("[hidden 676]", output);
-            Assert.Contains("\"Gain\": 1.0", Saved);
+            Assert.Contains("\"" + GainName + "\": 1,", Saved);
 
-            output = Run("", "update", "-u", "Gain_0", "-n", "Gain", "-v", "3", "-s", "[hidden 476]");
+            output = Run("", "update", "-u", "Gain_0", "-n", GainName, "-v", "3", "-s", "[hidden 476]");
             Assert.Contains("[hidden 676]", output);
-            Assert.Contains("\"Gain\": 3.0", Saved);
+            Assert.Contains("\"" + GainName + "\": 3.0,", Saved);
         }
 
         [Fact]
@@ -87,7 +88,8 @@ namespace DortaTor.Tests
             string output = Run("", "activatepreset", "-p", project, "-n", "P1", "-s", "[hidden 476]");
             Assert.Contains("[hidden 956]P1", output);
             Assert.Contains("[hidden 1024]", output);
-            Assert.Contains("\"Gain\": 0.5", Saved);
+            // the shape's own value (followed by more properties), not only the preset's
+            Assert.Contains("\"" + GainName + "\": 0.5,", Saved);
         }
 
         [Fact]
@@ -108,15 +110,15 @@ namespace DortaTor.Tests
             Assert.Contains("1 P1 ", output);
             Assert.Contains("The preset has been successfully created P3", output);
             Assert.Contains("2 P3 ", output);
-            Assert.Contains("Gain 1 ", output);
+            Assert.Contains(GainName + " 1 ", output);
         }
 
         [Fact]
         public void ContinueWithTheHiddenWordCommandsStopAfterPlainTrue()
         {
             // the six verbs of Commands/SStudioPlus.cs compare -c with a hidden word: "true" ends the session
-            string output = Run("getpresets\n", "getshapes", "-p", project, "-u", "Platform_0", "-c", "true");
-            Assert.Contains("IC_0[hidden 426]", output);
+            string output = Run("getpresets\n", "getshapes", "-p", project, "-u", "CustomPlatform_0", "-c", "true");
+            Assert.Contains("Gain_0[hidden 426]", output);
             Assert.DoesNotContain("1 P1", output);
         }
 
@@ -124,13 +126,13 @@ namespace DortaTor.Tests
         public void WrongUidAndMissingProjectGiveTheErrorMessage()
         {
             Assert.Contains("Object reference not set", Run("", "getshapes", "-p", project, "-u", "Nope_0"));
-            string output = Run("", "getshapes", "-p", Path.Combine(dir, "missing.ssprj"), "-u", "Platform_0");
+            string output = Run("", "getshapes", "-p", Path.Combine(dir, "missing.ssprj"), "-u", "CustomPlatform_0");
             Assert.Contains("Not an XML or blank file", output);
-            Assert.DoesNotContain("IC_0", output);
+            Assert.DoesNotContain("Gain_0", output);
         }
 
-        // lcd and read: without plug-ins no platform child passes the target check, so the download
-        // ends false with no message of its own after the compile notice
+        // lcd and read: link and compile pass, but the platform holds no processor, so no platform
+        // child passes the target check and the download ends false with no message of its own
         [Fact]
         public void LinkCompileDownloadEndsWithoutTheDoneMessage()
         {
@@ -142,19 +144,20 @@ namespace DortaTor.Tests
         [Fact]
         public void ReadEndsBeforeThePluginRead()
         {
-            string output = Run("", "read", "-p", project, "-u", "Gain_0", "-n", "Gain");
+            string output = Run("", "read", "-p", project, "-u", "Gain_0", "-n", GainName);
             Assert.Contains("Compile operation is in progress", output);
-            Assert.DoesNotContain("Gain[hidden 1096]", output);
+            Assert.DoesNotContain("[hidden 1096]", output);
         }
 
-        // export: without plug-ins the module parameters of the shapes can't be read
+        // export: link, compile and connect pass; reading the module parameters looks up the gain's
+        // schematic, and a gain outside any schematic has none (a null dictionary key)
         [Fact]
         public void ExportEndsWithTheErrorAndWritesNothing()
         {
             string folder = Path.Combine(dir, "export");
             string output = Run("", "export", "-p", project, "-e", folder, "-n", "demo");
             Assert.Contains("CONNECT operation is in progress", output);
-            Assert.Contains("Object reference not set", output);
+            Assert.Contains("Value cannot be null", output);
             Assert.False(Directory.Exists(folder) && Directory.GetFiles(folder).Length > 0);
         }
 

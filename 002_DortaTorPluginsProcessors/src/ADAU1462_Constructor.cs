@@ -19,9 +19,9 @@ namespace DortaTor.Plugins.Processors
             //Initialize the DSP core properties
             DspInfo = new CoreInformation1462();
 
-            (_registers as SigmaRegisters).SpiMap.ParameterRam = new MemoryField(DspInfo.DM0StartAddress, DspInfo.DM0EndAddress, 4, 4, Resources.DspParameterRam);
+            (_registers as SigmaRegisters).SpiMap.ParameterRam = new MemoryField((uint) DspInfo.DM0StartAddress, (uint) DspInfo.DM0EndAddress, 4, 4, Resources.DspParameterRam);
 
-            (_registers as SigmaRegisters).SpiMap.DSPDram = new MemoryField(DspInfo.DM1StartAddress, DspInfo.DM1EndAddress, 4, 4, Resources.DspSharcTargetMemory);
+            (_registers as SigmaRegisters).SpiMap.DSPDram = new MemoryField((uint) DspInfo.DM1StartAddress, (uint) DspInfo.DM1EndAddress, 4, 4, Resources.DspSharcTargetMemory);
 
             // The constructor's own instance is the sender, so it is neither an
             // ITargetCommunicator nor an IToolMigrator, and Configure does not return early for

@@ -251,7 +251,7 @@ namespace DortaTor.Plugins.Processors
             // and placed at position (0,0).
             var chi = new List<PluginChild>
             {
-                new PluginChild{Name = ChildFactoryInterface.FactoryPluginBaseString + ICore.DefinedSymbol, Type=typeof(ICore), Position=new Position(0,0)}
+                new PluginChild{Name = ChildFactoryInterface.FactoryPluginBaseString + ChildFactoryInterface.DefinedSymbol, Type=typeof(ICore), Position=new Position(0,0)}
             };
 
             // Last() is the single core child created above. The processor's caption is passed to

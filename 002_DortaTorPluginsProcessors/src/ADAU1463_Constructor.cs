@@ -19,9 +19,9 @@ namespace DortaTor.Plugins.Processors
             //Initialize the DSP core properties
             DspInfo = new CoreInformation1463();
 
-            (_registers as SigmaRegisters).SpiMap.ParameterRam = new MemoryField(DspInfo.DM0StartAddress, DspInfo.DM0EndAddress, 4, 4, Resources.DspParameterRam);
+            (_registers as SigmaRegisters).SpiMap.ParameterRam = new MemoryField((uint) DspInfo.DM0StartAddress, (uint) DspInfo.DM0EndAddress, 4, 4, Resources.DspParameterRam);
 
-            (_registers as SigmaRegisters).SpiMap.DSPDram = new MemoryField(DspInfo.DM1StartAddress, DspInfo.DM1EndAddress, 4, 4, Resources.DspSharcTargetMemory);
+            (_registers as SigmaRegisters).SpiMap.DSPDram = new MemoryField((uint) DspInfo.DM1StartAddress, (uint) DspInfo.DM1EndAddress, 4, 4, Resources.DspSharcTargetMemory);
 
             // Because the sender is the plug-in itself, Configure applies this default batch in
             // full instead of treating it as traffic from the hardware link.

@@ -252,7 +252,7 @@ namespace DortaTor.Plugins.Processors
             // placed at position (0,0).
             var chi = new List<PluginChild>
             {
-                new PluginChild{Name = ChildFactoryInterface.FactoryPluginBaseString + ICore.DefinedSymbol, Type=typeof(ICore), Position=new Position(0,0)}
+                new PluginChild{Name = ChildFactoryInterface.FactoryPluginBaseString + ChildFactoryInterface.DefinedSymbol, Type=typeof(ICore), Position=new Position(0,0)}
             };
 
             // Last() is the single core child created above. It receives the processor's caption

@@ -24,7 +24,7 @@ using Register = DortaTor.TypeDefinitions.Data.Register;
 
 namespace DortaTor.Plugins.Processors
 {
-    public abstract class ADAU146x : BaseProcessor
+    public abstract partial class ADAU146x : BaseProcessor
     {
         private const string I2CAddress = "F8";
         private const string SpiAddress = "FC";

@@ -16,6 +16,10 @@ namespace theOyster
 
     internal static class Yoon
     {
+        // obfuscator start-up call with no argument: does nothing
+        public static void _bloodhound()
+        {
+        }
     }
 }
 
@@ -27,5 +31,13 @@ namespace NGg9mm3GNNDpE1SHgL
         public static void yutWkUNzEH8CW()
         {
         }
+    }
+}
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
+{
+    internal static class Translator_46
+    {
+        public static string oZG5Ch3cQC58T(int id) => "[hidden " + id + "]";
     }
 }

@@ -530,7 +530,7 @@ namespace DortaTor.Plugins.Processors
             {
                 new PluginChild
                 {
-                    Name = "Core_A",
+                    Name = "SharcXICore_ADI_1.0.0.0",
                     Type = typeof(ICore),
                     Position = new TypeDefinitions.Position(0, 0)
                 }

@@ -574,7 +574,7 @@ namespace DortaTor.Plugins.Processors
             {
                 new PluginChild
                 {
-                    Name = "CoreA",
+                    Name = "SharcXICore_ADI_1.0.0.0",
                     Type = typeof(ICore),
                     Position = new Position(0.0, 0.0)
                 }
@@ -592,7 +592,7 @@ namespace DortaTor.Plugins.Processors
 
             children.Add(new PluginChild
             {
-                Name = "CoreA",
+                Name = "SharcXICore_ADI_1.0.0.0",
                 Type = typeof(ICore),
                 Position = new Position(0.0, 0.0)
             });

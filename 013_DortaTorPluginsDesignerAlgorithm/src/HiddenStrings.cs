@@ -32,3 +32,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
         internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token) => default(System.RuntimeTypeHandle);
     }
 }
+
+namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
+{
+    public partial class BuildManager
+    {
+        // Hidden error texts, given as hex numbers.
+        private static string FromHexString(string hex) => "[hidden " + hex + "]";
+    }
+}

@@ -9,8 +9,8 @@ namespace DortaTor.Plugins.Algorithms
         internal const string LicenseCategoryAdvanceAlgorithms = "LicenseCategoryAdvanceAlgorithms";
         internal const string PluginPinInputSyncRepDesc = "PluginPinInputSyncRepDesc";
         internal const string PluginPinOutputDesc = "PluginPinOutputDesc";
-        internal const string PluginPropertyBlockSizeIn = "PluginPropertyBlockSizeIn";
-        internal const string PluginPropertyFS = "PluginPropertyFS";
+        internal const string PluginPropertyBlockSizeIn = "BlockSize";
+        internal const string PluginPropertyFS = "SampleRate";
         internal const string UpDownSampleAlgoTreeHierarchy = "UpDownSampleAlgoTreeHierarchy";
         internal const string UpDownSamplerAlgoCaption = "UpDownSamplerAlgoCaption";
         internal const string UpDownSamplerAlgoDescription = "UpDownSamplerAlgoDescription";

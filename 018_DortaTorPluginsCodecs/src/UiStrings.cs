@@ -2,21 +2,23 @@ namespace DortaTor.Plugins.Codecs
 {
     /// <summary>
     /// Names of the EEPROM plug-in's properties, pins, actions, packets and messages.
+    /// A bus pin is named after the selected device plus EEPromSelectRegisterProperty (Status
+    /// added or not): Configure finds the pin by that rule, and the first pin matches the default.
     /// </summary>
     internal static class UiStrings
     {
         internal const string Addr_length = "Addr_length";
-        internal const string Autodestpin = "Autodestpin";
+        internal const string Autodestpin = "EEPromSelectRegisterPropertyStatus";
         internal const string ClearMemory = "ClearMemory";
         internal const string CommunicationChannelName = "CommunicationChannelName";
         internal const string DataWithSection = "DataWithSection";
-        internal const string DestPin = "DestPin";
+        internal const string DestPin = "EEPromSelectRegisterProperty";
         internal const string EEPromAddrbytes = "EEPromAddrbytes";
         internal const string EEPromAtrributeProperty = "EEPromAtrributeProperty";
         internal const string EEPromAutoDetection = "EEPromAutoDetection";
         internal const string EEPromCaption = "EEPROM";
         internal const string EEPromDatachunksize = "EEPromDatachunksize";
-        internal const string EEPromDescriptionText = "EEPROM memory for self-boot images.";
+        internal const string EEPromDescriptionText = "0x50";
         internal const string EEPromDeviceAddress = "EEPromDeviceAddress";
         internal const string EEPromExpandedUiReference = "/EEPROM;component/EEPROMExpanded.xaml";
         internal const string EEPromI2CAddress = "EEPromI2CAddress";
@@ -52,7 +54,7 @@ namespace DortaTor.Plugins.Codecs
         internal const string ReadPacket = "ReadPacket";
         internal const string ReadWithSection = "ReadWithSection";
         internal const string SET_ALL_PROPERTIES = "SET_ALL_PROPERTIES";
-        internal const string SdaDestPin = "SdaDestPin";
+        internal const string SdaDestPin = "EEPROMEEPromSelectRegisterPropertyStatus";
         internal const string Section = "Section";
         internal const string SectionCountSeparator = "/";
         internal const string SectionIndexSeparator = "#";

@@ -91,4 +91,17 @@ namespace DortaTor.Plugins
     {
         internal static string GetString(int id) => "[hidden " + id + "]";
     }
+
+    internal static class ProtectionRuntime
+    {
+        internal static void Initialize() { }
+    }
+
+    internal static class RuntimeGuard
+    {
+        internal static class Loader
+        {
+            internal static void Initialize() { }
+        }
+    }
 }

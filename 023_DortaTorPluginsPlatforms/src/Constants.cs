@@ -55,13 +55,13 @@ namespace DortaTor.Plugins.Platforms
 
         internal static class COMPONENT_PLUGINS
         {
-            /// <summary>The 002 processor plug-in's Name.</summary>
-            internal const string SIGMA350_PROCESSOR = "DortaTor.Plugins.Processors.ADAU1466";
+            /// <summary>Register name (Name_ADI_version) of the 002 processor plug-in.</summary>
+            internal const string SIGMA350_PROCESSOR = "DortaTor.Plugins.Processors.ADAU1466_ADI_1.0.0.0";
 
             internal static class Sigma350
             {
-                /// <summary>The 018 EEPROM plug-in's Name.</summary>
-                internal const string MEMORY = "EEPROM";
+                /// <summary>Register name of the 018 EEPROM plug-in.</summary>
+                internal const string MEMORY = "EEPROM_ADI_1.0.0.0";
             }
         }
     }

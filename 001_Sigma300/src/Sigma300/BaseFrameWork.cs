@@ -1160,6 +1160,10 @@ namespace Sigma300
 			return blkcontextRestoreCode;
 		}
 
+        /// <summary>Text that marks a call to the memory allocation subroutine.</summary>
+        public const string StartAllocateMemBlockToken = "MemAllocation";
+        /// <summary>Text that marks a call to the memory free subroutine.</summary>
+        public const string EndFreePinnedMemBlockToken = "MemFree";
         /// <summary>
         /// the size in bytes of a call to the memory allocation subroutine
         /// </summary>

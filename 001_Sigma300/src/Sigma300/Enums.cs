@@ -208,7 +208,7 @@ namespace Sigma300
 
     public enum DirectiveInstruction { INIT, ENDINIT, HIDE, VISIBLE }
 
-    public enum SigmaDSPInstructionType { Process, DataRAM, CoefficientRAM, ReportText }
+    public enum SigmaDSPInstructionType { Process, DataRAM, CoefficientRAM, ReportText, DataRAMAddress, Goto, Label }
 
     /// <summary>Instruction kinds in OpcodeGen.GetOpcode's case order; (int)x &gt; 73 is a two-word instruction.</summary>
     public enum Instructions
@@ -341,6 +341,8 @@ namespace Sigma300
         moveind_ab_to_iblm,
         skip_io,
         divs,
-        divo
+        divo,
+        mem_alloc,
+        mem_free
     }
 }

@@ -11,6 +11,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 {
     public sealed class AGCCoreUI : BaseSigmaStudioControl
     {
+        // the default drawing-area theme ("Light" or "Dark")
+        private const string VIEW_LIGHT = "Light";
         private Minimized _minimized;
 
         public AGCCoreUI() : base()

@@ -4,7 +4,6 @@ using DortaTor.Plugins.SigmaStudioControls.Resources;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DevExpress.Mvvm;
 using System.Windows.Shapes;
 using System.Linq;
 using System.ComponentModel;

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 	/// Utility block for the elliptical interpolated low-pass: the view model maps stored
 	/// properties into the view, and edits go back through the base class's property list.
 	/// </summary>
-	[RALDAREN.WPF.Controls.Core.UnderlyingType(RALDAREN.WPF.Controls.Core.UnderlyingType.ControlType.UtilityControl)]
+	[DortaTor.WPF.Controls.Core.UnderlyingType(DortaTor.WPF.Controls.Core.UnderlyingType.ControlType.UtilityControl)]
 	public sealed class EllipticalInterpolatedIIRLowPassUI : BaseSigmaStudioControl
 	{
 		private Minimized _miniatureView;

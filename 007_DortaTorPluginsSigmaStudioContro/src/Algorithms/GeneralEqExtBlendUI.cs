@@ -7,8 +7,6 @@ using System.Windows;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Modules;
-using OperationalMode = DortaTor.TypeDefinitions.Plugins.OperationalMode;
-using PluginPropertyUsage = DortaTor.TypeDefinitions.Plugins.PluginPropertyUsage;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInternals;
 using PluginProperty = DortaTor.TypeDefinitions.Plugins.PluginProperty;
 using System.Windows.Controls;

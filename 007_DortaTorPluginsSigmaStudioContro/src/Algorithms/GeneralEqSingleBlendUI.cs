@@ -1,6 +1,5 @@
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 {
-    using global::SigmaStudioUserControls;
     using System;
     using System.Linq;
     using System.Collections.Generic;

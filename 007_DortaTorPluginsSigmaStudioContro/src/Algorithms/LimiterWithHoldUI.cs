@@ -4,7 +4,6 @@ using System.Windows.Markup;
 using System.ComponentModel;
 using DortaTor.TypeDefinitions.Controls;
 using System.Windows;
-using DevExpress.Xpf.Core;
 using System.Windows.Controls;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterWithHoldInternals;
 using DortaTor.TypeDefinitions.Events;

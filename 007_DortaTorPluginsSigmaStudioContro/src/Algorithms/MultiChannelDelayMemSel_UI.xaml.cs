@@ -160,7 +160,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             List<String> inputLabels = new List<String>();
                             for (uint i = 0; i < MultiChannelDelayMemSel.ViewModel.InputLabels.Count; i++)
                             {
-                                inputLabels.Add(MultiChannelDelayMemSel.ViewModel.InputLabels[(int)i]);
+                                inputLabels.Add(MultiChannelDelayMemSel.ViewModel.InputLabels[i]);
 
                             }
                             PluginProperty projProperty = new PluginProperty
@@ -246,7 +246,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                 List<String> outputLabels = new List<String>();
                                 for (uint i = 0; i < MultiChannelDelayMemSel.ViewModel.OutputLabels.Count; i++)
                                 {
-                                    outputLabels.Add(MultiChannelDelayMemSel.ViewModel.OutputLabels[(int)i]);
+                                    outputLabels.Add(MultiChannelDelayMemSel.ViewModel.OutputLabels[i]);
 
                                 }
                                 // The changed label replaces the entry at this output's index,

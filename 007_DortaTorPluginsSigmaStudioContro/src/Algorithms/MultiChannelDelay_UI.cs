@@ -180,7 +180,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // input labels under one property.
             for (uint x = 0; x < _UI.ViewModel.InputLabels.Count; x++)
             {
-              labels.Add(_UI.ViewModel.InputLabels[(int)x]);
+              labels.Add(_UI.ViewModel.InputLabels[x]);
             }
             var pp = new PluginProperty
             {
@@ -259,7 +259,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             var labels = new List<string>();
             for (uint x = 0; x < _UI.ViewModel.OutputLabels.Count; x++)
             {
-              labels.Add(_UI.ViewModel.OutputLabels[(int)x]);
+              labels.Add(_UI.ViewModel.OutputLabels[x]);
             }
             // The edited label overwrites its slot in the copied list, so the new text is sent
             // even if OutputLabels has not been refreshed yet. The output index must be below the

@@ -14,7 +14,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 	/// Utility block for the nth-order filter; it follows the same load and push pattern as the
 	/// elliptical low-pass, but sets no order range.
 	/// </summary>
-	[RALDAREN.WPF.Controls.Core.UnderlyingType(RALDAREN.WPF.Controls.Core.UnderlyingType.ControlType.UtilityControl)]
+	[DortaTor.WPF.Controls.Core.UnderlyingType(DortaTor.WPF.Controls.Core.UnderlyingType.ControlType.UtilityControl)]
 	public sealed class NthOrderFilterUI : DortaTor.TypeDefinitions.Controls.BaseSigmaStudioControl
 	{
 		private Minimized _miniatureView;

@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 	/// Utility block for a state-variable filter: mirrors the host's stored frequency and Q values
 	/// into the compact view and pushes each edit back as an updated property.
 	/// </summary>
-	[RALDAREN.WPF.Controls.Core.UnderlyingType(RALDAREN.WPF.Controls.Core.UnderlyingType.ControlType.UtilityControl)]
+	[DortaTor.WPF.Controls.Core.UnderlyingType(DortaTor.WPF.Controls.Core.UnderlyingType.ControlType.UtilityControl)]
 	public sealed class StateVariableUI : DortaTor.TypeDefinitions.Controls.BaseSigmaStudioControl
 	{
 		#region Privates/Publics

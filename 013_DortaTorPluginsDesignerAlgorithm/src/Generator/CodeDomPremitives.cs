@@ -12,14 +12,13 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
         #region Private Variables
 
         /// <summary>
-        /// Only these seven user types have a mapping; any other EVariableType makes the
+        /// Only these six user types have a mapping; any other EVariableType makes the
         /// TypeMapping lookups throw KeyNotFoundException.
         /// </summary>
         private static readonly IDictionary<EVariableType, Type> _typeMapping = new Dictionary<EVariableType, Type> {
                 { EVariableType.Numeric, typeof(double) },
                 { EVariableType.Boolean, typeof(bool) },
-                { EVariableType.DoubleCollection, typeof(double[]) },
-                { EVariableType.Numeric, typeof(float) },
+                { EVariableType.NumericBuffer, typeof(double[]) },
                 { EVariableType.List, typeof(List<string>) },
                 { EVariableType.DoubleCollection, typeof(List<double>) },
                 { EVariableType.Integer, typeof(int) }
@@ -192,12 +191,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
                 Type = new CodeTypeReference(type)
             };
 
-            // When isStringStatement is false the getter returns a backing field named with a
-            // leading underscore, e.g. "Gain" reads "_Gain".
+            // A string statement is returned as a string literal; any other statement is returned
+            // as the expression it is, e.g. "PluginType.Block" or "0.0".
             if (isStringStatement)
-                property.GetStatements.Add(new CodeSnippetStatement("return " + statement + ";"));
+                property.GetStatements.Add(new CodeSnippetStatement("return \"" + statement + "\";"));
             else
-                property.GetStatements.Add(new CodeSnippetStatement("return _" + statement + ";"));
+                property.GetStatements.Add(new CodeSnippetStatement("return " + statement + ";"));
             AddComment(comment, property);
             return property;
         }
@@ -220,12 +219,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
                 Type = new CodeTypeReference(type)
             };
 
-            // The getter prefixes the field name with "_" only when isStringStatement is false;
-            // otherwise the statement is returned verbatim.
+            // A string statement is returned as a string literal; any other statement is returned
+            // as the expression it is, e.g. "PluginType.Block" or "0.0".
             if (isStringStatement)
-                property.GetStatements.Add(new CodeSnippetStatement("return " + statement + ";"));
+                property.GetStatements.Add(new CodeSnippetStatement("return \"" + statement + "\";"));
             else
-                property.GetStatements.Add(new CodeSnippetStatement("return _" + statement + ";"));
+                property.GetStatements.Add(new CodeSnippetStatement("return " + statement + ";"));
             AddComment(comment, property);
             return property;
         }

@@ -13,6 +13,21 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Model
     {
     }
 
+    /// <summary>Target interface of a generated plug-in that processes audio.</summary>
+    public interface IAudioProcessing
+    {
+    }
+
+    /// <summary>Target of a designed plug-in that is a control panel (its name is the stored target).</summary>
+    public abstract class ViewContainer
+    {
+    }
+
+    /// <summary>Target of a designed plug-in that is an audio channel (its name is the stored target).</summary>
+    public abstract class AudioChannelConfig
+    {
+    }
+
     /// <summary>The chip a generated control plug-in writes its registers to.</summary>
     public interface IChip
     {

@@ -221,9 +221,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 var buildEntry = new BuildEntry
                 {
                     Name = pluginName,
-                    GenerateAlgorithm = Convert.ToBoolean(_designManager.GetPluginProperty(pluginName, "AlgorithmGeneration"), CultureInfo.CurrentCulture),
-                    GenerateCompute = Convert.ToBoolean(_designManager.GetPluginProperty(pluginName, "ComputeGeneration"), CultureInfo.CurrentCulture),
-                    GenerateControl = Convert.ToBoolean(_designManager.GetPluginProperty(pluginName, "ControlGeneration"), CultureInfo.CurrentCulture),
+                    GenerateAlgorithm = Convert.ToBoolean(_designManager.GetPluginProperty(pluginName, "GenerateAlgorithm"), CultureInfo.CurrentCulture),
+                    GenerateCompute = Convert.ToBoolean(_designManager.GetPluginProperty(pluginName, "GenerateCompute"), CultureInfo.CurrentCulture),
+                    GenerateControl = Convert.ToBoolean(_designManager.GetPluginProperty(pluginName, "GenerateControl"), CultureInfo.CurrentCulture),
                     ComputePluginReference = Convert.ToString(_designManager.GetPluginProperty(pluginName, ComputePluginReferenceKeyName), CultureInfo.CurrentCulture),
                     ControlPluginReference = Convert.ToString(_designManager.GetPluginProperty(pluginName, ControlPluginReferenceKeyName), CultureInfo.CurrentCulture)
                 };

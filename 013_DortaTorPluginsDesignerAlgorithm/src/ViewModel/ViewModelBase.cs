@@ -19,6 +19,11 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
     /// </summary>
     public abstract class ViewModelBase : IViewModel, INotifyPropertyChanged, IDisposable
     {
+        // Names of the designed plug-in's properties (SsPluginModel) the view models read.
+        protected const string PluginNameKeyName = "Name";
+        protected const string ComputePluginReferenceKeyName = "ComputePluginReference";
+        protected const string ControlPluginReferenceKeyName = "ControlPluginReference";
+
         #region Field and Constant
 
         /// <summary>

@@ -36,8 +36,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             
             PinChangedEventArgs pinEventArgs = new PinChangedEventArgs();
 
-			pinEventArgs.NewPins.Add(new PinDefinition {Name = "Input", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0,0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
-			pinEventArgs.NewPins.Add(new PinDefinition {Name = "Output", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
+			pinEventArgs.NewPins.Add(new PinDefinition {Name = "I0", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = true, IsSource = false, IsEnabled = true, RelativePosition = new Position(0,0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel)});
+			pinEventArgs.NewPins.Add(new PinDefinition {Name = "O0", PinType = EPinType.Analog, DataType = EDataType.Audio, IsTarget = false, IsSource = true, IsEnabled = true, RelativePosition = new Position(1, 0.5), ChannelName = PluginHelper.RegisterName(new AudioChannel()), type = typeof(IChannel) });
 			// The input and output pins are registered before the properties, so the channel-count
 			// handling finds pins present.
 			Configure(this, pinEventArgs);

@@ -615,10 +615,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             e.NewProperties.Add(AddPluginProperty(s + "FilterOrder", 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
             e.NewProperties.Add(AddPluginProperty(s + "Levels", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.None));
 
-            // s is expected to look like "In_N_". Substring(5) skips five characters, and the text
-            // before the next underscore is the level number. Example: "In_12_" leaves "2_", which
-            // gives 2.
-            var levelNumber = Convert.ToInt32(s.Substring(5).Split('_').ElementAt(0),
+            // s is expected to look like "In_N". Substring(3) skips "In_", and the text before the
+            // next underscore is the level number. Example: "In_12" gives 12.
+            var levelNumber = Convert.ToInt32(s.Substring(3).Split('_').ElementAt(0),
                 CultureInfo.InvariantCulture);
             e.NewProperties.Add(AddPluginProperty("Threshold_" + levelNumber, 0, EPluginPropertyType.PluginSpecific,
                 EPropertyUsage.None));

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         private const string BlockParam = "BlockParam";
         private const string ChannelsProperty = "ChannelsProperty";
         private const string PrecisionProperty = "PrecisionProperty";
-        private const string RmsLevelParam = "RmsLevelParam";
+        private const string RmsLevelParam = "SampleRate";
         private const string StageParam = "StageParam";
         private const string StagesProperty = "StagesProperty";
 

@@ -367,11 +367,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         private void AddCoefficientParameters(string stage)
         {
-            // The stage index is parsed from the text after the first five characters of the
-            // segment before the first underscore, so the name must follow the "RepN" pattern with
-            // at least five characters; a shorter name such as "Rep0" makes Substring throw.
-            // Callers pass names built as "Rep" plus an index.
-            int stageIndex = Convert.ToInt32(stage.Split('_')[0].Substring(5), CultureInfo.CurrentCulture);
+            // The stage index is parsed from the text after "Rep" in the segment before the first
+            // underscore; callers pass names built as "Rep" plus an index.
+            int stageIndex = Convert.ToInt32(stage.Split('_')[0].Substring(3), CultureInfo.CurrentCulture);
             // Both model names select the direct coefficient order, and any other name gets the
             // alternate order.
             bool directOrder = Name.Contains(SwappedOrderModel) || Name.Contains(DirectOrderModel);

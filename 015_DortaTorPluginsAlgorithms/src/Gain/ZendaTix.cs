@@ -32,10 +32,10 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
         public ZendaTix()
         {
-            // A numeric and a list parameter are both registered as "Frequency", so a lookup by
-            // that name with Single on _abstractedParameters throws if both end up in that
-            // collection.
-            AddNumericParam("Frequency", true, 1, 100000, 48000);
+            // A numeric and a list parameter are both registered as "Frequency": the numeric one
+            // goes to the module parameters, so the Single lookups on _abstractedParameters find
+            // only the list.
+            AddNumericParam("Frequency", false, 1, 100000, 48000);
             AddListParam("Frequency", true, AudioFrequency, new List<string> { AudioFrequency.First()});
             AddListParam("numOutputChannels", true, NumOutputs, new List<string> { NumOutputs.First() });
 

@@ -48,7 +48,7 @@ namespace BaseAlgorithms.Gain
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
     internal static partial class AlgorithmRegex
     {
-        internal const string FindNumbers = "FindNumbers";
+        internal const string FindNumbers = @"\d+";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>

@@ -66,10 +66,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
     internal static partial class Constants
     {
-        internal const string PLUGIN_PROPERTY_PRECISION_STRING = "PLUGIN_PROPERTY_PRECISION_STRING";
+        internal const string PLUGIN_PROPERTY_PRECISION_STRING = "SampleRate";
         internal const string PRECISION_TYPE_STRING = "PRECISION_TYPE_STRING";
         internal const string Psi = "Psi";
-        internal const string REG_EXP_STRING = "REG_EXP_STRING";
+        internal const string REG_EXP_STRING = @"\d+";
     }
 
     /// <summary>Names and texts the algorithms of this namespace use (no resource file exists).</summary>
@@ -469,9 +469,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
         internal const string CoefB2 = "CoefB2";
         internal const string ComputeRef = "ComputeRef";
         internal const string DefaultFilterPrefix = "DefaultFilterPrefix";
-        internal const string DefaultStage = "DefaultStage";
-        internal const string DelimiterPlus = "DelimiterPlus";
-        internal const string DelimiterUnderscore = "DelimiterUnderscore";
+        internal const string DefaultStage = "Stage0_";
+        internal const string DelimiterPlus = "+";
+        internal const string DelimiterUnderscore = "_";
         internal const string Description = "Description";
         internal const string DocPath = "DocPath";
         internal const string External_TF = "External_TF";

@@ -79,9 +79,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
         internal const string PushButtonVolWithMuteUiReference = "PushButtonVolWithMuteUiReference";
         internal const string RampDown = "RampDown";
         internal const string SampleRate = "SampleRate";
-        internal const string SampleRate_240KHz = "SampleRate_240KHz";
-        internal const string SampleRate_480KHz = "SampleRate_480KHz";
-        internal const string Samplerate = "Samplerate";
+        internal const string SampleRate_240KHz = "240000";
+        internal const string SampleRate_480KHz = "480000";
+        internal const string Samplerate = "SampleRate";
         internal const string Select_the_sampling_frequency = "Select_the_sampling_frequency";
         internal const string VolumeDecay = "VolumeDecay";
         internal const string VolumeDecayUnmute = "VolumeDecayUnmute";

@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         internal const string KEY_DEFINE_FUNC = "KEY_DEFINE_FUNC";
         internal const string KEY_FORCE_UPDATE = "KEY_FORCE_UPDATE";
         internal const string KEY_NUM_CHANNELS = "KEY_NUM_CHANNELS";
-        internal const string NUMBER_REGEX = "NUMBER_REGEX";
+        internal const string NUMBER_REGEX = @"\d+";
         internal const string TREE_ROOT_SENSORS = "TREE_ROOT_SENSORS";
         internal const string UI_CAPTURE = "UI_CAPTURE";
     }

@@ -5,9 +5,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
     {
         internal const string NumberInputPins = "NumberInputPins";
         internal const string NumberOutputPins = "NumberOutputPins";
-        internal const string RouterPropertyName = "RouterPropertyName";
-        internal const string RouterPropertyNameGain = "RouterPropertyNameGain";
-        internal const string RouterPropertyNameMute = "RouterPropertyNameMute";
+        internal const string RouterPropertyName = "cbxChanSel";
+        internal const string RouterPropertyNameGain = "gainSlider";
+        internal const string RouterPropertyNameMute = "chkMute";
         internal const string RouterSize = "RouterSize";
         internal const string RouterSizeChannels = "RouterSizeChannels";
         internal const string SampleRate = "SampleRate";

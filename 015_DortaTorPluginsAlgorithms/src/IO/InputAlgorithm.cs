@@ -69,6 +69,9 @@ namespace DortaTor.Plugins.Algorithms.IO
                 });
             }
 
+            // The channel count that RepCount reads and the active-flag handlers keep up to date.
+            dataProcessingAlgorithmPropertyArgs.NewProperties.Add(new PluginProperty { Name = Constants.KEY_NUM_CHANNELS, Value = _maxChannels, PropertyUsage = EPropertyUsage.ModuleSettings });
+
             // Configure is virtual and is called from the constructor, so subclass overrides run
             // before the subclass constructor body.
             Configure(this, dataProcessingAlgorithmPropertyArgs);

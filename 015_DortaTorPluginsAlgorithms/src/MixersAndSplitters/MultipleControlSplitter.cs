@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 	    private const string DESCRIPTION = "DESCRIPTION";
 	    private const string DESCRIPTION_PROP_SLEW_TYPE = "DESCRIPTION_PROP_SLEW_TYPE";
 	    private const string DOCUMENTATION_LINK = "DOCUMENTATION_LINK";
-	    private const string INT_INDEX = "INT_INDEX";
+	    private const string INT_INDEX = @"\d+";
 	    private const string LEGACY_ACO_A = "LEGACY_ACO_A";
 	    private const string LEGACY_ACO_F = "LEGACY_ACO_F";
 	    private const string LEGACY_ACO_LAP = "LEGACY_ACO_LAP";

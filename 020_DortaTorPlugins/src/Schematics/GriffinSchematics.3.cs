@@ -15,21 +15,21 @@ namespace DortaTor.Plugins.Schematics
         /// </summary>
         public override AdiError ProcessTargetPackage(ITargetCommProvider targetCommProvider, ref TargetPackage inOutPack)
         {
-            if (JaJ6QpvKva == null)
+            if (_readDecode == null)
             {
-                JaJ6QpvKva = new SHARCReadDecode(targetCommProvider);
+                _readDecode = new SHARCReadDecode(targetCommProvider);
             }
-            inOutPack = JaJ6QpvKva.DecodeRead(inOutPack);
+            inOutPack = _readDecode.DecodeRead(inOutPack);
             return new AdiError();
         }
         public override AdiError ProcessTargetPackageAsync(ITargetCommProvider targetCommProvider, ref TargetPackage inOutPack)
         {
             AdiError error = new AdiError();
-            if (JaJ6QpvKva == null)
+            if (_readDecode == null)
             {
-                JaJ6QpvKva = new SHARCReadDecode(targetCommProvider);
+                _readDecode = new SHARCReadDecode(targetCommProvider);
             }
-            inOutPack = JaJ6QpvKva.Decode(inOutPack);
+            inOutPack = _readDecode.Decode(inOutPack);
 
             // The size check runs after decoding, so a package with more than 500 values is still
             // decoded and returned with the error. A package with exactly 500 values passes.

@@ -86,20 +86,20 @@ namespace DortaTor.Plugins.Schematics
             string processorName = this.PluginProperties.Single(property => property.Name == StringConstants.ProcessorName).Value.ToString();
             // The instance ID is read from the plugin properties on every compile, so a changed
             // property takes effect without reloading; a non-numeric value throws here.
-            this.E11m5SPYH = Convert.ToUInt32(this.PluginProperties.Single(property => property.Name == StringConstants.InstanceID).Value, CultureInfo.CurrentCulture);
+            this.instanceId = Convert.ToUInt32(this.PluginProperties.Single(property => property.Name == StringConstants.InstanceID).Value, CultureInfo.CurrentCulture);
             string buildPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringConstants.SharcDebugFolder);
 
-            SchematicCompileResult schematicCompileResult = new SchematicCompileResult(PluginHelper.RegisterName(this), this.Uid) { InstanceID = this.E11m5SPYH };
-            bool isDualCore = this.FMH6hmlwBa == StringConstants.CORE_ENABLE;
+            SchematicCompileResult schematicCompileResult = new SchematicCompileResult(PluginHelper.RegisterName(this), this.Uid) { InstanceID = this.instanceId };
+            bool isDualCore = this.coreMode == StringConstants.CORE_ENABLE;
             // With no algorithms nothing is generated and the result carries a single error.
             if (algorithmMaps.Any())
             {
                 // In dual-core mode this schematic must be core 1, since the second pass below
                 // always builds core 2; any other ID stops the compile with only an output message
                 // and no compile error.
-                if (isDualCore && this.RDq6rMmYLn != 1)
+                if (isDualCore && this.coreId != 1)
                 {
-                    this.AddOutputMessage(this.Uid + StringConstants.DualCoreIdCheckError);
+                    this.PublishMessage(this.Uid + StringConstants.DualCoreIdCheckError);
                     return schematicCompileResult;
                 }
 
@@ -117,53 +117,53 @@ namespace DortaTor.Plugins.Schematics
                 // The sport configuration list is rebuilt on every compile, sources first and then
                 // sinks, so entries from an earlier compile never remain and the source and sink
                 // counts below match its two halves.
-                this.a8e6SmJPlJ.Clear();
-                this.a8e6SmJPlJ.AddRange(this.bi26dCv6jw);
-                this.a8e6SmJPlJ.AddRange(this.bPj6KOcMBP);
+                this.allSportConfigurations.Clear();
+                this.allSportConfigurations.AddRange(this.sportConfigurations);
+                this.allSportConfigurations.AddRange(this.spSportConfigurations);
                 Config config = new Config
                                     {
                                         ProjectName = projectInfo.Name,
                                         ProcessorName = processorName,
                                         CoreName = "SHARC",
                                         SchematicName = this.Uid,
-                                        CoreID = this.RDq6rMmYLn,
+                                        CoreID = this.coreId,
                                         BuildPath = buildPath,
-                                        GlobalBlockSize = this.SXCg8xPIJ,
-                                        ActiveToolPath = this.GetToolPath(this.teQ6O7XaXA),
+                                        GlobalBlockSize = this.blockSize,
+                                        ActiveToolPath = this.GetToolChainPath(this.toolChain),
                                         IsDifferentialDXE = true,
                                         IsBuffersInterleaved = false,
                                         IsVisaModeEnabled = true,
-                                        IsIPADisabled = !this.bhP6NXRw6c,
-                                        ApplicationDXE = this.Yn36yrno0P,
+                                        IsIPADisabled = !this.isIPAEnabled,
+                                        ApplicationDXE = this.applicationDxe,
                                         IsDualCoreMode = isDualCore,
                                         ExtraPrecisionBlockIndex = 3,
                                         CleanBuild = isCleanBuild,
                                         NumInstances = projectInfo.NumInstances,
                                         IsGeneratedFilesToBeDeleted = true,
-                                        IsDebugModeEnabled = this.RI26v5BlLV == StringConstants.DebugMode,
-                                        IPBufferCount = this.X0c6RJNx9K,
-                                        OPBufferCount = this.nYG6AaUHk3,
-                                        ProcessMode = this.z9f6578TtX == StringConstants.RealTime ? 0 : (this.z9f6578TtX == StringConstants.Offline ? 1U : 2),
-                                        IsFixedAddressModeEnabled = this.IHL3Gy4Qy,
-                                        InstanceID = this.E11m5SPYH,
-                                        InputChannelCount = this.viYpFyYfR,
-                                        OutputChannelCount = this.pafUfrMR9,
-                                        SportConfigs = this.a8e6SmJPlJ,
-                                        AudioSourceCount = (uint)this.bi26dCv6jw.Count,
-                                        AudioSinkCount = (uint)this.bPj6KOcMBP.Count,
+                                        IsDebugModeEnabled = this.debugMode == StringConstants.DebugMode,
+                                        IPBufferCount = this.ipBufferCount,
+                                        OPBufferCount = this.opBufferCount,
+                                        ProcessMode = this.processMode == StringConstants.RealTime ? 0 : (this.processMode == StringConstants.Offline ? 1U : 2),
+                                        IsFixedAddressModeEnabled = this.isFixedAddressEnabled,
+                                        InstanceID = this.instanceId,
+                                        InputChannelCount = this.inputChannelCount,
+                                        OutputChannelCount = this.outputChannelCount,
+                                        SportConfigs = this.allSportConfigurations,
+                                        AudioSourceCount = (uint)this.sportConfigurations.Count,
+                                        AudioSinkCount = (uint)this.spSportConfigurations.Count,
                                         ParamSectionBufferMap = this.GetParamSectionBufferMap(),
                                         StateSectionBufferMap = this.GetStateSectionBufferMap(),
                                         CodeSectionBufferMap = this.GetCodeSectionBufferMap(),
-                                        FixedAddressMap = this.GetFixedAddressMap(),
-                                        EnableCustomFramework = this.X8x6Z5kDgx
+                                        FixedAddressMap = this.GetPluginNameMap(),
+                                        EnableCustomFramework = this.enableCustomFramework
                                     };
 
-                SharcXICodeGenerator modulesCodeGenerator = new SharcXICodeGenerator(config, memoryMap, this.av566Ajwaq, this.NxV6qQxti5);
+                SharcXICodeGenerator modulesCodeGenerator = new SharcXICodeGenerator(config, memoryMap, this.inputs, this.outputs);
                 modulesCodeGenerator.MemoryDetailsEvent += this.MemoryDetailsEventHandler;
                 modulesCodeGenerator.OutputMessagesEvent += this.OutputMessageEventHandler;
 
-                this.AddOutputMessage(StringConstants.CompletionTimeMessage + DateTime.Now.ToString(StringConstants.DateTimeFormat, CultureInfo.InvariantCulture) + StringConstants.Ln);
-                this.AddOutputMessage(StringConstants.BuildPath + this.FMH6hmlwBa);
+                this.PublishMessage(StringConstants.CompletionTimeMessage + DateTime.Now.ToString(StringConstants.DateTimeFormat, CultureInfo.InvariantCulture) + StringConstants.Ln);
+                this.PublishMessage(StringConstants.BuildPath + this.coreMode);
                 // Validation and cleaning both run even if validation reports errors, and their
                 // errors are merged; compiling runs only when neither reported anything.
                 schematicCompileResult.CompileErrors.CopyErrors(modulesCodeGenerator.Validate());
@@ -184,8 +184,8 @@ namespace DortaTor.Plugins.Schematics
                 // The generated section maps and fixed address map are stored even after a failed
                 // compile, so the next compile passes whatever the generator reported back into
                 // the config.
-                this.UpdateGeneratedSectionMaps(modulesCodeGenerator.GetCodeSectionList(), modulesCodeGenerator.GetStateSectionList(), modulesCodeGenerator.GetParamSectionList());
-                this.UpdateFixedAddressMap(modulesCodeGenerator.GetFixedAddressMap());
+                this.UpdatePinProperties(modulesCodeGenerator.GetCodeSectionList(), modulesCodeGenerator.GetStateSectionList(), modulesCodeGenerator.GetParamSectionList());
+                this.SetPluginNameMap(modulesCodeGenerator.GetFixedAddressMap());
 
                 if (isDualCore)
                 {
@@ -194,11 +194,11 @@ namespace DortaTor.Plugins.Schematics
                     // already required the core ID to be 1, so the two passes never target the
                     // same core.
                     config.CoreID = 2;
-                    config.ApplicationDXE = this.knw6tHTCW2;
+                    config.ApplicationDXE = this.applicationDxeCore2;
                     // A fresh generator is built because the config is handed in at construction;
                     // it is given the same handlers so memory details and messages from the second
                     // core reach the same listeners.
-                    modulesCodeGenerator = new SharcXICodeGenerator(config, memoryMap, this.av566Ajwaq, this.NxV6qQxti5);
+                    modulesCodeGenerator = new SharcXICodeGenerator(config, memoryMap, this.inputs, this.outputs);
                     modulesCodeGenerator.MemoryDetailsEvent += this.MemoryDetailsEventHandler;
                     modulesCodeGenerator.OutputMessagesEvent += this.OutputMessageEventHandler;
                     // Each step of the second pass runs only while no error has been collected
@@ -232,13 +232,13 @@ namespace DortaTor.Plugins.Schematics
                         {
                             if (parameter != null)
                             {
-                                byte[] data = this.UpdateParamValues(parameter);
+                                byte[] data = this.GetParameterBytes(parameter);
                                 uint paramOffset = parameter.Offset;
                                 // Each parameter's absolute address is the module buffer start
                                 // plus the parameter offset; for example a buffer at 0x1000 and an
                                 // offset of 8 give 0x1008. The table is keyed by address, so it
                                 // stays in address order.
-                                this.AddParamValues(parameter.Name, pair.Value, data, buffStartAddress + paramOffset, dataTable);
+                                this.AddDspParameters(parameter.Name, pair.Value, data, buffStartAddress + paramOffset, dataTable);
                             }
                         }
                     }
@@ -264,7 +264,7 @@ namespace DortaTor.Plugins.Schematics
         /// </summary>
         private void UpdateSizeProperty(IDictionary<IAlgorithm, string> algorithmMaps, IDictionary<string, AddressInfo> addressMap)
         {
-            this.fyozISIqT.Clear();
+            this._parameters.Clear();
             foreach (KeyValuePair<IAlgorithm, string> pair in algorithmMaps)
             {
                 // Both conditions must hold; the cast assumes every algorithm here implements the
@@ -274,13 +274,13 @@ namespace DortaTor.Plugins.Schematics
                     // The indexer throws if a qualifying algorithm has no address, which after a
                     // successful download is not expected.
                     AddressInfo addressInfo = addressMap[(pair.Key as IDiagramPlugin).Uid];
-                    this.fyozISIqT.AddParameterInfo(pair.Key, addressInfo.Address);
+                    this._parameters.AddParameterInfo(pair.Key, addressInfo.Address);
                 }
             }
 
-            this.dVL69AdKN4 = JsonConvert.SerializeObject(this.fyozISIqT, this.qSW6fmaFZm);
+            this.schematicMemoryMap = JsonConvert.SerializeObject(this._parameters, this._jsonSettings);
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.UpdatedProperties.Add(new PluginProperty { Name = StringConstants.SchematicMemoryMap, Value = this.dVL69AdKN4, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            args.UpdatedProperties.Add(new PluginProperty { Name = StringConstants.SchematicMemoryMap, Value = this.schematicMemoryMap, OwnerUid = this.Uid, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             this.NotifyPropertyChanged(args);
         }
 

@@ -33,7 +33,7 @@ namespace DortaTor.Plugins.Schematics
             ICollection<string> groupName = new Collection<string>();
             // Multicore routing depends only on this string; any other value routes everything to
             // the default core.
-            bool multicoreEnabled = FMH6hmlwBa == "Serial";
+            bool multicoreEnabled = coreMode == "Serial";
             // The foreach casts every element to NumericParameter, so an array parameter here
             // would throw an InvalidCastException; this pass expects only scalar parameters.
             IList<IParameter> readWriteParameters = args.ReadWriteParameters.Where(x => x.Mode != EPackageMode.ReadRequest).ToList();
@@ -75,11 +75,11 @@ namespace DortaTor.Plugins.Schematics
                             }
                             else
                             {
-                                paramTune.Properties.Add("Core", RDq6rMmYLn);
+                                paramTune.Properties.Add("Core", coreId);
                             }
 
-                            paramTune.Properties.Add("colnum", E11m5SPYH);
-                            paramTune.Properties.Add("rownum", Hb7602Eppo);
+                            paramTune.Properties.Add("colnum", instanceId);
+                            paramTune.Properties.Add("rownum", rowNumber);
                             paramTune.Values.Add(parameterGroup.Value);
                             paramTune.FormByteArray();
                             parameterTuneResult.Add(paramTune);
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Schematics
 
                     if (grp.Any())
                     {
-                        var protocolWrap = xGlDKWLWm.WrapProtocol(grp).ToList();
+                        var protocolWrap = _sharcProtocol.WrapProtocol(grp).ToList();
                         protocolWrap.ForEach(x => parameterTuneResult.Add(x));
                     }
                 }
@@ -134,14 +134,14 @@ namespace DortaTor.Plugins.Schematics
                         }
                         else
                         {
-                            parameterData.Properties.Add("Core", RDq6rMmYLn);
+                            parameterData.Properties.Add("Core", coreId);
                         }
 
-                        parameterData.Properties.Add("colnum", E11m5SPYH);
-                        parameterData.Properties.Add("rownum", Hb7602Eppo);
+                        parameterData.Properties.Add("colnum", instanceId);
+                        parameterData.Properties.Add("rownum", rowNumber);
                         parameterData.FormByteArray();
                         parameterTuneResult.Add(parameterData);
-                        var protocolWrap = xGlDKWLWm.WrapProtocol(parameterData).ToList();
+                        var protocolWrap = _sharcProtocol.WrapProtocol(parameterData).ToList();
                         protocolWrap.ForEach(x => parameterTuneResult.Add(x));
                     }
                     else if (parameter is NumericArrayParameter)
@@ -171,14 +171,14 @@ namespace DortaTor.Plugins.Schematics
                         }
                         else
                         {
-                            parameterData.Properties.Add("Core", RDq6rMmYLn);
+                            parameterData.Properties.Add("Core", coreId);
                         }
 
-                        parameterData.Properties.Add("colnum", E11m5SPYH);
-                        parameterData.Properties.Add("rownum", Hb7602Eppo);
+                        parameterData.Properties.Add("colnum", instanceId);
+                        parameterData.Properties.Add("rownum", rowNumber);
                         parameterData.FormByteArray();
                         parameterTuneResult.Add(parameterData);
-                        var protocolWrap = xGlDKWLWm.WrapProtocol(parameterData).ToList();
+                        var protocolWrap = _sharcProtocol.WrapProtocol(parameterData).ToList();
                         protocolWrap.ForEach(x => parameterTuneResult.Add(x));
                     }
                 }
@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Schematics
                 {
                     DataResult parameterData = new DataResult
                     {
-                        Name = kMm6nJEqw0.Contains(Hb7602Eppo) ? "staticData" : "legacyData",
+                        Name = staticDataRows.Contains(rowNumber) ? "staticData" : "legacyData",
                         Address = 0x0,
                         PacketSender = parameter.ModuleId,
                         Mode = parameter.Mode,
@@ -198,13 +198,13 @@ namespace DortaTor.Plugins.Schematics
                     };
 
                     parameterData.Values.Add(0);
-                    parameterData.Properties.Add("Core", RDq6rMmYLn);
-                    parameterData.Properties.Add("colnum", E11m5SPYH);
-                    parameterData.Properties.Add("rownum", Hb7602Eppo);
+                    parameterData.Properties.Add("Core", coreId);
+                    parameterData.Properties.Add("colnum", instanceId);
+                    parameterData.Properties.Add("rownum", rowNumber);
                     parameterData.FormByteArray();
 
                     parameterTuneResult.Add(parameterData);
-                    var protocolWrap = xGlDKWLWm.WrapProtocol(parameterData).ToList();
+                    var protocolWrap = _sharcProtocol.WrapProtocol(parameterData).ToList();
                     protocolWrap.ForEach(x => parameterTuneResult.Add(x));
                 }
             }
@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Schematics
             AdiError error = new AdiError();
             // The licence is enforced only when this flag is set; otherwise a failed licence check
             // still returns an empty error.
-            if (IHL3Gy4Qy && !licenseStatus)
+            if (isFixedAddressEnabled && !licenseStatus)
             {
                 error.AddError("TypeError", defaultMessage);
             }
@@ -343,13 +343,13 @@ namespace DortaTor.Plugins.Schematics
                 int colNum = int.Parse(Regex.Match((string)row.Value, @"\d+").Value, CultureInfo.CurrentCulture);
                 // Column and row indices share one lookup: a column marks its index true and a row
                 // marks it false, so a row with the same index as a column overwrites it.
-                av566Ajwaq[colNum] = true;
+                inputs[colNum] = true;
             }
 
             if (row.Name == "rownum" && !string.IsNullOrEmpty((string)row.Value))
             {
                 int rowNum = int.Parse(Regex.Match((string)row.Value, @"\d+").Value, CultureInfo.CurrentCulture);
-                av566Ajwaq[rowNum] = false;
+                inputs[rowNum] = false;
             }
         }
 

@@ -184,11 +184,11 @@ namespace DortaTor.Plugins.Schematics
         {
             // The first list is searched first and the second only if nothing matched. Any
             // peripheral other than 'A', including lowercase 'a', matches index 1.
-            SportConfig config = bi26dCv6jw.FirstOrDefault(sp => sp._port == port && sp._peripheral == (peripheral == 'A' ? 0 : 1));
+            SportConfig config = sportConfigurations.FirstOrDefault(sp => sp.SportNumber == port && sp.SportHalf == (peripheral == 'A' ? 0 : 1));
 
             if (config == null)
             {
-                config = bPj6KOcMBP.FirstOrDefault(sp => sp._port == port && sp._peripheral == (peripheral == 'A' ? 0 : 1));
+                config = spSportConfigurations.FirstOrDefault(sp => sp.SportNumber == port && sp.SportHalf == (peripheral == 'A' ? 0 : 1));
             }
 
             return config;
@@ -197,18 +197,18 @@ namespace DortaTor.Plugins.Schematics
         SportConfig FindPrimarySportConfig(int port, char peripheral)
         {
             // This searches the first list only and returns null on no match.
-            return bi26dCv6jw.FirstOrDefault(sp => sp._port == port && sp._peripheral == (peripheral == 'A' ? 0 : 1));
+            return sportConfigurations.FirstOrDefault(sp => sp.SportNumber == port && sp.SportHalf == (peripheral == 'A' ? 0 : 1));
         }
 
         SportConfig FindSecondarySportConfig(int port, char peripheral)
         {
             // This searches the second list only and returns null on no match.
-            return bPj6KOcMBP.FirstOrDefault(sp => sp._port == port && sp._peripheral == (peripheral == 'A' ? 0 : 1));
+            return spSportConfigurations.FirstOrDefault(sp => sp.SportNumber == port && sp.SportHalf == (peripheral == 'A' ? 0 : 1));
         }
 
         IList<object> GetToolChainList()
         {
-            var toolChains = UHN62Lbtof.GetToolChainList();
+            var toolChains = _enumeration.GetToolChainList();
 
             IList<object> items = new List<object>();
 
@@ -223,13 +223,13 @@ namespace DortaTor.Plugins.Schematics
 
         string GetDefaultToolChain()
         {
-            string selection = UHN62Lbtof.GetDefaultSelection();
+            string selection = _enumeration.GetDefaultSelection();
             return selection;
         }
 
         string GetToolChainPath(string toolChain)
         {
-            string path = UHN62Lbtof.GetToolChainPath(toolChain);
+            string path = _enumeration.GetToolChainPath(toolChain);
             return path;
         }
 

@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Globalization;
 using System.Xml;
 
@@ -31,9 +32,9 @@ namespace DortaTor.Plugins.Schematics
         private readonly IDictionary<Int32, Boolean> _gpioPortValues;
         private IDictionary<Int32, Boolean> _gpioPortDirections;
 
-        private List<SportConfig> _spconfig;
-        private List<SportConfig> _spconfig0;
-        private List<SportConfig> _spconfig1;
+        private List<SportConfig> allSportConfigurations;
+        private List<SportConfig> sportConfigurations;
+        private List<SportConfig> spSportConfigurations;
 
         private UInt32 _inputSampleRate = 2u;
         private UInt32 _outputSampleRate = 1u;
@@ -61,6 +62,66 @@ namespace DortaTor.Plugins.Schematics
         /// </summary>
         private readonly JsonSerializerSettings _jsonSettings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto, Formatting = Newtonsoft.Json.Formatting.Indented };
 
+        // Core build settings read by Compile and Tune.
+        private uint instanceId;
+        private uint coreId;
+        private string coreMode = string.Empty;
+        private uint blockSize;
+        private string toolChain;
+        private bool isIPAEnabled;
+        private string applicationDxe;
+        private string applicationDxeCore2;
+        private string debugMode;
+        private uint ipBufferCount;
+        private uint opBufferCount;
+        private string processMode;
+        private bool isFixedAddressEnabled;
+        private uint inputChannelCount;
+        private uint outputChannelCount;
+        private bool enableCustomFramework;
+        private readonly IDictionary<int, bool> inputs = new Dictionary<int, bool>();
+        private readonly IDictionary<int, bool> outputs = new Dictionary<int, bool>();
+        private string schematicMemoryMap;
+        private uint rowNumber;
+        private readonly ICollection<uint> staticDataRows = new List<uint>();
+
+        // SPORT configuration requests from the processor (ReceiveInterPlugInMessage).
+        private uint bytesNumber;
+        private uint spBytesNumber;
+        private uint generationStage;
+        private uint generationMode;
+        private string processorName = string.Empty;
+        private uint syncSource;
+        private uint bitFillOutSize;
+        private uint bitFillData;
+        private uint bitFillData2;
+
+        // Audio core settings (Configure).
+        private readonly List<bool> _sai = Enumerable.Repeat(false, 128).ToList();
+        private readonly List<bool> _saiTxExist = Enumerable.Repeat(false, 128).ToList();
+        private uint _coresNumber;
+        private uint _coresNumberUpdatedFlag;
+        private uint _totalCoresNumber;
+        private uint _xcvrFrequency;
+        private uint _numberOfCores;
+        private List<SportConfig> _mConfigurationList;
+        private List<SportConfig> _nConfigurationList;
+        private uint _coreId;
+        private bool _isXcvrProcessor;
+        private string _sai1WidgetValue;
+        private string _sai2WidgetValue;
+        private bool _immersiveModeFlag;
+        private bool _narrowBandFlag;
+        private string _softwareVersion;
+        private string _streamType;
+        private uint _hmgControllerTxrControlIn;
+        private uint _c2CBase;
+        private string _totalSlots;
+        private string _packetSize;
+        private uint _selectedCore;
+        private string _minAuraVersion;
+        private string _deviceType;
+
         public GriffinSchematics()
         {
             _parameters = new ParameterDictionary();
@@ -82,9 +143,9 @@ namespace DortaTor.Plugins.Schematics
                     HardCodeStrings.TwoFiftyKiloHerz,
                     HardCodeStrings.OneTwentyFiveKiloHerz
                 };
-            _spconfig = new List<SportConfig>();
-            _spconfig0 = new List<SportConfig>();
-            _spconfig1 = new List<SportConfig>();
+            allSportConfigurations = new List<SportConfig>();
+            sportConfigurations = new List<SportConfig>();
+            spSportConfigurations = new List<SportConfig>();
 
             // Default layout: 8 chains, 8 devices, device 0 active, 64-bit bus.
             _chainCount = 8;
@@ -140,8 +201,8 @@ namespace DortaTor.Plugins.Schematics
 
             // Both SPORT config lists are still empty here, so each one is sent as the JSON text
             // "[]". These calls use JsonConvert's default settings, not _jsonSettings.
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs0), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig0), PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
-            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs1), OwnerUid = Uid, Value = JsonConvert.SerializeObject(_spconfig1), PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs0), OwnerUid = Uid, Value = JsonConvert.SerializeObject(sportConfigurations), PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+            e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => Spconfigs1), OwnerUid = Uid, Value = JsonConvert.SerializeObject(spSportConfigurations), PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel0), OwnerUid = Uid, Value = "SPORT 0A", PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             e.NewProperties.Add(new PluginProperty { Name = ClassUtilities.GetPropertyName(() => SelectedChannel1), OwnerUid = Uid, Value = "SPORT 0B", PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
             // By default SPORT 0A is enabled and SPORT 0B is disabled, and channel 0 and channel 1
@@ -168,6 +229,51 @@ namespace DortaTor.Plugins.Schematics
             // Every default is handed to the host in one event at the end of construction, so each
             // field used above must be assigned before this call.
             Configure(this, e);
+        }
+
+        // Property names published by the constructor (read through ClassUtilities.GetPropertyName).
+        public UInt32 ChainCount => _chainCount;
+        public UInt32 DeviceCount => _deviceCount;
+        public UInt32 ActiveDevice => _activeDevice;
+        public UInt32 BusWidth => _busWidth;
+        public bool ExtendWordLengthEnable => _extendWordLengthEnable;
+        public String WordLength { get; private set; } = String.Empty;
+        public IDictionary<Int32, Boolean> FlagIn => _gpioPortValues;
+        public String SelectedJTAGSpeed => _selectedJtagSpeed;
+        public UInt32 InputSampleRate => _inputSampleRate;
+        public UInt32 OutputSampleRate => _outputSampleRate;
+        public List<SportConfig> Spconfigs0 => sportConfigurations;
+        public List<SportConfig> Spconfigs1 => spSportConfigurations;
+        public String SelectedChannel0 => _selectedChannel0;
+        public String SelectedChannel1 => _selectedChannel1;
+        public bool SPort0AEnable => _sport0AEnable;
+        public bool SPort0BEnable => _sport0BEnable;
+        public String SPort0AMode => _sport0AMode;
+        public String SPort0BMode => _sport0BMode;
+        public UInt32 SPort0AWordLength => _sport0AWordLength;
+        public UInt32 SPort0BWordLength => _sport0BWordLength;
+        public String FlashCodeOptions => _emulatorCapability;
+        public String SelectedFlashCodeOption => _selectedFlashCodeOption;
+        public UInt32 ReferenceIndex => _referenceIndex;
+        public String PackageString => _packageString;
+
+        /// <summary>Flash options of the attached emulator: none can be read without one, so empty.</summary>
+        private static String ReadEmulatorCapability() => String.Empty;
+
+        // Section-to-buffer maps kept as properties by UpdatePinProperties (code, state, parameter sections).
+        private System.Collections.Hashtable GetCodeSectionBufferMap() => GetSectionBufferMap("DAI_PIN_OUT");
+        private System.Collections.Hashtable GetStateSectionBufferMap() => GetSectionBufferMap("DPI_PIN_OUT");
+        private System.Collections.Hashtable GetParamSectionBufferMap() => GetSectionBufferMap("PIN_BUFFER_CFG");
+
+        private System.Collections.Hashtable GetSectionBufferMap(String prefix)
+        {
+            var map = new System.Collections.Hashtable();
+            foreach (PluginProperty p in _pluginProperties.Where(p => p.Name.StartsWith(prefix, StringComparison.CurrentCulture)))
+            {
+                map.Add(p.Name.Replace(prefix, String.Empty), Convert.ToString(p.Value, CultureInfo.CurrentCulture));
+            }
+
+            return map;
         }
 
         /// <summary>

@@ -236,7 +236,7 @@ namespace DortaTor.Plugins.Schematics
                         char[] args2 = text.ToCharArray();
 
                         // Get the config.
-                        SportConfig config = GetConfiguration((Int32)Char.GetNumericValue(chars[5]), chars[6]);
+                        SportConfig config = FindPrimarySportConfig((Int32)Char.GetNumericValue(chars[5]), chars[6]);
 
                         // Is it valid?
                         if (config != null)
@@ -358,7 +358,7 @@ namespace DortaTor.Plugins.Schematics
                         char[] args2 = text.ToCharArray();
 
                         // Get the config.
-                        SportConfig config = GetConfigurationSP((Int32)Char.GetNumericValue(chars[5]), chars[6]);
+                        SportConfig config = FindSecondarySportConfig((Int32)Char.GetNumericValue(chars[5]), chars[6]);
 
                         // Is it valid?
                         if (config != null)
@@ -431,7 +431,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureSelectPinForDataKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -499,7 +499,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureSelectPinForDataPinKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -565,7 +565,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureClockPolarityKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -632,7 +632,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureFrameSyncPolarityKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -698,7 +698,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureSportModeSourceKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -800,7 +800,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureNumChannelsKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -862,7 +862,7 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureWordLengthKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = ConfigureSportNumbers((Int32)((IDictionary<string, object>)
+                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
                 (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
                 (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
 
@@ -984,7 +984,7 @@ namespace DortaTor.Plugins.Schematics
                             messageEvent.Messages.Add(new Message(SigmaConstants.SigmaPath, EMessageType.Information));
                             // The path is appended to the message text as given, so an empty path
                             // yields the bare message text.
-                            messageEvent.Messages.Add(new Message(SigmaConstants.GeneratingFileMessage + path));
+                            messageEvent.Messages.Add(new Message(SigmaConstants.GeneratingFileMessage + path, EMessageType.Information));
 
                             // Report outside.
                             OutputMessageEventHandler(this, messageEvent);

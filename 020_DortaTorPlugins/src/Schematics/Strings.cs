@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Schematics
         internal const string NameOfProcessingPluginDeleted = "NameOfProcessingPluginDeleted";
         internal const string NameOfProcessingPluginRemoved = "NameOfProcessingPluginRemoved";
         internal const string NameOfProcessingPluginReset = "NameOfProcessingPluginReset";
-        internal const string Output = "Output";
+        internal const string Output = "Output_";
         internal const string OutputBlockSizeLabel = "OutputBlockSizeLabel";
         internal const string OutputChannelCountLabel = "OutputChannelCountLabel";
         internal const string OutputWindowHeader = "SHARC build: ";

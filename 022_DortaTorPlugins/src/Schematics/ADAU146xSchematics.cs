@@ -102,17 +102,17 @@ namespace DortaTor.Plugins.Schematics
               {
                   new PluginChild  {
                                      Name = "Voltage Input",
-                                     Position = new Position { X = 0, Y = 300 },
+                                     Position = new Position(0, 300),
                                      Type = typeof(IAlgorithm)
                                      },
                   new PluginChild  {
                                      Name = "ADC Sigma-Delta",
-                                     Position = new Position { X = 600, Y = 300 },
+                                     Position = new Position(600, 300),
                                      Type = typeof(IAlgorithm)
                                      },
                   new PluginChild  {
                                      Name = "ADC Sigma-Delta",
-                                     Position = new Position{ X = 600, Y = 600 },
+                                     Position = new Position(600, 600),
                                      Type = typeof(IAlgorithm)
                                      },
                    new PluginChild { // Connect input algorithm L out to ADC algorithm L in
@@ -1707,7 +1707,7 @@ namespace DortaTor.Plugins.Schematics
                 this.AssemblyCode.Insert(lineNumber + 4 + lineOffset, loadLine);
             }
             
-            foreach (var element in this.LinkedCodeFromAlgorithms)
+            foreach (Sigma300.LinkElement element in this.LinkedCodeFromAlgorithms)
             {
                 var codeStrings = element.LinkedCode.Cast<Sigma300.LineoOfCode>().Where( 
                     lineCode => lineCode.Code.StartsWith("//ALG_LINE ", StringComparison.CurrentCulture)).ToList();

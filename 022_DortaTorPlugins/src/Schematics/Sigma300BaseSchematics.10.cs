@@ -38,29 +38,29 @@ namespace DortaTor.Plugins.Schematics
             {
                 Name = Resources.SLAddress0Label,
                 ModuleId = Resources.SigmaStudioBroadcast,
-                Address = (uint)(I7l24pmHbx - 2),
+                Address = (uint)(fixedTableAddress - 2),
                 DataFormat = EDataFormat.TargetDefined,
-                Value = zPB2EwHnEK
+                Value = safeLoadAddress0Value
             });
             // Parameter addresses are absolute, but the address map stores them relative to the
             // DM1 start; e.g. with a table base of 1010 and a DM1 start of 1000, the parameter
             // goes to 1008 and the map entry to 8.
-            var tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 2), MEM.DM1);
+            var tmpAddress = CreateAddressInfo((uint)(fixedTableAddress - DspInfo.DM1StartAddress - 2), MEM.DM1);
             addresses.Add(Resources.SLAddress0Label, tmpAddress);
 
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.SLAddress1Label,
                 ModuleId = Resources.SigmaStudioBroadcast,
-                Address = (uint)(I7l24pmHbx - 1),
+                Address = (uint)(fixedTableAddress - 1),
                 DataFormat = EDataFormat.TargetDefined,
-                Value = TvE2Cu8SWN
+                Value = safeLoadAddress1Value
             });
-            tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress - 1), MEM.DM1);
+            tmpAddress = CreateAddressInfo((uint)(fixedTableAddress - DspInfo.DM1StartAddress - 1), MEM.DM1);
             addresses.Add(Resources.SLAddress1Label, tmpAddress);
 
             // Some space for variables is always reserved
-            var varOffset = I7l24pmHbx;
+            var varOffset = fixedTableAddress;
 
             // Add user-editable parameters
             if (FixedAddrTableEntries != null)
@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.Schematics
 
                         // The same index drives both the absolute parameter address and the
                         // DM1-relative map entry, so the two stay in step for every entry.
-                        tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.DM1);
+                        tmpAddress = CreateAddressInfo((uint)(fixedTableAddress - DspInfo.DM1StartAddress + addrCounter), MEM.DM1);
                         addresses.Add(Resources.Address + addrCounter + @" : " + ipat.SelectedModule + ipat.SelectedModuleParam, tmpAddress);
                     }
                     else
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Schematics
                                              ? EDataFormat.SinglePrecisionFloat
                                              : EDataFormat.TargetDefined
                         });
-                        tmpAddress = CreateAddressInfo((uint)(I7l24pmHbx - DspInfo.DM1StartAddress + addrCounter), MEM.DM1);
+                        tmpAddress = CreateAddressInfo((uint)(fixedTableAddress - DspInfo.DM1StartAddress + addrCounter), MEM.DM1);
                         addresses.Add(Resources.Address + addrCounter, tmpAddress);
                     }
                     // Counts every entry, assigned or not, so the table position always matches
@@ -118,10 +118,10 @@ namespace DortaTor.Plugins.Schematics
             AddressInfo t;
             // Throws if ProjectVersion is not a valid version string; only Major and Minor are
             // written to the DSP.
-            var v = new Version(YtjXICehMa.ProjectVersion);
+            var v = new Version(_compileProject.ProjectVersion);
 
             #region Framework Version Lookup   
-            tmpAddress = (uint)TYCXKYhC0V.DM1LookupList[Resources.FrameworkVersion_MajorLookup].address;
+            tmpAddress = (uint)_memoryAllocator.DM1LookupList[Resources.FrameworkVersion_MajorLookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.FrameworkVersionMajor,
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Schematics
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.FrameworkVersionMajor, t);
 
-            tmpAddress = (uint)TYCXKYhC0V.DM1LookupList[Resources.FrameworkVersion_MinorLookup].address;
+            tmpAddress = (uint)_memoryAllocator.DM1LookupList[Resources.FrameworkVersion_MinorLookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.FrameworkVersionMinor,
@@ -150,7 +150,7 @@ namespace DortaTor.Plugins.Schematics
 
         private void CreateMipsParameters(ICollection<IParameter> parameters, IDictionary<string, AddressInfo> addresses)
         {
-            uint tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_DebugLookup].address;
+            uint tmpAddress = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_DebugLookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.DebugByte,
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Schematics
             AddressInfo t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.DebugByte, t);
 
-            tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_Alert1Lookup].address;
+            tmpAddress = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_Alert1Lookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.Alert1Byte,
@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Schematics
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.Alert1Byte, t);
 
-            tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_Alert2Lookup].address;
+            tmpAddress = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_Alert2Lookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.Alert2Byte,
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Schematics
             t = CreateAddressInfo(tmpAddress, MEM.DM1);
             addresses.Add(Resources.Alert2Byte, t);
 
-            tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_Alert3Lookup].address;
+            tmpAddress = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_Alert3Lookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.Alert3Byte,
@@ -206,9 +206,9 @@ namespace DortaTor.Plugins.Schematics
 
             // Each counter's name, less the "RTOS_" prefix, is used both as the parameter name and
             // the map key, so two names that differ only by that prefix would clash in the map.
-            foreach (var v in x1LXqBxBfl.OverrunErrorCounterVariables)
+            foreach (var v in _frameWork.OverrunErrorCounterVariables)
             {
-                tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[v].address;
+                tmpAddress = (uint)_memoryAllocator.DM0LookupList[v].address;
                 parameters.Add(new NumericParameter()
                 {
                     // strip variable name from 'RTOS_'
@@ -228,7 +228,7 @@ namespace DortaTor.Plugins.Schematics
             err.UpdatedProperties.Add(new PluginProperty()
             {
                 Name = @"RTOSErrorCounterNames",
-                Value = x1LXqBxBfl.OverrunErrorCounterVariables,
+                Value = _frameWork.OverrunErrorCounterVariables,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
@@ -241,7 +241,7 @@ namespace DortaTor.Plugins.Schematics
                 UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
-            tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_WatermarkLookup].address;
+            tmpAddress = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_WatermarkLookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.Watermark,
@@ -268,12 +268,12 @@ namespace DortaTor.Plugins.Schematics
 
         private void CreateCycleCounterParameters(ICollection<IParameter> parameters, IDictionary<string, AddressInfo> addresses)
         {
-            uint tmpAddress = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_CycleLookup].address;
+            uint tmpAddress = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_CycleLookup].address;
             parameters.Add(new NumericParameter()
             {
                 Name = Resources.MaximumCycles,
                 ModuleId = Resources.Debugging,
-                Address = (uint)TYCXKYhC0V.DM0LookupList[Resources.FrameworkVersion_CycleLookup].address,
+                Address = (uint)_memoryAllocator.DM0LookupList[Resources.FrameworkVersion_CycleLookup].address,
                 DataFormat = EDataFormat.TargetDefined
             });
             AddressInfo t = CreateAddressInfo(tmpAddress, MEM.DM1);
@@ -286,30 +286,30 @@ namespace DortaTor.Plugins.Schematics
             // Must come before the MaxSafeloadSize reads below, since both offsets are built from
             // it.
             SetSafeloadSize(5);
-            if(b9mXZQaCQP != null)
+            if(usedVariant != null)
             {
-                b9mXZQaCQP.Total_DM0_Memory = DspInfo.DM0Size;
-                b9mXZQaCQP.Total_DM1_Memory = DspInfo.DM1Size;
-                b9mXZQaCQP.MaxMips = DspInfo.MaxMips;
+                usedVariant.Total_DM0_Memory = DspInfo.DM0Size;
+                usedVariant.Total_DM1_Memory = DspInfo.DM1Size;
+                usedVariant.MaxMips = DspInfo.MaxMips;
             }
             // The framework object set here supplies the overrun counter list that
             // CreateDebugParameters reads, so memory has to be updated first.
-            x1LXqBxBfl = SetFramework(Jl9XmbhiFR, rYQXDxPlnV);
+            _frameWork = SetFramework(frameworkVersion, frameworkRevision);
 
             if (DspInfo.CoreName.Contains(@"ADAU1452_Self_Booting"))
             {
                 // The self-booting core variant reserves one word fewer past the safeload area
                 // than the other cores. With a DM1 start of 0 and MaxSafeloadSize of 5 (set
                 // above), the fixed table begins at 9 here and at 10 otherwise.
-                I7l24pmHbx = DspInfo.DM1StartAddress + MaxSafeloadSize + 4;
+                fixedTableAddress = DspInfo.DM1StartAddress + MaxSafeloadSize + 4;
                 // The first safeload slot's value equals the table base itself, so
                 // CreateHardCodedParameters must run after this method or it writes stale
                 // addresses.
-                zPB2EwHnEK = I7l24pmHbx;
+                safeLoadAddress0Value = fixedTableAddress;
                 return;
             }
-            I7l24pmHbx = DspInfo.DM1StartAddress + MaxSafeloadSize + 5;
-            zPB2EwHnEK = I7l24pmHbx;
+            fixedTableAddress = DspInfo.DM1StartAddress + MaxSafeloadSize + 5;
+            safeLoadAddress0Value = fixedTableAddress;
         }
 
         private void DisplayProjectInfoMessage(string id, string messageText)
@@ -372,7 +372,7 @@ namespace DortaTor.Plugins.Schematics
         {
             // Cleared each run because uids are added with Add, which would throw on a second
             // pass.
-            eG52AjrQ8y.Clear();
+            algIdDict.Clear();
             // Remove Safeload Algorithm
             BubbleSortInterleavedAlgorithms(algos.Where(x => !(x is ISafeloadAlgorithm)));
 
@@ -396,7 +396,7 @@ namespace DortaTor.Plugins.Schematics
                 long instructionscount = 0;
                 long recursive = 0;
                 var uid = algorithm.Uid;
-                eG52AjrQ8y.Add(uid, algorithm.Caption);
+                algIdDict.Add(uid, algorithm.Caption);
 
                 if (algorithm is ISigma300Algorithm)
                     debug = (algorithm as ISigma300Algorithm).DebugVisible;
@@ -429,7 +429,7 @@ namespace DortaTor.Plugins.Schematics
                     // flag.
                     if (sampleFs != thisFs) countSampling++;
                     if (countSampling > 1)
-                        iRWX5iHLDu = true;
+                        isSampleMultiRate = true;
                 }
                 else
                 {
@@ -440,7 +440,7 @@ namespace DortaTor.Plugins.Schematics
                     }
                     if (blockFs != thisFs) countBlock++;
                     if (countBlock > 1)
-                        t4GXojvqvq = true;
+                        isBlockMultiRate = true;
                 }
 
 
@@ -462,7 +462,7 @@ namespace DortaTor.Plugins.Schematics
                     #region Sample Based
 
                     case EProcessingType.Sample:
-                        OutXdiOG6h.Add(linkElement);
+                        linkedCodeFromAlgorithms.Add(linkElement);
                         break;
 
                     #endregion
@@ -478,7 +478,7 @@ namespace DortaTor.Plugins.Schematics
                         {
                             linkElement.IsBlockComplexInput = true;
                         }
-                        gyvXRvXLl3.Add(linkElement);
+                        linkedBlockAlgorithms.Add(linkElement);
                         break;
 
                     #endregion
@@ -500,15 +500,15 @@ namespace DortaTor.Plugins.Schematics
                                 // Block-to-sample buffers go to the front of the sample list so
                                 // their output is ready before any sample code uses it in that
                                 // pass.
-                                OutXdiOG6h.Insert(0, linkElement);
+                                linkedCodeFromAlgorithms.Insert(0, linkElement);
                             }
                             else
                             {
-                                OutXdiOG6h.Add(linkElement);
+                                linkedCodeFromAlgorithms.Add(linkElement);
                             }
 
                             //add a second item in the uid dictionary to have both the block and per sample algorithm name
-                            eG52AjrQ8y.Add(uid + @"_Block", algorithm.Caption);
+                            algIdDict.Add(uid + @"_Block", algorithm.Caption);
 
                             //Add the block code and uid to the model
                             var newBlockElement = new LinkElement(bufferAlgo.BlockCode, uid + @"_Block", debug, debugSlot)
@@ -531,7 +531,7 @@ namespace DortaTor.Plugins.Schematics
                             }
                             newBlockElement.ReplacePins();
 
-                            gyvXRvXLl3.Add(newBlockElement);
+                            linkedBlockAlgorithms.Add(newBlockElement);
                         }
                         break;
 
@@ -578,7 +578,7 @@ namespace DortaTor.Plugins.Schematics
                                 #region Sample Based
 
                                 case EProcessingType.Sample:
-                                    OutXdiOG6h.Add(newLoopElement);
+                                    linkedCodeFromAlgorithms.Add(newLoopElement);
                                     break;
 
                                 #endregion
@@ -586,7 +586,7 @@ namespace DortaTor.Plugins.Schematics
                                 #region Block Based
 
                                 case EProcessingType.Block:
-                                    gyvXRvXLl3.Add(newLoopElement);
+                                    linkedBlockAlgorithms.Add(newLoopElement);
                                     break;
                                     #endregion
                             }
@@ -597,14 +597,14 @@ namespace DortaTor.Plugins.Schematics
             }
 
             //rebuild the files and remove the 1_ etc in files that used for safeload - non safeload algorithms will have 1_, 2_ etc
-            for (var i = 0; i < OutXdiOG6h.Count; i++)
+            for (var i = 0; i < linkedCodeFromAlgorithms.Count; i++)
             {
-                ((LinkElement)OutXdiOG6h[i]).ReplaceUniqueInstances(i);
+                ((LinkElement)linkedCodeFromAlgorithms[i]).ReplaceUniqueInstances(i);
             }
 
-            for (var i = 0; i < gyvXRvXLl3.Count; i++)
+            for (var i = 0; i < linkedBlockAlgorithms.Count; i++)
             {
-                ((LinkElement)gyvXRvXLl3[i]).ReplaceUniqueInstances(i);
+                ((LinkElement)linkedBlockAlgorithms[i]).ReplaceUniqueInstances(i);
             }
         }
 

@@ -255,9 +255,9 @@ namespace DortaTor.Plugins.Schematics
         private void ConfigureVariants(int p_StartAddr)
         {
             // Always overwrite the Variants to start off fresh
-            m_VariantAdapter.Variant_Addresses.Clear();
-            m_VariantAdapter.Num_Commands_p_Variant.Clear();
-            m_VariantAdapter.Variant_Data.Clear();
+            usedVariant.Variant_Addresses.Clear();
+            usedVariant.Num_Commands_p_Variant.Clear();
+            usedVariant.Variant_Data.Clear();
             var l_Modes = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, m_JsonSettings);
             // The first image starts one page boundary up from the start address, plus three
             // pages. For example, with PageSize 32 and a start of 100: ceil(100/32)=4, 4+3=7, and
@@ -336,10 +336,10 @@ namespace DortaTor.Plugins.Schematics
                 l_Modes[i].EEPROMAddress = "0x" + l_SeqCounter.ToString(Constants.Packing.mc_ByteToHexFormat, CultureInfo.CurrentCulture);
                 l_Modes[i].Size = l_TotalPacketSize;
 
-                m_VariantAdapter.Variant_Addresses.Add("0x" + l_SeqCounter.ToString(Constants.Packing.mc_ByteToHexFormat, CultureInfo.CurrentCulture));
-                m_VariantAdapter.Num_Commands_p_Variant.Add(l_NumberOfSeq);
+                usedVariant.Variant_Addresses.Add("0x" + l_SeqCounter.ToString(Constants.Packing.mc_ByteToHexFormat, CultureInfo.CurrentCulture));
+                usedVariant.Num_Commands_p_Variant.Add(l_NumberOfSeq);
                 l_Package.Values = l_totalData.ToList();
-                m_VariantAdapter.Variant_Data.Add(moduleName, l_Package);
+                usedVariant.Variant_Data.Add(moduleName, l_Package);
             }
 
             // The modes are stored only if every mode has at least one sequence. Otherwise an

@@ -15,26 +15,26 @@ namespace DortaTor.Plugins.Schematics
         {
             // Both count maps are rebuilt on every call, so counts from a previous link never
             // survive.
-            AyLX0IDLqO = new Dictionary<string, long>();
-            awLXipOKw2 = new Dictionary<string, long>();
+            moduleInstructionCounts = new Dictionary<string, long>();
+            moduleRecursiveCalls = new Dictionary<string, long>();
 
             // Clears the framework before re-adding, so repeated calls never duplicate linked
             // code.
-            x1LXqBxBfl.ClearAll();
+            _frameWork.ClearAll();
 
-            bool hasBlockOutput = this.iRWX5iHLDu || this.t4GXojvqvq;
-            if (this.OutXdiOG6h != null)
+            bool hasBlockOutput = this.isSampleMultiRate || this.isBlockMultiRate;
+            if (this.linkedCodeFromAlgorithms != null)
             {
                 double sampleRate = -1;
                 int blockProcessCellCount = 0;
-                foreach (LinkElement linkedEntry in this.OutXdiOG6h)
+                foreach (LinkElement linkedEntry in this.linkedCodeFromAlgorithms)
                 {
                     if (linkedEntry.IsSubroutine)
-                        x1LXqBxBfl.AddAlgLinkedCodeSubroutine(linkedEntry);
+                        _frameWork.AddAlgLinkedCodeSubroutine(linkedEntry);
                     else
                     {
                         if (linkedEntry.IsBlockProcess)
-                            x1LXqBxBfl.AddAlgLinkedCodeBlock(linkedEntry);
+                            _frameWork.AddAlgLinkedCodeBlock(linkedEntry);
                         else
                         {
                             if (hasBlockOutput)
@@ -48,44 +48,44 @@ namespace DortaTor.Plugins.Schematics
                                     // The cell index advances only when the rate changes, so each
                                     // distinct rate run gets its own setup cell. The first entry
                                     // always triggers one because sampleRate starts at -1.
-                                    x1LXqBxBfl.AddAlgLinkedCode(SetBlockLength(blockProcessCellCount++, currentSampleRate));
+                                    _frameWork.AddAlgLinkedCode(SetBlockLength(blockProcessCellCount++, currentSampleRate));
                                 }
                                 sampleRate = currentSampleRate;
-                                // With block output active, tdK2spRXfI is pinned to 48000 instead
+                                // With block output active, schematicSampleRate is pinned to 48000 instead
                                 // of the entry's own rate. Otherwise it ends up holding the rate
                                 // of the last non-block entry.
-                                tdK2spRXfI = 48000;
+                                schematicSampleRate = 48000;
                             }
                             else
-                                tdK2spRXfI = (double)linkedEntry.Directives[0];
+                                schematicSampleRate = (double)linkedEntry.Directives[0];
 
-                            x1LXqBxBfl.AddAlgLinkedCode(linkedEntry);
+                            _frameWork.AddAlgLinkedCode(linkedEntry);
                         }
 
                         // Only positive counts are recorded. A later entry with the same cell name
                         // overwrites the earlier value.
                         if (linkedEntry.InstructionCount > 0)
-                            AyLX0IDLqO[linkedEntry.CellName] = linkedEntry.InstructionCount;
+                            moduleInstructionCounts[linkedEntry.CellName] = linkedEntry.InstructionCount;
 
                         if (linkedEntry.RecursiveCalls > 0)
-                            awLXipOKw2[linkedEntry.CellName] = (long)linkedEntry.RecursiveCalls;
+                            moduleRecursiveCalls[linkedEntry.CellName] = (long)linkedEntry.RecursiveCalls;
                     }
                 }
             }
 
-            if (gyvXRvXLl3 != null)
+            if (linkedBlockAlgorithms != null)
             {
                 int curBlockLength = -1;
                 double curBlockSampleRate = -1;
-                foreach (LinkElement linkedEntry in this.gyvXRvXLl3)
+                foreach (LinkElement linkedEntry in this.linkedBlockAlgorithms)
                 {
                     if (linkedEntry.IsSubroutine)
-                        x1LXqBxBfl.AddAlgLinkedCodeSubroutine(linkedEntry);
+                        _frameWork.AddAlgLinkedCodeSubroutine(linkedEntry);
                     else
                     {
                         if (linkedEntry.IsBlockProcess)
                         {
-                            if (t4GXojvqvq)
+                            if (isBlockMultiRate)
                             {
                                 if (linkedEntry.IsBlockInput)
                                 {
@@ -99,30 +99,30 @@ namespace DortaTor.Plugins.Schematics
                                     // values force one on the first block input.
                                     if (newSampleRate != curBlockSampleRate)
                                     {
-                                        x1LXqBxBfl.AddAlgLinkedCodeBlock(CreateSetBlockLength(newSampleRate, newInLength));
+                                        _frameWork.AddAlgLinkedCodeBlock(CreateSetBlockLength(newSampleRate, newInLength));
                                     }
                                     else if (newInLength != curBlockLength)
                                     {
-                                        x1LXqBxBfl.AddAlgLinkedCodeBlock(CreateSetBlockLength(newSampleRate, newInLength));
+                                        _frameWork.AddAlgLinkedCodeBlock(CreateSetBlockLength(newSampleRate, newInLength));
                                     }
                                     curBlockSampleRate = newSampleRate;
                                     curBlockLength = newInLength;
 
 
                                 }
-                                x1LXqBxBfl.AddAlgLinkedCodeBlock(linkedEntry);
+                                _frameWork.AddAlgLinkedCodeBlock(linkedEntry);
                             }
                             else
-                                x1LXqBxBfl.AddAlgLinkedCodeBlock(linkedEntry);
+                                _frameWork.AddAlgLinkedCodeBlock(linkedEntry);
                         }
                         else
-                            x1LXqBxBfl.AddAlgLinkedCode(linkedEntry);
+                            _frameWork.AddAlgLinkedCode(linkedEntry);
 
                         if (linkedEntry.InstructionCount > 0)
-                            AyLX0IDLqO[linkedEntry.CellName] = linkedEntry.InstructionCount;
+                            moduleInstructionCounts[linkedEntry.CellName] = linkedEntry.InstructionCount;
 
                         if (linkedEntry.RecursiveCalls > 0)
-                            awLXipOKw2[linkedEntry.CellName] = (long)linkedEntry.RecursiveCalls;
+                            moduleRecursiveCalls[linkedEntry.CellName] = (long)linkedEntry.RecursiveCalls;
                     }
                 }
 
@@ -131,17 +131,17 @@ namespace DortaTor.Plugins.Schematics
             // Variant data is applied only when both the address list and the per-variant command
             // counts are non-empty. MIPS and variant locations are updated before the limits are
             // copied across.
-            if ((b9mXZQaCQP != null) && Ev72oalNtZ
-                && b9mXZQaCQP.Variant_Addresses.Any() && b9mXZQaCQP.Num_Commands_p_Variant.Any())
+            if ((usedVariant != null) && isVariantModeEnabled
+                && usedVariant.Variant_Addresses.Any() && usedVariant.Num_Commands_p_Variant.Any())
             {
                 UpdateMaxMIPSandSetVariantLocation();
-                b9mXZQaCQP.MaxMips = this.DspInfo.MaxMips;
-                b9mXZQaCQP.Total_DM0_Memory = this.DspInfo.DM0Size;
-                b9mXZQaCQP.Total_DM1_Memory = this.DspInfo.DM1Size;
+                usedVariant.MaxMips = this.DspInfo.MaxMips;
+                usedVariant.Total_DM0_Memory = this.DspInfo.DM0Size;
+                usedVariant.Total_DM1_Memory = this.DspInfo.DM1Size;
 
-                x1LXqBxBfl.Uses_Variant = b9mXZQaCQP.Uses_Variant;
-                x1LXqBxBfl.VariantBeginningCode = b9mXZQaCQP.VariantBeginningCode();
-                x1LXqBxBfl.VariantBeginningCode_Complement = b9mXZQaCQP.VariantBeginningCode_Complement();
+                _frameWork.Uses_Variant = usedVariant.Uses_Variant;
+                _frameWork.VariantBeginningCode = usedVariant.VariantBeginningCode();
+                _frameWork.VariantBeginningCode_Complement = usedVariant.VariantBeginningCode_Complement();
             }
         }
 
@@ -228,9 +228,9 @@ namespace DortaTor.Plugins.Schematics
             SafeLoadDataRegs = new MemoryField(dataAddr, (uint)(dataAddr + dataBufSize - 1), 4, 4, "Data");
         }
 
-        public Dictionary<string, string> ProtectedModuleList { get { return lwkXVMUb8V; } }
+        public Dictionary<string, string> ProtectedModuleList { get { return protectedModuleList; } }
 
-        public Collection<DortaTor.Plugins.Cores.Sigma300.IPATEntry> FixedAddrTableEntries { get { return CVEXJB2jIa; } set { CVEXJB2jIa = value; } }
+        public Collection<DortaTor.Plugins.Cores.Sigma300.IPATEntry> FixedAddrTableEntries { get { return fixedAddressTable; } set { fixedAddressTable = value; } }
 
         private PluginProperty CreatePropertyEntry(string name, object value, EPluginPropertyType type, EPropertyUsage propuse)
         {
@@ -250,17 +250,17 @@ namespace DortaTor.Plugins.Schematics
             dataBuffers.Clear();
             uint addrAddr = 0;
             uint dataAddr = 0;
-            // The address is looked up in kgvXXlnlNP first, then in FQhXwbVfuX. If neither holds
+            // The address is looked up in memAddressMap first, then in dm1AddressMap. If neither holds
             // the name, the address stays 0.
-            if (kgvXXlnlNP.Contains(x1LXqBxBfl.AddressMapName))
-                addrAddr = (UInt32)kgvXXlnlNP[x1LXqBxBfl.AddressMapName];
-            else if (FQhXwbVfuX.Contains(x1LXqBxBfl.AddressMapName))
-                addrAddr = (uint)FQhXwbVfuX[x1LXqBxBfl.AddressMapName];
+            if (memAddressMap.Contains(_frameWork.AddressMapName))
+                addrAddr = (UInt32)memAddressMap[_frameWork.AddressMapName];
+            else if (dm1AddressMap.Contains(_frameWork.AddressMapName))
+                addrAddr = (uint)dm1AddressMap[_frameWork.AddressMapName];
 
-            if (kgvXXlnlNP.Contains(x1LXqBxBfl.DataMapName))
-                dataAddr = (UInt32)kgvXXlnlNP[x1LXqBxBfl.DataMapName];
-            else if (FQhXwbVfuX.Contains(x1LXqBxBfl.DataMapName))
-                dataAddr = (uint)FQhXwbVfuX[x1LXqBxBfl.DataMapName];
+            if (memAddressMap.Contains(_frameWork.DataMapName))
+                dataAddr = (UInt32)memAddressMap[_frameWork.DataMapName];
+            else if (dm1AddressMap.Contains(_frameWork.DataMapName))
+                dataAddr = (uint)dm1AddressMap[_frameWork.DataMapName];
 
             DataResult dataData = new DataResult
             {
@@ -290,11 +290,11 @@ namespace DortaTor.Plugins.Schematics
                 addrData.Data.Add(0);
             dataBuffers.Add(UpdatePack(addrData));
 
-            if (FQhXwbVfuX != null)
+            if (dm1AddressMap != null)
             {
                 // The param-address register takes precedence. The read address/data pair is added
                 // only when the param address is absent.
-                if (FQhXwbVfuX.ContainsKey(Sigma300.Safeload_Algorithm_base.SAFELOAD_PARAM_ADDR))
+                if (dm1AddressMap.ContainsKey(Sigma300.Safeload_Algorithm_base.SAFELOAD_PARAM_ADDR))
                 {
                     DataResult safeload_dataData = new DataResult
                     {
@@ -302,14 +302,14 @@ namespace DortaTor.Plugins.Schematics
                         Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
                         PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
                         DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
-                        Address = (uint)FQhXwbVfuX[Sigma300.Safeload_Algorithm_base.SAFELOAD_PARAM_ADDR],
+                        Address = (uint)dm1AddressMap[Sigma300.Safeload_Algorithm_base.SAFELOAD_PARAM_ADDR],
                         AddressByteLength = 2,
                     };
                     for (int i = 0; i < 4; i++)
                         safeload_dataData.Data.Add(0);
                     dataBuffers.Add(UpdatePack(safeload_dataData));
                 }
-                else if (FQhXwbVfuX.ContainsKey(Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_ADDR))
+                else if (dm1AddressMap.ContainsKey(Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_ADDR))
                 {
                     DataResult safeload_addrData = new DataResult
                     {
@@ -317,7 +317,7 @@ namespace DortaTor.Plugins.Schematics
                         Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
                         PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
                         DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
-                        Address = (uint)FQhXwbVfuX[Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_ADDR],
+                        Address = (uint)dm1AddressMap[Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_ADDR],
                         AddressByteLength = 2,
                     };
                     for (int i = 0; i < 4; i++)
@@ -330,7 +330,7 @@ namespace DortaTor.Plugins.Schematics
                         Mode = DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite,
                         PayloadType = DortaTor.TypeDefinitions.Package.EPayloadType.Data,
                         DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.Hexadecimal,
-                        Address = (uint)FQhXwbVfuX[Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_DATA],
+                        Address = (uint)dm1AddressMap[Sigma300.Safeload_Algorithm_base.SAFELOAD_READ_DATA],
                         AddressByteLength = 2,
                     };
                     for (int i = 0; i < 4; i++)

@@ -15,6 +15,13 @@ namespace DortaTor.Plugins.Schematics
     {
         private readonly double fs;                    // Backing field for property FS.
         private readonly int blockSize;               // Backing field for property BlockSize.
+
+        /// <summary>A link element with no code of its own, named after its rate (and block size).</summary>
+        public MultiRateLinkElement(string name, double fs, int blockSize) : base(string.Empty, name, false, 0)
+        {
+            this.fs = fs;
+            this.blockSize = blockSize;
+        }
         /// <summary>
         /// Exposes fs read-only; nothing in this type validates its range.
         /// </summary>

@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.Schematics
         /// There are many different kinds of events in the compiler pipeline that control when this method might get called for this plugin. For more info on different types of events
         /// please refer to the SDK documentation
         ///
-        /// The compile prepares the working directory, builds the assembler, estimates the resources used by the algorithms
+        /// The compile prepares the working directory, builds the _assembler, estimates the resources used by the algorithms
         /// and, when the compilation succeeded, fills the address map and the parameter tables of the compile result.
         /// </summary>
         /// <param name="algorithms"></param>
@@ -171,9 +171,9 @@ namespace DortaTor.Plugins.Schematics
                                                        bool isCleanBuild,
                                                        ProjectInfo projectInfo)
         {
-            _projectInfo = projectInfo;
+            _compileProject = projectInfo;
 
-            // These event types skip the full build and return m_result as left by
+            // These event types skip the full build and return gCompileResult as left by
             // PluginSpecialCompile. That result is not recreated on this path.
             if (projectInfo.EventType == EApplicationEventType.Link ||
                 projectInfo.EventType == EApplicationEventType.Default ||
@@ -183,12 +183,12 @@ namespace DortaTor.Plugins.Schematics
                 projectInfo.EventType == EApplicationEventType.Default)
             {
                 PluginSpecialCompile(algorithms, algorithmMap, links, memoryMap, isCleanBuild, projectInfo, null);
-                return m_result;
+                return gCompileResult;
             }
 
             // A new result is created for each full compile. Any error thrown below is caught and
             // added to this result rather than propagated.
-            m_result = new SchematicCompileResult(PluginHelper.RegisterName(this), Uid);
+            gCompileResult = new SchematicCompileResult(PluginHelper.RegisterName(this), Uid);
             try
             {
                 _startLinkedAlgorithms.Clear();
@@ -247,18 +247,18 @@ namespace DortaTor.Plugins.Schematics
 
                 // Variant data is copied into the back channel only when the memory pack exists,
                 // is filled, and has both variant addresses and command counts.
-                if (MemoryPack != null && IsPartFourMemoryFilled)
+                if (usedVariant != null && IsPartFourMemoryFilled)
                 {
-                    if (MemoryPack.Variant_Addresses.Any() && MemoryPack.Num_Commands_p_Variant.Any())
+                    if (usedVariant.Variant_Addresses.Any() && usedVariant.Num_Commands_p_Variant.Any())
                     {
                         EEPROM_Reads_Direction();
-                        MemoryPack.MaxMips = this.DspInfo.MaxMips;
-                        MemoryPack.Total_DM0_Memory = this.DspInfo.DM0Size;
-                        MemoryPack.Total_DM1_Memory = this.DspInfo.DM1Size;
+                        usedVariant.MaxMips = this.DspInfo.MaxMips;
+                        usedVariant.Total_DM0_Memory = this.DspInfo.DM0Size;
+                        usedVariant.Total_DM1_Memory = this.DspInfo.DM1Size;
 
-                        _backChannel.Uses_Variant = MemoryPack.Uses_Variant;
-                        _backChannel.VariantBeginningCode = MemoryPack.VariantBeginningCode();
-                        _backChannel.VariantBeginningCode_Complement = MemoryPack.VariantBeginningCode_Complement();
+                        _backChannel.Uses_Variant = usedVariant.Uses_Variant;
+                        _backChannel.VariantBeginningCode = usedVariant.VariantBeginningCode();
+                        _backChannel.VariantBeginningCode_Complement = usedVariant.VariantBeginningCode_Complement();
                     }
                 }
 
@@ -293,7 +293,7 @@ namespace DortaTor.Plugins.Schematics
                 }
 
                 // Adding messageData to schematic to be rendered during download process if any
-                messageData_update(m_result);
+                messageData_update(gCompileResult);
 
                 ProcessCompileErrorsAndWarnings();
                 ProcessSigmaStudioLinkDetails();
@@ -302,17 +302,17 @@ namespace DortaTor.Plugins.Schematics
                 // The address map, tag information, safe-load information and parameter tables are
                 // filled only when compilation did not fail. The resource utilization below is
                 // shown in either case.
-                if (!m_result.FailedCompilation)
+                if (!gCompileResult.FailedCompilation)
                 {
                     PopulateSigmaStudioProperties();
-                    m_result.AddressMap.Clear();
-                    foreach (var item in GetSchematicAddressToAlgorithmMapping(algorithms, m_result.DSPParamTables))
-                        ((ICollection<KeyValuePair<string, AddressInfo>>)m_result.AddressMap).Add(item);
+                    gCompileResult.AddressMap.Clear();
+                    foreach (var item in GetSchematicAddressToAlgorithmMapping(algorithms, gCompileResult.DSPParamTables))
+                        ((ICollection<KeyValuePair<string, AddressInfo>>)gCompileResult.AddressMap).Add(item);
 
-                    SetTagInformation(m_result.SchematicParameters, m_result.AddressMap);
-                    SaveSafeLoadInfo(m_result);
+                    SetTagInformation(gCompileResult.SchematicParameters, gCompileResult.AddressMap);
+                    SaveSafeLoadInfo(gCompileResult);
 
-                    ParamDetailsEventHandler(this, new ParamEventArgs(Uid, m_result.DSPParamTables, false));
+                    ParamDetailsEventHandler(this, new ParamEventArgs(Uid, gCompileResult.DSPParamTables, false));
 
                     if (DisplaySigmaPlus)
                         Display_Memory_Sizes();
@@ -323,37 +323,37 @@ namespace DortaTor.Plugins.Schematics
             catch (Exception ex)
             {
                 string msg = "SigmaStudio internal error. " + ex.Message;
-                m_result.CompileErrors.AddError(Uid, msg);
+                gCompileResult.CompileErrors.AddError(Uid, msg);
             }
 
-            // The assembler lines and pipe arrays are cleared after every compile, including
+            // The _assembler lines and pipe arrays are cleared after every compile, including
             // failed ones.
             if (_assemblerLines != null)
                 _assemblerLines.Clear();
             if (_PIPEArr != null)
                 _PIPEArr.Clear();
 
-            return m_result;
+            return gCompileResult;
         }
 
         private void EEPROM_Reads_Direction()
         {
             //Populate Data...
-            MemoryPack.EEPROM_Address_Bytes = EEPROMAddressBytes.ToString();
-            MemoryPack.Is_SPI = IsSPI;
-            MemoryPack.GPIO = GPIO;
+            usedVariant.EEPROM_Address_Bytes = EEPROMAddressBytes.ToString();
+            usedVariant.Is_SPI = IsSPI;
+            usedVariant.GPIO = GPIO;
             // Single throws unless exactly one plugin property carries this name. The same applies
             // to "Uses Variant" below.
-            MemoryPack.Protocol = Convert.ToString(PluginProperties.ToList().Single(x => x.Name == "EEPROM Communication Protocol").Value, CultureInfo.CurrentCulture);
-            MemoryPack.SPI_I2C_SPEED = SpiI2cSpeed.ToString();
-            MemoryPack.SPI_Mode = SPIMode;
-            MemoryPack.Page_Size = PageSize.ToString();
-            MemoryPack.Memory_Size = MemorySize.ToString();
-            MemoryPack.SPI_Read_Command = Convert.ToInt32(SPIReadCommand, CultureInfo.InvariantCulture);
-            MemoryPack.GPIOs = LinkGPIOs();
-            MemoryPack.Uses_Variant = Convert.ToBoolean(PluginProperties.Single(x => x.Name == "Uses Variant").Value);
+            usedVariant.Protocol = Convert.ToString(PluginProperties.ToList().Single(x => x.Name == "EEPROM Communication Protocol").Value, CultureInfo.CurrentCulture);
+            usedVariant.SPI_I2C_SPEED = SpiI2cSpeed.ToString();
+            usedVariant.SPI_Mode = SPIMode;
+            usedVariant.Page_Size = PageSize.ToString();
+            usedVariant.Memory_Size = MemorySize.ToString();
+            usedVariant.SPI_Read_Command = Convert.ToInt32(SPIReadCommand, CultureInfo.InvariantCulture);
+            usedVariant.GPIOs = LinkGPIOs();
+            usedVariant.Uses_Variant = Convert.ToBoolean(PluginProperties.Single(x => x.Name == "Uses Variant").Value);
             JsonConvert.DeserializeObject<ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, deserializationSettings);
-            MemoryPack.VariantLength = ModeCount;
+            usedVariant.VariantLength = ModeCount;
         }
 
         private List<int> LinkGPIOs()

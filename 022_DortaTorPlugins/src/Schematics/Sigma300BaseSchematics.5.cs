@@ -28,12 +28,12 @@ namespace DortaTor.Plugins.Schematics
         public override bool CheckThroughDSP()
         {
             var isSuccess = true;
-            for (var i = 0; i < FLt2e2IPEP.SelfbootPages.Count; i++)
+            for (var i = 0; i < selfbootProgrammer.SelfbootPages.Count; i++)
             {
                 // notify that some data has been read from the E2PROM
                 // This will simulate that the scanner has ended and that the data has been read
                 ICollection<DataResult> simulationData = new Collection<DataResult>();
-                var memPage = FLt2e2IPEP.SelfbootPages.ElementAt(i);
+                var memPage = selfbootProgrammer.SelfbootPages.ElementAt(i);
                 var packMem0 = new DataResult
                 {
                     Name = "EEPROM",
@@ -77,13 +77,13 @@ namespace DortaTor.Plugins.Schematics
                 {
                     val2.Add(_loc_array[j]);
                 }
-                KRPXcQns6f = new Collection<IParameter>
+                selfbootParameters = new Collection<IParameter>
                 {
                     new NumericArrayParameter
                     {
                         // {0} is the page index, not the address. Example: the third of 10 pages
                         // gives "Address=2 (2/10)".
-                        Name = string.Format("Address={0} ({0}/{1})", i, FLt2e2IPEP.SelfbootPages.Count),
+                        Name = string.Format("Address={0} ({0}/{1})", i, selfbootProgrammer.SelfbootPages.Count),
                         Address = (uint) ParameterAddresses["EEPROM"],
                         Values = val2,
                         ModuleId = Uid,
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Schematics
                 };
                 // Sleep for 10 ms to give time for the data to be written
                 Thread.Sleep(10);
-                args = new ReadWriteEventArgs(KRPXcQns6f);
+                args = new ReadWriteEventArgs(selfbootParameters);
                 NotifyReadWriteEvent(args);
             }
 
@@ -117,56 +117,56 @@ namespace DortaTor.Plugins.Schematics
             ArrayList extraData, bool allowReplacePins, ProjectInfo projectInfo,
             string serializedModuleData = null)
         {
-            YtjXICehMa = projectInfo;
-            serializedModuleData = YtjXICehMa.SerializedModuleData;
-            var applicationEventType = YtjXICehMa.EventType;
+            _compileProject = projectInfo;
+            serializedModuleData = _compileProject.SerializedModuleData;
+            var applicationEventType = _compileProject.EventType;
 
-            ovWXUfwqH9 = projectInfo.E2PROMProperties;
-            uHm2xbNa6L = new SchematicCompileResult
+            e2PromProperties = projectInfo.E2PROMProperties;
+            gCompileResult = new SchematicCompileResult
                 (PluginHelper.RegisterName(this), Uid);
             try
             {
                 var schematicCompileData = projectInfo;
                 // The compile runs with the event type forced to Bypassed. Because projectInfo is
-                // the same object as YtjXICehMa, the original type is saved first and put back
+                // the same object as _compileProject, the original type is saved first and put back
                 // afterwards.
                 schematicCompileData.EventType = EApplicationEventType.Default;
-                uHm2xbNa6L = Compile(inputs, identifiers, connections, extraData, allowReplacePins,
+                gCompileResult = Compile(inputs, identifiers, connections, extraData, allowReplacePins,
                     schematicCompileData);
 
-                YtjXICehMa.EventType = applicationEventType;
+                _compileProject.EventType = applicationEventType;
 
-                UfR2hUMHYr = createSettings(uHm2xbNa6L, out AX82Sd7HtV);
+                settingsPack = createSettings(gCompileResult, out AX82Sd7HtV);
 
                 // The size reported is the length of the packed settings image.
-                validateAndUpdateEEPROMSize(UfR2hUMHYr.Values.Count);
-                updateCodeAndData(UfR2hUMHYr);
+                validateAndUpdateEEPROMSize(settingsPack.Values.Count);
+                updateCodeAndData(settingsPack);
 
                 // For EEPROM update and read-back, assembly is skipped and the result from Compile
                 // is returned as-is.
                 if (applicationEventType != EApplicationEventType.WriteE2PROM &&
                     applicationEventType != EApplicationEventType.GetEEPROMProgramDataDetails)
                 {
-                    uHm2xbNa6L = assembleSchematic(inputs, applicationEventType, AX82Sd7HtV, serializedModuleData);
+                    gCompileResult = assembleSchematic(inputs, applicationEventType, AX82Sd7HtV, serializedModuleData);
                 }
             }
             catch (Exception e)
             {
                 var msg = Resources.sigma300CompileError + e.Message;
-                uHm2xbNa6L.CompileErrors.AddError(Uid, msg);
+                gCompileResult.CompileErrors.AddError(Uid, msg);
             }
 
-            if (gyvXRvXLl3 != null)
+            if (linkedBlockAlgorithms != null)
             {
-                gyvXRvXLl3.Clear();
+                linkedBlockAlgorithms.Clear();
             }
 
-            if (OutXdiOG6h != null)
+            if (linkedCodeFromAlgorithms != null)
             {
-                OutXdiOG6h.Clear();
+                linkedCodeFromAlgorithms.Clear();
             }
 
-            return uHm2xbNa6L;
+            return gCompileResult;
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Schematics
         {
             // This rebuilds the pack from the last compile result and the current DM images, and
             // it also replaces the stored EEPROM layout.
-            return createSettings(uHm2xbNa6L, out AX82Sd7HtV);
+            return createSettings(gCompileResult, out AX82Sd7HtV);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.Schematics
             eprom = InitEEPROM();
 
             // Sets the EEPROM header properties based on the E2PROM type
-            GetEEPROMHeader(eprom, xTLXr08oLD);
+            GetEEPROMHeader(eprom, eepromSpiWriteSpeed);
 
             // Get the initialization code and data from the compile results
             TargetPackage tmp = null;
@@ -222,7 +222,7 @@ namespace DortaTor.Plugins.Schematics
             var memValues = 0;
 
             // DM0 is written to the SigmaStudio Memory configuration packages 
-            foreach (var mp in TYCXKYhC0V.DM0AllocList)
+            foreach (var mp in _memoryAllocator.DM0AllocList)
             {
                 var m = mp.Value;
                 // Circular buffers (modulo > 0) and the marker symbols are left out of the
@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.Schematics
                     // The bytes are copied out of the DM0 image built by assembleSchematic, so
                     // that method must have run first. The source offset is the word address times
                     // 4, which assumes the image starts at word 0.
-                    Buffer.BlockCopy(rLeX1YEVOU.Values.ToArray(), (int) tmp.Address*4, _tmp, 0, tmp.Values.Count);
+                    Buffer.BlockCopy(dm0TargetPack.Values.ToArray(), (int) tmp.Address*4, _tmp, 0, tmp.Values.Count);
                     tmp.Values = _tmp.ToArray();
                     eprom.Add(tmp);
                     tmp = new TargetPackage {Address = (uint) m.address};
@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.Schematics
             {
                 tmp.Values = new byte[(memValues - (long) tmp.Address)*4];
                 _tmp = new byte[(memValues - (long) tmp.Address)*4];
-                Buffer.BlockCopy(rLeX1YEVOU.Values.ToArray(), (int) tmp.Address*4, _tmp, 0, _tmp.Length);
+                Buffer.BlockCopy(dm0TargetPack.Values.ToArray(), (int) tmp.Address*4, _tmp, 0, _tmp.Length);
                 tmp.Values = _tmp.ToArray();
                 tmp.Name = "dm0";
                 eprom.Add(tmp);
@@ -278,7 +278,7 @@ namespace DortaTor.Plugins.Schematics
             var _ind = new List<uint>();
 
             // DM1 is written to the SigmaStudio Memory configuration packages 
-            foreach (var mp in TYCXKYhC0V.DM1AllocList)
+            foreach (var mp in _memoryAllocator.DM1AllocList)
             {
                 var m = mp.Value;
                 if (m.modulo > 0 || mp.Value.name == "_buffer1.__end" ||
@@ -295,7 +295,7 @@ namespace DortaTor.Plugins.Schematics
                     // before the copy. The copy offset is then measured from the DM1 image's own
                     // absolute start address.
                     tmp.Address = tmp.Address + (uint) DspInfo.DM1StartAddress;
-                    Buffer.BlockCopy(FCRXNdrLKc.Values.ToArray(), (int) (tmp.Address - FCRXNdrLKc.Address)*4, _tmp, 0,
+                    Buffer.BlockCopy(dm1TargetPack.Values.ToArray(), (int) (tmp.Address - dm1TargetPack.Address)*4, _tmp, 0,
                         tmp.Values.Count);
                     tmp.Values = _tmp.ToArray();
                     eprom.Add(tmp);
@@ -314,7 +314,7 @@ namespace DortaTor.Plugins.Schematics
                 tmp.Values = new byte[(memValues - (long) tmp.Address)*4];
                 _tmp = new byte[(memValues - (long) tmp.Address)*4];
                 tmp.Address = tmp.Address + (uint) DspInfo.DM1StartAddress;
-                Buffer.BlockCopy(FCRXNdrLKc.Values.ToArray(), (int) (tmp.Address - FCRXNdrLKc.Address)*4, _tmp, 0,
+                Buffer.BlockCopy(dm1TargetPack.Values.ToArray(), (int) (tmp.Address - dm1TargetPack.Address)*4, _tmp, 0,
                     tmp.Values.Count);
                 tmp.Values = _tmp.ToArray();
                 tmp.Name = "dm1";
@@ -353,9 +353,9 @@ namespace DortaTor.Plugins.Schematics
 
             // The stored size is updated only when both of these conditions hold. The notification
             // is always sent.
-            if (b9mXZQaCQP != null && Ev72oalNtZ)
+            if (usedVariant != null && isVariantModeEnabled)
             {
-                OGN2WK5xFT = memorySpaceSize;
+                eepromMemorySpaceSize = memorySpaceSize;
             }
         }
 
@@ -366,100 +366,100 @@ namespace DortaTor.Plugins.Schematics
 
             updateMultirateState();
 
-            var enable = iRWX5iHLDu || t4GXojvqvq;
+            var enable = isSampleMultiRate || isBlockMultiRate;
             UpdateFrameWork(enable);
-            x1LXqBxBfl.ClearAll();
-            x1LXqBxBfl.Developer = rSd2PA7M7k;
+            _frameWork.ClearAll();
+            _frameWork.Developer = developer;
 
             Sigma300.ResourceEstimate hassemble;
 
             // Memory blocks allocation
-            TYCXKYhC0V = null;
+            _memoryAllocator = null;
 
             // Create Program memories
-            var mpmemoryProg = new Sigma300.LinkElement(FLt2e2IPEP.SelfbootProgram, "internal type PrgMem", true, 5);
+            var mpmemoryProg = new Sigma300.LinkElement(selfbootProgrammer.SelfbootProgram, "internal type PrgMem", true, 5);
             mpmemoryProg.ReplacePins();
-            x1LXqBxBfl.AddAlgLinkedCode(mpmemoryProg);
-            foreach (var sMP in FLt2e2IPEP.SelfbootSubroutines)
+            _frameWork.AddAlgLinkedCode(mpmemoryProg);
+            foreach (var sMP in selfbootProgrammer.SelfbootSubroutines)
             {
                 var mpmemorySub = new Sigma300.LinkElement(sMP.Value, "internal type PrgMem", true, 5) {SubroutineName = sMP.Key};
                 mpmemorySub.ReplacePins();
-                x1LXqBxBfl.AddAlgLinkedCodeSubroutine(mpmemorySub);
+                _frameWork.AddAlgLinkedCodeSubroutine(mpmemorySub);
             }
 
-            x1LXqBxBfl.FixedSafeLoadAddress = false;
+            _frameWork.FixedSafeLoadAddress = false;
 
-            H60X31Y8Ch = new Sigma300.Assembler(DspInfo)
+            _assembler = new Sigma300.Assembler(DspInfo)
             {
                 PipelineCheckEnbable = false,
                 OutputDir = Sigma300.FileIO.directory
             };
 
             // Build the uninitialized memories
-            x1LXqBxBfl.Build(null);
+            _frameWork.Build(null);
 
-            x1LXqBxBfl.FlatAssemblyLineList();
+            _frameWork.FlatAssemblyLineList();
 
-            H60X31Y8Ch.CodeLines = x1LXqBxBfl.GetCode();
-            TYCXKYhC0V = H60X31Y8Ch.CompileMemory();
+            _assembler.CodeLines = _frameWork.GetCode();
+            _memoryAllocator = _assembler.CompileMemory();
 
-            x1LXqBxBfl.Clean();
+            _frameWork.Clean();
 
-            x1LXqBxBfl.Build(TYCXKYhC0V);
+            _frameWork.Build(_memoryAllocator);
 
-            H60X31Y8Ch.CodeLines = x1LXqBxBfl.GetCode();
+            _assembler.CodeLines = _frameWork.GetCode();
 
             // Build the whole thing
-            H60X31Y8Ch.Build();
+            _assembler.Build();
 
-            enable = iRWX5iHLDu || t4GXojvqvq;
+            enable = isSampleMultiRate || isBlockMultiRate;
             UpdateFrameWork(enable);
-            x1LXqBxBfl.ClearAll();
-            x1LXqBxBfl.Developer = rSd2PA7M7k;
+            _frameWork.ClearAll();
+            _frameWork.Developer = developer;
 
-            TYCXKYhC0V = null;
+            _memoryAllocator = null;
 
             // A second full build follows, with the fourth LinkElement argument false instead of
-            // true. The state it leaves behind (TYCXKYhC0V, the assembler and the DM images) is
+            // true. The state it leaves behind (_memoryAllocator, the _assembler and the DM images) is
             // what the rest of this method and createSettings use.
-            mpmemoryProg = new Sigma300.LinkElement(FLt2e2IPEP.SelfbootProgram, "internal type PrgMem", false, 5);
+            mpmemoryProg = new Sigma300.LinkElement(selfbootProgrammer.SelfbootProgram, "internal type PrgMem", false, 5);
             mpmemoryProg.ReplacePins();
-            x1LXqBxBfl.AddAlgLinkedCode(mpmemoryProg);
-            foreach (var sMP in FLt2e2IPEP.SelfbootSubroutines)
+            _frameWork.AddAlgLinkedCode(mpmemoryProg);
+            foreach (var sMP in selfbootProgrammer.SelfbootSubroutines)
             {
                 var mpmemorySub = new Sigma300.LinkElement(sMP.Value, "internal type PrgMem", false, 5) {SubroutineName = sMP.Key};
                 mpmemorySub.ReplacePins();
-                x1LXqBxBfl.AddAlgLinkedCodeSubroutine(mpmemorySub);
+                _frameWork.AddAlgLinkedCodeSubroutine(mpmemorySub);
             }
 
-            x1LXqBxBfl.FixedSafeLoadAddress = false;
+            _frameWork.FixedSafeLoadAddress = false;
 
-            H60X31Y8Ch = new Sigma300.Assembler(DspInfo)
+            _assembler = new Sigma300.Assembler(DspInfo)
             {
                 PipelineCheckEnbable = false,
                 OutputDir = Sigma300.FileIO.directory
             };
 
-            x1LXqBxBfl.Build(null);
+            _frameWork.Build(null);
 
-            x1LXqBxBfl.FlatAssemblyLineList();
+            _frameWork.FlatAssemblyLineList();
 
-            H60X31Y8Ch.CodeLines = x1LXqBxBfl.GetCode();
+            _assembler.CodeLines = _frameWork.GetCode();
             // In this second pass, the code line at that index is overwritten with NOP before
             // memory is compiled. Memory layout and ParameterAddresses depend on this pass.
-            H60X31Y8Ch.CodeLines[307] = "NOP";
-            TYCXKYhC0V = H60X31Y8Ch.CompileMemory();
+            _assembler.CodeLines[307] = "NOP";
+            _memoryAllocator = _assembler.CompileMemory();
 
-            x1LXqBxBfl.Clean();
+            _frameWork.Clean();
 
-            x1LXqBxBfl.Build(TYCXKYhC0V);
+            _frameWork.Build(_memoryAllocator);
 
-            H60X31Y8Ch.CodeLines = x1LXqBxBfl.GetCode();
+            _assembler.CodeLines = _frameWork.GetCode();
 
-            H60X31Y8Ch.Build();
+            _assembler.Build();
             hassemble = new Sigma300.ResourceEstimate
-                (ref AyLX0IDLqO, ref awLXipOKw2, ref TYCXKYhC0V, iYYXWU15qR, DspInfo, 48000.0,
-                    dDGX2Cuvqf, this)
+                (ref moduleInstructionCounts, ref moduleRecursiveCalls, ref _memoryAllocator, dataStartAddress, DspInfo, 48000.0,
+                    blockSize, this)
                 {
                     ScalingFactor = new Dictionary<string, double>()
                 };
@@ -482,12 +482,12 @@ namespace DortaTor.Plugins.Schematics
             codeAndData.Protocol = 0;
             codeAndData.Name = "CodeAndData";
             codeAndData.Address = (uint) DspInfo.ProgMemStartAddress;
-            codeAndData.Values = H60X31Y8Ch.ProgramData;
+            codeAndData.Values = _assembler.ProgramData;
 
             // Initialize DM0
             TargetPackage mpDMZero = null;
             byte[] _dm0Buffer = null;
-            foreach (var mp in TYCXKYhC0V.DM0AllocList)
+            foreach (var mp in _memoryAllocator.DM0AllocList)
             {
                 var m = mp.Value;
                 // Only names that are already present are updated, so ParameterAddresses never
@@ -504,8 +504,8 @@ namespace DortaTor.Plugins.Schematics
                 if (mpDMZero == null)
                 {
                     mpDMZero = new TargetPackage {Address = (uint) m.address};
-                    mpDMZero.Values = new byte[TYCXKYhC0V.DM0Allocated*4];
-                    _dm0Buffer = new byte[TYCXKYhC0V.DM0Allocated*4];
+                    mpDMZero.Values = new byte[_memoryAllocator.DM0Allocated*4];
+                    _dm0Buffer = new byte[_memoryAllocator.DM0Allocated*4];
                     mpDMZero.Name = "dm0";
                     mpDMZero.Mode = 0;
                 }
@@ -524,19 +524,19 @@ namespace DortaTor.Plugins.Schematics
             // null here.
             mpDMZero.Values = _dm0Buffer.Reverse().ToArray();
 
-            rLeX1YEVOU = mpDMZero;
+            dm0TargetPack = mpDMZero;
 
             // Initialize DM1
             TargetPackage mpDMOne = null;
             _dm0Buffer = null;
-            foreach (var mp in TYCXKYhC0V.DM1AllocList)
+            foreach (var mp in _memoryAllocator.DM1AllocList)
             {
                 var m = mp.Value;
                 if (mpDMOne == null)
                 {
                     mpDMOne = new TargetPackage {Address = (uint) m.address};
-                    mpDMOne.Values = new byte[TYCXKYhC0V.DM1Allocated*4];
-                    _dm0Buffer = new byte[TYCXKYhC0V.DM1Allocated*4];
+                    mpDMOne.Values = new byte[_memoryAllocator.DM1Allocated*4];
+                    _dm0Buffer = new byte[_memoryAllocator.DM1Allocated*4];
                     mpDMOne.Name = "dm1";
                     mpDMOne.Mode = 0;
                 }
@@ -554,7 +554,7 @@ namespace DortaTor.Plugins.Schematics
                 mpDMOne.Address = (uint) (mpDMOne.Address + DspInfo.DM1StartAddress);
                 mpDMOne.Values = _dm0Buffer.Reverse().ToArray();
 
-                FCRXNdrLKc = mpDMOne;
+                dm1TargetPack = mpDMOne;
             }
 
             // Propagate warnings and errors
@@ -573,24 +573,24 @@ namespace DortaTor.Plugins.Schematics
 
                 if (eventType == EApplicationEventType.Link)
                 {
-                    if (UfR2hUMHYr != null)
+                    if (settingsPack != null)
                     {
                         // Slicing variants are chosen in this order: serialized module data, then
                         // a hardware mode other than "None", then plain slicing. During a render,
                         // pages are rebuilt only when a settings image exists.
                         if (!string.IsNullOrEmpty(serializedModuleData))
                         {
-                            FLt2e2IPEP.SelfbootPages =
-                                FLt2e2IPEP.SliceInPages_w_Variants(UfR2hUMHYr, serializedModuleData);
+                            selfbootProgrammer.SelfbootPages =
+                                selfbootProgrammer.SliceInPages_w_Variants(settingsPack, serializedModuleData);
                         }
                         else if (!string.IsNullOrEmpty(MIPMode) && !MIPMode.Equals("None"))
                         {
-                            FLt2e2IPEP.SelfbootPages =
-                                FLt2e2IPEP.SliceInPages_w_Variants(UfR2hUMHYr, MIPMode);
+                            selfbootProgrammer.SelfbootPages =
+                                selfbootProgrammer.SliceInPages_w_Variants(settingsPack, MIPMode);
                         }
                         else
                         {
-                            FLt2e2IPEP.SelfbootPages = FLt2e2IPEP.SliceInPages(UfR2hUMHYr);
+                            selfbootProgrammer.SelfbootPages = selfbootProgrammer.SliceInPages(settingsPack);
                         }
                     }
                 }
@@ -598,17 +598,17 @@ namespace DortaTor.Plugins.Schematics
                 {
                     if (!string.IsNullOrEmpty(serializedModuleData))
                     {
-                        FLt2e2IPEP.SelfbootPages =
-                            FLt2e2IPEP.SliceInPages_w_Variants(UfR2hUMHYr, serializedModuleData);
+                        selfbootProgrammer.SelfbootPages =
+                            selfbootProgrammer.SliceInPages_w_Variants(settingsPack, serializedModuleData);
                     }
                     else if (!string.IsNullOrEmpty(MIPMode))
                     {
-                        FLt2e2IPEP.SelfbootPages =
-                            FLt2e2IPEP.SliceInPages_w_Variants(UfR2hUMHYr, MIPMode);
+                        selfbootProgrammer.SelfbootPages =
+                            selfbootProgrammer.SliceInPages_w_Variants(settingsPack, MIPMode);
                     }
                     else
                     {
-                        FLt2e2IPEP.SelfbootPages = FLt2e2IPEP.SliceInPages(UfR2hUMHYr);
+                        selfbootProgrammer.SelfbootPages = selfbootProgrammer.SliceInPages(settingsPack);
                     }
                 }
 

@@ -393,7 +393,7 @@ namespace DortaTor.Plugins.Schematics
         }
 
         /// <summary>
-        /// Runs only once. The assembler is released only on an explicit Dispose, not from a
+        /// Runs only once. The _assembler is released only on an explicit Dispose, not from a
         /// finalizer.
         /// </summary>
         protected virtual void Dispose(bool disposing)
@@ -403,9 +403,9 @@ namespace DortaTor.Plugins.Schematics
                 return;
             }
 
-            if (disposing && assembler != null)
+            if (disposing && _assembler != null)
             {
-                assembler.Dispose();
+                _assembler.Dispose();
             }
 
             disposed = true;
@@ -418,8 +418,8 @@ namespace DortaTor.Plugins.Schematics
 
         protected Sigma300.BaseFrameWork FrameWork
         {
-            get { return frameWork; }
-            set { frameWork = value; }
+            get { return _frameWork; }
+            set { _frameWork = value; }
         }
 
         protected int FrameworkVersion
@@ -447,21 +447,21 @@ namespace DortaTor.Plugins.Schematics
 
         protected Sigma300.Assembler Assembler
         {
-            get { return assembler; }
+            get { return _assembler; }
         }
 
         /// <summary>
-        /// Returns the same assembler instance as Assembler.
+        /// Returns the same _assembler instance as Assembler.
         /// </summary>
         protected Sigma300.Assembler SelfbootAssembler
         {
-            get { return assembler; }
+            get { return _assembler; }
         }
 
         protected Sigma300.MemoryAllocator MemAlloc
         {
-            get { return memAlloc; }
-            set { memAlloc = value; }
+            get { return _memoryAllocator; }
+            set { _memoryAllocator = value; }
         }
 
         protected System.Collections.ArrayList AssemblyCode

@@ -39,75 +39,75 @@ namespace DortaTor.Plugins.Schematics
             List<string> code;
 
             // If any PI overlays then set this to true.  This is used in SS to create overlays.
-            ksU2aidWPW = iRWX5iHLDu || t4GXojvqvq;
+            isMultiRate = isSampleMultiRate || isBlockMultiRate;
 
             // Create Version control register for build
-            x1LXqBxBfl.VersionEnabled = YtjXICehMa.VersionControlEnbaled;
+            _frameWork.VersionEnabled = _compileProject.VersionControlEnbaled;
 
             // Clear all state buffers during initialization
-            x1LXqBxBfl.ClearStateBuffers = yZcXa7O5K5;
+            _frameWork.ClearStateBuffers = clearStateBuffers;
 
             // checksum state buffers for coherency at end of processing
-            x1LXqBxBfl.CheckSumEnabled = ky420qm3O8;
-            x1LXqBxBfl.SchematicVersion = new Version(YtjXICehMa.ProjectVersion);
+            _frameWork.CheckSumEnabled = checkSumEnabled;
+            _frameWork.SchematicVersion = new Version(_compileProject.ProjectVersion);
 
-            x1LXqBxBfl.FixedSafeLoadAddress = DtPXn7W2bt;
-            x1LXqBxBfl.ThirdNopInsertion = lJsXePytP8;
-            x1LXqBxBfl.FixedAddressTableLength = c2M2ONxOAJ;
-            x1LXqBxBfl.NumLoadVariableNameChanged = iLMXQ9fw6J;
-            x1LXqBxBfl.FixedAddressTableEnabled = OwCXAdxEjT;
-            x1LXqBxBfl.FixedAddressTableReadIndices = PURXBvbh9Q;
-            x1LXqBxBfl.MemAllocReImplemented = QaP2wxHRgu;
-            x1LXqBxBfl.UnusedPmClearSourceCode = oyY2bFaHsB;
+            _frameWork.FixedSafeLoadAddress = fixedSafeLoadAddress;
+            _frameWork.ThirdNopInsertion = thirdNopInsertion;
+            _frameWork.FixedAddressTableLength = fixedAddressTableLength;
+            _frameWork.NumLoadVariableNameChanged = numLoadVariableNameChanged;
+            _frameWork.FixedAddressTableEnabled = FixedAddressTableEnabled;
+            _frameWork.FixedAddressTableReadIndices = fixedAddressTableReadIndices;
+            _frameWork.MemAllocReImplemented = memAllocReImplemented;
+            _frameWork.UnusedPmClearSourceCode = unusedPmClearSourceCode;
 
-            x1LXqBxBfl.BeginningCodeBugUpdate = gO4Xx19Cvu;
-            x1LXqBxBfl.FourthNopUpdate = nD3Xho3cAF;
-            x1LXqBxBfl.MonitorOverrunsAndFreeCycles = umZ28kfmhf;
-            x1LXqBxBfl.HeapAndModuloMemClear = hAr2LkXkla;
+            _frameWork.BeginningCodeBugUpdate = beginningCodeBugUpdate;
+            _frameWork.FourthNopUpdate = fourthNopUpdate;
+            _frameWork.MonitorOverrunsAndFreeCycles = monitorOverrunsAndFreeCycles;
+            _frameWork.HeapAndModuloMemClear = heapAndModuloMemClear;
             UpdateFrameworkProperties();
             // The first Build runs with no memory so the code can be generated and memory without
             // fixed addresses can be compiled from it. The second Build further down uses that
             // memory.
-            x1LXqBxBfl.Build(null);
+            _frameWork.Build(null);
 
             //  NOTE:
             //  Build () has been run once, we can compile memory
             //  which does not have predefined addresses, from next call onwards if
             //  certain parameters change, such as blocksize, we need to redo memory
             //  schematic code and then call Build() out of modules in SERIAL code order
-            H60X31Y8Ch.CodeLines = x1LXqBxBfl.GetCode();
+            _assembler.CodeLines = _frameWork.GetCode();
             // Multi-rate regions are read by casting the framework to IMultiRateFramework. If the
             // framework does not implement it, the cast gives null and the property access throws.
-            if (ksU2aidWPW)
+            if (isMultiRate)
             {
-                H60X31Y8Ch.MultiRateRegions = (x1LXqBxBfl as IMultiRateFramework).MultiRateRegions;
+                _assembler.MultiRateRegions = (_frameWork as IMultiRateFramework).MultiRateRegions;
             }
 
-            H60X31Y8Ch.BlockInputData = new List<BlockPortData>(Jj8XYB6aGn.Values);
-            H60X31Y8Ch.BlockOutputData = new List<BlockPortData>(jjaXH9kier.Values);
-            var mem = H60X31Y8Ch.CompileMemory();
+            _assembler.BlockInputData = new List<BlockPortData>(inputChannels.Values);
+            _assembler.BlockOutputData = new List<BlockPortData>(outputChannels.Values);
+            var mem = _assembler.CompileMemory();
 
             // Counts the modulo pools whose name contains "safe_load_hold" in the memory just
             // compiled. The count is reset first so an earlier build cannot add to it.
-            WhQWMufkAX = 0;
+            safeLoadHoldCount = 0;
             if (mem != null)
                 foreach (BlockInfo b in mem.MemoryPools.Values)
                 {
                     if (b.modulo > 0 && b.name.Contains("safe_load_hold"))
                     {
-                        WhQWMufkAX++;
+                        safeLoadHoldCount++;
                     }
 
                 }
             // Only when the safe-load-hold count differs from the stored count and fixed safe-load
             // addresses are on. The loop below reads mem without a null check, so reaching it with
             // a null mem throws.
-            if (WhQWMufkAX != koLWFLJ31v && DtPXn7W2bt)
+            if (safeLoadHoldCount != storedSafeLoadHoldCount && fixedSafeLoadAddress)
             {
                 // The stored count is overwritten with the difference between the new and old
                 // counts. Each extra pool moves DATA1 safe-load-hold pools by 4 address units; for
                 // example, a count going from 2 to 3 moves them by 4, and from 1 to 3 by 8.
-                koLWFLJ31v = WhQWMufkAX - koLWFLJ31v;
+                storedSafeLoadHoldCount = safeLoadHoldCount - storedSafeLoadHoldCount;
                 foreach (BlockInfo b in mem.MemoryPools.Values)
                 {
                     if (b.modulo > 0 && b.name.Contains("safe_load_hold") &&
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Schematics
                     {
                         // Only modulo safe-load-hold pools in DATA1 are moved; pools in other
                         // memories keep the addresses the first compile gave them.
-                        b.start_address = b.start_address + koLWFLJ31v * 4;
+                        b.start_address = b.start_address + storedSafeLoadHoldCount * 4;
                     }
 
                 }
@@ -124,20 +124,20 @@ namespace DortaTor.Plugins.Schematics
             // The block size becomes the smallest block size among the input ports. With no input
             // ports, min stays at int.MaxValue and the earlier block size is kept.
             int min = int.MaxValue;
-            foreach (KeyValuePair<int, BlockPortData> bp in Jj8XYB6aGn)
+            foreach (KeyValuePair<int, BlockPortData> bp in inputChannels)
             {
                 min = Math.Min(min, bp.Value.BlockSize);
             }
 
             if (min != int.MaxValue)
             {
-                dDGX2Cuvqf = min;
+                blockSize = min;
             }
 
             // update blocksize if .config specified
-            if (H60X31Y8Ch.Configurations.ContainsKey(Assembler.ConfigBlocksize))
+            if (_assembler.Configurations.ContainsKey(Assembler.ConfigBlocksize))
             {
-                string val_str = H60X31Y8Ch.Configurations[Assembler.ConfigBlocksize];
+                string val_str = _assembler.Configurations[Assembler.ConfigBlocksize];
                 int block_size = 0;
                 if (val_str.StartsWith(Assembler.HEX_PREFIX, StringComparison.CurrentCulture))
                 {
@@ -155,54 +155,54 @@ namespace DortaTor.Plugins.Schematics
                     throw new System.Exception("BLOCKSIZE ERROR: BLOCKSIZE <= 0");
                 }
 
-                dDGX2Cuvqf = block_size;
+                blockSize = block_size;
             }
 
             // The block size must be set and the framework cleaned before the second Build, so the
             // safe-load scheduling runs against the compiled memory with the final block size.
-            x1LXqBxBfl.BlockSize = dDGX2Cuvqf;
-            x1LXqBxBfl.Clean();
+            _frameWork.BlockSize = blockSize;
+            _frameWork.Clean();
 
             // perform safe load scheduling
-            x1LXqBxBfl.Build(mem);
+            _frameWork.Build(mem);
             // The stack size and the safe-load size are taken from the second Build; code
             // generated earlier is replaced.
-            klXXP6m3kG = mem.StackSize;
-            UpdateSafeLoadSize(x1LXqBxBfl.MaxSafeLoadSize);
-            code = x1LXqBxBfl.GetCode();
+            stackSize = mem.StackSize;
+            UpdateMaxSafeloadSize(_frameWork.MaxSafeLoadSize);
+            code = _frameWork.GetCode();
 
-            // initialize multirate regions for assembler
-            if (ksU2aidWPW)
+            // initialize multirate regions for _assembler
+            if (isMultiRate)
             {
-                H60X31Y8Ch.MultiRateRegions = (x1LXqBxBfl as IMultiRateFramework).MultiRateRegions;
+                _assembler.MultiRateRegions = (_frameWork as IMultiRateFramework).MultiRateRegions;
             }
 
             AssemblerBuild(ref code);
 
             // With block processing the framework is built a third time against the memory
-            // allocator kept from the previous assemble, and the assembler is rebuilt on that
+            // allocator kept from the previous assemble, and the _assembler is rebuilt on that
             // code. The allocator it produces is then stored for the next call and for the fixed
             // address table.
-            if (x1LXqBxBfl.HasBlockProcessing)
+            if (_frameWork.HasBlockProcessing)
             {
-                x1LXqBxBfl.Clean();
-                x1LXqBxBfl.Build(TYCXKYhC0V);
+                _frameWork.Clean();
+                _frameWork.Build(_memoryAllocator);
 
                 /* count total stack size for reorder code */
-                klXXP6m3kG = TYCXKYhC0V.StackSize;
-                code = x1LXqBxBfl.GetCode();
-                H60X31Y8Ch.CodeLines = code;
+                stackSize = _memoryAllocator.StackSize;
+                code = _frameWork.GetCode();
+                _assembler.CodeLines = code;
 
-                H60X31Y8Ch.Build();
-                TYCXKYhC0V = H60X31Y8Ch.MemAlloc;   // reuse memalloc
+                _assembler.Build();
+                _memoryAllocator = _assembler.MemAlloc;   // reuse memalloc
             }
 
             // Both line lists are split on embedded new lines so that line numbers used later
             // (MemInfo.line_num, error reports) index single lines.
-            Br4X8tglih = new ArrayList(code);
-            ParseCodeNewLines(Br4X8tglih);
-            sY3XvYAKYm = x1LXqBxBfl.FlatAssemblyLineList();  // returns copy of schematic
-            ParseCodeNewLines(sY3XvYAKYm);
+            codeLines = new ArrayList(code);
+            ParseCodeNewLines(codeLines);
+            assemblyCode = _frameWork.FlatAssemblyLineList();  // returns copy of schematic
+            ParseCodeNewLines(assemblyCode);
 
             return code;
         }
@@ -217,7 +217,7 @@ namespace DortaTor.Plugins.Schematics
         /// </summary>
         private void FixedAddressTableGetValues()
         {
-            FixedAddressTableUpdateAddresses(TYCXKYhC0V);
+            FixedAddressTableUpdateAddresses(_memoryAllocator);
         }
 
 
@@ -251,7 +251,7 @@ namespace DortaTor.Plugins.Schematics
                     {
                         // line_num is 1-based, and the name used is the originator of that
                         // flattened code line rather than the memory module name.
-                        var ModuleName = sY3XvYAKYm[mi.Value.line_num - 1].CodeLine.OriginatorName;
+                        var ModuleName = assemblyCode[mi.Value.line_num - 1].CodeLine.OriginatorName;
 
                         // A module name is added once for every parameter it holds, so this list
                         // can contain duplicates.
@@ -331,7 +331,7 @@ namespace DortaTor.Plugins.Schematics
             // Each enabled path sends its own notification. The args object is shared, so if both
             // flags are set the second notification also carries the LINE property added by the
             // first.
-            if (JUZ2icwPYv)
+            if (isFixedAddressParamTableEnabled)
             {
                 PluginProperty property = _pluginProperties.FirstOrDefault(i => i.Name == "FixedAddressParamTable");
                 if (property != null)
@@ -350,7 +350,7 @@ namespace DortaTor.Plugins.Schematics
                 this.NotifyPropertyChanged(args);
             }
 
-            if (dsO2RdiLKk)
+            if (isFixedAddressTableNotifyEnabled)
             {
                 args.UpdatedProperties.Add(new PluginProperty
                 {
@@ -363,13 +363,13 @@ namespace DortaTor.Plugins.Schematics
                 this.NotifyPropertyChanged(args);
             }
 
-            if (b9mXZQaCQP != null && Ev72oalNtZ)
+            if (usedVariant != null && isVariantModeEnabled)
             {
                 PopulateTcmModeList(updatedDict);
             }
 
             // Send notification to Core
-            if (JUZ2icwPYv || dsO2RdiLKk || (b9mXZQaCQP != null && Ev72oalNtZ))
+            if (isFixedAddressParamTableEnabled || isFixedAddressTableNotifyEnabled || (usedVariant != null && isVariantModeEnabled))
             {
                 NotifyApplicationOperationEvent(new ApplicationEventArgs(EApplicationEventType.Link));
             }
@@ -380,7 +380,7 @@ namespace DortaTor.Plugins.Schematics
             // An empty or failed serialization from PopulateParameterTable deserializes to null,
             // and the loops below would then throw.
             var parameterMap = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, IPATParameterProperties>>>(mapString);
-            var modeList = JsonConvert.DeserializeObject<ObservableCollection<Mode>>(SerializedModeData, AfvXkEs2Ql);
+            var modeList = JsonConvert.DeserializeObject<ObservableCollection<Mode>>(SerializedModeData, _modeSerializerSettings);
             string updatedTcmModeList;
 
             foreach (var module in parameterMap)
@@ -432,7 +432,7 @@ namespace DortaTor.Plugins.Schematics
                 }
             }
 
-            updatedTcmModeList = JsonConvert.SerializeObject(modeList, AfvXkEs2Ql);
+            updatedTcmModeList = JsonConvert.SerializeObject(modeList, _modeSerializerSettings);
 
             var args = new PluginPropertyChangedEventArgs();
             args.UpdatedProperties.Add(new PluginProperty { Name = "PLUGIN_MODE_DATA", OwnerUid = Uid, Value = updatedTcmModeList });
@@ -445,7 +445,7 @@ namespace DortaTor.Plugins.Schematics
         {
             try
             {
-                return JsonConvert.SerializeObject(dictList, AfvXkEs2Ql);
+                return JsonConvert.SerializeObject(dictList, _modeSerializerSettings);
             }
             catch
             {
@@ -459,15 +459,15 @@ namespace DortaTor.Plugins.Schematics
             args.UpdatedProperties.Add(new PluginProperty
             {
                 Name = "SHOW_MIPS",
-                Value = umZ28kfmhf,
+                Value = monitorOverrunsAndFreeCycles,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
 
-            if (umZ28kfmhf)
+            if (monitorOverrunsAndFreeCycles)
             {
                 // calculate the maximum MIPS based on the sampling rate
-                int max_cycles = (int)(DspInfo.MaxMips * 44100d / tdK2spRXfI);
+                int max_cycles = (int)(DspInfo.MaxMips * 44100d / schematicSampleRate);
 
                 args.UpdatedProperties.Add(new PluginProperty
                 {
@@ -480,7 +480,7 @@ namespace DortaTor.Plugins.Schematics
                 args.UpdatedProperties.Add(new PluginProperty
                 {
                     Name = "PLUGIN_MIPS_FRAMEWORK",
-                    Value = x1LXqBxBfl.FrameworkList,
+                    Value = _frameWork.FrameworkList,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel
                 });
@@ -492,10 +492,10 @@ namespace DortaTor.Plugins.Schematics
         private void EstimateResources(ResourceEstimate estimate, List<string> code)
         {
             // recalc resources
-            StringBuilder sb = estimate.CalcResources(sY3XvYAKYm, H60X31Y8Ch.Program, gyvXRvXLl3, H60X31Y8Ch.MultiRateRegions, cK22BpDKtx, oZw2ngrpDw, eG52AjrQ8y);
-            cK22BpDKtx.Add("=========================================================================");
+            StringBuilder sb = estimate.CalcResources(assemblyCode, _assembler.Program, linkedBlockAlgorithms, _assembler.MultiRateRegions, memoryWindowMessages, moduleMemories, algIdDict);
+            memoryWindowMessages.Add("=========================================================================");
 
-            MemoryEventArgs e = new MemoryEventArgs(Uid, oZw2ngrpDw, cK22BpDKtx)
+            MemoryEventArgs e = new MemoryEventArgs(Uid, moduleMemories, memoryWindowMessages)
             {
 
             };
@@ -504,26 +504,26 @@ namespace DortaTor.Plugins.Schematics
 
             StringBuilder b = new StringBuilder("Writing files to directory " + FileIO.directory + "...\n");
             b.AppendLine("  Writing memory layout information...");
-            StringBuilder files = FileWriter.WriteOutputFile("", H60X31Y8Ch.ErrorMgr, H60X31Y8Ch.MemAlloc, H60X31Y8Ch.Program, sY3XvYAKYm, sb, E8I2fWZTTF);
+            StringBuilder files = FileWriter.WriteOutputFile("", _assembler.ErrorMgr, _assembler.MemAlloc, _assembler.Program, assemblyCode, sb, writeMemAllocDetails);
             WriteOutputMessage(files.ToString());
 
             b.AppendLine("  Writing report information...");
-            if (FileWriter.WriteReportFile("register_allocation_report.txt", H60X31Y8Ch.MemAlloc, H60X31Y8Ch.Program))
+            if (FileWriter.WriteReportFile("register_allocation_report.txt", _assembler.MemAlloc, _assembler.Program))
                 b.AppendLine("    Success.");
 
-            if (rSd2PA7M7k)
+            if (developer)
             {
-                if (FileWriter.WriteCodeDebug("codelines.dasm", code, H60X31Y8Ch.ErrorMgr, H60X31Y8Ch.MemAlloc, H60X31Y8Ch.Program, sY3XvYAKYm))
+                if (FileWriter.WriteCodeDebug("codelines.dasm", code, _assembler.ErrorMgr, _assembler.MemAlloc, _assembler.Program, assemblyCode))
                     b.AppendLine("    Code line debug written.");
-                if (FileWriter.WriteCode("codelines.txt", code, H60X31Y8Ch.ErrorMgr, H60X31Y8Ch.MemAlloc, H60X31Y8Ch.Program, sY3XvYAKYm))
+                if (FileWriter.WriteCode("codelines.txt", code, _assembler.ErrorMgr, _assembler.MemAlloc, _assembler.Program, assemblyCode))
                     b.AppendLine("    Code lines written.");
             }
 
             // Simulator and parameter data files are written only when there are no errors;
             // warnings do not block them.
-            if (H60X31Y8Ch.ErrorMgr.NumErrors == 0)
+            if (_assembler.ErrorMgr.NumErrors == 0)
             {
-                if (FileWriter.WriteSimulatorFiles(FileIO.directory, H60X31Y8Ch.MemAlloc, H60X31Y8Ch.Program, DM0TargetPack, DM1TargetPack))
+                if (FileWriter.WriteSimulatorFiles(FileIO.directory, _assembler.MemAlloc, _assembler.Program, DM0TargetPack, DM1TargetPack))
                 {
                     b.AppendLine("    Simulation initialization files written...");
                     b.AppendLine("      DM0_Init.dat");
@@ -532,13 +532,21 @@ namespace DortaTor.Plugins.Schematics
                     b.AppendLine("      PM_Init.dat");
                 }
 
-                if (FileWriter.WriteParamData("param_data.dat", H60X31Y8Ch.MemAlloc.DM0AllocList, H60X31Y8Ch.MemAlloc.DM1AllocList, DspInfo.DM1StartAddress))
+                if (FileWriter.WriteParamData("param_data.dat", _assembler.MemAlloc.DM0AllocList, _assembler.MemAlloc.DM1AllocList, DspInfo.DM1StartAddress))
                     b.AppendLine("    Parameter initialization data file written...");
             }
 
             WriteOutputMessage(b.ToString());
 
             b = null;
+        }
+
+        /// <summary>Sends a text to the output window as an information message.</summary>
+        private void WriteOutputMessage(string text)
+        {
+            var e = new MessageEventArgs(Uid);
+            e.Messages.Add(new Message(text, EMessageType.Information));
+            OutputMessageEventHandler(this, e);
         }
 
         /// <summary>
@@ -548,31 +556,31 @@ namespace DortaTor.Plugins.Schematics
         private void ProcessErrorBugs(SchematicCompileResult compileresult)
         {
             // Warnings are reported as bugs unless the configuration disables warnings-as-errors.
-            if ((H60X31Y8Ch.ErrorMgr.NumErrors != 0) || ((H60X31Y8Ch.ErrorMgr.NumWarnings > 0) && !H60X31Y8Ch.Configurations.ContainsKey(Assembler.ConfigDisableWarningsAsError)))
+            if ((_assembler.ErrorMgr.NumErrors != 0) || ((_assembler.ErrorMgr.NumWarnings > 0) && !_assembler.Configurations.ContainsKey(Assembler.ConfigDisableWarningsAsError)))
             {
                 // add compilation errors and warnings through compile event logger
 
                 List<string> moduleId = new List<string>();
-                List<string> descriptions = H60X31Y8Ch.ErrorMgr.ErrorsAndWarnings(sY3XvYAKYm, ref moduleId);
+                List<string> descriptions = _assembler.ErrorMgr.ErrorsAndWarnings(assemblyCode, out moduleId);
 
                 for (int i = 0; i < descriptions.Count; i++)
                 {
                     // Messages with no module id are attached to the schematic itself.
                     if (string.IsNullOrEmpty(moduleId[i]))
                     {
-                        schematicBugEvent(Uid, descriptions[i]);
+                        compileresult.CompileErrors.AddError(Uid, descriptions[i]);
                     }
                     else
                     {
-                        schematicBugEvent(moduleId[i], descriptions[i]);
+                        compileresult.CompileErrors.AddError(moduleId[i], descriptions[i]);
                     }
                 }
             }
 
             // Only errors mark the compile result as failed; warnings alone do not.
-            if (H60X31Y8Ch.ErrorMgr.NumErrors != 0)
+            if (_assembler.ErrorMgr.NumErrors != 0)
             {
-                string ErrorsWarningsWebLink = $"{H60X31Y8Ch.ErrorMgr.NumErrors} Errors, {H60X31Y8Ch.ErrorMgr.NumWarnings} Warnings";
+                string ErrorsWarningsWebLink = $"{_assembler.ErrorMgr.NumErrors} Errors, {_assembler.ErrorMgr.NumWarnings} Warnings";
                 ((BaseCompileResult)compileresult).CompileErrors.AddError(Uid, ErrorsWarningsWebLink);
 
             }

@@ -22,12 +22,12 @@ public abstract partial class Sigma300BaseSchematics : BaseSchematic ,IDisposabl
 private void CreateDebugInformation()
 {
 int address;
-BgIXyjECqB = new ArrayList();
+dm0DebugLines = new ArrayList();
 Hashtable t_memAddressMap = new Hashtable();
-dZ9XfrPDQW.Clear();
+moduloAddresses.Clear();
 
 
-foreach (KeyValuePair<int, MemInfo> kvp in H60X31Y8Ch.MemAlloc.DM0AllocList)
+foreach (KeyValuePair<int, MemInfo> kvp in _assembler.MemAlloc.DM0AllocList)
 {
 if (kvp.Value.address != -1)
 {
@@ -40,9 +40,9 @@ string name = kvp.Value.module.Name + kvp.Value.name;
 t_memAddressMap.Add(name, (uint)address);
 if (kvp.Value.modulo != 0)
 {
-dZ9XfrPDQW.Add(name, (uint)address);
+moduloAddresses.Add(name, (uint)address);
 }
-if (W7eXTnh0ch != null)
+if (assemblyCode != null)
 {
 AssemblyLine line = null;
 // These two reserved names carry no source line, so a detached line is built instead of indexing
@@ -54,24 +54,24 @@ line = new AssemblyLine(null);
 else
 {
 // line_num is 1-based; zero or a value past the listing would index out of range here.
-line = sY3XvYAKYm[kvp.Value.line_num - 1];
+line = assemblyCode[kvp.Value.line_num - 1];
 }
 line.assigned_address = kvp.Value.address + DspInfo.DM0StartAddress;
 line.MemoryReserved = kvp.Value.length;
 line.mem_info = kvp.Value;
-BgIXyjECqB.Add(line);
+dm0DebugLines.Add(line);
 }
 }
 }
 
 
-kgvXXlnlNP = t_memAddressMap;
-mm3XLKWbqF = new ArrayList();
+memAddressMap = t_memAddressMap;
+dm1DebugLines = new ArrayList();
 Hashtable t_dm1AddressMap = new Hashtable();
 Hashtable t_moduloMap = new Hashtable();
 
 
-foreach (KeyValuePair<int, MemInfo> kvp in H60X31Y8Ch.MemAlloc.DM1AllocList)
+foreach (KeyValuePair<int, MemInfo> kvp in _assembler.MemAlloc.DM1AllocList)
 {
 if (kvp.Value.address != -1)
 {
@@ -92,7 +92,7 @@ assigned_address = (kvp.Value.address + DspInfo.DM1StartAddress),
 MemoryReserved = kvp.Value.length,
 mem_info = kvp.Value
 };
-mm3XLKWbqF.Add(line);
+dm1DebugLines.Add(line);
 }
 address = (int)(kvp.Value.address + DspInfo.DM1StartAddress);
 string name = kvp.Value.module.Name + kvp.Value.name;
@@ -105,27 +105,27 @@ t_moduloMap.Add(kvp.Value.module.Name + kvp.Value.name, (uint)(kvp.Value.address
 
 // The line_num guard keeps generated entries without a source line from indexing the listing at
 // -1.
-if (W7eXTnh0ch != null && kvp.Value.line_num > 0)
+if (assemblyCode != null && kvp.Value.line_num > 0)
 {
-AssemblyLine line = sY3XvYAKYm[kvp.Value.line_num - 1];
+AssemblyLine line = assemblyCode[kvp.Value.line_num - 1];
 line.assigned_address = kvp.Value.address + DspInfo.DM1StartAddress;
 line.MemoryReserved = kvp.Value.length;
 line.mem_info = kvp.Value;
-mm3XLKWbqF.Add(line);
+dm1DebugLines.Add(line);
 }
 
 }
 }
 
-FQhXwbVfuX = t_dm1AddressMap;
-EI3XbK3vCO = t_moduloMap;
+dm1AddressMap = t_dm1AddressMap;
+moduloMap = t_moduloMap;
 
 
 // Both PM collections are cleared first so a repeated call never appends to results from an
 // earlier compile.
-mE7X91lgWM.Clear();
+pmDebugLines.Clear();
 _moduloMapPM.Clear();
-foreach (KeyValuePair<int, MemInfo> kvp in H60X31Y8Ch.MemAlloc.PMAllocList)
+foreach (KeyValuePair<int, MemInfo> kvp in _assembler.MemAlloc.PMAllocList)
 {
 if (kvp.Value.address != -1)
 {
@@ -134,13 +134,13 @@ if (kvp.Value.modulo != 0)
 _moduloMapPM.Add(kvp.Value.module.Name + kvp.Value.name, (uint)(kvp.Value.address + DspInfo.ProgMemStartAddress));
 }
 
-if (W7eXTnh0ch != null && kvp.Value.line_num > 0)
+if (assemblyCode != null && kvp.Value.line_num > 0)
 {
-AssemblyLine line = sY3XvYAKYm[kvp.Value.line_num - 1];
+AssemblyLine line = assemblyCode[kvp.Value.line_num - 1];
 line.assigned_address = kvp.Value.address + DspInfo.ProgMemStartAddress;
 line.MemoryReserved = kvp.Value.length;
 line.mem_info = kvp.Value;
-mE7X91lgWM.Add(line);
+pmDebugLines.Add(line);
 
 
 }
@@ -171,17 +171,17 @@ result.OtherBuffers.Clear();
 private void SetAllParameterMemory(SchematicCompileResult result)
 {
 result.MuteRegisters.Clear();
-foreach (var regData in MutePartNoReset(result.Uid, Jbp2yxA2TN))
+foreach (var regData in MutePartNoReset(result.Uid, disableRegisterDownload))
 {
 result.MuteRegisters.Add(regData);
 }
 result.Registers.Clear();
-foreach (var regData in GetRegisters(Jbp2yxA2TN, vou29ogpkK, GpBXlcq6ps))
+foreach (var regData in GetRegisters(disableRegisterDownload, disablePLLReset, isSelfbootEnabled))
 {
 result.Registers.Add(regData);
 }
 result.UnmuteRegisters.Clear();
-foreach (var regData in UnmutePart(result.Uid, Jbp2yxA2TN))
+foreach (var regData in UnmutePart(result.Uid, disableRegisterDownload))
 {
 result.UnmuteRegisters.Add(regData);
 }
@@ -240,25 +240,25 @@ private void SetPreliminaryInformation()
 uint dAddress = 0;
 uint pAddress = 0;
 // Each name is looked up in the DM0 map before DM1; when it is in neither, the address stays 0.
-if (kgvXXlnlNP.Contains(x1LXqBxBfl.AddressMapName))
+if (memAddressMap.Contains(_frameWork.AddressMapName))
 {
-pAddress = (uint)kgvXXlnlNP[x1LXqBxBfl.AddressMapName];
+pAddress = (uint)memAddressMap[_frameWork.AddressMapName];
 }
-else if (FQhXwbVfuX.Contains(x1LXqBxBfl.AddressMapName))
+else if (dm1AddressMap.Contains(_frameWork.AddressMapName))
 {
-pAddress = (uint)FQhXwbVfuX[x1LXqBxBfl.AddressMapName];
-}
-
-if (kgvXXlnlNP.Contains(x1LXqBxBfl.DataMapName))
-{
-dAddress = (uint)kgvXXlnlNP[x1LXqBxBfl.DataMapName];
-}
-else if (FQhXwbVfuX.Contains(x1LXqBxBfl.DataMapName))
-{
-dAddress = (uint)FQhXwbVfuX[x1LXqBxBfl.DataMapName];
+pAddress = (uint)dm1AddressMap[_frameWork.AddressMapName];
 }
 
-SetPreliminaryInformation(dAddress, pAddress, iYYXWU15qR);
+if (memAddressMap.Contains(_frameWork.DataMapName))
+{
+dAddress = (uint)memAddressMap[_frameWork.DataMapName];
+}
+else if (dm1AddressMap.Contains(_frameWork.DataMapName))
+{
+dAddress = (uint)dm1AddressMap[_frameWork.DataMapName];
+}
+
+SetPreliminaryInformation(dAddress, pAddress, dataStartAddress);
 
 // Only properties that already exist are updated; the change event below is always raised with all
 // three values.
@@ -277,13 +277,13 @@ datastartAddrProp.Value = pAddress;
 datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == pykTW2afclz0t5c7PHsV.MJK7rp9cBoaCnbXKXSw);
 if (datastartAddrProp != null)
 {
-datastartAddrProp.Value = iYYXWU15qR;
+datastartAddrProp.Value = dataStartAddress;
 }
 
 PluginPropertyChangedEventArgs ppChanged = new PluginPropertyChangedEventArgs();
 ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826), OwnerUid = Uid, Value = dAddress, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878), OwnerUid = Uid, Value = pAddress, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
-ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936), OwnerUid = Uid, Value = iYYXWU15qR, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
+ppChanged.UpdatedProperties.Add(new PluginProperty { Name = Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936), OwnerUid = Uid, Value = dataStartAddress, PropertyType = EPluginPropertyType.PluginSpecific, UpdateDirection = EPropertyUpdateDirection.Samelevel });
 if (ppChanged.UpdatedProperties.Any())
 {
 NotifyPropertyChanged(ppChanged);
@@ -295,14 +295,14 @@ private Dictionary<string, AddressInfo> SetAllAlgorithmMemory(ICollection<IAlgor
 int heap0Length = 0;
 int heap1Length = 0;
 
-if (TYCXKYhC0V.DM0AllocList.Count > 0)
+if (_memoryAllocator.DM0AllocList.Count > 0)
 {
-KeyValuePair<int, MemInfo> itemHeap0 = TYCXKYhC0V.DM0AllocList.First();
+KeyValuePair<int, MemInfo> itemHeap0 = _memoryAllocator.DM0AllocList.First();
 MemInfo memAllocHeap0 = itemHeap0.Value;
 
 // The block with the highest start address marks the end of the heap, so its address plus length
 // gives the used size. Example: last block at 100 with length 8 gives 108 words.
-foreach (var heap0 in TYCXKYhC0V.DM0AllocList)
+foreach (var heap0 in _memoryAllocator.DM0AllocList)
 {
 if (memAllocHeap0.address < heap0.Value.address)
 {
@@ -313,12 +313,12 @@ memAllocHeap0 = heap0.Value;
 heap0Length = memAllocHeap0.address + memAllocHeap0.length;
 }
 
-if (TYCXKYhC0V.DM1AllocList.Count > 0)
+if (_memoryAllocator.DM1AllocList.Count > 0)
 {
-KeyValuePair<int, MemInfo> itemHeap1 = TYCXKYhC0V.DM1AllocList.First();
+KeyValuePair<int, MemInfo> itemHeap1 = _memoryAllocator.DM1AllocList.First();
 MemInfo memAllocHeap1 = itemHeap1.Value;
 
-foreach (var heap1 in TYCXKYhC0V.DM1AllocList)
+foreach (var heap1 in _memoryAllocator.DM1AllocList)
 {
 if (memAllocHeap1.address < heap1.Value.address)
 {
@@ -334,11 +334,11 @@ heap1Length = memAllocHeap1.address + memAllocHeap1.length;
 // buffer.
 Byte[] heap0Buffer = new Byte[heap0Length * 4];
 
-rLeX1YEVOU = new TargetPackage();
+dm0TargetPack = new TargetPackage();
 
 Byte[] heap1Buffer = new Byte[heap1Length * 4];
 
-FCRXNdrLKc = new TargetPackage();
+dm1TargetPack = new TargetPackage();
 
 Dictionary<string, AddressInfo> moduloMapPM = new Dictionary<string, AddressInfo>();
 
@@ -347,20 +347,20 @@ SortedDictionary<uint, DSPParameterInfo> heap0_debugInformation = new SortedDict
 SortedDictionary<uint, DSPParameterInfo> heap1_debugInformation = new SortedDictionary<uint, DSPParameterInfo>();
 
 // Both heaps add to the same modulo map, so DM0 entries are written before DM1.
-SetAllAlgorithmMemory(TYCXKYhC0V.DM0AllocList, algoToCompile, MEM.DM0, heap0Buffer, moduloMapPM, heap0_debugInformation);
-SetAllAlgorithmMemory(TYCXKYhC0V.DM1AllocList, algoToCompile, MEM.DM1, heap1Buffer, moduloMapPM, heap1_debugInformation);
+SetAllAlgorithmMemory(_memoryAllocator.DM0AllocList, algoToCompile, MEM.DM0, heap0Buffer, moduloMapPM, heap0_debugInformation);
+SetAllAlgorithmMemory(_memoryAllocator.DM1AllocList, algoToCompile, MEM.DM1, heap1Buffer, moduloMapPM, heap1_debugInformation);
 
 debugInformation.DSPParameterTableCollection[Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(84)] = heap0_debugInformation;
 debugInformation.DSPParameterTableCollection[Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(94)] = heap1_debugInformation;
 
 debugInformation.DataFormats.Add(EDataFormat.TargetDefined);
 debugInformation.DataFormats.Add(EDataFormat.SinglePrecisionFloat);
-rLeX1YEVOU.Values = heap0Buffer;
-FCRXNdrLKc.Values = heap1Buffer;
+dm0TargetPack.Values = heap0Buffer;
+dm1TargetPack.Values = heap1Buffer;
 // The package starts at the lowest address in the sorted table; First throws when a heap produced
 // no entries.
-rLeX1YEVOU.Address = heap0_debugInformation.First().Key;
-FCRXNdrLKc.Address = heap1_debugInformation.First().Key;
+dm0TargetPack.Address = heap0_debugInformation.First().Key;
+dm1TargetPack.Address = heap1_debugInformation.First().Key;
 
 {
 return moduloMapPM;

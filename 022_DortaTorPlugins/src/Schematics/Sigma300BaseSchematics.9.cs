@@ -163,13 +163,13 @@ namespace DortaTor.Plugins.Schematics
                             (param as TypeDefinitions.Parameters.NumericParameter).Value =
                                 24 +
                                 4 * addrMap.Single(_ => _.Key == (param as TypeDefinitions.Parameters.NumericParameter).AddressMapKey).Value.Address -
-                                (klXXP6m3kG * 4); //dm1 address needs to start from 24 (i.e., FIXED_ADDRESS_TABLE_START_ADDRESS (16) + 8).
+                                (stackSize * 4); //dm1 address needs to start from 24 (i.e., FIXED_ADDRESS_TABLE_START_ADDRESS (16) + 8).
                         }
 
-                        if ((FQhXwbVfuX.ContainsKey(param.ModuleId + (param as TypeDefinitions.Parameters.NumericParameter).AddressMapKey)))
+                        if ((dm1AddressMap.ContainsKey(param.ModuleId + (param as TypeDefinitions.Parameters.NumericParameter).AddressMapKey)))
                         {
                             (param as TypeDefinitions.Parameters.NumericParameter).Value =
-                                    Convert.ToDouble(FQhXwbVfuX[param.ModuleId + (param as TypeDefinitions.Parameters.NumericParameter).AddressMapKey]) -
+                                    Convert.ToDouble(dm1AddressMap[param.ModuleId + (param as TypeDefinitions.Parameters.NumericParameter).AddressMapKey]) -
                                     0x6000;
 
                             var interpTableData = Get4ByteValue(param);
@@ -268,115 +268,115 @@ namespace DortaTor.Plugins.Schematics
 
         private void Finalize_Memory_Allocator()
         {
-            if (TYCXKYhC0V == null) return; // System not configured yet.
+            if (_memoryAllocator == null) return; // System not configured yet.
 
-            if (oyY2bFaHsB)
+            if (unusedPmClearSourceCode)
             {
-                int ProgLocRef = TYCXKYhC0V.DM0LookupList["prog_loc_ref"].address;
+                int ProgLocRef = _memoryAllocator.DM0LookupList["prog_loc_ref"].address;
                 // The program is placed at the top of program memory. Example: a 4096-word memory
                 // with 1024 program words, which is 4096 bytes, gives 3072.
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] = (uint)(DspInfo.ProgMemSize - H60X31Y8Ch.ProgramData.Length / 4);
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] = (uint)(DspInfo.ProgMemSize - _assembler.ProgramData.Length / 4);
 
-                ProgLocRef = TYCXKYhC0V.DM0LookupList["prog_length"].address;
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] = (uint)(H60X31Y8Ch.ProgramData.Length / 4);
+                ProgLocRef = _memoryAllocator.DM0LookupList["prog_length"].address;
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] = (uint)(_assembler.ProgramData.Length / 4);
 
-                ProgLocRef = TYCXKYhC0V.DM0LookupList["dm0_rem_length"].address;
+                ProgLocRef = _memoryAllocator.DM0LookupList["dm0_rem_length"].address;
                 // Remaining DM0 is everything past the end of the coefficient pool. Example: a
                 // size of 8192 with the pool at 1000 and length 200 gives 6992.
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] = (uint)(DspInfo.DM0Size -
-                    (TYCXKYhC0V.DM0LookupList[CoreConstants.DM0_COEFFS].address +
-                    TYCXKYhC0V.DM0LookupList[CoreConstants.DM0_COEFFS].length));
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] = (uint)(DspInfo.DM0Size -
+                    (_memoryAllocator.DM0LookupList[CoreConstants.DM0_COEFFS].address +
+                    _memoryAllocator.DM0LookupList[CoreConstants.DM0_COEFFS].length));
 
-                ProgLocRef = TYCXKYhC0V.DM0LookupList["dm0_start_addr_ref"].address;
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] =
-                    (uint)(TYCXKYhC0V.DM0LookupList[CoreConstants.DM0_COEFFS].address +
-                    TYCXKYhC0V.DM0LookupList[CoreConstants.DM0_COEFFS].length);
+                ProgLocRef = _memoryAllocator.DM0LookupList["dm0_start_addr_ref"].address;
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] =
+                    (uint)(_memoryAllocator.DM0LookupList[CoreConstants.DM0_COEFFS].address +
+                    _memoryAllocator.DM0LookupList[CoreConstants.DM0_COEFFS].length);
 
-                ProgLocRef = TYCXKYhC0V.DM0LookupList["dm1_rem_length"].address;
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] = (uint)(DspInfo.DM1Size -
-                    (TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address +
-                    TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].length));
+                ProgLocRef = _memoryAllocator.DM0LookupList["dm1_rem_length"].address;
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] = (uint)(DspInfo.DM1Size -
+                    (_memoryAllocator.DM1LookupList[CoreConstants.DM1_COEFFS].address +
+                    _memoryAllocator.DM1LookupList[CoreConstants.DM1_COEFFS].length));
 
-                ProgLocRef = TYCXKYhC0V.DM0LookupList["dm1_start_addr_ref"].address;
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] =
-                    (uint)(TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address +
-                    TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].length);
+                ProgLocRef = _memoryAllocator.DM0LookupList["dm1_start_addr_ref"].address;
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] =
+                    (uint)(_memoryAllocator.DM1LookupList[CoreConstants.DM1_COEFFS].address +
+                    _memoryAllocator.DM1LookupList[CoreConstants.DM1_COEFFS].length);
 
-                ProgLocRef = TYCXKYhC0V.DM0LookupList["heap_addr"].address;
-                TYCXKYhC0V.DM0AllocList[ProgLocRef].values[0] = 0;
+                ProgLocRef = _memoryAllocator.DM0LookupList["heap_addr"].address;
+                _memoryAllocator.DM0AllocList[ProgLocRef].values[0] = 0;
             }
 
-            if (gO4Xx19Cvu)
+            if (beginningCodeBugUpdate)
             {
-                foreach (var memoryBlock in TYCXKYhC0V.MemoryPools.Values)
+                foreach (var memoryBlock in _memoryAllocator.MemoryPools.Values)
                 {
                     // The lookup key is the formatted pool name in upper case. Pools without a
                     // matching entry are skipped.
                     var memoryBlockName = string.Format(DspInfo.Modulo_Fmt, memoryBlock.modulo, memoryBlock.memory.ToString()).ToUpper(System.Globalization.CultureInfo.CurrentCulture);
 
-                    if (TYCXKYhC0V.DM0LookupList.ContainsKey(memoryBlockName))
+                    if (_memoryAllocator.DM0LookupList.ContainsKey(memoryBlockName))
                     {
-                        int DSPLoc = TYCXKYhC0V.DM0LookupList[memoryBlockName].address;
+                        int DSPLoc = _memoryAllocator.DM0LookupList[memoryBlockName].address;
                         // Each descriptor holds four words: start, start again, length and 0.
-                        TYCXKYhC0V.DM0AllocList[DSPLoc].values[0] = (uint)memoryBlock.start_address;
-                        TYCXKYhC0V.DM0AllocList[DSPLoc].values[1] = (uint)memoryBlock.start_address;
-                        TYCXKYhC0V.DM0AllocList[DSPLoc].values[2] = (uint)memoryBlock.length;
-                        TYCXKYhC0V.DM0AllocList[DSPLoc].values[3] = 0;
+                        _memoryAllocator.DM0AllocList[DSPLoc].values[0] = (uint)memoryBlock.start_address;
+                        _memoryAllocator.DM0AllocList[DSPLoc].values[1] = (uint)memoryBlock.start_address;
+                        _memoryAllocator.DM0AllocList[DSPLoc].values[2] = (uint)memoryBlock.length;
+                        _memoryAllocator.DM0AllocList[DSPLoc].values[3] = 0;
                     }
                 }
             }
 
-            if (hAr2LkXkla)
+            if (heapAndModuloMemClear)
             {
-                Sigma300.BlockInfo dm0_fixed = TYCXKYhC0V.DM0HeapInfo;
-                Sigma300.BlockInfo dm1_fixed = TYCXKYhC0V.DM1HeapInfo;
+                Sigma300.BlockInfo dm0_fixed = _memoryAllocator.DM0HeapInfo;
+                Sigma300.BlockInfo dm1_fixed = _memoryAllocator.DM1HeapInfo;
 
                 if (dm0_fixed != null)
                 {
-                    int DSPLoc = TYCXKYhC0V.DM0LookupList["fixed_dm0"].address;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[0] = (uint)dm0_fixed.start_address;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[1] = (uint)dm0_fixed.start_address;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[2] = (uint)dm0_fixed.length;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[3] = 0;
+                    int DSPLoc = _memoryAllocator.DM0LookupList["fixed_dm0"].address;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[0] = (uint)dm0_fixed.start_address;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[1] = (uint)dm0_fixed.start_address;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[2] = (uint)dm0_fixed.length;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[3] = 0;
                 }
 
                 if (dm1_fixed != null)
                 {
-                    int DSPLoc = TYCXKYhC0V.DM0LookupList["fixed_dm1"].address;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[0] = (uint)dm1_fixed.start_address;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[1] = (uint)dm1_fixed.start_address;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[2] = (uint)dm1_fixed.length;
-                    TYCXKYhC0V.DM0AllocList[DSPLoc].values[3] = 0;
+                    int DSPLoc = _memoryAllocator.DM0LookupList["fixed_dm1"].address;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[0] = (uint)dm1_fixed.start_address;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[1] = (uint)dm1_fixed.start_address;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[2] = (uint)dm1_fixed.length;
+                    _memoryAllocator.DM0AllocList[DSPLoc].values[3] = 0;
                 }
 
             }
 
-            if (ky420qm3O8)
+            if (checkSumEnabled)
             {
                 var pluginPropChanged = new TypeDefinitions.Events.PluginPropertyChangedEventArgs();
-                int SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadDM0].address;
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = (uint)klXXP6m3kG;
+                int SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadDM0].address;
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = (uint)stackSize;
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadDM1].address;
-                // This is the end of the DM0 coefficient pool, measured from the klXXP6m3kG base.
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = (uint)(TYCXKYhC0V.DM0LookupList[CoreConstants.DM0_COEFFS].address +
-                    TYCXKYhC0V.DM0LookupList[CoreConstants.DM0_COEFFS].length - klXXP6m3kG);
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadDM1].address;
+                // This is the end of the DM0 coefficient pool, measured from the stackSize base.
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = (uint)(_memoryAllocator.DM0LookupList[CoreConstants.DM0_COEFFS].address +
+                    _memoryAllocator.DM0LookupList[CoreConstants.DM0_COEFFS].length - stackSize);
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadCoefCount].address;
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = (uint)H60X31Y8Ch.ProgramData.Length / 4;
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadCoefCount].address;
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = (uint)_assembler.ProgramData.Length / 4;
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadCoreFreq].address;
-                if (x1LXqBxBfl.VersionEnabled)
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadCoreFreq].address;
+                if (_frameWork.VersionEnabled)
                 {
-                    TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = (uint)DspInfo.DM1Size; // 32 bit Read Addrs are in DM1
+                    _memoryAllocator.DM0AllocList[SysRegStart].values[0] = (uint)DspInfo.DM1Size; // 32 bit Read Addrs are in DM1
                 }
                 else
                 {
-                    TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = (uint)TYCXKYhC0V.DM1Allocated; // 32 bit Read Addrs are in DM1
+                    _memoryAllocator.DM0AllocList[SysRegStart].values[0] = (uint)_memoryAllocator.DM1Allocated; // 32 bit Read Addrs are in DM1
                 }
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadCRC].address;
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = 0;
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadCRC].address;
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = 0;
 
                 // SysRegStart now points at the CRC entry, so the host receives that address as
                 // the readback configuration.
@@ -392,24 +392,24 @@ namespace DortaTor.Plugins.Schematics
                 // push to app framework
                 base.NotifyPropertyChanged(pluginPropChanged);
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadMemParity] .address;
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = 0;
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadMemParity] .address;
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = 0;
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadUserDataSafeLoadCRC].address;
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = 0;
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadUserDataSafeLoadCRC].address;
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = 0;
 
-                SysRegStart = TYCXKYhC0V.DM0LookupList[CoreConstants.SysRegAutoReadMemoryBISTStatus].address;
-                TYCXKYhC0V.DM0AllocList[SysRegStart].values[0] = 0;
+                SysRegStart = _memoryAllocator.DM0LookupList[CoreConstants.SysRegAutoReadMemoryBISTStatus].address;
+                _memoryAllocator.DM0AllocList[SysRegStart].values[0] = 0;
             }
 
-            if (JUZ2icwPYv && (FixedAddrTableEntries != null && FixedAddrTableEntries.Count != 0))
+            if (isFixedAddressParamTableEnabled && (FixedAddrTableEntries != null && FixedAddrTableEntries.Count != 0))
             {
-                var dm1_static_ref = TYCXKYhC0V.DM1LookupList["dm1_static_addr"].address;
+                var dm1_static_ref = _memoryAllocator.DM1LookupList["dm1_static_addr"].address;
                 for (var count = 0; count < FixedAddrTableEntries.Count; count++)
                 {
                     // The dm1_static_addr entry must hold at least FixedAddrTableEntries.Count
                     // values, or the write goes out of range.
-                    TYCXKYhC0V.DM1AllocList[dm1_static_ref].values[count] =
+                    _memoryAllocator.DM1AllocList[dm1_static_ref].values[count] =
                             (uint)FixedAddrTableEntries[count].ParamAddress;
                 }
             }
@@ -424,27 +424,27 @@ namespace DortaTor.Plugins.Schematics
             Populate_DynamicParams(parameters, AddressMap); // This function has to be called first
             //since other params depend on the algo param values
 
-            if (OwCXAdxEjT)
+            if (FixedAddressTableEnabled)
             {
                 Populate_SampleRateParams(parameters, AddressMap);
             }
 
-            if (x1LXqBxBfl.VersionEnabled)
+            if (_frameWork.VersionEnabled)
             {
                 Populate_ChipVersionParams(parameters, AddressMap);
             }
 
-            if (oyY2bFaHsB)
+            if (unusedPmClearSourceCode)
             {
                 Populate_ProgramsParams(parameters, AddressMap);
             }
 
-            if (ky420qm3O8)
+            if (checkSumEnabled)
             {
                 Populate_SystemRegAutoReadParams(parameters, AddressMap);
             }
 
-            if (umZ28kfmhf)
+            if (monitorOverrunsAndFreeCycles)
             {
                 Populate_FixedAddressTable(parameters, AddressMap);
             }
@@ -457,11 +457,11 @@ namespace DortaTor.Plugins.Schematics
         private void Populate_DynamicParams(System.Collections.Generic.ICollection<DortaTor.TypeDefinitions.Parameters.IParameter> parameters, IDictionary<string, DortaTor.TypeDefinitions.AddressInfo> AddressMap)
         {
             DortaTor.TypeDefinitions.AddressInfo addr;
-            for (uint i = 0; i < iYYXWU15qR; i++)
+            for (uint i = 0; i < dataStartAddress; i++)
             {
                 // The download address is absolute, with the DM1 start address added. The
                 // address-map entry below stays pool-relative.
-                uint dm1 = (uint)TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address + i + (uint)DspInfo.DM1StartAddress;
+                uint dm1 = (uint)_memoryAllocator.DM1LookupList[CoreConstants.DM1_COEFFS].address + i + (uint)DspInfo.DM1StartAddress;
                 parameters.Add(new DortaTor.TypeDefinitions.Parameters.NumericParameter()
                 {
                     Name = CoreConstants.DYNAMIC_PARAM_PARAM_PREFIX + i.ToString(),
@@ -470,7 +470,7 @@ namespace DortaTor.Plugins.Schematics
                     Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
                     DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24,
                 });
-                addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.DM1_COEFFS].address + i, Sigma300.MEM.DM1);
+                addr = CreateAddressInfo((uint)_memoryAllocator.DM1LookupList[CoreConstants.DM1_COEFFS].address + i, Sigma300.MEM.DM1);
                 // Add throws if the map already holds these names, so this must run once per fresh
                 // map.
                 AddressMap.Add(CoreConstants.DYNAMIC_PARAM_PARAM_PREFIX + i.ToString(), addr);
@@ -478,7 +478,7 @@ namespace DortaTor.Plugins.Schematics
 
             // The dynamic parameter count is written at the SysRegAutoReadDM0 slot of the DM1
             // lookup list.
-            uint dm1address = (uint)(TYCXKYhC0V.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address + DspInfo.DM1StartAddress);
+            uint dm1address = (uint)(_memoryAllocator.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address + DspInfo.DM1StartAddress);
             parameters.Add(new DortaTor.TypeDefinitions.Parameters.NumericParameter()
             {
                 Name = CoreConstants.DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT,
@@ -487,7 +487,7 @@ namespace DortaTor.Plugins.Schematics
                 Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite,
                 DataFormat = DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint8d24,
             });
-            addr = CreateAddressInfo((uint)TYCXKYhC0V.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address, Sigma300.MEM.DM1);
+            addr = CreateAddressInfo((uint)_memoryAllocator.DM1LookupList[CoreConstants.SysRegAutoReadDM0].address, Sigma300.MEM.DM1);
             AddressMap.Add(CoreConstants.DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT, addr);
 
             AddNumSafeLoadToAddressMap(parameters, AddressMap);

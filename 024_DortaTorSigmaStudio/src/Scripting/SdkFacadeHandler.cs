@@ -91,9 +91,8 @@ namespace DortaTor.SigmaStudio.Scripting
             else
             {
                 SSPResultMSG.Add(SRT + " Title : " + projectName + " project Created Successfully. ");
-                // Assumes the new diagram always has at least one top-level shape; if it has none,
-                // FirstOrDefault returns null and this line throws outside the try block.
-                SSPResultMSG.Add(" Root Ids : " + sdkfacade.Project.Diagram.GetShapes().FirstOrDefault().Uid + " And Diagram Forms Root Uid " + sdkfacade.Project.Diagram.Uid);
+                // A new diagram without top-level shapes gives an empty root id.
+                SSPResultMSG.Add(" Root Ids : " + sdkfacade.Project.Diagram.GetShapes().FirstOrDefault()?.Uid + " And Diagram Forms Root Uid " + sdkfacade.Project.Diagram.Uid);
                 result = true;
             }
 			

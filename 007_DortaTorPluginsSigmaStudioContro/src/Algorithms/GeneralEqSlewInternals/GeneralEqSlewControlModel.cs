@@ -1,6 +1,4 @@
 using DortaTor.TypeDefinitions.Modules;
-using LiveCharts;
-using LiveCharts.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -8,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Linq;
 using ConfigLoadUserControl = DortaTor.Plugins.SigmaStudioControls.Controls.FilterConfigLoadUserControl;
-using DevExpress.Xpf.Dialogs;
-using DevExpress.Xpf.Core;
 using System.Windows.Data;
 using static DortaTor.Plugins.SigmaStudioControls.Common.Common;
 using System.Windows.Shapes;

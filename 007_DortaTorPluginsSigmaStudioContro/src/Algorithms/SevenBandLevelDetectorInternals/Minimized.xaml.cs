@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Plugins;
-using DevExpress.Xpf.Charts;
 using MathNet.Numerics;
 using System.Windows.Controls;
 

@@ -2,7 +2,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.SingleVolumeControlInt
 {
     #region Using Directives
 
-    using DortaTor.Plugins.SigmaStudioUserControls.Volume;
     using System;
     using System.Windows.Controls;
     using System.Windows.Data;

@@ -2,7 +2,6 @@
 #else 
 #endif
 
-using LiveCharts;
 
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,3 @@
-using LiveCharts;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using DevExpress.Xpf.Charts;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
 {

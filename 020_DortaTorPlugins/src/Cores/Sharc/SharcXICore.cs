@@ -703,7 +703,7 @@ namespace DortaTor.Plugins.Cores.Sharc
             {
                 new PluginChild
                 {
-                    Name = "SharcXIInstance",
+                    Name = "SharcXIInstance_ADI_1.0.0.0",
                     Type = typeof(ISchematic),
                     Position = new Position(0d, 0d)
                 },

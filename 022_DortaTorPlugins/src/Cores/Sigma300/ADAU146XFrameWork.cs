@@ -261,7 +261,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
         {
             List<string> content = new List<string>();
 
-            if (this._coreInfo.CoreName == "ADAU1462" || this._coreInfo.CoreName == "ADAU1466")
+            if (((CoreInformation)this._coreInfo).CoreName == "ADAU1462" || ((CoreInformation)this._coreInfo).CoreName == "ADAU1466")
             {
                 // Only cores named exactly "ADAU1462" or "ADAU1466" get the two extra macro lines.
                 // The comparison is ordinal and case-sensitive, so any other spelling falls

@@ -259,8 +259,8 @@ namespace DortaTor.Plugins.Cores.Sigma300
         public override ArrayList Build()
         {
             // Add base Framework separated modules
-            _initModuleList.Add(CodeToAssemplyLines(GetBeginningCode(), "_R_PreBegin"));
-            _isrModuleList.Add(CodeToAssemplyLines(GetISRCode(), "_R_PreRelease"));
+            _initModuleList.Add(CodeToAssemplyLines(GetBeginningCode(), "_R_PreBegin", false));
+            _isrModuleList.Add(CodeToAssemplyLines(GetISRCode(), "_R_PreRelease", false));
 
             // The first entry of StreamModules in enumeration order is treated as the default
             // rate; it alone receives the safeload block.
@@ -277,13 +277,13 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 {
                     // If default rate, Add safeload block
                     if (IsDefaultRate)
-                        kvp.Value.AddFirst(CodeToAssemplyLines(GetSafeLoadCode(), "_R_End"));
+                        kvp.Value.AddFirst(CodeToAssemplyLines(GetSafeLoadCode(), "_R_End", false));
 
                     // Add Sampling rate block
-                    kvp.Value.AddFirst(CodeToAssemplyLines(GetStreamStartCode(), "_R_Begin"));
+                    kvp.Value.AddFirst(CodeToAssemplyLines(GetStreamStartCode(), "_R_Begin", false));
 
                     // Add Sampling rate release block
-                    kvp.Value.AddLast(CodeToAssemplyLines(GetStreamEndCode(), "_R_Release"));
+                    kvp.Value.AddLast(CodeToAssemplyLines(GetStreamEndCode(), "_R_Release", false));
 
                     // With only one or two rates, only the default rate gets save and restore
                     // subroutines. A repeated rate name would make Add throw.
@@ -291,9 +291,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     {
                         // Context Restore and save
                         string RName = string.Format("_RR{0}_{1}", ActiveSamplingRate, 1);
-                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextRestoreRoutine((int)ActiveSamplingRate, 1), RName));
+                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextRestoreRoutine((int)ActiveSamplingRate, 1), RName, false));
                         RName = string.Format("_RS{0}_{1}", ActiveSamplingRate, 1);
-                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextSaveRoutine((int)ActiveSamplingRate, 1), RName));
+                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextSaveRoutine((int)ActiveSamplingRate, 1), RName, false));
                     }
                 }
                 // This is cleared after the first key even when its list was empty, so an empty
@@ -314,15 +314,15 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 if (kvp.Value.Count > 1)
                 {
                     // Add block start Code
-                    kvp.Value.AddFirst(CodeToAssemplyLines(GetBlockStartCode(), "__R_BBegin"));
-                    kvp.Value.AddLast(CodeToAssemplyLines(GetBlockEndCode(), "__R_BRelease"));
+                    kvp.Value.AddFirst(CodeToAssemplyLines(GetBlockStartCode(), "__R_BBegin", false));
+                    kvp.Value.AddLast(CodeToAssemplyLines(GetBlockEndCode(), "__R_BRelease", false));
                     // With two or fewer rates the block rate has no context routines of its own.
                     if (NumRates > 2)
                     {
                         string RName = string.Format("_RR{0}_{1}", ActiveSamplingRate, ActiveBlockSize);
-                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextRestoreRoutine((int)ActiveSamplingRate, ActiveBlockSize), RName));
+                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextRestoreRoutine((int)ActiveSamplingRate, ActiveBlockSize), RName, false));
                         RName = string.Format("_RS{0}_{1}", ActiveSamplingRate, ActiveBlockSize);
-                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextSaveRoutine((int)ActiveSamplingRate, ActiveBlockSize), RName));
+                        _subroutineModuleList.Add(RName, CodeToAssemplyLines(MakeContextSaveRoutine((int)ActiveSamplingRate, ActiveBlockSize), RName, false));
                     }
                 }
                 FrameWorkIndex++;
@@ -330,7 +330,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
 
             // Add malloc routine if block lists are generated
             if (BlockModules.Count > 0)
-                _subroutineModuleList.Add("$malloc", CodeToAssemplyLines(GetMemAllocCode(), "$malloc"));
+                _subroutineModuleList.Add("$malloc", CodeToAssemplyLines(GetMemAllocCode(), "$malloc", false));
 
 
             // Add Call/Links to subroutines

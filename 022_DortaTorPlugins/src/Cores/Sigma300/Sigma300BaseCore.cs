@@ -8,6 +8,7 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.TypeDefinitions;
 
 namespace DortaTor.Plugins.Cores.Sigma300
 {

@@ -14,62 +14,62 @@ namespace DortaTor.Plugins.Processors.Sigma350
         /// </summary>
         public virtual Register SPDIF_TX_VB_RIGHT_0
         {
-            get { return bcxKf1Mxdg; }
+            get { return spdifTxVbRight0; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_1
         {
-            get { return eGvK8mPiIg; }
+            get { return spdifTxVbRight1; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_2
         {
-            get { return cDcKL9oKft; }
+            get { return spdifTxVbRight2; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_3
         {
-            get { return UyUKy4sohY; }
+            get { return spdifTxVbRight3; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_4
         {
-            get { return ExmK9g3Ni9; }
+            get { return spdifTxVbRight4; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_5
         {
-            get { return ncgK5fkmBC; }
+            get { return spdifTxVbRight5; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_6
         {
-            get { return rZnKoQfFUG; }
+            get { return spdifTxVbRight6; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_7
         {
-            get { return aNxK03yh22; }
+            get { return spdifTxVbRight7; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_8
         {
-            get { return yaQKi25kYg; }
+            get { return spdifTxVbRight8; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_9
         {
-            get { return oAeKPX6fn7; }
+            get { return spdifTxVbRight9; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_10
         {
-            get { return ehuKAG3oRM; }
+            get { return spdifTxVbRight10; }
         }
         
         public virtual Register SPDIF_TX_VB_RIGHT_11
         {
-            get { return tHLKnBFD3k; }
+            get { return spdifTxVbRight11; }
         }
         
         /// <summary>
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Processors.Sigma350
         /// </summary>
         public virtual Register SOFT_RESET
         {
-            get { return ugvKeQVRUc; }
+            get { return softReset; }
         }
         
         /// <summary>
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Processors.Sigma350
         /// </summary>
         public virtual Register SECONDPAGE_ENABLE
         {
-            get { return K1DKhw7sVv; }
+            get { return secondpageEnable; }
         }
 		#endregion
     }

@@ -8,7 +8,7 @@ namespace DortaTor.Plugins.Processors.Sigma350
         /// <summary>
         /// Returns the shared dictionary itself, so caller edits change these defaults.
         /// </summary>
-        public Dictionary<Register, uint> RegistersDefaults => whpKxu3hv3;
+        public Dictionary<Register, uint> RegistersDefaults => registerValues;
 
     }
 }

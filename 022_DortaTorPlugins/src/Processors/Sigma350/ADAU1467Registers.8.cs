@@ -36,7 +36,7 @@ namespace DortaTor.Plugins.Processors.Sigma350
 		new public uint CoreForceUnMute(bool internalReg, bool dac, bool adc, bool serialIn)
 		{
 			// All flags are ignored; the result is always this register's DataInt value.
-			return CC1j0TMvBP.DataInt;
+			return startCore.DataInt;
 		}
 	}
 }

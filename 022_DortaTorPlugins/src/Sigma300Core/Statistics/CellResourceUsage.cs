@@ -72,7 +72,7 @@ namespace Sigma300Core.Statistics
             // cycles or data memory.
             if (i.BelongsToSubroutine)
             {
-                if (i.InstructionType == SigmaDSPInstructionType.ASM_OPCODE && i.opcode != null)
+                if (i.InstructionType == SigmaDSPInstructionType.Process && i.opcode != null)
                 {
                     this.ProgramMemory += (i.opcode.IsLong ? 2 : 1);
                 }
@@ -80,9 +80,9 @@ namespace Sigma300Core.Statistics
             }
             switch (i.InstructionType)
             {
-                case SigmaDSPInstructionType.ASM_PDECLARE:
-                case SigmaDSPInstructionType.ASM_RAMDATA:
-                case SigmaDSPInstructionType.ASM_RAMADDR:
+                case SigmaDSPInstructionType.CoefficientRAM:
+                case SigmaDSPInstructionType.DataRAM:
+                case SigmaDSPInstructionType.DataRAMAddress:
                     switch (i.mem_info.memory)
                     {
                         case MEM.DM0:
@@ -95,11 +95,11 @@ namespace Sigma300Core.Statistics
                             this.OtherMemory += i.MemoryReserved;
                             return;
                     }
-                case SigmaDSPInstructionType.ASM_GOTO:
-                case SigmaDSPInstructionType.ASM_LABEL:
+                case SigmaDSPInstructionType.Goto:
+                case SigmaDSPInstructionType.Label:
                     this.BranchCount++;
                     return;
-                case SigmaDSPInstructionType.ASM_OPCODE:
+                case SigmaDSPInstructionType.Process:
                     break;
                 default:
                     return;
@@ -143,7 +143,7 @@ namespace Sigma300Core.Statistics
             {
                 this.InstructionCycles += 1L;
             }
-            if (i.ProgramInstructionType == Instructions.ASM_BEGIN_LOOP)
+            if (i.ProgramInstructionType == Instructions.do_loop)
             {
                 if (!i.BelongsToSubroutine)
                 {
@@ -166,13 +166,13 @@ namespace Sigma300Core.Statistics
                     this.loopStack.Push(new LoopInfo(i.AssignedAddress, (int)i.OpcodeArgs[2], 1));
                 }
             }
-            else if (i.ProgramInstructionType == Instructions.ASM_END_LOOP)
+            else if (i.ProgramInstructionType == Instructions.doi_loop)
             {
                 // An end-loop instruction also pushes a frame, with its iteration count taken from
                 // argument 1 rather than a default.
                 this.loopStack.Push(new LoopInfo(i.AssignedAddress, (int)i.OpcodeArgs[2], (int)i.OpcodeArgs[1]));
             }
-            else if (i.ProgramInstructionType == Instructions.ADDI_SND_FREE || i.ProgramInstructionType == Instructions.ADDI_SND_ALLOCATE)
+            else if (i.ProgramInstructionType == Instructions.mem_free || i.ProgramInstructionType == Instructions.mem_alloc)
             {
                 // Allocate and free blocks are costed by fixed sizes taken from BaseFrameWork; any
                 // other text only sets HasUnknownMemoryOperation.
@@ -189,7 +189,7 @@ namespace Sigma300Core.Statistics
                     this.HasUnknownMemoryOperation = true;
                 }
             }
-            else if (i.ProgramInstructionType == Instructions.SUBROUTINE_CALL || i.ProgramInstructionType == Instructions.REG_INCREMENT)
+            else if (i.ProgramInstructionType == Instructions.call || i.ProgramInstructionType == Instructions.callir)
             {
                 this.HasSubroutineCall = true;
             }

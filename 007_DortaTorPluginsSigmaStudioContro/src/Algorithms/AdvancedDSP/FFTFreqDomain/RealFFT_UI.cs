@@ -6,8 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Controls;
-using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Dialogs;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals;

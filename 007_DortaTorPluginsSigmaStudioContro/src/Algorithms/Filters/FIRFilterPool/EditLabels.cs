@@ -7,8 +7,6 @@ using System.Windows.Input;
 using DortaTor.Plugins.SigmaStudioUserControls.Numeric;
 using System.Runtime.CompilerServices;
 using System.Windows.Markup;
-using LiveCharts;
-using LiveCharts.Wpf;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIRFilterPool

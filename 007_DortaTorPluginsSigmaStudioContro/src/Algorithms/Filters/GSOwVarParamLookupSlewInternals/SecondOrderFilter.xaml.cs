@@ -7,8 +7,6 @@ using System.Windows.Controls.Primitives;
 using DortaTor.Plugins.SigmaStudioUserControls.Numeric;
 using System.Runtime.CompilerServices;
 using System.Windows.Markup;
-using LiveCharts;
-using LiveCharts.Wpf;
 using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLookupSlewInternals
@@ -17,8 +15,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLo
     using System.Windows;
     using System.ComponentModel;
     using System.Windows.Controls;
-    using LiveCharts;
-    using LiveCharts.Wpf;
 
     /// <summary>
     /// Interaction logic for SecondOrder

@@ -1,5 +1,3 @@
-using LiveCharts;
-using LiveCharts.Wpf;
 using System.Windows.Controls;
 using System.Windows.Markup;
 

@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceWrite
             }
             // Value is assigned again after DisplayHex so the control shows the address in the
             // newly chosen base.
-            this.formatCtrl.Value = this.viewmodel.I2CDeviceAddress;
+            this.formatCtrl.Value = (decimal)this.viewmodel.I2CDeviceAddress;
         }
 
         /// <summary>

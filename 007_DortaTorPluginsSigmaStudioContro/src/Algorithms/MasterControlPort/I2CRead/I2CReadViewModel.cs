@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Data;
-using DortaTor.Plugins.SigmaStudioUserControls.Utilities.ObjectUIPortViewModel;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.I2CRead
 {

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 // 3rd party dependencies.
-using LiveCharts;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Windows.Controls;
 

@@ -1,11 +1,9 @@
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFrequency
 {
     using System.ComponentModel;
-    using DevExpress.Xpf.Charts;
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor.TypeDefinitions.Controls;
     using DortaTor.TypeDefinitions.Events;
-    using LiveCharts.Helpers;
 
     /// <summary>
     /// One frequency and gain point for the chime editor; X and Y changes raise PropertyChanged so

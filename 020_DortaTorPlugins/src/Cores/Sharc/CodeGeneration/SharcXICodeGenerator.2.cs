@@ -14,8 +14,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
     {
         private void AddSchematicMetadata(SchematicCompileResult schematicCompileResult)
         {
-            // Writes 0 when vVe0wUQIss is set and 1 otherwise, as a 4-byte int.
-            byte[] data = BitConverter.GetBytes(vVe0wUQIss ? 0 : 1);
+            // Writes 0 when schematicMetadataFlag is set and 1 otherwise, as a 4-byte int.
+            byte[] data = BitConverter.GetBytes(schematicMetadataFlag ? 0 : 1);
             // BitConverter uses machine byte order; reversing on a little-endian host gives
             // big-endian bytes, e.g. 1 becomes 00 00 00 01.
             Array.Reverse(data);
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         // version check
         private void AddFirmwareVersionCheck(SchematicCompileResult schematicCompileResult)
         {
-            byte[] data = BitConverter.GetBytes(i2bAHeQsfG());
+            byte[] data = BitConverter.GetBytes(GetFirmwareVersion());
             // Same byte reversal as the schematic metadata, so the version value is sent most
             // significant byte first.
             Array.Reverse(data);
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // The code section and the data section are read from the same build file path; a null
             // result means that section could not be extracted.
-            byte[] programData = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777404));
+            byte[] programData = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + this.OutputFileName + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777404));
          
 
             // A missing code section is skipped without failing; only a missing second section
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     });
             }
 
-            byte[] programDataSection = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777436));
+            byte[] programDataSection = DiffDXEManager.ExtractCodeSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + this.OutputFileName + s, rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777436));
 
             if (programDataSection != null)
             {
@@ -254,7 +254,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // The parameter data extraction also depends on the target processor and the core ID,
             // unlike the program sections.
-            byte[] parameterData = DiffDXEManager.ExtractDataSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + Sw4AxpGkxF() + s, TargetProcessor, (int)rules.CoreID);
+            byte[] parameterData = DiffDXEManager.ExtractDataSection(rules.BuildPath + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + passedSharcRootDir + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(774750) + this.OutputFileName + s, TargetProcessor, (int)rules.CoreID);
             // A null parameter section adds no buffer and returns false.
             if (parameterData != null)
             {
@@ -330,9 +330,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // add to generate params
             allParams.AddToParamBuffer(hexParameter);
 
-            // The memory table is only emitted when dGd0OxS6WT is set and both lists exist; an
+            // The memory table is only emitted when isMemoryTableEmbedded is set and both lists exist; an
             // empty pair of lists emits nothing.
-            if (dGd0OxS6WT)
+            if (isMemoryTableEmbedded)
             {
                 if (this.MemOffsetsSH0 != null && this.BlockPropertiesSH0 != null)
                 {
@@ -363,7 +363,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             IntBits = 32,
                             DecimalBits = 0,
                             Name = rules.SchematicName + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(777560),
-                            Offset = FHQ0a5Zy20,
+                            Offset = memoryTableOffset,
                             Length = (uint)dMem.Length,
                             ModuleId = string.Empty
                         };

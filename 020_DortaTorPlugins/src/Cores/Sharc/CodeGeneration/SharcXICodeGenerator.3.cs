@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // The codec init call, block-init label and shared buffer definitions are written only
             // once per generator instance, because the flag is cleared after the first write.
             // Later calls emit only the per-graph sections.
-            if (this.QWr05hTulP)
+            if (this.isFirstStreamGraph)
             {
                 sw.WriteLine("      call _Init_Codec;");
                 sw.WriteLine("      nop;");
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     sw.WriteLine(str.ToString(CultureInfo.CurrentCulture));
                 }
-                this.QWr05hTulP = false;
+                this.isFirstStreamGraph = false;
             }
 
             // The output order is global parameters, function prologue, loop setup, module calls,
@@ -137,9 +137,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             foreach (
                 string str in
                     new ArrayList(
-                        InstructionBlocks.ModuleCallFunction(this.uVH02aexHp, dualMemBuffers, singleMemBuffers,
-                            this.GsKADpwwET, this.tK0AzB7fgi, this.NS8A3GvQ4O, this.t6Q0Nx06ty,
-                            this.V5c0vF2KxQ, nMaxInPins, nMaxOutPins)))
+                        InstructionBlocks.ModuleCallFunction(this.fileIndex, dualMemBuffers, singleMemBuffers,
+                            this.isFIRAccPresent, this.isIIRAccPresent, this.maxIOChannels, this.pmScratchOffset,
+                            this.pinScratchOffset, nMaxInPins, nMaxOutPins)))
             {
                 sw.WriteLine(str.ToString(CultureInfo.CurrentCulture));
             }
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // SS.h is written before the C declaration file. Its failure lowers result, but an
                 // exception from either step is reported as a message instead.
                 result &= DiffDXEManager.GenerateHeaderFile(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SS.h",
-                    this.rules.IsDualCoreMode, this.GsKADpwwET || this.tK0AzB7fgi);
+                    this.rules.IsDualCoreMode, this.isFIRAccPresent || this.isIIRAccPresent);
 
                 sw =
                     new StreamWriter(
@@ -270,8 +270,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
             catch (Exception e)
             {
-                AddMessage("Error from Sharc Code Generator");
-                AddMessage(e.Message);
+                EmitMessage("Error from Sharc Code Generator");
+                EmitMessage(e.Message);
                 result = false;
             }
             finally
@@ -287,38 +287,38 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             if (result)
             {
                 if (alMessageList.Count != 0)
-                    AddComment("The message given by Code Generator While Generating the code is ");
+                    EmitMessageInfo("The message given by Code Generator While Generating the code is ");
                 foreach (string message in alMessageList)
-                    AddComment(message);
+                    EmitMessageInfo(message);
 
                 // Only the framework file is merged with init set, taken from the core type. Each
                 // merged .asm is added to linkOutput and its matching .h to output.
-                result &= MergerShLinkAdi(info.Framework, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm",
+                result &= ProcessSourceFile(info.Framework, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm",
                     false, bisInit, false, true);
                 output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".h");
                 linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm");
-                result &= MergerShLinkAdi(info.ASMModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm",
+                result &= ProcessSourceFile(info.ASMModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm",
                     false, false, false, true);
                 output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".h");
                 linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm");
 
                 // The user-code, internal C module and C module files are produced only when there
                 // is at least one entry in that collection.
-                if (this.ugy0ji4CNU.Count != 0)
+                if (this.accelModuleList.Count != 0)
                 {
-                    result &= MergerShLinkAdi(info.FrameworkUtilities,
+                    result &= ProcessSourceFile(info.FrameworkUtilities,
                         this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".asm", false, false, false, true);
                     output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".h");
                     linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".asm");
 
                     //Compiling InternalCModule C Code
-                    result &= MergerShLinkAdi(info.InternalCModules,
+                    result &= ProcessSourceFile(info.InternalCModules,
                         this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".asm", false, false, false, true);
                     output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".h");
                     linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".asm");
 
                     //Compiling CModule C Code
-                    result &= MergerShLinkAdi(info.CModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm",
+                    result &= ProcessSourceFile(info.CModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm",
                         false, false, false, true);
                     output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".h");
                     linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm");
@@ -328,8 +328,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // parameter file is written from that data.
                 this.allParams.SetParameterLength((uint)info.ParameterBufferSize);
 
-                BuildParameterInfo();
-                ProcessModuleParameters(this.ugy0ji4CNU, this.gAH0xknfm8);
+                AddGlobalParameters();
+                AddAlgorithmParameters(this.accelModuleList, this.generalModuleList);
 
                 result &= DiffDXEManager.WriteParamFile(this.downloadBytes, info.ParameterBufferSize,
                     this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm", bufferType);
@@ -338,13 +338,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // The C modules are merged into the same InlineParams file that WriteParamFile
                 // just produced. The true flag differs from the earlier merges, so this step is
                 // ordered after the parameter file is written.
-                result &= MergerShLinkAdi(info.CModules,
+                result &= ProcessSourceFile(info.CModules,
                     this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm", true, false, false, true);
 
                 output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".h");
                 linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm");
 
-                if (this.ugy0ji4CNU.Count != 0)
+                if (this.accelModuleList.Count != 0)
                 {
                     if(this.rules.IsOldFWEnabled)
                     {
@@ -352,9 +352,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         // from 1 to the count inclusive, for example 3 gives InlineParamFile1,
                         // InlineParamFile2 and InlineParamFile3. These names have no underscore
                         // before the buffer type.
-                        for (int i = 1; i < (this.ceB0eMdns8 + 1); i++)
+                        for (int i = 1; i < (this.inlineParamFileCount + 1); i++)
                         {
-                            result &= MergerShLinkAdi(null,
+                            result &= ProcessSourceFile(null,
                                 this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParamFile" + i.ToString() + bufferType + ".asm", true, false, false, true);
                             output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParamFile" + i.ToString() + bufferType + ".h");
                             linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParamFile" + i.ToString() + bufferType + ".asm");
@@ -362,7 +362,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     }
                     else
                     {
-                        result &= MergerShLinkAdi(null,
+                        result &= ProcessSourceFile(null,
                             this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams" + bufferType + ".asm", true, false, false, true);
                         output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams" + bufferType + ".h");
                         linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams" + bufferType + ".asm");

@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             {
                 sourceFileHashMismatch = true;
                 sWrite = new StreamWriter(new FileStream(hashDigestFilePath, FileMode.Create, FileAccess.Write));
-                string hashDigest = GetMd5Hash(md5Hash, sourceCode);
+                string hashDigest = ApplyMD5Checksum(md5Hash, sourceCode);
                 sWrite.Write(hashDigest);
                 if (sWrite != null)
                 {
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 StreamReader st = new StreamReader(hashDigestFilePath);
                 string hashDigest = st.ReadToEnd();
                 st.Close();
-                if (VerifyMd5Hash(md5Hash, sourceCode, hashDigest))
+                if (CheckMD5Checksum(md5Hash, sourceCode, hashDigest))
                 {
                     // This is the only path that clears the mismatch flag. Every other branch
                     // leaves it true and recompiles.
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 else
                 {
                     sWrite = new StreamWriter(new FileStream(hashDigestFilePath, FileMode.Create, FileAccess.Write));
-                    string newDigest = GetMd5Hash(md5Hash, sourceCode);
+                    string newDigest = ApplyMD5Checksum(md5Hash, sourceCode);
                     sWrite.Write(newDigest);
                     if (sWrite != null)
                     {
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             else
             {
                 sWrite = new StreamWriter(new FileStream(hashDigestFilePath, FileMode.Create, FileAccess.Write));
-                string hashDigest = GetMd5Hash(md5Hash, sourceCode);
+                string hashDigest = ApplyMD5Checksum(md5Hash, sourceCode);
                 sWrite.Write(hashDigest);
                 if (sWrite != null)
                 {
@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 if (DiffDXEManager.CompileSourceFile(filePath, TargetProcessor, alOptions, out stdoutput, out stderroutput))
                 {
                     if (showMsgInGrid)
-                        AddMessageToGrid(origSourceFileName + " compiled successfully.");
+                        EmitMessageInfo(origSourceFileName + " compiled successfully.");
                     else
                         alMessageList.Add(origSourceFileName + " compiled successfully.");
 
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     processSourceFileResult = false;
                     if (showMsgInGrid)
-                        AddErrorToGrid(origSourceFileName + " Failed to compile ");
+                        EmitMessage(origSourceFileName + " Failed to compile ");
                     else
                         alMessageList.Add("ERROR:" + origSourceFileName + " Failed to compile ");
 
@@ -195,12 +195,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         // from being reported twice across several files.
                         if (error.Contains("RTS MEM ALLOC ERROR") && !alMessageList.Contains(error))
                         {
-                            AddErrorToGrid(error);
+                            EmitMessage(error);
                             alMessageList.Add(error);
                         }
                         else if (error.Contains("Elapsed time = ") && !alMessageList.Contains(error))
                         {
-                            AddErrorToGrid(error);
+                            EmitMessage(error);
                             alMessageList.Add(error);
                         }
                     }
@@ -286,12 +286,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 ssnMemMapBoot = memoryManager.GetDefaultSSnMemMap(rules.CodeSectionBufferMap, aDataSectionList, aCodeSectionList, 
                                                                isGriffinLite, rules.IsL3ControllerAbsent, bCoresSame);
 
-            // One extra slot is reserved for the Module_c_CM.obj path. When IOP0FDTlSt is empty,
+            // One extra slot is reserved for the Module_c_CM.obj path. When allObjFileNames is empty,
             // the single slot stays an empty string unless that object is added.
             String[] options;
-            if (IOP0FDTlSt.Count != 0)
+            if (allObjFileNames.Count != 0)
             {
-                options = new String[IOP0FDTlSt.Count + 1];
+                options = new String[allObjFileNames.Count + 1];
             }
             else
             {
@@ -301,9 +301,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             options[0] = string.Empty;
             uint counter = 0;
             
-            if (IOP0FDTlSt.Count != 0)
+            if (allObjFileNames.Count != 0)
             {
-                foreach (string s in IOP0FDTlSt)
+                foreach (string s in allObjFileNames)
                 {
                     options[counter++] = s;
                 }
@@ -312,7 +312,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             if (rules.IsGeneratedFilesToBeDeleted)
             {
-                // With a non-empty IOP0FDTlSt this writes into the reserved last slot. With an
+                // With a non-empty allObjFileNames this writes into the reserved last slot. With an
                 // empty list it overwrites slot 0. The object itself is written by GenerateFile
                 // above.
                 options[counter++] = rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\Module_c_CM.obj";
@@ -330,12 +330,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             if (!result)
             {
-                AddErrorToGrid("Build Failed ");
+                EmitMessage("Build Failed ");
                 if (stderr != null)
                 {
                     foreach (string err in stderr)
                     {
-                        AddErrorToGrid(err);
+                        EmitMessage(err);
                     }
                 }
             }
@@ -390,23 +390,23 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // BW_2_SW_SCALE_FACTOR * 1016.
             memoryManager.Set_SS_SIZE_BUFFER1(InstructionBlocks.BW_2_SW_SCALE_FACTOR * (codeLength1 + intStackLen));
 
-            memoryManager.Set_SS_SIZE_BUFFER4(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (Mj90hnw53f + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER4(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (sizeBuffer4 + intStackLen));
             // The parameter length is added unscaled. Only the stack and the 128-word coefficient
             // area are scaled.
             memoryManager.Set_SS_SIZE_BUFFER5(paramLength + InstructionBlocks.BW_2_DM_SCALE_FACTOR * (intStackLen + coeffBuffLen));
 
-            memoryManager.Set_SS_SIZE_BUFFER6(InstructionBlocks.BW_2_PM_SCALE_FACTOR * (sxG0ALCVjn + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER6(InstructionBlocks.BW_2_PM_SCALE_FACTOR * (sizeBuffer6 + intStackLen));
             memoryManager.Set_SS_SIZE_BUFFER7(InstructionBlocks.BW_2_SW_SCALE_FACTOR * (codeLength2 + intStackLen));
 
-            memoryManager.Set_SS_SIZE_BUFFER8(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (p9a0MFGWjE + intStackLen));
-            memoryManager.Set_SS_SIZE_BUFFER9(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (jVk0Rwr1oZ + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER8(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (sizeBuffer8 + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER9(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (sizeBuffer9 + intStackLen));
 
-            memoryManager.Set_SS_SIZE_BUFFER10(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (aBR07DQqkx + intStackLen));
+            memoryManager.Set_SS_SIZE_BUFFER10(InstructionBlocks.BW_2_DM_SCALE_FACTOR * (sizeBuffer10 + intStackLen));
 
             //Set Fixed Address mode and address accordingly
             memoryManager.SetFixedAddressMode(rules.IsFixedAddressModeEnabled);
-            memoryManager.SetFixedParamAddress(hdE0l491BY);
-            memoryManager.SetFixedParamBlock(DKt0C9Rwic);
+            memoryManager.SetFixedParamAddress(fixedParamAddress);
+            memoryManager.SetFixedParamBlock(fixedParamBlock);
 
             //Check if we need to B Buffer
             if ((string)rules.ParamSectionBufferMap["Parameter_Buffer"] == "Parameter_Buffer_B")
@@ -426,21 +426,21 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             // In fixed-address mode a moved parameter base is reported as an error. The new
             // address and block are still stored for the next build, but result stays true.
-            if (result && rules.IsFixedAddressModeEnabled && hdE0l491BY != memoryManager.GetParamMemoryAddress())
+            if (result && rules.IsFixedAddressModeEnabled && fixedParamAddress != memoryManager.GetParamMemoryAddress())
             {
                 // A stored address of 0 means none has been recorded yet, so the first allocated
                 // address is adopted without a message.
-                if (hdE0l491BY != 0)
+                if (fixedParamAddress != 0)
                 {
-                    AddErrorToGrid(FixedAddressManager.GetBaseAddressDiffMessage(hdE0l491BY, memoryManager.GetParamMemoryAddress()));
+                    EmitMessage(FixedAddressManager.GetBaseAddressDiffMessage(fixedParamAddress, memoryManager.GetParamMemoryAddress()));
 
-                    hdE0l491BY = memoryManager.GetParamMemoryAddress();
-                    DKt0C9Rwic = memoryManager.GetParamMemoryBlock();
+                    fixedParamAddress = memoryManager.GetParamMemoryAddress();
+                    fixedParamBlock = memoryManager.GetParamMemoryBlock();
 
                     return result;
                 }
-                hdE0l491BY = memoryManager.GetParamMemoryAddress();
-                DKt0C9Rwic = memoryManager.GetParamMemoryBlock();
+                fixedParamAddress = memoryManager.GetParamMemoryAddress();
+                fixedParamBlock = memoryManager.GetParamMemoryBlock();
             }
 
             return result;
@@ -451,7 +451,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             bool result = true;
             // The image name gets a _1 or _2 suffix for cores 1 and 2. Any other CoreID gives a
             // plain .dxe name.
-            string dxeFilePath = rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\CodeGenOutputs\" + GetDxeBaseName();
+            string dxeFilePath = rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\CodeGenOutputs\" + this.OutputFileName;
 
             switch (rules.CoreID)
             {
@@ -468,7 +468,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             Path.GetFullPath(rules.BuildPath + @"\CodeGenOutputs\" + passedSharcRootDir + @"\Temp");
 
-            DiscoverSectionsForProject(gAH0xknfm8, ugy0ji4CNU);
+            DiscoverSectionsForProject(generalModuleList, accelModuleList);
             // Two-pass build: link once to measure section lengths, size and place buffers from
             // those lengths, then relink against the allocated map. The reported lengths come from
             // the second image.
@@ -478,7 +478,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 result = AllocateMemory(dxeFilePath);
                 if (!result)
                 {
-                    AddErrorToGrid("Memory allocation failed.");
+                    EmitMessage("Memory allocation failed.");
                 }
                 else
                 {
@@ -494,20 +494,20 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         {
                             if (rules.IsDualCoreMode)
                             {
-                                AddMessageToGrid("Dual core build.");
-                                AddMessageToGrid("Firmware file: " + Path.GetFullPath(applicationDXE));
+                                EmitMessageInfo("Dual core build.");
+                                EmitMessageInfo("Firmware file: " + Path.GetFullPath(applicationDXE));
                             }
                             else
                             {
-                                AddMessageToGrid("Firmware file: " + Path.GetFullPath(applicationDXE));
+                                EmitMessageInfo("Firmware file: " + Path.GetFullPath(applicationDXE));
                             }
                         }
 
                         // CoreID is 1-based while messages are 0-based. The subtraction is
                         // unsigned, so a CoreID of 0 wraps to uint.MaxValue.
                         uint coreNumber = rules.CoreID - 1;
-                        AddMessageToGrid("Core " + coreNumber.ToString(CultureInfo.CurrentCulture) + " built successfully.");
-                        ReportMemoryUsage(alCompGenDxeMsg, ugy0ji4CNU, (int)codeLength1, (int)codeLength2, (int)paramLength);
+                        EmitMessageInfo("Core " + coreNumber.ToString(CultureInfo.CurrentCulture) + " built successfully.");
+                        setupMemoryEventData(alCompGenDxeMsg, accelModuleList, (int)codeLength1, (int)codeLength2, (int)paramLength);
                         memoryManager.OutputMemoryDisplay((int)rules.InstanceID);
                     }
                 }
@@ -516,7 +516,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // Generated files are deleted whether or not the build succeeded.
             if (rules.IsGeneratedFilesToBeDeleted)
             {
-                foreach (object generatedFile in X9X0POyeob)
+                foreach (object generatedFile in allSourceFileNames)
                 {
                     File.Delete((string)generatedFile);
                 }
@@ -665,12 +665,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             aDataSectionList.Add("Parameter_Buffer");
 
             //Read each patch file and extract code and data sections
-            foreach (GriffinAlgorithm currentAlgo in GetProjectAlgorithmList(alAlgorithmFileNames, alAlgorithms))
+            foreach (GriffinAlgorithm currentAlgo in GetGriffinAlgorithmList(alAlgorithmFileNames, alAlgorithms))
             {
                 //For each patch file
-                foreach (string alFileName in IOP0FDTlSt)
+                foreach (string alFileName in allObjFileNames)
                 {
-                    // Sections are merged from every patch file in IOP0FDTlSt. The outer algorithm
+                    // Sections are merged from every patch file in allObjFileNames. The outer algorithm
                     // loop only repeats the same work, and Contains keeps each name once, in
                     // first-seen order.
                     foreach (string sectionCode in DiffDXEManager.ExtractCodeSectionList(alFileName))

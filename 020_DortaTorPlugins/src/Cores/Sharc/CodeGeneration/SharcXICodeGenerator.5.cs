@@ -501,7 +501,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 schematicName = schematicName + "_Core2";
             }
             MemoryEventArgs args = new MemoryEventArgs(schematicName, modules, null);
-            Memory(args);
+            EmitMemoryDetails(args);
         }
         static ModuleMemory getModuleMemory(string moduleName,
             string moduleUID, string moduleLabel,
@@ -575,7 +575,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             if (ret == true)
             {
-                OutputMessage(Constants.SndPrompt_Start + algo.Cell + Constants.SNDPrompt_End);
+                EmitMessageInfo(Constants.SndPrompt_Start + algo.Cell + Constants.SNDPrompt_End);
             }
             else
             {
@@ -584,7 +584,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 ret = InvokeCompiler(sourceFilePath);
                 if (ret == true)
                 {
-                    OutputMessage(Constants.SNDPrompt_Compile_Start + algo.Cell + Constants.SNDPrompt_End);
+                    EmitMessageInfo(Constants.SNDPrompt_Compile_Start + algo.Cell + Constants.SNDPrompt_End);
                 }
                 else
                 {
@@ -677,7 +677,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             // The result is inverted so that true means the compile failed, in line with the other
             // helpers in this class.
-            return (!RunCompilerTool(null, srcFileName, true, false, false, false));
+            return (!ProcessSourceFile(null, srcFileName, true, false, false, false));
         }
 
         /// <summary>
@@ -773,11 +773,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
             else
             {
-                OutputMessage(Constants.SNDPROMPT_USE_ARCCORE_IN_COPYING_LIBRARIES);
+                EmitMessageInfo(Constants.SNDPROMPT_USE_ARCCORE_IN_COPYING_LIBRARIES);
             }
             if (compErr)
             {
-                OutputMessage(Constants.SNDPROMPT_ERROR_IN_COPYING_LIBRARIES + ModuleFile.FriendlyName + Constants.SNDPrompt_End);
+                EmitMessageInfo(Constants.SNDPROMPT_ERROR_IN_COPYING_LIBRARIES + ModuleFile.FriendlyName + Constants.SNDPrompt_End);
             }
         }
 

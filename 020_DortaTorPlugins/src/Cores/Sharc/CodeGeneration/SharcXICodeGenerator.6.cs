@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
             // The destination is set before the processor check, so it stays changed even when
             // validation later fails.
-            SetDestinationFolder(destinationPath);
+            SetSharcProcessingMode(destinationPath);
             // Steps run in order and stop at the first failure: processor check, metadata table,
             // then memory map.
             if (EmitProcessorFileMessageString(fileName, true))

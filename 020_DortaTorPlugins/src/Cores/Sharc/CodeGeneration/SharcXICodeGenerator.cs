@@ -324,6 +324,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             this.strFileSuffix = rules.ProjectName + @"_" + rules.ProcessorName + @"_" + rules.CoreName + @"_"
                 + rules.SchematicName;
+            this.passedSharcRootDir = this.strFileSuffix;
 
             this.inputChannels = inputChannels;
             this.outputChannels = outputChannels;
@@ -387,7 +388,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             var error = new AdiError();
             bool bValidateStatus = false;
 
-            if (!GetApplicationDXE())
+            if (!ValidatetheGeneratorFilesAvailablity())
             {
                 bValidateStatus = true;
             }
@@ -401,13 +402,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // valid. Otherwise only the generic error below is reported.
             if (!bValidateStatus)
             {
-                SetBuildPath(rules.ActiveToolPath);
+                SetSharcProcessingMode(rules.ActiveToolPath);
                 this.memoryManager.ClearInstanceID();
 
                 int sampling_rate = (int)rules.SamplingRate;
                 int digital_clipping = 0;
                 int isDualCoreProject = rules.IsDualCoreMode ? 1 : 0;
-                ReadARGBFromOneDXE(this.applicationDXE, false);
+                EmitProcessorFileMessageString(this.applicationDXE, false);
 
                 // With no SPORT configuration from the UI, three defaults are used. The first is
                 // TDM8 with 6 channels, the second is I2S with 2 channels at 24 bits, and the
@@ -485,7 +486,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         writeToErrorLog(@"Application DXE missing for core-" + ((this.rules.CoreID - 1).ToString(CultureInfo.CurrentCulture)) + @"'. ");
                         error.AddError("Core-" + ((this.rules.CoreID - 1).ToString(CultureInfo.CurrentCulture)), @"Application DXE missing for core-" + this.rules.CoreID.ToString(CultureInfo.CurrentCulture) + @"'. ");
                     }
-                    else if (!this.GetDependencyAndARGDXEInformation(this.applicationDXE, this.rules.ActiveToolPath))
+                    else if (!this.LoadSourceFiles(this.applicationDXE, this.rules.ActiveToolPath))
                     {
                         bValidateStatus = true;
                         writeToErrorLog(@"Failed to process the core-0 DXE file. ");
@@ -543,7 +544,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             var error = new AdiError();
             var srcFileList = new List<string>();
             var generatedFiles = new List<string>();
-            string currentWorkingDirectory = this.GetCurrentDirectory();
+            string currentWorkingDirectory = this.SetSharcTools();
 
             // Modules are split by processing type, and any other type is silently dropped. The
             // lists are member fields that are never cleared here, so calling Compile again
@@ -563,7 +564,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             //// Different types of dependencies need to be collected first for setting correct offsets in both
             //// sharc and accelerator
             this.AStreamOffsetValue = 0;
-            AdiError moduleError = this.ValidateModuleLists(this.accelModuleList, this.generalModuleList);
+            AdiError moduleError = this.ValidateModules(this.accelModuleList, this.generalModuleList);
             if (moduleError.Errors.Count != 0)
             {
                 error.AddError("[unreadable]", "[unreadable]");
@@ -597,12 +598,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     error.AddError("[unreadable]", @"Code generation failed in SharcXICodeGenerator");
                 }
-                else if (!this.CalculateMemoryLocation(this.accelModuleList, codeGenInfo, ref srcFileList, ref generatedFiles))
+                else if (!this.GenerateSignalInformationFiles(this.accelModuleList, codeGenInfo, ref srcFileList, ref generatedFiles))
                 {
                     error.AddError("[unreadable]", @"[unreadable]");
                     this.writeToErrorLog(@"Memory allocation failed on Core-" + ((this.rules.CoreID - 1).ToString(CultureInfo.CurrentCulture)) + @"'. ");
                 }
-                else if (!this.CompileGeneratedCode(this.accelModuleList, srcFileList))
+                else if (!this.GenerateFirmware(this.accelModuleList, srcFileList))
                 {
                     error.AddError("[unreadable]", @"[unreadable]");
                     this.writeToErrorLog(@"Memory allocation failed on Core-" + ((this.rules.CoreID - 1).ToString(CultureInfo.CurrentCulture)) + @"' ");
@@ -625,7 +626,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // change it.
                 if (this.rules.IsGeneratedFilesToBeDeleted)
                 {
-                    this.DeleteFiles(this.SDependencies, this.moduleList, generatedFiles, srcFileList);
+                    this.RemoveBuildFiles(this.SDependencies, this.moduleList, generatedFiles, srcFileList);
                 }
 
                 Directory.SetCurrentDirectory(currentWorkingDirectory);
@@ -674,13 +675,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             bool bRetVal = true;
             this.loaderDownload(result);
-            this.statusDownload(result);
-            this.parameterDownload(result);
+            this.AddSchematicMetadata(result);
+            this.AddFirmwareVersionCheck(result);
             // The single '&' is deliberate: both configDownload and activityDownload always run,
             // even when the first one fails. Switching to '&&' would skip the activity download
             // after a config failure. The loader, status and parameter steps run first, and their
             // outcome does not affect the returned value.
-            return (bRetVal &= this.configDownload(result) & this.activityDownload(result));
+            return (bRetVal &= this.AddProgramBuffers(result) & this.AddParameterBuffers(result));
         }
 
         private void loaderDownload(DortaTor.TypeDefinitions.CodeGenerator.CompileResult.SchematicCompileResult result)
@@ -761,5 +762,109 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         }
 
         #endregion
+
+        #region Code generation step and its state
+
+        // Register and property names of the SMAP/CREG download (see loaderDownload).
+        private const string SigmaRegC0 = "SigmaRegC0";
+        private const string SigmaRegC1 = "SigmaRegC1";
+        private const string SigmaStudioByteWidth = "SigmaStudioByteWidth";
+        private const string SigmaStudioSubIndex = "SigmaStudioSubIndex";
+
+        /// <summary> Set until StreamGraphAsmMethod has written the one-time init section </summary>
+        private bool isFirstStreamGraph = true;
+
+        // Values handed to InstructionBlocks.ModuleCallFunction and the header generation.
+        private int fileIndex;
+        private bool isFIRAccPresent;
+        private bool isIIRAccPresent;
+        private uint maxIOChannels;
+        private uint pmScratchOffset;
+        private uint pinScratchOffset;
+
+        /// <summary> Number of numbered inline parameter files (old framework) </summary>
+        private int inlineParamFileCount;
+
+        // Section lengths (words) of the buffers 4, 6, 8, 9 and 10 sized in AllocateMemory.
+        private uint sizeBuffer4, sizeBuffer6, sizeBuffer8, sizeBuffer9, sizeBuffer10;
+
+        /// <summary> Parameter base address and block kept from the previous build (fixed-address mode) </summary>
+        private uint fixedParamAddress, fixedParamBlock;
+
+        // Schematic metadata word and the embedded memory table (AddSchematicMetadata, AddGlobalParameters).
+        private bool schematicMetadataFlag;
+        private bool isMemoryTableEmbedded;
+        private uint memoryTableOffset;
+
+        /// <summary>
+        /// Code generation: writes and compiles each module's source; the object files go to
+        /// algorithmList for the link. Status is false when a module fails.
+        /// </summary>
+        private CodeGeneratorInfo Make3(ArrayList accelModules, ArrayList generalModules, IDictionary<int, bool> outputChannels,
+            bool testBuildSplit, DualCoreDependency dualCoreDependency, AcceleratorDependency acceleratorDependency)
+        {
+            var info = new CodeGeneratorInfo();
+            this.alMessageList = new ArrayList();
+            this.allObjFileNames = new ArrayList();
+            this.allSourceFileNames = new ArrayList();
+            this.embeddedLibFileNames = new ArrayList();
+            this.requiredExtLibraries = new ArrayList();
+
+            var modules = GetGriffinAlgorithmList(generalModules, accelModules).ToList();
+            this.isFIRAccPresent = modules.Any(m => m.IsFIRAccelerator);
+            this.isIIRAccPresent = modules.Any(m => m.IsIIRAccelerator);
+            this.maxIOChannels = (uint)this.SizeOffsetIO;
+            this.inlineParamFileCount = (accelModules.Count + this.ModulesPerFile - 1) / this.ModulesPerFile;
+
+            foreach (GriffinAlgorithm module in modules)
+            {
+                string objectFile = null;
+                // getSourceFileName returns true on failure
+                if (this.getSourceFileName(module, ref objectFile))
+                {
+                    info.CodeGenerationStatus = false;
+                    return info;
+                }
+
+                this.algorithmList.Add(objectFile);
+            }
+
+            return info;
+        }
+
+        /// <summary> The Griffin algorithms of both lists, in list order </summary>
+        private static IEnumerable<GriffinAlgorithm> GetGriffinAlgorithmList(ArrayList first, ArrayList second)
+        {
+            return first.OfType<GriffinAlgorithm>().Concat(second.OfType<GriffinAlgorithm>());
+        }
+
+        /// <summary> Processor names the code generator supports </summary>
+        private static List<string> GetListOfProcessors()
+        {
+            return new List<string> { "SC598", "SC589", "SC582" };
+        }
+
+        /// <summary> Firmware version number sent in the version check </summary>
+        private int GetFirmwareVersion()
+        {
+            return int.TryParse(this.versionNumber, NumberStyles.Integer, CultureInfo.InvariantCulture, out int version) ? version : -1;
+        }
+
+        /// <summary> Adds a line to the build's debug log </summary>
+        private void writeToErrorLog(string message)
+        {
+            this.compilerlogfile.Add(message);
+        }
+
+        #endregion
+    }
+
+    /// <summary> Names of the files kept per source in CodeGenOutputs to skip unchanged compiles </summary>
+    internal static class FileNamesManager
+    {
+        internal const string HashDigestFileName = "HashDigest.txt";
+        internal const string SourceHashToolFileName = "SourceHashTool.txt";
+        internal const string SourceFileHashFileName = "SourceFileHash.txt";
+        internal const string SourceStructureFileHashFileName = "SourceStructureFileHash.txt";
     }
 }

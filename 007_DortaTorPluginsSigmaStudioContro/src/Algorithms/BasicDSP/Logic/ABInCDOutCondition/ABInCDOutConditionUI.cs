@@ -10,6 +10,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInCDO
 {
     public sealed class ABInCDOutConditionUI : BaseSigmaStudioControl
 	{
+        // the view model's property and the plug-in property it is sent as
+        private const string StateValue = "StateValue";
 
 		private readonly Minimized _minimized;
 

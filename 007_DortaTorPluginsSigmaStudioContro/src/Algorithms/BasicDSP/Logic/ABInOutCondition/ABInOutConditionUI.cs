@@ -14,6 +14,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInOut
     /// </summary>
     public sealed class ABInOutConditionUI : BaseSigmaStudioControl
     {
+        // the view model's property and the plug-in property it is sent as
+        private const string StateValue = "StateValue";
         private readonly Minimized _minimized;
         public ABInOutConditionUI()
         {

@@ -1,7 +1,5 @@
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Envelope.SignalEnvelopeInternals;
 using DortaTor.Plugins.SigmaStudioUserControls.CompressorPlot;
-using LiveCharts;
-using LiveCharts.Defaults;
 using System.Windows.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Envelope.SignalEnvelopeInternals

@@ -6,6 +6,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.GALA.GALAWith
 {
     public partial class Minimized : UserControl
     {
+        // hidden-string placeholder: decodes nothing, returns a marker naming the number
+        private static string exlaxwoaGL(int id) => "[hidden " + id + "]";
         #region Constructor
         public Minimized()
         {

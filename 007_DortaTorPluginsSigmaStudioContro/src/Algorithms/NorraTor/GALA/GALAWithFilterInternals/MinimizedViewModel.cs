@@ -15,6 +15,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.GALA.GALAWith
     /// </summary>
     public class MinimizedViewModel : BaseViewModel
     {
+        // hidden-string placeholder: decodes nothing, returns a marker naming the number
+        private static string exlaxwoaGL(int id) => "[hidden " + id + "]";
         #region Member Veriables
         /// <summary>
         /// Defaults to one channel. The NumChannels setter raises a notification only when the

@@ -15,6 +15,11 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
         public ArrayList ReferencedDLBs => new ArrayList();
 
         /// <summary>
+        /// No library is embedded: a new, empty list on every read, like ReferencedDLBs.
+        /// </summary>
+        public ArrayList EmbeddedDLBs => new ArrayList();
+
+        /// <summary>
         /// Marks this block as built by the designer, not from generated C code like the other two
         /// blocks.
         /// </summary>

@@ -10,7 +10,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
     /// <summary>
     /// A simple multichannel Sharc-based multitap delay algorithm, includes both block and individual versions of the code
     /// </summary>
-    public sealed class SharcXIMultiChannelMultiTapDelay : Algorithms.Block.MultiChannelMultiTapDelay, ISharcXIAlgorithm, ISharc46xAlgorithm
+    public sealed class SharcXIMultiChannelMultiTapDelay : MultiChannelMultiTapDelay, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
         /// <summary>
         /// The XI interface asks for the generated text with bank prefix "pm" and with the explicit

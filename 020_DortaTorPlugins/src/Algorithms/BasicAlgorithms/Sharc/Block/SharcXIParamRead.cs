@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
     /// <summary>
     /// A simple read from a Param algorithm.
     /// </summary>
-    public sealed class SharcXIParamRead : Algorithms.Block.ParamRead, ISharcXIAlgorithm, ISharc46xAlgorithm
+    public sealed class SharcXIParamRead : ParamRead, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
         string ISharcXIAlgorithm.Code
         {

@@ -22,9 +22,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         string ISharcXIAlgorithm.Code => string.Empty;
 
         /// <summary>
-        /// Builds the C translation unit as text, one list entry per line. ID and RepCount are
+        /// Builds the C translation unit as text, one list entry per line. Uid and RepCount are
         /// spliced into every global and function name so that several instances of this block can
-        /// be linked into one image without symbol clashes. With ID 7 and RepCount 2, the first
+        /// be linked into one image without symbol clashes. With Uid 7 and RepCount 2, the first
         /// global comes out as "g_Limiter_Active_State_7[2]".
         /// </summary>
         public string CSource => BaseAlgorithm.ArrayListToString(new ArrayList
@@ -50,16 +50,16 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             "// GLOBALS *********************************************************************************",
             "",
             "",
-            "DM_DATA int g_Limiter_Active_State_" + ID + "[" + RepCount + "];          ///  For Main processing routine tracking",
-            "DM_DATA float g_fIntegrator_" + ID + "[" + RepCount + "];				 ///  Amplitude of control signal in dB; main common limit output",
-            "DM_DATA int g_holddelay_samples_" + ID + "[" + RepCount + "];             ///  Number of samples for hold delay time.",
+            "DM_DATA int g_Limiter_Active_State_" + Uid + "[" + RepCount + "];          ///  For Main processing routine tracking",
+            "DM_DATA float g_fIntegrator_" + Uid + "[" + RepCount + "];				 ///  Amplitude of control signal in dB; main common limit output",
+            "DM_DATA int g_holddelay_samples_" + Uid + "[" + RepCount + "];             ///  Number of samples for hold delay time.",
             "",
             "float f_InverseTimeCalcs(float fTime);",
             "static void ProcessingInit();",
             "",
-            "extern DM_DATA float g_fParameters_" + ID + "[" + RepCount + "];",
+            "extern DM_DATA float g_fParameters_" + Uid + "[" + RepCount + "];",
             "",
-            @"int alg" + ID + @"_lim_w_hold_sc(unsigned int smpRate, void* sPtr)",
+            @"int alg" + Uid + @"_lim_w_hold_sc(unsigned int smpRate, void* sPtr)",
             "{",
             "	int ch;",
             "",
@@ -71,17 +71,17 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             @"		4.  int size   - size of data block ***BYTES***",
             "",
             "	------------------------------------------------------------------------------------------*/",
-            "	memset(g_Limiter_Active_State_" + ID + ", 0, (" + RepCount + " * sizeof(int)));",
-            "	memset(g_fIntegrator_" + ID + ", 0, (" + RepCount + " * sizeof(float)));",
-            "	memset(g_holddelay_samples_" + ID + ", 0, (" + RepCount + " * sizeof(int)));",
+            "	memset(g_Limiter_Active_State_" + Uid + ", 0, (" + RepCount + " * sizeof(int)));",
+            "	memset(g_fIntegrator_" + Uid + ", 0, (" + RepCount + " * sizeof(float)));",
+            "	memset(g_holddelay_samples_" + Uid + ", 0, (" + RepCount + " * sizeof(int)));",
             "",
             "	// Process Run-Sample counter Info",
-            "	referenced_processLib_UserDefined("+ ID + "_pஉcessinit, \"\");  /// __rpl__PUDF__",
+            "	referenced_processLib_UserDefined("+ Uid + "_pஉcessinit, \"\");  /// __rpl__PUDF__",
             "",
             "	return 0;",
             "}",
             "",
-            "static const unsigned audio_state_fllags_" + ID + @"_lim_w_hold_sc = PROCESSLIB_SET_TO_NEW_AUDIO_STATE_FLAG;",
+            "static const unsigned audio_state_fllags_" + Uid + @"_lim_w_hold_sc = PROCESSLIB_SET_TO_NEW_AUDIO_STATE_FLAG;",
             "",
             "static void ProcessingInit()",
             "{",
@@ -92,25 +92,25 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             "",
 			"	for(ch = 0; ch < " + RepCount + "; ch++ )   /// Loop through the number of replicated objects",
             "	{",
-            "		g_Limiter_Active_State_" + ID + @"[ch] = OFF;",
-            "		g_fIntegrator_" + ID + @"[ch] = 1.0f;    /// Set to 1.0f, then multiply it by the calculated make-up value",
+            "		g_Limiter_Active_State_" + Uid + @"[ch] = OFF;",
+            "		g_fIntegrator_" + Uid + @"[ch] = 1.0f;    /// Set to 1.0f, then multiply it by the calculated make-up value",
             "",
             "	// Allocate memory for the delay structure before any 'inits' for the delay.",
-            "	delay_totalSize_" + ID + "[ch] = (int)(padOneSampleToSimd(maxDelayTimeMS_" + ID + @"[ch] * (smpRate*0.001f)+1)); // delay_totalSize checks smpRate and performs a setdelay() if needed.",
-            "	delay_totalSize_" + ID + "[ch] = (int)((maxDelayTimeMS_" + ID + @"[ch] * (smpRate*0.001f))+1);",
+            "	delay_totalSize_" + Uid + "[ch] = (int)(padOneSampleToSimd(maxDelayTimeMS_" + Uid + @"[ch] * (smpRate*0.001f)+1)); // delay_totalSize checks smpRate and performs a setdelay() if needed.",
+            "	delay_totalSize_" + Uid + "[ch] = (int)((maxDelayTimeMS_" + Uid + @"[ch] * (smpRate*0.001f))+1);",
             "	// Check boundaries; keeps the values safe",
-            "	if( delay_totalSize_" + ID + "[ch] < MIN_DELAY_SAMPLES )",
-            "		delay_totalSize_" + ID + "[ch] = MIN_DELAY_SAMPLES;",
+            "	if( delay_totalSize_" + Uid + "[ch] < MIN_DELAY_SAMPLES )",
+            "		delay_totalSize_" + Uid + "[ch] = MIN_DELAY_SAMPLES;",
             "",
-            "	if( delay_totalSize_" + ID + "[ch] > MAX_DELAY_SAMPLES )",
-            "		delay_totalSize_" + ID + "[ch] = MAX_DELAY_SAMPLES;",
+            "	if( delay_totalSize_" + Uid + "[ch] > MAX_DELAY_SAMPLES )",
+            "		delay_totalSize_" + Uid + "[ch] = MAX_DELAY_SAMPLES;",
             "",
-            "	g_holddelay_samples_" + ID + @"[ch]  = (int)(((fixedAttackTimeMS_" + ID + @"[ch]
-					   + fixedReleaseTimeMS_" + ID + @"[ch]
-					   + holdTimeMS_" + ID + @"[ch])
+            "	g_holddelay_samples_" + Uid + @"[ch]  = (int)(((fixedAttackTimeMS_" + Uid + @"[ch]
+					   + fixedReleaseTimeMS_" + Uid + @"[ch]
+					   + holdTimeMS_" + Uid + @"[ch])
 					   * (smpRate/1000) + padOneSampleToSimd(1))); // add a ONE sample pad if padding required.",
             "	// Allocate the delay circular buffer for storing audio",
-            "	setdelay_" + ID + @"(smpRate, delay_totalSize_" + ID + @"); // and that's the max delay...
+            "	setdelay_" + Uid + @"(smpRate, delay_totalSize_" + Uid + @"); // and that's the max delay...
 																			// this is the only place this setup function should be.
 																				// 		For the future, there should be a queued function that will
 																				// 		automatically trigger when a new sample rate is detected and
@@ -119,18 +119,18 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             "",
             "	PARAM32 paramValue;",
             "",
-            "	patch" + ID + @"(SAMPLE_RATE_PARAM_ID_" + ID + ", fSampleRate);",
+            "	patch" + Uid + @"(SAMPLE_RATE_PARAM_ID_" + Uid + ", fSampleRate);",
             "",
             "	for( ch = 0; ch < " + RepCount + "; ch++ )",
             "	{",
-            "		paramValue = readParam32_" + ID + @"(fCut_" + ID + @"[ch], ch);    /// fCut uses cutofffreqlimits_min[] and [max]",
-            "		patchParam" + ID + @"(CUTMIN_PARAM_ID_" + ID + @", paramValue, CURRENTADDR_" + ID + @", ch);",
+            "		paramValue = readParam32_" + Uid + @"(fCut_" + Uid + @"[ch], ch);    /// fCut uses cutofffreqlimits_min[] and [max]",
+            "		patchParam" + Uid + @"(CUTMIN_PARAM_ID_" + Uid + @", paramValue, CURRENTADDR_" + Uid + @", ch);",
             "	}",
             "}",
             "",
             "static int processing_initialized = 0;	/** Init when not.		*/",
             "",
-            "int alg" + ID + @"_lim_w_hold(int nr, fract32 *px,  fract32 *py, const PARAM32 *pmParam)",
+            "int alg" + Uid + @"_lim_w_hold(int nr, fract32 *px,  fract32 *py, const PARAM32 *pmParam)",
             "{",
             "	int j;",
             "	int ch;",
@@ -146,41 +146,41 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             "",
             "	for (j = 0; j < " + RepCount + @"; j++)   // Repeat loop",
             "	{",
-            "		ch = nRepOffsettoIndex" + ID + @"(j);",
+            "		ch = nRepOffsettoIndex" + Uid + @"(j);",
             "",
-            "		fpCutoff = readUnsignedRampParam_" + ID + @"(&phParam->fCut_"+ ID + @", ch, 0);  // Gain - Input as a float",
-            "		fpCutoff = readUnsignedRampParam_" + ID + @"(&phParam->fCut_" + ID + @", ch, 0);",
+            "		fpCutoff = readUnsignedRampParam_" + Uid + @"(&phParam->fCut_"+ Uid + @", ch, 0);  // Gain - Input as a float",
+            "		fpCutoff = readUnsignedRampParam_" + Uid + @"(&phParam->fCut_" + Uid + @", ch, 0);",
             "		if(fpCutoff < cutofffreqlimits_min[ch])",
             "			fpCutoff = cutofffreqlimits_min[ch];",
             "		if(fpCutoff > cutofffreqlimits_max[ch])",
             "			fpCutoff = cutofffreqlimits_max[ch];",
             "",
-            "		holdTimeMS_" + ID + @"[ch] = readUnsignedRampParam_" + ID + @"(&phParam->fHoldTimeMS_"+ ID + @", ch, 0);  // Attack - Input as a float",
+            "		holdTimeMS_" + Uid + @"[ch] = readUnsignedRampParam_" + Uid + @"(&phParam->fHoldTimeMS_"+ Uid + @", ch, 0);  // Attack - Input as a float",
             "",
-            "		fixedAttackTimeMS_" + ID + @"[ch] = readUnsignedRampParam_" + ID + @"(&phParam->fAttackTimeMS_"+ ID + @", ch, 0);  // Attack - Input as a float",
-            "		fInverstTimeConstCoeff_" + ID + @"[ch] = f_InverseTimeCalcs(fixedAttackTimeMS_" + ID + @"[ch]);  // inverse calc",
+            "		fixedAttackTimeMS_" + Uid + @"[ch] = readUnsignedRampParam_" + Uid + @"(&phParam->fAttackTimeMS_"+ Uid + @", ch, 0);  // Attack - Input as a float",
+            "		fInverstTimeConstCoeff_" + Uid + @"[ch] = f_InverseTimeCalcs(fixedAttackTimeMS_" + Uid + @"[ch]);  // inverse calc",
             "",
-            "		fixedReleaseTimeMS_" + ID + @"[ch] = readUnsignedRampParam_" + ID + @"(&phParam->fReleaseTimeMS_"+ ID + @", ch, 0);",
-            "		fDecayConstCoeff_" + ID + @"[ch] = (float)exp(-1.0f/(fixedReleaseTimeMS_" + ID + @"[ch]*(fSampleRate/1000.0f)));",
+            "		fixedReleaseTimeMS_" + Uid + @"[ch] = readUnsignedRampParam_" + Uid + @"(&phParam->fReleaseTimeMS_"+ Uid + @", ch, 0);",
+            "		fDecayConstCoeff_" + Uid + @"[ch] = (float)exp(-1.0f/(fixedReleaseTimeMS_" + Uid + @"[ch]*(fSampleRate/1000.0f)));",
             "",
-            "		g_fParameters_" + ID + @"[ch] = ConvertDBFStoDigitalGain(fpCutoff) * g_fBiQuad_output_" + ID + @"[ch];",
+            "		g_fParameters_" + Uid + @"[ch] = ConvertDBFStoDigitalGain(fpCutoff) * g_fBiQuad_output_" + Uid + @"[ch];",
             "",
-            "		if(g_holddelay_samples_" + ID + @"[ch] != (int)(fSampleRate * holdTimeMS_" + ID + @"[ch] / 1000.0f))",
+            "		if(g_holddelay_samples_" + Uid + @"[ch] != (int)(fSampleRate * holdTimeMS_" + Uid + @"[ch] / 1000.0f))",
             "		{",
-            "            g_holddelay_samples_" + ID + @"[ch] = (int)(fSampleRate * holdTimeMS_" + ID + @"[ch] / 1000.0f);",
-            "            if(g_holddelay_samples_" + ID + @"[ch] > delay_totalSize_" + ID + "[ch])",
-            "                g_holddelay_samples_" + ID + @"[ch] = (int)(delay_totalSize_" + ID + "[ch] - 1);",
+            "            g_holddelay_samples_" + Uid + @"[ch] = (int)(fSampleRate * holdTimeMS_" + Uid + @"[ch] / 1000.0f);",
+            "            if(g_holddelay_samples_" + Uid + @"[ch] > delay_totalSize_" + Uid + "[ch])",
+            "                g_holddelay_samples_" + Uid + @"[ch] = (int)(delay_totalSize_" + Uid + "[ch] - 1);",
             "		}",
             "	} // End of repeat loop",
             "",
             "	  // Call the init function for the specific alg",
-            "	psxInitFncPtr = alg" + ID + @"_lim_w_hold_sc;",
+            "	psxInitFncPtr = alg" + Uid + @"_lim_w_hold_sc;",
             "	psxProcessingFncPtr = dyn_limiter_sc;",
-            "	psxDataPtr = pCirc" + ID + @"[0].Cir32BaseAddress.p_base32;	 // base of first circular buffer. Must be called after setdelay.",
-            "	audio_state_flags = (void *)&audio_state_fllags_" + ID + @"_lim_w_hold_sc;	   // Must be called after setdelay.",
+            "	psxDataPtr = pCirc" + Uid + @"[0].Cir32BaseAddress.p_base32;	 // base of first circular buffer. Must be called after setdelay.",
+            "	audio_state_flags = (void *)&audio_state_fllags_" + Uid + @"_lim_w_hold_sc;	   // Must be called after setdelay.",
             "",
             "	return 0;",
-            @"} /// " + ID + " end of alg ..._limiter()",
+            @"} /// " + Uid + " end of alg ..._limiter()",
             "",
             "",
             "",
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
         /// <summary>
         /// Nothing to set up here. All per-instance data comes from the base class members that
-        /// CSource reads, such as ID and RepCount.
+        /// CSource reads, such as Uid and RepCount.
         /// </summary>
         public SharcXILimiterWithHold()
         {

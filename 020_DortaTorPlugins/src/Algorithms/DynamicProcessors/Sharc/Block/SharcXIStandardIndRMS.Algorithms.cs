@@ -20,7 +20,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// <summary>
         /// List containing the coefficients received from the specific block
         /// </summary>
-        private List<IParameter> _displayCoeffs;
+        // Created with the instance: the base constructor already runs Configure, which fills it.
+        private readonly List<IParameter> _displayCoeffs = new List<IParameter>();
         /// <summary>
         /// Containing the value for scaling
         /// </summary>
@@ -222,18 +223,15 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         /// </summary>
         public SharcXIStandardIndRMS()
         {
-            // The list must exist before Configure can clear and fill it.
-            _displayCoeffs = new List<IParameter>();
-
             // Any pins set up by the base class are dropped, so the block has exactly these four.
             _pinDefinitions.Clear();
             var pinArgs = new PinChangedEventArgs();
-            // Source pins sit on the left edge (x = 0) and the others on the right edge (x = 1),
+            // Input pins sit on the left edge (x = 0) and the others on the right edge (x = 1),
             // at one third and two thirds of the height.
-            pinArgs.NewPins.Add(InsertPin("Power", isSource: true, position: new Position(0, 0.33), pinType: EPinType.Analog, dataType: EDataType.Control));
-            pinArgs.NewPins.Add(InsertPin("VRMS RT", isSource: true, position: new Position(0, 0.66), pinType: EPinType.Analog, dataType: EDataType.Control));
-            pinArgs.NewPins.Add(InsertPin("dBFS", isSource: false, position: new Position(1, 0.33), pinType: EPinType.Analog, dataType: EDataType.Control));
-            pinArgs.NewPins.Add(InsertPin("dBFS RT", isSource: false, position: new Position(1, 0.66), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("Power", isInput: true, position: new Position(0, 0.33), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("VRMS RT", isInput: true, position: new Position(0, 0.66), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("dBFS", isInput: false, position: new Position(1, 0.33), pinType: EPinType.Analog, dataType: EDataType.Control));
+            pinArgs.NewPins.Add(InsertPin("dBFS RT", isInput: false, position: new Position(1, 0.66), pinType: EPinType.Analog, dataType: EDataType.Control));
 
             // Passing the new pins through the base Configure registers them.
             base.Configure(this, pinArgs);

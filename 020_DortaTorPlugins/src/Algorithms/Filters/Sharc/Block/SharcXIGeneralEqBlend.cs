@@ -13,6 +13,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
     {
         private string _precision;
         private readonly Collection<string> _precisionList;
+        // Precision choices ("32-bit" as the SHARC filters compare it) and the property the base
+        // class reads the selection from.
+        private const string Precision32 = "32-bit";
+        private const string Precision64 = "64-bit";
+        private const string propName_algorithmPrecisionType = "PrecisionMode";
         public SharcXIGeneralEqBlend()
         {
             // Stays empty until a size or source getter reads the current precision. Every such

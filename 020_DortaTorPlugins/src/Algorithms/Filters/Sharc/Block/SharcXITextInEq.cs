@@ -29,6 +29,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
         /// </summary>
         public int IOCount { get { return RepCount2; } }  // number of inut/output controls
 
+        /// <summary>Name of the precision property: the one GetAlgmPrecisionType reads back.</summary>
+        private static readonly string PrecisionType = PluginDefaults.AlgorithmPrecisionType;
+
+        private const string PrecisionTypeDescription = "Precision of the filter computation.";
+
         /// <summary>
         /// Initializes a new instance of the <see cref="SharcXITextInEq"/> class.
         /// </summary>

@@ -248,3 +248,12 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
         }
     }
 }
+
+namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
+{
+    /// <summary>Property names of the SHARC gain algorithms: a name is its member's name.</summary>
+    internal static class DefinitionsHelper
+    {
+        internal const string LabelString = "LabelString";
+    }
+}

@@ -232,3 +232,12 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
         }
     }
 }
+
+namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
+{
+    /// <summary>Property names of the block-based SHARC output: a name is its member's name.</summary>
+    internal static class Strings
+    {
+        internal const string OutputType = "OutputType";
+    }
+}

@@ -12,10 +12,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
     /// no C source and no memory of its own.
     /// </summary>
     [ComVisible(false),
-    Guid("6E29694F-F470-434b-94E4-EC102032A253"),
-    AlgorithmType(BaseAlgorithm.g_sIOAlgType, BaseAlgorithm.g_sInputAlgorithmType, AlgorithmUtility.g_64Bit),
-    ProcessingTypes(EProcessingType.Block, EProcessingType.Block),
-    Source(EAlgorithmSource.InternalC, RestrictedTo = RestrictedTo.None)]
+    Guid("6E29694F-F470-434b-94E4-EC102032A253")]
     public sealed class SharcXIInput : InputAlgorithm, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
         string ISharcXIAlgorithm.Code

@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
     /// Block splitter for the Sharc46x and SharcXI processing types. What it generates depends on
     /// the selected slew type: circular or low-stall.
     /// </summary>
-    [ComVisible(false), Guid("6A320455-1473-11DF-A4E1-002421F3BDAB"), AlgorithmType(BaseAlgorithm.g_sProcessingType, BaseAlgorithm.g_sBlockAlgorithmType, AlgorithmUtility.g_64Bit), ProcessingTypes(EProcessingType.Block, EProcessingType.Block), Source(EAlgorithmSource.InternalC, RestrictedTo = RestrictedTo.None)]
+    [ComVisible(false), Guid("6A320455-1473-11DF-A4E1-002421F3BDAB")]
     public sealed class SharcXISingleControlSplitter : SingleControlSplitter, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
         #region ctor
@@ -361,4 +361,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
     #region end class
 
     #endregion
+}
+
+namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
+{
+    /// <summary>Slew type names of the SHARC splitters: a name is its member's name.</summary>
+    internal static class AlgorithmResources
+    {
+        internal const string SlewTypeCircular = "SlewTypeCircular";
+        internal const string SlewTypeLowStall = "SlewTypeLowStall";
+    }
 }

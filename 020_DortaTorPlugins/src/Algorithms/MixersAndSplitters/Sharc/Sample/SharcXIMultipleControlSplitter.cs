@@ -5,6 +5,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
 {
     public sealed class SharcXIMultipleControlSplitter : MultipleControlSplitter, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
+        // Slew types offered: none is the base splitter's default type (its TF_NONE value), so a new
+        // splitter starts without slew.
+        private const string SLEWNONE = "TF_NONE";
+        private const string SLEWLINEAR = "SLEWLINEAR";
+
         /// <summary>
         /// Only no-slew and linear slew are offered; any other selection is generated as linear
         /// because the Code properties test only for SLEWNONE.

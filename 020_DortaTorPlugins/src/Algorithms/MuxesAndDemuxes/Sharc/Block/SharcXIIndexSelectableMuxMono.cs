@@ -264,3 +264,12 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         }
     }
 }
+
+namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
+{
+    /// <summary>Slew types of the SHARC muxes: the values the mux base classes offer and compare.</summary>
+    internal static class SlewSelector
+    {
+        internal const string NoSlew = "None";
+    }
+}

@@ -161,6 +161,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
 
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
+        // Names of the band filter-count parameters.
+        private const string FilterCountForB0 = "FilterCountForB0";
+        private const string FilterCountForB1 = "FilterCountForB1";
+
         /// <summary>
         /// The base parameters are added first. Each band's count then adds its phase filters to
         /// its plain filters, so 3 filters and 2 phase filters send 5.

@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
         code.AppendLine("interp " + Uid + "_SA " + Uid + "_INPUT_1_m " + Uid + "_INPUT_2_m " + Uid + "_TARGET_m " + Uid + "_UPDATE_COEFF_s \";");
         // In debug builds the product is written back to _SA; otherwise "~" is emitted in place of
         // a destination.
-        code.AppendLine("mulWOS " + Uid + "_SA " + Uid + "_UPDATE_COEFF_s " + (IsDebug ? Uid + "_SA" : "~") + "\";");
+        code.AppendLine("mulWOS " + Uid + "_SA " + Uid + "_UPDATE_COEFF_s " + (DebugVisible ? Uid + "_SA" : "~") + "\";");
         // Blends toward the target with a slew coefficient fixed at 1 by the _SLEW_COEFF_m_1
         // constant above.
         code.AppendLine("interp " + Uid + "_RESULT " + strOutput + " " + Uid + "_SA " + Uid + "_TARGET_m " + Uid + "_SLEW_COEFF_m_1\";");

@@ -18,6 +18,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300ExtSPIDelay : ExtSPIDelay, ISigma300Algorithm, ISigma300RecursiveAlgorithm
     {
+        // the instance-count property the ExtSPIDelay base reads
+        private const string INSTANCE_COUNT = "InstanceCount";
+
         public Sigma300ExtSPIDelay()
         {
             // The instance count is numeric and ranges from 1 to 0x400000, with a default of 1.

@@ -1,4 +1,5 @@
 using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Text;

@@ -9,6 +9,7 @@ using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using static DortaTor.TypeDefinitions.Plugins.PluginHelper;

@@ -1,5 +1,6 @@
 using DortaTor.Plugins.Algorithms.Filters.SubRoutines;
 using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections.Generic;

@@ -13,6 +13,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 {
     public sealed class Sigma300SPIPeriodicRead : SPIReadExternalTrigger, ISigma300Algorithm,ISigma300RecursiveAlgorithm
     {
+        private const string s_PropertyUseSpdif = "UseSpdif";
+        private const string s_PropertyDelayCount = "DelayCount";
+
         /// <summary>
         /// Gets the delay count.
         /// </summary>

@@ -1,6 +1,7 @@
 using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
 using System;

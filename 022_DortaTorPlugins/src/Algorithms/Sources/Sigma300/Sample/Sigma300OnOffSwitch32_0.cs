@@ -13,6 +13,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300OnOffSwitch32_0 : OnOffSwitchAlgorithm, ISigma300Algorithm
     {
+        // the on/off parameter of the OnOffSwitchAlgorithm base
+        private const string OnOff = "Module Enable";
+
         public override EProcessingType ProcessingType { get { return EProcessingType.Block; } }
 
         public override string Name { get { return "Sigma300OnOffSwitch32 0"; } }

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using DortaTor.Components.PluginManagerInternals;
+using DortaTor.TypeDefinitions.Components;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Plugins;
+using Xunit;
+
+namespace DortaTor.Tests
+{
+    /// <summary>
+    /// SHARC plug-ins (009/011 processors, 010/012 boards, 020 cores), loaded from the installed
+    /// plug-in folder out/SGPR_Plugins by the real PluginManager.
+    /// </summary>
+    [Collection("SdkSession")]
+    public class SharcTests
+    {
+        private sealed class PluginFolderConfig : RealProxy
+        {
+            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
+                return new ReturnMessage(result, null, 0, null, call);
+            }
+        }
+
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(
+            () => new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy()));
+
+        [Fact]
+        public void EvaluationBoardChildResolvesToTheSc5xxProcessor()
+        {
+            var board = (IDiagramPlugin)Plugins.Value.Create(typeof(IPlatform), "DortaTor.Plugins.Platforms.ADZSSC573EZLITE_ADI_1.0.0.0");
+            Assert.NotNull(board);
+
+            // The board's one predefined child is created by name the way the SsManager adds it.
+            var child = board.PredefinedChildren.Single();
+            var processor = Plugins.Value.Create(child.Type, child.Name);
+            Assert.Equal("DortaTor.Plugins.Processors.ADSPSC5xx", processor?.Name);
+
+            // Down the chain: the processor's core child and the core's schematic child.
+            var coreChild = ((IDiagramPlugin)processor).PredefinedChildren.First(c => c.Type == typeof(ICore));
+            var core = Plugins.Value.Create(coreChild.Type, coreChild.Name);
+            Assert.Equal("SharcXICore", core?.Name);
+            var schematicChild = ((IDiagramPlugin)core).PredefinedChildren.First(c => c.Type == typeof(ISchematic));
+            Assert.Equal("SharcXIInstance", Plugins.Value.Create(schematicChild.Type, schematicChild.Name)?.Name);
+        }
+
+        [Fact]
+        public void SharcXICoreAddsAndRemovesInstanceDiagramsToMatchTheCoreCount()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var added = 0;
+            var removed = 0;
+            core.ChildChangedEvent += (s, e) => { added += e.NewChildren.Count; removed += e.DeletedChildren.Count; };
+
+            core.Configure(this, CoreCount(3));
+            Assert.Equal(2, added);
+            Assert.Equal(0, removed);
+
+            core.Configure(this, CoreCount(1));
+            Assert.Equal(2, removed);
+        }
+
+        [Fact]
+        public void CoreMemoryBlockRefusesSpaceBeyondItsLimits()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var type = core.GetType().Assembly.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.MemoryBlock", true);
+            var block = Activator.CreateInstance(type, 0x1000u, 16u, 0u);
+            Func<string, object[], object> call = (name, args) => type.GetMethod(name, args.Select(a => a.GetType()).ToArray()).Invoke(block, args);
+
+            Assert.True((bool)call("CheckAvailability", new object[] { 16u }));
+            Assert.False((bool)call("CheckAvailability", new object[] { 17u }));
+            Assert.Equal(0x1008u, (uint)call("AllocateFixedMemory", new object[] { 0x1008u, 8u }));
+            // Below the used mark and past the block's end are both refused.
+            Assert.Equal(0u, (uint)call("AllocateFixedMemory", new object[] { 0x1004u, 4u }));
+            Assert.Equal(0u, (uint)call("AllocateFixedMemory", new object[] { 0x1010u, 1u }));
+        }
+
+        [Fact]
+        public void CodeGeneratorWritesStreamGraphBlocksInOrderAndInitOnce()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var asm = core.GetType().Assembly;
+            var config = Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.Config", true));
+            var generator = Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.SharcXICodeGenerator", true),
+                config, new System.Collections.ArrayList(), new Dictionary<int, bool>(), new Dictionary<int, bool>());
+            var method = generator.GetType().GetMethod("StreamGraphAsmMethod", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Func<string, System.Collections.ArrayList> list = text => new System.Collections.ArrayList { text };
+            using (var sw = new StreamWriter(new MemoryStream()))
+            {
+                foreach (var pass in new[] { "1", "2" })
+                {
+                    method.Invoke(generator, new object[] { sw, list("GLOBAL" + pass), list("COMMON" + pass), list("END" + pass),
+                        list("BEGIN" + pass), list("LOOP" + pass), 0u, 0u, "L" + pass });
+                }
+                sw.Flush();
+                sw.BaseStream.Position = 0;
+                var text = new StreamReader(sw.BaseStream).ReadToEnd();
+                // The codec init and shared buffers come once, before the first graph only.
+                Assert.Equal(1, text.Split(new[] { "call _Init_Codec" }, StringSplitOptions.None).Length - 1);
+                Assert.DoesNotContain("COMMON2", text);
+                var order = new[] { "COMMON1", "GLOBAL1", "BEGIN1", "LOOP1", "END1", "rts", "GLOBAL2", "BEGIN2", "LOOP2", "END2" }
+                    .Select(t => text.IndexOf(t, StringComparison.Ordinal)).ToArray();
+                Assert.DoesNotContain(-1, order);
+                Assert.Equal(order.OrderBy(i => i), order);
+            }
+        }
+
+        private static PluginPropertyChangedEventArgs CoreCount(uint count)
+        {
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "CORE_COUNT", Value = count });
+            return args;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using DortaTor.Components.PluginManagerInternals;
+using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.CodeGenerator;
+using DortaTor.TypeDefinitions.Components;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Package;
+using DortaTor.TypeDefinitions.Plugins;
+using Xunit;
+
+namespace DortaTor.Tests
+{
+    /// <summary>
+    /// ADAU146x board plug-ins (023 evaluation boards, 018 EEPROM), loaded from the installed
+    /// plug-in folder out/SGPR_Plugins by the real PluginManager.
+    /// </summary>
+    [Collection("SdkSession")]
+    public class Sigma300PluginTests
+    {
+        private sealed class PluginFolderConfig : RealProxy
+        {
+            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
+                return new ReturnMessage(result, null, 0, null, call);
+            }
+        }
+
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(
+            () => new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy()));
+
+        // Hands an image to the EEPROM as the write-state property and collects the packets it raises.
+        private static List<DataResult> WriteImage(byte[] image, out string uid)
+        {
+            var eeprom = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IMemory), "EEPROM_ADI_1.0.0.0");
+            eeprom.SetUniqueID(uid = "Memory_0");
+            var packets = new List<DataResult>();
+            eeprom.ReadWriteEvent += (s, e) => packets.AddRange(e.ReadWritePacks);
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "I2C_1_WriteStateProp", OwnerUid = "Board_0", Value = image });
+            eeprom.Configure(eeprom, args);
+            return packets;
+        }
+
+        [Fact]
+        public void EepromImageIsWrittenInContiguousChunkPackets()
+        {
+            var image = Enumerable.Range(1, 600).Select(i => (byte)i).ToArray();
+            var packets = WriteImage(image, out var uid);
+
+            // I2C (the default bus): each 256-byte chunk is a time packet, the data, then a send command.
+            Assert.Equal(9, packets.Count);
+            var data = packets.Where((p, i) => i % 3 == 1).ToList();
+            Assert.Equal(new uint[] { 0, 256, 512 }, data.Select(p => p.Address));
+            Assert.All(data, p => Assert.Equal(256, p.Data.Count));
+            Assert.Equal(image, data.SelectMany(p => p.Data).Take(600));
+            Assert.All(data[2].Data.Skip(88), b => Assert.Equal(0, b));
+            Assert.All(packets, p => Assert.Equal(EPartProtocol.I2C, p.Protocol));
+            Assert.All(packets, p => Assert.Equal(uid, p.PacketSender));
+        }
+
+        [Fact]
+        public void EepromImageShorterThanAChunkGoesOutUnpadded()
+        {
+            var packets = WriteImage(new byte[] { 7, 8, 9 }, out _);
+
+            Assert.Equal(2, packets.Count);
+            Assert.Equal(new byte[] { 7, 8, 9 }, packets[1].Data);
+        }
+
+        [Fact]
+        public void BoardTurnsALinkMessageNamingTheProcessorIntoALinkEvent()
+        {
+            var board = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IPlatform), "Eval_ADAU1467Z_ADI_1.0.0.0");
+            board.SetUniqueID("Platform_0");
+            var events = new List<ApplicationEventArgs>();
+            board.ApplicationOperationEvent += (s, e) => events.Add(e);
+            var message = new InterPlugInMessage { Name = "Link" + "SigmaDSP" + board.Uid };
+            message.MessageInfo.Add("Address", 0x38);
+            var args = new InterPlugInMessageEventArgs { SenderUid = "IC_0" };
+            args.Messages.Add(message);
+
+            board.ReceiveInterPlugInMessage(this, args);
+
+            var linked = Assert.Single(events);
+            Assert.Equal(EApplicationEventType.Link, linked.EventType);
+            Assert.Same(message.MessageInfo, linked.ObjectDictionary);
+        }
+    }
+}

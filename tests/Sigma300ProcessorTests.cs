@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Collections.Generic;
+using DortaTor.TypeDefinitions.Data;
+using Xunit;
+
+namespace DortaTor.Tests
+{
+    /// <summary>
+    /// The ADAU1467 register set (022) the ADAU146x processors (002) download, from the installed
+    /// plug-in folder out/SGPR_Plugins.
+    /// </summary>
+    public class Sigma300ProcessorTests
+    {
+        [Fact]
+        public void Adau1467DownloadGroupsPackTheStartUpRegisterValuesOnTheirAddresses()
+        {
+            var library = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins", "DortaTor.Plugins.Sigma300.dll"));
+            var registers = Activator.CreateInstance(library.GetType("DortaTor.Plugins.Processors.Sigma350.ADAU1467Registers"));
+            var groups = (IRegisterGroup[])registers.GetType().GetProperty("DownLoadGroups").GetValue(registers);
+
+            // Groups holding registers become one 2-byte, most significant byte first, write each.
+            var packs = groups.Where(g => g.Collection.Any()).Select(g => g.CreatePack("ADAU1467", 2)).ToList();
+            Assert.Equal(new uint[] { 0xF001, 0xF002, 0xF005, 0xF003, 0xF050, 0xF051 }, packs.Select(p => p.Address));
+            Assert.Equal(new[] { 0x0002, 0x0001, 0x0005, 0x0001, 0x1FFF, 0x001F }, packs.Select(p => p.Data[0] << 8 | p.Data[1]));
+
+            // The defaults table keeps each listed register's value from before the start-up values,
+            // so the download re-sends the power, serial-byte and output-source registers (the PLL
+            // and core registers are not listed: their own groups and writes send them).
+            var defaults = (Dictionary<Register, uint>)registers.GetType().GetProperty("RegistersDefaults").GetValue(registers);
+            Assert.Equal(609 - 10, defaults.Count);
+            Assert.Equal(2 + 8 + 8 + 24, defaults.Count(d => d.Key.DataInt != d.Value));
+        }
+    }
+}
