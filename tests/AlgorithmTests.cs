@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using DortaTor.Components.PluginManagerInternals;
-using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
@@ -22,21 +18,7 @@ namespace DortaTor.Tests
     [Collection("SdkSession")]
     public class AlgorithmTests
     {
-        // The app configuration the PluginManager reads: only the plug-in folder is asked for.
-        private sealed class PluginFolderConfig : RealProxy
-        {
-            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
-                return new ReturnMessage(result, null, 0, null, call);
-            }
-        }
-
-        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(
-            () => new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy()));
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(InstalledPlugins.Create);
 
         private static readonly ModuleBuilder Leaves = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("AlgorithmLeaves"), AssemblyBuilderAccess.Run).DefineDynamicModule("AlgorithmLeaves");
 

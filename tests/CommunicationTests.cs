@@ -24,31 +24,15 @@ namespace DortaTor.Tests
     // The TargetCommunicator (030) with the TCP/IP plug-in (038), loaded by the real PluginManager from
     // an SGPR_ folder, against the loopback board stand-in (stubs/TcpBoard).
     [Collection("AppConfig")]
-    public class CommunicationTests : IDisposable
+    public class CommunicationTests : ConfigHome
     {
-        private readonly string home = Path.Combine(Path.GetTempPath(), "dt-" + Guid.NewGuid().ToString("N"));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-
         public CommunicationTests()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
-            string plugins = Path.Combine(home, "SGPR_Tcp");
-            Directory.CreateDirectory(plugins);
+            string plugins = UsePluginFolder("SGPR_Tcp");
             foreach (string dll in new[] { "DortaTor.Plugins.Communication.TCPIP.dll", "DortaTor.Plugins.CommunicationChannels.TCPIP.dll" })
             {
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins", dll), Path.Combine(plugins, dll));
             }
-
-            Directory.CreateDirectory(Path.Combine(home, "config", "DortaTor"));
-            File.WriteAllText(Path.Combine(home, "config", "DortaTor", "SsAppCfg.json"),
-                "{\"PluginLocation\":" + Newtonsoft.Json.JsonConvert.ToString(plugins) + ",\"Category\":[]}");
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "DortaTor"));
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-            Directory.Delete(home, true);
         }
 
         private static DataResult Parameter(EPackageMode mode, params byte[] data)

@@ -24,16 +24,14 @@ namespace DortaTor.Tests
     [CollectionDefinition("AppConfig", DisableParallelization = true)]
     public class AppConfigCollection { }
 
-    [Collection("AppConfig")]
-    public class ComponentsTests : IDisposable
+    public abstract class ConfigHome : IDisposable
     {
-        private readonly string home = Path.Combine(Path.GetTempPath(), "dt-" + Guid.NewGuid().ToString("N"));
+        protected readonly string home = Path.Combine(Path.GetTempPath(), "dt-" + Guid.NewGuid().ToString("N"));
         private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
-        public ComponentsTests()
+        protected ConfigHome()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
-            Assert.StartsWith(home, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
         }
 
         public void Dispose()
@@ -43,6 +41,27 @@ namespace DortaTor.Tests
             {
                 Directory.Delete(home, true);
             }
+        }
+
+        // Creates the SGPR_ folder <home>/name and names it the app config's PluginLocation.
+        protected string UsePluginFolder(string name)
+        {
+            string plugins = Path.Combine(home, name);
+            Directory.CreateDirectory(plugins);
+            string configFolder = Path.Combine(home, "config", "DortaTor");
+            Directory.CreateDirectory(configFolder);
+            File.WriteAllText(Path.Combine(configFolder, "SsAppCfg.json"), "{\"PluginLocation\":" + Newtonsoft.Json.JsonConvert.ToString(plugins) + ",\"Category\":[]}");
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "DortaTor"));
+            return plugins;
+        }
+    }
+
+    [Collection("AppConfig")]
+    public class ComponentsTests : ConfigHome
+    {
+        public ComponentsTests()
+        {
+            Assert.StartsWith(home, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
         }
 
         [Fact]
@@ -88,17 +107,11 @@ public class TinyChannel : BaseChannel
         // and starts the real PluginManager on it.
         private PluginManager StartPluginManager()
         {
-            string pluginFolder = Path.Combine(home, "SGPR_Test");
-            Directory.CreateDirectory(pluginFolder);
+            string pluginFolder = UsePluginFolder("SGPR_Test");
             var parameters = new CompilerParameters(new[] { typeof(IPlugin).Assembly.Location, "System.dll", "System.Core.dll" },
                 Path.Combine(pluginFolder, "TinyChannel.dll"));
             CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, ChannelSource);
             Assert.False(built.Errors.HasErrors, string.Join("\n", built.Output));
-
-            string configFolder = Path.Combine(home, "config", "DortaTor");
-            Directory.CreateDirectory(configFolder);
-            File.WriteAllText(Path.Combine(configFolder, "SsAppCfg.json"),
-                "{\"PluginLocation\":" + Newtonsoft.Json.JsonConvert.ToString(pluginFolder) + ",\"Category\":[]}");
             return new PluginManager(new SsAppCfgManager());
         }
 

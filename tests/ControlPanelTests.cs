@@ -5,10 +5,7 @@ using System.Linq;
 using System.Reflection.Metadata;
 using System.Reflection.Metadata.Ecma335;
 using System.Reflection.PortableExecutable;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using DortaTor.Components.PluginManagerInternals;
-using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Plugins;
 using Xunit;
 
@@ -22,23 +19,10 @@ namespace DortaTor.Tests
     [Collection("SdkSession")]
     public class ControlPanelTests
     {
-        // The app configuration the PluginManager reads: only the plug-in folder is asked for.
-        private sealed class PluginFolderConfig : RealProxy
-        {
-            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
-                return new ReturnMessage(result, null, 0, null, call);
-            }
-        }
-
         // What the GUI hands UiLoader.Create for each shape: the plug-ins' UiReference.
         private static HashSet<string> UiReferences()
         {
-            var plugins = new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy());
+            var plugins = InstalledPlugins.Create();
             var references = new HashSet<string>();
             foreach (IDiagramPlugin plugin in plugins.GetLatest(typeof(IDiagramPlugin)))
             {

@@ -2,12 +2,8 @@ using System;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Collections;
-using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using DortaTor.Components.PluginManagerInternals;
-using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using Microsoft.CSharp;
@@ -22,20 +18,7 @@ namespace DortaTor.Tests
     [Collection("SdkSession")]
     public class DesignerTests
     {
-        private sealed class PluginFolderConfig : RealProxy
-        {
-            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
-                return new ReturnMessage(result, null, 0, null, call);
-            }
-        }
-
-        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(
-            () => new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy()));
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(InstalledPlugins.Create);
 
         [Fact]
         public void PluginManagerCreatesTheDesignerAlgorithmsAndTheCodeTakesTheBlockUid()

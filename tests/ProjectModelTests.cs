@@ -19,28 +19,14 @@ namespace DortaTor.Tests
     // The project model (028 SsprjManager, 027 SsManager) on the real PluginManager, whose
     // PluginLocation is an empty SGPR_ folder: no plug-in DLL is present.
     [Collection("AppConfig")]
-    public class ProjectModelTests : IDisposable
+    public class ProjectModelTests : ConfigHome
     {
-        private readonly string home = Path.Combine(Path.GetTempPath(), "dt-" + Guid.NewGuid().ToString("N"));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private readonly string projectText;
 
         public ProjectModelTests()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
-            string plugins = Path.Combine(home, "SGPR_Empty");
-            Directory.CreateDirectory(plugins);
-            Directory.CreateDirectory(Path.Combine(home, "config", "DortaTor"));
-            File.WriteAllText(Path.Combine(home, "config", "DortaTor", "SsAppCfg.json"),
-                "{\"PluginLocation\":" + Newtonsoft.Json.JsonConvert.ToString(plugins) + ",\"Category\":[]}");
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "DortaTor"));
+            UsePluginFolder("SGPR_Empty");
             projectText = File.ReadAllText(Path.Combine(DataFolder(), "project.ssprj"));
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-            Directory.Delete(home, true);
         }
 
         private static string DataFolder([CallerFilePath] string source = "") => Path.Combine(Path.GetDirectoryName(source), "data");

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using DortaTor.Components.PluginManagerInternals;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
-using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Plugins;
@@ -22,20 +18,7 @@ namespace DortaTor.Tests
     [Collection("SdkSession")]
     public class Sigma300PluginTests
     {
-        private sealed class PluginFolderConfig : RealProxy
-        {
-            public PluginFolderConfig() : base(typeof(ISsAppCfgManager)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result = call.MethodName == "get_PlugInLocation" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGPR_Plugins") : null;
-                return new ReturnMessage(result, null, 0, null, call);
-            }
-        }
-
-        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(
-            () => new PluginManager((ISsAppCfgManager)new PluginFolderConfig().GetTransparentProxy()));
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(InstalledPlugins.Create);
 
         // Hands an image to the EEPROM as the write-state property and collects the packets it raises.
         private static List<DataResult> WriteImage(byte[] image, out string uid)

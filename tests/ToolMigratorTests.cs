@@ -22,21 +22,8 @@ namespace DortaTor.Tests
     // real ToolMigrator, SsManager, SsprjManager and PluginManager. The plug-ins the import places are small
     // stand-ins compiled here under the Names the migrator looks for.
     [Collection("AppConfig")]
-    public class ToolMigratorTests : IDisposable
+    public class ToolMigratorTests : ConfigHome
     {
-        private readonly string home = Path.Combine(Path.GetTempPath(), "tm-" + Guid.NewGuid().ToString("N"));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-
-        public ToolMigratorTests()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-            Directory.Delete(home, true);
-        }
 
         private const string Common = @"
     public override System.Version VersionNumber => new System.Version(1, 0, 0, 0);
@@ -107,17 +94,12 @@ public class TDummy : TAlgorithm { public override string Name => ""DummyAlgorit
         // builds the facade on the real components the import uses.
         private SdkFacade StartFacade(out SsprjManager project)
         {
-            string pluginFolder = Path.Combine(home, "SGPR_Test");
-            Directory.CreateDirectory(pluginFolder);
+            string pluginFolder = UsePluginFolder("SGPR_Test");
             string source = PluginSource.Replace("@@", Common);
             var parameters = new CompilerParameters(new[] { typeof(IPlugin).Assembly.Location, "System.dll", "System.Core.dll" }, Path.Combine(pluginFolder, "TestPlugins.dll"));
             CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, source);
             Assert.False(built.Errors.HasErrors, string.Join("\n", built.Output.Cast<string>()));
 
-            string configFolder = Path.Combine(home, "config", "DortaTor");
-            Directory.CreateDirectory(configFolder);
-            File.WriteAllText(Path.Combine(configFolder, "SsAppCfg.json"), "{\"PluginLocation\":" + Newtonsoft.Json.JsonConvert.ToString(pluginFolder) + ",\"Category\":[]}");
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "DortaTor"));
             var plugins = new PluginManager(new SsAppCfgManager());
             project = new SsprjManager(plugins);
             var system = new SsManager(plugins, project);

@@ -666,7 +666,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                                 var controlDeviceId = ((BasePlatformChildPlugin)processor).DeviceAddress;
                                 foreach (var controlEventResult in dataResult)
                                 {
-                                    // Write packets have their command replaced by the parameter
+                                    // MemWrite packets have their command replaced by the parameter
                                     // read/write command; reads keep the command built by Tune.
                                     if (controlEventResult.Mode == EPackageMode.MemWrite)
                                     {

@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Platforms
 			{
 				new PluginChild
 				{
-					Name = "ADZS21569",
+					Name = "DortaTor.Plugins.Processors.ADSP214xx_ADI_1.0.0.0",
 					Position = new TypeDefinitions.Position(0.0,0.0),
 					Type = typeof(IProcessor)
 				}

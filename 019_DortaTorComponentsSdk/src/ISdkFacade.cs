@@ -333,7 +333,7 @@ namespace DortaTor.Components.Sdk
         bool Link();
 
         /// <summary>
-        /// Event type defaults to EEV_CONNECT_DAC and EEPROM properties to null; the Download and
+        /// Event type defaults to LinkCompileConnect and EEPROM properties to null; the Download and
         /// Refresh forms add isCleanBuild and an optional shape UID.
         /// </summary>
         bool LinkCompileConnect(EApplicationEventType eventType = EApplicationEventType.LinkCompileConnect,

@@ -545,11 +545,11 @@ namespace DortaTor.Components.SsexpManagerInternals
                 {
                     collection.Add("_" + module.AlgoName.ToUpper(CultureInfo.CurrentCulture) + "_" + parameter.Name.ToUpper(CultureInfo.CurrentCulture) + "_DEFAULT");
                     // The value text is written as given after a 0X prefix with a ul suffix, and
-                    // the _DEC macro is fixed at 32 for FLOAT.
+                    // the _DEC macro is fixed at 32 for SinglePrecisionFloat.
                     lines.Add("/*F2B-rep_float*/ 0X" + parameter.Value.ToString() + "ul");
 
                     collection.Add("_" + module.AlgoName.ToUpper(CultureInfo.CurrentCulture) + "_" + parameter.Name.ToUpper(CultureInfo.CurrentCulture) + "_DEC");
-                    // The _DEC macro marks the representation. FLOAT uses 32 and INT32 uses 0.
+                    // The _DEC macro marks the representation. SinglePrecisionFloat uses 32 and Integer32 uses 0.
                     lines.Add("32");
                 }
                 else if (parameter.DataType == EDataFormat.Integer32.ToString())

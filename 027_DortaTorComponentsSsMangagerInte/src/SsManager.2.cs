@@ -276,7 +276,7 @@ namespace DortaTor.Components.SsMangagerInternals
                 // Get designer interface
                 IDiagramPlugin designerInterface = this.CreateShapePlugin(shape, false);
 
-                // With no designer plugin, the shape stays in the DOM and no ChannelAdded event is
+                // With no designer plugin, the shape stays in the DOM and no ShapesAdded event is
                 // raised.
                 if (designerInterface != null)
                 {
@@ -309,7 +309,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         this.UpdateProperties(shape, propertiesToUpdate);
                     }
 
-                    // ChannelAdded is raised before sample and partner shapes are added, so
+                    // ShapesAdded is raised before sample and partner shapes are added, so
                     // listeners see the parent shape before its dependents. FinalizePlugin runs
                     // last, after every dependent has been added.
                     this.shapeModifiedHandler?.Invoke(parent, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesAdded, new List<IShapeModel>() { shape }));
@@ -358,7 +358,7 @@ namespace DortaTor.Components.SsMangagerInternals
             // Remove designer interface
             this.pluginManager.RemovePluginRelationship(shape.Uid);
 
-            // ChannelDeleted is raised before the shape's dependent shapes and links are removed.
+            // ShapesDeleted is raised before the shape's dependent shapes and links are removed.
             this.shapeModifiedHandler?.Invoke(parent, new ShapeModifiedEventArgs(EShapeModifiedEventType.ShapesDeleted, new List<IShapeModel>() { shape }));
             this.RemoveShapesAndLinks(shape);
             return uiError;
@@ -475,7 +475,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         if (iPinReplacePlugin.PinReplacementSearches != null)
                         {
                             // This gathers the links that still touch the shape after the pin
-                            // update and reports them as LinkUpdated.
+                            // update and reports them as LinksUpdated.
                             IList<ILinkModel> removedLinks = channelParentIc.GetLinks().ToList()
                                                     .Where(link => link.TargetUid == shape.Uid || link.SourceUid == shape.Uid)
                                                     .ToList();
@@ -559,7 +559,7 @@ namespace DortaTor.Components.SsMangagerInternals
         public AdiError MoveShape(IShapeModel shape, Position newPosition)
         {
             AdiError uiError = this.sprjManager.MoveShape(shape, newPosition);
-            // ChannelMoved is raised even if the move failed. ChannelRotated below behaves the
+            // PositionChanged is raised even if the move failed. AngleChanged below behaves the
             // same way. ResizeShape, by contrast, raises its event only on success.
             this.shapeModifiedHandler?.Invoke(shape, new ShapeModifiedEventArgs(EShapeModifiedEventType.PositionChanged));
             return uiError;

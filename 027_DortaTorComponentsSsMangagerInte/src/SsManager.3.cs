@@ -147,7 +147,7 @@ namespace DortaTor.Components.SsMangagerInternals {
 
             // Update any modified flags on the parameters
             foreach (var internalParameter in i.ModuleParameters) {
-                // Only parameters in None or Input mode are re-flagged. Output parameters keep the
+                // Only parameters in MemWrite or Input mode are re-flagged. Output parameters keep the
                 // false flag from the reset above, whatever Compute wrote to them.
                 if (internalParameter.Mode == EPackageMode.MemWrite || internalParameter.Mode == EPackageMode.Input) {
                     if (parameters.ContainsKey(internalParameter.Name)) {
@@ -423,7 +423,7 @@ namespace DortaTor.Components.SsMangagerInternals {
         /// <param name="i">the new name of the shape</param>
         /// <returns>An error in a shape update</returns>
         private AdiError SetShapeLabel(IShapeModel e, string i) {
-            // The plugin is relabelled and the NameChange event is raised whatever result the
+            // The plugin is relabelled and the NameChanged event is raised whatever result the
             // diagram update returns. The result is only passed back to the caller.
             var result = this.sprjManager.UpdateLabel(e, i);
             var plugin = this.pluginManager.GetPluginInstance(e.Uid) as IDiagramPlugin;

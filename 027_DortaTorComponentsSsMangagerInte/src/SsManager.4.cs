@@ -250,7 +250,7 @@ namespace DortaTor.Components.SsMangagerInternals
                             pluginManager.AddPluginRelationship(channel.Uid, channelPlugin);
                             channelPlugin.FinishUpdates();
                         }
-                        // LinkAdded is raised only when the target was attached, so listeners
+                        // LinksAdded is raised only when the target was attached, so listeners
                         // never see a link whose attach failed.
                         if (AttachConnectionTarget(target, channel, link, network, chain).Passed)
                         {

@@ -484,7 +484,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     };
                     message.MessageInfo.Add(StringTable.Ytxdl1fYXA(1560), type);
                     // Only links in the parent shape that start or end at this shape are counted,
-                    // so links elsewhere in the diagram do not affect FIRST or LAST.
+                    // so links elsewhere in the diagram do not affect FirstLinkConnected or AllLinksRemoved.
                     var links = sprjManager.GetParentShape(uid).GetLinks()
                         .Where(x => x.SourceUid == uid || x.TargetUid == uid).ToList();
                     EPinLinkChange pinLinkChange;
@@ -494,9 +494,9 @@ namespace DortaTor.Components.SsMangagerInternals
                         pinLinkChange = EPinLinkChange.NewLinkConnected;
                         if (links.Count == 1)
                         {
-                            // FIRST is set only when this link is the only one on the pin, so the
+                            // FirstLinkConnected is set only when this link is the only one on the pin, so the
                             // links must already include the new link when this runs; if called
-                            // before the link is added, FIRST would go out for the second link
+                            // before the link is added, FirstLinkConnected would go out for the second link
                             // instead.
                             pinLinkChange |= EPinLinkChange.FirstLinkConnected;
                         }
@@ -506,9 +506,9 @@ namespace DortaTor.Components.SsMangagerInternals
                         pinLinkChange = EPinLinkChange.LinkRemoved;
                         if (!links.Any())
                         {
-                            // LAST is set only when no links remain, so the links must already
+                            // AllLinksRemoved is set only when no links remain, so the links must already
                             // exclude the removed one; a pin with other links still attached gets
-                            // a plain DISCONNECT.
+                            // a plain LinkRemoved.
                             pinLinkChange |= EPinLinkChange.AllLinksRemoved;
                         }
                     }

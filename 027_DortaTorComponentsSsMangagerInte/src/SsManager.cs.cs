@@ -103,7 +103,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     }
                 }
 
-                // The event kind raised here is LinkDeleted even though a link was just attached.
+                // The event kind raised here is LinksDeleted even though a link was just attached.
                 shapeModifiedHandler?.Invoke(shapeModel,
                     new ShapeModifiedEventArgs(EShapeModifiedEventType.LinksDeleted, new List<ILinkModel>
                     {

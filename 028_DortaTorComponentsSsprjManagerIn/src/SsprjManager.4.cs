@@ -422,7 +422,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                 if (parentShape != null)
                 {
                     // SingleOrDefault throws InvalidOperationException if more than one stream
-                    // link uses this pin name as source or target. Only Stream and StreamComplex
+                    // link uses this pin name as source or target. Only Audio and Complex
                     // links are removed, and links of other types are kept.
                     ILinkModel link = parentShape.GetLinks().SingleOrDefault(l => (l.LinkType == EPinType.Audio.ToString()
                     || l.LinkType == EPinType.Complex.ToString())
@@ -630,11 +630,11 @@ namespace DortaTor.Components.SsprjManagerInternals
                     {
                         // Dictionary.Add throws if the same plugin type appears twice in the
                         // hierarchy, for example when two transceivers of one type are linked by
-                        // Control or Data links.
+                        // Control or Digital links.
                         parentDictionary.Add(_pluginManager.GetPluginType(plugin), uId);
 
                         var parentShape = this.GetParentShape(uId);
-                        // Only Control and Data links touching this uid in either direction are
+                        // Only Control and Digital links touching this uid in either direction are
                         // followed. The plugin at the other end is recorded only if it is an
                         // ITransceiver.
                         foreach (var link in parentShape.GetLinks())

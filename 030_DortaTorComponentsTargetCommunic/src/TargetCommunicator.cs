@@ -484,7 +484,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
             bool isSuccess = true;
             foreach (TargetPackage package in packages)
             {
-                // Sleep and wake-up delay packages are not sent. They are reported, and then the
+                // Delay and HWDelay (wake-up delay) packages are not sent. They are reported, and then the
                 // thread waits for the delay they carry.
                 if (package.Mode == EPackageMode.Delay || package.Mode == EPackageMode.HWDelay)
                 {                    

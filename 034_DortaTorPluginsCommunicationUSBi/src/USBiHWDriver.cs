@@ -171,7 +171,7 @@ namespace DortaTor.Plugins.Communication.USBi
         {
             byte[] arr = new byte[pack.Values.Count];
             // The time stamp is taken before the transfer here. The returned package is a new
-            // object whose Status is always Done. The outcome is recorded only on the Status of
+            // object whose Status is always Sent. The outcome is recorded only on the Status of
             // the package passed in.
             pack.TimeStamp = DateTime.Now;
             if (ReadSingleTargetPackage(ref arr, pack))
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Communication.USBi
                 // Read data from devices
                 byte[] arr = new byte[arr_size];
                 // The batch stops at the first failed read and returns null. Packages read before
-                // it are already marked Complete.
+                // it are already marked Sent.
                 if (!ReadSingleTargetPackage(ref arr, tp))
                     return null;
                 tp.Status = EPackageState.Sent;
@@ -247,7 +247,7 @@ namespace DortaTor.Plugins.Communication.USBi
             int p = 0;
             for (int i = 0; i < packs.Length; i++)
             {
-                // Only Read-mode packages receive a slice. Slices are taken in array order, so the
+                // Only ReadRequest-mode packages receive a slice. Slices are taken in array order, so the
                 // offsets follow the order of the packs.
                 if (packs[i].Mode == EPackageMode.ReadRequest)
                 {
@@ -266,11 +266,11 @@ namespace DortaTor.Plugins.Communication.USBi
 
             // Read and write all targets
             bool failed = false;
-            // Unlike Read, a failure here does not stop the loop. Every package is still
+            // Unlike ReadRequest, a failure here does not stop the loop. Every package is still
             // attempted, and null is returned only after all have run.
             foreach (TargetPackage tp in packs)
             {
-                // Only Read-mode packages add to total_size and to the collected arrays. Every
+                // Only ReadRequest-mode packages add to total_size and to the collected arrays. Every
                 // other mode goes through the write path.
                 if (tp.Mode == EPackageMode.ReadRequest)
                 {
@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.Communication.USBi
                     byte[] arr = new byte[arr_size];
                     if (!ReadSingleTargetPackage(ref arr, tp))
                         failed = true;
-                    // Status is set to Complete even when the read or write failed. A failure
+                    // Status is set to Sent even when the read or write failed. A failure
                     // shows up only as the null return value.
                     tp.Status = EPackageState.Sent;
 

@@ -66,6 +66,7 @@ namespace DortaTor.TypeDefinitions
         Lock,
         WriteE2PROM,
         CompileDownloadWithoutParamLoad,
-        Download
+        Download,
+        Bypassed
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the legacy synchronous Apache Thrift C# library (namespace Thrift.Transport): a
-// buffered TCP socket transport (TSocket) and a listening server socket (TServerSocket(port)).
+// buffered TCP socket transport (TSocket) and a listening server socket (TServerSocket(port), on loopback only).
 using System;
 using System.IO;
 using System.Net;
@@ -93,7 +93,7 @@ namespace Thrift.Transport
 
         public TServerSocket(int port)
         {
-            server = new TcpListener(IPAddress.Any, port);
+            server = new TcpListener(IPAddress.Loopback, port);
         }
 
         public override void Listen() => server.Start();

@@ -6,6 +6,31 @@ using Antlr.Runtime.Tree;
 // declares; written after the frames of S300_S300SingleALU and S300_S300Indx_LoadStore.
 namespace Sigma300
 {
+    // The frame of the delegate grammars whose generated code is not in the sources (Delegates/).
+    public abstract class S300Delegate : SigmaParser
+    {
+        protected S300Parser gS300;
+        protected S300Parser gParent;
+
+        protected S300Delegate(ITokenStream input, RecognizerSharedState state, S300Parser gS300)
+            : base(input, state)
+        {
+            adaptor = new CommonTreeAdaptor();
+            this.gS300 = gS300;
+            this.gParent = gS300;
+        }
+
+        public ITreeAdaptor TreeAdaptor
+        {
+            get { return adaptor; }
+            set { adaptor = value; }
+        }
+
+        public override string[] TokenNames { get { return S300Parser.tokenNames; } }
+
+        public override string GrammarFileName { get { return "S300.g"; } }
+    }
+
     public partial class S300_S300CplxParallel
     {
         private S300Parser gS300;

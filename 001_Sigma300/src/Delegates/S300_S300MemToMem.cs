@@ -1,33 +1,16 @@
 using Antlr.Runtime;
-using Antlr.Runtime.Tree;
 
 namespace Sigma300
 {
     // Delegate grammar of the MemToMem instruction group. Its generated code is not in the sources:
     // the class carries the delegate frame of the others (shared input, state and adaptor) and its
     // rules, whose bodies are not written yet; each reports its input as not recognised.
-    public partial class S300_S300MemToMem : SigmaParser
+    public partial class S300_S300MemToMem : S300Delegate
     {
-        private S300Parser gS300;
-        private S300Parser gParent;
-
         public S300_S300MemToMem(ITokenStream input, RecognizerSharedState state, S300Parser gS300)
-            : base(input, state)
+            : base(input, state, gS300)
         {
-            adaptor = new CommonTreeAdaptor();
-            this.gS300 = gS300;
-            this.gParent = gS300;
         }
-
-        public ITreeAdaptor TreeAdaptor
-        {
-            get { return adaptor; }
-            set { adaptor = value; }
-        }
-
-        public override string[] TokenNames { get { return S300Parser.tokenNames; } }
-
-        public override string GrammarFileName { get { return "S300.g"; } }
 
         public class arg_i_return : ParserRuleReturnScope
         {

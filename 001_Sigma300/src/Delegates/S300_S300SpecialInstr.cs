@@ -1,5 +1,4 @@
 using Antlr.Runtime;
-using Antlr.Runtime.Tree;
 
 namespace Sigma300
 {
@@ -9,28 +8,12 @@ namespace Sigma300
     // S300TreeParser.special_intr walks (a single NOP/INTDIS/INTENA/PAUSE/SLEEP node); the skip
     // forms (a CDB tree) have no surface syntax in the sources, so those rules report their input
     // as not recognised.
-    public partial class S300_S300SpecialInstr : SigmaParser
+    public partial class S300_S300SpecialInstr : S300Delegate
     {
-        private S300Parser gS300;
-        private S300Parser gParent;
-
         public S300_S300SpecialInstr(ITokenStream input, RecognizerSharedState state, S300Parser gS300)
-            : base(input, state)
+            : base(input, state, gS300)
         {
-            adaptor = new CommonTreeAdaptor();
-            this.gS300 = gS300;
-            this.gParent = gS300;
         }
-
-        public ITreeAdaptor TreeAdaptor
-        {
-            get { return adaptor; }
-            set { adaptor = value; }
-        }
-
-        public override string[] TokenNames { get { return S300Parser.tokenNames; } }
-
-        public override string GrammarFileName { get { return "S300.g"; } }
 
         public class intdis_return : ParserRuleReturnScope
         {

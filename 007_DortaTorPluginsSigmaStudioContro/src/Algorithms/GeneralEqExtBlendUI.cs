@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         controlModel_B.FilterBypassedImage = controlModel_B.GetFilterImageForFilterTypeText("Filter Bypass");
 
                         // First throws if AllFilterTypesKVP has no entry whose value is the
-                        // Generic name. That entry must exist before any stage can be built.
+                        // GeneralLowPass name. That entry must exist before any stage can be built.
                         string defaultType = controlModel_A.AllFilterTypesKVP.Where(x => x.Value == EFilterTypes.GeneralLowPass.ToString()).First().Value;
                         controlModel_A.FilterTypeText = defaultType;
                         controlModel_B.FilterTypeText = defaultType;

@@ -1,4 +1,5 @@
 using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.Enums;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using System;

@@ -1334,21 +1334,22 @@ namespace DortaTor.Plugins.Schematics
             {
                 switch (assembler.Program.OffsetInfo[index].Instructio_Type)
                 {//ADD WRAP FOR PROGRAM MEMORY VARIABLES
-                    case global::Sigma300.Instructions.ADD:
-                    case global::Sigma300.Instructions.ADD_NP:
+                    // The kinds the 001 assembler records: the two DAG copies carry no memory type
+                    // (FixAdd searches DM0 and DM1), the loads and stores carry one.
+                    case global::Sigma300.Instructions.dag_copy:
+                    case global::Sigma300.Instructions.dag_copy_index:
                         lineOffset = this.FixAddInstruction(assembler, index, lineOffset);
                         break;
 
-                    case global::Sigma300.Instructions.DMOV:
+                    case global::Sigma300.Instructions.storeia16_xym:
                         lineOffset = this.FixDmovInstruction(assembler, index, lineOffset);
                         break;
 
-                    case global::Sigma300.Instructions.ADD_MODIFY:
+                    case global::Sigma300.Instructions.storeia16_ab:
                         lineOffset = this.FixAddModifyInstruction(assembler, index, lineOffset);
                         break;
 
-                    case global::Sigma300.Instructions.MODIFY:
-                    case global::Sigma300.Instructions.MODIFY_MC:
+                    case global::Sigma300.Instructions.loadia16_xym:
 
                         lineOffset = this.FixModifyInstruction(assembler, index, lineOffset);
                         break;

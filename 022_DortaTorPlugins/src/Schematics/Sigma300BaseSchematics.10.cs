@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Schematics
         /// follow from the base upward, one word each. Adding to the dictionary throws on a
         /// duplicate name, so each label must be unique.
         /// </summary>
-        private void CreateHardCodedParameters(ICollection<IParameter> parameters, IDictionary<string, AddressInfo> addresses)
+        private void Populate_FixedAddressTable(ICollection<IParameter> parameters, IDictionary<string, AddressInfo> addresses)
         {
             // safeload data in first 5 addresses
             parameters.Add(new NumericParameter()
@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.Schematics
             }
         }
 
-        private void CreateFrameworkParameters(ICollection<IParameter> parameters, IDictionary<string, AddressInfo> addresses)
+        private void Populate_ChipVersionParams(ICollection<IParameter> parameters, IDictionary<string, AddressInfo> addresses)
         {
             var tmpAddress = 0U;
             AddressInfo t;
@@ -303,7 +303,7 @@ namespace DortaTor.Plugins.Schematics
                 // above), the fixed table begins at 9 here and at 10 otherwise.
                 fixedTableAddress = DspInfo.DM1StartAddress + MaxSafeloadSize + 4;
                 // The first safeload slot's value equals the table base itself, so
-                // CreateHardCodedParameters must run after this method or it writes stale
+                // Populate_FixedAddressTable must run after this method or it writes stale
                 // addresses.
                 safeLoadAddress0Value = fixedTableAddress;
                 return;

@@ -232,7 +232,7 @@ namespace DortaTor.Plugins.Schematics
 
         public Collection<DortaTor.Plugins.Cores.Sigma300.IPATEntry> FixedAddrTableEntries { get { return fixedAddressTable; } set { fixedAddressTable = value; } }
 
-        private PluginProperty CreatePropertyEntry(string name, object value, EPluginPropertyType type, EPropertyUsage propuse)
+        private PluginProperty CreateProperty(string name, object value, EPluginPropertyType type, EPropertyUsage propuse)
         {
             return new PluginProperty
             {

@@ -18,37 +18,37 @@ namespace DortaTor.Plugins.Schematics
         {
             // These lookups start empty. They are keyed by name with ordinal, case-sensitive
             // string comparison.
-            _moduleIndexByName = new global::System.Collections.Generic.Dictionary<string, int>();
-            _cellIndexByName = new global::System.Collections.Generic.Dictionary<string, int>();
+            _instanceIndicesDM0 = new global::System.Collections.Generic.Dictionary<string, int>();
+            _instanceIndicesDM1 = new global::System.Collections.Generic.Dictionary<string, int>();
             // Pools A to F are declared unsigned and G and H are signed. The loops compare an int
             // index against these sizes. A size written here must be non-negative and fit in an
             // int, or the loops and property names stop matching the tables.
-            _poolSizeA = 48u;
-            _poolSizeB = 3u;
-            _poolSizeC = 16u;
-            _poolSizeD = 26u;
-            _poolSizeE = 8u;
-            _poolSizeF = 8u;
+            NumberOfOutputEnableDM0 = 48u;
+            NumberOfOutputEnableDM1 = 3u;
+            NumberOfOutputEnableAux = 16u;
+            NumberOfSelectedOutputPinDM0 = 26u;
+            NumberOfSelectedOutputPinDM1 = 8u;
+            NumberOfInputEnableDM0 = 8u;
             // G and H size only the per-slot properties added further down. No usage table is
             // filled for them in this constructor.
-            _poolSizeG = 20;
-            _poolSizeH = 20;
-            _poolUsageA = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _poolUsageB = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _poolUsageC = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _poolUsageD = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _poolUsageE = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _poolUsageE2 = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _poolUsageF = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _singleUsageA = new global::System.Collections.Generic.Dictionary<int, bool>();
-            _singleUsageB = new global::System.Collections.Generic.Dictionary<int, bool>();
+            NumberOfInputEnableDM1 = 20;
+            NumberOfInputEnableAux = 20;
+            OutputEnableDM0 = new global::System.Collections.Generic.Dictionary<int, bool>();
+            OutputEnableDM1 = new global::System.Collections.Generic.Dictionary<int, bool>();
+            OutputEnableAux = new global::System.Collections.Generic.Dictionary<int, bool>();
+            SelectedOutputPin = new global::System.Collections.Generic.Dictionary<int, bool>();
+            SelectedOutputPinDM1 = new global::System.Collections.Generic.Dictionary<int, bool>();
+            SelectedOutputPinAux = new global::System.Collections.Generic.Dictionary<int, bool>();
+            InputEnableDM0 = new global::System.Collections.Generic.Dictionary<int, bool>();
+            InputEnableDM1 = new global::System.Collections.Generic.Dictionary<int, bool>();
+            InputEnableAux = new global::System.Collections.Generic.Dictionary<int, bool>();
             _names = new global::System.Collections.Generic.List<string>();
             // Each name maps to its own list of indices. Entries and their lists are not created
             // here.
-            _indexListsByName = new global::System.Collections.Generic.Dictionary<string, global::System.Collections.Generic.List<int>>();
-            _valuesByNameA = new global::System.Collections.Generic.Dictionary<string, int>();
-            _valuesByNameB = new global::System.Collections.Generic.Dictionary<string, int>();
-            _valuesByNameC = new global::System.Collections.Generic.Dictionary<string, int>();
+            _allocatedChannels = new global::System.Collections.Generic.Dictionary<string, global::System.Collections.Generic.List<int>>();
+            _delaysDM0 = new global::System.Collections.Generic.Dictionary<string, int>();
+            _delaysDM1 = new global::System.Collections.Generic.Dictionary<string, int>();
+            _slotAssignments = new global::System.Collections.Generic.Dictionary<string, int>();
             // The collection starts empty. Its JSON form at 166 is taken from this empty state.
             _realTimeVariantModes = new global::System.Collections.ObjectModel.ObservableCollection<global::DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>();
             // It starts empty and is overwritten at 166 before anything in this constructor reads
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Schematics
             // _optionEnabledA starts true and is published, with OwnerUid, at 262.
             _optionEnabledA = true;
             _textByName = new global::System.Collections.Generic.Dictionary<string, string>();
-            _moduleMemories = new global::System.Collections.ObjectModel.Collection<global::DortaTor.TypeDefinitions.CodeGenerator.ModuleMemory>();
+            moduleMemories = new global::System.Collections.ObjectModel.Collection<global::DortaTor.TypeDefinitions.CodeGenerator.ModuleMemory>();
             // MEMORY_PROPERTIES and the module memory collection start empty. Nothing is added to
             // them here.
             MEMORY_PROPERTIES = new global::System.Collections.Generic.List<int>();
@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.Schematics
             _textSettingA = global::System.String.Empty;
             // A fresh Variant is created for every schematic instance, so instances do not share
             // one.
-            _variant = new global::DortaTor.Plugins.Cores.Sigma300.Variant();
+            usedVariant = new global::DortaTor.Plugins.Cores.Sigma300.Variant();
             // The fixed-address table starts with no modules, parameters, selections or addresses.
             // The three ArrayLists are untyped, so any element type can be added, and casts are
             // needed when reading them back.
@@ -104,13 +104,13 @@ namespace DortaTor.Plugins.Schematics
             _listC = new global::System.Collections.ArrayList();
             _optionEnabledB = true;
             // Block port data is kept in two separate tables keyed by int. Both start empty.
-            _blockPortDataA = new global::System.Collections.Generic.Dictionary<int, Sigma300.BlockPortData>();
-            _blockPortDataB = new global::System.Collections.Generic.Dictionary<int, Sigma300.BlockPortData>();
+            inputChannels = new global::System.Collections.Generic.Dictionary<int, Sigma300.BlockPortData>();
+            outputChannels = new global::System.Collections.Generic.Dictionary<int, Sigma300.BlockPortData>();
             // Both counters start at 1, not 0.
             _counterA = 1;
             _counterB = 1;
             // The block size defaults to 64.
-            _blockSize = 64;
+            blockSize = 64;
             // These Hashtables are untyped and start empty. Lookups return object and need a cast.
             // A missing key gives null instead of throwing.
             _mapA = new global::System.Collections.Hashtable();
@@ -155,38 +155,38 @@ namespace DortaTor.Plugins.Schematics
             // Each usage table gets one key per slot, 0 to size-1, and every slot starts as false.
             // For A that is keys 0..47. The tables are created empty, so Add cannot meet a
             // duplicate here. Running these loops a second time on the same instance would throw.
-            for (int i = 0; (i < _poolSizeA); i = (i + 1))
+            for (int i = 0; (i < NumberOfOutputEnableDM0); i = (i + 1))
             {
-                this._poolUsageA.Add(i, false);
+                this.OutputEnableDM0.Add(i, false);
             }
-            for (int i = 0; (i < _poolSizeB); i = (i + 1))
+            for (int i = 0; (i < NumberOfOutputEnableDM1); i = (i + 1))
             {
-                this._poolUsageB.Add(i, false);
+                this.OutputEnableDM1.Add(i, false);
             }
-            for (int i = 0; (i < _poolSizeC); i = (i + 1))
+            for (int i = 0; (i < NumberOfOutputEnableAux); i = (i + 1))
             {
-                this._poolUsageC.Add(i, false);
+                this.OutputEnableAux.Add(i, false);
             }
-            for (int i = 0; (i < _poolSizeD); i = (i + 1))
+            for (int i = 0; (i < NumberOfSelectedOutputPinDM0); i = (i + 1))
             {
-                this._poolUsageD.Add(i, false);
+                this.SelectedOutputPin.Add(i, false);
             }
-            // E and E2 are two parallel tables that share the single size _poolSizeE. Both get
-            // keys 0..7 in the same pass. Changing _poolSizeE resizes both.
-            for (int i = 0; (i < _poolSizeE); i = (i + 1))
+            // E and E2 are two parallel tables that share the single size NumberOfSelectedOutputPinDM1. Both get
+            // keys 0..7 in the same pass. Changing NumberOfSelectedOutputPinDM1 resizes both.
+            for (int i = 0; (i < NumberOfSelectedOutputPinDM1); i = (i + 1))
             {
-                this._poolUsageE.Add(i, false);
-                this._poolUsageE2.Add(i, false);
+                this.SelectedOutputPinDM1.Add(i, false);
+                this.SelectedOutputPinAux.Add(i, false);
             }
-            for (int i = 0; (i < _poolSizeF); i = (i + 1))
+            for (int i = 0; (i < NumberOfInputEnableDM0); i = (i + 1))
             {
-                this._poolUsageF.Add(i, false);
+                this.InputEnableDM0.Add(i, false);
             }
             // These two tables hold exactly one slot, key 0, unlike the sized pools above. The
             // indexer is used, so this sets the value and does not throw if the key is already
             // present.
-            this._singleUsageA[0] = false;
-            this._singleUsageB[0] = false;
+            this.InputEnableDM1[0] = false;
+            this.InputEnableAux[0] = false;
             // Every property in this constructor goes into this single event's NewProperties.
             // Nothing is published until Configure receives the finished list, so the order of the
             // Add calls is the order the receiver sees.
@@ -461,7 +461,7 @@ namespace DortaTor.Plugins.Schematics
             // slot index, so 48 slots give prefix0 to prefix47. Each starts false, matching the
             // usage table. The indices are never negative, so the current culture cannot add a
             // sign to the number.
-            for (int i = 0; (i < _poolSizeA); i = (i + 1))
+            for (int i = 0; (i < NumberOfOutputEnableDM0); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313540) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -495,7 +495,7 @@ namespace DortaTor.Plugins.Schematics
             // The slot properties for B, C and D follow the same scheme, and each count comes from
             // its pool size. If a size changes, both the usage table and the property list change
             // with it.
-            for (int i = 0; (i < _poolSizeB); i = (i + 1))
+            for (int i = 0; (i < NumberOfOutputEnableDM1); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313656) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -505,7 +505,7 @@ namespace DortaTor.Plugins.Schematics
                             UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
-            for (int i = 0; (i < _poolSizeC); i = (i + 1))
+            for (int i = 0; (i < NumberOfOutputEnableAux); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313686) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -515,7 +515,7 @@ namespace DortaTor.Plugins.Schematics
                             UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
-            for (int i = 0; (i < _poolSizeD); i = (i + 1))
+            for (int i = 0; (i < NumberOfSelectedOutputPinDM0); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313714) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -525,9 +525,9 @@ namespace DortaTor.Plugins.Schematics
                             UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
-            // There are two loops over _poolSizeE, each with its own name prefix. They line up
+            // There are two loops over NumberOfSelectedOutputPinDM1, each with its own name prefix. They line up
             // with the parallel E and E2 usage tables filled earlier.
-            for (int i = 0; (i < _poolSizeE); i = (i + 1))
+            for (int i = 0; (i < NumberOfSelectedOutputPinDM1); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313730) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -537,7 +537,7 @@ namespace DortaTor.Plugins.Schematics
                             UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
-            for (int i = 0; (i < _poolSizeE); i = (i + 1))
+            for (int i = 0; (i < NumberOfSelectedOutputPinDM1); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313746) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -547,7 +547,7 @@ namespace DortaTor.Plugins.Schematics
                             UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
-            for (int i = 0; (i < _poolSizeF); i = (i + 1))
+            for (int i = 0; (i < NumberOfInputEnableDM0); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313762) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -559,7 +559,7 @@ namespace DortaTor.Plugins.Schematics
             }
             // The properties for G and H use the same per-slot naming, 20 each. They have no usage
             // table built in this constructor to mirror.
-            for (int i = 0; (i < _poolSizeG); i = (i + 1))
+            for (int i = 0; (i < NumberOfInputEnableDM1); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313782) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),
@@ -569,7 +569,7 @@ namespace DortaTor.Plugins.Schematics
                             UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
                 });
             }
-            for (int i = 0; (i < _poolSizeH); i = (i + 1))
+            for (int i = 0; (i < NumberOfInputEnableAux); i = (i + 1))
             {
                 evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                             Name = (global::Resources.EncodedStrings.Get(313794) + i.ToString(global::System.Globalization.CultureInfo.CurrentCulture)),

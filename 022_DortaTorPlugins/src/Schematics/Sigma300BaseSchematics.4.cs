@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Schematics
             _compileProject = projectInfo;
 
             // These event types skip the full build and return gCompileResult as left by
-            // PluginSpecialCompile. That result is not recreated on this path.
+            // compileSchematics (.5). That result is not recreated on this path.
             if (projectInfo.EventType == EApplicationEventType.Link ||
                 projectInfo.EventType == EApplicationEventType.Default ||
                 projectInfo.EventType == EApplicationEventType.Default ||
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Schematics
                 projectInfo.EventType == EApplicationEventType.Default ||
                 projectInfo.EventType == EApplicationEventType.Default)
             {
-                PluginSpecialCompile(algorithms, algorithmMap, links, memoryMap, isCleanBuild, projectInfo, null);
+                compileSchematics(algorithms, algorithmMap, links, memoryMap, isCleanBuild, projectInfo, null);
                 return gCompileResult;
             }
 

@@ -130,13 +130,13 @@ namespace DortaTor.Plugins.Schematics
                 // The compile runs with the event type forced to Bypassed. Because projectInfo is
                 // the same object as _compileProject, the original type is saved first and put back
                 // afterwards.
-                schematicCompileData.EventType = EApplicationEventType.Default;
+                schematicCompileData.EventType = EApplicationEventType.Bypassed;
                 gCompileResult = Compile(inputs, identifiers, connections, extraData, allowReplacePins,
                     schematicCompileData);
 
                 _compileProject.EventType = applicationEventType;
 
-                settingsPack = createSettings(gCompileResult, out AX82Sd7HtV);
+                settingsPack = createSettings(gCompileResult, out e2Prom);
 
                 // The size reported is the length of the packed settings image.
                 validateAndUpdateEEPROMSize(settingsPack.Values.Count);
@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.Schematics
                 if (applicationEventType != EApplicationEventType.WriteE2PROM &&
                     applicationEventType != EApplicationEventType.GetEEPROMProgramDataDetails)
                 {
-                    gCompileResult = assembleSchematic(inputs, applicationEventType, AX82Sd7HtV, serializedModuleData);
+                    gCompileResult = assembleSchematic(inputs, applicationEventType, e2Prom, serializedModuleData);
                 }
             }
             catch (Exception e)
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Schematics
         {
             // This rebuilds the pack from the last compile result and the current DM images, and
             // it also replaces the stored EEPROM layout.
-            return createSettings(gCompileResult, out AX82Sd7HtV);
+            return createSettings(gCompileResult, out e2Prom);
         }
 
         /// <summary>

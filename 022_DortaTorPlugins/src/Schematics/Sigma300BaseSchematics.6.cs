@@ -162,13 +162,13 @@ namespace DortaTor.Plugins.Schematics
         /// </summary>
         public void _configurePortSettings(SchematicCompileResult result)
         {
-            if (pluginProperties != null)
+            if (e2PromProperties != null)
             {
-                if (pluginProperties.Any(HasInterfaceModeKey))
+                if (e2PromProperties.Any(HasInterfaceModeKey))
                 {
                     // Mode is 1 only when the property text matches exactly. Any other value keeps
                     // mode 0.
-                    selfbootInterfaceMode = (pluginProperties.SingleOrDefault(IsInterfaceModeKey).Value as PluginProperty).Value.ToString() == Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317440) ? 1 : 0;
+                    selfbootInterfaceMode = (e2PromProperties.SingleOrDefault(IsInterfaceModeKey).Value as PluginProperty).Value.ToString() == Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(317440) ? 1 : 0;
                 }
             }
 
@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.Schematics
             jo.Data.Add(4);
             jo.Data.Add(255);
 
-            foreach (DataResult kd in UnmutePart(base.Uid, unmuteTarget)) { }
+            foreach (DataResult kd in UnmutePart(base.Uid, disableRegisterDownload)) { }
 
             DataResult jp = new DataResult()
             {
@@ -294,63 +294,63 @@ namespace DortaTor.Plugins.Schematics
                 0
             };
 
-            if (pluginProperties != null)
+            if (e2PromProperties != null)
             {
-                if (pluginProperties.Any(HasPageSizeKey))
+                if (e2PromProperties.Any(HasPageSizeKey))
                 {
-                    MEMORY_PROPERTIES[8] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsPageSizeKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[8] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsPageSizeKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasMemorySizeKey))
+                if (e2PromProperties.Any(HasMemorySizeKey))
                 {
                     // The property is given in units of 1024, so a value of 1024 gives 1,048,576.
-                    MEMORY_PROPERTIES[0] = 1024 * Convert.ToInt32(((pluginProperties.SingleOrDefault(IsMemorySizeKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[0] = 1024 * Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsMemorySizeKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasClockSpeedKey))
+                if (e2PromProperties.Any(HasClockSpeedKey))
                 {
-                    MEMORY_PROPERTIES[7] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsClockSpeedKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[7] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsClockSpeedKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasWriteEnableCommandKey))
+                if (e2PromProperties.Any(HasWriteEnableCommandKey))
                 {
-                    MEMORY_PROPERTIES[4] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsWriteEnableCommandKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[4] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsWriteEnableCommandKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasPageProgramCommandKey))
+                if (e2PromProperties.Any(HasPageProgramCommandKey))
                 {
-                    MEMORY_PROPERTIES[2] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsPageProgramCommandKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[2] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsPageProgramCommandKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasReadCommandKey))
+                if (e2PromProperties.Any(HasReadCommandKey))
                 {
-                    MEMORY_PROPERTIES[3] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsReadCommandKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[3] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsReadCommandKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasAddressBytesKey))
+                if (e2PromProperties.Any(HasAddressBytesKey))
                 {
                     // The presence of this key sets 3 regardless of its value.
                     MEMORY_PROPERTIES[1] = 3;
                 }
 
-                if (pluginProperties.Any(HasChipEraseCommandKey))
+                if (e2PromProperties.Any(HasChipEraseCommandKey))
                 {
-                    MEMORY_PROPERTIES[5] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsChipEraseCommandKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[5] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsChipEraseCommandKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasModeFlagKey))
+                if (e2PromProperties.Any(HasModeFlagKey))
                 {
-                    MEMORY_PROPERTIES[9] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsModeFlagKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[9] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsModeFlagKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasExtraSettingKey))
+                if (e2PromProperties.Any(HasExtraSettingKey))
                 {
-                    MEMORY_PROPERTIES[10] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsExtraSettingKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[10] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsExtraSettingKey).Value as PluginProperty).Value));
                 }
 
-                if (pluginProperties.Any(HasDummyClocksKey))
+                if (e2PromProperties.Any(HasDummyClocksKey))
                 {
-                    MEMORY_PROPERTIES[6] = Convert.ToInt32(((pluginProperties.SingleOrDefault(IsDummyClocksKey).Value as PluginProperty).Value));
+                    MEMORY_PROPERTIES[6] = Convert.ToInt32(((e2PromProperties.SingleOrDefault(IsDummyClocksKey).Value as PluginProperty).Value));
                 }
             }
 
@@ -466,7 +466,7 @@ namespace DortaTor.Plugins.Schematics
 
         protected System.Collections.ArrayList AssemblyCode
         {
-            get { return assemblyCode; }
+            get { return codeLines; }
         }
 
         protected System.Collections.ArrayList LinkedCodeFromAlgorithms

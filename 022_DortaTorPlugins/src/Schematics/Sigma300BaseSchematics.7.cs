@@ -419,7 +419,7 @@ namespace DortaTor.Plugins.Schematics
                 {
                     // if the sequence's module name is not in the memory map (parameter list)
                     // AND it's not some kind of hardware "module" (as those aren't actually in the parameter list), then remove it
-                    if (!parameterMap.Any(m => m.Key == sequence.Sender) && !parameterMap.Any(m => m.Key == sequence.Receiver))
+                    if (!parameterMap.Any(m => m.Key == sequence.Sender) && !parameterMap.Any(m => m.Key == sequence.ParamName))
                     {
                         mode.Sequences.Remove(sequence);
                     }

@@ -20,9 +20,9 @@ namespace DortaTor.Plugins.Schematics
 {
 	public abstract partial class Sigma300BaseSchematics : BaseSchematic, IDisposable
 	{
-		private Dictionary<string, int> modulePosition;
+		private Dictionary<string, int> _instanceIndicesDM0;
 
-		private Dictionary<string, int> moduleEnabledPosition;
+		private Dictionary<string, int> _instanceIndicesDM1;
 
 		private bool isCompileRequired;
 
@@ -46,51 +46,51 @@ namespace DortaTor.Plugins.Schematics
 		/// The safe-load, memory and register start addresses and lengths are readonly, so they can
 		/// be set only in a constructor and stay fixed for the life of the instance.
 		/// </summary>
-		private readonly uint safeLoadDataStart;
+		private readonly uint NumberOfOutputEnableDM0;
 
-		private readonly uint safeLoadAddressStart;
+		private readonly uint NumberOfOutputEnableDM1;
 
-		private readonly uint safeLoadCountStart;
+		private readonly uint NumberOfOutputEnableAux;
 
-		private readonly uint programMemoryStart;
+		private readonly uint NumberOfSelectedOutputPinDM0;
 
-		private readonly uint dataMemoryStart;
+		private readonly uint NumberOfSelectedOutputPinDM1;
 
-		private readonly uint registerStart;
+		private readonly uint NumberOfInputEnableDM0;
 
-		private readonly int safeLoadDataLength;
+		private readonly int NumberOfInputEnableDM1;
 
-		private readonly int safeLoadSlotCount;
+		private readonly int NumberOfInputEnableAux;
 
-		private IDictionary<int, bool> setMuteParameters;
+		private IDictionary<int, bool> OutputEnableDM0;
 
-		private IDictionary<int, bool> muteParameters;
+		private IDictionary<int, bool> OutputEnableDM1;
 
-		private IDictionary<int, bool> maxSlewSpeedParameters;
+		private IDictionary<int, bool> OutputEnableAux;
 
-		private IDictionary<int, bool> fastSlewParameters;
+		private IDictionary<int, bool> SelectedOutputPin;
 
-		private IDictionary<int, bool> writeOnlyParameters;
+		private IDictionary<int, bool> SelectedOutputPinDM1;
 
-		private IDictionary<int, bool> ignorePackedParameters;
+		private IDictionary<int, bool> SelectedOutputPinAux;
 
-		private IDictionary<int, bool> parametersToRestore;
+		private IDictionary<int, bool> InputEnableDM0;
 
-		private IDictionary<int, bool> nonCachedParameters;
+		private IDictionary<int, bool> InputEnableDM1;
 
-		private IDictionary<int, bool> ParameterListNonCacheableAftersafeload;
+		private IDictionary<int, bool> InputEnableAux;
 
 		private bool isParameterCacheValid;
 
-		private List<string> moduleNames;
+		private List<string> _names;
 
-		private IDictionary<string, List<int>> moduleAddressLists;
+		private IDictionary<string, List<int>> _allocatedChannels;
 
-		private IDictionary<string, int> moduleStartAddresses;
+		private IDictionary<string, int> _delaysDM0;
 
-		private IDictionary<string, int> moduleLengths;
+		private IDictionary<string, int> _delaysDM1;
 
-		private IDictionary<string, int> moduleRates;
+		private IDictionary<string, int> _slotAssignments;
 
 		private Sigma300E2Prom e2Prom;
 
@@ -102,15 +102,15 @@ namespace DortaTor.Plugins.Schematics
 
 		public MemoryField SafeLoadAddressRegs;
 
-		private ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> rtAfterSafeLoadRange;
+		private ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> _realTimeVariantModes;
 
-		private string newOperationRateTextFnc;
+		private string _realTimeVariantModesJson;
 
 		private int newOperationRateFnc;
 
 		private readonly JsonSerializerSettings parameterJsonSettings;
 
-		private Dictionary<string, bool> moduleEnabledStates;
+		private Dictionary<string, bool> _optionFlags;
 
 		private bool disableRegisterDownload;
 
@@ -136,7 +136,7 @@ namespace DortaTor.Plugins.Schematics
 
 		private readonly bool isE2PromSupported;
 
-		private Dictionary<string, string> moduleVariants;
+		private Dictionary<string, string> _textByName;
 
 		private Collection<ModuleMemory> moduleMemories;
 
@@ -158,19 +158,19 @@ namespace DortaTor.Plugins.Schematics
 
 		private bool recalcSlew;
 
-		private int _minSlewHardwareSampleRate;
+		private int _settingA;
 
-		private int _lastSlewHardwareSampleRate;
+		private int _settingB;
 
-		private int _numPipelinedSlews;
+		private int _settingC;
 
-		private int _LupWeightLast;
+		private int _settingD;
 
 		private int _slewBankUntil;
 
-		private string _scratchSlewSharcSampleRateS;
+		private string _readOnlyText;
 
-		private string _hardwareSlewSampleRateS;
+		private string _textSettingA;
 
 		private int SlaveModeHardwareSampleRate;
 
@@ -232,18 +232,18 @@ namespace DortaTor.Plugins.Schematics
 
 		public bool FixedAddressTableEnabled;
 
-		private readonly JsonSerializerSettings jsonSetting;
+		private readonly JsonSerializerSettings _serializerSettings;
 
-		private ArrayList _muteMap;
+		private ArrayList _listA;
 
-		private ArrayList _scratchList1;
+		private ArrayList _listB;
 
-		private readonly ArrayList _adftableaddr;
+		private readonly ArrayList _listC;
 
 		/// <summary>
 		/// This flag is readonly and can change only in a constructor.
 		/// </summary>
-		private readonly bool DontrestorefromIpat;
+		private readonly bool _optionEnabledB;
 
 		private Dictionary<int, BlockPortData> inputChannels;
 
@@ -253,17 +253,17 @@ namespace DortaTor.Plugins.Schematics
 
 		private Dictionary<int, List<int>> LinksTable;
 
-		private int LinksTableSR0;
+		private int _counterA;
 
-		private int lastusedRate;
+		private int _counterB;
 
 		private int numSafeloadTableEntries;
 
 		private int PackedModeCounter;
 
-		private Hashtable LinkTableAddresses;
+		private Hashtable _mapA;
 
-		private Hashtable MixerAddressTable;
+		private Hashtable _mapB;
 
 		private Hashtable ScratchPAddressTable;
 
@@ -271,9 +271,9 @@ namespace DortaTor.Plugins.Schematics
 
 		public Hashtable _moduloMapPM;
 
-		private ArrayList AddressesPacketTableSR0Format;
+		private ArrayList _listD;
 
-		private ArrayList AddressesPacketTableSR0;
+		private ArrayList _listE;
 
 		private ArrayList AddressesPacketTableSR1;
 
@@ -287,7 +287,7 @@ namespace DortaTor.Plugins.Schematics
 
 		private Dictionary<string, long> regScratchAddresses;
 
-		private int bufferNumber;
+		private int _widthA;
 
 		private bool InFineslewMode;
 
@@ -295,19 +295,19 @@ namespace DortaTor.Plugins.Schematics
 		/// These capability flags are readonly, so a chip's feature set is fixed once the instance
 		/// is constructed.
 		/// </summary>
-		private readonly bool hasLINKDDOMode;
+		private readonly bool _flag1;
 
-		private readonly bool hasHARDSWITCH;
+		private readonly bool _flag2;
 
-		private readonly bool HasExtendSRAM;
+		private readonly bool _flag3;
 
-		private readonly bool hasMasterModeEnabled;
+		private readonly bool _flag4;
 
-		private readonly bool HasNewExtendedSRAM;
+		private readonly bool _flag5;
 
-		private readonly bool hasLINKDDFmode;
+		private readonly bool _flag6;
 
-		private readonly bool hasMemLayoutUpDownMode;
+		private readonly bool _flag7;
 
 		private readonly bool hasPackedMode;
 
@@ -317,17 +317,17 @@ namespace DortaTor.Plugins.Schematics
 
 		private int newOperationRateNonFnc;
 
-		private string newOperationRateTextNonFnc;
+		private string _textSettingB;
 
-		private string defaultProgramText;
+		private string _textSettingC;
 
-		private string defaultDataText;
+		private string _textSettingD;
 
-		private ICollection<IParameter> slavemodehardwarerate;
+		private ICollection<IParameter> _parameters;
 
 		private int eepromAddress;
 
-		private readonly Dictionary<string, string> eepromParameters;
+		private readonly Dictionary<string, string> _textByKey;
 
 		private Collection<IPATEntry> fixedAddressTable;
 		private SelfbootProgrammer selfbootProgrammer;
@@ -389,6 +389,13 @@ namespace DortaTor.Plugins.Schematics
 		private int maxSafeloadSize;
 		private bool ipatHandleMemoryPages;
 		private bool enableDMRemvZeroInit;
+		// The core's state as Configure (.3) reads it from its properties.
+		private bool PowerOnDM0, Power2KOnDM0, SoftMute0DM0, SoftMute1DM0, SoftMute2DM0, SoftMute3DM0;
+		private bool PowerOnDM1, Power2KOnDM1, SoftMute0DM1, SoftMute1DM1;
+		private bool IsAppSupportedDM0, _IsAppSupportedDM0_, MuteDM0, MuteIo0DM0, MuteIo1DM0;
+		private bool PowerSupplyMuteIo0DM0, PowerSupplyMuteIo1DM0, IsWndVisibleDM0, IsSchematicsCompletedDM0, _heapUpdatedFlag;
+		private string AddressPageDM0, BitSelectDM0;
+		private int HeapSizeDM0, AddressDM0, LengthDM0, TotalProgramLengthDM0, TotalDataLengthDM0, PageDM0, _rangeStep;
 
 		/// <summary>
 		/// Derived classes must implement the chip-specific steps below; this base class has no

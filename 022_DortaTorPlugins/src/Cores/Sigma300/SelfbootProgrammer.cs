@@ -16,6 +16,10 @@ namespace DortaTor.Plugins.Cores.Sigma300
     public class SelfbootProgrammer
     {
         public Collection<DataResult> SelfbootPages;
+        // The EEPROM loader's own DSP code (main program and subroutines by name), assembled by the
+        // schematic's selfboot build: no piece holds its text (hidden), so a marker and no subroutines.
+        public string SelfbootProgram => "[hidden SelfbootProgram]";
+        public Dictionary<string, string> SelfbootSubroutines { get; } = new Dictionary<string, string>();
         public bool Spi_eeprom;
         public int Speed;
         public int Mode;

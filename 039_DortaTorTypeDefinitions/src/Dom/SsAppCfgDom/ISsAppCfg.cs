@@ -1,5 +1,4 @@
 using DortaTor.TypeDefinitions.Dom.SsAppCfgDom.Internals;
-
 using System.Collections.Generic;
 
 namespace DortaTor.TypeDefinitions.Dom.SsAppCfgDom

@@ -490,7 +490,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             var oldCount = 0;
             for (int i = 0; i < packs.Length; i++)
             {
-                // Only packages in Write mode get their Values overwritten from the concatenated
+                // Only packages in MemWrite mode get their Values overwritten from the concatenated
                 // buffer, in array order.
                 if (packs[i].Mode == EPackageMode.MemWrite)
                 {
@@ -510,7 +510,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             // Every listed item is a separte communication because they can be different in type
             foreach (var package in packs)
             {
-                // Packages in Write mode are sent as raw read requests and queued for a reply. All
+                // Packages in MemWrite mode are sent as raw read requests and queued for a reply. All
                 // other packages are sent as raw writes.
                 if (package.Mode == EPackageMode.MemWrite)
                 {

@@ -1,0 +1,71 @@
+// Name holders the Sigma300 schematic reaches by member name (CONVENTIONS "Missing constants").
+// Names the blanked framework template declares (memory blocks, lookup variables) and property
+// names the constructor creates under hidden strings have no readable value: they are markers.
+namespace DortaTor.Plugins.Schematics
+{
+    /// <summary>Register-group names; Core is the empty delay group the ADAU1467 register map creates.</summary>
+    internal static class RegsStrings
+    {
+        internal static string Core => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(0x4302E);
+    }
+
+    /// <summary>Memory-block and variable names of the framework template (blanked: markers).</summary>
+    internal static class CoreConstants
+    {
+        internal const string DM0_COEFFS = "[hidden DM0_COEFFS]";
+        internal const string DM1_COEFFS = "[hidden DM1_COEFFS]";
+        internal const string DM0_DC_MATRIXCONTROL = "[hidden DM0_DC_MATRIXCONTROL]";
+        internal const string SHARC_DM0_SUFFIX = "[hidden SHARC_DM0_SUFFIX]";
+        internal const string SysRegAutoReadDM0 = "[hidden SysRegAutoReadDM0]";
+        internal const string SysRegAutoReadDM1 = "[hidden SysRegAutoReadDM1]";
+        internal const string SysRegAutoReadCoefCount = "[hidden SysRegAutoReadCoefCount]";
+        internal const string SysRegAutoReadCoreFreq = "[hidden SysRegAutoReadCoreFreq]";
+        internal const string SysRegAutoReadCRC = "[hidden SysRegAutoReadCRC]";
+        internal const string SysRegAutoReadMemParity = "[hidden SysRegAutoReadMemParity]";
+        internal const string SysRegAutoReadUserDataSafeLoadCRC = "[hidden SysRegAutoReadUserDataSafeLoadCRC]";
+        internal const string SysRegAutoReadMemoryBISTStatus = "[hidden SysRegAutoReadMemoryBISTStatus]";
+        internal const string DYNAMIC_PARAM_PARAM_PREFIX = "[hidden DYNAMIC_PARAM_PARAM_PREFIX]";
+        internal const string DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT = "[hidden DYNAMIC_PARAM_PARAMS_DM1_DYN_PARAM_COUNT]";
+        internal const string APP_FW_MODULEID = "[hidden APP_FW_MODULEID]";
+        internal const string Fixed = "Fixed";
+    }
+
+    /// <summary>Labels of the fixed address-table entries, and framework lookup names (markers).</summary>
+    internal static class Resources
+    {
+        internal const string SLAddress0Label = "SL Address 0";
+        internal const string SLAddress1Label = "SL Address 1";
+        internal const string SigmaStudioBroadcast = "SigmaStudioBroadcast";
+        internal const string Address = "Address ";
+        internal const string FixedAddrTableFormatFloat = "Float";
+        internal const string Framework = "Framework";
+        internal const string FrameworkVersionMajor = "Framework Version Major";
+        internal const string FrameworkVersionMinor = "Framework Version Minor";
+        internal const string Debugging = "Debugging";
+        internal const string DebugByte = "Debug Byte";
+        internal const string Alert1Byte = "Alert 1 Byte";
+        internal const string Alert2Byte = "Alert 2 Byte";
+        internal const string Alert3Byte = "Alert 3 Byte";
+        internal const string Watermark = "Watermark";
+        internal const string MaximumCycles = "Maximum Cycles";
+        internal const string sigma300CompileError = "Sigma300 compile error: ";
+        internal const string hardwareMode = "[hidden hardwareMode]";
+        internal const string FrameworkVersion_MajorLookup = "[hidden FrameworkVersion_MajorLookup]";
+        internal const string FrameworkVersion_MinorLookup = "[hidden FrameworkVersion_MinorLookup]";
+        internal const string FrameworkVersion_CycleLookup = "[hidden FrameworkVersion_CycleLookup]";
+        internal const string FrameworkVersion_DebugLookup = "[hidden FrameworkVersion_DebugLookup]";
+        internal const string FrameworkVersion_Alert1Lookup = "[hidden FrameworkVersion_Alert1Lookup]";
+        internal const string FrameworkVersion_Alert2Lookup = "[hidden FrameworkVersion_Alert2Lookup]";
+        internal const string FrameworkVersion_Alert3Lookup = "[hidden FrameworkVersion_Alert3Lookup]";
+        internal const string FrameworkVersion_WatermarkLookup = "[hidden FrameworkVersion_WatermarkLookup]";
+    }
+}
+
+// Property names SetPreliminaryInformation (.8) looks up: the same three properties it then publishes
+// under CrqjlSgfS7P(313826/313878/313936) (data map, address map and data start addresses).
+internal static class pykTW2afclz0t5c7PHsV
+{
+    internal static string zOK7Jn2vuwXBxEotJfq => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826);
+    internal static string Np27elgDqOjFfmcVlGK => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878);
+    internal static string MJK7rp9cBoaCnbXKXSw => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936);
+}
