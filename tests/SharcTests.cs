@@ -99,6 +99,24 @@ namespace DortaTor.Tests
             }
         }
 
+        [Fact]
+        public void SharcExampleOpensWithAPluginInstanceForEveryShape()
+        {
+            var plugins = InstalledPlugins.Create();
+            var project = new DortaTor.Components.SsprjManagerInternals.SsprjManager(plugins);
+            var opened = new DortaTor.Components.SsMangagerInternals.SsManager(plugins, project)
+                .OpenExistingProject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "examples", "sharc.ssprj"), false);
+            Assert.True(opened.Passed, string.Join("; ", opened.Errors));
+
+            Func<DortaTor.TypeDefinitions.Dom.SsprjDom.IBaseShapeModel, IEnumerable<DortaTor.TypeDefinitions.Dom.SsprjDom.IBaseShapeModel>> all = null;
+            all = s => s.GetShapes().SelectMany(c => new[] { c }.Concat(all(c)));
+            var shapes = all(project.Project.Diagram).ToList();
+            Assert.All(shapes, s => Assert.NotNull(plugins.GetPluginInstance(s.Uid)));
+            // board > SC5xx processor > two SharcXI cores > their schematics; sine and volume in core 0's
+            Assert.Equal("ADSPSC5xx", plugins.GetPluginInstance("ADSPSC5xx_0").GetType().Name);
+            Assert.Equal(new[] { "Sine Tone Generator_0", "SharcSingleSlewExtVol_0" }, project.GetShape("SharcXIInstance_0").GetShapes().Select(s => s.Uid));
+        }
+
         private static PluginPropertyChangedEventArgs CoreCount(uint count)
         {
             var args = new PluginPropertyChangedEventArgs();

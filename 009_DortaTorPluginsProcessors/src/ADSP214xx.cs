@@ -315,7 +315,7 @@ namespace DortaTor.Plugins.Processors
                 new PluginChild
                 {
                     // This name identifies the single core child created under the processor.
-                    Name = "ADSP2145xCore",
+                    Name = "SharcVCore_ADI_1.0.0.0",
                     Type = typeof(ICore),
                     Position = new Position(0, 0)
                 }

@@ -59,6 +59,56 @@ namespace DortaTor.Plugins.Schematics
         internal const string FrameworkVersion_Alert3Lookup = "[hidden FrameworkVersion_Alert3Lookup]";
         internal const string FrameworkVersion_WatermarkLookup = "[hidden FrameworkVersion_WatermarkLookup]";
     }
+
+    /// <summary>Property names, values and formats the schematic's mode, SPI/EEPROM and GPIO settings use (.11).</summary>
+    internal static class Constants
+    {
+        internal static class GUIPropertyNames
+        {
+            internal const string ModeData = "ModeData";
+            internal const string NumberOfModes = "NumberOfModes";
+            internal const string SelectedModeIndex = "SelectedModeIndex";
+        }
+
+        internal static class PluginPropertyName
+        {
+            internal const string AddressByteCountComboBoxField = "AddressByteCountComboBoxField";
+            internal const string GPIO = "GPIO";
+            internal const string MemSizeComboBoxField = "MemSizeComboBoxField";
+            internal const string ModuleDataParameterName = "ModuleDataParameterName";
+            internal const string PageSizeComboBoxField = "PageSizeComboBoxField";
+            internal const string SPIModeSelection = "SPIModeSelection";
+            internal const string SPIReadCommand = "SPIReadCommand";
+            internal const string SerialPortSelection = "SerialPortSelection";
+            internal const string SpiI2cSpeedFieldName = "SpiI2cSpeedFieldName";
+            internal const string StartAddressFieldName = "StartAddressFieldName";
+        }
+
+        internal static class PluginPropertyValue
+        {
+            internal const string I2C = "I2C";
+            internal const string SPIMode0 = "SPIMode0";
+        }
+
+        internal static class Packing
+        {
+            internal const string mc_HexFormat = "X";
+            internal const string mc_ByteToHexFormat = "X2";
+        }
+
+        internal static class GUIDefaults
+        {
+            internal const string mc_AdaptorPinPrefix = "GPIO";
+            // Which adaptor pins carry SPI MISO and SS is in no file: markers (not one of the pin keys).
+            internal const string mc_SPI_MISOIO = "[unknown mc_SPI_MISOIO]";
+            internal const string mc_SPI_SSIO = "[unknown mc_SPI_SSIO]";
+        }
+
+        internal static class TargetDataProperties
+        {
+            internal const string PROP_ISDATAEEPROM = "IsDataEEPROM";
+        }
+    }
 }
 
 // Property names SetPreliminaryInformation (.8) looks up: the same three properties it then publishes
@@ -68,4 +118,15 @@ internal static class pykTW2afclz0t5c7PHsV
     internal static string zOK7Jn2vuwXBxEotJfq => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826);
     internal static string Np27elgDqOjFfmcVlGK => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878);
     internal static string MJK7rp9cBoaCnbXKXSw => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936);
+}
+
+namespace Sigma300
+{
+    /// <summary>Variable names of the safeload algorithm's code in DM1 (its code text is hidden: markers).</summary>
+    internal static class Safeload_Algorithm_base
+    {
+        internal const string SAFELOAD_PARAM_ADDR = "[hidden SAFELOAD_PARAM_ADDR]";
+        internal const string SAFELOAD_READ_ADDR = "[hidden SAFELOAD_READ_ADDR]";
+        internal const string SAFELOAD_READ_DATA = "[hidden SAFELOAD_READ_DATA]";
+    }
 }

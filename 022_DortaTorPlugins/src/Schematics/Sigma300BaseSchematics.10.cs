@@ -374,7 +374,7 @@ namespace DortaTor.Plugins.Schematics
             // pass.
             algIdDict.Clear();
             // Remove Safeload Algorithm
-            BubbleSortInterleavedAlgorithms(algos.Where(x => !(x is ISafeloadAlgorithm)));
+            algos = algos.Where(x => !(x is ISafeloadAlgorithm)).ToList();
 
             double thisFs;
             double sampleFs = -1;

@@ -27,8 +27,8 @@ namespace DortaTor.Plugins.Schematics
             int l_MEM1 = 0;
             // Both maps are rebuilt from scratch, so keys and BufferIDs depend only on the current
             // order of p_Algorithms.
-            m_AllBuffers.Clear();
-            m_XPorts.Clear();
+            outputChannels.Clear();
+            inputChannels.Clear();
             // Every element must implement ISigma300BufferAlgorithm and derive from BaseAlgorithm,
             // or the cast throws. The sequence is enumerated twice, here and in the final pass, so
             // both passes must see the same algorithms in the same order.
@@ -41,13 +41,13 @@ namespace DortaTor.Plugins.Schematics
                 // Each side numbers its buffers with consecutive keys from zero. BufferID holds
                 // the first key, and RepCount entries follow it. For example, with RepCount values
                 // 2 and 3, BufferIDs are 0 and 2, and the keys run 0 to 4.
-                if (l_Algorithm.BuffAlgoType == BuffType.Output)
+                if (l_Algorithm.BuffAlgoType == EBufferAlgoType.BlockToSample)
                 {
                     // Input algorithms
                     l_Algorithm.BufferID = l_MEM0;
                     for (int i = 0; i < l_NumOfBuffers; i++)
                     {
-                        m_AllBuffers.Add(l_MEM0 + i, new BlockPortData()
+                        outputChannels.Add(l_MEM0 + i, new BlockPortData()
                         {
                             BlockSize = l_CurrBlockSize,
                             BufferMemory = l_CurrMem,
@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Schematics
                     l_Algorithm.BufferID = l_MEM1;
                     for (int i = 0; i < l_NumOfBuffers; i++)
                     {
-                        m_XPorts.Add(l_MEM1 + i, new BlockPortData()
+                        inputChannels.Add(l_MEM1 + i, new BlockPortData()
                         {
                             BlockSize = l_CurrBlockSize,
                             BufferMemory = l_CurrMem,
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.Schematics
             // Create a dictionary for BufferMemory and BufferSize pairs
             var l_PackBufferSize = new Dictionary<int, List<int>>[2] { new Dictionary<int, List<int>>(), new Dictionary<int, List<int>>() };
             var l_DMAPackBufferSize = new Dictionary<int, List<int>>[2] { new Dictionary<int, List<int>>(), new Dictionary<int, List<int>>() };
-            foreach (var l_Buffer in m_AllBuffers)
+            foreach (var l_Buffer in outputChannels)
             {
                 var data = l_Buffer.Value;
                 var key = l_Buffer.Key;
@@ -91,7 +91,7 @@ namespace DortaTor.Plugins.Schematics
                 }
                 l_PackBufferSize[l_idx][data.BlockSize].Add(key);
             }
-            foreach (var l_Buffer in m_XPorts)
+            foreach (var l_Buffer in inputChannels)
             {
                 var data = l_Buffer.Value;
                 var key = l_Buffer.Key;
@@ -128,8 +128,8 @@ namespace DortaTor.Plugins.Schematics
                         {
                             for (int addrIndex = 0; addrIndex < minCount; addrIndex++)
                             {
-                                m_AllBuffers[data[addrIndex]].Paired = true;
-                                m_XPorts[data1[addrIndex]].Paired = true;
+                                outputChannels[data[addrIndex]].Paired = true;
+                                inputChannels[data1[addrIndex]].Paired = true;
                             }
                         }
                     }
@@ -143,13 +143,13 @@ namespace DortaTor.Plugins.Schematics
                 for (int i = 0; i < (l_Algorithm as BaseAlgorithm).RepCount; i++)
                 {
                     bool l_Paired = false;
-                    if (l_Algorithm.BuffAlgoType == BuffType.Output)
+                    if (l_Algorithm.BuffAlgoType == EBufferAlgoType.BlockToSample)
                     {
-                        l_Paired = m_AllBuffers[l_Algorithm.BufferID + i].Paired;
+                        l_Paired = outputChannels[l_Algorithm.BufferID + i].Paired;
                     }
                     else
                     {
-                        l_Paired = m_XPorts[l_Algorithm.BufferID + i].Paired;
+                        l_Paired = inputChannels[l_Algorithm.BufferID + i].Paired;
                     }
 
                     l_Algorithm.BufferMemoryPaired.Add(l_Paired);
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.Schematics
             usedVariant.Variant_Addresses.Clear();
             usedVariant.Num_Commands_p_Variant.Clear();
             usedVariant.Variant_Data.Clear();
-            var l_Modes = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, m_JsonSettings);
+            var l_Modes = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, _modeSerializerSettings);
             // The first image starts one page boundary up from the start address, plus three
             // pages. For example, with PageSize 32 and a start of 100: ceil(100/32)=4, 4+3=7, and
             // 7*32=224.
@@ -352,7 +352,7 @@ namespace DortaTor.Plugins.Schematics
             }
             string l_SERIALIZED_DRC;
             if (_nonEmptyMacro)
-                l_SERIALIZED_DRC = JsonConvert.SerializeObject(l_Modes, m_JsonSerializerSettings);
+                l_SERIALIZED_DRC = JsonConvert.SerializeObject(l_Modes, _modeSerializerSettings);
             else
                 l_SERIALIZED_DRC = string.Empty;
             var updatedPropertySerialization = new PluginPropertyChangedEventArgs();
@@ -376,15 +376,15 @@ namespace DortaTor.Plugins.Schematics
 
         private void CreateGPIOPropertyList()
         {
-            m_GPIOList = new Dictionary<string, bool>();
+            _optionFlags = new Dictionary<string, bool>();
             // Every pin from 0 to m_MaxGPIOPins-1 starts low. The two SPI pins below are then
             // forced high and are added if they are not already present.
             for (int i = 0; i < m_MaxGPIOPins; i++)
             {
-                m_GPIOList.Add(Constants.GUIDefaults.mc_AdaptorPinPrefix + i, false);
+                _optionFlags.Add(Constants.GUIDefaults.mc_AdaptorPinPrefix + i, false);
             }
-            m_GPIOList[Constants.GUIDefaults.mc_SPI_MISOIO] = true;
-            m_GPIOList[Constants.GUIDefaults.mc_SPI_SSIO] = true;
+            _optionFlags[Constants.GUIDefaults.mc_SPI_MISOIO] = true;
+            _optionFlags[Constants.GUIDefaults.mc_SPI_SSIO] = true;
         }
         private void GenerateTargetData(object sender, ICollection<DataResult> p_DataResults)
         {
@@ -395,7 +395,7 @@ namespace DortaTor.Plugins.Schematics
         {
             string l_SERIALIZED_DRC = Convert.ToString(this.PluginProperties.ToList().Single(i => i.Name == Constants.GUIPropertyNames.ModeData).Value, CultureInfo.CurrentCulture);
             int selectedModeIndex = SelectedModeIndex;
-            ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> modeData = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(l_SERIALIZED_DRC, m_JsonSettings);
+            ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> modeData = JsonConvert.DeserializeObject<ObservableCollection<Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(l_SERIALIZED_DRC, _modeSerializerSettings);
             // A missing or empty mode list yields null rather than an empty collection, so callers
             // must check for null.
             if (modeData == null || modeData.Count == 0)

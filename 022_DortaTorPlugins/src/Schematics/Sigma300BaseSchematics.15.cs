@@ -14,6 +14,23 @@ namespace DortaTor.Plugins.Schematics
         // This schematic drives a Sigma300 core, never a SHARC one (module parameters carry no DM0 suffix).
         private bool IsSharc => false;
 
+        // Set by ManageBuffers (.11) when one memory holds buffers of more than one block size.
+        private bool m_MultiRatePacking;
+
+        // Number of adaptor GPIO pins CreateGPIOPropertyList (.11) lists: the count is in no file (0: none).
+        private int m_MaxGPIOPins;
+
+        // Resets the safeload size before the frameworks report theirs (UpdateMaxSafeloadSize only raises it).
+        private void SetSafeloadSize(int size)
+        {
+            maxSafeloadSize = size;
+        }
+
+        // Compile figures Compile (.4) publishes as hex text ("Core Proc Size", "Stack Size"), and the
+        // count of nonzero-modulo heap pools from the previous compile.
+        private string P1VoidInstructions, P2VoidInstructions, P1StackSize;
+        private int nPatternsInNullMux;
+
         private int chipEraseCommand, dummyClockCount, memoryClockKHz, memoryPageSize, memoryModeFlag, memoryExtraSetting;
 
         // Key names of the E2PROM settings: hidden in this build (no caller passes E2PROM properties yet).

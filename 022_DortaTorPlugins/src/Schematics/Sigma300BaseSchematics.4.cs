@@ -39,7 +39,7 @@ namespace DortaTor.Plugins.Schematics
             // this developer. The serialized-algorithm message below is passed up unchanged.
             if (args.Messages.Any(pair => pair.Key.Equals(SSPRJModelCacheWriter.SPECIAL_MESSAGE, StringComparison.OrdinalIgnoreCase)))
             {
-                NotifyIntraPlugInMessage(new IntraPluginMessageEventArgs(SSPRJModelCacheWriter.SPECIAL_MESSAGE, PLUG_IN_DEVELOPER));
+                NotifyIntraPlugInMessage(new IntraPluginMessageEventArgs(SSPRJModelCacheWriter.SPECIAL_MESSAGE, developer));
             }
 
             if (args.Messages.Any(pair => pair.Key.Equals(UsbFuncOpTargetExportAlgorithm.SERIALIZED_ALG_MESSAGE, StringComparison.OrdinalIgnoreCase)))
@@ -67,12 +67,12 @@ namespace DortaTor.Plugins.Schematics
                 // stores the indexes of the entries that have ReadEn set. For example, flags
                 // false, true, true give indexes 1 and 2.
                 int Count = 0;
-                _vicBackChannel.Clear();
+                fixedAddressTableReadIndices.Clear();
                 foreach (var fix in FixedAddrTableEntries)
                 {
                     if (fix.ReadEn)
                     {
-                        _vicBackChannel.Add(Count);
+                        fixedAddressTableReadIndices.Add(Count);
                     }
                     ++Count;
                 }
@@ -191,8 +191,8 @@ namespace DortaTor.Plugins.Schematics
             gCompileResult = new SchematicCompileResult(PluginHelper.RegisterName(this), Uid);
             try
             {
-                _startLinkedAlgorithms.Clear();
-                _endLinkedAlgorithms.Clear();
+                linkedCodeFromAlgorithms.Clear();
+                linkedBlockAlgorithms.Clear();
 
                 // The memory details listeners are told to clear their entries before the new
                 // build reports memory.
@@ -213,14 +213,14 @@ namespace DortaTor.Plugins.Schematics
 
                 LogToFile("Start======>");
                 SetBlockPurpose(algorithms, algorithmMap, links);
-                var ismultirate = isMultirateUsed || isconstantRateMultirate;
+                var ismultirate = isSampleMultiRate || isBlockMultiRate;
                 UpdateFrameWork(ismultirate);
 
                 ReportCompileProgress(5);
 
-                _backChannel.ClearAll();
-                _backChannel.WorkingPath = directory;
-                _backChannel.Developer = PLUG_IN_DEVELOPER;
+                _frameWork.ClearAll();
+                _frameWork.WorkingPath = directory;
+                _frameWork.Developer = developer;
 
                 AddAlgLinkedCode();
 
@@ -228,20 +228,20 @@ namespace DortaTor.Plugins.Schematics
                 // compile's heap elements before they are discarded on the next line.
                 nPatternsInNullMux = 0;
 
-                if (_HeapElements != null)
+                if (_memoryAllocator != null)
                 {
-                    foreach (BlockInfo block in _HeapElements.MemoryPools.Values)
+                    foreach (BlockInfo block in _memoryAllocator.MemoryPools.Values)
                     {
                         if (block.modulo > 0 && block.name.Contains("_Heap"))
                             nPatternsInNullMux++;
                     }
                 }
-                _HeapElements = null;
+                _memoryAllocator = null;
 
                 _assembler = new Assembler((IDSPDescription)DspInfo);
                 _assembler.PipelineCheckEnbable = true;
                 _assembler.IsMultiRate = ismultirate;
-                _assembler.FixedSafeLoadAddress = CeckBoxThisAlg;
+                _assembler.FixedSafeLoadAddress = fixedSafeLoadAddress;
                 _assembler.SeperateHeapBuffAllocation = checkBoxSeperateHeapBuff;
                 _assembler.OutputDir = directory;
 
@@ -256,9 +256,9 @@ namespace DortaTor.Plugins.Schematics
                         usedVariant.Total_DM0_Memory = this.DspInfo.DM0Size;
                         usedVariant.Total_DM1_Memory = this.DspInfo.DM1Size;
 
-                        _backChannel.Uses_Variant = usedVariant.Uses_Variant;
-                        _backChannel.VariantBeginningCode = usedVariant.VariantBeginningCode();
-                        _backChannel.VariantBeginningCode_Complement = usedVariant.VariantBeginningCode_Complement();
+                        _frameWork.Uses_Variant = usedVariant.Uses_Variant;
+                        _frameWork.VariantBeginningCode = usedVariant.VariantBeginningCode();
+                        _frameWork.VariantBeginningCode_Complement = usedVariant.VariantBeginningCode_Complement();
                     }
                 }
 
@@ -272,14 +272,14 @@ namespace DortaTor.Plugins.Schematics
                 }
 
                 // The version word is placed at the last DM1 address.
-                _backChannel.VersionAddress = DspInfo.DM1Size - 1;
+                _frameWork.VersionAddress = DspInfo.DM1Size - 1;
                 var programLines = AppendProgramData();
 
                 SetNonExecutedLinks();   //Setting links which have target algorithms in different rate when link at different rate are allowed to execute every frame
 
                 Resource_update();
 
-                var e = new ResourceEstimate(ref _startAlgorithmList, ref _endAlgorithmList, ref _HeapElements, LimitOfParamPerLine, DspInfo, 48000d, dblModeSProgSize, this);
+                var e = new ResourceEstimate(ref moduleInstructionCounts, ref moduleRecursiveCalls, ref _memoryAllocator, maxSafeloadSize, DspInfo, 48000d, blockSize, this);
                 e.ScalingFactor = new Dictionary<string, double>();
                 // The Where filter casts every algorithm to ISigma300MIPSScalingAlgorithm. Only
                 // algorithms whose scale factor is not 1 are recorded, keyed by Uid. A repeated
@@ -352,13 +352,13 @@ namespace DortaTor.Plugins.Schematics
             usedVariant.SPI_Read_Command = Convert.ToInt32(SPIReadCommand, CultureInfo.InvariantCulture);
             usedVariant.GPIOs = LinkGPIOs();
             usedVariant.Uses_Variant = Convert.ToBoolean(PluginProperties.Single(x => x.Name == "Uses Variant").Value);
-            JsonConvert.DeserializeObject<ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, deserializationSettings);
+            JsonConvert.DeserializeObject<ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, _modeSerializerSettings);
             usedVariant.VariantLength = ModeCount;
         }
 
         private List<int> LinkGPIOs()
         {
-            ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> ModesCol = JsonConvert.DeserializeObject<ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, deserializationSettings);
+            ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode> ModesCol = JsonConvert.DeserializeObject<ObservableCollection<DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Mode>>(SerializedModeData, _modeSerializerSettings);
             List<int> ActiveGPIOS = new List<int>();
             int counter = 0;
 
@@ -472,7 +472,7 @@ namespace DortaTor.Plugins.Schematics
             {
                 var group = pair.Key;
                 var items = pair.Value;
-                // The index moves in whole steps of LimitOfParamPerLine, so each pass builds one
+                // The index moves in whole steps of maxSafeloadSize, so each pass builds one
                 // packet from at most that many parameters. For example, with a limit of 4 and 10
                 // parameters, packets start at 0, 4 and 8.
                 for (var i = 0; i < items.Count;)
@@ -496,7 +496,7 @@ namespace DortaTor.Plugins.Schematics
                         };
 
                         // try to group
-                        for (int k = 0; k < (int)LimitOfParamPerLine && ((i + k) < items.Count); k++)
+                        for (int k = 0; k < (int)maxSafeloadSize && ((i + k) < items.Count); k++)
                         {
                             var wp = items.Values.ElementAt(i + k);
                             if (addressMap.ContainsKey(wp.ModuleId + wp.Name))
@@ -526,7 +526,7 @@ namespace DortaTor.Plugins.Schematics
                         data.FormByteArray();
                         AddForceUpdateDataResult(data, tuneData, info);
                     }
-                    i = i + (int)LimitOfParamPerLine;
+                    i = i + (int)maxSafeloadSize;
                 }
             }
 
