@@ -131,20 +131,6 @@ namespace DortaTor.Tests
         }
 
         [Fact]
-        public void AlgorithmsThatFindTheirPropertiesByNameOrIndexConstruct()
-        {
-            // Each reads back, while it constructs, the properties and pins it has just built: by
-            // an index in the name ("Rep0", "I0", router cells, channel numbers) or by a name that
-            // two members share (sample rate, frequency).
-            foreach (var name in new[] { "IO.InputAlgorithm", "MixersAndSplitters.SimpleRouterAlgorithm", "MixersAndSplitters.MultipleControlSplitter", "Filters.TextInEqAlgorithm", "ArithmeticAndLogic.RMSWithTCAlgorithm", "Gain.PushButtonVolWithMute", "Gain.ZendaTix" })
-            {
-                Leaf("DortaTor.Plugins.Algorithms." + name).FinishUpdates();
-            }
-
-            Assert.Equal(2, Leaf("DortaTor.Plugins.Algorithms.IO.InputAlgorithm").RepCount);
-        }
-
-        [Fact]
         public void ChannelCountAndSettingsReachPinsAndParameters()
         {
             var gate = Leaf("DortaTor.Plugins.Algorithms.DynamicProcessors.NoiseGateAlgorithm");

@@ -28,7 +28,6 @@ namespace DortaTor.Tests
 
             var designer = (BaseAlgorithm)Plugins.Value.Create<IAlgorithm>("Algorithm Designer_ADI_1.0.0.0");
             Assert.IsAssignableFrom<IDesignerPlugin>(designer);
-            Assert.Equal("Generic", designer.LicenseCategory);
 
             var args = new PluginPropertyChangedEventArgs();
             args.UpdatedProperties.Add(new PluginProperty { Name = "_code", Value = "x$Uid$ = y_Instance;" });

@@ -677,17 +677,17 @@ namespace DortaTor.Plugins.Processors
                 IDictionary<string, object> header = validPlugInMessage.MessageInfo;
                 if (validPlugInMessage.Name.Contains(CompilerKeys.PlatformPluginStartUp))
                 {
-                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid) { ObjectDictionary = header };
+                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.RequestStartUpOrder, Uid) { ObjectDictionary = header };
                     this.NotifyApplicationOperationEvent(sender, eventArgs);
                 }
                 else if (validPlugInMessage.Name.Contains(CompilerKeys.PlatformPluginFirmwareVersion))
                 {
-                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid) { ObjectDictionary = header };
+                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.RequestFirmwareVersion, Uid) { ObjectDictionary = header };
                     this.NotifyApplicationOperationEvent(sender, eventArgs);
                 }
                 else if (validPlugInMessage.Name.Contains(CompilerKeys.PlatformPluginHasClk))
                 {
-                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.Default, Uid) { ObjectDictionary = header };
+                    ApplicationEventArgs eventArgs = new ApplicationEventArgs(EApplicationEventType.RequestClkInterruptSelections, Uid) { ObjectDictionary = header };
                     this.NotifyApplicationOperationEvent(sender, eventArgs);
                 }
             }
@@ -744,8 +744,8 @@ namespace DortaTor.Plugins.Processors
             // The range check depends on the three request event values sitting next to each other
             // in the enum, from RequestStartUpOrder to RequestClkInterruptSelections.
             if (projectInfo != null
-                && projectInfo.EventType >= EApplicationEventType.Default
-                && projectInfo.EventType <= EApplicationEventType.Default)
+                && projectInfo.EventType >= EApplicationEventType.RequestStartUpOrder
+                && projectInfo.EventType <= EApplicationEventType.RequestClkInterruptSelections)
             {
                 return UpDownloadCompile(results);
             }

@@ -3,6 +3,7 @@ namespace DortaTor.Plugins.Platforms
     /// <summary>
     /// Names and display texts of the SC5xx/2156x evaluation boards (read through `using static`).
     /// Child plugin names are the processors' register names (Name + "_ADI_" + version, PluginHelper.RegisterName).
+    /// No documentation address stands in the sources: the boards' documentation locations are empty (the GUI's fallback).
     /// </summary>
     internal static class PlatformConstants
     {
@@ -24,7 +25,7 @@ namespace DortaTor.Plugins.Platforms
         internal const string ADZSSC573EZLITE_CORE0_PLUGIN = SC5xxProcessor;
         internal const string ADZSSC573EZLITE_TREE_HIERARCHY = Tree + ADZSSC573EZLITE_CAPTION;
         internal const string ADZSSC573EZLITE_UI_REFERENCE = "pack://application:,,,/ADZSSC573EZLITEPlugin;component/Configuration/PlatformControl.xaml";
-        internal const string ADZSSC573EZLITE_DOCUMENTATION_LOCATION = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/adzs-sc573-ezlite.html";
+        internal const string ADZSSC573EZLITE_DOCUMENTATION_LOCATION = "";
 
         internal const string ADZSSC584EZLITE_CAPTION = "ADZS-SC584-EZLITE";
         internal const string ADZSSC584EZLITE_ALTERNATE_NAME = "Platform";
@@ -33,7 +34,7 @@ namespace DortaTor.Plugins.Platforms
         internal const string ADZSSC584EZLITE_CORE0_PLUGIN = SC5xxProcessor;
         internal const string ADZSSC584EZLITE_TREE_HIERARCHY = Tree + ADZSSC584EZLITE_CAPTION;
         internal const string ADZSSC584EZLITE_UI_REFERENCE = "pack://application:,,,/ADZSSC584EZLITEPlugin;component/Configuration/PlatformControl.xaml";
-        internal const string ADZSSC584EZLITE_DOCUMENTATION_LOCATION = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/adzs-sc584-ezlite.html";
+        internal const string ADZSSC584EZLITE_DOCUMENTATION_LOCATION = "";
 
         internal const string ADZSSC589EZLITE_CAPTION = "ADZS-SC589-EZLITE";
         internal const string ADZSSC589EZLITE_ALTERNATE_NAME = "Platform";
@@ -42,7 +43,7 @@ namespace DortaTor.Plugins.Platforms
         internal const string ADZSSC589EZLITE_CORE0_PLUGIN = SC5xxProcessor;
         internal const string ADZSSC589EZLITE_TREE_HIERARCHY = Tree + ADZSSC589EZLITE_CAPTION;
         internal const string ADZSSC589EZLITE_UI_REFERENCE = "pack://application:,,,/ADZSSC589EZLITEPlugin;component/Configuration/PlatformControl.xaml";
-        internal const string ADZSSC589EZLITE_DOCUMENTATION_LOCATION = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/adzs-sc589-ezlite.html";
+        internal const string ADZSSC589EZLITE_DOCUMENTATION_LOCATION = "";
 
         internal const string EV21569SOM_CAPTION = "EV-21569-SOM";
         internal const string EV21569SOM_ALTERNATE_NAME = "Platform";
@@ -51,19 +52,19 @@ namespace DortaTor.Plugins.Platforms
         internal const string EV21569SOM_CORE0_PLUGIN = Sharc2156xProcessor;
         internal const string EV21569SOM_TREE_HIERARCHY = Tree + EV21569SOM_CAPTION;
         internal const string EV21569SOM_UI_REFERENCE = "pack://application:,,,/EV21569SOMPlugin;component/Configuration/PlatformControl.xaml";
-        internal const string EV21569SOM_DOCUMENTATION_LOCATION = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/ev-21569-som.html";
+        internal const string EV21569SOM_DOCUMENTATION_LOCATION = "";
     }
 
     /// <summary>Display texts of the SOM boards (no .resx exists).</summary>
     internal static class Resources
     {
         internal const string _21591_SOM_plugin_Caption = "EV-21591-SOM";
-        internal const string _21591_SOM_plugin_Documentation = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/ev-21591-som.html";
+        internal const string _21591_SOM_plugin_Documentation = "";
         internal const string _21593_SOM_plugin_Caption = "EV-21593-SOM";
-        internal const string _21593_SOM_plugin_Documentation = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/ev-21593-som.html";
+        internal const string _21593_SOM_plugin_Documentation = "";
         internal const string _SC592_SOM_plugin_Caption = "EV-SC592-SOM";
-        internal const string _SC592_SOM_plugin_Documentation = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/ev-sc592-som.html";
+        internal const string _SC592_SOM_plugin_Documentation = "";
         internal const string _SC594_SOM_plugin_Caption = "EV-SC594-SOM";
-        internal const string _SC594_SOM_plugin_Documentation = "http://www.analog.com/en/design-center/evaluation-hardware-and-software/evaluation-boards-kits/ev-sc594-som.html";
+        internal const string _SC594_SOM_plugin_Documentation = "";
     }
 }

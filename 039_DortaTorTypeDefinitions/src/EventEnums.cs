@@ -67,6 +67,9 @@ namespace DortaTor.TypeDefinitions
         WriteE2PROM,
         CompileDownloadWithoutParamLoad,
         Download,
-        Bypassed
+        Bypassed,
+        RequestStartUpOrder,
+        RequestFirmwareVersion,
+        RequestClkInterruptSelections
     }
 }

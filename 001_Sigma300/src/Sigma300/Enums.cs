@@ -208,7 +208,7 @@ namespace Sigma300
 
     public enum DirectiveInstruction { INIT, ENDINIT, HIDE, VISIBLE }
 
-    public enum SigmaDSPInstructionType { Process, DataRAM, CoefficientRAM, ReportText, DataRAMAddress, Goto, Label }
+    public enum SigmaDSPInstructionType { Process, DataRAM, CoefficientRAM, ReportText, DataRAMAddress, Goto, Label, DM1Read }
 
     /// <summary>Instruction kinds in OpcodeGen.GetOpcode's case order; (int)x &gt; 73 is a two-word instruction.</summary>
     public enum Instructions

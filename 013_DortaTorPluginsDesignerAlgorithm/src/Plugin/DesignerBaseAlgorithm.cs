@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
         /// </summary>
         public DesignerBaseAlgorithm()
         {
-            // TimeDomain is set before AddConfigurationProperties, because that method publishes
+            // The processing type (Block) is set before AddConfigurationProperties, because that method publishes
             // the current value as the initial "ProcessingType" property.
             _processingType = EProcessingType.Block;
 
@@ -124,11 +124,11 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                     // is found first.
                     string name = p.Name.Replace("SourcePin_", string.Empty).Replace("TargetPin_", string.Empty);
                     string v = Convert.ToString(p.Value, CultureInfo.CurrentCulture);
-                    // Audio pins carry Fixed data; for any other value the text itself must be an
+                    // Audio pins carry Control data; for any other value the text itself must be an
                     // EDataType name, or Enum.Parse throws.
                     string dataType = v == EPinType.Audio.ToString() ? EDataType.Control.ToString() : v;
-                    // Only Audio and Variable keep their own pin type; every other value becomes a
-                    // Converter pin.
+                    // Only Audio and Control keep their own pin type; every other value becomes an
+                    // Analog pin.
                     string portType = (v == EPinType.Audio.ToString()
                                         ||
                                         v == EPinType.Control.ToString()) ? v : EPinType.Analog.ToString();

@@ -15,7 +15,7 @@ namespace Sigma300 {
     /// regions. Every row is written twice, once as report text and once as a ModuleMemory entry.
     /// In those entries -2 marks a header or spacer and -1 marks a column that does not apply.
     /// </summary>
-    public class ResourceEstimate {
+    public partial class ResourceEstimate {
         #region Members
         private Dictionary<string, long> MipsEstimates;
         private Dictionary<string, long> RecursiveMipEsimates;
@@ -107,7 +107,7 @@ namespace Sigma300 {
                     if (AlgolMergedCells.Contains(id)) {
                         // DM1 reads that belong to these two merged cells are dropped completely.
                         // The continue also skips their instruction and data counts.
-                        if (((id == "0x002") && (al.InstructionType == SigmaDSPInstructionType.DM1_READ)) || ((id == "0x004") && (al.InstructionType == SigmaDSPInstructionType.DM1_READ))) {
+                        if (((id == "0x002") && (al.InstructionType == SigmaDSPInstructionType.DM1Read)) || ((id == "0x004") && (al.InstructionType == SigmaDSPInstructionType.DM1Read))) {
                             // Will also skip cell counts
                             continue;
                         }
@@ -931,7 +931,7 @@ namespace Sigma300 {
                         rate_modules.Add(rateregion, new Dictionary<string, Module>());
                     }
                     if (AlgolMergedCells.Contains(id)) {
-                        if (((id == "0x002") && (al.InstructionType == SigmaDSPInstructionType.DM1_READ)) || ((id == "0x004") && (al.InstructionType == SigmaDSPInstructionType.DM1_READ))) {
+                        if (((id == "0x002") && (al.InstructionType == SigmaDSPInstructionType.DM1Read)) || ((id == "0x004") && (al.InstructionType == SigmaDSPInstructionType.DM1Read))) {
                             // Will also skip cell counts
                             continue;
                         }
