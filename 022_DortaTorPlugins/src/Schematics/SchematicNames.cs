@@ -130,3 +130,12 @@ namespace Sigma300
         internal const string SAFELOAD_READ_DATA = "[hidden SAFELOAD_READ_DATA]";
     }
 }
+
+namespace DortaTor.TypeDefinitions.Properties
+{
+    /// <summary>Schematic property names the Sigma300 schematic publishes to the host.</summary>
+    internal static class IUSchematicProperties
+    {
+        internal const string SystemRegAutoReadConfig = "SystemRegAutoReadConfig";
+    }
+}

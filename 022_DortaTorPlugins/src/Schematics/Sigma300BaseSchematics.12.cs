@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.Schematics
                                     // The cell index advances only when the rate changes, so each
                                     // distinct rate run gets its own setup cell. The first entry
                                     // always triggers one because sampleRate starts at -1.
-                                    _frameWork.AddAlgLinkedCode(SetBlockLength(blockProcessCellCount++, currentSampleRate));
+                                    _frameWork.AddAlgLinkedCode(CreateLinking(blockProcessCellCount++, currentSampleRate));
                                 }
                                 sampleRate = currentSampleRate;
                                 // With block output active, schematicSampleRate is pinned to 48000 instead
@@ -99,11 +99,11 @@ namespace DortaTor.Plugins.Schematics
                                     // values force one on the first block input.
                                     if (newSampleRate != curBlockSampleRate)
                                     {
-                                        _frameWork.AddAlgLinkedCodeBlock(CreateSetBlockLength(newSampleRate, newInLength));
+                                        _frameWork.AddAlgLinkedCodeBlock(GetBlockLinkElement(newSampleRate, newInLength));
                                     }
                                     else if (newInLength != curBlockLength)
                                     {
-                                        _frameWork.AddAlgLinkedCodeBlock(CreateSetBlockLength(newSampleRate, newInLength));
+                                        _frameWork.AddAlgLinkedCodeBlock(GetBlockLinkElement(newSampleRate, newInLength));
                                     }
                                     curBlockSampleRate = newSampleRate;
                                     curBlockLength = newInLength;
@@ -129,12 +129,12 @@ namespace DortaTor.Plugins.Schematics
             }
 
             // Variant data is applied only when both the address list and the per-variant command
-            // counts are non-empty. MIPS and variant locations are updated before the limits are
+            // counts are non-empty. The variant's EEPROM settings are filled in before the limits are
             // copied across.
             if ((usedVariant != null) && isVariantModeEnabled
                 && usedVariant.Variant_Addresses.Any() && usedVariant.Num_Commands_p_Variant.Any())
             {
-                UpdateMaxMIPSandSetVariantLocation();
+                EEPROM_Reads_Direction();
                 usedVariant.MaxMips = this.DspInfo.MaxMips;
                 usedVariant.Total_DM0_Memory = this.DspInfo.DM0Size;
                 usedVariant.Total_DM1_Memory = this.DspInfo.DM1Size;

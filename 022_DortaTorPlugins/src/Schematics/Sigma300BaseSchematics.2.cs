@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.Schematics
         
         /// <summary>
         /// Builds the complete default state and then publishes one batch of plugin properties. The
-        /// order matters. Every collection is created before InitializeCore runs. The pool sizes
+        /// order matters. Every collection is created before UpdateMemory runs. The pool sizes
         /// are set before the loops that fill the usage tables. The mode JSON is produced before
         /// the property that carries it. Configure is called once, at the end, with every property
         /// collected in evnt.
@@ -138,11 +138,11 @@ namespace DortaTor.Plugins.Schematics
             // The parameter collection starts empty. Parameters are added elsewhere.
             _parameters = new global::System.Collections.ObjectModel.Collection<global::DortaTor.TypeDefinitions.Parameters.IParameter>();
             _textByKey = new global::System.Collections.Generic.Dictionary<string, string>();
-            // InitializeCore is called only after every field above has been given its default.
-            // Anything it reads or replaces is already in place. When a derived class overrides
-            // it, the override runs before that derived class's own constructor body. So the
-            // override must not rely on state that the subclass sets in its constructor.
-            this.InitializeCore();
+            // UpdateMemory is called only after every field above has been given its default.
+            // Anything it reads or replaces is already in place. The DspInfo and SetFramework
+            // overrides it calls run before the derived class's own constructor body, so they
+            // must not rely on state that the subclass sets in its constructor.
+            this.UpdateMemory();
             // A missing key gives null, and then _appVerificationEnabled keeps its default of
             // false. Only an exact, case-sensitive match with the expected value turns it on. Any
             // other text, including a different casing, leaves it off.
@@ -629,12 +629,10 @@ namespace DortaTor.Plugins.Schematics
                         },
                         
             });
-            // _textProvider is dereferenced here but is not assigned in this constructor. It must
-            // already be set by this point, or construction ends with a NullReferenceException
-            // before Configure is reached.
+            // The framework that UpdateMemory set above supplies the text.
             evnt.NewProperties.Add(new global::DortaTor.TypeDefinitions.Plugins.PluginProperty() {
                         Name = global::Resources.EncodedStrings.Get(314136),
-                        Value = this._textProvider.GetText(global::Resources.EncodedStrings.Get(112)),
+                        Value = this._frameWork.GetText(global::Resources.EncodedStrings.Get(112)),
                         PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
                         UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });

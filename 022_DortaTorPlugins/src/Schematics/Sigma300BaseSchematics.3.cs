@@ -118,10 +118,10 @@ namespace DortaTor.Plugins.Schematics
                     {
                         // Registers are reloaded only when there is at least one entry. A null or
                         // empty result is skipped.
-                        ICollection<DataResult> loadRegistersInfo = GetLoadRegistersInfo();
+                        ICollection<DataResult> loadRegistersInfo = AddMultipleDataResult();
                         if (loadRegistersInfo != null && loadRegistersInfo.Count > 0)
                         {
-                            UpdateRegisters(this, loadRegistersInfo);
+                            GenerateTargetData(this, loadRegistersInfo);
                         }
                     }
                     if (updatedProperty.Name == "IsWndSelected")
@@ -1338,10 +1338,10 @@ namespace DortaTor.Plugins.Schematics
             if (args.UpdatedProperties.Any(x => x.Name.Equals("OutputNameRequest")))
             {
                 string outputName = (string)args.UpdatedProperties.Single(x => x.Name.Equals("OutputNameRequest")).Value;
-                // Removes the word "Output" from the name to get the key for the text provider.
+                // Removes the word "Output" from the name to get the key for the framework's text.
                 // For example, "Output3" becomes "3".
                 outputName = outputName.Replace("Output", string.Empty);
-                string outputText = _textProvider.GetText(outputName);
+                string outputText = _frameWork.GetText(outputName);
                 monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = "OutputNameControl",
@@ -1417,11 +1417,11 @@ namespace DortaTor.Plugins.Schematics
                                 }
                                 if (matched)
                                 {
-                                    LogMessage(p.Name + " read back successfully");
+                                    DisplayGeneralInfoMessage(p.Name + " read back successfully");
                                 }
                                 else
                                 {
-                                    LogMessage(p.Name + " read back mismatch at index " + j.ToString());
+                                    DisplayGeneralInfoMessage(p.Name + " read back mismatch at index " + j.ToString());
                                 }
                             }
                         }
@@ -1431,7 +1431,7 @@ namespace DortaTor.Plugins.Schematics
                 // properties have been logged.
                 if (!allMatched)
                 {
-                    ShowErrorMessage("Read back verification failed");
+                    DisplayGeneralErrorMessage("Read back verification failed");
                 }
             }
 

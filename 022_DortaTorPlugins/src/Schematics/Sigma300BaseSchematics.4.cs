@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.Schematics
                 FileIO.directory = directory;
 
                 LogToFile("Start======>");
-                SetBlockPurpose(algorithms, algorithmMap, links);
+                CreateLinkDiagram(algorithms, algorithmMap, links);
                 var ismultirate = isSampleMultiRate || isBlockMultiRate;
                 UpdateFrameWork(ismultirate);
 
@@ -295,7 +295,7 @@ namespace DortaTor.Plugins.Schematics
                 // Adding messageData to schematic to be rendered during download process if any
                 messageData_update(gCompileResult);
 
-                ProcessCompileErrorsAndWarnings();
+                ProcessErrorBugs(gCompileResult);
                 ProcessSigmaStudioLinkDetails();
                 SolveRAMHoles();
 
@@ -306,10 +306,10 @@ namespace DortaTor.Plugins.Schematics
                 {
                     PopulateSigmaStudioProperties();
                     gCompileResult.AddressMap.Clear();
-                    foreach (var item in GetSchematicAddressToAlgorithmMapping(algorithms, gCompileResult.DSPParamTables))
+                    foreach (var item in SetAllAlgorithmMemory(algorithms, gCompileResult.DSPParamTables))
                         ((ICollection<KeyValuePair<string, AddressInfo>>)gCompileResult.AddressMap).Add(item);
 
-                    SetTagInformation(gCompileResult.SchematicParameters, gCompileResult.AddressMap);
+                    Populate_Parameters(gCompileResult.SchematicParameters, gCompileResult.AddressMap);
                     SaveSafeLoadInfo(gCompileResult);
 
                     ParamDetailsEventHandler(this, new ParamEventArgs(Uid, gCompileResult.DSPParamTables, false));
@@ -318,7 +318,7 @@ namespace DortaTor.Plugins.Schematics
                         Display_Memory_Sizes();
                 }
 
-                ShowAlgorithmResourceUtilization(e, programLines);
+                EstimateResources(e, programLines);
             }
             catch (Exception ex)
             {

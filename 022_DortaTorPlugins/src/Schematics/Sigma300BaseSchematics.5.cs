@@ -558,8 +558,8 @@ namespace DortaTor.Plugins.Schematics
             }
 
             // Propagate warnings and errors
-            addWarningsAndErrors();
-            addWorstCaseMIPSUsageReport();
+            ProcessErrorBugs(assemblyData);
+            EstimateResources(hassemble, _assembler.CodeLines);
 
             if (!assemblyData.FailedCompilation)
             {

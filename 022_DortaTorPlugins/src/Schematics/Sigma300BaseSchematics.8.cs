@@ -347,8 +347,8 @@ SortedDictionary<uint, DSPParameterInfo> heap0_debugInformation = new SortedDict
 SortedDictionary<uint, DSPParameterInfo> heap1_debugInformation = new SortedDictionary<uint, DSPParameterInfo>();
 
 // Both heaps add to the same modulo map, so DM0 entries are written before DM1.
-SetAllAlgorithmMemory(_memoryAllocator.DM0AllocList, algoToCompile, MEM.DM0, heap0Buffer, moduloMapPM, heap0_debugInformation);
-SetAllAlgorithmMemory(_memoryAllocator.DM1AllocList, algoToCompile, MEM.DM1, heap1Buffer, moduloMapPM, heap1_debugInformation);
+Fill_And_Lookup_Memory(_memoryAllocator.DM0AllocList, algoToCompile, MEM.DM0, heap0Buffer, moduloMapPM, heap0_debugInformation);
+Fill_And_Lookup_Memory(_memoryAllocator.DM1AllocList, algoToCompile, MEM.DM1, heap1Buffer, moduloMapPM, heap1_debugInformation);
 
 debugInformation.DSPParameterTableCollection[Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(84)] = heap0_debugInformation;
 debugInformation.DSPParameterTableCollection[Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(94)] = heap1_debugInformation;

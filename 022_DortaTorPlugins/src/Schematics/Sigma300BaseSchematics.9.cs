@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Schematics
 
                 if (algo == null)
                 {
-                    algo = System.Linq.Enumerable.FirstOrDefault(algos, _ => _.UniqueName == module); // try the UniqueName just in case it is a UI enabled module
+                    algo = System.Linq.Enumerable.FirstOrDefault(algos, _ => _.Name == module); // try the Name just in case it is a UI enabled module
                 }
 
                 if (algo != null)

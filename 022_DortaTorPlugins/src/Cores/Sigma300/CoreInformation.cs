@@ -168,6 +168,14 @@ namespace DortaTor.Plugins.Cores.Sigma300 {
         }
 
         /// <summary>
+        /// Gets the name pattern of a modulo pool's descriptor in the framework template ({0} modulo, {1} memory);
+        /// the template's names are blanked, so this is a marker and no descriptor name matches it.
+        /// </summary>
+        public virtual string Modulo_Fmt {
+            get { return "[hidden Modulo_Fmt]"; }
+        }
+
+        /// <summary>
         /// Gets the maximum MIPS (millions of instructions per second) of the core.
         /// </summary>
         public virtual int MaxMips {
