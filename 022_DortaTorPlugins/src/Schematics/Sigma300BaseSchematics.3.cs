@@ -1464,7 +1464,7 @@ namespace DortaTor.Plugins.Schematics
                 // still goes out with whatever was collected earlier.
                 if (FixedAddressTableParametersList != null)
                 {
-                    string val = GetCellParameter(FixedAddressTableParametersList);
+                    string val = PopulateParameterTable(FixedAddressTableParametersList);
                     monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                     {
                         Name = "FixedAddressTable",

@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.Schematics
                 Directory.CreateDirectory(directory);
                 FileIO.directory = directory;
 
-                LogToFile("Start======>");
+                DisplayNormalMessage("Start======>");
                 CreateLinkDiagram(algorithms, algorithmMap, links);
                 var ismultirate = isSampleMultiRate || isBlockMultiRate;
                 UpdateFrameWork(ismultirate);
