@@ -5,6 +5,7 @@ using System.Linq;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.TypeDefinitions.Controls;
 using CommandLine;
 using DortaTor.TeldaRex;
 
@@ -128,7 +129,7 @@ namespace DortaTor.SigmaStudio.Commands
         }
 
         /// <summary>
-        /// Collects, per control-signal shape uid, the name and value of each plugin property used
+        /// Collects, per control shape uid, the name and value of each plugin property used
         /// for presets. Shapes with no such properties are left out.
         /// </summary>
         private static IDictionary<string, IDictionary<string, object>> GetPresetsList()
@@ -160,7 +161,7 @@ namespace DortaTor.SigmaStudio.Commands
         }
 
         /// <summary>
-        /// Walks the shape tree depth-first. Control-signal shapes are taken as leaves and their
+        /// Walks the shape tree depth-first. Control shapes are taken as leaves and their
         /// children are not visited; every other shape is searched recursively.
         /// </summary>
         private static ICollection<string> GetShapesByTypes(object obj)
@@ -176,7 +177,7 @@ namespace DortaTor.SigmaStudio.Commands
                 foreach (IShapeModel iShape in baseShape.GetShapes())
                 {
                     // Matches by the full interface name as text, as given by Type.ToString.
-                    if (iShape.InterfaceType == typeof(IControlSignalModel).ToString())
+                    if (iShape.InterfaceType == typeof(ISigmaStudioControl).ToString())
                     {
                         resultShapes.Add(((IBaseShapeModel)iShape).Uid);
                         continue;
