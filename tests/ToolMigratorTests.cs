@@ -103,7 +103,7 @@ public class TDummy : TAlgorithm { public override string Name => ""DummyAlgorit
             var plugins = new PluginManager(new SsAppCfgManager());
             project = new SsprjManager(plugins);
             var system = new SsManager(plugins, project);
-            var migrator = new ToolMigrator(project, plugins, system);
+            var migrator = new Components.ToolMigrator.ToolMigrator(project, plugins, system);
             return new SdkFacade(new LoggerConfiguration().CreateLogger(), project, plugins, null, null, null, null, migrator, system, null, null, new MatlabManagerDummy());
         }
 
