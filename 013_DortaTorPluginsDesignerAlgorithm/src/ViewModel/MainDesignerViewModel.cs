@@ -593,7 +593,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             // Any reported change marks the project dirty. This enables Save and makes New, Open
             // and Close ask first.
             _isModified = true;
-            if (args.ItemType == EDesignManager.Plugin && args.IsAdded)
+            if (args.ItemType == EProjectItem.Plugin && args.IsAdded)
             {
                 // Only the first affected item is used. With no items, FirstOrDefault gives a
                 // default pair whose Key is null.

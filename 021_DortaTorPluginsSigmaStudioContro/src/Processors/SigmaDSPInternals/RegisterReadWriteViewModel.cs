@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Data;
-using DortaTor.SigmaStudio.ViewModel;
 using System.IO;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
