@@ -4,11 +4,8 @@ using System.Windows.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ComplexDSPReadBackInternals
 {
-    using Analog.SigmaStudio.Common;
-    using Analog.SigmaStudio.Controls;
     using DortaTor.TypeDefinitions.Events;
     using DortaTor.TypeDefinitions.Plugins;
-    using DortaTor.Workspace;
 
     /// <summary>
     /// Interaction logic for Minimized.xaml
