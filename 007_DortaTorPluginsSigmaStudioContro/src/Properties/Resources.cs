@@ -71,5 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Properties
         public const string Deg0 = "0 deg";
         public const string Deg180 = "180 deg";
         public const string MESSAGE2_NoRW = "There is no parameter to read or write.";
+        public const string UCBypassTrueToolTip = "Bypass is on.";
+        public const string UCBypassFalseToolTip = "Bypass is off.";
     }
 }

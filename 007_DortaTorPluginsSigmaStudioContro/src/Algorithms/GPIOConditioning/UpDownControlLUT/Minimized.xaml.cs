@@ -51,11 +51,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDow
             // constructor starts with the "false" text to match ByPassEnable starting false.
             if (ViewModel.ByPassEnable == true)
             {
-                ViewModel.ToolTipString = Resources.UCBypassTrueToolTip;
+                ViewModel.ToolTipString = Properties.Resources.UCBypassTrueToolTip;
             }
             else
             {
-                ViewModel.ToolTipString = Resources.UCBypassFalseToolTip;
+                ViewModel.ToolTipString = Properties.Resources.UCBypassFalseToolTip;
             }
         }
     }

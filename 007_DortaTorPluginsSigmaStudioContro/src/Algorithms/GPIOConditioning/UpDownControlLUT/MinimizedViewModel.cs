@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDow
             // than padded.
             _noOfTableValues_Max = 800;
             _noOfTableValues_Min = 2;
-            _toolTip = Resources.UCBypassFalseToolTip;
+            _toolTip = Properties.Resources.UCBypassFalseToolTip;
             TableValues = new List<double>();
             BindingOperations.EnableCollectionSynchronization(TableValues, _syncLock);
         }
