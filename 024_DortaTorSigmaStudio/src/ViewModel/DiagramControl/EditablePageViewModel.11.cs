@@ -14,7 +14,6 @@ using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
-using DortaTor.TypeDefinitions.Enums;
 using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
 using Size = DortaTor.TypeDefinitions.Size;

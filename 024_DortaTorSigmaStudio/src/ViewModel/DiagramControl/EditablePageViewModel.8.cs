@@ -15,7 +15,6 @@ using DortaTor.TypeDefinitions.Plugins;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Globalization;
-using SigmaStudio;
 
 
 

@@ -17,7 +17,6 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
     using DortaTor.TypeDefinitions.Plugins;
     using DortaTor;
 
-    using DevExpress.Diagram.Core;
     using DortaTor.TypeDefinitions.Components;
     using DortaTor.TypeDefinitions.Events;
 

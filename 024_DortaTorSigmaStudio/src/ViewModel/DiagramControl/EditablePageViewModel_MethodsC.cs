@@ -2,7 +2,6 @@ using DortaTor.Components.Sdk;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
-using DevExpress.Xpf.Diagram;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
