@@ -3,7 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
+using DortaTor.Components.PluginManagerInternals;
 using DortaTor.TypeDefinitions.Data;
+using DortaTor.TypeDefinitions.Events;
+using DortaTor.TypeDefinitions.Package;
+using DortaTor.TypeDefinitions.Plugins;
 using Xunit;
 
 namespace DortaTor.Tests
@@ -14,6 +18,45 @@ namespace DortaTor.Tests
     /// </summary>
     public class Sigma300ProcessorTests
     {
+        private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(InstalledPlugins.Create);
+
+        [Fact]
+        public void ProcessorsConstructAndTheAddressSettingsSwapTheirPins()
+        {
+            foreach (string part in new[] { "ADAU1462", "ADAU1463", "ADAU1466" })
+            {
+                Assert.NotNull(Plugins.Value.Create(typeof(IProcessor), "DortaTor.Plugins.Processors." + part + "_ADI_1.0.0.0"));
+            }
+
+            var processor = (BaseProcessor)Plugins.Value.Create(typeof(IProcessor), "DortaTor.Plugins.Processors.ADAU1467_ADI_1.0.0.0");
+            Func<string[]> pins = () => processor.PinDefinitions.Select(t => t.Name).OrderBy(t => t).ToArray();
+            void Set(string name, object value)
+            {
+                var args = new PluginPropertyChangedEventArgs();
+                args.UpdatedProperties.Add(new PluginProperty { Name = name, Value = value, OwnerUid = processor.Uid });
+                processor.Configure(this, args);
+            }
+
+            // The constructor's address F8 replaces Mute_IN and speaks I2C; FC is SPI and back.
+            string[] start = pins();
+            Assert.DoesNotContain("Mute_IN", start);
+            Assert.Equal(EPartProtocol.I2C, processor.CommunicationProtocol);
+            Set("Master Part Address", "FC");
+            Assert.Equal(EPartProtocol.SPI, processor.CommunicationProtocol);
+            Assert.Equal(start.Select(t => t.Replace("F8", "FC")).OrderBy(t => t), pins());
+            Set("Master Part Address", "F8");
+            Assert.Equal(EPartProtocol.I2C, processor.CommunicationProtocol);
+            Assert.Equal(start, pins());
+
+            // Multi-master on adds one page-two pin, off removes it, on again adds one.
+            Set("Enable Multi-Master Mode", true);
+            Assert.Equal(start.Length + 1, pins().Length);
+            Set("Enable Multi-Master Mode", false);
+            Assert.Equal(start, pins());
+            Set("Enable Multi-Master Mode", true);
+            Assert.Equal(start.Length + 1, pins().Length);
+        }
+
         [Fact]
         public void Adau1467DownloadGroupsPackTheStartUpRegisterValuesOnTheirAddresses()
         {

@@ -309,9 +309,8 @@ namespace DortaTor.Plugins.Processors
                 string newName = (args.NewProperties.Single(t => t.Name == MasterPartAddress && t.OwnerUid == this.Uid).Value).ToString();
                 if (!_pinDefinitions.Any(t => t.Name == newName + PinNameSuffix))
                 {
-                    // Single throws unless exactly one pin name, with spaces removed, contains the
-                    // master-address text.
-                    PinDefinition pinDefinition = _pinDefinitions.Single(t => t.Name.Replace(" ", "").Contains(MasterPartAddress));
+                    // The first address replaces the constructor's Mute_IN pin.
+                    PinDefinition pinDefinition = _pinDefinitions.Single(t => t.Name.Replace(" ", "").Contains(PinInputSuffix));
                     _pinDefinitions.Remove(pinDefinition);
                     pinArgs.DeletedPins.Add(pinDefinition);
                     if (newName == I2CAddress)
@@ -356,9 +355,9 @@ namespace DortaTor.Plugins.Processors
                 // new one. This only works because the base call comes later.
                 string oldSelect = PluginProperties.Single(t => t.Name == MasterPartAddress && t.OwnerUid == this.Uid).Value.ToString();
                 
-                if (_pinDefinitions.Any(t => t.Name.Replace(" ", "") == oldSelect + MasterPartAddress))
+                if (_pinDefinitions.Any(t => t.Name == oldSelect + PinNameSuffix))
                 {
-                    PinDefinition removePin = _pinDefinitions.Single(t => t.Name.Replace(" ", "") == oldSelect + MasterPartAddress);
+                    PinDefinition removePin = _pinDefinitions.Single(t => t.Name == oldSelect + PinNameSuffix);
                     _pinDefinitions.Remove(removePin);
                     pinArgs.DeletedPins.Add(removePin);
                     _communicationProtocol = selection == I2CAddress ? EPartProtocol.I2C : EPartProtocol.SPI;
@@ -375,12 +374,12 @@ namespace DortaTor.Plugins.Processors
                     };
                     _pinDefinitions.Add(newPin);
                     pinArgs.NewPins.Add(newPin);
-                    // Each pin has a companion property named after the pin with spaces removed
-                    // plus "_IN". It becomes editable when its pin is removed and read-only when
-                    // its pin is added. Single throws if either property is missing.
-                    PluginProperties.Single(t => t.Name == removePin.Name.Replace(" ", "") + PinInputSuffix).PropertyUsage =
-                        EPropertyUsage.UserSetting;
-                    PluginProperties.Single(t => t.Name == newPin.Name.Replace(" ", "") + PinInputSuffix).PropertyUsage = EPropertyUsage.UserSetting;
+                    // A pin's companion property, named after the pin with spaces removed plus
+                    // "_IN", becomes editable when its pin is removed and read-only when its pin is
+                    // added; no part creates such properties, so none may be found.
+                    PluginProperties.Where(t => t.Name == removePin.Name.Replace(" ", "") + PinInputSuffix).ToList().ForEach(t => t.PropertyUsage =
+                        EPropertyUsage.UserSetting);
+                    PluginProperties.Where(t => t.Name == newPin.Name.Replace(" ", "") + PinInputSuffix).ToList().ForEach(t => t.PropertyUsage = EPropertyUsage.UserSetting);
                   
                     // Selecting the SPI address (a Data pin) locks the device selection, and I2C
                     // unlocks it.
@@ -403,7 +402,7 @@ namespace DortaTor.Plugins.Processors
                 bool newName = Convert.ToBoolean(args.UpdatedProperties.Single(t => t.Name == MultiMasterModeName && t.OwnerUid == this.Uid).Value, CultureInfo.CurrentCulture);
                 if (newName)
                 {
-                    if (!_pinDefinitions.Any(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress)))
+                    if (!_pinDefinitions.Any(t => t.Name == LoadPageTwoPinName))
                     {
                         PinDefinition newPin = new PinDefinition
                         {
@@ -425,9 +424,9 @@ namespace DortaTor.Plugins.Processors
                 }
                 if (!newName)
                 {
-                    if (_pinDefinitions.Any(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress)))
+                    if (_pinDefinitions.Any(t => t.Name == LoadPageTwoPinName))
                         {
-                        PinDefinition removePin = _pinDefinitions.Single(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress));
+                        PinDefinition removePin = _pinDefinitions.Single(t => t.Name == LoadPageTwoPinName);
                         _pinDefinitions.Remove(removePin);
                         pinArgs.DeletedPins.Add(removePin);
                         PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage =
@@ -441,11 +440,11 @@ namespace DortaTor.Plugins.Processors
                 // This also reads the pre-change value, which relies on base.Configure not having
                 // run yet.
                 string oldSelect = PluginProperties.Single(t => t.Name == LoadPageTwoAddress && t.OwnerUid == this.Uid).Value.ToString();
-                if (_pinDefinitions.Any(t => t.Name.Replace(" ", "") ==
-                                             oldSelect + LoadPageTwoAddress))
+                if (_pinDefinitions.Any(t => t.Name ==
+                                             oldSelect + LoadPageTwoPinSuffix))
                 {
-                    PinDefinition removePin = _pinDefinitions.Single(t => t.Name.Replace(" ", "") ==
-                                                                          oldSelect + LoadPageTwoAddress);
+                    PinDefinition removePin = _pinDefinitions.Single(t => t.Name ==
+                                                                          oldSelect + LoadPageTwoPinSuffix);
                     _pinDefinitions.Remove(removePin);
                     pinArgs.DeletedPins.Add(removePin);
                     PinDefinition newPin = new PinDefinition
@@ -482,7 +481,7 @@ namespace DortaTor.Plugins.Processors
                 bool newName = Convert.ToBoolean(args.NewProperties.Single(t => t.Name == MultiMasterModeName && t.OwnerUid == this.Uid).Value, CultureInfo.CurrentCulture);
                 if (newName)
                 {
-                    if (!_pinDefinitions.Any(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress)))
+                    if (!_pinDefinitions.Any(t => t.Name == LoadPageTwoPinName))
                     {
                         PinDefinition newPin = new PinDefinition
                         {
@@ -503,9 +502,9 @@ namespace DortaTor.Plugins.Processors
 
                 if (!newName)
                 {
-                    if (_pinDefinitions.Any(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress)))
+                    if (_pinDefinitions.Any(t => t.Name == LoadPageTwoPinName))
                     {
-                        PinDefinition removePin = _pinDefinitions.Single(t => t.Name.Replace(" ", "").Contains(LoadPageTwoAddress));
+                        PinDefinition removePin = _pinDefinitions.Single(t => t.Name == LoadPageTwoPinName);
                         _pinDefinitions.Remove(removePin);
                         pinArgs.DeletedPins.Add(removePin);
                         PluginProperties.Single(t => t.Name == LoadPageTwoAddress).PropertyUsage = EPropertyUsage.UserSetting;
