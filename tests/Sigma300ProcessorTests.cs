@@ -16,6 +16,7 @@ namespace DortaTor.Tests
     /// The ADAU1467 register set (022) the ADAU146x processors (002) download, from the installed
     /// plug-in folder out/SGPR_Plugins.
     /// </summary>
+    [Collection("SdkSession")]
     public class Sigma300ProcessorTests
     {
         private static readonly Lazy<PluginManager> Plugins = new Lazy<PluginManager>(InstalledPlugins.Create);

@@ -203,13 +203,12 @@ namespace DortaTor.Plugins.Processors
         /// </summary>
         protected override List<PluginChild> FormChildDetails()
         {
-            // A single core child is declared at the block origin; its Name is left empty here and
-            // supplied through the child property below.
+            // A single core child, the ADAU146x core, is declared at the block origin.
             var pluginChild = new List<PluginChild>
             {
                 new PluginChild
                 {
-                    Name = "",
+                    Name = ChildFactoryInterface.FactoryPluginBaseString + ChildFactoryInterface.DefinedSymbol,
                     Type = typeof(ICore),
                     Position = new Position(0, 0)
                 }

@@ -58,6 +58,9 @@ namespace DortaTor.Plugins.Platforms
             /// <summary>Register name (Name_ADI_version) of the 002 processor plug-in.</summary>
             internal const string SIGMA350_PROCESSOR = "DortaTor.Plugins.Processors.ADAU1466_ADI_1.0.0.0";
 
+            /// <summary>Register name of the 002 ADAU1467 processor plug-in.</summary>
+            internal const string SIGMA350_ADAU1467_PROCESSOR = "DortaTor.Plugins.Processors.ADAU1467_ADI_1.0.0.0";
+
             internal static class Sigma350
             {
                 /// <summary>Register name of the 018 EEPROM plug-in.</summary>

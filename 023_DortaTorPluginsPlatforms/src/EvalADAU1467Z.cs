@@ -119,8 +119,8 @@ namespace DortaTor.Plugins.Platforms
         {
             return new List<PluginChild>()
             {
-                new PluginChild { Name = nameof(StockProcessors.SigmaDSP), Position = new Position(0,0), Type = typeof(IProcessor) },
-                new PluginChild { Name = nameof(StockProcessors.SigmaProc), Position = new Position(0,0), Type = typeof(IMemory) }
+                new PluginChild { Name = Constants.COMPONENT_PLUGINS.SIGMA350_ADAU1467_PROCESSOR, Position = new Position(0,0), Type = typeof(IProcessor) },
+                new PluginChild { Name = Constants.COMPONENT_PLUGINS.Sigma350.MEMORY, Position = new Position(0,0), Type = typeof(IMemory) }
             };
         }
 

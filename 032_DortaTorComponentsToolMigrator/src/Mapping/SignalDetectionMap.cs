@@ -12,7 +12,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// </summary>
         private readonly IDictionary<string, string> pluginMap = new Dictionary<string, string>()
         {
-           { "BWSignalDetection", "SignalDetection" },
+           { "BWSignalDetection", "Signal Detection" },
            { "SignalDetectionModule2", "SignalDetectionPlugin2" }
         };
 

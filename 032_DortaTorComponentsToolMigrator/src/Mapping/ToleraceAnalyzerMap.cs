@@ -13,7 +13,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// </summary>
         private readonly IDictionary<string, string> pluginMap = new Dictionary<string, string>()
         {
-            { "ToleranceAnalyzier", "ToleranceAnalyzer" }
+            { "ToleranceAnalyzier", "Tolerance Analyzer" }
         };
 
         /// <summary>
