@@ -87,7 +87,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             if (parameters.First().ContainsKey("mAlertStatusList"))
             {
                 // A module that has an alert status list is treated as a tolerance analyzer.
-                return "ToleranceAnalyzer";
+                return "Tolerance Analyzer";
             }
 
             // Every other Counters module becomes "Count", whatever the module name, pins or part
