@@ -25,7 +25,7 @@ namespace DortaTor.Tests
 
         public void Dispose() => Directory.Delete(dir, true);
 
-        private static string Run(string input, params string[] args)
+        internal static string Run(string input, params string[] args)
         {
             TextWriter stdout = Console.Out, stderr = Console.Error;
             TextReader stdin = Console.In;

@@ -117,6 +117,36 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { "Sine Tone Generator_0", "SharcSingleSlewExtVol_0" }, project.GetShape("SharcXIInstance_0").GetShapes().Select(s => s.Uid));
         }
 
+        // export on a copy of the example, run from the repository root (the example names the stand-in
+        // application DXE by a relative path): the SHARC build compiles and links through the SigmaCodeGen
+        // stand-in a firmware whose parameter data holds the design's values (the volume's 2^-12 at word 0,
+        // the sine's amplitude 1.0 at word 4, both Fix 5.27); the download then stops on the hidden DXE path
+        [Fact]
+        public void ExportLinksTheSharcFirmwareWithTheDesignParameters()
+        {
+            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..");
+            string dir = Path.Combine(Path.GetTempPath(), "sharc_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(root, "examples", "sharc.ssprj"), Path.Combine(dir, "sharc.ssprj"));
+            string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            Func<string[]> firmware = () => Directory.GetFiles(appData, "*_1.dxe", SearchOption.AllDirectories).Where(f => f.Contains("sharc_ADSP-21569")).ToArray();
+            Array.ForEach(firmware(), File.Delete);
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(root);
+            try
+            {
+                string output = CommandLineTests.Run("", "export", "-p", Path.Combine(dir, "sharc.ssprj"), "-e", Path.Combine(dir, "export"), "-n", "sharc");
+                Assert.Contains("Core 0 built successfully.", output);
+                Assert.Contains("Download Failure!", output);
+                Assert.EndsWith(" 0000800000000000000000000000000008000000", File.ReadAllLines(firmware().Single()).Single(l => l.StartsWith("section .data.PARAM_DATA ")));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                Directory.Delete(dir, true);
+            }
+        }
+
         private static PluginPropertyChangedEventArgs CoreCount(uint count)
         {
             var args = new PluginPropertyChangedEventArgs();

@@ -101,8 +101,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 byte[] converted = null;
                 uint nRegs = 1;
 
-                // Float values are stored as Fix28 in the image, not in float format.
-                if (paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.SinglePrecisionFloat)
+                // Float values (and, as in SharcSchematics, values with no format) are stored as Fix28 in the image.
+                if (paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.SinglePrecisionFloat || paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined)
                 {
                     converted = DortaTor.TypeDefinitions.Data.DataConvert.ConvertToBytes(paramTest.Value,
                         DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint5d27, true).ToArray();
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                 // Fix56 takes two registers; with 4-byte registers that copies 8 bytes, which
                 // assumes the converter returned at least that many.
-                if (paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined)
+                if (paramTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint2d62)
                 {
                     nRegs = 2;
                 }
@@ -136,14 +136,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 byte[] converted = null;
 
                 uint nRegs = 1;
-                if (paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined)
+                if (paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint2d62)
                 {
                     nRegs = 2;
                 }
 
                 foreach (var value in paramArrayTest.Values)
                 {
-                    if (paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.SinglePrecisionFloat)
+                    if (paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.SinglePrecisionFloat || paramArrayTest.DataFormat == DortaTor.TypeDefinitions.Data.EDataFormat.TargetDefined)
                     {
                         converted = DortaTor.TypeDefinitions.Data.DataConvert.ConvertToBytes(value,
                             DortaTor.TypeDefinitions.Data.EDataFormat.FixPoint5d27, true).ToArray();

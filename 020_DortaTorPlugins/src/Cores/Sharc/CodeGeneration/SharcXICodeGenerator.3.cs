@@ -295,11 +295,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // merged .asm is added to linkOutput and its matching .h to output.
                 result &= ProcessSourceFile(info.Framework, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm",
                     false, bisInit, false, true);
-                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".h");
+                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".doj");
                 linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\ADISS_" + bufferType + ".asm");
                 result &= ProcessSourceFile(info.ASMModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm",
                     false, false, false, true);
-                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".h");
+                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".doj");
                 linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SP_" + bufferType + ".asm");
 
                 // The user-code, internal C module and C module files are produced only when there
@@ -308,19 +308,19 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     result &= ProcessSourceFile(info.FrameworkUtilities,
                         this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".asm", false, false, false, true);
-                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".h");
+                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".doj");
                     linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\SPUsrCode_" + bufferType + ".asm");
 
                     //Compiling InternalCModule C Code
                     result &= ProcessSourceFile(info.InternalCModules,
                         this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".asm", false, false, false, true);
-                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".h");
+                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".doj");
                     linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\cModules_" + bufferType + ".asm");
 
                     //Compiling CModule C Code
                     result &= ProcessSourceFile(info.CModules, this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm",
                         false, false, false, true);
-                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".h");
+                    output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".doj");
                     linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\CModules_" + bufferType + ".asm");
                 }
 
@@ -332,17 +332,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 AddAlgorithmParameters(this.accelModuleList, this.generalModuleList);
 
                 result &= DiffDXEManager.WriteParamFile(this.downloadBytes, info.ParameterBufferSize,
-                    this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm", bufferType);
+                    this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".c", bufferType);
 
 
                 // The C modules are merged into the same InlineParams file that WriteParamFile
                 // just produced. The true flag differs from the earlier merges, so this step is
                 // ordered after the parameter file is written.
                 result &= ProcessSourceFile(info.CModules,
-                    this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm", true, false, false, true);
+                    this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".c", true, false, false, true);
 
-                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".h");
-                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".asm");
+                output.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".doj");
+                linkOutput.Add(this.rules.BuildPath + @"\" + this.passedSharcRootDir + @"\InlineParams_" + bufferType + ".c");
 
                 if (this.accelModuleList.Count != 0)
                 {

@@ -27,6 +27,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             string sourceFileHashFilePath = path + @"\CodeGenOutputs\" + sourceFileName + "/" + FileNamesManager.SourceFileHashFileName;
             string sourceStructureFileHashFilePath = path + @"\CodeGenOutputs\" + sourceFileName + "/" + FileNamesManager.SourceStructureFileHashFileName;
 
+            Directory.CreateDirectory(Path.GetDirectoryName(hashDigestFilePath));
             StreamWriter sWrite = null;
             string[] stdoutput = { string.Empty };
             string[] stderroutput = { string.Empty };

@@ -588,8 +588,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 }
                 else
                 {
-                    // src completed assembly, changing ".c" to ".obj" and saving it in vector
-                    sourceFileName = Path.ChangeExtension(sourceFilePath, ".obj");
+                    // src completed assembly, changing ".c" to ".doj" (the object the compile wrote) and saving it in vector
+                    sourceFileName = Path.ChangeExtension(sourceFilePath, ".doj");
                     allObjFileNames.Add(sourceFileName);                 
                 }
             }

@@ -213,17 +213,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 string destFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 // Both the generic tool and the bitness-specific tool must exist; any missing
                 // file, or any exception while checking, gives false.
-                if (!File.Exists(destFilePath + "\\CodeGeneration\\SCGen_Comp.exe")
-                    && !File.Exists(destFilePath + "\\CodeGeneration\\SCGen_Comp" + processorSpecificPath)
+                if (!File.Exists(destFilePath + "/CodeGeneration/SCGen_Comp.exe")
+                    && !File.Exists(destFilePath + "/CodeGeneration/SCGen_Comp" + processorSpecificPath)
                 )
                 {
                     result = false;
                 }
-                else if (!File.Exists(destFilePath + "\\CodeGeneration\\SCGen_Comp.exe"))
+                else if (!File.Exists(destFilePath + "/CodeGeneration/SCGen_Comp.exe"))
                 {
                     result = false;
                 }
-                else if (!File.Exists(destFilePath + "\\CodeGeneration\\SCGen_Comp" + processorSpecificPath))
+                else if (!File.Exists(destFilePath + "/CodeGeneration/SCGen_Comp" + processorSpecificPath))
                 {
                     result = false;
                 }

@@ -717,7 +717,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
             var cregData = new DataResult
             {
-                Mode = EPackageMode.Safeload,
+                Mode = EPackageMode.MemWrite,
                 PayloadType = EPayloadType.Data,
                 RegisterByteLength = 4,
                 Name = this.rules.CoreID == 1 ? SigmaRegC0 : SigmaRegC1,
@@ -816,7 +816,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             this.maxIOChannels = (uint)this.SizeOffsetIO;
             this.inlineParamFileCount = (accelModules.Count + this.ModulesPerFile - 1) / this.ModulesPerFile;
 
-            foreach (GriffinAlgorithm module in modules)
+            // Only a designer module carries its own C source; the others are framework calls.
+            foreach (GriffinAlgorithm module in modules.Where(m => m.IsDesignerModule))
             {
                 string objectFile = null;
                 // getSourceFileName returns true on failure
