@@ -234,9 +234,9 @@ namespace DortaTor.Plugins.Schematics
             // as its value. The string is a snapshot, so later changes to _realTimeVariantModes do
             // not reach that property unless it is serialised again.
             _realTimeVariantModesJson = global::Newtonsoft.Json.JsonConvert.SerializeObject(_realTimeVariantModes, _modeSerializerSettings);
-            // PrepareProperties runs after the hand-built properties above and before the
-            // CreateProperty calls below. Keep that position if the list is reordered.
-            this.PrepareProperties();
+            // The GPIO option flags are listed after the hand-built properties above and before the
+            // CreateProperty calls below, which publish them.
+            this.CreateGPIOPropertyList();
             // These CreateProperty calls give default values of mixed runtime types, such as int,
             // string, bool and a dictionary. Yet every one is declared as the String property
             // type. 1048576 is 1024 × 1024, and 256 and 10000 are plain defaults.

@@ -131,7 +131,7 @@ namespace DortaTor.Plugins.Schematics
                         // in-progress event.
                         ApplicationEventArgs myEvent = new ApplicationEventArgs(EApplicationEventType.Default, this.Uid);
                         NotifyApplicationOperationEvent(this, myEvent);
-                        UpdateDeviceRegistersForWnd(dataResult);
+                        UpdateDeviceRegistersForWnd(GetRegisters(disableRegisterDownload, disablePLLReset, isSelfbootEnabled));
                         myEvent = new ApplicationEventArgs(EApplicationEventType.Default);
 
                         NotifyApplicationOperationEvent(this, myEvent);
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.Schematics
                     {
                         ApplicationEventArgs myEvent = new ApplicationEventArgs(EApplicationEventType.Default, this.Uid);
                         NotifyApplicationOperationEvent(this, myEvent);
-                        UpdateDeviceRegistersForWnd(dataResult);
+                        UpdateDeviceRegistersForWnd(GetRegisters(disableRegisterDownload, disablePLLReset, isSelfbootEnabled));
                     }
                     else if (updatedProperty.Name == "OutputValuesDM0")
                     {

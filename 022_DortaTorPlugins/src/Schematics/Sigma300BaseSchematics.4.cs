@@ -524,7 +524,7 @@ namespace DortaTor.Plugins.Schematics
                         }
                         data.Properties.Add(DataResult.DataResultPropertyNames.Path, 0);
                         data.FormByteArray();
-                        AddForceUpdateDataResult(data, tuneData, info);
+                        SplitIntoSafeloads(data, tuneData, info);
                     }
                     i = i + (int)maxSafeloadSize;
                 }
@@ -553,7 +553,7 @@ namespace DortaTor.Plugins.Schematics
                 data.Properties.Add(DataResult.DataResultPropertyNames.Path, 0);
                 data.FormByteArray();
                 tuneData.Add(data);
-                AddForceUpdateDataResult(data, tuneData, info);
+                SplitIntoSafeloads(data, tuneData, info);
             }
 
             // This loop runs over every parameter again, including those already packed above, and

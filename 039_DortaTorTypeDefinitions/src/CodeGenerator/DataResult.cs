@@ -10,6 +10,12 @@ namespace DortaTor.TypeDefinitions.CodeGenerator
     /// </summary>
     public class DataResult
     {
+        /// <summary>Names of the entries of <see cref="Properties"/> that senders set.</summary>
+        public static class DataResultPropertyNames
+        {
+            public const string Path = "Path";
+        }
+
         /// <summary>
         /// Backing variables for all the public properties in class
         /// </summary>
