@@ -5,6 +5,9 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 {
 	public class ADAU145XRealRadix4IFFTSubDM0 : ADAU145XRealRadix4IFFTSubBase
 	{
+		// The DM0 variant: its data in the base's "mem" bank.
+		public ADAU145XRealRadix4IFFTSubDM0(int blockSize, bool applyScaling) : base(blockSize, applyScaling, "mem") { }
+
 		/// <summary>
 		/// Name returns this field unchanged, so it is null until a caller assigns it.
 		/// </summary>
@@ -34,6 +37,9 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 
 	public class ADAU145XRealRadix4IFFTSubDM1 : ADAU145XRealRadix4IFFTSubBase
 	{
+		// The DM1 variant: its data in the base's "data" bank.
+		public ADAU145XRealRadix4IFFTSubDM1(int blockSize, bool applyScaling) : base(blockSize, applyScaling, "data") { }
+
 		public string SubroutineName;
 		private readonly Guid _subGUID1 = Guid.NewGuid();
 

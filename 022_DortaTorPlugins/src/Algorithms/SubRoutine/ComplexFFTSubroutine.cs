@@ -19,6 +19,9 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
         public string SubroutineNameIfft = "complex_ifft_DM0";
         private Guid _uniqueID = Guid.NewGuid();
 
+        // The real parts sit in DM0 (MEM_X), the imaginary parts in DM1.
+        public ComplexIFFTSubDM0(int blockSize, bool applyScalingFft) : base(blockSize, applyScalingFft, "MEM_X") { }
+
         public override string Name
         {
             get { return SubroutineNameIfft; }
@@ -38,6 +41,9 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
         /// </summary>
         public string SubroutineNameIfft = "complex_ifft_DM1";
         private Guid _uniqueID = Guid.NewGuid();
+
+        // The real parts sit in DM1 (MEM_Y), the imaginary parts in DM0.
+        public ComplexIFFTSubDM1(int blockSize, bool applyScalingFft) : base(blockSize, applyScalingFft, "MEM_Y") { }
 
         public override string Name
         {

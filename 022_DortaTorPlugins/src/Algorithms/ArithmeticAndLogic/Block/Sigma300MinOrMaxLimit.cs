@@ -16,6 +16,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Block
     ///
     public sealed class Sigma300MinOrMaxLimit : MinOrMaxLimit, ISigma300Algorithm
     {
+        // The limit property the MinOrMaxLimit base creates.
+        private const string TAG_LIMIT = "Limit";
+
         #region Properties
 
         /// <summary>

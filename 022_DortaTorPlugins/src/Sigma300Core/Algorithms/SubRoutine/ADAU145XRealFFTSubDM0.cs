@@ -4,6 +4,9 @@ namespace Sigma300Core.Algorithms.SubRoutine
 {
     public partial class ADAU145XRealFFTSubDM0 : ADAU145XRealFFTSubBase
     {
+        // The DM0 variant: its data in the base's "ram" bank.
+        public ADAU145XRealFFTSubDM0(int blockSize, bool applyScaling) : base(blockSize, applyScaling, "ram") { }
+
         /// <summary>
         /// The bank-specific name returned by Name for this variant.
         /// </summary>

@@ -4,6 +4,9 @@ namespace Sigma300Core.Algorithms.SubRoutine
 {
     public partial class ADAU145XRealFFTSubDM1 : ADAU145XRealFFTSubBase
     {
+        // The DM1 variant: its data in the base's "param" bank.
+        public ADAU145XRealFFTSubDM1(int blockSize, bool applyScaling) : base(blockSize, applyScaling, "param") { }
+
         /// <summary>
         /// The bank-specific name returned by Name for this variant.
         /// </summary>

@@ -9,6 +9,9 @@ namespace Sigma300Core.Algorithms.SubRoutine
     /// </summary>
     public class ADAU145XRealRadix4FFTSubDM1 : ADAU145XRealRadix4FFTSubBase
     {
+        // The DM1 variant: its data in the base's "Data2" bank.
+        public ADAU145XRealRadix4FFTSubDM1(int blockSize, bool applyScaling) : base(blockSize, applyScaling, "Data2") { }
+
         /// <summary>
         /// Public field read directly by Name below; it starts empty, so Name is an empty string
         /// until a caller assigns it.

@@ -28,13 +28,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // module.
             programList.Add(string.Format("/* SigmaStudio {0} version: {1} */\n", Name, Uid));
 
-            string slewIO = this.Uid + PinDefinitions[0].Name;
+            string slewIO = this.Uid + _pinDefinitions[0].Name;
             programList.Add("\n");
             programList.Add("double SLEWTARGET_" + this.Uid + "_1;\n");
             programList.Add("double SLEWSTEP_" + this.Uid + "_1;\n");
             programList.Add("double "+slewIO+";\n");
 
-            string targetIO = this.Uid + PinDefinitions[1].Name;
+            string targetIO = this.Uid + _pinDefinitions[1].Name;
             programList.Add("xfloat* " + targetIO + ";\n");
 
             programList.Add(string.Format("long Modules_{0}_Module_{0}_ptr[1];\n\n", Uid));
@@ -169,9 +169,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             List<string> ioTargets = new List<string>();
             for (int i = 0; i < this.PinDefinitions.Count; i++)
             {
-                if (PinDefinitions[i].IsTarget)
+                if (_pinDefinitions[i].IsTarget)
                 {
-                    string targetIO = this.Uid + PinDefinitions[i].Name;
+                    string targetIO = this.Uid + _pinDefinitions[i].Name;
                     programList.Add("\n");
                     // Slew names are numbered by how many targets have been seen so far, so they
                     // run 0, 1, 2 and so on, whatever the pin positions are.
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
                 else
                 {
-                    string slewIOs = this.Uid + PinDefinitions[i].Name;
+                    string slewIOs = this.Uid + _pinDefinitions[i].Name;
                     ioTargets.Add(slewIOs);
                     programList.Add(string.Format("xfloat*        {0}; // Slew Pointer.\n", slewIOs));
                 }

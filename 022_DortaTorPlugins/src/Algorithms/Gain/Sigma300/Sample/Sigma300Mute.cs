@@ -45,6 +45,14 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
         /// </summary>
         public bool DebugVisible => true;
 
+        // Slew types Code branches on: MuteAlgo offers "None"; it offers no multi-rate type, so that branch is reached by no
+        // setting it lists.
+        private static class MuteSlewName
+        {
+            public const string None = "None";
+            public const string MultiRate = "MultiRate";
+        }
+
 
         // this is the code-gen string for the simplest form mute controls
         private string SingleRate()

@@ -11,6 +11,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300SimpleRouter : SimpleRouterAlgorithm, ISigma300Algorithm
     {
+        // The slew type without ramping, as SimpleRouterAlgorithm offers it (its other type is "SlewType24dB").
+        private const string SlewOnly = "SlewTypeNone";
+
         /// <summary>
         /// The two properties are created here so they exist before Configure runs; both are
         /// user-applicable and carry no update direction.

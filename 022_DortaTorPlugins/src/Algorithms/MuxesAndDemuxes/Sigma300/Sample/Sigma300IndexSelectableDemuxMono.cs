@@ -12,6 +12,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 {
     public sealed class Sigma300IndexSelectableDemuxMono : IndexSelectableDemuxMonoAlgorithm, ISigma300Algorithm
     {
+        // The slew type and time properties this module creates and reads, and the module parameter carrying the time.
+        private const string SLEW_TYPE = "SlewType";
+        private const string SLEW_TIME = "SlewTime";
+        private const string SLEW_TIME_PARAMETER_NAME = "SlewTime";
+
         private string SlewType
         {
             get
