@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DortaTor.Components.PluginManagerInternals;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.CodeGenerator;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
 using DortaTor.TypeDefinitions.Plugins;
+using Sigma300;
 using Xunit;
 
 namespace DortaTor.Tests
@@ -76,6 +78,24 @@ namespace DortaTor.Tests
             var linked = Assert.Single(events);
             Assert.Equal(EApplicationEventType.Link, linked.EventType);
             Assert.Same(message.MessageInfo, linked.ObjectDictionary);
+        }
+
+        [Fact]
+        public void RamHolesBetweenAllocationsAreFilledWithZeroedBlocks()
+        {
+            // The ADAU146x schematic as the PluginManager creates it; the hole filler its compile runs after the build.
+            var schematic = Plugins.Value.Create(typeof(ISchematic), "Sigma300Core_ADI_1.0.0.0");
+            var fillHoles = schematic.GetType().BaseType.GetMethod("FillHoles", BindingFlags.NonPublic | BindingFlags.Static);
+            var dm1 = new SortedDictionary<int, MemInfo> { [4] = new MemInfo { address = 4, length = 2 }, [9] = new MemInfo { address = 9, length = 1 }, [10] = new MemInfo { address = 10, length = 3 } };
+            dm1[4].values[1] = 7;
+
+            fillHoles.Invoke(null, new object[] { dm1, MEM.DM1 });
+
+            Assert.Equal(new[] { 4, 6, 9, 10 }, dm1.Keys);
+            Assert.Equal(3, dm1[6].length);
+            Assert.Equal(MEM.DM1, dm1[6].memory);
+            Assert.All(dm1[6].values, v => Assert.Equal(0u, v));
+            Assert.Equal(9, dm1.Values.Sum(m => m.length));
         }
     }
 }

@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Schematics
 
         protected override List<PluginChild> FormSampleDetails()
         {
-            // Add the plugins to the list
+            // Add the plugins to the list ("Voltage Input" and "ADC Sigma-Delta" name no plug-in of this tree)
             return new List<PluginChild>
               {
                   new PluginChild  {
@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.Schematics
                                      Type = typeof(IAlgorithm)
                                      },
                    new PluginChild { // Connect input algorithm L out to ADC algorithm L in
-                                     Name = "Wire",
+                                     Name = "DortaTor.Plugins.Channels.AudioChannel_ADI_1.0.0.0",
                                      Type = typeof(IChannel),
                                      SourceIndex = 0,
                                      SourcePin = "TDM Out L",
@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Schematics
                                      TargetPin = "In 0",
                                      },
                    new PluginChild { // Connect input algorithm R out to ADC algorithm R in
-                                     Name = "Wire",
+                                     Name = "DortaTor.Plugins.Channels.AudioChannel_ADI_1.0.0.0",
                                      Type = typeof(IChannel),
                                      SourceIndex = 0,
                                      SourcePin = "TDM Out R",
