@@ -69,15 +69,19 @@ namespace DortaTor.Plugins.Schematics
 
         private static string PinLinkName(object pinLink) => pinLink is Sigma300.PinLinkRelation relation ? relation.Link : System.Convert.ToString(pinLink);
 
-        /// <summary>Takes each linked cell's instruction count and recursive calls again for the resource estimate.</summary>
+        /// <summary>
+        /// Adds up, per calling cell, what its subroutine calls run (overhead plus repeated instructions times the most
+        /// repetitions, for every call): the recursive MIPS the resource estimate shows per module.
+        /// </summary>
         private void Resource_update()
         {
-            foreach (LinkElement cell in linkedCodeFromAlgorithms.Cast<LinkElement>().Concat(linkedBlockAlgorithms.Cast<LinkElement>()))
+            foreach (var subroutine in linkedCodeFromAlgorithms.Cast<LinkElement>().Concat(linkedBlockAlgorithms.Cast<LinkElement>()).Where(c => c.IsSubroutine))
             {
-                if (cell.IsSubroutine || string.IsNullOrEmpty(cell.CellName))
-                    continue;
-                moduleInstructionCounts[cell.CellName] = cell.InstructionCount;
-                moduleRecursiveCalls[cell.CellName] = cell.RecursiveCalls;
+                foreach (var call in subroutine.CallingCells)
+                {
+                    moduleRecursiveCalls.TryGetValue(call.CellName, out long used);
+                    moduleRecursiveCalls[call.CellName] = used + call.MIPSused * call.NumCalls;
+                }
             }
         }
 
