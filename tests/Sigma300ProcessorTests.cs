@@ -4,6 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
 using DortaTor.Components.PluginManagerInternals;
+using DortaTor.Components.SsMangagerInternals;
+using DortaTor.Components.SsprjManagerInternals;
+using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.Dom.SsprjDom;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Package;
@@ -13,8 +17,8 @@ using Xunit;
 namespace DortaTor.Tests
 {
     /// <summary>
-    /// The ADAU1467 register set (022) the ADAU146x processors (002) download, from the installed
-    /// plug-in folder out/SGPR_Plugins.
+    /// The ADAU146x processors (002), the board that holds one (023) and the ADAU1467 register set
+    /// (022) they download, from the installed plug-in folder out/SGPR_Plugins.
     /// </summary>
     [Collection("SdkSession")]
     public class Sigma300ProcessorTests
@@ -56,6 +60,24 @@ namespace DortaTor.Tests
             Assert.Equal(start, pins());
             Set("Enable Multi-Master Mode", true);
             Assert.Equal(start.Length + 1, pins().Length);
+        }
+
+        [Fact]
+        public void EvalBoardAddedToAProjectGetsItsProcessorCoreAndSchematic()
+        {
+            PluginManager plugins = Plugins.Value;
+            var project = new SsprjManager(plugins);
+            var system = new SsManager(plugins, project);
+            system.CreateNewProject("board");
+            var board = (IDiagramPlugin)plugins.Create(typeof(IPlatform).ToString(), "Eval_ADAU1467Z_ADI_1.0.0.0");
+            var shape = project.CreateShape(board.Caption, board, typeof(IPlatform).ToString(), new Position(0, 0), project.Project.Diagram);
+            Assert.True(system.AddShape(project.Project.Diagram, shape, false).Passed);
+
+            // board > ADAU1467 processor (and the EEPROM) > ADAU146x core > its schematic
+            Assert.Equal(new[] { "DortaTor.Plugins.Processors.ADAU1467_ADI_1.0.0.0", "EEPROM_ADI_1.0.0.0" }, shape.GetShapes().Select(t => t.PluginName).OrderBy(t => t));
+            IShapeModel core = shape.GetShapes().Single(t => t.InterfaceType == typeof(IProcessor).ToString()).GetShapes().Single();
+            Assert.Equal("ADAU146x_Core_ID_ADI_1.0.0.0", core.PluginName);
+            Assert.Equal("Sigma300Core_ADI_1.0.0.0", core.GetShapes().Single().PluginName);
         }
 
         [Fact]
