@@ -54,11 +54,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             {
                 // Every property in the batch is passed on, whatever its owner; the view model
                 // decides which names it uses.
-                _Maximized.ViewModel.s3mZBaZfs9d(property.Name, property.Value);
+                _Maximized.ViewModel.SetPropertyValueByName(property.Name, property.Value);
             }
             foreach (PluginProperty property in args.UpdatedProperties)
             {
-                _Maximized.ViewModel.s3mZBaZfs9d(property.Name, property.Value);
+                _Maximized.ViewModel.SetPropertyValueByName(property.Name, property.Value);
             }
             _Maximized.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
         }
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             // at least one packet.
             if (e != null && e.Packets != null && e.Packets.Count != 0)
             {
-                _Maximized.ViewModel.BrgZBUpYrAb(e.Packets);
+                _Maximized.ViewModel.ProcessDroppedData(e.Packets);
             }
         }
 

@@ -65,11 +65,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         public void SubFilterTypeChanged(object sender, EventArgs e)
         {
             FilterTypeEventArgs eventArgs = e as FilterTypeEventArgs;
-            RMSBlendControlModel modelContext = eventArgs.RMSBlendControlModel;
+            RMSBlendControlModel modelContext = eventArgs.StageItem;
 
             if (modelContext != null)
             {
-                FilterTypeChanged(eventArgs.SelectedFilterType, modelContext);
+                FilterTypeChanged(eventArgs.FilterType, modelContext);
             }
         }
 

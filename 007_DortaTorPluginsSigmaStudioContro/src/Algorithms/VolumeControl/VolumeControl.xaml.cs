@@ -562,7 +562,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
             {
                 // The number taken from the tag is one-based, hence x - 1 when indexing
                 // SourceLocations.
-                int x = int.Parse(this.PointSelect.Substring(6).ToString());
+                int x = int.Parse(this.PointSelect.Substring(7).ToString());
                 if (selectedSeriesPoint.Value < this.ViewModel.RoomLength / 2)
                 {
                     this.ViewModel.SourceLocations[x - 1].Coordinate2 = this.newPoint.Value;
@@ -740,10 +740,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
 
             if (this.PointSelect != null && this.PointSelect != string.Empty && this.PointSelect != "Header1")
             {
-                // The tag has the form "Speaker" plus a digit, so Substring(6) gives "r" plus the
-                // digit. int.Parse therefore throws on every speaker tag, and the same happens in
-                // the cartesian drag.
-                int y = int.Parse(this.PointSelect.Substring(6).ToString());
+                // The tag has the form "Speaker" plus a digit, so Substring(7) gives the digit.
+                int y = int.Parse(this.PointSelect.Substring(7).ToString());
                 if (xyPoint2.X < sourceMaxRange)
                 {
                     this.ViewModel.SourceLocations[y - 1].Coordinate1 = xyPoint2.X;
