@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using static DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Block.MinOrMaxLimitNames;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Block
 {

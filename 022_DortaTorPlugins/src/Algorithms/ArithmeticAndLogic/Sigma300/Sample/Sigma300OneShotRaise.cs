@@ -1,6 +1,7 @@
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample.SignalCodeText;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
 {

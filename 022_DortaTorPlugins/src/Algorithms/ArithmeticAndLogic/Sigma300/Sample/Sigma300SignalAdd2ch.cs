@@ -2,6 +2,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using static DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample.SignalCodeText;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
 {

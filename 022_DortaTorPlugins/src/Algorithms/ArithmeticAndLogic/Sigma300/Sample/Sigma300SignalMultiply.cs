@@ -2,6 +2,7 @@ using DortaTor.Plugins.Algorithms;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample.SignalCodeText;
 
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample.CellCodeText;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {

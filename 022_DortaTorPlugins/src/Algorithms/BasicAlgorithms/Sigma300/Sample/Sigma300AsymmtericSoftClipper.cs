@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample.CellCodeText;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {

@@ -3,6 +3,7 @@ using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using static DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample.CellCodeText;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {

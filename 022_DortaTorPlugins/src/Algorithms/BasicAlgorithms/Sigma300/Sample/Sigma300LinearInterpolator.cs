@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample.ConstCodeText;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {

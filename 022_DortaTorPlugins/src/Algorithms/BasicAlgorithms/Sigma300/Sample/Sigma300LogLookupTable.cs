@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample.ConstCodeText;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {

@@ -8,6 +8,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.Plugins.Channels;
 using System.Globalization;
+using static DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample.ConstCodeText;
 
 namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 {

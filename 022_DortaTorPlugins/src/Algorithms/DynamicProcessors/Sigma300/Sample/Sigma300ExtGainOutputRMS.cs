@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             // Code only emits a REGLOG line for 27, 53 or 105, so any other size produces text
             // without one.
             TableSize = 53;
-            AddBooleanParam(DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample.Strings.RmsExtInputWriterParam, bDefaultValue: true, bVisible: true);
+            AddBooleanParam(DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample.Strings.RmsExtInputWriterParam, value: true, modifiable: true);
 
             // Clearing first fixes the pin order that Code relies on: index 0 is Pin6 (raw input),
             // 1 is Pin4 (alg input), 2 is Pin7 (raw output) and 3 is Pin5 (alg output). Inserting

@@ -7,6 +7,7 @@ using System.Linq;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample.PeakTableCodeText;
 
 #endregion
 

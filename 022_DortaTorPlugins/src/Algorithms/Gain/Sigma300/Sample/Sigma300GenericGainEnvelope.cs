@@ -3,6 +3,7 @@ using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Data;
 using System;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample.GainEnvelopeNames;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
 {

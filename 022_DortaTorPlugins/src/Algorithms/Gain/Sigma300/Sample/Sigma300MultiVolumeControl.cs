@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
             }
 
             // Adding custom property definitions
-            outputStringCellArray.Add(System.String.Format(DortaTor.TypeDefinitions.Plugins.Properties.AlgorithmStrings.algorithmProperties, Uid));
+            outputStringCellArray.Add(System.String.Format(Properties.AlgorithmStrings.algorithmProperties, Uid));
             outputStringCellArray.Add(Properties.AlgorithmStrings.sampleRateProperty);
 
             // One gain property is declared per channel, named with the volume suffix and the
@@ -173,7 +173,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
             }
 
             // Adding custom property definitions
-            outputStringCellArray.Add(System.String.Format(DortaTor.TypeDefinitions.Plugins.Properties.AlgorithmStrings.algorithmProperties, Uid));
+            outputStringCellArray.Add(System.String.Format(Properties.AlgorithmStrings.algorithmProperties, Uid));
             // The init entry sits among the property declarations here, and is emitted again
             // before the block loop below.
             outputStringCellArray.Add(Properties.AlgorithmStrings.TB + Properties.AlgorithmStrings.algInit + Properties.AlgorithmStrings.semicolon);

@@ -11,9 +11,9 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
     {
         public override EProcessingType ProcessingType { get; } = EProcessingType.Block;
 
-        public override string Name { get; } = "Sample Sigma300 Pack16bitAudio";
+        public override string Name => "Sample Sigma300 Pack16bitAudio";
 
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         string ISigma300Algorithm.Code
         {

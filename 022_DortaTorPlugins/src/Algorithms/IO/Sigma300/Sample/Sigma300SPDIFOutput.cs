@@ -10,9 +10,9 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
     /// </summary>
     public sealed class Sigma300SPDIFOutput : SPDIFOutput, ISigma300Algorithm
     {
-        public override string Name { get; } = "Sample Sigma300 SPDIF Output";
+        public override string Name => "Sample Sigma300 SPDIF Output";
 
-        public override Version VersionNumber { get; } = new Version(1, 0, 0, 0);
+        public override Version VersionNumber => new Version(1, 0, 0, 0);
 
         public override EProcessingType ProcessingType { get; } = EProcessingType.Block;
 

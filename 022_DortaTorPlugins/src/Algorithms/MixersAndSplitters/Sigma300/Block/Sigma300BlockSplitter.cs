@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
+using static DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block.SplitterCodeText;
 
 namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
 {

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using DortaTor.TypeDefinitions;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 {

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample.StereoSwitchNames;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using DortaTor.TypeDefinitions.Plugins;
+using DortaTor.Plugins.Algorithms.Core;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {

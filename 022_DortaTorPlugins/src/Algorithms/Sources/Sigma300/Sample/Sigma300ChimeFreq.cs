@@ -1,6 +1,7 @@
 using System;
 using DortaTor.TypeDefinitions.Plugins;
 using System.Collections;
+using DortaTor.Plugins.Algorithms.Core;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample.ChimeCodeText;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {

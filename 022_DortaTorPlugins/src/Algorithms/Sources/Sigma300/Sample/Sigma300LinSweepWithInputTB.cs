@@ -1,6 +1,7 @@
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample.SweepTestBenchNames;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {

@@ -10,6 +10,7 @@ using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using static DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample.SawToothNames;
 
 namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 {
