@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
+using static DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Sigma300CoeffCalculationGSOText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -8,7 +8,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     /// Emits DC-blocking program text for the Sigma300 core from its two pins and one Alpha
     /// setting.
     /// </summary>
-    public sealed class Sigma300DCBlocking : DCBlockingAlgorithm, ISigma300Algorithm
+    public sealed partial class Sigma300DCBlocking : DCBlockingAlgorithm, ISigma300Algorithm
     {
         public override EProcessingType ProcessingType
         {

@@ -10,6 +10,7 @@ using System.Text;
 using System.Globalization;
 using System.Collections.ObjectModel;
 using DortaTor.TypeDefinitions.Data;
+using static DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Sigma300FIRFilterPoolText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using static DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Sigma300FilteredNLMSText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

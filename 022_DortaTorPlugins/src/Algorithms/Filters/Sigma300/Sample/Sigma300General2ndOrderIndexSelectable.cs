@@ -8,6 +8,7 @@ using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Parameters;
+using static DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Sigma300General2ndOrderIndexSelectableText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

@@ -231,8 +231,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // The double precision stereo routines run one recursion fewer than the
                 // three-channel ones. For example, RepCount 6 gives 1 here and 2 for the
                 // three-channel routine.
-                if (l_Sub.Name == S300DPStereoFilterOddSubroutine.SrSubroutineName
-                    || l_Sub.Name == S300DPStereoFilterEvenSubroutine.SrSubroutineName)
+                if (l_Sub.Name == S300DPStereoFilterOddSubroutine.name
+                    || l_Sub.Name == S300DPStereoFilterEvenSubroutine.name)
                 {
                     return (l_Rep / 2) - 2;
                 }

@@ -13,6 +13,7 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using static DortaTor.TypeDefinitions.Plugins.PluginHelper;
+using static DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Sigma300HighOrderShelvingTableInterpolator2chText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {

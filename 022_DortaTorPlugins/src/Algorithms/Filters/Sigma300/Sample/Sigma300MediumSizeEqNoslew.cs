@@ -10,6 +10,7 @@ using DortaTor.Plugins.Algorithms;
 using DortaTor.Plugins.Algorithms.Sigma300;
 using System.Globalization;
 using Sigma300Core.Algorithms;
+using static DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample.Sigma300MediumSizeEqNoslewText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 {
@@ -1574,7 +1575,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             var sr = Subroutines[ixSubroutine];
             // The three-channel Even routine recurses one step fewer than the others. For example,
             // RepCount 6 gives 6 / 2 - 2 = 1 for it and 6 / 2 - 1 = 2 for the stereo routine.
-            if (sr.Name == S300SP3ChannelFilterEvenSubroutine.GlueNm || sr.Name == S300DP3ChannelFilterEvenSubroutine.GlueNm)
+            if (sr.Name == S300SP3ChannelFilterEvenSubroutine.name || sr.Name == S300DP3ChannelFilterEvenSubroutine.name)
             {
                 return repCount / 2 - 2;
             }

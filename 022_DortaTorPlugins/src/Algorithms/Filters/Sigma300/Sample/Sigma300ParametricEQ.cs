@@ -1226,7 +1226,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         }
                     }
                 }
-                else if (property.Name.Contains(EQFILTERTYPESTRING))
+                else if (property.Name.Contains(filtertypestring))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1235,7 +1235,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQFREQUENCY1STRING))
+                else if (property.Name.Contains(freq1string))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1244,7 +1244,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQFREQUENCY2STRING))
+                else if (property.Name.Contains(freq2string))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1253,7 +1253,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(BOOSTSTRING))
+                else if (property.Name.Contains(booststring))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1262,7 +1262,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQGAIN1STRING))
+                else if (property.Name.Contains(gain1string))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1271,7 +1271,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQGAIN2STRING))
+                else if (property.Name.Contains(gain2string))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1280,7 +1280,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQQFACTORSTRING))
+                else if (property.Name.Contains(qfactorstring))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1289,7 +1289,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQRIPPLESTRING))
+                else if (property.Name.Contains(ripplestring))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1298,7 +1298,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQEN1STRING))
+                else if (property.Name.Contains(subtype1string))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1307,7 +1307,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQEN2STRING))
+                else if (property.Name.Contains(subtype2string))
                 {
                     this._abstractedParameters.Add(new NumericParameter()
                     {
@@ -1316,7 +1316,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQACTIVE1STRING))
+                else if (property.Name.Contains(active1string))
                 {
                     this._abstractedParameters.Add(new BooleanParameter()
                     {
@@ -1325,7 +1325,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQACTIVE2STRING))
+                else if (property.Name.Contains(active2string))
                 {
                     this._abstractedParameters.Add(new BooleanParameter()
                     {
@@ -1334,7 +1334,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQBYPASSSTRING))
+                else if (property.Name.Contains(bypassstring))
                 {
                     this._abstractedParameters.Add(new BooleanParameter()
                     {
@@ -1343,7 +1343,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQVIEWSTRING))
+                else if (property.Name.Contains(viewstring))
                 {
                     this._abstractedParameters.Add(new BooleanParameter()
                     {
@@ -1352,7 +1352,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
                         ModuleId = this.Uid
                     });
                 }
-                else if (property.Name.Contains(EQIIRCOEFF_STRING))
+                else if (property.Name.Contains(iirCoeffString))
                 {
                     // The value is stored as it is, as a collection of doubles. If the property
                     // value is not one, Values is left null.
@@ -1471,7 +1471,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample{
             else if (this._numFilters < oldNumFilters)
             {
                 PluginPropertyChangedEventArgs deletedFilters = new PluginPropertyChangedEventArgs();
-                int numFilters = Convert.ToInt32(_pluginProperties.SingleOrDefault(t => t.Name == EQFILTERTYPESTRING).Value, CultureInfo.CurrentCulture);
+                int numFilters = Convert.ToInt32(_pluginProperties.SingleOrDefault(t => t.Name == filtertypestring).Value, CultureInfo.CurrentCulture);
 
                 int i = this._numFilters;
                 base.UpdatePropertiesOnRemoval(deletedFilters, numFilters, i);

@@ -58,14 +58,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             if (RepCount % 2 == 0)
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterEvenSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300SPStereoFilterEvenSubroutine obj1 = new Sigma300Core.Algorithms.S300SPStereoFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                             }
                             else
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterOddSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300SPStereoFilterOddSubroutine obj1 = new Sigma300Core.Algorithms.S300SPStereoFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
@@ -76,14 +76,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             if (RepCount % 2 == 0)
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterEvenSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300SP3ChannelFilterEvenSubroutine obj1 = new Sigma300Core.Algorithms.S300SP3ChannelFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                             }
                             else
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterOddSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300SP3ChannelFilterOddSubroutine obj1 = new Sigma300Core.Algorithms.S300SP3ChannelFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
@@ -94,24 +94,24 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             if (RepCount % 2 == 0)
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterEvenSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300SP3ChannelFilterEvenSubroutine obj1 = new Sigma300Core.Algorithms.S300SP3ChannelFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name,
                                     BaseAlgorithm.ArrayListToString(obj1.Code),
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                                 subroutines.Add(subroutine);
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterEvenSubroutine obj2 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300SPStereoFilterEvenSubroutine obj2 = new Sigma300Core.Algorithms.S300SPStereoFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj2.Name, 
                                     BaseAlgorithm.ArrayListToString(obj2.Code), 
                                     obj2.RecursiveInstructionCount, obj2.OverheadInstructionCount);
                             }
                             else
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterOddSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SP3ChannelFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300SP3ChannelFilterOddSubroutine obj1 = new Sigma300Core.Algorithms.S300SP3ChannelFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                                 subroutines.Add(subroutine);
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterOddSubroutine obj2 = new DortaTor.Plugins.Algorithms.SubRoutine.S300SPStereoFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300SPStereoFilterOddSubroutine obj2 = new Sigma300Core.Algorithms.S300SPStereoFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj2.Name, 
                                     BaseAlgorithm.ArrayListToString(obj2.Code), 
                                     obj2.RecursiveInstructionCount, obj2.OverheadInstructionCount);
@@ -133,14 +133,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             if (RepCount % 2 == 0)
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterEvenSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300DPStereoFilterEvenSubroutine obj1 = new Sigma300Core.Algorithms.S300DPStereoFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                             }
                             else
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterOddSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300DPStereoFilterOddSubroutine obj1 = new Sigma300Core.Algorithms.S300DPStereoFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
@@ -151,14 +151,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             if (RepCount % 2 == 0)
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterEvenSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300DP3ChannelFilterEvenSubroutine obj1 = new Sigma300Core.Algorithms.S300DP3ChannelFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                             }
                             else
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterOddSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300DP3ChannelFilterOddSubroutine obj1 = new Sigma300Core.Algorithms.S300DP3ChannelFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
@@ -169,24 +169,24 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         {
                             if (RepCount % 2 == 0)
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterEvenSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300DP3ChannelFilterEvenSubroutine obj1 = new Sigma300Core.Algorithms.S300DP3ChannelFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                                 subroutines.Add(subroutine);
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterEvenSubroutine obj2 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterEvenSubroutine();
+                                Sigma300Core.Algorithms.S300DPStereoFilterEvenSubroutine obj2 = new Sigma300Core.Algorithms.S300DPStereoFilterEvenSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj2.Name, 
                                     BaseAlgorithm.ArrayListToString(obj2.Code), 
                                     obj2.RecursiveInstructionCount, obj2.OverheadInstructionCount);
                             }
                             else
                             {
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterOddSubroutine obj1 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DP3ChannelFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300DP3ChannelFilterOddSubroutine obj1 = new Sigma300Core.Algorithms.S300DP3ChannelFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj1.Name, 
                                     BaseAlgorithm.ArrayListToString(obj1.Code), 
                                     obj1.RecursiveInstructionCount, obj1.OverheadInstructionCount);
                                 subroutines.Add(subroutine);
-                                DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterOddSubroutine obj2 = new DortaTor.Plugins.Algorithms.SubRoutine.S300DPStereoFilterOddSubroutine();
+                                Sigma300Core.Algorithms.S300DPStereoFilterOddSubroutine obj2 = new Sigma300Core.Algorithms.S300DPStereoFilterOddSubroutine();
                                 subroutine = new DortaTor.TypeDefinitions.Plugins.Subroutine(obj2.Name, 
                                     BaseAlgorithm.ArrayListToString(obj2.Code), 
                                     obj2.RecursiveInstructionCount, obj2.OverheadInstructionCount);
