@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
 namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 {
     /// <summary>The hidden-string decoder under the name SharcXIBufferGate calls it by.</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal static string nZBLdlGRo8(int id) => "[hidden " + id + "]";
     }

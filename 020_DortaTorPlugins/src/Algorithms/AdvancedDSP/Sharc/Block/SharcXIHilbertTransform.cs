@@ -3,6 +3,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using System.Text;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using static DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block.SharcXIHilbertTransformText;
 
 namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
 {

@@ -7,6 +7,7 @@ using DortaTor.Plugins.Channels;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample.SampleCodeLines;
 
 namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
 {

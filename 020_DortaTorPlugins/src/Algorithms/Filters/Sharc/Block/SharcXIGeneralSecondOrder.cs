@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // PrecisionTypesSupported decides what a new block starts with.
             PluginArgs.NewProperties.Add(new PluginProperty()
             {
-                Name = PluginProperties.PropertyDataType,
+                Name = Block.PluginProperties.PropertyDataType,
                 Value = PrecisionTypesSupported.ElementAt(0),
                 PropertyUsage = EPropertyUsage.UserSetting,
                 PropertyType = EPluginPropertyType.PluginSpecific,

@@ -10,6 +10,7 @@ using System.Globalization;
 using System.Windows;
 using Microsoft.Win32;
 using Newtonsoft.Json;
+using static DortaTor.Plugins.Algorithms.Filters.Sharc.Sample.SharcFIRFilterText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 {

@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.Filters.Sharc.Sample.SharcXITextInEqText;
 
 namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
 {

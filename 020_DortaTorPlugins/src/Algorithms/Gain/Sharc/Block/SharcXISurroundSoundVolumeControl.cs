@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using DortaTor.TypeDefinitions.Plugins;
+using static DortaTor.Plugins.Algorithms.Gain.Sharc.Block.SharcXISurroundSoundVolumeControlText;
 
 namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
 {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
+using static DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample.SharcXIStereoSwitchNx2NoSlewText;
 
 namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 {
