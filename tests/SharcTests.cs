@@ -153,5 +153,17 @@ namespace DortaTor.Tests
             args.UpdatedProperties.Add(new PluginProperty { Name = "CORE_COUNT", Value = count });
             return args;
         }
+
+        [Fact]
+        public void SharcAlgorithmsNamedByTheSameHiddenKeyLoadApart()
+        {
+            // SharcXIValueHold and SharcXIVoltageControlledDelay both take their name from Cr.U("Name"):
+            // each marker names its caller, so the PluginManager registers both.
+            var hold = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0");
+            var delay = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIVoltageControlledDelay.Cr.U Name]_ADI_1.0.0.0");
+
+            Assert.Equal("SharcXIValueHold", hold?.GetType().Name);
+            Assert.Equal("SharcXIVoltageControlledDelay", delay?.GetType().Name);
+        }
     }
 }

@@ -97,5 +97,20 @@ namespace DortaTor.Tests
             Assert.All(dm1[6].values, v => Assert.Equal(0u, v));
             Assert.Equal(9, dm1.Values.Sum(m => m.length));
         }
+
+        [Fact]
+        public void SignalAddFromThePluginFolderWritesAHalvingAdderForEachExtraInput()
+        {
+            // A Step 20 algorithm as the PluginManager creates it; its code text is markers, its pin wiring is its own.
+            var add = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SignalAdd_ADI_1.0.0.0");
+            add.SetUniqueID("Add_0");
+            var lines = ((ISigma300Algorithm)add).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            Assert.Equal("[hidden ALGO_INSTANTIATION]Add_0", lines[0]);
+            Assert.Equal(add.PinDefinitions.Count, lines.Count(l => l.StartsWith("[hidden OFFLINE]Add_0")));
+            int targets = add.PinDefinitions.Count(p => p.IsTarget);
+            Assert.Equal(targets - 1, lines.Count(l => l == "/=2"));
+            Assert.Equal(add.PinDefinitions.Count - targets, lines.Count(l => l.StartsWith("p2s,Add_0")));
+        }
     }
 }
