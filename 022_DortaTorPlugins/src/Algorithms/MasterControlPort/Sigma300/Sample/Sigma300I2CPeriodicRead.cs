@@ -10,6 +10,7 @@
 
  using DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines;
  using DortaTor.Plugins.Algorithms.Sigma300;
+ using S300MasterControlPortCommonInitSub = DortaTor.Plugins.Algorithms.IO.SubRoutines.S300MasterControlPortCommonInitSub;
 
  namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
  {

@@ -11,6 +11,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Package;
 using System.IO;
 using System.Globalization;
+using S300MasterControlPortCommonInitSub = DortaTor.Plugins.Algorithms.IO.SubRoutines.S300MasterControlPortCommonInitSub;
 
 namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 {

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using DortaTor.TypeDefinitions.Package;
+using S300MasterControlPortCommonInitSub = DortaTor.Plugins.Algorithms.IO.SubRoutines.S300MasterControlPortCommonInitSub;
 
 namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
 {
