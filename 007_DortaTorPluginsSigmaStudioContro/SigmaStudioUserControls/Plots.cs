@@ -29,6 +29,17 @@ namespace DortaTor.Plugins.SigmaStudioUserControls.CompressorPlot
 
         /// <summary>Number format of the minor axis labels.</summary>
         public string MinFormat { get; set; }
+
+        /// <summary>Raised when the plot has edited its Y/X ratio table in place.</summary>
+        public event EventHandler YbyXRatioChanged;
+
+        /// <summary>Raised when the plot has edited its coordinates in place.</summary>
+        public event EventHandler CoordinatesChanged;
+
+        /// <summary>Closes the plot's edit pop-up (this stand-in opens none).</summary>
+        public void ClosePopup()
+        {
+        }
     }
 }
 

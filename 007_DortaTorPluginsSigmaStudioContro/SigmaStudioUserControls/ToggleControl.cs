@@ -18,8 +18,8 @@ namespace DortaTor.Plugins.SigmaStudioUserControls.ToggleControl
     {
     }
 
-    /// <summary>On/off switch with a label.</summary>
-    public class ToggleControl : ToggleButton
+    /// <summary>An on/off switch and its label laid over each other (its user gives it both as children).</summary>
+    public class ToggleControl : Grid
     {
     }
 

@@ -183,3 +183,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public const string CTRL_TITLE_SUM = "Sum";
     }
 }
+
+namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Peak.StandardResolution
+{
+    /// <summary>
+    /// Property names of the peak full-range panel: the literals its RMS sibling (RMSExtInputUI)
+    /// uses for the same properties; Table is also the Peak plug-ins' parameter name.
+    /// </summary>
+    internal static class StandardResolutionConstants
+    {
+        public const string Coordinates = "CoordinateArray";
+        public const string Decay = "Decay";
+        public const string IsDBps = "IsDBps";
+        public const string Table = "Table";
+    }
+}

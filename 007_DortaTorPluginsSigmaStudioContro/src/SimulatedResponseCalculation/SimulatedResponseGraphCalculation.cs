@@ -4,7 +4,6 @@ using DortaTor.TypeDefinitions.Data;
 using LiveCharts;
 using LiveCharts.Wpf;
 using LiveCharts.Defaults;
-using LiveCharts.Charts;
 using LiveCharts.Events;
 
 namespace SimulatedResponseCalculation

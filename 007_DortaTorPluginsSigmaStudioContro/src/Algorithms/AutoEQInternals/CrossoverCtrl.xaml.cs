@@ -12,7 +12,6 @@ using LiveCharts.Wpf;
 using LiveCharts.Defaults;
 using LiveCharts.Wpf.Charts.Base;
 using System.ComponentModel;
-using LiveCharts.Definitions.Points;
 using LiveCharts.Events;
 
 
@@ -861,7 +860,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 return;
             }
             int i = 0;
-            foreach (var pts in curve.Values)
+            foreach (AutoEQPoint pts in curve.Values)
             {
                 // The loop stops at Size - 1, so the last plotted point is never adjusted. Points
                 // beyond the response size are left unchanged.

@@ -8,7 +8,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
     using System.Windows.Controls;
     using DortaTor.TypeDefinitions.Data;
     using LiveCharts;
-    using LiveCharts.Helpers;
     public partial class DesignSettingCtrl : UserControl
     {
         private DesignSettingVM dataContext;

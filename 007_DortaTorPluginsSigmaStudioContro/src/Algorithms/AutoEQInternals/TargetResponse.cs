@@ -408,10 +408,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             TargetResponse ori_sn = new TargetResponse(fsn);
 
             // Original Spl
-            var oriw_spl_para = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray((double[])freq, m_SampleRate));
+            var oriw_spl_para = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray((double[])freq, m_SampleRate), string.Empty);
             var ori_spl_w_dbm = ori_spl_woofer.Response;
             var ori_spl_w_ph = Woofer.Phaser.Response;
-            var ori_spl_t_para = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray((double[])freq, m_SampleRate));
+            var ori_spl_t_para = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray((double[])freq, m_SampleRate), string.Empty);
             var ori_spl_t_dbm = ori_spl_tweeter.Response;
             var ori_spl_t_ph = Tweeter.Phaser.Response;
 
@@ -492,7 +492,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 Woofer.Delay = OffsetDelay;
 
                 //the summed response based on the given delay dsh.
-                var sum = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray((double[])freq, m_SampleRate));
+                var sum = new DortaTor.TypeDefinitions.Data.ComplexArray(new DortaTor.TypeDefinitions.Data.FrequencyArray((double[])freq, m_SampleRate), string.Empty);
                 for (var i = 0; i < sp_w1.Length; i++)
                 {
                     // Each driver is rebuilt as amplitude * (cos φ + j sin φ) and the two are

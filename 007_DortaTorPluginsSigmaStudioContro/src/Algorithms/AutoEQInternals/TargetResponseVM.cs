@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         public TargetResponseVM(string name)
         {
             Name = name;
-            TargetFilters = new FilterGroupVM(isForLowCase: true);
+            TargetFilters = new FilterGroupVM(initialize: true);
             TargetResponsePointsAxis = new ChartValues<AutoEQPoint>();
             LineSeriesMatchSource = new ChartValues<AutoEQPoint>();
             WeighingCurve = new ChartValues<AutoEQPoint>();

@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                     {
                         // Default stage i has a center frequency of 100 + i * 1000 Hz, so stage 0
                         // is at 100 Hz and stage 2 is at 2100 Hz.
-                        LevelDetectorGrid newGrid = new LevelDetectorGrid(FilterType: 2, CenterFrequency: 100 + (i * 1000), QFactor: 0.7, Bandwidth: 2, StageNamePrefix: "NewLevelDetectorStage" + i.ToString());
+                        LevelDetectorGrid newGrid = new LevelDetectorGrid(type: 2, freq: 100 + (i * 1000), q: 0.7, bandwidth: 2, stagePrefix: "NewLevelDetectorStage" + i.ToString());
                         ContentBox.ViewModel.BandSettings.Add(newGrid);
                         // Band holds one level per stage, so a 0.0 entry is added alongside each
                         // grid.
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                     // here with the same defaults that NumStages uses.
                     if (bandSetting == null)
                     {
-                        bandSetting = new LevelDetectorGrid(FilterType: 2, CenterFrequency: 100 + (stage * 1000), QFactor: 0.7, Bandwidth: 2, StageNamePrefix: pluginName.ElementAt(0));
+                        bandSetting = new LevelDetectorGrid(type: 2, freq: 100 + (stage * 1000), q: 0.7, bandwidth: 2, stagePrefix: pluginName.ElementAt(0));
                         ContentBox.ViewModel.BandSettings.Add(bandSetting);
                         ContentBox.ViewModel.Band.Add(0.0);
                         bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix.Contains(pluginName.ElementAt(0)));
@@ -145,7 +145,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                     int stage = Convert.ToInt32(pluginName.ElementAt(0).Substring(5), CultureInfo.InvariantCulture);
                     if (bandSetting == null)
                     {
-                        bandSetting = new LevelDetectorGrid(FilterType: 2, CenterFrequency: 100 + (stage * 1000), QFactor: 0.7, Bandwidth: 2, StageNamePrefix: pluginName.ElementAt(0));
+                        bandSetting = new LevelDetectorGrid(type: 2, freq: 100 + (stage * 1000), q: 0.7, bandwidth: 2, stagePrefix: pluginName.ElementAt(0));
                         ContentBox.ViewModel.BandSettings.Add(bandSetting);
                         ContentBox.ViewModel.Band.Add(0.0);
                         bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix.Contains(pluginName.ElementAt(0)));
@@ -342,7 +342,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
             {
                 // With previousNumOfStages 3, the first added stage is number 3, centered at 3100
                 // Hz.
-                LevelDetectorGrid newStage = new LevelDetectorGrid(FilterType: 2, CenterFrequency: 100 + ((i + previousNumOfStages) * 1000), QFactor: 0.7, Bandwidth: 2, StageNamePrefix: "NewLevelDetectorStage" + (i + previousNumOfStages));
+                LevelDetectorGrid newStage = new LevelDetectorGrid(type: 2, freq: 100 + ((i + previousNumOfStages) * 1000), q: 0.7, bandwidth: 2, stagePrefix: "NewLevelDetectorStage" + (i + previousNumOfStages));
                 ContentBox.ViewModel.BandSettings.Add(newStage);
                 ContentBox.ViewModel.Band.Add(0.0);
                 LevelDetectorGrid AddedGrid = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix.Contains("NewLevelDetectorStage" + (i + previousNumOfStages)));

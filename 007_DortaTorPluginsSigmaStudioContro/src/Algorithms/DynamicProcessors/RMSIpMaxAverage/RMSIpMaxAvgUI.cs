@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Data;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMSIpMaxAverageInternals;
+using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;

@@ -13,7 +13,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using LiveCharts.Events;
-using LiveCharts.Helpers;
 using LiveCharts.Wpf;
 using DortaTor.Plugins.SigmaStudioUserControls.Numeric;
 

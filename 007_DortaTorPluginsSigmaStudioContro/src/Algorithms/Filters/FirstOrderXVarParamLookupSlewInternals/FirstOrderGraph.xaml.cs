@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
                 // The biquad-style polynomial is evaluated with B0 and B1 as numerator and -A1 as
                 // the only feedback term, which leaves the second-order terms at zero for a
                 // first-order filter.
-                magnitudeResponseArray = magnitudeResponseArray * z_1_magnitudeResponseArray.Polinomial(-(actual.A1), 0, actual.B0, actual.B1, 0, fi);
+                magnitudeResponseArray = magnitudeResponseArray * z_1_magnitudeResponseArray.Polinomial(-(actual.A1), 0, actual.B0, actual.B1, 0, fi, null);
             }
 
             var chartValues = new ChartValues<ObservablePoint>();

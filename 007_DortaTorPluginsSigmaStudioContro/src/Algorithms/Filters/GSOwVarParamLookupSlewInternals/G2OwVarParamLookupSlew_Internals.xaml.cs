@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLo
 
             /// Convert to FilterCoefficients to ChartValues<ObservablePoint>
             /// 
-            FrequencyArray samples = new FrequencyArray(F, 62, EFrequencyArrayType.Linear, 3.0, NumberOfFractionalOctaveSamples: Math.Floor((F - 1.0) / 2.0));
+            FrequencyArray samples = new FrequencyArray(F, 62, EFrequencyArrayType.Linear, 3.0, maximumFrequency: Math.Floor((F - 1.0) / 2.0));
             ComplexArray ArrayOfPrewarpedFreq = null;
             ComplexArray SPlaneFreqArray = null;
             ComplexArray ZPlaneFreqArray = null;

@@ -2,6 +2,7 @@ using DortaTor.Plugins.SigmaStudioUserControls;
 using LiveCharts;
 using LiveCharts.Configurations;
 using LiveCharts.Defaults;
+using LiveCharts.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
