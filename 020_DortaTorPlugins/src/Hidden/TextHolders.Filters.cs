@@ -1331,7 +1331,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
     /// <summary>Precision property name and choices of the Sample SharcXITextInEq (bare names, reached through <c>using static</c>): the property TextInEqAlgorithm.GetAlgmPrecisionType reads and the "Double" choice it offers (PluginDefaults); the fixed-point choice is offered nowhere (marker).</summary>
     internal static class SharcXITextInEqText
     {
-        internal const string AlgmPrecTypeStr = "PrecisionType";
+        internal const string AlgmPrecTypeStr = global::SharcXICore.Properties.Resources.PrecisionTypeName;
         internal const string DoublePrecisionType = "Double";
         internal const string FixedPointType = "[hidden FixedPointType]";
     }

@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
     /// <summary>The text piece of the Sample SharcMute (partial; its other piece reads these by bare name): mode property and choices, code lines, the name; the block-size property is BaseAlgorithm's "BlockSize".</summary>
     public partial class SharcMute
     {
-        private const string BlockSizePropertyName = "BlockSize";
+        private const string BlockSizePropertyName = DortaTor.TypeDefinitions.PlatformConstants.SHARC_BLOCK_SIZE;
         private const string CodeEnd = "[hidden CodeEnd]";
         private const string CodeStartLine = "[hidden CodeStartLine]";
         private const string DefaultModeLine2 = "[hidden DefaultModeLine2]";
