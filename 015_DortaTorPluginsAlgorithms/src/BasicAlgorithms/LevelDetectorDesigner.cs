@@ -177,13 +177,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             if (!_abstractedParameters.Any(x => x.Name == "Samplerate"))
             {
-                // This requires a plugin property whose name contains "Samplerate" to exist
+                // This requires a plugin property whose name contains "SampleRate" to exist
                 // already; otherwise FirstOrDefault returns null and reading Value throws.
                 AddNumericParam("Samplerate",
                     true,
                     0,
                     0,
-                    Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("Samplerate")).Value,
+                    Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("SampleRate")).Value,
                         CultureInfo.CurrentCulture));
             }
 

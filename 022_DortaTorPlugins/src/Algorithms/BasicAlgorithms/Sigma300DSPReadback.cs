@@ -53,12 +53,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 			{
 				int length = Convert.ToInt32((PluginProperties.ToList().Single(t => t.Name.Equals("Decimal Bit Length", StringComparison.CurrentCultureIgnoreCase))).Value, CultureInfo.CurrentCulture);
 				// The word is 32 bits wide, so the integer part is whatever the fractional bits
-				// leave; 24 fractional bits gives 8 integer bits, format S8P24.
+				// leave; 24 fractional bits gives 8 integer bits, format FixPoint8d24.
 				int integerLength = 32 - length;
 
 				// Zero fractional bits maps to Fractional; any other length must match an
-				// EDataFormat member named S<int>P<frac>, or Enum.Parse throws.
-				EDataFormat format = length == 0 ? EDataFormat.TargetDefined : (EDataFormat)Enum.Parse(typeof(EDataFormat), "S" + integerLength.ToString(CultureInfo.CurrentCulture) + "P" + length.ToString(CultureInfo.CurrentCulture));
+				// EDataFormat member named FixPoint<int>d<frac>, or Enum.Parse throws.
+				EDataFormat format = length == 0 ? EDataFormat.TargetDefined : (EDataFormat)Enum.Parse(typeof(EDataFormat), "FixPoint" + integerLength.ToString(CultureInfo.CurrentCulture) + "d" + length.ToString(CultureInfo.CurrentCulture));
 
 				foreach (IParameter parameter in _moduleParameters)
 				{

@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
         #endregion
 
         /// <summary>
-        /// Every module parameter is given the Fractional1_23 format; "tableData" is an array, and
+        /// Every module parameter is given the Fractional1_23 format; "IndexLUTable" is an array, and
         /// every other parameter is treated as a single number.
         /// </summary>
         protected override void UpdateModuleParamDataFormat()
@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             {
                 // SingleOrDefault throws when two parameters share a name, so names must be unique
                 // within _moduleParameters.
-                if (parameter.Name == "tableData")
+                if (parameter.Name == "IndexLUTable")
                 {
                     (System.Linq.Enumerable.SingleOrDefault(base._moduleParameters, (IParameter t) => t.Name == parameter.Name) as NumericArrayParameter).UpdateDataFormat(EDataFormat.FixPoint1d31);
                 }

@@ -231,10 +231,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
         public bool DebugVisible => true;
 
         /// <summary>
-        /// Single throws if NumberOfInputs is missing or present more than once. The value is
+        /// Single throws if "Number of inputs" is missing or present more than once. The value is
         /// parsed with the current culture.
         /// </summary>
-        private int NumberOfInputs { get => Convert.ToInt32(PluginProperties.ToList().Single(t => t.Name.Equals("NumberOfInputs", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.CurrentCulture); }
+        private int NumberOfInputs { get => Convert.ToInt32(PluginProperties.ToList().Single(t => t.Name.Equals("Number of inputs", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.CurrentCulture); }
 
         protected override PinChangedEventArgs InsertPins()
         {
