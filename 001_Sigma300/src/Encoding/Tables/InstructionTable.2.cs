@@ -24,7 +24,7 @@ namespace Sigma300
             // and 0-7.
             Define(171040, 8192, new ushort[] { 12 },
                 Range(171064, 8, 4, 0, 15),
-                Range(171078, 0, 8, -127, 127));
+                Range(171078, 0, 8, -128, 127));
             // 8320 is 0x2080, so bit 7 belongs to the opcode. That is why only the 4-bit field at
             // bits 8-11 is declared.
             Define(171094, 8320, new ushort[] { 12, 6, 5, 4, 3, 2, 1, 0 },
