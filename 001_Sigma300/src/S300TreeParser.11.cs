@@ -1317,7 +1317,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
     	            
     	            // Reports an error when bit-reverse is combined with a pointer already used
     	            // for this access, unless that access used the modify form.
-    	            if(!_dm0Modify && _dagPointerIndex != -1)
+    	            if(!_dm0Modify && _dagPointerIndex != -1 && _dagPointerIndex == TokenDecode.GetRegIndex(reg))
     	            {
     	                _errMgr.ReportError("ug_cmp_same_ptr__in_vr",
     	                                   new ErrorInfo(_line, -1, new Module(_module)));
