@@ -327,7 +327,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	// token (X2 or Y0, X6 or Y4) without consuming input. The starting value 12 is always
     	// overwritten. If no alternative fits, Predict throws NoViableAltException, which the
     	// catch block below handles.
-    	alt65 = dfa125.Predict(input);
+    	alt65 = dfa65.Predict(input);
     	switch (alt65) 
     	{
     	    case 1 :
