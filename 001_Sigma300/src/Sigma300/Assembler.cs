@@ -413,11 +413,11 @@ namespace Sigma300
                 _errorMgr.ReportWarning("Unsupported stacksize capacity specified", null);
             }
 
-            // Only a warning is raised here; StackSize keeps the configured value and is not
-            // raised to StackLength in the shown code.
+            // A warning is raised and StackSize is raised to StackLength.
             if (_memAllocator.StackSize < twalk.StackLength)
             {
               _errorMgr.ReportWarning(String.Format("Specified stack size {0} not sufficient, auto-adjusted to {1}", _memAllocator.StackSize, twalk.StackLength), null);
+              _memAllocator.StackSize = twalk.StackLength;
             }
 
           }
