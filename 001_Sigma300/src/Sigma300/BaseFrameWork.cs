@@ -1015,10 +1015,10 @@ namespace Sigma300
 				// determine which subroutines need _int_wait
 				foreach (KeyValuePair<string, LinkElement> kvp in _subroutines)
 				{
-					// _int_wait_subroutines.Add throws on a key already present. Calling this
-					// again without ClearAll, for example through GetText, can therefore fail.
+					// A key already present is overwritten, so calling this again without
+					// ClearAll, for example through GetText, keeps one entry per subroutine.
 					if (kvp.Key.EndsWith(SigmaDSPModuleConstants.INT_WAIT_PREFIX))
-						_int_wait_subroutines.Add(kvp.Key, kvp.Value );
+						_int_wait_subroutines[kvp.Key] = kvp.Value;
 				}
 				isrCode = GetXMLModuleCode(ISRXMLPath, XMLISRDocument);
 			}
@@ -1725,11 +1725,11 @@ namespace Sigma300
                 // name can land in both lists.
                 if (kvp.Key.EndsWith(SigmaDSPModuleConstants.INIT_PREFIX))
                 {
-                    _init_subroutines.Add(kvp.Key, kvp.Value);
+                    _init_subroutines[kvp.Key] = kvp.Value;
                 }
 				if (kvp.Key.EndsWith(SigmaDSPModuleConstants.INT_WAIT_PREFIX))
 				{
-					_int_wait_subroutines.Add(kvp.Key, kvp.Value);
+					_int_wait_subroutines[kvp.Key] = kvp.Value;
 				}
 			}
 			if (this._active_isr.ContainsKey(4) && this._active_isr[4])
@@ -1782,7 +1782,8 @@ namespace Sigma300
                    ret.Add("    ax0 = 0;");
                    ret.Add("    dm(lut_download_flag_addr) = ax0;");
                    ret.Add("");
-                   ret.Add("just_stream:;");
+                   if (!HasStreamProcessing)
+                       ret.Add("just_stream:;");
                    ret.Add("    CALL StreamStart_1;");
                 }
             }
@@ -3233,6 +3234,18 @@ namespace Sigma300
 		{
 			// A blank or null working path means no personal files, so the XML snippets stay
 			// unread and the default code is used. Any exception here also gives false.
+			_xmlModulesFound = false;
+			BeginXMLExists = false;
+			ISRXMLExists = false;
+			StreamStartXMLExists = false;
+			SafeLoadXMLExists = false;
+			StreamEndXMLExists = false;
+			BlockStartXMLExists = false;
+			BlockEndXMLExists = false;
+			SaveXMLExists = false;
+			RestoreXMLExists = false;
+			BlockSaveXMLExists = false;
+			BlockRestoreXMLExists = false;
 			try
 			{
 				if (WorkingPath == "" || WorkingPath == null)
