@@ -177,14 +177,14 @@ namespace Sigma300
                         // OriginatorIndex is shown minus one, so a module stored at index 3 is
                         // reported as module file 2.
                         moduleString = flatCode[errLine.Value.line].CodeLine.OriginatorName;
-                        errorString = string.Format(@"Line {2} in ""{1}"", module file {0}, - Error: ""{3}"" (module line {4}, col {5})", flatCode[errLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[errLine.Value.line].CodeLine.OriginatorName, errLine.Value.message, errLine.Value.line, errLine.Value.column);
+                        errorString = string.Format(@"Line {3} in ""{1}"", module file {0}, - Error: ""{2}"" (module line {3}, col {4})", flatCode[errLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[errLine.Value.line].CodeLine.OriginatorName, errLine.Value.message, errLine.Value.line, errLine.Value.column);
                     }
 
                     /// The error message has line number, but no column number
                     else if ((errLine.Value.line >= 0) && (errLine.Value.line < flatCode.Count))
                     {
                         moduleString = flatCode[errLine.Value.line].CodeLine.OriginatorName;
-                        errorString = string.Format(@"Line {2} in ""{1}"", module file {0}, - Error: ""{3}"" (module line {4})", flatCode[errLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[errLine.Value.line].CodeLine.OriginatorName, errLine.Value.message, errLine.Value.line);
+                        errorString = string.Format(@"Line {3} in ""{1}"", module file {0}, - Error: ""{2}"" (module line {3})", flatCode[errLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[errLine.Value.line].CodeLine.OriginatorName, errLine.Value.message, errLine.Value.line);
                     }
 
                     /// The error message has no column number, nor line number
@@ -213,14 +213,14 @@ namespace Sigma300
                     if ((warnLine.Value.column >= 0) && (warnLine.Value.line < flatCode.Count))
                     {
                         moduleString = flatCode[warnLine.Value.line].CodeLine.OriginatorName;
-                        warnString = string.Format(@"Line {2} in ""{1}"", module file {0}, - Warning: ""{3}"" (module line {4}, col {5})", flatCode[warnLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[warnLine.Value.line].CodeLine.OriginatorName, warnLine.Value.message, warnLine.Value.line, warnLine.Value.column);
+                        warnString = string.Format(@"Line {3} in ""{1}"", module file {0}, - Warning: ""{2}"" (module line {3}, col {4})", flatCode[warnLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[warnLine.Value.line].CodeLine.OriginatorName, warnLine.Value.message, warnLine.Value.line, warnLine.Value.column);
                     }
 
                     /// The warning message has line number, but no column number.
                     else if ((warnLine.Value.line >= 0) && (warnLine.Value.line < flatCode.Count))
                     {
                         moduleString = flatCode[warnLine.Value.line].CodeLine.OriginatorName;
-                        warnString = string.Format(@"Line {2} in ""{1}"", module file {0}, - Warning: ""{3}"" (module line {4})", flatCode[warnLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[warnLine.Value.line].CodeLine.OriginatorName, warnLine.Value.message, warnLine.Value.line);
+                        warnString = string.Format(@"Line {3} in ""{1}"", module file {0}, - Warning: ""{2}"" (module line {3})", flatCode[warnLine.Value.line].CodeLine.OriginatorIndex - 1, flatCode[warnLine.Value.line].CodeLine.OriginatorName, warnLine.Value.message, warnLine.Value.line);
                     }
 
                     /// The warning message has no column number, nor line number
