@@ -24,8 +24,8 @@ namespace Sigma300
             bool flag = FileWriter.WriteMemAlloc("Mem_Layout_DATA1.asm", memAllocator.DM0AllocList, null, memAllocator.DM0MemPools, "DATA1 memory layout.", false);
             bool flag2 = FileWriter.WriteMemAlloc("Mem_Layout_DATA2.asm", memAllocator.DM1AllocList, memAllocator.SharedMemory, memAllocator.DM1MemPools, "DATA2 memory layout.", false);
             bool flag3 = FileWriter.WriteMemAlloc("Mem_Layout_PARAM.asm", memAllocator.PMAllocList, null, memAllocator.PMMemPools, "PARAM memory layout.", false);
-            // True if any of the three layouts was written. WriteMemAlloc returns false only when
-            // its allocation list is empty.
+            // True if any of the three layouts was written. WriteMemAlloc returns false when
+            // its allocation list is empty or building the layout throws.
             return flag || flag2 || flag3;
         }
 
@@ -376,9 +376,8 @@ namespace Sigma300
         {
             try
             {
-                // An empty allocation list writes nothing and returns false. Any exception later
-                // on is swallowed and still returns true, so true does not prove the file was
-                // written.
+                // An empty allocation list writes nothing and returns false. Any exception while
+                // the layout is built also returns false.
                 if (memalloc.Count == 0)
                 {
                     return false;
@@ -491,8 +490,8 @@ namespace Sigma300
                         {
                             stringBuilder.Append(string.Format("({0})", value3.length));
                         }
-                        // This assumes values is not null. A null throws, the catch below swallows
-                        // it, and the file for this layout is not written.
+                        // This assumes values is not null. A null throws, the catch below
+                        // returns false, and the file for this layout is not written.
                         for (int j = 0; j < value3.values.Length; j++)
                         {
                             if (j != 0)
@@ -538,6 +537,7 @@ namespace Sigma300
             }
             catch
             {
+                return false;
             }
             return true;
         }
