@@ -59,6 +59,7 @@ namespace Sigma300
             srate = -1;
             name = (rhs.name);
             modulo = rhs.modulo;
+            unsigned = rhs.unsigned;
             initialized = rhs.initialized;
             group = rhs.group;
             memory = rhs.memory;
@@ -312,6 +313,8 @@ namespace Sigma300
 
             // Reached when no region at or above address leaves room, or the list is empty; the
             // block then goes after the last region, rounded up the same way.
+            if (before != null)
+                assigned_address = Math.Max(assigned_address, before.start_addr + before.length);
             if (align != 0)
             {
                 int mod = assigned_address % align;
