@@ -391,9 +391,9 @@ namespace Sigma300
 				}
 				info2 = assln.mem_info;
 			}
-			// The value is truncated into a uint. Negative fixed-point values become their two's
+			// The value is truncated into a uint through long. Negative fixed-point values become their two's
 			// complement bits through the long path in LoadMemValues.
-			info2.values[index] = (uint)dval;
+			info2.values[index] = (uint)(long)dval;
 			info2.unsigned = info.unsigned;
 			info2.initialized = true;
 
@@ -503,7 +503,7 @@ namespace Sigma300
 
 				fileFormat = 1;
 				// Format 1 is hex, 8 digits per word. Format 2 is fractions, scaled by 2^24 and
-				// rounded. Format 3 is signed integers with a dot in them, and format 4 is
+				// rounded. Format 3 is signed integers or dotted fractions, and format 4 is
 				// unsigned integers.
 				if (filestart.Contains("0X") || System.Text.RegularExpressions.Regex.IsMatch(filestart, "[\t ,][A-F]"))
 					fileFormat = 1;
@@ -522,9 +522,9 @@ namespace Sigma300
 					{
 						if (fileFormat == 1)
 						{
-							// Removes every '0', 'X' and space, so zero digits are removed too and
-							// the 8-digit groups shift.
-							temp = System.Text.RegularExpressions.Regex.Replace(temp, "[0X ]", "");
+							// Removes every '0X' prefix and space, so the digits join into
+							// 8-digit groups.
+							temp = System.Text.RegularExpressions.Regex.Replace(temp, "0X| ", "");
 							for (int i = 0; i < temp.Length / 8; i++)
 							{
 								long val = System.Convert.ToInt64(temp.Substring(i * 8, 8), 16);
@@ -569,6 +569,18 @@ namespace Sigma300
 									SetMemValue(info, index++, dval, linenum, code);
 									if (index >= info.length)
 										return;
+								}
+								else if (fileFormat == 3)
+								{
+									float valfr = 0;
+									if (float.TryParse(val, out valfr))
+									{
+										info.unsigned = false;
+										dval = (long)(Math.Pow(2, 24) * valfr + 0.5);
+										SetMemValue(info, index++, dval, linenum, code);
+										if (index >= info.length)
+											return;
+									}
 								}
 							}
 						}
@@ -1938,16 +1950,16 @@ namespace Sigma300
 								break;
 							case MEM.DM1:
 								{
-									dm1AllocatedMemory.Add(info.start_address, region);
-									if (dm0AllocatedMemory.CheckOverlap(region))
+									if (dm1AllocatedMemory.CheckOverlap(region))
 									{
 										eq = "Data";
 									}
+									dm1AllocatedMemory.Add(info.start_address, region);
 								}
 								break;
 							case MEM.PM:
 								{
-									if (dm0AllocatedMemory.CheckOverlap(region))
+									if (pmAllocatedMemory.CheckOverlap(region))
 									{
 										eq = "Program";
 									}
@@ -2011,16 +2023,16 @@ namespace Sigma300
 								break;
 							case MEM.DM1:
 								{
-									dm1AllocatedMemory.Add(info.start_address, region);
-									if (dm0AllocatedMemory.CheckOverlap(region))
+									if (dm1AllocatedMemory.CheckOverlap(region))
 									{
 										eq = "Data";
 									}
+									dm1AllocatedMemory.Add(info.start_address, region);
 								}
 								break;
 							case MEM.PM:
 								{
-									if (dm0AllocatedMemory.CheckOverlap(region))
+									if (pmAllocatedMemory.CheckOverlap(region))
 									{
 										eq = "Program";
 									}
@@ -2719,18 +2731,17 @@ namespace Sigma300
 							break;
 						case MEM.DM1:
 							{
-								// A DM1 or PM pool is checked against the DM0 list, not its own,
-								// so a clash inside DM1 or PM is not reported here.
-								dm1AllocatedMemory.Add(info.start_address, region);
-								if (dm0AllocatedMemory.CheckOverlap(region))
+								// A DM1 or PM pool is checked against its own memory list.
+								if (dm1AllocatedMemory.CheckOverlap(region))
 								{
 									eq = "Data";
 								}
+								dm1AllocatedMemory.Add(info.start_address, region);
 							}
 							break;
 						case MEM.PM:
 							{
-								if (dm0AllocatedMemory.CheckOverlap(region))
+								if (pmAllocatedMemory.CheckOverlap(region))
 								{
 									eq = "Program";
 								}
