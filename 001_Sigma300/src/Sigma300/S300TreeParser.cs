@@ -811,11 +811,11 @@ namespace Sigma300 {
 
 
                 // Configuration is read once, in the declarations pass. The text after "##[" must
-                // split on spaces into exactly a key and a value.
+                // split on spaces or '=' into exactly a key and a value.
                 if (_parse_pass == ParsePass.passMemory) {
                     string s = (CONFIG7!=null?CONFIG7.Text:null);
                     s = s.Replace("##[", "");
-                    string[] strs = s.Split( new Char[] {' '}, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strs = s.Split( new Char[] {' ', '='}, StringSplitOptions.RemoveEmptyEntries);
 
                     if (strs.Length !=2) {
                         _errMgr.ReportError("Syntax error in line containing '##', there is no '=' in e.g. 'bypassmode=true',  or there are too many spaces", new ErrorInfo(_line,-1, new Module(_module)));
