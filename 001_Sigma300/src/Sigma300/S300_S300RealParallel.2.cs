@@ -567,7 +567,7 @@ namespace Sigma300
 				// second character is '0' paired with text whose second character is '1' is
 				// rejected. Substring(1, 1) needs at least two characters in each span, or it
 				// throws ArgumentOutOfRangeException instead of the mismatch error.
-				if (XLhI7KY9B2.Substring(1, 1) != vpHIHhto5d.Substring(1, 1))
+				if (XLhI7KY9B2 != null && vpHIHhto5d != null && XLhI7KY9B2.Substring(1, 1) != vpHIHhto5d.Substring(1, 1))
 				{
 					// This is raised after both operands and the separator have been consumed, so
 					// the reported position is past the whole parallel expression.
