@@ -38,13 +38,18 @@ namespace Sigma300
         {
             get
             {
-                // The buffer holds nextaddress 32-bit words. Each short opcode writes 4 bytes and
+                // The buffer holds one 32-bit word per program address up to the highest used one.
+                // Each opcode is written at its assigned address. A short opcode writes 4 bytes and
                 // each long one writes 8, most significant byte first, so a long opcode fills the
                 // two words it occupies.
-                byte[] ret = new byte[nextaddress * 4];
+                int words = ProgramLength;
+                foreach (KeyValuePair<int, AssemblyLine> data in Program)
+                    words = Math.Max(words, data.Key + (data.Value.opcode != null && data.Value.opcode.IsLong ? 2 : 1));
+                byte[] ret = new byte[words * 4];
                 int p = 0;
                 foreach (KeyValuePair<int, AssemblyLine> data in Program) 
                 {
+                    p = data.Key * 4;
                     ulong datum = 0;
                     int length=0;
                     AssemblyLine a = data.Value ;
