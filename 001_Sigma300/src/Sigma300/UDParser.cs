@@ -41,9 +41,9 @@ namespace Sigma300
         }
         else if (e is MissingTokenException)
         {
-          // For a missing token, ANTLR puts a token into the exception whose text names what was
-          // expected, so that text goes into the message.
-          s = string.Format("syntax error: Missing '{0}'", e.Token.Text);
+          // For a missing token, the expected token type indexes tokenNames and is mapped to a
+          // readable name for the message.
+          s = string.Format("syntax error: Missing '{0}'", getTokenText(tokenNames[((MissingTokenException)e).Expecting]));
         }
         else if (e.Token != null && e.Token.Text != null)
         {
