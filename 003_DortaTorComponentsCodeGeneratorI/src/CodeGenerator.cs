@@ -1321,11 +1321,15 @@ namespace DortaTor.Components.CodeGeneratorInternals
                         RegisterByteLength = 4
                     };
 
-                    // One zero byte per array value is added as a placeholder; the values are not
-                    // copied into the packet data.
+                    // The array values and their data bytes are copied into the packet.
                     foreach (var d in paramList.Values)
                     {
-                        dr.Data.Add((byte)0);
+                        dr.Values.Add(d);
+                    }
+
+                    foreach (var b in paramList.Data)
+                    {
+                        dr.Data.Add(b);
                     }
 
                     dr.Properties.Add(EmulatorString.IsLittleEndian, 0x01);
