@@ -539,6 +539,12 @@ namespace DortaTor.Components.CodeGeneratorInternals
                 if (this.m_IsVisitedWhiteBlack[vertex] == false)
                 {
                     cyclesExist = this.CheckHandleInvisitedVertexForLoops(vertex, t);
+                    IShapeModel vertexShape = t.GetShapes().Single(p => p.Uid == vertex);
+                    if (cyclesExist && vertexShape.GetProperties().ContainsKey("IsTopologyRoot"))
+                    {
+                        cyclesExist = this.CheckIfContainsCyclesNonRecursive(vertexShape);
+                    }
+
                     if (!cyclesExist)
                     {
                         break;
@@ -562,7 +568,8 @@ namespace DortaTor.Components.CodeGeneratorInternals
             bool containsTopologyRootProperty =
                 v.GetProperties().ContainsKey("IsTopologyRoot");
             // Topology roots are not entered here; their content is checked through the recursive
-            // CheckIfContainsCyclesNonRecursive call at the link that reaches them.
+            // CheckIfContainsCyclesNonRecursive call at the link that reaches them, or in the start
+            // loop when no link reaches them.
             if (containsTopologyRootProperty)
             {
                 return true;
@@ -603,7 +610,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                         var listOfComponentsToUpdate = v.GetPluginProperties().Single(p => p.Name == "InputsToUpdate").Value as List<string>;
                         foreach (var toUpdate in listOfComponentsToUpdate)
                         {
-                            foreach (var nextLink in this.m_Links)
+                            foreach (var nextLink in this.m_LinksValidation)
                             {
                                 if (nextLink.SourceUid == toUpdate)
                                 {
