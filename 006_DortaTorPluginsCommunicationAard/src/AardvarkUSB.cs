@@ -214,6 +214,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 byte[] readBuf = new byte[len + byteAddress.Length];
                 byteAddress.CopyTo(writeBuf, 0);
                 numBytesRead = TotalPhase.AardvarkApi.aa_spi_write(idx, (ushort)writeBuf.Length, writeBuf, (ushort)readBuf.Length, readBuf);
+                if (numBytesRead != readBuf.Length) { return false; }
                 // some parts echo the dummy read due to operation of SDIO lines, special cases required for those parts
                 // echo read back can be corrected with byte shift 
                 // AD5593 data given instantly without instruction byte echo
@@ -303,9 +304,9 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 byte[] writeBuf = new byte[buf.Length];
                 buf.CopyTo(writeBuf, 0);
                 byte[] readBuf = new byte[buf.Length];
-                // The SPI write result is not checked, so this branch reports success whenever it
-                // is reached.
+                // A negative SPI write result is reported as a failure.
                 int status = TotalPhase.AardvarkApi.aa_spi_write(idx, (ushort)len, writeBuf, (ushort)0, readBuf);
+                if (status < 0) { return false; }
             }
             else
             {
@@ -492,9 +493,9 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 connectedDevice[i] = -1;
                 if (port != -1) { connectedDevice[i] = TotalPhase.AardvarkApi.aa_open((int)port); }
 
-                // Any later adapter that opens sets the flag to true again, so the flag means at
+                // Any adapter that opens sets the flag to true, so the flag means at
                 // least one adapter is open.
-                if (connectedDevice[i] <= 0) { deviceConnected = false; continue; }
+                if (connectedDevice[i] <= 0) { continue; }
                 deviceConnected = true;
 
                 TotalPhase.AardvarkApi.aa_configure(connectedDevice[i], AardvarkConfig.AA_CONFIG_SPI_I2C);
