@@ -38,11 +38,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // keeps the handler from being added twice across repeated Configure calls.
             _minimized.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
 
-            // All new properties are applied once any one belongs to this block, including entries
-            // owned by other blocks.
+            // Only new properties owned by this block are applied.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -50,7 +49,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
