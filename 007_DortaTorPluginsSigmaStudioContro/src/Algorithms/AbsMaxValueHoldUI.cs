@@ -50,13 +50,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            // The loop runs only when at least one new property belongs to this block, but then
-            // every "_D_" property in the batch is applied, whatever its owner.
+            // The loop runs only when at least one new property belongs to this block, and then
+            // only the "_D_" properties owned by this block are applied.
             if (args.NewProperties.Any(property => property.OwnerUid == Uid))
             {
                 foreach (PluginProperty newProperty in args.NewProperties)
                 {
-                    if (newProperty.Name.Contains("_D_"))
+                    if (newProperty.Name.Contains("_D_") && newProperty.OwnerUid == Uid)
                     {
                         // Unhooking around the assignment stops the channel count set from the
                         // host from being sent straight back to it.
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             {
                 foreach (PluginProperty updatedProperty in args.UpdatedProperties)
                 {
-                    if (updatedProperty.Name.Contains("_D_"))
+                    if (updatedProperty.Name.Contains("_D_") && updatedProperty.OwnerUid == Uid)
                     {
                         v_control.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         v_control.ViewModel.NumChannels = Convert.ToUInt32(updatedProperty.Value);
