@@ -204,6 +204,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
                 {
                     if (Math.Abs(x - ViewModel.CoordinatesChartValues[i].X) < 20 && Math.Abs(y - ViewModel.CoordinatesChartValues[i].Y) < 20)
                     {
+                        PointPressed1 = true;
                         ViewModel.CoordinatesChartValues.RemoveAt(i);
                         CurveGraph();
                         return;
@@ -233,6 +234,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
                 {
                     if (Math.Abs(x - ViewModel.CoordinatesChartValues2[i].X) < 20 && Math.Abs(y - ViewModel.CoordinatesChartValues2[i].Y) < 20)
                     {
+                        PointPressed2 = true;
                         ViewModel.CoordinatesChartValues2.RemoveAt(i);
                         CurveGraph();
                         return;
@@ -267,11 +269,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
 
         private void ChartFade_MouseMove(object sender, MouseEventArgs e)
         {
-            // A while loop on a UI event: the body never changes e.LeftButton or PointPressed, so
-            // once both hold it keeps looping inside this one MouseMove call instead of returning
-            // per mouse event. Each pass rereads the cursor position and redraws through
+            // Runs once per MouseMove event while the left button is held and a point is
+            // selected. Each call rereads the cursor position and redraws through
             // CurveGraph.
-            while (e.LeftButton == MouseButtonState.Pressed && PointPressed)
+            if (e.LeftButton == MouseButtonState.Pressed && PointPressed)
             {
                 var point = (CartesianChart)sender;
                 var mospP = e.GetPosition(point);
