@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
                 var correspondingPluginProperty = new PluginProperty
                 {
                     Name = pluginProperty.Name,
-                    Value = pluginProperty.Name == "N" ? ViewModel.ViewModel.NVar : ViewModel.ViewModel.AVar,
+                    Value = e.PropertyName == "NVar" ? ViewModel.ViewModel.NVar : ViewModel.ViewModel.AVar,
                     OwnerUid = Uid,
                     PropertyUsage = pluginProperty.PropertyUsage
                 };
