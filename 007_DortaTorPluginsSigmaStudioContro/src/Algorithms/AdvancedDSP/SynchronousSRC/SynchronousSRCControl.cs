@@ -232,7 +232,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.Synchronou
                 if (this._selectedMaxFSOut != value)
                 {
                     this._selectedMaxFSOut = value;
-                    this._notifyPropertyChange("SelectedMaxFSOut");
+                    this._notifyPropertyChange("SelectedFSOut");
                 }
             }
         }
