@@ -31,11 +31,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic
             // Unhooked for the whole update so values from the host are not reported back as
             // edits.
             _minimized.PropertyChanged -= _minimized_PropertyChanged;
-            // Properties are applied only when at least one of them belongs to this plugin; once
-            // that holds, every matching name in the batch is applied, whatever its owner.
+            // Properties are applied only when at least one of them belongs to this plugin; only
+            // matching names owned by this plugin are applied.
             if (args.NewProperties.Any(a => (a.OwnerUid == Uid)))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (p.Name == "MinMaxLimit_PropName2/1")
                     {
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic
 
             if (args.UpdatedProperties.Any(a => (a.OwnerUid == Uid)))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (p.Name == "MinMaxLimit_PropName2/1")
                     {
