@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.Min
             _parentControl.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     // The match uses Contains, not equality, so any host property whose name
                     // includes "StateValue" or "Limit" is applied. StateValue goes through
@@ -71,11 +71,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.Min
 
                 }
             }
-            // As with new properties, once one updated property belongs to this block the whole
-            // batch is applied.
+            // As with new properties, only the updated properties that belong to this block
+            // are applied.
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (prop.Name.Contains(nameof(_parentControl.ViewModel.StateValue)))
                     {
