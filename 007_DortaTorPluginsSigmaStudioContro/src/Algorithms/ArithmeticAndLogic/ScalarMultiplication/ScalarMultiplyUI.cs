@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.Sca
 
             if (args.NewProperties.Any(a => (a.OwnerUid == Uid)))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.Sca
 
             if (args.UpdatedProperties.Any(a => (a.OwnerUid == Uid)))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
