@@ -51,18 +51,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.Shi
 			// The handler is detached while host values are applied, so loading settings does not
 			// echo them back to the host as user changes. It is reattached at the end.
 			_parentControl.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
-			// Once any property in the batch belongs to this block, every property in the batch is
-			// applied, including those owned by other blocks.
+			// Once any property in the batch belongs to this block, the properties in the batch
+			// owned by this block are applied.
 			if (args.NewProperties.Any(p => p.OwnerUid == Uid))
 			{
-				foreach (var prop in args.NewProperties)
+				foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
 				{
 					_parentControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 				}
 			}
 			if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
 			{
-				foreach (var prop in args.UpdatedProperties)
+				foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
 				{
 					_parentControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 				}
