@@ -47,18 +47,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic.Tri
             // The handler is detached during loading so values applied from the host are not sent
             // back as edits.
             _parentControl.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
-            // Any property owned by this block causes the whole batch to be applied, whatever the
-            // owner of each entry.
+            // Only the entries owned by this block are applied from each batch.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _parentControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
             }
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _parentControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
