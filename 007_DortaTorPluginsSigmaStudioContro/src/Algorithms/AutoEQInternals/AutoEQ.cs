@@ -692,8 +692,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         num++;
                         if (num >= currFreqs.Length - 1)
                         {
+                            num = currFreqs.Length - 1;
                             array[i] = resp[num];
-                            break;
+                            continue;
                         }
 
                         num2 = num3;
@@ -802,7 +803,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         num++;
                         if (num >= array.Length - 1)
                         {
-                            break;
+                            num = array.Length - 1;
+                            array2[i] = old.Array[num];
+                            continue;
                         }
 
                         num2 = num3;
@@ -850,8 +853,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         num8 = targFreqs[num + 1];
                     }
 
-                    double num10 = num8 - num7;
-                    double num9 = array[i] - num7;
+                    if (i + 1 >= old.Array.Length)
+                        break;
+                    double num10 = array[i + 1] - array[i];
+                    double num9 = num8 - array[i];
 
                     if (num10 == 0.0)
                     {
@@ -860,14 +865,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     }
 
                     double num11 = num9 / num10;
-                    if (i + 1 >= old.Array.Length)
-                        break;
-                    array2[num] = old.Array[i] + (old.Array[i + 1] - old.Array[i]) * num11;
+                    array2[num + 1] = old.Array[i] + (old.Array[i + 1] - old.Array[i]) * num11;
                 }
 
                 // Slots the loop did not reach are filled with the last value it produced.
-                for (int i = num; i < array2.Length; i++)
-                    array2[i] = array2[num - 1];
+                if (array2[0] == null)
+                    array2[0] = old.Array[0];
+                for (int i = 1; i < array2.Length; i++)
+                    if (array2[i] == null)
+                        array2[i] = array2[i - 1];
 
                 return new ComplexArray(array2, new FrequencyArray(targFreqs, (int)old.FrequencyArray.SamplingFreqency));
             }
@@ -1046,6 +1052,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         if (try_g_Loop < Params.gmin) try_g_Loop = Params.gmin;
                         if (try_F_Loop < FreqLow) try_F_Loop = FreqLow;
                         if (try_F_Loop > FreqHigh) try_F_Loop = FreqHigh;
+                        if (filts[ii].FilterType == EFilterType.GeneralHighPass
+                            || filts[ii].FilterType == EFilterType.GeneralLowPass
+                            || filts[ii].FilterType == EFilterType.FirstOrderLowPass
+                            || filts[ii].FilterType == EFilterType.FirstOrderHighPass)
+                            try_g_Loop = 0.0;
 
                         // get next try_gain
                         Hk = GetFilterResponse(GetFilter(filts[ii].FilterType, try_F_Loop, try_g_Loop, try_q_Loop, SampleRate), Freq.Response, SampleRate);
