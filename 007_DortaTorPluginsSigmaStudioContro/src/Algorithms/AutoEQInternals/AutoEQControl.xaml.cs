@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 return new DataPoint(0.0, 0.0);
             }
             // Unlike the getter, setting an out-of-range index throws.
-            set { _innerArray[index] = value; }
+            set { _innerArray[index] = value; _xarray = null; _yarray = null; }
         }
 
         public double[] XValues
@@ -49,8 +49,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             {
                 if (_xarray == null)
                 {
-                    // Built once from the current points and cached; later Add, Insert, Remove or
-                    // Clear calls do not refresh it.
+                    // Built from the current points and cached until the collection next
+                    // changes.
                     _xarray = new double[_innerArray.Count];
                     for (int i = 0; i < _innerArray.Count; i++)
                     {
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             {
                 if (_yarray == null)
                 {
-                    // Same caching as XValues: computed on first read and stale after the
+                    // Same caching as XValues: computed on first read and rebuilt after the
                     // collection changes.
                     _yarray = new double[_innerArray.Count];
                     for (int i = 0; i < _innerArray.Count; i++)
@@ -95,15 +95,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         /// </summary>
         public object SyncRoot { get { return null; } }
 
-        public void Insert(int index, DataPoint dp) { _innerArray.Insert(index, dp); }
+        public void Insert(int index, DataPoint dp) { _innerArray.Insert(index, dp); _xarray = null; _yarray = null; }
 
-        public void RemoveAt(int index) { _innerArray.RemoveAt(index); }
+        public void RemoveAt(int index) { _innerArray.RemoveAt(index); _xarray = null; _yarray = null; }
 
-        public void RemoveRange(int index, int count) { _innerArray.RemoveRange(index, count); }
+        public void RemoveRange(int index, int count) { _innerArray.RemoveRange(index, count); _xarray = null; _yarray = null; }
 
-        public void Clear() { _innerArray.Clear(); }
+        public void Clear() { _innerArray.Clear(); _xarray = null; _yarray = null; }
 
-        public void AddRange(ICollection c) { _innerArray.AddRange(c); }
+        public void AddRange(ICollection c) { _innerArray.AddRange(c); _xarray = null; _yarray = null; }
 
         //To Convert it the Array DataPoint[]
         public DataPoint[] ToArray() { return (DataPoint[])_innerArray.ToArray(typeof(DataPoint)); }
@@ -118,9 +118,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         }
         public void CopyTo(Array array, int index) { _innerArray.CopyTo(array, index); }
         //To Add the new element to the existing list
-        public void Add(DataPoint point) { _innerArray.Add(point); }
+        public void Add(DataPoint point) { _innerArray.Add(point); _xarray = null; _yarray = null; }
         //To Remove the element from the existing list
-        public void Remove(DataPoint point) { _innerArray.Remove(point); }
+        public void Remove(DataPoint point) { _innerArray.Remove(point); _xarray = null; _yarray = null; }
         //To Return the Position of a particular element
         public int IndexOf(DataPoint point) { return _innerArray.IndexOf(point); }
 
