@@ -196,6 +196,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                             {
                                 viewModel.AutoEQFilters[1].Filters.CoordinatesCollection = FilterHighX;
                             }
+                            FilterPlotEqualized = false;
                         }
                         break;
                     default:
@@ -610,7 +611,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             dialog.DefaultExt = ".txt";
             dialog.Multiselect = false;
             dialog.RestoreDirectory = true;
-            dialog.Filter = "Text documents (.txt)|*.txt";
+            dialog.Filter = "Text documents (.txt)|*.txt|Caldarel KimuraEQ Documents (*.kimura)|*.kimura";
             dialog.Title = "Select JSON text file with impulse response";
             var result = dialog.ShowDialog();
 
@@ -856,10 +857,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     EQFilter xo = new EQFilter();
                     if (_filterTab.SelectedIndex == 1)
                     {
-                        xo = XoverToEQFilter(_filterTab.SelectedIndex + 1, 3);
+                        xo = XoverToEQFilter(_filterTab.SelectedIndex, 3);
                         xoverCoeffs = AutoEQ.GetXoverCoeffs(xo.FilterType, xo.Frequency, xo.Gain, viewModel.SourceResponses[0].SampleRate);
 
-                        xo = XoverToEQFilter(_filterTab.SelectedIndex + 2, 3);
+                        xo = XoverToEQFilter(_filterTab.SelectedIndex + 1, 3);
                         List<FilterCoefficients> second = AutoEQ.GetXoverCoeffs(xo.FilterType, xo.Frequency, xo.Gain, viewModel.SourceResponses[0].SampleRate);
 
                         for (int i = 0; i < second.Count; i++)
@@ -869,7 +870,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     }
                     else if (_filterTab.SelectedIndex == 2)
                     {
-                        xo = XoverToEQFilter(_filterTab.SelectedIndex - 1, 3);
+                        xo = XoverToEQFilter(_filterTab.SelectedIndex + 1, 3);
                         xoverCoeffs = AutoEQ.GetXoverCoeffs(xo.FilterType, xo.Frequency, xo.Gain, viewModel.SourceResponses[0].SampleRate);
                     }
                     else
@@ -1005,6 +1006,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                             if (viewModel.DesignSettings[i].DAutoEQ != null)
                             {
                                 viewModel.EnableCrossOverAlignmentTab = true;
+                                viewModel.DesignSettings[i].DAutoEQ.DelayChanged -= CreateCrossoverSumDelayGraph;
                                 viewModel.DesignSettings[i].DAutoEQ.DelayChanged += CreateCrossoverSumDelayGraph;
                                 UpdateMagnitudeCurves(viewModel.DesignSettings[i].DAutoEQ.DBSpl.Response, viewModel.DesignSettings[i].DAutoEQ.Freq.Response, i);
                                 UpdatePhaseCurves((ReturnOverallResponse(i, true, true) * new ComplexArray(new FrequencyArray(viewModel.DesignSettings[i].DAutoEQ.Freq.Response, viewModel.DesignSettings[i].SampleRate), -1 * viewModel.DesignSettings[i].DAutoEQ.Delay, string.Empty)).Angle(true), viewModel.DesignSettings[i].DAutoEQ.Freq.Response, i);
@@ -1269,14 +1271,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             {
                 _crossoverSettingsTab.Visibility = Visibility.Collapsed;
                 _crossoverAlignmentTab.Visibility = Visibility.Collapsed;
+            }
+            else
+            {
                 CrossoverCtrl xover = _crossoverSettingsTab.Content as CrossoverCtrl;
                 if (xover != null)
                 {
                     xover.UpdateVM += CrossoverVMUpdate;
                 }
-            }
-            else
-            {
                 for (int i = 0; i < viewModel.CrossOverAlignments.Count; i++)
                 {
                     CreateCrossoverAlignmentTabs(i);
@@ -1619,7 +1621,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 TargetResponse sumTarget = new TargetResponse(new double[viewModel.SourceResponses[0].ImpulseResponse.Frequencies.Length]);
                 TargetResponse sumTargetNoCrossover = new TargetResponse(new double[viewModel.SourceResponses[0].ImpulseResponse.Frequencies.Length]);
                 var totalResponseW = viewModel.SourceResponses[0].ImpulseResponse.Frequencies;
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < viewModel.DesignSettings.Count; i++)
                 {
                     ComplexArray sourceNoCrossover = ReturnOverallResponse(i, false, true);
                     if (sourceNoCrossover != null)
@@ -1641,7 +1643,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     }
                 }
 
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < viewModel.DesignSettings.Count; i++)
                 {
                     bool noCrossEffects = false;
                     if (includeCrossover || viewModel.DesignSettings[i].IncludeCrossoverChecked)
