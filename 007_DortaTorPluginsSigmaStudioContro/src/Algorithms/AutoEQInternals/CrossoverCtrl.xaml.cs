@@ -155,6 +155,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 {
                     // The mid curve was added last, so removing the final series removes it.
                     RemoveMidCurve();
+                    showMidCurve = false;
+                    _midDock.IsEnabled = false;
                 }
             }
 
