@@ -404,8 +404,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         private double[] Interp_Target(double[] x, int fs)
         {
             // An empty target is turned into a flat 0 line from LowCut to HighCut, which also
-            // changes the bound target series. When LineSeriesTarget is null, the Add call fails.
-            if (this.dataContext.LineSeriesTarget == null || this.dataContext.LineSeriesTarget.Count == 0)
+            // changes the bound target series. When LineSeriesTarget is null, the flat line is used
+            // without touching the series.
+            if (this.dataContext.LineSeriesTarget == null)
+            {
+                return AutoEQ.Interpolate(x, new double[] { this.dataContext.LowCut, this.dataContext.HighCut }, new double[] { 0, 0 });
+            }
+
+            if (this.dataContext.LineSeriesTarget.Count == 0)
             {
                 this.dataContext.LineSeriesTarget.Add(new AutoEQPoint(this.dataContext.LowCut, 0));
                 this.dataContext.LineSeriesTarget.Add(new AutoEQPoint(this.dataContext.HighCut, 0));
