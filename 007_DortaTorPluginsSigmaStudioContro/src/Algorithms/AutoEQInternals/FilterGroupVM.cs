@@ -41,9 +41,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             set
             {
                 filterPopupElementVisibility = value;
-                // Raises "ShowPassivePopup", not this property's own name, so bindings to
-                // FilterPopupElementVisibility get no change notice.
-                OnPropertyChanged("ShowPassivePopup");
+                OnPropertyChanged("FilterPopupElementVisibility");
             }
         }
 
