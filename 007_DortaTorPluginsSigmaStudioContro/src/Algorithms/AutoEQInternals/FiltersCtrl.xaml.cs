@@ -226,8 +226,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 this.TotalCmplxArray.Add(new ComplexArray(this.LinearFrequencyArray, 0.0, string.Empty));
             }
             
-            this.CreateSeries();
             this.CalculateTotal();
+            this.CreateSeries();
         }
 
         private void CreateSeries()
@@ -412,9 +412,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             {
                 // Only draws when the computed slot index is below 15, so it never reads past the
                 // 15 slots created in InitializeFilters.
-                if (index + this.ReferenceSeriesCount + this.FilterModel.NumFilters < 15)
+                if (index < 15)
                 {
-                    points.Add(new AutoEQPoint(this.TotalCmplxArray[index + this.ReferenceSeriesCount + this.FilterModel.NumFilters].wArray[i], this.TotalCmplxArray[index + this.ReferenceSeriesCount + this.FilterModel.NumFilters].AbsArray[i]));
+                    points.Add(new AutoEQPoint(this.TotalCmplxArray[index].wArray[i], this.TotalCmplxArray[index].AbsArray[i]));
                 }
             }
 
@@ -425,6 +425,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         private void UpdateFilterResponse()
         {
             int index = this.IndexApplyButton;
+            if (this.isPointSelected)
+            {
+                index = this.selectedSeriesIndex - this.ReferenceSeriesCount;
+            }
+
             if (this.FilterModel.TargetFilters[index].View)
             {
                 (this._serie[index + this.ReferenceSeriesCount + this.FilterModel.NumFilters] as LineSeries).Stroke = this.FilterModel.TargetFilters[index].Color;
@@ -869,9 +874,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         writer.Write(0.0);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
@@ -934,7 +939,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 {
                     nudFreq.IsEnabled = true;
                     nudQf.IsEnabled = true;
-                    nudBoost.IsEnabled = false;
+                    nudBoost.IsEnabled = true;
                     nudGain.IsEnabled = true;
                 }
                 else if (selectedType == "General Low Pass")
