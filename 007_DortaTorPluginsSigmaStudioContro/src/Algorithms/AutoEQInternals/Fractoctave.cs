@@ -70,7 +70,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             {
                 return;
             }
-            _phaser = complexArray.Angle(true);
+            double[] array2 = complexArray.Angle(true);
+            _phaser = new double[num4];
             double[] array = complexArray.Magnitude();
             // Below the frequency found from num5, a window holds too few bins to average, so
             // those points are interpolated linearly instead.
@@ -84,15 +85,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             {
                 double num7 = freqr[j] / (double)num3;
                 int num8 = (int)Math.Floor(num7);
-                int num9 = (int)Math.Ceiling(num7);
+                int num9 = num8 + 1;
                 // Index k−1 is used for frequency k·num3, so the spectrum appears shifted by one
                 // bin; a point with num7 below 1 would read index −1.
                 double num10 = array[num8 - 1];
                 double num11 = array[num9 - 1];
-                // When num7 is a whole number, num8 equals num9, the division is 0/0 and the point
-                // becomes NaN.
+                // When num7 is a whole number, the weight of num9 is zero and the point equals bin num8.
                 _impulser[j] = num10 + (num11 - num10) / (double)(num9 - num8) * (num7 - (double)num8);
-                phaser[j] = phaser[num8 - 1] + (phaser[num9 - 1] - phaser[num8 - 1]) / (double)(num9 - num8) * (num7 - (double)num8);
+                phaser[j] = array2[num8 - 1] + (array2[num9 - 1] - array2[num8 - 1]) / (double)(num9 - num8) * (num7 - (double)num8);
             }
             for (int k = num6; k < num4; k++)
             {
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 for (int l = num12; l <= num13; l++)
                 {
                     num14 += array[l - 1];
-                    num15 += phaser[l - 1];
+                    num15 += array2[l - 1];
                 }
                 _impulser[k] = num14 / (double)(num13 - num12 + 1);
                 phaser[k] = num15 / (double)(num13 - num12 + 1);
