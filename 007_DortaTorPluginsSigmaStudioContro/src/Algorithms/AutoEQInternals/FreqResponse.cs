@@ -88,6 +88,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                         {
                             item2 = 0.0;
                             num2 = 0.0;
+                            continue;
                         }
                         list2.Add(item2);
                         list3.Add(num2);
