@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                             double number = 0.0;                      
                             try
                             {
-                                number = double.Parse(text_values[0]);
+                                number = double.Parse(text);
                                 response.Add(number);
                             }
                             catch
