@@ -502,8 +502,9 @@ public class MatlabFilterFunctions
 
     public List<FilterCoefficients> Calculate(double[] phase, double[] freqs, int numFilts, out double[] Outtau)
     {
-        // N is doubled on every call and never reset, so the first call works with 4096 points and
-        // a second call on the same instance with 8192.
+        // N is doubled for the calculation and restored before returning, so every call works
+        // with 4096 points.
+        var baseN = N;
         N *= 2;
         var fsdN = numFilts * 2;
         // Only the last 512 phase points are used; with a factor of 4 they become 2048 points,
@@ -526,8 +527,7 @@ public class MatlabFilterFunctions
         var tau = new double[N];
 
         var halfLen = N / 2;
-        // dP_dW must hold at least halfLen values; after a second call doubles N, halfLen is 4096
-        // but only 2048 points exist.
+        // dP_dW must hold at least halfLen values; halfLen is 2048 and 2048 points exist.
         for (var i = 0; i < halfLen; i++)
         {
             // Subtracting from the maximum makes every tau value zero or greater, so the largest
@@ -659,6 +659,7 @@ public class MatlabFilterFunctions
                 retList[i].B2 *= 15.99999 / tmpBiqB0Max;
             }
         }
+        N = baseN;
         return retList;
     }
 
