@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             this.InitializeComponent();
             this.ViewModel = new AutoEQViewModel();
             this.ViewModel.Initialize(bands);
-            // DataContext keeps the model built here; a model loaded later is not assigned to it.
+            // DataContext starts with the model built here; a model loaded later is assigned to it.
             this.DataContext = this.ViewModel;
         }
 
@@ -43,6 +43,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 // Replaces the constructor-built model with saved settings; blank input keeps the
                 // current model.
                 this.ViewModel = JsonConvert.DeserializeObject<AutoEQViewModel>(serializedData, this.serializerSettings);
+                this.DataContext = this.ViewModel;
                 this.isViewModelLoaded = true;
             }
         }
