@@ -19,8 +19,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         private const double TwoPi = 2d * Math.PI;
 
         /// <summary>
-        /// Working FFT length. Calculate doubles it on every call, so one instance gives 4096 on
-        /// its first call and 8192 on its second.
+        /// Working FFT length. Calculate sets it to 4096 on every call.
         /// </summary>
         private int N;
 
@@ -196,10 +195,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
 
         public List<FilterCoefficients> Calculate(double[] phase, double[] freqs, int numFilts, out double[] Outtau)
         {
-            // Doubling N here compounds across calls, and the later half-length loops read
-            // groupDelay[0..N/2). With 512 points times 4 = 2048 delay values, only the first call
-            // (N = 4096, half = 2048) fits. A second call indexes past the end.
-            N *= 2;
+            // N is set to 4096 on every call, and the later half-length loops read
+            // groupDelay[0..N/2). With 512 points times 4 = 2048 delay values, half = 2048 fits.
+            N = 4096;
             int order = numFilts * 2;
             // Uses only the last 512 measured points, so phase needs at least 512 entries or the
             // start index goes negative.
