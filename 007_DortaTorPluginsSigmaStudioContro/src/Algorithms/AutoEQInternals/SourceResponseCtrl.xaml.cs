@@ -180,6 +180,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     }
 
                     break;
+
+                case "ImpulseRespWindowLength":
+                    if (!_windowEvent)
+                    {
+                        _applyHann(false);
+                    }
+
+                    break;
             }
         }
 
@@ -522,6 +530,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 {
                     // Computing the time value of the // index
                     double time = (j - 0.5) / 0.001f / _responseInfo.SampleRate;
+
+                    // A zero sample has no finite dB value, so it is not plotted on the dB scale
+                    if (_responseInfo.ImpulseRespDBScaleEnabled && _responseInfo.ImpulseResponse.Response[j] == 0)
+                    {
+                        j += _stepSize;
+                        continue;
+                    }
 
                     // Store the impulse response at certain time instance
                     double thisPoint = _responseInfo.ImpulseRespDBScaleEnabled
@@ -898,7 +913,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     this.Cursor = Cursors.Arrow;
                 }
 
-                if (e.LeftButton == MouseButtonState.Pressed && this.Cursor == Cursors.Hand)
+                if (e.LeftButton == MouseButtonState.Pressed && this.Cursor == Cursors.Hand && _mouseDownPoint != null)
                 {
                     if (scaleYAxis)
                     {
