@@ -400,7 +400,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                                 _TargetResponseVM.WeighingCurve[_index_drag].X = (int)_minmax.X;
                                 _TargetResponseVM.WeighingCurve[_index_drag - 1].X = (int)_minmax.X;
                             }
-                            else if (_TargetResponseVM.WeighingCurve[_index_drag].X == _TargetResponseVM.WeighingCurve[_index_drag + 1].X)
+                            else if (_index_drag + 1 < _TargetResponseVM.WeighingCurve.Count && _TargetResponseVM.WeighingCurve[_index_drag].X == _TargetResponseVM.WeighingCurve[_index_drag + 1].X)
                             {
                                 _TargetResponseVM.WeighingCurve[_index_drag].X = (int)_minmax.X;
                                 _TargetResponseVM.WeighingCurve[_index_drag + 1].X = (int)_minmax.X;
@@ -702,7 +702,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     int index = _TargetResponseVM.WeighingCurve.IndexOf(closest);
                     // Deleting a step removes its partner that shares the same X first, so that a
                     // pair is removed together.
-                    if (_TargetResponseVM.WeighingCurve[index + 1].X == _TargetResponseVM.WeighingCurve[index].X)
+                    if (index + 1 < _TargetResponseVM.WeighingCurve.Count && _TargetResponseVM.WeighingCurve[index + 1].X == _TargetResponseVM.WeighingCurve[index].X)
                     {
                         _TargetResponseVM.WeighingCurve.RemoveAt(index + 1);
                     }
