@@ -50,10 +50,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ExtSPI
             _control.ViewModel.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(ViewModelPropertyChanged);
             
             // Values are applied only when at least one property belongs to this instance's Uid,
-            // but then every property in the list is applied, including those of other owners.
+            // and then only the properties owned by this instance are applied.
             if (args.NewProperties.Any(t => t.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty propInfo in args.NewProperties)
+                foreach (PluginProperty propInfo in args.NewProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     _control.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(propInfo.Name, propInfo.Value);
                 }
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ExtSPI
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty propInfo in args.UpdatedProperties)
+                foreach (PluginProperty propInfo in args.UpdatedProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     _control.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(propInfo.Name, propInfo.Value);
                 }
