@@ -247,8 +247,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.IndexL
                 // columns.
                 foreach (var item in TableYCollection)
                 {
-                    // The name here puts xIndex first, unlike the entries built in GetXCollection.
-                    TableClass e = new TableClass(1.0, xIndex,  "MemEntry" + xIndex.ToString() + "_" + yIndex.ToString());
+                    // The name follows the same pattern as the entries built in GetXCollection.
+                    TableClass e = new TableClass(1.0, xIndex,  "MemEntry" + item.IndexY.ToString() + "_" + xIndex.ToString());
                     e.PropertyChanged += (DataGridRow_PropertyChanged);
                     item.TableXCollection.Add(e);
                 }
