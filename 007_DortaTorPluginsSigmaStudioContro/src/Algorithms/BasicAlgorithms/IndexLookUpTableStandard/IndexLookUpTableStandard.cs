@@ -111,6 +111,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.IndexL
             }
         }
 
+        /// <summary>
+        /// Returns the view-model property name that corresponds to a host property name.
+        /// </summary>
+        private static string ToViewModelPropertyName(string hostName)
+        {
+            if (hostName == "tableSizeM1") return "NoOfTableValues";
+            if (hostName == "uiShowAsdB") return "IsDB";
+            if (hostName == "inputInTeger") return "IntegerInput";
+            if (hostName == "outputInTeger") return "IntegerOutput";
+            if (hostName == "tableValues") return "TableValues";
+            return hostName;
+        }
+
         #region Event Handlers
         /// <summary>
         /// Turns a view-model change into a host notification, looked up by the host property name
@@ -127,10 +140,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.IndexL
 
             if (p is object)
             {
-                // Reflection uses e.PropertyName as a CLR property name; names such as
-                // "tableSizeM1" differ from the view-model property names, so GetProperty can
-                // return null here.
-                PropertyInfo pi = ViewModel.GetType().GetProperty(e.PropertyName);
+                // Reflection maps e.PropertyName to the view-model CLR property name first, since
+                // names such as "tableSizeM1" differ from the view-model property names.
+                PropertyInfo pi = ViewModel.GetType().GetProperty(ToViewModelPropertyName(e.PropertyName));
                 p.Value = pi.GetValue(ViewModel);
 
                 pargs = new PluginPropertyChangedEventArgs();
