@@ -200,8 +200,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.IndexL
                 {
                     valueStr = System.Convert.ToDouble(TableValues[i], CultureInfo.CurrentCulture);
                     // A zero gives -Infinity, which the setter then clamps to -128; a negative
-                    // value gives NaN, which passes the clamp.
-                    listTabDB[i] = 20 * Math.Log10(valueStr);
+                    // value is converted by its magnitude.
+                    listTabDB[i] = 20 * Math.Log10(Math.Abs(valueStr));
                 }
             }
             else
