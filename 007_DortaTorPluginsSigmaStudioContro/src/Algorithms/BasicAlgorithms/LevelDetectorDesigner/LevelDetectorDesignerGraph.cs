@@ -40,19 +40,29 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
             {
                 item.PropertyChanged += Item_PropertyChanged;
             }
+            this.Closed += LevelDetectorDesignerGraph_Closed;
 
             ReloadGraphData();
         }
 
+        private void LevelDetectorDesignerGraph_Closed(object sender, EventArgs e)
+        {
+            viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            foreach (LevelDetectorGrid item in viewModel.BandSettings)
+            {
+                item.PropertyChanged -= Item_PropertyChanged;
+            }
+        }
+
         private void ViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // When the stage count changes, handlers are attached to every item again, so items
-            // that were already subscribed end up with repeated handlers and redraw more than
-            // once.
+            // When the stage count changes, handlers are attached to every item again; any
+            // existing handler is removed first so each item holds only one.
             if (e.PropertyName == "NumStages")
             {
                 foreach (LevelDetectorGrid item in viewModel.BandSettings)
                 {
+                    item.PropertyChanged -= Item_PropertyChanged;
                     item.PropertyChanged += Item_PropertyChanged;
                 }
             }
