@@ -80,7 +80,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                     // the member.
                     string[] pluginName = pluginProperty.Name.Split(new[] { '_', });
                     LevelDetectorGrid bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix == pluginName.ElementAt(0));
-                    int stage = Convert.ToInt32(pluginName.ElementAt(0).Substring(5), CultureInfo.InvariantCulture);
+                    int stage = Convert.ToInt32(pluginName.ElementAt(0).Substring("NewLevelDetectorStage".Length), CultureInfo.InvariantCulture);
                     // When a stage property arrives before its stage exists, the stage is created
                     // here with the same defaults that NumStages uses.
                     if (bandSetting == null)
@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                 {
                     string[] pluginName = pluginProperty.Name.Split(new[] { '_', });
                     LevelDetectorGrid bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix == pluginName.ElementAt(0));
-                    int stage = Convert.ToInt32(pluginName.ElementAt(0).Substring(5), CultureInfo.InvariantCulture);
+                    int stage = Convert.ToInt32(pluginName.ElementAt(0).Substring("NewLevelDetectorStage".Length), CultureInfo.InvariantCulture);
                     if (bandSetting == null)
                     {
                         bandSetting = new LevelDetectorGrid(type: 2, freq: 100 + (stage * 1000), q: 0.7, bandwidth: 2, stagePrefix: pluginName.ElementAt(0));
@@ -179,13 +179,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                 {
                     string[] pluginName = pluginProperty.Name.Split(new[] { '_', });
                     string stage = pluginName.ElementAt(0);
-                    int stageIndex = Convert.ToInt32(stage.Substring(5), CultureInfo.InvariantCulture);
-                    if (ContentBox.ViewModel.BandSettings.Any(x => x.StageNamePrefix.Contains(stage)))
+                    int stageIndex = Convert.ToInt32(stage.Substring("NewLevelDetectorStage".Length), CultureInfo.InvariantCulture);
+                    if (ContentBox.ViewModel.BandSettings.Any(x => x.StageNamePrefix == stage))
                     {
-                        LevelDetectorGrid gridToRemove = ContentBox.ViewModel.BandSettings.SingleOrDefault(x => x.StageNamePrefix.Contains(pluginName.ElementAt(0)));
+                        LevelDetectorGrid gridToRemove = ContentBox.ViewModel.BandSettings.SingleOrDefault(x => x.StageNamePrefix == pluginName.ElementAt(0));
                         gridToRemove.PropertyChanged -= GridPropertyChanged;
+                        int bandIndex = ContentBox.ViewModel.BandSettings.IndexOf(gridToRemove);
                         ContentBox.ViewModel.BandSettings.Remove(gridToRemove);
-                        ContentBox.ViewModel.Band.RemoveAt(stageIndex);
+                        ContentBox.ViewModel.Band.RemoveAt(bandIndex);
                     }
                 }
             }
@@ -320,7 +321,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                     NotifyPropertyChanged(pluginProperty);
                 }
 
-                if (e.PropertyName == nameof(viewModel.FilterType))
+                if (e.PropertyName == nameof(viewModel.FilterType) && propertyToUpdate != null)
                 {
                     // The value is read straight from the grid, while the owner and usage come
                     // from the matching stored property.
