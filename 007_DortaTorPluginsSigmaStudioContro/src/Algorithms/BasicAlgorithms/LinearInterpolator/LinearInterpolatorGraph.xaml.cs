@@ -46,6 +46,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Linear
             // The handler is subscribed before InitialChartValues, so axis changes raised during
             // initialisation are applied to the X axis.
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            this.Closed += (sender, args) => ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             viewModel.InitialChartValues();
             this.DataContext = ViewModel;
             // The X limits are read after InitialChartValues has filled the model.
@@ -208,6 +209,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Linear
                 // Rounded to one decimal, like pan_startPoint, so the zoom edges snap to 0.1
                 // steps.
                 pan_endPoint = new ObservablePoint(Math.Round(positionInData.X, 1), Math.Round(positionInData.Y, 1));                
+                if (pan_startPoint.X == pan_endPoint.X || pan_startPoint.Y == pan_endPoint.Y)
+                    return;
                 // The axis limits are ordered so Min stays below Max whatever the drag direction.
                 // For example, a start X of 5.0 and an end X of 2.0 give Min 2.0 and Max 5.0.
                 if (pan_startPoint.X < pan_endPoint.X)
