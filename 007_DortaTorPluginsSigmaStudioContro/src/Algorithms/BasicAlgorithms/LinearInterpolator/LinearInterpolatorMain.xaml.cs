@@ -83,7 +83,7 @@ public class LinearInterpolatorMain : UserControl, DortaTor.TypeDefinitions.Plug
 
 	private void OnGraphWindowClosed(object sender, EventArgs e)
 	{
-		_graphWindow.Close();
+		_graphWindow.Closed -= OnGraphWindowClosed;
 		_graphWindow = null;
 	}
 
