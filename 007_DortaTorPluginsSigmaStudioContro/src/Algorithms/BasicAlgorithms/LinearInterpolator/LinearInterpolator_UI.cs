@@ -53,18 +53,18 @@ public sealed class LinearInterpolator_UI : BaseSigmaStudioControl
 	{
 		base.Configure(sender, args);
 		_mainView.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
-		// Once any property carries this control's Uid, every property in the list is applied,
-		// including ones owned by others; the view model ignores names it has no property for.
+		// Only properties carrying this control's Uid are applied; the view model ignores names it
+		// has no property for.
 		if (args.NewProperties.Any(IsOwnNewProperty))
 		{
-			foreach (PluginProperty newProperty in args.NewProperties)
+			foreach (PluginProperty newProperty in args.NewProperties.Where(IsOwnNewProperty))
 			{
 				_mainView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
 			}
 		}
 		if (args.UpdatedProperties.Any(IsOwnUpdatedProperty))
 		{
-			foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+			foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(IsOwnUpdatedProperty))
 			{
 				_mainView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
 			}
