@@ -362,15 +362,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms {
             double valueofxincr = CalculateXcoordIncreaseValue();            
             double Xcoord = XMinValue;
             var ch = CoordinatesChartValues.Count;
-            var cc = CoordinatesChartValues.Count;
-            // ch and cc are both read from the same count, so only the equal-count branch below
-            // can run.
+            var cc = _chartPoints.Count;
+            if (ch != cc) {
+                valueofxincr = Math.Round((XMaxValue - XMinValue) / (cc - 1), 2);
+            }
+            // ch is the current point count and cc the new value count. Points are added or
+            // removed to match before the values are copied in.
             if (ch < cc) {
                 foreach (ObservablePoint item in CoordinatesChartValues) {
                     item.X = Xcoord;
                     Xcoord = Xcoord + valueofxincr;
                 }
-                for (int i = 0; i < (int)(CoordinatesChartValues.Count - _numPoints); i++) {
+                for (int i = 0; i < (int)(cc - ch); i++) {
                     CoordinatesChartValues.Add(new ObservablePoint(Xcoord, 0));
                     Xcoord = Xcoord + valueofxincr;
                 }
@@ -381,7 +384,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms {
                     index += 1;
                 }
             }
-            if (ch < cc) {
+            if (ch > cc) {
                 for (int i = 0; i < (int)(ch - cc); i++) {
                     CoordinatesChartValues.RemoveAt(CoordinatesChartValues.Count - 1);
                 }
