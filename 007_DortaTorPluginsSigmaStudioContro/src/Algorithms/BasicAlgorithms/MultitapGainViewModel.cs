@@ -93,6 +93,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
                 for(int i=Outputs.Count; i< numOut; i++)
                 {
                     DelayLineGain tempGain = new DelayLineGain(1.0, 0);
+                    tempGain.MaxDelayVal = Convert.ToInt32(_maxDelay);
                     tempGain.PropertyChanged += new PropertyChangedEventHandler(Entry_PropertyChanged);
                     Outputs.Add(tempGain);
                 }
