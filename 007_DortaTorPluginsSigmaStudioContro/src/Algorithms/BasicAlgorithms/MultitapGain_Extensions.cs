@@ -46,11 +46,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
                         {
                             // Gain is limited to the range -16 to 15.999; for example, 20 becomes
                             // 15.999 and -20 becomes -16.
-                            if (Convert.ToDouble(linearGain) >= 15.999)
+                            if (Convert.ToDouble(linearGain, CultureInfo.InvariantCulture) >= 15.999)
                             {
                                 el.Text = "15.999";
                             }
-                            else if (Convert.ToDouble(linearGain) <= -16)
+                            else if (Convert.ToDouble(linearGain, CultureInfo.InvariantCulture) <= -16)
                             {
                                 el.Text = "-16";
                             }
