@@ -57,11 +57,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
             // not echo each one back to the host as a change.
             testControl.ViewModel.PropertyChanged -= traceThis_PropertyChanged;
 
-            // Nothing is applied unless at least one incoming property belongs to this control's
-            // Uid; once one does, every property in the batch is applied.
+            // Only incoming properties that belong to this control's Uid are applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var newEvent in args.NewProperties)
+                foreach (var newEvent in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     testControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newEvent.Name, newEvent.Value);
                 }
@@ -69,7 +68,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var updateProp in args.UpdatedProperties)
+                foreach (var updateProp in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     testControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updateProp.Name, updateProp.Value);
                 }
