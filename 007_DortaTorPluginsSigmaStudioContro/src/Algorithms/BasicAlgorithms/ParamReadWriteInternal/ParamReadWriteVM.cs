@@ -381,7 +381,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
         private void BuildModuleParameterList()
         {
             // Clear the underlying collection
-            this.ModuleParameterList.Clear();
+            lock (this.listLockParameters)
+            {
+                this.ModuleParameterList.Clear();
+            }
 
             // Only build the parameter list if a module is selected
             if (this.dictionary != null && !string.IsNullOrEmpty(this.SelectedModule))
@@ -390,7 +393,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
                 if (module != null)
                 {
                     // The parameter names are the keys of the module's Address map.
-                    module.Address.ToList().ForEach(a => this.ModuleParameterList.Add(a.Key));
+                    lock (this.listLockParameters)
+                    {
+                        module.Address.ToList().ForEach(a => this.ModuleParameterList.Add(a.Key));
+                    }
                 }
             }
         }
@@ -403,7 +409,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
         private void BuildModuleList()
         {
             // Clear all prior modules
-            this.ModuleList.Clear();
+            lock (this.listLockModules)
+            {
+                this.ModuleList.Clear();
+            }
             // Modules whose plugin is a parameter read or write block are excluded, so these
             // controls cannot target one another.
             string paramReadMod = "ParamRead_1";
@@ -413,8 +422,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             {
                 // ModuleList holds module Uids rather than plugin names; SelectedModule is matched
                 // against ModuleUid.
-                this.dictionary.Modules.Where(t => t.PluginName != paramReadMod && t.PluginName != paramWriteMod).ToList()
-                    .ForEach(t => this.ModuleList.Add(t.ModuleUid));
+                lock (this.listLockModules)
+                {
+                    this.dictionary.Modules.Where(t => t.PluginName != paramReadMod && t.PluginName != paramWriteMod).ToList()
+                        .ForEach(t => this.ModuleList.Add(t.ModuleUid));
+                }
             }
         }
 
