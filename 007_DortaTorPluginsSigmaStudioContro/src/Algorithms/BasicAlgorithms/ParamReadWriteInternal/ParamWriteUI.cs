@@ -77,11 +77,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             // does not echo the same values back as new updates.
             this.viewModel.ViewModel.PropertyChanged -= this.viewModel_PropertyChanged;
 
-            // All new properties are applied as soon as any one of them belongs to this control,
-            // not only those whose OwnerUid matches.
+            // Only new properties whose OwnerUid matches this control are applied.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty prop in args.NewProperties)
+                foreach (PluginProperty prop in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.viewModel.ViewModel.ConfigureUIProperties(prop.Name, prop.Value);
                 }
@@ -89,7 +88,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty prop in args.UpdatedProperties)
+                foreach (PluginProperty prop in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.viewModel.ViewModel.ConfigureUIProperties(prop.Name, prop.Value);
                 }
