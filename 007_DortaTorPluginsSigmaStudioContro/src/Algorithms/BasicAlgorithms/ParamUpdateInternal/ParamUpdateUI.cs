@@ -75,13 +75,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamU
             // are updating the UI at initial creation through plugin properties
             Content.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
 
-            // Only the owner check is per collection: once any property in the batch belongs to
-            // this control, every property in it is applied, including ones with another OwnerUid.
+            // Once any property in the batch belongs to this control, the properties in it that
+            // carry this control's OwnerUid are applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 // iterate over any new properties and configure the UI
                 // specific (ViewModel) properties from the plugin properties
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // The handler is detached at this point, so applying stored values does not
                     // echo them back to the host as updates.
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamU
             {
                 // iterate over any new properties and configure the UI
                 // specific (ViewModel) properties from the plugin properties
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     Content.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -173,10 +173,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamU
                 args.Messages.Any(t => t.Key == MessageID.AddressDictionaryUpdatedMessage))
             {
                 Content.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
-                // The value is always read under AddressDictionaryMessage; a batch holding only
-                // AddressDictionaryUpdatedMessage makes Single throw, as do two entries with that
-                // key.
-                Content.ViewModel.SerializedSchematic = args.Messages.Single(t => t.Key == MessageID.AddressDictionaryMessage).Value.ToString();
+                // The value is read under AddressDictionaryMessage when present, otherwise under
+                // AddressDictionaryUpdatedMessage; two entries with the chosen key make Single
+                // throw.
+                var key = args.Messages.Any(t => t.Key == MessageID.AddressDictionaryMessage)
+                    ? MessageID.AddressDictionaryMessage
+                    : MessageID.AddressDictionaryUpdatedMessage;
+                Content.ViewModel.SerializedSchematic = args.Messages.Single(t => t.Key == key).Value.ToString();
                 // Setting SerializedSchematic with the handler attached would request the
                 // dictionary again and loop.
                 Content.ViewModel.PropertyChanged += OnViewModelPropertyChanged;
