@@ -56,11 +56,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Voltag
             // Detached while host values are pushed in, so loading properties does not echo each
             // one back to the host as an update.
             _voltageControlledSPIDelay.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // Only batches holding a property owned by this control are applied, but then every
-            // property in that batch is passed on, whatever its owner.
+            // Only properties owned by this control are applied.
             if (args.NewProperties.Any(t=>t.OwnerUid==Uid))
             {
-                foreach (PluginProperty prop in args.NewProperties)
+                foreach (PluginProperty prop in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _voltageControlledSPIDelay.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
@@ -68,7 +67,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Voltag
             }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty prop in args.UpdatedProperties)
+                foreach (PluginProperty prop in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _voltageControlledSPIDelay.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
