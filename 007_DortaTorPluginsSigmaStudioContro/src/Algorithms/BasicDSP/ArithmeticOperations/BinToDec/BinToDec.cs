@@ -63,9 +63,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             {
                 foreach (var x in args.NewProperties)
                 {
-                    // Prefix match ignoring case, so any name beginning with NumChannels, in any
-                    // casing, is taken as the channel count.
-                    if (x.Name.StartsWith(/*%%_bin2dec_prop_number_channels*/"NumChannels"/*%%_bin2dec_prop_number_channels*/, StringComparison.InvariantCultureIgnoreCase))
+                    // Prefix match ignoring case, so any name of this block beginning with NumChannels,
+                    // in any casing, is taken as the channel count.
+                    if (x.OwnerUid == Uid && x.Name.StartsWith(/*%%_bin2dec_prop_number_channels*/"NumChannels"/*%%_bin2dec_prop_number_channels*/, StringComparison.InvariantCultureIgnoreCase))
                     {
                         // The handler is detached while the value is written so that a count
                         // coming from the host is not sent straight back as a ToBackend update.
@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             {
                 foreach (var x in args.UpdatedProperties)
                 {
-                    if (x.Name.StartsWith(/*%%_bin2dec_prop_number_channels*/"NumChannels"/*%%_bin2dec_prop_number_channels*/, StringComparison.InvariantCultureIgnoreCase))
+                    if (x.OwnerUid == Uid && x.Name.StartsWith(/*%%_bin2dec_prop_number_channels*/"NumChannels"/*%%_bin2dec_prop_number_channels*/, StringComparison.InvariantCultureIgnoreCase))
                     {
                         _view.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
                         _view.ViewModel.NumChannels = Convert.ToUInt32(x.Value, CultureInfo.InvariantCulture);
