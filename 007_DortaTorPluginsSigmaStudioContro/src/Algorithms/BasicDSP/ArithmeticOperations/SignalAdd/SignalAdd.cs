@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             {
                 foreach (var property in args.NewProperties)
                 {
-                    if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
+                    if (CheckIfNewPropertiesMatchUid(property) && property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
                         // Unhook before setting the host's value, so the update is not reported
                         // back to the host as a user edit.
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
                 foreach (var property in args.UpdatedProperties)
                 {
                     // The match is a case-insensitive prefix on "channels".
-                    if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
+                    if (CheckIfNewPropertiesMatchUid(property) && property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
                         _minimized.ViewModel.PropertyChanged -= ChildPropertyChanged;
                         _minimized.ViewModel.NumChannels = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture);
