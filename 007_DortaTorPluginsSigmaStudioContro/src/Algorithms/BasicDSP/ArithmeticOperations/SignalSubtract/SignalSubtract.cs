@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             // Only properties owned by this block's Uid are acted on.
             if (args.NewProperties.Any(CheckIfNewPropertiesMatchUid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(CheckIfNewPropertiesMatchUid))
                 {
                     if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
 
             if (args.UpdatedProperties.Any(CheckIfNewPropertiesMatchUid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(CheckIfNewPropertiesMatchUid))
                 {
                     // The name is matched by a case-insensitive prefix against "channels".
                     if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
