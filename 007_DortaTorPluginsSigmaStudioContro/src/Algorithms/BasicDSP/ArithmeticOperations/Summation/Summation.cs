@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
                 {
                     // The prefix match is case-insensitive, so "Channels" and "channels_x" also
                     // count as the channel count.
-                    if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
+                    if (CheckIfNewPropertiesMatchUid(property) && property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
                         _minimized.ViewModel.PropertyChanged -= ChildPropertyChanged;
                         // Detach the handler so that applying the host's value does not echo it
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             {
                 foreach (var property in args.UpdatedProperties)
                 {
-                    if (property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
+                    if (CheckIfNewPropertiesMatchUid(property) && property.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
                         _minimized.ViewModel.PropertyChanged -= ChildPropertyChanged;
                         _minimized.ViewModel.NumChannels = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture);
