@@ -109,6 +109,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
         private void ResetGraph_Click(object sender, RoutedEventArgs e)
         {
             ViewModel.ClearPlot();
+            if (internalWindow != null)
+            {
+                internalWindow.Close();
+            }
             internalWindow = null;
         }
         private void Window_Closed(object sender, EventArgs e)
@@ -234,6 +238,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
             else
             {
                 ViewModel.ContinuousReadOpacity = 1;
+                ViewModel.ContinuousRead = false;
+                if (disSampletimer != null)
+                {
+                    disSampletimer.Stop();
+                    disSampletimer = null;
+                }
                 ContinuousRead();
 
             }
@@ -263,9 +273,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
             TextBox textBox = (TextBox)sender;
             string str = textBox.Text;
             if (!string.IsNullOrEmpty(textBox.SelectedText))
-                str = str.Replace(textBox.SelectedText, "");
+                str = str.Remove(textBox.SelectionStart, textBox.SelectionLength);
 
-            str = str.Insert(textBox.CaretIndex, e.Text);
+            str = str.Insert(textBox.SelectionStart, e.Text);
             try
             {
                 if (str != "")
@@ -331,9 +341,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
             TextBox textBox = (TextBox)sender;
             string str = textBox.Text;
             if (!string.IsNullOrEmpty(textBox.SelectedText))
-                str = str.Replace(textBox.SelectedText, "");
+                str = str.Remove(textBox.SelectionStart, textBox.SelectionLength);
 
-            str = str.Insert(textBox.CaretIndex, e.Text);
+            str = str.Insert(textBox.SelectionStart, e.Text);
             try
             {
                 if (str != "")
