@@ -248,9 +248,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
                 {
                     this._timespan = value;
                     this._notifyPropertyChange("TimeSpan");
-                    // The x axis always ends at TimeSpan, and the same value sets how many points
-                    // Update_Plot keeps.
-                    this.PlotXMax = TimeSpan;
+                    // The x axis ends at the number of points Update_Plot keeps for this
+                    // TimeSpan.
+                    this.PlotXMax = TimeSpan * 1000 / globaldelay;
                 }
             }
         }
@@ -510,6 +510,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
                 this.ResetEnabled = true;
                 this.StartEnabled = true;
                 StopClicked = false;
+                if (this._dataTimer != null) this._dataTimer.Stop();
                 this._dataTimer = null;
             }
             if (ReadData && !ContinuousRead && !StartClicked && StopClicked)
@@ -625,8 +626,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
         }
        
         /// <summary>
-        /// Clears ReadData before ContinuousRead, so the follow-up call from the ContinuousRead
-        /// setter sees no read running and cannot restart one.
+        /// Clears ContinuousRead before ReadData, so the follow-up call from the ReadData
+        /// setter finds continuous mode off and cannot restart a read.
         /// </summary>
         internal void StopPlotting()
         {
@@ -634,8 +635,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
             {
                 _dataTimer.Stop();
             }
-            ReadData = false;
             ContinuousRead = false;
+            ReadData = false;
 
         }
 
@@ -670,12 +671,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
 
         /// <summary>
         /// Each call builds a new timer and a new line. Series is cleared first so only the latest
-        /// line is drawn, but any timer started earlier keeps its own Tick handler.
+        /// line is drawn, and any timer started earlier is stopped first.
         /// </summary>
         public void StartPlotting()
         {
             if (ReadData || StartClicked || ContinuousRead)
             {
+                if (_dataTimer != null) _dataTimer.Stop();
                 _dataTimer = new DispatcherTimer();
                 // The tick interval equals globaldelay, the same 10 ms used to size the point
                 // buffer, so one TimeSpan of ticks fills the plot.
