@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInCDO
                     // Unlike the other condition control, the handler is also detached for new
                     // properties, so an initial value from the host is never reported back.
                     _minimized.ViewModel.PropertyChanged -= ABInOutControl_PropertyChanged;
-                    if (t.Name.Contains(StateValue))
+                    if (t.OwnerUid == Uid && t.Name.Contains(StateValue))
                     {
                         _minimized.ViewModel.UpdateImageToDisplay(Convert.ToInt32(t.Value));
                         _minimized.ViewModel.StateValue = Convert.ToInt32(t.Value);
@@ -74,8 +74,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInCDO
             }
 
             // The check only asks whether any updated property belongs to this instance; after
-            // that, every updated property whose name contains the state key is applied, whatever
-            // its owner.
+            // that, every updated property of this instance whose name contains the state key is
+            // applied.
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
 
@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInCDO
                 {
                     _minimized.ViewModel.PropertyChanged -= ABInOutControl_PropertyChanged;
 
-                    if (t.Name.Contains(StateValue))
+                    if (t.OwnerUid == Uid && t.Name.Contains(StateValue))
                     {
                         // Convert.ToInt32 throws when the value cannot be read as an integer, and
                         // gives 0 when the value is null.
