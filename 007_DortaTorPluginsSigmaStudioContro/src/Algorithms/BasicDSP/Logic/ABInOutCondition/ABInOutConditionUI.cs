@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInOut
         {
             base.Configure(sender, args);
             // New properties are applied only when at least one of them belongs to this instance;
-            // then every one whose name contains the state key is applied.
+            // then every one of this instance whose name contains the state key is applied.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
 
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInOut
                 {
                     // The handler stays attached here, so a new state value is also reported back
                     // to the host.
-                    if (t.Name.Contains(StateValue))
+                    if (t.OwnerUid == Uid && t.Name.Contains(StateValue))
                     {
                         // The picture is updated before the state is set, so it is already current
                         // when the state change is raised.
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.ABInOut
                     // not reported straight back to the host as a user edit.
                     _minimized.ViewModel.PropertyChanged -= ABInOutControl_PropertyChanged;
 
-                    if (t.Name.Contains(StateValue))
+                    if (t.OwnerUid == Uid && t.Name.Contains(StateValue))
                     {
                         _minimized.ViewModel.UpdateImageToDisplay(Convert.ToInt32(t.Value));
                         _minimized.ViewModel.StateValue = Convert.ToInt32(t.Value);
