@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.MinAndM
             {
                 foreach (var property in args.NewProperties)
                 {
-                    if (property.Name.Contains(BLStaticConstants.strNumOfChannels))
+                    if (property.OwnerUid == Uid && property.Name.Contains(BLStaticConstants.strNumOfChannels))
                     {
                         // Unhook the handler while applying the host's value, so the change is not
                         // sent back to the host as a fresh update.
@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.MinAndM
             {
                 foreach (var property in args.UpdatedProperties)
                 {
-                    if (property.Name.Contains(BLStaticConstants.strNumOfChannels))
+                    if (property.OwnerUid == Uid && property.Name.Contains(BLStaticConstants.strNumOfChannels))
                     {
                         _dynamicControlChannel.ViewModel.PropertyChanged -= _numChannelsChanged;
                         _dynamicControlChannel.ViewModel.NumChannels = Convert.ToUInt32(property.Value);
