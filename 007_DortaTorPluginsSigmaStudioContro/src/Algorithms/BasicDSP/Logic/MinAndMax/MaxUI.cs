@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.MinAndM
             base.Configure(sender, args);
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     if (property.Name.Contains(BLStaticConstants.strNumOfChannels))
                     {
@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.Logic.MinAndM
             }
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     if (property.Name.Contains(BLStaticConstants.strNumOfChannels))
                     {
