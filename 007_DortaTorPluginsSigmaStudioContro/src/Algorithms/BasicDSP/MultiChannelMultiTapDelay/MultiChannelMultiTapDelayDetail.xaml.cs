@@ -301,6 +301,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
             OutputChannel outputChannel = (OutputChannel)a;
             string inputSelection = outputChannel.InputSelection;
             InputChannel input = this.FindInputChannel(inputSelection);
+            if (input == null)
+            {
+                return;
+            }
 
             outputChannel.MaxDelay = input.MaxDelay;
 
