@@ -273,6 +273,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
             if (ipIndex + 1 > InputsChannels.Count)
             {
                 ConfigureDelayInputs(ipIndex + 1);
+                noOfInputs = ipIndex + 1;
+                NotifyPropertyChange("NumInputs");
             }
             InputsChannels.FirstOrDefault(t => t.Index == ipIndex).MaxDelay = value;
             InputsChannels.FirstOrDefault(t => t.Index == ipIndex).Label = InputLabels[ipIndex];
@@ -285,6 +287,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
             if (opIndex + 1 > OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.Count())
             {
                 ConfigureNoOfOutputs(opIndex + 1);
+                noOfOutputs = opIndex + 1;
+                NotifyPropertyChange("NumOutputs");
             }
             OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.FirstOrDefault(t => t.Index == opIndex).Delay = value;
             OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.FirstOrDefault(t => t.Index == opIndex).Label = OutputLabels[opIndex];
@@ -295,6 +299,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
             if (ipIndex + 1 > OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.Count())
             {
                 ConfigureNoOfOutputs(ipIndex + 1);
+                noOfOutputs = ipIndex + 1;
+                NotifyPropertyChange("NumOutputs");
             }
 
             // The selection is stored as the input index in text form.
