@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
             // adds inputs 2, 3 and 4.
             if ((ipIndex+1) > InputsChannels.Count)
             {
-                OnInputChange(ipIndex + 1);
+                NumInputs = ipIndex + 1;
             }
 
             InputsChannels.FirstOrDefault(t => t.Index == ipIndex).MaxDelay = value;
@@ -281,7 +281,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
             // set, not only this one.
             if ((opIndex + 1) > OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.Count())
             {
-                OnOutputChange(opIndex + 1);
+                NumOutputs = opIndex + 1;
             }
 
             OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.FirstOrDefault(t => t.Index == opIndex).Delay = value;
@@ -292,7 +292,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
         {
             if ((ipIndex + 1) > OutputSets.FirstOrDefault(t => t.Index == setIndex).Outputs.Count())
             {
-                OnOutputChange(ipIndex + 1);
+                NumOutputs = ipIndex + 1;
             }
 
             // The selection is stored as text on the output channel.
