@@ -30,12 +30,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.PolarPlot
         }
 
         /// <summary>
-        /// Redraws the chart whenever new back-end data arrives. This dereferences the shared graph
-        /// without a null check, so it assumes the graph window has been created by a click first.
+        /// Redraws the chart whenever new back-end data arrives, once the shared graph window
+        /// has been created by a click.
         /// </summary>
         private void ReadPropertyChangedEventMethod(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "EvaluationDataFromBackEndWithRange")
+            if (e.PropertyName == "EvaluationDataFromBackEndWithRange" && polarPlotGraph != null)
             {
                 polarPlotGraph.UpdateChart();
             }
