@@ -84,12 +84,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
             base.Configure(sender, args);
 
             // Properties are applied only when at least one of them belongs to this instance. Once
-            // that holds, every property whose name matches is applied, whatever its owner.
+            // that holds, every property whose name matches and that this instance owns is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
                 foreach (TypeDefinitions.Plugins.PluginProperty q in args.NewProperties)
                 {
-                    if (q.Name.Contains("Memory"))
+                    if (q.OwnerUid == this.Uid && q.Name.Contains("Memory"))
                     {
                         _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         _minimized.ViewModel.Memory = Convert.ToString(q.Value);
@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
                 // host lists the properties does not matter.
                 foreach (TypeDefinitions.Plugins.PluginProperty q in args.NewProperties)
                 {
-                    if (q.Name.Contains("BlockSize"))
+                    if (q.OwnerUid == this.Uid && q.Name.Contains("BlockSize"))
                     {
                         _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         _minimized.ViewModel.BlockSize = Convert.ToString(q.Value);
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
             {
                 foreach (TypeDefinitions.Plugins.PluginProperty q in args.UpdatedProperties)
                 {
-                    if (q.Name.Contains("Memory"))
+                    if (q.OwnerUid == this.Uid && q.Name.Contains("Memory"))
                     {
                         _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         _minimized.ViewModel.Memory = Convert.ToString(q.Value);
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
                 }
                 foreach (TypeDefinitions.Plugins.PluginProperty q in args.UpdatedProperties)
                 {
-                    if (q.Name.Contains("BlockSize"))
+                    if (q.OwnerUid == this.Uid && q.Name.Contains("BlockSize"))
                     {
                         _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         _minimized.ViewModel.BlockSize = Convert.ToString(q.Value);
