@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Args are created for every change, so properties other than the two handled here
             // raise a notification with an empty update list.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            if (e.PropertyName == "Num_Channel")
+            if (e.PropertyName == "NumChannels")
             {
                 args.UpdatedProperties.Add(new PluginProperty
                 {
