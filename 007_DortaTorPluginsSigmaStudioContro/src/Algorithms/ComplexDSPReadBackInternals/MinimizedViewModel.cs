@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ComplexDSPReadBackInte
             set
             {
                 isFormatDouble = value;
-                _notifyPropertyChange("IsFormatDouble");
+                _notifyPropertyChange("IsDouble");
                 IsHex = ! value;
             }
         }
