@@ -85,14 +85,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             ContentBox.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     ContentBox.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     ContentBox.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
