@@ -91,13 +91,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             // One property owned by this device is enough for the whole list to be scanned, and
-            // the name match does not check the owner.
+            // the name match also checks the owner.
             if (args.NewProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
                 foreach (var newProp in args.NewProperties)
                 {
                     // Substring match: any name containing this text sets the channel count.
-                    if (newProp.Name.Contains("_IO_00_02_08_numSIG"))
+                    if (newProp.OwnerUid == this.Uid && newProp.Name.Contains("_IO_00_02_08_numSIG"))
                     {
                         // Detached around the assignment so a count coming from the host is not
                         // echoed back as an update.
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             {
                 foreach (var updatedProp in args.UpdatedProperties)
                 {
-                    if (updatedProp.Name.Contains("_IO_00_02_08_numSIG"))
+                    if (updatedProp.OwnerUid == this.Uid && updatedProp.Name.Contains("_IO_00_02_08_numSIG"))
                     {
                         _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
                         _minimized.ViewModel.NumChannels = System.Convert.ToUInt32(updatedProp.Value);
