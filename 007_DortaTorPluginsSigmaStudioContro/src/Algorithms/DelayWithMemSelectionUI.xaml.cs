@@ -121,10 +121,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             // SingleOrDefault throws if two stored properties share a name; a view-model property
             // with no matching plugin property is ignored.
-            PluginProperty originalProperty = _pluginProperties.SingleOrDefault(t => t.Name == e.PropertyName);
+            string hostPropertyName = HostPropertyName(e.PropertyName);
+            PluginProperty originalProperty = _pluginProperties.SingleOrDefault(t => t.Name == hostPropertyName);
             if (originalProperty != null)
             {
-                // The view-model property must have exactly the plugin property's name, or
+                // The view-model property must map to the plugin property's name, or
                 // GetProperty returns null and GetValue throws.
                 PropertyInfo propInfo = Minimized.ViewModel.GetType().GetProperty(e.PropertyName);
                 originalProperty.Value = propInfo.GetValue(Minimized.ViewModel);
@@ -140,6 +141,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
                 args.UpdatedProperties.Add(projProperty);
                 NotifyPropertyChanged(args);
+            }
+        }
+
+        //
+        //Map A View Model Property Name To The Host Property Name
+        //
+        private static string HostPropertyName(string viewModelPropertyName)
+        {
+            switch (viewModelPropertyName)
+            {
+                case "Delay": return "d0";
+                case "MaxDelay": return "dmax";
+                case "SelectedMemory": return "UserSelectMemorySpace";
+                case "IsSample": return "Is_Sample";
+                default: return viewModelPropertyName;
             }
         }
     }
