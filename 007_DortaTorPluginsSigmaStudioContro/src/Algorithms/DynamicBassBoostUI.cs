@@ -54,18 +54,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
          // straight back to the host as an update.
          _dynamicBassBoostUI.ViewModel.PropertyChanged -= AlgorithmUI_PropertyChanged;
 
-         // Once any new property belongs to this Uid, every property in the batch is applied,
-         // including any with another owner.
+         // Once any new property belongs to this Uid, the properties in the batch with this
+         // owner are applied.
          if (args.NewProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.NewProperties)
+            foreach (PluginProperty item in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                _dynamicBassBoostUI.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
             }
          }
          if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.UpdatedProperties)
+            foreach (PluginProperty item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                _dynamicBassBoostUI.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
             }
