@@ -103,15 +103,23 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Peak
             // Function for configuring the plugin properties from the design
             base.Configure(sender, args);
 
+            // The handler is detached while new and updated properties are applied, so they are
+            // not sent back.
+            this.theView.ViewModel.PropertyChanged -= this.ViewPropertyChangedHandler;
+
             // Only entries addressed to this node are applied; if none carries this Uid, every new
             // property is ignored, including entries for other owners in the same batch.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                // Once one entry matches, the loop walks every new property without checking
-                // OwnerUid, so entries owned by other nodes in the same batch are applied here as
-                // well.
+                // Once one entry matches, the loop walks every new property and skips entries
+                // owned by other nodes in the same batch.
                 foreach (var item in args.NewProperties)
                 {
+                    if (item.OwnerUid != this.Uid)
+                    {
+                        continue;
+                    }
+
                     if (item.Name == StandardResolutionConstants.Coordinates)
                     {
                         this.UpdateCoordinates(item);
@@ -146,16 +154,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Peak
                 }
             }
 
-            // The handler stays attached while new properties are applied, so those changes echo
-            // back as notifications; it is detached only for updated properties, which are not
-            // sent back.
-            this.theView.ViewModel.PropertyChanged -= this.ViewPropertyChangedHandler;
+            // The handler is still detached for updated properties, which are not sent back.
 
             // update viewmodel from plugin values
             if (args.UpdatedProperties.Any(x => x.OwnerUid == this.Uid))
             {
                 foreach (var item in args.UpdatedProperties)
                 {
+                    if (item.OwnerUid != this.Uid)
+                    {
+                        continue;
+                    }
+
                     if (item.Name == StandardResolutionConstants.Coordinates)
                     {
                         this.UpdateCoordinates(item);
