@@ -165,7 +165,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.Peak
             this.ymax = 24;
             this.xmin = -90;
             this.ymin = -90;
-            this.decayMax = 10000;
+            this.decayMax = 8686;
             this.dataGridSync = new object();
             this.etSync = new object();
 
