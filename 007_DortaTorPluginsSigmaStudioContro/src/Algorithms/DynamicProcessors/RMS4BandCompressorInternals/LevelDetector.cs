@@ -99,8 +99,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
 
         /// <summary>
         /// The levels start at -135 dBFS as a silent floor. The enabled flag is set through its
-        /// field, so SetTimerState does not run here. The timer stays stopped until
-        /// LevelIndicatorsEnabled goes false and back to true.
+        /// field, so SetTimerState is called once the timer is set up, which starts it.
         /// </summary>
         public LevelDetector(int Channelnumberinput)
         {
@@ -114,6 +113,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
             // 500 ms, giving two meter requests per second.
             _dispatcherTimer.Interval = new System.TimeSpan(0, 0, 0, 0, 500);
             _dispatcherTimer.Tick += RepeatedMonitoringRequest;
+            SetTimerState();
         }
 
         private void SetTimerState()
