@@ -107,8 +107,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                 {
                     // Only managed cleanup happens, and only when called through Dispose(), not
                     // from a finalizer.
-                    rmsGraph.Close();
-                    rmsGraph.Dispose();
+                    var graph = rmsGraph;
+                    graph.Close();
+                    graph.Dispose();
                 }
                 disposed = true;
             }
