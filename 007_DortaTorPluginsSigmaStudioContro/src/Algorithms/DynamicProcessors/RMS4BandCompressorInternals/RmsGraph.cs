@@ -921,11 +921,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                 // The header must be a number. A click on the parent item itself ("Number of
                 // Compression Points") fails to parse and is silently ignored by the catch.
                 int index = int.Parse((e.OriginalSource as MenuItem).Header.ToString());
-                if (ViewModel.Compressors[ViewModel.RefCompressors.BandNumber].NumPoints != index)
+                int numPoints = index == 9 ? 27 : index == 19 ? 53 : 105;
+                if (ViewModel.Compressors[ViewModel.RefCompressors.BandNumber].NumPoints != numPoints)
                 {
-                    // Stored as header + 1: choosing "19" sets NumPoints to 20. The comparison
-                    // above uses the header value, not the stored one.
-                    ViewModel.Compressors[ViewModel.RefCompressors.BandNumber].NumPoints = index + 1;
+                    // Stored with the same mapping the menu checks: "9" is 27, "19" is 53 and
+                    // "37" is 105.
+                    ViewModel.Compressors[ViewModel.RefCompressors.BandNumber].NumPoints = numPoints;
                     ComputeInterloatedCurve();
                 }
             }
