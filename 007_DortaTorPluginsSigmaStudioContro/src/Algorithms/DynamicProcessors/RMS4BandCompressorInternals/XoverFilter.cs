@@ -483,7 +483,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                 {
                     targetPropNameToUpdate.SetValue(this, Convert.ToBoolean(Convert.ToInt32(pluginPropertyValue)));
                 }
-                else if (objectNameToUpdate.Contains(AlgorithmParameters.XOVER_LOWFILTTYPE))
+                else if (objectNameToUpdate.Contains(AlgorithmParameters.XOVER_LOWFILTTYPE)
+                    || objectNameToUpdate.Contains(AlgorithmParameters.XOVER_MID1HIGHFILTTYPE)
+                    || objectNameToUpdate.Contains(AlgorithmParameters.XOVER_MID2HIGHFILTTYPE)
+                    || objectNameToUpdate.Contains(AlgorithmParameters.XOVER_HIGHFILTTYPE))
                 {
                     targetPropNameToUpdate.SetValue(this, FilterTypes[(Convert.ToInt32(pluginPropertyValue, CultureInfo.InvariantCulture))]);
                 }
