@@ -41,8 +41,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                 if (xValue != value)
                 {
                     xValue = value;
-                    // The event's property name is the new value's text, not the property name.
-                    OnPropertyChanged("" + Xval.ToString());
+                    // The event's property name is the property name.
+                    OnPropertyChanged(nameof(Xval));
                 }
             }
         }
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
                 if (yValue != value)
                 {
                     yValue = value;
-                    OnPropertyChanged("" + Yval.ToString());
+                    OnPropertyChanged(nameof(Yval));
                 }
             }
         }
