@@ -218,13 +218,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMSI
         }
 
         /// <summary>
-        /// Raises no change notification, so views already bound to ChannelList keep the old list
-        /// until it is read again.
+        /// Raises a change notification for ChannelList, so bound views re-read the new list.
         /// </summary>
         public void SetChannelMinMax(uint minChannels, uint maxChannels)
         {
             this.minChannels = minChannels;
             this.maxChannels = maxChannels;
+            _notifyPropertyChange(nameof(ChannelList));
         }
 
         public string RMSTCTypeToDisplay
