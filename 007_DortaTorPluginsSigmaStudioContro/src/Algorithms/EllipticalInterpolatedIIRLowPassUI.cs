@@ -65,11 +65,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 			// echoed back to the host.
 			_miniatureView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 			// A batch is applied only if at least one property in it belongs to this control; once
-			// that holds, every property in the batch is passed on, including those owned by
-			// others.
+			// that holds, only the properties in the batch owned by this control are passed on.
 			if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
 			{
-				foreach (PluginProperty prop in args.NewProperties)
+				foreach (PluginProperty prop in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
 				{
 					_miniatureView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 				}
@@ -77,7 +76,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 			if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
 			{
-				foreach (PluginProperty prop in args.UpdatedProperties)
+				foreach (PluginProperty prop in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
 				{
 					_miniatureView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 				}
