@@ -81,11 +81,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             this._minimized.ViewModel.PropertyChanged -= this.OnPropertyChanged;
 
             // The guard only checks that at least one new property belongs to this device; once it
-            // passes, every property in the batch is applied, including ones owned by other
-            // devices.
+            // passes, only the properties in the batch owned by this device are applied.
             if (args.NewProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
-                foreach(var newProp in args.NewProperties)
+                foreach(var newProp in args.NewProperties.Where(prop => prop.OwnerUid == this.Uid))
                 {
                     // The view model is passed to itself as the target; names it does not
                     // recognise are left to ConfigureUIPropertiesFromPlugin to handle.
@@ -97,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // lists, the updated value is the one left in the view.
             if (args.UpdatedProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
-                foreach(var updatedProp in args.UpdatedProperties)
+                foreach(var updatedProp in args.UpdatedProperties.Where(prop => prop.OwnerUid == this.Uid))
                 {
                     this._minimized.ViewModel.ConfigureUIPropertiesFromPlugin(this._minimized.ViewModel, updatedProp.Name, updatedProp.Value);
                 }
