@@ -79,11 +79,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Unhook PropertyChanged to prevent this configure event from being rebroadcast
             this._minimized.ViewModel.PropertyChanged -= this.OnPropertyChanged;
 
-            // Ownership is checked for the batch as a whole: one matching property is enough for
-            // every property in the list to be applied.
+            // Ownership is checked per property: only properties owned by this device are applied.
             if (args.NewProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(prop => prop.OwnerUid == this.Uid))
                 {
                     // Names the view model does not recognise are left to
                     // ConfigureUIPropertiesFromPlugin to deal with.
@@ -95,7 +94,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // same name.
             if (args.UpdatedProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
-                foreach (var updatedProp in args.UpdatedProperties)
+                foreach (var updatedProp in args.UpdatedProperties.Where(prop => prop.OwnerUid == this.Uid))
                 {
                     this._minimized.ViewModel.ConfigureUIPropertiesFromPlugin(this._minimized.ViewModel, updatedProp.Name, updatedProp.Value);
                 }
