@@ -326,7 +326,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
         }
         /// <summary>
         /// Builds "0" to NumOutputChannels-1 and selects the first. With a channel count of zero or
-        /// less the list is empty and First() throws.
+        /// less the list is empty and the selection becomes null.
         /// </summary>
         public void Updatecombobox()
         {
@@ -340,7 +340,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             CurrentOutputList = newlist;
             // Raises CurrentOutput after the list change, so both reach the host as separate
             // updates.
-            CurrentOutput = CurrentOutputList.First();
+            CurrentOutput = CurrentOutputList.FirstOrDefault();
 
         }
         public event PropertyChangedEventHandler PropertyChanged;
