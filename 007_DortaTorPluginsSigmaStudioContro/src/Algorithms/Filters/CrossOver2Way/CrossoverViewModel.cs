@@ -245,17 +245,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
 
             if (prop != null)
             {
-                // Any property whose name contains "Filter" takes an index into FilterTypes, e.g.
+                // Any string property whose name contains "Filter" takes an index into FilterTypes, e.g.
                 // 2 gives "Linkwitz-Riley 4th Order"; an index outside 0 to 9 throws.
-                if (objectNameToUpdate.Contains("Filter"))
+                if (objectNameToUpdate.Contains("Filter") && prop.PropertyType == typeof(string))
                 {
                     prop.SetValue(this, FilterTypes.ElementAt(Convert.ToInt32(pluginPropertyValue)));
                 }
                 else if (prop.PropertyType == typeof(Double))
                 {
-                    // The value is converted to int and boxed as int before being set on a double
+                    // The value is converted to double and boxed as double before being set on a double
                     // property.
-                    prop.SetValue(this, Convert.ToInt32(pluginPropertyValue));
+                    prop.SetValue(this, Convert.ToDouble(pluginPropertyValue));
                 }
                 else
                 {
