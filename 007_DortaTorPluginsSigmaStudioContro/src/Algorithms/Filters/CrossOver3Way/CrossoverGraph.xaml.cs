@@ -431,9 +431,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
         {
             int Type = 0, order = 0;
             string filterType = type;
-            // Removes the text between a space-plus-digit and "dB" before matching, so the names
+            // Removes any text after "dB" before matching, so the names
             // compared below must equal the literal strings after this replacement.
-            string repExp = @"(?<=\s\d)(.*)(?=dB)";
+            string repExp = @"(?<=dB)(.*)";
             filterType = System.Text.RegularExpressions.Regex.Replace(filterType, repExp, "");                              
 
             // Calculate Filter Type -> the high pass variant of each family is used for the graph flagged as LowMidGraph.
