@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIR
             set
             {
                 // Table visibility follows this flag: false gives Hidden, which keeps its layout
-                // space, not Collapsed. IsVisible's own notification is not raised here.
+                // space, not Collapsed. IsVisible's own notification is raised here as well.
                 _enableUpDown = value;
 
                 if (_enableUpDown)
@@ -275,6 +275,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIR
                 }
 
                 _notifyPropertyChange(Resources.IsUpDwnEnabled);
+                _notifyPropertyChange(Resources.Visibility);
             }
         }
 
