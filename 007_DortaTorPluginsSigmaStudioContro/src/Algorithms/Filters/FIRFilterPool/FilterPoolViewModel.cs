@@ -537,7 +537,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIRFilterPool
             {
                 // Keys on the last position, which only matches the slot Index while indexes still
                 // run without gaps.
-                filters.Remove(int.Parse((Filters.Count - 1).ToString()));
+                filters.Remove(Filters[Filters.Count - 1].Index);
                 Filters.RemoveAt(Filters.Count - 1);
                 max--;
             }
@@ -550,17 +550,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIRFilterPool
 
                 // Skips past an Index already taken, so a new slot does not reuse one left after a
                 // removal. Only one pass is made, so it relies on Filters being ordered by Index.
+                int index = max;
                 foreach (Filter entry in Filters)
                 {
-                    if (entry.Index == max)
+                    if (entry.Index == index)
                     {
-                        max++;
+                        index++;
                     }
                 }
 
                 // New filters start with FilterTaps zero coefficients and share the id and name
                 // maps.
-                Filter filt = new Filter(max, filterId, filters, densDefualt, true);
+                Filter filt = new Filter(index, filterId, filters, densDefualt, true);
                 filt.PropertyChanged += new PropertyChangedEventHandler(Entry_PropertyChanged);
                 Filters.Add(filt);
                 max++;
