@@ -175,12 +175,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIRFilterPool
 
         private void SaveValuesAndClose()
         {
-            // Every channel in every set is given this same collection of all filter names, so the
+            // Every channel in every set is given this same collection of in-use filter names, so the
             // channels share one instance.
             ICollection<string> updateFilterCollection = new System.Collections.ObjectModel.Collection<string>();
             foreach (var filterOut in viewModel.Filters)
             {
-                updateFilterCollection.Add(filterOut.Name);
+                if (filterOut.InUse)
+                {
+                    updateFilterCollection.Add(filterOut.Name);
+                }
             }
 
             foreach (OutputSet osToEdit in viewModel.OutputSets)
