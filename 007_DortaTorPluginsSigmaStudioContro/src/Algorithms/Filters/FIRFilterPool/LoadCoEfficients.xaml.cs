@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows;
@@ -96,22 +97,34 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIRFilterPool
                 StreamReader sr = new StreamReader(fileDlg.FileName);
                 // sr is read in from the chosen file 
                 StringBuilder sbTxt = new StringBuilder();
-                // The coefficients are cleared before parsing; if a line fails, the filter keeps
-                // only the values added before it.
-                SelectedFilter.Coefficients.Clear();
+                // The lines are parsed first; the coefficients are only replaced once every line
+                // has been read as a number.
+                List<double> parsed = new List<double>();
                 string line;
 
                 while ((line = sr.ReadLine()) != null)
                 {
                     sbTxt.AppendLine(line);
-                    // Each line must hold exactly one number in the current culture; an empty or
-                    // non-numeric line makes double.Parse throw.
-                    SelectedFilter.Coefficients.Add(double.Parse(line));
+                    // Each line must hold exactly one number in the current culture; empty lines
+                    // are skipped and a non-numeric line stops the load.
+                    if (string.IsNullOrWhiteSpace(line))
+                        continue;
+                    double value;
+                    if (!double.TryParse(line, out value))
+                    {
+                        sr.Close();
+                        System.Windows.MessageBox.Show(this, "The file contains a line that is not a number.");
+                        return;
+                    }
+                    parsed.Add(value);
                 }
 
+                SelectedFilter.Coefficients.Clear();
+                foreach (double coefficient in parsed)
+                    SelectedFilter.Coefficients.Add(coefficient);
+
                 CoefficientTextBlock.Text = sbTxt.ToString();
-                // The reader is only closed on this path; if a parse fails it stays open until
-                // collected.
+                // The reader is closed here, or before returning when a line is not a number.
                 sr.Close();
                 
             }
