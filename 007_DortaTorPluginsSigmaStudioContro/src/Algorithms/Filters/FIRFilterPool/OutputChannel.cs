@@ -223,13 +223,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIRFilterPool
                 if (!ReferenceEquals(_inputLabels, value))
                 {
                     int count = 0;
-                    foreach (KeyValuePair<int, string> labelReference in _inputLabels)
+                    // Replaces the whole input table in place with keys 0..n-1.
+                    _inputLabels.Clear();
+                    foreach (string labelReference in value)
                     {
-                        if (!value.Contains(labelReference.Value))
-                        {
-                            // Add throws if count is already a key in the table.
-                            _inputLabels.Add(count, labelReference.Value);
-                        }
+                        _inputLabels.Add(count, labelReference);
                         count++;
                     }
                     _notifyPropertyChange("InputSelection");
