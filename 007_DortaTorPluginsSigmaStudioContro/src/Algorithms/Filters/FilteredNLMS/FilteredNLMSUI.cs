@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FilteredNLMS
             // New Properties
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FilteredNLMS
             // Updated Properties
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
