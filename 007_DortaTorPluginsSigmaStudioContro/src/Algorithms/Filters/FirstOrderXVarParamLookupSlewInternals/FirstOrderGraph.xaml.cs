@@ -136,9 +136,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
                     {
                         // Cutoffs are spaced evenly in log10 from FrequencyMin up to FrequencyMax.
                         // With 100, 300 and 4 curves the step is about 0.159 decades, giving
-                        // cutoffs near 100, 144, 208 and 300 Hz. NoOfCurves of 1 makes the divisor
-                        // zero.
-                        var divideValue = (Math.Log10(viewModel.FrequencyMax) - Math.Log10(viewModel.FrequencyMin)) / (viewModel.NoOfCurves - 1);
+                        // cutoffs near 100, 144, 208 and 300 Hz. NoOfCurves of 1 uses a divisor
+                        // of one, giving a single curve at FrequencyMin.
+                        var divideValue = (Math.Log10(viewModel.FrequencyMax) - Math.Log10(viewModel.FrequencyMin)) / Math.Max(1, viewModel.NoOfCurves - 1);
 
                         for (int i = 0; i < viewModel.NoOfCurves; i++)
                         {
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
                     {
                         // Highpass runs the same log spacing in reverse, from FrequencyMax down to
                         // FrequencyMin, so the first series is the highest cutoff.
-                        var divideValue = (Math.Log10(viewModel.FrequencyMin) - Math.Log10(viewModel.FrequencyMax)) / (viewModel.NoOfCurves - 1);
+                        var divideValue = (Math.Log10(viewModel.FrequencyMin) - Math.Log10(viewModel.FrequencyMax)) / Math.Max(1, viewModel.NoOfCurves - 1);
 
                         for (int i = 0; i < viewModel.NoOfCurves; i++)
                         {
