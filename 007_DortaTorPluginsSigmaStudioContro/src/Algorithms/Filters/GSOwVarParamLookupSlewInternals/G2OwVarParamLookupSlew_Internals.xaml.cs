@@ -237,14 +237,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLo
             double CalculatedValue = 0, BoostCalcValue = 0;
             for (int i = 0; i < viewModel.NoOfCurves; ++i)
             {
-                // With NoOfCurves equal to 1 the divisor is zero; in double arithmetic 0/0 gives
-                // NaN, so a single curve gets a NaN frequency and boost unless FrequencyMin
-                // equals... actually any value times NaN stays NaN, so both values come out NaN
-                // whenever only one curve is requested.
-                CalculatedValue = viewModel.FrequencyMin + i * ((viewModel.FrequencyMax - viewModel.FrequencyMin) / (viewModel.NoOfCurves - 1));
+                // With NoOfCurves equal to 1 the divisor is held at 1, so the single curve uses
+                // FrequencyMin and BoostMin.
+                CalculatedValue = viewModel.FrequencyMin + i * ((viewModel.FrequencyMax - viewModel.FrequencyMin) / Math.Max(1, viewModel.NoOfCurves - 1));
                 // Boost is swept in step with frequency, so curve i pairs the i-th frequency with
                 // the i-th boost, e.g. BoostMin -6, BoostMax 6, 4 curves gives -6, -2, 2, 6.
-                BoostCalcValue = viewModel.BoostMin + i * ((viewModel.BoostMax - viewModel.BoostMin) / (viewModel.NoOfCurves - 1));
+                BoostCalcValue = viewModel.BoostMin + i * ((viewModel.BoostMax - viewModel.BoostMin) / Math.Max(1, viewModel.NoOfCurves - 1));
                 series.Add(new LineSeries
                 {
                     Values = GetChartSeriesCurveValue(viewModel.FS, CalculatedValue, viewModel.Q, BoostCalcValue, viewModel.Gain, viewModel.Ripple),
@@ -289,8 +287,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLo
             // Defaults are reset first so each branch below only needs to set what differs for its
             // type.
             viewModel.FilterSubTypeVisibility = "Hidden";
-            viewModel.ShowQDock = "Hidden";
-            viewModel.ShowRippleDock = "Visible";
+            viewModel.ShowQDock = "Visible";
+            viewModel.ShowRippleDock = "Hidden";
 
             Low_Freq.IsEnabled = true;
             Min.IsEnabled = true;
@@ -341,12 +339,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLo
             {
                 Min.IsEnabled = false;
                 Max.IsEnabled = false;
-                // Index 5 shows the Q dock and hides the ripple dock, the reverse of the defaults
+                // Index 5 hides the Q dock and shows the ripple dock, the reverse of the defaults
                 // set above.
-                viewModel.ShowQDock = "Visible";
+                viewModel.ShowQDock = "Hidden";
                 NewFilterSubTypeItems.Add("Low Pass");
                 NewFilterSubTypeItems.Add("High Pass");
-                viewModel.ShowRippleDock = "Hidden";
+                viewModel.ShowRippleDock = "Visible";
             }
             // The list is assigned before FilterSubType is checked so that the check and the
             // fallback use the new items.
