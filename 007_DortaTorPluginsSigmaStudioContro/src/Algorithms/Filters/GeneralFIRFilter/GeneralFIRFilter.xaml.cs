@@ -62,6 +62,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GeneralFIRFilt
             }
             else
             {
+                CloseAllActivePopups();
                 _windowToPopup = new GeneralFIRFilterPopup(ViewModel);
                 _windowToPopup.Show();
                 _windowToPopup.Topmost = true;
