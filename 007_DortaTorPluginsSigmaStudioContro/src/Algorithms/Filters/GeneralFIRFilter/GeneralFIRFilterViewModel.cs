@@ -380,10 +380,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GeneralFIRFilt
         {
             //Filter Magnitude Type selections
              var typeStrings = new ObservableCollection<string>();
-            typeStrings.Add(Strings.Collapsed);
-            typeStrings.Add(Strings.Dolph);
-            typeStrings.Add(Strings.User);
-            typeStrings.Add(Strings.Visible);
+            foreach (var filterTypeName in Enum.GetNames(typeof(GeneralFIRFilterTypes)))
+            {
+                typeStrings.Add(filterTypeName);
+            }
             GeneralFilterTypeItems = typeStrings;
             // Synchronization lets WPF bindings read the collections while they are changed from
             // another thread, provided writers lock on the same object.
