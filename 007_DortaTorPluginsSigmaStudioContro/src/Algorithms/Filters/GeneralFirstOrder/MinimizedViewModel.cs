@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GeneralFirstOr
             }
 
             //we need to make sure we have enough filters built
-            if (objectNameToUpdate.Contains("firstOrderFilter_") == true)
+            if (objectNameToUpdate.Contains("_Filter_") == true)
             {
                 // The first run of digits in the name picks the stage, e.g. "Enabled_3" gives
                 // index 3; a name with no digits makes the conversion throw.
