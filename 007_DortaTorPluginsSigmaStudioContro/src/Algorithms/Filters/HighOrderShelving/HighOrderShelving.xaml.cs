@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
         private void ListView_Loaded(object sender, RoutedEventArgs e)
         {
             // FilterUiSetter first sets each row from its stage type, then DisplayBandsForXBand
-            // runs last so the is50PercentFc state decides M1 versus F on every row.
+            // runs last so the is50PercentFc state decides M1 versus F on every Band Pass FC row.
             FilterUiSetter();
 
             DisplayBandsForXBand();
@@ -145,6 +145,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
         {
             for (int i = 0; i < ViewModel.NumStages; i++)
             {
+                if (ViewModel.FilterStages[i].FilterType != FilterType.BandPassFC)
+                {
+                    continue;
+                }
+
                 var cb = GetVisualChild<CheckBox>("is50PercentFc", i);
                 var m1Nud = GetVisualChild<SimpleNumericUpDown>("m1Nud", i);
                 var m1Label = GetVisualChild<Label>("m1Label", i);
