@@ -118,8 +118,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
 
         public void ConfigureUIPropertiesFromPluginPropertiesOnLoad(string objectNameToUpdate, object pluginPropertyValue)
         {
-            // Names with a FilterStages_ prefix do not match a view-model property, so p is null
-            // for them and only the stage branch below applies.
+            // Stage names of the form PropertyName_index do not match a view-model property, so p
+            // is null for them and only the stage branch below applies.
             PropertyInfo p = GetType().GetProperties().SingleOrDefault(x => x.Name == objectNameToUpdate);
             if (p != null)
             {
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
                 }
 
             }
-            if (objectNameToUpdate.Contains("FilterStages_"))
+            if (p == null && Regex.IsMatch(objectNameToUpdate, @"^[^_]+_\d+$"))
             {
                 string[] p_string = objectNameToUpdate.Split('_');
 
@@ -185,9 +185,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
 
 
             // Stages sit at equal octave steps from first to last. With 30 to 1200 and 4 stages
-            // the step is 5.32/3 ≈ 1.77 octaves, giving 30, about 102, 351 and 1200 Hz. NumStages
-            // of 1 divides by zero, producing infinity or NaN.
-            BWoctave = (Math.Log(KdBLast / KdBFirst, 2)) / (NumStages - 1);
+            // the step is 5.32/3 ≈ 1.77 octaves, giving 30, about 102, 351 and 1200 Hz. A single
+            // stage takes the whole span as its spacing.
+            BWoctave = (Math.Log(KdBLast / KdBFirst, 2)) / Math.Max(NumStages - 1, 1);
             for (int count = 0; count < NumStages; count++)
             {
                 // Both guards are raised so the OctaveSpacing and FilterFC setters do not
