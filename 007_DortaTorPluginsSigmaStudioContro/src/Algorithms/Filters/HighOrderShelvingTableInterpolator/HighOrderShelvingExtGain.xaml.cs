@@ -243,7 +243,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
 
                 fcUpDwn.Visibility = Visibility.Visible;
                 fcLbl.Visibility = Visibility.Visible;
-                if (cb.IsChecked ?? false) {
+                if (!(CbFCSt.IsChecked ?? false)) {
                     stUpDwn.Visibility = Visibility.Visible;
                     stLbl.Visibility = Visibility.Visible;
                     edUpDwn.Visibility = Visibility.Collapsed;
