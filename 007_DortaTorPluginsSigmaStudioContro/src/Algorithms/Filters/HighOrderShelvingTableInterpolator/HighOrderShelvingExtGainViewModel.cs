@@ -133,8 +133,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
         {
             // Octave step between neighbouring centre frequencies: log2(last / first) / (NumStages
             // − 1). With the defaults and 4 stages this is log2(40) / 3 ≈ 1.774. NumStages of 1
-            // divides by zero, and it must not exceed FilterStages.Count.
-            var interval = Math.Log(BWFreqControl.BWLastFreq / BWFreqControl.BWFirstFreq, 2) / (NumStages - 1);
+            // uses the whole span, and it must not exceed FilterStages.Count.
+            var interval = Math.Log(BWFreqControl.BWLastFreq / BWFreqControl.BWFirstFreq, 2) / Math.Max(NumStages - 1, 1);
             for (var k = 0; k < NumStages; k++)
             {
                 // Both flags are set so the setters below only store values and do not convert
