@@ -204,10 +204,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                         // turns them back on.
                         control.PropertyChanged -= OnMediumEqualizerControlPropertyChanged;
 
-                        // Names with one or two parts map straight to a model property. A name
-                        // with no '_' leaves only one part, so the lookup by its second element
-                        // would throw.
-                        if (items.Length <= 2)
+                        // Names with two parts map straight to a model property. A name with no
+                        // '_' leaves only one part and is skipped.
+                        if (items.Length == 2)
                         {
                             PropertyInfo propInfo = control.GetType().GetProperties().SingleOrDefault(x => x.Name == items.ElementAt(1));
                             if (propInfo != null)
@@ -222,7 +221,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                                 else propInfo.SetValue(control, prop.Value);
                             }
                         }
-                        else
+                        else if (items.Length > 2)
                         {
                             // With three parts, the model property is the second part +
                             // StagePrefix + the third part. That is the same rule the stage
@@ -316,12 +315,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     if (prop.Name.Contains(StringResources.StageNamePrefix))
                     {
                         string[] items = prop.Name.Split('_');
-                        // The stage is matched with Contains rather than equality. Only the first
+                        // The stage is matched by its exact name. Only the first
                         // matching stage is removed for each deleted property, and its handler is
                         // detached first so the removed model stops sending updates.
-                        if (_minimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(items.ElementAt(0))))
+                        if (_minimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix == items.ElementAt(0)))
                         {
-                            MediumEqControlModel control = _minimized.ViewModel.ControlModels.First(x => x.StageNamePrefix.Contains(items.ElementAt(0)));
+                            MediumEqControlModel control = _minimized.ViewModel.ControlModels.First(x => x.StageNamePrefix == items.ElementAt(0));
                             control.PropertyChanged -= OnMediumEqualizerControlPropertyChanged;
                             _minimized.ViewModel.ControlModels.Remove(control);
                         }
@@ -389,10 +388,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             // made inside the popup do not reach the host.
             if (peq != null && !_minimized.FilterTypePopupBtnClicked)
             {
-                // Every stage handled here must have a stored filter-type index property.
-                // Otherwise OwnerUid is read from null and throws. The owner found there is reused
-                // for the index updates below.
-                string id = _pluginProperties.SingleOrDefault(t => t.Name == peq.StageNamePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty).OwnerUid;
+                // The owner of the stored filter-type index property, named with the separator
+                // that Configure expects, is reused for the index updates below. This control's
+                // Uid is used when no such property is stored.
+                PluginProperty indexProp = _pluginProperties.FirstOrDefault(t => t.Name == peq.StageNamePrefix + StringResources.StagePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty);
+                string id = indexProp != null ? indexProp.OwnerUid : Uid;
                 if (e.PropertyName == StringResources.PeakingShelvingFilterTypesProperty)
                 {
                     // When the peaking option is selected, the stored index is FilterType + 1.
@@ -401,7 +401,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     {
                         PluginProperty shelvingPeakingFilterType = new PluginProperty
                         {
-                            Name = peq.StageNamePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty,
+                            Name = peq.StageNamePrefix + StringResources.StagePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty,
                             Value = peq.FilterType + 1,
                             OwnerUid = id
                         };
@@ -413,7 +413,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     {
                         PluginProperty shelvingPeakingFilterType = new PluginProperty
                         {
-                            Name = peq.StageNamePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty,
+                            Name = peq.StageNamePrefix + StringResources.StagePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty,
                             Value = 0, // 0 = Peaking filter type of peakingShelving.
                             OwnerUid = id
                         };
@@ -435,7 +435,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     else if (peq.FilterTypeText == StringResources.HighShelvingText) filterType = 2;
                     PluginProperty shelvingPeakingFilterType = new PluginProperty
                     {
-                        Name = peq.StageNamePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty,
+                        Name = peq.StageNamePrefix + StringResources.StagePrefix + StringResources.ShelvingPeakingFilterTypeIndexProperty,
                         Value = filterType,
                         OwnerUid = id
                     };
