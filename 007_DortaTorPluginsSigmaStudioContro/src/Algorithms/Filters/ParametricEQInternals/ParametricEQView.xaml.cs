@@ -211,29 +211,29 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.ParametricEQIn
 
                             if (lineIndex == 0)
                             {
-                                // A line that does not parse in the current culture sets its
+                                // A line that does not parse in the invariant culture sets its
                                 // coefficient to 0, not to the default.
-                                B0 = double.TryParse(responseLines[0].TrimEnd(), out tempVar) ? tempVar : 0;
+                                B0 = double.TryParse(responseLines[0].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out tempVar) ? tempVar : 0;
                             }
 
                             if (lineIndex == 1)
                             {
-                                B1 = double.TryParse(responseLines[1].TrimEnd(), out tempVar) ? tempVar : 0;
+                                B1 = double.TryParse(responseLines[1].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out tempVar) ? tempVar : 0;
                             }
 
                             if (lineIndex == 2)
                             {
-                                B2 = double.TryParse(responseLines[2].TrimEnd(), out tempVar) ? tempVar : 0;
+                                B2 = double.TryParse(responseLines[2].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out tempVar) ? tempVar : 0;
                             }
 
                             if (lineIndex == 3)
                             {
-                                A1 = double.TryParse(responseLines[3].TrimEnd(), out tempVar) ? tempVar : 0;
+                                A1 = double.TryParse(responseLines[3].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out tempVar) ? tempVar : 0;
                             }
 
                             if (lineIndex == 4)
                             {
-                                A2 = double.TryParse(responseLines[4].TrimEnd(), out tempVar) ? tempVar : 0;
+                                A2 = double.TryParse(responseLines[4].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out tempVar) ? tempVar : 0;
                             }
                         }
                     }
