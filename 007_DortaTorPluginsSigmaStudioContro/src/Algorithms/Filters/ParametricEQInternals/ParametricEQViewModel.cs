@@ -119,10 +119,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.ParametricEQIn
                 _filterTypeSelected = value;
                 RaisePropertyChange("FilterTypeSelected");
 
-                // Assumes a band is selected: if GraphCollection is empty,
-                // GetCurrentSelectedFilter returns null and this assignment throws
-                // NullReferenceException.
-                GetCurrentSelectedFilter().FilterType = _filterTypeSelected;
+                // If GraphCollection is empty, GetCurrentSelectedFilter returns null and only
+                // the stored type changes.
+                GraphPropertiesPEQ currentFilter = GetCurrentSelectedFilter();
+                if (currentFilter != null)
+                {
+                    currentFilter.FilterType = _filterTypeSelected;
+                }
             }
         }
 
