@@ -43,11 +43,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
         {
             base.Configure(sender, args);
 
-            // The loop below runs over every new property, not only those owned by this Uid. This
-            // check only decides whether the loop runs at all.
+            // The loop below runs only over the new properties owned by this Uid. This check
+            // decides whether the loop runs at all.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty p in args.NewProperties)
+                foreach (PluginProperty p in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if (p.Name.Equals("Num_Stages", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -89,10 +89,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     else if (p.Name.StartsWith("Stage_", StringComparison.InvariantCultureIgnoreCase))
                     {
                         // Splitting on '_' turns a name like "A_B_C" into three parts. The first
-                        // part picks the stage, and the rest names the ControlModel property to
+                        // two parts pick the stage, and the rest names the ControlModel property to
                         // set.
                         string[] attributeName = p.Name.Split('_');
-                        ControlModel current = minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == attributeName.ElementAt(0));
+                        string stagePrefix = attributeName.ElementAt(0) + "_" + attributeName.ElementAt(1);
+                        ControlModel current = minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == stagePrefix);
 
                         // A stage property may arrive before any stage with that prefix exists, so
                         // the stage is created on demand with every resolution set to 1.0.
@@ -100,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                         {
                             current = new ControlModel
                             {
-                                StageNamePrefix = attributeName.ElementAt(0),
+                                StageNamePrefix = stagePrefix,
                                 Boost_Resolution = 1.0,
                                 Frequency_Resolution = 1.0,
                                 Gain_Resolution = 1.0,
@@ -112,7 +113,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                             minimizedUI.ViewModel.ControlModels.Add(current);
                             // This looks the stage up again by prefix after adding it, so current
                             // refers to the entry held in the list.
-                            current = minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == attributeName.ElementAt(0));
+                            current = minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == stagePrefix);
                         }
 
                         // The stage handler is detached while the host value is written in, so the
@@ -143,10 +144,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                         }
                         else
                         {
-                            // For names with three or more parts, the second and third parts are
-                            // joined again with '_' to form the property name. Parts after the
-                            // third are ignored.
-                            string propName = attributeName.ElementAt(1) + "_" + attributeName.ElementAt(2);
+                            // For names with three or more parts, the parts after the stage index
+                            // are joined again with '_' to form the property name.
+                            string propName = string.Join("_", attributeName.Skip(2));
                             PropertyInfo attribute = current.GetType().GetProperties().SingleOrDefault(x => x.Name == propName);
 
                             if (attribute != null)
@@ -189,7 +189,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     else if (p.Name.StartsWith("Stage_", StringComparison.InvariantCultureIgnoreCase))
                     {
                         string[] attributeName = p.Name.Split('_');
-                        ControlModel current = minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == attributeName.ElementAt(0));
+                        string stagePrefix = attributeName.ElementAt(0) + "_" + attributeName.ElementAt(1);
+                        ControlModel current = minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == stagePrefix);
 
                         // Updates only touch stages that already exist. Updates for unknown stages
                         // are dropped rather than creating a stage.
@@ -215,7 +216,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                             }
                             else
                             {
-                                string propName = attributeName.ElementAt(1) + "_" + attributeName.ElementAt(2);
+                                string propName = string.Join("_", attributeName.Skip(2));
                                 PropertyInfo attribute = current.GetType().GetProperties().SingleOrDefault(x => x.Name == propName);
 
                                 if (attribute != null)
@@ -234,15 +235,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             {
                 foreach (PluginProperty p in args.DeletedProperties)
                 {
-                    // Matching uses Contains on both the property name and the prefix. Only the
-                    // first matching stage is removed for each deleted property.
+                    // Matching uses Contains on the property name and the exact stage prefix. Only
+                    // the first matching stage is removed for each deleted property.
                     if (p.Name.Contains("Stage_"))
                     {
                         string[] attributeName = p.Name.Split('_');
+                        string stagePrefix = attributeName.ElementAt(0) + "_" + attributeName.ElementAt(1);
 
-                        if (minimizedUI.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(attributeName.ElementAt(0))))
+                        if (minimizedUI.ViewModel.ControlModels.Any(x => x.StageNamePrefix == stagePrefix))
                         {
-                            ControlModel current = minimizedUI.ViewModel.ControlModels.First(x => x.StageNamePrefix.Contains(attributeName.ElementAt(0)));
+                            ControlModel current = minimizedUI.ViewModel.ControlModels.First(x => x.StageNamePrefix == stagePrefix);
                             // The handler is detached before removal so the removed model no
                             // longer raises notifications to the host.
                             current.PropertyChanged -= ControlModels_EQ_SIGNAL_PropertyChanged;
