@@ -69,18 +69,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.PushA
             base.Configure(sender, args);
             _minimzedView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // When any new property belongs to this Uid, every entry in the batch is applied, not
-            // only those with a matching owner.
+            // Only entries in the batch whose owner matches this Uid are applied.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
             }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
