@@ -31,15 +31,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Toggl
         public static readonly string dataInDB = "Decibel";
 
         /// <summary>
-        /// Starts in linear mode with a gain of 3 and the linear limits 0 to 1000, although the
-        /// display label starts as "Decibel".
+        /// Starts in linear mode with a gain of 3 and the linear limits 0 to 1000, and the
+        /// display label starts as "Linear".
         /// </summary>
         public MinimizedViewModel()
         {
             _minGain = -60.0m;
             _maxGain = 1000.0m;
             _gainResolution = 1.0m;
-            _dataType = dataInDB;
+            _dataType = dataInLin;
             _isLin = true;
             _gain = 3.0m;
             _controlTitle = "Toggle Counter";
@@ -291,9 +291,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Toggl
         {
             if (ViewModel.IsLin == true)
             {
-                // A zero linear gain has no decibel value, so the host is sent an error message
-                // instead and the mode stays linear.
-                if (ViewModel.Gain != 0)
+                // A zero or negative linear gain has no decibel value, so the host is sent an error
+                // message instead and the mode stays linear.
+                if (ViewModel.Gain > 0)
                 {
                     ViewModel.ConvertToDb();
                     _viewModel.IsLin = false;
@@ -302,7 +302,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Toggl
                 else
                 {
                     MessageEventArgs args = new  MessageEventArgs(string.Empty);
-                    args.Messages.Add(new TypeDefinitions.Message("Cannot convert gain value of zero", TypeDefinitions.EMessageType.Error));
+                    args.Messages.Add(new TypeDefinitions.Message("Cannot convert gain value of zero or less", TypeDefinitions.EMessageType.Error));
                     if (_outputMessageEvent != null)
                     {
                         // The sender is passed as null, not this control.
