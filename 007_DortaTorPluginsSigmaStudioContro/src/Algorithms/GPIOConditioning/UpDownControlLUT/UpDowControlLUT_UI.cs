@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDow
             //Read plug-in properties and update UI accordingly on 1st load
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProp in args.NewProperties)
+                foreach (var pluginProp in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _uc.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProp.Name, pluginProp.Value);
                 }
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.UpDow
             // applied the same way as the first load.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProp in args.UpdatedProperties)
+                foreach (var pluginProp in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _uc.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProp.Name, pluginProp.Value);
                 }
