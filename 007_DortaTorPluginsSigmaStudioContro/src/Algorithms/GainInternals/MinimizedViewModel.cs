@@ -45,8 +45,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GainInternals
             // 24.082 dB is about 20·log10(15.999264), the linear maximum below.
             _maxDBValue        = 24.082m;
             _maxLinearValue    = 15.999264m;
-            _currentMax        = 24.082m;
-            _currentMin        = -120m;
+            _currentMax        = _maxLinearValue;
+            _currentMin        = _minLinearValue;
             _slewType          = "";
             _customVal         = 8330d;
         }
