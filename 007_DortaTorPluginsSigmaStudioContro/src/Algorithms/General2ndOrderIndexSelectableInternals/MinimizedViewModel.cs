@@ -121,10 +121,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                 {
                     _filterSelected = value;
                     RaisePropertyChange("FilterSelected");
-                    // Parses the digits after the six-character "Filter_" prefix, so "Filter_3"
+                    // Parses the digits after the seven-character "Filter_" prefix, so "Filter_3"
                     // gives 3. Setting FilterIndex can in turn set FilterSelected again, but that
                     // inner set does nothing because the value already matches.
-                    FilterIndex = Convert.ToInt32(_filterSelected.Substring(6));
+                    FilterIndex = Convert.ToInt32(_filterSelected.Substring(7));
                 }
             }
         }
