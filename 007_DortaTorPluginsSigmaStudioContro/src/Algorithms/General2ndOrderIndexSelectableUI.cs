@@ -216,8 +216,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // The selected filter type is refreshed after the whole batch, so it reflects the
                 // final FilterIndex.
                 var filterIndex = _view.ViewModel.FilterIndex;
-                var graphObj    = _view.ViewModel.GraphCollection.ElementAt(filterIndex);
-                _view.ViewModel.FilterTypeSelected = graphObj.FilterType;
+                if (filterIndex >= 0 && filterIndex < _view.ViewModel.GraphCollection.Count)
+                {
+                    var graphObj    = _view.ViewModel.GraphCollection.ElementAt(filterIndex);
+                    _view.ViewModel.FilterTypeSelected = graphObj.FilterType;
+                }
                 _view.ViewModel.PropertyChanged += ViewModelOnPropertyChanged;
             }
             if (args.DeletedProperties.Any())
@@ -246,7 +249,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }  
                     // FilterSelected is set while the view-model handler is still attached, so
                     // this change is reported to the host.
-                    _view.ViewModel.FilterSelected = _view.ViewModel.Filters.ElementAt(_view.ViewModel.FilterIndex);
+                    if (_view.ViewModel.FilterIndex >= 0)
+                    {
+                        _view.ViewModel.FilterSelected = _view.ViewModel.Filters.ElementAt(_view.ViewModel.FilterIndex);
+                    }
                 }
             }
         }
