@@ -320,11 +320,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 
 
-                        // The group that was just added is looked up again with Contains, so its
-                        // own property changes reach the designer. Contains can also match a
-                        // longer prefix such as Stage10 for Stage1, and FirstOrDefault returns the
-                        // earliest one.
-                        eqControlModelAtIndex = _view.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix.Contains(xValues[0]));
+                        // The group that was just added is looked up again by its exact prefix, so
+                        // its own property changes reach the designer.
+                        eqControlModelAtIndex = _view.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == xValues[0]);
                         eqControlModelAtIndex.PropertyChanged += ControlModel_PropertyChanged;
 
                     }
@@ -378,13 +376,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 if (deletedpluginProperty.Name.Contains(DortaTor.Resources.Strings.Widgets_Property_Stage))
                 {
                     var xValues = deletedpluginProperty.Name.Split('_');
-                    var dummygeneraleqblendmodel = _view.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(xValues[0]));
+                    var dummygeneraleqblendmodel = _view.ViewModel.ControlModels.Any(x => x.StageNamePrefix == xValues[0]);
 
                     if (dummygeneraleqblendmodel)
                     {
-                        // SingleOrDefault throws if more than one group prefix contains the same
-                        // text, for example Stage1 and Stage10.
-                        var dummygeneralrainblendmodel = _view.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix.Contains(xValues[0]));
+                        // SingleOrDefault throws if more than one group has the same prefix.
+                        var dummygeneralrainblendmodel = _view.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix == xValues[0]);
                         // Only the channel handlers are detached before removal. The group keeps
                         // its own PropertyChanged and SubFilterTypeChanged subscriptions.
                         dummygeneralrainblendmodel.ControlModels_A.PropertyChanged -= ControlModel_PropertyChanged;
@@ -691,10 +688,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         args.UpdatedProperties.Add(uploaderModuleProperty);
                         NotifyPropertyChanged(args);
                     }
-                    if (e.PropertyName == DortaTor.Resources.Strings.Widgets_Property_FilterType)
+                    if (TemploaderModuleProperty != null && e.PropertyName == DortaTor.Resources.Strings.Widgets_Property_FilterType)
                     {
-                        // TemploaderModuleProperty is dereferenced here without a null check, so a
-                        // FilterType change on a channel with no matching plugin property throws.
+                        // Sent only when the channel has a matching plugin property.
                         PluginProperty uploaderModuleProperty = new PluginProperty()
                         {
                             Name = controlModel.StageNamePrefix + "_" + e.PropertyName,
@@ -754,16 +750,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         }
         /// <summary>
         /// Appends new stage groups, each with the same defaults and subscriptions as in Configure.
-        /// Names start again at 0 on every call, so after growing from 2 to 3 the new group is
-        /// named Stage0 again, not Stage2.
+        /// Names continue from the current group count, so after growing from 2 to 3 the new
+        /// group is named Stage2.
         /// </summary>
         private void AddNewControlModels(Int32 newItemCount)
         {
+            Int32 firstIndex = _view.ViewModel.ControlModels.Count;
             for (int i = 0; i < newItemCount; i++)
             {
                 GeneralEqBlendControlModel EQ1_A = new GeneralEqBlendControlModel
                 {
-                    StageNamePrefix = DortaTor.Resources.Strings.Widgets_Property_Stage + i + DortaTor.Resources.Strings.GeneralEQBlend_Channel_A,
+                    StageNamePrefix = DortaTor.Resources.Strings.Widgets_Property_Stage + (firstIndex + i) + DortaTor.Resources.Strings.GeneralEQBlend_Channel_A,
                     Filter1Gain_Resolution = 0.01,
                     Filter2Gain_Resolution = 0.01,
                     Frequency_Resolution = 0.1,
@@ -779,7 +776,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 };
                 GeneralEqBlendControlModel EQ1_B = new GeneralEqBlendControlModel
                 {
-                    StageNamePrefix = DortaTor.Resources.Strings.Widgets_Property_Stage + i + DortaTor.Resources.Strings.GeneralEQBlend_Channel_B,
+                    StageNamePrefix = DortaTor.Resources.Strings.Widgets_Property_Stage + (firstIndex + i) + DortaTor.Resources.Strings.GeneralEQBlend_Channel_B,
                     Filter1Gain_Resolution = 0.01,
                     Filter2Gain_Resolution = 0.01,
                     Frequency_Resolution = 0.1,
@@ -840,7 +837,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 EQ1_A.ControltoGroup = "EQ Group for A";
                 EQ1_B.ControltoGroup = "EQ Group for B";
 
-                _view.ViewModel.ControlModels.Add(new GeneralEqBlendControlModelGroup(EQ1_A, EQ1_B, DortaTor.Resources.Strings.Widgets_Property_Stage + i));
+                _view.ViewModel.ControlModels.Add(new GeneralEqBlendControlModelGroup(EQ1_A, EQ1_B, DortaTor.Resources.Strings.Widgets_Property_Stage + (firstIndex + i)));
 
             }
         }
