@@ -140,6 +140,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
         /// </summary>
         private void HandleFilterTypeWindowClosed(object sender, EventArgs e)
         {
+            (sender as Window).Content = null;
             if ((sender as Window).DataContext is GeneralEqBlendExtControlModel model)
             {
                 if (model.ControltoGroup.Equals(GEQ_BLENDEXTENSION_BLENDING_FOR_HIPASS_LOPASS_FILTERS_LABEL, StringComparison.CurrentCulture))
@@ -435,6 +436,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                 // Marks the window Visible after Show, so a popup that was reused after being
                 // hidden or minimized appears again.
                 HighPassCutoffFilterTypesPopup.Visibility = Visibility.Visible;
+                HighPassCutoffFilterTypesPopup.WindowState = WindowState.Normal;
             }
             else
             {
@@ -461,6 +463,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                 LowPassCutoffFilterTypesPopup.Closed += HandleFilterTypeWindowClosed;
                 LowPassCutoffFilterTypesPopup.Show();
                 LowPassCutoffFilterTypesPopup.Visibility = Visibility.Visible;
+                LowPassCutoffFilterTypesPopup.WindowState = WindowState.Normal;
             }
             modelContext.FilterType = selectedFilterType;
             modelContext.GetFilterImageUrlForFilterType(modelContext);
@@ -479,10 +482,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
             if (dlg.ShowDialog() == true)
             {
                 var fileData = File.ReadAllText(Path.GetFullPath(dlg.FileName));
-                // A file with no Environment.NewLine counts as invalid, even if it holds one valid
-                // number, and all five coefficients are reset to zero. On Windows that separator
-                // is CRLF, so a file using only LF also lands in the reset branch.
-                if (!string.IsNullOrEmpty(fileData) && fileData.Contains(Environment.NewLine))
+                // An empty file counts as invalid, and all five coefficients are reset to zero.
+                if (!string.IsNullOrEmpty(fileData))
                 {
                     // Collapses CR, LF and CRLF into one '$' separator, so each text line becomes
                     // one list entry. "$$" is replaced only once per pair, so a blank line between
