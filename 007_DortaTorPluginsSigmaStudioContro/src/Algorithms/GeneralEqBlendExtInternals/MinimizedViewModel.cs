@@ -33,9 +33,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                 if (num_channels != value)
                 {
                     num_channels = value;
-                    // The event name raised here differs from the property name, so a binding to
-                    // NumChannels is not refreshed by this setter.
-                    NotifyPropertyChange("NumDevices");
+                    // The event name raised here matches the property name, so a binding to
+                    // NumChannels is refreshed by this setter.
+                    NotifyPropertyChange("NumChannels");
                 }
             }
 
