@@ -211,8 +211,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     // stage group. For example, "X_A_Gain" splits into ["X","A","Gain"].
                     var stageNameSplit = property.Name.Split('_');
 
-                    // This is an exact match on the group prefix. The lookup just below, after a
-                    // group is added, uses Contains instead.
+                    // This is an exact match on the group prefix, as is the lookup just below,
+                    // after a group is added.
                     GeneralEqBlendExtControlModelGroup controlModelGroup = _minimized.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == stageNameSplit.ElementAt(0));
 
                     GeneralEqBlendExtControlModel controlModel_A = null;
@@ -311,9 +311,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         controlModel_B.ControltoGroup = "GENEQ_Stage" + stageNameSplit.ElementAt(0) + "_B_";
 
                         _minimized.ViewModel.ControlModels.Add(new GeneralEqBlendExtControlModelGroup(controlModel_A, controlModel_B, stageNameSplit.ElementAt(0)));
-                        // The group is looked up again with Contains. If more than one prefix
-                        // contains the key, the first one added wins.
-                        controlModelGroup = _minimized.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix.Contains(stageNameSplit.ElementAt(0)));
+                        // The group just added is looked up again by its exact prefix.
+                        controlModelGroup = _minimized.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == stageNameSplit.ElementAt(0));
 
                         // The group's own handler reports stage-level values such as the slew
                         // settings. SetPropertiesForAddedOrUpdatedProperty removes and re-adds it
@@ -342,8 +341,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                     if (prevNum < Convert.ToInt32(property.Value, System.Globalization.CultureInfo.CurrentCulture))
                     {
-                        // For example, going from 2 to 5 adds 3 groups. Their prefixes are
-                        // numbered from 0 by AddControlChannels.
+                        // For example, going from 2 to 5 adds 3 groups. AddControlChannels
+                        // numbers their prefixes on from the existing groups.
                         AddControlChannels(Convert.ToInt32(property.Value, System.Globalization.CultureInfo.CurrentCulture) - prevNum);
                     }
             }
@@ -372,11 +371,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 if (property.Name.Contains("GENEQ_Stage"))
                 {
                     var stageNameSplit = property.Name.Split('_');
-                    if (_minimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(stageNameSplit[0])))
+                    if (_minimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix == stageNameSplit[0]))
             {
-                        // SingleOrDefault throws if more than one group prefix contains the key.
+                        // FirstOrDefault takes the first group whose prefix equals the key.
                         // The Any check above makes sure one matches, so the result is not null.
-                        GeneralEqBlendExtControlModelGroup  controlModelGroupToRemove = _minimized.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix.Contains(stageNameSplit[0]));
+                        GeneralEqBlendExtControlModelGroup  controlModelGroupToRemove = _minimized.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == stageNameSplit[0]);
                         // The channel handlers are removed before the group is dropped, so a
                         // removed stage can no longer report to the host.
                         controlModelGroupToRemove.ControlModels_A.PropertyChanged -= ChannelPropertyChanged;
@@ -661,12 +660,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
         }
         /// <summary>
-        /// Adds the given number of default A/B groups, with prefixes numbered from 0 up to add - 1
-        /// whatever groups already exist. An add of 0 or less does nothing.
+        /// Adds the given number of default A/B groups, with prefixes numbered on from the count of
+        /// groups that already exist. An add of 0 or less does nothing.
         /// </summary>
         private void AddControlChannels(int add)
         {
-            for (int i = 0; i < add; i++)
+            int first = _minimized.ViewModel.ControlModels.Count;
+            for (int i = first; i < first + add; i++)
             {
                 GeneralEqBlendExtControlModel controlModel_A = new GeneralEqBlendExtControlModel
                 {
