@@ -381,9 +381,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
 				// layout.
 				GeneralFilterTypeSelectedEvent();
 
-				// The comparison is case-insensitive against these literal strings, one of which
+				// The comparison is case-insensitive against these strings, one of which
 				// contains a space. Any other value, including empty, takes the else branch.
 				if (_generalFilterTypeSelected.Equals("Phone Alpha", StringComparison.InvariantCultureIgnoreCase)
+					|| _generalFilterTypeSelected.Equals("Phone_Alpha", StringComparison.InvariantCultureIgnoreCase)
 					|| _generalFilterTypeSelected.Equals("Allpass", StringComparison.InvariantCultureIgnoreCase))
 				{
 					// The two controls are swapped so that only one is shown at a time. The label
