@@ -547,10 +547,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
             if (openFileDlg.ShowDialog() == true)
             {
                 string FileContents = File.ReadAllText(Path.GetFullPath(openFileDlg.FileName));
-                // A file with no Environment.NewLine is treated like an empty one, so every
-                // coefficient is reset to zero. On Windows that means a single-line file is
-                // rejected.
-                if (!string.IsNullOrEmpty(FileContents) && FileContents.Contains(Environment.NewLine))
+                // A file with no CR or LF line break is treated like an empty one, so every
+                // coefficient is reset to zero. That means a single-line file without a line
+                // break is rejected.
+                if (!string.IsNullOrEmpty(FileContents) && (FileContents.Contains("\n") || FileContents.Contains("\r")))
                 {
                     // CR and LF both become '$', and "$$" is collapsed, so CRLF, LF and CR line
                     // endings all give one entry per line. For "1\r\n0.5\r\n" the list is
