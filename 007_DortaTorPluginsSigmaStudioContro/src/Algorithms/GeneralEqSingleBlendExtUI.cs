@@ -272,8 +272,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         PropertyChangedProcess(item, controlParameters, tempControlModelGroup, out currentControlModel_A, out currentControlModel_B);
                     }
                     // Every loaded property, including stage ones, also goes through
-                    // ExtraProperty. It acts on the transfer-function flag and on any name
-                    // containing '_', which it treats as a blend value.
+                    // ExtraProperty. It acts on the transfer-function flag and on any non-stage
+                    // name containing '_', which it treats as a blend value.
                     ExtraProperty(item);
                 }
             }
@@ -321,10 +321,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         _minimizedUI.ViewModel.EnableTransferFunction = Convert.ToBoolean(item.Value);
                         _minimizedUI.ViewModel.PropertyChanged += MinimizedViewPropertyChanged;
                     }
-                    // Any name still containing '_' that is not one of the blend limits is treated
-                    // as the blend value. This branch is reached for stage properties too, since
+                    // Any non-stage name still containing '_' that is not one of the blend limits
+                    // is treated as the blend value. Stage properties are excluded here, since
                     // the StartsWith test above does not end the loop.
-                    if (item.Name.Contains("_"))
+                    if (item.Name.Contains("_") && !item.Name.StartsWith(Strings.StageNamePrefix, StringComparison.InvariantCultureIgnoreCase))
                     {
                         if (item.Name == Strings.MasterControllerBlend_Max)
                         {
@@ -355,11 +355,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     // it.
                     string[] controlParameters = item.Name.Split('_');
 
-                    // Matching here uses Contains rather than equality, and SingleOrDefault below
-                    // throws if more than one group's prefix contains the key.
-                    if (_minimizedUI.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(controlParameters[0])))
+                    // Matching here uses equality with the stage key, so at most one group matches.
+                    if (_minimizedUI.ViewModel.ControlModels.Any(x => x.StageNamePrefix == controlParameters[0]))
                     {
-                        GeneralEqSingleBlendExtControlModelGroup tempControlModelGroup = _minimizedUI.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix.Contains(controlParameters[0]));
+                        GeneralEqSingleBlendExtControlModelGroup tempControlModelGroup = _minimizedUI.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix == controlParameters[0]);
                         // The PropertyChanged handlers are detached before removal so that a
                         // removed group cannot report changes. Its SubFilterTypeChanged links are
                         // left in place.
@@ -399,9 +398,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 _minimizedUI.ViewModel.PropertyChanged += MinimizedViewPropertyChanged;
             }
 
-            // Only names containing '_' get here. The two blend limits return early, and every
-            // other name sets the blend value itself.
-            if (property.Name.Contains("_"))
+            // Only non-stage names containing '_' get here. The two blend limits return early, and
+            // every other name sets the blend value itself.
+            if (property.Name.Contains("_") && !property.Name.StartsWith(Strings.StageNamePrefix, StringComparison.InvariantCultureIgnoreCase))
             {
                 if (property.Name == Strings.MasterControllerBlend_Max)
                 {
@@ -711,7 +710,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     NotifyPropertyChanged(properties);
                 }
     
-                if (e.PropertyName == Strings.FilterTypeUI_Key)
+                if (property != null && e.PropertyName == Strings.FilterTypeUI_Key)
                 {
                     PluginProperty returnProperty = new PluginProperty
                     {
@@ -744,12 +743,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         /// <param name="_numberOfStagesToAdd">Number of Stages to Add</param>
         public void _addNewStages(int _numberOfStagesToAdd)
         {
-            // The stage names built here start from index 0 again, whatever the current stage
-            // count is.
+            // The stage names built here start from the current stage count.
+            int firstStageIndex = _minimizedUI.ViewModel.ControlModels.Count;
             for (int i = 0; i < _numberOfStagesToAdd; i++)
             {
-                GeneralEqSingleBlendExtControlModel _controlModels_A = new GeneralEqSingleBlendExtControlModel() { StageNamePrefix = Strings.StageNamePrefix + i.ToString(CultureInfo.CurrentCulture), Filter1Gain_Resolution = 0.01, Filter2Gain_Resolution = 0.01, Frequency_Resolution = 0.1, Frequency2_Resolution = 0.1, BoostB_Resolution = 1, BoostT_Resolution = 1, Boost_Resolution = 0.01, Gain_Resolution = 0.01, Q_Resolution = 0.01, Ripple_Resolution = 0.1, Bandwidth_Resolution = 0.01, Slope_Resolution = 0.01 };
-                GeneralEqSingleBlendExtControlModel _controlModels_B = new GeneralEqSingleBlendExtControlModel() { StageNamePrefix = Strings.StageNamePrefix + i.ToString(CultureInfo.CurrentCulture), Filter1Gain_Resolution = 0.01, Filter2Gain_Resolution = 0.01, Frequency_Resolution = 0.1, Frequency2_Resolution = 0.1, BoostB_Resolution = 1, BoostT_Resolution = 1, Boost_Resolution = 0.01, Gain_Resolution = 0.01, Q_Resolution = 0.01, Ripple_Resolution = 0.1, Bandwidth_Resolution = 0.01, Slope_Resolution = 0.01 };
+                GeneralEqSingleBlendExtControlModel _controlModels_A = new GeneralEqSingleBlendExtControlModel() { StageNamePrefix = Strings.StageNamePrefix + (firstStageIndex + i).ToString(CultureInfo.CurrentCulture) + Strings.StageNamePrefixA, Filter1Gain_Resolution = 0.01, Filter2Gain_Resolution = 0.01, Frequency_Resolution = 0.1, Frequency2_Resolution = 0.1, BoostB_Resolution = 1, BoostT_Resolution = 1, Boost_Resolution = 0.01, Gain_Resolution = 0.01, Q_Resolution = 0.01, Ripple_Resolution = 0.1, Bandwidth_Resolution = 0.01, Slope_Resolution = 0.01 };
+                GeneralEqSingleBlendExtControlModel _controlModels_B = new GeneralEqSingleBlendExtControlModel() { StageNamePrefix = Strings.StageNamePrefix + (firstStageIndex + i).ToString(CultureInfo.CurrentCulture) + Strings.StageNamePrefixB, Filter1Gain_Resolution = 0.01, Filter2Gain_Resolution = 0.01, Frequency_Resolution = 0.1, Frequency2_Resolution = 0.1, BoostB_Resolution = 1, BoostT_Resolution = 1, Boost_Resolution = 0.01, Gain_Resolution = 0.01, Q_Resolution = 0.01, Ripple_Resolution = 0.1, Bandwidth_Resolution = 0.01, Slope_Resolution = 0.01 };
                 
                 //Add event listeners here, before we use the Set property functions below
                 //Otherwise, any application start up or project load will set values and not trigger update event messages being sent.
@@ -804,8 +803,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 _controlModels_A.ControltoGroup = Strings.Side_A;
                 _controlModels_B.ControltoGroup = Strings.Side_B;
 
-                // The group's key is the stage prefix plus the loop index.
-                _minimizedUI.ViewModel.ControlModels.Add(new GeneralEqSingleBlendExtControlModelGroup(_controlModels_A, _controlModels_B, Strings.StageNamePrefix + i.ToString(CultureInfo.CurrentCulture)));
+                // The group's key is the stage prefix plus the stage index.
+                _minimizedUI.ViewModel.ControlModels.Add(new GeneralEqSingleBlendExtControlModelGroup(_controlModels_A, _controlModels_B, Strings.StageNamePrefix + (firstStageIndex + i).ToString(CultureInfo.CurrentCulture)));
             }
         }
         #endregion Private Functions
