@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using DevExpress.Xpf.Dialogs;
 using Microsoft.Win32;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -576,30 +577,30 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                                 if (i == 0)
                                 {
                                     // A value that fails to parse becomes 0. TryParse uses the
-                                    // current culture, so the decimal separator depends on the
-                                    // machine's locale. Trailing whitespace is removed before
+                                    // invariant culture, so the decimal separator is a dot on
+                                    // every machine. Trailing whitespace is removed before
                                     // parsing.
-                                    result = double.TryParse(values[0].TrimEnd(null), out returnval);
+                                    result = double.TryParse(values[0].TrimEnd(null), NumberStyles.Float, CultureInfo.InvariantCulture, out returnval);
                                     tempModel.B0 = result ? returnval : 0;
                                 }
                                 if (i == 1)
                                 {
-                                    result = double.TryParse(values[1].TrimEnd(null), out returnval);
+                                    result = double.TryParse(values[1].TrimEnd(null), NumberStyles.Float, CultureInfo.InvariantCulture, out returnval);
                                     tempModel.B1 = result ? returnval : 0;
                                 }
                                 if (i == 2)
                                 {
-                                    result = double.TryParse(values[2].TrimEnd(null), out returnval);
+                                    result = double.TryParse(values[2].TrimEnd(null), NumberStyles.Float, CultureInfo.InvariantCulture, out returnval);
                                     tempModel.B2 = result ? returnval : 0;
                                 }
                                 if (i == 3)
                                 {
-                                    result = double.TryParse(values[3].TrimEnd(null), out returnval);
+                                    result = double.TryParse(values[3].TrimEnd(null), NumberStyles.Float, CultureInfo.InvariantCulture, out returnval);
                                     tempModel.A1 = result ? returnval : 0;
                                 }
                                 if (i == 4)
                                 {
-                                    result = double.TryParse(values[4].TrimEnd(null), out returnval);
+                                    result = double.TryParse(values[4].TrimEnd(null), NumberStyles.Float, CultureInfo.InvariantCulture, out returnval);
                                     tempModel.A2 = result ? returnval : 0;
                                 }
                             }
