@@ -292,9 +292,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         /// Add new control group
                         _MinimizedView.ViewModel.ControlModels.Add(new GeneralEqSingleBlendExtControlModelGroup(controlModel_A, controlModel_B, keySplit.ElementAt(0)));
 
-                        // The lookup here uses Contains, so it returns the first group whose
-                        // prefix contains the key part.
-                        controlGroup = _MinimizedView.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix.Contains(keySplit.ElementAt(0)));  /// update local control group variable
+                        // The lookup here needs an exact match on the key part, so it returns the
+                        // group just added.
+                        controlGroup = _MinimizedView.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == keySplit.ElementAt(0));  /// update local control group variable
                     }
 
                     AssignAttributes(prop, keySplit, controlGroup, out controlModel_A, out controlModel_B);  /// attempt to update the fields
@@ -347,11 +347,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     var keySplit = prop.Name.Split('_');  /// split the key property name
 
-                    if (_MinimizedView.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(keySplit.ElementAt(0))))  /// if the two control models we want to delete exist
+                    if (_MinimizedView.ViewModel.ControlModels.Any(x => x.StageNamePrefix == keySplit.ElementAt(0)))  /// if the two control models we want to delete exist
                     {
                         // SingleOrDefault throws InvalidOperationException if more than one
-                        // group's prefix contains the key part.
-                        var controlGroup = _MinimizedView.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix.Contains(keySplit.ElementAt(0)));  /// select control models to delete
+                        // group's prefix equals the key part.
+                        var controlGroup = _MinimizedView.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix == keySplit.ElementAt(0));  /// select control models to delete
                         controlGroup.ControlModels_A.PropertyChanged -= ControlModel_PropertyChanged;  /// Remove event handler A
                         controlGroup.ControlModels_B.PropertyChanged -= ControlModel_PropertyChanged;  /// Remove event handler B
                         // Removing the group changes ControlModels.Count, which feeds the stage
@@ -635,7 +635,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                     // The FilterType update is built from the model's integer filter type, under
                     // the same prefixed name.
-                    if (args.PropertyName == Algorithms_GeneralEqSingleBlend_Params_FilterType)
+                    if (pluginProperty != null && args.PropertyName == Algorithms_GeneralEqSingleBlend_Params_FilterType)
                     {
                         PluginProperty updatedProperty = new PluginProperty
                         {
@@ -667,13 +667,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         /// <param name="iterations">the number of new stages to add.</param>
         private void AddStage(int iterations)
         {
-            // i restarts at 0 on every call, so prefixes are numbered from Stage0 within each
-            // call.
-            for (int i = 0; i < iterations; i++)  /// loop through as many times as is in loop count arg
+            // i starts at the number of groups already held, so prefixes continue from the last
+            // existing stage.
+            int firstStage = _MinimizedView.ViewModel.ControlModels.Count;
+            for (int i = firstStage; i < firstStage + iterations; i++)  /// loop through as many times as is in loop count arg
             {
                 var controlModel_A = new GeneralEqSingleBlendControlModel()
                 {
-                    StageNamePrefix = Algorithms_GeneralEqSingleBlend_Params_Stage + i.ToString(CultureInfo.CurrentCulture),
+                    StageNamePrefix = Algorithms_GeneralEqSingleBlend_Params_Stage + i.ToString(CultureInfo.CurrentCulture) + Algorithms_GeneralEqSingleBlend_Params_A,
                     Filter1Gain_Resolution = .01,
                     Filter2Gain_Resolution = .01,
                     Frequency_Resolution = .1,
@@ -690,7 +691,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 var controlModel_B = new GeneralEqSingleBlendControlModel()
                 {
-                    StageNamePrefix = Algorithms_GeneralEqSingleBlend_Params_Stage + i.ToString(CultureInfo.CurrentCulture),
+                    StageNamePrefix = Algorithms_GeneralEqSingleBlend_Params_Stage + i.ToString(CultureInfo.CurrentCulture) + Algorithms_GeneralEqSingleBlend_Params_B,
                     Filter1Gain_Resolution = .01,
                     Filter2Gain_Resolution = .01,
                     Frequency_Resolution = .1,
