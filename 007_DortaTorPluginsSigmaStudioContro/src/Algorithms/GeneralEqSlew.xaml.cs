@@ -368,11 +368,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     if (deletedProperty.Name.Contains("gEqSlewStage"))
                     {
                         string[] allPropertiesForThisStage = deletedProperty.Name.Split('_');
-                        // The stage is found by substring match on its prefix. Only the first
+                        // The stage is found by exact match on its prefix. Only the first
                         // match is removed, and the loop runs once for each deleted property.
-                        if (GeneralEqSlewMinimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(allPropertiesForThisStage.ElementAt(0))))
+                        if (GeneralEqSlewMinimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix == allPropertiesForThisStage.ElementAt(0)))
                         {
-                            GeneralEqSlewControlModel existingControlModel = GeneralEqSlewMinimized.ViewModel.ControlModels.First(x => x.StageNamePrefix.Contains(allPropertiesForThisStage.ElementAt(0)));
+                            GeneralEqSlewControlModel existingControlModel = GeneralEqSlewMinimized.ViewModel.ControlModels.First(x => x.StageNamePrefix == allPropertiesForThisStage.ElementAt(0));
                             // Detached before removal so the removed model no longer reports edits
                             // to the host.
                             existingControlModel.PropertyChanged -= LocalControlModel_PropertyChanged;
