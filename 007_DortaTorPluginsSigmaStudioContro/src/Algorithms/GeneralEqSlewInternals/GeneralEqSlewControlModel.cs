@@ -324,10 +324,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             set
             {
                 _chebyshevFilterTypeSelected = value;
-                // The notified name is spelled "Chebychev", which differs from the property name
-                // "ChebyshevFilterTypeSelected". Bindings to the property itself get no change
-                // notification from this setter.
-                _notifyPropertyChange("ChebychevFilterTypeSelected");
+                // The notified name matches the property name "ChebyshevFilterTypeSelected".
+                _notifyPropertyChange("ChebyshevFilterTypeSelected");
                 SetFilterTypeFromChebychevType();
             }
         }
@@ -1688,7 +1686,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             {
                 FilterType = (int)EInstructionTypes.ToneControl;
             }
-            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString())
+            else if (FilterTypeText == EFilterTypes.FirstOrder.ToString() || FilterTypeText == EGeneralSecondOrderFilterTypes.FirstOrder.ToString())
             {
                 FilterType = (int)EInstructionTypes.FirstOrderFilter;
             }
