@@ -112,6 +112,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
 
         private void popup_Closed(object sender, EventArgs e)
         {
+            ((Window)sender).Content = null;
             popup = null;
         }
 
@@ -415,12 +416,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                 string fileText = File.ReadAllText(Path.GetFullPath(dialog.FileName));
                 // A file with no newline, or an empty file, resets all five coefficients to 0.0
                 // instead of reading a single value.
-                if (!string.IsNullOrEmpty(fileText) && fileText.Contains(Environment.NewLine))
+                if (!string.IsNullOrEmpty(fileText) && fileText.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
-                    // Each CR and LF becomes '$', and "$$$$" collapses to "$$". Indexes refer to
+                    // Each CRLF pair, lone CR and lone LF becomes one '$', and "$$$$" collapses to "$$". Indexes refer to
                     // positions in the resulting split list, empty entries included. For example,
                     // "1\n2\n" gives ["1","2",""], so B0=1 and B1=2.
-                    List<string> coeff = fileText.Replace('\r', '$').Replace('\n', '$').Replace("$$$$", "$$").Split('$').ToList();
+                    List<string> coeff = fileText.Replace("\r\n", "\n").Replace('\r', '$').Replace('\n', '$').Replace("$$$$", "$$").Split('$').ToList();
                     bool verifyCoeff = false;
                     double coeffRes = 0.0;
                     if (coeff != null && coeff.Count > 0)
