@@ -67,11 +67,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 if (prop.Name.Equals(Constants.NameStages, StringComparison.InvariantCultureIgnoreCase))
                 {
                     // Parsed with the current culture. A value of zero or less builds no stages.
-                    // Each run adds stages and never clears old ones, so repeating the property
-                    // appends duplicates.
+                    // Stages that already exist are skipped and old ones are never cleared.
                     int stageCount = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture);
                     for (int i = 0; i < stageCount; i++)
                     {
+                            if (_viewer.ViewModel.ControlModels.Any(x => x.StageNamePrefix == Constants.NameStage + i.ToString(CultureInfo.CurrentCulture)))
+                            {
+                                continue;
+                            }
                             // Stage names are the prefix plus the index, for example "stage0",
                             // "stage1". Edits from the host are later matched by that prefix.
                             GeneralSecondOrderControlModel filterControlModelInstance = new GeneralSecondOrderControlModel()
@@ -395,8 +398,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
         }
 
-            // Removes the first stage whose prefix contains the deleted name's prefix. Because
-            // this is a substring match, "stage1" also matches "stage10".
+            // Removes the stage whose prefix equals the deleted name's prefix.
             if (args.DeletedProperties.Any(a => a.OwnerUid == this.Uid))
             {
                 foreach (PluginProperty prop in args.DeletedProperties)
@@ -407,9 +409,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                         // The name is checked with Contains rather than StartsWith, so "stage"
                         // anywhere in the name counts.
-                        if (_viewer.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(ar.ElementAt(0))))
+                        if (_viewer.ViewModel.ControlModels.Any(x => x.StageNamePrefix == ar.ElementAt(0)))
                         {
-                            GeneralSecondOrderControlModel stage = _viewer.ViewModel.ControlModels.First(x => x.StageNamePrefix.Contains(ar.ElementAt(0)));
+                            GeneralSecondOrderControlModel stage = _viewer.ViewModel.ControlModels.First(x => x.StageNamePrefix == ar.ElementAt(0));
                             stage.PropertyChanged -= FilterControlStageProperty_changed;
 
                             _viewer.ViewModel.ControlModels.Remove(stage);
