@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 // dispatch tests, in enumeration order.
                 if (keyValuePair.Key.EndsWith("_post", StringComparison.CurrentCulture))
                 {
-                    _init_subroutines.Add(keyValuePair.Key, keyValuePair.Value);
+                    _init_subroutines[keyValuePair.Key] = keyValuePair.Value;
                 }
             }
 
