@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 // the generated ISR setup below.
                 if (subroutine.Key.EndsWith("_Init", StringComparison.CurrentCulture))
                 {
-                    _init_subroutines.Add(subroutine.Key, subroutine.Value);
+                    _init_subroutines[subroutine.Key] = subroutine.Value;
                 }
             }
             
