@@ -280,7 +280,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // Keeps only the first two characters of the source text matched by y_single_pll. A
             // span shorter than two characters makes Substring throw ArgumentOutOfRangeException,
             // which is not a RecognitionException and so is not caught below.
-            retval.xyix = (y_single_pll399 != null ? base.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll399).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll399).Stop) : null).Substring(0, 2);
+            retval.xyix = (y_single_pll399 != null ? base.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll399).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll399).Stop) : null)?.Substring(0, 2);
             
             retval.Tree = root_0;
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
@@ -461,7 +461,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // its first character, and the operand is the first two characters of the y_single_pll
             // span.
             retval.accix = (ACCUMB412 != null ? ACCUMB412.Text : null).Substring(1);
-            retval.xyix = (y_single_pll415 != null ? base.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll415).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll415).Stop) : null).Substring(0, 2);
+            retval.xyix = (y_single_pll415 != null ? base.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll415).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll415).Stop) : null)?.Substring(0, 2);
             
             retval.Tree = root_0;
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
