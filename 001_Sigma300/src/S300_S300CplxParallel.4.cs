@@ -48,9 +48,9 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	// stsp.
     	    	stsp_1 = stsp;
     	    	// Takes the single character at offset 2 of the store operand's source text as its
-    	    	// index-register tag. It throws if that text is shorter than three characters, and
-    	    	// a null text (no return value) throws on Substring as well.
-    	    	parll_1 = ((cplx_prll_str7 != null) ? input.ToString((Antlr.Runtime.IToken)cplx_prll_str7.Start,(Antlr.Runtime.IToken)cplx_prll_str7.Stop) : null).Substring(2, 1);
+    	    	// index-register tag. It throws if that text is shorter than three characters; a
+    	    	// null text (an operand rule that recovered from an error) gives a null tag.
+    	    	parll_1 = ((cplx_prll_str7 != null) ? input.ToString((Antlr.Runtime.IToken)cplx_prll_str7.Start,(Antlr.Runtime.IToken)cplx_prll_str7.Stop) : null)?.Substring(2, 1);
     	    	// The cross-check runs only when parll_0 has already been set by an earlier rule.
     	    	// When it is null, this store is taken as the first of the pair and nothing is
     	    	// compared.
@@ -273,7 +273,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	else type = false;
     	    	// Keeps only the text before the first '.' of the pointer operand to get its index
     	    	// register name. With no '.', the whole text is kept.
-    	    	indx_srt_5b = ((ptrindex11 != null) ? input.ToString((Antlr.Runtime.IToken)ptrindex11.Start,(Antlr.Runtime.IToken)ptrindex11.Stop) : null).Split(new char[1]{'.'})[0];
+    	    	indx_srt_5b = ((ptrindex11 != null) ? input.ToString((Antlr.Runtime.IToken)ptrindex11.Start,(Antlr.Runtime.IToken)ptrindex11.Stop) : null)?.Split(new char[1]{'.'})[0];
     	    	// The check applies only when the modifier carried an index, which ptr_mod_cp sets
     	    	// only for the ptr_modify form. A pre-offset or a missing modifier skips it.
     	    	if(((ptr_mod_cp12 != null) ? ptr_mod_cp12.index : null) != null) {
@@ -475,7 +475,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	}
     	    	else type_t = false;
     	    	// Same as the DM0 rule: the index register name is the text before the first '.'.
-    	    	indx_srt_4b = ((ptrindex19 != null) ? input.ToString((Antlr.Runtime.IToken)ptrindex19.Start,(Antlr.Runtime.IToken)ptrindex19.Stop) : null).Split(new char[1]{'.'})[0];
+    	    	indx_srt_4b = ((ptrindex19 != null) ? input.ToString((Antlr.Runtime.IToken)ptrindex19.Start,(Antlr.Runtime.IToken)ptrindex19.Stop) : null)?.Split(new char[1]{'.'})[0];
     	    	if(((ptr_mod_cp20 != null) ? ptr_mod_cp20.index : null) != null){
     	    	// Rejects a pointer modifier whose index register differs from the pointer's own
     	    	// register.
