@@ -306,7 +306,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             		  // Keeps only the text before the first dot, so a pointer written as A.B is
             		  // compared as A. The same cut is applied in post_increment, so both rules
             		  // compare indices the same way.
-            		  retval.index = input.ToString((IToken)((ptrindex29 != null) ? ((IToken)ptrindex29.Start) : null), (IToken)((ptrindex29 != null) ? ((IToken)ptrindex29.Stop) : null)).Split('.')[0];
+            		  retval.index = input.ToString((IToken)((ptrindex29 != null) ? ((IToken)ptrindex29.Start) : null), (IToken)((ptrindex29 != null) ? ((IToken)ptrindex29.Stop) : null))?.Split('.')[0];
                             if (ptr_mod_idx30 != null && ptr_mod_idx30.index != null)
                             {
                                 // Plain string comparison, so both sides must carry identical text
@@ -463,7 +463,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	}
 
             	{
-            	   	  retval.index = input.ToString((IToken)((ptrindex34 != null) ? ((IToken)ptrindex34.Start) : null), (IToken)((ptrindex34 != null) ? ((IToken)ptrindex34.Stop) : null)).Split('.')[0];
+            	   	  retval.index = input.ToString((IToken)((ptrindex34 != null) ? ((IToken)ptrindex34.Start) : null), (IToken)((ptrindex34 != null) ? ((IToken)ptrindex34.Stop) : null))?.Split('.')[0];
                                 // Only the inc_mod branch gives a modifier index to check; inc_dec
                                 // results are never compared.
                                 if (m != null && m.index != null)
