@@ -19,9 +19,12 @@ namespace DortaTor.Tests
             public override IMessage Invoke(IMessage msg) => new ReturnMessage(null, null, 0, null, (IMethodCallMessage)msg);
         }
 
-        private static TopologicalSorter Sorter(params string[] links)
+        private static TopologicalSorter Sorter(params string[] links) =>
+            new TopologicalSorter(Sheet("Scm_0", links), (IPluginManager)new NoPlugins().GetTransparentProxy());
+
+        private static ShapeModel Sheet(string sheetUid, params string[] links)
         {
-            var sheet = new ShapeModel { Uid = "Scm_0", InterfaceType = typeof(ISchematic).ToString() };
+            var sheet = new ShapeModel { Uid = sheetUid, InterfaceType = typeof(ISchematic).ToString() };
             foreach (var uid in links.SelectMany(l => l.Split('>')).Distinct())
             {
                 sheet.WritableShapes.Add(new ShapeModel { Uid = uid, InterfaceType = typeof(IAlgorithm).ToString() });
@@ -33,7 +36,7 @@ namespace DortaTor.Tests
                 sheet.WriteableLinks.Add(new LinkModel { Uid = l, SourceUid = ends[0], SourcePinName = "Out", TargetUid = ends[1], TargetPinName = "In" });
             }
 
-            return new TopologicalSorter(sheet, (IPluginManager)new NoPlugins().GetTransparentProxy());
+            return sheet;
         }
 
         [Fact]
@@ -44,6 +47,18 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { "In", "A", "B" }, chain.Sort());
 
             Assert.Contains("Cycles exist in the schematic", Sorter("In>A", "A>B", "B>A").ValidateSchematic());
+        }
+
+        [Fact]
+        public void LoopInsideASubSheetThatNoLinkReachesIsFound()
+        {
+            var subSheet = Sheet("Sub", "In>A", "A>B", "B>A");
+            subSheet.WritableProperties.Add("IsTopologyRoot", true);
+            var sheet = Sheet("Scm_0");
+            sheet.WritableShapes.Add(subSheet);
+
+            var sorter = new TopologicalSorter(sheet, (IPluginManager)new NoPlugins().GetTransparentProxy());
+            Assert.Contains("Cycles exist in the schematic", sorter.ValidateSchematic());
         }
 
         [Fact]
