@@ -77,6 +77,23 @@ namespace DortaTor.Tests
         }
 
         [Fact]
+        public void AardvarkWithNoAdapterSelectedReportsFailedSpiTransfers()
+        {
+            var plugin = Create("DortaTor.Plugins.Communication.Aardvark", "DortaTor.Plugins.Communication.Aardvark.AardvarkPlugin");
+            plugin.Connect(EPartProtocol.SPI, "IC_0", 0, "SPI");
+
+            var write = Package(EPackageMode.MemWrite, 0xDE, 0xAD, 0xBE, 0xEF);
+            write.Protocol = EPartProtocol.SPI;
+            Assert.False(plugin.Send(write, "SPI"));
+            Assert.Equal(EPackageState.Error, write.Status);
+
+            var read = Package(EPackageMode.ReadRequest, 0, 0, 0, 0);
+            read.Protocol = EPartProtocol.SPI;
+            plugin.Read(read, "SPI");
+            Assert.Equal(EPackageState.Error, read.Status);
+        }
+
+        [Fact]
         public void AardvarkWithoutAdapterIsDisconnectedAndSendsNothing()
         {
             var plugin = Aardvark();
