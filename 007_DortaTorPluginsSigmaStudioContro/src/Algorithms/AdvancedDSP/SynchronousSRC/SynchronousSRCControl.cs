@@ -84,12 +84,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.Synchronou
             // back to the host as user edits.
             this._minimizedView.ViewModel.PropertyChanged -= this.UIReadWriteParameter;
 
-            // The batch is applied only if at least one property belongs to this Uid. All its
-            // properties are then tried, and names without a matching view-model property are
-            // ignored.
+            // The batch is applied only if at least one property belongs to this Uid. Its
+            // properties of this Uid are then tried, and names without a matching view-model
+            // property are ignored.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     this._minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.Synchronou
             // host changes.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     this._minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
