@@ -217,8 +217,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LevelDetectorsAndLookU
                 for (int i = 0; i < TableValues.Count; i++)
                 {
                     incomingVal = Convert.ToDouble(TableValues[i], System.Globalization.CultureInfo.CurrentCulture);
-                    // Zero gives negative infinity and a negative value gives NaN.
-                    tempTableValues[i] = 20 * Math.Log10(incomingVal);
+                    // Zero gives negative infinity; a negative value is converted by its magnitude.
+                    tempTableValues[i] = 20 * Math.Log10(Math.Abs(incomingVal));
                 }
             }
             else
