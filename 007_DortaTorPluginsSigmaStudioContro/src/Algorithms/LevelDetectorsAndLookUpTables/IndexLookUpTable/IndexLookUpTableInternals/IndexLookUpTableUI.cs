@@ -145,9 +145,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LevelDetectorsAndLookU
 
                 if (toBeUpdated != null)
                 {
-                    // The view-model property is found by name, so the event name must equal a C#
-                    // property name.
-                    var info = ctrl.GetType().GetProperty(args.PropertyName);
+                    // The view-model property is found by name; the event names "NumberOfIndexes"
+                    // and "IsInDecibels" are mapped to their C# names first.
+                    var info = ctrl.GetType().GetProperty(args.PropertyName == "NumberOfIndexes" ? "NoOfTableValues" : args.PropertyName == "IsInDecibels" ? "IsDB" : args.PropertyName);
 
                     toBeUpdated.Value = info.GetValue(ctrl);
 
