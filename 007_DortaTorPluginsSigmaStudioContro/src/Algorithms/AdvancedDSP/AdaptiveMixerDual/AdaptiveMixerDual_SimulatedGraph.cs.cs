@@ -49,6 +49,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
             };
 
             simViewModel.PropertyChanged += OnPropertyChanged;
+            this.Closed += (sender, args) => simViewModel.PropertyChanged -= OnPropertyChanged;
             // Axis limits are kept in log space too. Rounding to ten decimals drops float noise:
             // Math.Log(1000, 10) gives 2.9999999999999996 rather than 3.
             this.xAxis.MinValue = Math.Round(((Math.Log(simViewModel.XAxisMin, simViewModel.Base))), 10);
