@@ -28,6 +28,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.PolarPlot
             CreatePolarPlot();
             this.viewModel.ChartDataSource.CollectionChanged += this.ChartDataSource_CollectionChanged;
             this.viewModel.PropertyChanged += PolarPlotGraph_PropertyChanged;
+            this.Closed += (sender, args) => { this.viewModel.ChartDataSource.CollectionChanged -= this.ChartDataSource_CollectionChanged; this.viewModel.PropertyChanged -= PolarPlotGraph_PropertyChanged; };
             this.DataContext = this.viewModel;
         }
 
