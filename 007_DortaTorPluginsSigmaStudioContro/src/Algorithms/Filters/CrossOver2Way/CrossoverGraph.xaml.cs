@@ -52,6 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
             // The subscription comes after the initial plot, so InitCurves draws each band only
             // once.
             this.ViewModel.PropertyChanged += PropertyChanged;
+            this.Closed += (sender, args) => this.ViewModel.PropertyChanged -= PropertyChanged;
         }
         /// <summary>
         /// subscribed by ctor
