@@ -18,6 +18,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             ViewModel = _viewModel;
             this.DataContext = _viewModel;
             _viewModel.PropertyChanged += _viewModel_PropertyChanged;
+            this.Closed += (sender, args) => _viewModel.PropertyChanged -= _viewModel_PropertyChanged;
         }
         /// <summary>
         /// Each watched "IsOpen..." flag hides the matching filter-length control while its
