@@ -29,6 +29,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceWrite
             FormatChanged();
             AddressChanged();
             this.viewmodel.PropertyChanged += InterfaceWritePopup_PropertyChanged;
+            this.Closed += (sender, args) => this.viewmodel.PropertyChanged -= InterfaceWritePopup_PropertyChanged;
             
         }
         #endregion
