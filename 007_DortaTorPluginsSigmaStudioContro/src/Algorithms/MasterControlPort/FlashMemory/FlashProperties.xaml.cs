@@ -27,6 +27,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Flas
             }
 
             viewModel.PropertyChanged += OnFlashProgrammerViewModelPropertyChanged;
+            this.Closed += (sender, args) => viewModel.PropertyChanged -= OnFlashProgrammerViewModelPropertyChanged;
         }
 
         // hides control which is related to SPI Protocol. 
