@@ -19,6 +19,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.I2CR
             _i2CRead = viewModel;
             DataContext = viewModel;
             _i2CRead.PropertyChanged += _i2CRead_PropertyChanged;
+            this.Closed += (sender, args) => _i2CRead.PropertyChanged -= _i2CRead_PropertyChanged;
             // The handler runs once by hand so formatCtrl picks up the current format and bit mode
             // before any change event arrives.
             _i2CRead_PropertyChanged(_i2CRead, new System.ComponentModel.PropertyChangedEventArgs("I2CDeviceAddressFormat"));
