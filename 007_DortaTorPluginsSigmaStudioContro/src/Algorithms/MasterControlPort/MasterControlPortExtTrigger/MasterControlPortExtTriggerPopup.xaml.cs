@@ -28,6 +28,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             ShowDeviceAdd();
             ShowDeviceAddbits();
             PopupWindowViewModel.PropertyChanged += OnChildPropertyChanged;
+            this.Closed += (sender, args) => PopupWindowViewModel.PropertyChanged -= OnChildPropertyChanged;
         }
 
         private void OnChildPropertyChanged(object sender, PropertyChangedEventArgs args)
