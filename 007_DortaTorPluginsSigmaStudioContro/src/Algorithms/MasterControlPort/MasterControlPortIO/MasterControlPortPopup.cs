@@ -40,6 +40,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             SetSPICtrllerAddrFormat();
             GetDataWidth();
             _viewModel.PropertyChanged += OnViewModelPropertyChanged;
+            this.Closed += (sender, args) => _viewModel.PropertyChanged -= OnViewModelPropertyChanged;
         }
         #endregion
 
