@@ -32,6 +32,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
             this.viewmodel = viewModel;
             this.DataContext = viewmodel;
             this.viewmodel.PropertyChanged += Viewmodel_PropertyChanged;
+            this.Closed += (sender, args) => this.viewmodel.PropertyChanged -= Viewmodel_PropertyChanged;
             this.Loaded += RealtimeVarientWindow_Loaded;           
         }
 
