@@ -97,6 +97,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
 
             // Subscribed last, so the setup above does not fire ParameterChanged.
             viewModel.PropertyChanged += ParameterChanged;
+            this.Closed += (sender, args) => viewModel.PropertyChanged -= ParameterChanged;
         }
 
         private void DefineYIteration() {
