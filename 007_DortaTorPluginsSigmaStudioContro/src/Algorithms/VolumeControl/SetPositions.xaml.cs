@@ -29,6 +29,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
             // the controls and re-run the resize and boundary check.
             this.vm.PropertyChanged
                 += new System.ComponentModel.PropertyChangedEventHandler(MainVM_PropertyChanged);
+            this.Closed += (sender, args) => this.vm.PropertyChanged -= MainVM_PropertyChanged;
             this.Topmost = true;
         }
 
