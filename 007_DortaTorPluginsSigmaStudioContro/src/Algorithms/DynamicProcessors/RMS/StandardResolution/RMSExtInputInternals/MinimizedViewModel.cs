@@ -340,7 +340,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS.
         private int ymin = -90;
         private readonly object tbllock = new object();
         private readonly object rmslock = new object();
-        double timeConstantMax = 10000, decayMax = 10000;
+        double timeConstantMax = 8686, decayMax = 8686;
         bool validateTcanddecay = true;
     }
 }
