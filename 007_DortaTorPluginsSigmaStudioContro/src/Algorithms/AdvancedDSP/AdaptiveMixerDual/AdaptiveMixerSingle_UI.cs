@@ -103,10 +103,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
             _adaptiveMixerControl.SimulationViewModel.PropertyChanged -= UIPropertyChanged;
 
             // Properties are applied only when at least one in the batch belongs to this instance,
-            // but then every property in the batch is applied, whatever its owner.
+            // and then only the properties this instance owns.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty param in args.NewProperties)
+                foreach (PluginProperty param in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (param.Name == "Coordinates")
                     {
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty param in args.UpdatedProperties)
+                foreach (PluginProperty param in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (param.Name == "Coordinates")
                     {
