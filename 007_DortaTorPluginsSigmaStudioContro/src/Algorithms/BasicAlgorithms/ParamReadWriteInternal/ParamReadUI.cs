@@ -79,12 +79,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             Content.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
 
             // As soon as any property in the batch has this control's Uid, every property in the
-            // batch is applied, whatever its owner.
+            // batch with this Uid is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 // iterate over any new properties and configure the UI
                 // specific (ViewModel) properties from the plugin properties
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // Applied while detached so loading stored values does not write them straight
                     // back to the host.
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamR
             {
                 // iterate over any new properties and configure the UI
                 // specific (ViewModel) properties from the plugin properties
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     Content.ViewModel.ConfigureUIProperties(property.Name, property.Value);
                 }
