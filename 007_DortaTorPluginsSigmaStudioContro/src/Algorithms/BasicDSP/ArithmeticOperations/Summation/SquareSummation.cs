@@ -62,11 +62,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             base.Configure(sender, args);
 
             // A property list is processed only when it has at least one entry owned by this
-            // block. Once it does, NumChannels entries in it are applied without checking their
-            // owner.
+            // block. Once it does, the NumChannels entries in it owned by this block are applied.
             if (args.NewProperties.Any(y => y.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(y => y.OwnerUid == Uid))
                 {
                     if (property.Name.StartsWith("NumChannels", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -85,7 +84,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOpe
             }
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     if (property.Name.StartsWith("NumChannels", StringComparison.InvariantCultureIgnoreCase))
                     {
