@@ -57,10 +57,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.PolarPlot
             base.Configure(sender, args);
             this.polarPlot.ViewModel.PropertyChanged -= this.nodeViewModel_PropertyChanged;
             // Properties are applied only if at least one belongs to this control's Uid. When that
-            // holds, all of them are applied, including those with other owners.
+            // holds, the ones with this Uid are applied.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach(var property in args.NewProperties)
+                foreach(var property in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                     if(property.Name != "Downloaded" && property.Name != "EvaluationFractionFromBackend")
                     { 
                         this.polarPlot.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
