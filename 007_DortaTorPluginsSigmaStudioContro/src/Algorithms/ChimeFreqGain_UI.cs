@@ -57,17 +57,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // them does not echo back to the host as edits.
             _source.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // Properties are applied only when at least one belongs to this block, but then every
-            // property in the batch is applied, including ones owned by other blocks.
+            // Properties are applied only when at least one belongs to this block, and then every
+            // property of this block in the batch is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(a => a.OwnerUid == Uid))
                     _source.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                     _source.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
 
