@@ -57,11 +57,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // back to the host as user edits.
             _uiControlParse.ViewModel.PropertyChanged -= ChildOnPropertyChanged;
 
-            // Every entry in the batch is passed on once any one belongs to this block; the view
-            // model matches them by name only, not by owner.
+            // Every entry of this block in the batch is passed on once any one belongs to it; the
+            // view model matches them by name.
             if (args.NewProperties.Any(t => (t.OwnerUid == Uid)))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiControlParse.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 // Sub-properties are applied in a second pass so that every top-level property
                 // from the batch is already in place when they are read.
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiControlParse.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
@@ -78,13 +78,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Updates follow the same two-pass order as new properties.
             if (args.UpdatedProperties.Any(t => (t.OwnerUid == Uid)))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiControlParse.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
 
 
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiControlParse.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
