@@ -68,10 +68,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             // Detached during loading so that applied values are not reported back as edits.
             minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // The whole batch is applied only when at least one entry is owned by this block.
+            // The entries owned by this block are applied only when the batch holds at least one.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProperty in args.NewProperties)
+                foreach (var pluginProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPlugin(minimized.ViewModel, pluginProperty.Name, pluginProperty.Value);
                 }
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProperty in args.UpdatedProperties)
+                foreach (var pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPlugin(minimized.ViewModel, pluginProperty.Name, pluginProperty.Value);
                 }
