@@ -71,17 +71,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // as user edits.
             _control.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // Each list is applied only when at least one of its properties belongs to this
-            // block's uid; then every property in it is passed on.
+            // block's uid; then every property in it with this uid is passed on.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pp in args.NewProperties)
+                foreach (PluginProperty pp in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _control.ViewModel.ConfigureUIPropertiesFromPlugin(_control.ViewModel, pp.Name, pp.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pp in args.UpdatedProperties)
+                foreach (PluginProperty pp in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _control.ViewModel.ConfigureUIPropertiesFromPlugin(_control.ViewModel, pp.Name, pp.Value);
                 }
