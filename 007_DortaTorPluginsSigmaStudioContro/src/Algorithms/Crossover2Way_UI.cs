@@ -84,10 +84,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Handler removed during loading so applied values are not reported back as edits.
             CrossoverUIView.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(this.ViewModel_PropertyChanged);
 
-            // All properties in the list are applied once any one belongs to this control.
+            // The properties in the list that belong to this control are applied.
             if (args.NewProperties.Any(p => p.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     CrossoverUIView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     CrossoverUIView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
