@@ -34,14 +34,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _minimizedView.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     HandlePropertyUpdate(item);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     HandlePropertyUpdate(item);
                 }
