@@ -97,21 +97,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         }
 
         /// <summary>
-        /// Applies every property in a list once any of them belongs to this block; a list with no
-        /// matching owner is skipped whole.
+        /// Applies the properties of this block in a list once any of them belongs to it; a list
+        /// with no matching owner is skipped whole.
         /// </summary>
         void _configureNewAndUpdated(PluginPropertyChangedEventArgs a)
         {
             if (a.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty updatedProperty in a.NewProperties)
+                foreach (PluginProperty updatedProperty in a.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     DynamicEnhancement.ViewModel.ConfigureUIPropertiesFromPlugin(DynamicEnhancement.ViewModel, updatedProperty.Name, updatedProperty.Value);
                 }
             }
             if (a.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty updatedProperty in a.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in a.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     DynamicEnhancement.ViewModel.ConfigureUIPropertiesFromPlugin(DynamicEnhancement.ViewModel, updatedProperty.Name, updatedProperty.Value);
                 }
