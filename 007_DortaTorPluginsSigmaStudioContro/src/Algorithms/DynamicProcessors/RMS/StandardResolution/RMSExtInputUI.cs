@@ -50,11 +50,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS.
             base.Configure(sender, args);
             PluginProperty pluginProperty = new PluginProperty();
 
-            // As with updates, the whole batch is applied once any property in it belongs to this
-            // Uid.
+            // As with updates, the properties of this Uid in the batch are applied once any property
+            // in it belongs to this Uid.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     if (property.Name == "CoordinateArray")
                     {
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS.
             _theView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     if (property.Name == "CoordinateArray")
                     {
