@@ -109,12 +109,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
             // every detector present at that point exactly once.
             _minimized.ViewModel.LevelDetectors.CollectionChanged -= Rms5BandLevelDetectors_CollectionChanged;
 
-            // One property owned by this instance is enough to apply the whole NewProperties list,
-            // including entries with other owners. When no entry carries this Uid, nothing is
-            // applied.
+            // One property owned by this instance is enough to apply the entries of the NewProperties
+            // list that this instance owns. When no entry carries this Uid, nothing is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -122,7 +121,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
