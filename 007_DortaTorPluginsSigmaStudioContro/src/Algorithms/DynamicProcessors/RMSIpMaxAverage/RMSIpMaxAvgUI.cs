@@ -43,11 +43,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMSI
         {
             base.Configure(sender, args);
 
-            // The whole batch is applied once any single property belongs to this block, including
-            // properties owned by other blocks in the same batch.
+            // The properties of this block in the batch are applied once any single property belongs
+            // to it; properties owned by other blocks in the same batch are skipped.
             if (args.NewProperties.Any(n => n.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty newProperty in args.NewProperties)
+                foreach (PluginProperty newProperty in args.NewProperties.Where(n => n.OwnerUid == this.Uid))
                 {
                     if (newProperty.Name == Tags.RmsCrestFactorCoordinates)
                     {
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMSI
             //Update
             if (args.UpdatedProperties.Any(n => n.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(n => n.OwnerUid == this.Uid))
                 {
                     if (updatedProperty.Name == Tags.RmsCrestFactorCoordinates)
                     {
