@@ -86,37 +86,37 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _view.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
             base.Configure(sender, args);
             // The settings are applied only when at least one of them belongs to this control;
-            // once that holds, every setting in the batch is passed on and the view model is left
-            // to ignore names it does not know.
+            // once that holds, every setting of this control in the batch is passed on and the
+            // view model is left to ignore names it does not know.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 // Settings are applied in three passes: top-level values first, then per-filter
                 // values, then per-channel values, so each later pass sees the state the earlier
                 // one set up.
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUIFilterPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUIFilterPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
