@@ -46,18 +46,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             // echoed back to the host as new updates; reattached below.
             this.aMFxFilter.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // If any property belongs to this block, every property in the list is applied, not
-            // only the ones it owns; names that match no view-model property are skipped.
+            // If any property belongs to this block, the properties it owns in the list are applied;
+            // names that match no view-model property are skipped.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     aMFxFilter.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     aMFxFilter.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
