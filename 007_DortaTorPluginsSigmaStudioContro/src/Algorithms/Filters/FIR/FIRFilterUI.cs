@@ -61,21 +61,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FIR
             _minimized.ViewModel.NumericUpDownMax = 10000d;
             _minimized.ViewModel.NumericUpDownMin = 2d;
 
-            // The check only asks whether any property belongs to this Uid; once it passes, every
-            // property in the list is applied, including ones owned by other plugins.
+            // The check asks whether any property belongs to this Uid; once it passes, every
+            // property of this Uid in the list is applied.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     // Names that match no view-model property are ignored by the view model, so
-                    // foreign or unknown properties are harmless here.
+                    // unknown properties are harmless here.
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
             }
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
