@@ -82,12 +82,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
             // coming from the host are not echoed back as user edits; it is reattached at the end.
             _view.viewModel.PropertyChanged -= _viewPropertyChanged;
 
-            // A batch is applied only if at least one property belongs to this control's Uid, but
-            // then every property in the batch is passed to the view model, not just the owned
-            // ones.
+            // A batch is applied only if at least one property belongs to this control's Uid, and
+            // then only the properties with that Uid are passed to the view model.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _view.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -95,7 +94,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _view.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
