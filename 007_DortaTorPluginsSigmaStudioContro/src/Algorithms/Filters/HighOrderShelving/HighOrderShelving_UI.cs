@@ -76,10 +76,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
             // must reach that line.
             CachedHighOrderPlugin.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // Properties are applied only when at least one belongs to this control; once that
-            // holds, every property in the list is applied, including those with another OwnerUid.
+            // holds, every property in the list with this OwnerUid is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
                 {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                     {
                     if (property.Name.Equals("NumStages", StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
             // accept a repeated name and simply overwrite the earlier value.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
                 {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                     {
                     if (property.Name.Equals("NumStages", StringComparison.InvariantCultureIgnoreCase))
                         {
