@@ -53,11 +53,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
             // to the host as user edits; the handler is reattached at the end of the method.
             _userControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // Each list is applied only if at least one of its properties belongs to this control,
-            // but then every property in that list is applied, including ones owned by other
-            // controls.
+            // and then only the properties of that list this control owns.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     // The stage count is matched case-insensitively by name and converted with the
                     // current culture, so a value stored as text must be in the current culture's
@@ -80,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
             }
             if (args.UpdatedProperties.Any(u => u.OwnerUid == this.Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(u => u.OwnerUid == this.Uid))
                 {
                     if (updatedProperty.Name.Equals(Resources.Algorithms.Filters.HighOrderShelvingTableInterpolator.Strings.NumOfStages, StringComparison.InvariantCultureIgnoreCase))
                     {
