@@ -66,18 +66,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
          _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-         // The whole batch is applied when any entry carries this Uid, not only the matching
-         // entries.
+         // The entries carrying this Uid are applied; the other entries of the batch are
+         // skipped.
          if (args.NewProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.NewProperties)
+            foreach (PluginProperty item in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                _minimized.ViewModel.ConfigureUIPropertiesOnLoad(item.Name, item.Value);
             }
          }
          if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.UpdatedProperties)
+            foreach (PluginProperty item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                _minimized.ViewModel.ConfigureUIPropertiesOnLoad(item.Name, item.Value);
             }
