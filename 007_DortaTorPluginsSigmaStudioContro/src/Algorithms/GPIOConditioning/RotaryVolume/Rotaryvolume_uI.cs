@@ -70,18 +70,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Rotar
             base.Configure(sender, args);
             _minimzedView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // If any new property belongs to this Uid, all of them are applied, including entries
-            // with other owners. An unknown name is ignored by the view model.
+            // If any new property belongs to this Uid, the ones with this Uid are applied; entries
+            // with other owners are skipped. An unknown name is ignored by the view model.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
             }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
