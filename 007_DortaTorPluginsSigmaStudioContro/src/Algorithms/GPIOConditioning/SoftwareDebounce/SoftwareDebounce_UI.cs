@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Softw
             //Read plug-in properties and update UI accordingly on 1st load
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProp in args.NewProperties)
+                foreach (var pluginProp in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _uc.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProp.Name, pluginProp.Value);
                 }
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Softw
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProp in args.UpdatedProperties)
+                foreach (var pluginProp in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _uc.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProp.Name, pluginProp.Value);
                 }
