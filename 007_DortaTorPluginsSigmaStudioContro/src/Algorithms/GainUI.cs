@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 _view.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
-                foreach (PluginProperty t in args.NewProperties)
+                foreach (PluginProperty t in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // The unit flag is applied first so the display mode is settled before the
                     // gain value is set; Contains means any name including "IsDB" matches.
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 // Limits come before Gain_Value so the gain is set against the current range
                 // rather than the previous one.
-                foreach (PluginProperty t in args.NewProperties)
+                foreach (PluginProperty t in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (t.Name== "MaxLinearValue")
                     {
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }
 
                 }
-                foreach (PluginProperty t in args.NewProperties)
+                foreach (PluginProperty t in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (t.Name.Contains("Gain_Value"))
                     {
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // Everything not handled above goes to the view model's generic setter; the
                 // exclusions must match the names used in the earlier loops or those properties
                 // would be applied twice.
-                foreach (PluginProperty t in args.NewProperties)
+                foreach (PluginProperty t in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (!t.Name.Contains("IsDB") && !t.Name.Contains("Gain_Value") && !(t.Name == "MaxLinearValue") && !(t.Name == "MinLinearValue"))
                     {
@@ -111,7 +111,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
                 _view.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
-                foreach (PluginProperty t in args.UpdatedProperties)
+                foreach (PluginProperty t in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (t.Name.Contains("IsDB"))
                     {
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }
                 }
 
-                foreach (PluginProperty t in args.UpdatedProperties)
+                foreach (PluginProperty t in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (t.Name == "MaxLinearValue")
                     {
@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }
 
                 }
-                foreach (PluginProperty t in args.UpdatedProperties)
+                foreach (PluginProperty t in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (t.Name.Contains("Gain_Value"))
                     {
@@ -151,7 +151,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                     }
                 }
-                foreach (PluginProperty t in args.UpdatedProperties)
+                foreach (PluginProperty t in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (!t.Name.Contains("IsDB") && !t.Name.Contains("Gain_Value")&&!(t.Name == "MaxLinearValue")&&!(t.Name=="MinLinearValue"))
                     {
