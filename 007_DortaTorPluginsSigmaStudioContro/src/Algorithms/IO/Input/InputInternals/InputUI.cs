@@ -60,8 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.Input.InputInternal
             base.Configure(sender, args);
 
             // New channel entries are built only when one of the new properties belongs to this
-            // control's Uid; all new properties in the batch are then scanned, including those of
-            // other owners.
+            // control's Uid; the new properties of this Uid in the batch are then scanned.
             if (args.NewProperties.Any(n => n.OwnerUid == this.Uid))
             {
                             // The caption comes from the Uid text alone, matched
@@ -80,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.Input.InputInternal
                                 this.minimized.ViewModel.Caption = "Input 2";
                             }
 
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(n => n.OwnerUid == this.Uid))
                 {
                     if (property.Name.Contains("Channel"))
                     {
@@ -97,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.Input.InputInternal
 
             if (args.UpdatedProperties.Any(n => n.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(n => n.OwnerUid == this.Uid))
                 {
                     if (property.Name.Contains("Channel"))
                     {
