@@ -69,17 +69,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
             //Unsubscribe to the VM UI update to settle all UI Update values at once.
             view.ViewModel.PropertyChanged -= Configure;
 
-            // Only batches with at least one property owned by this control are applied, but then
-            // every property in the batch is passed on.
+            // Only batches with at least one property owned by this control are applied, and then
+            // only the properties this control owns are passed on.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 // Top-level properties go first so DelayCount, MaxDelay and fs are set before
                 // individual delays are created or updated.
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     view.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -87,11 +87,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     view.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
