@@ -58,11 +58,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _uiIndexLookUpTable2D.ViewModel.PropertyChanged -= ChildOnPropertyChanged;
 
 
-            // Once any entry belongs to this block the whole batch is handed to the view model,
-            // which matches entries by name only.
+            // Once any entry belongs to this block, the entries of this block are handed to the view
+            // model, which matches them by name.
             if (args.NewProperties.Any(t => (t.OwnerUid == Uid)))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiIndexLookUpTable2D.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 // Sub-properties come in a second pass, after all top-level properties of the
                 // batch have been applied.
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiIndexLookUpTable2D.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
@@ -79,13 +79,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Updated properties use the same two-pass order as new ones.
             if (args.UpdatedProperties.Any(t => (t.OwnerUid == Uid)))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiIndexLookUpTable2D.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
 
 
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     _uiIndexLookUpTable2D.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
