@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Initialize the views
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty newProperty in args.NewProperties)
+                foreach (PluginProperty newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (newProperty.Name.Equals(Properties.Resources.FilterCount, StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // FilterCount is matched exactly and case-sensitively here, unlike the
                     // case-insensitive match used for new properties.
