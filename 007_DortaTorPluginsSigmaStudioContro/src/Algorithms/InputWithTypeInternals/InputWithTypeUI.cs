@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
             // Only configure if plugin properties belong to the unique tag name
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     if (pluginProperty.Name.StartsWith(nameof(ChannelModel.Name),StringComparison.CurrentCulture))
                     {
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     if (pluginProperty.Name.StartsWith(nameof(ChannelModel.Name), StringComparison.CurrentCulture))
                     {
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
                     }
                 }
                 // Input types are applied in a separate pass after all enabled flags.
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     if (pluginProperty.Name.StartsWith(nameof(ChannelModel.InputType), StringComparison.CurrentCulture))
                     {
