@@ -73,11 +73,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // back to the designer as user edits.
             minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // A batch is applied only if at least one property belongs to this block's Uid. Once
-            // that holds, every property in the batch is passed on, including ones owned by other
-            // blocks.
+            // that holds, every property in the batch with this Uid is passed on.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProperty in args.NewProperties)
+                foreach (var pluginProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // Top-level properties are applied in a full pass before sub-properties. This
                     // lets the second pass rely on state the first pass sets, such as the channel
@@ -85,7 +84,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
 
-                foreach (var pluginProperty in args.NewProperties)
+                foreach (var pluginProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -95,12 +94,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // new ones.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProperty in args.UpdatedProperties)
+                foreach (var pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
 
-                foreach (var pluginProperty in args.UpdatedProperties)
+                foreach (var pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
