@@ -57,11 +57,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // those loads from being echoed back to the host as edits.
             _uiCheckBox.ViewModel.PropertyChanged -= ChildOnPropertyChanged;
 
-            // The whole batch is loaded when any entry belongs to this block, so entries owned by
-            // other blocks in the same batch pass through LoadProperty too.
+            // The entries of this block are loaded when any entry belongs to it; entries owned by
+            // other blocks in the same batch do not pass through LoadProperty.
             if (args.NewProperties.Any(t => (t.OwnerUid == Uid)))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     LoadProperty(newProperty);
                 }
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(t => (t.OwnerUid == Uid)))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(t => (t.OwnerUid == Uid)))
                 {
                     LoadProperty(updatedProperty);
                 }
