@@ -51,17 +51,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
          // Unhooked during loading so values coming from the host are not reported back as edits.
          loudnessWithFilterUI.ViewModel.PropertyChanged -= AlgorithmUI_PropertyChanged;
 
-         // A single entry owned by this Uid causes every new property in the batch to be applied.
+         // A single entry owned by this Uid causes the new properties with this Uid to be applied.
          if (args.NewProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.NewProperties)
+            foreach (PluginProperty item in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                loudnessWithFilterUI.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
             }
          }
          if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.UpdatedProperties)
+            foreach (PluginProperty item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                loudnessWithFilterUI.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
             }
