@@ -64,11 +64,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Flas
             // it as new changes.
             viewModel.viewModel.PropertyChanged -= OnFlashProperties_PropertyChanged;
 
-            // Each list is applied only if at least one entry belongs to this instance, but once
-            // it does, every entry in that list is applied.
+            // Each list is applied only if at least one entry belongs to this instance, and once
+            // it does, every entry of this instance in that list is applied.
             if (args.NewProperties.Any(w => w.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(w => w.OwnerUid == this.Uid))
                 {
                     this.viewModel.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Flas
 
             if (args.UpdatedProperties.Any(w => w.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(w => w.OwnerUid == this.Uid))
                 {
                     this.viewModel.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
