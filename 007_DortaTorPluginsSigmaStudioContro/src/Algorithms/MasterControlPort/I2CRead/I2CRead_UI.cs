@@ -63,19 +63,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.I2CR
             // Unsubscribed while host values are applied, so that loading them does not echo each
             // change back to the host as an update.
             this._theModel.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // Every new property is applied once any one of them belongs to this control; ones
-            // with other owners pass through too, and names the view model has no property for are
+            // The new properties of this control are applied once any one of them belongs to it;
+            // ones with other owners are skipped, and names the view model has no property for are
             // skipped there.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     _theModel.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     _theModel.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
