@@ -51,11 +51,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             // Unhooks the handler while host values are applied, so those values are not echoed
             // back to the host as fresh changes.
             UIMaster.ViewModel.PropertyChanged -= OnChildPropertyChanged;
-            // Once any new property belongs to this Uid, every property in the list is applied,
-            // including those with other owners.
+            // Once any new property belongs to this Uid, every property in the list with this Uid
+            // is applied.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     UIMaster.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProp.Name, newProp.Value);
                 }
@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var newProp in args.UpdatedProperties)
+                foreach (var newProp in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     UIMaster.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProp.Name, newProp.Value);
                 }
