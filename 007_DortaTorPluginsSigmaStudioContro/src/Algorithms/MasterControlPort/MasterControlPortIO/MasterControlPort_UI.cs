@@ -78,11 +78,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             // to the host as new updates. It is reattached at the end.
             _masterControlPortObj.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
             #region Assigning view  configurations 
-            // If any property belongs to this Uid, every property in the list is applied,
-            // including those with another owner.
+            // If any property belongs to this Uid, every property in the list with this Uid is
+            // applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _masterControlPortObj.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             // action to be performed when updating any changes in UI
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _masterControlPortObj.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
