@@ -83,9 +83,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.SPIR
             //handle properties when plugin is loaded
             if (args.NewProperties.Any((t) => t.OwnerUid == Uid))
             {
-                // Once any property belongs to this Uid, every property in the list is applied,
-                // including ones owned by other instances with the same name.
-                foreach (var property in args.NewProperties)
+                // Once any property belongs to this Uid, every property in the list with this Uid is
+                // applied.
+                foreach (var property in args.NewProperties.Where((t) => t.OwnerUid == Uid))
                 {
                     UIContentBox.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.SPIR
             //handle properties when UI is being reconfigured due to plugin change
             if (args.UpdatedProperties.Any((t) => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where((t) => t.OwnerUid == Uid))
                 {
                     UIContentBox.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
