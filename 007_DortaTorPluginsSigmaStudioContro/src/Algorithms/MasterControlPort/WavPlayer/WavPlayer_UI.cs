@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.WavP
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
                 // configure the items in the UI design to the plugins
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     _playerControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.WavP
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
                 // configure the items in the UI design to the plugins
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     _playerControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
