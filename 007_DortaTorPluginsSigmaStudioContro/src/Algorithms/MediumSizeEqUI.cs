@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         /// <summary>
         /// Applies host property changes in three passes: new properties, then updated, then
         /// deleted. Each pass runs only if at least one property in it belongs to this control's
-        /// Uid. Within a pass, every property is processed, including those with a different owner.
+        /// Uid. Within a pass, only the properties with this Uid are processed.
         /// </summary>
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty newProperty in args.NewProperties)
+                foreach (PluginProperty newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (newProperty.Name.Equals(Constants.NumStages, StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (updatedProperty.Name.Equals(Constants.NumStages, StringComparison.InvariantCultureIgnoreCase))
                     {
