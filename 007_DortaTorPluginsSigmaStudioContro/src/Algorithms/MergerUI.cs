@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // holding none for this Uid leaves the tile untouched.
             if (args.NewProperties.Any(o2 => o2.OwnerUid == Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(o2 => o2.OwnerUid == Uid))
                 {
                     if (p.Name.Contains(RegisterNames.NumberChannels))
                     {
@@ -80,7 +80,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(o2 => o2.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(o2 => o2.OwnerUid == Uid))
                 {
                     if (property.Name.Contains(RegisterNames.NumberChannels))
                     {
