@@ -70,12 +70,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // The handler is detached while host values are applied, so setting the view model
             // here is not echoed back to the host as a user edit; it is reattached at the end.
             _skin.ViewModel.PropertyChanged -= _skin_ViewModel_PropertyChanged;
-            // New properties are applied only when at least one of them belongs to this block, but
-            // then every property in the list is passed through, and only the state label is acted
-            // on.
+            // New properties are applied only when at least one of them belongs to this block, and
+            // then every property of this block in the list is passed through, and only the state
+            // label is acted on.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pp in args.NewProperties)
+                foreach (PluginProperty pp in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     ConfigureUIPropertiesFromPluginProperties(pp);
                 }
@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pp in args.UpdatedProperties)
+                foreach (PluginProperty pp in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     ConfigureUIPropertiesFromPluginProperties(pp);
                 }
