@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.NewProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(prop => prop.OwnerUid == this.Uid))
                 {
                     // Only the channel count is read from the host; other properties are ignored.
                     if(newProp.Name.Contains("_IO_00_02_08_numSIG"))
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // stays.
             if (args.UpdatedProperties.Any(prop => prop.OwnerUid == this.Uid))
             {
-                foreach (var updatedProp in args.UpdatedProperties)
+                foreach (var updatedProp in args.UpdatedProperties.Where(prop => prop.OwnerUid == this.Uid))
                 {
                     if (updatedProp.Name.Contains("_IO_00_02_08_numSIG"))
                     {
