@@ -50,10 +50,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
             // Entered only if some new property belongs to this block; inside, every "_D_"
-            // property is applied, whatever its owner.
+            // property of this block is applied.
             if (args.NewProperties.Any(property => property.OwnerUid == Uid))
             {
-                foreach (PluginProperty newProperty in args.NewProperties)
+                foreach (PluginProperty newProperty in args.NewProperties.Where(property => property.OwnerUid == Uid))
                 {
                     if (newProperty.Name.Contains("_D_"))
                     {
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // loop.
             if (args.UpdatedProperties.Any(property => property.OwnerUid == Uid))
             {
-                foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(property => property.OwnerUid == Uid))
                 {
                     if (updatedProperty.Name.Contains("_D_"))
                     {
