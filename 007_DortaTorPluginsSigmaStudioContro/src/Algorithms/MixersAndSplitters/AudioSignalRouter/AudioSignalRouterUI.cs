@@ -54,27 +54,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
             // Detached so values applied from the host are not echoed back as user updates;
             // reattached at the end.
             _audioSignalRouterInternal.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // The same all-or-nothing Uid check as in the balance control: one owned property
-            // causes the whole batch to be applied.
+            // The same Uid check as in the balance control: one owned property causes the owned
+            // properties of the batch to be applied.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _audioSignalRouterInternal.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProp.Name, newProp.Value);
                 }
             // Top-level properties are applied to the whole batch before sub-properties, so
             // sub-property handling sees the top-level values already set.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _audioSignalRouterInternal.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(newProp.Name, newProp.Value);
                 }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
-                foreach (var updatedProp in args.UpdatedProperties)
+                foreach (var updatedProp in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _audioSignalRouterInternal.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProp.Name, updatedProp.Value);
                 }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
-                foreach (var updatedProp in args.UpdatedProperties)
+                foreach (var updatedProp in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _audioSignalRouterInternal.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(updatedProp.Name, updatedProp.Value);
                 }
