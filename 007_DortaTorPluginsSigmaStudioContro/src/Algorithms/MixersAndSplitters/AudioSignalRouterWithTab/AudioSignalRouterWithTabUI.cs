@@ -92,11 +92,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
             {
                 // Top-level properties are applied before sub-properties, which may depend on them
                 // being set first.
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -105,11 +105,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
             //Getting response from backend
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimzedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
