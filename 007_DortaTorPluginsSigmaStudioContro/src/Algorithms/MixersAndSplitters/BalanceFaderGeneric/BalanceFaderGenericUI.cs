@@ -65,15 +65,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Bal
             // ViewModel_PropertyChanged and be sent straight back as an update.
             _balanceFaderInternal.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // When any property in the batch carries this control's Uid, every property in that
-            // batch is applied, including those with other owners; a batch with no match is
-            // ignored entirely.
+            // batch with this Uid is applied; a batch with no match is ignored entirely.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _balanceFaderInternal.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProp.Name, newProp.Value);
                 }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
-                foreach (var updatedProp in args.UpdatedProperties)
+                foreach (var updatedProp in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _balanceFaderInternal.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProp.Name, updatedProp.Value);
                 }
