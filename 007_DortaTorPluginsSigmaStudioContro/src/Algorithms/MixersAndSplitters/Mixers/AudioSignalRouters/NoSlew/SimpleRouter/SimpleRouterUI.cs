@@ -50,26 +50,25 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Mix
 			// view model does not echo each one back to the host as a user change.
 			_view.ViewModel.PropertyChanged -= OnInputPropertyChanged;
 			// New properties are applied only when at least one of them belongs to this instance's
-			// Uid, but once that holds, every property in the batch is passed on, including ones
-			// owned elsewhere.
+			// Uid, and once that holds, every property of this instance in the batch is passed on.
 			if (args.NewProperties.Any((PluginProperty a) => a.OwnerUid == Uid))
 			{
-				foreach (PluginProperty newProperty in args.NewProperties)
+				foreach (PluginProperty newProperty in args.NewProperties.Where((PluginProperty a) => a.OwnerUid == Uid))
 				{
 					_view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
 				}
-				foreach (PluginProperty newProperty2 in args.NewProperties)
+				foreach (PluginProperty newProperty2 in args.NewProperties.Where((PluginProperty a) => a.OwnerUid == Uid))
 				{
 					_view.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(newProperty2.Name, newProperty2.Value);
 				}
 			}
 			if (args.UpdatedProperties.Any((PluginProperty a) => a.OwnerUid == Uid))
 			{
-				foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+				foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where((PluginProperty a) => a.OwnerUid == Uid))
 				{
 					_view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
 				}
-				foreach (PluginProperty updatedProperty2 in args.UpdatedProperties)
+				foreach (PluginProperty updatedProperty2 in args.UpdatedProperties.Where((PluginProperty a) => a.OwnerUid == Uid))
 				{
 					_view.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(updatedProperty2.Name, updatedProperty2.Value);
 				}
