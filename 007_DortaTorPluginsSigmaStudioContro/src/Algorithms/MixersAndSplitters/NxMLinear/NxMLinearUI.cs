@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.NxM
             // Fill in all new properties on load.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty p in args.NewProperties)
+                foreach (PluginProperty p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // TotalInputs is held back on the first pass, presumably so other settings are
                     // in place before the input count is applied; the second pass below then
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.NxM
 
                 // Sub-properties are applied only after every top-level property has been set, so
                 // per-input entries find their tables already shaped by those values.
-                foreach (PluginProperty p in args.NewProperties)
+                foreach (PluginProperty p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _control.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
@@ -119,12 +119,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.NxM
             // back here.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty p in args.UpdatedProperties)
+                foreach (PluginProperty p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _control.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
 
-                foreach (PluginProperty p in args.UpdatedProperties)
+                foreach (PluginProperty p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _control.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
