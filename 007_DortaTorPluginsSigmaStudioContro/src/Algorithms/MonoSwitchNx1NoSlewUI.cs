@@ -88,10 +88,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _minimizedView.ViewModel.PropertyChanged -= HandleViewModelChanges;
      
             // Properties are applied only when at least one of them belongs to this block's Uid.
-            // Once that holds, every property in the batch is applied, whatever its owner.
+            // Once that holds, every property of this block in the batch is applied.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     // The group name is taken from the Uid; it is set again on each pass, with the
                     // same value every time.
@@ -100,14 +100,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
                 // Sub-properties are applied in a second pass, after every top-level property has
                 // been set, so they can rely on the first pass.
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
             }
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
 
@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         _minimizedView.CustomValPop();
                     }
                 }
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
