@@ -68,10 +68,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             _minimizedView.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
             // Properties are applied only when at least one of them belongs to this block's Uid,
-            // but then every property in the list is passed on, including those of other owners.
+            // and then only the properties with this Uid are passed on.
             if (args.NewProperties.Any(a =>a.OwnerUid == Uid ))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a =>a.OwnerUid == Uid ))
                 {
                     _minimizedView.ViewModel.GroupName = Convert.ToString(Uid);
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 // Sub-properties are applied in a second pass, after all main properties have been
                 // set, so they can rely on the main values being in place.
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a =>a.OwnerUid == Uid ))
                 {
                     _minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -87,12 +87,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
 
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
