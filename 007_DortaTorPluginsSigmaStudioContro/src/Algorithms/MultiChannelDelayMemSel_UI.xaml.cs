@@ -59,29 +59,28 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             MultiChannelDelayMemSel.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
             // Only batches that contain at least one property owned by this block are applied;
-            // when one is, every property in the batch is passed on, including those with other
-            // owners.
+            // when one is, every property of this block in the batch is passed on.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     MultiChannelDelayMemSel.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
                 // Sub-properties are applied in a second pass, after all top-level properties of
                 // the batch, because they may depend on values such as counts set in the first
                 // pass.
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     MultiChannelDelayMemSel.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
             }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     MultiChannelDelayMemSel.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     MultiChannelDelayMemSel.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
