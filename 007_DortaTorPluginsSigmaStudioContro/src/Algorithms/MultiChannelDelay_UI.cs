@@ -77,17 +77,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
       // would leave edits unreported.
       _UI.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-      // Properties are applied only if at least one belongs to this block, but then every property
-      // in the list is applied, not just the owned ones.
+      // Properties are applied only if at least one belongs to this block, and then only the owned
+      // ones in the list are applied.
       if (args.NewProperties.Any(a => a.OwnerUid == Uid))
       {
-        foreach (var item in args.NewProperties)
+        foreach (var item in args.NewProperties.Where(a => a.OwnerUid == Uid))
         {
           _UI.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
         }
         // Sub-properties go in a second pass so that every top-level property, such as a channel
         // count, is already set before the per-item values that depend on it.
-        foreach (var item in args.NewProperties)
+        foreach (var item in args.NewProperties.Where(a => a.OwnerUid == Uid))
         {
           _UI.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
         }
@@ -95,11 +95,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
       if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
       {
-        foreach (var item in args.UpdatedProperties)
+        foreach (var item in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
         {
           _UI.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
         }
-        foreach (var item in args.UpdatedProperties)
+        foreach (var item in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
         {
           _UI.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
         }
