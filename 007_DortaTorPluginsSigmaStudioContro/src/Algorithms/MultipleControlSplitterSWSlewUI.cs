@@ -69,18 +69,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // The handler is detached while the panel's values are applied, so values set here are
             // not echoed back as user edits; it is reattached at the end.
             multipleControlSplitterSWMinimizedControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // Properties are applied only when at least one belongs to this block, but once one
-            // matches, every property in the batch is applied, whatever its owner.
+            // Properties are applied only when at least one belongs to this block, and once one
+            // matches, every property of this block in the batch is applied.
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty p in args.NewProperties)
+                foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     multipleControlSplitterSWMinimizedControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
 
                 // Sub-properties get a second pass after all top-level properties are set, so
                 // per-channel values land after the values they depend on.
-                foreach (PluginProperty p in args.NewProperties)
+                foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     multipleControlSplitterSWMinimizedControl.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty p in args.UpdatedProperties)
+                foreach (PluginProperty p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     multipleControlSplitterSWMinimizedControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                     // The custom-value popup opens only on an update to Custom, never on load, so
@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }
                 }
 
-                foreach (PluginProperty p in args.UpdatedProperties)
+                foreach (PluginProperty p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     multipleControlSplitterSWMinimizedControl.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
