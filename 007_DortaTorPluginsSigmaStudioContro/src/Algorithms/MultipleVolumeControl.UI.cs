@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     mMinimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(thisProperty.Name, thisProperty.Value);
                 }
                 // this call will update any gains from presets
-                foreach (PluginProperty thisProperty in args.NewProperties)
+                foreach (PluginProperty thisProperty in args.NewProperties.Where(o => o.OwnerUid == this.Uid))
                 {
                     // Runs as a second full pass after every title has been set, so per-channel
                     // gains are applied only once the first pass has configured the channels they
@@ -112,11 +112,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     mMinimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(thisProperty.Name, thisProperty.Value);
                 }
                 // this call will update any gains from one to many plugin propertiew
-                foreach (PluginProperty thisProperty in args.UpdatedProperties)
+                foreach (PluginProperty thisProperty in args.UpdatedProperties.Where(o => o.OwnerUid == this.Uid))
                 {
                     // A batch is processed only when at least one property belongs to this Uid,
-                    // but once it is, every property in the batch is passed on, including those of
-                    // other owners.
+                    // and once it is, every property of this control in the batch is passed on.
                     mMinimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(thisProperty.Name, thisProperty.Value);
                 }
             }
