@@ -72,11 +72,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.IndexS
             // end, but an exception before that point would leave it detached.
             _minimizedUi.ViewModel.PropertyChanged -= _viewModelPropertyChanged;  //Ensure we don't trigger this events when we load/update the state of the algorithm with the arguments
 
-            // All new properties are applied whenever at least one of them belongs to this
-            // control, including any that belong to other controls.
+            // The new properties of this control are applied whenever at least one of them belongs
+            // to it; any that belong to other controls are skipped.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProperty in args.NewProperties)
+                foreach (var pluginProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedUi.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name,
                                                                                                pluginProperty.Value);
@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.IndexS
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var pluginProperty in args.UpdatedProperties)
+                foreach (var pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // Every updated property is applied first, and the mode check comes after.
                     _minimizedUi.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
