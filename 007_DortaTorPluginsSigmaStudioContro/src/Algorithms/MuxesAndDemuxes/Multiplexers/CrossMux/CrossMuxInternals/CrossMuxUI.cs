@@ -57,11 +57,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multip
                 // Two passes: every top-level property is applied before any sub-property, so
                 // sub-properties can depend on state the first pass set, whatever order the batch
                 // is in.
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
@@ -71,11 +71,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multip
             // new ones.
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
