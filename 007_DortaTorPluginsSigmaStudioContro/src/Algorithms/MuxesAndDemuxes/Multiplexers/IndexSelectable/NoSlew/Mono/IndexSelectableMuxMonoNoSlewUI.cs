@@ -57,11 +57,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multip
         {
             base.Configure(sender, args);
 
-            // Runs only when some new property is owned by this instance, but then scans the whole
-            // batch.
+            // Runs only when some new property is owned by this instance, and then scans the
+            // entries of this instance in the batch.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     // Matches "NumChannels" by substring. A host property named "Num_Channels"
                     // would not match here.
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multip
             }
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (property.Name.Contains("NumChannels"))
                     {
