@@ -58,11 +58,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multip
             base.Configure(sender, args);
 
             // Host properties are applied only when at least one of them belongs to this instance.
-            // Once that holds, every property in the batch is read, including ones owned by other
-            // instances.
+            // Once that holds, every property of this instance in the batch is read.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     // Contains, not equality, so any property name holding "Num_Channels" sets the
                     // count; the last match in the batch wins.
@@ -78,7 +77,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes.Multip
             }
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (property.Name.Contains("Num_Channels"))
                     {
