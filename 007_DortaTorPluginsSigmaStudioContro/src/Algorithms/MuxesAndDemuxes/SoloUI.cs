@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes
             //If plugin property set contains any properties from LOAD do the following actions
             if (args.NewProperties.Any(p => p.OwnerUid == this.Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     // GroupName is set before the count so that new buttons join a group named
                     // after this control's Uid.
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes
                     this.minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
 
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     this.minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
@@ -90,12 +90,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == this.Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     this.minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
 
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     this.minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
