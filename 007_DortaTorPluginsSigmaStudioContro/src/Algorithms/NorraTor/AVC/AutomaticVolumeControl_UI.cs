@@ -59,12 +59,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.AVC
             _automaticVolumeControl.ViewModel.PropertyChanged -= _viewModel_PropertyChanged;
 
             // Runs only when at least one property belongs to this control. In that case every
-            // property in the list is applied, and names match by string alone.
+            // property of this control in the list is applied, and names match by string alone.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
             {
                 // Update existing UI values with the incoming
                 // values from the properties.
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     _automaticVolumeControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.AVC
             {
                 // Update existing UI values with the incoming
                 // values from the properties.
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     _automaticVolumeControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
