@@ -87,19 +87,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.DynamicBass.S
         }
 
         /// <summary>
-        /// Each batch is applied in full when any of its properties is owned by this Uid, including
-        /// entries owned by others; new properties go first, so updates win for a shared name.
+        /// The entries of this Uid in each batch are applied when any of its properties is owned by
+        /// this Uid; new properties go first, so updates win for a shared name.
         /// </summary>
         private void ConfigureUIPropertiesToPluginProperty(PluginPropertyChangedEventArgs args)
         {
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(a => a.OwnerUid == Uid))
                     MinimizedPanel.ViewModel.ConfigureUIPropertiesFromPlugin(MinimizedPanel.ViewModel, prop.Name, prop.Value);
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                     MinimizedPanel.ViewModel.ConfigureUIPropertiesFromPlugin(MinimizedPanel.ViewModel, prop.Name, prop.Value);
             }
         }
