@@ -86,14 +86,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.RecordAlgorit
             _escUc.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     _escUc.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
             }
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     _escUc.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
