@@ -102,14 +102,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.SubHarmonicSy
             _subharmonicsynthlf.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     _subharmonicsynthlf.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
             }
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     _subharmonicsynthlf.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
                 }
