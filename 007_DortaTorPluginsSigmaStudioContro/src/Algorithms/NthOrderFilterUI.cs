@@ -61,11 +61,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 			// The handler is detached while stored values load, so the host does not receive them
 			// back as edits.
 			_miniatureView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-			// The ownership check only gates the batch; once any property in it belongs to this
-			// control, all its properties are applied.
+			// The ownership check gates the batch; once any property in it belongs to this
+			// control, the properties this control owns are applied.
 			if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
 			{
-				foreach (PluginProperty prop in args.NewProperties)
+				foreach (PluginProperty prop in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
 				{
 					_miniatureView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 				}
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 			if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
 			{
-				foreach (PluginProperty prop in args.UpdatedProperties)
+				foreach (PluginProperty prop in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
 				{
 					_miniatureView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 				}
