@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // RampStep is skipped from the new properties list; it is still applied when
                     // it arrives as an updated property.
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                 // Sub-properties are loaded in a second pass, after all top-level properties have
                 // been applied.
-                foreach(var q in args.NewProperties)
+                foreach(var q in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(q.Name, q.Value);
 
@@ -67,12 +67,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
 
-                foreach (var q in args.UpdatedProperties)
+                foreach (var q in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(q.Name, q.Value);
                 }
