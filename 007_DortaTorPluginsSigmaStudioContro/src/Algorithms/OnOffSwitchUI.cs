@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // any other block's settings are ignored.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
 
                     // Contains rather than equality, so any property whose name includes this text
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (updatedProperty.Name.Contains(@"Switch Enabled"))
                     {
