@@ -61,11 +61,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Unhooked while loading so values pushed in from the host are not echoed back as user
             // edits; re-hooked at the end.
             _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
-            // Once any property belongs to this block, every property in the batch is applied, not
-            // only the ones with a matching owner.
+            // Once any property belongs to this block, the properties in the batch with a matching
+            // owner are applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var i in args.NewProperties)
+                foreach (var i in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(i.Name, i.Value);
                 }
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var i in args.UpdatedProperties)
+                foreach (var i in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(i.Name, i.Value);
                 }
