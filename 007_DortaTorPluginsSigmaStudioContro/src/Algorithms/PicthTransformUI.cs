@@ -56,18 +56,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             MinimizedPanel.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // Every new property is passed on only when at least one in the batch belongs to this
-            // panel's Uid; once that holds, properties owned by others in the same batch go
-            // through as well.
+            // Every new property of this panel is passed on only when at least one in the batch
+            // belongs to this panel's Uid; properties owned by others in the same batch are
+            // skipped.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(a => a.OwnerUid == Uid))
                     MinimizedPanel.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
             // Same rule for updated properties, checked independently of the new ones.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                     MinimizedPanel.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
             // Reattached only after both batches, so nothing loaded above is reported back to the
