@@ -51,18 +51,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // The handler is detached for the whole update so that loading values into the view
             // model does not send them back as changes.
             _minimalControl.ViewModel.PropertyChanged-= RecvPropertyChange;
-            // A list is applied only if it holds an entry for this block's Uid; then all its
-            // entries are passed, whatever their owner.
+            // A list is applied only if it holds an entry for this block's Uid; then its entries
+            // with that Uid are passed.
             if (args.NewProperties.Any(t=>t.OwnerUid==Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t=>t.OwnerUid==Uid))
                 {
                     _minimalControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name,property.Value);
                 }
             }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimalControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
