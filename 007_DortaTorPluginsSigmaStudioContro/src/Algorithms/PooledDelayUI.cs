@@ -72,11 +72,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             {
                 // Top-level properties are applied for the whole batch before any sub-properties,
                 // so the sub-property pass runs against a fully loaded top level.
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(P => P.OwnerUid == Uid))
                 {
                     this.minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(P => P.OwnerUid == Uid))
                 {
                     this.minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value); 
                 }
@@ -84,11 +84,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(P => P.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(P => P.OwnerUid == Uid))
                 {
                     this.minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(P => P.OwnerUid == Uid))
                 {
                     this.minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
