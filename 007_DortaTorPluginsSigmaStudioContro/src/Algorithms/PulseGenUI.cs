@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var i in args.NewProperties)
+                foreach (var i in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // New properties are applied while OnPropertyChanged is still hooked, so
                     // loading them can raise the handler and send values back to the host.
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var i in args.UpdatedProperties)
+                foreach (var i in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPlugin(_minimized.ViewModel, i.Name, i.Value);
                 }
