@@ -74,11 +74,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // edits; reattached at the end.
             RMSIndexUIView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // The whole list is applied once any property belongs to this control, including
-            // entries owned by others.
+            // The entries of this control in the list are applied once any property belongs to
+            // it.
             if (args.NewProperties.Any(p => p.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     // Names with an underscore address a sub-element property, named as property
                     // name, underscore, element index.
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == this.Uid))
                 {
                     if (!pluginProperty.Name.Contains("_"))
                     {
