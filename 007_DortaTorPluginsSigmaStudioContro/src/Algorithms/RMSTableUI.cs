@@ -53,17 +53,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty prop in args.NewProperties)
+                foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
-                    // Every property in the set is forwarded, not only this block's, once any one
-                    // of them belongs to it.
+                    // Only this block's properties in the set are forwarded, once any one of them
+                    // belongs to it.
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
             }
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty prop in args.UpdatedProperties)
+                foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
