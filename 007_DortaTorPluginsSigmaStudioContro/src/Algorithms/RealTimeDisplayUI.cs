@@ -157,11 +157,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
         private void RecvPluginProperty(PluginPropertyChangedEventArgs args)
         {
-            // Each list is applied only if at least one entry belongs to this block, but then
-            // every entry in that list is applied, including ones owned by other blocks.
+            // Each list is applied only if at least one entry belongs to this block, and then
+            // only the entries of this block in that list are applied.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimalControl.ViewModel.ConfigureUIPropertiesFromPlugin(_minimalControl.ViewModel, property.Name, property.Value);
                 }
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimalControl.ViewModel.ConfigureUIPropertiesFromPlugin(_minimalControl.ViewModel, property.Name, property.Value);
                 }
