@@ -69,11 +69,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // the end.
             this.minimized.ViewModel.PropertyChanged -= this.OnViewModelPropertyChanged;
 
-            // All new properties are applied, including those of other owners, as soon as any one
-            // of them belongs to this control.
+            // The new properties of this control are applied as soon as any one of them belongs to
+            // it.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.ConfigureRegsiters(property);
                 }
@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.ConfigureRegsiters(property);
                 }
