@@ -67,11 +67,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // not reported back to the host as an edit; it is reattached at the end.
             this.minimized.ViewModel.PropertyChanged -= this.OnViewModelPropertyChanged;
 
-            // Once any new property belongs to this control, every property in the batch is
-            // applied, whatever its owner.
+            // Once any new property belongs to this control, every property of this control in the
+            // batch is applied.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.ConfigureRegsiters(property);
                 }
@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.ConfigureRegsiters(property);
                 }
