@@ -84,17 +84,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             _view.viewModel.PropertyChanged -= ViewModelPropertyChanged;
             // Settings are applied only when at least one of them belongs to this control; once
-            // that holds, the whole batch is passed to the view model.
+            // that holds, the settings of this control in the batch are passed to the view model.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
