@@ -44,10 +44,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // echoed back to the host as user edits.
             _minimized.ViewModel.PropertyChanged -= _minimizedOnPropertyChanged;
             // Saved values are applied only when at least one incoming property belongs to this
-            // control, but then every property in the list is applied.
+            // control, and then every property of this control in the list is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // RampRate is not taken from the new properties list; it is still applied when
                     // it arrives in UpdatedProperties.
@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
