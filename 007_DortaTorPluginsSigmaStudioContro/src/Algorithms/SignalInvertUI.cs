@@ -29,10 +29,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             // New properties are applied only when at least one of them belongs to this block's
-            // Uid; the loop itself then applies every "Invert" property in the batch.
+            // Uid; the loop itself then applies every "Invert" property of this block in the batch.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     if (property.Name.StartsWith("Invert", StringComparison.CurrentCulture))
                     {
@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     if (property.Name.StartsWith("Invert", StringComparison.CurrentCulture))
                     {
