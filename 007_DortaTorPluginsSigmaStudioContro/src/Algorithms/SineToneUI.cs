@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var i in args.NewProperties)
+                foreach (var i in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // GroupName is set to this block's Uid, separately for each block instance.
                     _minimized.ViewModel.GroupName = Convert.ToString(Uid);
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
                 // Sub-properties are applied in a second pass, after every top-level property in
                 // the batch has been set.
-                foreach (var i in args.NewProperties)
+                foreach (var i in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(i.Name, i.Value);
                 }
@@ -81,11 +81,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var i in args.UpdatedProperties)
+                foreach (var i in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(i.Name, i.Value);
                 }
-                foreach (var i in args.UpdatedProperties)
+                foreach (var i in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(i.Name, i.Value);
                 }
