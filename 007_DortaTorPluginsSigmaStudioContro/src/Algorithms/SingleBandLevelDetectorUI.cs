@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _minimized.ViewModel.PropertyChanged -= _minimizedOnPropertyChanged;
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // RampRate is skipped from the new properties list but still applied from
                     // UpdatedProperties.
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
