@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             this.minimized.ViewModel.PropertyChanged -= this.OnViewModelPropertyChanged;
             if (args.NewProperties.Any(P => P.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(P => P.OwnerUid == Uid))
                 {
                     // On first load SampleRate is skipped, so the view model keeps its own sample
                     // rate; later updates to SampleRate are applied.
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(P => P.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(P => P.OwnerUid == Uid))
                 {
                     this.minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
