@@ -43,11 +43,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             _svcMinimized.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
-            // Once any property belongs to this Uid, every property in the batch is passed on,
-            // including those of other owners; the view model receives them all by name.
+            // Once any property belongs to this Uid, every property in the batch with this Uid is
+            // passed on; the view model receives them by name.
             if(args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach(PluginProperty property in args.NewProperties)
+                foreach(PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _svcMinimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if(args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach(PluginProperty property in args.UpdatedProperties)
+                foreach(PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _svcMinimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
