@@ -44,11 +44,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
             _minimized.ViewModel.PropertyChanged -= _controlParamUpdate;
 
             // New properties are applied only when at least one belongs to this block; once that
-            // holds, every listed property is applied, including ones with another owner.
+            // holds, every listed property of this block is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
 
-                foreach (PluginProperty prop in args.NewProperties)
+                foreach (PluginProperty prop in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                     if (prop.Name == "ChooseWriteParam")
