@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.LinerSweepSwit
             // title is then picked from the Uid once the start frequency arrives.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                     if (property.Name == nameof(MinimizedViewModel.StartFrequency))
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.LinerSweepSwit
             // to this control.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
