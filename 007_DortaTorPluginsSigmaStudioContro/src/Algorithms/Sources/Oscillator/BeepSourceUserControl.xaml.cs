@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.Oscillator
             // is reported back to the host; only updates are applied with it detached.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPlugin(_minimizedView.ViewModel, property.Name, property.Value);
                     
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.Oscillator
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPlugin(_minimizedView.ViewModel, property.Name, property.Value);
                   
