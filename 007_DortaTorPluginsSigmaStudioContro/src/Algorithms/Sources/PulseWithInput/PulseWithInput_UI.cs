@@ -63,10 +63,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.PulseWithInput
             _minimizedViewControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
             // Runs when any new property belongs to this control. It then applies every listed
-            // property by name, whatever its owner.
+            // property of this control by name.
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.NewProperties)
+                foreach (PluginProperty pluginProperty in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
                     _minimizedViewControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.PulseWithInput
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+                foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
                     _minimizedViewControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
