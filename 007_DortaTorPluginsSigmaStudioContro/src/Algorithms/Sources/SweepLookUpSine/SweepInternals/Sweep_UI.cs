@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.SweepLookUpSin
             // Handle new control properties
             if (args.NewProperties.Any(c => c.OwnerUid == Uid))
             {
-                foreach (PluginProperty propItem in args.NewProperties)
+                foreach (PluginProperty propItem in args.NewProperties.Where(c => c.OwnerUid == Uid))
                 {
                     // set view model property when load or when a new item is dropped
                     _sweepView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(propItem.Name, propItem.Value);
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.SweepLookUpSin
             // Handle updated control properties
             if (args.UpdatedProperties.Any(c => c.OwnerUid == Uid))
             {
-                foreach (PluginProperty propItem in args.UpdatedProperties)
+                foreach (PluginProperty propItem in args.UpdatedProperties.Where(c => c.OwnerUid == Uid))
                 {
                     // set view model property when load or when a new item is dropped
                     _sweepView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(propItem.Name, propItem.Value);
