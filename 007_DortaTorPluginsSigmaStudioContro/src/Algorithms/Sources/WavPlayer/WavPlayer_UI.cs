@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
             // Handle new control properties
             if (args.NewProperties.Any(c => c.OwnerUid == Uid))
             {
-                foreach (PluginProperty propItem in args.NewProperties)
+                foreach (PluginProperty propItem in args.NewProperties.Where(c => c.OwnerUid == Uid))
                 {
                     // set view model property when load or when a new item is dropped
                     this.contentBox.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(propItem.Name, propItem.Value);
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
             // Handle updated control properties
             if (args.UpdatedProperties.Any(c => c.OwnerUid == Uid))
             {
-                foreach (PluginProperty propItem in args.UpdatedProperties)
+                foreach (PluginProperty propItem in args.UpdatedProperties.Where(c => c.OwnerUid == Uid))
                 {
                     // set view model property when load or when a new item is dropped
                     this.contentBox.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(propItem.Name, propItem.Value);
