@@ -61,10 +61,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             // Only lists carrying at least one property for this instance are applied; once one
-            // matches, every channel property in the list is applied regardless of its owner.
+            // matches, every channel property of this instance in the list is applied.
             if (args.NewProperties.Any(o2 => o2.OwnerUid == Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(o2 => o2.OwnerUid == Uid))
                 {
                     if (p.Name.Contains(RegisterNames.NumberChannels))
                     {
@@ -80,7 +80,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(o2 => o2.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(o2 => o2.OwnerUid == Uid))
                 {
                     if (property.Name.Contains(RegisterNames.NumberChannels))
                     {
