@@ -83,12 +83,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
             // not echoed back to the host as a user change; rehooked at the end of the method.
             this.ContentBox.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
 
-            // New properties are applied only when at least one belongs to this instance, but then
-            // every property in the list is passed on, including those owned by others.
+            // New properties are applied only when at least one belongs to this instance, and then
+            // every property of this instance in the list is passed on.
             if (args.NewProperties.Any(t => t.OwnerUid == this.Uid))
             {
                 //Passing all new properties
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     this.ContentBox.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
             //Update our properties
             if (args.UpdatedProperties.Any(t => t.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     // "Channel" updates are ignored here and never reach the view model.
                     if (property.Name != "Channel")
