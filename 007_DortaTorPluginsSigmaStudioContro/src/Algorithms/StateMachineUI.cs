@@ -55,16 +55,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Unsubscribe from propertyChanged event
             minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // One property owned by this Uid is enough to apply the whole batch.
+            // One property owned by this Uid is enough to apply the batch's properties of this Uid.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
                 // Sub-properties are applied only after every top-level property, so they can
                 // depend on those values.
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
@@ -72,11 +72,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
