@@ -54,11 +54,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
             // Properties are applied only when at least one of them belongs to this block's Uid,
-            // but once that holds, every property in the batch is applied, including ones owned by
-            // other blocks.
+            // and once that holds, every property of this block in the batch is applied.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     // The group name is set from this block's Uid so the panel can tell its own
                     // controls apart from other instances of the same block.
@@ -67,7 +66,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
                 // All top-level properties are applied in a first pass before any sub-properties,
                 // so sub-properties find the values they depend on already in place.
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
@@ -75,11 +74,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     minimized.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
