@@ -46,10 +46,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             // Each block runs only if at least one property in that list belongs to this control,
-            // but then processes every property in the list, including those with another owner.
+            // and then processes every property of this control in the list.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var newProp in args.NewProperties)
+                foreach (var newProp in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if (newProp.Name.Equals("Number of Stages", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var propertyUpdate in args.UpdatedProperties)
+                foreach (var propertyUpdate in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if (propertyUpdate.Name.Equals("Number of Stages", StringComparison.InvariantCultureIgnoreCase))
                     {
