@@ -43,10 +43,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             _minimizedView.ViewModel.PropertyChanged -= OnUiPropertyChanged;
 
             // A batch is applied only if at least one entry belongs to this block. Once it does,
-            // every entry in it is passed on, including entries owned by other blocks.
+            // every entry of this block in it is passed on.
             if (args.NewProperties.Any(property => property.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(property => property.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(property => property.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(property => property.OwnerUid == Uid))
                 {
                     _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
