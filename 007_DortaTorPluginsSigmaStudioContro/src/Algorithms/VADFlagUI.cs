@@ -57,17 +57,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
          // Kept detached while host values load so they are not sent back as user changes.
          _VADFlagUI.ViewModel.PropertyChanged -= AlgorithmUI_PropertyChanged;
 
-         // If any new entry belongs to this Uid, all entries in the batch are applied.
+         // If any new entry belongs to this Uid, the entries of this Uid in the batch are applied.
          if (args.NewProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.NewProperties)
+            foreach (PluginProperty item in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                _VADFlagUI.ViewModel.ConfigureUIPropertiesFromPlugin(_VADFlagUI.ViewModel, item.Name, item.Value);
             }
          }
          if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
          {
-            foreach (PluginProperty item in args.UpdatedProperties)
+            foreach (PluginProperty item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                _VADFlagUI.ViewModel.ConfigureUIPropertiesFromPlugin(_VADFlagUI.ViewModel, item.Name, item.Value);
             }
