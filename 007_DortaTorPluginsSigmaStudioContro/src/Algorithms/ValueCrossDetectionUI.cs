@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // is already set when the threshold value arrives.
             if (args.NewProperties.Any(a=>a.OwnerUid==this.Uid))
             {
-                foreach (PluginProperty pp in args.NewProperties)
+                foreach (PluginProperty pp in args.NewProperties.Where(a=>a.OwnerUid==this.Uid))
                 {
                     // Names are matched with Contains, so any property whose name includes this
                     // text is treated as the flag and its value must be a boxed bool or the cast
@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         _skin.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
                     }
                 }
-                foreach (PluginProperty pp in args.NewProperties )
+                foreach (PluginProperty pp in args.NewProperties.Where(a=>a.OwnerUid==this.Uid) )
                 {
                     // Also a substring match; a flag property whose name contains the threshold
                     // label would be converted to double here too.
@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty pp in args.UpdatedProperties)
+                foreach (PluginProperty pp in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if (pp.Name.Contains(Localization.ThresholdValueDBLinString))
                     {
@@ -126,7 +126,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }
                 }
 
-                foreach (PluginProperty pp in args.UpdatedProperties)
+                foreach (PluginProperty pp in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     // For updated properties the handler is detached around each item, so
                     // threshold updates from the host are not echoed back.
