@@ -43,11 +43,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VoiceDetector
             // Detach first so values pushed from the host are not echoed back to it, and so the
             // handler is never attached twice across repeated calls.
             _voiceActivityDetector.ViewModel.PropertyChanged -= _viewModel__voiceActivityDetector;
-            // If any new property belongs to this control, every property in the list is applied,
-            // including ones owned by others; names absent from the view model are ignored.
+            // If any new property belongs to this control, every property of this control in the
+            // list is applied; names absent from the view model are ignored.
             if (args.NewProperties.Any(t => t.OwnerUid == this.Uid) == true)
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     _voiceActivityDetector.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VoiceDetector
             // Host updates follow new properties, so an update to the same name wins.
             if (args.UpdatedProperties.Any(t => t.OwnerUid == this.Uid) == true)
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     _voiceActivityDetector.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
