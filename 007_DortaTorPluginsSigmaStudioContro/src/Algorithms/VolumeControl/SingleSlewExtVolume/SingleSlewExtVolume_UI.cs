@@ -61,14 +61,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl.SingleSl
             // leaves it detached.
             view.ViewModel.PropertyChanged -= this.ViewModel_PropertyChanged;
 
-            // The Uid check only gates the loop. Once any new property belongs to this control,
-            // every item in the list is applied, including ones with other OwnerUids.
+            // The Uid check gates the loop. Once any new property belongs to this control, every
+            // item in the list with this OwnerUid is applied.
             if (args.NewProperties.Any(x => x.OwnerUid == this.Uid))
-                foreach (PluginProperty item in args.NewProperties)
+                foreach (PluginProperty item in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                     view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == this.Uid))
-                foreach (var pluginProp in args.UpdatedProperties)
+                foreach (var pluginProp in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                     view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProp.Name, pluginProp.Value);
 
             view.ViewModel.PropertyChanged += this.ViewModel_PropertyChanged;
