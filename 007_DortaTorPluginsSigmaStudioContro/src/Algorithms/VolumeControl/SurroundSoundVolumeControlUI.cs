@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
             // control.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // HALocX feeds Coordinate2 and HALocY feeds Coordinate1; the same crossed
                     // mapping is used when writing back, so the stored values round-trip.
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
             // Updates use the same name mapping as the initial load.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (item.Name.Contains("HALocX"))
                     {
