@@ -54,18 +54,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.ChimeGa
             base.Configure(sender, args);
             UIView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // Every property in the list is applied once any one of them belongs to this control's
-            // Uid. Names are matched by the view model, and names it does not know are ignored.
+            // Every property of this control in the list is applied once any one of them belongs to
+            // this control's Uid. Names are matched by the view model, and names it does not know
+            // are ignored.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.NewProperties)
+                foreach (var p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     UIView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
             }
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var p in args.UpdatedProperties)
+                foreach (var p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     UIView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(p.Name, p.Value);
                 }
