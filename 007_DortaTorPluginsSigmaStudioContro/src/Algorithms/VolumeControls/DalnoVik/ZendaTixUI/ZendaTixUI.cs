@@ -82,12 +82,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.DalnoVi
             // back to the host as user edits.
             _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // Once any new property belongs to this control, every property in the batch is
-            // applied, including ones owned by others; the view model ignores names it does not
-            // recognise.
+            // Once any new property belongs to this control, every property of this control in the
+            // batch is applied; the view model ignores names it does not recognise.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.NewProperties)
+                foreach (var prop in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
                 }
@@ -95,7 +94,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.DalnoVi
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var prop in args.UpdatedProperties)
+                foreach (var prop in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
 
