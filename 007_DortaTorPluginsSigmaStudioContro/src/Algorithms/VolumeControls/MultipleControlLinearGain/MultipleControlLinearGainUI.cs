@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
             //new properties in order to put them in the UI initially
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var obj in args.NewProperties)
+                foreach (var obj in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if (obj.Name == "NumChannels")
                     {
@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
             //Batch updating properties
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (var obj in args.UpdatedProperties)
+                foreach (var obj in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if(obj.Name == "NumChannels")
                     {
