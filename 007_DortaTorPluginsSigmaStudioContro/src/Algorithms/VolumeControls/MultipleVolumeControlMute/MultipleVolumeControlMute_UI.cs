@@ -65,11 +65,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
         {
             base.Configure(sender, args);
             minimizedView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // Only reacts when at least one property belongs to this control, but then applies
-            // every property in the batch, not just the owned ones.
+            // Only reacts when at least one property belongs to this control, and then applies
+            // only the owned properties in the batch.
             if (args.NewProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
 
                     minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
                 }
                 // Sub-properties are applied in a second pass, after every top-level property has
                 // been set by the first pass.
-                foreach (var item in args.NewProperties)
+                foreach (var item in args.NewProperties.Where(x => x.OwnerUid == Uid))
                 {
 
                     minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
@@ -87,13 +87,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
             }
             if (args.UpdatedProperties.Any(x => x.OwnerUid == Uid))
             {
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
 
                     minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
 
                 }
-                foreach (var item in args.UpdatedProperties)
+                foreach (var item in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
                 {
 
                     minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(item.Name, item.Value);
