@@ -50,10 +50,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Mute.Cl
             // host values from being echoed back as user changes.
             _minimized.ViewModel.PropertyChanged -= PropertyChangedEvent;
 
-            // A batch is applied whole once any property in it has this control's Uid as owner.
+            // A batch's properties with this control's Uid as owner are applied once any has it.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Mute.Cl
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
