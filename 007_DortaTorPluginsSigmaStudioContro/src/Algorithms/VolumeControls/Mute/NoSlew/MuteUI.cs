@@ -32,11 +32,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Mute.No
             // the host as user changes; reattached at the end.
             _minimized.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(PropertyChangedEvent);
 
-            // The whole batch is applied only if at least one property belongs to this control's
-            // Uid; properties of other owners in that batch are applied too.
+            // The batch is applied only if at least one property belongs to this control's
+            // Uid; properties of other owners in that batch are skipped.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.NewProperties)
+                foreach (var property in args.NewProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Mute.No
 
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
-                foreach (var property in args.UpdatedProperties)
+                foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
                 {
                     _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
