@@ -42,11 +42,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.PushBut
             // echoed back to the host as user edits; it is reattached at the end.
             _view.ViewModel.PropertyChanged -= ControlUIPropertyChanged;
 
-            // Every property in the batch is applied once any one of them belongs to this control,
-            // not only the matching ones.
+            // The properties in the batch that belong to this control are applied once any one of
+            // them does.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty element in args.NewProperties)
+                foreach (PluginProperty element in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
 
                     _view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(element.Name, element.Value);
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.PushBut
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty element in args.UpdatedProperties)
+                foreach (PluginProperty element in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     _view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(element.Name, element.Value);
                 }
