@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
 
                     // Contains match, so any property name that includes
@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     // Both new and updated properties go through the same detach, set, reattach
                     // sequence, keeping the host and view in step without a feedback loop.
