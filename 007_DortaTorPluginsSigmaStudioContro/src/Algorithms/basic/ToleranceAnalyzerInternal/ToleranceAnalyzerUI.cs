@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.basic.ToleranceAnalyze
             //Setting the UI component based on the plugin properties
             if (args.NewProperties.Any(t => t.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     // Num_Channels is set directly as an integer. Every other name goes through
                     // the view model's name-based mapper, which ignores names it does not know.
@@ -120,7 +120,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.basic.ToleranceAnalyze
             // the updated value wins.
             if (args.UpdatedProperties.Any(t => t.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(t => t.OwnerUid == this.Uid))
                 {
                     if (property.Name == "Num_Channels")
                     {
