@@ -45,10 +45,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             // host as user changes; reattached once all properties are applied.
             _Minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // Only act when at least one property in the batch belongs to this instance; once one
-            // does, every property in the batch is applied, including those with other owners.
+            // does, every property of this instance in the batch is applied.
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                    
                     // Matching uses Contains, so any property whose name includes the key matches,
@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             // batch overwrite earlier ones.
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
 
                     if (property.Name.Contains(J8t8bNyjk4I(301724)))
