@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Platforms
             // Skips the batch unless at least one new property is owned by this control's Uid.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (TypeDefinitions.Plugins.PluginProperty p in args.NewProperties)
+                foreach (TypeDefinitions.Plugins.PluginProperty p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (p.Name == "Background Color")
                     {
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Platforms
             // updated value is kept.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (TypeDefinitions.Plugins.PluginProperty p in args.UpdatedProperties)
+                foreach (TypeDefinitions.Plugins.PluginProperty p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (p.Name == "Background Color")
                     {
