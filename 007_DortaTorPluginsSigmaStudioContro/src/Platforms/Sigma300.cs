@@ -51,7 +51,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Platforms
             //Receive the PlatformName;
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (TypeDefinitions.Plugins.PluginProperty p in args.NewProperties)
+                foreach (TypeDefinitions.Plugins.PluginProperty p in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // Case-sensitive substring match, so any property whose name contains "Name",
                     // such as "Platform Name", is taken.
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Platforms
             // one in the same call.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (TypeDefinitions.Plugins.PluginProperty p in args.UpdatedProperties)
+                foreach (TypeDefinitions.Plugins.PluginProperty p in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (p.Name.Contains("Name"))
                     {
