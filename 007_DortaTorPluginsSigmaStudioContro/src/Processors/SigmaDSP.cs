@@ -80,11 +80,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             // below.
             base.Configure(sender, args);
             // A batch is looked at only if at least one of its entries is owned by this control.
-            // Once it passes, every entry whose name contains "_processorName" is applied, whoever
-            // owns it.
+            // Once it passes, every entry of this control whose name contains "_processorName" is
+            // applied.
             if(args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pp in args.NewProperties)
+                foreach (PluginProperty pp in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     // This is a substring match, so any name containing "_processorName" sets the
                     // displayed name.
@@ -101,7 +101,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
             // ones.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty pp in args.UpdatedProperties)
+                foreach (PluginProperty pp in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (pp.Name.Contains("_processorName"))
                     {
