@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.Probe
             //Control the plugin according to all the loaded properties
             if (args.NewProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _probe.ProbeViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
                 }
@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.Probe
             // call wins.
             if (args.UpdatedProperties.Any(p => p.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     _probe.ProbeViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
                 }
