@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSWithTCInternals
                 if (_numChannels != value)
                 {
                     _numChannels = value;
-                    _notifyPropertyChange("MemorySizeChange");
+                    _notifyPropertyChange("NumChannels");
                 }
             }
         }
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSWithTCInternals
                 if (_dataToDisplay != value)
                 {
                     _dataToDisplay = value;
-                    _notifyPropertyChange("DataTypetoChange");
+                    _notifyPropertyChange("DataTypeToDisplay");
                 }
             }
         }
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSWithTCInternals
                 if (_isDBps != value)
                 {
                     _isDBps = value;
-                    _notifyPropertyChange("IsDBpsChange");
+                    _notifyPropertyChange("IsDBps");
                 }
             }
         }
@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSWithTCInternals
                         _rmsTC = 1;
                     else
                         _rmsTC = value;
-                    _notifyPropertyChange("RMSTC_ValueChange");
+                    _notifyPropertyChange("RMSTC_Value");
                 }
             }
         }
