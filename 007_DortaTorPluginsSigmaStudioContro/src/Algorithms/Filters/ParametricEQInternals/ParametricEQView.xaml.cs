@@ -189,9 +189,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.ParametricEQIn
             {
                 string simulatedImpulseResponse = File.ReadAllText(System.IO.Path.GetFullPath(dlg.FileName));
 
-                // The file must contain at least one platform newline. A single-line or empty file
-                // falls back to the pass-through defaults.
-                if (!string.IsNullOrEmpty(simulatedImpulseResponse) && simulatedImpulseResponse.Contains(Environment.NewLine))
+                // The file must contain at least one line break (CR or LF). A single-line or empty
+                // file falls back to the pass-through defaults.
+                if (!string.IsNullOrEmpty(simulatedImpulseResponse) && simulatedImpulseResponse.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
                     // CR and LF are both turned into '$', and "$$" is collapsed, so CRLF endings
                     // produce one separator per line. Blank lines still leave empty entries, and
@@ -335,10 +335,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.ParametricEQIn
             // The handler clears the field when the window closes by any path.
             PopUpWindow.Closed += PopUpWindow_Closed;
             PopUpWindow.Show();
+            PopUpWindow.WindowState = WindowState.Normal;
         }
 
         private void PopUpWindow_Closed(object sender, EventArgs e)
         {
+            ((Window)sender).Content = null;
             PopUpWindow = null;
         }
 
