@@ -9,6 +9,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
@@ -372,7 +373,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
         private void OnEventClosingSecondFilterDialogClosing(object sender, EventArgs e)
         {
             // Clearing the field makes the next filter-type click build a new window instead of
-            // reusing a closed one.
+            // reusing a closed one. The shared container is released so the new window can take it.
+            (sender as Window).Content = null;
             this.GeneralSecondOrderFilterType = null;
         }
 
@@ -451,6 +453,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             this.GeneralSecondOrderFilterType.Closed += this.OnEventClosingSecondFilterDialogClosing;
 
             this.GeneralSecondOrderFilterType.Show();
+            this.GeneralSecondOrderFilterType.WindowState = WindowState.Normal;
 
             viewModel.FilterType = currentFilterType;
             viewModel.GetFilterImageUrlForFilterType(viewModel);
@@ -475,9 +478,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             {
                 // The file is read in full as text before any splitting. Its size is not limited.
                 var fileContent = System.IO.File.ReadAllText(System.IO.Path.GetFullPath(dxOpenFileDialog.FileName));
-                // The file must contain Environment.NewLine. A non-empty single-line file falls
+                // The file must contain a line break (CR or LF). A non-empty single-line file falls
                 // through to the else branch and sets all five coefficients to zero.
-                if (!string.IsNullOrEmpty(fileContent) && fileContent.Contains(Environment.NewLine))
+                if (!string.IsNullOrEmpty(fileContent) && fileContent.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
                     // Every CR and LF becomes "$", and one "$$" collapse turns each CRLF pair into
                     // a single separator. For example, "1.5\r\n-2\r\n" becomes "1.5$$-2$$", then
@@ -502,31 +505,31 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                     // position is missing keep their previous values.
                                     if (i == 0)
                                     {
-                                        // double.TryParse without a culture argument uses the
-                                        // current culture, so the decimal separator depends on the
-                                        // user's locale. A value that fails to parse is stored as
-                                        // 0.0, not left unchanged.
-                                        result = double.TryParse(coeficients[0].TrimEnd(), out value);
+                                        // double.TryParse uses the invariant culture, so the
+                                        // decimal separator is a dot on every machine. A value
+                                        // that fails to parse is stored as 0.0, not left
+                                        // unchanged.
+                                        result = double.TryParse(coeficients[0].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                                         viewModel.B0 = result ? value : 0.0;
                                     }
                                     if (i == 1)
                                     {
-                                        result = double.TryParse(coeficients[1].TrimEnd(), out value);
+                                        result = double.TryParse(coeficients[1].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                                         viewModel.B1 = result ? value : 0.0;
                                     }
                                     if (i == 2)
                                     {
-                                        result = double.TryParse(coeficients[2].TrimEnd(), out value);
+                                        result = double.TryParse(coeficients[2].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                                         viewModel.B2 = result ? value : 0.0;
                                     }
                                     if (i == 3)
                                     {
-                                        result = double.TryParse(coeficients[3].TrimEnd(), out value);
+                                        result = double.TryParse(coeficients[3].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                                         viewModel.A1 = result ? value : 0.0;
                                     }
                                     if (i == 4)
                                     {
-                                        result = double.TryParse(coeficients[4].TrimEnd(), out value);
+                                        result = double.TryParse(coeficients[4].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                                         viewModel.A2 = result ? value : 0.0;
                                     }
                                 }
@@ -583,6 +586,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
             if (this.FilterSelectionPopup != null)
             {
                 this.FilterSelectionPopup.Close();
+                this.FilterSelectionPopup.Content = null;
                 this.FilterSelectionPopup = null;
             }
         }
