@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions.Plugins;
 using DevExpress.Xpf.Dialogs;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -129,11 +130,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
         }
 
         /// <summary>
-        /// Only the window field is cleared here. The layout panels are kept and reused the next
-        /// time the popup opens.
+        /// The window field is cleared here. The layout panels are kept and reused the next time
+        /// the popup opens, so the closed window lets go of its panel.
         /// </summary>
         private void BfTypePopupWindow_Closed(object sender, EventArgs e)
         {
+            (sender as Window).Content = null;
             // The group is read from the window's DataContext, which Button_Click_1 sets on every
             // click.
             if (((sender as Window).DataContext as RMSBlendControlModel).ControltoGroup.Equals("RMSBlend_A", StringComparison.CurrentCulture))
@@ -506,10 +508,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
             if (result == true)
             {
                 string txtContent = System.IO.File.ReadAllText(System.IO.Path.GetFullPath(openFileDialog.FileName));
-                // Content that is empty or has no Environment.NewLine, such as a single line with
-                // no line break, zeroes all five coefficients. Cancelling the dialog changes
-                // nothing.
-                if (!string.IsNullOrEmpty(txtContent) && txtContent.Contains(Environment.NewLine))
+                // Content that is empty or has no line break (CR or LF), such as a single line,
+                // zeroes all five coefficients. Cancelling the dialog changes nothing.
+                if (!string.IsNullOrEmpty(txtContent) && txtContent.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
                     // CR and LF both become '$' and each "$$" collapses to one, so a CRLF file
                     // yields one separator per line break. Coefficients are read by position:
@@ -531,29 +532,30 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                             {
                                 if (i == 0)
                                 {
-                                    t1 = double.TryParse(textSplit[0].TrimEnd(), out t2);
-                                    // Text that does not parse as a double sets the coefficient to
-                                    // 0 rather than keeping its old value.
+                                    t1 = double.TryParse(textSplit[0].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out t2);
+                                    // Text that does not parse as a double in the invariant
+                                    // culture sets the coefficient to 0 rather than keeping its
+                                    // old value.
                                     dataContext.B0 = (t1) ? t2 : 0;
                                 }
                                 if (i == 1)
                                 {
-                                    t1 = double.TryParse(textSplit[1].TrimEnd(), out t2);
+                                    t1 = double.TryParse(textSplit[1].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out t2);
                                     dataContext.B1 = (t1) ? t2 : 0;
                                 }
                                 if (i == 2)
                                 {
-                                    t1 = double.TryParse(textSplit[2].TrimEnd(), out t2);
+                                    t1 = double.TryParse(textSplit[2].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out t2);
                                     dataContext.B2 = (t1) ? t2 : 0;
                                 }
                                 if (i == 3)
                                 {
-                                    t1 = double.TryParse(textSplit[3].TrimEnd(), out t2);
+                                    t1 = double.TryParse(textSplit[3].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out t2);
                                     dataContext.A1 = (t1) ? t2 : 0;
                                 }
                                 if (i == 4)
                                 {
-                                    t1 = double.TryParse(textSplit[4].TrimEnd(), out t2);
+                                    t1 = double.TryParse(textSplit[4].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out t2);
                                     dataContext.A2 = (t1) ? t2 : 0;
                                 }
                             }
