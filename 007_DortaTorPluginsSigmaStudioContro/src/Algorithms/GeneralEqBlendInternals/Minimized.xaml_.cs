@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -149,6 +150,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
         private void OnFilterTypePopupBtn_Closed(object sender, EventArgs e)
         {
             var filterTypePopup = sender as Window;
+            filterTypePopup.Content = null;
             if ((filterTypePopup.DataContext as GeneralEqBlendControlModel).ControltoGroup.Equals(Strings.Main, StringComparison.CurrentCulture))
                 mFilterTypePopUp = null;
             else
@@ -409,6 +411,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                 mFilterTypePopUp.Closed += OnFilterTypePopupBtn_Closed;
                 mFilterTypePopUp.Show();
                 mFilterTypePopUp.Visibility = Visibility.Visible;
+                mFilterTypePopUp.WindowState = WindowState.Normal;
             }
             else
             {
@@ -435,6 +438,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                 mFilterTypeFilterPopup.Closed += OnFilterTypePopupBtn_Closed;
                 mFilterTypeFilterPopup.Show();
                 mFilterTypeFilterPopup.Visibility = Visibility.Visible;
+                mFilterTypeFilterPopup.WindowState = WindowState.Normal;
             }
             // Restores the value captured before the popup was bound.
             modelContext.FilterType = filtertypeNumber;
@@ -463,9 +467,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
             if (result == true)
             {
                 var text = File.ReadAllText(Path.GetFullPath(openFile.FileName));
-                // Text without Environment.NewLine counts as unusable, which covers empty and
+                // Text without a line break (CR or LF) counts as unusable, which covers empty and
                 // single-line files, and the else branch zeroes all five coefficients.
-                if (!string.IsNullOrEmpty(text) && text.Contains(Environment.NewLine))
+                if (!string.IsNullOrEmpty(text) && text.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
                     // Both CR and LF become '$' separators before the split. For example, "1\r\n2"
                     // splits into "1", "" and "2", so a CRLF line break adds an empty piece.
@@ -482,30 +486,30 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
                             {
                                 if (i == 0)
                                 {
-                                    // Parsing uses the current culture. A piece that fails to
+                                    // Parsing uses the invariant culture. A piece that fails to
                                     // parse sets its coefficient to 0 and does not abort the
                                     // import.
-                                    canParse = (Double.TryParse(content[0].TrimEnd(), out txt) ? true : false);
+                                    canParse = (Double.TryParse(content[0].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out txt) ? true : false);
                                     modelContext.B0 = canParse ? txt : 0;
                                 }
                                 if (i == 1)
                                 {
-                                    canParse = (Double.TryParse(content[1].TrimEnd(), out txt) ? true : false);
+                                    canParse = (Double.TryParse(content[1].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out txt) ? true : false);
                                     modelContext.B1 = canParse ? txt : 0;
                                 }
                                 if (i == 2)
                                 {
-                                    canParse = (Double.TryParse(content[2].TrimEnd(), out txt) ? true : false);
+                                    canParse = (Double.TryParse(content[2].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out txt) ? true : false);
                                     modelContext.B2 = canParse ? txt : 0;
                                 }
                                 if (i == 3)
                                 {
-                                    canParse = (Double.TryParse(content[3].TrimEnd(), out txt) ? true : false);
+                                    canParse = (Double.TryParse(content[3].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out txt) ? true : false);
                                     modelContext.A1 = canParse ? txt : 0;
                                 }
                                 if (i == 4)
                                 {
-                                    canParse = (Double.TryParse(content[4].TrimEnd(), out txt) ? true : false);
+                                    canParse = (Double.TryParse(content[4].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out txt) ? true : false);
                                     modelContext.A2 = canParse ? txt : 0;
                                 }
                             }
