@@ -208,7 +208,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
             var result = loadFile.ShowDialog();
 
             // Default coefficients, used when the dialog is cancelled, the file is empty, or it
-            // has no platform newline: m = 1 with everything else 0.
+            // has no line break: m = 1 with everything else 0.
             double m = 1.0;
             double b0 = 0.0;
             double a1 = 0.0;
@@ -218,9 +218,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
             if (result == true)
             {
                 var contentOfFile = File.ReadAllText(Path.GetFullPath(loadFile.FileName));
-                // Only files containing Environment.NewLine are parsed; a single-line file falls
+                // Only files containing a line break (CR or LF) are parsed; a single-line file falls
                 // to the default coefficients.
-                if (!string.IsNullOrEmpty(contentOfFile) && contentOfFile.Contains(Environment.NewLine))
+                if (!string.IsNullOrEmpty(contentOfFile) && contentOfFile.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
                     // Both CR and LF become '$', so a CRLF pair yields an empty entry between
                     // values. With CRLF line endings, values therefore sit at even positions while
@@ -235,27 +235,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                             if (!string.IsNullOrEmpty(coEffList[i]))
                             {
                                 // Lines 0 to 4 map to m, b0, a1, a2 and b; later lines are
-                                // ignored. An unparsable line gives 0.0, and an empty line keeps
-                                // the default.
+                                // ignored. Lines are parsed in the invariant culture. An
+                                // unparsable line gives 0.0, and an empty line keeps the default.
                                 if (i == 0)
                                 {
-                                    m = double.TryParse(coEffList[0].TrimEnd(), out num) ? num : 0.0;
+                                    m = double.TryParse(coEffList[0].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out num) ? num : 0.0;
                                 }
                                 if (i == 1)
                                 {
-                                    b0 = double.TryParse(coEffList[1].TrimEnd(), out num) ? num : 0.0;
+                                    b0 = double.TryParse(coEffList[1].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out num) ? num : 0.0;
                                 }
                                 if (i == 2)
                                 {
-                                    a1 = double.TryParse(coEffList[2].TrimEnd(), out num) ? num : 0.0;
+                                    a1 = double.TryParse(coEffList[2].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out num) ? num : 0.0;
                                 }
                                 if (i == 3)
                                 {
-                                    a2 = double.TryParse(coEffList[3].TrimEnd(), out num) ? num : 0.0;
+                                    a2 = double.TryParse(coEffList[3].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out num) ? num : 0.0;
                                 }
                                 if (i == 4)
                                 {
-                                    b = double.TryParse(coEffList[4].TrimEnd(), out num) ? num : 0.0;
+                                    b = double.TryParse(coEffList[4].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out num) ? num : 0.0;
                                 }
                             }
                         }
@@ -355,12 +355,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
             activePopUp.DataContext = ViewModel;
             activePopUp.Closed += OnWindowClosed;
             activePopUp.Show();
+            activePopUp.WindowState = WindowState.Normal;
         }
 
         /// <summary>
-        /// Clearing the field lets the next popup click build a fresh window.
+        /// Clearing the field lets the next popup click build a fresh window, and releasing the
+        /// shared resource content lets that window take it.
         /// </summary>
-        private void OnWindowClosed(object sender, EventArgs e) => activePopUp = null;
+        private void OnWindowClosed(object sender, EventArgs e)
+        {
+            ((Window)sender).Content = null;
+            activePopUp = null;
+        }
 
         private void minimizeButton_Click(object sender, RoutedEventArgs e)
         {
