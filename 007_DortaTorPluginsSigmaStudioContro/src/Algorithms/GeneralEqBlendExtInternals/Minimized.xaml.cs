@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -504,16 +505,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                                 {
                                     // An unparsable line writes 0.0 instead of leaving the old
                                     // value. For example, "0.5\n1.0\nabc\n..." gives B0=0.5,
-                                    // B1=1.0, B2=0. TryParse uses the current culture, so a
-                                    // decimal comma or point is read according to the user's
-                                    // locale.
-                                    valid = double.TryParse(lines[0].TrimEnd(), out parsedValue);
+                                    // B1=1.0, B2=0. TryParse uses the invariant culture, so the
+                                    // decimal separator is a point on every machine.
+                                    valid = double.TryParse(lines[0].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue);
                                     _controlModel.B0 = valid ? parsedValue : 0.0;
                                 }
-                                if (i == 1) { valid = double.TryParse(lines[1].TrimEnd(), out parsedValue); _controlModel.B1 = valid ? parsedValue : 0.0;  }
-                                if (i == 2) { valid = double.TryParse(lines[2].TrimEnd(), out parsedValue); _controlModel.B2 = valid ? parsedValue : 0.0; }
-                                if (i == 3) { valid = double.TryParse(lines[3].TrimEnd(), out parsedValue); _controlModel.A1 = valid ? parsedValue : 0.0; }
-                                if (i == 4) { valid = double.TryParse(lines[4].TrimEnd(), out parsedValue); _controlModel.A2 = valid ? parsedValue : 0.0; }
+                                if (i == 1) { valid = double.TryParse(lines[1].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue); _controlModel.B1 = valid ? parsedValue : 0.0;  }
+                                if (i == 2) { valid = double.TryParse(lines[2].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue); _controlModel.B2 = valid ? parsedValue : 0.0; }
+                                if (i == 3) { valid = double.TryParse(lines[3].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue); _controlModel.A1 = valid ? parsedValue : 0.0; }
+                                if (i == 4) { valid = double.TryParse(lines[4].TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue); _controlModel.A2 = valid ? parsedValue : 0.0; }
                             }
                         }
                     }
