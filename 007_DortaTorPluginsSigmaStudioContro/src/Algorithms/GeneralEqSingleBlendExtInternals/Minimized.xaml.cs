@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -172,6 +173,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
         /// </summary>
         void PopUpControlHolder_Closed(object sender, EventArgs e)
         {
+            (sender as Window).Content = null;
             if (((sender as Window).DataContext as GeneralEqSingleBlendExtControlModel).ControltoGroup.Equals("Left", StringComparison.CurrentCulture))
             {
                 PopUpControlHolder = null;
@@ -486,8 +488,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                 PopUpControlHolder.Closed += PopUpControlHolder_Closed;
                 PopUpControlHolder.Show();
                 // Visibility is forced back to Visible, since a window that is being reused may
-                // have been hidden rather than closed.
+                // have been hidden rather than closed, and a minimized one is restored.
                 PopUpControlHolder.Visibility = Visibility.Visible;
+                PopUpControlHolder.WindowState = WindowState.Normal;
                                 
             }
             else
@@ -516,6 +519,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                 PopUpControlHolder2.Closed += PopUpControlHolder_Closed;
                 PopUpControlHolder2.Show();
                 PopUpControlHolder2.Visibility = Visibility.Visible;
+                PopUpControlHolder2.WindowState = WindowState.Normal;
             }
 
             // Restores the number cached above, then refreshes the image and values from it so
@@ -567,43 +571,43 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendEx
                         for (int i = 0; i < FileCsoeffecients.Count; i++)
                         {
                             // An empty line is skipped and leaves that coefficient at its earlier
-                            // value. A line that fails double.TryParse, which uses the current
-                            // culture, sets the coefficient to 0. For example, "0,5" where the
-                            // decimal separator is '.' is not read as one half.
+                            // value. A line that fails double.TryParse, which uses the invariant
+                            // culture, sets the coefficient to 0. For example, "0,5" is not read
+                            // as one half.
                             if (!string.IsNullOrEmpty(FileCsoeffecients[i]))
                             {
                                 if (i == 0)
                                 {
                                     readSuccessfulInCsv = double.TryParse(FileCsoeffecients[0].TrimEnd(),
-                                        out read_par_value);
+                                        NumberStyles.Float, CultureInfo.InvariantCulture, out read_par_value);
                                     mdl.B0 = readSuccessfulInCsv ? read_par_value : 0;
                                 }
 
                                 if (i == 1)
                                 {
                                     readSuccessfulInCsv = double.TryParse(FileCsoeffecients[1].TrimEnd(),
-                                        out read_par_value);
+                                        NumberStyles.Float, CultureInfo.InvariantCulture, out read_par_value);
                                     mdl.B1 = readSuccessfulInCsv ? read_par_value : 0;
                                 }
 
                                 if (i == 2)
                                 {
                                     readSuccessfulInCsv = double.TryParse(FileCsoeffecients[2].TrimEnd(),
-                                        out read_par_value);
+                                        NumberStyles.Float, CultureInfo.InvariantCulture, out read_par_value);
                                     mdl.B2 = readSuccessfulInCsv ? read_par_value : 0;
                                 }
 
                                 if (i == 3)
                                 {
                                     readSuccessfulInCsv = double.TryParse(FileCsoeffecients[3].TrimEnd(),
-                                        out read_par_value);
+                                        NumberStyles.Float, CultureInfo.InvariantCulture, out read_par_value);
                                     mdl.A1 = readSuccessfulInCsv ? read_par_value : 0;
                                 }
 
                                 if (i == 4)
                                 {
                                     readSuccessfulInCsv = double.TryParse(FileCsoeffecients[4].TrimEnd(),
-                                        out read_par_value);
+                                        NumberStyles.Float, CultureInfo.InvariantCulture, out read_par_value);
                                     mdl.A2 = readSuccessfulInCsv ? read_par_value : 0;
                                 }
                             }
