@@ -183,6 +183,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         private void filterTypesWindow_Closed(object sender, EventArgs e)
         {
             Window closingWindow = sender as Window;
+            closingWindow.Content = null;
             GeneralEqSingleBlendControlModel tempModel = closingWindow.DataContext as GeneralEqSingleBlendControlModel;
             if (tempModel.ControltoGroup.Equals(BandCAlgorithmConstants.EQUALIZER, StringComparison.CurrentCulture))
             {
@@ -497,6 +498,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                 filterTypePopupWindow.Closed += filterTypesWindow_Closed;
                 filterTypePopupWindow.Show();
                 filterTypePopupWindow.Visibility = Visibility.Visible;
+                filterTypePopupWindow.WindowState = WindowState.Normal;
             }
             else
             {
@@ -524,6 +526,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                 filterTypePopupWindowSubFilter.Closed += filterTypesWindow_Closed;
                 filterTypePopupWindowSubFilter.Show();
                 filterTypePopupWindowSubFilter.Visibility = Visibility.Visible;
+                filterTypePopupWindowSubFilter.WindowState = WindowState.Normal;
             }
 
             // Puts back the filter type saved before the pop-up was built, so opening the pop-up
@@ -541,7 +544,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
 
         /// <summary>
         /// Imports coefficients from a text file, one value per line, in the order B0, B1, B2, A1,
-        /// A2. The file must contain at least one platform line break; otherwise all five are set
+        /// A2. The file must contain at least one line break (CR or LF); otherwise all five are set
         /// to 0.
         /// </summary>
         private void OverridePopup_Click(object sender, RoutedEventArgs e)
@@ -558,7 +561,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
             if (openFileDialog.ShowDialog() == true)
             {
                 string imported_file_content = System.IO.File.ReadAllText(System.IO.Path.GetFullPath(openFileDialog.FileName));
-                if (!String.IsNullOrEmpty(imported_file_content) && imported_file_content.Contains(System.Environment.NewLine))
+                if (!String.IsNullOrEmpty(imported_file_content) && imported_file_content.IndexOfAny(new[] { '\r', '\n' }) >= 0)
                 {
                     // Splits on CR and LF and drops empty entries, so blank lines do not shift the
                     // order. For example, "1.5\r\n\r\n-0.2\r\n0.3" gives B0=1.5, B1=-0.2 and
