@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -387,6 +388,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
             popup.DataContext = modelContext;
             popup.Closed += popup_Closed;
             popup.Show();
+            popup.WindowState = System.Windows.WindowState.Normal;
             // Writes back the captured value, so any change made to FilterType while the popup was
             // shown and bound does not stick.
             modelContext.FilterType = existingFilterType;
@@ -435,29 +437,29 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSlewInternals
                                 if (i == 0)
                                 {
                                     // Only trailing whitespace is trimmed. double.TryParse uses
-                                    // the current culture, so the decimal separator follows system
-                                    // settings.
-                                    verifyCoeff = double.TryParse((coeff[0]).TrimEnd(), out coeffRes);
+                                    // the invariant culture, so the decimal separator is a point
+                                    // on every machine.
+                                    verifyCoeff = double.TryParse((coeff[0]).TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out coeffRes);
                                     modelContext.B0 = verifyCoeff == true ? coeffRes : 0.0;
                                 }
                                 if (i == 1)
                                 {
-                                    verifyCoeff = double.TryParse((coeff[1]).TrimEnd(), out coeffRes);
+                                    verifyCoeff = double.TryParse((coeff[1]).TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out coeffRes);
                                     modelContext.B1 = verifyCoeff == true ? coeffRes : 0.0;
                                 }
                                 if (i == 2)
                                 {
-                                    verifyCoeff = double.TryParse((coeff[2]).TrimEnd(), out coeffRes);
+                                    verifyCoeff = double.TryParse((coeff[2]).TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out coeffRes);
                                     modelContext.B2 = verifyCoeff == true ? coeffRes : 0.0;
                                 }
                                 if (i == 3)
                                 {
-                                    verifyCoeff = double.TryParse((coeff[3]).TrimEnd(), out coeffRes);
+                                    verifyCoeff = double.TryParse((coeff[3]).TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out coeffRes);
                                     modelContext.A1 = verifyCoeff == true ? coeffRes : 0.0;
                                 }
                                 if (i == 4)
                                 {
-                                    verifyCoeff = double.TryParse((coeff[4]).TrimEnd(), out coeffRes);
+                                    verifyCoeff = double.TryParse((coeff[4]).TrimEnd(), NumberStyles.Float, CultureInfo.InvariantCulture, out coeffRes);
                                     modelContext.A2 = verifyCoeff == true ? coeffRes : 0.0;
                                 }
                             }
