@@ -199,6 +199,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Mix
             if (_customSlewWindow != null)
             {
                 _customSlewWindow.Close();
+                _customSlewWindow.Content = null;
                 _customSlewWindow = null;
             }
         }
