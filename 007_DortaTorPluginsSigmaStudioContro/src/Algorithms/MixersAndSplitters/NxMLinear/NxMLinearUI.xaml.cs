@@ -240,6 +240,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.NxM
             if (_customSlewWindow != null)
             {
                 _customSlewWindow.Close();
+                _customSlewWindow.Content = null;
                 // Cleared so SetupCustomSlewWindow can create a fresh window next time.
                 _customSlewWindow = null;
             }
