@@ -264,6 +264,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MediumSizeEqInternals
 
         private void MFilterTypeSelectionWindow_Closed(object sender, EventArgs e)
         {
+            ((Window)sender).Content = null;
             mFilterTypeSelectionWindow = null;
         }
 
