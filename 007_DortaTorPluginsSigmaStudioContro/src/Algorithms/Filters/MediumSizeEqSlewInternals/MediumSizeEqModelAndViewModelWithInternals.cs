@@ -246,6 +246,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.MediumSizeEqSl
 
     private void FilterTypePopup_Closed(object sender, EventArgs e)
     {
+      ((Window) sender).Content = (object) null;
       this._filterTypePopup = (Window) null;
     }
 
