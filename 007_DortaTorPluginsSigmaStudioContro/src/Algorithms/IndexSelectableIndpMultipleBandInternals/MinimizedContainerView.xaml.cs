@@ -121,7 +121,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IndexSelectableIndpMul
         private void PopupIndexWindow_Closed(Object sender, EventArgs e)
         {
             // Keeps the reference null after the window closes by any path, so the next click
-            // builds a new window.
+            // builds a new window, which can then take the shared resource content.
+            ((Window)sender).Content = null;
             popupIndexWindow = null;           
         }
 
