@@ -53,11 +53,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     if (newProp.Name.Equals("Number of Stages", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        // Stages get prefixes EQ0, EQ1, ... in order; a value of 3 adds EQ0, EQ1
-                        // and EQ2 on top of any stages already present, and zero or a negative
+                        // Stages get prefixes EQ0, EQ1, ... in order; a value of 3 adds whichever
+                        // of EQ0, EQ1 and EQ2 is not already present, and zero or a negative
                         // value adds none.
                         for (int i = 0; i < Convert.ToInt32(newProp.Value, CultureInfo.CurrentCulture); i++)
                         {
+                            if (minimizedWindow.ViewModel.ControlModels.Any(x => x.StageNamePrefix == "EQ" + i.ToString(CultureInfo.CurrentCulture)))
+                            {
+                                continue;
+                            }
                             var newStage = new ControlModel
                             {
                                 StageNamePrefix = "EQ" + i.ToString(CultureInfo.CurrentCulture),
@@ -100,7 +104,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         // reattached after, so every path between here and the reattach must not
                         // throw.
                         existingControl.PropertyChanged -= this.ControlModel_PropertyChanged;
-                        if (propDescriptor.Length <= 2)
+                        if (propDescriptor.Length == 2)
                         {
                             var property = existingControl.GetType().GetProperties().SingleOrDefault(x => x.Name == propDescriptor.ElementAt(1));
                             if (property != null)
@@ -119,7 +123,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                 }
                             }
                         }
-                        else
+                        else if (propDescriptor.Length > 2)
                         {
                             // A name with three or more parts rejoins only the second and third,
                             // so "EQ0_Boost_Resolution" maps to the Boost_Resolution property and
@@ -157,7 +161,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         if (existingControl != null)
                         {
                             existingControl.PropertyChanged -= this.ControlModel_PropertyChanged;
-                            if (propDescriptor.Length <= 2)
+                            if (propDescriptor.Length == 2)
                             {
                                 var property = existingControl.GetType().GetProperties().SingleOrDefault(x => x.Name == propDescriptor.ElementAt(1));
                                 if (property != null)
@@ -172,7 +176,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                     }
                                 }
                             }
-                            else
+                            else if (propDescriptor.Length > 2)
                             {
                                 var combinedName = propDescriptor.ElementAt(1) + "_" + propDescriptor.ElementAt(2);
                                 var property = existingControl.GetType().GetProperties().SingleOrDefault(x => x.Name == combinedName);
@@ -191,16 +195,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             {
                 foreach (var deletedProperty in args.DeletedProperties)
                 {
-                    // Matching uses Contains rather than exact equality, so a prefix such as "EQ1"
-                    // also matches a stage named "EQ10"; the first match in list order is the one
-                    // removed.
+                    // The stage is matched by its exact prefix, so "EQ1" does not match a stage
+                    // named "EQ10"; the first match in list order is the one removed.
                     if (deletedProperty.Name.Contains("EQ"))
                     {
                         var propDescriptor = deletedProperty.Name.Split('_');
                         if (minimizedWindow.ViewModel.ControlModels.Any(x =>
-                            x.StageNamePrefix.Contains(propDescriptor.ElementAt(0))))
+                            x.StageNamePrefix == propDescriptor.ElementAt(0)))
                         {
-                            var eqControl = minimizedWindow.ViewModel.ControlModels.First(x => x.StageNamePrefix.Contains(propDescriptor.ElementAt(0)));
+                            var eqControl = minimizedWindow.ViewModel.ControlModels.First(x => x.StageNamePrefix == propDescriptor.ElementAt(0));
                             eqControl.PropertyChanged -= this.ControlModel_PropertyChanged;
                             minimizedWindow.ViewModel.ControlModels.Remove(eqControl);
                         }
