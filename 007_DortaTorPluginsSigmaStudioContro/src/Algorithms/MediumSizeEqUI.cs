@@ -64,11 +64,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     if (newProperty.Name.Equals(Constants.NumStages, StringComparison.InvariantCultureIgnoreCase))
                     {
-                        // Creates one stage model per stage, with prefixes numbered from 0. If
-                        // stage properties have already created models, this adds more models
-                        // without removing any.
+                        // Creates one stage model per stage, with prefixes numbered from 0. Stages
+                        // that stage properties have already created are skipped, and none are
+                        // removed.
                         for (int i = 0; i < Convert.ToInt32(newProperty.Value, CultureInfo.CurrentCulture); i++)
                         {
+                            if (minEq.ViewModel.ControlModels.Any(x => x.StageNamePrefix == Constants.Param_Stage_Name_Prefix + i.ToString(CultureInfo.CurrentCulture)))
+                            {
+                                continue;
+                            }
                             MediumEqControlModel newModel = new MediumEqControlModel
                             {
                                 StageNamePrefix = Constants.Param_Stage_Name_Prefix + i.ToString(CultureInfo.CurrentCulture),
@@ -133,8 +137,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         // When the host sends a FilterType name, the value is converted to int and
                         // written to the typed property. Any other member receives the raw host
                         // value through reflection, so that value must already match the member's
-                        // type, or SetValue throws.
-                        if (arr.Length <= 2)
+                        // type, or SetValue throws. A name with no '_' is skipped.
+                        if (arr.Length == 2)
                         {
                             PropertyInfo propertyInfo = compareModel.GetType().GetProperties().SingleOrDefault(x => x.Name == arr.ElementAt(1));
                             if (propertyInfo != null)
@@ -158,7 +162,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                 }
                             }
                         }
-                        else
+                        else if (arr.Length > 2)
                         {
                             // Three-segment names map to a model member whose own name contains
                             // one underscore, rebuilt here from segments 1 and 2. Segments beyond
@@ -196,7 +200,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         {
                             compareModel.PropertyChanged -= ControlModel_PropertyChanged;
 
-                            if (arr.Length <= 2)
+                            if (arr.Length == 2)
                             {
                                 PropertyInfo propertyInfo = compareModel.GetType().GetProperties().SingleOrDefault(x => x.Name == arr.ElementAt(1));
                                 if (propertyInfo != null)
@@ -217,7 +221,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                     }
                                 }
                             }
-                            else
+                            else if (arr.Length > 2)
                             {
                                 string reqPropertyName = arr.ElementAt(1) + "_" + arr.ElementAt(2);
                                 PropertyInfo propertyInfo = compareModel.GetType().GetProperties().SingleOrDefault(x => x.Name == reqPropertyName);
@@ -238,12 +242,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     if (deletedProperty.Name.Contains(Constants.Param_Stage_Name_Prefix))
                     {
                         string[] arr = deletedProperty.Name.Split('_');
-                        // A stage is matched with Contains rather than equality. Because of this,
-                        // a prefix that is a substring of another stage's prefix can match that
-                        // other stage, and only the first match is removed.
-                        if (minEq.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(arr.ElementAt(0))))
+                        // A stage is matched by its exact prefix, and only the first match is
+                        // removed.
+                        if (minEq.ViewModel.ControlModels.Any(x => x.StageNamePrefix == arr.ElementAt(0)))
                         {
-                            MediumEqControlModel areq = minEq.ViewModel.ControlModels.First(x => x.StageNamePrefix.Contains(arr.ElementAt(0)));
+                            MediumEqControlModel areq = minEq.ViewModel.ControlModels.First(x => x.StageNamePrefix == arr.ElementAt(0));
                             areq.PropertyChanged -= ControlModel_PropertyChanged;
                             minEq.ViewModel.ControlModels.Remove(areq);
                         }
@@ -297,9 +300,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // not forwarded to the host.
             if (sender is MediumEqControlModel model && !minEq.FilterTypePopupBtnClicked)
             {
-                // The owner uid is taken from the stage's FilterType property. This throws if that
-                // property is missing, because SingleOrDefault returns null.
-                string uid = _pluginProperties.SingleOrDefault(t => t.Name == model.StageNamePrefix + "_" + Constants.FilterType).OwnerUid;
+                // The owner uid is taken from the stage's FilterType property. This control's Uid
+                // is used when that property is missing.
+                PluginProperty filterTypeProperty = _pluginProperties.SingleOrDefault(t => t.Name == model.StageNamePrefix + "_" + Constants.FilterType);
+                string uid = filterTypeProperty != null ? filterTypeProperty.OwnerUid : Uid;
                 // The peaking/shelving selector has no host property of its own; it is stored as
                 // FilterType. Shelving sends FilterType + 1, and any other choice sends 0. For
                 // example, FilterType 1 with shelving selected sends 2.
