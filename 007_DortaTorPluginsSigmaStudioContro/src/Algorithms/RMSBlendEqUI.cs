@@ -73,6 +73,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     // less builds no stages.
                     for (var i = 0; i < Convert.ToInt32(p.Value, CultureInfo.CurrentCulture); i++)
                     {
+                        // A stage that stage properties have already created is skipped.
+                        if (_minimizedView.ViewModel.ControlModels.Any(x => x.StageNamePrefix == "Stage" + i))
+                        {
+                            continue;
+                        }
                         // Each stage is a pair of models named "Stage{i}_A" and "Stage{i}_B". With
                         // three stages this gives Stage0_A/B, Stage1_A/B and Stage2_A/B, and host
                         // properties of the form "Stage1_A_Gain" are routed by those prefixes.
@@ -255,10 +260,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             LeftModelForStage.ControltoGroup = "A";
                             RightModelForStage.ControltoGroup = "B";
                             _minimizedView.ViewModel.ControlModels.Add(new RMSBlendControlModelGroup(LeftModelForStage, RightModelForStage, splitOutStageProperty.ElementAt(0)));
-                            // The lookup here uses Contains while the lookup above uses equality.
-                            // Both return the group that was just added, because its prefix is
-                            // exactly token 0.
-                            stage = _minimizedView.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix.Contains(splitOutStageProperty.ElementAt(0)));
+                            // The lookup uses equality, as the lookup above does, so it returns the
+                            // group that was just added, whose prefix is exactly token 0.
+                            stage = _minimizedView.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == splitOutStageProperty.ElementAt(0));
                         }
 
                         //Load values from the parameters
@@ -335,7 +339,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     SetSpecificProperty(p);
                 }
             }
-            // A deleted property removes the whole stage group whose prefix contains token 0. Its
+            // A deleted property removes the whole stage group whose prefix equals token 0. Its
             // PropertyChanged handlers are detached first so the removed models no longer reach
             // the host.
             foreach (PluginProperty p in args.DeletedProperties)
@@ -343,11 +347,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 if (p.Name.Contains("Stage"))
                 {
                     var splitOutStageProperty = p.Name.Split('_');
-                    if (_minimizedView.ViewModel.ControlModels.Any(x => x.StageNamePrefix.Contains(splitOutStageProperty.ElementAt(0))))
+                    if (_minimizedView.ViewModel.ControlModels.Any(x => x.StageNamePrefix == splitOutStageProperty.ElementAt(0)))
                     {
-                        // SingleOrDefault throws if more than one group prefix contains token 0.
-                        // For example, "Stage1" is contained in both "Stage1" and "Stage10".
-                        var delteModel = _minimizedView.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix.Contains(splitOutStageProperty.ElementAt(0)));
+                        // SingleOrDefault throws if more than one group prefix equals token 0.
+                        var delteModel = _minimizedView.ViewModel.ControlModels.SingleOrDefault(x => x.StageNamePrefix == splitOutStageProperty.ElementAt(0));
                         delteModel.ControlModels_A.PropertyChanged -= ModelPropertyChanged;
                         delteModel.ControlModels_B.PropertyChanged -= ModelPropertyChanged;
                         _minimizedView.ViewModel.ControlModels.Remove(delteModel); 
@@ -691,7 +694,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     args.UpdatedProperties.Add(updatedProp);
                     NotifyPropertyChanged(args);
                 }
-                if (e.PropertyName == "FilterType")
+                if (modelProperty != null && e.PropertyName == "FilterType")
                 {
                     // the filter type changed in the model -- send its value together with the property usage
                     var updatedProp = new PluginProperty()
@@ -721,13 +724,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         /// <param name="_numberOfStagesToAdd"></param>
         public void AddNewStages(int _numberOfStagesToAdd)
         {
-            // Stage prefixes here are numbered from zero on each call, and both models of a pair
-            // get the same prefix, with no "_A" or "_B" suffix.
-            for (int i = 0; i < _numberOfStagesToAdd; i++)
+            // Stage prefixes here continue from the number of groups already held, and the models
+            // of a pair get the "_A" and "_B" suffixes, as in Configure.
+            int firstStage = _minimizedView.ViewModel.ControlModels.Count;
+            for (int i = firstStage; i < firstStage + _numberOfStagesToAdd; i++)
             {
                 var LeftModelForStage = new RMSBlendControlModel
                 {
-                    StageNamePrefix = "Stage" + i.ToString(CultureInfo.CurrentCulture),
+                    StageNamePrefix = "Stage" + i.ToString(CultureInfo.CurrentCulture) + "_A",
                     Filter1Gain_Resolution = 0.01,
                     Filter2Gain_Resolution = 0.01,
                     Frequency_Resolution = 0.1,
@@ -743,7 +747,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 };
                 var RightModelForStage = new RMSBlendControlModel
                 {
-                    StageNamePrefix = "Stage" + i.ToString(CultureInfo.CurrentCulture),
+                    StageNamePrefix = "Stage" + i.ToString(CultureInfo.CurrentCulture) + "_B",
                     Filter1Gain_Resolution = 0.01,
                     Filter2Gain_Resolution = 0.01,
                     Frequency_Resolution = 0.1,
