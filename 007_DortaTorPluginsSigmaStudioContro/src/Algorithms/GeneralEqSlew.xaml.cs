@@ -61,11 +61,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     if (newProperty.Name.Equals("numStages", StringComparison.InvariantCultureIgnoreCase))
                     {
                         // The count is read from the property value with the current culture. Zero
-                        // or a negative value creates no stages. A stage is added for each index,
-                        // so a second numStages in new properties adds more models rather than
-                        // replacing them.
+                        // or a negative value creates no stages. A stage is added for each index
+                        // that has no model yet, so stages already built from their properties
+                        // are not added again.
                         for (int i = 0; i < Convert.ToInt32(newProperty.Value, CultureInfo.CurrentCulture); i++)
                         {
+                            if (GeneralEqSlewMinimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix == "gEqSlewStage" + i.ToString(CultureInfo.CurrentCulture)))
+                            {
+                                continue;
+                            }
                             GeneralEqSlewControlModel localControlModel = new GeneralEqSlewControlModel
                             {
                                 StageNamePrefix = "gEqSlewStage" + i.ToString(CultureInfo.CurrentCulture),
@@ -200,11 +204,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         #endregion //Disable Notifications
 
                         //Update control model
-                        if (allPropertiesForThisStage.Length <= 2)
+                        if (allPropertiesForThisStage.Length == 2)
                         {
                             // A name with no matching public property on the model is skipped
-                            // without error. A name that is only a prefix, with no '_', would have
-                            // no part 1.
+                            // without error. A name that is only a prefix, with no '_', has no
+                            // part 1 and is skipped.
                             var matchingProperty = existingControlModel.GetType().GetProperties().SingleOrDefault(x => x.Name == allPropertiesForThisStage.ElementAt(1));
                             if (matchingProperty != null)
                             {
@@ -246,7 +250,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                     matchingProperty.SetValue(existingControlModel, newProperty.Value);
                             }
                         }
-                        else
+                        else if (allPropertiesForThisStage.Length > 2)
                         {
                             var propertyName = allPropertiesForThisStage.ElementAt(1) + "_" + allPropertiesForThisStage.ElementAt(2);
                             var matchingProperty = existingControlModel.GetType().GetProperties().SingleOrDefault(x => x.Name == propertyName);
@@ -307,7 +311,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             // Only PropertyChanged is detached here. SubFilterTypeChanged stays
                             // attached while updated values are written.
                             existingControlModel.PropertyChanged -= LocalControlModel_PropertyChanged;
-                            if (allPropertiesForThisStage.Length <= 2)
+                            if (allPropertiesForThisStage.Length == 2)
                             {
                                 var matchingProperty = existingControlModel.GetType().GetProperties().SingleOrDefault(x => x.Name == allPropertiesForThisStage[1]);
                                 if (matchingProperty != null)
@@ -345,7 +349,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                         matchingProperty.SetValue(existingControlModel, updatedProperty.Value);
                                 }                                    
                             }
-                            else
+                            else if (allPropertiesForThisStage.Length > 2)
                             {
                                 var propertyName = allPropertiesForThisStage.ElementAt(1) + "_" + allPropertiesForThisStage.ElementAt(2);
                                 var matchingProperty = existingControlModel.GetType().GetProperties().SingleOrDefault(x => x.Name == propertyName);
