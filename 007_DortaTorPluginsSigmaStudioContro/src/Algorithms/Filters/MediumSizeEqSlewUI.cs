@@ -115,9 +115,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                     {
                         // Stages are named StageNamePrefix followed by 0 up to the count minus
                         // one. A count of 3 gives the suffixes 0, 1 and 2. A count of zero or less
-                        // creates none.
+                        // creates none, and a stage that already exists is skipped.
                         for (int i = 0; i < Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture); i++)
                         {
+                            if (_minimized.ViewModel.ControlModels.Any(x => x.StageNamePrefix == StringResources.StageNamePrefix + i.ToString(CultureInfo.CurrentCulture)))
+                            {
+                                continue;
+                            }
                             MediumEqControlModel peq = new MediumEqControlModel
                                                             {
                                                                 StageNamePrefix = StringResources.StageNamePrefix + i.ToString(CultureInfo.CurrentCulture),
@@ -275,7 +279,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                         if (control != null)
                         {
                             control.PropertyChanged -= OnMediumEqualizerControlPropertyChanged;
-                            if (items.Length <= 2)
+                            if (items.Length == 2)
                             {
                                 PropertyInfo propInfo = control.GetType().GetProperties().SingleOrDefault(x => x.Name == items.ElementAt(1));
                                 if (propInfo != null)
@@ -291,7 +295,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                                     else propInfo.SetValue(control, prop.Value);
                                 }
                             }
-                            else
+                            else if (items.Length > 2)
                             {
                                 string stageProperty = items.ElementAt(1) + StringResources.StagePrefix + items.ElementAt(2);
                                 PropertyInfo propInfo = control.GetType().GetProperties().SingleOrDefault(x => x.Name == stageProperty);
