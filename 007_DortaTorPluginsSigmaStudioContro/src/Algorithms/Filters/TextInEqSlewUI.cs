@@ -51,11 +51,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                 {
                     if (p.Name.Equals("Num_Stages", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        // This adds one stage per count on top of any stages already in the list.
-                        // A count of zero adds none. Convert runs on every pass, so p.Value must
+                        // This adds one stage per count, skipping stages already in the list. A
+                        // count of zero adds none. Convert runs on every pass, so p.Value must
                         // stay convertible.
                         for (int i = 0; i < Convert.ToInt32(p.Value, CultureInfo.CurrentCulture); i++)
                         {
+                            if (minimizedUI.ViewModel.ControlModels.Any(x => x.StageNamePrefix == "Stage_" + i.ToString(CultureInfo.CurrentCulture)))
+                            {
+                                continue;
+                            }
                             ControlModel controlModel = new ControlModel
                             {
                                 StageNamePrefix = "Stage_" + i.ToString(CultureInfo.CurrentCulture),
