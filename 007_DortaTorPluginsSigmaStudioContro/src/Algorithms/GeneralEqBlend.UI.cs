@@ -69,9 +69,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     // The loop bound comes from the designer value, and Convert.ToInt32 runs again
                     // on every pass. Zero or a negative count adds no stages. Stage names count
                     // from 0, so a value of 3 gives the prefixes Stage0, Stage1 and Stage2 (with
-                    // the resource prefix).
+                    // the resource prefix). A stage whose group already exists is skipped.
                     for (int i = 0; i < Convert.ToInt32(newpluginProperty.Value, CultureInfo.CurrentCulture); i++)
                     {
+                        if (_view.ViewModel.ControlModels.Any(x => x.StageNamePrefix == DortaTor.Resources.Strings.Widgets_Property_Stage + i))
+                        {
+                            continue;
+                        }
                         // Resolutions set the step size of each parameter. With 0.01, a gain moves
                         // in hundredths; with 0.1, a frequency moves in tenths. Boost bottom and
                         // top move in whole steps of 1.
