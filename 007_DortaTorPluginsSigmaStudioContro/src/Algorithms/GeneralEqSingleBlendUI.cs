@@ -93,9 +93,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 {
                     int i = 0;  /// tally variable
                     // The stage count is parsed again on every pass. A count of zero or less adds
-                    // no stages. Stage N gets the prefixes StageN+A and StageN+B.
+                    // no stages. Stage N gets the prefixes StageN+A and StageN+B. A stage whose
+                    // group already exists is skipped.
                     while (i < Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture))  /// loop to the number of stages
                     {
+                        if (_MinimizedView.ViewModel.ControlModels.Any(x => x.StageNamePrefix == Algorithms_GeneralEqSingleBlend_Params_Stage + i))
+                        {
+                            i++;
+                            continue;
+                        }
                         var controlModel_A = new GeneralEqSingleBlendControlModel()
                         {
                             StageNamePrefix = Algorithms_GeneralEqSingleBlend_Params_Stage + i + Algorithms_GeneralEqSingleBlend_Params_A,
