@@ -114,11 +114,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             foreach (PluginProperty item in args.NewProperties)
             {
                 // NumberOfStages creates that many default groups, named from stage index 0
-                // upward. Stage properties processed later fill in their values.
+                // upward, skipping groups that already exist. Stage properties processed later
+                // fill in their values.
                 if (item.Name.Equals(Strings.NumberOfStages, StringComparison.InvariantCultureIgnoreCase))
                 {
                     for (int i = 0; i < Convert.ToInt32(item.Value, CultureInfo.CurrentCulture); i++)
                     {
+                        if (_minimizedUI.ViewModel.ControlModels.Any(x => x.StageNamePrefix == Strings.StageNamePrefix + i.ToString(CultureInfo.CurrentCulture)))
+                        {
+                            continue;
+                        }
                         // These resolutions set the step size of each control. Gains, boost, Q,
                         // bandwidth and slope step by 0.01, frequencies and ripple by 0.1, and the
                         // BoostB and BoostT values by whole units.
@@ -266,7 +271,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             // The group is looked up again after Add so that
                             // PropertyChangedProcess receives the instance now held in the
                             // collection.
-                            tempControlModelGroup = _minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix.Contains(controlParameters[0]));
+                            tempControlModelGroup = _minimizedUI.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == controlParameters[0]);
                         }
                         //This function will do the dirty work of Applying the Properties and Instantiating the Control from Scratch
                         PropertyChangedProcess(item, controlParameters, tempControlModelGroup, out currentControlModel_A, out currentControlModel_B);
