@@ -163,8 +163,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 else if (prop.Name.StartsWith(Constants.NameStage, StringComparison.InvariantCultureIgnoreCase))
                 {
                     // Names have the form "<stage>_<field>" or "<stage>_<a>_<b>". The first part
-                    // is matched against StageNamePrefix. A name with no '_' leaves ar[1] missing,
-                    // and the lookup below then throws.
+                    // is matched against StageNamePrefix. A name with no '_' has no ar[1] and
+                    // sets no field.
                     var ar = prop.Name.Split('_');
                     GeneralSecondOrderControlModel filterControlModelInstanceForEdit;
                     filterControlModelInstanceForEdit = _viewer.ViewModel.ControlModels.FirstOrDefault(x => x.StageNamePrefix == ar.ElementAt(0));
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             _extraProperty.SetValue(filterControlModelInstanceForEdit, prop.Value);
                         }
                     }
-                    else
+                    else if (ar.Length == 2)
                     {
                         PropertyInfo _property = filterControlModelInstanceForEdit.GetType().GetProperties().SingleOrDefault(x => x.Name == ar.ElementAt(1));
                         if (_property != null)
@@ -340,7 +340,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                 _extraProperty.SetValue(stage, prop.Value);
                             }
                         }
-                        else
+                        else if (ar.Length == 2)
                         {
                             PropertyInfo _property = stage.GetType().GetProperties().SingleOrDefault(x => x.Name == ar.ElementAt(1));
                             if (_property != null)
@@ -496,10 +496,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
                     NotifyPropertyChanged(eventArgs);
                 }
-                if (args.PropertyName == Constants.Field_Type)
+                if (prop != null && args.PropertyName == Constants.Field_Type)
                 {
-                    // prop is null if no "<prefix>_Type" property exists, and the dereference
-                    // below then throws.
+                    // Sent only when a "<prefix>_Type" property exists.
                     PluginProperty updatedProperty = new PluginProperty { Name = prop.Name, Value = viewModel.FilterType, OwnerUid=prop.OwnerUid};
                     eventArgs = new PluginPropertyChangedEventArgs();
                     eventArgs.UpdatedProperties.Add(updatedProperty);
