@@ -222,7 +222,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     }
                 }
                 var idx = _control.ViewModel.FilterIndex;
-                if (_control.ViewModel.ViewController.GraphCollection.Count > idx)
+                if (idx >= 0 && _control.ViewModel.ViewController.GraphCollection.Count > idx)
                 {
                     var graph = _control.ViewModel.ViewController.GraphCollection.ElementAt(idx);
                     _control.ViewModel.FilterTypeSelected = graph.FilterType;
