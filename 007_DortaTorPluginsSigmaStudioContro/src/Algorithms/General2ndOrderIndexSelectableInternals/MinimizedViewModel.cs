@@ -152,13 +152,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
             {
                 _filterTypeSelected = value;
                 RaisePropertyChange("FilterTypeSelected");
-                // GetCurrentSelectedFilter returns null when GraphCollection is empty, so setting
-                // this property before any stage exists throws a NullReferenceException on the
-                // next line.
+                // GetCurrentSelectedFilter returns null when GraphCollection is empty; then only
+                // the stored type changes.
                 var g = GetCurrentSelectedFilter();
                 // Changing the selected type writes straight into the selected stage's properties;
                 // the type is not kept only in the view model.
-                g.FilterType = _filterTypeSelected;
+                if (g != null)
+                {
+                    g.FilterType = _filterTypeSelected;
+                }
                
                 // The input flags are recomputed after the stage is updated, so the inputs shown
                 // always match the selected type.
