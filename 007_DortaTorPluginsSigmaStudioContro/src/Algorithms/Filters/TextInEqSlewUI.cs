@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty p in args.UpdatedProperties)
+                foreach (PluginProperty p in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     if (p.Name.Equals("Num_Stages", StringComparison.InvariantCultureIgnoreCase))
                     {
