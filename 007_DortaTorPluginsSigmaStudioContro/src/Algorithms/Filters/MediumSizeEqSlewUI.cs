@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             //configure the control from the new properties.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty prop in args.NewProperties)
+                foreach (PluginProperty prop in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (prop.Name.Equals(StringResources.NumStagesKey, StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -247,7 +247,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             //configure the control from the updated properties.
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty prop in args.UpdatedProperties)
+                foreach (PluginProperty prop in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (prop.Name.Equals(StringResources.NumStagesKey, StringComparison.InvariantCultureIgnoreCase))
                     {
