@@ -55,14 +55,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         /// <summary>
         /// Applies new, updated and deleted host properties, in that order, and then resyncs the
         /// stage count. Each group is processed only if at least one of its properties belongs to
-        /// this control, but then every property in the group is walked.
+        /// this control; of the new and updated groups only this control's properties are walked.
         /// </summary>
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
             {
                 if (prop.Name.Equals(Constants.NameStages, StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -309,7 +309,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         // the new-property path.
         if (args.UpdatedProperties.Any(a => a.OwnerUid == this.Uid))
         {
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
             {
                 if (prop.Name.Equals(Constants.NameStages, StringComparison.InvariantCultureIgnoreCase))
                 {
