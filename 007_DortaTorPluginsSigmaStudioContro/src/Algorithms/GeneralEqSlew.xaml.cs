@@ -52,11 +52,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            // Each block runs only if at least one property in it belongs to this control. Once it
-            // runs, every property in that list is processed, including those of other owners.
+            // Each block runs only if at least one property in it belongs to this control. The new
+            // and updated blocks then process only this control's properties.
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var newProperty in args.NewProperties)
+                foreach (var newProperty in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (newProperty.Name.Equals("numStages", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -274,7 +274,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (var updatedProperty in args.UpdatedProperties)
+                foreach (var updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (updatedProperty.Name.Equals("numStages", StringComparison.InvariantCultureIgnoreCase))
                     {
