@@ -406,7 +406,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // compared after dropping each one's first character. The operands, given either way
             // round, are X and Y registers in the 0..7 range, so an X with suffix 5 matches only a
             // Y with suffix 5.
-            if ((regx42 != null ? input.ToString((IToken)regx42.Start, (IToken)regx42.Stop) : null).Substring(1) != (regy44 != null ? input.ToString((IToken)regy44.Start, (IToken)regy44.Stop) : null).Substring(1))
+            if ((regx42 != null ? input.ToString((IToken)regx42.Start, (IToken)regx42.Stop) : null)?.Substring(1) != (regy44 != null ? input.ToString((IToken)regy44.Start, (IToken)regy44.Stop) : null)?.Substring(1))
             {
                 throw new Sigma300.SigmaParseExcpetion("Registers must be same base when doing reg*reg.", input);
             }
