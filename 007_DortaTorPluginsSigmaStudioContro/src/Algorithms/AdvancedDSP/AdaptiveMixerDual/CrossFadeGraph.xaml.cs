@@ -53,6 +53,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.AdaptiveMi
             InitGraph();
 
             _adaptiveMixerDual.PropertyChanged += ViewModel_PropertyChanged;
+            this.Closed += (sender, args) => _adaptiveMixerDual.PropertyChanged -= ViewModel_PropertyChanged;
         }
 
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
