@@ -57,6 +57,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver3Way
 
             // watch for property change
             viewModel.PropertyChanged += this.PropertyChanged;
+            this.Closed += (sender, args) => viewModel.PropertyChanged -= this.PropertyChanged;
         }
    #endregion
         /// <summary>
