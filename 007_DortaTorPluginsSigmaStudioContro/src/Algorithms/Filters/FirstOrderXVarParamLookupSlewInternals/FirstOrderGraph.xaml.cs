@@ -33,6 +33,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.FirstOrderXVar
             viewModel = _viewModel;
             this.DataContext = _viewModel;
             viewModel.PropertyChanged += viewModel_PropertyChanged;
+            this.Closed += (sender, args) => viewModel.PropertyChanged -= viewModel_PropertyChanged;
             OnDataChanger();
             // Above 8000 Hz the axis end is log10(FrequencyMax + 2000) rounded to one place, so
             // 20000 gives 4.3. Otherwise it stays at 4, which is 10 kHz.
