@@ -41,6 +41,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GSOwVarParamLo
             // raises PropertyChanged and triggers a redraw before the explicit UpdateChart call
             // below.
             viewModel.PropertyChanged += View_PropertyChanged;
+            this.Closed += (sender, args) => viewModel.PropertyChanged -= View_PropertyChanged;
             // Subtype list and visibility are set before the first draw, since UpdateChart returns
             // early while FilterSubType is empty and its dock is hidden.
             UpdateSubTypeFilter();
