@@ -73,6 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS4
             ViewModel.Compressors[2].PropertyChanged += Compressors_PropertyChanged;
             ViewModel.Compressors[3].PropertyChanged += Compressors_PropertyChanged;
             ViewModel.RefCompressors.PropertyChanged += Compressors_PropertyChanged;
+            this.Closed += (sender, args) => Dispose();
         }
        
         #region Close Window
