@@ -904,7 +904,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
 
         private void OnAboutClick(object sender, RoutedEventArgs e)
         {
-            new Window()
+            var about = new Window()
             {
                 WindowStartupLocation = WindowStartupLocation.CenterScreen,
                 Name = "about",
@@ -915,7 +915,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 ResizeMode = ResizeMode.NoResize,
                 WindowStyle = WindowStyle.None,
                 Content = this.Resources["AboutControl"] as UserControl
-            }.ShowDialog();
+            };
+            about.ShowDialog();
+            about.Content = null;
         }
 
         private void closeAbout(object sender, RoutedEventArgs e)
