@@ -232,6 +232,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 // This is modal. The shared "Progress" resource is used as the content, and its
                 // buttons close this window through Btn_Click.
                 resultsWindow.ShowDialog();
+                resultsWindow.Content = null;
             }
         }
 
