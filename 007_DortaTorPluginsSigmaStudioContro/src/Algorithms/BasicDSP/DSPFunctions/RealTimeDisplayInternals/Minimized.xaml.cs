@@ -103,6 +103,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
             internalWindow.Closed += Window_Closed;
             internalWindow.Topmost = true;
             internalWindow.Show();
+            internalWindow.WindowState = WindowState.Normal;
 
         }
 
@@ -117,6 +118,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
         }
         private void Window_Closed(object sender, EventArgs e)
         {
+            ((Window)sender).Content = null;
             ViewModel.ClearPlot();
             internalWindow = null;
         }
