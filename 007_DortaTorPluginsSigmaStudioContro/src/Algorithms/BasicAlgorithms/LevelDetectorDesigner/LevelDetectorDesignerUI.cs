@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                         bandSetting = new LevelDetectorGrid(type: 2, freq: 100 + (stage * 1000), q: 0.7, bandwidth: 2, stagePrefix: pluginName.ElementAt(0));
                         ContentBox.ViewModel.BandSettings.Add(bandSetting);
                         ContentBox.ViewModel.Band.Add(0.0);
-                        bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix.Contains(pluginName.ElementAt(0)));
+                        bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix == pluginName.ElementAt(0));
                         bandSetting.PropertyChanged += GridPropertyChanged;
                     }
 
@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                         bandSetting = new LevelDetectorGrid(type: 2, freq: 100 + (stage * 1000), q: 0.7, bandwidth: 2, stagePrefix: pluginName.ElementAt(0));
                         ContentBox.ViewModel.BandSettings.Add(bandSetting);
                         ContentBox.ViewModel.Band.Add(0.0);
-                        bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix.Contains(pluginName.ElementAt(0)));
+                        bandSetting = ContentBox.ViewModel.BandSettings.FirstOrDefault(x => x.StageNamePrefix == pluginName.ElementAt(0));
                         bandSetting.PropertyChanged += GridPropertyChanged;
                     }
 
