@@ -7,8 +7,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
     public partial class EditCordPopup : Window, INotifyPropertyChanged
     {
         /// <summary>
-        /// The change notifications below carry the new value inside the property name, so bindings
-        /// listening for "Xval" or "Yval" are not notified by them.
+        /// The change notifications below name the property, so the bindings to "Xval" and "Yval"
+        /// refresh when code sets these values.
         /// </summary>
         private double _xval { get; set; }
         public double Xval
@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
                 if (_xval != value)
                 {
                     _xval = value;
-                    RaisePropertyChanged("Xval: " + Xval.ToString());
+                    RaisePropertyChanged(nameof(Xval));
                 }
             }
         }
@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms
                 if (_yval != value)
                 {
                     _yval = value;
-                    RaisePropertyChanged("Yval: " + Yval.ToString());
+                    RaisePropertyChanged(nameof(Yval));
                 }
             }
         }
