@@ -75,8 +75,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.UpDownSamp
             this._minimizedView.ViewModel.PropertyChanged -= this.UIReadWriteParameter;
 
             // The batch is applied only if at least one property belongs to this Uid. Once it
-            // qualifies, every property in it is passed on; names with no matching view-model
-            // property are ignored.
+            // qualifies, every property of this Uid in it is passed on; names with no matching
+            // view-model property are ignored.
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
             {
                 // The title is picked by substring match on the Uid. The first match wins, and if
@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.UpDownSamp
                     this._minimizedView.ViewModel.ControlTitle = Properties.Resources.DefaultMemoryLocation_DownsamplerInstanceName;
                 }
                 foreach 
-                    (PluginProperty pluginProperty in args.NewProperties)
+                    (PluginProperty pluginProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                     {
                     this._minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                     }
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.UpDownSamp
                     this._minimizedView.ViewModel.ControlTitle = Properties.Resources.DefaultMemoryLocation_DownsamplerInstanceName;
                 }
                 foreach
-                    (PluginProperty pluginProperty in args.UpdatedProperties)
+                    (PluginProperty pluginProperty in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     this._minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pluginProperty.Name, pluginProperty.Value);
                 }
