@@ -43,16 +43,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GeneralFIRFilt
             // Detached while host values are written into the view model, so those writes are not
             // echoed back to the host as updates.
             this._view.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(this.Plugin_PropertyChanged);
-            // Every property in the batch is applied once any one of them belongs to this
-            // control's Uid, not just the owned ones.
+            // Once any property in the batch belongs to this control's Uid, the owned ones are
+            // applied.
             if (args.NewProperties.Any<PluginProperty>((Func<PluginProperty, bool>)(a => a.OwnerUid == this.Uid)))
             {
-                foreach (PluginProperty newProperty in args.NewProperties)
+                foreach (PluginProperty newProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                     this._view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
             }
             if (args.UpdatedProperties.Any<PluginProperty>((Func<PluginProperty, bool>)(a => a.OwnerUid == this.Uid)))
             {
-                foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                     this._view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
             }
             // Reattached after loading so later user edits reach the host again.
