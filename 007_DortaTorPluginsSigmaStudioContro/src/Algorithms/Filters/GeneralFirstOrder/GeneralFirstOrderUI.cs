@@ -35,16 +35,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.GeneralFirstOr
             base.Configure(sender, args);
             // Detached while host values are loaded so they are not sent back as updates.
             this._view.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(this.Plugin_PropertyChanged);
-            // Once any property in the batch carries this control's Uid, the whole batch is
-            // applied.
+            // Once any property in the batch carries this control's Uid, the properties that
+            // carry it are applied.
             if (args.NewProperties.Any<PluginProperty>((Func<PluginProperty, bool>)(a => a.OwnerUid == this.Uid)))
             {
-                foreach (PluginProperty newProperty in args.NewProperties)
+                foreach (PluginProperty newProperty in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                     this._view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(newProperty.Name, newProperty.Value);
             }
             if (args.UpdatedProperties.Any<PluginProperty>((Func<PluginProperty, bool>)(a => a.OwnerUid == this.Uid)))
             {
-                foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+                foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                     this._view.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperty.Name, updatedProperty.Value);
             }
             // Reattached after loading so user edits are forwarded again.
