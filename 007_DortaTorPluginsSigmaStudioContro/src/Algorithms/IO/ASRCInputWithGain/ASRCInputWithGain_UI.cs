@@ -34,24 +34,24 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.ASRCInputWithGain
             this.minimizedView.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(this.ViewModel_PropertyChanged);
             if (args.NewProperties.Any<PluginProperty>(p => p.OwnerUid == base.Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == base.Uid))
                 {
                     // All plain properties are applied in a first pass before any sub-property, so
                     // sub-properties can rely on their parent values already being set.
                     this.minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
-                foreach (PluginProperty property2 in args.NewProperties)
+                foreach (PluginProperty property2 in args.NewProperties.Where(p => p.OwnerUid == base.Uid))
                 {
                     this.minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property2.Name, property2.Value);
                 }
             }
             if (args.UpdatedProperties.Any<PluginProperty>(p => p.OwnerUid == base.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == base.Uid))
                 {
                     this.minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
-                foreach (PluginProperty property2 in args.UpdatedProperties)
+                foreach (PluginProperty property2 in args.UpdatedProperties.Where(p => p.OwnerUid == base.Uid))
                 {
                     this.minimizedView.ViewModel.ConfigureUISubPropertiesFromPluginPropertiesOnLoad(property2.Name, property2.Value);
                 }
