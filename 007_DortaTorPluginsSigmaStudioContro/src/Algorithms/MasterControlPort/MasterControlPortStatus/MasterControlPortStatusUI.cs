@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             base.Configure(sender, args);
             if (args.NewProperties.Any<PluginProperty>(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty purseData in args.NewProperties)
+                foreach (PluginProperty purseData in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     if (purseData.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             }
             if (args.UpdatedProperties.Any<PluginProperty>(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty purseData in args.UpdatedProperties)
+                foreach (PluginProperty purseData in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     if (purseData.Name.StartsWith("channels", StringComparison.InvariantCultureIgnoreCase))
                     {
