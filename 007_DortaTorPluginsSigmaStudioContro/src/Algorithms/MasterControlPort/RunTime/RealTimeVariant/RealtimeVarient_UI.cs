@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
             this.m_RealtimeVarientContentBox.viewModel.PropertyChanged -= new PropertyChangedEventHandler(this.UpdatePluginProperties);
             if (args.NewProperties.Any<PluginProperty>(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.m_RealtimeVarientContentBox.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                     if (property.Name == "DetailedModeProperties")
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
             }
             if (args.UpdatedProperties.Any<PluginProperty>(x => x.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(x => x.OwnerUid == this.Uid))
                 {
                     this.m_RealtimeVarientContentBox.viewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                     if (property.Name == "DetailedModeProperties")
