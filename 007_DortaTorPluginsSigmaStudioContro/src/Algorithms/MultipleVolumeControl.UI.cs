@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // iterate through each updated property and update the view model
                 foreach (
                     PluginProperty thisProperty in
-                        args.NewProperties)
+                        args.NewProperties.Where(o => o.OwnerUid == this.Uid))
                 {
                     // this call will update the titles for the [number of inputs] and [as the user adds inputs the labels display]
                     // only the titles will be updated in this call
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // iterate through each updated property and update the view model
                 foreach (
                     PluginProperty thisProperty in
-                        args.UpdatedProperties)
+                        args.UpdatedProperties.Where(o => o.OwnerUid == this.Uid))
                 {
                     // Titles are again applied for every updated property before any sub-property,
                     // keeping the same two-pass order as for new properties.
