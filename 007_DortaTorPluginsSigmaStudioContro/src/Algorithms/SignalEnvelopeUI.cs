@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // iterate through each updated property and update the view model
                 foreach (
                     PluginProperty thisProperty in
-                        args.NewProperties)
+                        args.NewProperties.Where(o => o.OwnerUid == this.Uid))
                 {
                     // this call will update the titles for the [number of inputs] and [as the user adds inputs the labels display]
                     // only the titles will be updated in this call
@@ -95,9 +95,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // iterate through each updated property and update the view model
                 foreach (
                     PluginProperty thisProperty in
-                        args.UpdatedProperties)
+                        args.UpdatedProperties.Where(o => o.OwnerUid == this.Uid))
                 {
-                    // A batch is applied in full once any property in it belongs to this Uid.
+                    // Only the properties of this Uid in the batch are applied.
                     mMinimizedView.ViewModel.ConfigureUIPropertiesFromPlugin(mMinimizedView.ViewModel,thisProperty.Name, thisProperty.Value);
                 }
 
