@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // iterate through each updated property and update the view model
                 foreach (
                     PluginProperty thisProperty in
-                        args.NewProperties)
+                        args.NewProperties.Where(o => o.OwnerUid == this.Uid))
                 {
                     // this call will update the titles for the [number of inputs] and [as the user adds inputs the labels display]
                     // only the titles will be updated in this call
@@ -94,10 +94,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // iterate through each updated property and update the view model
                 foreach (
                     PluginProperty thisProperty in
-                        args.UpdatedProperties)
+                        args.UpdatedProperties.Where(o => o.OwnerUid == this.Uid))
                 {
-                    // Every property in the batch is applied once any of them belongs to this Uid,
-                    // including properties owned by other controls.
+                    // Once any property in the batch belongs to this Uid, every property of this
+                    // Uid is applied.
                     mMinimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(thisProperty.Name, thisProperty.Value);
                 }
 
