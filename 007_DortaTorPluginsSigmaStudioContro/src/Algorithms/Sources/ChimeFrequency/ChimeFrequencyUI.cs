@@ -25,18 +25,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFrequency
             // Unsubscribes while host values are pushed into the view model, so applying them does
             // not echo back to the host as fresh edits.
             this.ui.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(this.ViewModel_PropertyChanged);
-            // The whole list is applied once any property belongs to this control, including
-            // entries owned by other controls.
+            // Once any property belongs to this control, the entries it owns are applied.
             if (args.NewProperties.Any<PluginProperty>(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     this.ui.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
             }
             if (args.UpdatedProperties.Any<PluginProperty>(a => a.OwnerUid == this.Uid))
             {
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(a => a.OwnerUid == this.Uid))
                 {
                     this.ui.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
                 }
