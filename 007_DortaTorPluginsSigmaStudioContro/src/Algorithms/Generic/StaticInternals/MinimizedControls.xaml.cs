@@ -9,8 +9,8 @@ using System.Windows.Shapes;
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternals
 {
     /// <summary>
-    /// View model for the module panel; only NumChannels raises PropertyChanged, so changes to the
-    /// other properties after binding are not pushed to the view.
+    /// View model for the module panel; the name, icon, image source and channel count raise
+    /// PropertyChanged when they change.
     /// </summary>
     public class MinimizedViewModel : System.ComponentModel.INotifyPropertyChanged
     {
@@ -30,6 +30,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternal
                 if (_moduleName != value)
                 {
                     _moduleName = value;
+                    _notifyPropertyChange("ModuleName");
                 }
             }
         }
@@ -41,6 +42,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternal
                 if (_moduleIconName != value)
                 {
                     _moduleIconName = value;
+                    _notifyPropertyChange("ModuleIconName");
                 }
             }
         }
@@ -52,6 +54,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternal
                 if (_imgSource != value)
                 {
                     _imgSource = value;
+                    _notifyPropertyChange("ImageSource");
                 }
             }
         }
@@ -63,9 +66,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Generic.StaticInternal
                 if (_numChannels != value)
                 {
                     _numChannels = value;
-                    // The name raised is "NumberChannels", not the property name, so a binding to
-                    // NumChannels does not refresh from this notification.
-                    _notifyPropertyChange("NumberChannels");
+                    // The property name is raised so a binding to NumChannels refreshes.
+                    _notifyPropertyChange("NumChannels");
                 }
             }
         }
