@@ -52,6 +52,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.ASRCInputWithGain
 
         void UpdateControlCollection()
         {
+            lock (_channelLock)
+            {
             // New channels start at gain 1 and not entangled. Existing rows keep their state.
             if (_numchannels > ControlCollection.Count)
             {
@@ -72,6 +74,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.ASRCInputWithGain
                 // Unsubscribing lets removed rows stop raising events through this view model.
                 control.PropertyChanged -= ControlPropertyChanged;
                 ControlCollection.Remove(control);
+            }
             }
         }
 
