@@ -450,6 +450,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceWrite
             // 72 becomes 144 under 7-bit, and 145 becomes Math.Ceiling(72.5) = 73 under 10-bit.
             set
             {
+                string previousBits = this._I2CDeviceAddressBits;
                 this._I2CDeviceAddressBits = value;
                 // The notification fires before the address is rescaled, and the I2CDeviceAddress
                 // setter does not notify. A bound address field therefore keeps its old value
@@ -461,7 +462,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceWrite
                 {
 
                     ResolutionValue = 2;
-                    this.I2CDeviceAddress = this._I2CDeviceAddress * ResolutionValue;
+                    if (previousBits != value)
+                        this.I2CDeviceAddress = this._I2CDeviceAddress * ResolutionValue;
                 }
 
 
@@ -470,7 +472,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceWrite
                 {
                     ResolutionValue = 1;
 
-                    this.I2CDeviceAddress = Math.Ceiling(this._I2CDeviceAddress / 2.0);
+                    if (previousBits != value)
+                        this.I2CDeviceAddress = Math.Ceiling(this._I2CDeviceAddress / 2.0);
 
                 }
 
@@ -1053,9 +1056,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IO.InterfaceWrite
             this.NotifyPropertyChanged("WriteInterval");
             this.NotifyPropertyChanged("WriteInterval_Min");
             this.NotifyPropertyChanged("WriteInterval_Max");
-            this.NotifyPropertyChanged("age");
-            this.NotifyPropertyChanged("SPIMISOInstruction_Min");
-            this.NotifyPropertyChanged("SPIMISOInstruction_Max");
+            this.NotifyPropertyChanged("ReadInstruction");
+            this.NotifyPropertyChanged("ReadInstruction_Min");
+            this.NotifyPropertyChanged("ReadInstruction_Max");
             this.NotifyPropertyChanged("WriteEnableInstruction");
             this.NotifyPropertyChanged("WriteEnableInstruction_Min");
             this.NotifyPropertyChanged("WriteEnableInstruction_Max");
