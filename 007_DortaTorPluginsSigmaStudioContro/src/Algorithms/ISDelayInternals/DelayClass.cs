@@ -49,10 +49,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
                 if (_delay != value)
                 {
                     _delay = value;
-                    // Notifications pass field names such as "_delay" rather than property names,
-                    // so bindings on Delay, DelayMax and IsSample do not refresh from these
-                    // events.
-                    _notifyPropertyChange("_delay");
+                    // Notifications pass property names, so bindings on Delay, DelayMax and
+                    // IsSample refresh from these events.
+                    _notifyPropertyChange("Delay");
                     IsSampleChanged();
                 }
             }
@@ -91,7 +90,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
                 if(_delayMax != value)
                 {
                     _delayMax = value;
-                    _notifyPropertyChange("_delayMax");
+                    _notifyPropertyChange("DelayMax");
                 }
             }
         }
@@ -119,7 +118,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
                 if(_isSample != value)
                 {
                     _isSample = value;
-                    _notifyPropertyChange("_isSample");
+                    _notifyPropertyChange("IsSample");
                     IsSampleFormatChange();
                 }
             }
@@ -151,8 +150,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
         {
             if (IsSample == true)
             {
-                // DelayMax returns to the same stored maximum in both units, so the maximum is not
-                // rescaled when the unit changes.
+                // DelayMax takes the stored maximum as it is: the view model sets it in the new
+                // unit before switching, and a new delay is built with it in the current unit.
                 DelayMax = DelayMaxFormatChange;
                 // Restores the delay from the sample count, which ends the round trip between
                 // units. For example, 120 samples at 48000 converts to 2.5 ms, and 2.5 ms converts
