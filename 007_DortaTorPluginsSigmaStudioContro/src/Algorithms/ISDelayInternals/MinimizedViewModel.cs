@@ -347,14 +347,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ISDelayInternals
         private void processdelaycollectionchange()
         {
 
-            if (delayCount > DelayCollection.Count)
+            if (delayCount > DelayCollection.Count(t => t.Index < delayCount))
             {
 
-                for (int i = DelayCollection.Count; i < delayCount; i++)
+                for (int i = 0; i < delayCount; i++)
                 {
+                    if (DelayCollection.Any(t => t.Index == i))
+                    {
+                        continue;
+                    }
                     DelayClass y = new DelayClass(0, i, maxDelay, BASE_FS, timeformat);
                     y.PropertyChanged += delaydelaytoplugin;
-                    DelayCollection.Add(y);
+                    DelayCollection.Insert(DelayCollection.Count(t => t.Index < i), y);
                 }
             }
             // Removed items are unsubscribed first so a dropped delay can no longer forward
