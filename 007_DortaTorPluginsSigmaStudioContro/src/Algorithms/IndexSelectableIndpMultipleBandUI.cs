@@ -211,16 +211,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // in the batch.
                 string formalName = args.DeletedProperties.First().Name.Split(new char[] { '_' }).ElementAt(0);
                 // A batch containing Enable or Cascade names means whole filters are being
-                // removed. The filter to remove is read from the value of each Qvalue property,
-                // not from its name.
+                // removed. The filter to remove is read from the first part of each Qvalue
+                // property's name.
                 if (args.DeletedProperties.Any(m => m.Name.Contains(Properties.Resources.Enable) || m.Name.Contains(Properties.Resources.Cascade)))
                 {
                     var propertyNameFilter=args.DeletedProperties.Where(m => m.Name.Contains(Properties.Resources.Qvalue_UpperCase)).ToList();
                     if (propertyNameFilter != null && propertyNameFilter.Any()) {
                         foreach (var prop in propertyNameFilter)
                         {
-                            var name = prop.Value.ToString();
-                            var miniModel = uiInput.ViewModel.MinimizedModels.First(x => x.FilterName == name);
+                            var name = prop.Name.Split(new char[] { '_' }).ElementAt(0);
+                            var miniModel = uiInput.ViewModel.MinimizedModels.FirstOrDefault(x => x.FilterName == name);
+                            if (miniModel == null)
+                            {
+                                continue;
+                            }
                             #region Subscriptions
                             miniModel.PropertyChanged -= MinimizedModel_PropertyChanged;
                             miniModel.MaximizedModels.Clear();
