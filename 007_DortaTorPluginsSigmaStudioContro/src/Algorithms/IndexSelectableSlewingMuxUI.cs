@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
 
-            if (pargs.PropertyName == "ChannelCount")
+            if (pargs.PropertyName == "NumChannels")
             {
                 args.UpdatedProperties.Add(new PluginProperty() { Name = "ChannelCount", Value = _minimizedView.ViewModel.NumChannels, OwnerUid = Uid });
             }
