@@ -104,9 +104,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.InputWithTypeInternals
                 {
                     if (pluginProperty.Name.StartsWith(nameof(ChannelModel.Name), StringComparison.CurrentCulture))
                     {
-                        // Contains is used, so "Name1" also matches "Name10"; Single throws if
+                        // The model name must equal the property name exactly; Single throws if
                         // more than one model matches.
-                        ChannelModel model = _defaultUI.ViewModel.ChannelModels.Single(t => t.Name.Contains(pluginProperty.Name));
+                        ChannelModel model = _defaultUI.ViewModel.ChannelModels.Single(t => t.Name == pluginProperty.Name);
                         model.PropertyChanged -= _channelValChanged;
                         _defaultUI.ViewModel.ChannelModels.Remove(model);
                     }
