@@ -44,7 +44,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterInternals
                     return;
 
                 _rmsTC = value;
-                _notifyPropertyChange("RMS_TimeConstantProperty");
+                _notifyPropertyChange("RMSTC_Value");
             }
         }
 
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterInternals
                     return;
 
                 _decay = value;
-                _notifyPropertyChange("DecayProperty");
+                _notifyPropertyChange("Decay_Value");
             }
         }
 
@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterInternals
                     return;
 
                 _threshold = value;
-                _notifyPropertyChange("ThresholdProperty");
+                _notifyPropertyChange("Threshold_Value");
             }
         }
 
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterInternals
                     return;
 
                 _thresholdMin = value;
-                // Unlike the other properties, the event name here matches the property name
+                // Like the other properties, the event name here matches the property name
                 // itself.
                 _notifyPropertyChange("ThresholdMin");
             }
