@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterWithHoldInterna
                 {
                     Decay_Value = Convert.ToInt32(DecayMin_Value); // Value will always be lowest.
                 }
-                _notifyPropertyChange("RMS_TimeConstantProperty");
+                _notifyPropertyChange("RMSTC_Value");
             }
         }
 
@@ -90,7 +90,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterWithHoldInterna
                     return;
 
                 _decay = value;
-                _notifyPropertyChange("DecayProperty");
+                _notifyPropertyChange("Decay_Value");
             }
         }
 
@@ -107,7 +107,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterWithHoldInterna
                     return;
 
                 _threshold = value;
-                _notifyPropertyChange("ThresholdProperty");
+                _notifyPropertyChange("Threshold_Value");
             }
         }
 
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterWithHoldInterna
                     return;
 
                 _hold = value;
-                _notifyPropertyChange("HoldProperty");
+                _notifyPropertyChange("Hold_Value");
             }
         }
 
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterWithHoldInterna
 
                 // Values below 1 are clamped to 1.
                 _decayMin = value < 1 ? 1 : value;
-                _notifyPropertyChange("DecayMinProperty");
+                _notifyPropertyChange("DecayMin_Value");
             }
         }
 
