@@ -299,7 +299,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
             set
             {
                 _boostVisibility = value;
-                NotifyPropertyChanged("_boostVisibility");
+                NotifyPropertyChanged();
             }
         }
 
@@ -312,7 +312,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
             set
             {
                 _qVisibility = value;
-                NotifyPropertyChanged("_qVisibility");
+                NotifyPropertyChanged();
             }
         }
 
@@ -338,7 +338,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
             set
             {
                 _filterTypeText = value;
-                NotifyPropertyChanged("_filterTypeText");
+                NotifyPropertyChanged();
             }
         }
 
@@ -351,7 +351,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
             set
             {
                 _phaseText = value;
-                NotifyPropertyChanged("_phaseText");
+                NotifyPropertyChanged();
             }
         }
 
@@ -442,10 +442,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
                 //Sets the button text to the current filter type
                 FilterButtonText = _filterTypeNames[_filterType];
                 FilterTypeText = FilterTypesKVP.ElementAt(_filterType).Value;
-                // FilterTypeText must already be set here, because SetFilterTypeButtonImage reads
-                // it to choose the icon. Instance is the most recently constructed Minimized, and
-                // the text is read from that control's ViewModel, which may not be this object.
-                FilterButtonImage = Minimized.Instance.SetFilterTypeButtonImage();
+                // FilterTypeText must already be set here, because GetFilterTypeButtonImage reads
+                // it to choose the icon.
+                FilterButtonImage = GetFilterTypeButtonImage();
                 // The Q textbox is hidden only for the two "same as" types, using a
                 // case-insensitive match on the displayed text.
                 if (FilterTypeText.Equals(Properties.Resources.SameAsIIR, StringComparison.InvariantCultureIgnoreCase) ||
@@ -715,6 +714,31 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
             }
         }
 
+        /// <summary>
+        /// Returns the filter type button image for this view model's filter type
+        /// </summary>
+        private Geometry GetFilterTypeButtonImage()
+        {
+            ResourceDictionary icons = DictionaryExtensions.ResCommonDictionary;
+            string filterTypeText = FilterTypeText;
+
+            if (filterTypeText == Properties.Resources.LoudnessSelection ||
+                filterTypeText == Properties.Resources.SameAsIIR)
+                return (icons["filterBypassedGeometry"] as Path).Data;
+
+            if (filterTypeText == Properties.Resources.BypassSelection ||
+                filterTypeText == Properties.Resources.SameAsEQFilter)
+                return (icons["bypassGeometry"] as Path).Data;
+
+            if (filterTypeText == Properties.Resources.EQFilterSelection)
+                return (icons["filterEnabledGeometry"] as Path).Data;
+
+            if (filterTypeText == Properties.Resources.IIRFilterSelection)
+                return (icons["filterPhaseGeometry"] as Path).Data;
+
+            return null;
+        }
+
         #region cbFilterTypesClick
 
         /// <summary>
@@ -736,8 +760,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
         private void FilterTypesClick()
         {
             // The counter wraps to 0 after the last entry. With six filter types, starting from 0
-            // it steps 1, 2, 3, 4, 5, 0. It is static, so every instance of this view model shares
-            // one position, and a click in one panel moves on from wherever another panel left it.
+            // it steps 1, 2, 3, 4, 5, 0. It is first taken from this view model's FilterType, so a
+            // click moves on from the type this panel currently shows.
+            index = FilterType;
             if (index == (FilterTypesKVP.Count - 1))
             {
                 index = 0;
@@ -749,7 +774,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LoudnessWithFilterInte
 
             //Keeps track of which type of filter is being set and then updates the filter image
             FilterType = FilterTypesKVP.ElementAt(index).Key;
-            FilterButtonImage = Minimized.Instance.SetFilterTypeButtonImage();
+            FilterButtonImage = GetFilterTypeButtonImage();
         }
 
         #endregion
