@@ -165,6 +165,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             get { return i2c_deviceAddressBits; }
             set
             {
+                string previousAddressBits = i2c_deviceAddressBits;
                 i2c_deviceAddressBits = value;
                 OnPropertyChanged("I2CDeviceAddressBits");
 
@@ -177,16 +178,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
                     // ResolutionValue is set before the address is rescaled, because line 169
                     // multiplies by the field it has just updated.
                     ResolutionValue = 2;
-                    // Doubling is applied on every set to the 7-bit text, even if it was already
-                    // selected, so setting the same mode twice gives 0x35 -> 0x6A -> 0xD4.
-                    I2CDeviceAddress = resolutionValue * I2CDeviceAddress;
+                    // Doubling is applied only when the mode actually changes, so setting the
+                    // same mode twice leaves the address as it is.
+                    if (previousAddressBits != value)
+                        I2CDeviceAddress = resolutionValue * I2CDeviceAddress;
                 }
                 else if (I2CDeviceAddressBits == SigmaStudioLocalizationProvider.LocalizedResources.GetString("AlgoGUIDialog_Text_6BitiCAPAddressMode"))
                 {
                     ResolutionValue = 1;
                     // Ceiling makes an odd address round up, e.g. 0x6B / 2 = 53.5 becomes 54
                     // (0x36), so an odd value does not survive a round trip.
-                    I2CDeviceAddress = Math.Ceiling(I2CDeviceAddress / 2);
+                    if (previousAddressBits != value)
+                        I2CDeviceAddress = Math.Ceiling(I2CDeviceAddress / 2);
                 }
                 
 
@@ -524,9 +527,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             if (pluginPropertyToUpdate != null)
             {
 
-                // Properties are set through their setters, so loading I2CDeviceAddressBits after
-                // I2CDeviceAddress rescales the loaded address; the order the caller restores them
-                // in matters.
+                // Properties are set through their setters; I2CDeviceAddressBits is stored first so
+                // its setter does not rescale the loaded address, whatever order they are restored in.
+                if (objectNameToUpdate == "I2CDeviceAddressBits")
+                {
+                    i2c_deviceAddressBits = Convert.ToString(pluginPropertyValue);
+                }
                 if (pluginPropertyToUpdate.PropertyType == typeof(System.Int32))
                 {
                     pluginPropertyToUpdate.SetValue(this, Convert.ToInt32(pluginPropertyValue));
