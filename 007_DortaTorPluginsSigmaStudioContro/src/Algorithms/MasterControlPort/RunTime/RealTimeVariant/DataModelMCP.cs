@@ -205,7 +205,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
                 // dropped. For example, "0x01,zz,0x03" keeps only "0x01".
                 try
                 {
-                    value = value.Replace(" ", "");
+                    value = value.Replace(" ", "").Replace("\n", "");
                     for (int i = 0; i < value.Split(',').Length; i++)
                     {
                         if (value.Split(',')[i].IndexOf('x') > -1)
@@ -239,7 +239,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
                     }
                     datalist.Add(this.data.Split(',')[i]);
                 }
-                this.data = String.Join(",", datalist).Replace(", \n", "\n");
+                this.data = String.Join(",", datalist).Replace(",\n", "\n");
 
                 // ByteLength is assigned while Data is already set. Its setter only rewrites Data
                 // when the count differs, which is what ends the mutual calls between the two
