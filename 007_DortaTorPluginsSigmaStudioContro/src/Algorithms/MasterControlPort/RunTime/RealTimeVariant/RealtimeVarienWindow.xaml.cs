@@ -253,12 +253,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
                 {
                     this.viewmodel.RefSequence = this.viewmodel.Modes[selectedIndex].Sequences;
 
-                    bool isAddressHex = false;
-                    // A pasted row takes its hex or decimal format from the first sequence of the
-                    // first mode, so it matches the format the toggle left in place. With no
-                    // sequences at all, it defaults to decimal.
-                    if (viewmodel.Modes.Count > 0 && viewmodel.Modes[0].Sequences.Count > 0)
-                        isAddressHex = viewmodel.Modes[0].Sequences[0].IsAddressHex;
+                    bool isAddressHex = this.sequences[0].IsAddressHex;
+                    // A pasted row takes its hex or decimal format from the first sequence found in
+                    // any mode, so it matches the format the toggle left in place. With no
+                    // sequences at all, it keeps the format of the copied rows.
+                    Sequence firstSeq = viewmodel.Modes.SelectMany(m => m.Sequences).FirstOrDefault();
+                    if (firstSeq != null)
+                        isAddressHex = firstSeq.IsAddressHex;
 
                     for (int i = 0; i < this.sequences.Count; i++)
                     {
@@ -413,6 +414,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
                 var row1 = this.relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(selIdx) as DataGridRow;
                 DataGridRow obj;
                 obj = this.relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(selIdx) as DataGridRow;
+                if (obj == null)
+                {
+                    ((System.Windows.Controls.Button)sender).Content = "Expand";
+                    return;
+                }
                 obj.VerticalAlignment = VerticalAlignment.Top;
                 obj.VerticalContentAlignment = VerticalAlignment.Top;
 
@@ -436,6 +442,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
                 var row1 = this.relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(selIdx) as DataGridRow;
                 DataGridRow obj;
                 obj = this.relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(selIdx) as DataGridRow;
+                if (obj == null)
+                    return;
                 obj.VerticalAlignment = VerticalAlignment.Top;
                 obj.VerticalContentAlignment = VerticalAlignment.Top;
                 obj.Height = 15;
@@ -475,15 +483,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
             this.rtvTable.Focus();
             bool isAddressHex = false;
             var temp = viewmodel.RefSequence;
-            if (viewmodel.Modes.Count > 0 && viewmodel.Modes[0].Sequences.Count > 0)
-                isAddressHex = viewmodel.Modes[0].Sequences[0].IsAddressHex;
+            Sequence firstSeq = viewmodel.Modes.SelectMany(m => m.Sequences).FirstOrDefault();
+            if (firstSeq != null)
+                isAddressHex = firstSeq.IsAddressHex;
 
             // A new command defaults to a 4-byte write of zero at address 0, added to the end of
             // the currently shown mode's list.
             Sequence writeSeq = new Sequence("Write", "0", 4, "0x00000000", "", "");
 
             writeSeq.IsAddressHex = isAddressHex;
-            writeSeq.Address = "0";
+            writeSeq.Address = isAddressHex ? "0x00" : "0";
             // The handler is hooked up here because the constructor alone does not connect the
             // view model's change tracking for the new entry.
             writeSeq.PropertyChanged += viewmodel.Entry_PropertyChanged;
@@ -555,7 +564,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.RunT
         {
             if (e.Column.Header.ToString() == "Bytes")
             {
-                if (int.Parse((e.EditingElement as System.Windows.Controls.TextBox).Text) > 4)
+                int byteCount;
+                if (int.TryParse((e.EditingElement as System.Windows.Controls.TextBox).Text, out byteCount) && byteCount > 4)
                 {                    
                     int selIdx = this.relatimevariantTable.SelectedIndex;
                     FindChildControl<System.Windows.Controls.Button>("expander1", selIdx);
