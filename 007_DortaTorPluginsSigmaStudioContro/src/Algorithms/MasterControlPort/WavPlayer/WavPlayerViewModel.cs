@@ -319,7 +319,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.WavP
             if (objectNameToUpdate.Contains("_"))
             {
                 //Grab the integer from the OuputProperty
-                var index = Convert.ToInt32(Regex.Match(objectNameToUpdate, @"\d").Value, CultureInfo.CurrentCulture);
+                var index = Convert.ToInt32(Regex.Match(objectNameToUpdate, @"\d+$").Value, CultureInfo.CurrentCulture);
 
                 // Pads Outputs up to the index so the write below always has a target, even if
                 // NumOutputs is smaller.
