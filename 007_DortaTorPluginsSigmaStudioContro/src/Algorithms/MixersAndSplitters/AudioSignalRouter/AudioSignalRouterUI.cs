@@ -129,12 +129,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
                         }
                         else if (gainViewModel.IsInOut) //InOut case Gain_InOut_ColIndex_ReverseIndex to get unique string.
                         {
-                            // Reads the second index from a label shaped like "Gain (In 3->5)":
-                            // splitting on "Gain (In " and "->" gives "3" and "5)", and element 1
+                            // Reads the second index from a label shaped like "In3 to Out5":
+                            // splitting on "In" and " to Out" gives "3" and "5", and element 1
                             // must parse as an integer, otherwise Convert throws. Together with
                             // InputIndex it gives each crosspoint a unique name, e.g.
                             // "Gain_InOut2_5_Inst0".
-                            var index = Convert.ToInt32(gainViewModel.CrossGainLabel.Split(new string[] { "Gain (In ", "->" }, StringSplitOptions.RemoveEmptyEntries)[1]);
+                            var index = Convert.ToInt32(gainViewModel.CrossGainLabel.Split(new string[] { "In", " to Out" }, StringSplitOptions.RemoveEmptyEntries)[1]);
                             pluginPropertyName = "Gain_InOut" + gainViewModel.InputIndex.ToString() + "_" + index.ToString() + "_Inst" + _audioSignalRouterInternal.ViewModel.TabIndex.ToString();
                         }
                         // A missing property name, or a crosspoint with neither flag producing a
@@ -170,8 +170,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
                         else if (gainViewModel.IsInOut)
                         {
                             // Uses the same label parsing as the gain branch; a label that does
-                            // not fit the "Gain (In a->b)" shape throws here.
-                            var index = Convert.ToInt32(gainViewModel.CrossGainLabel.Split(new string[] { "Gain (In ", "->" }, StringSplitOptions.RemoveEmptyEntries)[1]);
+                            // not fit the "Ina to Outb" shape throws here.
+                            var index = Convert.ToInt32(gainViewModel.CrossGainLabel.Split(new string[] { "In", " to Out" }, StringSplitOptions.RemoveEmptyEntries)[1]);
                             pluginPropertyName = "Reset_InOut" + gainViewModel.InputIndex.ToString() + "_" + index.ToString() + "_Inst" + _audioSignalRouterInternal.ViewModel.TabIndex.ToString();
                         }
                         var tempPluginProperty = _pluginProperties.SingleOrDefault(t => t.Name == pluginPropertyName);
