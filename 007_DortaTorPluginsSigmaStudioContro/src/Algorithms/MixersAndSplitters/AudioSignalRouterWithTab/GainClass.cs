@@ -49,9 +49,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
                 }
                 else
                 {
-                    // The last gain set while unmuted comes back, except a floor value, which
-                    // would mute again, so 0 dB is used instead.
-                    this.CrossGainDB = this._priorChGainDB == this._negInfDbValue ? 0.0 : this._priorChGainDB;
+                    // The last gain set while unmuted comes back, except a value at or below the
+                    // floor, which would mute again, so 0 dB is used instead.
+                    this.CrossGainDB = this._priorChGainDB <= this._negInfDbValue ? 0.0 : this._priorChGainDB;
                 }
 
                 this.IsGainRequired = !(this.CrossMute);
