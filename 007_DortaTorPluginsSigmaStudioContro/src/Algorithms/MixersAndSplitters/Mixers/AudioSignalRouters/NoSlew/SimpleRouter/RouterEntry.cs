@@ -155,10 +155,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Mix
         {
             _inputList = new ObservableCollection<string>(ipList);
             BindingOperations.EnableCollectionSynchronization(InputList, _lock);
-            // The gain is set after the mute flag, so a muted entry backs up 0 and then takes
-            // gainDB. A gainDB equal to GainDBMin mutes it.
-            GainRequired = gainReq;
+            // The gain is set before the mute flag, so a muted entry backs up gainDB and then
+            // drops to GainDBMin. A gainDB equal to GainDBMin mutes it.
             GainInDB = gainDB;
+            if (gainReq)
+            {
+                GainRequired = true;
+            }
             OutputLabel = outputLabel;
             // Throws if ipList is empty, because an element at index 0 is required.
             SelectedItem = InputList.ElementAt(0);
@@ -168,8 +171,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Mix
         public void UpdateInputOptions(ObservableCollection<string> ipList)
         {
             // If the current selection is missing from the new list, it falls back to the first
-            // existing entry. This runs before the list is updated, so it can pick an input that
-            // is about to be removed.
+            // entry of the new list.
             bool found = false;
             foreach (string s in ipList)
             {
@@ -180,7 +182,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Mix
             }
             if (found == false)
             {
-                SelectedItem = InputList.ElementAt(0);
+                SelectedItem = ipList.FirstOrDefault();
             }
 
             // The list is edited in place rather than replaced, so the bound collection instance
