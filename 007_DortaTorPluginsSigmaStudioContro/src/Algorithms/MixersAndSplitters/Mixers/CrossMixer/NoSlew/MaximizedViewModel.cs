@@ -301,12 +301,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Mix
                 OutputGainCollection.Add(CreateInputGainList(opIndex));
             }
             var inputItem = OutputGainCollection.FirstOrDefault(t => t.outputIndex == opIndex).InputGainCollection.FirstOrDefault(t => t.InputIndex == ipIndex);
-            // A missing input index adds a cell with that index to every row, so each output keeps
-            // the same set of inputs.
+            // A missing input index adds a cell with that index to every row lacking it, so each
+            // output keeps the same set of inputs.
             if (inputItem == null)
             {
                 foreach (var outputList in OutputGainCollection)
                 {
+                    if (outputList.InputGainCollection.Any(t => t.InputIndex == ipIndex))
+                        continue;
                     GainClass gainObject = new GainClass(0, ipIndex, "OP" + outputList.outputIndex.ToString() + "IP" + ipIndex.ToString(), outputList.outputIndex);
                     gainObject.PropertyChanged += new PropertyChangedEventHandler(OnTestPropertyChanged);
                     outputList.InputGainCollection.Add(gainObject);
