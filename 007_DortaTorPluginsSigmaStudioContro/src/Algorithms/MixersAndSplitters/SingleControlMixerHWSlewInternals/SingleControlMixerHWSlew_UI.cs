@@ -47,8 +47,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Sin
             // Member Initialization
             _numChannels = 2;
             _gainValue = 5;
-            // CustomVal has no range check, and no change to it is sent to the host by
-            // SingleControlMixerHWSlew_UI.UpdateViewModel.
+            // CustomVal has no range check.
             _customGain = 8330;
 
             // Minimum and Maximum Gains
@@ -416,7 +415,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Sin
         /// <param name="e">PropertyChanged.</param>
         private void UpdateViewModel(object sender, PropertyChangedEventArgs e)
         {
-            // Changes to SlewType and CustomVal match no branch, so NotifyPropertyChanged is still
+            // Changes to other properties match no branch, so NotifyPropertyChanged is still
             // called but with an empty UpdatedProperties list.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
 
@@ -464,6 +463,24 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Sin
                 {
                     Name = "ResolutionGain",
                     Value = _view.ViewModel.Gain_Resolution,
+                    OwnerUid = Uid
+                });
+            }
+            else if (e.PropertyName == "SlewType")
+            {
+                args.UpdatedProperties.Add(new PluginProperty()
+                {
+                    Name = "SlewType",
+                    Value = _view.ViewModel.SlewType,
+                    OwnerUid = Uid
+                });
+            }
+            else if (e.PropertyName == "CustomVal")
+            {
+                args.UpdatedProperties.Add(new PluginProperty()
+                {
+                    Name = "CustomVal",
+                    Value = _view.ViewModel.CustomVal,
                     OwnerUid = Uid
                 });
             }
