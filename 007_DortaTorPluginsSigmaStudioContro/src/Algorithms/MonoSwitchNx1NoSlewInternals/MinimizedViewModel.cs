@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MonoSwitchNx1NoSlewInt
             // Either name sets the channel count, so the count can arrive under both plugin names.
             if (objectNameToUpdate.Contains("MaximumControls")|| objectNameToUpdate.Contains("m_channel"))
             {
-                 PropertyInfo propertyInfo = this.GetType().GetProperties().Single(x => x.Name == "MaximumControls");
+                 PropertyInfo propertyInfo = this.GetType().GetProperties().Single(x => x.Name == "NumChannels");
                  propertyInfo.SetValue(this, Convert.ToInt32(pluginPropertyValue));
                 
             }
