@@ -176,11 +176,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 case GainClass gainClass:
                     // Branch order matters: the first prefix contained in the name wins, so a name
                     // holding two prefixes reaches only the earlier branch.
-                    if (e.PropertyName.Contains("alL"))
+                    if (e.PropertyName.Contains("Gain"))
                     {
-                        // The key uses "plG" even though the match was on "alL", so a gain edit on
-                        // channel 2 updates "plG2".
-                        string propertykey = "plG" + gainClass.Index.ToString();
+                        // The key uses the "_changeGain_" name the view model loads the gain from,
+                        // so a gain edit on channel 2 updates "_changeGain_2".
+                        string propertykey = "_changeGain_" + gainClass.Index.ToString();
                         PluginProperty gainProperty = _pluginProperties.SingleOrDefault(t => t.Name == propertykey);
                         if (gainProperty != null)
                         {
