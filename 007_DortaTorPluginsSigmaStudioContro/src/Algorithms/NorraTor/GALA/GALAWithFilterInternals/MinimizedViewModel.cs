@@ -552,13 +552,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NorraTor.GALA.GALAWith
         #endregion
 
         /// <summary>
-        /// This index is static, so every instance shares it. It is also separate from
-        /// _filterTypeIndex, so after a load sets FilterType, the next click advances from this
-        /// counter and not from the loaded value.
+        /// This index is static, so every instance shares it. It is reloaded from
+        /// _filterTypeIndex at the start of each click, so the next click advances from the
+        /// current value.
         /// </summary>
         static int filterTypeIndex;
         private void NextFilterType()
         {
+            filterTypeIndex = _filterTypeIndex;
             // Wraps around to 0 after the last entry. With two types, repeated clicks give 0 → 1 →
             // 0.
             if (filterTypeIndex == FilterTypesKVP.Count - 1)
