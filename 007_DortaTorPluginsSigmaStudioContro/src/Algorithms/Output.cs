@@ -202,9 +202,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             PluginPropertyChangedEventArgs properties = FilterOutNonMatchingDeletedUids(args.DeletedProperties);
             // Deleting the selection or the channel list only resets the UI; nothing is reported,
-            // though the handler stays hooked while this runs.
+            // and the handler is unhooked while the selection is reset.
             if(properties.DeletedProperties.Any(a => a.Name == SelectedChannel))
+            {
+                _minimized.ViewModel.PropertyChanged -= ChannelSelectionChanged;
                 _minimized.ViewModel.SelectedChannel = string.Empty;
+                _minimized.ViewModel.PropertyChanged += ChannelSelectionChanged;
+            }
             if(properties.DeletedProperties.Any(a => a.Name == Channels))
                 _minimized.ViewModel.Channels.Clear();
         }
