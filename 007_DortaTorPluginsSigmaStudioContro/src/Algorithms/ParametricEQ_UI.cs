@@ -117,11 +117,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         // for them.
                         string propertyName = t.Name.Split('_')[0];
                         // Per-filter property names have the form "<Name>_FilterIndex_<n>", so the
-                        // second '_' segment begins with "Index". Skipping its first 6 characters
-                        // leaves the number, e.g. "Gain_FilterIndex_3" gives "Index_3", then "3".
+                        // last '_' segment is the number, e.g. "Gain_FilterIndex_3" gives "3".
                         // Split('_') still returns the prefix in element 0 when it holds no
                         // underscore, but the prefix must not itself contain one.
-                        int filterIndex = Convert.ToInt32(t.Name.Split('_')[1].Substring(6), CultureInfo.CurrentCulture);
+                        int filterIndex = Convert.ToInt32(t.Name.Split('_').Last(), CultureInfo.CurrentCulture);
                         // Only one graph is added here, so a filter index must be at most one past
                         // the current count. A larger index makes ElementAt throw.
                         if (filterIndex > _control.ViewModel.ViewController.GraphCollection.Count - 1)
@@ -191,7 +190,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     else if (p.Name.Contains("_FilterIndex_"))
                     {
                         string propertyName = p.Name.Split('_')[0];
-                        int filterIndex = Convert.ToInt32(p.Name.Split('_')[1].Substring(6), CultureInfo.CurrentCulture);
+                        int filterIndex = Convert.ToInt32(p.Name.Split('_').Last(), CultureInfo.CurrentCulture);
                         // An update to a per-filter property also moves the selection to that
                         // filter. Later host edits and the outgoing notifications then refer to
                         // the same index.
@@ -237,7 +236,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     // The index is read from the first deleted property only, so a batch is
                     // assumed to delete one filter. If that first name lacks the "_FilterIndex_"
                     // pattern, parsing fails.
-                    var idx = Convert.ToInt32(args.DeletedProperties.First().Name.Split('_')[1].Substring(6), CultureInfo.CurrentCulture);
+                    var idx = Convert.ToInt32(args.DeletedProperties.First().Name.Split('_').Last(), CultureInfo.CurrentCulture);
                     _control.ViewModel.ViewController.GraphCollection.RemoveAt(idx);
                     // After a removal, the selection is reset to the first filter.
                     _control.ViewModel.FilterSelected = _control.ViewModel.Filters.ElementAt(0);
