@@ -381,12 +381,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public void AddPoints(List<double> magnitude)
         {
             ChartDataSource.Clear();
-            // Starts at 1 and stops before NumberOfPoints, so magnitude[0] is skipped and one
-            // point fewer is plotted; magnitude needs at least NumberOfPoints - 1 entries, and
-            // index 0 must still exist for index 1 to make sense.
-            for (int i=1; i < Double.Parse(NumberOfPoints); i++)
+            // Plots NumberOfPoints points starting from magnitude[0], the last at 360 degrees;
+            // magnitude needs at least NumberOfPoints entries.
+            for (int i=1; i <= Double.Parse(NumberOfPoints); i++)
             {
-                ChartDataSource.Add(new ChartDataHolder(magnitude[i], (360 / Double.Parse(NumberOfPoints)) * i));
+                ChartDataSource.Add(new ChartDataHolder(magnitude[i - 1], (360 / Double.Parse(NumberOfPoints)) * i));
             }
         }
 
