@@ -47,8 +47,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.PolynomialInternals
             get => _tableValues;
             set
             {
-                // Setting null throws on Count, and a failed cast at load sends null here.
-                _tableValues = value;
+                // A null value, such as a failed cast at load, is taken as an empty table.
+                _tableValues = value ?? new List<double>();
 
                 // The list is cut or zero-padded to exactly NoOfTableValues items, for example 5
                 // values with a length of 3 keep the first 3, and 2 values with a length of 4 get
