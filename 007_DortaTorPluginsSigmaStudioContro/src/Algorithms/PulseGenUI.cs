@@ -59,17 +59,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
 
+            _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
             if (args.NewProperties.Any(a => a.OwnerUid == Uid))
             {
                 foreach (var i in args.NewProperties.Where(a => a.OwnerUid == Uid))
                 {
-                    // New properties are applied while OnPropertyChanged is still hooked, so
-                    // loading them can raise the handler and send values back to the host.
+                    // New properties are applied while OnPropertyChanged is unhooked, so
+                    // loading them does not raise the handler or send values back to the host.
                     _minimized.ViewModel.ConfigureUIPropertiesFromPlugin(_minimized.ViewModel, i.Name, i.Value);
                 }
             }
 
-            _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
             if (args.UpdatedProperties.Any(a => a.OwnerUid == Uid))
             {
                 foreach (var i in args.UpdatedProperties.Where(a => a.OwnerUid == Uid))
@@ -131,6 +131,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 _minimized.ViewModel.DutyCycle = 100 * tempdutyCycle / pgsampleC;
                 _minimized.ViewModel.PropertyChanged += OnPropertyChanged;
                 args.UpdatedProperties.Add(new PluginProperty() { Name = "Frequency", Value = _minimized.ViewModel.Frequency, OwnerUid = Uid });
+                args.UpdatedProperties.Add(new PluginProperty() { Name = "DutyCycle", Value = _minimized.ViewModel.DutyCycle, OwnerUid = Uid });
             }
 
             // Contains is used, so any property name holding "ON" enters this branch.
@@ -140,7 +141,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             // Rounds the frequency so one period is a whole number of samples. Example: 1100 Hz at
             // 48000 Hz gives 43.6, rounded up to 44, so 1090.91 Hz.
-            if (e.PropertyName.Contains("RoundCeff"))
+            if (e.PropertyName.Contains("RoundCoeff"))
             {
                 int iVal = Convert.ToInt32(_pluginProperties.SingleOrDefault(t => t.Name == "pulseGenSampleRate").Value);
                 _minimized.ViewModel.PropertyChanged -= OnPropertyChanged;
