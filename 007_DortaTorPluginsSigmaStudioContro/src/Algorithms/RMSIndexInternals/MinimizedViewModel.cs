@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSIndexInternals
                 // Only one trailing entry is dropped, which brings a 34-entry table down to the
                 // 33-entry default size.
                 if (tempTable.Count > 33)
-                    tempTable.Remove(tempTable.Last());
+                    tempTable.RemoveAt(tempTable.Count - 1);
                 RMSIndexCollection[value].Table = new ObservableCollection<double>(tempTable);
             }
             else
