@@ -48,9 +48,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ReverbInternals
         public object Convert(object v, Type t, object p, System.Globalization.CultureInfo l)
         {
             // Exact double equality, so "0.875" matches only a value parsed to the same double.
-            // double.Parse uses the current culture, so a comma-decimal locale reads the text
-            // differently. A null value or parameter throws.
-            if ((double)v == double.Parse(p.ToString()))
+            // double.Parse uses the invariant culture, so the text reads the same in every
+            // locale. A null value or parameter throws.
+            if ((double)v == double.Parse(p.ToString(), System.Globalization.CultureInfo.InvariantCulture))
             {
                 return true;
             }
