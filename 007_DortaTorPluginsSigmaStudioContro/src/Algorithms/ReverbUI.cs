@@ -79,9 +79,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             MinimizedViewModel viewModel = sender as MinimizedViewModel;
             if (viewModel != null)
             {
-                // Only edits whose name matches a host property are reported; SingleOrDefault
+                // Only edits whose prefixed name matches a host property are reported; SingleOrDefault
                 // throws if two share a name.
-                prop = _pluginProperties.SingleOrDefault(t => t.Name == e.PropertyName);
+                prop = _pluginProperties.SingleOrDefault(t => t.Name == "Reverb_" + e.PropertyName);
                 if (prop != null)
                 {
                     PropertyInfo propertyInfo = viewModel.GetType().GetProperty(e.PropertyName);
