@@ -338,6 +338,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 			//Parse deleted properties modify UI
 			if (temp.DeletedProperties.Any(t => t.Name == "InputChannelName"))
 			{
+				_minimized.ViewModel.PropertyChanged -= OnDataChanged;
+
 				_minimized.ViewModel.SelectedChannel = string.Empty;
 			}
 
