@@ -207,9 +207,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.SevenBandLevelDetector
             // Properties present in the view model are synonymous with the user control properties, not the plugin properties
             if (j != null)
             {
-                // Only a name starting with "Band1" passes this check, so Band2 to Band7 are not
+                // Any name starting with "Band" passes this check, so Band1 to Band7 are all
                 // set here; the value must convert to double or Convert throws.
-                if (j.Name.StartsWith(nameof(Band1), StringComparison.CurrentCulture))
+                if (j.Name.StartsWith("Band", StringComparison.CurrentCulture))
                 {
                     j.SetValue(this, Convert.ToDouble(pluginPropertyValue));
                 }
