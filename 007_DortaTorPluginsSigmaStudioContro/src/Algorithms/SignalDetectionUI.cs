@@ -97,9 +97,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
       {
         var _vm = (MinimizedViewModel)sender;
 
-        // Only view-model properties whose names match a stored plugin property are reported;
+        // Only view-model properties whose names map to a stored plugin property are reported;
         // others are ignored.
-        item = _pluginProperties.SingleOrDefault(t => t.Name == p_e.PropertyName);
+        var hostName = p_e.PropertyName == "TimeInSec" ? "Time" : p_e.PropertyName == "NumChannels" ? "Channels" : p_e.PropertyName;
+        item = _pluginProperties.SingleOrDefault(t => t.Name == hostName);
         if (item != null)
         {
           var prop = _vm.GetType().GetProperty(p_e.PropertyName);
