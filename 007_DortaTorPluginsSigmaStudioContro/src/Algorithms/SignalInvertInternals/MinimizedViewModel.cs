@@ -3,8 +3,7 @@ using System.ComponentModel;
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.SignalInvertInternals
 {
     /// <summary>
-    /// Holds only the on/off state of the invert block. A change is announced under the custom name
-    /// "IsInvertedChanged".
+    /// Holds only the on/off state of the invert block. A change is announced under the property name.
     /// </summary>
     public class MinimizedViewModel : INotifyPropertyChanged
     {
@@ -17,7 +16,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.SignalInvertInternals
                 if (_isInverted != value)
                 {
                     _isInverted = value;
-                    CallPropertyChanged("IsInvertedChanged");
+                    CallPropertyChanged(nameof(IsInverted));
                 }
             }
         }
