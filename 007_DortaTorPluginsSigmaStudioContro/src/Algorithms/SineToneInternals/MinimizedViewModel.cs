@@ -224,7 +224,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.SineToneInternals
                     SineCollection.Add(sine);
                 }
 
-                UpdateGain(index, Convert.ToDouble(pluginPropertyValue));
+                if (objectNameToUpdate.StartsWith("GainMax", StringComparison.CurrentCulture))
+                    UpdateGainMax(index, Convert.ToDouble(pluginPropertyValue));
+                else if (objectNameToUpdate.StartsWith("GainMin", StringComparison.CurrentCulture))
+                    UpdateGainMin(index, Convert.ToDouble(pluginPropertyValue));
+                else
+                    UpdateGain(index, Convert.ToDouble(pluginPropertyValue));
             }
             else if (objectNameToUpdate.StartsWith("GainMax", StringComparison.CurrentCulture))
             {
