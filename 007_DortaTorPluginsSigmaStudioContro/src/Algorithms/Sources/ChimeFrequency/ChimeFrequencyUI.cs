@@ -73,11 +73,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFrequency
                     // The host gets the points as two parallel lists, Y values under PointsData
                     // and X values under HzData, so index i in each belongs to the same point.
                     // Three points give three entries in each list.
-                    if (e.PropertyName == "PointsData")
+                    if (e.PropertyName == "FrequencyPoints" || e.PropertyName == "FrequencyPointCount")
                     {
-                        // Throws if PointsData is not a ChartValues of ChimePoint, because the
+                        // Throws if FrequencyPoints is not a ChartValues of ChimePoint, because the
                         // cast then yields null.
-                        foreach (ChimePoint point in property.Value as ChartValues<ChimePoint>)
+                        foreach (ChimePoint point in sender.GetType().GetProperty("FrequencyPoints").GetValue(sender, null) as ChartValues<ChimePoint>)
                         {
                             list.Add(point.X);
                             list2.Add(point.Y);
