@@ -87,16 +87,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
 
         public override void ReceiveIntraPluginMessage(IntraPluginMessageEventArgs args)
         {
-            // Either key passes the check, but the value is always read from the
-            // "OnSchematicSerialized" entry, and Single throws unless exactly one such entry
-            // exists.
+            // Either key passes the check; the value is read from the "OnSchematicSerialized"
+            // entry when present, otherwise from the "UpdateSchematic" entry.
             if (args.Messages.Any(t => t.Key == "OnSchematicSerialized") || args.Messages.Any(t => t.Key == "UpdateSchematic"))
             {
+                string key = args.Messages.Any(t => t.Key == "OnSchematicSerialized") ? "OnSchematicSerialized" : "UpdateSchematic";
                 // Detached so that storing the schematic is not reported back to the host as a
                 // property change.
                 _minimized.ViewModel.PropertyChanged -= _controlParamUpdate;
-                _minimized.ViewModel.SerializedSchematic = args.Messages.Single(t => t.Key == "OnSchematicSerialized").Value.ToString();
-                _minimized.ViewModel.PropertyChanged += _controlParamUpdate;
+                try
+                {
+                    _minimized.ViewModel.SerializedSchematic = args.Messages.Single(t => t.Key == key).Value.ToString();
+                }
+                finally
+                {
+                    _minimized.ViewModel.PropertyChanged += _controlParamUpdate;
+                }
             }
         }
 
