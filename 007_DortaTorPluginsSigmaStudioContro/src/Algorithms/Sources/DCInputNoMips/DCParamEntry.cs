@@ -183,6 +183,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
                 {
                     SelectedModuleParam = string.Empty;
                 }
+                else
+                {
+                    this.ParamAddress = (uint)(this.UpdatedParametersList[this.SelectedModule][this.SelectedModuleParam].Address);
+                }
             }
 
             // With no module chosen, the parameter choice is cleared too, leaving ParamAddress at
