@@ -280,7 +280,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
                     {
                         if (_paramUpdateDictionary != null)
                         {
-                            if (!(string.IsNullOrEmpty(SelectedControlIndex)))
+                            if (!(string.IsNullOrEmpty(SelectedControlIndex)) && this._paramUpdateDictionary.ContainsKey(this.SelectedControlIndex))
                             {
                                 this._paramUpdateDictionary[this.SelectedControlIndex].IsDM0 = value;
                             }
@@ -334,11 +334,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
                 {
                     _selectedModule = value;
 
-                    if (canSetData)
+                    if (canSetData && this._paramUpdateDictionary.ContainsKey(this.SelectedControlIndex))
                     {
-                        // There is no null or empty index check here, unlike IsDM0 and IsDM1. This
-                        // write assumes SelectedControlIndex names an existing entry whenever
-                        // canSetData is true.
+                        // The write is skipped when SelectedControlIndex no longer names an
+                        // existing entry.
                         this._paramUpdateDictionary[this.SelectedControlIndex].SelectedModule = value;
                     }
 
@@ -367,7 +366,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
                 {
                     _selectedModuleParam = value;
 
-                    if (canSetData)
+                    if (canSetData && this._paramUpdateDictionary.ContainsKey(this.SelectedControlIndex))
                     {
                         this._paramUpdateDictionary[this.SelectedControlIndex].SelectedModuleParam = value;
                     }
@@ -397,7 +396,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
                     {
                         if (_paramUpdateDictionary != null)
                         {
-                            if (!(string.IsNullOrEmpty(SelectedControlIndex)))
+                            if (!(string.IsNullOrEmpty(SelectedControlIndex)) && this._paramUpdateDictionary.ContainsKey(this.SelectedControlIndex))
                             {
                                 this._paramUpdateDictionary[this.SelectedControlIndex].IsDM1 = value;
                             }
@@ -742,13 +741,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputNoMips
 
                                 item.Value.UpdateModuleListbyMemory();
                                 item.Value.UpdateSelectedModParam();
-                                // Indexing by SelectedModuleParam throws KeyNotFoundException if
-                                // the stored parameter is absent. The catch then abandons the
-                                // remaining entries.
-                                if (UpdatedParametersList[item.Value.SelectedModule][item.Value.SelectedModuleParam].Address != item.Value.ParamAddress)
+                                // The address is refreshed only when the stored parameter is still
+                                // present in the module.
+                                if (!string.IsNullOrEmpty(item.Value.SelectedModuleParam) && UpdatedParametersList[item.Value.SelectedModule].ContainsKey(item.Value.SelectedModuleParam) && UpdatedParametersList[item.Value.SelectedModule][item.Value.SelectedModuleParam].Address != item.Value.ParamAddress)
                                     item.Value.ParamAddress = (uint)UpdatedParametersList[item.Value.SelectedModule][item.Value.SelectedModuleParam].Address;
 
-                                OnIndexSelectionChanged(item.Key);
+                                OnIndexSelectionChanged(this.SelectedControlIndex);
                             }
                             else
                             {
