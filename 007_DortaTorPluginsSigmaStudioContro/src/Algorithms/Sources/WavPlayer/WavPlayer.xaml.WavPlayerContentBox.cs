@@ -110,8 +110,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
 
     }
     /// <summary>
-    /// Player settings shared by the compact panel and the pop-out window; several notifications
-    /// use the lower-case field name rather than the property name.
+    /// Player settings shared by the compact panel and the pop-out window; notifications carry
+    /// the property name.
     /// </summary>
     public class WavPlayerViewModel : INotifyPropertyChanged
     {
@@ -143,12 +143,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
             }
             set
             {
-                // Only a real change raises a notification; the notified name is "playerState",
-                // not "PlayerState".
+                // Only a real change raises a notification; the notified name is "PlayerState".
                 if (value != playerState)
                 {
                     playerState = value;
-                    _notifyPropertyChange("playerState");
+                    _notifyPropertyChange("PlayerState");
                 }
             }
         }
@@ -175,7 +174,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
 
 
                 }
-                _notifyPropertyChange("play");
+                _notifyPropertyChange("Play");
             }
         }
         public bool IsLoopbackEnabled
@@ -211,7 +210,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
                 if (value != loopbackIcon)
                 {
                     loopbackIcon = value;
-                    _notifyPropertyChange("loopbackIcon");
+                    _notifyPropertyChange("LoopbackIcon");
                 }
             }
         }
@@ -226,7 +225,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
                 if (value != pitchShiftingFactor)
                 {
                     pitchShiftingFactor = value;
-                    _notifyPropertyChange("pitchShiftingFactor");
+                    _notifyPropertyChange("PitchShiftingFactor");
                 }
             }
         }
@@ -245,7 +244,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
 
                     audioFileFormat = value;
                     BitsPerSample = 3;
-                    _notifyPropertyChange("audioFileFormat");
+                    _notifyPropertyChange("AudioFileFormat");
                 }
             }
         }
@@ -260,7 +259,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
                 if (value != bitsPerSample)
                 {
                     bitsPerSample = value;
-                    _notifyPropertyChange("bitsPerSample");
+                    _notifyPropertyChange("BitsPerSample");
                 }
             }
         }
@@ -275,7 +274,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
                 if (value != sampleToStart)
                 {
                     sampleToStart = value;
-                    _notifyPropertyChange("sampleToStart");
+                    _notifyPropertyChange("SampleToStart");
                 }
             }
         }
@@ -291,7 +290,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
             set
             {
                 fileType = value;
-                _notifyPropertyChange("fileType");
+                _notifyPropertyChange("FileType");
             }
 
         }
@@ -304,7 +303,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.WavPlayer
             set
             {
                 wavFile = value;
-                _notifyPropertyChange("wavFile");
+                _notifyPropertyChange("WavFile");
             }
         }
         #endregion
