@@ -190,9 +190,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
                 if (value - InputGain <= GraphUpperLimit)
                 {
                     threshold = value;
-                    // The notice is raised under the name "Threshold2", not "Threshold", so a
-                    // binding to Threshold itself is not refreshed by this setter.
-                    _notifyPropertyChange("Threshold2");
+                    // The notice is raised under the name "Threshold", so a binding to
+                    // Threshold itself is refreshed by this setter.
+                    _notifyPropertyChange("Threshold");
                 }
             }
         }
@@ -227,9 +227,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
                     // so -50.5 becomes -51.
                     compressorRatioSliderLevel = (int)(ratioTo170 + 170) - 170;
                     _notifyPropertyChange("CompressorRatio");
-                    // The notice is raised as "CompressionSliderLevel", which does not match the
-                    // property name CompressorRatioSliderLevel.
-                    _notifyPropertyChange("CompressionSliderLevel");
+                    _notifyPropertyChange("CompressorRatioSliderLevel");
                 }
             }
         }
@@ -245,7 +243,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
                     double ratioTo170 = -((Math.Log(value, 2)) * 25);
                     expanderRatioSliderLevel = (int)(ratioTo170 + 170) - 170;
                     _notifyPropertyChange("ExpanderRatio");
-                    _notifyPropertyChange("ExpanderSliderLevel");
+                    _notifyPropertyChange("ExpanderRatioSliderLevel");
 
                 }
             }
@@ -269,7 +267,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
                     expanderRatio = 100;
                 }
                 _notifyPropertyChange("ExpanderRatio");
-                _notifyPropertyChange("ExpanderSliderLevel");
+                _notifyPropertyChange("ExpanderRatioSliderLevel");
             }
         }
         public double ExpanderRatioMax
@@ -314,7 +312,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
                     compressorRatio = 100;
                 }
                 _notifyPropertyChange("CompressorRatio");
-                _notifyPropertyChange("CompressionSliderLevel");
+                _notifyPropertyChange("CompressorRatioSliderLevel");
             }
             get => compressorRatioSliderLevel;
         }
@@ -455,9 +453,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
             set
             {
                 levelIndicatorsEnabled = value;
-                // The notice name ends in "Property", so it does not match this property's own
-                // name.
-                _notifyPropertyChange("LevelIndicatorsEnabledProperty");
+                _notifyPropertyChange("LevelIndicatorsEnabled");
 
                 if (levelIndicatorsEnabled)
                 {
