@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StateMachineInternals
         {
             if (objectNameToUpdate.Contains("MaximumControls"))
             {
-                PropertyInfo propertyInfo = this.GetType().GetProperties().Single(x => x.Name == objectNameToUpdate);
+                PropertyInfo propertyInfo = this.GetType().GetProperties().Single(x => x.Name == nameof(NumChannels));
                 propertyInfo.SetValue(this, Convert.ToInt32(pluginPropertyValue));
             }
         }
