@@ -65,6 +65,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StateVariableInternals
                     MinMaxValue(Frequency_Value, value, fs);
                     //Test for Q range
                     Q = value < Q_Min ? Q_Min : value;
+                    //Re-check Freq against the updated Freq range
+                    if (Cent_Freq > Freq_Max)
+                    {
+                        Cent_Freq = Freq_Max;
+                        _notifyPropertyChange("Frequency_Value");
+                    }
                 }
 
                 _notifyPropertyChange("Q_Value");
