@@ -111,9 +111,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            // Exact match on the view name "Frequency", while the value read is Frequency_Value;
+            // Exact match on the view property Frequency_Value, which is also the value read;
             // no other view property is forwarded.
-            if (e.PropertyName == "Frequency")
+            if (e.PropertyName == "Frequency_Value")
             {
                 args.UpdatedProperties.Add(new PluginProperty()
                 {
