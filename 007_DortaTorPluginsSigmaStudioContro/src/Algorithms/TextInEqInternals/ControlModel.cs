@@ -823,6 +823,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.TextInEqInternals
         public void FilterTypeChanged()
         {
             //Set FilterType to the next type
+            _iFiltTypCount = _filterType;
             if (_iFiltTypCount == FilterTypesKVP.Count - 1)
             {
                 //Reached the end, reset to the first type
