@@ -131,9 +131,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 				ppe.UpdatedProperties.Add(new PluginProperty() { Name = "GainValue", Value = m_Minimized.ViewModel.GainValue, OwnerUid = Uid });
 			}
 
-            // The event name checked here is "QFactor", not the view model member name Q_Value, so
-            // the view model must raise it under that name.
-            if (e.PropertyName == "QFactor")
+            // The event name checked here is the view model member name Q_Value; the property
+            // sent to the host keeps the name "QFactor".
+            if (e.PropertyName == "Q_Value")
             {
                 ppe.UpdatedProperties.Add(new PluginProperty() { Name = "QFactor", Value = m_Minimized.ViewModel.Q_Value, OwnerUid = Uid });
             }
