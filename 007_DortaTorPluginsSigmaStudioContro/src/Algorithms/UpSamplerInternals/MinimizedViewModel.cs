@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.UpSamplerInternals
                 if (_disableFilter != value)
                 {
                     _disableFilter = value;
-                    _notifyPropertyChange("disableFilter");
+                    _notifyPropertyChange("DisableFilter");
                 }
             }
         }
