@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         if ((bool)pp.Value)
                         {
                             _skin.ViewModel.IsDB = true;
-                            _skin.ViewModel.DataTypeToDisplay = MinimizedViewModel.dataInDB;
+                            _skin.ViewModel.DataTypeToDisplay = _skin.ViewModel.IsDB ? MinimizedViewModel.dataInDB : MinimizedViewModel.dataInLin;
                         }
                         else
                         {
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                         if ((bool)pp.Value)
                         {
                             _skin.ViewModel.IsDB = true;
-                            _skin.ViewModel.DataTypeToDisplay = MinimizedViewModel.dataInDB;
+                            _skin.ViewModel.DataTypeToDisplay = _skin.ViewModel.IsDB ? MinimizedViewModel.dataInDB : MinimizedViewModel.dataInLin;
                         }
                         else
                         {
