@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl.SingleSl
                         SlewType1 = stateValue;
 						SlewTypeIcon1 = (iconResource["_7Log"] as System.Windows.Shapes.Path).Data;
 						ToolTipString1 = "2 to 7";
-                        IndexMax1 = slewRate63Max;
+                        IndexMax1 = slewRate7Max;
                         break;
                     }
                 case (Int32)SlewTypeEnum.SLEWTYPE_7LIN:
@@ -310,7 +310,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl.SingleSl
                         SlewType2 = stateValue;
 						SlewTypeIcon2 = (iconResource["_7Log"] as System.Windows.Shapes.Path).Data;
 						ToolTipString2 = "2 to 7";
-                        IndexMax2 = slewRate63Max;
+                        IndexMax2 = slewRate7Max;
                         break;
                     }
                 case (int)SlewTypeEnum.SLEWTYPE_7LIN:
