@@ -582,7 +582,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
 
                 // For x < 0 the Atan result points into the opposite quadrant, so 180 is added;
                 // (-0.88, 0.88) gives -45 + 180 = 135.
-                if ((x < 0 && y > 0) || (x < 0 && y < 0))
+                if ((x < 0 && y >= 0) || (x < 0 && y < 0))
                 {
                     HeadLocation.Coordinate2 = HeadLocation.Coordinate2 + 180;
                 }
@@ -612,7 +612,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControl
                     // 0) ends up with a NaN angle.
                     locationTuple.Coordinate2 = Atan(y / x) * (180 / PI);
 
-                    if ((x < 0 && y > 0) || (x < 0 && y < 0))
+                    if ((x < 0 && y >= 0) || (x < 0 && y < 0))
                     {
                         locationTuple.Coordinate2 = locationTuple.Coordinate2 + 180;
                     }
