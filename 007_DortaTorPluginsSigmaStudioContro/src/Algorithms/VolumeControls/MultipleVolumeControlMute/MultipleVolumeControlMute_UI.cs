@@ -147,7 +147,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
                 if (channel != null)
                 {
 
-                    if (e.PropertyName.Contains("IsMute"))
+                    if (e.PropertyName.Contains("Mute"))
                     {
                         // The channel's Index picks the property name, e.g. Index 2 maps to
                         // "GainMute_CS_2".
