@@ -101,9 +101,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.basic.ToleranceAnalyze
                 if (_numChannels != value)
                 {
                     _numChannels = value;
-                    // The notification name "numChannels" is lower-case, so it does not match the
-                    // property name NumChannels.
-                    this._notifyPropertyChange("numChannels");
+                    // The notification name matches the property name NumChannels.
+                    this._notifyPropertyChange("NumChannels");
                     checkCollection();
                 }
             }
