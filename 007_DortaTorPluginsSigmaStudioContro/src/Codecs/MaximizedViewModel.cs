@@ -203,6 +203,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             // A cancelled or failed dialog leaves FileName unchanged, so the previously chosen
             // file is written again.
             SaveFileDialog();
+            if (string.IsNullOrEmpty(FileName))
+            {
+                return;
+            }
             sw = new StreamWriter(FileName);
             // Always writes exactly BytesSize lines, one lowercase two-digit hex byte per line,
             // padding with "FF" once the data runs out. With MemSize 2 that is 2048 lines,
