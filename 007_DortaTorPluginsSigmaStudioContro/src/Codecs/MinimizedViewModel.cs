@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
                 if (value != _slaveAddress)
                 {
                     _slaveAddress = value;
-                    _notifyPropertyChange("I2CSlaveAddressPropertyName");
+                    _notifyPropertyChange("I2CSlaveAddress");
                 }
             }
         }
@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             // Unlike the address, this always raises a notification, even when the value is
             // unchanged.
             set { _addrboxEn = value;
-                _notifyPropertyChange("AddrboxEnPropertyName");
+                _notifyPropertyChange("AddrboxEn");
             }
         }
 
@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Codecs
             {
                 // Every assignment notifies, including one that repeats the current name.
                 _platformName = value;
-                _notifyPropertyChange("PlatformNamePropertyName");
+                _notifyPropertyChange("PlatformName");
             }
         }
 
