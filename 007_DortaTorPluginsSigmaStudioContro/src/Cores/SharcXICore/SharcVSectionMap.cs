@@ -59,11 +59,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICore
                 }
                 else if (item.Name.StartsWith("_parameterSection", StringComparison.CurrentCulture))
                 {
-                    this._sectionMap.ViewModel.AddStateSection(item.Name.Replace("_parameterSection", string.Empty), Convert.ToString(item.Value));
+                    this._sectionMap.ViewModel.AddParameterSection(item.Name.Replace("_parameterSection", string.Empty), Convert.ToString(item.Value));
                 }
                 else if (item.Name.StartsWith("_stateSection", StringComparison.CurrentCulture))
                 {
-                    this._sectionMap.ViewModel.AddParameterSection(item.Name.Replace("_stateSection", string.Empty), Convert.ToString(item.Value));
+                    this._sectionMap.ViewModel.AddStateSection(item.Name.Replace("_stateSection", string.Empty), Convert.ToString(item.Value));
                 }              
             }
             
@@ -76,11 +76,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICore
                 }
                 else if (item.Name.StartsWith("_parameterSection", StringComparison.CurrentCulture))
                 {
-                    this._sectionMap.ViewModel.AddStateSection(item.Name.Replace("_parameterSection", string.Empty), Convert.ToString(item.Value));
+                    this._sectionMap.ViewModel.AddParameterSection(item.Name.Replace("_parameterSection", string.Empty), Convert.ToString(item.Value));
                 }
                 else if (item.Name.StartsWith("_stateSection", StringComparison.CurrentCulture))
                 {
-                    this._sectionMap.ViewModel.AddParameterSection(item.Name.Replace("_stateSection", string.Empty), Convert.ToString(item.Value));
+                    this._sectionMap.ViewModel.AddStateSection(item.Name.Replace("_stateSection", string.Empty), Convert.ToString(item.Value));
                 }
             }
 
@@ -93,11 +93,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICore
                 }
                 else if (item.Name.StartsWith("_parameterSection", StringComparison.CurrentCulture))
                 {
-                    this._sectionMap.ViewModel.RemoveStateSection(item.Name.Replace("_parameterSection", string.Empty));
+                    this._sectionMap.ViewModel.RemoveParameterSection(item.Name.Replace("_parameterSection", string.Empty));
                 }
                 else if (item.Name.StartsWith("_stateSection", StringComparison.CurrentCulture))
                 {
-                    this._sectionMap.ViewModel.RemoveParameterSection(item.Name.Replace("_stateSection", string.Empty));
+                    this._sectionMap.ViewModel.RemoveStateSection(item.Name.Replace("_stateSection", string.Empty));
                 }
             }
             this._sectionMap.ViewModel.PropertyChanged += _sectionMapPropertyChanged;
@@ -114,15 +114,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICore
             if (sec != null)
             {
                 var key = string.Empty;
-                if (sec.SectionType == "Data Buffer")
+                if (sec.SectionType == "PGM")
                 {
                     key = "_dataSection" + sec.SectionName;
                 }
-                else if (sec.SectionType == "Parameter Buffer")
+                else if (sec.SectionType == "PARAM")
                 {
                     key = "_parameterSection" + sec.SectionName;
                 }
-                else if (sec.SectionType == "State Buffer")
+                else if (sec.SectionType == "STATE")
                 {
                     key = "_stateSection" + sec.SectionName;
                 }
