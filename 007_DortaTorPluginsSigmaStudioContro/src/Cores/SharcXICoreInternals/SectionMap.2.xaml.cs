@@ -118,6 +118,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICoreInternals
         {
             // Section names are unique within each list: adding an existing name only updates its
             // buffer, and only when the buffer is allowed; otherwise the call changes nothing.
+            lock (this.codeLock)
             if (this.CodeSections.Any(t => t.SectionName == sectionName))
             {
 
@@ -151,6 +152,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICoreInternals
         }
         public void AddStateSection(string sectionName, string bufferName)
         {
+            lock (this.stateLock)
             if (this.StateSections.Any(t => t.SectionName == sectionName))
             {
 
@@ -183,6 +185,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICoreInternals
         }
         public void AddParameterSection(string sectionName, string bufferName)
         {
+            lock (this.parameterLock)
             if (this.ParameterSections.Any(t => t.SectionName == sectionName))
             {
 
@@ -219,30 +222,39 @@ namespace DortaTor.Plugins.SigmaStudioControls.Cores.SharcXICoreInternals
         /// </summary>
         public void RemoveCodeSection(string sectionName)
         {
-            var existing = this.CodeSections.FirstOrDefault(t => t.SectionName == sectionName);
-            if (existing != null)
+            lock (this.codeLock)
             {
-                existing.PropertyChanged -= OnCodeSectionItemsPropertyChanged;
-                this.CodeSections.Remove(existing);
+                var existing = this.CodeSections.FirstOrDefault(t => t.SectionName == sectionName);
+                if (existing != null)
+                {
+                    existing.PropertyChanged -= OnCodeSectionItemsPropertyChanged;
+                    this.CodeSections.Remove(existing);
+                }
             }
         }
 
         public void RemoveStateSection(string sectionName)
         {
-            var existing = this.StateSections.FirstOrDefault(t => t.SectionName == sectionName);
-            if (existing != null)
+            lock (this.stateLock)
             {
-                existing.PropertyChanged -= OnCodeSectionItemsPropertyChanged;
-                this.StateSections.Remove(existing);
+                var existing = this.StateSections.FirstOrDefault(t => t.SectionName == sectionName);
+                if (existing != null)
+                {
+                    existing.PropertyChanged -= OnCodeSectionItemsPropertyChanged;
+                    this.StateSections.Remove(existing);
+                }
             }
         }
         public void RemoveParameterSection(string sectionName)
         {
-            var existing = this.ParameterSections.FirstOrDefault(t => t.SectionName == sectionName);
-            if (existing != null)
+            lock (this.parameterLock)
             {
-                existing.PropertyChanged -= OnCodeSectionItemsPropertyChanged;
-                this.ParameterSections.Remove(existing);
+                var existing = this.ParameterSections.FirstOrDefault(t => t.SectionName == sectionName);
+                if (existing != null)
+                {
+                    existing.PropertyChanged -= OnCodeSectionItemsPropertyChanged;
+                    this.ParameterSections.Remove(existing);
+                }
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
