@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.SigmaStudioControls
                     if (_triflanger != value)
                     {
                         _triflanger = value;
-                        _notifyPropertyChange("MainTitle");
+                        _notifyPropertyChange("CaptionName");
                     }
                 }
             }
@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.SigmaStudioControls
 
             private void _notifyPropertyChange(string propertyName) { PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)); }
             /// <summary>
-            /// New items get indexes starting at the current Count, and removal starts at the end.
+            /// New items fill every missing index below NumChannels, and removal starts at the end.
             /// Each removed item is unsubscribed first, so it stops raising events through this
             /// view model.
             /// </summary>
@@ -175,8 +175,10 @@ namespace DortaTor.Plugins.SigmaStudioControls
             {
                 if (_numChannels > RegisterCollection.Count)
                 {
-                    for (int i = RegisterCollection.Count; i < _numChannels; i++)
+                    for (int i = 0; i < _numChannels; i++)
                     {
+                        if (RegisterCollection.Any(t => t.Index == i))
+                            continue;
                         RegisterModel rm = new RegisterModel(i);
                         rm.PropertyChanged += OnRegisterPropertyChagned;
                         RegisterCollection.Add(rm);
