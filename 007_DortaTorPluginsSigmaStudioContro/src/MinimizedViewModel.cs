@@ -111,31 +111,26 @@ namespace DortaTor.Plugins.SigmaStudioControls
             #endregion
             #region Update_Collections
             /// <summary>
-            /// Grows or shrinks DelayCollection to _numChannels. New items get indexes starting at
-            /// the current Count, which assumes the existing items hold 0..Count-1. Example: with 2
-            /// items and 5 channels, Indexes 2, 3 and 4 are added.
+            /// Grows or shrinks DelayCollection to _numChannels. Every index in 0.._numChannels-1
+            /// that has no item yet gets one. Example: with Indexes 0 and 3 present and 5 channels,
+            /// Indexes 1, 2 and 4 are added.
             /// </summary>
             private void UpdateCollection()
             {
-                if (_numChannels > DelayCollection.Count)
+                for (int i = 0; i < _numChannels; i++)
                 {
-                    for (int i = DelayCollection.Count; i < _numChannels; i++)
-                    {
-                        PooledDelay pd = new PooledDelay(0.0d, 1.0d, i);
-                        pd.PropertyChanged += OnDelayPropertyChagned;
-                        DelayCollection.Add(pd);
-                    }
+                    if (DelayCollection.Any(t => t.Index == i))
+                        continue;
+                    PooledDelay pd = new PooledDelay(0.0d, 1.0d, i);
+                    pd.PropertyChanged += OnDelayPropertyChagned;
+                    DelayCollection.Add(pd);
                 }
-                else
+                // Items whose Index is at or above the channel count are removed. Each is
+                // unsubscribed first, so a removed item no longer raises events through this view model.
+                foreach (PooledDelay pd in DelayCollection.Where(t => t.Index >= _numChannels).ToList())
                 {
-                    // Items are removed from the end. Each is unsubscribed first, so a removed
-                    // item no longer raises events through this view model.
-                    while (_numChannels < DelayCollection.Count)
-                    {
-                        PooledDelay pd = DelayCollection.Last();
-                        pd.PropertyChanged -= OnDelayPropertyChagned;
-                        DelayCollection.Remove(pd);
-                    }
+                    pd.PropertyChanged -= OnDelayPropertyChagned;
+                    DelayCollection.Remove(pd);
                 }
 
             }
