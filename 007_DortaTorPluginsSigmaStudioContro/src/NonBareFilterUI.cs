@@ -67,23 +67,28 @@ Algorithms.Filters.NonBareFilter
         {
             base.Configure(sender,args);
             // Unsubscribing while applying host values stops each assignment from being echoed
-            // back to the host as a user edit. It is resubscribed at the end; an exception from a
-            // conversion leaves it detached.
+            // back to the host as a user edit. It is resubscribed at the end, also when a
+            // conversion throws.
             this._minimizedView.ViewModel.PropertyChanged -= this.MinimizedViewModelPropertyChangedEventHandler;
 
-            foreach(var propertyData in args.NewProperties)
+            try
             {
-                UpdateViewModelProperty(propertyData);
-            }
+                foreach(var propertyData in args.NewProperties)
+                {
+                    UpdateViewModelProperty(propertyData);
+                }
 
-            // Updated properties are applied after new ones, so when both carry the same name the
-            // updated value wins.
-            foreach (var propertyData in args.UpdatedProperties)
+                // Updated properties are applied after new ones, so when both carry the same name the
+                // updated value wins.
+                foreach (var propertyData in args.UpdatedProperties)
+                {
+                    UpdateViewModelProperty(propertyData);
+                }
+            }
+            finally
             {
-                UpdateViewModelProperty(propertyData);
+                this._minimizedView.ViewModel.PropertyChanged += this.MinimizedViewModelPropertyChangedEventHandler;
             }
-
-            this._minimizedView.ViewModel.PropertyChanged += this.MinimizedViewModelPropertyChangedEventHandler;
         }
 
         /// <summary>
