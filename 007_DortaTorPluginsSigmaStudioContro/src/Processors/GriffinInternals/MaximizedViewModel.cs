@@ -21,11 +21,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
             // Matches the false entry of the custom-firmware dictionary, so the checkbox label is
             // correct before the flag is ever set.
             ADSPSC5XX_PROCESSOR_CUSTOMFW_Text = "Legacy";
+            ADSPSC5XX_PROCESSOR_ENABLEIPA_Text = ADSPSC5XX_PROCESSOR_ENABLEIPADictionary()[false];
 
             IsEnabled = true;
 
-            // Must be non-null: the ConfigurationFilePath setter ignores every assignment while
-            // the field is null.
+            // Starts empty rather than null so the path binding shows an empty box.
             _configurationFilePath = string.Empty;
 
         }
@@ -315,9 +315,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
             get { return _configurationFilePath; }
             set
             {
-                // Checks the stored field, not the incoming value: a null assignment is accepted
-                // once, after which every later assignment is silently dropped.
-                if (_configurationFilePath != null)
+                // A null path is ignored; any other path is stored and raised, also when it
+                // repeats the stored one.
+                if (value != null)
                 {
                     _configurationFilePath = value;
                     OnPropertyChanged("ConfigurationFilePath");
