@@ -128,11 +128,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
                         cSelSourceSports.Add(selSport);
 
                         // Takes the lowest free half. The result is null once all _maxSports * 2
-                        // halves are taken, and the calls below do not handle a null port.
+                        // halves are taken, and such a block gets no viewer entry or config.
                         selSport.sSelSPORT = AllocateNextAvailableSportNumber();
                         selSport.lAvailSports = ReturnAvailableSports(); // Fill in the source combobox
                         sports_string_list.AddRange(selSport.lAvailSports);
                         UpdateSportLists(sports_string_list);
+                        if (selSport.sSelSPORT == null) continue;
                         // Adds the port to the viewer list before its SportConfig is created.
                         // SelSportList and cSportInfo must always hold the same set of port names.
                         CheckForSelDeselSport(selSport.sSelSPORT);
@@ -151,6 +152,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
                         var selSport = cSelSourceSports[cSelSourceSports.Count - 1];
                         cSelSourceSports.RemoveAt(cSelSourceSports.Count - 1);
                         _numSources--;
+                        if (selSport.sSelSPORT == null) continue;
 
                         ReturnAvailableSportNumber(selSport.sSelSPORT);
                         var str_list = ReturnAvailableSports();
@@ -190,6 +192,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
                         selSport.lAvailSports = ReturnAvailableSports();
                         sports_string_list.AddRange(selSport.lAvailSports);
                         UpdateSportLists(sports_string_list);
+                        if (selSport.sSelSPORT == null) continue;
                         CheckForSelDeselSport(selSport.sSelSPORT);
                         PopulateSports(selSport.sSelSPORT);
                     }
@@ -205,6 +208,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GriffinInternals
                         cSelSinkSports.RemoveAt(cSelSinkSports.Count - 1);
 
                         _numSinks--;
+                        if (selSport.sSelSPORT == null) continue;
 
                         ReturnAvailableSportNumber(selSport.sSelSPORT);
                         var str_list = ReturnAvailableSports();
