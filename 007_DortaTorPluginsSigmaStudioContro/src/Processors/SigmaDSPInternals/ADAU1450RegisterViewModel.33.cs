@@ -81,10 +81,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             }
             else if (propertyInfo.PropertyType == typeof(System.Collections.Generic.List<System.String>))
             {
-                PropertyInfo SelectedPropertyInfo = this.GetType().GetProperties().SingleOrDefault(x => x.Name == propName + "_FS_List");
+                PropertyInfo SelectedPropertyInfo = this.GetType().GetProperties().SingleOrDefault(x => x.Name == propName);
                 if (SelectedPropertyInfo != null)
                 {
-                    SelectedPropertyInfo.SetValue(this, Convert.ToString(propValue, CultureInfo.CurrentCulture));
+                    SelectedPropertyInfo.SetValue(this, propValue);
                 }
             }
             else if (propertyInfo.PropertyType == typeof(System.Boolean))
