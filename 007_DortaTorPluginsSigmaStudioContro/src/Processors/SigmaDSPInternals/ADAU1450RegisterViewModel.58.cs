@@ -115,8 +115,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                                         .Value?[regByte0];
 
             var properties = GetType().GetProperties();
-            // Throws if no property has the selected name, including when that name is null.
-            var config = properties.SingleOrDefault(x => x.Name == selectedComponent).GetValue(this);
+            // Null if no property has the selected name, including when that name is null.
+            var config = properties.SingleOrDefault(x => x.Name == selectedComponent)?.GetValue(this);
             return selectedComponent;
         }
 
