@@ -80,8 +80,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                                 Name = pluginProperty.Name,
                             };
 
-                            // With no option map, the boolean sends the plugin's existing value
-                            // unchanged. With a map, it sends the key whose value is 1 for true
+                            // With no option map, the boolean sends the view model's current value
+                            // and stores it. With a map, it sends the key whose value is 1 for true
                             // and 0 for false.
                             var possibleValues = m_configView.ViewModel.GetPossibleValues(propertyInfo.Name);
                             if (possibleValues != null)
@@ -97,6 +97,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                             }
                             else
                             {
+                                pluginProperty.Value = propertyInfo.GetValue(viewModel);
                                 pluginPropertyChanged.Value = pluginProperty.Value;
                             }
                             pluginPropertyChangedEventArgs.UpdatedProperties.Add(pluginPropertyChanged);
