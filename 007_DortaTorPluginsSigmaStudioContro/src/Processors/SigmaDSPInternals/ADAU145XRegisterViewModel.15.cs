@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     this.reg_CHANNEL_IN_POS = value;
                     // Handlers receive exactly the name passed here, so anything that filters
                     // PropertyChanged by name has to match this string as written.
-                    OnPropertyChanged("FTDM_IN0.reg_CHANNEL_IN_POS");
+                    OnPropertyChanged("FTDM_IN62.reg_CHANNEL_IN_POS");
                 }
             }
         }
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     this.reg_CHANNEL_IN_POS_List = value;
                     // The notice name is built from the value's name with a "_List" suffix, so a
                     // listener can tell a changed choice set from a changed value.
-                    OnPropertyChanged("FTDM_IN0.reg_CHANNEL_IN_POS_List");
+                    OnPropertyChanged("FTDM_IN62.reg_CHANNEL_IN_POS_List");
                 }
             }
         }
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     this.reg_BYTE_IN_POS = value;
                     // Handlers see this string as the changed name, not the name of the C#
                     // property.
-                    OnPropertyChanged("FTDM_IN0.reg_BYTE_IN_POS");
+                    OnPropertyChanged("FTDM_IN62.reg_BYTE_IN_POS");
                 }
             }
         }
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     this.reg_BYTE_IN_POS_List = value;
                     // In-place edits to the assigned list bypass this setter and raise no notice.
-                    OnPropertyChanged("FTDM_IN0.reg_BYTE_IN_POS_List");
+                    OnPropertyChanged("FTDM_IN62.reg_BYTE_IN_POS_List");
                 }
             }
         }
@@ -118,7 +118,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     this.reg_SLOT_ENABLE_IN = value;
                     // Handlers receive this exact string, so name filters must use it as written.
-                    OnPropertyChanged("FTDM_IN1.reg_SLOT_ENABLE_IN");
+                    OnPropertyChanged("FTDM_IN63.reg_SLOT_ENABLE_IN");
                 }
             }
         }
@@ -135,7 +135,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_SLOT_ENABLE_IN_List != value)
                 {
                     this.reg_SLOT_ENABLE_IN_List = value;
-                    OnPropertyChanged("FTDM_IN1.reg_SLOT_ENABLE_IN_List");
+                    OnPropertyChanged("FTDM_IN63.reg_SLOT_ENABLE_IN_List");
                 }
             }
         }
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     this.reg_REVERSE_IN_BYTE = value;
                     // The event is raised only after the field is written, so handlers that read
                     // the property back get the new value.
-                    OnPropertyChanged("FTDM_IN1.reg_REVERSE_IN_BYTE");
+                    OnPropertyChanged("FTDM_IN63.reg_REVERSE_IN_BYTE");
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_REVERSE_IN_BYTE_List != value)
                 {
                     this.reg_REVERSE_IN_BYTE_List = value;
-                    OnPropertyChanged("FTDM_IN1.reg_REVERSE_IN_BYTE_List");
+                    OnPropertyChanged("FTDM_IN63.reg_REVERSE_IN_BYTE_List");
                 }
             }
         }
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_SERIAL_IN_SEL != value)
                 {
                     this.reg_SERIAL_IN_SEL = value;
-                    OnPropertyChanged("FTDM_IN1.reg_SERIAL_IN_SEL");
+                    OnPropertyChanged("FTDM_IN63.reg_SERIAL_IN_SEL");
                 }
             }
         }
@@ -209,7 +209,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_SERIAL_IN_SEL_List != value)
                 {
                     this.reg_SERIAL_IN_SEL_List = value;
-                    OnPropertyChanged("FTDM_IN1.reg_SERIAL_IN_SEL_List");
+                    OnPropertyChanged("FTDM_IN63.reg_SERIAL_IN_SEL_List");
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     this.reg_CHANNEL_IN_POS_1 = value;
                     // This notice names the second input register's channel position. The first
                     // input register's property raises its own name.
-                    OnPropertyChanged("FTDM_IN1.reg_CHANNEL_IN_POS");
+                    OnPropertyChanged("FTDM_IN63.reg_CHANNEL_IN_POS");
                 }
             }
         }
@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_CHANNEL_IN_POS_List_1 != value)
                 {
                     this.reg_CHANNEL_IN_POS_List_1 = value;
-                    OnPropertyChanged("FTDM_IN1.reg_CHANNEL_IN_POS_List");
+                    OnPropertyChanged("FTDM_IN63.reg_CHANNEL_IN_POS_List");
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_BYTE_IN_POS_1 != value)
                 {
                     this.reg_BYTE_IN_POS_1 = value;
-                    OnPropertyChanged("FTDM_IN1.reg_BYTE_IN_POS");
+                    OnPropertyChanged("FTDM_IN63.reg_BYTE_IN_POS");
                 }
             }
         }
@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.reg_BYTE_IN_POS_List_1 != value)
                 {
                     this.reg_BYTE_IN_POS_List_1 = value;
-                    OnPropertyChanged("FTDM_IN1.reg_BYTE_IN_POS_List");
+                    OnPropertyChanged("FTDM_IN63.reg_BYTE_IN_POS_List");
                 }
             }
         }
