@@ -9,8 +9,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
     public partial class ADAU145XRegisterViewModel : INotifyPropertyChanged
     {
         /// <summary>
-        /// The notice name is "mpmp1", the same name the MP1 enable value uses, not "mpmp1_List".
-        /// Listeners filtering on "mpmp1_List" never see a replacement of this list.
+        /// These are the enable choices for MP1. Notice name "mpmp1_List".
         /// </summary>
         public List<string> MP1_MODE_reg_MP_ENABLE_List
         {
@@ -23,7 +22,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (mpmp1_List != value)
                 {
                     mpmp1_List = value;
-                    Notify("mpmp1");
+                    Notify("mpmp1_List");
                 }
             }
         }
