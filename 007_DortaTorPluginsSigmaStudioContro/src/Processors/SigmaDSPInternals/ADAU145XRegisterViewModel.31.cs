@@ -464,7 +464,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     OnPropertyChanged("SERIAL_BYTE_0_0_reg_BCLK_POL");
                     // This flag raises its own event and then refreshes its text twin. The twin
                     // raises an event only when its text changes.
-                    SERIAL_BYTE_0_0_reg_BCLK_POL_String = ___SERIAL_BYTE_0_0_reg_BCLK_POL ? "rising" : "rising";
+                    SERIAL_BYTE_0_0_reg_BCLK_POL_String = ___SERIAL_BYTE_0_0_reg_BCLK_POL ? "falling" : "rising";
                 }
             }
         }
@@ -878,7 +878,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     OnPropertyChanged("SERIAL_BYTE_1_0_reg_BCLK_POL");
                     // The text twin is refreshed after this flag's own event and raises an event
                     // only if its text changes.
-                    SERIAL_BYTE_1_0_reg_BCLK_POL_String = ___SERIAL_BYTE_1_0_reg_BCLK_POL ? "rising" : "rising";
+                    SERIAL_BYTE_1_0_reg_BCLK_POL_String = ___SERIAL_BYTE_1_0_reg_BCLK_POL ? "falling" : "rising";
                 }
             }
         }
