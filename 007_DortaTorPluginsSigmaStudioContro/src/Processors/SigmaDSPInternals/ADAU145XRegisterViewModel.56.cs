@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -329,7 +329,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -400,7 +400,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -471,7 +471,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -542,7 +542,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
@@ -613,7 +613,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             List<string> list = new List<string>();
             string[] collection = new string[]
             {
-                "618\u00b4",
+                "618",
                 "61c"
             };
             list.AddRange(collection);
