@@ -102,9 +102,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                         }
                         else
                         {
-                            // Without a value map the stored plugin value is sent unchanged,
-                            // ignoring the checkbox state.
-                            updateProperty.Value = property.Value;
+                            // Without a value map the checkbox state is sent as a bool.
+                            updateProperty.Value = changedProperty.GetValue(_view.ViewModel);
                         }
                         eventArgs.UpdatedProperties.Add(updateProperty);
                     }
