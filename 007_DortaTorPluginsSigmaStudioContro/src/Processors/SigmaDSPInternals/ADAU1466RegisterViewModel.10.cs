@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode1ErrDm0B0Sb1String != value)
                 {
                     this.panicCode1ErrDm0B0Sb1String = value;
-                    this.OnPropertyChanged("PANIC_CODE1_reg_ERR_DM0B0SB1");
+                    this.OnPropertyChanged("PANIC_CODE1_reg_ERR_DM0B0SB1_String");
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode1ErrDm0B0Sb0String != value)
                 {
                     this.panicCode1ErrDm0B0Sb0String = value;
-                    this.OnPropertyChanged("PANIC_CODE1_reg_ERR_DM0B0SB0");
+                    this.OnPropertyChanged("PANIC_CODE1_reg_ERR_DM0B0SB0_String");
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B3Sb4String != value)
                 {
                     this.panicCode2ErrDm0B3Sb4String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB4");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB4_String");
                 }
             }
         }
@@ -140,7 +140,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B3Sb3String != value)
                 {
                     this.panicCode2ErrDm0B3Sb3String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB3");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB3_String");
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B3Sb2String != value)
                 {
                     this.panicCode2ErrDm0B3Sb2String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB2");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB2_String");
                 }
             }
         }
@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B3Sb1String != value)
                 {
                     this.panicCode2ErrDm0B3Sb1String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB1");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB1_String");
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B3Sb0String != value)
                 {
                     this.panicCode2ErrDm0B3Sb0String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB0");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B3SB0_String");
                 }
             }
         }
@@ -270,7 +270,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B2Sb4String != value)
                 {
                     this.panicCode2ErrDm0B2Sb4String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB4");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB4_String");
                 }
             }
         }
@@ -301,7 +301,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B2Sb3String != value)
                 {
                     this.panicCode2ErrDm0B2Sb3String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB3");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB3_String");
                 }
             }
         }
@@ -332,7 +332,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B2Sb2String != value)
                 {
                     this.panicCode2ErrDm0B2Sb2String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB2");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB2_String");
                 }
             }
         }
@@ -363,7 +363,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B2Sb1String != value)
                 {
                     this.panicCode2ErrDm0B2Sb1String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB1");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB1_String");
                 }
             }
         }
@@ -394,7 +394,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode2ErrDm0B2Sb0String != value)
                 {
                     this.panicCode2ErrDm0B2Sb0String = value;
-                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB0");
+                    this.OnPropertyChanged("PANIC_CODE2_reg_ERR_DM0B2SB0_String");
                 }
             }
         }
@@ -428,7 +428,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B1Sb4String != value)
                 {
                     this.panicCode3ErrDm1B1Sb4String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB4");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB4_String");
                 }
             }
         }
@@ -459,7 +459,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B1Sb3String != value)
                 {
                     this.panicCode3ErrDm1B1Sb3String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB3");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB3_String");
                 }
             }
         }
@@ -490,7 +490,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B1Sb2String != value)
                 {
                     this.panicCode3ErrDm1B1Sb2String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB2");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB2_String");
                 }
             }
         }
@@ -521,7 +521,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B1Sb1String != value)
                 {
                     this.panicCode3ErrDm1B1Sb1String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB1");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB1_String");
                 }
             }
         }
@@ -552,7 +552,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B1Sb0String != value)
                 {
                     this.panicCode3ErrDm1B1Sb0String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB0");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B1SB0_String");
                 }
             }
         }
@@ -587,7 +587,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B0Sb4String != value)
                 {
                     this.panicCode3ErrDm1B0Sb4String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB4");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB4_String");
                 }
             }
         }
@@ -618,7 +618,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B0Sb3String != value)
                 {
                     this.panicCode3ErrDm1B0Sb3String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB3");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB3_String");
                 }
             }
         }
@@ -649,7 +649,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B0Sb2String != value)
                 {
                     this.panicCode3ErrDm1B0Sb2String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB2");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB2_String");
                 }
             }
         }
@@ -680,7 +680,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B0Sb1String != value)
                 {
                     this.panicCode3ErrDm1B0Sb1String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB1");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB1_String");
                 }
             }
         }
@@ -712,7 +712,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode3ErrDm1B0Sb0String != value)
                 {
                     this.panicCode3ErrDm1B0Sb0String = value;
-                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB0");
+                    this.OnPropertyChanged("PANIC_CODE3_reg_ERR_DM1B0SB0_String");
                 }
             }
         }
@@ -747,7 +747,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode4ErrDm1B3Sb4String != value)
                 {
                     this.panicCode4ErrDm1B3Sb4String = value;
-                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB4");
+                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB4_String");
                 }
             }
         }
@@ -778,7 +778,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode4ErrDm1B3Sb3String != value)
                 {
                     this.panicCode4ErrDm1B3Sb3String = value;
-                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB3");
+                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB3_String");
                 }
             }
         }
@@ -810,7 +810,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode4ErrDm1B3Sb2String != value)
                 {
                     this.panicCode4ErrDm1B3Sb2String = value;
-                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB2");
+                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB2_String");
                 }
             }
         }
@@ -841,7 +841,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode4ErrDm1B3Sb1String != value)
                 {
                     this.panicCode4ErrDm1B3Sb1String = value;
-                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB1");
+                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB1_String");
                 }
             }
         }
@@ -873,7 +873,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if (this.panicCode4ErrDm1B3Sb0String != value)
                 {
                     this.panicCode4ErrDm1B3Sb0String = value;
-                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB0");
+                    this.OnPropertyChanged("PANIC_CODE4_reg_ERR_DM1B3SB0_String");
                 }
             }
         }
