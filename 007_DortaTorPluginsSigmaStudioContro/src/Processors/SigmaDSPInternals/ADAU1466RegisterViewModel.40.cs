@@ -526,7 +526,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     OnPropertyChanged(nameof(SPDIF_RX_CTRL_reg_FASTLOCK));
                     // The displayed word is chosen by this mapping, not by the property name. Keep
                     // the literals consistent with whatever writes this flag to the device.
-                    SPDIF_RX_CTRL_reg_FASTLOCK_String = _SPDIF_RX_CTRL_reg_FASTLOCK ? "Off" : "On";
+                    SPDIF_RX_CTRL_reg_FASTLOCK_String = _SPDIF_RX_CTRL_reg_FASTLOCK ? "On" : "Off";
                 }
             }
         }
