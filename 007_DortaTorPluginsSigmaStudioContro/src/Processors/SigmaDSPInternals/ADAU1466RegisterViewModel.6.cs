@@ -12,7 +12,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 if(_PANIC_PARITY_MASK_reg_DM0_BANK3_MASK_String != value)
                 {
                     _PANIC_PARITY_MASK_reg_DM0_BANK3_MASK_String = value;
-                     OnPropertyChanged("PANIC_PARITY_MASK_reg_DM0_BANK3_MASK");
+                     OnPropertyChanged("PANIC_PARITY_MASK_reg_DM0_BANK3_MASK_String");
                 }
             }
         }
