@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         List<string> MFLG_INPinSettings()
         {
             List<string> myList = new List<string>();
-            string[] myInputs = new string[] { "MFLG_IN Enabled", "MFLG_IN Disabled", "Trigger Software Safeload 0", "Trigger Software Safeload 0" };
+            string[] myInputs = new string[] { "MFLG_IN Enabled", "MFLG_IN Disabled", "Trigger Software Safeload 0", "Trigger Software Safeload 1" };
             myList.AddRange(myInputs);
             return myList;
         }
