@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 var possibleValuesProp = this.GetType().GetProperties().SingleOrDefault(e => e.Name == propName);
                 if (possibleValuesProp != null)
                 {
-                    possibleValuesProp.SetValue(this, Convert.ToString(pluginPropertyObj, System.Globalization.CultureInfo.CurrentCulture));
+                    possibleValuesProp.SetValue(this, (pluginPropertyObj as IEnumerable<string>)?.ToList() ?? new List<string> { Convert.ToString(pluginPropertyObj, System.Globalization.CultureInfo.CurrentCulture) });
                 }
             }
             else if (prop.PropertyType == typeof(Nullable<bool>))
