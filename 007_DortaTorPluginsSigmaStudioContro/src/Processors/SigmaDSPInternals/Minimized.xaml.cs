@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             set
             {
                 processorName = value;
-                _notifyPropertyChange("PJ");
+                _notifyPropertyChange("ProcessorName");
             }
         }
 
