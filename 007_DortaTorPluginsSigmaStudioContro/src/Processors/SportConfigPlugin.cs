@@ -310,8 +310,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 // SingleOrDefault throws InvalidOperationException if more than one source
                 // selector holds this port. It returns null if none does.
                 SportSelect selectSP = this.SPORT_Config.ViewModel.cSelSourceSports.SingleOrDefault(t => t.sSelSPORT == (string)value);
-                _InterPlugInMessagePrev.MessageInfo.Add("StringValue", selectSP.SelSPORTOld);
-                _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessagePrev);
+                if (selectSP != null)
+                {
+                    _InterPlugInMessagePrev.MessageInfo.Add("StringValue", selectSP.SelSPORTOld);
+                    _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessagePrev);
+                }
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
                 NotifyInterPlugInMessage(_InterPlugInMessageEventArgs);
             }
@@ -331,8 +334,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                 _InterPlugInMessagePrev.Direction = EInterPlugInMessageDirection.Samelevel;
                 // The sink list is searched here, where the branch above searches the source list.
                 SportSelect selectSP = this.SPORT_Config.ViewModel.cSelSinkSports.SingleOrDefault(t => t.sSelSPORT == (string)value);
-                _InterPlugInMessagePrev.MessageInfo.Add("StringValue", selectSP.SelSPORTOld);
-                _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessagePrev);
+                if (selectSP != null)
+                {
+                    _InterPlugInMessagePrev.MessageInfo.Add("StringValue", selectSP.SelSPORTOld);
+                    _InterPlugInMessageEventArgs.Messages.Add(_InterPlugInMessagePrev);
+                }
                 _InterPlugInMessageEventArgs.SenderUid = this.Uid;
                 NotifyInterPlugInMessage(_InterPlugInMessageEventArgs);
             }
