@@ -155,10 +155,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.GriffinSchematicInterna
 
         public void ConfigureUIFromPlugin(string objectNameToUpdate, object pluginPropertyObj)
         {
-            // A name that matches a public property is applied directly; only names that match
-            // none fall through to the per-channel enable and list checks below.
+            // A name that matches a writable public property is applied directly; all other names
+            // fall through to the per-channel enable and list checks below.
             var propertyInfo = this.GetType().GetProperties().SingleOrDefault(x => x.Name == objectNameToUpdate);
-            if (propertyInfo != (PropertyInfo) null)
+            if (propertyInfo != (PropertyInfo) null && propertyInfo.CanWrite)
             {
                 // UInt32 properties, including the instance ID, are converted first because the
                 // host value may arrive as another numeric or string type and SetValue needs an
