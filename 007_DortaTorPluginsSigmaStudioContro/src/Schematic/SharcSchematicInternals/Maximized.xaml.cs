@@ -142,10 +142,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.SharcSchematicInternals
 
         public void ConfigureUIFromPlugin(string objectNameToUpdate, object pluginPropertyObj)
         {
-            // A name that matches a public property is applied directly; only names that match
-            // none fall through to the per-channel enable and list checks below.
+            // A name that matches a writable public property is applied directly; all other names
+            // fall through to the per-channel enable and list checks below.
             var propertyInfo = this.GetType().GetProperties().SingleOrDefault(x => x.Name == objectNameToUpdate);
-            if (propertyInfo != (PropertyInfo)null)
+            if (propertyInfo != (PropertyInfo)null && propertyInfo.CanWrite)
             {
                 // UInt32 properties are converted first because the host value may arrive as
                 // another numeric or string type and SetValue needs an exact type.
@@ -166,8 +166,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.SharcSchematicInternals
                 var enableValue = Convert.ToBoolean(pluginPropertyObj, CultureInfo.InvariantCulture);
                 _ipChannelEnable[value] = enableValue;
                 // Finds the highest enabled input channel; if index 127 is enabled, the output
-                // list starts at 128. Channels 0 and 1 never move the minimum below its current
-                // value.
+                // list starts at 128. When only channel 0 or none is enabled, the minimum returns
+                // to 2.
                 for (var index = 128; index >= 2; index--)
                 {
                     if (_ipChannelEnable[index - 1])
@@ -175,6 +175,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.SharcSchematicInternals
                         _opMinimumIPChannels = (UInt32)index;
                         OnPropertyChanged("DIFFDXE_SCHEMATIC_OPCHANNELS_LIST");
                         break;
+                    }
+                    if (index == 2)
+                    {
+                        _opMinimumIPChannels = 2;
+                        OnPropertyChanged("DIFFDXE_SCHEMATIC_OPCHANNELS_LIST");
                     }
                 }
             }
