@@ -66,9 +66,9 @@ namespace SimulatedResponseCalculation
 			for (int i =0; i<arg1.warray.Size; i++)
 			{
 				carray[i] = new Complex(0,0);
-				for (int j = 0; j<arg2.warray.Size; j++)
+				for (int j = 0; j<=i; j++)
 				{
-					carray[i] = carray[i] + arg1.carray[j] * arg2.carray[arg2.warray.Size - j - 1];
+					carray[i] = carray[i] + arg1.carray[j] * arg2.carray[i - j];
 				}
 			}
 
