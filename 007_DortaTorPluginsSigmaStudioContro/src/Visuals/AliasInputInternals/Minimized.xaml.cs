@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.AliasInputInternals
 		/// </summary>
 		public void SetLabel(string label)
 		{
-			if (!string.IsNullOrEmpty(label) && label.Contains("Alias"))
+			if (!string.IsNullOrEmpty(label) && label.Contains("Alias") && label.Contains("_"))
 				_aliasLabel.Text = label.Split('_')[1];
 			else
 				_aliasLabel.Text = "AliasInput";
