@@ -29,7 +29,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.AliasOutputInternals
 				{
 					if (!string.IsNullOrEmpty(partner) && partner.Contains("Alias"))
 					{
-						this._aliasLabel.Text = partner.Split('_')[1];
+						var parts = partner.Split('_');
+						if (parts.Length > 1)
+							this._aliasLabel.Text = parts[1];
 						return;
 					}
 				}
