@@ -406,10 +406,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.FlyOutProbeProbeInternals
             int i = 0;
             foreach (ComplexArray compArray in arrays)
             {
-                // A series is matched by "SenderName:index"; a null SenderName gives ":index"
-                // here, which never matches the "C##" names used when creating, so such arrays are
-                // added again on every call.
-                if(Series.FirstOrDefault(t => t is LineSeries && (t as LineSeries).Name == compArray.SenderName + ":" + i.ToString()) is LineSeries)
+                // A series is matched by "SenderName:index"; a null SenderName is matched by the
+                // "C##" magnitude name used when creating.
+                if(Series.FirstOrDefault(t => t is LineSeries && (t as LineSeries).Name == (compArray.SenderName == null ? "C##:" + i.ToString() + "_Magnitude" : compArray.SenderName + ":" + i.ToString())) is LineSeries)
                 {
                     UpdateSeries(compArray, i); 
                 }
@@ -490,10 +489,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.FlyOutProbeProbeInternals
             Series.Add(phase);
 
             //Change the labels for the axis for each magnitude and angles
-            PhaseMin = Math.Round(localPhaseMin - 1); //Adding more space for the graph
-            PhaseMax = Math.Round(localPhaseMax + 1); //Adding more space for the graph
-            MagnitudeMin = Math.Round(localMagnitudeMin - 2); //Adding more space for the graph
-            MagnitudeMax = Math.Round(localMagnitudeMax + 2); //Adding more space for the graph
+            PhaseMin = i == 0 ? Math.Round(localPhaseMin - 1) : Math.Min(PhaseMin, Math.Round(localPhaseMin - 1)); //Adding more space for the graph
+            PhaseMax = i == 0 ? Math.Round(localPhaseMax + 1) : Math.Max(PhaseMax, Math.Round(localPhaseMax + 1)); //Adding more space for the graph
+            MagnitudeMin = i == 0 ? Math.Round(localMagnitudeMin - 2) : Math.Min(MagnitudeMin, Math.Round(localMagnitudeMin - 2)); //Adding more space for the graph
+            MagnitudeMax = i == 0 ? Math.Round(localMagnitudeMax + 2) : Math.Max(MagnitudeMax, Math.Round(localMagnitudeMax + 2)); //Adding more space for the graph
         }
 
         /// <summary>
@@ -527,7 +526,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.FlyOutProbeProbeInternals
             angles = UnwrapAngle(angles, "UnwrapOff");
 
             //Only one magnitude
-            if (Series.FirstOrDefault(t => t is LineSeries && (t as LineSeries).Name == compArray.SenderName + ":" + j.ToString() && (t as LineSeries).ScalesYAt == 0) is LineSeries currentMagnitude)
+            if (Series.FirstOrDefault(t => t is LineSeries && (t as LineSeries).Name == (compArray.SenderName == null ? "C##:" + j.ToString() + "_Magnitude" : compArray.SenderName + ":" + j.ToString()) && (t as LineSeries).ScalesYAt == 0) is LineSeries currentMagnitude)
             {
                 // A new ChartValues instance replaces the old one rather than changing points one
                 // at a time.
@@ -540,7 +539,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.FlyOutProbeProbeInternals
                 currentMagnitude.StrokeThickness = 1.5;
             }
             //Only one angle
-            if (Series.FirstOrDefault(t => t is LineSeries && (t as LineSeries).Name == compArray.SenderName + ":" + j.ToString() && (t as LineSeries).ScalesYAt == 1) is LineSeries currentPhase)
+            if (Series.FirstOrDefault(t => t is LineSeries && (t as LineSeries).Name == (compArray.SenderName == null ? "C##:" + j.ToString() + "_Phase" : compArray.SenderName + ":" + j.ToString()) && (t as LineSeries).ScalesYAt == 1) is LineSeries currentPhase)
             {
                 ChartValues<ObservablePoint> values = new ChartValues<ObservablePoint>();
                 for (int i = 0; i < w.Length; i++)
