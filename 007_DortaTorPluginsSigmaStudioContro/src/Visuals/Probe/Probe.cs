@@ -193,7 +193,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.Probe
                     var min = new PluginProperty()
                     {
                         Name = Constants.PropertyNames.YMIN,
-                        Value = viewModel.XAxisMin,
+                        Value = viewModel.GetType().GetProperty(propertyChangedEventArgs.PropertyName).GetValue(viewModel),
                         OwnerUid = _pluginProperties.Single(t => t.Name == Constants.PropertyNames.YMIN).OwnerUid
                     };
                     args = new PluginPropertyChangedEventArgs();
@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.Probe
                     var max = new PluginProperty()
                     {
                         Name = Constants.PropertyNames.YMAX,
-                        Value = viewModel.XAxisMax,
+                        Value = viewModel.GetType().GetProperty(propertyChangedEventArgs.PropertyName).GetValue(viewModel),
                         OwnerUid = _pluginProperties.Single(t => t.Name == Constants.PropertyNames.YMAX).OwnerUid
                     };
                     args = new PluginPropertyChangedEventArgs();
