@@ -114,9 +114,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.ProbeInternals
                 if (this.xaxisMin != value2)
                 {
                     this.xaxisMin = value2;
-                    // Only XAxisMin is notified here, not XAxisMinGraph. A view bound to the graph
-                    // value is not told that it changed.
+                    // XAxisMinGraph is notified too, so a view bound to the graph value is told
+                    // that it changed.
                     this.NotifyPropertyChange("XAxisMin");
+                    this.NotifyPropertyChange("XAxisMinGraph");
                 }
             }
         }
@@ -155,6 +156,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.ProbeInternals
                 {
                     this.xaxisMax = value2;
                     this.NotifyPropertyChange("XAxisMax");
+                    this.NotifyPropertyChange("XAxisMaxGraph");
                 }
             }
         }
