@@ -303,7 +303,7 @@ namespace DortaTor.Plugins.ComputeFunctions.ArithmeticAndLogic
             {
                 // This is a substring match. Each matching name rewrites the same "UpperThreshold"
                 // module value, so the last match wins.
-                if (param.Name.Contains("ThresholdValue"))
+                if (param.Name.Contains("ThresholdValue") && param.Name != "ThresholdValueIndB")
                 {
                     Thresholdvalue = (param as NumericParameter).Value;
                     double sInitialValue = 1;
