@@ -45,8 +45,8 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
             double[] delayLineLen = new double[Nchannels];
 
             // The outer loop only serves to reach the selected channel: the body runs once when
-            // channel is in the range zero to selMode minus one, and never otherwise.
-            for (int i = 0; i < selMode; i++)
+            // channel is in the range zero to Nchannels minus one, and never otherwise.
+            for (int i = 0; i < Nchannels; i++)
             {
                 if (i == channel)
                 {
