@@ -19,7 +19,7 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
             // Example: a sampling period of 4 gives fSample = 1000 / 4 = 250; a period of zero
             // gives infinity.
             double fSample = 1000.0 / ((NumericParameter)abstractedParameters.Single(t => t.Name == "SamplingPeriod")).Value;
-            // When set, the delay is taken as a whole count already; otherwise it is divided by
+            // When set, the delay is taken as a whole count already; otherwise it is multiplied by
             // fSample first.
             bool flag = ((BooleanParameter)abstractedParameters.Single(t => t.Name == "InClkAsMemSel")).Value;
             foreach (IParameter t in abstractedParameters)
@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
                     // Convert.ToUInt32 rounds half to even and throws OverflowException on
                     // negative or too-large results.
                     double value = ((NumericParameter)t).Value;
-                    ((NumericParameter)moduleParameters.Single(p => p.Name == "Delay")).Value = flag ? Convert.ToUInt32(value) : Convert.ToUInt32(value / fSample);
+                    ((NumericParameter)moduleParameters.Single(p => p.Name == "Delay")).Value = flag ? Convert.ToUInt32(value) : Convert.ToUInt32(value * fSample);
                 }
         }
     }
