@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
             var band3LeftCorrectTwo = CalculateCorrectFilterBiQuadCoefficientsPush(order3Left, F3_sinc * doubleFactor, F4_twopole, sampleRate);
 
             // A single offset counter is shared by all twelve writes, so each section lands on the
-            // next consecutive Offset slot. Reordering these calls changes which slot every filter
+            // next consecutive block of Offset slots. Reordering these calls changes which slots every filter
             // is written to.
             var offset = 0;
 
@@ -125,15 +125,15 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
         }
 
         /// <summary>
-        /// Writes each coefficient section to the module parameter named "Offset" plus the running
-        /// offset, then advances the offset by one per section. An empty list writes nothing and
+        /// Writes each coefficient section to consecutive module parameters named "Offset" plus five
+        /// times the running offset onward, then advances the offset by one per section. An empty list writes nothing and
         /// leaves the offset unchanged.
         /// </summary>
         private static void CorrectFilter(IList<FilterCoefficients> filterCoefficients, string filterDescriptor, ref int offset, ICollection<IParameter> moduleParameters)
         {
             for (int count = 1; count <= filterCoefficients.Count; count++)
             {
-                int tempOffset = offset;
+                int tempOffset = offset * 5;
                 FilterCoefficients filter = filterCoefficients[count - 1];
                 // A section with both A2 and B2 at zero is treated as first order, so its
                 // second-order terms are not written.
@@ -142,16 +142,20 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 // module parameter list silently drops the excess sections.
                 if (moduleParameters.Any(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture)))
                     ((NumericParameter)moduleParameters.Single(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture))).Value = filter.B0;
+                tempOffset++;
                 if (moduleParameters.Any(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture)))
                     ((NumericParameter)moduleParameters.Single(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture))).Value = filter.B1;
+                tempOffset++;
                 // Feedback terms are stored negated, so the module receives -A1 and -A2 rather
                 // than the raw denominator coefficients.
                 if (moduleParameters.Any(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture)))
                     ((NumericParameter)moduleParameters.Single(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture))).Value = -1 * filter.A1;
+                tempOffset++;
                 if (!a2Zero)  // dont poke in A2 term if first order filter
                 {
                     if (moduleParameters.Any(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture)))
                         ((NumericParameter)moduleParameters.Single(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture))).Value = filter.B2;
+                    tempOffset++;
                     if (moduleParameters.Any(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture)))
                         ((NumericParameter)moduleParameters.Single(t => t.Name == "Offset" + tempOffset.ToString(CultureInfo.CurrentCulture))).Value = -1 * filter.A2;
                 }
