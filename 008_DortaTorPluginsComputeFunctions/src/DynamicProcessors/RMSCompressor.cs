@@ -91,8 +91,12 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                     if (!_FsIPAccess)
                     {
                         // Tau is rounded to an integer first, and so is the result. At tau 100,
-                        // 20000 / 230.26 is about 86.86, which becomes 87.
-                        temp = Convert.ToInt32(20000 / (Convert.ToInt32(_TauAIn) * Math.Log(10) + 1e-6));
+                        // 20000 / 230.26 is about 86.86, which becomes 87. A tau that rounds to
+                        // zero leaves temp at 1.0, as the release path does.
+                        if (Convert.ToInt32(_TauAIn) != 0)
+                        {
+                            temp = Convert.ToInt32(20000 / (Convert.ToInt32(_TauAIn) * Math.Log(10) + 1e-6));
+                        }
                     }
                     else
                     {
@@ -107,9 +111,9 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                 {
                     _TauRIn = ((NumericParameter)t).Value;
                     var temp = 1.0;
-                    // A zero release skips the remapping and leaves temp at 1.0, so the
-                    // coefficient becomes 1 / (divisor * Fs).
-                    if (_TauRIn != 0)
+                    // A zero release, or with the flag false one that rounds to zero, skips the
+                    // remapping and leaves temp at 1.0, so the coefficient becomes 1 / (divisor * Fs).
+                    if (_TauRIn != 0 && (_FsIPAccess || Convert.ToInt32(_TauRIn) != 0))
                     {
                         if (!_FsIPAccess)
                         {
