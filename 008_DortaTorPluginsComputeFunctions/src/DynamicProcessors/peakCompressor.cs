@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors
                     double scale = 1;
                     // A zero ratio leaves scale at 1 and avoids dividing by zero in the no-knee
                     // branch.
-                    if (ratio != 0)
+                    if (ratio != 0 && (knee_enabled || Convert.ToInt32(ratio) != 0))
                     {
                         if (!knee_enabled)
                         {
