@@ -71,14 +71,14 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         pfx = "C" + i.ToString(CultureInfo.CurrentCulture);
                         // Each section's values go into the same fields as the previous one, so a
                         // value missing from a section keeps the previous section's setting.
-                        abstractedTemp = abstractedParameters.Where(x => x.Name.StartsWith(pfx, StringComparison.CurrentCultureIgnoreCase)).ToList(); // A and B coefficients
+                        abstractedTemp = abstractedParameters.Where(x => x.Name.StartsWith(pfx, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == pfx.Length || !char.IsDigit(x.Name[pfx.Length]))).ToList(); // A and B coefficients
                         // fs and Filter Type carry no section prefix, so they are added to every
                         // section's set.
                         abstractedTemp.Add(abstractedParameters.First(t => t.Name == "fs")); // get fs
                         abstractedTemp.Add(abstractedParameters.First(t => t.Name == "Filter Type")); // get filter type
                         EvaluateForCoefficients(abstractedTemp);
 
-                        moduleTemp = moduleParameters.Where(p => p.Name.StartsWith(pfx, StringComparison.CurrentCultureIgnoreCase)).ToList(); // get the AME module parameters
+                        moduleTemp = moduleParameters.Where(p => p.Name.StartsWith(pfx, StringComparison.CurrentCultureIgnoreCase) && (p.Name.Length == pfx.Length || !char.IsDigit(p.Name[pfx.Length]))).ToList(); // get the AME module parameters
                         EvaluateForParam(moduleTemp);
                     }
                 }
@@ -212,7 +212,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 {
                     _filterA = (t as NumericParameter).Value;
                 }
-                else if (t.Name.Contains("B"))
+                else if (t.Name.Contains("B") && !t.Name.Contains("dB Change"))
                 {
                     // Names containing B0 or B1 are skipped here, so only other B names set
                     // _filterB.
