@@ -76,12 +76,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             coefArray[0 + 2] = 1 / centerFreq;
 
             //slew parameters
-            double deltaEqFreq = ((inF0) - inDbGain) / (nDivisions - 1);
-            // The filters sweep evenly on a log scale. With nDivisions 1 the divisor is 0, so
-            // these deltas become infinite or NaN, and every frequency built from them is NaN. A
+            double deltaEqFreq = ((inF0) - inDbGain) / Math.Max(nDivisions - 1, 1);
+            // The filters sweep evenly on a log scale. With nDivisions 1 the divisor is held at 1,
+            // so the single step sits at the start of each sweep. A
             // bound that is zero or negative also gives a non-finite log.
-            double deltaFilterFreq = (Math.Log10(inLowFreq) - Math.Log10(inHighFreq)) / (nDivisions - 1);
-            double deltaFilterFreq2 = (Math.Log10(inHighFreq) - Math.Log10(inLowFreq)) / (nDivisions - 1);
+            double deltaFilterFreq = (Math.Log10(inLowFreq) - Math.Log10(inHighFreq)) / Math.Max(nDivisions - 1, 1);
+            double deltaFilterFreq2 = (Math.Log10(inHighFreq) - Math.Log10(inLowFreq)) / Math.Max(nDivisions - 1, 1);
             for (int i = 0; i < nDivisions; i++)
             {
                 // This is a linear sweep from inDbGain at i 0 to inF0 at the last step. For
