@@ -121,16 +121,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicsProcessors.RMS
         private void Vm_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             PluginPropertyChangedEventArgs container = new PluginPropertyChangedEventArgs();
-            if (e.PropertyName == "RMS_TimeConstantProperty")
+            if (e.PropertyName == "RMSTC_Value")
             {
                 container.UpdatedProperties.Add(new PluginProperty { Name = "RMSTC_Value", Value = _minimized.ViewModel.RMSTC_Value, OwnerUid = Uid });
             }
 
-            if (e.PropertyName == "DecayProperty")
+            if (e.PropertyName == "Decay_Value")
             {
                 container.UpdatedProperties.Add(new PluginProperty { Name = "Decay_Value", Value = _minimized.ViewModel.Decay_Value, OwnerUid = Uid});
             }
-            if (e.PropertyName == "ThresholdProperty")
+            if (e.PropertyName == "Threshold_Value")
             {
                 container.UpdatedProperties.Add(new PluginProperty { Name = "Threshold_Value", Value = _minimized.ViewModel.Threshold_Value, OwnerUid = Uid });
             }
