@@ -53,9 +53,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NoiseGateInternals
                     return;
 
                 _numChannels = value;
-                // The event carries "NumberOfChannels", not the property's own name, so listeners
-                // must match on that string.
-                _notifyPropertyChange("NumberOfChannels");
+                _notifyPropertyChange("NumChannels");
             }
         }
 
@@ -85,7 +83,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NoiseGateInternals
                 }
                 // Raised last, so listeners see DecayMin and Decay already adjusted; those two
                 // changes fire their own events first.
-                _notifyPropertyChange("RMS_TimeConstantProperty");
+                _notifyPropertyChange("RMSTC_Value");
             }
         }
 
@@ -101,7 +99,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NoiseGateInternals
                     return;
 
                 _decay = value;
-                _notifyPropertyChange("DecayProperty");
+                _notifyPropertyChange("Decay_Value");
             }
         }
 
@@ -118,7 +116,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NoiseGateInternals
                     return;
 
                 _threshold = value;
-                _notifyPropertyChange("ThresholdProperty");
+                _notifyPropertyChange("Threshold_Value");
             }
         }
 
@@ -134,7 +132,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NoiseGateInternals
                     return;
 
                 _hold = value;
-                _notifyPropertyChange("HoldProperty");
+                _notifyPropertyChange("Hold_Value");
             }
         }
 
@@ -153,7 +151,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.NoiseGateInternals
 
                 // Clamps to a minimum of 1; zero is the only uint value affected.
                 _decayMin = value < 1 ? 1 : value;
-                _notifyPropertyChange("DecayMinProperty");
+                _notifyPropertyChange("DecayMin_Value");
             }
         }
         #endregion
