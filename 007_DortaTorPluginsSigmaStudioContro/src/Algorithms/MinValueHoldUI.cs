@@ -82,13 +82,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         }
 
         /// <summary>
-        /// Sends the channel count to the host when a "_D_" property changes; otherwise sends an
-        /// empty update.
+        /// Sends the channel count to the host as "_D_" when NumChannels changes; otherwise sends
+        /// an empty update.
         /// </summary>
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             var eventArgs = new PluginPropertyChangedEventArgs();
-            if (e.PropertyName.Contains("_D_"))
+            if (e.PropertyName.Contains("NumChannels"))
             {
                 eventArgs.UpdatedProperties.Add(new PluginProperty
                     {Name = "_D_", Value = v_control.ViewModel.NumChannels, OwnerUid = Uid});
