@@ -83,13 +83,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         }
 
         /// <summary>
-        /// Forwards any view-model property whose name contains "_D_" as the channel count; other
+        /// Forwards a NumChannels change of the view model as the "_D_" channel count; other
         /// changes still raise an empty notification.
         /// </summary>
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             var eventArgs = new PluginPropertyChangedEventArgs();
-            if (e.PropertyName.Contains("_D_"))
+            if (e.PropertyName.Contains("NumChannels"))
             {
                 eventArgs.UpdatedProperties.Add(new PluginProperty
                     {Name = "_D_", Value = v_control.ViewModel.NumChannels, OwnerUid = Uid});
