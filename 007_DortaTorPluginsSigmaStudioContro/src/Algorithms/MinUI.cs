@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // Contains is used, so any property name with this text as a substring matches.
-            if (e.PropertyName.Contains("_IO_00_02_08_numSIG"))
+            if (e.PropertyName.Contains("NumChannels"))
             {
                 args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty()
                 {
