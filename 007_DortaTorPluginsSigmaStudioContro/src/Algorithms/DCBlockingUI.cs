@@ -135,7 +135,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // Only the channel-count property is forwarded; every other view change still triggers
             // a notification, with an empty update list.
-            if (e.PropertyName.Contains("_IO_00_02_08_numSIG"))
+            if (e.PropertyName.Contains("NumChannels"))
             {
                 args.UpdatedProperties.Add(new TypeDefinitions.Plugins.PluginProperty()
                 {
