@@ -273,8 +273,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             if (myProperties.DeletedProperties.Any(t => t.Name == "SelectedChannel"))
             {
-                // Changed while the handler stays attached, so clearing the selection is reported
-                // to the host.
+                // Detached first, so clearing the selection is not reported for the deleted
+                // property.
+                _minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                 _minimized.ViewModel.SelectedChannel = string.Empty;
             }
 
