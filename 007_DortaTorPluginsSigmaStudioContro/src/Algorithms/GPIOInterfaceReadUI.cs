@@ -331,8 +331,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             var newArgs = DeletedPropertiesForUs(args.DeletedProperties);
             if (newArgs.DeletedProperties.Any(p => p.Name == @"Pin(ch0)"))
             {
-                // The handler stays attached here, so clearing the selection is itself reported to
-                // the host as an empty Pin(ch0).
+                // Detached first, so clearing the selection is not reported for the deleted
+                // Pin(ch0).
+                _view.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
                 _view.ViewModel.SelectedChannel = string.Empty;
             }
 
