@@ -167,8 +167,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 			var ownProperties = FilterDeletedProperties(args.DeletedProperties);
 			if (ownProperties.DeletedProperties.Any(IsSelectedChannel))
 			{
-				// Unlike the other handlers this one keeps OnViewModelPropertyChanged attached, so
-				// clearing the selection may write back to the stored properties.
+				// Detached first, so clearing the selection is not written back for the deleted
+				// property.
+				_view.ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
 				_view.ViewModel.SelectedChannel = string.Empty;
 			}
 
