@@ -333,9 +333,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 .DeletedProperties
                 .Any(a => a.Name == Constants.SELECTED_MIXER_INPUT))
             {
-                // This assignment is made while still subscribed, so clearing the selection here
-                // also sends an update to the host, and ViewModelOnPropertyChanged throws if
-                // SELECTED_MIXER_INPUT was already removed from _pluginProperties.
+                // Detached first, so clearing the selection sends no update for the removed
+                // SELECTED_MIXER_INPUT.
+                _control.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
                 _control.ViewModel.SelectedChannel = string.Empty;
             }
 
