@@ -100,11 +100,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.ChimeGa
                             xvalues.Add(point.X);
                             yvalues.Add(point.Y);
                         }
-                        p.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty() { Name = "GainPoints", Value = yvalues, OwnerUid = pp.OwnerUid });
-                        p.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty() { Name = "XValues", Value = xvalues, OwnerUid = pp.OwnerUid });
                         // The count is sent with the lists so the panel can be resized to match
                         // before the lists are applied by index.
                         p.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty() { Name = "GainPointCount", Value = UIView.ViewModel.GainPointCount, OwnerUid = Uid });
+                        p.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty() { Name = "GainPoints", Value = yvalues, OwnerUid = pp.OwnerUid });
+                        p.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty() { Name = "XValues", Value = xvalues, OwnerUid = pp.OwnerUid });
                     }
                     else if (e.PropertyName == "MaximumTime")
                     {
