@@ -526,13 +526,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IndexSelectableIndpMul
     }
 
     /// <summary>
-    /// Steps to the next filter type on each call and wraps around. The counter is
-    /// _filterTypeIndex, which is kept apart from _filterType, so setting FilterType directly does
-    /// not move this counter: after FilterType = 5, the next call still goes to _filterTypeIndex +
-    /// 1.
+    /// Steps to the next filter type on each call and wraps around. The counter _filterTypeIndex
+    /// starts from the current _filterType, so after FilterType = 5 the next call goes to 6.
     /// </summary>
     public void FilterTypeChanged()
     {
+      this._filterTypeIndex = this._filterType;
       // With 15 types, index 14 wraps to 0; any other index increments. If FilterTypes were empty,
       // Count - 1 is -1, the index becomes 1, and the ElementAt below throws.
       if (this._filterTypeIndex == this.FilterTypesKVP.Count - 1)
