@@ -792,12 +792,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.TextInEqSlewIn
         }
         /// <summary>
         /// Moves to the next filter type in FilterTypes and wraps after the last one. indexHelper
-        /// starts at 0 and is not synced with FilterType, so the first call always selects index 1,
-        /// even if FilterType was set directly beforehand. With the 12 entries set in the
-        /// constructor, index 11 wraps to 0 and every other index increases by one.
+        /// starts from the current FilterType, so a value set directly beforehand is followed. With
+        /// the 12 entries set in the constructor, index 11 wraps to 0 and every other index
+        /// increases by one.
         /// </summary>
         public void FilterTypeChanged()
         {
+            this.indexHelper = this.FT_SEL;
             // Count - 1 is the last valid key. The equality check wraps before ElementAt can run
             // past the end. An empty FilterTypes list gives -1 here, so the else branch runs and
             // ElementAt then throws.
