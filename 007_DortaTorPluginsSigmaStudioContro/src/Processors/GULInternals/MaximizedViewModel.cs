@@ -79,8 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GULInternals
         private List<string> _ADSPSC5XX_PROCESSOR_TOOLCHAIN_List;
         #endregion
         /// <summary>
-        /// Starts as an empty string rather than null; the setter returns early while the field is
-        /// null.
+        /// Starts as an empty string rather than null, so the path binding shows an empty box.
         /// </summary>
         private string _configurationFilePath = string.Empty;
 
@@ -280,14 +279,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GULInternals
         }
 
         /// <summary>
-        /// Once the field is null, every later assignment is ignored, including non-null ones.
+        /// A null path is ignored; any other path is stored and raised.
         /// </summary>
         public string ConfigurationFilePath
         {
             get => _configurationFilePath;
             set
             {
-                if (_configurationFilePath == null)
+                if (value == null)
                     return;
                 _configurationFilePath = value;
                 OnPropertyChanged(nameof(ConfigurationFilePath));
