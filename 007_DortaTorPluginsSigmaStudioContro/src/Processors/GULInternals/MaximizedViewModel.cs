@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.GULInternals
         private List<string> _ADSPSC5XX_PROCESSOR_BUILDMODE_LIST => new List<string>() {"Debug", "Release"};
 
         private bool _ADSPSC5XX_PROCESSOR_ENABLEIPA = false;
-        private string _ADSPSC5XX_PROCESSOR_ENABLEIPA_Text;
+        private string _ADSPSC5XX_PROCESSOR_ENABLEIPA_Text = "No";
 
         private bool _ADSPSC5XX_PROCESSOR_CUSTOMFW = false;
         private string _ADSPSC5XX_PROCESSOR_CUSTOMFW_Text = "No";
