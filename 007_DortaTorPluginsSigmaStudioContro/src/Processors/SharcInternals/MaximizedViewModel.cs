@@ -45,11 +45,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SharcInternals
         #region Enable IPA UI Members
 
         private bool _ADSP214XX_PROCESSOR_ENABLEIPA = false;
-        private string _ADSP214XX_PROCESSOR_ENABLEIPA_Text;
+        private string _ADSP214XX_PROCESSOR_ENABLEIPA_Text = "No";
 
         /// <summary>
-        /// The caption is only written when the value actually changes, so it stays unset until the
-        /// first change.
+        /// The caption is only written when the value actually changes; it starts as the caption
+        /// of false.
         /// </summary>
         public bool ADSP214XX_PROCESSOR_ENABLEIPA
         {
