@@ -103,7 +103,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                                 newProp.Value = possibleVals.FirstOrDefault(x => x.Value == 0).Key;
                         }
                         else
+                        {
+                            pp.Value = pi.GetValue(pluginUI);
                             newProp.Value = pp.Value;
+                        }
 
 
                         eArgs.UpdatedProperties.Add(newProp);
