@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     var propriertyInfo = param.GetType().GetProperty(e.PropertyName);
                     // Boolean UI properties map to plugin values through the lookup from
                     // GetPossibleValues. True picks the key whose value is 1, false the key whose
-                    // value is 0. Without a lookup the stored plugin value is resent unchanged.
+                    // value is 0. Without a lookup the UI value is stored and sent.
                     if (propriertyInfo.PropertyType == typeof(bool))
                     {
                         // SingleOrDefault expects at most one plugin property per name; a
@@ -102,6 +102,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                             }
                             else
                             {
+                                dependentProperty.Value = propriertyInfo.GetValue(param);
                                 thisPluginProperty.Value = dependentProperty.Value;
                             }
 
