@@ -87,24 +87,26 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MultipleVolumeControlI
         }
 
         /// <summary>
-        /// Grows by appending channels indexed from the current count, and shrinks by removing from
-        /// the end, so indices stay 0..N-1 when only this method changes the collection.
+        /// Grows by adding every missing index below the channel count, and shrinks by removing the
+        /// channels whose index is at or above it, so indices stay 0..N-1 also when a saved gain
+        /// created a higher channel first.
         /// </summary>
         private void _resizeGainCollection()
         {
             if (_numChannels > GainCollection.Count)
             {
-                for (int i = GainCollection.Count; i < _numChannels; i++)
+                for (int i = 0; i < _numChannels; i++)
                 {
+                    if (GainCollection.Any(t => t.Index == i))
+                        continue;
                     // New channels start at gain 0 with the arguments 0, -80, 1 and true as shown.
                     GainClass gc = new GainClass(0, i, 0, -80, 1, true);
                     gc.PropertyChanged += new PropertyChangedEventHandler(_forwardPropertyChangeEvents);
                     GainCollection.Add(gc);
                 }
             }
-            while (_numChannels < GainCollection.Count)
+            foreach (GainClass last in GainCollection.Where(t => t.Index >= _numChannels).ToList())
             {
-                GainClass last = GainCollection.Last();
                 // Unsubscribing stops a removed channel from still raising events through this
                 // view model.
                 last.PropertyChanged -= new PropertyChangedEventHandler(_forwardPropertyChangeEvents);
