@@ -180,8 +180,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.GriffinSchematicInterna
                 var enableValue = Convert.ToBoolean(pluginPropertyObj, CultureInfo.InvariantCulture);
                 _ipChannelEnable[value] = enableValue;
                 // Finds the highest enabled input channel; if index 127 is enabled, the output
-                // list starts at 128. Channels 0 and 1 never move the minimum below its current
-                // value.
+                // list starts at 128. When only channel 0 or none is enabled, the minimum returns
+                // to 2.
                 for (var index = 128; index >= 2; index--)
                 {
                     if (_ipChannelEnable[index - 1])
@@ -189,6 +189,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.GriffinSchematicInterna
                         _opMinimumIPChannels = (UInt32)index;
                         OnPropertyChanged("DIFFDXE_SCHEMATIC_OPCHANNELS_LIST");
                         break;
+                    }
+                    if (index == 2)
+                    {
+                        _opMinimumIPChannels = 2;
+                        OnPropertyChanged("DIFFDXE_SCHEMATIC_OPCHANNELS_LIST");
                     }
                 }
             }
