@@ -108,7 +108,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     // Assigning through the text property, not its field, lets that property's own
                     // guard decide whether a second event is raised. If the new text equals the
                     // old, only the flag's event fires.
-                    SERIAL_BYTE_6_1_reg_TRISTATE_String = _SERIAL_BYTE_6_1_reg_TRISTATE ? "3-state" : "3-state";
+                    SERIAL_BYTE_6_1_reg_TRISTATE_String = _SERIAL_BYTE_6_1_reg_TRISTATE ? "3-state" : "Driven";
                 }
             }
         }
@@ -414,7 +414,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     _SERIAL_BYTE_7_1_reg_TRISTATE = value;
                     OnPropertyChanged(nameof(SERIAL_BYTE_7_1_reg_TRISTATE));
-                    SERIAL_BYTE_7_1_reg_TRISTATE_String = _SERIAL_BYTE_7_1_reg_TRISTATE ? "3-state" : "3-state";
+                    SERIAL_BYTE_7_1_reg_TRISTATE_String = _SERIAL_BYTE_7_1_reg_TRISTATE ? "3-state" : "Driven";
                 }
             }
         }
