@@ -84,6 +84,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.FlyOutProbeProbeInternals
                 {
                     _xAxisMin = converted;
                     NotifyPropertyChange(nameof(XAxisMin));
+                    NotifyPropertyChange(nameof(XAxisMinGraph));
                 }
             }
         }
@@ -115,6 +116,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Visuals.FlyOutProbeProbeInternals
                 {
                     _xAxisMax = converted;
                     NotifyPropertyChange(nameof(XAxisMax));
+                    NotifyPropertyChange(nameof(XAxisMaxGraph));
                 }
             }
         }
