@@ -52,17 +52,16 @@ namespace DortaTor.Plugins.ComputeFunctions.ArithmeticAndLogic
                     // The flag is read again for every name that matches, so it must be present
                     // whenever a matching parameter is.
                     var chkBox = abstractedParameters.SingleOrDefault(t => t.Name == "dBFullScale") as BooleanParameter;
-                    if (!chkBox.Value)
+                    if (!chkBox.Value && Convert.ToInt32(sRMSCompuhousing) != 0)
                     {
                         // Both conversions go through Convert.ToInt32, which rounds to the nearest
                         // integer and sends halves to the even neighbour. The setting is rounded
                         // before dividing and the result is rounded again. A setting of 10 gives
                         // 20000 / (10 × ln 10) ≈ 868.59, which becomes 869. A setting that rounds
-                        // to 0 gives an infinite quotient, and Convert.ToInt32 throws
-                        // OverflowException on it.
+                        // to 0 leaves the initial value at 1.
                         sInitialValue = Convert.ToInt32(20000 / (Convert.ToInt32(sRMSCompuhousing) * Math.Log(10)));
                     }
-                    else
+                    else if (chkBox.Value)
                     {
                         sInitialValue = sRMSCompuhousing;
                     }
