@@ -48,15 +48,15 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
                 {
                     valueInDecibel = (parameter as NumericParameter).Value;
 
-                    double temporaryValue;
+                    double temporaryValue = 1;
                     // In log mode the setting is used as given; otherwise it is converted through
-                    // 20000 / (dB * ln 10), rounded to an integer, and a zero setting divides by
-                    // zero.
+                    // 20000 / (dB * ln 10), rounded to an integer, and a setting that rounds to
+                    // zero leaves it at 1.
                     if ((abstractedParameters.SingleOrDefault(t => t.Name == "LOGMODE") as BooleanParameter).Value)
                     {
                         temporaryValue = valueInDecibel;
                     }
-                    else
+                    else if (System.Convert.ToInt32(valueInDecibel) != 0)
                     {
                         // The decibel value is rounded to an integer before the division, so 3.4
                         // and 2.6 both act as 3.
