@@ -38,8 +38,8 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors.RMS.IndexSelectabl
                 this.mThreshold = (abstractedParameters.Single(t => t.Name == "Threshold (dB_" + i.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
 
                 // Outside level mode the dB value is rounded and turned into an integer time
-                // constant, 20000 / (T * ln 10); a rounded value of zero divides by zero.
-                if (this.mIsLevelMode == false)
+                // constant, 20000 / (T * ln 10); a rounded value of zero is used as given.
+                if (this.mIsLevelMode == false && Convert.ToInt32(this.mThreshold) != 0)
                 {
                     this.mThreshold = Convert.ToInt32(20000.0 / (Convert.ToInt32(this.mThreshold) * Math.Log(10)));
                 }
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.ComputeFunctions.DynamicProcessors.RMS.IndexSelectabl
 
                 this.mDifferential = (abstractedParameters.Single(t => t.Name == "Differential Threshold (dB)_" + i.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
 
-                if (this.mIsLevelMode == false)
+                if (this.mIsLevelMode == false && Convert.ToInt32(this.mDifferential) != 0)
                 {
                     this.mDifferential = Convert.ToInt32(20000.0 / (Convert.ToInt32(this.mDifferential) * Math.Log(10)));
                 }
