@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
                         // Processor tags are "proc0", "proc1" and so on, matched
                         // case-insensitively as a name prefix.
                         currentProcString = "proc" + i.ToString(CultureInfo.CurrentCulture);
-                        currentAbstractedParameterSet = abstractedParameters.Where(x => x.Name.StartsWith(currentProcString, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        currentAbstractedParameterSet = abstractedParameters.Where(x => x.Name.StartsWith(currentProcString, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == currentProcString.Length || !char.IsDigit(x.Name[currentProcString.Length]))).ToList();
                         // The shared points_per_decade and filter_type entries are appended to
                         // every processor's set so that SortFilterParameters sees them. First
                         // throws if either is absent.
@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
                         // Fields are not reset between processors, so a value missing from this
                         // set keeps the previous processor's value.
                         this.SortFilterParameters(currentAbstractedParameterSet);
-                        currentModuleParameterSet = moduleParameters.Where(x => x.Name.StartsWith(currentProcString, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        currentModuleParameterSet = moduleParameters.Where(x => x.Name.StartsWith(currentProcString, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == currentProcString.Length || !char.IsDigit(x.Name[currentProcString.Length]))).ToList();
                         // Parameters that end in the processor tag, as well as those that start
                         // with it, belong to this processor.
                         moduleParameters.Where(x => x.Name.EndsWith("proc" + i.ToString(CultureInfo.CurrentCulture), StringComparison.CurrentCultureIgnoreCase)).ToList().ForEach(t => currentModuleParameterSet.Add(t));
