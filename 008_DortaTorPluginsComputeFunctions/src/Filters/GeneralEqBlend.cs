@@ -814,9 +814,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         sectionIndicator = "Section " + i.ToString(System.Globalization.CultureInfo.CurrentCulture);
 
 
-                        // Prefix match without a word boundary, so "Section 1" also matches names
-                        // starting with "Section 10" when ten or more sections exist.
-                        modifiedAbstractedParams = abstractedParameters.Where(x => x.Name.StartsWith(sectionIndicator, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        // Prefix match with no further digit, so "Section 1" does not match names
+                        // starting with "Section 10".
+                        modifiedAbstractedParams = abstractedParameters.Where(x => x.Name.StartsWith(sectionIndicator, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == sectionIndicator.Length || !char.IsDigit(x.Name[sectionIndicator.Length]))).ToList();
                         // The sample rate parameters are global rather than per section, so they
                         // are added to every section's list. Both must exist, or First throws.
                         modifiedAbstractedParams.Add(abstractedParameters.First(x => x.Name == "Sample Rate"));
@@ -827,7 +827,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                         // Only this section's module parameters are passed on, so the
                         // Contains("B0") style matching below cannot reach other sections.
-                        modifiedModuleParams = moduleParameters.Where(x => x.Name.StartsWith(sectionIndicator, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        modifiedModuleParams = moduleParameters.Where(x => x.Name.StartsWith(sectionIndicator, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == sectionIndicator.Length || !char.IsDigit(x.Name[sectionIndicator.Length]))).ToList();
 
                         CalculateFilters(modifiedAbstractedParams, modifiedModuleParams);
 
