@@ -109,7 +109,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // case-insensitively. The same prefix selects both the control settings
                         // and the outputs of copy i.
                         paramAnchor = "_simul" + i.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                        parametersAbs = abstractedParameters.Where(x => x.Name.StartsWith(paramAnchor, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        parametersAbs = abstractedParameters.Where(x => x.Name.StartsWith(paramAnchor, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == paramAnchor.Length || !char.IsDigit(x.Name[paramAnchor.Length]))).ToList();
                         // Sample_Rate and HLSAlgo carry no copy prefix, so they are appended to
                         // every copy's list. First throws here if either is missing.
                         parametersAbs.Add(abstractedParameters.First(x => x.Name == "Sample_Rate")); //global variables that all instances need to know about
@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // settings.
                         CompGlobals(parametersAbs); //important to run so blend and non-blend modes work well
 
-                        parametersMod = moduleParameters.Where(x => x.Name.StartsWith(paramAnchor, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        parametersMod = moduleParameters.Where(x => x.Name.StartsWith(paramAnchor, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == paramAnchor.Length || !char.IsDigit(x.Name[paramAnchor.Length]))).ToList();
                         CompPluginParams(parametersAbs, parametersMod);
                     }
                 }
