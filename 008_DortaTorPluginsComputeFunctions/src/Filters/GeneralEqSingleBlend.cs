@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // The prefix is "Data0", "Data1" and so on. Both the input settings and
                         // the module outputs for filter i are selected by this prefix.
                         command = "Data" + i.ToString(CultureInfo.CurrentCulture);
-                        abstractedFilt = abstractedParameters.Where(x => x.Name.StartsWith(command, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        abstractedFilt = abstractedParameters.Where(x => x.Name.StartsWith(command, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == command.Length || !char.IsDigit(x.Name[command.Length]))).ToList();
                         // "Array Size" and "Filter Type0" do not carry the prefix, so they are
                         // appended to make them visible to ComputeEquation for every filter. First
                         // throws if either one is missing.
@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // reads only the fields that ComputeEquation sets.
                         ComputeEquation(abstractedFilt);
 
-                        moduleFilt = moduleParameters.Where(x => x.Name.StartsWith(command, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        moduleFilt = moduleParameters.Where(x => x.Name.StartsWith(command, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == command.Length || !char.IsDigit(x.Name[command.Length]))).ToList();
                         ComputeOutput(abstractedFilt, moduleFilt);
                     }
                 }
