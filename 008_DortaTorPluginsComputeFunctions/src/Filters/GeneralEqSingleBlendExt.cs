@@ -97,10 +97,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         abstractListParameters = new List<IParameter>();
                         moduleListParameters = new List<IParameter>();
                         filterName = $"SECOND_ORDER_SECTION{i}";
-                        // The section prefix is matched with StartsWith, so SECOND_ORDER_SECTION1
-                        // also picks up SECOND_ORDER_SECTION10 and above when there are more than
-                        // ten sections.
-                        abstractListParameters = abstractedParameters.Where(x => x.Name.StartsWith(filterName, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        // The section prefix is matched with StartsWith and no further digit, so
+                        // SECOND_ORDER_SECTION1 does not pick up SECOND_ORDER_SECTION10.
+                        abstractListParameters = abstractedParameters.Where(x => x.Name.StartsWith(filterName, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == filterName.Length || !char.IsDigit(x.Name[filterName.Length]))).ToList();
                         // Decimation and Filter_Type are shared across all sections, so they are
                         // appended to each section's list. The name match here is exact, unlike
                         // the case-insensitive lookup above, so First throws if the casing
@@ -112,7 +111,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // not contain keeps the value from the previous section.
                         ComputeCommon(abstractListParameters);
 
-                        moduleListParameters = moduleParameters.Where(x => x.Name.StartsWith(filterName, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        moduleListParameters = moduleParameters.Where(x => x.Name.StartsWith(filterName, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == filterName.Length || !char.IsDigit(x.Name[filterName.Length]))).ToList();
                         ComputeCommonModule(abstractListParameters, moduleListParameters);
                     }
 
