@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // Band i owns every parameter whose name starts with "l_parEq" followed by
                         // i, compared ignoring case, on both the abstracted and the module side.
                         prefix = "l_parEq" + i;
-                        eqParameters = abstractedParameters.Where(x => x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        eqParameters = abstractedParameters.Where(x => x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prefix.Length || !char.IsDigit(x.Name[prefix.Length]))).ToList();
                         // Bands and EqFilterTypes are appended to each band's set so
                         // ConvertSetParameters refreshes the band count and allowed types on every
                         // pass.
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // Fields not present in this band's set keep the value from the previous
                         // band or call. ConvertSetParameters must run before SetComputeResult.
                         ConvertSetParameters(eqParameters);
-                        simulinkParameters = moduleParameters.Where(x => x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        simulinkParameters = moduleParameters.Where(x => x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prefix.Length || !char.IsDigit(x.Name[prefix.Length]))).ToList();
                         SetComputeResult(eqParameters, simulinkParameters);
                     }
                     // Returning here keeps the single-band conversion below from overwriting the
