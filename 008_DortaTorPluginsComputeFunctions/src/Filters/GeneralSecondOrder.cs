@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         moduleSubset = new List<IParameter>();
 
                         parameterStartName = "Filter " + i.ToString(CultureInfo.CurrentCulture);
-                        abstractedSubset = abstractedParameters.Where(x => x.Name.StartsWith(parameterStartName, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        abstractedSubset = abstractedParameters.Where(x => x.Name.StartsWith(parameterStartName, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == parameterStartName.Length || !char.IsDigit(x.Name[parameterStartName.Length]))).ToList();
                         // Sample rate and the type-name list are shared by all channels and carry
                         // no "Filter N" prefix, so they are added to every channel's subset
                         // explicitly.
@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // previous channel, or from an earlier Compute call.
                         LoadCommonFilterParameters(abstractedSubset);
 
-                        moduleSubset = moduleParameters.Where(x => x.Name.StartsWith(parameterStartName, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        moduleSubset = moduleParameters.Where(x => x.Name.StartsWith(parameterStartName, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == parameterStartName.Length || !char.IsDigit(x.Name[parameterStartName.Length]))).ToList();
 
                         WriteToPluginData(abstractedSubset, moduleSubset);
                     }
