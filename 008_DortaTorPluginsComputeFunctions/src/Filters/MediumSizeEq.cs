@@ -41,13 +41,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                     for (int i = 0; i < filterCount; i++)
                     {
-                        // Band parameters are matched by name prefix, so "Filter1" also matches
-                        // "Filter10" and later bands; with ten or more bands a lower band's set
-                        // picks up those parameters as well.
+                        // Band parameters are matched by name prefix not followed by a further
+                        // digit, so "Filter1" does not match "Filter10".
                         string prefix = "Filter" + i.ToString(CultureInfo.CurrentCulture);
 
                         List<IParameter> filterAbstractedParameters = abstractedParameters.Where(x =>
-                            x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                            x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prefix.Length || !char.IsDigit(x.Name[prefix.Length]))).ToList();
                         // The shared "Order" and "Filter Type" parameters are added to each band's
                         // set so that ReadDefaultValues can find them alongside the band's own
                         // parameters.
@@ -58,7 +57,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         this.ReadDefaultValues(filterAbstractedParameters);
 
                         List<IParameter> filterModuleParameters = moduleParameters.Where(x =>
-                            x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                            x.Name.StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prefix.Length || !char.IsDigit(x.Name[prefix.Length]))).ToList();
                         this.GenerateFilterCoeff(filterModuleParameters);
                     }
                     return;
