@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         holdMetricStart = Constants.InputHoldMetrics + channelIndex.ToString(CultureInfo.CurrentCulture);
 
 
-                        tmp = abstractedParameters.Where(x => x.Name.StartsWith(holdMetricStart, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        tmp = abstractedParameters.Where(x => x.Name.StartsWith(holdMetricStart, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == holdMetricStart.Length || !char.IsDigit(x.Name[holdMetricStart.Length]))).ToList();
                         // Sample rate and biquad types are appended so the control step sees them
                         // alongside this channel's settings; First throws if either is absent.
                         tmp.Add(abstractedParameters.First(x => x.Name == Constants.SampleRate));
@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                         // Only this channel's module parameters are written, so other channels
                         // keep their coefficients.
-                        tmp2 = moduleParameters.Where(x => x.Name.StartsWith(holdMetricStart, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        tmp2 = moduleParameters.Where(x => x.Name.StartsWith(holdMetricStart, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == holdMetricStart.Length || !char.IsDigit(x.Name[holdMetricStart.Length]))).ToList();
 
                         // Set the Biquad
                         COBIQUAD_SET(tmp, tmp2);
