@@ -192,18 +192,18 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     for (int section = 0; section < sectionCount; section++) {
                         sectionAbstractedParameters = new List<IParameter>();
                         sectionModuleParameters = new List<IParameter>();
-                        // The prefix is matched with StartsWith, so "Sub-Filter 1" also matches
-                        // "Sub-Filter 10" and above when there are more than ten sections.
+                        // The prefix is matched with StartsWith and no further digit, so
+                        // "Sub-Filter 1" does not match "Sub-Filter 10".
                         sectionPrefix = "Sub-Filter " + section.ToString(System.Globalization.CultureInfo.CurrentCulture);
 
-                        sectionAbstractedParameters = abstractedParameters.Where(x => x.Name.StartsWith(sectionPrefix, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        sectionAbstractedParameters = abstractedParameters.Where(x => x.Name.StartsWith(sectionPrefix, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == sectionPrefix.Length || !char.IsDigit(x.Name[sectionPrefix.Length]))).ToList();
                         // Ts and Options carry no section prefix, so they are added to each
                         // section's list.
                         sectionAbstractedParameters.Add(abstractedParameters.First(t => t.Name == "Ts"));
                         sectionAbstractedParameters.Add(abstractedParameters.First(t => t.Name == "Options"));
 
                         ReadAbstractedParameters(sectionAbstractedParameters);
-                        sectionModuleParameters = moduleParameters.Where(x => x.Name.StartsWith(sectionPrefix, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        sectionModuleParameters = moduleParameters.Where(x => x.Name.StartsWith(sectionPrefix, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == sectionPrefix.Length || !char.IsDigit(x.Name[sectionPrefix.Length]))).ToList();
                         SetModuleParameters(sectionModuleParameters);
                     }
                 }
