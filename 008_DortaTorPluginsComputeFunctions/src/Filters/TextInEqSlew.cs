@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // case-insensitively, so each input's parameters are selected by this name
                         // prefix.
                         var prepend = GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(8862) + iii.ToString(CultureInfo.CurrentCulture);
-                        abstracted = abstractedParameters.Where(x => x.Name.StartsWith(prepend, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        abstracted = abstractedParameters.Where(x => x.Name.StartsWith(prepend, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prepend.Length || !char.IsDigit(x.Name[prepend.Length]))).ToList();
                         // The sample rate and the filter-type list are shared by all inputs. They
                         // are added to each input's subset because CheckBasicParams reads them
                         // only from the collection it is given.
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // Fields keep their values from the previous input. A setting missing from
                         // one input's subset silently reuses the earlier input's value.
                         CheckBasicParams(abstracted);
-                        moduled = moduleParameters.Where(x => x.Name.StartsWith(prepend, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                        moduled = moduleParameters.Where(x => x.Name.StartsWith(prepend, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prepend.Length || !char.IsDigit(x.Name[prepend.Length]))).ToList();
 
                         FillModuleParams(moduled);
                     }
