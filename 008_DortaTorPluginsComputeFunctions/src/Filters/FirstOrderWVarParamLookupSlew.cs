@@ -36,12 +36,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             var numericArray1 = new double[3 * numSteps];
             var num1 = 0;
             // This is the log10 step between neighbouring frequencies. It divides by numSteps - 1,
-            // so one step gives a non-finite step size. Example: FA=100, FB=10000, 3 steps gives a
+            // held at 1 for one step. Example: FA=100, FB=10000, 3 steps gives a
             // step of 1, so the frequencies are 100, 1000 and 10000.
-            var num2 = (Math.Log10((double)frequencyB) - Math.Log10((double)frequencyA)) / (numSteps - 1);
+            var num2 = (Math.Log10((double)frequencyB) - Math.Log10((double)frequencyA)) / Math.Max(numSteps - 1, 1);
             // This is the same step with the sign reversed, so the high-pass sweep runs from FB
             // back toward FA.
-            var num3 = (Math.Log10((double)frequencyA) - Math.Log10((double)frequencyB)) / (numSteps - 1);
+            var num3 = (Math.Log10((double)frequencyA) - Math.Log10((double)frequencyB)) / Math.Max(numSteps - 1, 1);
 
             for (var index = 0; index < numSteps; ++index)
             {
