@@ -61,14 +61,14 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             // 4 = "Bessel"
             // 5 = "Chebyshev"
 
-            var dTemp = (Fc - dE) / (N - 1);
+            var dTemp = (Fc - dE) / Math.Max(N - 1, 1);
             // Cutoffs are spaced evenly on a log scale. For example, Fl=100, Fh=10000 and N=3 give
-            // a step of 1 decade, so the cutoffs are 100, 1000 and 10000. N must be at least 2, or
-            // these divisions and dTemp divide by zero.
-            var fTempLP = (Math.Log10(Fh) - Math.Log10(Fl)) / (N - 1);
+            // a step of 1 decade, so the cutoffs are 100, 1000 and 10000. With N 1 the divisor is
+            // held at 1, so the single step sits at the start of each sweep.
+            var fTempLP = (Math.Log10(Fh) - Math.Log10(Fl)) / Math.Max(N - 1, 1);
             // The high-pass sweep runs from Fh down to Fl, so this step is the negative of
             // fTempLP.
-            var fTempHP = (Math.Log10(Fl) - Math.Log10(Fh)) / (N - 1);
+            var fTempHP = (Math.Log10(Fl) - Math.Log10(Fh)) / Math.Max(N - 1, 1);
 
             int inc = 0;
             // The loop starts at 2, so i-2 runs from 0 to N-1. The first step uses the start value
