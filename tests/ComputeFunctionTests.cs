@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using DortaTor.TypeDefinitions.Operations;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
 using Xunit;
@@ -56,6 +57,89 @@ namespace DortaTor.Tests
             Assert.Equal(1 - Math.Exp(-1.0 / 480), attack1.Value, 12);
             Assert.Equal(120, hold1.Value);
             Assert.Equal(Math.Pow(10, -6 / 20.0), target1.Value, 12);
+        }
+
+        // The computes below are reached by no algorithm under these names; the names are the ones each compute reads.
+        private const string Cf = "DortaTor.Plugins.ComputeFunctions.";
+
+        [Fact]
+        public void ValueCrossDetectionReadsTheDecibelFlagBesideTheThreshold()
+        {
+            var upper = new NumericParameter { Name = "UpperThreshold" };
+            ComputeByRegisterName(Cf + "ArithmeticAndLogic.ValueCrossDetection_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "ThresholdValue", Value = 20 },
+                new BooleanParameter { Name = "ThresholdValueIndB", Value = true },
+            }, new List<IParameter> { upper });
+            Assert.Equal(10, upper.Value, 12);
+        }
+
+        [Fact]
+        public void DelayComputesWriteTheSelectedChannelAndTheDelayInSamples()
+        {
+            var tap = new NumericParameter { Name = "Ch0" };
+            var lines = new NumericArrayParameter { Name = "DelayLine" };
+            ComputeByRegisterName(Cf + "BasicAlgorithms.MultiChannelMultiTapDelay_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "Nchannels", Value = 2 },
+                new NumericParameter { Name = "Ntaps", Value = 1 },
+                new NumericParameter { Name = "Channel", Value = 1 },
+                new NumericParameter { Name = "sel_mode", Value = 0 },
+                new NumericParameter { Name = "Ch0_P1", Value = 3 },
+                new NumericParameter { Name = "Delayline1", Value = 20 },
+            }, new List<IParameter> { tap, lines });
+            Assert.Equal(3, tap.Value);
+            Assert.Equal(new double[] { 0, 20 }, lines.Values);
+
+            var delay = new NumericParameter { Name = "Delay" };
+            ComputeByRegisterName(Cf + "BasicAlgorithms.VoltageControlledDelayMemSel_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "SamplingPeriod", Value = 1000 / 48.0 },
+                new BooleanParameter { Name = "InClkAsMemSel", Value = false },
+                new NumericParameter { Name = "Delay", Value = 10 },
+            }, new List<IParameter> { delay });
+            Assert.Equal(480, delay.Value);
+        }
+
+        [Fact]
+        public void PeakCompressorWithoutKneeTakesARatioThatRoundsToZero()
+        {
+            var ratio = new NumericParameter { Name = "Ratio" };
+            ComputeByRegisterName(Cf + "DynamicProcessors.PeakCompressor_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "FS", Value = 48000 },
+                new BooleanParameter { Name = "Knee", Value = false },
+                new NumericParameter { Name = "Ratio", Value = 0.5 },
+            }, new List<IParameter> { ratio });
+            Assert.Equal(1 / (48000 + 1e-6), ratio.Value, 12);
+        }
+
+        [Fact]
+        public void FilterComputesUseTheShelfDecibelChangeAndASingleDivision()
+        {
+            var b0 = new NumericParameter { Name = "B0" };
+            ComputeByRegisterName(Cf + "Filters.MediumSizeEqSlew_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new ListParameter(new[] { "Low Shelf", "High Shelf", "Peaking" }) { Name = "Filter Type" },
+                new NumericParameter { Name = "Filter Coefficients", Value = 0 },
+                new NumericParameter { Name = "fs", Value = 48000 },
+                new NumericParameter { Name = "A", Value = 6 },
+                new NumericParameter { Name = "B", Value = 1000 },
+                new NumericParameter { Name = "dB Change", Value = 1 },
+                new NumericParameter { Name = "fb", Value = 1 },
+                new BooleanParameter { Name = "isHardware", Value = true },
+            }, new List<IParameter> { b0 });
+            Assert.Equal(FilterMath.LowShelf(6, 1000, 1, 1, 48000).B0, b0.Value, 12);
+
+            var table = new NumericArrayParameter { Name = "outCoeffArray" };
+            var inputs = new Dictionary<string, double>
+            {
+                ["inNumDivisions"] = 1, ["inFs"] = 48000, ["inBw"] = 48000, ["inQb"] = 1, ["inLowFreq"] = 1000, ["inHighFreq"] = 10000,
+                ["inF0"] = 12, ["inDbGain"] = 6, ["inQ"] = 1, ["inGain"] = 1, ["inRipple"] = 0, ["inFilterType"] = 1, ["inDirection"] = 0,
+            };
+            ComputeByRegisterName(Cf + "Filters.GSOwVarParamLookupSlewBlock_ADI_1.0.0.0").Compute(
+                inputs.Select(i => (IParameter)new NumericParameter { Name = i.Key, Value = i.Value }).ToList(), new List<IParameter> { table });
+            Assert.Equal(FilterMath.Peaking(6, 1000, 1, 1, 48000).B0, table.Values.ElementAt(7), 12);
         }
     }
 }
