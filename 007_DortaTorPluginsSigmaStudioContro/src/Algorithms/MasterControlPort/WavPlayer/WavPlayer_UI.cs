@@ -56,6 +56,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.WavP
             // Unhooked while applying host values so that they are not echoed back to the host as
             // new updates.
             _playerControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            try
+            {
 
             // initialize the UI to the new/updated properties
             if (args.NewProperties.Any(a => a.OwnerUid == this.Uid))
@@ -76,8 +78,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.WavP
                 }
             }
 
-            // Always re-hooked, even when no property matched.
-            _playerControl.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            }
+            finally
+            {
+                // Always re-hooked, even when no property matched or applying one threw.
+                _playerControl.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            }
         }
 
         /// <summary>
