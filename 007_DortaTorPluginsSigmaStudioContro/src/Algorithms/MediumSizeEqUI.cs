@@ -237,7 +237,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             if (args.DeletedProperties.Any(a => a.OwnerUid == Uid))
             {
-                foreach (PluginProperty deletedProperty in args.DeletedProperties)
+                foreach (PluginProperty deletedProperty in args.DeletedProperties.Where(a => a.OwnerUid == Uid))
                 {
                     if (deletedProperty.Name.Contains(Constants.Param_Stage_Name_Prefix))
                     {
