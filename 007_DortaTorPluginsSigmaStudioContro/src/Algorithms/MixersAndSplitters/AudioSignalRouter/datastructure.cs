@@ -38,10 +38,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
                 }
                 else
                 {
-                    // Unmuting restores the last level set while unmuted; if that level equals
-                    // MinGain, 0 dB is used instead, so unmuting never lands back on the mute
+                    // Unmuting restores the last level set while unmuted; if that level is at or
+                    // below MinGain, 0 dB is used instead, so unmuting never lands back on the mute
                     // threshold and re-mutes at once.
-                    CrossGainDB = _crossGainLast == MinGain ? 0 : _crossGainLast;
+                    CrossGainDB = _crossGainLast <= MinGain ? 0 : _crossGainLast;
                 }
 
                 // The gain control is only required while the cell is unmuted.
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MixersAndSplitters.Aud
                     }
                     _notifyPropertyChange("CrossGainDB");
                     // Any level at or below MinGain mutes the cell. Because _crossGainLast was
-                    // already stored above, a level of exactly MinGain is what the unmute branch
+                    // already stored above, a level at or below MinGain is what the unmute branch
                     // later replaces with 0 dB.
                     if (value == MinGain || value < MinGain)
                     {
