@@ -166,17 +166,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
             get { return i2cdeviceaddressbits; }
             set
             {
+                string previousAddressBits = i2cdeviceaddressbits;
                 i2cdeviceaddressbits = value;
                 OnPropertyChanged("I2CDeviceAddressBits");
                 if (I2CDeviceAddressBits == "7")
                 {
                     ResolutionValue = 2;
-                    this.I2CDeviceAddress = i2cDeviceAddress * ResolutionValue;
+                    if (previousAddressBits != value)
+                        this.I2CDeviceAddress = i2cDeviceAddress * ResolutionValue;
                 }
                 else if (I2CDeviceAddressBits == "8")
                 {
                     ResolutionValue = 1;
-                    this.I2CDeviceAddress = Math.Ceiling(i2cDeviceAddress / 2); //round off
+                    if (previousAddressBits != value)
+                        this.I2CDeviceAddress = Math.Ceiling(i2cDeviceAddress / 2); //round off
                 }
         }
         }
@@ -456,6 +459,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.Mast
 
             if (property != null)
             {
+                // The loaded address is already in the saved mode, so the mode is stored first and
+                // its setter does not rescale it.
+                if (objectNameToUpdate == "I2CDeviceAddressBits")
+                {
+                    i2cdeviceaddressbits = Convert.ToString(pluginPropertyValue);
+                }
                 if (property.PropertyType == typeof(int))
                 {
                     property.SetValue(this, Convert.ToInt32(pluginPropertyValue));
