@@ -235,12 +235,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MasterControlPort.I2CR
                 GetType().GetProperties().SingleOrDefault(x => x.Name == objectNameToUpdate);
             if (pluginProperty != null)
             {
+                // The loaded address is already in the saved mode, so it is put back after the
+                // mode's setter has rescaled it.
+                var loadedAddress = _i2CDeviceAddress;
                 // Stored plugin values may come back as another numeric type, so Int32 properties
                 // are converted before the reflective set.
                 if (pluginProperty.PropertyType == typeof(Int32))
                     pluginProperty.SetValue(this, Convert.ToInt32(pluginPropertyValue));
                 else
                     pluginProperty.SetValue(this, pluginPropertyValue);
+                if (objectNameToUpdate == "I2CDeviceAddressBits")
+                    I2CDeviceAddress = loadedAddress;
             }
 
             // Names containing "Readdata" carry the output index as their first run of digits. Any
