@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper
                 {
                     // Each comma-separated entry becomes "0x" plus two-digit uppercase hex, e.g.
                     // "1, 0xab" becomes "0x01, 0xAB".
-                    value = value.Replace("0x", "");
+                    value = value.Replace("0x", "").Replace(" ", "").Replace("\r", "").Replace("\n", "");
                     for (int i = 0; i < value.Split(',').Length; i++)
                     {
                         if (value.Split(',')[i].IndexOf('x') > -1)
