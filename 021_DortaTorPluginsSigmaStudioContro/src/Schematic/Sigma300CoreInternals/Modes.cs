@@ -210,7 +210,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                     // Each token is read as hex and rewritten as 0x plus at least two uppercase
                     // digits. For example, "1,a,FF" becomes "0x01,0x0A,0xFF" and ByteLength
                     // becomes 3.
-                    value = value.Replace("0x", "");
+                    value = value.Replace("0x", "").Replace("\r\n", "");
                     for (int i = 0; i < value.Split(',').Length; i++)
                     {
                         if ((value.Split(',')[i]).IndexOf('x') > -1)
