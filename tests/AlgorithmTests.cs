@@ -146,5 +146,22 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { 0.25, 0.5, 0.75 }, gate.PinDefinitions.Where(p => p.IsSource).Select(p => p.RelativePosition.Y));
             Assert.All(new[] { gate.AbstractedParameters, gate.ModuleParameters }, list => Assert.Equal(12, ((NumericParameter)list.Single(p => p.Name == "ThresholdDB")).Value));
         }
+
+        [Fact]
+        public void ARealTimeVariantSequenceRereadsItsOwnBytes()
+        {
+            var algorithms = Plugins.Value.Create<IAlgorithm>("DummyAlgorithm_ADI_1.0.0.0").GetType().Assembly;
+            var type = algorithms.GetType("DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariantHelper.Sequence", true);
+            Func<object, string> bytes = s => ((string)type.GetProperty("Data").GetValue(s)).Replace(" ", "").Replace("\r\n", "");
+
+            // Growing re-reads the held bytes in the sequence's own ", " form.
+            var grown = Activator.CreateInstance(type, "Write", "0x00", 4, "0x01,0x02,0x03,0x04", "", "");
+            type.GetProperty("ByteLength").SetValue(grown, 6);
+            Assert.Equal("0x01,0x02,0x03,0x04,0x00,0x00", bytes(grown));
+
+            // Eight bytes as the control panel writes them, with a line break after the first four.
+            var panel = Activator.CreateInstance(type, "Write", "0x00", 8, "0x01,0x02,0x03,0x04\n,0x05,0x06,0x07,0x08", "", "");
+            Assert.Equal("0x01,0x02,0x03,0x04,0x05,0x06,0x07,0x08", bytes(panel));
+        }
     }
 }
