@@ -69,13 +69,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Detached during configuration so values pushed from the host are not reported back
             // as user edits.
             _skin.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // Unlike the other panels, properties are applied without checking the owner uid, so
-            // the view model receives every property in the lists.
-            foreach (PluginProperty pp in args.NewProperties)
+            // Only the properties owned by this uid are applied, so the view model receives none
+            // of another block's properties in the lists.
+            foreach (PluginProperty pp in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _skin.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pp.Name, pp.Value);
             }
-            foreach (PluginProperty pp in args.UpdatedProperties)
+            foreach (PluginProperty pp in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _skin.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(pp.Name, pp.Value);
             }
