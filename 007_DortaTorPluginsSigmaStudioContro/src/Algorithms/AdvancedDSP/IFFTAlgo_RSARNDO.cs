@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
             // the host. It is reattached after both loops.
             ViewModel.ViewModel.PropertyChanged -= viewModelInteractionEventHandler;
 
-            foreach (var p in args.UpdatedProperties)
+            foreach (var p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
 
                 if (p.Name == "N")
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
             }
 
             // Applied after UpdatedProperties, so a duplicate N here replaces the earlier value.
-            foreach (var p in args.NewProperties)
+            foreach (var p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
