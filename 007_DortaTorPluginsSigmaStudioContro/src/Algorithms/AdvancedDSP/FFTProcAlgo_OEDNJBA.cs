@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
             // not sent back to the host as user edits. It is reattached once both loops finish.
             ViewModel.ViewModel.PropertyChanged -= viewModelInteractionEventHandler;
 
-            foreach (var p in args.UpdatedProperties)
+            foreach (var p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
 
             // New properties are applied after updated ones, so a name present in both lists ends
             // with the value from NewProperties.
-            foreach (var p in args.NewProperties)
+            foreach (var p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
