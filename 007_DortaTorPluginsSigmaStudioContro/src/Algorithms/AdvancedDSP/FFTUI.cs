@@ -34,7 +34,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
             // a change. It is reattached at the end of Configure.
             ViewModel.ViewModel.PropertyChanged -= viewModelInteractionEventHandler;
 
-            foreach (var p in args.UpdatedProperties)
+            foreach (var p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
 
             // Runs after the updated list, so for N the value in NewProperties wins when both
             // lists carry it.
-            foreach (var p in args.NewProperties)
+            foreach (var p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
