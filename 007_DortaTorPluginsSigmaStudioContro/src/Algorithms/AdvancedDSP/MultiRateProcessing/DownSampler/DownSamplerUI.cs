@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.ComponentModel;
+using System.Linq;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.MultiRateProcessing.DownSampler
 {
@@ -60,11 +61,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP.MultiRateP
             base.Configure(sender, args);
             // New and updated properties go through the same handler, so either list can set
             // Factor and AntiAlias.
-            foreach (PluginProperty pluginProperty in args.NewProperties)
+            foreach (PluginProperty pluginProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateProperty(pluginProperty);
             }
-            foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+            foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateProperty(pluginProperty);
             }
