@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
             // property-change notifications to the host.
             ViewModel.ViewModel.PropertyChanged -= viewModelInteractionEventHandler;
 
-            foreach (var p in args.UpdatedProperties)
+            foreach (var p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AdvancedDSP
 
             // NewProperties is processed second, so its N overrides an N from UpdatedProperties in
             // the same call.
-            foreach (var p in args.NewProperties)
+            foreach (var p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name == "N")
                 {
