@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -86,12 +87,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
 
-            foreach (var newProperty in args.NewProperties)
+            foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 HandlePropertyChanges(newProperty);
             }
 
-            foreach (var updatedProperty in args.UpdatedProperties)
+            foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 HandlePropertyChanges(updatedProperty);
             }
