@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LevelDetectorsAndLookU
             minimized.ViewModel.PropertyChanged -= _localPropertyChanged;
 
             // Updating the controls
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // New properties are applied before updated ones, so an updated value for the same
                 // name wins.
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.LevelDetectorsAndLookU
 
             // The handler stays detached through both loops, so values coming from the host are
             // not echoed back to it.
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _setCtrlValues(prop);
             }
