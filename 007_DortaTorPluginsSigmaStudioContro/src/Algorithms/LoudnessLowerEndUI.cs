@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -50,11 +51,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             // Unhooked so values set from the host are not reported back as user changes.
             LowerEndLD.ViewModel.PropertyChanged -= _handleStateChange;
-            foreach (PluginProperty property in args.NewProperties)
+            foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _configNewAndUpdatedProperties(property);
             }
-            foreach (PluginProperty property in args.UpdatedProperties)
+            foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _configNewAndUpdatedProperties(property);
             }
