@@ -42,11 +42,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 // Detached while stored values are applied, so they are not reported back as
                 // edits.
                 _view.ViewModel.PropertyChanged -= ViewModelPropertyChanged;
-                foreach (PluginProperty t in args.NewProperties)
+                foreach (PluginProperty t in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     ViewUpdater(t);
                 }
-                foreach (PluginProperty t in args.UpdatedProperties)
+                foreach (PluginProperty t in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     ViewUpdater(t);
                 }
