@@ -111,7 +111,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             //Creating the Control Model Based on When it gets Properties Loaded from an Old Project
-            foreach (PluginProperty item in args.NewProperties)
+            foreach (PluginProperty item in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // NumberOfStages creates that many default groups, named from stage index 0
                 // upward, skipping groups that already exist. Stage properties processed later
@@ -285,7 +285,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             // Updates can grow the stage count, apply one stage value, or set the
             // transfer-function flag and the master blend values.
-            foreach (PluginProperty item in args.UpdatedProperties)
+            foreach (PluginProperty item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (item.Name.Equals(Strings.NumberOfStages, StringComparison.InvariantCultureIgnoreCase))
                 {
