@@ -43,33 +43,33 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            foreach (var propertyFromPlugin in args.NewProperties)
+            foreach (var propertyFromPlugin in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // The new-properties pass runs with the handler still attached, so these
                 // assignments can be sent back as property updates.
                 if (propertyFromPlugin.Name.Contains("Minimized - TimeSpan"))
                 {
-                    // Single throws if the list holds no property with this exact name or holds it
-                    // twice, even though the loop test only used Contains.
-                    _minimalControl.ViewModel.TimeSpan = Convert.ToInt32(args.NewProperties.Single(t => t.Name == "Minimized - TimeSpan").Value);
+                    // Single throws if the list holds no property of this Uid with this exact name
+                    // or holds it twice, even though the loop test only used Contains.
+                    _minimalControl.ViewModel.TimeSpan = Convert.ToInt32(args.NewProperties.Single(t => t.OwnerUid == Uid && t.Name == "Minimized - TimeSpan").Value);
                 }
                 else if (propertyFromPlugin.Name == "Minimized - NbFormat")
                 {
-                    _minimalControl.ViewModel.Format = Convert.ToInt32(args.NewProperties.Single(t => t.Name == "Minimized - NbFormat").Value);
+                    _minimalControl.ViewModel.Format = Convert.ToInt32(args.NewProperties.Single(t => t.OwnerUid == Uid && t.Name == "Minimized - NbFormat").Value);
                 }
             }
             // Unsubscribe while applying updated properties, so setting the view model here does
             // not echo each value back to the plug-in as a fresh change.
             _minimalControl.ViewModel.PropertyChanged -= RecvPropertyChange;
-            foreach (var propertyFromPlugin in args.UpdatedProperties)
+            foreach (var propertyFromPlugin in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (propertyFromPlugin.Name.Contains("Minimized - TimeSpan"))
                 {
-                    _minimalControl.ViewModel.TimeSpan = Convert.ToInt32(args.UpdatedProperties.Single(t => t.Name == "Minimized - TimeSpan").Value);
+                    _minimalControl.ViewModel.TimeSpan = Convert.ToInt32(args.UpdatedProperties.Single(t => t.OwnerUid == Uid && t.Name == "Minimized - TimeSpan").Value);
                 }
                 else if (propertyFromPlugin.Name == "Minimized - NbFormat")
                 {
-                    _minimalControl.ViewModel.Format = Convert.ToInt32(args.UpdatedProperties.Single(t => t.Name == "Minimized - NbFormat").Value);
+                    _minimalControl.ViewModel.Format = Convert.ToInt32(args.UpdatedProperties.Single(t => t.OwnerUid == Uid && t.Name == "Minimized - NbFormat").Value);
                 }
                 else if (propertyFromPlugin.Name.StartsWith("Minimized - StartValue", StringComparison.CurrentCulture))
                 {
