@@ -1,3 +1,4 @@
+using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.StateVariableInternals;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
@@ -65,11 +66,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 		public override void Configure(object sender, PluginPropertyChangedEventArgs args)
 		{
 			base.Configure(sender, args);
-			foreach (PluginProperty prop in args.NewProperties)
+			foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
 			{
 				ConfigureUI(prop);
 			}
-			foreach (PluginProperty prop in args.UpdatedProperties)
+			foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
 			{
 				ConfigureUI(prop);
 			}
