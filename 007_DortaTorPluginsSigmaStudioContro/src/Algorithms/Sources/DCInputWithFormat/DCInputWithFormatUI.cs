@@ -45,14 +45,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.DCInputWithFor
             // Unhook while loading so host values are not echoed back as user edits.
             _minimizedView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            // Unlike the sweep panel, all new and updated properties are applied without checking
-            // the owner Uid.
-            foreach (var property in args.NewProperties)
+            // Like the sweep panel, only the new and updated properties owned by this Uid are
+            // applied.
+            foreach (var property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
             }
 
-            foreach (var property in args.UpdatedProperties)
+            foreach (var property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _minimizedView.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(property.Name, property.Value);
             }
