@@ -66,12 +66,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
 
-            // Properties are applied without an owner uid check.
-            foreach (PluginProperty pp in args.NewProperties)
+            // Only properties owned by this uid are applied.
+            foreach (PluginProperty pp in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 ConfigureUIPropertiesFromPluginProperties(pp);
             }
-            foreach (PluginProperty pp in args.UpdatedProperties)
+            foreach (PluginProperty pp in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 ConfigureUIPropertiesFromPluginProperties(pp);
             }
