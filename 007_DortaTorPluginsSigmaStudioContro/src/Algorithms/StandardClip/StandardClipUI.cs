@@ -63,14 +63,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardClip
             // the host as user edits. The handler is re-attached after both loops.
             this._viewMinimized.ViewModel.PropertyChanged -= this._viewMinimized_PropertyChanged;
 
-            foreach (var prop in args.NewProperties)
+            foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _viewMinimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
 
             // Updated properties are applied after new ones, so a value present in both lists ends
             // up as the updated one.
-            foreach (var prop in args.UpdatedProperties)
+            foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _viewMinimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
