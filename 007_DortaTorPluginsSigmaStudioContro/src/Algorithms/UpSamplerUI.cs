@@ -1,6 +1,7 @@
 using System;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.UpSamplerInternals;
 using System.ComponentModel;
+using System.Linq;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using DortaTor.TypeDefinitions.Controls;
@@ -46,13 +47,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
       {
          base.Configure(sender, args);
 
-         // Every property is applied with no owner check, so matching names from other owners
-         // change this view too.
-         foreach (PluginProperty p in args.NewProperties)
+         // Only the properties owned by this Uid are applied, so matching names from other
+         // owners leave this view alone.
+         foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
          {
             ConfigureProperty(p);
          }
-         foreach (PluginProperty p in args.UpdatedProperties)
+         foreach (PluginProperty p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
          {
             ConfigureProperty(p);
          }
