@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.ComponentModel;
+using System.Linq;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 {
@@ -67,12 +68,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
 
-            foreach (var property in args.NewProperties)
+            foreach (var property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 Configure_Property_Single(property);
             }
 
-            foreach (var property in args.UpdatedProperties)
+            foreach (var property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 Configure_Property_Single(property);
             }
