@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.ArithmeticOperations.RunningAverage.RunningAverageInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
@@ -42,7 +43,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             // New properties are applied with the handler still attached, so each one is echoed
             // back through ViewModelPropertyChanged.
-            foreach (PluginProperty t in args.NewProperties)
+            foreach (PluginProperty t in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (t.Name.Contains("MaxBlockSizeSet"))
                 {
@@ -54,7 +55,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
             }
 
-            foreach (PluginProperty t in args.UpdatedProperties)
+            foreach (PluginProperty t in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Updated properties are applied with the handler detached, one property at a
                 // time.
