@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Unhooked while applying host values so that setting Is_double or Read_Enable here
             // does not echo back to the host as a change; the handler is re-added at the end.
             v_control.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            foreach (PluginProperty newProperty in args.NewProperties)
+            foreach (PluginProperty newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Matches on a prefix with the current culture, so any property whose name begins
                 // with "is_double" sets the format flag.
@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             // Read Enable is taken only from updated properties; a new property of that name is
             // ignored.
-            foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+            foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (updatedProperty.Name.StartsWith("is_double", StringComparison.CurrentCulture))
                     v_control.ViewModel.Is_double = Convert.ToBoolean(updatedProperty.Value);
