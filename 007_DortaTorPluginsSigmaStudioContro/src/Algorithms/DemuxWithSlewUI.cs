@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            foreach (PluginProperty p in args.NewProperties)
+            foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
 
                 // The handler is detached around each property so that applying it does not send
@@ -66,7 +66,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 demuxMinimizedControl.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
 
             }
-            foreach (PluginProperty p in args.UpdatedProperties)
+            foreach (PluginProperty p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 demuxMinimizedControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                 if (p.Name.Contains("Exponent"))
