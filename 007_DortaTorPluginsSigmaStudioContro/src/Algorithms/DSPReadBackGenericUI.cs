@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             // Read_Enable is taken only from updated properties; new properties set just Sample
             // and Is_double.
-            foreach (PluginProperty property in args.NewProperties)
+            foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (property.Name == DSPReadBackGenericInternals.MinimizedViewModel.SAMPLE_FIELD_NAME)
                 {
@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     _minimized.ViewModel.Is_double = Convert.ToBoolean(property.Value);
                 }
             }
-            foreach (PluginProperty property in args.UpdatedProperties)
+            foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Read_Enable matches by prefix, while Sample and Is_double need the exact name.
                 if (property.Name.StartsWith(DSPReadBackGenericInternals.MinimizedViewModel.READ_ENABLE_FIELD_NAME, 
