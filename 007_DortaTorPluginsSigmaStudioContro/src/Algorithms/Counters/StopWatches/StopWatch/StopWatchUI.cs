@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Counters.StopWatches.S
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            foreach (var item in args.NewProperties)
+            foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (item.Name.Contains("Reset"))
                 {
