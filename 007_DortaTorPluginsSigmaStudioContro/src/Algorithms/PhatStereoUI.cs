@@ -55,12 +55,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             // Detaching the handler stops host-driven loads from being reported back as edits.
             MinimizedPanel.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 PopulateSingleViewModel(prop);
             }
             // Updated properties come after new ones, so they win when a name appears in both.
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 PopulateSingleViewModel(prop);
             }
