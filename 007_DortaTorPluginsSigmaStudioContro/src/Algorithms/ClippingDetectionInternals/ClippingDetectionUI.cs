@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ClippingDetectionInter
             // end.
             this._view.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            foreach (PluginProperty pp in args.NewProperties)
+            foreach (PluginProperty pp in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Matching is by name prefix, so any property whose name starts with "Delay" or
                 // "Enable" is applied; other names are ignored.
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ClippingDetectionInter
 
             // Updated properties are applied after new ones, so for the same name the updated
             // value wins.
-            foreach (PluginProperty pp in args.UpdatedProperties)
+            foreach (PluginProperty pp in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (pp.Name.StartsWith("Delay", StringComparison.CurrentCulture))
                     this._view.ViewModel.Delay = Convert.ToInt32(pp.Value);
