@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             base.Configure(sender, args);
 
-            foreach (var newProperty in args.NewProperties)
+            foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Matches any property name containing "ChannelCount", not only the exact name.
                 if (newProperty.Name.Contains("ChannelCount"))
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
             }
 
-            foreach (var updatedProperty in args.UpdatedProperties)
+            foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (updatedProperty.Name.Contains("ChannelCount"))
                 {
