@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Unhooked per property so the setters below don't raise a notification back to
                 // the host.
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
                 Gala.ViewModel.PropertyChanged += VMPropertyChanged;
             }
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 Gala.ViewModel.PropertyChanged -= VMPropertyChanged;
                 if (prop.Name.Contains(r1(316794)))
