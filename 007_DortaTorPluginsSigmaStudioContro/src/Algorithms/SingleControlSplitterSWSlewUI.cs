@@ -67,11 +67,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            foreach (PluginProperty p in args.NewProperties)
+            foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                 ConfigureUI(p);
             }
-            foreach (PluginProperty p in args.UpdatedProperties)
+            foreach (PluginProperty p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 ConfigureUI(p);
                 // The popup opens only on an update to Custom, never on load.
