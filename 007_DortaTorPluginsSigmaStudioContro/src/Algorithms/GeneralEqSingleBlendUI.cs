@@ -87,7 +87,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);  /// always call the base class method
 
             /// Create Filter Stage GUI
-            foreach (var prop in args.NewProperties)  /// filter through all new properties
+            foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))  /// filter through all new properties
             {
                 if (prop.Name.Equals(Algorithms_GeneralEqSingleBlend_Params_Stages, StringComparison.InvariantCultureIgnoreCase))  /// if the new property is the number of stages
                 {
@@ -309,7 +309,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             /// Update properties (these would be fired if the number of stages parameter
             /// has been changed after the project was built or the file saved
-            foreach (var prop in args.UpdatedProperties)  /// filter through updated properties
+            foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))  /// filter through updated properties
             {
                 if (prop.Name.Equals(Algorithms_GeneralEqSingleBlend_Params_Stages, StringComparison.InvariantCultureIgnoreCase))  /// if prop references the number of stages
                 {
