@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             demuxMinimizedControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             base.Configure(sender, args);
            
-             foreach (PluginProperty p in args.NewProperties)
+             foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
 
                 if (p.Name.Contains("Channel_Number"))
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
 
             }
-            foreach (PluginProperty p in args.UpdatedProperties)
+            foreach (PluginProperty p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 if (p.Name.Contains("Channel_Number"))
                 {
