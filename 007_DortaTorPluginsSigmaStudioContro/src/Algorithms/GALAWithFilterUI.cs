@@ -52,10 +52,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
          base.Configure(sender, args);
 
          // num channels needs to be loaded first
-         foreach (PluginProperty p in args.NewProperties)
+         foreach (PluginProperty p in args.NewProperties.Where(x => x.OwnerUid == Uid))
          {
             // Contains matches any name holding NumChannels, and this runs for every new property
-            // whatever its owner.
+            // of this Uid.
             if (p.Name.Contains("NumChannels"))
             {
                // Set before the handler is detached, so if the view model raises a change here it
