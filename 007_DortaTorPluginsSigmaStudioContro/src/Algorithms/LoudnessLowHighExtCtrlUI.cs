@@ -58,11 +58,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             MinimizedPanel.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // New properties are applied before updated ones, so when both carry the same name the
             // updated value is the one left in the view model.
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 PopulateSingleViewModel(prop);
             }
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 PopulateSingleViewModel(prop);
             }
