@@ -46,14 +46,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
             // Detached so values loaded from the host are not sent back as user edits.
             _userControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            // Every new and updated property is applied, whatever its owner; new ones are applied
+            // Every new and updated property owned by this Uid is applied; new ones are applied
             // before updated ones.
-            foreach (var prop in args.NewProperties)
+            foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _userControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
 
-            foreach (var prop in args.UpdatedProperties)
+            foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _userControl.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(prop.Name, prop.Value);
             }
