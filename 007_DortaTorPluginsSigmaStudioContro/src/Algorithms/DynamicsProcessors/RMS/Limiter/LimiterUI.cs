@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Controls;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.LimiterInternals;
 using DortaTor.TypeDefinitions.Controls;
@@ -67,12 +68,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicsProcessors.RMS
             // lists name the same property.
             base.Configure(sender, args);
             // prio new properties change which will update the UI of a control but dont show the controlpopup.
-            foreach (PluginProperty property in args.NewProperties)
+            foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 updatePluginProperty(property);
             }
             // prio updated properties change which will update the UI of a control but dont show the control popup.
-            foreach (PluginProperty property in args.UpdatedProperties)
+            foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 updatePluginProperty(property);
             }
