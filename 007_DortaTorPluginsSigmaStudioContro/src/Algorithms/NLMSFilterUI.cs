@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DortaTor.TypeDefinitions.Controls;
@@ -85,12 +86,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
 			base.Configure(sender, args);
 
-			foreach (PluginProperty pp in args.NewProperties)
+			foreach (PluginProperty pp in args.NewProperties.Where(p => p.OwnerUid == Uid))
 			{
 				checkAndUpdateComponents(pp);
 			}
 
-			foreach (PluginProperty pp in args.UpdatedProperties)
+			foreach (PluginProperty pp in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
 			{
                checkAndUpdateComponents(pp);
             }
