@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
             // handle meta property
-            foreach (var item in args.NewProperties)
+            foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Contains matches any property name that includes the channel-count name;
                 // Convert.ToUInt32 throws on negative or non-numeric values.
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             }
             // For updates the handler is detached around each assignment so the host's own value
             // is not sent back.
-            foreach (var item in args.UpdatedProperties)
+            foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _minimizedView.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
                 if (item.Name.Contains(Properties.Resources.NumChannels))
