@@ -48,11 +48,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.DSPFunctions.
         {
             base.Configure(sender, args);
 
-            foreach (var updatedProperty in args.NewProperties)
+            foreach (var updatedProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 GetParameterProperties(updatedProperty);
             }
-            foreach (var updatedProperty in args.UpdatedProperties)
+            foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 GetParameterProperties(updatedProperty);
             }
