@@ -51,11 +51,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
 
-            foreach (PluginProperty pluginProperty in args.NewProperties)
+            foreach (PluginProperty pluginProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 ViewModelUpdate(pluginProperty);
             }
-            foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+            foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 ViewModelUpdate(pluginProperty);
             }
