@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
 
 
             //Loop through all properties in the designer
-            foreach (PluginProperty newpluginProperty in args.NewProperties)
+            foreach (PluginProperty newpluginProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (newpluginProperty.Name.Equals(DortaTor.Resources.Strings.Widgets_Property_Stages, StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -336,7 +336,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                     SetNewProperty(newpluginProperty, xValues, eqControlModelAtIndex, out eQ1_A, out eQ1_B);
                 }
             }
-            foreach (PluginProperty updatedpluginProperty in args.UpdatedProperties)
+            foreach (PluginProperty updatedpluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (updatedpluginProperty.Name.Equals(DortaTor.Resources.Strings.Widgets_Property_Stages, StringComparison.InvariantCultureIgnoreCase))
                 {
