@@ -74,12 +74,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GPIOConditioning.Toggl
             base.Configure(sender, args);
 
             // go thru each property in the collection and evaluate for control initializations
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateControlInstProperty(prop);
             }
 
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateControlInstProperty(prop);
             }
