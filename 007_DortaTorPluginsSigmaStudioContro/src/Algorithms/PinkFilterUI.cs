@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DortaTor.TypeDefinitions.Controls;
@@ -73,12 +74,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // incoming values are never echoed back to the host.
             m_Minimized.ViewModel.PropertyChanged -= OnDataChanged;
 
-            foreach (PluginProperty pp in args.NewProperties)
+            foreach (PluginProperty pp in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 checkAndUpdateComponents(pp);
             }
 
-            foreach (PluginProperty pp in args.UpdatedProperties)
+            foreach (PluginProperty pp in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 checkAndUpdateComponents(pp);
             }
