@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // this method reads or writes them.
             base.Configure(sender, args);
 
-            foreach (var property in args.NewProperties)
+            foreach (var property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Stage count on first configuration. One A/B group is built per stage, with
                 // prefixes "GENEQ_Stage0", "GENEQ_Stage1" and so on. For a value of 3, that gives
@@ -325,7 +325,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                 }
             }
 
-            foreach (var property in args.UpdatedProperties)
+            foreach (var property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (property.Name.Equals("GENEQ_Num_Stages", StringComparison.InvariantCultureIgnoreCase))
                 {
