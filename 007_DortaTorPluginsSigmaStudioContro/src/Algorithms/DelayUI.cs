@@ -3,6 +3,7 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
@@ -36,11 +37,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         {
             base.Configure(sender, args);
 
-            foreach (PluginProperty property in args.NewProperties)
+            foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateProperty(property);
             }
-            foreach (PluginProperty property in args.UpdatedProperties)
+            foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateProperty(property);
             }
