@@ -53,12 +53,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AsymmetricSoftClipper
             // back to it as user edits.
             _minimized.ViewModel.PropertyChanged -= new PropertyChangedEventHandler(TextChanged);
 
-            foreach (var updatedProperties in args.NewProperties)
+            foreach (var updatedProperties in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperties.Name, updatedProperties.Value);
             }
 
-            foreach (var updatedProperties in args.UpdatedProperties)
+            foreach (var updatedProperties in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _minimized.ViewModel.ConfigureUIPropertiesFromPluginPropertiesOnLoad(updatedProperties.Name, updatedProperties.Value);
             }
