@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             if (args.NewProperties.Any())
             {
                 _view.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
-                foreach (PluginProperty property in args.NewProperties)
+                foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (property.Name == "NUMFILTERS")
                     {
@@ -159,7 +159,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             if (args.UpdatedProperties.Any())
             {
                 _view.ViewModel.PropertyChanged -= ViewModelOnPropertyChanged;
-                foreach (PluginProperty property in args.UpdatedProperties)
+                foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 {
                     if (property.Name == "FREQ_MIN")
                     {
