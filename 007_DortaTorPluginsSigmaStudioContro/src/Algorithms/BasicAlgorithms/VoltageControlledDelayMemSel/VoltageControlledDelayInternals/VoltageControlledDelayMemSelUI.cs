@@ -52,9 +52,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Voltag
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            foreach (var property in args.NewProperties)
+            foreach (var property in args.NewProperties.Where(p => p.OwnerUid == Uid))
                 ConfigureUIPropertiesFromPluginProperties(property);
-            foreach (var property in args.UpdatedProperties)
+            foreach (var property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
                 ConfigureUIPropertiesFromPluginProperties(property);
         }
 
