@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ReadBa
             // The handler is detached while incoming properties are applied, so the values set
             // here are not echoed back as property updates; it is reattached at the end.
             minimized.ViewModel.PropertyChanged -= PropertyChangedEventHandler;
-            foreach (var newProperty in args.NewProperties)
+            foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 // Display and format-Y names are matched by prefix, format X by exact name, so a
                 // property whose name only starts with a known name still takes effect.
@@ -59,7 +59,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ReadBa
                 }
             }
 
-            foreach (var updatedProperty in args.UpdatedProperties)
+            foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (updatedProperty.Name.StartsWith(Properties.Resources.PropNameDisp, StringComparison.CurrentCulture))
                 {
