@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
 
             // New properties describe the initial state. NumStages creates default stages, stage
             // properties fill them in, and Levels replaces the measured values.
-            foreach (PluginProperty pluginProperty in args.NewProperties)
+            foreach (PluginProperty pluginProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (pluginProperty.Name.Equals("NumStages", StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.LevelD
                 }
             }
 
-            foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+            foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 if (pluginProperty.Name.Equals("EnableLevelDetector", StringComparison.CurrentCulture))
                 {
