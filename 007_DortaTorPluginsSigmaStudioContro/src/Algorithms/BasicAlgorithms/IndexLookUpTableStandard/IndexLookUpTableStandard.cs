@@ -68,11 +68,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.IndexL
             // The handler is detached while host values are applied so those assignments are not
             // echoed back to the host as user edits; it is reattached afterwards.
             _indLookUp.ViewModel.PropertyChanged -= IndLookUp_PropertyChanged;
-            foreach (var prop in args.NewProperties)
+            foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 IndLookUpReconfigureProp(prop);
             }
-            foreach (var prop in args.UpdatedProperties)
+            foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 IndLookUpReconfigureProp(prop);
             }
