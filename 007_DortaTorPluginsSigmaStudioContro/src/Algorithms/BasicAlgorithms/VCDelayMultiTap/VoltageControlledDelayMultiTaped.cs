@@ -37,11 +37,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.VCDela
         {
             base.Configure(sender, args);
             //iterate through new and updated properties and update the view model accordingly
-            foreach (var item in args.NewProperties)
+            foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 this.ConfigProperties(item);
             }
-            foreach (var item in args.UpdatedProperties)
+            foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 this.ConfigProperties(item);
             }
