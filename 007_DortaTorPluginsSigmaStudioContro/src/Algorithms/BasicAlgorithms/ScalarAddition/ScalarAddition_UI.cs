@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Controls;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
@@ -39,12 +40,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Scalar
         {
             base.Configure(sender, args);
 
-            foreach (var p in args.NewProperties)
+            foreach (var p in args.NewProperties.Where(x => x.OwnerUid == Uid))
             {
                 ConfigurePluginProperties(p);
             }
 
-            foreach (var p in args.UpdatedProperties)
+            foreach (var p in args.UpdatedProperties.Where(x => x.OwnerUid == Uid))
             {
                 ConfigurePluginProperties(p);
             }
