@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.IndexSelectableMuxInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
@@ -47,12 +48,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.MuxesAndDemuxes
         {
             base.Configure(sender, args);
 
-            foreach (var newProperty in args.NewProperties)
+            foreach (var newProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 OnConfigure(newProperty);
             }
 
-            foreach (var updatedProperty in args.UpdatedProperties)
+            foreach (var updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 OnConfigure(updatedProperty);
             }
