@@ -74,11 +74,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
       // Detached so that loading host values does not report them back as edits.
       _UI.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-      foreach (var item in args.NewProperties)
+      foreach (var item in args.NewProperties.Where(p => p.OwnerUid == Uid))
       {
         ParseProperties(item);
       }
-      foreach (var item in args.UpdatedProperties)
+      foreach (var item in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
       {
         ParseProperties(item);
       }
