@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.PinkNoiseInternals;
 using DortaTor.TypeDefinitions.Controls;
 using DortaTor.TypeDefinitions.Events;
@@ -44,11 +45,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Detached so setting Gain from host values does not raise a host update.
             _userControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            foreach (var prop in args.NewProperties)
+            foreach (var prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 ConfigureProperty(prop);
             }
-            foreach (var prop in args.UpdatedProperties)
+            foreach (var prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 ConfigureProperty(prop);
             }
