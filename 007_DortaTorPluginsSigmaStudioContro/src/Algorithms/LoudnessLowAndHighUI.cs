@@ -55,11 +55,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             // Unhooked for the whole batch so applying host values does not echo them back as
             // edits.
             LowNHigh.ViewModel.PropertyChanged -= _handleStateChange;
-            foreach (PluginProperty updatedProperty in args.NewProperties)
+            foreach (PluginProperty updatedProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 _configNewAndUpdatedProps(updatedProperty);
             }
-            foreach (PluginProperty updatedProperty in args.UpdatedProperties)
+            foreach (PluginProperty updatedProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 _configNewAndUpdatedProps(updatedProperty);
             }
