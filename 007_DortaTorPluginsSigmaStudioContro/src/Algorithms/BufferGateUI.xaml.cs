@@ -4,6 +4,7 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
 
@@ -59,14 +60,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
             Minimized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 
-            foreach (PluginProperty pluginProperty in args.NewProperties)
+            foreach (PluginProperty pluginProperty in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
-                // The title is set to Uid for each new property; this only has an effect when the
-                // batch holds at least one new property.
+                // The title is set to Uid for each new property of this Uid; this only has an
+                // effect when the batch holds at least one such property.
                 Minimized.ViewModel.Control_Title = Uid;
                 ViewModelUpdate(pluginProperty);
             }
-            foreach (PluginProperty pluginProperty in args.UpdatedProperties)
+            foreach (PluginProperty pluginProperty in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 ViewModelUpdate(pluginProperty);
             }
