@@ -62,18 +62,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         #endregion
 
         /// <summary>
-        /// Every property in both lists is applied, with no check of OwnerUid.
+        /// Every property in both lists whose OwnerUid is this Uid is applied.
         /// </summary>
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
 
-            foreach (PluginProperty prop in args.NewProperties)
+            foreach (PluginProperty prop in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateUIofConfigureString(prop);
             }
 
-            foreach (PluginProperty prop in args.UpdatedProperties)
+            foreach (PluginProperty prop in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 UpdateUIofConfigureString(prop);
             }
