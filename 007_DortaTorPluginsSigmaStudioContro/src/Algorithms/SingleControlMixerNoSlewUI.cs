@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Controls;
@@ -52,13 +53,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             base.Configure(sender, args);
 
             // New properties are applied before updated ones, so an updated value for the same
-            // name wins. No owner check is made here, so every property in the lists is applied.
-            foreach (PluginProperty property in args.NewProperties)
+            // name wins. Only the properties in the lists owned by this Uid are applied.
+            foreach (PluginProperty property in args.NewProperties.Where(p => p.OwnerUid == Uid))
             {
                 update(property);
             }
 
-            foreach (PluginProperty property in args.UpdatedProperties)
+            foreach (PluginProperty property in args.UpdatedProperties.Where(p => p.OwnerUid == Uid))
             {
                 update(property);
             }
