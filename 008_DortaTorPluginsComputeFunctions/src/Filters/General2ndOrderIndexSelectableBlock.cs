@@ -142,9 +142,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     // so both must exist for each index below the stage count. A missing one
                     // throws NullReferenceException.
                     this.filterType = Convert.ToInt32((abstractedParameters.SingleOrDefault(s => s.Name == this.filterTypeName) as NumericParameter).Value);
-                    this.bypassFilter = Convert.ToBoolean((abstractedParameters.SingleOrDefault(s => s.Name == this.enableName) as BooleanParameter).Value);
-                    // When the "enable" flag of a stage is true, the stage takes the else branch
-                    // and gets pass-through coefficients. Only a false flag designs a filter.
+                    this.bypassFilter = !Convert.ToBoolean((abstractedParameters.SingleOrDefault(s => s.Name == this.enableName) as BooleanParameter).Value);
+                    // When the "enable" flag of a stage is false, the stage takes the else branch
+                    // and gets pass-through coefficients. Only a true flag designs a filter.
                     if (!this.bypassFilter)
                     {
                         // A type value with no matching case writes nothing for this stage, so its
