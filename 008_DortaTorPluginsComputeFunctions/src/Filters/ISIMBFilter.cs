@@ -90,8 +90,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 // The first name segment with its first character removed is the operator number.
                 // For example, "O3" gives 3. Parsing throws if the rest is not a number.
                 var opNumber = Convert.ToUInt32(fltrX.Name.Split('_')[0].Substring(1), CultureInfo.CurrentCulture);
-                // The second segment with its first five characters removed is the band number.
-                var bandNumber = Convert.ToUInt32(fltrX.Name.Split('_')[1].Substring(5), CultureInfo.CurrentCulture);
+                // The second segment with its first character removed is the band number.
+                var bandNumber = Convert.ToUInt32(fltrX.Name.Split('_')[1].Substring(1), CultureInfo.CurrentCulture);
                 var paramPrefix = "O" + opNumber.ToString(CultureInfo.CurrentCulture) + "_B" + bandNumber.ToString(CultureInfo.CurrentCulture);
                 var opParam = abstractedParameters.FirstOrDefault(x => x.Name.Contains(paramPrefix + "_Filter"));
                 var musicParam = abstractedParameters.FirstOrDefault(x => x.Name.Contains(paramPrefix + "_Music"));
@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                     // Negating only the numerator flips the band's polarity while keeping its
                     // magnitude response.
-                    if ((lpParam as BooleanParameter).Value)
+                    if (lpParam != null && (lpParam as BooleanParameter).Value)
                     {
                         filterCoeffs.B0 = -1.0 * filterCoeffs.B0;
                         filterCoeffs.B1 = -1.0 * filterCoeffs.B1;
