@@ -262,11 +262,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     if (filterType.Contains(Constants.Biquad))
                     {
                         filter = new FilterCoefficients();
-                        filter.B0 = (absParams.Single(x => x.Name.Contains(Constants.B0)) as NumericParameter).Value;
-                        filter.B1 = (absParams.Single(x => x.Name.Contains(Constants.B1)) as NumericParameter).Value;
-                        filter.B2 = (absParams.Single(x => x.Name.Contains(Constants.B2)) as NumericParameter).Value;
-                        filter.A1 = (absParams.Single(x => x.Name.Contains(Constants.A1)) as NumericParameter).Value;
-                        filter.A2 = (absParams.Single(x => x.Name.Contains(Constants.A2)) as NumericParameter).Value;
+                        filter.B0 = (absParams.Single(x => x.Name.Contains(Constants.B0) && !x.Name.Contains(Constants.B0_1)) as NumericParameter).Value;
+                        filter.B1 = (absParams.Single(x => x.Name.Contains(Constants.B1) && !x.Name.Contains(Constants.B1_1)) as NumericParameter).Value;
+                        filter.B2 = (absParams.Single(x => x.Name.Contains(Constants.B2) && !x.Name.Contains(Constants.B2_1)) as NumericParameter).Value;
+                        filter.A1 = (absParams.Single(x => x.Name.Contains(Constants.A1) && !x.Name.Contains(Constants.A1_1)) as NumericParameter).Value;
+                        filter.A2 = (absParams.Single(x => x.Name.Contains(Constants.A2) && !x.Name.Contains(Constants.A2_1)) as NumericParameter).Value;
                     }
                     else
                     {
