@@ -67,11 +67,10 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     _options = ((ListParameter)parameters.First(t => t.Name == "Options")).AllowedValues;
                 }
 
-                // Any other name containing "Sub-Filter" is taken as the option index, and
-                // per-section names start with "Sub-Filter", so a numeric per-section parameter
-                // not matched by a later check also overwrites the index; the last such entry
-                // wins.
-                if (parameter.Name != "Options" && parameter.Name != "Cascaded Filter Type" && parameter.Name.Contains("Sub-Filter"))
+                // Any other name containing "Sub-Filter" that is not one of the per-section values
+                // read below is taken as the option index; the last such entry wins.
+                if (parameter.Name != "Options" && parameter.Name != "Cascaded Filter Type" && parameter.Name.Contains("Sub-Filter")
+                    && !IsSectionValueName(parameter.Name))
                 {
                     _selectedOption = Convert.ToInt32(((NumericParameter)parameter).Value);
                 }
@@ -80,9 +79,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     _filterFrequency = ((NumericParameter)parameter).Value;
                 }
 
-                // A plain Frequency name sets the centre frequency; names that also contain
-                // "Filter" belong to FilterFrequency and are skipped.
-                if (parameter.Name.Contains("Frequency") && !parameter.Name.Contains("Filter") && !parameter.Name.Contains("Sub-Filter")) {
+                // A plain Frequency name sets the centre frequency; names that contain
+                // "FilterFrequency" are skipped.
+                if (parameter.Name.Contains("Frequency") && !parameter.Name.Contains("FilterFrequency")) {
                     _frequency = ((NumericParameter)parameter).Value;
                 }
 
@@ -102,6 +101,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     _isFirstVersion = ((BooleanParameter)parameter).Value;
                 }
             }
+        }
+
+        private static bool IsSectionValueName(string name) {
+            string[] valueNames = { "Frequency", "ChebyshevRipple", "ChasingRatio", "FilterResonance", "IncludeHighPassFilter", "IsFirstVersion" };
+            return valueNames.Any(name.Contains);
         }
 
         private void SetModuleParameters(ICollection<IParameter> parameters) {
