@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.ComputeFunctions.GPIOCnditioning
                     }
                     else if (settingValue <= 60)
                     {
-                        (moduleParameters.SingleOrDefault(t => t.Name == "Mod_Volup_const_val0") as  NumericParameter).Value = Convert.ToInt32(Math.Pow(10, settingValue / 20));
+                        (moduleParameters.SingleOrDefault(t => t.Name == "Mod_Volup_const_val0") as  NumericParameter).Value = Math.Pow(10, settingValue / 20);
                     }
                 }
             }
