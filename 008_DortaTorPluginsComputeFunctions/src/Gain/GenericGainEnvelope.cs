@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Gain
                     // at 44100 Hz gives 441.
                     envDurations[i - 1] = ((timestamps[i] * masterClock) / 1000.0);
                     // Per-sample factor that reaches gain1 from gain0 over the segment:
-                    // (gain1/gain0)^(1/samples). Equal timestamps divide by zero and give an
-                    // infinite exponent.
-                    envGains[i - 1] = Math.Exp((1 / ((timestamps[i] - timestamps[i - 1]) * masterClock / 1000)) * Math.Log(gain1 / gain0));
+                    // (gain1/gain0)^(1/samples). Equal timestamps give the whole step as the factor.
+                    var segmentSamples = (timestamps[i] - timestamps[i - 1]) * masterClock / 1000;
+                    envGains[i - 1] = segmentSamples == 0 ? gain1 / gain0 : Math.Exp((1 / segmentSamples) * Math.Log(gain1 / gain0));
                 }
 
                 //Assign Values back!
