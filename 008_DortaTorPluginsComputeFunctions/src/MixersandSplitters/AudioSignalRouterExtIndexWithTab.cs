@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.ComputeFunctions.MixersandSplitters
                             StringSplitOptions.RemoveEmptyEntries);
                           Sinindex0 = Convert.ToInt32(sinParameterValues[0], CultureInfo.CurrentCulture);
                           Tabindex0= Convert.ToInt32(sinParameterValues[1], CultureInfo.CurrentCulture);
-                          var sinParameterName = "SignalMutexIn" + Sinindex0.ToString(CultureInfo.CurrentCulture) + "_" +
+                          var sinParameterName = "SignalMutexIn_" + Sinindex0.ToString(CultureInfo.CurrentCulture) + "_" +
                                                     Tabindex0.ToString(CultureInfo.CurrentCulture);
                           // A muted pair gives a gain of exactly 0. Otherwise decibels become
                           // linear gain, so 0 dB gives 1 and -6 dB gives about 0.501.
