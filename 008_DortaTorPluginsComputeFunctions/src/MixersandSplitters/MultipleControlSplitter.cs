@@ -43,9 +43,9 @@ namespace DortaTor.Plugins.ComputeFunctions.MixersAndSplitters
                     else if (parameter.Name == "Splitter/characteristic_impedance")
                     {
                         var impedance = (parameter as ListParameter).SelectedValues.First();
-                        // With "600Ω" or "Custom impedance" selected, the shunt resistor value is
+                        // With "600Ω" selected, the shunt resistor value is
                         // left as it was.
-                        if (impedance != "600Ω" && impedance != "Custom impedance")
+                        if (impedance != "600Ω")
                         {
                             var impedanceInOhms = Convert.ToInt32((abstractedParameters.SingleOrDefault(t => t.Name == "Impedance__custom_value_ohms") as NumericParameter).Value, CultureInfo.CurrentCulture);
                             double moduleParameterValue = 0;
