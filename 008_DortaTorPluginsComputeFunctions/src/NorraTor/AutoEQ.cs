@@ -62,8 +62,8 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                         {
                             // Each section is written to its own slot, starting at this key's
                             // suffix and counting up, so an LR48 at suffix 2 fills slots 2 to 5.
-                            // Bypass is not applied on this path.
-                            SetValues(coefficients,prefix,suffix++,false, moduleParameters,false,invert);
+                            // Bypass is applied to every section on this path.
+                            SetValues(coefficients,prefix,suffix++,false, moduleParameters,bypass,invert);
                         }
                     }
                     else
