@@ -179,10 +179,9 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
             // list.
             var test = filterOptions.ElementAt(mFilterSelection);
 
-            // The filter is chosen by the first option name found in the list, not by
-            // mFilterSelection. With neither option name present, a default FilterCoefficients is
-            // returned.
-            foreach (var option in filterOptions)
+            // The filter is chosen by the option at mFilterSelection. If that option matches
+            // neither name, a default FilterCoefficients is returned.
+            foreach (var option in new[] { test })
             {
                 if (option.Equals("peaking", StringComparison.InvariantCultureIgnoreCase))
                 {
