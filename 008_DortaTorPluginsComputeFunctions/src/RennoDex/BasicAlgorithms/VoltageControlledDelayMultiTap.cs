@@ -63,12 +63,13 @@ namespace RennoDex.BasicAlgorithms
 
             // A unit value of 1 means the delay is already in samples; any other value is read as
             // milliseconds. For example, 10 ms at 48000 Hz gives 480 samples.
+            double delayInSamples = this.delay;
             if (this.type != 1)
             {
-                this.delay *= (this.samplingRate / 1000);
+                delayInSamples *= (this.samplingRate / 1000);
             }
 
-            (moduleParameters.Single(t => t.Name == "Delay time") as NumericParameter).Value = this.delay;
+            (moduleParameters.Single(t => t.Name == "Delay time") as NumericParameter).Value = delayInSamples;
         }
     }
 }
