@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
         /// reuses the previous value.
         /// </summary>
         double roundingOffset = 0.0000001, period, width;
-        double periodValue;
+        double periodValue, widthValue;
 
         public override void Compute(IReadOnlyCollection<IParameter> abstractedParameters, ICollection<IParameter> moduleParameters)
         { 
@@ -36,14 +36,14 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
                 // Period becomes a per-sample value and width goes from a percentage to a
                 // fraction, for example 50 becomes 0.5. A zero sample count makes this divide by
                 // zero as a double.
-                periodValue = period / samples; width /= 100; 
+                periodValue = period / samples; widthValue = width / 100; 
             }
             else
             {
                 // The rounded mode adds a small fixed offset to the per-sample period; the width
                 // scaling matches the unrounded branch.
                 periodValue = period / samples + roundingOffset; 
-                width /= 100; 
+                widthValue = width / 100; 
                 }
 
             foreach (var param in moduleParameters)
@@ -61,7 +61,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
 
                     var genericParameter = moduleParameters.Single(t => t.Name == "pulseWidth");
 
-                    (genericParameter as NumericParameter).Value = width;
+                    (genericParameter as NumericParameter).Value = widthValue;
 
 
                 }
