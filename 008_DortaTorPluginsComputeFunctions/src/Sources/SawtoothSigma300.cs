@@ -66,9 +66,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
                 // Whole part of the phase in units of 1/1024 turn, truncated toward zero, e.g. 90
                 // degrees gives dN 256.0, so 256 here and 0 below.
                 int iNt = (int)dN;
-                // Fraction of dN scaled by 2^32, then cast to int; fractions of one half or more
-                // pass int.MaxValue, so the result is unspecified in an unchecked context.
-                int iNf = (int)((dN - iNt) * Math.Pow(2,32)); //x2^32/2^32
+                // Fraction of dN scaled by 2^32, then kept as its low 32 bits in an int; fractions
+                // of one half or more pass int.MaxValue, so they wrap to the matching negative int.
+                int iNf = unchecked((int)(long)((dN - iNt) * Math.Pow(2,32))); //x2^32/2^32
 
                 // Each tone takes two slots: whole part, then scaled fraction, so the array holds
                 // 2 * Tones values.
