@@ -39,8 +39,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
             var costemp = Math.Cos(2 * Math.PI * ToneLocation / FrameLength);
 
 
-            (moduleParameters.SingleOrDefault(t => t.Name == "Cos Weight") as NumericParameter).Value = sintemp;
-            (moduleParameters.SingleOrDefault(t => t.Name == "Sin Weight") as NumericParameter).Value = costemp;
+            (moduleParameters.SingleOrDefault(t => t.Name == "Cos Weight") as NumericParameter).Value = costemp;
+            (moduleParameters.SingleOrDefault(t => t.Name == "Sin Weight") as NumericParameter).Value = sintemp;
             (moduleParameters.SingleOrDefault(t => t.Name == "Square Wave Status") as NumericParameter).Value = Convert.ToDouble(Status);
         }
     }
