@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
                 // The fraction becomes a 32-bit fixed-point value; for example 0.42 gives about
                 // 1803886264. The int cast truncates toward zero, so negative shifts keep a
                 // negative fraction.
-                phases[2 * ii + 1] = (int)((intPart - ((int)intPart)) * Math.Pow(2, 32));
+                phases[2 * ii + 1] = (long)((intPart - ((int)intPart)) * Math.Pow(2, 32));
 
             }
             ((NumericArrayParameter)moduleParameters.SingleOrDefault(t => t.Name == "CORDIC_data")).Values = phases;
