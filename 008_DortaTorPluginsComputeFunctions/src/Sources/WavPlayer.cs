@@ -96,9 +96,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
             double[] stepParts = new double[2];
             double[] sampleParts = new double[2];
             stepParts[0] = hpt;
-            // A fraction above one half is stored as a negative value. The integer part is not
-            // raised to match, so for example 2.75 gives 2 and -0.25 * 2^32.
-            if (fraction > 0.5)
+            // A fraction of about one half or above is stored as the negative value with the same 32
+            // bits, so for example 2.75 gives 2 and -0.25 * 2^32 (the bits of 0.75 * 2^32).
+            if (fraction >= 0.5 - Math.Pow(2, -33))
                 fraction--;
             stepParts[1] = fraction * Math.Pow(2, 32);
 
