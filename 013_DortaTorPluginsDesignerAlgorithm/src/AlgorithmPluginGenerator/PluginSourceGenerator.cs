@@ -55,7 +55,7 @@ namespace AlgorithmPluginGenerator
             };
 
         private static CodeNamespace CreatePluginNamespace(ISsPlugin plugin) => 
-            new CodeNamespace("DortaTor.Plugins.Designer.AlgorithmDesigner" + ".Model." + plugin.TargetInterface.Substring(1) + "." + "." + plugin.ProcessingType);
+            new CodeNamespace("DortaTor.Plugins.Designer.AlgorithmDesigner" + ".Model." + plugin.TargetInterface.Substring(1) + "." + plugin.ProcessingType);
 
         private CodeTypeDeclaration CreatePluginClass(string className, CodeNamespace targetNamespace, string baseTypeName, string interfaceName)
         {
@@ -160,12 +160,12 @@ namespace AlgorithmPluginGenerator
             CodeDomPremitives.GetProperty("PluginType", "AlgorithmDesigner" + "." + "Model" + ".PluginType", MemberAttributes.Public | MemberAttributes.Override, "PluginType." + plugin.ProcessingType, false, "Plugin Type");
 
         private static CodeMemberProperty CreateAlgorithmNameProperty(ISsPlugin plugin) => 
-            CodeDomPremitives.GetProperty(".", typeof(string), MemberAttributes.Public | MemberAttributes.Override, plugin.AlgorithmPluginName, true, "Algorithm Name");
+            CodeDomPremitives.GetProperty("AlgorithmName", typeof(string), MemberAttributes.Public | MemberAttributes.Override, plugin.AlgorithmPluginName, true, "Algorithm Name");
 
         private static CodeMemberProperty CreateVersionProperty(ISsPlugin plugin)
         {
             Version version = new Version(plugin.PluginVersion);
-            return CodeDomPremitives.GetProperty("Version", typeof(Version), MemberAttributes.Public | MemberAttributes.Override, "new Version(" + version.Major.ToString() + "." + version.Minor.ToString() + "." + version.Build.ToString() + "." + version.Revision.ToString() + ")", false, "Version");
+            return CodeDomPremitives.GetProperty("Version", typeof(Version), MemberAttributes.Public | MemberAttributes.Override, "new Version(" + version.Major.ToString() + ", " + version.Minor.ToString() + ", " + Math.Max(version.Build, 0).ToString() + ", " + Math.Max(version.Revision, 0).ToString() + ")", false, "Version");
         }
 
         private static CodeMemberProperty CreateUseCodeGeneratorProperty(ISsPlugin plugin) => 
@@ -274,7 +274,7 @@ namespace AlgorithmPluginGenerator
             }
             if (line.Contains("s8_15"))
             {
-                line = "formatted as a signed (two's complement), fixed-point number, in VALWIDTH.Size - 8bits.Size15bits.Sizereal...";
+                line = line.Replace("s8_15", "Double");
             }
             if (line.Contains("s10_23"))
             {
@@ -361,11 +361,13 @@ namespace AlgorithmPluginGenerator
         {
             StringBuilder builder = new StringBuilder();
             builder.AppendLine("{");
+            builder.AppendLine("            return new List<CCFragment>() {");
             foreach (KeyValuePair<string, string> pair in plugin.CHeaderFiles)
             {
-                builder.AppendLine("            return new List<CCFragment>() { new CCFragment(\"" + pair.Key + "\",");
-                builder.AppendLine("                \"" + pair.Value + "\") };");
+                builder.AppendLine("                new CCFragment(@\"" + pair.Key.Replace("\"", "\"\"") + "\",");
+                builder.AppendLine("                @\"" + pair.Value.Replace("\"", "\"\"") + "\"),");
             }
+            builder.AppendLine("            };");
             builder.AppendLine("}");
             CodeMemberProperty codeMemberProperty = CodeDomPremitives.GetProperty("CCHeaderFiles", $"ICollection<{"CCFragment"}>", MemberAttributes.Public | MemberAttributes.Final, "get");
             codeMemberProperty.GetStatements.Add(new CodeSnippetStatement(builder.ToString()));
@@ -376,12 +378,14 @@ namespace AlgorithmPluginGenerator
         {
             StringBuilder builder = new StringBuilder();
             builder.AppendLine("{");
+            builder.AppendLine("            var fragments = new List<EmbeddedDLBFragment>();");
             foreach (KeyValuePair<string, string> pair in plugin.EmbeddedDLBs)
             {
-                builder.AppendLine("            return new List<EmbeddedDLBFragment>() { new EmbeddedDLBFragment(\"" + pair.Key + "\",");
-                builder.AppendLine("                " + Path.GetFileNameWithoutExtension(pair.Key) + "_ModelExtension.GetDLBFragment()," + pair.Value + ") };");
+                builder.AppendLine("            fragments.Add(new EmbeddedDLBFragment(@\"" + pair.Key.Replace("\"", "\"\"") + "\",");
+                builder.AppendLine("                " + Path.GetFileNameWithoutExtension(pair.Key) + "_ModelExtension.GetDLBFragment()," + pair.Value + "));");
                 builder.AppendLine("            " + Path.GetFileNameWithoutExtension(pair.Key) + "_ModelExtension.Register();");
             }
+            builder.AppendLine("            return fragments;");
             builder.AppendLine("}");
             CodeMemberProperty codeMemberProperty = CodeDomPremitives.GetProperty("EmbeddedDLBFragments", $"ICollection<{"EmbeddedDLBFragment"}>", MemberAttributes.Public | MemberAttributes.Final, "get");
             codeMemberProperty.GetStatements.Add(new CodeSnippetStatement(builder.ToString()));
@@ -392,10 +396,12 @@ namespace AlgorithmPluginGenerator
         {
             StringBuilder builder = new StringBuilder();
             builder.AppendLine("{");
+            builder.AppendLine("            return new List<ReferencedDLBFragment>() {");
             foreach (KeyValuePair<string, string> pair in plugin.ReferencedDLBs)
             {
-                builder.AppendLine("            return new List<EmbeddedDLBFragment>() { new EmbeddedDLBFragment(" + pair.Value + ") };");
+                builder.AppendLine("                new ReferencedDLBFragment(" + pair.Value + "),");
             }
+            builder.AppendLine("            };");
             builder.AppendLine("}");
             CodeMemberProperty codeMemberProperty = CodeDomPremitives.GetProperty("ReferencedDLBFragments", $"ICollection<{"ReferencedDLBFragment"}>", MemberAttributes.Public | MemberAttributes.Final, "get");
             codeMemberProperty.GetStatements.Add(new CodeSnippetStatement(builder.ToString()));
