@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
 {
     /// <summary>
-    /// Toolbox entry "Numeric Up Down". Its control type is a WPF ListBox.
+    /// Toolbox entry "Numeric Up Down". Its control type is a WPF Slider.
     /// </summary>
     public class NumericUpDown : IDesignerControl
     {
@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
         {
             get
             {
-                return typeof(System.Windows.Controls.ListBox);
+                return typeof(System.Windows.Controls.Slider);
             }
         }
 
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Controls
             get
             {
                 // Maps the label to a property named "Value" on the control type above. That
-                // property is looked up on ListBox, the type ControlType returns.
+                // property is looked up on Slider, the type ControlType returns.
                 return new Dictionary<string, string>()
                 {
                     {"Value", "Value" }
