@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
             _compilerParets.GenerateExecutable = false;
             // TypeDefinitions.dll is referenced from the plugin folder here and, via its loaded
             // location, in SetDefaultReferenceAssembly as well.
-            _compilerParets.CompilerOptions = "/lib:" + _appBaseDirectory + " /r:" + _pluginPath + "\\TypeDefinitions.dll";
+            _compilerParets.CompilerOptions = "/lib:\"" + _appBaseDirectory + "\" /r:\"" + _pluginPath + "\\TypeDefinitions.dll\"";
         }
 
         /// <summary>
