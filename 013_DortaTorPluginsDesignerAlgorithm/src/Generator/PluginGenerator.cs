@@ -259,13 +259,16 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Generator
             return unit;
         }
 
+        // shared by all key draws so that calls close together in time still differ
+        private static readonly Random KeyRandom = new Random();
+
         // generate a unique key for the plugin
         private static string GenerateUniqueKey(int size)
         {
             StringBuilder builder = new StringBuilder();
-            // Each call makes a new time-seeded Random, so calls close together in time can
-            // produce the same key.
-            Random random = new Random();
+            // Every call draws from one shared Random, so calls close together in time still
+            // produce different sequences.
+            Random random = KeyRandom;
             for (int i = 0; i < size; i++)
             {
                 double flt = random.NextDouble();
