@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 		{
 			Type type = typeof(SsDesignerDom);
 			var property = type.GetProperty(propertyName);
-			var changed = property.GetValue(this.projectDom, null) == value;
+			var changed = !object.Equals(property.GetValue(this.projectDom, null), value);
 			
 			property.SetValue(this.projectDom, value, null);
 
@@ -310,7 +310,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 			var property = type.GetProperty(propertyName);
 			if (property != null)
 			{
-				var changed = property.GetValue(this.designerPlugin, null) == value;
+				var changed = !object.Equals(property.GetValue(this.designerPlugin, null), value);
 				
                 property.SetValue(this.designerPlugin, value, null);
 
