@@ -120,8 +120,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                     var isTarget = p.Name.StartsWith("SourcePin_", StringComparison.InvariantCulture);
 
                     // The prefix is removed to make the pin name, so a source and a target with
-                    // the same suffix share one name, and deleting that name matches whichever pin
-                    // is found first.
+                    // the same suffix share one name, and deleting that name matches the pin on
+                    // the side given by the prefix.
                     string name = p.Name.Replace("SourcePin_", string.Empty).Replace("TargetPin_", string.Empty);
                     string v = Convert.ToString(p.Value, CultureInfo.CurrentCulture);
                     // Audio pins carry Control data; for any other value the text itself must be an
@@ -171,11 +171,13 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                 {
                     var name = property.Name.Replace("SourcePin_", string.Empty).Replace("TargetPin_", string.Empty);
 
+                    var isTarget = property.Name.StartsWith("SourcePin_", StringComparison.InvariantCulture);
+
                     // Names with no existing pin are skipped, so deleting a pin that is already
                     // gone does nothing.
-                    if (_pinDefinitions.Any(t => t.Name == name))
+                    if (_pinDefinitions.Any(t => t.Name == name && t.IsTarget == isTarget))
                     {
-                        pinChangedArgs.DeletedPins.Add(_pinDefinitions.FirstOrDefault(t => t.Name == name));
+                        pinChangedArgs.DeletedPins.Add(_pinDefinitions.FirstOrDefault(t => t.Name == name && t.IsTarget == isTarget));
                     }
                 }
             }
