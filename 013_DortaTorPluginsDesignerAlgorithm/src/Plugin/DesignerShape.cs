@@ -43,8 +43,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
 
         /// <summary>
         /// Applies the Visible setting to the minimized view: New properties carry the first value
-        /// and Updated properties a later change. Any non-empty text turns the view on, while an
-        /// empty or null value turns it off.
+        /// and Updated properties a later change. A boolean false or an empty or null value turns
+        /// the view off, while any other value turns it on.
         /// </summary>
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
@@ -52,9 +52,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
 
             if (args.NewProperties.Any(t => t.Name == "Visible"))
             {
-                // The value is read as text in the current culture, so only emptiness matters;
-                // "False" still counts as on.
-                if (string.IsNullOrEmpty(System.Convert.ToString(args.NewProperties.First(t => t.Name == "Visible").Value, System.Globalization.CultureInfo.CurrentCulture)))
+                // A boolean false turns the view off; any other value is read as text in the
+                // current culture, so only emptiness matters and the text "False" still counts as on.
+                if (false.Equals(args.NewProperties.First(t => t.Name == "Visible").Value) || string.IsNullOrEmpty(System.Convert.ToString(args.NewProperties.First(t => t.Name == "Visible").Value, System.Globalization.CultureInfo.CurrentCulture)))
                 {
                     this.theMinimizedView.SetActive(false);
                 }
@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
             // Updated value decides the final state.
             if (args.UpdatedProperties.Any(t => t.Name == "Visible"))
             {
-                if (string.IsNullOrEmpty(System.Convert.ToString(args.UpdatedProperties.First(t => t.Name == "Visible").Value, System.Globalization.CultureInfo.CurrentCulture)))
+                if (false.Equals(args.UpdatedProperties.First(t => t.Name == "Visible").Value) || string.IsNullOrEmpty(System.Convert.ToString(args.UpdatedProperties.First(t => t.Name == "Visible").Value, System.Globalization.CultureInfo.CurrentCulture)))
                 {
                     this.theMinimizedView.SetActive(false);
                     return;
