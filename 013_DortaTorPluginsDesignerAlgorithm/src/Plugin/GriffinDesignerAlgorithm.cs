@@ -353,8 +353,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                     {
                         var target = property.Name.Replace("CHeaderLink_", string.Empty);
                         // If several entries match, the last one wins. If none match, delete stays
-                        // 0 and the first pair is removed.
-                        int delete = 0;
+                        // -1 and nothing is removed.
+                        int delete = -1;
                         for(int i=0; i<CHeader.Count;i++)
                         {
                            
@@ -364,15 +364,17 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                             }
                         }
                         // The second RemoveAt at the same index removes the text that moved down
-                        // into the name's slot. On an empty list this throws
-                        // ArgumentOutOfRangeException.
-                        CHeader.RemoveAt(delete);
-                        CHeader.RemoveAt(delete);
+                        // into the name's slot.
+                        if (delete >= 0)
+                        {
+                            CHeader.RemoveAt(delete);
+                            CHeader.RemoveAt(delete);
+                        }
                     }
                     else if (property.Name.StartsWith("DLBLink_", StringComparison.InvariantCulture))
                     {
                         var target = property.Name.Replace("DLBLink_", string.Empty);
-                        int delete = 0;
+                        int delete = -1;
                         for (int i = 0; i < EmbeddedDLBs.Count; i++)
                         {
                             
@@ -385,8 +387,11 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                         }
                         // Removes the name and then its byte array, which has shifted into the
                         // same index.
-                        EmbeddedDLBs.RemoveAt(delete);
-                        EmbeddedDLBs.RemoveAt(delete);
+                        if (delete >= 0)
+                        {
+                            EmbeddedDLBs.RemoveAt(delete);
+                            EmbeddedDLBs.RemoveAt(delete);
+                        }
                     }               
             }
         }
