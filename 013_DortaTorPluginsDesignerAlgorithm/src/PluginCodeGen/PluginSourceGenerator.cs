@@ -235,7 +235,7 @@ namespace PluginCodeGen
             // Snippet statements are written out as raw text, so the leading spaces in these
             // strings set the indentation of the generated code.
             codeProperty.GetStatements.Add(new CodeSnippetStatement("return " + GetSsPropertyFieldName(property) + ";"));
-            codeProperty.SetStatements.Add(new CodeSnippetStatement("        if (" + GetSsPropertyFieldName(property) + " == value)"));
+            codeProperty.SetStatements.Add(new CodeSnippetStatement("        if (" + GetSsPropertyFieldName(property) + " != value)"));
             codeProperty.SetStatements.Add(new CodeSnippetStatement(GetSsPropertyFieldName(property) + " = value;"));
             codeProperty.SetStatements.Add(new CodeSnippetStatement("        OnPluginChanged?.Invoke(this, new SSPluginEvent(nameof(" + GetSsPropertyFieldName(property) + ")));"));
             codeProperty.SetStatements.Add(new CodeSnippetStatement("        var copyHandler = " + property.Name + "_ValueChanged;"));
@@ -271,21 +271,24 @@ namespace PluginCodeGen
                 // is shown as "0".
                 foreach(var item in ssPlugin.AbstractParameters)
                 {
-                    // Every emitted block declares its own "out var value" in the same method,
-                    // because each block is written once per parameter.
+                    // Every emitted block declares its own "out var value", so each block is
+                    // wrapped in braces to keep the names apart in the one method.
+                    method.Statements.Add(new CodeSnippetStatement("        {"));
                     method.Statements.Add(new CodeSnippetStatement("        if (double.TryParse(" + item.Name + ".Text, NumberStyles.Float, CultureInfo.CurrentCulture, out var value))"));
                     method.Statements.Add(new CodeSnippetStatement("            SetConvParams(" + item.Name + ", value);"));
                     method.Statements.Add(new CodeSnippetStatement("        else"));
                     method.Statements.Add(new CodeSnippetStatement("            value = 0;"));
                     method.Statements.Add(new CodeSnippetStatement(""));
                     method.Statements.Add(new CodeSnippetStatement("        " + item.Name + ".Text = value.ToString(CultureInfo.CurrentCulture);"));
+                    method.Statements.Add(new CodeSnippetStatement("        }"));
                     method.Statements.Add(new CodeSnippetStatement(""));
                 }                
+                method.Statements.Add(new CodeSnippetStatement("            return true;"));
             }
             else
             {
                 // For plugins without a dynamic UI, the Execute body holds only this return.
-                method.Statements.Add(new CodeSnippetStatement("            return;"));
+                method.Statements.Add(new CodeSnippetStatement("            return true;"));
             }
 
             return method;
