@@ -744,8 +744,8 @@ namespace PluginCodeGen2
                                         "Return 1 for input pins and 0 for output pins");
             // The two snippets are emitted one after the other and form a single return statement
             // in the generated code.
-            method.Statements.Add(new CodeSnippetExpression("return PinNames.Keys.Contains(iPin)"));
-            method.Statements.Add(new CodeSnippetExpression("? true : false"));
+            method.Statements.Add(new CodeSnippetStatement("return PinNames.Keys.Contains(iPin)"));
+            method.Statements.Add(new CodeSnippetStatement("? true : false;"));
 
             return method;
         }
@@ -1281,7 +1281,7 @@ namespace PluginCodeGen2
             strBuilder.AppendLine(StringTable.Get(42350) + iPin.IsInput.ToString(CultureInfo.CurrentCulture).ToLower(CultureInfo.CurrentCulture) + StringTable.Get(2778));
             strBuilder.AppendLine(StringTable.Get(42376) + (!iPin.IsInput).ToString(CultureInfo.CurrentCulture).ToLower(CultureInfo.CurrentCulture) + StringTable.Get(2778));
             strBuilder.AppendLine(StringTable.Get(42402));
-            strBuilder.AppendLine(StringTable.Get(42440) + percentAlongx.ToString(CultureInfo.CurrentCulture) + StringTable.Get(19766) + percentAlongy.ToString(CultureInfo.CurrentCulture) + StringTable.Get(25194));
+            strBuilder.AppendLine(StringTable.Get(42440) + percentAlongx.ToString(CultureInfo.InvariantCulture) + StringTable.Get(19766) + percentAlongy.ToString(CultureInfo.InvariantCulture) + StringTable.Get(25194));
             strBuilder.AppendLine(StringTable.Get(42508));
             strBuilder.AppendLine(StringTable.Get(42632));
             strBuilder.AppendLine(StringTable.Get(42682));
@@ -1461,9 +1461,9 @@ namespace PluginCodeGen2
             if (iProp.DataType == EVariableType.None)
             {
                 // The default value must not be null, because ToString is called on it directly.
-                // It is lowercased, so true and false become C# literals. String defaults are
-                // wrapped with different delimiters than other types.
-                strBuilder.AppendLine(StringTable.Get(45308) + defaultValue.ToString().ToLower(CultureInfo.CurrentCulture) + StringTable.Get(42254));
+                // String defaults keep their case and are wrapped with different delimiters than
+                // other types, whose text is lowercased so true and false become C# literals.
+                strBuilder.AppendLine(StringTable.Get(45308) + defaultValue.ToString() + StringTable.Get(42254));
             }
             else
             {
