@@ -225,13 +225,13 @@ namespace PluginGeneration {
         private static CodeMemberProperty GetPluginVersion(ISsPlugin ssPluginInfo) {
             // new Version throws when PluginVersion is null or not a dotted numeric string, which
             // stops generation for the whole plugin. With only two parts given, Build and Revision
-            // are -1, so a version of "1.2" is emitted as 1, 2, -1 and -1 inside the ushort
+            // are -1, so a version of "1.2" is emitted as 1, 2, 0 and 0 inside the ushort
             // property.
             Version pluginVersionObject = new Version(ssPluginInfo.PluginVersion);
             // The four version parts are joined with the same separator text and wrapped in fixed
             // leading and trailing text. The result is emitted as the property value, so each part
             // must fit the ushort type when the generated code is compiled.
-            return CodeDomPremitives.GetProperty(StringTable.StringTable.Get(30002), typeof(ushort), MemberAttributes.Public | MemberAttributes.Override, StringTable.StringTable.Get(30032) + pluginVersionObject.Major.ToString() + StringTable.StringTable.Get(19766) + pluginVersionObject.Minor.ToString() + StringTable.StringTable.Get(19766) + pluginVersionObject.Build.ToString() + StringTable.StringTable.Get(19766) + pluginVersionObject.Revision.ToString() + StringTable.StringTable.Get(7168), false, StringTable.StringTable.Get(30060));
+            return CodeDomPremitives.GetProperty(StringTable.StringTable.Get(30002), typeof(ushort), MemberAttributes.Public | MemberAttributes.Override, StringTable.StringTable.Get(30032) + pluginVersionObject.Major.ToString() + StringTable.StringTable.Get(19766) + pluginVersionObject.Minor.ToString() + StringTable.StringTable.Get(19766) + Math.Max(pluginVersionObject.Build, 0).ToString() + StringTable.StringTable.Get(19766) + Math.Max(pluginVersionObject.Revision, 0).ToString() + StringTable.StringTable.Get(7168), false, StringTable.StringTable.Get(30060));
         }
         
         /// <summary>
