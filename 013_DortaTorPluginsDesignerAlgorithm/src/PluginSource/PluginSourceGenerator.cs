@@ -187,7 +187,7 @@ namespace PluginSource
 
         private static CodeMemberField GetGeneratedMaxAddress(ISsPlugin plugin)
         {
-            // Declared as a number starting at 0. The emitted compile method adds to it on each
+            // Declared as a number starting at 0. The emitted compile method sets it on each
             // run.
             return CodeDomPremitives.GetPrivateVariable("generatedMaxAddress", EVariableType.List, 0);
         }
@@ -235,6 +235,7 @@ namespace PluginSource
 
             property.SetStatements.Add(new CodeSnippetStatement("                if (this.generatedMaxAddress != value)"));
             property.SetStatements.Add(new CodeSnippetStatement("                {"));
+            property.SetStatements.Add(new CodeSnippetStatement("                    this.generatedMaxAddress = value;"));
             property.SetStatements.Add(new CodeSnippetStatement("                }"));
             property.SetStatements.Add(new CodeSnippetStatement("            }"));
 
@@ -283,7 +284,7 @@ namespace PluginSource
         {
             // The parameter names and types are paired by position, so "alg" is an AlgorithmAtom
             // and "heap" is a MemoryHeap.
-            CodeMemberMethod method = CodeDomPremitives.GetMethod("DoCompileOp", typeof(bool), new[] { "alg", "heap" }, new object[] { typeof(AlgorithmAtom), typeof(MemoryHeap) }, MemberAttributes.Public | MemberAttributes.Final, "METHODS");
+            CodeMemberMethod method = CodeDomPremitives.GetMethod("DoCompileOp", typeof(bool), new[] { "alg", "heap" }, new object[] { typeof(AlgorithmAtom), typeof(MemoryHeap) }, MemberAttributes.Public | MemberAttributes.Override, "METHODS");
             // When compilation is disabled, the emitted method reports success before the atom
             // cast and before generatedMaxAddress changes.
             method.Statements.Add(new CodeSnippetStatement("            if (this.DisableCompilation)"));
@@ -294,9 +295,9 @@ namespace PluginSource
             method.Statements.Add(new CodeSnippetStatement("            if (atom == null)"));
             method.Statements.Add(new CodeSnippetStatement("                return false;"));
             // Multiplication binds first, so with a base of 16, 4 addresses per unit and 3 units,
-            // the emitted line adds 16 + 4 * 3 - 1 = 27 to generatedMaxAddress on every compile.
-            // It accumulates rather than assigns.
-            method.Statements.Add(new CodeSnippetStatement("            this.generatedMaxAddress += this.memoryMapFilterBaseAddresses + this.memoryMapFilterAddressesPerUnit * this.memoryMapFilterUnitCountInput - 1;"));
+            // the emitted line sets generatedMaxAddress to 16 + 4 * 3 - 1 = 27 on every compile.
+            // It assigns rather than accumulates.
+            method.Statements.Add(new CodeSnippetStatement("            this.generatedMaxAddress = this.memoryMapFilterBaseAddresses + this.memoryMapFilterAddressesPerUnit * this.memoryMapFilterUnitCountInput - 1;"));
             method.Statements.Add(new CodeSnippetStatement("            return base.DoCompileOp(alg, heap);"));
 
             return method;
