@@ -301,11 +301,11 @@ namespace PluginSourceGeneration
             string resourceNamespace = "DortaTor.Plugins.Designer.AlgorithmDesigner.Generator.XmlDef";
             string resourceFolder = Constants.PLUGIN_SAMPLE_UI;
             string resourceFile = "ssp.xml";
-            // The manifest resource name is namespace + folder + "." + file, with no dot between
-            // namespace and folder. The namespace string has no trailing dot, so PLUGIN_SAMPLE_UI
-            // must begin with one for the name to resolve.
+            // The manifest resource name is namespace + "." + folder + "." + file. Neither the
+            // namespace string nor PLUGIN_SAMPLE_UI carries a dot at the joining end, so the
+            // format supplies both separators.
             string xmlFile = string.Format( CultureInfo.CurrentCulture,
-                "{0}{1}.{2}",
+                "{0}.{1}.{2}",
                 resourceNamespace, resourceFolder, resourceFile );
             // GetManifestResourceStream returns null when no resource has that name. The
             // StreamReader constructor then throws ArgumentNullException.
