@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Resources
         public static readonly DependencyProperty ContentBoxResourceDictionaryProperty =
             DependencyProperty.RegisterAttached(
                 "ContentBoxResourceDictionary",      //Name of Extension
-                typeof(Uri),                         //Type of Owners reference
+                typeof(Type),                        //Type of Owners reference
                 typeof(DependencyObject),            //Type of Extended Objects
                 new UIPropertyMetadata(new PropertyChangedCallback(OnContentBoxResourceDictionaryChanged)));
 
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Resources
         /// </summary>
         public static Type GetContentBoxResourceDictionary(DependencyObject depObject)
         {
-            // The property is registered with Uri as its type but read as Type; the value itself
+            // The property is registered and read as Type; the value itself
             // is never used, only the change callback.
             return (Type)depObject.GetValue(ContentBoxResourceDictionaryProperty);
         }
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Resources
         public static readonly DependencyProperty DesignerResourceDictionaryProperty =
             DependencyProperty.RegisterAttached(
                 "DesignerResourceDictionary",        //Name of Extension
-                typeof(Uri),                            //Type of Owners reference
+                typeof(Type),                           //Type of Owners reference
                 typeof(DependencyObject),            //Type of Extended Objects
                 new UIPropertyMetadata(new PropertyChangedCallback(OnDesignerResourceDictionaryChanged)));
 
@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Resources
         public static readonly DependencyProperty CommonResourceDictionaryProperty =
             DependencyProperty.RegisterAttached(
                 "CommonResourceDictionary",          //Name of Extension
-                typeof(Uri),                             //Type of Owners reference
+                typeof(Type),                            //Type of Owners reference
                 typeof(DependencyObject),            //Type of Extended Objects
                 new UIPropertyMetadata(new PropertyChangedCallback(OnCommonResourceDictionaryChanged)));
 
