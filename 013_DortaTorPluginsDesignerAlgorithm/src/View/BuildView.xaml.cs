@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
 
         /// <summary>
         /// The view model is not known here; it is taken from DataContext on the first Loaded
-        /// event.
+        /// event and again on each Loaded event after an unload.
         /// </summary>
         public BuildView()
         {
@@ -43,8 +43,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
         {
             // Loaded can fire more than once, so the guard keeps the handler from being subscribed
             // twice.
-            if (_viewModel == null)
+            if (_viewModel == null || _disposed)
             {
+                _disposed = false;
                 // Expects a BuildViewModel as DataContext; any other type leaves _viewModel null
                 // and the next line throws.
                 _viewModel = this.DataContext as BuildViewModel;
