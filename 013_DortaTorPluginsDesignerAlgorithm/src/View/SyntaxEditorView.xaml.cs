@@ -96,12 +96,18 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
 
                 _initSyntaxHighlighting();
             }
+            else if (disposed)
+            {
+                _viewModel.SyncSourceEvent += _synceSource_Handler;
+                _viewModel.ShowLibraryOpenFileDialog += _showLibraryOpenFileDialog_Handler;
+                _viewModel.ShowHeaderOpenFileDialog += _showHeaderOpenFileDialog_Handler;
+                disposed = false;
+            }
         }
 
         private void _handleUnloaded(object sender, RoutedEventArgs e)
         {
-            // Unloaded disposes the view, so after a later Loaded no handlers are subscribed
-            // again.
+            // Unloaded disposes the view; a later Loaded subscribes the handlers again.
             Dispose();
         }
 
