@@ -43,8 +43,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
 
         #region EventHandlers
         /// <summary>
-        /// Loaded can fire more than once for the same control, so setup runs only while the view
-        /// model field is still null.
+        /// Loaded can fire more than once for the same control, so full setup runs only while the
+        /// view model field is still null; a later load restores the subscription removed on unload.
         /// </summary>
         private void _handleLoaded(object sender, RoutedEventArgs e)
         {
@@ -62,6 +62,11 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
                 LoadDesigner();
                 UpdateXamlCode();
             }
+            else if (IsDisposed)
+            {
+                _UIDesignerViewModel.PropertyChanged += UIDesignerViewModel_PropertyChanged;
+                IsDisposed = false;
+            }
         }
 
         private void _handleUnloaded(object sender, RoutedEventArgs e)
@@ -71,16 +76,17 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
 
         private void ControlSelectChanged(object sender, DesignItemCollectionEventArgs e)
         {
-            // Index 1 is read before anything else, so this handler expects the selection change
-            // to report at least two items, and index 1 is preferred over index 0.
-            DesignItem selectedItem = e.Items.ToList()[1];
+            // Index 1 is preferred over index 0 when the selection change reports two or more
+            // items; with one item, index 0 is used.
+            List<DesignItem> items = e.Items.ToList();
+            DesignItem selectedItem = items.Count > 1 ? items[1] : null;
             if (selectedItem != null)
             {
                 UpdateControlProperties(selectedItem);
             }
-            else if (e.Items.ToList()[1] == null && e.Items.ToList()[0] != null)
+            else if (items.Count > 0 && items[0] != null)
             {
-                UpdateControlProperties(e.Items.ToList()[0]);
+                UpdateControlProperties(items[0]);
             }
             else
             {
@@ -144,15 +150,15 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
             
             // Only values that parse as numbers reach the Width/Height setters; text such as
             // "Auto" is ignored.
-            if (double.TryParse(e.ItemProperty.TextValue, out double value))
+            if (double.TryParse(e.ItemProperty.TextValue, NumberStyles.Float, CultureInfo.InvariantCulture, out double value))
             {
                 if (e.ItemProperty.Name == Constants.WidthPropertyName)
                 {
-                    _UIDesignerViewModel.SetWidth(Convert.ToDouble(e.ItemProperty.TextValue, CultureInfo.CurrentCulture));
+                    _UIDesignerViewModel.SetWidth(value);
                 }
                 else if (e.ItemProperty.Name == Constants.HeightPropertyName)
                 {
-                    _UIDesignerViewModel.SetHeight(Convert.ToDouble(e.ItemProperty.TextValue, CultureInfo.CurrentCulture));
+                    _UIDesignerViewModel.SetHeight(value);
                 }
             }
             else
@@ -200,10 +206,13 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.View
                 catch
                 {
                     // On a load failure the markup is reset to the last XAML the designer produced
-                    // and loading is tried again; if that text also fails, this recursion does not
-                    // stop.
-                    _UIDesignerViewModel.XamlCode = _currentXamlCode;
-                    LoadDesigner();
+                    // and loading is tried again; if that text is the one that failed, no retry is
+                    // made.
+                    if (_UIDesignerViewModel.XamlCode != _currentXamlCode)
+                    {
+                        _UIDesignerViewModel.XamlCode = _currentXamlCode;
+                        LoadDesigner();
+                    }
                 }
             }
         }
