@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
         private readonly string defaultValueStringList = "0";
 
-        private readonly string defaultValueStringArray;
+        private readonly string defaultValueStringArray = "0";
 
         private readonly string defaultParameterNamePrefix = "Abstract Parameter ";
 
@@ -243,9 +243,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 else if (sender is NumericArrayParameterEntry numArr)
                 {
                     // Arrays and lists go to the manager as comma-joined text, the format
-                    // ReadProjectDefinedParameters splits on, e.g. {1, 2.5} becomes "1,2.5" under
-                    // a culture that uses '.' for decimals.
-                    this._designManager.UpdateAbstractParameter(numArr.ParameterName, string.Join(",", numArr.Values.Select(p => p.ToString(CultureInfo.CurrentCulture)).ToArray()));
+                    // ReadProjectDefinedParameters splits on, e.g. {1, 2.5} becomes "1,2.5";
+                    // numbers are written with the invariant culture.
+                    this._designManager.UpdateAbstractParameter(numArr.ParameterName, string.Join(",", numArr.Values.Select(p => p.ToString(CultureInfo.InvariantCulture)).ToArray()));
                 }
                 else if (sender is ListParameterEntry list)
                 {
@@ -283,9 +283,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 else if (param.DataType == EVariableType.NumericBuffer)
                 {
                     NumericArrayParameterEntry num = new NumericArrayParameterEntry(param.Name);
-                    // Split on ',' then parsed with the current culture, as written in
+                    // Split on ',' then parsed with the invariant culture, as written in
                     // AbstractParameterChangedHandler.
-                    num.Values = Array.ConvertAll(Convert.ToString(param.Value, CultureInfo.CurrentCulture).Split(','), double.Parse).ToList();
+                    num.Values = Array.ConvertAll(Convert.ToString(param.Value, CultureInfo.CurrentCulture).Split(','), s => double.Parse(s, CultureInfo.InvariantCulture)).ToList();
                     this.AddParameterEntryToList(num);
                 }
                 else if (param.DataType == EVariableType.List)
