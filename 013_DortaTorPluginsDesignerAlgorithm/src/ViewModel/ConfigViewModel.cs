@@ -382,7 +382,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             // offers valid ones.
             var processingType = (EProcessingType)Enum.Parse(typeof(EProcessingType), _processingType);
             // Throws KeyNotFoundException for a processor key not in the map, such as
-            // "ViewContainer", although IsValidProcessor accepts it.
+            // "ViewContainer", which IsValidProcessor rejects.
             _designManager.AddPlugin(_pluginName, _processorList[_targetProcessor].Name, processingType);
 
             _pluginConfigurator.UpdateEntryPoint(PluginName, processingType);
@@ -498,7 +498,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
         private bool IsValidProcessor()
         {
-            return _targetProcessor == @"SigmaStudioUserControls" || _targetProcessor == @"ViewContainer" || _targetProcessor == @"AudioChannels";
+            return _targetProcessor != null && _processorList.ContainsKey(_targetProcessor);
         }
 
         private bool IsValidCombination()
