@@ -58,7 +58,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
         private void ExecuteValidateAll(object e)
         {
-            foreach (var item in MemorySizes.Where(t => !t.IsValidated))
+            foreach (var item in MemorySizes)
             {
                 item.ValidateMemory();
             }
@@ -98,7 +98,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 else if (_vectorVariables.ContainsKey(o.AffectedItems.FirstOrDefault().Key))
                 {
                     var value = Convert.ToString(o.AffectedItems.FirstOrDefault().Value, System.Globalization.CultureInfo.CurrentCulture);
-                    var arraySize = value.Split(',').Select(double.Parse).ToList();
+                    var arraySize = value.Split(',').Select(s => double.Parse(s, System.Globalization.CultureInfo.InvariantCulture)).ToList();
                     _vectorVariables[o.AffectedItems.FirstOrDefault().Key] = Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
                     _variables["Memory_" + o.AffectedItems.FirstOrDefault().Key] = Convert.ToDouble(arraySize.Count, System.Globalization.CultureInfo.CurrentCulture);
                 }
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     else if (abs.DataType == EVariableType.NumericBuffer)
                     {
                         var value = Convert.ToString(abs.Value, System.Globalization.CultureInfo.CurrentCulture);
-                        var arraySize = value.Split(',').Select(double.Parse).ToList();
+                        var arraySize = value.Split(',').Select(s => double.Parse(s, System.Globalization.CultureInfo.InvariantCulture)).ToList();
                         _vectorVariables.Add(abs.Name, Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture));
                         _variables.Add("Memory_" + abs.Name, Convert.ToDouble(arraySize.Count, System.Globalization.CultureInfo.CurrentCulture));
                     }
@@ -304,7 +304,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 Func<string, double> param = (string i) => { return 0; };
                 Func<double, int, Func<double, string>, string> sum = (double from, int to, Func<double, string> increment) => { return ""\""""; };
                 Func<double, int, double, Func<double, string>, string> sum2 = (double from, int to, double param, Func<double, string> incr) => { return ""\""""; };
-                return Convert.ToInt16(" + input + @");
+                return Convert.ToInt32(" + input + @");
             }
         }
         ";
