@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
@@ -273,7 +274,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             if (IsValid)
             {
                 string value = _buffers.FirstOrDefault(e => e.Key == Formula.Replace("[]", string.Empty)).Value;
-                Values = Array.ConvertAll(value.Split(','), double.Parse);
+                Values = Array.ConvertAll(value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), s => double.Parse(s, CultureInfo.InvariantCulture));
             }
             else
             {
