@@ -126,8 +126,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel {
         #endregion
         #region ICommand Execute/CanExecute Methods
         private void ExecuteValidateAllChanged(object e) {
-            // The validate-all command checks only entries that are not yet validated.
-            ValidateParameters(false);
+            // The validate-all command checks every entry again.
+            ValidateParameters(true);
         }
         private bool CanExecuteValidateAllChanged(object e) {
             return Parameters.Any();
