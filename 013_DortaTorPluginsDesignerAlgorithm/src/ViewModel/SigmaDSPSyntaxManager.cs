@@ -215,12 +215,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
                 if (!value)
                 {
-                    // Only a token whose key is lowercase "global" triggers the marker block here,
-                    // while SortSyntax matches "GLOBAL". If no such token exists, nothing is
+                    // Only a token whose key is "GLOBAL", the same key SortSyntax matches,
+                    // triggers the marker block here. If no such token exists, nothing is
                     // inserted.
                     foreach (var token in this.tokenList)
                     {
-                        if (token.Key == "global")
+                        if (token.Key == "GLOBAL")
                         {
                             lineIndex = token.Line;
                             // The marker pair is wrapped around the first pin. A later call finds
