@@ -425,10 +425,13 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             PinEntry entry = this.pins.FirstOrDefault(t => t.Name == builderName);
             // The configurator needs the pin's direction and data type, so the entry is looked up
             // while it is still in the list.
-            this._pluginConfigurator.RemovePin(
-                builderName,
-                entry.Direction,
-                entry.DataType);
+            if (entry != null)
+            {
+                this._pluginConfigurator.RemovePin(
+                    builderName,
+                    entry.Direction,
+                    entry.DataType);
+            }
 
             this.InitializeProjectModifiedHandler();
 
