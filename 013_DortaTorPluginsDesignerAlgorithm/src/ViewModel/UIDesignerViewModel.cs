@@ -409,9 +409,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
         private void HandleControlSelection()
         {
-            if (!Assignments.Any(e => e.ControlName == _selectedControl))
+            foreach (var pair in _paramList)
             {
-                foreach (var pair in _paramList)
+                if (!Assignments.Any(e => e.ControlName == _selectedControl && e.ControlProperty == pair.Key))
                 {
                     Assignments.Add(new AssignmentEntry(_selectedControl, _selectedType, pair.Key, pair.Value));
                 }
