@@ -35,9 +35,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 for (var j = 0; j < eqvar.Length; j++)
                 {
                     eqvar[j] = variables[j].ToString(CultureInfo.CurrentCulture);
-                    // Matches the variable with at least one non-digit on each side, so it is not
-                    // tagged when glued to a digit.
-                    var newstr = @"\D+" + variables[j].ToString(CultureInfo.CurrentCulture) + @"\D+";
+                    // Matches the variable with at least one non-digit, or the start or end of the
+                    // input, on each side, so it is not tagged when glued to a digit.
+                    var newstr = @"(?:^|\D+)" + variables[j].ToString(CultureInfo.CurrentCulture) + @"(?:\D+|$)";
                     var stringofvar1 = @"[+-/()^*]" + variables[j].ToString(CultureInfo.CurrentCulture) + @"[+-/()^*]{1}";
                     var stringofvar2 = @"[+-/()^*]" + variables[j].ToString(CultureInfo.CurrentCulture) + @"[a-z]{1}";
                     var stringofvar3 = @"[a-z]{1}" + variables[j].ToString(CultureInfo.CurrentCulture) + @"[+-/()^*]";
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     foreach (var m in matchXStr.Matches(input))
                     {
                         var replace = m.ToString();
-                        replace = replace.Replace(eqvar[j], "<" + eqvar[j] + ">");
+                        replace = Regex.Replace(replace, @"(?<!\w)" + Regex.Escape(eqvar[j]) + @"(?!\w)", "<" + eqvar[j] + ">");
                         input = input.Replace(m.ToString(), replace);
                     }
                 }
@@ -94,8 +94,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     input = input.Replace(m.ToString(), "<" + str + ">");
                 }
 
-                var expoPattern = new Regex(@"<\w+>\^\d+\.{0,1}\d{0,}[E-\d+.{0,1}\d{0,}]{0,}");
-                var expoPatternY = new Regex(@"<\w+>+\^\+\d+\.{0,1}\d{0,}[E-\d+.{0,1}\d{0,}]{0,}");
+                var expoPattern = new Regex(@"<\w+>\^\d+\.{0,1}\d{0,}[E\-\d+.{0,1}\d{0,}]{0,}");
+                var expoPatternY = new Regex(@"<\w+>+\^\+\d+\.{0,1}\d{0,}[E\-\d+.{0,1}\d{0,}]{0,}");
 
                 // Inserts a closing bracket after a tagged base before its exponent, e.g. "<x>^2"
                 // becomes "<x>>^2".
@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 // the closing ones passed, then rewrites the group as a SQRT call.
                 if (Regex.IsMatch(input, @"\^\(+1\/\w+\)"))
                 {
-                    foreach (Match m in Regex.Matches(input, @"\^\(+1\/\w+\)"))
+                    for (var m = Regex.Match(input, @"\^\(+1\/\w+\)"); m.Success; m = Regex.Match(input, @"\^\(+1\/\w+\)"))
                     {
                         int temp = 0;
                         int temp1 = 1;
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                     }
                 }
 
-                expoPattern = new Regex(@"<\w+>\^\d+\.{0,1}\d{0,}[E-\d+.{0,1}\d{0,}]{0,}");
+                expoPattern = new Regex(@"<\w+>\^\d+\.{0,1}\d{0,}[E\-\d+.{0,1}\d{0,}]{0,}");
                 if (expoPattern.IsMatch(input))
                 {
                     foreach (Match m in expoPattern.Matches(input))
