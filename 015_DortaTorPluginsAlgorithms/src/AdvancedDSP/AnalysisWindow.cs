@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             // rather than a user edit.
             var args = new PluginPropertyChangedEventArgs { IsUndoRequired = false };
 
-            var oldInvisibleBlockSize = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "WindowLength").Value, CultureInfo.InvariantCulture);
+            var oldInvisibleBlockSize = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "InvisibleBlockSize").Value, CultureInfo.InvariantCulture);
 
             // Window properties are rewritten only when the doubled block size differs from the
             // stored value, which avoids needless notifications.
