@@ -155,9 +155,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         // outputs reflect the current inputs and not only values seen when the
                         // properties were first added.
                         blockSize = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "BlockSizeIn")
-                            .Value, CultureInfo.InvariantCulture);
+                            ?.Value ?? blockSize, CultureInfo.InvariantCulture);
                         sampleRate = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "sampleRate")
-                            .Value, CultureInfo.InvariantCulture);
+                            ?.Value ?? sampleRate, CultureInfo.InvariantCulture);
                         // The outputs re-enter Configure as updated "BlockSizeOut" and
                         // "SampleRateOut" properties. Neither name contains "factor", so that pass
                         // does not loop back here.
