@@ -60,8 +60,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
         public override void ClearProperties()
         {
             base.ClearProperties();
-            // Also drops NValue, so a later FFTSize update has nothing to find until FFTSize is
-            // added again as a new property.
+            // Also drops NValue; a later FFTSize property adds it again.
             _abstractedParameters.Clear();
         }
 
@@ -75,9 +74,13 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 {
                     // A non-numeric value makes Convert throw here, before NValue is touched.
                     NVar = Convert.ToInt32(prop.Value, CultureInfo.CurrentCulture);
-                    // Depends on NValue having been added by an earlier new FFTSize property;
-                    // FirstOrDefault gives null otherwise.
-                    _abstractedParameters.FirstOrDefault(x => x.Name == "NValue").Update(Convert.ToDouble(prop.Value, CultureInfo.CurrentCulture));
+                    // NValue is normally added by an earlier new FFTSize property; it is added
+                    // here when that entry is missing.
+                    var nValue = _abstractedParameters.FirstOrDefault(x => x.Name == "NValue");
+                    if (nValue == null)
+                        _abstractedParameters.Add(new NumericParameter { Value = Convert.ToDouble(prop.Value, CultureInfo.CurrentCulture), Name = "NValue", ModuleId = Uid });
+                    else
+                        nValue.Update(Convert.ToDouble(prop.Value, CultureInfo.CurrentCulture));
                 }
             }
 
