@@ -244,7 +244,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 {
                     picha.NewPins.Add(new PinDefinition
                     {
-                        Name = LanguageHelper.Names.AlgorithmInput + i,
+                        Name = LanguageHelper.Names.AlgorithmInput + (i + 1),
                         PinType = EPinType.Analog,
                         DataType = EDataType.Control,
                         IsTarget = true,
