@@ -194,7 +194,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
         /// <summary>
         /// The order becomes an abstract parameter only. Its limits are read from sibling
         /// properties named "&lt;name&gt;_MinValue" and "&lt;name&gt;_MaxValue" in the same batch,
-        /// and FirstOrDefault returns null when one is absent, so reading Value then throws.
+        /// and a limit whose property is absent is left at 0.
         /// Coefficients go into both lists, each with its own copy of the values.
         /// </summary>
         private void UpdatedParameters(PluginPropertyChangedEventArgs args)
@@ -207,8 +207,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     {
                         Name = property.Name,
                         Value = Convert.ToInt64(property.Value, CultureInfo.CurrentCulture),
-                        MinValue = Convert.ToInt64(args.NewProperties.FirstOrDefault(t => t.Name == property.Name + "_MinValue").Value, CultureInfo.CurrentCulture),
-                        MaxValue = Convert.ToInt64(args.NewProperties.FirstOrDefault(t => t.Name == property.Name + "_MaxValue").Value, CultureInfo.CurrentCulture),
+                        MinValue = Convert.ToInt64(args.NewProperties.FirstOrDefault(t => t.Name == property.Name + "_MinValue")?.Value, CultureInfo.CurrentCulture),
+                        MaxValue = Convert.ToInt64(args.NewProperties.FirstOrDefault(t => t.Name == property.Name + "_MaxValue")?.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                     });
                 }
@@ -247,8 +247,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
         /// <summary>
         /// Each updated property must match exactly one existing parameter by exact name, or Single
-        /// throws. New coefficient values reach only the abstract parameter; the module parameter
-        /// keeps the values from creation and only has its ModuleId refreshed.
+        /// throws. New coefficient values reach the abstract parameter and a copy reaches the
+        /// module parameter, and both have their ModuleId refreshed.
         /// </summary>
         private void UpdateParameters(PluginPropertyChangedEventArgs args)
         {
@@ -265,6 +265,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     var values = property.Value as List<double>;
                     ((NumericArrayParameter)_abstractedParameters.Single(t => t.Name == property.Name)).Values = values;
                     ((NumericArrayParameter)_abstractedParameters.Single(t => t.Name == property.Name)).ModuleId = Uid;
+                    ((NumericArrayParameter)_moduleParameters.Single(t => t.Name == property.Name)).Values = values?.ToList();
                     ((NumericArrayParameter)_moduleParameters.Single(t => t.Name == property.Name)).ModuleId = Uid;
                 }
             }
