@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
 				    }
 
-				    if (_pluginProperties.Any(t => t.Name == property.Name))
+				    if (_pluginProperties.Any(t => t.Name == property.Name) && !(property.Name.Contains(ParameterName.Number) && Name.Contains(AudioStrings.RMS)))
 					{
 						_pluginProperties.SingleOrDefault(t => t.Name == property.Name).Value = property.Value;
 						
