@@ -384,12 +384,12 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 return pinChangedEventArgs;
             }
 
-            // With pins numbered 1..currentIoCount, this removes numbers maxChannels through
-            // currentIoCount. Example: pins 1..4 and maxChannels 2 remove pairs 2, 3 and 4, which
-            // leaves only pair 1.
+            // With pins numbered 1..currentIoCount, this removes numbers maxChannels + 1 through
+            // currentIoCount. Example: pins 1..4 and maxChannels 2 remove pairs 3 and 4, which
+            // leaves pairs 1 and 2.
             if (maxChannels < currentIoCount + 1)
             {
-                for (var j = maxChannels; j < currentIoCount + 1; j++)
+                for (var j = maxChannels + 1; j < currentIoCount + 1; j++)
                 {
                     var removeInput =
                         _pinDefinitions.Single(t => t.Name == "Input_" + j);
@@ -403,9 +403,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             }
             else
             {
-                // Adds pairs numbered currentIoCount + 1 up to maxChannels - 1. Example: pins 1..2
-                // and maxChannels 5 add pairs 3 and 4.
-                for (var i = currentIoCount + 1; i < maxChannels; i++)
+                // Adds pairs numbered currentIoCount + 1 up to maxChannels. Example: pins 1..2
+                // and maxChannels 5 add pairs 3, 4 and 5.
+                for (var i = currentIoCount + 1; i <= maxChannels; i++)
                 {
                     var pinDef = new PinDefinition
                     {
