@@ -161,13 +161,12 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                         Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid
                     });
-                    // The value stored for the module is 1 minus the constant, while the
-                    // abstracted parameter keeps the constant as entered; a constant of 0.25
-                    // stores 0.75.
+                    // The value stored for the module is the constant as entered, matching
+                    // the abstracted parameter; a constant of 0.25 stores 0.25.
                     _moduleParameters.Add(new NumericParameter()
                     {
                         Name = p.Name,
-                        Value = 1 - Convert.ToDouble(p.Value, CultureInfo.CurrentCulture),
+                        Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         Offset = 0
                     });
@@ -187,12 +186,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                     _pluginProperties.SingleOrDefault(t => t.Name == p.Name).Value = p.Value;
                 }
 
-                // Only the abstracted parameter is updated on a Constant change; Single throws if
-                // OnLoadProcess never added the parameter.
+                // Both the abstracted and the module parameter take a Constant change; Single
+                // throws if OnLoadProcess never added the parameter.
                 if (p.Name.Equals("Constant", StringComparison.CurrentCultureIgnoreCase))
                 {
                     (_abstractedParameters.Single(t => t.Name == p.Name) as NumericParameter).Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == p.Name) as NumericParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == p.Name) as NumericParameter).Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture);
                 }
 
                 if (p.Name.Equals("InputsOutputs", StringComparison.CurrentCultureIgnoreCase))
