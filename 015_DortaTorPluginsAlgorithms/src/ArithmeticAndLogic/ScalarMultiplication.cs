@@ -256,6 +256,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericArrayParameter).Values = newScalarParameters.ToList();
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericArrayParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == "CurrentScalars_") as NumericArrayParameter).Values = newScalarParameters.ToList();
                     (_moduleParameters.Single(t => t.Name == "CurrentScalars_") as NumericArrayParameter).ModuleId = Uid;
                 }
                 else if (item.Name.Contains("RepCount_"))
