@@ -169,11 +169,10 @@ namespace BaseAlgorithms.Gain
                 // unchanged and are not reported in the event.
                 if (_pinDefinitions[2 * i].TransferFunction != null)
                 {
-                    // This looks up the parameter named AlgorithmDefaultValues.DefaultGain, not
-                    // the per-channel Gain parameter. The cast result is used directly, so that
-                    // parameter must exist and be a NumericParameter.
+                    // This looks up the per-channel Gain parameter for channel i. The cast result
+                    // is used directly, so that parameter must exist and be a NumericParameter.
                     double gainValue = (_moduleParameters.FirstOrDefault(t =>
-                                       (t.Name == AlgorithmDefaultValues.DefaultGain)) as NumericParameter).Value;
+                                       (t.Name == AlgorithmDefaultValues.GainName + i.ToString(CultureInfo.InvariantCulture))) as NumericParameter).Value;
 
                     var input = new ComplexArray(_pinDefinitions[2 * i].TransferFunction);
                     input += _pinDefinitions[2 * i].TransferFunction;
