@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     // A property is matched by a case-insensitive "Size" prefix, not by exact
                     // name.
-                    if (!property.Name.StartsWith("Size", StringComparison.InvariantCultureIgnoreCase)) continue;
+                    if (property.OwnerUid != Uid || !property.Name.StartsWith("Size", StringComparison.InvariantCultureIgnoreCase)) continue;
                     // One extra input is reserved for the Control pin. Size N gives N + 1 inputs
                     // and N outputs.
                     _inputPorts = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture) + 1;
@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 foreach (PluginProperty property in args.UpdatedProperties)
                 {
-                    if (!property.Name.StartsWith("Size", StringComparison.InvariantCultureIgnoreCase)) continue;
+                    if (property.OwnerUid != Uid || !property.Name.StartsWith("Size", StringComparison.InvariantCultureIgnoreCase)) continue;
                     _inputPorts = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture) + 1;
                     _outputPorts = Convert.ToUInt32(property.Value, System.Globalization.CultureInfo.InvariantCulture);
 
