@@ -162,6 +162,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // update the parameter in the abstracted parameters list (Non-IC Saved)
             (_abstractedParameters.SingleOrDefault(t => t.Name == s.Name) as NumericParameter).Value = Convert.ToDouble(s.Value, CultureInfo.CurrentCulture);
             // update the parameter in the DSP parameters list (IC Saved parameter)
+            (_moduleParameters.SingleOrDefault(t => t.Name == s.Name) as NumericParameter).Value = Convert.ToDouble(s.Value, CultureInfo.CurrentCulture);
             (_abstractedParameters.SingleOrDefault(t => t.Name == s.Name) as NumericParameter).ModuleId = Uid;
             (_moduleParameters.SingleOrDefault(t => t.Name == s.Name) as NumericParameter).ModuleId = Uid;
           }
