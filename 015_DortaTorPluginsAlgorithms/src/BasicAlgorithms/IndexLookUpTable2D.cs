@@ -521,6 +521,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     // columns 2, 3 and 4 in every row.
                     previousTableColSize = _numberOfColumns;
                     _numberOfColumns = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
+                    (_moduleParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).Value =
+                                    _numberOfColumns;
 
                     PluginPropertyChangedEventArgs eventArgs = new PluginPropertyChangedEventArgs();
                     // The dimension change is re-published without an undo entry. The triggering
@@ -543,6 +545,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
                     previousTableRowSize = _numberOfRows;
                     _numberOfRows = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
+                    (_moduleParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).Value =
+                                    _numberOfRows;
                     
 
                     PluginPropertyChangedEventArgs eventArgs = new PluginPropertyChangedEventArgs();
@@ -618,11 +622,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 else if (_numberOfRows < previousTableRowSize)
                 {
-                    // Removed rows are deleted across the new column count. Single throws if any
+                    // Removed rows are deleted across the previous column count. Single throws if any
                     // of those cell properties does not exist in the plugin property list.
                     for (int row = _numberOfRows; row < previousTableRowSize; row++)
                     {
-                        for (int col = 0; col < _numberOfColumns; col++)
+                        for (int col = 0; col < previousTableColSize; col++)
                         {
                             fieldName = "InputArrayValue_Row" + row.ToString(CultureInfo.CurrentCulture) + "_Col" +
                                         col.ToString(CultureInfo.CurrentCulture);
@@ -636,11 +640,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     NotifyPropertyChanged(newPropertiesEventArgs);
                 }
 
-                // New columns are added for every row in the current row count, starting at the
+                // New columns are added for every row kept from before, starting at the
                 // previous column count.
+                newPropertiesEventArgs = new PluginPropertyChangedEventArgs();
                 if (_numberOfColumns > previousTableColSize)
                 {
-                    for (int row = 0; row < _numberOfRows; row++)
+                    for (int row = 0; row < Math.Min(_numberOfRows, previousTableRowSize); row++)
                     {
                         for (int col = previousTableColSize; col < _numberOfColumns; col++)
                         {
@@ -667,9 +672,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 else if (_numberOfColumns < previousTableColSize)
                 {
-                    // Removed columns are deleted for every current row, from the new column count
+                    // Removed columns are deleted for every row kept from before, from the new column count
                     // up to the previous one.
-                    for (int row = 0; row < _numberOfRows; row++)
+                    for (int row = 0; row < Math.Min(_numberOfRows, previousTableRowSize); row++)
                     {
                         for (int col = _numberOfColumns; col < previousTableColSize; col++)
                         {
