@@ -235,6 +235,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     (_abstractedParameters.Single(t => t.Name == pp.Name) as NumericParameter).Value = Convert.ToInt64(pp.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == pp.Name) as NumericParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == Resources.ModuleParameter_TableLengthName) as NumericParameter).Value = Convert.ToInt64(pp.Value, CultureInfo.CurrentCulture) - 1;
                     (_moduleParameters.Single(t => t.Name == Resources.ModuleParameter_TableLengthName) as NumericParameter).ModuleId = Uid;
                 }
                 else if (pp.Name.Contains(Resources.ModuleProperty_ForceSerialNumberName))
@@ -247,6 +248,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     var ltValues = pp.Value as List<double>;
                     (_abstractedParameters.Single(t => t.Name == pp.Name) as NumericArrayParameter).Values = ltValues;
                     (_abstractedParameters.Single(t => t.Name == pp.Name) as NumericArrayParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == pp.Name) as NumericArrayParameter).Values = ltValues;
                     (_moduleParameters.Single(t => t.Name == pp.Name) as NumericArrayParameter).ModuleId = Uid;
                 }
             }
