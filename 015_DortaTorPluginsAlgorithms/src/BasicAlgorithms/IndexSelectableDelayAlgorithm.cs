@@ -246,7 +246,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // same name.
             double avgDelay = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Programmable Delay").Value, CultureInfo.InvariantCulture);
             bool isFixed = Convert.ToBoolean(_pluginProperties.Single(t => t.Name == "Fixed").Value, CultureInfo.InvariantCulture);
-            double inputSampleRate = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Max Sample Rate").Value, CultureInfo.InvariantCulture);
+            double inputSampleRate = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Max Sample Rate (in kHz)").Value, CultureInfo.InvariantCulture);
 
             // In fixed mode the delay is returned as is; otherwise it is scaled by the sample
             // rate, e.g. 2500 * 48 / 1000 = 120. Convert.ToInt32 rounds halves to the nearest even
@@ -361,9 +361,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             foreach (PluginProperty value in i.UpdatedProperties)
             {
                 // set the sample rate parameter
-                if (value.Name.Equals("Max Sample Rate", StringComparison.CurrentCultureIgnoreCase))
+                if (value.Name.Equals("Max Sample Rate (in kHz)", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    ((_abstractedParameters.FirstOrDefault(t => t.Name == value.Name)) as NumericParameter).Value = 
+                    ((_abstractedParameters.FirstOrDefault(t => t.Name == "Max Sample Rate")) as NumericParameter).Value = 
                         Convert.ToDouble(value.Value, CultureInfo.CurrentCulture);
                 }
 
