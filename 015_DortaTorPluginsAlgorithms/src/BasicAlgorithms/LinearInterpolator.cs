@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             AddNumericParam("Max Y Value", true, -14.14, 15.99, 5);
             AddNumericParam("Min Y Value", true, -15.99, 14.94, -0.06);
-            AddNumericParam("Number of interpolation points", true, 5, 2, 100);
+            AddNumericParam("Number of interpolation points", true, 2, 100, 5);
             AddNumericArrayParam("X Values", true, xValues);
 
 
