@@ -226,9 +226,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // The count is fixed at 33 here and does not follow a later TableLength change.
             for(int i = 0; i < 33; i++)
             {
-                // The text is parsed with the current culture, so under a culture that uses a
-                // comma as the decimal separator "0.707" does not parse to the same value.
-                retVal.Add(Convert.ToDouble("0.707", CultureInfo.CurrentCulture));
+                // The text is parsed with the invariant culture, so "0.707" parses to the same
+                // value under every culture.
+                retVal.Add(Convert.ToDouble("0.707", CultureInfo.InvariantCulture));
             }
 
             return retVal;
