@@ -356,7 +356,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 				}
 			}
 
-			TotalDelaySize = Convert.ToInt32(delaySize);
+			TotalDelaySize = DelaySize();
 			for (var m = 0; m < _mRepCount3; m++)
 			{
 				var x = 0;
@@ -563,7 +563,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 						Convert.ToInt32(eachProp.Value, CultureInfo.CurrentCulture);
 					(_abstractedParameters.Single(t => t.Name == eachProp.Name) as NumericParameter).ModuleId = Uid;
 				}
-				TotalDelaySize = Convert.ToInt32(streamCounter);
+				TotalDelaySize = DelaySize();
 			}
 			if (_mRepCount3 > _uiColCount)
 			{
@@ -752,6 +752,19 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
 				(_moduleParameters.SingleOrDefault(t => t.Name == Resources.DelayMemStr) as NumericArrayParameter).Values = sizes;
 				(_moduleParameters.SingleOrDefault(t => t.Name == Resources.DelayMemStr) as NumericArrayParameter).Offset = 0;
+				for (var x = 0; x < _mRepCount2; x++)
+				{
+					var crossParam = _moduleParameters.SingleOrDefault(t => t.Name == Resources.CrossGainStr + x.ToString(CultureInfo.CurrentCulture)) as NumericParameter;
+					if (crossParam != null)
+					{
+						crossParam.Offset = (uint)(_mRepCount + (x * 2));
+					}
+					var gainParam = _moduleParameters.SingleOrDefault(t => t.Name == Resources.GainStr + x.ToString(CultureInfo.CurrentCulture)) as NumericParameter;
+					if (gainParam != null)
+					{
+						gainParam.Offset = (uint)(_mRepCount + (x * 2) + 1);
+					}
+				}
 			}
 
 
@@ -810,7 +823,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 						remParam.Name = Resources.CrossGainStr + number;
 					}
 					var removedMParameter = _moduleParameters.SingleOrDefault(t => t.Name == remParam.Name);
-					if (removedMParameter != null)
+					if (removedMParameter != null && eachProp.Name.Equals(remParam.Name + ", " + Resources.RowStr + 0.ToString(CultureInfo.CurrentCulture), StringComparison.CurrentCultureIgnoreCase))
 					{
 						_moduleParameters.Remove(removedMParameter);
 					}
