@@ -249,6 +249,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     {
                         this.SelectedModuleParam = string.Empty;
                     }
+                    else
+                    {
+                        this.ParamAddress = (uint)this.UpdatedParametersList[this.SelectedModule][this.SelectedModuleParam].Address;
+                    }
                 }
             }
 
