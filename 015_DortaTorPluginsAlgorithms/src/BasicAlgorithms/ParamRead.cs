@@ -207,9 +207,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             {
                 if (property.Name.StartsWith(Strings.ParameterReadModuleUid, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    // Changing only the module UID does not recompute the address. The recompute
-                    // happens when the parameter name changes or a new layout arrives.
+                    // Changing the module UID recomputes the address, as does a change of the
+                    // parameter name or a new layout.
                     _targetModuleUid = Convert.ToString(property.Value, CultureInfo.CurrentCulture);
+                    this.SetModuleOffset();
                 }
                 else if (property.Name.StartsWith(Strings.ParameterReadParamName, StringComparison.CurrentCultureIgnoreCase))
                 {
