@@ -291,6 +291,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // step needs both values.
             var tempInt = _numInputs;
 
+            var applyAddresses = false;
+
             // Abstract parameters are updated before the pins and module parameters are rebuilt.
             UpdateAbstractParameters(args.UpdatedProperties);
 
@@ -307,10 +309,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 else if (pp.Name == "_ParamDescriptionsHidden")
                 {
                     _ParamDescriptions = Convert.ToString(pp.Value, CultureInfo.CurrentCulture);
-                    // The addresses are written into the existing _parameterN entries. If a count
-                    // change arrives later in the same batch, the parameters it adds are not yet
-                    // present at this point.
-                    ApplyParamAddresses();
+                    // The addresses are written after the count change below, so the _parameterN
+                    // entries a count change in the same batch adds get theirs too.
+                    applyAddresses = true;
                 }
             }
 
@@ -340,6 +341,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         _moduleParameters.Remove(_moduleParameters.Single(t => t.Name == "_parameter" + i.ToString(CultureInfo.InvariantCulture)));
                 }
             }
+
+            if (applyAddresses)
+                ApplyParamAddresses();
         }
 
         public void DeserializeHelper()
@@ -356,8 +360,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         }
 
         /// <summary>
-        /// Maps the JSON entries in dictionary order onto _parameter0, _parameter1 and so on. Each
-        /// entry needs a matching _parameterN; otherwise Single throws.
+        /// Maps the JSON entries in dictionary order onto _parameter0, _parameter1 and so on.
+        /// Entries without a matching _parameterN are skipped.
         /// </summary>
         private void ApplyParamAddresses()
         {
@@ -371,7 +375,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             var index = 0;
             foreach (var entry in _paramProps)
             {
-                (_moduleParameters.Single(t => t.Name == "_parameter" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value = entry.Value.ParamAddress;
+                var parameter = _moduleParameters.SingleOrDefault(t => t.Name == "_parameter" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter;
+                if (parameter != null)
+                    parameter.Value = entry.Value.ParamAddress;
                 index++;
             }
         }
