@@ -14,6 +14,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         private List<double> theta = new List<double>();
         private int frequencyCount;
         private int sampleCountColOffset;
+        private int publishOffset;
         private double frequency;
 
         /******************************************************************************
@@ -246,6 +247,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         Array.Reverse(theProperty.Value as byte[], 0, 4);
                         this.frequency = BitConverter.ToSingle(theProperty.Value as byte[], 0);
                         this.sampleCountColOffset = 0;
+                        this.publishOffset = 0;
 
                         // Requests go out in blocks of at most 7 points. With frequencyCount 64
                         // the loop sends offsets 0, 7, ..., 63, and the last block asks for
@@ -258,18 +260,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             (_moduleParameters.Single(t => t.Name == "StreamIn") as NumericParameter).SkipCaptureDisplay = true;
                             this.NotifyReadEvent(_moduleParameters);
                             // After the loop, sampleCountColOffset is at or past frequencyCount.
-                            // The publish branch still uses it as the base index for the value
-                            // names it sends.
+                            // The publish branch keeps its own base index for the value names
+                            // it sends.
                             this.sampleCountColOffset = this.sampleCountColOffset + 7;
                         }
 
                     }
                     else // end cycle, publish spectrum
                     {
-                        // The number of points to decode is taken from StreamIn, not from the
-                        // reply length. The reply must hold at least 4 * numPoints bytes, or the
-                        // decode throws.
-                        int numPoints = Convert.ToInt32((_moduleParameters.Single(t => t.Name == "StreamIn") as NumericParameter).Value);
+                        // The number of points to decode is the size of the block this reply
+                        // answers, not the reply length. The reply must hold at least
+                        // 4 * numPoints bytes, or the decode throws.
+                        int numPoints = Math.Max(0, Math.Min(7, this.frequencyCount - this.publishOffset));
                         var spectrum = new double[numPoints];
 
                         for (int i = 0; i < numPoints; i++)
@@ -288,7 +290,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         // the lowest index.
                         for (int i = 0; i < numPoints; i++)
                             this.NotifyIntraPlugInMessage(new IntraPluginMessageEventArgs(
-                                "Value" + (this.sampleCountColOffset + i).ToString(CultureInfo.CurrentCulture), spectrum[numPoints - 1 - i]));
+                                "Value" + (this.publishOffset + i).ToString(CultureInfo.CurrentCulture), spectrum[numPoints - 1 - i]));
+                        this.publishOffset += numPoints;
                     }
                 }
             }
