@@ -216,8 +216,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         }
 
         /// <summary>
-        /// Removes only the abstracted parameters that belong to deleted Nd_/Nc_ properties.
-        /// Entries in _moduleParameters are left as they are.
+        /// Removes only the abstracted and module parameters that belong to deleted Nd_/Nc_ properties.
         /// </summary>
         private void HelperHandleDeleteProperties(PluginPropertyChangedEventArgs args)
         {
@@ -231,6 +230,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     if (param != null)
                     {
                         _abstractedParameters.Remove(param);
+                    }
+
+                    IParameter moduleParam = _moduleParameters.FirstOrDefault(t => t.Name == prop.Name);
+                    if (moduleParam != null)
+                    {
+                        _moduleParameters.Remove(moduleParam);
                     }
                 }
             }
