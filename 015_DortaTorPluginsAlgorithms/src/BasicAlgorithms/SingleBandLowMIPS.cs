@@ -154,8 +154,8 @@ DBPOW_VAL represents block output value corresponding to db_pow.";
 			var updatedProperties = new PluginPropertyChangedEventArgs();
 			if (args.UpdatedProperties.Any(t => t.Name == "PeakMagnitudeLow"))
 			{
-				// Takes the first updated property, whatever its name.
-				var prop = args.UpdatedProperties.FirstOrDefault();
+				// Takes the updated property with this name.
+				var prop = args.UpdatedProperties.FirstOrDefault(t => t.Name == "PeakMagnitudeLow");
 				if (prop != null)
 				{
 					// Flips the first four bytes in place, so the byte array held by the property
@@ -165,9 +165,9 @@ DBPOW_VAL represents block output value corresponding to db_pow.";
 					this.x = GetFloatValue((byte[])prop.Value);
 				}
 			}
-			else if(args.UpdatedProperties.Any(t => t.Name == "PeakMagnitude"))
+			if(args.UpdatedProperties.Any(t => t.Name == "PeakMagnitude"))
 			{
-				var prop = args.UpdatedProperties.FirstOrDefault();
+				var prop = args.UpdatedProperties.FirstOrDefault(t => t.Name == "PeakMagnitude");
 				if (prop != null)
 				{
 					Array.Reverse((byte[])prop.Value, 0, 4);
@@ -230,7 +230,7 @@ DBPOW_VAL represents block output value corresponding to db_pow.";
 				// Maps -96..0 dB onto 0..100, so m = 100/96.
 				double m = (yRangeMax - yRangeMin) / (xRangeMax - xRangeMin);
 
-				double newValue = yRangeMin + (DbLevel - xRangeMin) * m;
+				double newValue = double.IsNegativeInfinity(DbLevel) ? yRangeMin : yRangeMin + (DbLevel - xRangeMin) * m;
 				// Rounds to a whole step on the 0..100 scale, then maps back to dB. For example,
 				// -48 dB gives 50, which gives -48. The output therefore moves in steps of 0.96 dB
 				// before the final rounding.
