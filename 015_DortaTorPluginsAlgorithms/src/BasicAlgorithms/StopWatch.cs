@@ -110,9 +110,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 param.Value = Convert.ToBoolean(pluginProperty.Value, CultureInfo.CurrentCulture);
                 param.ModuleId = Uid;
 
-                // Only the owner id is refreshed here. The numeric Reset value keeps the value it
-                // was given in the constructor.
+                // The owner id and the numeric Reset value are refreshed here from the boolean
+                // Reset value. The numeric value is active low, like its constructor value: 1 while
+                // Reset is false, 0 while it is true.
                 var param1 = _moduleParameters.Single(i => i.Name == pluginProperty.Name) as NumericParameter;
+                param1.Value = param.Value ? 0.0 : 1.0;
                 param1.ModuleId = Uid;
             }
         }
