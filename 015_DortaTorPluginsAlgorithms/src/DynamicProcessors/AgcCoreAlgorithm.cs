@@ -33,8 +33,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
             AddNumericParam(AGC.ReleaseThreshold, true, 20, 100, 20);
             AddNumericParam(AGC.ChannelNumber, true, 1, 100, 1);
 
-            AddNumericParam(AGC.SampleRate, true, 48000, 4000, 96000);
-            AddNumericParam(AGC.SlewRate, true, 64, 8, 1024);
+            AddNumericParam(AGC.SampleRate, true, 4000, 96000, 48000);
+            AddNumericParam(AGC.SlewRate, true, 8, 1024, 64);
             AddNumericParam(AGC.MaximumGain, false, 5, 23, 12);            
             AddNumericParam(AGC.LevelDetectionThreshold, false, 1, 10000, 50);
             AddNumericParam(AGC.AttackHoldTime, false, -24, 24, 1);
