@@ -54,7 +54,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         public override string Caption { get { return "Audio Limiter"; } }
         public override string UiReference { get { return "DortaTor.Plugins.UI.Wpf.Algorithms.DynamicProcessors.Limiter"; } }
         public override string DefaultExpandedUiReference { get { return string.Empty; } }
-        public override string TreeHierarchy { get { return @"Algorithms\\DynamicProcessors"; } }
+        public override string TreeHierarchy { get { return @"Algorithms\DynamicProcessors"; } }
         public override string Documentation { get { return "/help/Algorithms/DynamicProcessors/Limiter.htm#Guid-bf77bd6f-e61e-89b0-bcbc-b53882377a04"; } }
         public override string Description { get { return "Limits the maximum output amplitude value of the input audio signal in order to utilize the full range of the available bits."; } }
 		    public override void Configure(object sender, PluginPropertyChangedEventArgs args) {
