@@ -444,7 +444,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     int index = Convert.ToInt32(property.Name.Split(new char[] { '_' }).Last(), CultureInfo.InvariantCulture);
                     if (this._abstractedParameters.Any(t2 => t2.Name.Contains(Constants.Ratio + index.ToString(CultureInfo.CurrentCulture))))
                     {
-                        ((NumericParameter)this._abstractedParameters.Single(t2 => t2.Name.Contains(Constants.Ratio + index.ToString(CultureInfo.CurrentCulture)))).Value = Convert.ToInt32(property.Value, CultureInfo.InvariantCulture);
+                        ((NumericParameter)this._abstractedParameters.Single(t2 => t2.Name.Contains(Constants.Ratio + index.ToString(CultureInfo.CurrentCulture)))).Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture);
                         ((NumericParameter)this._abstractedParameters.Single(t2 => t2.Name.Contains(Constants.Ratio + index.ToString(CultureInfo.CurrentCulture)))).ModuleId = this.Uid;
                     }
                 }
@@ -453,7 +453,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 {
                     if (this._abstractedParameters.Any(t2 => t2.Name.Contains(property.Name)))
                     {
-                        ((NumericParameter)this._abstractedParameters.Single(t2 => t2.Name.Contains(property.Name))).Value = Convert.ToInt32(property.Value, CultureInfo.InvariantCulture);
+                        ((NumericParameter)this._abstractedParameters.Single(t2 => t2.Name.Contains(property.Name))).Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture);
                         ((NumericParameter)this._abstractedParameters.Single(t2 => t2.Name.Contains(property.Name))).ModuleId = this.Uid;
                     }
                 }
@@ -505,7 +505,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     }
                 }
             }
-            if (i.UpdatedProperties.Any(t => t.Name == Constants.CompLow2 || t.Name == Constants.CompHigh2 || t.Name == Constants.ThrshldLow2 || t.Name == Constants.ThrshldHigh2 || t.Name == Constants.GainLow2 || t.Name == Constants.GainHigh2))
+            if (i.UpdatedProperties.Any(t => t.Name == Constants.CompLow2 || t.Name == Constants.CompHigh2 || t.Name == Constants.ThrshldLow2 || t.Name == Constants.ThrshldHigh2 || t.Name == Constants.GainLow2 || t.Name == Constants.GainHigh2 ||
+                t.Name == Constants.Attack || t.Name == Constants.Release || t.Name == Constants.LowSplitFreq || t.Name == Constants.HighSplitFreq || t.Name == Constants.CompLow1 || t.Name == Constants.CompHigh1 ||
+                t.Name == Constants.ThrshldLow1 || t.Name == Constants.ThrshldHigh1 || t.Name == Constants.GainLow1 || t.Name == Constants.GainHigh1))
             {
                 this.ComputeFilterCoefficients();
             }
