@@ -141,7 +141,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             if (i.Any(t => t.Name == StringsTable.smooth))
             {
-                var newSmooth  = Convert.ToBoolean(_pluginProperties.SingleOrDefault(t => t.Name == StringsTable.smooth)?.Value, System.Globalization.CultureInfo.CurrentCulture);
+                var newSmooth  = Convert.ToBoolean(i.First(t => t.Name == StringsTable.smooth).Value, System.Globalization.CultureInfo.CurrentCulture);
 
                 // Times are only rescaled on an actual change of smooth; resending the same value
                 // leaves attack and release untouched, and _smooth is updated first so the nested
