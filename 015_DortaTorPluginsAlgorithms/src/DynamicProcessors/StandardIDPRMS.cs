@@ -795,19 +795,19 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
                     updateDisplayArgs.UpdatedProperties.Add(new PluginProperty
                     {
-                        Name = Resources.StdIdpRmsCaplL0peakexp + sufVal,
+                        Name = i == 0 ? Resources.StdIdpRmsCaplL0peakexp : Resources.StdIdpRmsCaplL1peakexp,
                         Value = valDB,
                         OwnerUid = this.Uid
                     });
                     updateDisplayArgs.UpdatedProperties.Add(new PluginProperty
                     {
-                        Name = Resources.StdIdpRmsCaplL0peakvall + sufVal,
+                        Name = i == 0 ? Resources.StdIdpRmsCaplL0peakvall : Resources.StdIdpRmsCapL1peakval,
                         Value = valxDB,
                         OwnerUid = this.Uid
                     });
                     updateDisplayArgs.UpdatedProperties.Add(new PluginProperty
                     {
-                        Name = Resources.StdIdpRmsCaplL0peakvalm + sufVal,
+                        Name = i == 0 ? Resources.StdIdpRmsCaplL0peakvalm : Resources.StdIdpRmsCapL1peakvalm,
                         Value = peakdB,
                         OwnerUid = this.Uid
                     });
