@@ -22,10 +22,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
     {
         #region Variable Declaration
         
-        private float _chirpMagPowerSum;
-        private float _peakPower;
-        private float _threshold;
-        private float _power_scale;
+        private float _chirpMagPowerSum = -999f;
+        private float _peakPower = -999f;
+        private float _threshold = -999f;
+        private float _power_scale = -999f;
         private bool isIndpCh;
         private int _filterLength = 53;
         private List<double> _coefficient = new List<double>();
