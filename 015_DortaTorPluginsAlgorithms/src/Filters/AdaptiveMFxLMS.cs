@@ -978,7 +978,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     var args = new PinChangedEventArgs();
 
-                    for (int k = 0; k < _numberOfCoefficients; k++)
+                    for (int k = 1; k <= _numberOfCoefficients; k++)
                     {
                         // Pin names are matched with Contains, so a check for index 1 also matches
                         // names ending in 10 and above. This holds only while all indices stay
@@ -1001,7 +1001,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                     // Pins are deleted from the highest index down to the new count. Each index
                     // removes its in and out reference pins as a pair.
-                    for (int k = previousChannelCount - 1; k >= _numberOfCoefficients; k--)
+                    for (int k = previousChannelCount; k > _numberOfCoefficients; k--)
                     {
                         if (_pinDefinitions.Any(t => t.Name.Contains(REF_IN_PIN_NAME_PREFIX + k.ToString(CultureInfo.InvariantCulture))))
                         {
