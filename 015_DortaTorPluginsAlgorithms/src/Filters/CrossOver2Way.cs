@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     // Adding 10 maps the user's 0-based High Filter choice into the high-pass
                     // range, for example 1 becomes 11.
                     var filterHigh = Convert.ToInt32(_pluginProperties.Single(t => t.Name == "High Filter").Value, CultureInfo.CurrentCulture) + 10;
-                    crossFreq = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Sample Rate").Value, CultureInfo.CurrentCulture);
+                    crossFreq = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Crossover Frequency").Value, CultureInfo.CurrentCulture);
                     shift = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Target Shift").Value, CultureInfo.CurrentCulture);
                     List<FilterCoefficients> temp2 = ChooseFilter(filterHigh, crossFreq, shift, sampleRate);
                     coeffs.Add(temp2);
@@ -481,7 +481,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
             if (i.NewProperties.Any(t => t.Name == "High Filter"))
             {
                 var filterHigh = Convert.ToInt32(_pluginProperties.Single(t => t.Name == "High Filter").Value, CultureInfo.CurrentCulture);
-                var crossFreq = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Sample Rate").Value, CultureInfo.CurrentCulture);
+                var crossFreq = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Crossover Frequency").Value, CultureInfo.CurrentCulture);
                 var shift = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Target Shift").Value, CultureInfo.CurrentCulture);
                 var sampleRate = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Sample Rate").Value, CultureInfo.CurrentCulture);
 
@@ -588,6 +588,8 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                 this.numLowParam = 0;
                 this.numLowFilterCount = 0;
 
+                _moduleParameters.RemoveAll(t => t.Name.StartsWith("Low ", StringComparison.Ordinal) && t.Name.Contains(" Filter"));
+
                 for (int i1 = 0; i1 < resultLow.Count; i1++)
                 {
                     // Any existing entry with the same name is removed before it is re-added with
@@ -680,7 +682,7 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                 }
 
                 var filterHigh = Convert.ToInt32(_pluginProperties.Single(t => t.Name == "High Filter").Value, CultureInfo.CurrentCulture);
-                crossFreq = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Sample Rate").Value, CultureInfo.CurrentCulture);
+                crossFreq = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Crossover Frequency").Value, CultureInfo.CurrentCulture);
                 shift = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Target Shift").Value, CultureInfo.CurrentCulture);
                 sampleRate = Convert.ToDouble(_pluginProperties.Single(t => t.Name == "Sample Rate").Value, CultureInfo.CurrentCulture);
 
@@ -692,6 +694,8 @@ FIR coefficient generation for high-pass filters are fixed to even length due to
                 // already updated numLowParam for the new low filter type.
                 this.numHighParam = this.numLowParam;
                 this.numHighFilterCount = 0;
+
+                _moduleParameters.RemoveAll(t => t.Name.StartsWith("High ", StringComparison.Ordinal) && t.Name.Contains(" Filter"));
 
                 for (int i1 = 0; i1 < resultHigh.Count; i1++)
                 {
