@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace DortaTor.Plugins.Algorithms.Filters
 {
@@ -609,7 +610,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         {
             get
             {
-                return new Dictionary<string, string>() { { "Input", "Output Low" }, { "Output", "Output Mid" }, { "Output 2", "Output High" } };
+                return new Dictionary<string, string>() { { "Input", "Input" }, { "Output", "Output Mid" }, { "Output 2", "Output High" } };
             }
         }
 
@@ -1104,6 +1105,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 /* Re-check all params to see if they exist, if they dont exist add them */
                 numLowParam = 1;
                 numLowFilterCount = 0;
+                _moduleParameters.RemoveAll(t => Regex.IsMatch(t.Name ?? string.Empty, "^(b0|b1|b2|a1|a2)(low|midLow|midHigh|high)[0-9]+$"));
 
                 // Each named coefficient is removed if present and added again with its
                 // recalculated offset, so one name never appears twice. Single would throw if a
