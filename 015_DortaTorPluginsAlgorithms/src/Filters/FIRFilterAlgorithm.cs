@@ -151,26 +151,24 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     // indexing further down throws.
                     int z_toThePowerK = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "Rep Count").Value, CultureInfo.InvariantCulture);
 
-                    // The delayed copies are rebuilt only when the tap count differs from the
-                    // cached array's length. Otherwise the array built on an earlier pass of this
-                    // loop is reused.
+                    // The delay terms depend only on the frequency grid, so they are rebuilt only
+                    // when the tap count differs from the cached array's length.
                     if (z_k == null || z_k.Length != z_toThePowerK)
                     {
                         z_k = new ComplexArray[z_toThePowerK];
                         for (int j = 0; j < z_toThePowerK; j++)
                         {
-                            // Entry j is the input response shifted by -j, i.e. X(z)·z^-j. With 10
+                            // Entry j is z^-j on the input response's frequency grid. With 10
                             // taps this gives z^0 through z^-9.
                             z_k[j] = new ComplexArray(xZ, -1 * j);//Z^-j
                         }
                     }
 
-                    // Adding the original response to its copy doubles it. If X is 0.5 at some
-                    // bin, xZ becomes 1.0 there.
+                    // xZ was built by the grid-only constructor and is zero, so adding the input
+                    // response makes it equal to X.
                     xZ = xZ + _pinDefinitions[2 * i].TransferFunction;//H(Z) for main pin
 
-                    // This is a separate copy, so accumulating the weighted taps leaves xZ
-                    // unchanged for the final product.
+                    // The grid-only constructor gives a zero accumulator for the tap sum H(z).
                     var xZComplexArray = new ComplexArray(xZ);//this complexarray holds the H(z) for later multiplication with the target pin of a rep.
 
                     List<double> fIRValues = (_moduleParameters.FirstOrDefault(t => t.Name == "FIR Values") as NumericArrayParameter).Values.ToList();
@@ -178,12 +176,12 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     for (int j = 0; j < z_toThePowerK; j++)
                     {
                         // This is the weighted tap sum. With the default coefficients {1, 0, …,
-                        // 0}, only z^0 contributes, so the accumulator becomes 2X + X = 3X.
+                        // 0}, only z^0 contributes, so the accumulator becomes 1.
                         xZComplexArray = xZComplexArray + z_k[j] * fIRValues[j];
                     }
 
-                    // The output is the doubled input times the accumulated sum. With the default
-                    // coefficients at a bin where X = 0.5, this is 1.0 × 1.5 = 1.5.
+                    // The output is the input times the filter response, X·H(z). With the default
+                    // coefficients this equals the input.
                     _pinDefinitions[2 * i + 1].TransferFunction = xZ * xZComplexArray;
 
                     args.Pins.Add(_pinDefinitions[2 * i + 1]);
@@ -429,6 +427,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     (_abstractedParameters.Single(t => t.Name == prop.Name) as NumericArrayParameter).Values = doubleArray.ToList();
                     (_abstractedParameters.Single(t => t.Name == prop.Name) as NumericArrayParameter).ModuleId = Uid;
 
+                    (_moduleParameters.Single(t => t.Name == prop.Name) as NumericArrayParameter).Values = doubleArray.ToList();
                     (_moduleParameters.Single(t => t.Name == prop.Name) as NumericArrayParameter).ModuleId = Uid;
                 }
                 else if (prop.Name.Contains("Improvement"))
