@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                     if (_abstractedParameters.Any(x => x.Name == "m_offset_0") == false)
                     {
-                        AddNumericParam("m_offset_0", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("m_offset_0")).Value, CultureInfo.CurrentCulture));
+                        AddNumericParam("m_offset_0", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("m_offset_0"))?.Value, CultureInfo.CurrentCulture));
                     }
                 }
                 else if (prop.Name.Contains("Num Params (M)")) //Num Params (M)
