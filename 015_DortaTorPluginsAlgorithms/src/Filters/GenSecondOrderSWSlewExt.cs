@@ -525,10 +525,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
         private void SaveBiQuadGainParam(string property)
         {
             var coefGroup = property.Split('_');
-            // The stage number is read from the first underscore-separated token after its first
-            // five characters; for "coef_BiQuad3_gBM" that token is "coef", so a name without
-            // digits there makes the conversion throw.
-            int stageNum = Convert.ToInt32(coefGroup[0].Substring(5), CultureInfo.CurrentCulture);
+            // The stage number is read from the second underscore-separated token after its
+            // "BiQuad" prefix; for "coef_BiQuad3_gBM" that token is "BiQuad3", giving 3. Names
+            // without a stage token use stage 0.
+            int stageNum = coefGroup.Length > 1 && coefGroup[1].StartsWith("BiQuad", StringComparison.Ordinal)
+                ? Convert.ToInt32(coefGroup[1].Substring("BiQuad".Length), CultureInfo.InvariantCulture) : 0;
 
             NumericParameter modulePrm = _moduleParameters.First(x => x.Name == property) as NumericParameter;
             if (modulePrm.Name.Contains("gBM"))
