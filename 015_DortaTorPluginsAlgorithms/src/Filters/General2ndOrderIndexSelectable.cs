@@ -727,7 +727,15 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // count. Growing from 2 to 4 adds indices 2 and 3.
                 for (int i = oldValue; i < numberOf2ndOrderFiltersPrevious; i++)
                 {
-                    AddSubLayerProperties(pluginPropertyChangedEventArgs, i);
+                    var layerArgs = new PluginPropertyChangedEventArgs();
+                    AddSubLayerProperties(layerArgs, i);
+                    foreach (var newProperty in layerArgs.NewProperties)
+                    {
+                        if (!_pluginProperties.Any(t => t.Name == newProperty.Name))
+                        {
+                            pluginPropertyChangedEventArgs.NewProperties.Add(newProperty);
+                        }
+                    }
                 }
 
                 // Notify the base class manager
@@ -757,7 +765,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // sub-layer properties.
                 for (var i = numberOf2ndOrderFiltersPrevious; i < oldValue; i++)
                 {
-                    if (_pluginProperties.Any(t => t.Name.Contains("GeneralFilterSelectableOrder_" + i.ToString(CultureInfo.CurrentCulture))))
+                    if (_pluginProperties.Any(t => t.Name == leakagePropertyName + i.ToString(CultureInfo.CurrentCulture)))
                     {
                         RemoveSubLayerProperties(pluginPropertyChangedEventArgs, i);
                     }
@@ -1100,12 +1108,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 foreach (var property in _pluginProperties)
                 {
-                    if (property.Name.Contains("GeneralFilterSelectableOrder_"))
+                    if (IsSubLayerProperty(property.Name))
                     {
-                        // The name is split on '_' and the first six characters of the second part
-                        // are dropped to get the section number. This throws if a matching name
-                        // has fewer than six characters there or a non-numeric remainder.
-                        var _filterRef = Convert.ToInt32(property.Name.Split('_')[1].Substring(6), CultureInfo.CurrentCulture);
+                        // The name is split on '_' and the second part is the section number.
+                        var _filterRef = Convert.ToInt32(property.Name.Split('_')[1], CultureInfo.CurrentCulture);
                         if (_filterRef == i)
                         {
                             // For section i, each property takes the value of the property with
@@ -1113,7 +1119,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             // one slot. The inner loop stops at the first match.
                             foreach (var property2 in _pluginProperties)
                             {
-                                if (property2.Name.Contains("GeneralFilterSelectableOrder_") && Convert.ToInt32(property2.Name.Split('_')[1].Substring(6), CultureInfo.CurrentCulture) == (_filterRef + 1))
+                                if (IsSubLayerProperty(property2.Name) && Convert.ToInt32(property2.Name.Split('_')[1], CultureInfo.CurrentCulture) == (_filterRef + 1))
                                 {
                                     var subLayerName = property.Name.Split('_')[0];
                                     var subLayerName2 = property2.Name.Split('_')[0];
@@ -1152,8 +1158,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     // Toggle off and add new layer to property
                     for (var i = 0; i < numberOf2ndOrderFiltersPrevious; i++)
                     {
-                        var _checkForProperty = "GeneralFilterSelectableOrder_" + i.ToString(CultureInfo.CurrentCulture);
-                        if (!_pluginProperties.Any(t => t.Name.Contains(_checkForProperty)))
+                        var _checkForProperty = leakagePropertyName + i.ToString(CultureInfo.CurrentCulture);
+                        if (!_pluginProperties.Any(t => t.Name == _checkForProperty))
                         {
                             AddSubLayerProperties(args, i);
                         }
@@ -1179,6 +1185,17 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Tells whether a name is a section property, that is a sub-layer prefix followed by a
+        /// section index.
+        /// </summary>
+        private bool IsSubLayerProperty(string name)
+        {
+            var prefixes = new[] { freqPropertyName, qFactorPropertyName, leakagePropertyName, attackPropertyName, releasePropertyName, hysteresisPropertyName, weightPropertyName, gainPropertyName, thresold3PropertyName, ratioPropertyName, peakRmsAveragePropertyName, autoMakeupGainPropertyName, gainCompensationPropertyName, analysisDomainPropertyName };
+            int index;
+            return prefixes.Any(p => name.StartsWith(p, StringComparison.Ordinal) && int.TryParse(name.Substring(p.Length), NumberStyles.None, CultureInfo.InvariantCulture, out index));
         }
 
         #endregion Private Methods
