@@ -156,9 +156,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             if (_moduleParameters.Any())
             {
-                // The last matching parameter is taken as holding the highest stage index. Last
-                // throws when nothing matches, but it is reached only when the list is non-empty.
-                temp2 = _moduleParameters.Last(x => x.Name.Contains("S1."));
+                // The last matching parameter is taken as holding the highest stage index.
+                // LastOrDefault gives null when nothing matches.
+                temp2 = _moduleParameters.LastOrDefault(x => x.Name.Contains("S1."));
             }
 
             if (temp2 != null)
@@ -443,7 +443,10 @@ The equalizer uses two banks and users can configure it manually by specifying t
 
                     _stages = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
 
-                    AddNumericParam(property.Name, true, 0.0, 0.0, _stages);
+                    if (!_abstractedParameters.Any(x => x.Name == "Stages"))
+                    {
+                        AddNumericParam(property.Name, true, 0.0, 0.0, _stages);
+                    }
 
                     // Only growth creates properties here. Every stage index below the new count
                     // that has no property containing its prefix gets a full set; existing stages
@@ -481,10 +484,10 @@ The equalizer uses two banks and users can configure it manually by specifying t
 
                         if (np.Name.Contains(property.Name + "_Device"))
                         {
-                            // Register offset = 11 * stage + 10. For example, stage 2 gives 32.
+                            // Register offset = 12 * stage + 10. For example, stage 2 gives 34.
                             // The Contains check always holds for a parameter found by that exact
                             // name.
-                            np.Offset = (uint)(11 * stage + 10);
+                            np.Offset = (uint)(12 * stage + 10);
                         }
                     }
                     else
