@@ -472,11 +472,12 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 0.01,
                                 1.00,
                                 Convert.ToDouble(t.Value, CultureInfo.CurrentCulture));
-                            // The stage index comes from the text between the sixth character and
-                            // the first underscore of the property name. Any property whose first
-                            // segment is shorter than five characters makes Substring throw
+                            // For "Filter_N." names the stage index is the text between "Filter_"
+                            // and the first dot. Otherwise it comes from the text between the sixth
+                            // character and the first underscore of the property name, and a first
+                            // segment shorter than five characters makes Substring throw
                             // ArgumentOutOfRangeException.
-                            var num = Convert.ToInt32(t.Name.Split('_')[0].Substring(5),
+                            var num = Convert.ToInt32(t.Name.StartsWith("Filter_", StringComparison.Ordinal) ? t.Name.Substring(7).Split('.')[0] : t.Name.Split('_')[0].Substring(5),
                                         CultureInfo.CurrentCulture);
 
                             // The module parameter is found by exact name here. The check just
@@ -797,7 +798,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             // The stage index t is parsed the same way as in HandleNewProperties. Offsets below
             // are 11*t plus a fixed slot, so every stage occupies slots 11*t through 11*t + 10.
             // For example, stage 1's LGC2 parameter is written at 12.
-            var t = Convert.ToInt32(name.Split('_')[0].Substring(5),
+            var t = Convert.ToInt32(name.StartsWith("Filter_", StringComparison.Ordinal) ? name.Substring(7).Split('.')[0] : name.Split('_')[0].Substring(5),
                                 CultureInfo.CurrentCulture);
 
             // First throws if AddNumericParam has not yet placed a module parameter with exactly
