@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             if (isBlendParams != null)
             {
-                orderCnt = Convert.ToInt32(isBlendParams.Name.Split('_')[0].Substring(5), CultureInfo.CurrentCulture) + 1;
+                orderCnt = Convert.ToInt32(isBlendParams.Name.Split('_')[0].Substring(2), CultureInfo.CurrentCulture) + 1;
             }
             
             // Biquad call variables
@@ -679,7 +679,7 @@ eg. If Cutoff is set at 300Hz (low) to 1000Hz (high), this represents 300-1000Hz
             // Each stage owns ten package slots: Low B0, B1, B2, A1, A2 take offsets 1 to 5 and
             // High B0, B1, B2, A1, A2 take offsets 6 to 10. For stage 2, Low_B0 goes to 21 and
             // High_A2 goes to 30.
-            var stage = Convert.ToInt32(name.Split('_')[0].Substring(5), CultureInfo.CurrentCulture);
+            var stage = Convert.ToInt32(name.Split('_')[0].Substring(2), CultureInfo.CurrentCulture);
             var parameter = _moduleParameters.First(x => x.Name == name) as NumericParameter;
             var lowGroup = name.Split('_')[0] + "_LowCoefficients";
             var highGroup = name.Split('_')[0] + "_HighCoefficients";
