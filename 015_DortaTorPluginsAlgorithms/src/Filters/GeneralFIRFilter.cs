@@ -137,10 +137,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
           // without a cache to clear.
           List<double> p = ((_moduleParameters.FirstOrDefault(t => t.Name == @"Coefficients") as NumericArrayParameter).Values).ToList();
 
-          for (int l = 0; l < p.Count; l++)
+          for (int l = 0; l < System.Math.Min(p.Count, Alow.Length); l++)
           {
-            // The value at index l is weighted by coefficient l. If there are more coefficients
-            // than Alow terms, this indexing goes out of range.
+            // The value at index l is weighted by coefficient l. Coefficients beyond the number of
+            // Alow terms are not used.
             numerator = numerator + (Alow[l] * p[l]);
           }
 
@@ -376,7 +376,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         }
         else if (property.Name.Contains(@"Passband_Oscillation"))
         {
-          (_abstractedParameters.Single(t => t.Name == property.Name) as DortaTor.TypeDefinitions.Parameters.NumericParameter).Value = System.Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
+          (_abstractedParameters.Single(t => t.Name == property.Name) as DortaTor.TypeDefinitions.Parameters.NumericParameter).Value = System.Convert.ToDouble(property.Value, CultureInfo.CurrentCulture);
           (_abstractedParameters.Single(t => t.Name == property.Name) as DortaTor.TypeDefinitions.Parameters.NumericParameter).ModuleId = Uid;
         }
         else if (property.Name.Contains(@"Custom_Pass_band"))
