@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         this.AddNumericParam(Constants.PLUGIN_PROPERTY_PRECISION_STRING, true, 1, 100000, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Constants.PLUGIN_PROPERTY_PRECISION_STRING)).Value, CultureInfo.CurrentCulture));
                     }
                 }
-                else if (property.Name.Contains("Cutoff"))
+                else if (property.Name.Contains("Cutoff") || property.Name.Contains("Check") || property.Name.Contains("Choice"))
                 {
                     // The stage index is taken from the name through the shared regex, e.g.
                     // "Cutoff2" gives 2.
