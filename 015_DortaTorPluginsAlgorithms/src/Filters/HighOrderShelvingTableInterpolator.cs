@@ -454,7 +454,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (args.UpdatedProperties.Any(t => t.Name.Contains("NumStages_")))
             {
 
-                int count = Convert.ToInt32(Regex.Match(args.UpdatedProperties.FirstOrDefault(t => t.Name.Contains("NumStages_")).Name, @"(\d+)").Value, CultureInfo.CurrentCulture);
+                int count = Convert.ToInt32(args.UpdatedProperties.FirstOrDefault(t => t.Name.Contains("NumStages_")).Value, CultureInfo.CurrentCulture);
                 (_abstractedParameters.Single(t => t.Name == "shape_index_") as NumericParameter).Value = count;
             }
 
@@ -712,7 +712,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                     // A stage pin is added only when none exists for that index yet. The several
                     // properties of one stage therefore share a single pin.
-                    if (!_pinDefinitions.Any(t => t.Name == "outputChannelName_" + temp.ToString(CultureInfo.CurrentCulture)) && Name.Contains("Native"))
+                    if (!_pinDefinitions.Any(t => t.Name == "outputChannelName_" + temp.ToString(CultureInfo.CurrentCulture)) &&
+                        !pinArgs.NewPins.Any(t => t.Name == "outputChannelName_" + temp.ToString(CultureInfo.CurrentCulture)) && Name.Contains("Native"))
                     {
                         pinArgs.NewPins.Add(new PinDefinition
                         {
