@@ -1117,8 +1117,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             // is the cascade-count one.
                             RemoveRep(casc, cascadeArgs, args.UpdatedProperties.ToList());
                         }
-                        // The deletions are published but not passed to Configure here, unlike the
+                        // The deletions are applied locally and then published, as in the
                         // repetition-removal path.
+                        Configure(this, cascadeArgs);
                         NotifyPropertyChanged(cascadeArgs);
                     }
                 }
@@ -1360,8 +1361,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 cascadeList.ForEach(cascade => pluginConfig.DeletedProperties.Add(cascade));
             }
 
-            // Deletes the isAnalogBool flag of every repetition, not only the removed one.
-            var list = _pluginProperties.Where(x => x.Name.Contains(Resources.isAnalogBool)).ToList();
+            // Deletes the isAnalogBool flag of the removed repetition only, if not already listed.
+            var list = _pluginProperties.Where(x => x.Name.Contains(Resources.isAnalogBool) && x.Name.Contains("R" + repIndex.ToString(CultureInfo.CurrentCulture) + Resources.UnderScore) && !pluginConfig.DeletedProperties.Contains(x)).ToList();
             if (list.Any())
             {
                 list.ForEach(prop => pluginConfig.DeletedProperties.Add(prop));
@@ -1377,9 +1378,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
         private void RemoveRepParameters(int repIndex)
         {
             var values = (_moduleParameters.First(x => x.Name == Resources.ReductionFactor) as NumericArrayParameter).Values;
-            // Removes by value, so if an earlier entry holds the same value, that earlier entry is
-            // removed instead of the one at repIndex.
-            values.Remove(values.ElementAt(repIndex));
+            // Removes the entry at repIndex, keeping the order of the remaining entries.
+            var keptValues = values.Where((value, index) => index != repIndex).ToList();
+            values.Clear();
+            keptValues.ForEach(values.Add);
 
             if (_moduleParameters.Any(t => t.Name.Contains("R" + repIndex.ToString(CultureInfo.CurrentCulture) + Resources.UnderScore)))
             {
