@@ -373,8 +373,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     if (this._numStages > prevStages)
                     {
                         // When the stage count grows, this loop walks every stage from 0, not just
-                        // the new ones. It skips properties that already exist, but
-                        // AddParametersForStage runs again for every stage.
+                        // the new ones. It skips properties and coefficient parameters that already
+                        // exist.
                         for (int stage = 0; stage < this._numStages; stage++)
                         {
                             var stageName = "Stage" + stage.ToString(CultureInfo.CurrentCulture) + Resources.PropertyPrefix;
@@ -382,7 +382,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             {
                                 this.AddPluginProperties(stageName);
                             }
-                            this.AddParametersForStage("Stage" + stage.ToString(CultureInfo.CurrentCulture));
+                            var stageParamName = "Stage" + stage.ToString(CultureInfo.CurrentCulture);
+                            if (!this._moduleParameters.Any(t => t.Name == stageParamName + Resources.B0Param))
+                            {
+                                this.AddParametersForStage(stageParamName);
+                            }
                         }
                     }
                     else if (this._numStages < prevStages)
@@ -398,6 +402,15 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         // All removed properties are collected into one event and sent as a single
                         // notification.
                         this.NotifyPropertyChanged(stagePropsToRemove);
+
+                        for (int stage = 0; stage < this._numStages; stage++)
+                        {
+                            var stageParamName = "Stage" + stage.ToString(CultureInfo.CurrentCulture);
+                            if (!this._moduleParameters.Any(t => t.Name == stageParamName + Resources.B0Param))
+                            {
+                                this.AddParametersForStage(stageParamName);
+                            }
+                        }
                     }
                     else
                     {
@@ -506,8 +519,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     // before '_'. If an update touches several stages at once, only that first
                     // stage is recomputed.
                     var stageName = props.Name.Split('_')[0];
-                    var abstractedParams = _abstractedParameters.Where(x => x.Name.Contains(stageName)).ToList();
-                    var moduleParams = _moduleParameters.Where(x => x.Name.Contains(stageName)).ToList();
+                    var abstractedParams = _abstractedParameters.Where(x => IsStageName(x.Name, stageName)).ToList();
+                    var moduleParams = _moduleParameters.Where(x => IsStageName(x.Name, stageName)).ToList();
 
                     // The first two abstracted parameters are added to every per-stage compute.
                     // These are the filter-type and gain parameters, which ConfigureNewProperties
@@ -526,6 +539,18 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     this.ComputeAndTune(abstractedParams, moduleParams);
                 }
             }
+        }
+
+        /// <summary>
+        /// Checks whether a name belongs to the given stage and not to a stage with a longer index
+        /// </summary>
+        /// <param name="name">parameter name</param>
+        /// <param name="stageName">stage name</param>
+        /// <returns>true when the name belongs to the stage</returns>
+        private static bool IsStageName(string name, string stageName)
+        {
+            return name.StartsWith(stageName, StringComparison.Ordinal) &&
+                   (name.Length == stageName.Length || !char.IsDigit(name[stageName.Length]));
         }
 
         /// <summary>
