@@ -370,6 +370,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         }
 
                         this.NotifyPropertyChanged(pluginPropertyChanged);
+
+                        for (int i = 0; i < numStages; i++)
+                        {
+                            if (!_moduleParameters.Any(x => x.Name.Contains("Stage" + i.ToString(CultureInfo.CurrentCulture) + "_")))
+                            {
+                                this.UpdateAlgSlewPropertyOffset("Stage" + i.ToString(CultureInfo.CurrentCulture));
+                            }
+                        }
                     }
                     else
                     {
