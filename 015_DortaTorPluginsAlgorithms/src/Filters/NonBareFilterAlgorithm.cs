@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             AddNumericParam("Ws_freq", true, 1, 24000, 1000);
             AddNumericParam("Ripple", true, 0.2, 6, 1.71);
             AddNumericParam("LowFrequency", true, 0, 2, 1);
-            AddNumericParam("SampleRate", true, 48000, 4000, 96000);
+            AddNumericParam("SampleRate", true, 4000, 96000, 48000);
             AddNumericParam("Wp_freq", false, -120, 20, 0);
             AddNumericParam("Ws_freq", false, -80, 20, 0);
             AddNumericParam("PassLevel", false, 20, 100, 20);
