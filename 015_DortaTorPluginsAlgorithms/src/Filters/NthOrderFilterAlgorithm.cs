@@ -450,9 +450,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                     // Bounds come from sibling properties in the same batch named with the
                     // suffixes "_min" and "_max".
-                    filterOrder.MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(x => x.Name == property.Name + "_min").Value,
+                    filterOrder.MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(x => x.Name == property.Name + "_min")?.Value ?? filterOrder.MinValue,
                         CultureInfo.CurrentCulture);
-                    filterOrder.MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(x => x.Name == property.Name + "_max").Value,
+                    filterOrder.MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(x => x.Name == property.Name + "_max")?.Value ?? filterOrder.MaxValue,
                         CultureInfo.CurrentCulture);
                     filterOrder.ModuleId = Uid;
                     _abstractedParameters.Add(filterOrder);
@@ -802,11 +802,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
         /// <param name="current">The current.</param>
         private void BuildParameters(double old, double current)
         {
-            // Each section covers two orders. Convert.ToInt32 rounds halves to even, so order 5
-            // gives 2 sections and order 7 gives 4.
-            int oldValue = Convert.ToInt32(old / 2);
+            // Each section covers two orders. Halves are dropped, as in the compute and the
+            // generated code, so order 5 gives 2 sections and order 7 gives 3.
+            int oldValue = (int)(old / 2);
 
-            int newValue = Convert.ToInt32(current / 2);
+            int newValue = (int)(current / 2);
 
             if (oldValue < newValue)
             {
