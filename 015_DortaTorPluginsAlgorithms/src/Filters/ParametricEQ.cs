@@ -220,7 +220,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             coeffComplex = new ComplexArray(num);
                         }
 
-                        for (var s = 0; s < RepCount; s++)
+                        for (var s = 0; s < Math.Min(RepCount, 1); s++)
                         {
                             // Despite its name, this holds the filter count, not a single index.
                             // It bounds the loop over five-value groups.
@@ -1040,16 +1040,16 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     if (p.Name.Contains("Filter_"))
                     {
-                        // The filter number is parsed from the segment after the first underscore,
-                        // skipping its first six characters. A name containing "Filter_" that does
-                        // not fit that layout makes Convert.ToInt32 throw.
-                        var pIndex = Convert.ToInt32(p.Name.Split('_')[1].Substring(6), CultureInfo.CurrentCulture);
+                        // The filter number is parsed from the segment after the first underscore.
+                        // A name containing "Filter_" that does not fit that layout makes
+                        // Convert.ToInt32 throw.
+                        var pIndex = Convert.ToInt32(p.Name.Split('_')[1], CultureInfo.CurrentCulture);
 
                         if (pIndex == filterIndexNum)
                         {
                             foreach (var t in _pluginProperties)
                             {
-                                if (t.Name.Contains("Filter_") && Convert.ToInt32(t.Name.Split('_')[1].Substring(6),
+                                if (t.Name.Contains("Filter_") && Convert.ToInt32(t.Name.Split('_')[1],
                                         CultureInfo.CurrentCulture) == (pIndex + 1))
                                 {
                                     // The text before the first underscore is the property kind.
