@@ -287,9 +287,10 @@ namespace DortaTor.Plugins.Algorithms.Filters
                         }
 
                         // Apply all filters to the plant eventually
-                        _pinDefinitions[pinCount + 1].TransferFunction = tfArray;
+                        var outputPin = _pinDefinitions.Skip(pinCount + 1).First(p => p.IsSource);
+                        outputPin.TransferFunction = tfArray;
 
-                        transferFunctionEventArgs.Pins.Add(_pinDefinitions[pinCount + 1]);
+                        transferFunctionEventArgs.Pins.Add(outputPin);
                     }
                 }
             }
