@@ -219,21 +219,20 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             public override void Configure(object sender, PluginPropertyChangedEventArgs args)
             {
                 base.Configure(sender, args);
-                // The loop runs only when at least one new property is owned by this module, but
-                // then every property in the batch is handled, including ones owned by other
-                // modules.
+                // The loop runs only when at least one new property is owned by this module, and
+                // then only the properties owned by this module are handled.
                 if (args.NewProperties.Any(ThisModuel))
                 {
-                    foreach (var i in args.NewProperties)
+                    foreach (var i in args.NewProperties.Where(ThisModuel))
                     {
                         this.HandlePropertyChange(i, args);
                     }
                 }
-                // Same rule for updates: one owned property is enough to send the whole updated
-                // list through HandlePropertyChange.
+                // Same rule for updates: only the owned updated properties go through
+                // HandlePropertyChange.
                 if (args.UpdatedProperties.Any(ThisModuelUpdate))
                 {
-                    foreach (var i in args.UpdatedProperties)
+                    foreach (var i in args.UpdatedProperties.Where(ThisModuelUpdate))
                     {
                         this.HandlePropertyChange(i, args);
                     }
