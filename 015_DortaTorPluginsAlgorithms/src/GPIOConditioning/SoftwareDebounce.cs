@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning
             // Registered after "Channels count" so that, in the one Configure call, the pin layout
             // is built before the parameter value is synced.
             propArgs.NewProperties.Add(AddPluginProperty("Number of channels",
-                20,
+                _channelsCount,
                 EPluginPropertyType.PluginSpecific,
                 EPropertyUsage.UserSetting));
             Configure(this, propArgs);
