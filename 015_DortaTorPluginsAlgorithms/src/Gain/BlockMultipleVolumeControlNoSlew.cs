@@ -118,7 +118,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         double val = (this._moduleParameters.FirstOrDefault(t => t.Name == ChannelGainNode + i) as NumericParameter).Value;
 
                         ComplexArray newTF = new ComplexArray(this._pinDefinitions[2 * i].TransferFunction);
-                        // newTF is the input transfer function added to a copy of itself.
+                        // newTF starts at zero (the copy constructor takes only the grid), so
+                        // adding the input gives the input transfer function.
                         newTF = newTF + this._pinDefinitions[2 * i].TransferFunction;
 
                         ComplexArray temp = new ComplexArray(newTF);
@@ -127,8 +128,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
                         temp = temp + (gain * val);
 
-                        // The output is the product of newTF and temp, where temp is newTF plus
-                        // gain scaled by the path's gain value.
+                        // temp starts at zero too, so it holds the path's gain value at every
+                        // point, and the output is the input scaled by that gain.
                         this._pinDefinitions[(2 * i) + 1].TransferFunction = newTF * temp;
 
                         e.Pins.Add(this._pinDefinitions[(2 * i) + 1]);
@@ -656,6 +657,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     // parameters for the properties created here.
                     this.Configure(this, args);
                     this.NotifyPropertyChanged(args);
+                    args = new PluginPropertyChangedEventArgs();
                 }
 
                 if (prop.Name.StartsWith(ChannelGainNode, StringComparison.CurrentCultureIgnoreCase) ||
@@ -675,12 +677,13 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     }
                 }
 
-                // This runs once per property. Because args accumulates across iterations,
-                // deletions queued earlier are passed to Configure again on each later iteration.
+                // This runs once per property. args is renewed after each Configure, so each
+                // queued change is passed to Configure only once.
                 if (args.DeletedProperties.Any())
                 {
                     this.Configure(this, args);
                     this.NotifyPropertyChanged(args);
+                    args = new PluginPropertyChangedEventArgs();
                 }
             }
         }
