@@ -63,23 +63,23 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 // so their outputs are left out of the event.
                 if (_pinDefinitions.Count > 2 * i && _pinDefinitions[2 * i].TransferFunction != null)
                 {
-                    // Gain is read from _moduleParameters, which holds the value set when the
-                    // property was first added.
+                    // Gain is read from _moduleParameters, which the compute writes from the
+                    // abstracted gain.
                     double gain = (_moduleParameters.FirstOrDefault(t => t.Name == Designs.PropertyGainInDecibel) as NumericParameter).Value;
 
                     var transferFunction = new ComplexArray(_pinDefinitions[2 * i].TransferFunction);
-                    // Adding the input's transfer function to its copy gives twice the input
-                    // response. For example, an input bin of 1+1i becomes 2+2i.
+                    // The copy constructor takes only the grid and starts at zero, so adding the
+                    // input gives the input response.
                     transferFunction += _pinDefinitions[2 * i].TransferFunction;
                     var transferFunctionApplyGain = new ComplexArray(transferFunction);
 
-                    // The gain array takes its shape from the doubled transfer function.
+                    // z^0 is 1 at every point, so the gain-applied array holds the gain.
                     var gainArray = new ComplexArray(transferFunction, 0);
 
                     transferFunctionApplyGain += gainArray * gain;
 
-                    // The output response is the doubled response multiplied element-wise by the
-                    // gain-applied copy.
+                    // The output response is the input response multiplied element-wise by the
+                    // gain.
                     _pinDefinitions[2 * i + 1].TransferFunction = transferFunction * transferFunctionApplyGain;
 
                     e.Pins.Add(_pinDefinitions[2 * i + 1]);
@@ -167,16 +167,16 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 // the parameter lists, however, use exact string equality.
                 if (i.Name.Equals(Designs.PropertyGainInDecibel, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    // This expects companion properties named with the Minimum and Maximum
-                    // suffixes in the same batch of new properties. Their values become the
-                    // parameter bounds.
+                    // Companion properties named with the Minimum and Maximum suffixes in the
+                    // same batch of new properties become the parameter bounds. Without them the
+                    // parameter is unbounded.
                     _abstractedParameters.Add(new NumericParameter
                     {
                         Name = i.Name,
                         Value = Convert.ToDouble(i.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == i.Name + Designs.Minimum).Value, CultureInfo.CurrentCulture),
-                        MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == i.Name + Designs.Maximum).Value, CultureInfo.CurrentCulture)
+                        MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == i.Name + Designs.Minimum)?.Value ?? double.MinValue, CultureInfo.CurrentCulture),
+                        MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == i.Name + Designs.Maximum)?.Value ?? double.MaxValue, CultureInfo.CurrentCulture)
                     });
                     // A second, unbounded copy of the gain goes into _moduleParameters.
                     // CalculateTF reads this copy.
@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 }
 
                 // On a gain update, the abstracted parameter receives the new value. The module
-                // parameter only has its ModuleId refreshed.
+                // parameter only has its ModuleId refreshed; the compute writes its value.
                 if (i.Name.Equals(Designs.PropertyGainInDecibel, StringComparison.CurrentCultureIgnoreCase))
                 {
                     (_abstractedParameters.Single(t => t.Name == i.Name) as NumericParameter).Value = Convert.ToDouble(i.Value, CultureInfo.CurrentCulture);
