@@ -307,10 +307,10 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
             if (args.UpdatedProperties.Any(x => x.OwnerUid == this.Uid))
             {
-                // The lin/dB conversion runs before parameters are copied, so a gain rewritten
+                // Parameters are copied before the lin/dB conversion runs, so a gain rewritten
                 // during conversion is not overwritten by the stale gain in this batch.
-                this.UpdateChannelProperties(args.UpdatedProperties);
                 this.SetChannelParameters(args.UpdatedProperties);
+                this.UpdateChannelProperties(args.UpdatedProperties);
             }
 
             // Runs after every property change, including the nested Configure calls made from the
@@ -384,7 +384,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     var convertedValue = temp;
                     if (this.isLin)
                     {
-                        // Moving to the linear flag converts the gain with 20*log10. For example,
+                        // isLin holds the dB flag, which the compute reads as GaindB. Setting it
+                        // converts the linear gain with 20*log10. For example,
                         // 10 becomes 20. A value at or below zero has no logarithm and is kept as
                         // is.
                         if (temp > 0)
