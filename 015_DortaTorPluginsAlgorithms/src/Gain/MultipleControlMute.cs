@@ -269,10 +269,10 @@ namespace DortaTor.Plugins.Algorithms.Gain
 				{
 					//update the listparam 
 					var dataformat = Convert.ToString(prop.Value, CultureInfo.CurrentCulture);
-					// The list parameter offers every format and defaults to the first one.
+					// The list parameter offers every format and selects the stored one.
 					AddListParam(Strings.MultipleControlMute_DataFormat,
 						true, paramDataFormats,
-						new List<string> { paramDataFormats.ElementAt(0) });
+						new List<string> { dataformat });
 					// The decimal format needs no module-level format parameter, so one is removed
 					// if present. Any other format adds the hex parameter if it is missing, so a
 					// second one is never added.
