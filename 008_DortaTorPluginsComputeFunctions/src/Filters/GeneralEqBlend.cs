@@ -117,11 +117,11 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     {
                         coeffs = new FilterCoefficients()
                         {
-                            B0 = (abstractedParameters.Single(x => x.Name.Contains("B0")) as NumericParameter).Value,
-                            B1 = (abstractedParameters.Single(x => x.Name.Contains("B1")) as NumericParameter).Value,
-                            B2 = (abstractedParameters.Single(x => x.Name.Contains("B2")) as NumericParameter).Value,
-                            A1 = (abstractedParameters.Single(x => x.Name.Contains("A1")) as NumericParameter).Value,
-                            A2 = (abstractedParameters.Single(x => x.Name.Contains("A2")) as NumericParameter).Value
+                            B0 = (abstractedParameters.Single(x => x.Name.Contains("B0") && !x.Name.Contains("B0_2")) as NumericParameter).Value,
+                            B1 = (abstractedParameters.Single(x => x.Name.Contains("B1") && !x.Name.Contains("B1_2")) as NumericParameter).Value,
+                            B2 = (abstractedParameters.Single(x => x.Name.Contains("B2") && !x.Name.Contains("B2_2")) as NumericParameter).Value,
+                            A1 = (abstractedParameters.Single(x => x.Name.Contains("A1") && !x.Name.Contains("A1_2")) as NumericParameter).Value,
+                            A2 = (abstractedParameters.Single(x => x.Name.Contains("A2") && !x.Name.Contains("A2_2")) as NumericParameter).Value
                         };
                     }
                     else
