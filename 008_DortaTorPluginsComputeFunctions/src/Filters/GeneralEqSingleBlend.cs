@@ -340,7 +340,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     // index itself comes from other "Filter Type" names.
                     allowedValues = (parameters.First(x => x.Name == "Filter Type0") as ListParameter).AllowedValues;
                 }
-                else if (t.Name != "Filter Type0" && t.Name.Contains("Filter Type"))
+                else if (t.Name != "Filter Type0" && t.Name.Contains("Filter Type") && !t.Name.Contains("Filter Type2"))
                 {
                     filterType = Convert.ToInt32((t as NumericParameter).Value);
                 }
@@ -443,7 +443,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     else
                         Q2 = current;
                 }
-                else if (t.Name.Contains("EN_INV0") || t.Name.Contains("EN_b0"))
+                else if (t.Name.Contains("EN_INV0Num") || t.Name.Contains("EN_b0Num"))
                 {
                     // These values are cast to BooleanParameter, so a numeric parameter with one
                     // of these names causes a NullReferenceException.
@@ -453,7 +453,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     else if (t.Name.Contains("EN_INV0Num"))
                         b20 = current;
                 }
-                else if (t.Name.Contains("EN_INV2") || t.Name.Contains("EN_b02"))
+                else if (t.Name.Contains("EN_INV02") || t.Name.Contains("EN_b02"))
                 {
                     bool current = (t as BooleanParameter).Value;
                     if (t.Name.Contains("EN_b02Num"))
@@ -461,7 +461,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     else if (t.Name.Contains("EN_INV02Num"))
                         b202 = current;
                 }
-                else if (t.Name.Contains("FLT_TYPE_F_0") || t.Name.Contains("FLT_TYPE_R_0"))
+                else if (t.Name.Contains("FLT_TYPE_F_0Num") || t.Name.Contains("FLT_TYPE_R_0Num"))
                 {
                     double current = (t as NumericParameter).Value;
 
