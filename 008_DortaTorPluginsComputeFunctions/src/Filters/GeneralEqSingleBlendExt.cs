@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                     // appears twice, and that throw lands in the catch below.
                     if (filter.Contains("NoFilterType"))
                     {
-                        filterCoeffs = new FilterCoefficients { B0 = (abstractedParameters.Single(x => x.Name.Contains("_B0")) as NumericParameter).Value, B1 = (abstractedParameters.Single(x => x.Name.Contains("_B1")) as NumericParameter).Value, B2 = (abstractedParameters.Single(x => x.Name.Contains("_B2")) as NumericParameter).Value, A1 = (abstractedParameters.Single(x => x.Name.Contains("_A1")) as NumericParameter).Value, A2 = (abstractedParameters.Single(x => x.Name.Contains("_A2")) as NumericParameter).Value };
+                        filterCoeffs = new FilterCoefficients { B0 = (abstractedParameters.Single(x => x.Name.Contains("_B0") && !x.Name.Contains("LowPass_Fcn_")) as NumericParameter).Value, B1 = (abstractedParameters.Single(x => x.Name.Contains("_B1") && !x.Name.Contains("LowPass_Fcn_")) as NumericParameter).Value, B2 = (abstractedParameters.Single(x => x.Name.Contains("_B2") && !x.Name.Contains("LowPass_Fcn_")) as NumericParameter).Value, A1 = (abstractedParameters.Single(x => x.Name.Contains("_A1") && !x.Name.Contains("LowPass_Fcn_")) as NumericParameter).Value, A2 = (abstractedParameters.Single(x => x.Name.Contains("_A2") && !x.Name.Contains("LowPass_Fcn_")) as NumericParameter).Value };
                     }
                     else
                     {
