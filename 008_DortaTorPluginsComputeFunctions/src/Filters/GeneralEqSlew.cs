@@ -280,8 +280,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 }
                 else if (t.Name.Contains("Bandwidth"))
                 {
-                    // Bandwidth names containing DeltaLp or LowerBound are ignored entirely.
-                    if (!t.Name.Contains("DeltaLp") && !t.Name.Contains("LowerBound"))
+                    // Bandwidth names containing DeltaLp, or LowerBound other than LowerBoundHp,
+                    // are ignored entirely.
+                    if (!t.Name.Contains("DeltaLp") && (!t.Name.Contains("LowerBound") || t.Name.Contains("LowerBoundHp")))
                     {
                         if (t.Name.Contains("LowerBoundHp"))
                         {
@@ -310,7 +311,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 {
                     _fsHzIP = ((NumericParameter)t).Value;
                 }
-                else if (t.Name.Contains("Q"))
+                else if (t.Name.Contains("Q") && !(t.Name.Contains("BiQuad") && t.Name.Contains("Active")))
                 {
                     // Q names go to _qHp for QHp and _bscHzIP for QLp. Any other Q name goes to
                     // _byPassGain.
@@ -328,7 +329,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         _byPassGain = x;
                     }
                 }
-                else if (t.Name.Contains("BiQuadActive"))
+                else if (t.Name.Contains("BiQuad") && t.Name.Contains("Active"))
                 {
                     // Requires a BooleanParameter here, or the cast throws.
                     var x = ((BooleanParameter)t).Value;
@@ -353,7 +354,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         SetHpFilterType(x);
                     }
                 }
-                else if (t.Name.Contains("Use_Type2"))
+                else if (t.Name.Contains("Use_Type2") && !t.Name.Contains("Use_Type2a"))
                 {
                     _slew = ((BooleanParameter)t).Value;
                 }
