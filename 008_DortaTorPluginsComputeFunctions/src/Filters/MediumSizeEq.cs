@@ -81,9 +81,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
         private void GenerateFilterCoeff(ICollection<IParameter> moduleParameters)
         {
-            // When _phaseInvert is false every band is written as a pass-through: A0 = 1 and all
+            // When _filterToEnable is false every band is written as a pass-through: A0 = 1 and all
             // other coefficients 0, so no filter math runs at all.
-            if (_phaseInvert == false)
+            if (_filterToEnable == false)
             {
                 foreach (IParameter p in moduleParameters)
                 {
@@ -117,7 +117,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                             {
                                 // A1 and A2 are stored negated, for example a computed A1 of 1.8
                                 // is written as -1.8; this happens for every filter that reaches
-                                // this branch, whatever the enable flag.
+                                // this branch, whatever the phase invert flag.
                                 np.Value = -1.0 * fc.A1;
                             }
 
@@ -126,9 +126,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                                 np.Value = -1.0 * fc.A2;
                             }
 
-                            // The B coefficients are negated only when both flags are set; a
-                            // filter with phase invert on but not enabled keeps its B values
-                            // unnegated.
+                            // The B coefficients are negated only when both flags are set; an
+                            // enabled filter with phase invert off keeps its B values unnegated.
                             if (_filterToEnable == true && _phaseInvert == true)
                             {
                                 if (np.Name.Contains("A0"))
