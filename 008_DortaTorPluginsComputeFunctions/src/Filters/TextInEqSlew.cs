@@ -65,11 +65,16 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                         // prefix.
                         var prepend = GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(8862) + iii.ToString(CultureInfo.CurrentCulture);
                         abstracted = abstractedParameters.Where(x => x.Name.StartsWith(prepend, StringComparison.CurrentCultureIgnoreCase) && (x.Name.Length == prepend.Length || !char.IsDigit(x.Name[prepend.Length]))).ToList();
-                        // The sample rate and the filter-type list are shared by all inputs. They
-                        // are added to each input's subset because CheckBasicParams reads them
-                        // only from the collection it is given.
+                        // The sample rate, the slew time and the filter-type list are shared by all
+                        // inputs. They are added to each input's subset because CheckBasicParams
+                        // reads them only from the collection it is given.
                         abstracted.Add(abstractedParameters.First(x => x.Name == GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(552)));
                         abstracted.Add(abstractedParameters.First(x => x.Name == GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(9178)));
+                        var sharedSlew = abstractedParameters.FirstOrDefault(x => x.Name.Equals(GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(11124), StringComparison.InvariantCultureIgnoreCase));
+                        if (sharedSlew != null)
+                        {
+                            abstracted.Add(sharedSlew);
+                        }
                         // Fields keep their values from the previous input. A setting missing from
                         // one input's subset silently reuses the earlier input's value.
                         CheckBasicParams(abstracted);
