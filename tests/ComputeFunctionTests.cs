@@ -141,5 +141,73 @@ namespace DortaTor.Tests
                 inputs.Select(i => (IParameter)new NumericParameter { Name = i.Key, Value = i.Value }).ToList(), new List<IParameter> { table });
             Assert.Equal(FilterMath.Peaking(6, 1000, 1, 1, 48000).B0, table.Values.ElementAt(7), 12);
         }
+
+        [Fact]
+        public void EnableFlagsDecideWhichFilterStagesAreDesignedAndWhichPassThrough()
+        {
+            // Stage 0 enabled, stage 1 disabled; a pass-through stage is B2, B1, B0, -A2, -A1 = 0, 0, 1, 0, 0.
+            var specs = new NumericArrayParameter { Name = "__s0Specs" };
+            var stages = new List<IParameter>
+            {
+                new NumericParameter { Name = "specNumFilters", Value = 2 },
+                new NumericParameter { Name = "specFs", Value = 48000 },
+                new NumericParameter { Name = "specGain", Value = 48000 },
+                new NumericParameter { Name = "specCoarseGain", Value = 1 },
+            };
+            for (var i = 0; i < 2; i++)
+            {
+                stages.Add(new NumericParameter { Name = "filterType" + i, Value = 5 });
+                stages.Add(new BooleanParameter { Name = "enable" + i, Value = i == 0 });
+                stages.Add(new NumericParameter { Name = "specFreq" + i, Value = 1000 });
+                stages.Add(new NumericParameter { Name = "specFilterType" + i, Value = 0 });
+            }
+            ComputeByRegisterName(Cf + "Filters.General2ndOrderIndexSelectableBlock_ADI_1.0.0.0").Compute(stages, new List<IParameter> { specs });
+            var passThrough = new double[] { 0, 0, 1, 0, 0 };
+            Assert.NotEqual(passThrough, specs.Values.Skip(3).Take(5));
+            Assert.Equal(passThrough, specs.Values.Skip(8).Take(5));
+
+            // MediumSizeEq: an enabled band without phase invert gets the filter, a disabled one passes through.
+            foreach (var enabled in new[] { true, false })
+            {
+                var a0 = new NumericParameter { Name = "A0" };
+                var a1 = new NumericParameter { Name = "A1" };
+                ComputeByRegisterName(Cf + "Filters.MediumSizeEq_ADI_1.0.0.0").Compute(new List<IParameter>
+                {
+                    new ListParameter(new[] { "low shelf" }) { Name = "Filter Type" },
+                    new NumericParameter { Name = "Filter Select", Value = 0 },
+                    new NumericParameter { Name = "Gain Cutoff Frequency", Value = 6 },
+                    new NumericParameter { Name = "Bandwidth", Value = 1000 },
+                    new NumericParameter { Name = "Quality ", Value = 1 },
+                    new NumericParameter { Name = "Filter Gain", Value = 1 },
+                    new NumericParameter { Name = "Order", Value = 48000 },
+                    new BooleanParameter { Name = "Filter To Enable", Value = enabled },
+                    new BooleanParameter { Name = "Phase invert", Value = !enabled },
+                }, new List<IParameter> { a0, a1 });
+                var coefficients = FilterMath.LowShelf(6, 1000, 1, 1, 48000);
+                Assert.Equal(enabled ? coefficients.B0 : 1, a0.Value, 12);
+                Assert.Equal(enabled ? -coefficients.A1 : 0, a1.Value, 12);
+            }
+        }
+
+        [Fact]
+        public void ISIMBFilterComputesABandNamedByOperatorAndBandNumber()
+        {
+            // Module names "O<operator>_B<band>_<coefficient>"; the band has no "_Lpm" polarity setting.
+            var module = new[] { "B0", "B1", "B2", "A1", "A2" }.Select(c => new NumericParameter { Name = "O1_B2_" + c }).ToList();
+            ComputeByRegisterName(Cf + "Filters.ISIMBFilter_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "SAMPLERATE", Value = 48000 },
+                new ListParameter(new[] { "LS", "PK" }) { Name = "FilterTypes" },
+                new NumericParameter { Name = "O1_B2_Filter", Value = 1 },
+                new NumericParameter { Name = "O1_B2_Music", Value = 6 },
+                new NumericParameter { Name = "O1_B2_Speech", Value = 1000 },
+                new NumericParameter { Name = "O1_B2_QFactor", Value = 1 },
+                new NumericParameter { Name = "O1_B2_Gain", Value = 1 },
+                new BooleanParameter { Name = "O1_B2_Enable", Value = true },
+            }, module.Cast<IParameter>().ToList());
+            var coefficients = FilterMath.Peaking(6, 1000, 1, 1, 48000);
+            Assert.Equal(coefficients.B0, module[0].Value, 12);
+            Assert.Equal(-coefficients.A1, module[3].Value, 12);
+        }
     }
 }
