@@ -115,6 +115,35 @@ namespace DortaTor.Tests
         }
 
         [Fact]
+        public void SourceComputesWriteEachWeightUnderItsNameAndAHalfStepRateFitsTheFractionWord()
+        {
+            // A tone at a quarter of the frame: the angle is pi/2, so the cosine is 0 and the sine 1.
+            var cos = new NumericParameter { Name = "Cos Weight" };
+            var sin = new NumericParameter { Name = "Sin Weight" };
+            ComputeByRegisterName(Cf + "Sources.SquareWave_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "Tone Location", Value = 256 },
+                new BooleanParameter { Name = "Square Wave Status", Value = true },
+                new NumericParameter { Name = "Frame Length", Value = 1024 },
+            }, new List<IParameter> { cos, sin, new NumericParameter { Name = "Square Wave Status" } });
+            Assert.Equal(0, cos.Value, 12);
+            Assert.Equal(1, sin.Value, 12);
+
+            // A rate of 2.5: whole part 2, and the half as the 32-bit word 0x80000000.
+            var whole = new NumericParameter { Name = "generic 6s 30b U 20 F 0 T" };
+            var fraction = new NumericParameter { Name = "generic 16s 30b U 20 F 0 T" };
+            ComputeByRegisterName(Cf + "Sources.WavPlayer_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "Player Rate", Value = 2.5 },
+                new NumericArrayParameter { Name = "Wav Data", Values = new List<double> { 0 } },
+            }, new[] { "Uplink sel", "disable", "generic 32s 32b U 20 F 0 T", "generic 21s 32b U 20 F 0 T" }
+                .Select(n => (IParameter)new NumericParameter { Name = n })
+                .Concat(new IParameter[] { whole, fraction, new NumericArrayParameter { Name = "sample_table" } }).ToList());
+            Assert.Equal(2, whole.Value);
+            Assert.Equal(int.MinValue, fraction.Value);
+        }
+
+        [Fact]
         public void FilterComputesUseTheShelfDecibelChangeAndASingleDivision()
         {
             var b0 = new NumericParameter { Name = "B0" };
