@@ -190,8 +190,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                         // The input block size and FS are re-read from the current plugin
                         // properties here, so the output values below always derive from the
                         // latest inputs rather than from stale cached fields.
-                        _blockSizeOut = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == CommonConstants.BLOCKSIZE_IN).Value, CultureInfo.InvariantCulture);
-                        _fsOut = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == ModuleConstants.FS).Value, CultureInfo.InvariantCulture);
+                        _blockSizeOut = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == CommonConstants.BLOCKSIZE_IN)?.Value ?? _blockSizeOut, CultureInfo.InvariantCulture);
+                        _fsOut = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == ModuleConstants.FS)?.Value ?? _fsOut, CultureInfo.InvariantCulture);
                         // Each of these calls re-enters Configure with an updated BLOCKSIZE_OUT or
                         // FS_OUT; those names do not contain FACTOR, so the recursion stops after
                         // one level.
