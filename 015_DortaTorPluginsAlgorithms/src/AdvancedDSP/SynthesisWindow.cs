@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             // block size change and is not a user edit.
             PluginPropertyChangedEventArgs rpArgs = new PluginPropertyChangedEventArgs() { IsUndoRequired = false };
             //Update Output Pins
-            int doubleBlockSize = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "OutDimensions").Value, CultureInfo.InvariantCulture);
+            int doubleBlockSize = Convert.ToInt32(_pluginProperties.FirstOrDefault(t => t.Name == "OutDimensions")?.Value, CultureInfo.InvariantCulture);
             if (doubleBlockSize != 2 * blockSize)
             {
                 // The same "OutDimensions" value is sent twice, once as a Display property going
