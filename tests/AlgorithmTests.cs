@@ -163,5 +163,42 @@ namespace DortaTor.Tests
             var panel = Activator.CreateInstance(type, "Write", "0x00", 8, "0x01,0x02,0x03,0x04\n,0x05,0x06,0x07,0x08", "", "");
             Assert.Equal("0x01,0x02,0x03,0x04,0x05,0x06,0x07,0x08", bytes(panel));
         }
+
+        [Fact]
+        public void APolynomialBlockIsMadeAndTunesNewCoefficients()
+        {
+            var polynomial = Leaf("DortaTor.Plugins.Algorithms.ArithmeticAndLogic.PolynomialAlgorithm");
+            polynomial.SetUniqueID("Polynomial_0");
+            var tuned = new List<IParameter>();
+            polynomial.ReadWriteEvent += (s, e) => tuned.AddRange(e.ReadWriteParameters);
+
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "Coefficients", Value = new List<double> { 0.5, 2, 1 }, OwnerUid = "Polynomial_0" });
+            polynomial.Configure(polynomial, args);
+
+            // The new coefficients reach the module parameter that is sent to the target.
+            var moduleCoefficients = (NumericArrayParameter)polynomial.ModuleParameters.Single(t => t.Name == "Coefficients");
+            Assert.Equal(new[] { 0.5, 2, 1 }, moduleCoefficients.Values);
+            Assert.Contains(moduleCoefficients, tuned);
+        }
+
+        [Fact]
+        public void ANewSamplerFactorAnnouncesTheOutputBlockSizeAndRate()
+        {
+            // No input block size or rate has been delivered yet: the defaults (64, 48000) stand.
+            var down = Leaf("DortaTor.Plugins.Algorithms.AdvancedDSP.DownSampler");
+            down.SetUniqueID("Down_0");
+            var fromDown = new List<PluginProperty>();
+            down.PropertyChangedEvent += (s, e) => fromDown.AddRange(e.UpdatedProperties);
+            down.Configure(down, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "factor", Value = 4, OwnerUid = "Down_0" } } });
+            Assert.Equal(new object[] { 16, 16, 12000, 12000 }, fromDown.Select(p => p.Value));
+
+            var up = Leaf("DortaTor.Plugins.Algorithms.AdvancedDSP.UpSampler");
+            up.SetUniqueID("Up_0");
+            var fromUp = new List<PluginProperty>();
+            up.PropertyChangedEvent += (s, e) => fromUp.AddRange(e.UpdatedProperties);
+            up.Configure(up, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "FACTOR", Value = 2, OwnerUid = "Up_0" } } });
+            Assert.Equal(new object[] { 128, 128, 96000, 96000 }, fromUp.Select(p => p.Value));
+        }
     }
 }
