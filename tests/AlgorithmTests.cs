@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using DortaTor.Components.PluginManagerInternals;
+using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Parameters;
 using DortaTor.TypeDefinitions.Plugins;
@@ -145,6 +146,41 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { 0.25, 0.5, 0.75 }, gate.PinDefinitions.Where(p => p.IsTarget).Select(p => p.RelativePosition.Y));
             Assert.Equal(new[] { 0.25, 0.5, 0.75 }, gate.PinDefinitions.Where(p => p.IsSource).Select(p => p.RelativePosition.Y));
             Assert.All(new[] { gate.AbstractedParameters, gate.ModuleParameters }, list => Assert.Equal(12, ((NumericParameter)list.Single(p => p.Name == "ThresholdDB")).Value));
+        }
+
+        [Fact]
+        public void ALinearGainScalesEachChannelByItsOwnGain()
+        {
+            var gain = Leaf("BaseAlgorithms.Gain.MultipleControlLinearGainAlgorithm");
+            gain.SetUniqueID("LinearGain_0");
+            gain.Configure(gain, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "NumberOfControls", Value = 2, OwnerUid = "LinearGain_0" } } });
+
+            // Channel i reads pin 2i and writes pin 2i + 1; its gain is the module parameter GainName<i>.
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var pins = gain.PinDefinitions.ToList();
+            pins[0].TransferFunction = new ComplexArray(new[] { 1.0, 0.5 }, new[] { 0.0, -0.5 }, 48000, grid);
+            pins[2].TransferFunction = new ComplexArray(new[] { 2.0, 2.0 }, new[] { 0.0, 0.0 }, 48000, grid);
+            ((NumericParameter)gain.ModuleParameters.Single(p => p.Name == "GainName1")).Value = 0.25;
+
+            gain.CalculateTransferFunction();
+
+            Func<ComplexNumber, string> text = c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.000}{1:+0.000;-0.000}j", c.Real, c.Imaginary);
+            Assert.Equal(new[] { "1.000+0.000j", "0.500-0.500j" }, pins[1].TransferFunction.Array.Select(text));
+            Assert.Equal(new[] { "0.500+0.000j", "0.500+0.000j" }, pins[3].TransferFunction.Array.Select(text));
+        }
+
+        [Fact]
+        public void ARunningAverageHasAsManyPinPairsAsItsChannelCount()
+        {
+            var average = Leaf("DortaTor.Plugins.Algorithms.ArithmeticAndLogic.RunningAverageAlgorithm");
+            average.SetUniqueID("Average_0");
+            Func<int, PluginPropertyChangedEventArgs> enabled = n => new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Enabled", Value = (uint)n, OwnerUid = "Average_0" } } };
+
+            average.Configure(average, enabled(3));
+            Assert.Equal(new[] { "Input_1", "Output_1", "Input_2", "Output_2", "Input_3", "Output_3" }, average.PinDefinitions.Select(p => p.Name));
+
+            average.Configure(average, enabled(1));
+            Assert.Equal(new[] { "Input_1", "Output_1" }, average.PinDefinitions.Select(p => p.Name));
         }
 
         [Fact]
