@@ -299,6 +299,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 if (item.Name.StartsWith("ModuleID", StringComparison.CurrentCultureIgnoreCase))
                 {
                     _moduleid = Convert.ToString(item.Value, CultureInfo.CurrentCulture);
+                    this.UpdateInformation();
                 }
                 else if (item.Name.StartsWith("Address", StringComparison.CurrentCultureIgnoreCase))
                 {
