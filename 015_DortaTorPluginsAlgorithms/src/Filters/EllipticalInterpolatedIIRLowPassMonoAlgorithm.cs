@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         public override string Documentation => "";
 
-        public override string TreeHierarchy => @"Algorithms\\IIR Filters";
+        public override string TreeHierarchy => @"Algorithms\IIR Filters";
 
         public override string Description => "Implements an elliptically interpolated infinite impulse response LowPass filter. There are N+1 coefficients needed to construct the filter plus another two values to construct the interpolating filter. Usage: Specify N and the transition and stop band responses. N, the number of filter stages, determines both the transition frequency region and the stop band frequency region. A larger N generates a fast transition between the pass band and the desired stop band response. A larger N also causes a greater delay. Care must be taken when specifying large N, as a large N can cause the fitting algorithm to exceed the bounds provided in the N+1 polynomial solution used. When this occurs the filter will be incorrect. If this happens, simply reduce N and the fit status will become correct. Many plugins include signal generators and global outputs, both of which may affect frequency-response measurements if misaligned from your input source. To keep inputs sample- and interval-accurate, plugins can be integrated into the Source Plugin Synchronization Flow (see Overview: Synchronization of Source Plugins for more details). If you require source plugin synchronization for accurate measurements, please ensure that all source plugins are marked \\enableSpin\\ and in the \\synchronized\\ state.";
 
