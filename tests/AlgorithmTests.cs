@@ -184,6 +184,26 @@ namespace DortaTor.Tests
         }
 
         [Fact]
+        public void AMultiTapDelayKeepsItsGainsBehindTheDelayMemory()
+        {
+            var delay = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.MultiChannelMultiTapDelay");
+            delay.SetUniqueID("Delay_0");
+            Action<string, int> set = (name, value) => delay.Configure(delay, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = name, Value = value, OwnerUid = "Delay_0" } } });
+            Func<string, IParameter> module = name => delay.ModuleParameters.SingleOrDefault(p => p.Name == name);
+
+            // Three taps: the delay memory takes offsets 0 to 2, the cross gain and gain follow it.
+            set("RepCountStr", 3);
+            Assert.Equal(3, ((NumericArrayParameter)module("DelayMemStr")).Values.Count);
+            Assert.Equal(new uint[] { 3, 4 }, new[] { "CrossGainStr0", "GainStr0" }.Select(n => ((NumericParameter)module(n)).Offset));
+
+            // Adding a second row and taking it away again leaves the first row's gains in the package.
+            set("RepCount3Str", 2);
+            set("RepCount3Str", 1);
+            Assert.NotNull(module("CrossGainStr0"));
+            Assert.NotNull(module("GainStr0"));
+        }
+
+        [Fact]
         public void ARealTimeVariantSequenceRereadsItsOwnBytes()
         {
             var algorithms = Plugins.Value.Create<IAlgorithm>("DummyAlgorithm_ADI_1.0.0.0").GetType().Assembly;
