@@ -256,5 +256,27 @@ namespace DortaTor.Tests
             up.Configure(up, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "FACTOR", Value = 2, OwnerUid = "Up_0" } } });
             Assert.Equal(new object[] { 128, 128, 96000, 96000 }, fromUp.Select(p => p.Value));
         }
+
+        [Fact]
+        public void AnFirFilterShapesItsInputWithTheCoefficientsLastSet()
+        {
+            var fir = Leaf("DortaTor.Plugins.Algorithms.Filters.FIRFilterAlgorithm");
+            fir.SetUniqueID("Fir_0");
+            fir.PinChangedEvent += (s, e) => fir.Configure(fir, e);
+            fir.Configure(fir, new PluginPropertyChangedEventArgs { NewProperties = { new PluginProperty { Name = "Improvement", Value = 1, OwnerUid = "Fir_0" } } });
+
+            // Halving the first tap of the default impulse halves the response.
+            var taps = new List<double> { 0.5, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
+            fir.Configure(fir, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "FIR Values", Value = taps, OwnerUid = "Fir_0" } } });
+
+            var grid = new FrequencyArray(48000, 4, EFrequencyArrayType.Linear, 100, 1000);
+            var input = new ComplexArray(Enumerable.Range(0, 4).Select(i => new ComplexNumber(2.0 + i, 1.0)).ToArray(), grid);
+            var pins = fir.PinDefinitions.ToList();
+            pins[0].TransferFunction = input;
+            fir.CalculateTransferFunction();
+
+            var output = pins[1].TransferFunction.Array;
+            Assert.Equal(input.Array.Select(c => (c.Real * 0.5, c.Imaginary * 0.5)), output.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
+        }
     }
 }
