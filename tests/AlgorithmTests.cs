@@ -204,6 +204,40 @@ namespace DortaTor.Tests
         }
 
         [Fact]
+        public void SwitchingTheGainToDecibelsKeepsTheGainItHad()
+        {
+            var gain = ConnectedGain();
+            gain.Configure(gain, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "GainIn dB, V/V", Value = 10.0, OwnerUid = "Gain_0" } } });
+
+            // The switch to decibels comes with the gain as it stood: 10 V/V becomes 20 dB, and
+            // the compute still writes a gain of 10.
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "GaindB", Value = true, OwnerUid = "Gain_0" });
+            args.UpdatedProperties.Add(new PluginProperty { Name = "GainIn dB, V/V", Value = 10.0, OwnerUid = "Gain_0" });
+            gain.Configure(gain, args);
+
+            Assert.Equal(20, ((NumericParameter)gain.AbstractedParameters.Single(t => t.Name == "GainIn dB, V/V")).Value, 9);
+            Assert.Equal(10, ((NumericParameter)gain.ModuleParameters.Single(t => t.Name == "GainIn dB, V/V")).Value, 9);
+        }
+
+        [Fact]
+        public void AnNthOrderFilterIsBuiltAndLoadedWithTwoOrdersPerSection()
+        {
+            // Its order comes without bounds; order 6 gives three sections.
+            var filter = Leaf("DortaTor.Plugins.Algorithms.Filters.NthOrderFilterAlgorithm");
+            Assert.Equal(3, filter.ModuleParameters.Count(t => t.Name.StartsWith("Section_One")));
+
+            // Loaded as the SsManager loads a stored block: order 7 gives three sections, as the
+            // compute and the generated code count them.
+            var stored = filter.PluginProperties.Select(p => new PluginProperty { Name = p.Name, Value = p.Name == "order" ? 7 : p.Value, OwnerUid = "Nth_0", PropertyType = p.PropertyType, UpdateDirection = p.UpdateDirection, PropertyUsage = p.PropertyUsage }).ToList();
+            filter.ClearProperties();
+            filter.SetUniqueID("Nth_0");
+            filter.Configure(this, new PluginPropertyChangedEventArgs(stored, null, null));
+
+            Assert.Equal(new[] { "Section_One0", "Section_One1", "Section_One2" }, filter.ModuleParameters.Select(t => t.Name).Where(n => n.StartsWith("Section_One")));
+        }
+
+        [Fact]
         public void ARealTimeVariantSequenceRereadsItsOwnBytes()
         {
             var algorithms = Plugins.Value.Create<IAlgorithm>("DummyAlgorithm_ADI_1.0.0.0").GetType().Assembly;
