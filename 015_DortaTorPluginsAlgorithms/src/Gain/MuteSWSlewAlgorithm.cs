@@ -97,10 +97,9 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         // 0.0. It must already exist, because the cast result is dereferenced.
                         var muteVal = (_moduleParameters.FirstOrDefault(t => t.Name == P13n.Mute) as NumericParameter).Value;
                         
-                        // Starts from a copy, so the input pin's array is not changed by the +=
-                        // below.
+                        // Starts from zeros on the input's grid, so after the += target holds the
+                        // input transfer function and the input pin's array is not changed.
                         var target = new ComplexArray(_pinDefinitions[i * 2].TransferFunction);
-                        // target now holds twice the input transfer function.
                         target += _pinDefinitions[i * 2].TransferFunction;
                         var computation = new ComplexArray(target);
                         var temp1 = new ComplexArray(target, 0);
@@ -322,8 +321,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
 
                 if (updatedProperty.Name.Equals(P13n.Mute, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    ((BooleanParameter)this._abstractedParameters.Single(t => t.Name == updatedProperty.Name)).Value = Convert.ToBoolean(updatedProperty.Value, CultureInfo.CurrentCulture);
-                    ((BooleanParameter)this._abstractedParameters.Single(t => t.Name == updatedProperty.Name)).ModuleId = Uid;
+                    this._abstractedParameters.OfType<BooleanParameter>().Single(t => t.Name == updatedProperty.Name).Value = Convert.ToBoolean(updatedProperty.Value, CultureInfo.CurrentCulture);
+                    this._abstractedParameters.OfType<BooleanParameter>().Single(t => t.Name == updatedProperty.Name).ModuleId = Uid;
                     ((NumericParameter)this._moduleParameters.Single(t => t.Name == updatedProperty.Name)).ModuleId = this.Uid;
                 }
                 
