@@ -303,6 +303,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     (_abstractedParameters.Single(t => t.Name == i.Name) as NumericParameter).ModuleId = Uid;
 
                     (_moduleParameters.Single(t => t.Name == i.Name) as NumericParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == i.Name) as NumericParameter).Value = (Math.Pow(2, -1 * _VolumeCoeff));
 
                 }
 
