@@ -167,10 +167,10 @@ namespace DortaTor.Plugins.Algorithms.Gain
             {
                 if ((_pinDefinitions.Count > 2 * i) && (_pinDefinitions[2 * i].TransferFunction != null))
                 {
-                    // The value is read from the module parameters by name, and the cast result is
+                    // The value is read from the abstracted parameters by name, and the cast result is
                     // dereferenced with no null check, so a missing "AttenuatedValue" entry there
                     // throws.
-                    double localVolume = (_moduleParameters.FirstOrDefault(t => t.Name == "AttenuatedValue") as NumericParameter).Value;
+                    double localVolume = (_abstractedParameters.FirstOrDefault(t => t.Name == "AttenuatedValue") as NumericParameter).Value;
 
                     // target is the input response doubled, and the output is target * (target +
                     // rightExpression * localVolume). With localVolume = 0 this reduces to target
@@ -244,15 +244,14 @@ namespace DortaTor.Plugins.Algorithms.Gain
                 if (j.Name.Equals("AttenuatedValue", StringComparison.CurrentCultureIgnoreCase))
                 {
                     // Expects companion properties "<name>MinValue" and "<name>MaxValue" in the
-                    // same batch. If either is absent, FirstOrDefault returns null and reading
-                    // .Value throws.
+                    // same batch. If either is absent, that bound is left unrestricted.
                     _abstractedParameters.Add(new NumericParameter
                     {
                         Name = j.Name,
                         Value = Convert.ToDouble(j.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        MinValue = Convert.ToDouble(i.NewProperties.FirstOrDefault(t => t.Name == j.Name + "MinValue").Value, CultureInfo.CurrentCulture),
-                        MaxValue = Convert.ToDouble(i.NewProperties.FirstOrDefault(t => t.Name == j.Name + "MaxValue").Value, CultureInfo.CurrentCulture)
+                        MinValue = Convert.ToDouble(i.NewProperties.FirstOrDefault(t => t.Name == j.Name + "MinValue")?.Value ?? double.MinValue, CultureInfo.CurrentCulture),
+                        MaxValue = Convert.ToDouble(i.NewProperties.FirstOrDefault(t => t.Name == j.Name + "MaxValue")?.Value ?? double.MaxValue, CultureInfo.CurrentCulture)
                     });
                     // LocalVolumeValue is created only here, so the update path, which uses Single
                     // to look it up, throws unless AttenuatedValue was first added as a new
