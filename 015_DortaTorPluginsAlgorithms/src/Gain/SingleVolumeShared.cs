@@ -312,6 +312,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     _numChannel = Convert.ToInt32(t.Value, CultureInfo.CurrentCulture);
                     PinChangedEventArgs pinEvent = UpdatePins(_numChannel);
                     base.NotifyPinChange(pinEvent);
+                    if (!_abstractedParameters.Any(p => p.Name == "Progress") && !args.NewProperties.Any(tn => tn.Name.Equals("Progress", StringComparison.CurrentCultureIgnoreCase)))
+                    {
                     _abstractedParameters.Add(new NumericParameter()
                     {
                         Name = _pluginProperties.FirstOrDefault(tn => tn.Name.Contains("Progress")).Name,
@@ -320,6 +322,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         MaxValue = 100000,
                         MinValue = 1,
                     });
+                    }
                 }
 
                 if (t.Name.Equals("Progress", StringComparison.CurrentCultureIgnoreCase))
@@ -411,6 +414,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     
                     //Entry back for numeric Parameter
                     (_abstractedParameters.Single(x => x.Name == t.Name) as NumericParameter).Value = Convert.ToDouble(t.Value, CultureInfo.CurrentCulture);
+                    (_moduleParameters.Single(x => x.Name == t.Name) as NumericParameter).Value = Convert.ToDouble(t.Value, CultureInfo.CurrentCulture);
                     //Module ID is updated do to de serializer limitations
                     (_abstractedParameters.Single(x => x.Name == t.Name) as NumericParameter).ModuleId = this.Uid;
                     //Module ID is updated do to de serializer limitations
@@ -535,6 +539,10 @@ namespace DortaTor.Plugins.Algorithms.Gain
                             base.Configure(this, propertyCollection);
                             NotifyPropertyChanged(propertyCollection);
                             break;
+                    }
+                    if (_moduleParameters.Any(t1 => t1.Name == "Progress"))
+                    {
+                        (_moduleParameters.SingleOrDefault(t1 => t1.Name == "Progress") as NumericParameter).Value = Convert.ToDouble((Math.Pow(2, (-1) * progress)), CultureInfo.CurrentCulture);
                     }
                 }
             }
