@@ -266,14 +266,14 @@ namespace DortaTor.Plugins.Algorithms.IO
             // Only properties from other owners count. If both lists contain a match, the updated
             // value is applied last and so takes precedence. Within a list, the first match is
             // used.
-            if (args.NewProperties.Any(i => i.Name.Contains("deviceenabled") && i.OwnerUid != this.Uid))
+            if (args.NewProperties.Any(i => i.Name.IndexOf("deviceenabled", StringComparison.OrdinalIgnoreCase) >= 0 && i.OwnerUid != this.Uid))
             {
-                this.enabled = Convert.ToBoolean(args.NewProperties.First(i => i.Name.Contains("deviceenabled") &&
+                this.enabled = Convert.ToBoolean(args.NewProperties.First(i => i.Name.IndexOf("deviceenabled", StringComparison.OrdinalIgnoreCase) >= 0 &&
                                                                                i.OwnerUid != this.Uid).Value, CultureInfo.CurrentCulture);
             }
-            if (args.UpdatedProperties.Any(i => i.Name.Contains("deviceenabled") && i.OwnerUid != this.Uid))
+            if (args.UpdatedProperties.Any(i => i.Name.IndexOf("deviceenabled", StringComparison.OrdinalIgnoreCase) >= 0 && i.OwnerUid != this.Uid))
             {
-                this.enabled = Convert.ToBoolean(args.UpdatedProperties.First(i => i.Name.Contains("deviceenabled") &&
+                this.enabled = Convert.ToBoolean(args.UpdatedProperties.First(i => i.Name.IndexOf("deviceenabled", StringComparison.OrdinalIgnoreCase) >= 0 &&
                                                                                    i.OwnerUid != this.Uid).Value, CultureInfo.CurrentCulture);
             }
         }
