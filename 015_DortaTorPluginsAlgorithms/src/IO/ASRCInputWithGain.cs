@@ -387,7 +387,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                                 _moduleParameters.Add(new NumericParameter
                                     {
                                         Name = gainName, 
-                                        Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture),
+                                        Value = Convert.ToDouble((_abstractedParameters.SingleOrDefault(p => p.Name == gainName) as NumericParameter)?.Value, CultureInfo.CurrentCulture),
                                         ModuleId = Uid
                                     });
                             }
