@@ -129,7 +129,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             pluginPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
             {
                 OwnerUid = Uid,
-                Name = "PinsCreated",
+                Name = nameof(_pinsCreated),
                 Value = true,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel
