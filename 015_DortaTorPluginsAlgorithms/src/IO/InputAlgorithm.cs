@@ -128,6 +128,7 @@ namespace DortaTor.Plugins.Algorithms.IO
             {
                 var dataProcessingAlgorithmPropertyArgs = new PluginPropertyChangedEventArgs();
                 var diagramPluginPinArgs = new PinChangedEventArgs();
+                _updatePins = true;
 
                 // Single throws if more than one foreign define-function property arrives in the
                 // same batch, and the cast yields null (so the loop throws) when the value is not
@@ -136,14 +137,13 @@ namespace DortaTor.Plugins.Algorithms.IO
                          .Single(i => i.Name.Contains(Constants.KEY_DEFINE_FUNC) &&
                                       i.OwnerUid != Uid).Value as ICollection<PluginProperty>)
                 {
-                    // The first inactive entry stops the whole batch and turns off the grounded
-                    // update in GetPropertiesToBeUpdated for the rest of this instance's life,
-                    // because nothing shown sets the flag back to true. Channels already added
-                    // earlier in this batch are still notified.
+                    // An inactive entry is skipped and turns off the grounded update in
+                    // GetPropertiesToBeUpdated until the next define batch. The other channels in
+                    // this batch are still processed.
                     if (!(bool) item.Value)
                     {
                         _updatePins = false;
-                        break;
+                        continue;
                     }
 
                     // Channels that already exist here are skipped, so a repeated define does not
