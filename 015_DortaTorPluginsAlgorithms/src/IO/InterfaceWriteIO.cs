@@ -227,9 +227,10 @@ namespace DortaTor.Plugins.Algorithms.IO
                 UpdatedPropertyUpdate(args);
 
                 // If the channel order is in this update, the other updated properties in the same
-                // batch are not copied into the abstracted parameters.
+                // batch are copied generically and the channel order is set separately below.
                 if (args.UpdatedProperties.Any(t => { return t.Name.Contains("M1_Input_Channel_Order"); }))
                 {
+                    UpdateAbstractParameters(args.UpdatedProperties.Where(t => { return t.Name != "M1_Input_Channel_Order"; }).ToList());
                     List<string> InterfaceModes = Enum.GetNames(typeof(EInterfaceWriteMode)).ToList();
                     var SelectedInterfaceMode = args.UpdatedProperties.Single(t => { return t.Name.Contains("M1_Input_Channel_Order"); }).Value.ToString();
                     (_abstractedParameters.SingleOrDefault(t => { return t.Name.Contains("M1_Input_Channel_Order"); }) as NumericParameter).Value = InterfaceModes.IndexOf(SelectedInterfaceMode);
@@ -329,7 +330,7 @@ namespace DortaTor.Plugins.Algorithms.IO
         {
             PluginPropertyChangedEventArgs returnValue = new PluginPropertyChangedEventArgs();
 
-            if (args.NewProperties.Any(t => { return t.Name.Contains("ID") && t.OwnerUid == Uid; }))
+            if (args.NewProperties.Any(t => { return t.Name == "ID" && t.OwnerUid == Uid; }))
             {
                 foreach (PluginProperty t in _pluginProperties)
                 {
@@ -339,7 +340,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                 // The previous channel is remembered as released before the new one is selected.
                 // Unlike the update path, no releaseProperty is sent here.
                 ReleasedIWChannel = SelectedIWChannel;
-                SelectedIWChannel = args.NewProperties.Single(t => { return t.Name.Contains("ID"); }).Value.ToString();
+                SelectedIWChannel = args.NewProperties.Single(t => { return t.Name == "ID"; }).Value.ToString();
                 // The ID is echoed back from the plugin, and the channel-number parameter is bound
                 // to this interface's register-map entry. The key uses InterfaceNumber, so it
                 // depends on the ID that was just stored.
@@ -358,14 +359,14 @@ namespace DortaTor.Plugins.Algorithms.IO
             PluginPropertyChangedEventArgs returnValue = new PluginPropertyChangedEventArgs();
             // Only ID updates owned by this block move the channel selection. Changes to other
             // blocks' IDs are ignored here.
-            if (args.UpdatedProperties.Any(t => { return t.Name.Contains("ID") && t.OwnerUid == Uid; }))
+            if (args.UpdatedProperties.Any(t => { return t.Name == "ID" && t.OwnerUid == Uid; }))
             {
                 // The release and the new selection are announced only when the ID actually
                 // changes. Re-sending the same ID only refreshes the address-map key.
-                if (SelectedIWChannel != args.UpdatedProperties.Single(t => { return t.Name.Contains("ID"); }).Value.ToString())
+                if (SelectedIWChannel != args.UpdatedProperties.Single(t => { return t.Name == "ID"; }).Value.ToString())
                 {
                     ReleasedIWChannel = SelectedIWChannel;
-                    SelectedIWChannel = args.UpdatedProperties.Single(t => { return t.Name.Contains("ID"); }).Value.ToString();
+                    SelectedIWChannel = args.UpdatedProperties.Single(t => { return t.Name == "ID"; }).Value.ToString();
 
                     returnValue.UpdatedProperties.Add(new PluginProperty { Name = "ID", OwnerUid = Uid, Value = SelectedIWChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
                     returnValue.UpdatedProperties.Add(new PluginProperty { Name = "releaseProperty", OwnerUid = Uid, Value = ReleasedIWChannel, UpdateDirection = EPropertyUpdateDirection.Samelevel, PropertyType = EPluginPropertyType.PluginSpecific });
