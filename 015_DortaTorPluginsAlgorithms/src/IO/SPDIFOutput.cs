@@ -356,12 +356,12 @@ namespace DortaTor.Plugins.Algorithms.IO
             if (args.UpdatedProperties.Any (
                     i => i.Name.Contains ("AD2ChannelConsumptionOut") && i.OwnerUid == Uid))
             {
-                // Single throws if more than one updated property name contains
-                // "AD2ChannelConsumptionOut". That includes a pick-list entry from another block
-                // arriving in the same args, since this lookup does not filter on OwnerUid.
+                // Single throws if more than one updated property owned by this block has a name
+                // containing "AD2ChannelConsumptionOut". Entries from other blocks, such as a
+                // pick-list arriving in the same args, are excluded by the OwnerUid filter.
                 if (SelectedChannel !=
                         args.UpdatedProperties.Single (i =>
-                                i.Name.Contains ("AD2ChannelConsumptionOut")).Value.ToString ())
+                                i.Name.Contains ("AD2ChannelConsumptionOut") && i.OwnerUid == Uid).Value.ToString ())
                 {
                     // The old channel must be saved before it is overwritten, because the release
                     // request below sends ReleasedChannel back to the pool. If the channel goes
@@ -369,7 +369,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                     ReleasedChannel = SelectedChannel;
                     SelectedChannel =
                             args.UpdatedProperties.Single (i =>
-                                    i.Name.Contains ("AD2ChannelConsumptionOut")).Value.ToString ();
+                                    i.Name.Contains ("AD2ChannelConsumptionOut") && i.OwnerUid == Uid).Value.ToString ();
                     updateProperties.UpdatedProperties.Add (
                             new PluginProperty { Name = "AD2ChannelConsumptionOut",
                                                            OwnerUid = Uid,
