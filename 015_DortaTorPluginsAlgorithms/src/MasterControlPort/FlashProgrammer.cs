@@ -349,7 +349,17 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     return;
                 }
 
-                List<List<double>> fileValuesList = JsonConvert.DeserializeObject<List<List<double>>>(allFileValues);
+                List<List<double>> fileValuesList;
+                try
+                {
+                    fileValuesList = JsonConvert.DeserializeObject<List<List<double>>>(allFileValues);
+                }
+                catch (JsonException)
+                {
+                    args.Messages.Add(new Message("Push action error.", EMessageType.Error));
+                    this.OutputMessagesEvent?.Invoke(this, args);
+                    return;
+                }
 
                 for (int lane = 0; lane < this.FileNames.Count; lane++)
                 {
@@ -402,10 +412,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
                         Thread.Sleep(50);
 
-                        bool isCorrect = true;
-                        // Polls at most 100 times, with no delay between attempts, for the
+                        bool isCorrect = false;
+                        // Polls at most 100 times, with a short delay between attempts, for the
                         // read-back that Receive_UpdatedProperties stores. If nothing arrives in
-                        // that time, isCorrect stays true and the chunk counts as passed.
+                        // that time, isCorrect stays false and the chunk counts as failed.
                         for (int i = 0; i < 100; i++)
                         {
                             if (this.PushConfirmationChecker != null)
@@ -416,6 +426,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                                 {
                                     if (this.PushConfirmationChecker is double[])
                                     {
+                                        isCorrect = true;
                                         var check = this.PushConfirmationChecker as double[];
 
                                         if ((chunkSizedLane1 == null || check == null) || (chunkSizedLane1.Length != check.Length))
@@ -441,6 +452,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                                     }
                                     else if (this.PushConfirmationChecker is byte[])
                                     {
+                                        isCorrect = true;
                                         var check = this.PushConfirmationChecker as byte[];
 
                                         // The byte form carries four bytes per value, so the byte
@@ -478,6 +490,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                                     }
                                 }
                             }
+
+                            Thread.Sleep(10);
                         }
 
                         Thread.Sleep(10);
@@ -547,7 +561,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 this.NotifyReadEvent(this._parameters);
                 Thread.Sleep(50);
 
-                bool isCorrect = true;
+                bool isCorrect = false;
                 for (int x = 0; x < 100; x++)
                 {
                     if (this.PushConfirmationChecker != null)
@@ -556,6 +570,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                         {
                             if (this.PushConfirmationChecker is double[])
                             {
+                                isCorrect = true;
                                 var check = this.PushConfirmationChecker as double[];
 
                                 if ((chunkSizedLane1 == null || check == null) || (chunkSizedLane1.Length != check.Length))
@@ -578,6 +593,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                             }
                             else if (this.PushConfirmationChecker is byte[])
                             {
+                                isCorrect = true;
                                 var check = this.PushConfirmationChecker as byte[];
 
                                 if ((chunkSizedLane1 == null || check == null) || (chunkSizedLane1.Length != check.Length / registerSize))
@@ -609,6 +625,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                             }
                         }
                     }
+
+                    Thread.Sleep(10);
                 }
 
                 Thread.Sleep(10);
