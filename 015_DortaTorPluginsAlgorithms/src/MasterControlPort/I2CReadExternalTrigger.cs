@@ -67,10 +67,11 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 OwnerUid = Uid,
             });
 
-            // Only one OutputSelect_/StreamSelect_ pair is created here because _numRead is still
-            // 1. The NumToRead = 2 property in this same batch makes ProcessNewProperties raise
+            // One OutputSelect_/StreamSelect_ pair is created per default NumToRead entry. The
+            // NumToRead = 2 property in this same batch makes ProcessNewProperties raise
             // _numRead to 2 and add the pins.
-            for (var i = 0; i < _numRead; i++)
+            var defaultNumRead = Convert.ToInt32(args.NewProperties.First(p => p.Name == "NumToRead").Value, CultureInfo.InvariantCulture);
+            for (var i = 0; i < defaultNumRead; i++)
             {
                 args.NewProperties.Add(new PluginProperty()
                 {
