@@ -348,9 +348,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     }
 
                     // The address gives 4 hex digits (2 bytes), and the data digits follow. The
-                    // loop below reads 16 hex digits, so address plus data must hold at least that
-                    // many, or Substring throws.
+                    // loop below reads 16 hex digits, so shorter input is padded with zeros to
+                    // that many.
                     address += fullData;
+                    address = address.PadRight(16, '0');
                     int count = 0;
                     for (int i = 0; i < 8; i++)
                     {
@@ -373,7 +374,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 modeDataModified[number].Size = byteCount;
             }
 
-            // If any mode has no sequences, the whole stored mode list is cleared instead of
+            // If any mode has no sequences, the stored mode list is kept as it was instead of
             // saved.
             bool sendflag = true;
             foreach (Mode item in modeDataModified)
@@ -391,7 +392,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
             }
             else
             {
-                serializedModeData = string.Empty;
+                serializedModeData = SerializedModeData;
             }
 
             PluginPropertyChangedEventArgs pluginEA = new PluginPropertyChangedEventArgs();
