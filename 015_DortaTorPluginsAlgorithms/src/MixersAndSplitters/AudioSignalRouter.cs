@@ -572,8 +572,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         /// <param name="args">The args to parse</param>
         private void ConfigPropertyValueChanged(PluginPropertyChangedEventArgs args)
         {
-            // One args object gathers the added and deleted properties for every follow-up step in
-            // this method.
+            // One args object gathers the added and deleted properties for the subsystem step. Each
+            // later step starts a new one.
             PluginPropertyChangedEventArgs eventArgs = new PluginPropertyChangedEventArgs();
             // Snapshots of the counts before the change. Every grow and shrink block below
             // compares the new counts with these.
@@ -652,7 +652,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
                 // Later module blocks move when a pin count changes. OutputConns sits at 1 +
                 // inputs and InternalConns at 1 + inputs + outputs.
-                if (p.Name.Contains(ClassConstants.NrOfInputPins) || p.Name.Contains(ClassConstants.NoOfOutputPins))
+                if (p.Name.Contains(ClassConstants.NrOfInputPins) || p.Name.Contains(ClassConstants.NrOfOutputPins))
                 {
                     ((NumericArrayParameter)_moduleParameters.SingleOrDefault(t => t.Name == ClassConstants.OutputConns)).Offset = Convert.ToUInt32(1 + NumberOfInputs_Router);
                     ((NumericArrayParameter)_moduleParameters.SingleOrDefault(t => t.Name == ClassConstants.InternalConns)).Offset = Convert.ToUInt32(1 + NumberOfInputs_Router + NumberOfOutPuts_Router);
@@ -820,8 +820,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 NotifyPropertyChanged(eventArgs);
             }
 
-            // The same eventArgs is still collecting, so each Configure below receives everything
-            // added or deleted so far in this call, not just its own block.
+            // A new eventArgs is started for each step below, so each Configure receives only the
+            // changes of its own block.
+            eventArgs = new PluginPropertyChangedEventArgs();
             if (NumberOfOutPuts_Router > oldRows)
             {
                 for (int ds = 0; ds < CurrentSubsystemNo_Router; ds++)
@@ -866,6 +867,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 NotifyPropertyChanged(eventArgs);
             }
 
+            eventArgs = new PluginPropertyChangedEventArgs();
             if (NumberOfInputs_Router > oldCols)
             {
                 for (int ds = 0; ds < CurrentSubsystemNo_Router; ds++)
@@ -910,8 +912,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 NotifyPropertyChanged(eventArgs);
             }
 
+            eventArgs = new PluginPropertyChangedEventArgs();
             // The matrix grows in two strips. First come new input columns for the old output
-            // rows, then new output rows for the old input columns.
+            // rows, then new output rows for all current input columns.
             if (NumberOfInputs_Router > oldCols || NumberOfOutPuts_Router > oldRows)
             {
                 for (int ds = 0; ds < CurrentSubsystemNo_Router; ds++)
@@ -933,10 +936,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
                     if (NumberOfOutPuts_Router > oldRows)
                     {
-                        // This pass covers only the old columns. In the same 2x1 to 3x2 case it
-                        // adds input 0 and input 1 against output 1. The corner cell, input 2 with
-                        // output 1, is built by neither pass.
-                        for (int i = 0; i < oldCols; i++)
+                        // This pass covers all current columns. In the same 2x1 to 3x2 case it
+                        // adds inputs 0, 1 and 2 against output 1, including the corner cell.
+                        for (int i = 0; i < NumberOfInputs_Router; i++)
                         {
                             for (int j = oldRows; j < NumberOfOutPuts_Router; j++)
                             {
