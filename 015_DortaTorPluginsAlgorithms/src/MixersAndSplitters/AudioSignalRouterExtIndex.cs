@@ -264,7 +264,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     numericParametersDelayConfig = true;
                 }
 
-                if (i.Name.Contains(Constants.PropertyOutputChannelsCount))
+                else if (i.Name.Contains(Constants.PropertyOutputChannelsCount))
                 {
                     _RepCount = Convert.ToInt32(i.Value, CultureInfo.CurrentCulture);
                     _abstractedParameters.Add(new NumericParameter
@@ -616,6 +616,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             (_abstractedParameters.SingleOrDefault(x => x.Name == Constants.PropertyDelayId + "_" + Constants.PabstractedName) as NumericArrayParameter).Values = _delayA;
             (_abstractedParameters.SingleOrDefault(x => x.Name == Constants.PropertyDelayId + "_" + Constants.PabstractedName + "_" + Constants.Mute) as NumericArrayParameter).Values = _delayMute;
 
+            (_moduleParameters.SingleOrDefault(x => x.Name == Constants.PropertyGainsArray) as NumericArrayParameter).Values = _a;
+            (_moduleParameters.SingleOrDefault(x => x.Name == Constants.PropertyDelayId) as NumericArrayParameter).Values = _gain;
+            (_moduleParameters.SingleOrDefault(x => x.Name == Constants.PropertyDelayId + "_" + Constants.PabstractedName) as NumericArrayParameter).Values = _delayA;
+
             // Each updated per-channel property points its parameter at the current array again.
             // Because this matching uses Contains, a name is caught by the first constant in this
             // order that it contains.
@@ -653,9 +657,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 }
             }
 
-            // changeArgs is shared by all the resize blocks below and is never cleared. Each later
-            // Configure and notification also carries the additions and deletions collected by the
-            // earlier blocks.
+            // changeArgs is replaced before each group of resize blocks below, so each Configure
+            // and notification carries only the additions and deletions collected by its own
+            // group.
             if (this._RepCount > RepsOld)
             {
                 // New repetitions get the full set of per-channel properties at the current input
@@ -736,6 +740,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 this.NotifyPropertyChanged(changeArgs);
             }
 
+            changeArgs = new PluginPropertyChangedEventArgs();
             // Output growth adds PropertyDelayId and PropertyDelayMuteId entries for the new
             // outputs in every repetition that remains.
             if (this._outputPins > outputPinsOld)
@@ -772,6 +777,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 this.NotifyPropertyChanged(changeArgs);
             }
 
+            changeArgs = new PluginPropertyChangedEventArgs();
             // Input growth adds gain and gain-mute entries for the new inputs in every repetition
             // that remains.
             if (this._inputPins > inputPinOld)
@@ -807,7 +813,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 this.NotifyPropertyChanged(changeArgs);
             }
 
-            // Routing grows along two strips: new inputs across the old outputs, and old inputs
+            changeArgs = new PluginPropertyChangedEventArgs();
+            // Routing grows along two strips: new inputs across the old outputs, and all inputs
             // across the new outputs. Each cell is muted unless its input index equals its output
             // index.
             if ((this._inputPins > inputPinOld) || (this._outputPins > outputPinsOld))
@@ -829,7 +836,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
                     if (this._outputPins > outputPinsOld)
                     {
-                        for (int j = 0; j < inputPinOld; j++)
+                        for (int j = 0; j < this._inputPins; j++)
                         {
                             for (int k = outputPinsOld; k < this._outputPins; k++)
                             {
