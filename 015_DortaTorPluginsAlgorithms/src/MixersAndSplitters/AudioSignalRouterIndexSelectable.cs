@@ -252,6 +252,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             if (args.DeletedProperties.Any(i => i.OwnerUid == Uid))
                 HandleDeletedProperties(args);
 
+            // The gain block size follows the current input and output counts, on load as on update.
+            var gainSizeParam = _moduleParameters.SingleOrDefault(t => t.Name == "moduleGainSize") as NumericParameter;
+            if (gainSizeParam != null)
+                gainSizeParam.Value = _numChannels_Input * _numChannels_Output + _numChannels_Input + _numChannels_Output;
+
             // This runs on every call, including nested ones and calls with nothing owned by this
             // block.
             ComputeAndTuneNotify();
