@@ -108,20 +108,25 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 {
                     if (_pinDefinitions[inputIdx].IsTarget)
                     {
-                        if (_pinDefinitions[inputIdx].TransferFunction != null)
+                        // Output subCh mixes only its own group of _m target pins, the subCh-th
+                        // group in list order.
+                        if (_pinDefinitions[inputIdx].TransferFunction != null && inIdx / this._m == subCh)
                         {
                             // An output slot stays null until some target pin supplies a transfer
-                            // function. It is seeded with a copy before the weighted term is
-                            // added.
+                            // function. It is seeded with the first weighted term, and later
+                            // weighted terms are added.
                             if (outArray[subCh] == null)
                             {
                                 outArray[subCh] =
-                                    new Data.ComplexArray(_pinDefinitions[inputIdx].TransferFunction);
+                                    _matrixVector[inIdx] * _pinDefinitions[inputIdx].TransferFunction;
                             }
-                            outArray[subCh] =
-                                outArray[subCh] +
-                                (_matrixVector[subCh * RepCount + inIdx] *
-                                 _pinDefinitions[inputIdx].TransferFunction);
+                            else
+                            {
+                                outArray[subCh] =
+                                    outArray[subCh] +
+                                    (_matrixVector[inIdx] *
+                                     _pinDefinitions[inputIdx].TransferFunction);
+                            }
                         }
 
                         // inIdx counts every target pin, including those with no transfer
@@ -378,6 +383,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             (_abstractedParameters.Single(t => t.Name == updatedProperty.Name) as Parameters.NumericParameter).Value =
                                 Convert.ToDouble(updatedProperty.Value, CultureInfo.CurrentCulture);
                             (_abstractedParameters.Single(t => t.Name == updatedProperty.Name) as Parameters.NumericParameter).ModuleId = Uid;
+                            _matrixVector[i * this._m + j] =
+                                Convert.ToDouble(updatedProperty.Value, CultureInfo.CurrentCulture);
                         }
                     }
                 }
