@@ -131,23 +131,20 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             for (int command = 0; command < RepCount; command++)
             {
                 int inputNumber = 0;
-                // Inputs for instance c sit at pin indices 4c to 4c+2, so index 4c+3 is skipped.
-                // For example, instance 1 reads pins 4, 5 and 6. This assumes each instance's
-                // three inputs are followed by one other pin in _pinDefinitions.
-                for (int i = 4 * command; i < 4 * command + 3; ++i)
+                // Inputs for instance c are the c-th group of _ncolumn target pins, taken in
+                // their order in _pinDefinitions, whatever other pins sit between them.
+                var targetIndices = Enumerable.Range(0, _pinDefinitions.Count).Where(k => _pinDefinitions[k].IsTarget).ToList();
+                foreach (int i in targetIndices.Skip(command * _ncolumn).Take(_ncolumn))
                 {
                     if (_pinDefinitions[i].IsTarget)
                     {
                         if (_pinDefinitions[i].TransferFunction != null)
                         {
-                            // The first connected input seeds the sum with a copy of its own
-                            // transfer function, and its weighted term is then added on top. The
-                            // output therefore holds that input's function once more than its gain
-                            // alone gives.
+                            // The first connected input seeds the sum with its weighted transfer
+                            // function, and later inputs add their weighted terms.
                             if (outTF[command] == null)
-                                outTF[command] = new ComplexArray(_pinDefinitions[i].TransferFunction);
-
-                            if ((_pinDefinitions[i].TransferFunction != null) && (_mixmat != null))
+                                outTF[command] = _mixmat[command * _ncolumn + inputNumber] * _pinDefinitions[i].TransferFunction;
+                            else if ((_pinDefinitions[i].TransferFunction != null) && (_mixmat != null))
                                 outTF[command] += (_mixmat[command * _ncolumn + inputNumber] * _pinDefinitions[i].TransferFunction);
                         }
 
@@ -467,6 +464,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         {
                             (_abstractedParameters.Single(p => p.Name == property3.Name) as NumericParameter).Value = Convert.ToDouble(property3.Value, CultureInfo.CurrentCulture);
                             (_abstractedParameters.Single(p => p.Name == property3.Name) as NumericParameter).ModuleId = Uid;
+                            if (i * _ncolumn + j < _mixmat.Count)
+                                _mixmat[i * _ncolumn + j] = Convert.ToDouble(property3.Value, CultureInfo.CurrentCulture);
                         }
                     }
                 }
