@@ -174,11 +174,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             {
                 var inputIndex = 0;
 
-                // Each column is read as a block of five pin slots, and only the first four slots
-                // of the block are checked for target pins, so this layout assumes every column
-                // keeps its inputs at offsets 0 to 3 of its block. For example, column 2 reads
-                // pins 10 to 13.
-                for (var pin = 5 * col; pin < 5 * col + 4; pin++)
+                // Column c reads the c-th group of _inputCount target pins, taken in their order in
+                // _pinDefinitions, whatever output pins sit between them. For example, with four
+                // inputs per column, column 2 reads the ninth to twelfth target pins.
+                var targetPins = Enumerable.Range(0, _pinDefinitions.Count).Where(k => _pinDefinitions[k].IsTarget).ToList();
+                foreach (var pin in targetPins.Skip(_inputCount * col).Take(_inputCount))
                 {
                     if (_pinDefinitions[pin].IsTarget)
                     {
@@ -187,15 +187,15 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             if (outputFunctions[col] is null)
                             {
                                 // The first input that has a transfer function sets the output's
-                                // starting value, and later inputs are added to it.
-                                outputFunctions[col] = new ComplexArray(_pinDefinitions[pin].TransferFunction);
+                                // starting value to zero, and every weighted input is added to it.
+                                outputFunctions[col] = 0.0 * _pinDefinitions[pin].TransferFunction;
                             }
 
                             if (!(_pinDefinitions[pin].TransferFunction is null) && _linearGainsList != null)
                             {
                                 // The gain applied depends on the column and on the input's
                                 // position within that column.
-                                outputFunctions[col] = outputFunctions[col] + _linearGainsList[col * RepCount + inputIndex] * _pinDefinitions[pin].TransferFunction;
+                                outputFunctions[col] = outputFunctions[col] + _linearGainsList[col * _inputCount + inputIndex] * _pinDefinitions[pin].TransferFunction;
                             }
                         }
 
@@ -497,6 +497,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         {
                             (_abstractedParameters.Single(t => t.Name == property.Name) as NumericParameter).Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture);
                             (_abstractedParameters.Single(t => t.Name == property.Name) as NumericParameter).ModuleId = Uid;
+                            // The gain used by CalculateTF follows the edit; a resize in the same
+                            // batch resets the whole list below.
+                            if (col * _inputCount + row < _linearGainsList.Count)
+                            {
+                                _linearGainsList[col * _inputCount + row] = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture);
+                            }
                         }
                     }
                 }
