@@ -539,6 +539,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 						(_abstractedParameters.Single(x => x.Name == pluginProperty3.Name) as NumericParameter).Value =
 							Convert.ToDouble(pluginProperty3.Value, CultureInfo.CurrentCulture);
 						(_abstractedParameters.Single(x => x.Name == pluginProperty3.Name) as NumericParameter).ModuleId = Uid;
+						(_moduleParameters.Single(x => x.Name == pluginProperty3.Name) as NumericParameter).Value =
+							Convert.ToDouble(pluginProperty3.Value, CultureInfo.CurrentCulture);
 						(_moduleParameters.Single(x => x.Name == pluginProperty3.Name) as NumericParameter).ModuleId = Uid;
 					}
 				}
@@ -821,6 +823,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 					}
 					Configure(this, pluginPropertyChangedEventArgs);
 					NotifyPropertyChanged(pluginPropertyChangedEventArgs);
+					pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
 				}
 				if (key.Name.StartsWith(PROP_MOD_GAIN_LABEL, StringComparison.CurrentCultureIgnoreCase) ||
 				key.Name.StartsWith(PROP_MOD_COF_HP_LABEL, StringComparison.CurrentCultureIgnoreCase) ||
@@ -837,12 +840,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 						pluginPropertyChangedEventArgs.DeletedProperties.Add(key);
 					}
 				}
-				// This check runs on every pass of the loop, and the same args object keeps
-				// collecting entries. Queued deletions are therefore sent again on later passes.
+				// This check runs on every pass of the loop. A fresh args object is started after
+				// each send, so queued deletions are sent only once.
 				if (pluginPropertyChangedEventArgs.DeletedProperties.Any())
 				{
 					Configure(this, pluginPropertyChangedEventArgs);
 					NotifyPropertyChanged(pluginPropertyChangedEventArgs);
+					pluginPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
 				}
 			}
 		}
