@@ -172,9 +172,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     {
                         if (calculatedTransferFunction[oIndex] == null)
                         {
-                            // The first contributing input seeds the sum with a copy of its own
-                            // transfer function, and the gained term is then added on top of that
-                            // seed.
+                            // The first contributing input seeds the sum with zeros on its
+                            // frequency grid; the gained term is then added to that seed.
                             calculatedTransferFunction[oIndex] =
                                 new ComplexArray(_pinDefinitions[i].TransferFunction);
                         }
@@ -719,6 +718,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture);
                         (_abstractedParameters.Single(p => p.Name == pluginProperty.Name) 
                                 as NumericParameter).ModuleId = Uid;
+
+                        if (i * _pinsInput + j < _deviceGains.Count)
+                        {
+                            _deviceGains[i * _pinsInput + j] =
+                                Convert.ToDouble(pluginProperty.Value, CultureInfo.CurrentCulture);
+                        }
                     }
                 }
             }
@@ -747,8 +752,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     }
                 }
 
-                // lstCreatedProperties is reused and not cleared, so the later input-resize branch
-                // passes it again together with entries added here.
+                // lstCreatedProperties is replaced before the input-resize branch, so entries added
+                // here are not passed again.
                 Configure(this, lstCreatedProperties);
                 NotifyPropertyChanged(lstCreatedProperties);
             }
@@ -781,10 +786,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 NotifyPropertyChanged(lstCreatedProperties);
             }
 
+            lstCreatedProperties = new PluginPropertyChangedEventArgs();
+
             if (_pinsInput > oldNum_Inputs)
             {
                 // create and add gains
-                for (var i = 0; i < _pinsOutput; i++)
+                for (var i = 0; i < Math.Min(_pinsOutput, oldNum_Outputs); i++)
                 {
                     for (var j = oldNum_Inputs; j < _pinsInput; j++)
                     {
