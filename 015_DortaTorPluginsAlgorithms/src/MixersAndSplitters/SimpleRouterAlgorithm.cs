@@ -1013,8 +1013,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 NotifyPropertyChanged(e);
             }
 
-            // Any change in the output count resets the route map and the scale map to all zeros,
-            // sized to the new count. The route map's Offset follows the count: 3 outputs give
+            // Any change in the output count resets the route map to all zeros and the scale map to
+            // unity, sized to the new count. The route map's Offset follows the count: 3 outputs give
             // [0,0,0] with Offset 3.
             if (this.nPinsOutputCount > nPinsOutputCountPrevious || this.nPinsOutputCount < nPinsOutputCountPrevious)
             {
@@ -1024,7 +1024,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 for (int index = 0; index < this.nPinsOutputCount; index++)
                 {
                     xx[index] = 0;
-                    ss[index] = 0;
+                    ss[index] = 1;
                 }
 
                 (this._moduleParameters.SingleOrDefault(t => t.Name == OutputMapMatrixSet) as NumericArrayParameter).Values = xx;
