@@ -110,7 +110,6 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         _moduleParameters.FirstOrDefault(t => t.Name == "Gain scale") as NumericParameter;
                     var gainScale = param.Value;
                     tempTotal = new ComplexArray(_pinDefinitions[i + 1].TransferFunction);
-                    tempTotal += _pinDefinitions[2 * i].TransferFunction;
                     // The first input that has a transfer function seeds the running total. Later
                     // inputs add their gain-scaled part to it.
                     if (total == null)
@@ -120,7 +119,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 }
             }
             // The result goes on the output pin, which is the only pin sent with the event.
-            _pinDefinitions[0].TransferFunction = tempTotal * total;
+            _pinDefinitions[0].TransferFunction = total;
             tfArgs.Pins.Add(_pinDefinitions[0]);
             NotifyTransferFunctionEvent(tfArgs);
         }
