@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
         }
 
         /// <summary>
-        /// Each output pin gets the input transfer function scaled by the current GainDbUi module
+        /// Each output pin gets the input transfer function scaled by the current GainDbUi abstracted
         /// parameter value. If pin 0 has no transfer function, no output is updated, but the event
         /// is still raised with an empty pin list.
         /// </summary>
@@ -115,9 +115,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             if (_pinDefinitions[0].TransferFunction != null)
             {
                 var input = new ComplexArray(_pinDefinitions[0].TransferFunction);
-                // The value is used as a plain multiplier exactly as stored. This throws if no
-                // GainDbUi module parameter exists.
-                var gain = _moduleParameters.FirstOrDefault(t => t.Name == Strings.GainDbUi).As<NumericParameter>().Value;
+                // The stored dB value is converted to a linear multiplier. This throws if no
+                // GainDbUi abstracted parameter exists.
+                var gain = Math.Pow(10.0, _abstractedParameters.FirstOrDefault(t => t.Name == Strings.GainDbUi).As<NumericParameter>().Value / 20.0);
                 for (var i = 1; i < _pinDefinitions.Count; i++)
                 {
                     _pinDefinitions[i].TransferFunction = gain * input;
