@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     _numOutputs = Convert.ToUInt32(args.NewProperties.Single(t => t.Name == StringTable.Get(118)).Value, CultureInfo.CurrentCulture);
 
                     // add/remove output pins
-                    var pinChangedArgs = CreatePins();
+                    var pinChangedArgs = _pinDefinitions.Count > 0 ? UpdatePins() : CreatePins();
                     NotifyPinChange(pinChangedArgs);
                 }
             }
