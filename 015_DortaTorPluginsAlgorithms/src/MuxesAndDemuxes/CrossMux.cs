@@ -295,6 +295,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {                       
                         ((_abstractedParameters.Single(t => t.Name == plugin.Name)) as NumericParameter).Value = Convert.ToDouble(plugin.Value, CultureInfo.CurrentCulture);
                         ((_abstractedParameters.Single(t => t.Name == plugin.Name)) as NumericParameter).ModuleId = Uid;
+                        ((_moduleParameters.Single(t => t.Name == plugin.Name)) as NumericParameter).Value = Convert.ToDouble(plugin.Value, CultureInfo.CurrentCulture);
                         ((_moduleParameters.Single(t => t.Name == plugin.Name)) as NumericParameter).ModuleId = Uid;
                     }
                 }
