@@ -150,8 +150,8 @@ This process repeats each sample.";
         private void UpdatePins()
         {
             var newPins = new PluginPropertyChangedEventArgs();
-            // The count passed on as "n" is twice the channel count, e.g. Width 3 gives 6.
-            newPins.NewProperties.Add(new PluginProperty { Name = "n", Value = channels * 2, OwnerUid = Uid });
+            // The count passed on as "n" is the channel count, e.g. Width 3 gives 3.
+            newPins.NewProperties.Add(new PluginProperty { Name = "n", Value = channels, OwnerUid = Uid });
 
             // Passing false to UpdateChannels leaves the fixed Input, Control and Control Enable
             // pins in place.
