@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
 
 				else if (SupportedSlewTypes.Contains(Global.SlewCustom))
 				{
-					args.NewProperties.Add(_slewDefaultAlgo.GenerateRampTimeProperty(Global.SlewRampTime,
+					args.NewProperties.Add(_slewDefaultAlgo.GenerateRampTimeProperty(Global.DefaultRampTime,
 						11));
 				}
 				
