@@ -234,6 +234,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         (_abstractedParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).Value = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
                         (_abstractedParameters.Single(t => t.Name == updatedProperty.Name) as NumericParameter).ModuleId = Uid;
+                        (_moduleParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).Value = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
                         (_moduleParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).ModuleId = Uid;
                     }
                     //Change state number of later state
@@ -241,6 +242,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     {
                         (_abstractedParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).Value = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
                         (_abstractedParameters.SingleOrDefault(t => t.Name == updatedProperty.Name) as NumericParameter).ModuleId = Uid;
+                        (_moduleParameters.Single(t => t.Name == updatedProperty.Name) as NumericParameter).Value = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
                         (_moduleParameters.Single(t => t.Name == updatedProperty.Name) as NumericParameter).ModuleId = Uid;
                     }
                 }
@@ -461,6 +463,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     }
                     Configure(this, patchArg);
                     NotifyPropertyChanged(patchArg);
+                    patchArg = new PluginPropertyChangedEventArgs();
                 }
                 //Delete State numbers, deleted stated prop will either contain "State" and "Module"
                 if ((p.Name.StartsWith("Module ", StringComparison.CurrentCultureIgnoreCase)) || (p.Name.StartsWith("State ", StringComparison.CurrentCultureIgnoreCase)))
@@ -479,6 +482,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 {
                     Configure(this, patchArg);
                     NotifyPropertyChanged(patchArg);
+                    patchArg = new PluginPropertyChangedEventArgs();
                 }
             }
         }
