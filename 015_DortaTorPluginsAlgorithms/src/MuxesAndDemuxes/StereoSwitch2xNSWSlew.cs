@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             // The value is read from the first module parameter whose name starts with the
             // selected-channel name, compared case-insensitively. It is compared as a double
             // against each channel index.
-            var currentSelectedChannelIndex = (_moduleParameters.FirstOrDefault(t => t.Name.StartsWith(AlgorithmI18N.str_selectedChannel, StringComparison.CurrentCultureIgnoreCase)) as NumericParameter).Value;
+            var currentSelectedChannelIndex = (_moduleParameters.FirstOrDefault(t => t.Name.StartsWith(AlgorithmI18N.str_selectedChannel, StringComparison.CurrentCultureIgnoreCase)) as NumericParameter)?.Value;
             double bypass;
 
             // Computing the TF
@@ -137,8 +137,6 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 // are not reported.
                 if (_pinDefinitions[i].TransferFunction == null) continue;
                 var pinTransferFunction = new ComplexArray(_pinDefinitions[i].TransferFunction);
-                // The pin's function is added to a copy of itself, so the working value is twice
-                // the input.
                 pinTransferFunction += _pinDefinitions[i].TransferFunction;
 
                 for (var j = 0; j < RepCount; j++)
