@@ -354,10 +354,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     // both reduce to "Band0_Numer1". A new suffix must be added to this chain or
                     // its prefix will keep the suffix.
                     string strTemp = p.Name.Split(new[] { "_Enable" }, System.StringSplitOptions.None).First().Split(new[] { "_fc" }, System.StringSplitOptions.None).First().Split(new[] { "_Q" }, System.StringSplitOptions.None).First().Split(new[] { "_Gain" }, System.StringSplitOptions.None).First().Split(new[] { "_Reset" }, System.StringSplitOptions.None).First().Split(new[] { "_Retune" }, System.StringSplitOptions.None).First().Split(new[] { "_Peak" }, System.StringSplitOptions.None).First();
-                    // The index is the trailing number after the last "/" in the stripped name, so
-                    // a property name must carry "/N" for this conversion to succeed; a name
-                    // without a numeric tail throws here.
-                    int index = Convert.ToInt32(strTemp.Split(new[] { "/" }, System.StringSplitOptions.None).Last(), CultureInfo.CurrentCulture);
+                    // The index is the trailing number after the last "/", "_Numer" or "_Denom" in
+                    // the stripped name, so a property name must carry that numeric tail for this
+                    // conversion to succeed; a name without a numeric tail throws here.
+                    int index = Convert.ToInt32(strTemp.Split(new[] { "/", "_Numer", "_Denom" }, System.StringSplitOptions.None).Last(), CultureInfo.CurrentCulture);
 
                     if (p.Name.Contains("Band0_Denom"))
                     {
@@ -399,7 +399,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                          p.Name.StartsWith("Band1_Numer", System.StringComparison.CurrentCulture))
                 {
                     string strTemp = p.Name.Split(new[] { "_Enable" }, System.StringSplitOptions.None).First().Split(new[] { "_fc" }, System.StringSplitOptions.None).First().Split(new[] { "_Q" }, System.StringSplitOptions.None).First().Split(new[] { "_Gain" }, System.StringSplitOptions.None).First().Split(new[] { "_Reset" }, System.StringSplitOptions.None).First().Split(new[] { "_Retune" }, System.StringSplitOptions.None).First().Split(new[] { "_Peak" }, System.StringSplitOptions.None).First();
-                    int index = Convert.ToInt32(strTemp.Split(new[] { "/" }, System.StringSplitOptions.None).Last(), CultureInfo.CurrentCulture);
+                    int index = Convert.ToInt32(strTemp.Split(new[] { "/", "_Numer", "_Denom" }, System.StringSplitOptions.None).Last(), CultureInfo.CurrentCulture);
                     // Band 1 slots follow all of band 0, plain and phase, so both band 0 counts
                     // are added before the band 1 offset. This must match the running total used
                     // in HandleFilterCount.
@@ -437,7 +437,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                          p.Name.StartsWith("Band2_Numer", System.StringComparison.CurrentCulture))
                 {
                     string strTemp = p.Name.Split(new[] { "_Enable" }, System.StringSplitOptions.None).First().Split(new[] { "_fc" }, System.StringSplitOptions.None).First().Split(new[] { "_Q" }, System.StringSplitOptions.None).First().Split(new[] { "_Gain" }, System.StringSplitOptions.None).First().Split(new[] { "_Reset" }, System.StringSplitOptions.None).First().Split(new[] { "_Retune" }, System.StringSplitOptions.None).First().Split(new[] { "_Peak" }, System.StringSplitOptions.None).First();
-                    int index = Convert.ToInt32(strTemp.Split(new[] { "/" }, System.StringSplitOptions.None).Last(), CultureInfo.CurrentCulture);
+                    int index = Convert.ToInt32(strTemp.Split(new[] { "/", "_Numer", "_Denom" }, System.StringSplitOptions.None).Last(), CultureInfo.CurrentCulture);
 
                     // Band 2 slots follow everything in bands 0 and 1; the four counts added here
                     // must stay in the same order as the memory map rebuild in HandleFilterCount.
