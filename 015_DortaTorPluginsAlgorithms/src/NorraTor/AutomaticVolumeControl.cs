@@ -210,9 +210,9 @@ Chip Instruction Set:	This parameter determines the sample rate/sets of the algo
             }
             if (p.Name == "Compression Ratio")
             {
-                string sampleRate = Convert.ToString(p.Value, CultureInfo.CurrentCulture);
+                string sampleRate = Convert.ToString(p.Value, CultureInfo.InvariantCulture);
                 sampleRate = sampleRate.Replace("kHz CHIP", "");
-                ((NumericParameter)_abstractedParameters.Single(t => t.Name == p.Name)).Value = Convert.ToDouble(sampleRate, CultureInfo.CurrentCulture);
+                ((NumericParameter)_abstractedParameters.Single(t => t.Name == p.Name)).Value = Convert.ToDouble(sampleRate, CultureInfo.InvariantCulture);
                 ((NumericParameter)_abstractedParameters.Single(t => t.Name == p.Name)).ModuleId = Uid;
                 return;
             }
