@@ -313,12 +313,12 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             }
             if (!_abstractedParameters.Any((IParameter x) => x.Name == "Frequency Mode"))
             {
-                // Single requires exactly one plugin property named "Frequency Mode" to exist when
-                // parameters are first added. It throws if there is none or more than one.
+                // The first plugin property named "Frequency Mode" supplies the value when
+                // parameters are first added. If there is none, the value converts from null.
                 _abstractedParameters.Add(new NumericParameter
                 {
                     Name = "Frequency Mode",
-                    Value = Convert.ToDouble(_pluginProperties.Single((PluginProperty x) => x.Name == "Frequency Mode").Value, CultureInfo.CurrentCulture),
+                    Value = Convert.ToDouble(_pluginProperties.FirstOrDefault((PluginProperty x) => x.Name == "Frequency Mode")?.Value, CultureInfo.CurrentCulture),
                     ModuleId = base.Uid
                 });
             }
@@ -332,8 +332,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     {
                         Name = newProperty.Name,
                         Value = Convert.ToDouble(newProperty.Value, CultureInfo.CurrentCulture),
-                        MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault((PluginProperty t) => t.Name == newProperty.Name + " Min").Value, CultureInfo.CurrentCulture),
-                        MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault((PluginProperty t) => t.Name == newProperty.Name + " Max").Value, CultureInfo.CurrentCulture),
+                        MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault((PluginProperty t) => t.Name == newProperty.Name + " Min")?.Value ?? double.MinValue, CultureInfo.CurrentCulture),
+                        MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault((PluginProperty t) => t.Name == newProperty.Name + " Max")?.Value ?? double.MaxValue, CultureInfo.CurrentCulture),
                         ModuleId = base.Uid
                     });
                     // The five mask parameters are added as a group. If any one of them already
@@ -389,10 +389,15 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 {
                     (_abstractedParameters.Single((IParameter t) => t.Name == updatedProperty.Name) as NumericParameter).Value = Convert.ToDouble(updatedProperty.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single((IParameter t) => t.Name == updatedProperty.Name) as NumericParameter).ModuleId = base.Uid;
+                    NumericParameter packedParameter = _moduleParameters.FirstOrDefault((IParameter t) => t.Name == updatedProperty.Name) as NumericParameter;
+                    if (packedParameter != null)
+                    {
+                        packedParameter.Value = Convert.ToDouble(updatedProperty.Value, CultureInfo.CurrentCulture);
+                    }
                 }
             }
-            // Module parameters are not rewritten per property. Only their ModuleId is refreshed,
-            // so the packed entries follow the current Uid.
+            // Packed module values named after a property are rewritten above. The ModuleId of
+            // every module parameter is refreshed, so the packed entries follow the current Uid.
             UpdateModuleIds();
         }
 
