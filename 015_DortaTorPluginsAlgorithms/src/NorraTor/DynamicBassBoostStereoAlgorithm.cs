@@ -323,7 +323,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                 _abstractedParameters.Add(new NumericParameter
                 {
                     Name = "inputGain",
-                    Value = Convert.ToDouble(_pluginProperties.Single(x => x.Name == "inputGain").Value, CultureInfo.CurrentCulture),
+                    Value = Convert.ToDouble(_pluginProperties.Single(x => x.Name == DynamicBassBoostNames.InputGain).Value, CultureInfo.CurrentCulture),
                     ModuleId = Uid
                 });
             }
@@ -344,8 +344,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     {
                         Name = item.Name,
                         Value = Convert.ToDouble(item.Value, CultureInfo.CurrentCulture),
-                        MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == item.Name + "Min").Value, CultureInfo.CurrentCulture),
-                        MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == item.Name + "Max").Value, CultureInfo.CurrentCulture),
+                        MinValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == item.Name + "Min")?.Value, CultureInfo.CurrentCulture),
+                        MaxValue = Convert.ToDouble(args.NewProperties.FirstOrDefault(t => t.Name == item.Name + "Max")?.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid
                     });
                     // The five scalar module parameters at offsets 1 to 5 are added together, so
@@ -407,11 +407,12 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter).Value = Convert.ToDouble(item.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter).ModuleId = Uid;
                 }
-                // Only the owner id is refreshed here. The stored module memory Value for these
-                // two properties is not changed by an update.
+                // The stored module memory Value and the owner id of these two properties follow
+                // the update.
                 if (item.Name.Equals(DynamicBassBoostNames.ProcessInPlaceEnable, StringComparison.InvariantCultureIgnoreCase) ||
                     item.Name.Equals(DynamicBassBoostNames.SigLevelMin, StringComparison.InvariantCultureIgnoreCase))
                 {
+                    (_moduleParameters.Single(t => t.Name == item.Name) as NumericParameter).Value = Convert.ToDouble(item.Value, CultureInfo.CurrentCulture);
                     (_moduleParameters.Single(t => t.Name == item.Name) as NumericParameter).ModuleId = Uid;
                 }
             }
