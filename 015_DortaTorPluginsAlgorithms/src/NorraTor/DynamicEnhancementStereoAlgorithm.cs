@@ -168,24 +168,23 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             var dynamicEnhancementThreshold_dB = args.NewProperties.FirstOrDefault(t => t.Name == "SelectedDynamicEnhancementStereoThreshold");
             if (dynamicEnhancementThreshold_dB != null)
             {
-                // The incoming threshold setting is mapped to the noise suppressor control, not to
-                // "Threshold [dB]".
-                dynamicEnhancementThreshold_dB.Name = "Noise suppressor [dB]";
+                // The incoming threshold setting is mapped to "Threshold [dB]".
+                dynamicEnhancementThreshold_dB.Name = "Threshold [dB]";
             }
             
             var dynamicEnhancementRatio = args.NewProperties.FirstOrDefault(t => t.Name == "SelectedDynamicEnhancementStereoRatio");
             if (dynamicEnhancementRatio != null)
             {
-                // The incoming ratio setting is mapped to the noise suppressor control word.
-                dynamicEnhancementRatio.Name = "dynamicEnhancementNoiseSuppressorControl";
+                // The incoming ratio setting is mapped to the ratio control word.
+                dynamicEnhancementRatio.Name = "dynamicEnhancementRatioControl";
             }
             
             var dynamicEnhancementNoiseSuppressor = args.NewProperties.FirstOrDefault(t => t.Name == "SelectedDynamicEnhancementStereoNoiseSuppressor");
             if (dynamicEnhancementNoiseSuppressor != null)
             {
-                // The incoming noise suppressor setting is mapped to the ratio control word,
-                // crosswise to the step above.
-                dynamicEnhancementNoiseSuppressor.Name = "dynamicEnhancementRatioControl";
+                // The incoming noise suppressor setting is mapped to the noise suppressor control
+                // word.
+                dynamicEnhancementNoiseSuppressor.Name = "dynamicEnhancementNoiseSuppressorControl";
             }
         }
     }
