@@ -144,16 +144,19 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         MaxValue = 4000
                     });
 
-                    // This looks up a property whose name contains SAMPLING_RATE; FirstOrDefault
-                    // returns null when there is none, and reading Name then throws.
-                    _abstractedParameters.Add(new NumericParameter()
-                    {
-                        Name = _pluginProperties.FirstOrDefault(x => x.Name.Contains("SAMPLING_RATE")).Name,
-                        Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("SAMPLING_RATE")).Value, CultureInfo.CurrentCulture),
-                        ModuleId = Uid,
-                        MinValue = 1,
-                        MaxValue = 100000
-                    });
+                    // This looks up a property whose name contains SAMPLING_RATE; the copy is only
+                    // added when such a property exists.
+                    var samplingRate = _pluginProperties.FirstOrDefault(x => x.Name.Contains("SAMPLING_RATE"));
+                    if (samplingRate != null) {
+                        _abstractedParameters.Add(new NumericParameter()
+                        {
+                            Name = samplingRate.Name,
+                            Value = Convert.ToInt32(samplingRate.Value, CultureInfo.CurrentCulture),
+                            ModuleId = Uid,
+                            MinValue = 1,
+                            MaxValue = 100000
+                        });
+                    }
 
                     _moduleParameters.Add(new NumericParameter()
                     {
@@ -193,8 +196,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Name=plugProp.Name,
                         Value= Convert.ToDouble(plugProp.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        MinValue=100,
-                        MaxValue=-100
+                        MinValue=-100,
+                        MaxValue=100
                     });
                 }
             }
