@@ -199,8 +199,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Name = property.Name,
                         Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
-                        MinValue = 100,
-                        MaxValue = -100
+                        MinValue = -100,
+                        MaxValue = 100
                     });
                 }
             }
