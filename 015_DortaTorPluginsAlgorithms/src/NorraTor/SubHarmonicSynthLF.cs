@@ -237,6 +237,34 @@ Single Channel Single Precision Floating Point number output audio signal";
         private void UpdatePropertiesArgs(PluginPropertyChangedEventArgs args)
         {
             UpdateAbstractParameters(args.UpdatedProperties);
+
+            PluginProperty cutoff = args.UpdatedProperties.FirstOrDefault(x => x.Name.Equals("SignalCutoffFrequency", StringComparison.CurrentCultureIgnoreCase));
+            if (cutoff == null)
+            {
+                return;
+            }
+
+            _threshold = Convert.ToDouble(cutoff.Value, CultureInfo.CurrentCulture);
+            ComputeFilterCoeff(_threshold, Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("NumberInstances")).Value, CultureInfo.CurrentCulture));
+
+            double[] c1 = new double[] { _coefficients1.B2, _coefficients1.B1, _coefficients1.B0, -1 * _coefficients1.A2, -1 * _coefficients1.A1 };
+            double[] c2 = new double[] { _coefficients2.B2, _coefficients2.B1, _coefficients2.B0, -1 * _coefficients2.A2, -1 * _coefficients2.A1 };
+            double[] c3 = new double[] { _coefficients3.B2, _coefficients3.B1, _coefficients3.B0, -1 * _coefficients3.A2, -1 * _coefficients3.A1 };
+            foreach (NumericArrayParameter parameter in _moduleParameters.OfType<NumericArrayParameter>())
+            {
+                if (parameter.Name == "LowPassIIR_biquad1_SOS")
+                {
+                    parameter.Values = c1.Concat(c1).Concat(c1).Concat(c1).Concat(c2).ToArray();
+                }
+                else if (parameter.Name == "IIR_biquad2_SOS")
+                {
+                    parameter.Values = c2;
+                }
+                else if (parameter.Name == "LowPassFilter_SOS")
+                {
+                    parameter.Values = c3;
+                }
+            }
         }
 
 
