@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             AddNumericModuleParam(ParNames.XOff, 1.2);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == ParNames.XOff)).Offset = 44;
 
-            AddNumericModuleParam(ParNames.EnablePlugin, 0);
+            AddNumericModuleParam(ParNames.EnablePlugin, 1);
             ((NumericParameter)_moduleParameters.Single(t => t.Name == ParNames.EnablePlugin)).Offset = 45;
 
             // FfGains starts empty at offset 46. XIn is placed at 62, which leaves 46 to 61 for
@@ -135,9 +135,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                                               + "<li>Consumer electronics</li>"
                                               + "<li>Automotive and medical equipments</li>";
         /// <summary>
-        /// New properties update the plugin and abstract parameters only. Updated properties also
-        /// rewrite the module parameters. The compute and tune notification is always sent, even
-        /// when both lists are empty.
+        /// New and updated properties update the plugin, abstract and module parameters. The
+        /// compute and tune notification is always sent, even when both lists are empty.
         /// </summary>
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
@@ -147,6 +146,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             {
                 UpdatePluginProperties(args.NewProperties);
                 UpdateAbstractParameters(args.NewProperties);
+                UpdateModuleParameters(args.NewProperties);
             }
 
             if (args.UpdatedProperties.Any())
