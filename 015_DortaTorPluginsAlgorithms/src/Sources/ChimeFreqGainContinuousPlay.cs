@@ -28,12 +28,12 @@ namespace DortaTor.Plugins.Algorithms.Sources
             _booInterval = 6;
             _chimeStartTime = 1104;
             // The six time entries match the default _chimeToneLength of 6 points.
-            _chimeToneTimes = new List<double> {80, 750, 750, 500, 500, 20};                        
-            _chimeToneFrequencies = new List<double> {0, 2, 502, 504, 1004, 1104};
+            _chimeToneTimes = new List<double> {0, 2, 502, 504, 1004, 1104};                        
+            _chimeToneFrequencies = new List<double> {80, 750, 750, 500, 500, 20};
 
             //Default values
             _chimeToneGains = new List<double> { -100, 0, -100, 0, -70, 0 };
-            // Holds the same six values as _chimeToneFrequencies; the last one, 1104, is also the
+            // Holds the same six values as _chimeToneTimes; the last one, 1104, is also the
             // default _chimeStartTime.
             _booToneTimes = new List<double> { 0, 2, 502, 504, 1004, 1104 };
 
