@@ -135,11 +135,11 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         private void SetNewProperties(PluginPropertyChangedEventArgs i)
         {
-            // Runs each time new properties arrive. If no "Frequency" parameter exists yet, one is
-            // seeded from the first plugin property whose name contains "Frequency".
-            // FirstOrDefault returns null when no such property exists, and reading .Name from
-            // that null throws.
-            if (!_abstractedParameters.Any(x => x.Name == "Frequency"))
+            // Runs each time new properties arrive. If no "Frequency" parameter exists yet and the
+            // event carries none, one is seeded from the first plugin property whose name contains
+            // "Frequency". FirstOrDefault returns null when no such property exists, and reading
+            // .Name from that null throws.
+            if (!_abstractedParameters.Any(x => x.Name == "Frequency") && !i.NewProperties.Any(x => x.Name.Equals("Frequency", StringComparison.CurrentCultureIgnoreCase)))
             {
                 _abstractedParameters.Add(new NumericParameter
                 {
@@ -149,8 +149,8 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 });
             }
 
-            // When a new "Frequency" property arrives after the seeding above, a second
-            // "Frequency" entry is added here. That entry carries the 1 to 24000 range.
+            // A new "Frequency" property adds its "Frequency" entry here, with the 1 to 24000
+            // range; the seeding above is skipped for that event.
             foreach (var item in i.NewProperties)
             {
                 if (item.Name.Equals("Frequency", StringComparison.CurrentCultureIgnoreCase))
@@ -238,6 +238,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     (_abstractedParameters.Single(t => t.Name == item.Name) as BooleanParameter).Value = Convert.ToBoolean(item.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == item.Name) as BooleanParameter).ModuleId = Uid;
                     (_moduleParameters.Single(t => t.Name == item.Name) as NumericParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == item.Name) as NumericParameter).Value = 1 - Convert.ToDouble(item.Value, CultureInfo.CurrentCulture);
                 }
 
                 // Every module parameter is restamped with the current Uid. This loop sits inside
