@@ -203,18 +203,24 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 }
             }
             // This pass is separate so that it runs only after NumChannels in the same batch has
-            // set _numChannels. Names are matched by zero-based index.
+            // set _numChannels. Names are matched by zero-based index; channel 0 keeps the names it
+            // is created and stored under.
             foreach (var property in args.NewProperties)
             {
                 for (var i = 0; i < _numChannels; i++)
                 {
-                    var enName = "Channel_En_" + i.ToString(CultureInfo.CurrentCulture);
-                    var ampName = "Channel_Amplitude_" + i.ToString(CultureInfo.CurrentCulture);
-                    var phName = "Channel_Phase_" + i.ToString(CultureInfo.CurrentCulture);
+                    var enName = i == 0 ? "Channel_1_En" : "Channel_En_" + i.ToString(CultureInfo.CurrentCulture);
+                    var ampName = i == 0 ? "Channel_1_Amplitude (dBFS)" : "Channel_Amplitude_" + i.ToString(CultureInfo.CurrentCulture);
+                    var phName = i == 0 ? "Channel_1_Phase" : "Channel_Phase_" + i.ToString(CultureInfo.CurrentCulture);
 
                     // Amplitude is limited to -138..24 dBFS and phase to 0..360.
                     if (property.Name.Equals(ampName, StringComparison.CurrentCultureIgnoreCase))
+                    {
+                        var existingAmp = _abstractedParameters.SingleOrDefault(t => t.Name == property.Name);
+                        if (existingAmp != null)
+                            _abstractedParameters.Remove(existingAmp);
                         _abstractedParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = -138, MaxValue = 24 });
+                    }
 
                     if (property.Name.Equals(phName, StringComparison.CurrentCultureIgnoreCase))
                         _abstractedParameters.Add(new NumericParameter { Name = property.Name, Value = Convert.ToDouble(property.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 0, MaxValue = 360 });
@@ -271,9 +277,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
             {
                 for (var i = 0; i < _numChannels; i++)
                 {
-                    var enName = "Channel_En_" + i.ToString(CultureInfo.CurrentCulture);
-                    var ampName = "Channel_Amplitude_" + i.ToString(CultureInfo.CurrentCulture);
-                    var phName = "Channel_Phase_" + i.ToString(CultureInfo.CurrentCulture);
+                    var enName = i == 0 ? "Channel_1_En" : "Channel_En_" + i.ToString(CultureInfo.CurrentCulture);
+                    var ampName = i == 0 ? "Channel_1_Amplitude (dBFS)" : "Channel_Amplitude_" + i.ToString(CultureInfo.CurrentCulture);
+                    var phName = i == 0 ? "Channel_1_Phase" : "Channel_Phase_" + i.ToString(CultureInfo.CurrentCulture);
 
                     if (property.Name.Equals(ampName, StringComparison.CurrentCultureIgnoreCase) || property.Name.Equals(phName, StringComparison.CurrentCultureIgnoreCase))
                     {
