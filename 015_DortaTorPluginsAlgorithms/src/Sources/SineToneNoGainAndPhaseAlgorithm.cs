@@ -114,11 +114,10 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
         private void OnPropertiesChanged(PluginPropertyChangedEventArgs i)
         {
-            // The "Frequency" check matches no entry that the "Sine Frequency" branch adds, so on
-            // the first Configure the abstracted list ends up with two frequency entries. Both are
-            // named "Sine Frequency", which makes the Single lookup in OnPropertiesUpdated throw
-            // unless one of them is removed first.
-            if (!this._abstractedParameters.Any<IParameter>((Func<IParameter, bool>) (x => x.Name == "Frequency")))
+            // This entry is added only when no frequency parameter exists yet and the event does
+            // not carry "Sine Frequency", which the loop below adds itself. The abstracted list
+            // therefore keeps a single frequency entry for the Single lookup in OnPropertiesUpdated.
+            if (!this._abstractedParameters.Any<IParameter>((Func<IParameter, bool>) (x => x.Name.Contains("Frequency"))) && !i.NewProperties.Any<PluginProperty>((Func<PluginProperty, bool>) (x => x.Name.Equals("Sine Frequency", StringComparison.CurrentCultureIgnoreCase))))
             {
                 this._abstractedParameters.Add((IParameter) new NumericParameter()
                 {
@@ -180,8 +179,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     });
                     // The module value is the inverse of the switch: enabled (true, 1) writes 0.0
                     // and disabled (false, 0) writes 1.0. It shares the property name so that
-                    // OnPropertiesUpdated can find it, but that path only refreshes ModuleId and
-                    // never rewrites this inverted value.
+                    // OnPropertiesUpdated can find it and rewrite this inverted value there.
                     this._moduleParameters.Add((IParameter) new NumericParameter()
                     {
                         Name = pluginProperty.Name,
@@ -218,6 +216,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 {
                     ((BooleanParameter) this._abstractedParameters.Single<IParameter>((Func<IParameter, bool>) (t => t.Name == updatedPluginProperty.Name))).Value = Convert.ToBoolean(updatedPluginProperty.Value, (IFormatProvider) CultureInfo.CurrentCulture);
                     ((BooleanParameter) this._abstractedParameters.Single<IParameter>((Func<IParameter, bool>) (t => t.Name == updatedPluginProperty.Name))).ModuleId = this.Uid;
+                    ((NumericParameter) this._moduleParameters.Single<IParameter>((Func<IParameter, bool>) (t => t.Name == updatedPluginProperty.Name))).Value = 1.0 - Convert.ToDouble(updatedPluginProperty.Value, (IFormatProvider) CultureInfo.CurrentCulture);
                     ((NumericParameter) this._moduleParameters.Single<IParameter>((Func<IParameter, bool>) (t => t.Name == updatedPluginProperty.Name))).ModuleId = this.Uid;
                 }
                 // This runs once for every updated property, not once per event. Setting ModuleId
