@@ -227,6 +227,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 {
                     (_abstractedParameters.Single(t => t.Name == prop.Name) as BooleanParameter).Value = Convert.ToBoolean(prop.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == prop.Name) as BooleanParameter).ModuleId = Uid;
+                    (_moduleParameters.Single(t => t.Name == prop.Name) as NumericParameter).Value = 1 - Convert.ToDouble(prop.Value, CultureInfo.CurrentCulture);
                     (_moduleParameters.Single(t => t.Name == prop.Name) as NumericParameter).ModuleId = Uid;
                 }
 
