@@ -89,7 +89,7 @@ The addition of a Frequency inverse filter, available within the sweep’s Ui, w
         private void PluginPropertyChanged(PluginPropertyChangedEventArgs i)
         {
             // Add in the extra property to the abstracted parameter list
-            if (!_abstractedParameters.Any(x => x.Name == "f1"))
+            if (!_abstractedParameters.Any(x => x.Name == "f1") && _pluginProperties.Any(x => x.Name == "f1"))
             {
                 _abstractedParameters.Add(new NumericParameter { Name = _pluginProperties.FirstOrDefault(x => x.Name == "f1").Name, Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name == "f1").Value, CultureInfo.CurrentCulture), ModuleId = Uid });
             }
