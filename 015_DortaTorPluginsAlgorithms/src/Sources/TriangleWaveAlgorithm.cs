@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             // Configure calls with new properties do not stack copies. The name and value come
             // from the first plugin property whose name contains "Generate", and the value is
             // converted to an integer.
-            if (!_abstractedParameters.Any(x => x.Name == "Generate"))
+            if (!_abstractedParameters.Any(x => x.Name == "Generate") && _pluginProperties.Any(x => x.Name.Contains("Generate")))
             {
                 _abstractedParameters.Add(new NumericParameter
                 {
