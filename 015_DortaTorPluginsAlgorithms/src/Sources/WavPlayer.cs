@@ -353,7 +353,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         // the catch below then makes the whole load return null.
                         if (sRead.Length <= 8)
                         {
-                           odata.Add(Convert.ToInt32(sRead, 16));
+                           odata.Add(Convert.ToInt32(sRead, 2));
                         }
                         else
                         {
@@ -361,7 +361,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                            for (var i = 0; i < sRead.Length / 8; i++)
                            {
                               var sSub = sRead.Substring(i * 8, 8);
-                              odata.Add(Convert.ToInt32(sSub, 16));
+                              odata.Add(Convert.ToInt32(sSub, 2));
                            }
                         }
                      }
@@ -371,7 +371,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                         var aLine = Regex.Split(sRead, @"\s");
                         foreach (var s in aLine)
                         {
-                           if (float.TryParse(s, out var data))
+                           if (float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var data))
                            {
                               // Adding 0.5 before truncating rounds non-negative fractions to
                               // nearest. For example, 0.5 * 16777216 + 0.5 = 8388608.5, which
@@ -388,7 +388,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                            // Every whitespace-separated token is parsed, so doubled spaces or
                            // trailing blanks produce empty tokens that throw, and the catch
                            // returns null for the whole file.
-                           odata.Add(Convert.ToInt32(s, 16));
+                           odata.Add(Convert.ToInt32(s, 10));
                         }
                      }
                   }
