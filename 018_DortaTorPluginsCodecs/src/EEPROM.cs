@@ -858,7 +858,7 @@ namespace DortaTor.Plugins.Codecs
                         packet.DeviceID = Convert.ToUInt32(i2c_address);
                     }
                     for (var i = 0; i < thisPacketSize; i++)
-                        packet.Data.Add(hex.Value[i]);
+                        packet.Data.Add(hex.Value[section * exceptionArraySize + i]);
 
                     dataResults.Add(packet);
                 }
