@@ -34,11 +34,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
             {
                 // The lines are handed to ArrayListToString in the order listed, so reordering
                 // entries changes the emitted C source. Only the upsample1_fpreal16 line is built
-                // with String.Format, which appends "INT;" directly after the closing parenthesis.
+                // with String.Format, which appends ";" directly after the closing parenthesis.
                 return ArrayListToString(new ArrayList()
                 {
                     "#include <stdint.h>",
                     "#pragma file_attr(\"prefersMem=internal32\")",
+                    "#if 1",
                     "#define staticVar static",
                     "#else",
                     "#define staticVar ",
@@ -48,12 +49,12 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sharc.Block
                     "#define AWIFACE2 3",
                     "#define CWVFACE2 4",
                     "// BEGIN ASM IR := CWV[1] // PR := A[2] BW",
-                    "/",
+                    "//",
                     "// TODO - remove this when RTNXW properly sets R0",
                     "// a0 output as TOT",
                     "//asm(\"XI:=upper PM(XI,WI)%TOT;\");",
                     "//asm(\"XI:=lower PM(XI,WI)%TOT;\");",
-                    String.Format("int upsample1_fpreal16(int x, int L, int M, int numTaps,  int i_vector []){0}",  "INT;"),
+                    String.Format("int upsample1_fpreal16(int x, int L, int M, int numTaps,  int i_vector []){0}",  ";"),
                     "// pack A[1] // unpack PR BW LW",
                     "// pack A[2] // unpack PR BW",
                     "",
