@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         /// </summary>
         string ISharcXIAlgorithm.Code
         {
-            // Passing false means neither of the conditional #endif lines is emitted.
+            // Both interfaces get the same #endif lines; the flag does not change them.
             get { return this.GenerateCode(false, "LogicGate_Uid_BlockMinusOne"); }
         }
 
@@ -29,8 +29,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             get
             {
-                // Builds the same kernel text as GenerateCode, but as a list of fragments without
-                // the 46x #endif lines. A change to the generated C has to be made in both places
+                // Builds the same kernel text as GenerateCode, but as a list of fragments.
+                // A change to the generated C has to be made in both places
                 // to keep the two identical.
                 return (BaseAlgorithm.ArrayListToString(
                  new ArrayList()
@@ -170,8 +170,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         #region ISharc46xAlgorithm Members
 
         /// <summary>
-        /// Same code generator as the ISharcXIAlgorithm member, with the flag set so the two extra
-        /// #endif lines are emitted.
+        /// Same code generator as the ISharcXIAlgorithm member, with the flag set.
         /// </summary>
         string ISharc46xAlgorithm.Code
         {
@@ -218,7 +217,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             System.Text.StringBuilder code = new System.Text.StringBuilder();
             code.AppendLine("#ifdef PROCESSOR_CODE");
             code.AppendLine("#pragma section(\"seg_pmco\")");
-            if (isSharc46x) code.AppendLine("#endif");
+            code.AppendLine("#endif");
             // The parameters are unnamed, so the kernel body cannot refer to them. Everything it
             // uses comes from the substituted pW, pIN, pASRC and pPM names.
             code.AppendLine("void $modulename$( \t void");
@@ -278,10 +277,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             code.AppendLine("$WormType1000$ * worm = (<WritePtr>+(i +(($BlockSize$/2))*$Channel$));\r\n<DebugWormAfter>\r\n<DebugWormAtPL>");
             code.AppendLine("<DebugCode2>");
             code.AppendLine("#endif");
-            // Second half of the 46x pairing. Adding or removing one of these two conditional
-            // #endif lines without the other changes how the preprocessor directives in the
-            // emitted text nest.
-            if (isSharc46x) code.AppendLine("#endif");
+            // The PROCESSOR_CODE conditional opened before the parameter list is closed there,
+            // so no further #endif belongs here.
             code.AppendLine();
             // (i+1) == 1 is true only on the first pass, so this call is made once per block
             // inside the loop, and only when $IsBlockInAlgoModel$ is nonzero.
