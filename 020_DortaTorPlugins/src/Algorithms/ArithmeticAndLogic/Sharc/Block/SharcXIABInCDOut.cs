@@ -128,10 +128,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             code.AppendLine("    .VAR       " + Uid + ";");
             code.AppendLine("#endif");
             code.AppendLine("    .EXTERN    " + Uid + ";");
-            // This #ifndef PCG_RELEASE has no matching #endif in the text below, so the rest of
-            // the generated code is conditional on it.
+            // This #ifndef PCG_RELEASE covers only the single .GLOBAL line that follows it.
             code.AppendLine("#ifndef PCG_RELEASE");
             code.AppendLine("    .GLOBAL  " + Uid + ";");
+            code.AppendLine("#endif");
             // BlockSize is formatted with the current culture, so the number written into the
             // assembly follows the host's regional settings rather than a fixed format.
             code.AppendLine("    .GLOBAL    " + Uid + "$cDataCall, " + BlockSize.ToString(CultureInfo.CurrentCulture) + ", " + Uid + "$ibIn1;");
