@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             // r0, r1 and r2 are pushed in that order and popped in reverse order further down, so
             // the stack is left as it was found.
             code.AppendLine("push r0;");
-            code.AppendLine("r2 = " + s + @"&AddrInputA;");
+            code.AppendLine("r2 = " + s + @"&AddrOutputB;");
             code.AppendLine("push r1;");
             code.AppendLine("push r2;");
             code.AppendLine("r0 = " + s + @"&AddrInputA;");
@@ -119,11 +119,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             // BlockSize is formatted with the current culture, so the emitted shift amount depends
             // on the machine's culture settings rather than being fixed.
             code.AppendLine("! Loop " + Uid + @": r0 = lshift r0 by " + BlockSize.ToString(CultureInfo.CurrentCulture) + @" - LOGAWIDTH; jump " + Uid + "_copyloop;");
+            code.AppendLine(Uid + "_copyloop:");
             code.AppendLine(@"r0 = dm(r1, 1); ");
             code.AppendLine(@"dm(r2, 1) = r0; ");
             code.AppendLine(@"m7 = r0;");
             code.AppendLine("r0 = 0;");
-            code.AppendLine(Uid + "_copyloop:");
             // Each section ends with a (db) jump to the shared copy-loop label, and the reset and
             // last-block sections also branch back there.
             code.AppendLine(@" JUMP " + Uid + "_copyloop (db); ");
