@@ -235,7 +235,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             builder.AppendLine("     CALL _HeadCheck;");
             // This label must match the "_Use_Left" suffix in the DO statement above, or the loop
             // end will not resolve.
-            builder.AppendLine(Uid + "_Use_Left:");
+            builder.AppendLine("Siglib_Max_" + ((BlockSize / 2) - 1).ToString(CultureInfo.InvariantCulture) + "_" + Uid + "_Use_Left:");
             builder.AppendLine(" /* If we get here right is larger. */");
             builder.AppendLine("     MODIFY(i0,m4);");
             // M0 is set to minus the block size, so BlockSize 64 emits "M0 = -64;".
@@ -274,7 +274,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
                 BlockSize.ToString(CultureInfo.CurrentCulture),
                 "; i += 2)", Environment.NewLine,
                 "    {", Environment.NewLine,
-                "       if (ppc[",Uid,"Out_Pointer][i] < 0)", Environment.NewLine,
+                "       if (ppc[",Uid,"Out_Pointer][i] < ppc[",Uid,"Out_Pointer][i+1])", Environment.NewLine,
                 "       {", Environment.NewLine,
                 "           ppc[",Uid,"Out_Pointer][i] = ppc[",Uid,"Out_Pointer][i+1];", Environment.NewLine,
                 "           ppc[",Uid,"Out_Pointer][i+1] = ppc[",Uid,"Out_Pointer][i];", Environment.NewLine,
