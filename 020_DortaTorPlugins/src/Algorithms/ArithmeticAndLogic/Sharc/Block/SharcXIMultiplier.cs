@@ -210,16 +210,16 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             // "_Use_Left" label emitted below.
             builder.AppendLine(" DO (PC, Siglib_Max_" + ((BlockSize / 2) - 1).ToString(CultureInfo.CurrentCulture) + "_" + Uid + "_Use_Left) UNTIL LCE;");
             builder.AppendLine("        call _fmul;");
-            builder.AppendLine(Uid + "_Use_Left:");
+            builder.AppendLine("Siglib_Max_" + ((BlockSize / 2) - 1).ToString(CultureInfo.CurrentCulture) + "_" + Uid + "_Use_Left:");
             builder.AppendLine("        SR = PASS PM(i6, m6);");
             builder.AppendLine("     MODIFY(i0,m4);");
             // The "PMAddress" label is derived from the Uid, so each instance gets its own symbol.
             // BlockSize 64 emits "M0 = -64;".
-            builder.AppendLine(Uid + "PMAddress: M0 = " + (-1 * BlockSize).ToString(CultureInfo.CurrentCulture) + "; " + substitution + ";");
+            builder.AppendLine(Uid + "PMAddress: M0 = " + (-1 * BlockSize).ToString(CultureInfo.InvariantCulture) + "; " + substitution + ";");
             builder.AppendLine(" /* Reset LCNTR. We lost it because CNTR imporant state got corrupted by the spin loop. */");
             // Minus the pin count is emitted, so two pins give "LCNTR = -2;". The formatting here
-            // uses CurrentCulture, not InvariantCulture.
-            builder.AppendLine("LCNTR = " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "; " + substitution + ";");
+            // uses InvariantCulture, not CurrentCulture.
+            builder.AppendLine("LCNTR = " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + "; " + substitution + ";");
 
             // Only the 46x target receives the trailing counter clear.
             if (is46x)
