@@ -275,7 +275,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             // Steps I4 back by the coefficient count, -7 here, and line 276 steps it forward by 7
             // again. The two offsets must stay equal and opposite, or I4 drifts by the difference
             // on every pass.
-            sb.AppendLine("MODIFY(I4," + (-this._coef.Length).ToString(CultureInfo.CurrentCulture) + ")" + suffix + ";");
+            sb.AppendLine("MODIFY(I4," + (-this._coef.Length).ToString(CultureInfo.InvariantCulture) + ")" + suffix + ";");
             // The loop label is emitted only here, after the setup statements. The LCNTR ... UNTIL
             // LCE loop started at line 229 ends at this label.
             sb.AppendLine(this.Uid + "_Process:");
