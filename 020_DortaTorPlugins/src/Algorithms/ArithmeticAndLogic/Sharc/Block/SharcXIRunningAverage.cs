@@ -214,7 +214,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             sb.AppendLine("    {");
             if (!is46x)
             {
-                sb.AppendLine("    #pragma RTL_epilogue(GRP_coeff, PRE_ALIGN_SECTION)");
+                sb.AppendLine("    #pragma RTL_epilogue(GRP_" + s + "_coeff, PRE_ALIGN_SECTION)");
             }
             sb.AppendLine("    } INSERT_POST_ALIGN;");
             // The start label is tied to the coefficient group, which is named from s, so an empty
