@@ -174,9 +174,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             sb.AppendLine("  #else");
             sb.AppendLine("#endif");
             sb.AppendLine("      #include \"" + s + "SignalAdd_init_singlesingle.h\"");
-            // Unlike the running average, these numbers use the current culture, so on a host
-            // whose culture formats numbers differently the emitted text can differ.
-            sb.AppendLine("       .var state" + (RepCount - 1).ToString(CultureInfo.CurrentCulture) + "_" + Uid + "[];");
+            // Like the running average, these numbers use the invariant culture, so the
+            // emitted text is the same on every host.
+            sb.AppendLine("       .var state" + (RepCount - 1).ToString(CultureInfo.InvariantCulture) + "_" + Uid + "[];");
             sb.AppendLine("    #endif");
             sb.AppendLine("#endif");
             sb.AppendLine("       .section /DM " + s + "seg_dmda;");
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             sb.AppendLine("    */");
             // Integer division drops an odd remainder, so BlockSize 64 gives delBuffer31 and
             // BlockSize 65 gives delBuffer31 as well.
-            sb.AppendLine("       .var /abs=0x07F060 delBuffer" + (BlockSize / 2 - 1).ToString(CultureInfo.CurrentCulture) + "_" + Uid + "[];");
+            sb.AppendLine("       .var /abs=0x07F060 delBuffer" + (BlockSize / 2 - 1).ToString(CultureInfo.InvariantCulture) + "_" + Uid + "[];");
             sb.AppendLine("      #warning Not currently supported");
             sb.AppendLine("    */");
             sb.AppendLine(Uid + "_delBuffer:");
@@ -192,11 +192,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             sb.AppendLine("    #endif");
             // The delay size is written negative from BlockSize; the long cast makes the product
             // 64-bit, so BlockSize 64 writes -64.
-            sb.AppendLine(" " + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + ", " + s + "_delBuffer;");
+            sb.AppendLine(" " + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + ", " + s + "_delBuffer;");
             sb.AppendLine(Uid + "_dly_size:");
             sb.AppendLine("#endif ");
             // The count written is minus the number of pin definitions, so four pins give -4.
-            sb.AppendLine(" " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ", " + s + "_param_list_start;");
+            sb.AppendLine(" " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ", " + s + "_param_list_start;");
             // The seg_dmda section line is added only for the 46x processor and always comes last.
             if (is46x)
             {
