@@ -102,9 +102,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                     else
                     {
                         str.AppendLine("" + this.Uid + "" + "_" + this._pinDefinitions[i].Name + ":");
-                        // R10 is loaded before the test; the jump condition relies on flags
-                        // already set when this line runs.
+                        // R10 is loaded and then passed through the ALU, so the jump condition
+                        // rests on flags set from the value read.
                         str.AppendLine("R10 = PM(M4,I4);");
+                        str.AppendLine("R10 = PASS R10;");
                         // A statevalue of 0 to 3 picks EQ, NE, LT or GT; any other value emits the
                         // label and the read with no jump at all.
                         if (this.statevalue == 0)
