@@ -84,6 +84,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             // The first target pin only contributes its label; operations are emitted for the
             // second and later target pins, and each of those combines one more input into R1.
             bool flag = true;
+            bool loaded = false;
 
             for (int i = 0; i < this._pinDefinitions.Count; i++)
             {
@@ -102,10 +103,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         // before.
                         if (this.statevalue == 0)
                         {
-                            // Every mode reads the new operand into R8 and reloads the running
-                            // value into R1 through M6 and I6 before combining the two.
+                            // Every mode reads the new operand into R8; only the first operation
+                            // loads the running value into R1 through M6 and I6 before combining.
                             str.AppendLine("R8= PM(M7, I7);");
-                            str.AppendLine("R1= DM(M6, I6);");
+                            if (!loaded) str.AppendLine("R1= DM(M6, I6);");
                             str.AppendLine("R1=R1 AND R8;");
                             // TSTBIT sets the flag that the following conditional TOGGLE tests, so
                             // this pair must stay in this order and next to each other.
@@ -117,7 +118,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         else if (this.statevalue == 1)
                         {
                             str.AppendLine("R8= PM(M7, I7);");
-                            str.AppendLine("R1= DM(M6, I6);");
+                            if (!loaded) str.AppendLine("R1= DM(M6, I6);");
                             str.AppendLine("R1=R1 AND R8;");
                             str.AppendLine("R5=TSTBIT 0 OF R1;");
                             str.AppendLine("IF NOT FLAG_IN TOGGLE BIT 0 OF R1;");
@@ -125,7 +126,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         else if (this.statevalue == 2)
                         {
                             str.AppendLine("R8= PM(M7, I7);");
-                            str.AppendLine("R1= DM(M6, I6);");
+                            if (!loaded) str.AppendLine("R1= DM(M6, I6);");
                             // Modes 2 and 3 repeat the same pattern with XOR in place of AND.
                             str.AppendLine("R1=R1 XOR R8;");
                             str.AppendLine("R5=TSTBIT 0 OF R1;");
@@ -134,7 +135,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         else if (this.statevalue == 3)
                         {
                             str.AppendLine("R8= PM(M7, I7);");
-                            str.AppendLine("R1= DM(M6, I6);");
+                            if (!loaded) str.AppendLine("R1= DM(M6, I6);");
                             str.AppendLine("R1=R1 XOR R8;");
                             str.AppendLine("R5=TSTBIT 0 OF R1;");
                             str.AppendLine("IF NOT FLAG_IN TOGGLE BIT 0 OF R1;");
@@ -142,7 +143,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         else if (this.statevalue == 4)
                         {
                             str.AppendLine("R8= PM(M7, I7);");
-                            str.AppendLine("R1= DM(M6, I6);");
+                            if (!loaded) str.AppendLine("R1= DM(M6, I6);");
                             // Mode 4 ORs the operands and then inverts all of R1 with NOT, running
                             // the bit-0 test and toggle once before the inversion and once after
                             // it.
@@ -153,6 +154,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                             str.AppendLine("R5=TSTBIT 0 OF R1;");
                             str.AppendLine("IF NOT FLAG_IN TOGGLE BIT 0 OF R1;");
                         }
+                        loaded = true;
                     }
                 }
             }
