@@ -196,13 +196,14 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         // follow the loop. A table of 5 gives lcntr = 3.
                         if (this.GetTableSize() > 2)
                         {
-                            // The loop target is spelled polynomial_exp<Uid>, while the label
-                            // below is <Uid>_polynomial_exp. These two strings do not match.
-                            builder.AppendLine("\t" + "lcntr= " + (this.GetTableSize() - 2).ToString(CultureInfo.CurrentCulture) + ", do polynomial_exp"+ Uid + " until LCE;");
-                            builder.AppendLine("\t" + "r8=r8*f7;");
-                            builder.AppendLine(Uid + "_polynomial_exp: f3 = dm(m1, i0);");
+                            // The loop target and the label below are both spelled
+                            // <Uid>_polynomial_exp.
+                            builder.AppendLine("\t" + "lcntr= " + (this.GetTableSize() - 2).ToString(CultureInfo.CurrentCulture) + ", do " + Uid + "_polynomial_exp until LCE;");
+                            builder.AppendLine("\t" + "r8=r8*f7, f3 = dm(i0, m1);");
+                            builder.AppendLine(Uid + "_polynomial_exp: r8 = r8 + f3;");
                         }
-                        builder.AppendLine("\t" + "f3 = dm(i0, m1);");
+                        builder.AppendLine("\t" + "r8=r8*f7, f3 = dm(i0, m1);");
+                        builder.AppendLine("\t" + "r8 = r8 + f3;");
                         builder.AppendLine("\t" + "r8 = r8*f7, f4=dm(i0, m1);");
                     }
 
