@@ -85,7 +85,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
                 sb.AppendLine("params.inputs[XI_RMSWithTC" + Uid + "." + _pinDefinitions[i].Name + "] = (long)(self.inputs[]);");
                 sb.AppendLine("");
-                sb.AppendLine("switch (params.algorithmstate[XI_RMSWithTC.STATE]){");
+                sb.AppendLine("switch (params.algorithmstate[XI_RMSWithTC" + Uid + ".STATE]){");
                 sb.AppendLine("case Start:");
                 sb.AppendLine("");
                 sb.AppendLine("");
@@ -96,8 +96,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                 // through with no break so the first call also executes the algorithm.
                 sb.AppendLine("    params.dataMemory[" + DataOffset.ToString(CultureInfo.InvariantCulture) + "] = 0x7FFFFFFF;    params.algorithmstate[XI_RMSWithTC" + Uid + ".STATE] = Running;");
                 sb.AppendLine("case Running:");
-                sb.AppendLine("    params.ExecuteAlgorithm(RMSWithTCAlgorithm, XI_RMSWithTC");
-                sb.AppendLine(Uid + ");");
+                sb.AppendLine("    params.ExecuteAlgorithm(RMSWithTCAlgorithm, XI_RMSWithTC" + Uid + ");");
                 sb.AppendLine("	break;");
                 // Any state other than Start or Running is reported through the graph's error
                 // handler.
