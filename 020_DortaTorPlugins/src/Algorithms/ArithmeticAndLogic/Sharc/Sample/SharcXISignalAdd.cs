@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             }
             // The bypass test comes after the sum is computed, so the output is already written
             // when bypass runs.
-            sb.AppendLine("if (self.parameters[XI_SignalAdd.BYPASS]) {bypass(); return;}");
+            sb.AppendLine("if (self.parameters[XI_SignalAdd" + Uid + ".BYPASS]) {bypass(); return;}");
 
             return sb.ToString();
         }
