@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                 {
                     // A zero divisor skips the division to avoid a non-finite result.
                     sb.AppendLine("if(self.inputs[XI_SignalDivide" + Uid + "." + _pinDefinitions[i].Name + "]!=0){");
-                    sb.AppendLine("    self.outputs[] /= self.inputs[XI_SignalDivide.];");
+                    sb.AppendLine("    self.outputs[] /= self.inputs[XI_SignalDivide" + Uid + "." + _pinDefinitions[i].Name + "];");
                     // Clamps each quotient to [-1, 1]: 0.5 / 0.25 = 2.0 becomes 1.0.
                     sb.AppendLine("    self.outputs[] = max(-1, min(1.0f, self.outputs[]));}");
                     // On a zero divisor the output saturates to the sign of the current value; a
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             }
             // Bypass is tested after the division code, so the output is already written when it
             // runs.
-            sb.AppendLine("if (self.parameters[XI_SignalDivide.BYPASS]) {bypass(); return;}");
+            sb.AppendLine("if (self.parameters[XI_SignalDivide" + Uid + ".BYPASS]) {bypass(); return;}");
 
             return sb.ToString();
         }
