@@ -159,6 +159,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                         // This line is written literally and does not read preprocessorVal, so
                         // both Code members emit identical text for the same pins.
                         code.AppendLine("#define _TwoStates _SHARC_XI_ZEROCOMP_TWOVALS");
+                        code.AppendLine("    #ifdef _TwoStates");
                         code.AppendLine("    #include \"Add PathToSimulinkLibraryFolder\\Sharc21xxx_ASM\\R2017a\\Algorithms\\SourceFiles\\zerocomp.asm\"");
                         code.AppendLine("    #endif");
 
@@ -169,6 +170,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                     else
                     {
                         code.AppendLine("#define _TwoStates _SHARC_XI_ZEROCOMP_THREEVALS");
+                        code.AppendLine("    #ifdef _TwoStates");
                         code.AppendLine("    #include \"Add PathToSimulinkLibraryFolder\\Sharc21xxx_ASM\\R2017a\\Algorithms\\SourceFiles\\zerocomp.asm\"");
                         code.AppendLine("    #endif");
 
