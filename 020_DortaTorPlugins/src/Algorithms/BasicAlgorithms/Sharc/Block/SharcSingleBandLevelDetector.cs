@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             // build goes straight on to DIF_NE.
             if (isThreeDigitAddress)
             {
-                code.AppendLine("DM(M5, I0),DM(M5, I0) = M0,  /* Store Boundary L for modulo addressing */");
+                code.AppendLine("DM(M5, I0),DM(M5, I0) = M0;  /* Store Boundary L for modulo addressing */");
             }
 
             // The branch from the FLAG_IN test above lands on this label, so its name must match
