@@ -136,8 +136,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 				  // s is placed in every memory-section label. The XI code path passes the State32
 				  // section name here, while the 46x path passes an empty string.
 				  stringBuilder.AppendLine ( Strings.XI_Code_Label + s + Strings.XI_Code_Label_StateDef );
-		      // Numbers are formatted with CultureInfo.CurrentCulture, so the digits and signs
-		      // written into the assembly follow the culture of the machine running the tool.
+		      // Positive counts are formatted with CultureInfo.CurrentCulture, so their digits
+		      // follow the culture of the machine running the tool.
 		      stringBuilder.AppendLine ( Strings.XI_Code_State32_Value + RepCount.ToString(CultureInfo.CurrentCulture) + Strings.XI_Code_RepSize + Uid + Strings.XI_Code_Label_ClearValue );
 
 				  stringBuilder.AppendLine ( Strings.XI_Code_Header_Section2 );
@@ -162,10 +162,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 				  // BlockSize is widened to long before it is negated, so the emitted count is a
 				  // negative number and not an unsigned wrap-around. A block size of 64 writes
 				  // "-64".
-				  stringBuilder.AppendLine( Uid + Strings.XI_Algorithm_Code_Call + (-(long) BlockSize).ToString(CultureInfo.CurrentCulture)  + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );
+				  stringBuilder.AppendLine( Uid + Strings.XI_Algorithm_Code_Call + (-(long) BlockSize).ToString(CultureInfo.InvariantCulture)  + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );
 		      // The processing call gets the pin count as a negative number. With two pins defined
 		      // it writes "-2".
-		      stringBuilder.AppendLine ( Strings.XI_Algorithm_Code_Call_Process + (-1 * _pinDefinitions.Count).ToString( CultureInfo.CurrentCulture) + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );
+		      stringBuilder.AppendLine ( Strings.XI_Algorithm_Code_Call_Process + (-1 * _pinDefinitions.Count).ToString( CultureInfo.InvariantCulture) + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );
 
 				  return stringBuilder.ToString();
 		    }
