@@ -34,8 +34,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         {
             get
             {
-                // The emitted lines close with an #endif but contain no opening #ifdef.
-                return ArrayListToString(new ArrayList { "// FILE START", "\t#include <stdio.h>/* for fread */", "\t#include <stdlib.h>", "\t//enable private access to _rt_audio_sharc_runtime_t structure", "\t#define _CHIP_RT_PRIVATE_ACCESS", "\t  #include <core/src/chip_rt.h>", "\t#undef _CHIP_RT_PRIVATE_ACCESS", "#endif // __ADSP215xx__", "// FILE END" });
+                // The emitted lines are wrapped in an #ifdef __ADSP215xx__ / #endif pair.
+                return ArrayListToString(new ArrayList { "// FILE START", "#ifdef __ADSP215xx__", "\t#include <stdio.h>/* for fread */", "\t#include <stdlib.h>", "\t//enable private access to _rt_audio_sharc_runtime_t structure", "\t#define _CHIP_RT_PRIVATE_ACCESS", "\t  #include <core/src/chip_rt.h>", "\t#undef _CHIP_RT_PRIVATE_ACCESS", "#endif // __ADSP215xx__", "// FILE END" });
             }
         }
         /// <summary>
@@ -159,9 +159,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
                     strOutput.AppendLine(Uid + ".output_buffer = (SPORT_CHANNEL_X_OR_CHANNEL_XB)output_buffer;");
                     strOutput.AppendLine("input_buffer = (SPORT_CHANNEL_X_OR_CHANNEL_XB)SPORT_CHANNEL_X_OR_CHANNEL_XB;");
                     // The offset is the negated pin count, so three pins emit "(-3)". It uses the
-                    // current culture, so under a culture with a different negative sign the
-                    // emitted text changes.
-                    strOutput.AppendLine("output_buffer = (SPORT_CHANNEL_X_OR_CHANNEL_XB)(" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ") + SPORT" + offsetType + "_CHANNEL_X_OR_CHANNEL_XB RX;");
+                    // invariant culture, so the emitted negative sign does not depend on the
+                    // current culture.
+                    strOutput.AppendLine("output_buffer = (SPORT_CHANNEL_X_OR_CHANNEL_XB)(" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ") + SPORT" + offsetType + "_CHANNEL_X_OR_CHANNEL_XB RX;");
                     // Only the 46x path passes true, so only that target gets the
                     // SHARC_SPORT_OFFSET adjustment. It is appended after the buffer assignments
                     // so the offset is added to the value already set.
