@@ -230,8 +230,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
                     // uint.MaxValue.
                     str.AppendLine("LCNTR = " + (BlockSize / 2u - 1u).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", DO " + Uid + "ctMinLoop" + i.ToString() + " UNTIL LCE;");
                     str.AppendLine("F4 = DM(I1, M1);");
-                    str.AppendLine(Uid + "ctMinLoop" + i.ToString() + ": F4 = CLIP F4 BY F1;");
+                    str.AppendLine("F4 = CLIP F4 BY F1;");
+                    str.AppendLine(Uid + "ctMinLoop" + i.ToString() + ": DM(I0, M0) = F4;");
                     // One CLIP is emitted outside the loop, after its end label.
+                    str.AppendLine("F4 = DM(I1, M1);");
                     str.AppendLine("F5 = CLIP F4 BY F1;");
                     str.AppendLine("DM(I0, M0) = F5;");
                     str.AppendLine("NOP;");
