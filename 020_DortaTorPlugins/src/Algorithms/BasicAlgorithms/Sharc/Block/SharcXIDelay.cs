@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
                 strBuilder.AppendLine("M2 = 1;");
             }
             strBuilder.AppendLine("DM(I4, M0) = I0;");
-            strBuilder.AppendLine("I1 = DM(2, I4);");
+            strBuilder.AppendLine(Uid + "delayloop: I1 = DM(2, I4);");
             strBuilder.AppendLine(Uid + "done: I1 = " + s + "DM(I4, M4);");
             // M2 steps I1 back by 2 * RepCount words; with RepCount 3, M2 is -6. The updated
             // pointer is stored both at offset 2 from I4 and at I4.
