@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             sb.AppendLine("// state buffer");
 
             // Append the instance constants
-            sb.AppendLine(".var/dm/ram/circ state_buff_" + BlockSize.ToString(CultureInfo.CurrentCulture) + "_" + Uid + "[BLOCK_SIZE];");
+            sb.AppendLine(".var/dm/ram/circ state_buff_block_" + BlockSize.ToString(CultureInfo.CurrentCulture) + "_" + Uid + "[BLOCK_SIZE];");
             // The code section follows both buffer declarations, so the labels below come after
             // num_reps and the state buffers are declared.
             sb.AppendLine(".section/code seg_pmco;   ");
