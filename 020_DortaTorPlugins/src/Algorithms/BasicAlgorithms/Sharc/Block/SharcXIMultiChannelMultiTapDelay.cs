@@ -303,16 +303,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             stringBuilder.AppendLine(".section " + s + ';');
             for (j = 0; j < this._pinDefinitions.Count; j++)
             {
-                // Source pins are labelled with the same "_inpinPtr"/"_inpin" names as target
-                // pins, and outPinCount starts again at 0. A pin that is both target and source
-                // therefore produces the same labels twice.
+                // Source pins are labelled with "_outpinPtr"/"_outpin" names, and outPinCount
+                // starts at 0.
                 if (this._pinDefinitions[j].IsSource)
                 {
                     stringBuilder.AppendLine(".nonatomic;");
-                    stringBuilder.AppendLine("_inpinPtr" + j.ToString(CultureInfo.CurrentCulture) + ":  .var;");
+                    stringBuilder.AppendLine("_outpinPtr" + j.ToString(CultureInfo.CurrentCulture) + ":  .var;");
                     stringBuilder.AppendLine(".align " + s + ";");
                     stringBuilder.AppendLine(".data;");
-                    stringBuilder.AppendLine("_inpin" + outPinCount++ + ":  .var[BLOCK_SIZE];");
+                    stringBuilder.AppendLine("_outpin" + outPinCount++ + ":  .var[BLOCK_SIZE];");
                 }
             }
 
