@@ -267,9 +267,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
         private ArrayList GetCCode()
         {
             ArrayList cArray = new ArrayList(); 
-            // MAX_BLOCKSIZE is defined inside this comment line, so the C source never defines it.
-            // The MAX_BUF_SIZE line and the array sizes below still use it.
-            cArray.Add("///////////////////////////////////////////////////////////////////////////////////////////////#define MAX_BLOCKSIZE 512");
+            // MAX_BLOCKSIZE is defined on its own line after the comment line.
+            // The MAX_BUF_SIZE line and the array sizes below use it.
+            cArray.Add("///////////////////////////////////////////////////////////////////////////////////////////////");
+            cArray.Add("#define MAX_BLOCKSIZE 512");
             cArray.Add("#define MAX_CHANNELS 8");
             // The tap limit is the square of the channel limit. With MAX_CHANNELS at 8, this gives
             // 64.
@@ -285,7 +286,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             // them separately from the other arrays.
             cArray.Add("static float _pCircBufs[MAX_CHANNELS * MAX_BUF_SIZE] __attribute__((section(\"seg_dmda\")));");
             cArray.Add("static int _circBufStates[MAX_CHANNELS * CIRC_BUF_OVERHEAD];");
-            cArray.Add("static float delay0[MAX_BLOCKSIZE] = ;");
+            cArray.Add("static float delay0[MAX_BLOCKSIZE] = {0};");
             cArray.Add("static float _theDelays[MAX_BUF_SIZE];");
             cArray.Add("float _scratchSpace1[MAX_BLOCKSIZE];");
             cArray.Add("// no array");
@@ -297,7 +298,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             cArray.Add("");
             cArray.Add("PinDefinition * _pinDefinitions;");
             cArray.Add("// no array");
-            cArray.Add("extern void circmultitapdelay(void) attribute((section(\"seg_pmco\")));");
+            cArray.Add("extern void circmultitapdelay(void) __attribute__((section(\"seg_pmco\")));");
             cArray.Add("");
             return cArray;
         }
