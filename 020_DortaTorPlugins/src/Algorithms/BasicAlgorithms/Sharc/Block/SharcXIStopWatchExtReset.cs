@@ -287,7 +287,6 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             code.AppendLine("%.endif");
             code.AppendLine("% Instance of StopWatch");
             code.AppendLine("%.symbol " + comment + ";");
-            code.AppendLine("STOPWATCH_DRAW(32);");
             code.AppendLine("%#ifndef DRAW");
             code.AppendLine("%#define MACRO DRAW");
             code.AppendLine("%#endif // DRAW");
@@ -300,6 +299,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             code.AppendLine("err;");
             code.AppendLine("%#endif");
             code.AppendLine("%.EndMacro;");
+            code.AppendLine("STOPWATCH_DRAW(32);");
             code.AppendLine("%#ifndef DRAW");
             code.AppendLine("%#define MACRO DRAW");
             code.AppendLine("%#endif // DRAW");
@@ -313,7 +313,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             code.AppendLine("%#else");
             code.AppendLine("% End of Audioswitch");
             code.AppendLine("%SIMD_PRE = {};");
-            code.AppendLine("%.EndMacro;");
+            code.AppendLine("%#endif");
             // The Uid label ends each instance, so two instances with the same Uid would emit the
             // same label twice.
             code.AppendLine(Uid + ": % End of StopWatch");
