@@ -163,9 +163,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         }
 
         /// <summary>
-        /// Emits one module header per target pin. The first target pin gets only its header, while
-        /// each later target pin also gets the load/store body and two closing lines. With no
-        /// target pins the result is an empty string.
+        /// Emits one module per target pin: a header, the load/store body and one closing line.
+        /// With no target pins the result is an empty string.
         /// </summary>
         private string SharcXIMaxMinVectorHold(bool SimdEnable, string indentStr)
         {
@@ -181,6 +180,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
                         // The segment name joins the instance Uid, the pin name and "01", so two
                         // pins with the same name on one instance give the same segment name.
                         sb.AppendLine(".MODULE /SEG=rt_proc_dm_sigma300_instance_" + this.Uid + "_data_" + _pinDefinitions[i].Name + "01;");
+                        sb.AppendLine("F0 = DM(I0,M1),F4 = DM(I4,M1);");
+                        sb.AppendLine("F12 = DM(I0,M1),F8 = DM(I4,M1);");
+                        sb.AppendLine("DM(I4,M1) = DUMMY,DM(I0,M1) = DUMMY;");
+                        sb.AppendLine();
+                        sb.AppendLine(".ENDMOD;");
                         first = false;
                     }
                     else
@@ -190,9 +194,6 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
                         sb.AppendLine("F12 = DM(I0,M1),F8 = DM(I4,M1);");
                         sb.AppendLine("DM(I4,M1) = DUMMY,DM(I0,M1) = DUMMY;");
                         sb.AppendLine();
-                        sb.AppendLine(".ENDMOD;");
-                        // Two closing lines follow each later pin, one for its own module and one
-                        // for the module opened before it.
                         sb.AppendLine(".ENDMOD;");
                     }
                 }
