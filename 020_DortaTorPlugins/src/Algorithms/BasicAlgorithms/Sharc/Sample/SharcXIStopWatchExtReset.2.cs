@@ -58,9 +58,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
                     }
                     else
                     {
-                        // The post-increment moves i on to the following pin. That pin is named in
-                        // the second marker line, and the loop then steps past it.
-                        sb.AppendLine("} else { /* StopWatchExt " + this.Uid + " : " + _pinDefinitions[i++].Name + " */");
+                        // The current pin is named in both marker lines, and the loop then moves
+                        // on to the following pin.
+                        sb.AppendLine("} else { /* StopWatchExt " + this.Uid + " : " + _pinDefinitions[i].Name + " */");
                         sb.AppendLine("/* StopWatchExt " + this.Uid + " : " + _pinDefinitions[i].Name + " */");
 
                         // PROC_TRIGGER_IO is formatted as eight uppercase hex digits. For example,
