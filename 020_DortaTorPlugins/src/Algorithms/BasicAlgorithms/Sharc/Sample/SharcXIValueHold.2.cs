@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
         #region Methods
         /// <summary>
         /// Emits text for each target pin by its data type. A Boolean pin gets a marker line only.
-        /// A Float pin gets a marker line and a conditional store-then-load. Pins of any other
+        /// A Float pin gets a marker line and a conditional load, with a store otherwise. Pins of any other
         /// type, and pins that are not targets, add nothing. With no such pins the result is empty.
         /// </summary>
         private string GetCode(bool isSharc46X, String str)
@@ -60,11 +60,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
 
                         sb.AppendLine("if(avr0 == 2) {");
 
-                        // The store comes before the load. Reversing them would change which value
-                        // ends up in f8.
-                        sb.AppendLine("    DM(i10, m9) = f8;");
-
+                        // While holding, the stored value is loaded into f8; otherwise f8 is stored
+                        // so that it can be held later.
                         sb.AppendLine("    f8 = DM(i10, m9);");
+
+                        sb.AppendLine("} else {");
+
+                        sb.AppendLine("    DM(i10, m9) = f8;");
 
                         sb.AppendLine("}");
                     }
