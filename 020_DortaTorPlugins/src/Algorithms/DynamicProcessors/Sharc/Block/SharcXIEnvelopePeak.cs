@@ -92,8 +92,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             cycleCode.AppendLine("#undef filterBlock_p_wdata_pm;");
             cycleCode.AppendLine("#undef filterBlock_p_wdata_dm;");
             cycleCode.AppendLine("#undef filterBlock_dataload;");
-            // This line takes the Uid with no prefix, unlike the uv-prefixed table name above.
-            cycleCode.AppendLine(base.Uid + "_filter_reg_save[72];");
+            // This line declares the register save area with the same uv prefix as the table name above.
+            cycleCode.AppendLine(".var uv" + base.Uid + "_filter_reg_save[72];");
             cycleCode.AppendLine("#include \"filters/Boilerplate_Algo_asm.dsp\";");
             cycleCode.AppendLine("#undef filterBlock_dataload_l;");
             return cycleCode.ToString();
