@@ -229,10 +229,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             builder.AppendLine(SC.nZBLdlGRo8(469904));
             // Multiplying by the long -1L widens BlockSize before negation, so the value is a
             // negative long rather than a wrapped uint. For example, 64 gives -64.
-            builder.AppendLine(SC.nZBLdlGRo8(122096) + (-1L * base.BlockSize).ToString(CultureInfo.CurrentCulture) + SC.nZBLdlGRo8(16222) + inPlaceDefinition + SC.nZBLdlGRo8(15412));
+            builder.AppendLine(SC.nZBLdlGRo8(122096) + (-1L * base.BlockSize).ToString(CultureInfo.InvariantCulture) + SC.nZBLdlGRo8(16222) + inPlaceDefinition + SC.nZBLdlGRo8(15412));
             // BlockSize + 1u is added as a uint before the widening. BlockSize 64 gives -65, but
             // uint.MaxValue would wrap to 0 first and give 0.
-            builder.AppendLine(SC.nZBLdlGRo8(181258) + (-1L * (base.BlockSize + 1u)).ToString(CultureInfo.CurrentCulture) + SC.nZBLdlGRo8(16222) + inPlaceDefinition + SC.nZBLdlGRo8(15412));
+            builder.AppendLine(SC.nZBLdlGRo8(181258) + (-1L * (base.BlockSize + 1u)).ToString(CultureInfo.InvariantCulture) + SC.nZBLdlGRo8(16222) + inPlaceDefinition + SC.nZBLdlGRo8(15412));
             builder.AppendLine(SC.nZBLdlGRo8(469990));
             builder.AppendLine(SC.nZBLdlGRo8(470156));
             builder.AppendLine(SC.nZBLdlGRo8(470204));
@@ -257,7 +257,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             builder.AppendLine(SC.nZBLdlGRo8(471088));
             // Uses the same -(BlockSize + 1) value as the second offset line above. BlockSize 64
             // gives -65.
-            builder.AppendLine(SC.nZBLdlGRo8(122096) + (-1L * (base.BlockSize + 1u)).ToString(CultureInfo.CurrentCulture) + SC.nZBLdlGRo8(16222) + inPlaceDefinition + SC.nZBLdlGRo8(15412));
+            builder.AppendLine(SC.nZBLdlGRo8(122096) + (-1L * (base.BlockSize + 1u)).ToString(CultureInfo.InvariantCulture) + SC.nZBLdlGRo8(16222) + inPlaceDefinition + SC.nZBLdlGRo8(15412));
             builder.AppendLine(SC.nZBLdlGRo8(471174));
             builder.AppendLine(SC.nZBLdlGRo8(67742));
             builder.AppendLine(SC.nZBLdlGRo8(35160));
