@@ -205,7 +205,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             macro.AppendLine();
             macro.AppendLine("\t.PM .SEG/ABS=4900 /RAM/NW pmco"+ Uid + "[" + TableSize + "];");
             macro.AppendLine("\t.GLOBAL rdtableindirect" + Uid + ";");
-            macro.AppendLine("\t#endif");
+            macro.AppendLine();
             macro.AppendLine("#else");
             #endregion
             
@@ -240,14 +240,13 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
            
             macro.AppendLine();
             macro.AppendLine("#ifndef __256KBSHARC__");
-            macro.AppendLine("#\t.SEG/RAM/ABS=0;");
+            macro.AppendLine("\t.SEG/RAM/ABS=0 seg_dmd;");
             macro.AppendLine("#else");
             macro.AppendLine("\t.SECTION/DM seg_dmd;");
             macro.AppendLine("#endif");
             macro.AppendLine();
-            // The buffer length is BlockSize / 4 but it is given four initial values, so the two
-            // match only when BlockSize is 16.
-            macro.AppendLine("\tslow_attack_coef"+ Uid + ":\t.VAR/CIRC  slowac_buffer" + Uid + "[" + BlockSize/4 + "] = 0.0153, 0.015, 0.01475,0.01445;");
+            // The buffer length matches its four initial values.
+            macro.AppendLine("\tslow_attack_coef"+ Uid + ":\t.VAR/CIRC  slowac_buffer" + Uid + "[4] = 0.0153, 0.015, 0.01475,0.01445;");
             macro.AppendLine("\tdelay_slow" + Uid + ":\t.VAR/CIRC  slowac_delay" + Uid + "[" + (BlockSize + 2).ToString(CultureInfo.InvariantCulture) + "]; ");
             macro.AppendLine();
             #endregion
