@@ -210,7 +210,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             // counted in SizeParamMem.
             codeBuilder.AppendLine(Resource.ParamInterleave + ((UInt32)(logcoeffs.Length + 3)).ToString() + Resource.MacroClosing);
             // Emits the reciprocal of RepCount as a float. For example, RepCount 4 gives 0.25.
-            codeBuilder.AppendLine(Resource.GeneratedWarning + (1f / RepCount).ToString(Resource.FloatFormat, CultureInfo.CurrentCulture) + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.GeneratedWarning + (1f / RepCount).ToString(Resource.FloatFormat, CultureInfo.InvariantCulture) + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.PreAmbleModifyLoopCount + BlockSize.ToString(CultureInfo.CurrentCulture) + Resource.UniqueParamModuleOpening + Uid + Resource.BlockSizeClosing);
 
             // External Definitions
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
                 if (_pinDefinitions[i].IsTarget)
                 {
                     codeBuilder.AppendLine(Resource.ExtDef);
-                    codeBuilder.AppendLine(Resource.DefineIOSymbol + i.ToString(CultureInfo.CurrentCulture) + Resource.GlobalBufferSymbol);
+                    codeBuilder.AppendLine(Resource.DefineIOSymbol + exti.ToString(CultureInfo.CurrentCulture) + Resource.GlobalBufferSymbol);
                     codeBuilder.AppendLine(Resource.CircModifiesOpening + cSource + Resource.CMacroClosing);
                     codeBuilder.AppendLine(Resource.CircModifiesExtInPosition);
                     codeBuilder.AppendLine(Resource.CircModifiesExtIn + (exti++).ToString(CultureInfo.CurrentCulture) + Resource.CircModifiesExtInClosing);
@@ -389,7 +389,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             // The scale is 0.0069444445 times the last table index. For example, TableSize 145
             // gives 144 × 0.0069444445 ≈ 1.0. TableSize is expected to be at least 1, because
             // TableSize - 1 is unsigned.
-            codeBuilder.AppendLine(Resource.GenericFloatToInt + (0.0069444445f * (float)(TableSize - 1u)).ToString(Resource.FloatFormat, CultureInfo.CurrentCulture) + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.GenericFloatToInt + (0.0069444445f * (float)(TableSize - 1u)).ToString(Resource.FloatFormat, CultureInfo.InvariantCulture) + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.MaxAvgPrologue03);
             // The spread loop counts half blocks. BlockSize 64 gives 32.
             codeBuilder.AppendLine(Resource.PreAmbleModifyLoopCount + (BlockSize / 2u).ToString(CultureInfo.CurrentCulture) + Resource.UniqueParamModuleOpening + Uid + Resource.SpreadMacroIncrementMid);
