@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block {
             sb.AppendLine("#pragma file_info(\"struct " + label + "\" )");
             sb.AppendLine("#pragma file_info(\"i1 = ^cst$param;\")");
             sb.AppendLine("#pragma file_info(\"i12 = ^buffswitchstate;\")");
-            sb.AppendLine(string.Concat(Uid, "_cst$param + ", (-SizeParamMem).ToString(CultureInfo.InvariantCulture), ", ", label, "\" )"));
+            sb.AppendLine(string.Concat("#pragma file_info( \"", Uid, "_cst$param + ", (-SizeParamMem).ToString(CultureInfo.InvariantCulture), ", ", label, "\" )"));
             // The value is the negated pin count plus one. Two pins gives -3. It throws if
             // _pinDefinitions is null.
             sb.AppendLine("#pragma file_info( \"r7 = " + (-1 * (_pinDefinitions.Count + 1)).ToString(CultureInfo.InvariantCulture) + ", " + label + "\" )");
