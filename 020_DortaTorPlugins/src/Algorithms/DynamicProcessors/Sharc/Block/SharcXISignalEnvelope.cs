@@ -238,9 +238,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
         /// <summary>
         /// Builds the assembly text by appending resource fragments in a fixed order; the order is
-        /// the program order, so fragments must not be reordered. Numbers are formatted with the
-        /// current culture, so BlockSize and the offsets derived from it are written as that
-        /// culture formats integers.
+        /// the program order, so fragments must not be reordered. BlockSize and the loop count are
+        /// formatted with the current culture; the negative offsets are formatted with the
+        /// invariant culture.
         /// </summary>
         private string GetCode( bool instructionAlignment,
             string preMask = "" )
@@ -276,8 +276,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             strFile.AppendLine( Resources.SafeLoad2141 );
             // Negative offsets step back over the block: with BlockSize 64 these lines carry -64
             // and, on the next line, -65, one word further back.
-            strFile.AppendLine( Resources.SafeLoad2142 + ( -1 * BlockSize ).ToString( CultureInfo.CurrentCulture ) + Resources.SafeLoad2143 + preMask + Resources.SafeLoad2123 );
-            strFile.AppendLine( Resources.SafeLoad2144 + ( -1 * ( BlockSize + 1 ) ).ToString( CultureInfo.CurrentCulture ) + Resources.SafeLoad2143 + preMask + Resources.SafeLoad2123 );
+            strFile.AppendLine( Resources.SafeLoad2142 + ( -1 * BlockSize ).ToString( CultureInfo.InvariantCulture ) + Resources.SafeLoad2143 + preMask + Resources.SafeLoad2123 );
+            strFile.AppendLine( Resources.SafeLoad2144 + ( -1 * ( BlockSize + 1 ) ).ToString( CultureInfo.InvariantCulture ) + Resources.SafeLoad2143 + preMask + Resources.SafeLoad2123 );
             strFile.AppendLine( Resources.SafeLoad2145 );
 
             strFile.AppendLine( Resources.SafeLoad2146 );
