@@ -183,7 +183,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
                 _abstractedParameters.Add(new NumericParameter
                 {
                     Name = "Display",
-                    Value = Convert.ToDouble(_pluginProperties.FirstOrDefault(t => t.Name == "Number Of Points"), CultureInfo.CurrentCulture),
+                    Value = Convert.ToDouble(_pluginProperties.FirstOrDefault(t => t.Name == "Number Of Points")?.Value, CultureInfo.CurrentCulture),
                     ModuleId = Uid
                 });
                 _moduleParameters.Add(new NumericParameter
