@@ -1060,7 +1060,7 @@ fract32 _xx_core(
    fract32 *coefs,
    fract32 *buffer,
    long *offset,
-   short n);#
+   short n);
 void _xx(void* state, fract32 in[], long inc, fract32 out[], long samples)
 {
    long i;
