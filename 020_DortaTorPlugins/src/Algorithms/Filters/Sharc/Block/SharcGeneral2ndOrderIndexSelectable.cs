@@ -677,7 +677,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                         stringBuilder.AppendLine("static float compGain_1514[(4*RepCount)];");
                         stringBuilder.AppendLine("\tso_fixed(ToeplitzLowpassCoefficients[1]),");
                         stringBuilder.AppendLine("\tso_fixed(ToeplitzLowpassCoefficients[2]),");
-                        stringBuilder.AppendLine("\tso_fixed(ToeplitzLowpassCoefficients[4])");
+                        stringBuilder.AppendLine("\tso_fixed(ToeplitzLowpassCoefficients[3])");
                         stringBuilder.AppendLine("};");
                         stringBuilder.AppendLine("static float compGain_1514[(5*RepCount-2)];");
                         stringBuilder.AppendLine("\tso_fixed(ToeplitzLowpassCoefficients_only[0]),");
