@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                     output.AppendLine("...");
                     // This label must match the name referenced in the loop line above, both built
                     // from Uid and the same pin index.
-                    output.AppendLine($"{this.Uid}_SigmaStudioIp + {i.ToString()}:");
+                    output.AppendLine($"_{this.Uid}_SigmaStudioIp + {i.ToString()}:");
                     output.AppendLine("...");
                     output.AppendLine("...");
                     output.AppendLine("...");
