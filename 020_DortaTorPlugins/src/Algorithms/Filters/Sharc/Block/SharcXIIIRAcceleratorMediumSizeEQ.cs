@@ -246,14 +246,16 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
                 NotifyPropertyChanged(updatedProps);
                 ArrayList archList = new ArrayList();
-                // Drops the last character of the upstream description before matching, so
-                // "I24_FW_LS" becomes "I24_FW_L". The case labels are written in this shortened
-                // form.
-                string lastDescription = _prevProcDescription.Substring(0, _prevProcDescription.Length - 1);
+                // A description from either known list is matched whole. Any other non-empty
+                // description has its last character dropped before matching.
+                string lastDescription = (_prevProcDescription.Length == 0 || _fordwardPreProcessDescription.Contains(_prevProcDescription) || _preProcessBufferCountDescription.Contains(_prevProcDescription))
+                    ? _prevProcDescription
+                    : _prevProcDescription.Substring(0, _prevProcDescription.Length - 1);
                 switch (lastDescription)
                 {
                     case "I24_FW":
                     case "I24_FW_L":
+                    case "I24_FW_LS":
                         archList.Add("ACCL_Cascade_48_48");
                         break;
                     case "atacq_":
