@@ -288,25 +288,30 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 NotifyPropertyChanged(args);
 
                 ArrayList arr = new ArrayList();
-                // Drops the last character of _mem before matching, so "DM1" selects the DM
-                // library and "PM481" the PM48 one; a bare "DM" becomes "D" and adds nothing, and
-                // an empty _mem makes Substring throw.
-                switch (_mem.Substring(0, _mem.Length - 1))
+                // Matches the whole _mem first, then with its last character dropped, so "DM"
+                // and "DM1" select the DM library and "PM481" the PM48 one.
+                foreach (string key in new[] { _mem, _mem.Length > 0 ? _mem.Substring(0, _mem.Length - 1) : _mem })
                 {
-                    case "DM":
-                        arr.Add("Biquad_Accel_Circ32_1.dlb");
-                        break;
-                    case "dag32_1":
-                    case "dag32_2":
-                        arr.Add("Biquad_Accel_Circ32_3.dlb");
-                        break;
-                    case "PM":
-                    case "pm":
-                        arr.Add("Biquad_Accel_Circ32_2.dlb");
-                        break;
-                    case "PM48":
-                    case "pm48":
-                        arr.Add("Biquad_Accel_Circ48_1.dlb");
+                    switch (key)
+                    {
+                        case "DM":
+                            arr.Add("Biquad_Accel_Circ32_1.dlb");
+                            break;
+                        case "dag32_1":
+                        case "dag32_2":
+                            arr.Add("Biquad_Accel_Circ32_3.dlb");
+                            break;
+                        case "PM":
+                        case "pm":
+                            arr.Add("Biquad_Accel_Circ32_2.dlb");
+                            break;
+                        case "PM48":
+                        case "pm48":
+                            arr.Add("Biquad_Accel_Circ48_1.dlb");
+                            break;
+                    }
+
+                    if (arr.Count > 0)
                         break;
                 }
 
