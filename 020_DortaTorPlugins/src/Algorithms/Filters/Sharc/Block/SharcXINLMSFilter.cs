@@ -209,10 +209,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             cheaderOut.AppendLine(Uid + "_initializeLMS();");
             cheaderOut.AppendLine();
             cheaderOut.AppendLine();
-            // Uses ToString() with no culture, so the decimal separator follows the host culture.
+            // Uses the invariant culture, so the decimal separator is always a dot.
             // For example, BlockSize 64 gives 0.015625, and BlockSize 0 produces the infinity text
             // rather than a number.
-            cheaderOut.AppendLine("float NLMSFilter_numValsToProcess = " + (1.0 / BlockSize).ToString() + ";");
+            cheaderOut.AppendLine("float NLMSFilter_numValsToProcess = " + (1.0 / BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
             cheaderOut.AppendLine();
             cheaderOut.AppendLine();
             cheaderOut.AppendLine();
@@ -247,9 +247,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             cheaderOut.AppendLine("/* Output Link Definition Array */");
             cheaderOut.AppendLine("{");
             cheaderOut.AppendLine("	/* Name      Type  Dims Var Name */");
-            // Same culture-dependent formatting as the block-size reciprocal. For example, 64 taps
+            // Same invariant-culture formatting as the block-size reciprocal. For example, 64 taps
             // gives 0.015625, and zero taps gives the infinity text.
-            cheaderOut.AppendLine("float NLMSFilter_rnumTaps = " + (1.0 / NumFilTaps).ToString() + ";");
+            cheaderOut.AppendLine("float NLMSFilter_rnumTaps = " + (1.0 / NumFilTaps).ToString(CultureInfo.InvariantCulture) + ";");
             cheaderOut.AppendLine("};");
             cheaderOut.AppendLine();
             cheaderOut.AppendLine("/*");
