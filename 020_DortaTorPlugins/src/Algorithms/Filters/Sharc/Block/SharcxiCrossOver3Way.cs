@@ -334,9 +334,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			sharcLib.AppendLine("#endif");
 			sharcLib.AppendLine("#if defined(_INTERLEAVE_BUFFER_)");
 			sharcLib.AppendLine("; // Interleaved audio input/output buffer");
-			// The buffer length is BlockSize / 2 - 1 using integer division. Example: BlockSize 64
-			// gives 31; an odd BlockSize of 65 also gives 31.
-			sharcLib.AppendLine(".VAR/DM/RAM/INTERLEAVE//NW " + this.Uid + "_buffer[" + (this.BlockSize / 2 - 1).ToString(CultureInfo.CurrentCulture) + "];");
+			// The buffer length is BlockSize / 2 using integer division. Example: BlockSize 64
+			// gives 32; an odd BlockSize of 65 also gives 32.
+			sharcLib.AppendLine(".VAR/DM/RAM/INTERLEAVE//NW " + this.Uid + "_buffer[" + (this.BlockSize / 2).ToString(CultureInfo.CurrentCulture) + "];");
 			sharcLib.AppendLine("#endif");
 			sharcLib.AppendLine("#if defined(_PROGRAM_MEMORY_)");
 			sharcLib.AppendLine(".SEGMENT/PM seg_pmco;");
@@ -411,7 +411,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 			sharcLib.AppendLine("#endif");
 			sharcLib.AppendLine("#if defined(_INTERLEAVE_BUFFER_)");
 			sharcLib.AppendLine("; // Interleaved audio input/output buffer");
-			sharcLib.AppendLine(".VAR/DM/RAM/INTERLEAVE//NW " + this.Uid + "_buffer[" + (this.BlockSize / 2 - 1).ToString(CultureInfo.CurrentCulture) + "];");
+			sharcLib.AppendLine(".VAR/DM/RAM/INTERLEAVE//NW " + this.Uid + "_buffer[" + (this.BlockSize / 2).ToString(CultureInfo.CurrentCulture) + "];");
 			sharcLib.AppendLine("#endif");
 			sharcLib.AppendLine("#if defined(_PROGRAM_MEMORY_)");
 			sharcLib.AppendLine(".SEGMENT/PM seg_pmco;");
