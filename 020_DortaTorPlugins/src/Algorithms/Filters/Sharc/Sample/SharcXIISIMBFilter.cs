@@ -681,9 +681,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm12);
                 buildString.AppendLine(base.Uid + UniverseContext.Context.GetResources().TRMTAsm13);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm14);
-                // This circular-buffer length, 2 * GetMaxCascade() + 3, is the figure declared in
-                // the header here. For example, 4 stages give 11.
-                buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm15 + (base.GetMaxCascade() * 2 + 3).ToString(CultureInfo.CurrentCulture) + UniverseContext.Context.GetResources().TRMTAsm6);
+                // This circular-buffer length, 4 * GetMaxCascade() + 6, is the figure declared in
+                // the header here, the same as SizeCirc48Mem. For example, 4 stages give 22.
+                buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm15 + (base.GetMaxCascade() * 4 + 6).ToString(CultureInfo.CurrentCulture) + UniverseContext.Context.GetResources().TRMTAsm6);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm16);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm17);
                 buildString.AppendLine(UniverseContext.Context.GetResources().TRMTAsm18);
