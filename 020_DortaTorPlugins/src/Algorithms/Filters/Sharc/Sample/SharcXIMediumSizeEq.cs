@@ -456,7 +456,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 // This runs after base.Configure, so the item list set here replaces whatever the
                 // incoming property carried. Single throws unless _pluginProperties holds exactly
                 // one property with this name.
-                _pluginProperties.Single(t => t.Name == "Precision Type").ItemSource = GenerateUIntCollection(1, 8);
+                _pluginProperties.Single(t => t.Name == "Precision Type").ItemSource = PrecisionTypesSupported.ToList<object>();
             }
         }
 
