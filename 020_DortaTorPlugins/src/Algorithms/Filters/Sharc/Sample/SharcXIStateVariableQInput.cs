@@ -197,7 +197,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             // reference are already imported.
             strBldr.AppendLine(".segment/dm/ovly/adsp_pm_ovly_0/manual/overlaid sv_filter_array;");
             strBldr.AppendLine(".var/pm/ovly/adsp_pm_ovly_1/ovly/ovly adsp_state_variable_40k_32bit_int_p[] = &adsp_state_variable_40k_32bit_int;");
-            strBldr.AppendLine(".var/pm/ovly/adsp_pm_ovly_2/ovly/ovly adsp_state_variable_40k_32bit_int_p[] = &adsp_state_variable_40k_32bit_int;");
+            strBldr.AppendLine(".var/pm/ovly/adsp_pm_ovly_2/ovly/ovly adsp_state_variable_init_40k_int_p[] = &adsp_state_variable_init_40k_int;");
 
             // A fresh string is built on each read of Code, with the per-pin comments first and
             // the shared block after them.
