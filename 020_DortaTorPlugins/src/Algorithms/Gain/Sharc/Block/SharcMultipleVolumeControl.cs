@@ -149,7 +149,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             coeffcodesb.AppendLine($".VAR/DM/RAM/SEG=data16 {this.NumberOfChannel.ToString(CultureInfo.CurrentCulture)} o_{this.Uid}_Addr_0;");
             coeffcodesb.AppendLine(@"#define ANALOG_GAIN_TYPE");
             coeffcodesb.AppendLine(@"#define IM_VCA_INIT //added in the delta_csa to enable the addr algo ");
-            coeffcodesb.AppendLine(@"#define IM_VCA_INIT_STATE o_unnamed53_Addr_0");
+            coeffcodesb.AppendLine($"#define IM_VCA_INIT_STATE o_{this.Uid}_Addr_0");
             coeffcodesb.AppendLine(@".var/circ/dm/ram/abs=0xEC  delay_line[2] = 0x3F800000, 0x0;");
             coeffcodesb.AppendLine(@"#define VOL_CSA_USE_ALT_INPUT //added in the delta_csa to enable the addr algo ");
             coeffcodesb.AppendLine(@"#define IM_VCA_INIT_HALF_IO  delay_line");
