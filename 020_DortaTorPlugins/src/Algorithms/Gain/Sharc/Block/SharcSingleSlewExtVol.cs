@@ -394,6 +394,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             appSource.AppendLine("_DECLARE_ALGO_COEFF_MEM(_algoC" + (BlockSize / 2).ToString(CultureInfo.CurrentCulture) + "_" + Uid + "_state);");
             appSource.AppendLine("{");
             appSource.AppendLine("\tfloat dynamic, *p;");
+            appSource.AppendLine("}");
             appSource.AppendLine(Uid + "() {");
             appSource.AppendLine(Uid + "_pMemBank;");
             appSource.AppendLine("");
