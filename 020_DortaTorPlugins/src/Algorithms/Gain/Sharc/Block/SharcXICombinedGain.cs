@@ -232,6 +232,8 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             builder.AppendLine("#define DM_LINEAR_2    ^((DM_GAIN_DATA) + 1)");
             builder.AppendLine("#define PM_LINEAR_2    ^((PM_GAIN_DATA) + 1" + offset + ")");
 
+            builder.AppendLine("#define GAIN_DM_DATA ^((DM_GAIN_DATA) + 0)");
+
             builder.AppendLine("lcntr = 1, do (pc, 1) until lce;");
 
             // Here the count is BlockSize/2 rather than the log path's BlockSize/4 - 1, so a
@@ -240,6 +242,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
 
             builder.AppendLine("m5 = DM_LINEAR_1;");
             builder.AppendLine("r4 = dm(i5,m4);");
+
+            // As in the log path, the NextBuffer call is placed before the label.
+            builder.AppendLine("call NextBuffer;");
 
             builder.AppendLine(this.Uid + ":");
 
@@ -250,10 +255,6 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             {
                 builder.AppendLine("NOP;");
             }
-
-            // This call is emitted after the return sequence, unlike the log path, which places
-            // its NextBuffer calls before the label.
-            builder.AppendLine("call NextBuffer;");
 
             return builder.ToString();
         }
