@@ -301,7 +301,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         code.AppendLine("CJMP (pc + 1) (DB);");
                         // The inner loop count uses unsigned integer division, so an odd block
                         // truncates. For example, 65 gives 32.
-                        code.AppendLine(" LCNTR = " + (BlockSize / 2u).ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_74 UNTIL LCE;");
+                        code.AppendLine(" LCNTR = " + (BlockSize / 2u).ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_120 UNTIL LCE;");
                         code.AppendLine("    F4 = DM(0, I1), F8 = PM(I12, M14);");
                         code.AppendLine("    F8 = F4 + F8, DM(M13, I6) = F12;");
                         code.AppendLine("    F12 = F4 + F12, DM(M13, I6) = F8;");
@@ -413,7 +413,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         code.AppendLine("CJMP (pc + 1) (DB);");
                         // Unsigned division truncates an odd BlockSize, as in the analog
                         // generator.
-                        code.AppendLine(" LCNTR = " + (BlockSize / 2u).ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_74 UNTIL LCE;");
+                        code.AppendLine(" LCNTR = " + (BlockSize / 2u).ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_120 UNTIL LCE;");
                         code.AppendLine("    F4 = DM(0, I1), F8 = PM(I12, M14);");
                         code.AppendLine("    F8 = F4 + F8, DM(M13, I6) = F12;");
                         code.AppendLine("    F12 = F4 + F12, DM(M13, I6) = F8;");
@@ -449,7 +449,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                 @"SIGMA_REGISTER float Computed_Output;                           ",
                 @"SIGMA_REGISTER float Gain_Envelope_Input;                       ",
                 @"SIGMA_REGISTER float Gain_Envelope_Output;                      ",
-                @"SIGMA_REGISTER float Output_Buffer                              ",
+                @"SIGMA_REGISTER float Output_Buffer;                             ",
                 @"static void Update_Body_sm_76(int);                             ",
                 @"static void Update_Body_sm_77(int);                             ",
                 @"static void Update_Body_sm_78(int);                             ",
@@ -476,7 +476,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                 @"{",
                 @"  Computed_Output = Gain_Envelope_Input;",
                 @"}                                                               ",
-                @"static void Update_Body_sm_78(int paramIndex)                   ",
+                @"static void Update_Body_sm_79(int paramIndex)                   ",
                 @"{",
                 @"  Gain_Envelope_Input = 0;",
                 @"  Gain_Envelope_Output = 0;",
@@ -520,6 +520,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                 @"SOFT_SWITCH32 Continue_Slope;                                   ",
                 @"SOFT_SWITCH32 Gain_Slope;                                       ",
                 @"SIGMA_REGISTER float Input_Buffer;",
+                @"SIGMA_REGISTER float Gain_Envelope_Input;",
                 @"SIGMA_REGISTER float Output_Buffer;",
                 @"SIGMA_REGISTER float Gain_Envelope_Output;                      ",
                 @"SIGMA_REGISTER float Digital_Output;",
@@ -549,7 +550,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                 @"{",
                 @"  Output_Buffer = Input_Buffer;",
                 @"}                                                               ",
-                @"static void Update_Body_sm_78(int paramIndex)                   ",
+                @"static void Update_Body_sm_79(int paramIndex)                   ",
                 @"{",
                 @"  Gain_Envelope_Input = 0;",
                 @"  Gain_Envelope_Output = 0;",
