@@ -231,9 +231,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             sigmaStudioFile.AppendLine(@"        // k0 -> k1");
             sigmaStudioFile.AppendLine(@"        MR=MR-MR,    F0=PM(I7,M7);");
             sigmaStudioFile.AppendLine(@"        DM(I4,M4)=MR0,   MR=SR*F0(SSF)(RND);");
-            // Uid is written at the start of these lines, ahead of the comment markers.
-            sigmaStudioFile.AppendLine(Uid + @"    // _HRMTX_V1P2_IP_LC0_END");
-            sigmaStudioFile.AppendLine(Uid + @"    // restore Mode RND, Scale");
+            // The loop end labels carry the Uid and are written ahead of the comment markers.
+            sigmaStudioFile.AppendLine(@"KX" + Uid + @"100:    // _HRMTX_V1P2_IP_LC0_END");
+            sigmaStudioFile.AppendLine(@"KX" + Uid + @"1:    // restore Mode RND, Scale");
             sigmaStudioFile.AppendLine(@"    RTS (DB);");
             // M4 is set to the negated pin count, so four pins emit "M4=-4;". The placeholder text
             // follows on the same line.
@@ -271,7 +271,6 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
     0,	//          ?? scr?		Output
     0	//          ?? scr?		Output
 };",
-                @"#undef _HRMTX_V1P2_state",
                 @"REAL* _HRMTX_V1P204_StateMem;",
                 @"REAL* _HRMTX_V1P204_ParameterMem;",
                 @"REAL* _HRMTX_V1P204_CircularMem;",
@@ -316,6 +315,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
 	pdinSigSource = in.samples[0];
 	kx0  = pdoutRes;
 	memcpy(dmIn,dmOut, sizeof(_HRMTX_V1P2_state) * sizeof(REAL));",
+                @"#undef _HRMTX_V1P2_state",
                 @"	// Loop start",
                 @"	for (i = 0; i < no; i++)",
                 @"	{",
