@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
             get
             {
                 // The 46x variant passes an empty release string, so NR_OF_CHANNELS is emitted
-                // with nothing after the '*'.
+                // as the channel count alone.
                 return CodeBuilder(true, string.Empty);
             }
         }
@@ -187,6 +187,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
             }
             else
             {
+                // Emitted once, before all pin blocks, e.g. 4 channels on XI give
+                // "(4*$(Common.RELEASE))".
+                sb.AppendLine("#define NR_OF_CHANNELS (" + GetNrOfChannels().ToString(CultureInfo.CurrentCulture) + (string.IsNullOrEmpty(releaseString) ? string.Empty : "*" + releaseString) + ")");
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                 {
                     if (_pinDefinitions[i].IsTarget)
@@ -202,12 +205,9 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
                         // The gain index offset is the channel count minus one, e.g. 4 channels
                         // give "idxPtr * 2 + 3". The number is formatted with the current culture.
                         sb.AppendLine("    p_Out[idxPtr] = p_In[idxPtr] *dB2Linear(p_Gain[idxPtr * 2 + " + (GetNrOfChannels() - 1).ToString(CultureInfo.CurrentCulture) + "]);");
+                        sb.AppendLine("}");
                     }
                 }
-
-                // Emitted once, after all pin blocks, e.g. 4 channels on XI give
-                // "(4*$(Common.RELEASE))".
-                sb.AppendLine("#define NR_OF_CHANNELS (" + GetNrOfChannels().ToString(CultureInfo.CurrentCulture) + "*" + releaseString + ")");
             }
 
             return sb.ToString();
