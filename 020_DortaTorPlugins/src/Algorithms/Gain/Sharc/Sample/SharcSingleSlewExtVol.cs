@@ -239,9 +239,18 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Sample
                     }
                 }
 
-                // A single closing brace is written after the loop, whatever the number of target
-                // pins.
-                sb.AppendLine("}");
+                // After the loop, each nested block is closed, then the outer block if a target
+                // pin opened it.
+                var targetCount = _pinDefinitions.Count(p => p.DataType != EDataType.Control && p.IsTarget);
+                for (int j = 1; j < targetCount; j++)
+                {
+                    sb.AppendLine("  }");
+                }
+
+                if (targetCount > 0)
+                {
+                    sb.AppendLine("}");
+                }
             }
 
             return sb.ToString();
