@@ -105,32 +105,32 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
                 if (hwType == "Configurable")
                 {
                     sb.AppendLine("#define FILTERLEN (16)");
-                    // The channel index becomes the first array dimension, so channel 0 declares a
-                    // zero-length row.
-                    sb.AppendLine("short g_AdcBuffer[" + i.ToString(CultureInfo.InvariantCulture) + "][" + functionName + "];");
+                    // The channel count becomes the first array dimension, so every channel index
+                    // has its own row.
+                    sb.AppendLine("extern short g_AdcBuffer[" + MaxChannels.ToString(CultureInfo.InvariantCulture) + "][BLOCKSIZE_" + functionName + "];");
                     sb.AppendLine("#define NSAMPLES  (1024)");
                     sb.AppendLine("#define MYADC       ADCLEFT");
                     sb.AppendLine("#define MYADC_CONFIG ADCLEFT_CONFIG");
                     sb.AppendLine("#define NUMFRAMES (BLOCKSIZE_" + functionName + ")");
                     sb.AppendLine("// ADC Buffer (Source)");
-                    sb.AppendLine("short g_AdcBuffer[" + i.ToString(CultureInfo.InvariantCulture) + "][NUMFRAMES];");
+                    sb.AppendLine("short g_AdcBuffer[" + MaxChannels.ToString(CultureInfo.InvariantCulture) + "][NUMFRAMES];");
                     sb.AppendLine("#define OUTBLOCKSIZE (OUTBLOCKSIZE_" + functionName + ")");
                     // OUTSIZE is half of BlockSize, using integer division. A BlockSize of 256
                     // gives 128, and 255 gives 127.
                     sb.AppendLine("#define OUTSIZE (" + (this.BlockSize / 2).ToString(CultureInfo.InvariantCulture) + ") // " + this.Uid + "_output" + i.ToString(CultureInfo.InvariantCulture) + " size");
                     sb.AppendLine("#0Pragma 0Align8");
-                    sb.AppendLine(this.Uid + "_output" + i.ToString(CultureInfo.InvariantCulture) + "[OUTSIZE];");
+                    sb.AppendLine("short " + this.Uid + "_output" + i.ToString(CultureInfo.InvariantCulture) + "[OUTSIZE];");
                 }
                 if (hwType == "High Speed")
                 {
                     sb.AppendLine("#define FILTERLEN (16)");
-                    sb.AppendLine("short g_AdcBuffer[" + i.ToString(CultureInfo.InvariantCulture) + "][" + functionName + "];");
+                    sb.AppendLine("#define NUMFRAMES (BLOCKSIZE_" + functionName + ")");
                     sb.AppendLine("#define NSAMPLES  (1024)");
                     sb.AppendLine("#define MYADC       ADCLEFT");
                     sb.AppendLine("// ADC Buffer (Source)");
-                    // NUMFRAMES is defined only in the Configurable branch, so this line relies on
-                    // text emitted before it.
-                    sb.AppendLine("short g_AdcBuffer[" + i.ToString(CultureInfo.InvariantCulture) + "][NUMFRAMES];");
+                    // NUMFRAMES is defined in this branch as well, with the same text as the
+                    // Configurable branch.
+                    sb.AppendLine("short g_AdcBuffer[" + MaxChannels.ToString(CultureInfo.InvariantCulture) + "][NUMFRAMES];");
                     sb.AppendLine("#define OUTBLOCKSIZE (OUTBLOCKSIZE_" + functionName + ")");
                     // This OUTSIZE is SizeOutBlock / 16, so 512 gives 32.
                     sb.AppendLine("#define OUTSIZE (" + (this.SizeOutBlock / 16).ToString(CultureInfo.InvariantCulture) + ") // " + this.Uid + "_output" + i.ToString(CultureInfo.InvariantCulture) + " size");
