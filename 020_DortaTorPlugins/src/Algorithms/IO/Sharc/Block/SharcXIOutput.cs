@@ -153,8 +153,8 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
         {
             get
             {
-                // The 46x variant sets is46x and passes an empty release string, so nothing is
-                // placed after the '*' in the release-scaled defines.
+                // The 46x variant sets is46x and passes an empty release string, so the
+                // release-scaled defines are written without the multiplication.
                 return CodeBuilder(true, string.Empty);
             }
         }
@@ -175,18 +175,18 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
             // Each node covers eight frame samples, e.g. a FrameSize of 64 gives 8 nodes, and
             // _blocksize below becomes 16.
             sb.AppendLine("#define NUMBEROFNODES ($(ADI_SIGMASTUDIOXI.FrameSize)/8)");
-            sb.AppendLine("#define OUTPUTCHANNELS (8*" + releaseString + ")");
+            sb.AppendLine("#define OUTPUTCHANNELS (8" + (string.IsNullOrEmpty(releaseString) ? string.Empty : "*" + releaseString) + ")");
             sb.AppendLine("#define _blocksize (2*NUMBEROFNODES)");
             sb.AppendLine("#define _FrameSize ($(ADI_SIGMASTUDIOXI.FrameSize))");
             sb.AppendLine("#define OUTPUTTOT_SPPCALID ($(Audio.OutputSPPC.APP)[0])");
             sb.AppendLine("#define OUTPUT_SPPCAPPBYTELEN  ($(Audio.OutputSPPC.APP_BYTELENGTH))");
-            sb.AppendLine("#define _BLOCKSIZE ( result[0] * " + releaseString + ")");
+            sb.AppendLine("#define _BLOCKSIZE ( result[0]" + (string.IsNullOrEmpty(releaseString) ? string.Empty : " * " + releaseString) + ")");
             // Half the byte length, e.g. an APP_BYTELENGTH of 32 gives 16.
             sb.AppendLine("#define OUTPUT_SPPCAPPSIZE  (OUTPUT_SPPCAPPBYTELEN/2)");
             sb.AppendLine("#define OUTPUT_ID (OUTPUTTOT_SPPCALID)");
             // Two entries per channel, e.g. 4 channels give 8.
             sb.AppendLine("#define OUTPUT_SPPCINBUFFSIZE ($(Audio.OutputSPPC.NumAudioChannels) * 2)");
-            sb.AppendLine("#define _BLOCKSIZE ( result[0] * " + releaseString + ")");
+            sb.AppendLine("#define _BLOCKSIZE ( result[0]" + (string.IsNullOrEmpty(releaseString) ? string.Empty : " * " + releaseString) + ")");
             // BlockSize / 2 uses integer division, so 64 gives "32*" followed by the Uid and 65
             // also gives 32. InvariantCulture keeps the digits independent of the machine locale.
             sb.AppendLine("#define OUTPUTBLOCKSIZE (" + (this.BlockSize / 2).ToString(CultureInfo.InvariantCulture) + "*" + this.Uid + ")");
@@ -199,7 +199,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Block
 
             if (is46x)
             {
-                sb.AppendLine("}");
+                sb.AppendLine();
             }
 
             return sb.ToString();
