@@ -182,8 +182,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             int inputIndex = 0;
             int outputIndex = 0;
             stringBuilder.AppendLine("<needInstance>1</needInstance>");
-            // This counts every pin definition, both targets and sources, not only the input pins.
-            stringBuilder.AppendLine("<numInputs>" + base._pinDefinitions.Count.ToString(CultureInfo.CurrentCulture) + "</numInputs>" + suffix + "\r\n");
+            // This counts only the input pins.
+            stringBuilder.AppendLine("<numInputs>" + this.GetCurrentInputPins.ToString(CultureInfo.CurrentCulture) + "</numInputs>" + suffix + "\r\n");
             for (int i = 0; i < base._pinDefinitions.Count; i++)
             {
                 if (base._pinDefinitions[i].IsTarget)
