@@ -68,14 +68,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
                 }
                 else
                 {
+                    source.AppendLine("};");
                     source.AppendLine("Fract32 *pFXRDataIn32= &FXRDataIn32[0];");
                     source.AppendLine("static Fract32 FXRDataOut32[5]=");
+                    source.AppendLine("{ ");
                     source.AppendLine($"{EZeroCrossing64.Inactive.GetEnumStringValue()} \t\t\t\t\t\t\t\t\t\t//Back Ramp Status");
                     source.AppendLine("};");
                 }
-                // This closing line is appended after either branch, so it comes last in both
-                // outputs.
-                source.AppendLine("};");
                 return source.ToString();
             }
         }
