@@ -288,8 +288,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             // dm(_BuffSplitter)" lines read from that address.
             sb.AppendLine("ari0 = dm(_PrmPoint);");
             sb.AppendLine("dm(_BuffSplitter) = ari0;");
-            sb.AppendLine("r2 = pm(m14, m13), dm(i, m) = r2");
-            sb.AppendLine("r2 = pm(m14, m12), dm(i, m) = r2");
+            sb.AppendLine("r2 = pm(m14, m13), dm(i, m) = r2;");
+            sb.AppendLine("r2 = pm(m14, m12), dm(i, m) = r2;");
             sb.AppendLine("b0 = dm(_BuffSplitter);");
             sb.AppendLine("r3 = dm(b0, m);");
             sb.AppendLine("r4 = dm(b0, m);");
