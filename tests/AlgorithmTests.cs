@@ -312,5 +312,23 @@ namespace DortaTor.Tests
             var output = pins[1].TransferFunction.Array;
             Assert.Equal(input.Array.Select(c => (c.Real * 0.5, c.Imaginary * 0.5)), output.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
         }
+
+        [Fact]
+        public void GrowingARouterBothWaysAddsEveryCellOnce()
+        {
+            var router = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.AudioSignalRouter");
+            router.SetUniqueID("Router_0");
+            router.Configure(router, new PluginPropertyChangedEventArgs { UpdatedProperties = {
+                new PluginProperty { Name = "NrOfInputPins", Value = 3, OwnerUid = "Router_0" },
+                new PluginProperty { Name = "NrOfOutputPins", Value = 2, OwnerUid = "Router_0" } } });
+
+            // 2x1 to 3x2: six matrix cells, input 2 to output 1 among them, no property twice, and
+            // the internal connections behind the 1 + 3 + 2 words before them.
+            var names = router.PluginProperties.Select(p => p.Name).ToList();
+            Assert.Equal(names.Count, names.Distinct().Count());
+            Assert.Equal(6, names.Count(n => n.StartsWith("LabelInputConnCell")));
+            Assert.Contains("LabelInputConnCell2IntMtxIn1StaticConnVal0", names);
+            Assert.Equal(6u, ((NumericArrayParameter)router.ModuleParameters.Single(p => p.Name == "InternalConns")).Offset);
+        }
     }
 }
