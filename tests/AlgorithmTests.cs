@@ -330,5 +330,20 @@ namespace DortaTor.Tests
             Assert.Contains("LabelInputConnCell2IntMtxIn1StaticConnVal0", names);
             Assert.Equal(6u, ((NumericArrayParameter)router.ModuleParameters.Single(p => p.Name == "InternalConns")).Offset);
         }
+
+        [Fact]
+        public void AnExtIndexRouterTakesANewOutputCount()
+        {
+            var router = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.AudioSignalRouterExtIndex");
+            router.SetUniqueID("Ext_0");
+            router.Configure(router, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "PropertyOutputChannelsCounts", Value = 3, OwnerUid = "Ext_0" } } });
+
+            // Each of the three outputs has its delay properties once, and the package sent to the
+            // target holds the three delays.
+            var names = router.PluginProperties.Select(p => p.Name).ToList();
+            Assert.Equal(names.Count, names.Distinct().Count());
+            Assert.Equal(3, names.Count(n => n.StartsWith("PropertyDelayId_")));
+            Assert.Equal(3, ((NumericArrayParameter)router.ModuleParameters.Single(p => p.Name == "PropertyDelayId")).Values.Count);
+        }
     }
 }
