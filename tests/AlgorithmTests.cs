@@ -345,5 +345,25 @@ namespace DortaTor.Tests
             Assert.Equal(3, names.Count(n => n.StartsWith("PropertyDelayId_")));
             Assert.Equal(3, ((NumericArrayParameter)router.ModuleParameters.Single(p => p.Name == "PropertyDelayId")).Values.Count);
         }
+
+        [Fact]
+        public void AnIndexSelectableRouterSizesItsGainBlockFromItsCounts()
+        {
+            Func<BaseAlgorithm, double> gainSize = r => ((NumericParameter)r.ModuleParameters.Single(p => p.Name == "moduleGainSize")).Value;
+
+            // Four inputs and one output: 4 * 1 + 4 + 1 words.
+            var updated = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.AudioSignalRouterIndexSelectable");
+            updated.SetUniqueID("Router_0");
+            updated.Configure(updated, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "NumInputChannels", Value = 4, OwnerUid = "Router_0" } } });
+            Assert.Equal(9, gainSize(updated));
+
+            // Loaded as the SsManager loads a stored 4x2 block: 4 * 2 + 4 + 2 words.
+            var loaded = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.AudioSignalRouterIndexSelectable");
+            var stored = loaded.PluginProperties.Select(p => new PluginProperty { Name = p.Name, Value = p.Name == "NumInputChannels" ? 4 : p.Name == "NumOutputChannels" ? 2 : p.Value, OwnerUid = "Router_1", PropertyType = p.PropertyType, UpdateDirection = p.UpdateDirection, PropertyUsage = p.PropertyUsage }).ToList();
+            loaded.ClearProperties();
+            loaded.SetUniqueID("Router_1");
+            loaded.Configure(this, new PluginPropertyChangedEventArgs(stored, null, null));
+            Assert.Equal(14, gainSize(loaded));
+        }
     }
 }
