@@ -365,5 +365,26 @@ namespace DortaTor.Tests
             loaded.Configure(this, new PluginPropertyChangedEventArgs(stored, null, null));
             Assert.Equal(14, gainSize(loaded));
         }
+
+        [Fact]
+        public void AVolumeControlReadsItsCompressionRatioWithADecimalPoint()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                // The block's own default "4.00" and a new ratio, on a machine with a decimal comma.
+                var avc = Leaf("DortaTor.Plugins.Algorithms.NorraTor.AutomaticVolumeControl");
+                Func<double> ratio = () => ((NumericParameter)avc.AbstractedParameters.Single(p => p.Name == "Compression Ratio")).Value;
+                Assert.Equal(4, ratio());
+                avc.SetUniqueID("Avc_0");
+                avc.Configure(avc, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Compression Ratio", Value = "2.50", OwnerUid = "Avc_0" } } });
+                Assert.Equal(2.5, ratio());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
