@@ -165,5 +165,14 @@ namespace DortaTor.Tests
             Assert.Equal("SharcXIValueHold", hold?.GetType().Name);
             Assert.Equal("SharcXIVoltageControlledDelay", delay?.GetType().Name);
         }
+
+        [Fact]
+        public void AnABInCDOutBlockClosesEveryConditionalItOpens()
+        {
+            var block = (IDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SharcXABIn_CDOut_ADI_1.0.0.0");
+            block.SetUniqueID("ABInCDOut_0");
+            var lines = ((ISharcXIAlgorithm)block).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal(lines.Count(l => l.StartsWith("#if")), lines.Count(l => l.StartsWith("#endif")));
+        }
     }
 }
