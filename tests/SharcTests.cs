@@ -174,5 +174,19 @@ namespace DortaTor.Tests
             var lines = ((ISharcXIAlgorithm)block).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             Assert.Equal(lines.Count(l => l.StartsWith("#if")), lines.Count(l => l.StartsWith("#endif")));
         }
+
+        [Fact]
+        public void AnAbsPeakDetectWritesOneWholeModulePerInput()
+        {
+            var hold = (IDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SIMD: Abs Peak Detect_ADI_1.0.0.0");
+            hold.SetUniqueID("Hold_0");
+            ((IPlugin)hold).Configure(this, new PluginPropertyChangedEventArgs { NewProperties = { new PluginProperty { Name = "Size", Value = 2, OwnerUid = "Hold_0" } } });
+
+            // Control and two inputs: three modules, each with its loads and its own end.
+            var lines = ((ISharcXIAlgorithm)hold).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal(3, lines.Count(l => l.StartsWith(".MODULE")));
+            Assert.Equal(3, lines.Count(l => l.StartsWith("F0 = DM(I0,M1)")));
+            Assert.Equal(3, lines.Count(l => l.StartsWith(".ENDMOD")));
+        }
     }
 }
