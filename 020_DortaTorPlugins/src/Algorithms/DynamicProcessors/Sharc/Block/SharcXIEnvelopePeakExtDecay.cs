@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             cycleCode.AppendLine("#undef filterBlock_p_wdata_pm;");
             cycleCode.AppendLine("#undef filterBlock_p_wdata_dm;");
             cycleCode.AppendLine("#undef filterBlock_dataload;");
-            cycleCode.AppendLine(base.Uid + "_filter_reg_save[72];");
+            cycleCode.AppendLine(".var uv" + base.Uid + "_filter_reg_save[72];");
             cycleCode.AppendLine("#include \"filters/Boilerplate_Algo_asm.dsp\";");
             cycleCode.AppendLine("#undef filterBlock_dataload_l;");
             return cycleCode.ToString();
