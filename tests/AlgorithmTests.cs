@@ -386,5 +386,22 @@ namespace DortaTor.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void ADynamicBassBoostStartPointChangeIsTunedToTheTarget()
+        {
+            var boost = Leaf("DortaTor.Plugins.Algorithms.NorraTor.DynamicBassBoostMonoAlgorithm");
+            boost.SetUniqueID("Boost_0");
+            var tuned = new List<IParameter>();
+            boost.ReadWriteEvent += (s, e) => tuned.AddRange(e.ReadWriteParameters);
+
+            boost.Configure(boost, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Start Point(Hz)", Value = 80, OwnerUid = "Boost_0" } } });
+
+            // The packed module value at offset 6 carries the new start point to the target.
+            var packed = (NumericParameter)boost.ModuleParameters.Single(t => t.Name == "Start Point(Hz)");
+            Assert.Equal(80, packed.Value);
+            Assert.Contains(packed, tuned);
+        }
+
     }
 }
