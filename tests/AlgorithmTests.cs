@@ -403,5 +403,19 @@ namespace DortaTor.Tests
             Assert.Contains(packed, tuned);
         }
 
+        [Fact]
+        public void ACrossMuxInputChangeIsTunedToTheTarget()
+        {
+            var mux = Leaf("DortaTor.Plugins.Algorithms.MuxesAndDemuxes.CrossMux");
+            mux.SetUniqueID("CrossMux_0");
+            var tuned = new List<IParameter>();
+            mux.ReadWriteEvent += (s, e) => tuned.AddRange(e.ReadWriteParameters);
+
+            mux.Configure(mux, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Input0", Value = 3, OwnerUid = "CrossMux_0" } } });
+
+            var input = (NumericParameter)mux.ModuleParameters.Single(t => t.Name == "Input0");
+            Assert.Equal(3, input.Value);
+            Assert.Contains(input, tuned);
+        }
     }
 }
