@@ -112,5 +112,22 @@ namespace DortaTor.Tests
             Assert.Equal(targets - 1, lines.Count(l => l == "/=2"));
             Assert.Equal(add.PinDefinitions.Count - targets, lines.Count(l => l.StartsWith("p2s,Add_0")));
         }
+
+        [Fact]
+        public void EepromImageReadInSectionsCarriesEachSectionsOwnBytes()
+        {
+            var eeprom = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IMemory), "EEPROM_ADI_1.0.0.0");
+            eeprom.SetUniqueID("Memory_0");
+            var packets = new List<DataResult>();
+            eeprom.ReadWriteEvent += (s, e) => packets.AddRange(e.ReadWritePacks);
+            var image = Enumerable.Range(0, 5000).Select(i => (byte)(i / 4096 + 1)).ToArray();
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "I2C_1_ReadStateProp", OwnerUid = "Board_0", Value = image });
+            eeprom.Configure(eeprom, args);
+
+            // Above 4 KB the image goes out in 4096-byte sections, the second from byte 4096 on.
+            Assert.Equal(new uint[] { 0, 4096 }, packets.Select(p => p.Address));
+            Assert.Equal(image, packets.SelectMany(p => p.Data));
+        }
     }
 }
