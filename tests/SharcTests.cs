@@ -188,5 +188,20 @@ namespace DortaTor.Tests
             Assert.Equal(3, lines.Count(l => l.StartsWith("F0 = DM(I0,M1)")));
             Assert.Equal(3, lines.Count(l => l.StartsWith(".ENDMOD")));
         }
+
+        [Fact]
+        public void SharcDelayCodeDefinesEveryLoopEndLabelItUses()
+        {
+            var algorithms = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var delay = (BaseDiagramPlugin)Activator.CreateInstance(algorithms.GetType("DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block.SharcXIDelay", true));
+            delay.SetUniqueID("Delay_0");
+            var xi = delay.GetType().GetInterfaces().Single(i => i.Name == "ISharcXIAlgorithm");
+            var lines = ((string)xi.GetProperty("Code").GetValue(delay)).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // Each "DO <label> UNTIL LCE" loop ends at a line that defines <label>.
+            var used = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"DO (\S+) UNTIL LCE")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal(new[] { "Delay_0delayloop", "Delay_0localloop" }, used);
+            Assert.All(used, label => Assert.Contains(lines, l => l.StartsWith(label + ":")));
+        }
     }
 }
