@@ -417,5 +417,22 @@ namespace DortaTor.Tests
             Assert.Equal(3, input.Value);
             Assert.Contains(input, tuned);
         }
+
+        [Fact]
+        public void AnInterfaceWriteKeepsTheOtherSettingsEditedWithItsChannelOrder()
+        {
+            // InterfaceWriteIO leaves MaxChannels abstract (protected), so its Sigma300 block stands in for a leaf.
+            var write = (BaseAlgorithm)Plugins.Value.Create(typeof(IAlgorithm), "InterfaceWrite_ADI_1.0.0.0");
+            Assert.NotNull(write);
+            write.SetUniqueID("IW_0");
+            write.Configure(write, new PluginPropertyChangedEventArgs { UpdatedProperties =
+            {
+                new PluginProperty { Name = "M1_Input_Channel_Order", Value = EInterfaceWriteMode.NonInterleaved.ToString(), OwnerUid = "IW_0" },
+                new PluginProperty { Name = "Output_Index_ID", Value = 5, OwnerUid = "IW_0" },
+            } });
+
+            Assert.Equal(5.0, ((NumericParameter)write.AbstractedParameters.Single(p => p.Name == "Output_Index_ID")).Value);
+            Assert.Equal((double)EInterfaceWriteMode.NonInterleaved, ((NumericParameter)write.AbstractedParameters.Single(p => p.Name == "M1_Input_Channel_Order")).Value);
+        }
     }
 }
