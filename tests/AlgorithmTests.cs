@@ -434,5 +434,19 @@ namespace DortaTor.Tests
             Assert.Equal(5.0, ((NumericParameter)write.AbstractedParameters.Single(p => p.Name == "Output_Index_ID")).Value);
             Assert.Equal((double)EInterfaceWriteMode.NonInterleaved, ((NumericParameter)write.AbstractedParameters.Single(p => p.Name == "M1_Input_Channel_Order")).Value);
         }
+
+        [Fact]
+        public void AnI2CReadSetFromTwoReadsToOneDropsTheSecondReadsSelections()
+        {
+            var read = Leaf("DortaTor.Plugins.Algorithms.MasterControlPort.I2CReadExternalTrigger");
+            read.SetUniqueID("Read_0");
+            var deleted = new List<PluginProperty>();
+            read.PropertyChangedEvent += (s, e) => deleted.AddRange(e.DeletedProperties);
+
+            read.Configure(read, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "NumToRead", Value = 1, OwnerUid = "Read_0" } } });
+
+            Assert.Equal(new[] { "OutputSelect_1", "StreamSelect_1" }, deleted.Select(p => p.Name));
+            Assert.Equal(1, read.PinDefinitions.Count(p => p.IsSource));
+        }
     }
 }
