@@ -203,5 +203,18 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { "Delay_0delayloop", "Delay_0localloop" }, used);
             Assert.All(used, label => Assert.Contains(lines, l => l.StartsWith(label + ":")));
         }
+
+        [Fact]
+        public void SharcLogicGateCodeClosesEveryConditionalItOpens()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var gate = Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block.SharcXILogicGate", true));
+
+            foreach (var code in new[] { ((ISharcXIAlgorithm)gate).Code, ((ISharc46xAlgorithm)gate).Code })
+            {
+                var lines = code.Split('\n').Select(l => l.Trim()).ToList();
+                Assert.Equal(lines.Count(l => l.StartsWith("#if")), lines.Count(l => l == "#endif"));
+            }
+        }
     }
 }
