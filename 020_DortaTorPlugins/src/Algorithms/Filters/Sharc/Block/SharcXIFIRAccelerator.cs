@@ -236,12 +236,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 
                 var dlbLibrary = new ArrayList();
 
-                // The last character of the compute model name is dropped before matching, so each
-                // case constant is compared against the name without its trailing character. A
-                // model with no case here, or the default single precision fixed model, adds no
-                // library and returns an empty list. An empty model name would make Substring
-                // throw.
-                switch (_primaryComputeModel.Substring(0, _primaryComputeModel.Length - 1))
+                // A model from the violating list is matched whole. Any other non-empty name has its
+                // last character dropped before matching. A model with no case here, or the default
+                // single precision fixed model, adds no library and returns an empty list.
+                switch (_primaryComputeModel.Length == 0 || _accelViolatingFIRModels.Contains(_primaryComputeModel) ? _primaryComputeModel : _primaryComputeModel.Substring(0, _primaryComputeModel.Length - 1))
                 {
                     case cm.DOUBLE_PRECISION_FIXED:
                     case cm.DOUBLE_PRECISION_FLOAT:
