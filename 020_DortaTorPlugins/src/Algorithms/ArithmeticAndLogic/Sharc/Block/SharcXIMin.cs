@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
       builder.AppendLine(" DO (PC, Siglib_Max_" + ((BlockSize / 2) - 1).ToString(CultureInfo.InvariantCulture) + "_" + Uid + "_Use_Left) UNTIL LCE;");
       builder.AppendLine(" /* If MR1F is GT 0, left is larger. Jump to use left since it is smaller */");
       builder.AppendLine("     CALL _HeadCheck;");
-      builder.AppendLine(Uid + "_Use_Left:");
+      builder.AppendLine("Siglib_Max_" + ((BlockSize / 2) - 1).ToString(CultureInfo.InvariantCulture) + "_" + Uid + "_Use_Left:");
       builder.AppendLine(" /* If we get here right is LE. Save left and use right is min */");
       builder.AppendLine("     MODIFY(i0,m4);");
       // InvariantCulture keeps the negative block size, such as "-64", formatted the same on every
