@@ -234,9 +234,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 
     #region Unique code
     /// <summary>
-    /// Processes the output buffer in place, one sample pair per step. The condition here is "&gt;=
-    /// 0", the opposite of the max block's "&lt; 0". The second loop then copies each even slot
-    /// into the odd slot after it.
+    /// Processes the output buffer in place, one sample pair per step. The left word is compared
+    /// with the right word, the opposite test of the max block's. The second loop then copies each
+    /// even slot into the odd slot after it.
     /// </summary>
     private ArrayList CSource_SharcXIMin()
     {
@@ -249,7 +249,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             BlockSize.ToString(CultureInfo.CurrentCulture),
             "; i += 2)", Environment.NewLine,
             "    {", Environment.NewLine,
-            "       if (ppc[",Uid,"Out_Pointer][i] >= 0)", Environment.NewLine,
+            "       if (ppc[",Uid,"Out_Pointer][i] > ppc[",Uid,"Out_Pointer][i+1])", Environment.NewLine,
             "       {", Environment.NewLine,
             "           ppc[",Uid,"Out_Pointer][i] = ppc[",Uid,"Out_Pointer][i+1];", Environment.NewLine,
             "           ppc[",Uid,"Out_Pointer][i+1] = ppc[",Uid,"Out_Pointer][i];", Environment.NewLine,
