@@ -538,7 +538,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
             {
                 // Single throws if _pluginProperties holds no entry, or more than one, with this
                 // name, so exactly one precision property must exist once base.Configure returns.
-                _pluginProperties.Single(t => t.Name == AlgmPrecTypeStr).ItemSource = GenerateUIntCollection(1u, 8u);
+                _pluginProperties.Single(t => t.Name == AlgmPrecTypeStr).ItemSource = PrecisionTypesSupported.ToList<object>();
             }
         }
 
