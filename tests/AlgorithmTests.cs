@@ -448,5 +448,59 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { "OutputSelect_1", "StreamSelect_1" }, deleted.Select(p => p.Name));
             Assert.Equal(1, read.PinDefinitions.Count(p => p.IsSource));
         }
+
+        // Each target pin gets a flat response 2^k (k its order among targets), so a sum tells which inputs
+        // and gains went in; the result is the real part of each source pin's response, in pin order.
+        private static List<double> MixOfPowersOfTwo(BaseAlgorithm mixer)
+        {
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var pins = mixer.PinDefinitions.ToList();
+            var k = 0;
+            foreach (var pin in pins.Where(p => p.IsTarget))
+            {
+                pin.TransferFunction = new ComplexArray(new[] { Math.Pow(2, k), Math.Pow(2, k) }, new[] { 0.0, 0.0 }, 48000, grid);
+                k++;
+            }
+
+            mixer.CalculateTransferFunction();
+            return pins.Where(p => p.IsSource).Select(p => p.TransferFunction?.Array[1].Real ?? double.NaN).ToList();
+        }
+
+        [Fact]
+        public void AMixer2x1WithTwoInstancesMixesEachOutputsOwnInputsWithTheirGains()
+        {
+            var mixer = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.MixerLinear2x1");
+            mixer.SetUniqueID("Mix2_0");
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "NumberOfN", Value = 2, OwnerUid = "Mix2_0" } } });
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Matrix[1][0]", Value = 0.5, OwnerUid = "Mix2_0" } } });
+
+            // Output 0 = inputs 0 and 1; output 1 = half of input 2 plus input 3.
+            Assert.Equal(new[] { 1.0 + 2, 0.5 * 4 + 8 }, MixOfPowersOfTwo(mixer));
+        }
+
+        [Fact]
+        public void AMixer3x1GrownToThreeInstancesMixesEachOutputsOwnInputsWithTheirGains()
+        {
+            var mixer = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.MixerLinear3x1");
+            mixer.SetUniqueID("Mix3_0");
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "RepeatCount", Value = 3, OwnerUid = "Mix3_0" } } });
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "TFMatrix_2_0", Value = 0.5, OwnerUid = "Mix3_0" } } });
+
+            // The new pins follow the first instance's output: instance 2 mixes inputs 6 to 8.
+            Assert.Equal(new[] { 1.0 + 2 + 4, 8.0 + 16 + 32, 0.5 * 64 + 128 + 256 }, MixOfPowersOfTwo(mixer));
+        }
+
+        [Fact]
+        public void AMixer4x1GrownToThreeColumnsMixesEachOutputsOwnInputsWithTheirGains()
+        {
+            var mixer = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.MixerLinear4x1");
+            mixer.SetUniqueID("Mix4_0");
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Columns", Value = 3, OwnerUid = "Mix4_0" } } });
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "MixVector2_3", Value = 0.5, OwnerUid = "Mix4_0" } } });
+
+            // The new pins follow the first column's output: column 2 mixes inputs 8 to 11.
+            Assert.Equal(new[] { 1.0 + 2 + 4 + 8, 16.0 + 32 + 64 + 128, 256.0 + 512 + 1024 + 0.5 * 2048 }, MixOfPowersOfTwo(mixer));
+        }
+
     }
 }
