@@ -502,5 +502,19 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { 1.0 + 2 + 4 + 8, 16.0 + 32 + 64 + 128, 256.0 + 512 + 1024 + 0.5 * 2048 }, MixOfPowersOfTwo(mixer));
         }
 
+        [Fact]
+        public void AMultipleControlSplitterGainEditIsTunedToTheTarget()
+        {
+            var splitter = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.MultipleControlSplitter");
+            splitter.SetUniqueID("Split_0");
+            var tuned = new List<IParameter>();
+            splitter.ReadWriteEvent += (s, e) => tuned.AddRange(e.ReadWriteParameters);
+
+            splitter.Configure(splitter, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "PROP_MOD_GAIN_LABEL1", Value = 0.5, OwnerUid = "Split_0" } } });
+
+            var moduleGain = (NumericParameter)splitter.ModuleParameters.Single(p => p.Name == "PROP_MOD_GAIN_LABEL1");
+            Assert.Equal(0.5, moduleGain.Value);
+            Assert.Contains(moduleGain, tuned);
+        }
     }
 }
