@@ -216,5 +216,20 @@ namespace DortaTor.Tests
                 Assert.Equal(lines.Count(l => l.StartsWith("#if")), lines.Count(l => l == "#endif"));
             }
         }
+
+        [Fact]
+        public void SharcMaxMinAndMultiplierDefineTheLoopEndTheirPairLoopNames()
+        {
+            foreach (var name in new[] { "Std_Max", "Std_Min", "Std_Multiplier" })
+            {
+                var block = Plugins.Value.Create(typeof(IAlgorithm), name + "_ADI_1.0.0.0");
+                ((IDiagramPlugin)block).SetUniqueID(name + "_0");
+                var code = ((ISharcXIAlgorithm)block).Code;
+
+                // The pair loop "DO (PC, <label>) UNTIL LCE" ends at a label that the block emits.
+                var loopEnd = System.Text.RegularExpressions.Regex.Match(code, @"DO \(PC, (\w+_Use_Left)\)").Groups[1].Value;
+                Assert.Contains(Environment.NewLine + loopEnd + ":", code);
+            }
+        }
     }
 }
