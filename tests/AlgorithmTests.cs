@@ -516,5 +516,23 @@ namespace DortaTor.Tests
             Assert.Equal(0.5, moduleGain.Value);
             Assert.Contains(moduleGain, tuned);
         }
+
+        [Fact]
+        public void ASlewMutePassesItsInputAndTakesAMute()
+        {
+            var mute = Leaf("DortaTor.Plugins.Algorithms.Gain.MuteSWSlewAlgorithm");
+            mute.SetUniqueID("Mute_0");
+
+            // Unmuted, the output carries the input unchanged.
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var pins = mute.PinDefinitions.ToList();
+            pins[0].TransferFunction = new ComplexArray(new[] { 1.0, 0.5 }, new[] { 0.0, -0.5 }, 48000, grid);
+            mute.CalculateTransferFunction();
+            Assert.Equal(new[] { (1.0, 0.0), (0.5, -0.5) }, pins[1].TransferFunction.Array.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
+
+            // The mute switch reaches the block's switch parameter.
+            mute.Configure(mute, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Mute", Value = true, OwnerUid = "Mute_0" } } });
+            Assert.True(mute.AbstractedParameters.OfType<BooleanParameter>().Single(p => p.Name == "Mute").Value);
+        }
     }
 }
