@@ -534,5 +534,23 @@ namespace DortaTor.Tests
             mute.Configure(mute, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Mute", Value = true, OwnerUid = "Mute_0" } } });
             Assert.True(mute.AbstractedParameters.OfType<BooleanParameter>().Single(p => p.Name == "Mute").Value);
         }
+
+        [Fact]
+        public void ALinearMixerScalesEachInputByItsGain()
+        {
+            var mixer = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.NxMMixerLinear");
+            mixer.SetUniqueID("Mixer_0");
+            mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Gain[0,1", Value = 0.5, OwnerUid = "Mixer_0" } } });
+
+            // Two inputs, one output: the output is the first input plus half the second.
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var inputs = mixer.PinDefinitions.Where(p => p.IsTarget).ToList();
+            inputs[0].TransferFunction = new ComplexArray(new[] { 1.0, 1.0 }, new[] { 0.0, 0.0 }, 48000, grid);
+            inputs[1].TransferFunction = new ComplexArray(new[] { 2.0, 0.0 }, new[] { 0.0, 4.0 }, 48000, grid);
+            mixer.CalculateTransferFunction();
+
+            var output = mixer.PinDefinitions.Single(p => p.IsSource).TransferFunction.Array;
+            Assert.Equal(new[] { (2.0, 0.0), (1.0, 2.0) }, output.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
+        }
     }
 }
