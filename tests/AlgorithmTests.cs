@@ -552,5 +552,20 @@ namespace DortaTor.Tests
             var output = mixer.PinDefinitions.Single(p => p.IsSource).TransferFunction.Array;
             Assert.Equal(new[] { (2.0, 0.0), (1.0, 2.0) }, output.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
         }
+
+        [Fact]
+        public void ASequenceBlockKeepsItsModesWhenOneModeHasNoSequences()
+        {
+            var variant = Leaf("DortaTor.Plugins.Algorithms.MasterControlPort.RealTimeVariant");
+            variant.SetUniqueID("Variant_0");
+            Func<string> modes = () => (string)variant.PluginProperties.Single(p => p.Name == "StrINteger").Value;
+            Action<string, object> set = (name, value) => variant.Configure(variant, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = name, Value = value, OwnerUid = "Variant_0" } } });
+
+            // A mode just added, with no sequences yet; the addresses are then worked out again.
+            set("StrINteger", "[ { \"Name\": \"Mode 1\", \"Sequences\": [] } ]");
+            set("IsRepeatedStart", true);
+
+            Assert.Contains("Mode 1", modes());
+        }
     }
 }
