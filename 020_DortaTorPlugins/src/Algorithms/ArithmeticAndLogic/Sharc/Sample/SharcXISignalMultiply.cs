@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             }
             // Bypass is tested after the product is computed, so the output is already written
             // when it runs.
-            sb.AppendLine("if (self.parameters[XI_SignalMultiply.BYPASS]) {bypass(); return;}");
+            sb.AppendLine("if (self.parameters[XI_SignalMultiply" + Uid + ".BYPASS]) {bypass(); return;}");
           
             return sb.ToString();
         }
