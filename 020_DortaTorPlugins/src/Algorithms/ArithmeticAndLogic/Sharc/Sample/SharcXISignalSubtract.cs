@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             }
             // Bypass is tested after the difference is computed, so the output is already written
             // when it runs.
-            sb.AppendLine("if (self.parameters[XI_SignalSubtract.BYPASS]) {bypass(); return;}");
+            sb.AppendLine("if (self.parameters[XI_SignalSubtract" + Uid + ".BYPASS]) {bypass(); return;}");
 
             return sb.ToString();
         }
