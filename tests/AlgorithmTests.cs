@@ -567,5 +567,21 @@ namespace DortaTor.Tests
 
             Assert.Contains("Mode 1", modes());
         }
+
+        [Fact]
+        public void ASawtoothWaveTakesANewFrequencyAndDirection()
+        {
+            var saw = Leaf("DortaTor.Plugins.Algorithms.Sources.SawtoothWaveAlgorithm");
+            saw.SetUniqueID("Saw_0");
+
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "Frequency", Value = 1000, OwnerUid = "Saw_0" });
+            args.UpdatedProperties.Add(new PluginProperty { Name = "Forward", Value = true, OwnerUid = "Saw_0" });
+            saw.Configure(saw, args);
+
+            // One frequency entry takes the new value; the module writes the inverted direction.
+            Assert.Equal(1000, ((NumericParameter)saw.AbstractedParameters.Single(t => t.Name == "Frequency")).Value);
+            Assert.Equal(0, ((NumericParameter)saw.ModuleParameters.Single(t => t.Name == "Forward")).Value);
+        }
     }
 }
