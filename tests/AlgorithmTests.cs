@@ -583,5 +583,24 @@ namespace DortaTor.Tests
             Assert.Equal(1000, ((NumericParameter)saw.AbstractedParameters.Single(t => t.Name == "Frequency")).Value);
             Assert.Equal(0, ((NumericParameter)saw.ModuleParameters.Single(t => t.Name == "Forward")).Value);
         }
+
+        [Fact]
+        public void ARouterWithANewOutputCountPassesTheSelectedInput()
+        {
+            var router = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.SimpleRouterAlgorithm");
+            router.SetUniqueID("Router_0");
+            router.Configure(router, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "NumberOutputPins", Value = 2, OwnerUid = "Router_0" } } });
+
+            // Both outputs select input 0 and keep unit scale.
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var inputs = router.PinDefinitions.Where(p => p.IsTarget).ToList();
+            inputs[0].TransferFunction = new ComplexArray(new[] { 1.0, 0.5 }, new[] { 0.0, -0.5 }, 48000, grid);
+            inputs[1].TransferFunction = new ComplexArray(new[] { 2.0, 2.0 }, new[] { 0.0, 0.0 }, 48000, grid);
+            router.CalculateTransferFunction();
+
+            var outputs = router.PinDefinitions.Where(p => p.IsSource).ToList();
+            Assert.Equal(2, outputs.Count);
+            Assert.All(outputs, o => Assert.Equal(new[] { (1.0, 0.0), (0.5, -0.5) }, o.TransferFunction.Array.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9)))));
+        }
     }
 }
