@@ -602,5 +602,21 @@ namespace DortaTor.Tests
             Assert.Equal(2, outputs.Count);
             Assert.All(outputs, o => Assert.Equal(new[] { (1.0, 0.0), (0.5, -0.5) }, o.TransferFunction.Array.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9)))));
         }
+
+        [Fact]
+        public void AMixerSumsItsInputsScaledByTheGain()
+        {
+            var mixer = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.SingleControlMixerNoSlew");
+            ((NumericParameter)mixer.ModuleParameters.Single(p => p.Name == "Gain scale")).Value = 0.5;
+
+            // Pin 0 is the output; the two inputs follow.
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var pins = mixer.PinDefinitions.ToList();
+            pins[1].TransferFunction = new ComplexArray(new[] { 1.0, 0.5 }, new[] { 0.0, -0.5 }, 48000, grid);
+            pins[2].TransferFunction = new ComplexArray(new[] { 2.0, 2.0 }, new[] { 0.0, 0.0 }, 48000, grid);
+            mixer.CalculateTransferFunction();
+
+            Assert.Equal(new[] { (1.5, 0.0), (1.25, -0.25) }, pins[0].TransferFunction.Array.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
+        }
     }
 }
