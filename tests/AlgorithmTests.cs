@@ -618,5 +618,22 @@ namespace DortaTor.Tests
 
             Assert.Equal(new[] { (1.5, 0.0), (1.25, -0.25) }, pins[0].TransferFunction.Array.Select(c => (Math.Round(c.Real, 9), Math.Round(c.Imaginary, 9))));
         }
+
+        [Fact]
+        public void AVolumeRcAccurateBlockIsMadeAndScalesItsInputByTheAttenuation()
+        {
+            var volume = Leaf("DortaTor.Plugins.Algorithms.Gain.SingleVolumeRCAccurateAdjust");
+            volume.SetUniqueID("VolumeRC_0");
+            volume.Configure(volume, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "AttenuatedValue", Value = 0.5, OwnerUid = "VolumeRC_0" } } });
+
+            // Channel 0 reads pin 0 and writes pin 1: the input times the attenuation just set.
+            var grid = new FrequencyArray(new[] { 100.0, 1000.0 }, 48000);
+            var pins = volume.PinDefinitions.ToList();
+            pins[0].TransferFunction = new ComplexArray(new[] { 1.0, 0.5 }, new[] { 0.0, -0.5 }, 48000, grid);
+            volume.CalculateTransferFunction();
+
+            Func<ComplexNumber, string> text = c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.000}{1:+0.000;-0.000}j", c.Real, c.Imaginary);
+            Assert.Equal(new[] { "0.500+0.000j", "0.250-0.250j" }, pins[1].TransferFunction.Array.Select(text));
+        }
     }
 }
