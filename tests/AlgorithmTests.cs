@@ -635,5 +635,29 @@ namespace DortaTor.Tests
             Func<ComplexNumber, string> text = c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.000}{1:+0.000;-0.000}j", c.Real, c.Imaginary);
             Assert.Equal(new[] { "0.500+0.000j", "0.250-0.250j" }, pins[1].TransferFunction.Array.Select(text));
         }
+
+        [Fact]
+        public void ASplitterLoadedFromAProjectShowsEachPinOnce()
+        {
+            var splitter = Leaf("DortaTor.Plugins.Algorithms.MixersAndSplitters.SplitterAlgorithm");
+
+            // The designer shows the pins it is told of: those the block had, plus the new ones
+            // each pin change reports, less the deleted ones.
+            var shown = splitter.PinDefinitions.Select(p => p.Name).ToList();
+            splitter.PinChangedEvent += (s, e) =>
+            {
+                shown.AddRange(e.NewPins.Select(p => p.Name));
+                foreach (var pin in e.DeletedPins) shown.Remove(pin.Name);
+            };
+
+            // Loaded as the SsManager loads a stored block with three outputs.
+            var stored = splitter.PluginProperties.Select(p => new PluginProperty { Name = p.Name, Value = 3u, OwnerUid = "Splitter_0", PropertyType = p.PropertyType, UpdateDirection = p.UpdateDirection, PropertyUsage = p.PropertyUsage }).ToList();
+            splitter.ClearProperties();
+            splitter.SetUniqueID("Splitter_0");
+            splitter.Configure(this, new PluginPropertyChangedEventArgs(stored, null, null));
+
+            Assert.Equal(splitter.PinDefinitions.Select(p => p.Name).OrderBy(n => n), shown.OrderBy(n => n));
+            Assert.Equal(4, shown.Count);
+        }
     }
 }
