@@ -659,5 +659,20 @@ namespace DortaTor.Tests
             Assert.Equal(splitter.PinDefinitions.Select(p => p.Name).OrderBy(n => n), shown.OrderBy(n => n));
             Assert.Equal(4, shown.Count);
         }
+
+        [Fact]
+        public void AStateMachineTunesTheStateValueSetForIt()
+        {
+            var machine = Leaf("DortaTor.Plugins.Algorithms.MuxesAndDemuxes.StateMachine");
+            machine.SetUniqueID("StateMachine_0");
+            var tuned = new List<IParameter>();
+            machine.ReadWriteEvent += (s, e) => tuned.AddRange(e.ReadWriteParameters);
+
+            machine.Configure(machine, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "State 0", Value = 3, OwnerUid = "StateMachine_0" } } });
+
+            var state = (NumericParameter)machine.ModuleParameters.Single(p => p.Name == "State 0");
+            Assert.Equal(3, state.Value);
+            Assert.Contains(state, tuned);
+        }
     }
 }
