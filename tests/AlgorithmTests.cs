@@ -674,5 +674,54 @@ namespace DortaTor.Tests
             Assert.Equal(3, state.Value);
             Assert.Contains(state, tuned);
         }
+
+        [Fact]
+        public void ALoadedSuperBassBlockIsEnabledAndKeepsItsStoredSettingsInModuleMemory()
+        {
+            var bass = Leaf("DortaTor.Plugins.Algorithms.NorraTor.SuperBassBaseAlgorithm");
+            Func<string, double> module = name => ((NumericParameter)bass.ModuleParameters.Single(t => t.Name == name)).Value;
+            Assert.Equal(1, module("EnablePlugin"));
+
+            // Loaded as the SsManager loads a stored block: the stored XIn of 2 reaches module memory.
+            var stored = bass.PluginProperties.Select(p => new PluginProperty { Name = p.Name, Value = p.Name == "XIn" ? 2.0 : p.Value, OwnerUid = "Bass_0", PropertyType = p.PropertyType, UpdateDirection = p.UpdateDirection, PropertyUsage = p.PropertyUsage }).ToList();
+            bass.ClearProperties();
+            bass.SetUniqueID("Bass_0");
+            bass.Configure(this, new PluginPropertyChangedEventArgs(stored, null, null));
+
+            Assert.Equal(2, module("XIn"));
+            Assert.Equal(1, module("EnablePlugin"));
+        }
+
+        [Fact]
+        public void AWavPlayerReadsARadix10SampleFileAsDecimalNumbers()
+        {
+            var player = Leaf("DortaTor.Plugins.Algorithms.Sources.WavPlayer");
+            player.SetUniqueID("Wav_0");
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllText(file, "% samples\n% radix=10\n12 34\n");
+                player.Configure(player, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "FileIn.[DirectoryDialog]", Value = file, OwnerUid = "Wav_0" } } });
+                Assert.Equal(new double[] { 12, 34 }, ((NumericArrayParameter)player.AbstractedParameters.Single(t => t.Name == "FileIn.[DirectoryDialog]")).Values);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SweepAndTriangleSourcesArePlacedAndTakeNewSettings()
+        {
+            var sweep = Leaf("DortaTor.Plugins.Algorithms.Sources.SweepLookUpSine");
+            sweep.SetUniqueID("Sweep_0");
+            sweep.Configure(sweep, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "scale", Value = 2, OwnerUid = "Sweep_0" } } });
+            Assert.Equal(2, ((NumericParameter)sweep.AbstractedParameters.Single(t => t.Name == "scale")).Value);
+
+            var triangle = Leaf("DortaTor.Plugins.Algorithms.Sources.TriangleWaveAlgorithm");
+            triangle.SetUniqueID("Triangle_0");
+            triangle.Configure(triangle, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Frequency", Value = 1000, OwnerUid = "Triangle_0" } } });
+            Assert.Equal(1000, ((NumericParameter)triangle.AbstractedParameters.Single(t => t.Name == "Frequency")).Value);
+        }
     }
 }
