@@ -67,9 +67,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
             }
             else
             {
-                // The reciprocal is formatted with the current culture, so a comma decimal
-                // separator changes the emitted text. RepCount of 4 gives "AR = 0.25*0x7FFFFF;".
-                code.AppendLine("AR = " + (1.0 / RepCount) + "*0x7FFFFF;");
+                // The reciprocal is formatted with the invariant culture, so the decimal
+                // separator is always a point. RepCount of 4 gives "AR = 0.25*0x7FFFFF;".
+                code.AppendLine("AR = " + (1.0 / RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "*0x7FFFFF;");
 
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                     if (_pinDefinitions[i].IsTarget)
