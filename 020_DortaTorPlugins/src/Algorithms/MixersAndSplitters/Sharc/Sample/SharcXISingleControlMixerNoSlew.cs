@@ -41,8 +41,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
             // Starts true and is cleared after the first target pin, so that pin can be handled
             // apart from the rest.
             bool firstPassComplete = true;
-            // For two inputs only the later pins add the accumulate line, and no initial AR line
-            // is emitted.
+            // For two inputs the first pin starts AR and the later pins add the accumulate line.
             if (RepCount == 2)
             {
                 for (int i = 0; i < _pinDefinitions.Count; i++)
@@ -51,6 +50,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
                         if (firstPassComplete)
                         {
                             code.AppendLine("SET_CSTACK(" + Uid + "." + _pinDefinitions[i].Name + ");");
+                            code.AppendLine("AR = *0x7FFFFF;");
                             firstPassComplete = false;
                         }
                         else
