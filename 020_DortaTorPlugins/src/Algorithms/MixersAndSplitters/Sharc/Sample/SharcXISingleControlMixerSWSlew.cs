@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
 
         /// <summary>
         /// Emits one ".var Uid_PinName[2]" per target pin, in pin order. Only the first target also
-        /// declares slewState, _256, alpha, oneminusalpha and _1; every later target declares only
+        /// declares slewState, _256, alpha, oneminusalpha and _1; the second target also declares
         /// slewStateB. With no target pins, only the two directive lines are returned.
         /// </summary>
         private string GenerateCode(bool isSharc46x, string header)
@@ -262,6 +262,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
             // This flag is shared across the loop, so the full slew set is declared once per
             // block, not once per pin.
             bool isFirstTarget = true;
+            bool isSlewStateBDeclared = false;
 
             // Both branches emit identical text, so RepCount does not change the output at
             // present.
@@ -287,9 +288,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
                         else
                         {
                             code.AppendLine(@"    .var " + Uid + @"_" + _pinDefinitions[pinIndex].Name + @"[2];");
-                            // With three or more target pins, slewStateB is declared once for each
-                            // extra target.
-                            code.AppendLine(@"    .var slewStateB;");
+                            // slewStateB is declared once per block, with the second target.
+                            if (!isSlewStateBDeclared)
+                            {
+                                code.AppendLine(@"    .var slewStateB;");
+                                isSlewStateBDeclared = true;
+                            }
                         }
                     }
                 }
@@ -318,7 +322,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Sample
                         else
                         {
                             code.AppendLine(@"    .var " + Uid + @"_" + _pinDefinitions[pinIndex].Name + @"[2];");
-                            code.AppendLine(@"    .var slewStateB;");
+                            if (!isSlewStateBDeclared)
+                            {
+                                code.AppendLine(@"    .var slewStateB;");
+                                isSlewStateBDeclared = true;
+                            }
                         }
                     }
                 }
