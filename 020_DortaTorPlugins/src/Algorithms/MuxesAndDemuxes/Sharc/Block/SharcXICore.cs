@@ -1171,7 +1171,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
                 sb.AppendLine("");
                 sb.AppendLine("#pragma file_attr(\"ExternalMemory=Solo_mute\")");
                 sb.AppendLine("#pragma section(\"seg_extprgm\")");
-                sb.AppendLine("SoloState_t Solo_state = { INPUTSIZE, SoloInData, };");
+                sb.AppendLine("extern SoloState_t Solo_state;");
                 sb.AppendLine("");
                 sb.AppendLine("C_BLOCK_START(Solo_exit)");
                 sb.AppendLine("#pragma section(\"seg_extprgm\")");
