@@ -201,8 +201,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 
         /// <summary>
         /// Builds DSP-side C text line by line; is46WithIPCores is accepted but not read here, and
-        /// codeLocationForXI is inserted verbatim into the #include lines and the index control
-        /// entry.
+        /// codeLocationForXI is inserted verbatim into the #include lines.
         /// </summary>
         private string GetSlewAlgoCode(bool is46WithIPCores, string codeLocationForXI)
         {
@@ -213,7 +212,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             code.AppendLine("#include \"sigma.h\"");
             code.AppendLine("#include \"littleendian.h\"");
             code.AppendLine("const void * export_table_header = (const void *)(&export_table);");
-            code.AppendLine("#include " + codeLocationForXI + ".h\"");
+            code.AppendLine("#include \"" + codeLocationForXI + ".h\"");
             code.AppendLine();
             code.AppendLine("NCASCADE_t Switch;");
             // The forward declaration has to appear before export_data, which names
@@ -241,7 +240,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             code.AppendLine("#include \"sigma.h\"");
             code.AppendLine("#include \"littleendian.h\"");
             code.AppendLine();
-            code.AppendLine("#include " + codeLocationForXI + ".h\"");
+            code.AppendLine("#include \"" + codeLocationForXI + ".h\"");
             // The first dimension is half of BlockSize with integer division, so a BlockSize of 64
             // gives 32 and an odd 65 also gives 32; the second dimension is the Uid text.
             code.AppendLine("unsigned int Switch_Buff[" + (this.BlockSize / 2).ToString(CultureInfo.CurrentCulture) + "][" + this.Uid + "] RAMDATA;");
@@ -254,7 +253,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             code.AppendLine("ALGORITHM_CONTROL_t export_data[8] = { {\"Hard/Soft Switch\",100,18,(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)1,(PARAM_UNION_t)(int)(-0x7fffffff),(PARAM_UNION_t)(int)(0x7fffffff),(void*)(int*)0x0,0.0f,null,0,null},");
             // The index control's second value is the negated pin count, so four pins give -4,
             // matching the fixed -4 in the slewed table.
-            code.AppendLine("{\"Selected Input Index\",104,20,(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ",(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)0,(void*)0,0.0f" + codeLocationForXI + ",null,0.0f,0}");
+            code.AppendLine("{\"Selected Input Index\",104,20,(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ",(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)0,(void*)0,0.0f,null,0.0f,0}");
             return code.ToString();
         }
 
