@@ -298,9 +298,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             builder.AppendLine(StringTable.Get(40206) + suffix + StringTable.Get(15412));
             builder.AppendLine(StringTable.Get(108716));
             // Slew step is 2 raised to the negative SlewStepFactor; a factor of 10 gives 2^-10,
-            // about 0.000977, written with the current culture's number format.
+            // about 0.000977, written with the invariant culture's number format.
             double slewStep = Math.Pow(2D, -MonoSwitch1xNSWSlew.SlewStepFactor);
-            builder.AppendLine(StringTable.Get(74530) + slewStep.ToString(CultureInfo.CurrentCulture) + StringTable.Get(15412));
+            builder.AppendLine(StringTable.Get(74530) + slewStep.ToString(CultureInfo.InvariantCulture) + StringTable.Get(15412));
             builder.AppendLine(StringTable.Get(35380) + this.RepCount.ToString(CultureInfo.CurrentCulture) + StringTable.Get(35400) + this.Uid + StringTable.Get(108906));
             builder.AppendLine(StringTable.Get(34340));
             builder.AppendLine(StringTable.Get(82042));
