@@ -350,8 +350,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 		private string GenerateAssemblerCode(bool addBranchInfo, string externalStatement)
 		{
 			// The slew step is a power of two taken from SlewStepFactor; a factor of 10 gives
-			// 2^-10 = 0.0009765625. It is written into the code with the current culture, so under
-			// a culture that uses a comma decimal separator the number is written with a comma.
+			// 2^-10 = 0.0009765625. It is written into the code with the invariant culture, so the
+			// number always uses a period as its decimal separator.
 			double slewStepSize = Math.Pow(2, -SlewStepFactor);
 			StringBuilder code = new StringBuilder();
 			code.AppendLine(Resources.NotificationDAC);
@@ -364,7 +364,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 			code.AppendLine(Resources.MonoSwitchDSPSLWDSPSectionName);
 			// The slew step is placed into the section entry before the slew function body, so the
 			// value the routine reads is fixed when the code is generated, not at run time.
-			code.AppendLine(Resources.MonoSwitchDSPSLWEntryBeforePar + (slewStepSize).ToString(CultureInfo.CurrentCulture) + Resources.EndLine);
+			code.AppendLine(Resources.MonoSwitchDSPSLWEntryBeforePar + (slewStepSize).ToString(CultureInfo.InvariantCulture) + Resources.EndLine);
 			code.AppendLine(Resources.MonoSwitchDSPSLWEntryInit);
 			code.AppendLine(Resources.SlewFunctionLN);
 			code.AppendLine(Resources.SlewFunctionMiddle);
