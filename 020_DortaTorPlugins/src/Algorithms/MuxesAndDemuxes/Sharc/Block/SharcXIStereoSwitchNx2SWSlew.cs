@@ -297,10 +297,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             c.AppendLine();
             c.AppendLine(start + ";");
             c.AppendLine();
-            // The step is formatted with the current culture, so the emitted number follows that
-            // culture's decimal separator; 0.0625 prints as "0,0625" under a culture that uses a
-            // comma.
-            c.AppendLine(".VAR SlewStep = " + slewStep.ToString(CultureInfo.CurrentCulture) + ";");
+            // The step is formatted with the invariant culture, so the emitted number always uses
+            // a period as the decimal separator; 0.0625 prints as "0.0625" under any culture.
+            c.AppendLine(".VAR SlewStep = " + slewStep.ToString(CultureInfo.InvariantCulture) + ";");
             c.AppendLine();
             c.AppendLine();
             c.AppendLine();
