@@ -250,11 +250,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                         {
                             code.AppendLine("call " + Uid + "_SetupPins_" + _pinDefinitions[instancePin].Name + ";");
                             // Loop labels are numbered from 0 in connected-pin order. With three
-                            // connected pins, the labels are _Loop0 and _Loop1.
+                            // connected pins, the labels are Uid_Loop0 and Uid_Loop1.
                             int loopIndex = outputPinIndex++;
-                            // These numbered labels have no Uid prefix, so two instances in the
-                            // same generated program would emit the same label names.
-                            code.AppendLine("_Loop" + loopIndex.ToString(CultureInfo.CurrentCulture) + ": NOP; NOP;");
+                            // These numbered labels carry the Uid prefix, so each instance in the
+                            // same generated program emits its own label names.
+                            code.AppendLine(Uid + "_Loop" + loopIndex.ToString(CultureInfo.CurrentCulture) + ": NOP; NOP;");
                         }
                     }
                 }
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                 code.AppendLine(";// Execute default Algorithm Code");
                 code.AppendLine("top1 = MR0;");
                 code.AppendLine(";// Execute Algorithm Code corresponding to Index = 0 channel");
-                code.AppendLine("NOP;");
+                code.AppendLine(Uid + "_Loop: NOP;");
                 code.AppendLine(Uid + "_ExecuteEnd: NOP;");
                 code.AppendLine(";// End of Instance Code Execution");
                 // This steps I3 back by RepCount. For RepCount 3 it emits "modify(I3, -3);"
