@@ -106,11 +106,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                         code.AppendLine("NOP;");
                         isTargetConnected = false;
                     }
-                    else // Second ch input data and ouput data
+                    else if (instancePin + 1 < _pinDefinitions.Count) // Second ch input data and ouput data
                     {
                         // The post-increment pairs this pin with the next one, whether or not the
-                        // next one is connected, and the for loop then skips past it. If this is
-                        // the final pin, the second index throws ArgumentOutOfRangeException.
+                        // next one is connected, and the for loop then skips past it. A final pin
+                        // with no pin after it to pair with is skipped.
                         code.AppendLine("call " + Uid + "_SetupPins_" + _pinDefinitions[instancePin++].Name + ";");
                         code.AppendLine("call " + Uid + "_SetupPins_" + _pinDefinitions[instancePin].Name + ";");
                         code.AppendLine(";// Execute default Algorithm Code");
