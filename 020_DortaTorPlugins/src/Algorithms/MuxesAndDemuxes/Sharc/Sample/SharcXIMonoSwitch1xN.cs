@@ -48,9 +48,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 				if (isTarget)
 				{
 					stringBuilder.AppendLine("  .VAR " + base.Uid + "_error_" + this._pinDefinitions[i].Name + ";");
-					// CurrentCulture formatting can emit a comma decimal separator, e.g. "0,125"
-					// instead of "0.125".
-					stringBuilder.AppendLine("  .VAR MAX_SLEW_STEP = " + slewStep.ToString(CultureInfo.CurrentCulture) + ";");
+					// InvariantCulture formatting always emits a period decimal separator, e.g.
+					// "0.125".
+					stringBuilder.AppendLine("  .VAR MAX_SLEW_STEP = " + slewStep.ToString(CultureInfo.InvariantCulture) + ";");
 					stringBuilder.AppendLine("  .VAR rep_cnt = 0;");
 					stringBuilder.AppendLine("  .VAR $M.MUXDEMUX.CTRL " + this.RepCount.ToString(CultureInfo.CurrentCulture) + "_" + base.Uid + "[] = ;");
 					stringBuilder.AppendLine("  .VAR* pParam = &error, &rep_cnt, &err_reg, &ctrl[0], &OUT_PARAMS.outTarget, &OUT_PARAMS.outState, &OUT_PARAMS.newSlewValue, &OUT_PARAMS.slewState, &MAX_SLEW_STEP;");
