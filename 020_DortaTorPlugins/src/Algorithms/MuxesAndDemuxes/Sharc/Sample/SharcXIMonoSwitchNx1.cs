@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 						if (firstTarget)
 						{
 							stringBuilder.AppendLine("  .VAR " + base.Uid + "_error_" + this._pinDefinitions[i].Name + ";");
-							stringBuilder.AppendLine("  .VAR MAX_SLEW_STEP = " + slewStep.ToString(CultureInfo.CurrentCulture) + ";");
+							stringBuilder.AppendLine("  .VAR MAX_SLEW_STEP = " + slewStep.ToString(CultureInfo.InvariantCulture) + ";");
 							stringBuilder.AppendLine("  .VAR rep_cnt = 0;");
 							stringBuilder.AppendLine("  .VAR err_reg;");
 							stringBuilder.AppendLine("  .VAR $M.MUXDEMUX.CTRL ctrl_1[] = 0;");
@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 						if (firstTarget)
 						{
 							stringBuilder.AppendLine("  .VAR " + base.Uid + "_error_" + this._pinDefinitions[j].Name + ";");
-							stringBuilder.AppendLine("  .VAR MAX_SLEW_STEP = " + slewStep.ToString(CultureInfo.CurrentCulture) + ";");
+							stringBuilder.AppendLine("  .VAR MAX_SLEW_STEP = " + slewStep.ToString(CultureInfo.InvariantCulture) + ";");
 							stringBuilder.AppendLine("  .VAR rep_cnt = 0;");
 							stringBuilder.AppendLine("  .VAR err_reg;");
 							stringBuilder.AppendLine("  .VAR $M.MUXDEMUX.CTRL ctrl_1[] = 0;");
