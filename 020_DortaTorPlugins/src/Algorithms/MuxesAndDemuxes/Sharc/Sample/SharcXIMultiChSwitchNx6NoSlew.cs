@@ -254,10 +254,10 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
           // Each i++ reads the current pin and then moves on, so these lines name consecutive pins
           // in order. Reordering them changes which pin gets each suffix and section.
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + "_Conn;");
-          actStr.AppendLine(".VAR/PM/CIRC" + this.Uid + _pinDefinitions[i++].Name + ";");
+          actStr.AppendLine(".VAR/PM/CIRC " + this.Uid + _pinDefinitions[i++].Name + ";");
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + ";");
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + "_Conn;");
-          actStr.AppendLine(".VAR/PM/CIRC" + this.Uid + _pinDefinitions[i++].Name + ";");
+          actStr.AppendLine(".VAR/PM/CIRC " + this.Uid + _pinDefinitions[i++].Name + ";");
           // The last pin uses i without incrementing; the loop's own i++ then moves past the pins
           // already used.
           actStr.AppendLine(".VAR/PM    " + this.Uid + _pinDefinitions[i].Name + ";");
