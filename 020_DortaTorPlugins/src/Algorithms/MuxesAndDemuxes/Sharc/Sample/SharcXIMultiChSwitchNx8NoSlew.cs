@@ -253,10 +253,10 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
           // The order of these lines fixes which following pin gets each section and "_Conn"
           // suffix; the post-increments must stay in sequence.
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + "_Conn;");
-          actStr.AppendLine(".VAR/PM/CIRC" + this.Uid + _pinDefinitions[i++].Name + ";");
+          actStr.AppendLine(".VAR/PM/CIRC " + this.Uid + _pinDefinitions[i++].Name + ";");
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + ";");
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + "_Conn;");
-          actStr.AppendLine(".VAR/PM/CIRC" + this.Uid + _pinDefinitions[i++].Name + ";");
+          actStr.AppendLine(".VAR/PM/CIRC " + this.Uid + _pinDefinitions[i++].Name + ";");
           actStr.AppendLine(".VAR/PM    " + this.Uid + _pinDefinitions[i++].Name + ";");
           actStr.AppendLine(".VAR/PM/R   " + this.Uid + _pinDefinitions[i++].Name + "_Conn;");
           // The last pin is read without incrementing; the loop header then moves the index past
