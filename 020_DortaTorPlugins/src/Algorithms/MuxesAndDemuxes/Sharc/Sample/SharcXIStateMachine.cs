@@ -285,8 +285,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
         actStr.AppendLine("nop;;");
         actStr.AppendLine("nop;;");
 
-        // The size written here is the negative of RepCount, for example RepCount 5 gives "-5".
-        actStr.AppendLine(".VAR/TABLE StateSel[" + (-1 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "] = " + endOfStr + ";");
+        // The size written here is RepCount, for example RepCount 5 gives "5".
+        actStr.AppendLine(".VAR/TABLE StateSel[" + this.RepCount.ToString(System.Globalization.CultureInfo.CurrentCulture) + "]" + (String.IsNullOrEmpty(endOfStr) ? String.Empty : " = " + endOfStr) + ";");
       }
 
       return actStr.ToString();
