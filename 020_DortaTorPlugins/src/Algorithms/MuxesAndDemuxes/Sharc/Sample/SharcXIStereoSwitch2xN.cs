@@ -160,6 +160,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
         private string GetCodeBlock_NoSlew(bool forExec, string aesValuesAndFlags)
         {
             StringBuilder sb = new StringBuilder();
+            bool baseLabelEmitted = false;
             // Pins are read as adjacent pairs. A target pin at index i is combined with the pin at
             // i + 1.
             for (int i = 0; i < _pinDefinitions.Count; i++)
@@ -186,7 +187,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                     // per-instance routine named from Uid.
                     sb.AppendLine("m6 = " + RepCount.ToString(CultureInfo.CurrentCulture) + "; call " + Uid + "_ssc;");
                     sb.AppendLine("i0 = i15;");
-                    sb.AppendLine(Uid + "_ws_base:");
+                    if (!baseLabelEmitted)
+                    {
+                        sb.AppendLine(Uid + "_ws_base:");
+                        baseLabelEmitted = true;
+                    }
                     sb.AppendLine("i15 = i0;");
                     sb.AppendLine(";");
                     if (forExec)
