@@ -281,9 +281,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 
               code.AppendLine(UidPM0);
               code.AppendLine("*/");
-              // The step is formatted with the current culture, so the decimal separator written
-              // into the generated code follows the machine's regional settings.
-              code.AppendLine(UidSetSLEW + slewStep.ToString(CultureInfo.CurrentCulture) + " ;");
+              // The step is formatted with the invariant culture, so the decimal separator written
+              // into the generated code is always a point.
+              code.AppendLine(UidSetSLEW + slewStep.ToString(CultureInfo.InvariantCulture) + " ;");
               code.AppendLine(";");
               code.AppendLine("/* left input 1*/;");
               code.AppendLine("/* right input 1*/;");
@@ -326,7 +326,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
               code.AppendLine(UidBlock + Uid + "_" + _pinDefinitions[i + 1].Name + "\");");
               // Here the slew step is written once, with the first target pair, and not for each
               // later pair.
-              code.AppendLine(UidSetSLEW + slewStep.ToString(CultureInfo.CurrentCulture) + " ;");
+              code.AppendLine(UidSetSLEW + slewStep.ToString(CultureInfo.InvariantCulture) + " ;");
               code.AppendLine(UidIf);
               code.AppendLine(";");
               code.AppendLine("/* left input 1*/;");
