@@ -144,7 +144,7 @@ BaseAlgorithm.ArrayListToString(new ArrayList
 "extern fract32 audio_in[ProcessingChannelsCount];" ,
 "extern fract32 audio_out[ProcessingChannelsCount];" ,
 
-"void %        Name          %_ ee(" ,
+"void %        Name          %_ee(" ,
 
         "int BlockSize," ,
         "fract32 *timepts_sz," ,
@@ -193,7 +193,7 @@ BaseAlgorithm.ArrayListToString(new ArrayList
 
 "int channel;",
 "",
-"for (channel=0, channel<ProcessingChannelsCount, channel++) {",
+"for (channel=0; channel<ProcessingChannelsCount; channel++) {",
 
 "}",
 "}","",
