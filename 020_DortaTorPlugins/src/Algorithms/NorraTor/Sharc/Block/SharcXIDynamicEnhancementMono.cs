@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
                 
                 // The text between the percent signs, including its spaces, is emitted exactly as
                 // written.
-                sb.AppendLine("void %        Name          %_ ee(");
+                sb.AppendLine("void %        Name          %_ee(");
 
                 sb.AppendLine("int BlockSize,");
                 sb.AppendLine("fract32 *timepts_sz,");
