@@ -282,11 +282,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             // listing splits the same nine as eight ParamMem words and Other0 at 0x8008, with
             // Other1 following at 0x8009.
             stringBuilder.AppendLine("\tParamMemOffsets\t16, 17, 18, 19, 20, 21, 22, 23, other");
-            // ToString() without a culture follows the current culture, so on a machine whose
-            // decimal separator is a comma this writes "0,03125"; the other numbers here pass
+            // ToString() is given the invariant culture, so the decimal separator is always a
+            // point; the other numbers here pass
             // CultureInfo.CurrentCulture explicitly but are integers, where the separator does not
             // arise.
-            stringBuilder.AppendLine("\tOutputMultiplier\t\"" + 0.03125.ToString() + "\"");
+            stringBuilder.AppendLine("\tOutputMultiplier\t\"" + 0.03125.ToString(CultureInfo.InvariantCulture) + "\"");
             stringBuilder.AppendLine("Schematic\t\t\t\t\"LoudnessLowAndHigh\"");
             stringBuilder.AppendLine("{");
             stringBuilder.AppendLine("\tUiGrouping\t\t\t\"FALSE\"");
@@ -389,9 +389,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             stringBuilder.AppendLine("\t\t\t\tF13 = PASS F1, DM(i12,m14) = F12;");
             stringBuilder.AppendLine("\t\t\t\tF14 = PASS F1, DM(i12,m15) = F12;");
             stringBuilder.AppendLine("\t\t\t\tRTS");
-            // The label takes its name from Uid, while the BYPASS jump above targets the fixed
-            // name LoudnessLowAndHigh_NoBypass; the label text and the jump target must agree.
-            stringBuilder.AppendLine(this.Uid + "_NoBypass:");
+            // The label uses the same fixed name as the BYPASS jump above,
+            // LoudnessLowAndHigh_NoBypass; the label text and the jump target must agree.
+            stringBuilder.AppendLine("LoudnessLowAndHigh_NoBypass:");
             stringBuilder.AppendLine("\t\t}");
             stringBuilder.AppendLine("// ");
             // Mirrors the extra line added before the Functions section, keeping both html blocks
