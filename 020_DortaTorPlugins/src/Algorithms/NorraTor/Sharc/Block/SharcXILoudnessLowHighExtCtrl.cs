@@ -287,7 +287,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             result.AppendLine("// first time it is used.");
             result.AppendLine("// header information");
             result.AppendLine("//  00:  [31:24]set [23:01]not set     [00:00]flag2   ");
-            result.AppendLine(".VAR    HalfFS=" + (0.03125).ToString() + ";");
+            result.AppendLine(".VAR    HalfFS=" + (0.03125).ToString(CultureInfo.InvariantCulture) + ";");
             result.AppendLine("// Counter for Reset after gain change");
             result.AppendLine("// New Gain Coefficients and Flag2");
             result.AppendLine("// FS/2");
