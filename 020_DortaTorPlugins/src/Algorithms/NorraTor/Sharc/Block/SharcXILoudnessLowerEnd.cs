@@ -160,11 +160,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             code.AppendLine("");
             code.AppendLine("");
             code.AppendLine("");
-            // 0.03125.ToString() takes no culture argument, so it formats with the current
-            // culture, unlike the CultureInfo.CurrentCulture calls below; under a culture whose
-            // decimal separator is a comma this line differs from one written under a period
-            // culture.
-            code.AppendLine("" + 0.03125.ToString() + ";");
+            // 0.03125 is formatted with the invariant culture, unlike the
+            // CultureInfo.CurrentCulture calls below, so its decimal separator is always a period.
+            code.AppendLine("" + 0.03125.ToString(CultureInfo.InvariantCulture) + ";");
             code.AppendLine("");
             code.AppendLine("");
             code.AppendLine("");
