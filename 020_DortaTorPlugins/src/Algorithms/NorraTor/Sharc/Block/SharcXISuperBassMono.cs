@@ -407,6 +407,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             code.AppendLine(" *104.     ax0 = dm(i6,m12);");
             code.AppendLine(" *105.     af=pass ax0, sr = lshift sr0 by 8 (hi);");
             code.AppendLine(" *106.     rts;");
+            code.AppendLine(" */");
+            code.AppendLine(" pop loop;");
+            code.AppendLine(" pop loop;");
             // The closing pair of nops keeps the program memory length even; anything appended
             // after it would change that length.
             code.AppendLine("nop,nop;"); // Adding nop,nop to make the length of programe memory even
