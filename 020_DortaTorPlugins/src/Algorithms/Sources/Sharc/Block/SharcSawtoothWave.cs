@@ -259,7 +259,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block {
 
             // The negated block size is formatted as a long, so 64 becomes "-64". The register
             // text is spliced into the brackets exactly as passed.
-            _ = cb.AppendLine("    m12=" + (-1L * this.BlockSize).ToString(CultureInfo.CurrentCulture) + ", ay1=al_sawtooth_wave[" + alteredRegister + "];");
+            _ = cb.AppendLine("    m12=" + (-1L * this.BlockSize).ToString(CultureInfo.InvariantCulture) + ", ay1=al_sawtooth_wave[" + alteredRegister + "];");
             _ = cb.AppendLine("    f1=0.0;");
             _ = cb.AppendLine("    f2=1.0;");
             _ = cb.AppendLine("    MY0=financ(3,4);");
@@ -290,7 +290,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block {
             _ = cb.AppendLine("    ar=f8+f1, f0=pass f8;");
             _ = cb.AppendLine("    ar=pass f1;");
             _ = cb.AppendLine("    f0=pass ar;");
-            _ = cb.AppendLine("    dm(al_sawtooth_freq[" + alteredRegister + "];");
+            _ = cb.AppendLine("    dm(al_sawtooth_freq[" + alteredRegister + "])=f0;");
 
             return cb.ToString();
         }
