@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
 			code.AppendLine("      int size16 = Align32Bit(0)/2;");
 
-			code.AppendLine("      float *pStateMemory = (float *)ExtendStateUsageInBytes48(2*sizeof(float));");
+			code.AppendLine("      float *pStateMemory = (float *)ExtendStateUsageInBytes32(2*sizeof(float));");
 
 			code.AppendLine("      *(pStateMemory+size16++) = f32_tempLevel;");
 
@@ -234,6 +234,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 			// The emitted create function stores the same blockSize/2 - 1 count in parameter
 			// memory that the callback passes as a literal, so the two need to change together.
 			code.AppendLine("      *(pParamMemory++) = (int)(blockSize/2-1);  // (n-2)");
+
+			code.AppendLine("      ExtendParamUsageInBytes32(sizeof(int));");
 
 			code.AppendLine("      return (int)pView;");
 
@@ -378,7 +380,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 			arguments.Add("	TMP_in[0] = in;");
 			arguments.Add("	unsigned int view = GetMemView(*((int *)h-2));");
 			arguments.Add("	ptr = (unsigned int *)GetSysStateLocInChars48(view);");
-			arguments.Add("	## fid (h, in, output, blockSize);");
+			arguments.Add("	##fid (h, in, output, blockSize);");
 			arguments.Add("}");
 			return arguments;
 		}
