@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
             builder.AppendLine("id455 = (signed int)((float)(id455) * *((float *)(i + input)) + (float)SharcTriangleWave_Fc);");
             builder.AppendLine("} *((float *)(i + output)) = (float)(id455) - (float)SharcTriangleWave_Amp_int;");
             builder.AppendLine("}");
-            builder.AppendLine("pragma extern");
+            builder.AppendLine("#pragma extern");
             builder.AppendLine("#pragma file_attr(\"SysCfgCrossReference=algorithms\\\\SharcTriangleWave_ProcType.h\");");
             if (crossReference)
             {
