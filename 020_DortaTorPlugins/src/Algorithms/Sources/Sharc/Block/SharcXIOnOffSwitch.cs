@@ -281,8 +281,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         /// <returns>SHARC 46x code block creator.</returns>
         private string CreateCode(bool withOverride, string autoIncludeHeaders)
         {
-            // The header text matches the DC input's line for line, including the _DCIn symbol
-            // names. Only the culture used to format the block size differs.
+            // The header text follows the DC input's, including the _DCIn symbol names.
             StringBuilder code = new StringBuilder();
             code.AppendLine("###");
             code.AppendLine("@GenerateCode = 1");
@@ -292,13 +291,14 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
             // BlockSize / 8 is integer division formatted with the invariant culture. For example,
             // 16 gives 2, and any value below 8 gives 0. No default block size is set in this
             // class's constructor.
-            code.AppendLine("#define BLOCKSIZE " + (BlockSize / 8).ToString(CultureInfo.InvariantCulture) + ".VAR/DM/RAM _DCInBufPtr" + this.Uid + ";");
+            code.AppendLine("#define BLOCKSIZE " + (BlockSize / 8).ToString(CultureInfo.InvariantCulture));
+            code.AppendLine(".VAR/DM/RAM _DCInBufPtr" + this.Uid + ";");
             code.AppendLine("@ExternalRamUse = 0;");
             code.AppendLine("@ExternalRamUse = 0;");
             code.AppendLine("@ExternalRamUse = 0;");
             // The Uid prefix keeps this buffer-size name distinct for each instance.
             code.AppendLine(this.Uid + "_DCInDataBuffer.Size	=	$TOTALFRAMES;");
-            code.AppendLine("_DCInDataBuffer.fields = @ExternalFieldStart");
+            code.AppendLine(this.Uid + "_DCInDataBuffer.fields = @ExternalFieldStart");
             code.AppendLine("@ExternalRamUse := 0 BUFFER DCIN_BUFFER;");//buffer address
 
             // Only the ISharc46xAlgorithm.Code path passes true.
