@@ -208,8 +208,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         {
             get
             {
-                // The 46x variant passes an empty header string, which still emits an include line
-                // with nothing between the quotes.
+                // The 46x variant passes an empty header string, so no header include line is
+                // emitted.
                 return GenerateCode(true, string.Empty);
             }
         }
@@ -249,7 +249,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
             StringBuilder pv = new StringBuilder();
             pv.AppendLine("#include \"includes.h\"");
             pv.AppendLine("");
-            pv.AppendLine("#include \"" + header + "\"");
+            if (!string.IsNullOrEmpty(header))
+                pv.AppendLine("#include \"" + header + "\"");
             pv.AppendLine("");
             // These attributes name both library routines the generated file depends on,
             // pulsegen_fn and pulsegen_reinit.
