@@ -163,14 +163,14 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         }
 
         /// <summary>
-        /// Emits one header section for each pin whose IsTarget is set, so two target pins give two
-        /// full copies and no target pins give an empty string.
+        /// Emits one header section when any pin has IsTarget set, so several target pins still give
+        /// one copy and no target pins give an empty string.
         /// </summary>
         private string GenerateFileData(bool e, string s)
         {
             StringBuilder sb = new StringBuilder();
-            // The whole section sits inside the loop, so its declarations repeat once per target
-            // pin.
+            // The whole section sits inside the loop, which stops after the first target pin so its
+            // declarations appear once.
             for (int x = 0; x < _pinDefinitions.Count; x++)
             {
                 if (_pinDefinitions[x].IsTarget)
@@ -272,6 +272,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
                     }
                     sb.AppendLine();
                     sb.AppendLine();
+                    break;
                 }
             }
 
