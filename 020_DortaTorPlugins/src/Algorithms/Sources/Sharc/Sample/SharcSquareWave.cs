@@ -30,8 +30,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
         }
 
         /// <summary>
-        /// The tool reserves two state words. The generated C keeps its working state in a local
-        /// array of PARAM_OFFSET_SIGN floats that lasts only for the duration of the call.
+        /// The tool reserves two state words. The generated C copies its running values into a
+        /// local array of PARAM_OFFSET_SIGN floats instead and keeps them between calls by writing
+        /// them back into params.
         /// </summary>
         public long SizeState32Mem
         {
@@ -191,8 +192,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
             stringBuilder.AppendLine("{");
             stringBuilder.AppendLine("\tstate_handle_float stateHandle;");
             stringBuilder.AppendLine("\tparam_handle paramHandle;");
-            // State is a stack array that is not filled from params before the loop. Whatever
-            // UpdateFeedback leaves in it is lost when the function returns.
+            // State is a local working copy of the running values in params; whatever
+            // UpdateFeedback leaves in it is written back to params after the loop.
             stringBuilder.AppendLine("\tfloat State[PARAM_OFFSET_SIGN];");
             stringBuilder.AppendLine("\tfloat * outBufPtr = (float *)outputAudioPins[0].data;");
             // The sample count comes from the input pin, but the input data itself is never read.
@@ -200,6 +201,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
             stringBuilder.AppendLine("\tint samples = inputAudioPins[0].sampleCount;");
             stringBuilder.AppendLine("\tparamHandle.parameterBuffer = params;");
             stringBuilder.AppendLine("\tstateHandle.data32 = State;");
+            stringBuilder.AppendLine("\tmemcpy(State, params, PARAM_OFFSET_SIGN * sizeof(float));");
             stringBuilder.AppendLine("\tfor (int i = 0; i < samples; i++)");
             stringBuilder.AppendLine("\t{");
             // The output is written before UpdateFeedback runs, so each sample carries the
@@ -207,6 +209,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
             stringBuilder.AppendLine("\t\t*outBufPtr++ = GET_STATE_SQUARE_FEEDBACK;");
             stringBuilder.AppendLine("\t\tUpdateFeedback(paramHandle, stateHandle);");
             stringBuilder.AppendLine("\t}");
+            stringBuilder.AppendLine("\tmemcpy(params, State, PARAM_OFFSET_SIGN * sizeof(float));");
             stringBuilder.AppendLine("}");
             return stringBuilder.ToString();
         }
