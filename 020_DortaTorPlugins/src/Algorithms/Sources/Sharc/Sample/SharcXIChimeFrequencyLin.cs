@@ -107,9 +107,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
                 result.AppendLine("    // current level, current frequency, end frequency for each chime.");
                 result.AppendLine("    .var _PM" + suffix + ";");
                 result.AppendLine("    // frequency is 1.31 fractional format, no sign bit. Ranges from 0 to 0.9999999999.");
-                // _DMstate takes the suffix after the bracketed length, the same way _PM takes it
-                // after its name.
-                result.AppendLine("    .var _DMstate[" + (NumberOfPoints - 1).ToString(CultureInfo.CurrentCulture) + "]" + suffix + ";");
+                // _DMstate takes the suffix after its name, before the bracketed length, the same
+                // way _PM takes it after its name.
+                result.AppendLine("    .var _DMstate" + suffix + "[" + (NumberOfPoints - 1).ToString(CultureInfo.CurrentCulture) + "];");
                 result.AppendLine("    .align 2;");
                 result.AppendLine("    // Level is exponential credited from -16 to 2. Shifted left by 29 before processing. Stored in 1.31 format.");
                 result.AppendLine("    // level = 0x7fffffff means level is turned off for this channel.");
