@@ -134,9 +134,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
                 result.AppendLine("		i1 = 0, l1 = 0;");
                 result.AppendLine("		m0 = 0, m4 = 0;");
                 result.AppendLine("    NOP (LCE);");
-                // The label is Uid followed by "_Process". The .global line above instead names
-                // "_Process" followed by Uid, so the two names differ.
-                result.AppendLine(Uid + "_Process:");
+                // The label is "_Process" followed by Uid, the same name as the .global line above.
+                result.AppendLine("_Process" + Uid + ":");
                 result.AppendLine("		i0 = 0, l0 = 0;");
                 result.AppendLine("		i1 = 0, l1 = 0;");
                 result.AppendLine("		m1 = 0, m5 = 0;");
@@ -156,9 +155,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
                 result.AppendLine("    		DM(I6,M6) = SR1;");
                 result.AppendLine("    		DM(I6,M6) = SR0;");
                 result.AppendLine(Uid + "_Process.end:");
-                // The end label is built from Name, so it is the same for every pin and every
-                // instance that goes into one output.
-                result.AppendLine(((BasePlugin)this).Name + ".end: nop;");
+                // The end label is built from Uid and the pin name, so it differs for every pin and
+                // every instance that goes into one output.
+                result.AppendLine(Uid + "_" + _pinDefinitions[i].Name + ".end: nop;");
                 result.AppendLine("    rts;");
                 result.AppendLine("#endif");
 
