@@ -197,15 +197,11 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
             stringBuilder.AppendLine("\tunsigned int ui;");
             stringBuilder.AppendLine("\tfor (ui = 0; ui < sizeAudioData; ui++)");
             stringBuilder.AppendLine("\t{");
-            // Every sample in a block gets the same offset, because fSineValue does not change
-            // inside the loop. For example, with fSineValue = 0.25 an input of 0.1 gives 0.35 for
-            // the whole block.
+            // Each sample adds the current fSineValue to the input, and the value is then
+            // advanced so the next sample uses the next step of the tone.
             stringBuilder.AppendLine("\t\t*out++ = *in++ + fSineValue;");
+            stringBuilder.AppendLine("\t\tUpdateSineValue(paramHandle, stateHandle);");
             stringBuilder.AppendLine("\t}");
-            // The value is updated once per block, after the loop. The next block therefore uses
-            // the new value, and the tone advances one step per block rather than one step per
-            // sample.
-            stringBuilder.AppendLine("\tUpdateSineValue(paramHandle, stateHandle);");
             stringBuilder.AppendLine("}");
             return stringBuilder.ToString();
         }
