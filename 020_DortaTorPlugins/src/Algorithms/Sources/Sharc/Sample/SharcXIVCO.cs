@@ -309,7 +309,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
                     result.AppendLine("lable2: r3=r3-1;");
                     result.AppendLine("\tif ne jump lable1;");
                     result.AppendLine("lable3:");
-                    result.AppendLine("\tjump ($algorithmName$instanceId$ + 13, DB) (DB);");
+                    result.AppendLine("\tjump ($algorithmName$instanceId$ + 13, DB);");
                     result.AppendLine("\t$algorithmName$instanceId$[0] = 0x0001;");
                     result.AppendLine("#endif");
                 }
