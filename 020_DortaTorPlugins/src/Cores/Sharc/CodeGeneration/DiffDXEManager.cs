@@ -986,14 +986,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             }
 
                             //move bytes from ELF to DXE buffer
-                            for (uint i = 0; i < secBytes.Length - 2; i += 4)
+                            for (uint i = 0; i < secBytes.Length - 1; i += 4)
                             {
                                 // Sections with 4-byte words are copied as they are; all other
                                 // word sizes have each 4-byte group reversed, A B C D to D C B A.
                                 if (NeedToSwapDataOrder() && oSec.bytesPerWord != 4)
                                 {
-                                    byteData[(nByteAddress - nMinAddress) + i] = secBytes[i + 3];
-                                    byteData[(nByteAddress - nMinAddress) + i + 1] = secBytes[i + 2];
+                                    if ((i + 3) < secBytes.Length)
+                                    {
+                                        byteData[(nByteAddress - nMinAddress) + i] = secBytes[i + 3];
+                                        byteData[(nByteAddress - nMinAddress) + i + 1] = secBytes[i + 2];
+                                    }
                                     byteData[(nByteAddress - nMinAddress) + i + 2] = secBytes[i + 1];
                                     byteData[(nByteAddress - nMinAddress) + i + 3] = secBytes[i];
                                 }
@@ -1001,8 +1004,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                                 {
                                     byteData[(nByteAddress - nMinAddress) + i] = secBytes[i];
                                     byteData[(nByteAddress - nMinAddress) + i + 1] = secBytes[i + 1];
-                                    byteData[(nByteAddress - nMinAddress) + i + 2] = secBytes[i + 2];
-                                    byteData[(nByteAddress - nMinAddress) + i + 3] = secBytes[i + 3];
+                                    if ((i + 3) < secBytes.Length)
+                                    {
+                                        byteData[(nByteAddress - nMinAddress) + i + 2] = secBytes[i + 2];
+                                        byteData[(nByteAddress - nMinAddress) + i + 3] = secBytes[i + 3];
+                                    }
                                 }
                             }
 
