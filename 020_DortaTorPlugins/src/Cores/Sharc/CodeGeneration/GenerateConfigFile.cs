@@ -236,7 +236,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                 // This builds the combined initializer line. Each index adds a reference to its
                 // own CLUSTER1_SDIV_VALUES_i define, separated by commas, and the last one ends
-                // with ";". With an empty list, the line stays as the prefix "{ " with nothing
+                // with " }". With an empty list, the line stays as the prefix "{ " with nothing
                 // after it.
                 StringBuilder clusterSdivValues = new StringBuilder("#define CLUSTER1_SDIV_VALUES    {", capacity: 100);
                 clusterSdivValues.Append(" ");
@@ -244,12 +244,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     configFileStreamWriter.WriteLine("#define CLUSTER1_SDIV_VALUES_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture)
                         + " " + this.mClusterSdivValues[i].ToString(System.Globalization.CultureInfo.CurrentCulture) + ";");
-                    // Only the final element gets ";" instead of ",". With three values, the
+                    // Only the final element gets " }" instead of ",". With three values, the
                     // result is "{
-                    // CLUSTER1_SDIV_VALUES_0,CLUSTER1_SDIV_VALUES_1,CLUSTER1_SDIV_VALUES_2;".
+                    // CLUSTER1_SDIV_VALUES_0,CLUSTER1_SDIV_VALUES_1,CLUSTER1_SDIV_VALUES_2 }".
                     if (i == this.mClusterSdivValues.Count - 1)
                     {
-                        clusterSdivValues.Append("CLUSTER1_SDIV_VALUES_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture) + ";");
+                        clusterSdivValues.Append("CLUSTER1_SDIV_VALUES_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture) + " }");
                     }
                     else
                     {
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         + " " + this.mAsrcSdivValues[i].ToString(System.Globalization.CultureInfo.CurrentCulture) + ";");     // The ASRC SdivValues are computed the same way as that of the SPORT.
                     if (i == this.mAsrcSdivValues.Count - 1)
                     {
-                        asrcSdivValues.Append("ASRC_SDIV_VALUES_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture) + ";");
+                        asrcSdivValues.Append("ASRC_SDIV_VALUES_" + i.ToString(System.Globalization.CultureInfo.CurrentCulture) + " }");
                     }
                     else
                     {
