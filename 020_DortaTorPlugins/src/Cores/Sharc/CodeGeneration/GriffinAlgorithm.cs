@@ -731,9 +731,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             get
             {
-                // Because the split above always yields at least one element, this is true even
-                // when CSource is empty.
-                return CSource.Count > 0;
+                // The split above always yields at least one element, so only non-empty entries
+                // count as a C file.
+                return CSource.Cast<string>().Any(s => !string.IsNullOrEmpty(s));
             }
         }
 
