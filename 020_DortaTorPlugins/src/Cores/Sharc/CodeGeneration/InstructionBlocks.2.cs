@@ -338,12 +338,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             instructList.Add("   dag2_lbuffer0 = " + sizeSIMDCircBUffer.ToString(CultureInfo.CurrentCulture) + ";");
             if (!isDiffDXE)
             {
-                instructList.Add("   dag2_ibuffer1 = i + dag1_lbuffer0;");
+                instructList.Add("   dag2_ibuffer1 = i + dag2_lbuffer0;");
             }
             else
             {
-                instructList.Add("   dag2_ibuffer1 = i - dag1_lbuffer0;");
+                instructList.Add("   dag2_ibuffer1 = i - dag2_lbuffer0;");
             }
+            instructList.Add("   dag2_lbuffer1 = dag2_lbuffer0;");
             return instructList;
         }
 
