@@ -240,6 +240,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 TempArray.Add($"{POINTER_STATE}.SET_VAR[{Constants.C_ALGO_MODULE_METADATA_BYPASS_INSERTER_SAMPLE_OFFSET_IN_FRAME}] = 0;");
                 TempArray.Add($"");
                 TempArray.Add($"unsigned int *pIntCaster, plugInDebugState;");
+                TempArray.Add($"pIntCaster = (unsigned int *)(SHARC_METADATA_DBG);");
                 TempArray.Add($"");
                 TempArray.Add($"plugInDebugState = *((volatile unsigned int *)(SHARC_METADATA_DBG));");
                 // The three lines after this are compiled only when
@@ -247,7 +248,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // follows the #endif is always emitted.
                 TempArray.Add("#ifdef ENABLE_PROCESS_TIMER_ON_FIRST_ALGO");
                 TempArray.Add($"plugInDebugState = plugInDebugState | 1;");
-                TempArray.Add($"{maxiochannels}");
+                TempArray.Add($"{maxiochannels};");
                 TempArray.Add($"M9={Constants.PIN_SIZE};  // blocksize");
                 TempArray.Add($"#endif /* ENABLE_PROCESS_TIMER_ON_FIRST_ALGO */");
                 TempArray.Add($"*pIntCaster = plugInDebugState;");
