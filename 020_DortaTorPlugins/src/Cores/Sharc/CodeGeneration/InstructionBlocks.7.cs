@@ -84,8 +84,8 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
 
             // The end_proc_cycle_dep label is emitted only when bFIRAccDepStickyFl is true. The
-            // bypass section always emits "leaf_call end_proc_cycle_dep", so bypass with this flag
-            // false produces a reference to a label that is never defined.
+            // bypass section emits "leaf_call end_proc_cycle_dep" only under the same flag, so the
+            // call and the label always appear together.
             if (bFIRAccDepStickyFl)
             {
                 loop.Add("end_proc_cycle_dep:                                    ");
@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
 
             // This block mirrors the FIR dependency block, keyed on bIIRAccDepStickyFl, and
-            // defines end_proc_cycle_iir_dep. Bypass calls that label the same unconditional way.
+            // defines end_proc_cycle_iir_dep. Bypass calls that label only under the same flag.
             if (bIIRAccDepStickyFl)
             {
                 loop.Add("end_proc_cycle_iir_dep:                                ");
@@ -366,11 +366,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 loop.Add("    nop;                                               ");
                 loop.Add("    call dummy_sharc_mod");
                 loop.Add("    nop;nop;                    ");
-                loop.Add("    leaf_call end_proc_cycle_dep");
+                if (bFIRAccDepStickyFl)
+                {
+                    loop.Add("    leaf_call end_proc_cycle_dep");
+                }
                 loop.Add("    nop;                                               ");
                 loop.Add("    call dummy_sharc_mod2");
                 loop.Add("    nop;nop;                    ");
-                loop.Add("    leaf_call end_proc_cycle_iir_dep");
+                if (bIIRAccDepStickyFl)
+                {
+                    loop.Add("    leaf_call end_proc_cycle_iir_dep");
+                }
                 loop.Add("    nop;                                               ");
                 loop.Add("    call Clear_FIR_Accelerator          ");
                 loop.Add("    delayed_acc = 0;                    ");
