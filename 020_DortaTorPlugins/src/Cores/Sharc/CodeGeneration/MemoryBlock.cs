@@ -40,9 +40,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         /// <returns> True on availability of memory else false</returns>
         public bool CheckAvailability(uint size)
         {
-            // This compares the raw size with no rounding, but AllocateMemory rounds up. A request
-            // that passes this check can still use up to three words more than was checked.
-            if ((this.usedBlock + size) <= this.size)
+            // The size is rounded up to a multiple of 4 here, the same way AllocateMemory rounds it.
+            uint newSize = size;
+            if (newSize % 4 != 0)
+            {
+                newSize = newSize + (4 - (newSize % 4));
+            }
+
+            if ((this.usedBlock + newSize) <= this.size)
             {
                 return true;
             }
@@ -97,8 +102,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     newSize = newSize + (8 - (newSize % 8));
                 }
 
-                retAllocAddress = this.startAddress + this.usedBlock;
-                this.usedBlock = this.usedBlock + newSize;
+                if ((this.usedBlock + newSize) <= this.size)
+                {
+                    retAllocAddress = this.startAddress + this.usedBlock;
+                    this.usedBlock = this.usedBlock + newSize;
+                }
             }
 
             if (eMemType == EMemoryType.ExtraPrecisionState)
@@ -121,7 +129,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 retAllocAddress = retAllocAddress + NoOfStateDM;
                 // The padding is counted in usedBlock, so the gap is never handed out again.
                 newSize = newSize + NoOfStateDM;
-                this.usedBlock = this.usedBlock + newSize;
+                if ((this.usedBlock + newSize) <= this.size)
+                {
+                    this.usedBlock = this.usedBlock + newSize;
+                }
+                else
+                {
+                    retAllocAddress = 0;
+                }
             }
 
             // Any other memory type changes nothing and returns 0.

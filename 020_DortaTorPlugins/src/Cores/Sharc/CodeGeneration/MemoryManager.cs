@@ -831,7 +831,12 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     if (_GMAP_MEM_BLOCKS[2].CheckAvailability(nSize))
                     {
                         ib.Address = _GMAP_MEM_BLOCKS[2].AllocateMemory(nSize, instanceBuffer.MemoryType);
-                        ib.Size = nSize;
+                        // Address 0 means the typed allocation did not fit; Size then stays 0 and the
+                        // caller reports a failed allocation.
+                        if (ib.Address != 0)
+                        {
+                            ib.Size = nSize;
+                        }
                         // GMAPBlock is recorded only for Parameter buffers. The fixed-address
                         // check compares it with _FixedParamBlock, and GetParamMemoryBlock reads
                         // it back.
@@ -843,7 +848,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     if (_GMAP_MEM_BLOCKS[7].CheckAvailability(nSize))
                     {
                         ib.Address = _GMAP_MEM_BLOCKS[7].AllocateMemory(nSize, instanceBuffer.MemoryType);
-                        ib.Size = nSize;
+                        if (ib.Address != 0)
+                        {
+                            ib.Size = nSize;
+                        }
                         ib.GMAPBlock = 7;
                     }
                 }
@@ -855,7 +863,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 if (_GMAP_MEM_BLOCKS[3].CheckAvailability(nSize))
                 {
                     ib.Address = _GMAP_MEM_BLOCKS[3].AllocateMemory(nSize, instanceBuffer.MemoryType);
-                    ib.Size = nSize;
+                    if (ib.Address != 0)
+                    {
+                        ib.Size = nSize;
+                    }
                 }
             }
             else if (instanceBuffer.MemoryType == EMemoryType.ExternalCode)
