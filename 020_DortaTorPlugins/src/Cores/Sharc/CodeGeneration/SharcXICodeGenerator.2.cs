@@ -501,7 +501,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // controller's Cell once and stops scanning its pins.
                 for (int i = 0; i < noof_pins; i++) //Only payload module with input connected is allowed to accept different block size 
                 {
-                    if (controller.Pins[i].Direction == EPinDirection.Input)
+                    if (controller.Pins[i].Direction == EPinDirection.Input && controller.Pins[i].Link != null)
                     {
                         bool found = false;
 
@@ -510,9 +510,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                             foreach (SharcPinDefinition pin in search_mod.Pins)
                             {
-                                // The output-pin Link null check guards only the searched pin; the
-                                // input pin's Link is dereferenced unconditionally, so every input
-                                // pin of a controller must carry a Link here.
+                                // The output-pin Link null check guards the searched pin; input
+                                // pins without a Link are skipped above, so the input pin's Link
+                                // is always present here.
                                 if (pin.Direction == EPinDirection.Output && pin.Link != null && pin.Link.Uid == controller.Pins[i].Link.Uid)
                                 {
                                     found = true;
