@@ -421,11 +421,21 @@ namespace DortaTor.Plugins.Cores.Sharc
                     dummyEntry.Add(expectedLengthInWords + 1);
 
                 // Each group of four payload bytes is packed most significant byte first.
-                for (int i = 0; i < expectedLengthInBytes - 2; i += 4)
+                // A trailing partial group is packed the same way, with its missing low bytes set
+                // to zero.
+                for (int i = 0; i + 4 <= expectedLengthInBytes; i += 4)
                 {
                     uint toBeSent = (uint)e.Data[i + 3] + ((uint)e.Data[i + 2] << 8) + ((uint)e.Data[i + 1] << 16) +
                                     ((uint)e.Data[i] << 24);
                     dummyEntry.Add(toBeSent);
+                }
+                if (numberOfPartialBytesInWords > 0)
+                {
+                    var partialStart = (int)(expectedLengthInWords * 4);
+                    uint partialWord = 0;
+                    for (int k = 0; k < numberOfPartialBytesInWords; k++)
+                        partialWord |= (uint)e.Data[partialStart + k] << (24 - 8 * k);
+                    dummyEntry.Add(partialWord);
                 }
 
                 // This is a zero placeholder for the checksum. It is added in now so the word
