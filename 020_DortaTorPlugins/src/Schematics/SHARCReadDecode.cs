@@ -233,14 +233,14 @@ namespace DortaTor.Plugins.Schematics
                 }
                 else
                 {
-                    // A tail word sets packNum from its length byte: a length of 12 gives 12 / 3 +
-                    // 2 = 6 slots.
+                    // A tail word sets packNum from its length byte, three bytes a slot rounded
+                    // up: a length of 12 gives 4 + 2 = 6 slots, and 13 gives 5 + 2 = 7.
                     if (CheckPacketTail(readBack))
                     {
                         buffer[0] = readBack;
                         // flag stays set across calls until Init runs, so a frame may span several
                         // raw reads.
-                        packNum = (((readBack >> 8) & 0xFF) / 3) + 2;
+                        packNum = ((((readBack >> 8) & 0xFF) + 2) / 3) + 2;
                         flag = true;
                     }
                 }
