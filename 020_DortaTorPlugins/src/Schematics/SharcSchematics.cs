@@ -258,6 +258,11 @@ namespace DortaTor.Plugins.Schematics
 
             PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
 
+            if (args.UpdatedProperties.Any(t => t.Name.Contains(Strings.OutputChannelCountLabel)))
+            {
+                this.outputChannelCount = Convert.ToUInt32(args.UpdatedProperties.Single(t => t.Name.Contains(Strings.OutputChannelCountLabel)).Value, CultureInfo.InvariantCulture);
+            }
+
             // This function is used to configure the inputs based on the algorithms added in the canvas
             if (args.UpdatedProperties.Any(t => t.Name.Contains(Strings.OutputChannelCountLabel)) ||
                 args.UpdatedProperties.Any(t => t.Name.Contains(Strings.NameOfChildAddedToCurrentContainer)) ||
@@ -326,6 +331,7 @@ namespace DortaTor.Plugins.Schematics
             // This function is used to configure the total output count based on the processing plugins
             if (args.UpdatedProperties.Any(t => t.Name.Contains(Strings.InputChannelCountLabel)) ||
                 args.UpdatedProperties.Any(t => t.Name.Contains(Strings.NameOfProcessingPluginAdded)) ||
+                args.UpdatedProperties.Any(t => t.Name.Contains(Strings.NameOfProcessingPluginRemoved)) ||
                 args.UpdatedProperties.Any(t => t.Name.Contains(Strings.NameOfProcessingPluginReset)))
             {
                 foreach (PluginProperty pp in args.UpdatedProperties)
@@ -344,8 +350,8 @@ namespace DortaTor.Plugins.Schematics
                         });
                     }
 
-                    // This branch runs only if the outer condition fired on a count change, an add
-                    // or a reset; a removal event arriving alone is not processed here.
+                    // This branch runs when the outer condition fired on a count change, an add,
+                    // a removal or a reset.
                     if (pp.Name.Contains(Strings.NameOfProcessingPluginRemoved) && (pp.OwnerUid != this.Uid) && !string.IsNullOrEmpty((string)pp.Value))
                     {
                         int id = int.Parse(Regex.Match((string)pp.Value, "[0-9]+").Value, CultureInfo.CurrentCulture);
