@@ -49,6 +49,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             do
             {
                 proceed = true;
+                fileName = string.Empty;
                 if (true == dialog.ShowDialog())
                 {
                     fileName = dialog.FileName;
@@ -59,8 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             } while (false == proceed);
 
-            // fileName keeps the last chosen path, so a cancel after an earlier No still saves to
-            // that declined file.
+            // fileName is cleared on each pass, so a cancel after an earlier No saves nothing.
             if (!string.IsNullOrEmpty(fileName))
             {
                 this.ViewModel.SaveReadData(fileName);
