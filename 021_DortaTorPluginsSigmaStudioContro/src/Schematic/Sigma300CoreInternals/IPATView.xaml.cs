@@ -71,9 +71,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
         /// </summary>
         private void OnViewIPAT(object sender, RoutedEventArgs e)
         {
-            // A null selection makes the next line throw, because entry is dereferenced without a
-            // check.
+            // Nothing is read when no entry is selected.
             IPATEntry entry = IPATDataGrid.SelectedItem as IPATEntry;
+            if (entry == null)
+                return;
             // ReadIndex must be set before RequestReadEntry, since it holds the entry's offset
             // from BaseAddress.
             ViewModel.ReadIndex = entry.IPATAddress - ViewModel.BaseAddress;
@@ -238,8 +239,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 if (this._paramValue != value)
                 {
                     _paramValue = value;
-                    // The change notification uses the name "DecValue", not "ParamValue".
-                    NotifyPropertyChange("DecValue");
+                    // The change notification uses the name "ParamValue".
+                    NotifyPropertyChange("ParamValue");
                 }
             }
         }
@@ -269,8 +270,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 {
                     _readChecked = false;
                 }
-                // Notifies under the name "ReadEN", which differs in case from the property name.
-                NotifyPropertyChange("ReadEN");
+                // Notifies under the property name "ReadEn".
+                NotifyPropertyChange("ReadEn");
             }
         }
 
@@ -295,8 +296,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 {
                     _writeChecked = false;
                 }
-                // Notifies under the name "WriteEN", which differs in case from the property name.
-                NotifyPropertyChange("WriteEN");
+                // Notifies under the property name "WriteEn".
+                NotifyPropertyChange("WriteEn");
             }
         }
 
