@@ -2203,10 +2203,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 for (int i = 0; i < 26; i++)
                 {
                     PropertyInfo pInfo = this.GetType().GetProperties().SingleOrDefault(
-                         x => x.Name == nameof(this.GPIO0) + i);
-                    // Each GPIO name looked up here must already be a key in the dictionary, or
-                    // the indexer throws.
-                    if (pInfo != null && this.VariantEditorGPIOSelDictionary[pInfo.Name])
+                         x => x.Name == "GPIO" + i.ToString(CultureInfo.InvariantCulture));
+                    // A GPIO name that is not a key in the dictionary counts as not selected.
+                    if (pInfo != null && this.VariantEditorGPIOSelDictionary.TryGetValue(pInfo.Name, out bool isSelected) && isSelected)
                     {
                         selectedGpios++;
                     }
