@@ -320,6 +320,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 DataGridRow row;
                relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(loopCounter);
                row = (DataGridRow)relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(loopCounter);
+                if (row == null || seq == null)
+                {
+                    button.Content = "Compress";
+                    return;
+                }
                 row.VerticalAlignment = VerticalAlignment.Top;
                 row.VerticalContentAlignment = VerticalAlignment.Top;
                 
@@ -333,6 +338,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.Sigma300CoreInternals
                 DataGridRow row;
                 relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(loopCounter);
                 row = (DataGridRow)relatimevariantTable.ItemContainerGenerator.ContainerFromIndex(loopCounter);
+                if (row == null)
+                {
+                    button.Content = "Expand";
+                    return;
+                }
                 row.VerticalAlignment = VerticalAlignment.Top;
                 row.VerticalContentAlignment = VerticalAlignment.Top;
                 row.Height = 15;
