@@ -144,7 +144,6 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
 
                 result.Add(@"");
                 result.Add(string.Format(@"ARRAY(hwStart) $B{0}ModOut [{1}];", winType, BlockSize));
-                result.Add(@"MODULE_END;");
                 result.Add(@"ENDCODE;");
                 result.Add(@"MODULE_END;");
                 return ArrayListToString(result);
