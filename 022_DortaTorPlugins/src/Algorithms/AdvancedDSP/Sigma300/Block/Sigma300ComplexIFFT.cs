@@ -193,8 +193,6 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                     _code.AppendLine(Globalization.strings.endPar);
                     _code.AppendLine(string.Format(Globalization.subroutines.arDefine, format, 2 * BlockSize));
                     _code.AppendLine(Globalization.strings.endPar);
-                    // The invalid-size marker is also appended after a valid call.
-                    _code.AppendLine(Globalization.strings.invalidSize);
                 }
 
                 return _code.ToString();
