@@ -170,7 +170,6 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
 
                     lines.Add(string.Format(Globalization.subroutines.arDefine, twFormat, 2 * BlockSize));
                     lines.Add(Globalization.strings.endPar);
-                    lines.Add(Globalization.strings.invalidSize);
                 }
                 return ArrayListToString(lines);
             }
