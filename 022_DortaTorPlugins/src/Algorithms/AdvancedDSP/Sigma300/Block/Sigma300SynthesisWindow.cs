@@ -88,8 +88,8 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                     // an odd 255 gives "127.0f".
                     strCode.Add(string.Format("#define HALF_BLOCK_SIZE_FRAC_31_24 " + (BlockSize / 2).ToString() + ".0f \t\t/* RJU block size shifted */ ", BlockSize));
                 }
-                // BLOCK_SIZE is defined as the Uid text, not as the numeric BlockSize.
-                strCode.Add(string.Format("#define BLOCK_SIZE {0}", this.Uid));
+                // BLOCK_SIZE is defined as the numeric BlockSize.
+                strCode.Add(string.Format("#define BLOCK_SIZE {0}", BlockSize));
                 if (IsReducedPeakRipple() == false)
                 {
                     strCode.Add(string.Format("#define BLOCK_SIZE_FRAC_31_24 {0}.0f \t\t/* RJU block size shifted */ ", BlockSize));
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                 if (IsReducedPeakRipple() == false) strCode.Add("#define SQR_ADJ_FRAC_SIZE_5_34 17179869171.0f \t\t/* 17179869171.0 - 1.0/32.0 */ " +
                     "\n" +
                     "#define BLOCK_SIZE_NEG_1_34 0xfffffffff \t\t/* -1/BLOCK_SIZE or -1/32 */");
-                else strCode.Add("#define SQR_ADJ_FRAC_SIZE_5_34 " + (BlockSize / 2).ToString() + ".0f \t\t  */ " +
+                else strCode.Add("#define SQR_ADJ_FRAC_SIZE_5_34 " + (BlockSize / 2).ToString() + ".0f \t\t/*  */ " +
                     "\n" +
                     "#define BLOCK_SIZE_NEG_1_34 0xfffffffff \t\t/* - (1.0/BLOCK_SIZE + 2.0/QLTB_1D) */");
 
