@@ -85,9 +85,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
         // yet the next line still refers to the _NEW_IND node.
         switch (TableSize)
         {
-          case 27: code.AppendLine("modTableSize_27 " + Uid + "_SIGN_R" + Uid + "_NEW_IND;"); break;
-          case 53: code.AppendLine("modTableSize_53 " + Uid + "_SIGN_R" + Uid + "_NEW_IND;"); break;
-          case 105: code.AppendLine("modTableSize_105 " + Uid + "_SIGN_R" + Uid + "_NEW_IND;"); break;
+          case 27: code.AppendLine("modTableSize_27 " + Uid + "_SIGN_R " + Uid + "_NEW_IND;"); break;
+          case 53: code.AppendLine("modTableSize_53 " + Uid + "_SIGN_R " + Uid + "_NEW_IND;"); break;
+          case 105: code.AppendLine("modTableSize_105 " + Uid + "_SIGN_R " + Uid + "_NEW_IND;"); break;
         }
 
         // This statement continues on the next line, so the two AppendLine calls must stay
