@@ -92,9 +92,9 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
                             code.AppendLine($"MOD_INPUTSW5N_ALG0_SELECT1_ADDR = {MasterCaseFS};");
                             var OUT = Uid + _pinDefinitions[i].Name;
                             code.AppendLine($"MOD_OUTPUTSW4_ALG0_SEL2_ADDR = {OUT};");
-                            // The pin index i counts all pins, targets included, so it is not the
-                            // position in OUTs.
-                            code.AppendLine($"MOD_OUTPUTSW4_ALG0_SEL2_ADDR = {Uid}_INPUTSW5N_ALG0_MULTICHANNEL_ADDR={i.ToString()};");
+                            // The channel index is the position of this output in OUTs, not the
+                            // overall pin index i.
+                            code.AppendLine($"MOD_OUTPUTSW4_ALG0_SEL2_ADDR = {Uid}_INPUTSW5N_ALG0_MULTICHANNEL_ADDR={OUTs.Count.ToString()};");
                             OUTs.Add(OUT);
                             code.AppendLine("# END");
 
