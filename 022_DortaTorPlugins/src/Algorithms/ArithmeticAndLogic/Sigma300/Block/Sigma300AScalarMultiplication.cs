@@ -94,6 +94,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
                 codeBuilder.AppendLine(string.Format("#define MOD_Mixer_Gain_ADDR {0}   {1}", strGain, BlockSize));
 
                 //algotihm code
+                codeBuilder.AppendLine(@".ENTRY");
                 codeBuilder.AppendLine(string.Format("{0}", 24 - (int)Math.Log((double)(BlockSize / 4), 2))); //samplerate
 
                 // Targets are processed in pairs, and each pair gets its own mixer block and
