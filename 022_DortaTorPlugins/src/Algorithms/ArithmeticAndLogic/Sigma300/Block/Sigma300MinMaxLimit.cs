@@ -101,14 +101,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
                     }
                     if (outPinCount >= 2)
                     {
-                        // AppendLine does not format its argument, so "{0}" appears literally in
-                        // the output text.
-                        blocks.AppendLine("{0}" + mux1PinList[n + 2] + " //Input1 pin");
+                        // The third input of a group is written with a plus sign.
+                        blocks.AppendLine("+" + mux1PinList[n + 2] + " //Input1 pin");
                         blocks.AppendLine("      " + mux3PinList[n + 2] + " //Output3 pin");
                     }
                     if (outPinCount >= 3)
                     {
-                        blocks.AppendLine("-{0}" + mux1PinList[n + 3] + " //Input1 pin");
+                        blocks.AppendLine("-" + mux1PinList[n + 3] + " //Input1 pin");
                         blocks.AppendLine("      " + mux3PinList[n + 3] + " //Output4 pin");
                     }
 
