@@ -101,46 +101,47 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
                         case 0:
                             if (msx >= 1)
                             {
-                                // Each step's JLT targets the label of the next step. The label
-                                // names are fixed, so every group emits the same set of labels.
+                                // Each step's JLT targets the label of the next step, or DONE when the
+                                // group has no next step. Label names end with the group's start
+                                // index, so each group emits its own labels.
                                 sb.AppendLine("CMPC D1, n:FF_TM");
-                                sb.AppendLine("JLT   #N48G");
+                                sb.AppendLine("JLT   #" + (msx >= 2 ? "N48G" + i : "DONE"));
                                 sb.AppendLine("  MOVE D1, S2");
                             }
                             if (msx >= 2)
                             {
                                 // N48G LINE
-                                sb.AppendLine(" N48G CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT #N52U ");
+                                sb.AppendLine(" N48G" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT #" + (msx >= 3 ? "N52U" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S2");
                             }
                             if (msx >= 3)
                             {
                                 // N52U LINE
-                                sb.AppendLine(" N52U CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT   #N56Y ");
+                                sb.AppendLine(" N52U" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT   #" + (msx >= 4 ? "N56Y" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S2");
                             }
                             if (msx >= 4)
                             {
                                 // N56Y LINE
-                                sb.AppendLine(" N56Y CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT  #N60C ");
+                                sb.AppendLine(" N56Y" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT  #" + (msx >= 5 ? "N60C" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S2");
                             }
 
                             // N60C LINE
                             if (msx >= 5)
                             {
-                                sb.AppendLine(" N60C CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT  #N64G ");
+                                sb.AppendLine(" N60C" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT  #" + (msx >= 6 ? "N64G" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S2");
                             }
                             // N64G LINE
                             if (msx >= 6)
                             {
-                                sb.AppendLine(" N64G CMPC D1, n:FF_TM ");
-                                // Only the sixth step branches to DONE.
+                                sb.AppendLine(" N64G" + i + " CMPC D1, n:FF_TM ");
+                                // The sixth step always branches to DONE.
                                 sb.AppendLine(" JLT  #DONE ");
                                 sb.AppendLine(" MOVE D1, S2");
                             }
@@ -149,42 +150,42 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
                             if (msx >= 1)
                             {
                                 sb.AppendLine("CMPC D1, n:FF_TM");
-                                sb.AppendLine("JLT   #N48G");
+                                sb.AppendLine("JLT   #" + (msx >= 2 ? "N48G" + i : "DONE"));
                                 sb.AppendLine("  MOVE D1, S1");
                             }
                             if (msx >= 2)
                             {
                                 // N48G LINE
-                                sb.AppendLine(" N48G CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT #N52U ");
+                                sb.AppendLine(" N48G" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT #" + (msx >= 3 ? "N52U" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S1");
                             }
                             if (msx >= 3)
                             {
                                 // N52U LINE
-                                sb.AppendLine(" N52U CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT   #N56Y ");
+                                sb.AppendLine(" N52U" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT   #" + (msx >= 4 ? "N56Y" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S1");
                             }
                             if (msx >= 4)
                             {
                                 // N56Y LINE
-                                sb.AppendLine(" N56Y CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT  #N60C ");
+                                sb.AppendLine(" N56Y" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT  #" + (msx >= 5 ? "N60C" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S1");
                             }
 
                             // N60C LINE
                             if (msx >= 5)
                             {
-                                sb.AppendLine(" N60C CMPC D1, n:FF_TM ");
-                                sb.AppendLine(" JLT  #N64G ");
+                                sb.AppendLine(" N60C" + i + " CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" JLT  #" + (msx >= 6 ? "N64G" + i : "DONE") + " ");
                                 sb.AppendLine(" MOVE D1, S1");
                             }
                             // N64G LINE
                             if (msx >= 6)
                             {
-                                sb.AppendLine(" N64G CMPC D1, n:FF_TM ");
+                                sb.AppendLine(" N64G" + i + " CMPC D1, n:FF_TM ");
                                 sb.AppendLine(" JLT  #DONE ");
                                 sb.AppendLine(" MOVE D1, S1");
                             }
