@@ -60,17 +60,21 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                 }
 
                 strBuilder.AppendLine(string.Format("NAMES ={0}", Uid));
-                // All sources and their ABSM10 steps are emitted first, then all targets, so the
-                // channels are not interleaved pairwise.
-                foreach (var tags in ListTagsInput)
+                // Each source and its ABSM10 step is followed by its matching target, so the
+                // channels are interleaved pairwise.
+                for (int i = 0; i < ListTagsInput.Count; i++)
                 {
-                    strBuilder.AppendLine("MEM_SOURCE($" + tags + ");");
+                    strBuilder.AppendLine("MEM_SOURCE($" + ListTagsInput[i] + ");");
                     strBuilder.AppendLine("ABSM10;");
+                    if (i < ListTagsOutput.Count)
+                    {
+                        strBuilder.AppendLine("MEM_TARGET($" + ListTagsOutput[i] + " , 0 );");
+                    }
                 }
                 // With no output pins, no MEM_TARGET line is written.
-                foreach (var tags in ListTagsOutput)
+                for (int i = ListTagsInput.Count; i < ListTagsOutput.Count; i++)
                 {
-                    strBuilder.AppendLine("MEM_TARGET($" + tags + " , 0 );");
+                    strBuilder.AppendLine("MEM_TARGET($" + ListTagsOutput[i] + " , 0 );");
                 }
                 strBuilder.AppendLine("\t");
 
