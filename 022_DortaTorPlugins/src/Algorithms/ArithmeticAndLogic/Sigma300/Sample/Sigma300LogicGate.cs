@@ -82,11 +82,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                 codeStringBuilder.AppendLine(string.Format(".param/dm1/ram {0}_wu1_lvl=1.0;", Uid));
 
                 codeStringBuilder.AppendLine("y = " + input[0] + ";");
-                codeStringBuilder.AppendLine("if (" + input[0] + " < wu1_lvl)");
+                codeStringBuilder.AppendLine("if (" + input[0] + " < " + Uid + "_wu1_lvl)");
                 codeStringBuilder.AppendLine("{ y = 0; } x0 = y;");
 
                 codeStringBuilder.AppendLine("y = " + input[1] + ";");
-                codeStringBuilder.AppendLine("if (" + input[1] + " < wu1_lvl)");
+                codeStringBuilder.AppendLine("if (" + input[1] + " < " + Uid + "_wu1_lvl)");
                 codeStringBuilder.AppendLine("{ y = 0; } x1 = y;");
 
                 // Only states 0 to 4 emit a gate line; any other value leaves y holding the
