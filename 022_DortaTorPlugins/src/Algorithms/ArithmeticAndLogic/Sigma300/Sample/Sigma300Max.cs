@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                 for (int i = 1; i < input.Count; ++i)
                 {
                     codeStringBuilder.Add(("mr0 = " + input[ i ] + ";").ToString());
-                    codeStringBuilder.Add(("f6= f6 or m0 >= mr0;").ToString());
+                    codeStringBuilder.Add(("f6= m0 < mr0;").ToString());
                     codeStringBuilder.Add(("if FLAG_IN6 m0 = mr0; ").ToString());
                 }
                 // The generated tail reads pin 0 into n0; pin 0 is assumed to exist.
