@@ -69,9 +69,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                 for (int i = 1; i < input.Count; ++i)
                 {
                     codeStringBuilder.Add(("mr0 = " + input[ i ] + ";").ToString());
-                    // The flag accumulates with the previous f6 state, since it is ORed rather
-                    // than overwritten.
-                    codeStringBuilder.Add(("f6= f6 or m0 <= mr0;").ToString());
+                    // The flag is overwritten on each step, so it reflects only the current
+                    // comparison.
+                    codeStringBuilder.Add(("f6= m0 > mr0;").ToString());
                     codeStringBuilder.Add(("if FLAG_IN6 m0 = mr0; ").ToString());
                 }
                 codeStringBuilder.Add(("n0 = " + Uid + _pinDefinitions[ 0 ].Name + "; ").ToString());
