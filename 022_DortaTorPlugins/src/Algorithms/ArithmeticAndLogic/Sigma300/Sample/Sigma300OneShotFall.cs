@@ -79,8 +79,8 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                 codeStringBuilder.AppendLine("sr =sr *  sr|mr1 =mr0;");
                 codeStringBuilder.AppendLine("sr = sr * sr | f0 = mr0 * mx0;");
                 codeStringBuilder.AppendLine("sr = sr | rnd mr2 = f0;");
-                // This line is emitted without a trailing semicolon, unlike its neighbours.
-                codeStringBuilder.AppendLine("f6= not f6 and mr2 >= mr1");
+                // This line is emitted with a trailing semicolon, like its neighbours.
+                codeStringBuilder.AppendLine("f6= not f6 and mr2 >= mr1;");
                 codeStringBuilder.AppendLine("ar = mr0;");
                 codeStringBuilder.AppendLine("ar = ar or sr0 (seg);");
 
