@@ -40,9 +40,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Sample
                     }
                 }
 
-                // The register names are fixed apart from the Uid-prefixed ones, so two instances
-                // in one program both declare DMLastVar.
-                code.AppendLine("REGISTER DMLastVar 0");
+                // The register names are prefixed with the Uid, so two instances
+                // in one program declare distinct registers.
+                code.AppendLine("REGISTER" + " " + Uid + "DMLastVar" + " " + "0");
                 code.AppendLine("REGISTER" + " " + Uid + "Crossing" + " " + "1");
                 // At least one target pin and one source pin must exist, or inList[0] or
                 // outList[0] throws.
