@@ -110,7 +110,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
                 alg.AppendLine(string.Format("\tRealBuffer = {0}[{1}]", dataTypeName, blockSize));
                 alg.AppendLine("\t{");
                 alg.AppendLine(string.Format("\tImagBuffer = {0}[{1}]", dataTypeName, blockSize));
-                alg.AppendLine("\t{");
+                alg.AppendLine("\t}");
                 alg.AppendLine("}");
 
                 return alg.ToString();
