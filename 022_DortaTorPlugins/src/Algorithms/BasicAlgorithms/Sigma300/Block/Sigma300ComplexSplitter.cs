@@ -104,7 +104,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
                 // The buffer holds two blocks, enough for both real and imaginary parts; a block
                 // size of 64 gives 128 entries.
                 alg.AppendLine(string.Format("\tRealBuffer = {0}[{1}]", dataTypeName, BlockSize * 2u));
-                alg.AppendLine("\t{");
+                alg.AppendLine("\t}");
+                alg.AppendLine("\t}");
                 alg.AppendLine("}");
 
                 return alg.ToString();
