@@ -197,9 +197,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Block
                     sb.AppendLine(Resources.MinMax_SpecCount2_1 + RepBlockSizeName + Resources.MinMax_SpecCount2_2);
                     sb.AppendLine(Resources.RunSpecCount);
 
-                    // The write-back for index i is skipped in the first chunk, just as the
-                    // pointer setup is skipped at the top of the loop.
-                    if (i != 1 && remaining >= 1)
+                    // The write-back for index i is done in every chunk, including the first,
+                    // where the pointer setup at the top of the loop is skipped.
+                    if (remaining >= 1)
                     {
                         sb.AppendLine(Resources.MinMax_Set_DM0_BLOCK_PTR_3 + targetChannels[i] + Resources.MinMax_Set_DM0_BLOCK_PTR_2);
                         sb.AppendLine(Resources.MinMax_WriteValue_1 + RepBlockSizeName + Resources.BlockSizeSeparator + base.BlockSize.ToString() + Resources.MinMax_WriteValue_2);
