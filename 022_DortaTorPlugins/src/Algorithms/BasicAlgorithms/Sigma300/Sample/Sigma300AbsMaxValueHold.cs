@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 					else
 					{
 						sources.Add(pinName);
-						codeBuilder.AppendLine("   pin TARGET_" + Uid + _pinDefinitions[i].Name + "         # Pin name");
+						codeBuilder.AppendLine("   pin SOURCE_" + Uid + _pinDefinitions[i].Name + "         # Pin name");
 					}
 				}
 				codeBuilder.AppendLine(string.Format(@"    #include ""{0}_CONFIG.h""", Uid));
