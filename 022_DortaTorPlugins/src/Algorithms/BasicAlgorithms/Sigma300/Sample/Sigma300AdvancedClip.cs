@@ -67,8 +67,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     string.Format( "    {0}NegClip    = param(0x0000);", Uid )
                     );
 
-                // The register setup below is emitted once, outside the channel loop, so every
-                // channel's instructions start from the same m and r values.
+                // The register setup below is emitted once, outside the channel loop. The channel
+                // code overwrites r1 and r2, so the loop takes them again from R3 and R5 before each
+                // later channel.
                 codeInstructions.Add(
                     "    m0 = min;"
                     );
@@ -117,6 +118,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 // template grows linearly with RepCount.
                 for( int pin = 0; pin < ( 2 * RepCount ); pin += 2 )
                 {
+                    if( pin > 0 )
+                    {
+                        codeInstructions.Add( "    r1 = R3;" );
+                        codeInstructions.Add( "    r2 = R5;" );
+                    }
+
                     // The only per-channel read of the input pin. Everything after it works on r0
                     // and the pointer registers.
                     codeInstructions.Add(
