@@ -46,28 +46,28 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 // Uid.
                 arrayList.Add(string.Format("INCLUDE " + Uid));
 
-                // Starting at 0 declares pins 0 and 1 inside the loop, so pin 0 is declared twice:
-                // once here and once just after the loop.
-                for (int i = 0; i < 2 * RepCount; i += 2)
+                // Starting at 1 declares pins 1 through 2*RepCount inside the loop; pin 0 is
+                // declared once, just after the loop.
+                for (int i = 1; i < 2 * RepCount + 1; i += 2)
                 {
                     arrayList.Add("B " + Uid + _pinDefinitions[i].Name + " ; <mc st=\"on\"> Load the register in T8 instruction");
                     arrayList.Add("B " + Uid + _pinDefinitions[i + 1].Name + " ; <mc st=\"on\"> Load the register in T8 instruction");
                 }
                 string identifier = Uid + _pinDefinitions[0].Name;
                 arrayList.Add("B " + identifier + " ; <mc st=\"on\"> Load the register in T8 instruction");
-                // Only this line and the include go through string.Format; every other "{0}" below
-                // stays in the output as written, not replaced by Uid.
+                // This line, the include and the constants below go through string.Format; every
+                // "{0}" in the repetition blocks stays in the output as written, not replaced by Uid.
                 arrayList.Add(string.Format("{0}_ADDR = 0x0;", Uid));
 
                 // These constants are written out with no semicolons, unlike the address line
                 // above.
-                arrayList.Add("{0}_ACC_REG = 0x0\t\t\t\t//ACC register to MAC addition");
-                arrayList.Add("{0}_Limit1 = 0x66666666\t\t//Clip Boundary Limit-1 ");
-                arrayList.Add("{0}_NLimit1 = 0xFFFFFFFF\t\t//-ve of Limit-1 ");
-                arrayList.Add("{0}_Limit2 = 0x00CACACA\t\t//Clip Boundary Limit-1 ");
-                arrayList.Add("{0}_NLimit2 = 0xFF353535\t\t//-ve of Limit-1 ");
-                arrayList.Add("{0}_1 = 0x1\t\t//constant to add");
-                arrayList.Add("{0}_2 = 0x2\t\t\t//constant '2' to multiply");
+                arrayList.Add(string.Format("{0}_ACC_REG = 0x0\t\t\t\t//ACC register to MAC addition", Uid));
+                arrayList.Add(string.Format("{0}_Limit1 = 0x66666666\t\t//Clip Boundary Limit-1 ", Uid));
+                arrayList.Add(string.Format("{0}_NLimit1 = 0xFFFFFFFF\t\t//-ve of Limit-1 ", Uid));
+                arrayList.Add(string.Format("{0}_Limit2 = 0x00CACACA\t\t//Clip Boundary Limit-1 ", Uid));
+                arrayList.Add(string.Format("{0}_NLimit2 = 0xFF353535\t\t//-ve of Limit-1 ", Uid));
+                arrayList.Add(string.Format("{0}_1 = 0x1\t\t//constant to add", Uid));
+                arrayList.Add(string.Format("{0}_2 = 0x2\t\t\t//constant '2' to multiply", Uid));
 
                 // With RepCount 2, i takes 1 and 3, so the blocks use pins 1,2 and 3,4; pin i+1
                 // reaches 2*RepCount, so _pinDefinitions needs 2*RepCount+1 entries.
