@@ -156,11 +156,14 @@ extern uint32_t ext_spidelay_out;");
 
                 // Define the buffer read subroutine for the SPI RAM interface
                 code.AppendLine("subroutine ext_spidelay_bufread()                     //read buf to ext_spidelay_in");
+                code.AppendLine("{");
                 for (int ix = 0; ix < RepCount; ix++)
                 {
                     // bufread copies buffer slot ix into the even (address) pin of replica ix.
                     code.AppendLine(string.Format("  dm({1}) = dm(ext_spidelay_buf + {0});", ix, (Uid + _pinDefinitions[ix * 2].Name)));
                 }
+                code.AppendLine("rts;");
+                code.AppendLine("}");
 
                 // Define the access subroutine matching the replica count
                 if (RepCount == 1)
@@ -179,6 +182,7 @@ extern uint32_t ext_spidelay_out;");
                 {
                     code.AppendLine("subroutine ext_spidelay_access4()                       //state = 0");
                 }
+                code.AppendLine("{");
                 code.AppendLine("");
 
                 // Copy the buffered values to the data pins
@@ -275,6 +279,7 @@ extern uint32_t ext_spidelay_out;");
                 code.AppendLine("ext_spidelay_status = 0; ");
                 code.AppendLine("call ext_spidelay;");
                 code.AppendLine("rts;");
+                code.AppendLine("}");
                 code.AppendLine("//====================================================================");
 
                 return code.ToString();
