@@ -83,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     sigmaStudioCode.AppendLine();
                     // Pin j + 1 is the fractional delay pin of the pair, so _pinDefinitions needs
                     // at least 2 * RepCount entries.
-                    sigmaStudioCode.AppendLine(this.Uid + this._pinDefinitions[j + 1].Name + "_DESC_VALIDITY) = IREG_output_state;");
+                    sigmaStudioCode.AppendLine("DM(" + this.Uid + this._pinDefinitions[j + 1].Name + "_DESC_VALIDITY) = IREG_output_state;");
                 }
 
                 sigmaStudioCode.AppendLine(".MODULE_END;");
