@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     CONST_INDENT+CONST_CODE,
                     "		MEM_INPUT(1,\"@Algorithm_Input"+this.Uid+_pinDefinitions[0].Name+"\",TYPE_FIXP, NO_PIN)",
                     "		CALL(5,_LogTable,3,294)",
-                    "		LOG(1, 0, "+(10.0*Math.Log10(2.0))+")		; 10*log10(InputAmp/2^FRACTBITS)",
+                    "		LOG(1, 0, "+(10.0*Math.Log10(2.0)).ToString(System.Globalization.CultureInfo.InvariantCulture)+")		; 10*log10(InputAmp/2^FRACTBITS)",
                     "		PUSH(1)",
                     "		LOAD(1, 0)			; 10*log10(2)",
                     "		PUSH(1)",
