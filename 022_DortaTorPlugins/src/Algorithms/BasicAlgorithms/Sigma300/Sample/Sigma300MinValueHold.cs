@@ -83,8 +83,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 {
                     name = Uid + _pinDefinitions[i].Name;
 
-                    // Target and source pins are written with the same "inputs" statement; only
-                    // the list they land in differs.
+                    // Target pins are written with an "inputs" statement and source pins with an
+                    // "outputs" statement; each also lands in its own list.
                     if (_pinDefinitions[i].IsTarget == true)
                     {
                         TargetList.Add(name);
@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     else
                     {
                         SourceList.Add(name);
-                        sb.AppendLine("  inputs {" + name + "(0,1);}");
+                        sb.AppendLine("  outputs {" + name + "(0,1);}");
                     }
                 }
 
