@@ -222,8 +222,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     }
                 }
 
-                // The extra "_delayline" module block is only written in the fixed-delay layout,
-                // so in that case the module name appears twice in the output.
+                // In the fixed-delay layout the "_delayline" module is opened here and continues
+                // below, so the module name appears once in the output.
                 if (nDelayLines == 0)
                 {
                     sb.AppendLine();
@@ -240,7 +240,6 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     sb.AppendLine();
                     sb.AppendLine();
                     sb.AppendLine();
-                    sb.AppendLine("  }");
                     sb.AppendLine();
                 }
 
@@ -250,7 +249,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 sb.AppendLine();
                 sb.AppendLine();
 
-                sb.AppendLine("module " + Uid + "_delayline {");
+                if (nDelayLines != 0)
+                {
+                    sb.AppendLine("module " + Uid + "_delayline {");
+                }
                 sb.AppendLine();
                 sb.AppendLine(MCount.ToString());
                 sb.AppendLine();
