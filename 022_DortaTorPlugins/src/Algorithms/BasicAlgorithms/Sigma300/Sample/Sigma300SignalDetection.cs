@@ -79,11 +79,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 tempSb.AppendLine(@".PARAM/RAM/NAME=mod_" + this.Uid + _pinDefinitions[0].Name + @" = " + @"0.0" + @";");
       
 
-                // This loop writes the line for _pinDefinitions[1] once for each pin after the
-                // first, so three pins give two identical lines.
+                // This loop writes one line for each pin after the first.
                 for(int i = 1;i < _pinDefinitions.Count;i++)
                 {
-                    tempSb.AppendLine(@".PARAM/RAM/NAME=mod_" + this.Uid + _pinDefinitions[1].Name + @" = " + @"0.0" + @";");
+                    tempSb.AppendLine(@".PARAM/RAM/NAME=mod_" + this.Uid + _pinDefinitions[i].Name + @" = " + @"0.0" + @";");
                 }
                 // {0:d} formats Uid as a decimal integer, so Uid must be an integral type for this
                 // format to work.
