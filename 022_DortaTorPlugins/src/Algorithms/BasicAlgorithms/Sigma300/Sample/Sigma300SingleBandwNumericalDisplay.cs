@@ -165,9 +165,9 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
             //Interpreting data from LIN from target.
             if (args.UpdatedProperties.Any(t => t.Name == "LIN"))
             {
-                // Takes the first updated property whatever its name, so the matched name and the
-                // decoded value line up only when a single property arrives per update.
-                var temp = args.UpdatedProperties.FirstOrDefault();
+                // Takes the updated property with the matched name, so the decoded value goes to
+                // the field of that name.
+                var temp = args.UpdatedProperties.FirstOrDefault(t => t.Name == "LIN");
 
                 if (temp != null)
                 {
@@ -181,7 +181,7 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
             //Interpreting data from LIN low value from target.
             else if (args.UpdatedProperties.Any(t => t.Name == "LIN_low"))
             {
-                var temp = args.UpdatedProperties.FirstOrDefault();
+                var temp = args.UpdatedProperties.FirstOrDefault(t => t.Name == "LIN_low");
 
                 if (temp != null)
                 {
@@ -193,7 +193,7 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
             //Interpreting data from DELTA_FREQ from target.
             else if (args.UpdatedProperties.Any(t => t.Name == "DELTA_FREQ"))
             {
-                var temp = args.UpdatedProperties.FirstOrDefault();
+                var temp = args.UpdatedProperties.FirstOrDefault(t => t.Name == "DELTA_FREQ");
 
                 if (temp != null)
                 {
@@ -205,7 +205,7 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
             //Interpreting data from LEVEL from target.
             else if (args.UpdatedProperties.Any(t => t.Name == "LEVEL"))
             {
-                var temp = args.UpdatedProperties.FirstOrDefault();
+                var temp = args.UpdatedProperties.FirstOrDefault(t => t.Name == "LEVEL");
 
                 if (temp != null)
                 {
@@ -224,7 +224,7 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
                 xlow = xlow * Math.Pow(2, -31);
                 double value1 = x + xlow;
                 // Gives power in dB. A sum of zero yields negative infinity and a negative sum
-                // yields NaN, and both flow into the mapping below.
+                // yields NaN, and both are shown as the bottom of the range below.
                 double value1_dB = (double)(10 * Math.Log10(value1));
 
                 double lin = linx + linxlow;
@@ -235,6 +235,7 @@ LIN, LIN_low - FF.31 format required. Computes RMS level of the time domain data
 
                 var xMin = yMin;
                 var xMax = yMax;
+                if (double.IsNaN(value1_dB) || double.IsInfinity(value1_dB)) value1_dB = yMin;
 
                 // %Map input between 0 and 100:
                 var a = 0;
