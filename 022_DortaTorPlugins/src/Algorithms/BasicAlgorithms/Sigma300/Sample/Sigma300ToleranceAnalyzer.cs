@@ -48,13 +48,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 retVal.Add(string.Format(@"MEM MODULE OUT {0}[1]", Uid));
 
                 // Unlike the per-index UPPER and LOWER lines, the unindexed UPPER and TEMP lines
-                // are emitted once per repetition, so they repeat when RepCount is above one.
+                // are emitted only with the first repetition, so they are declared once.
                 for (int i = 0; i < RepCount; i++)
                 {
-                    retVal.Add(@"MEM MODULE UPPER[1]");
+                    if (i == 0) retVal.Add(@"MEM MODULE UPPER[1]");
                     retVal.Add(@"MEM MODULE UPPER" + i.ToString() + @"[1]");
                     retVal.Add(@"MEM MODULE LOWER" + i.ToString() + @"[1]");
-                    retVal.Add(@"FLOAT MODULE TEMP");
+                    if (i == 0) retVal.Add(@"FLOAT MODULE TEMP");
                 }
 
                 // Indexes inCode and refCode by repetition, so RepCount must not exceed the count
