@@ -90,7 +90,6 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 					else
 						sources.Add(Uid + definition.Name.ToString());
 				}
-				codeBuilder.AppendLine("MODULE " + Uid);
 				codeBuilder.AppendLine(string.Format(@"    #include ""{0}_CONFIG.h""", Uid));
 				codeBuilder.AppendLine("   NOALLOC_Register;        # block");
 				// Indexes the first target and first source, so at least one pin of each kind must
