@@ -93,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.Buffer.Sigma300
                     builder.AppendLine("l6=0;");
                     // Reads one sample from the block through i6 with m6=1 and writes it to this
                     // channel's output pin.
-                    builder.AppendLine("dm(" + outputPinName + ",i1)=pm(i6,m6);");
+                    builder.AppendLine("dm(" + outputPinName + ",i1)=" + (Memory == global::Sigma300.MEM.DM0 ? "dm" : "pm") + "(i6,m6);");
 
                     // BufferMemoryPaired must hold at least RepCount entries. The constructor
                     // leaves it empty, so it has to be filled before Code is read. Only unpaired
