@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.CommonCode.Sigma300.Sample
                     case 2:
                         code.AppendLine("\t.var " + gainVariableName + j.ToString() + ":alias;");
                         code.AppendLine("\t.mod/parm/inline mod_gain_mc_2;");
-                        code.AppendLine("\t.mod/inc/pink2 mod_gain_mc_1;");
+                        code.AppendLine("\t.mod/inc/pink2 mod_gain_mc_2;");
                         break;
 
                     case 3:
