@@ -47,6 +47,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 $"#  'Need to recreate the envelope with both in one signal for Sigma 200',",
                 $"MOV collUninit_Op4, alg0_MOVE_Coll0;",
                 $"getColDetect(input0,collUninit_Op1,collUninit_Op1_AR,collUninit_Op1_AD, collUninit_Op2,collUninit_Op3_2 ) /* ",
+                $"  Settings = default*/;",
                 $"MOV collUninit_Op5, alg0_MOVE_Coll1;",
                 $"TWOSCOMP:Off;",
                 $"   old_{Uid}{_pinDefinitions[0].Name}_out1;",
