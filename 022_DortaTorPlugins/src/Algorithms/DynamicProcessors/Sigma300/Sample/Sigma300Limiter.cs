@@ -76,7 +76,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 x.Add("// ChatCoef_temp * -1 -> -d, ChatCoef_temp = -ChatCoef_temp");
                 // The comment above repeats this instruction word for word as a note in the
                 // output. Only this line is the instruction itself.
-                x.Add("ChatCoef_temp * -1 -> -d, ChatCoef_temp = -ChatCoef_temp");
+                x.Add("ChatCoef_temp * -1 -> -d, ChatCoef_temp = -ChatCoef_temp;");
                 x.Add("mov    " + in132 + " -> x;");
                 x.Add("rnd -> y;");
                 x.Add("0 -> d get, x get;");
