@@ -69,10 +69,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 }
                 else if(param.Name == "TableValues")
                 {
-                    // The table is rebuilt only when it holds fewer than TableSize - 1 entries, so
-                    // a list one entry short (60 for a size of 61) is kept as it is. A rebuilt
-                    // table holds TableSize entries, all 1.0, for example 61 values.
-                    if(tableValues.Count < TableSize - 1u)
+                    // The table is rebuilt whenever it holds fewer than TableSize entries. A
+                    // rebuilt table holds TableSize entries, all 1.0, for example 61 values.
+                    if(tableValues.Count < TableSize)
                     {
                         tableValues = new List<double>();
                         for (var i = 0; i < TableSize; i++)
