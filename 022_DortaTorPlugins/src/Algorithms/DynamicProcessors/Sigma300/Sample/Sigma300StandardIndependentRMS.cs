@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             {
                 ArrayList arrayList = new ArrayList
                 {
-                    /*1*/$"INT g_out_{Uid}"
+                    /*1*/$"INT g_out_{Uid};"
                 };
 
                 //Tie ADAU1452 outputX_feedback to ADAU1701 input_feedback, via this algorithm's outputX_feedback.
@@ -89,6 +89,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 arrayList.Add($"INT {Output3FeedbackPin}[2] = {{0, 0}};");
                 arrayList.Add($"INT {Output4FeedbackPin}[2] = {{0, 0}};");
                 arrayList.Add(string.Format("void process{0}()", Uid));
+                arrayList.Add($"{{");
                 arrayList.Add($"   static float f_xSqrd[{_numPeaks + 1}];");
                 arrayList.Add($"   static float f_ySqrd;");
                 arrayList.Add($"   float f_divide;");
@@ -235,7 +236,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 arrayList.Add($"");
                 arrayList.Add($"   if(f_divide < -60)");
                 arrayList.Add($"      //set to min");
-                arrayList.Add($"      f_attackTauGain = 1;");
+                arrayList.Add($"	  f_divide = -60;");
                 arrayList.Add($"      //set the releaseTau to min");
                 arrayList.Add($"   else if(f_divide > 40)");
                 arrayList.Add($"      f_divide = 40;");
@@ -260,6 +261,14 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 arrayList.Add($"   f_SigmaXSq = 0;");
                 arrayList.Add($"   f_ySqrd *= 10;");
                 arrayList.Add($"   // Window and sum RMS");
+                arrayList.Add($"   for(i_in = 0; i_in < f_numPeaks; i_in++)");
+                arrayList.Add($"   {{");
+                arrayList.Add($"	  if ((i_in >= i_peak1) && (i_in <= i_peak2))");
+                arrayList.Add($"	  {{");
+                arrayList.Add($"	     f_x = exp((-10 * f_xSqrd[i_in]) / (f__peakFilt * f_ySqrd));");
+                arrayList.Add($"	     f_SigmaXSq = f_SigmaXSq + f_x;");
+                arrayList.Add($"	  }}");
+                arrayList.Add($"   }}");
                 arrayList.Add($"   f_ySqrd = ((1.5*sqrt(f_SigmaXSq) - 0.5) * f_xSqrd[i_peak1]) + (0.5*f_FComp*f_xSqrd[i_peak2]);");
                 arrayList.Add($"   f_ySqrd = sqrt(f_ySqrd*f_divide*f_divide);");
                 arrayList.Add($"   setPkgA_PeakSigRmsPtr(s_pStdPkg,&f_ySqrd);");
