@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 // The emitted count is one more than the point count, so 31 points produce
                 // ".32ByteToSingleword", matching the 32 in the table name picked for that count.
                 lines.Add ( "." + (GetExternalPinsCount () + 1) + "ByteToSingleword" );
-                lines.Add ( "InitPeak_FL_1P:" );
+                lines.Add ( string.Format ( "InitPeak_{0}_FL_1P:", Uid ) );
                 lines.Add ( "XADD     $ADDR_ALGORITHM_INSTRUCTION$, @0, #1");
 
                 lines.Add ( "MOVE     DM ( 0x0B06 ), @1" );
@@ -101,9 +101,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
                 lines.Add ( "MY1 = DM ( 0x0B11 )" );
                 lines.Add ( "MF  = DM ( 0x0B14 )" );
                 lines.Add ( "SR1 = DM ( 0x0B17 )" );
-                // This RTS ends the first routine; the lines that follow form a separate body
-                // whose state loads rely on the cells filled during setup.
-                lines.Add ( "RTS" );
+                // The processing body continues here; its state loads rely on the cells filled
+                // during setup.
 
                 lines.Add ( "SR0 = DM ( 0x0B1A )" );
                 lines.Add ( "I2  = DM ( 0x0B18 )" );
