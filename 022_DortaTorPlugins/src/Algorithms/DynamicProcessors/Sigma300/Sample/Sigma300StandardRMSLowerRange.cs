@@ -15,9 +15,10 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample
             get
             {
                 // Single throws if no property or more than one property has this name. A value
-                // that is not an ICollection<double> makes the cast null, and reading Count then
-                // throws.
-                return (this._pluginProperties.Single<PluginProperty>(t => (t.Name == "Masked Cells")).Value as ICollection<double>).Count;
+                // that is not an ICollection<double> is read as the count itself.
+                object value = this._pluginProperties.Single<PluginProperty>(t => (t.Name == "Masked Cells")).Value;
+                ICollection<double> cells = value as ICollection<double>;
+                return cells != null ? cells.Count : Convert.ToInt32(value);
             }
         }
 
