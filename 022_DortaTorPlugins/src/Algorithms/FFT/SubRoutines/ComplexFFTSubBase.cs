@@ -51,17 +51,17 @@ namespace DortaTor.Plugins.Algorithms.FFT.SubRoutines
             code.Add("");
             code.Add("Size16:");
 
-            code.Add("	  I6=TABPM16C; jump Done_16;");
-            code.Add("	  I2=TABPM16S; jump Done_16;");
-            code.Add("	  I7=TABPM16C; jump Done_16;");
-            code.Add("	  I3=TABPM16S; jump Done_16;");
+            code.Add("	  I6=TABPM16C;");
+            code.Add("	  I2=TABPM16S;");
+            code.Add("	  I7=TABPM16C;");
+            code.Add("	  I3=TABPM16S;");
             code.Add("	  I4=TABPM16C; jump Done_16;");
             code.Add("");
             code.Add("Size128:");
-            code.Add("	  I6=TABPM128C; jump Done_16;");
-            code.Add("	  I2=TABPM128S; jump Done_16;");
-            code.Add("	  I7=TABPM128C; jump Done_16;");
-            code.Add("	  I3=TABPM128S; jump Done_16;");
+            code.Add("	  I6=TABPM128C;");
+            code.Add("	  I2=TABPM128S;");
+            code.Add("	  I7=TABPM128C;");
+            code.Add("	  I3=TABPM128S;");
             code.Add("	  I4=TABPM128C; jump Done_16;");
             code.Add("");
             code.Add("Done_16:    CJMP size_normal;");
