@@ -330,12 +330,15 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     otherHalf = length / 2;
                 }
 
-                // Each iteration handles one output pair and reads entries x and x+1 of slewNames,
-                // outputArray and inputArray.
+                // Each iteration handles one output pair and reads entries x and, where it exists,
+                // x+1 of slewNames, outputArray and inputArray.
                 for (int x = 0; x < slewNames.Count; x += 2)
                 {
                     loopHeader.Add("m_0 = " + slewNames[x] + " ;");
-                    loopHeader.Add("m_1 = " + slewNames[x + 1] + " ;");
+                    if (x + 1 < slewNames.Count)
+                    {
+                        loopHeader.Add("m_1 = " + slewNames[x + 1] + " ;");
+                    }
                     loopHeader.Add("MX0 = MR0;");
                     // With one channel only MR0 carries a value. The MY0 load and the PM store of
                     // MR1 are left out or emitted as a comment.
@@ -348,7 +351,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         loopHeader.Add("/* MY0=MR1;  2nd channel doesn't exist */");
                     }
                     loopHeader.Add("y0 = " + outputArray[x] + " ;");
-                    loopHeader.Add("y1 = " + outputArray[x + 1] + " ;");
+                    if (x + 1 < outputArray.Count)
+                    {
+                        loopHeader.Add("y1 = " + outputArray[x + 1] + " ;");
+                    }
                     loopHeader.Add("DM(I3, M1) = MR0;");
                     if (length > 1)
                     {
@@ -429,13 +435,19 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         loopHeader.Add("MR = MR + MX0 * MY0 (RND);");
                         loopHeader.Add("SR = MR1;");
                         loopHeader.Add("AR = " + inputArray[x] + ProjectResources.LoopEndMonoEnd);
-                        loopHeader.Add("AR = " + inputArray[x + 1] + " * MY1 (SS);");
+                        if (x + 1 < inputArray.Count)
+                        {
+                            loopHeader.Add("AR = " + inputArray[x + 1] + " * MY1 (SS);");
+                        }
                     }
                     else
                     {
                         loopHeader.Add("/* last single channel */");
                         loopHeader.Add("AR = " + inputArray[x] + " * MX0 (SS);");
-                        loopHeader.Add("AR = " + inputArray[x + 1] + " * MY0 (SS);");
+                        if (x + 1 < inputArray.Count)
+                        {
+                            loopHeader.Add("AR = " + inputArray[x + 1] + " * MY0 (SS);");
+                        }
                     }
                 }
                 loopHeader.Add("");
