@@ -371,11 +371,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // then throws.
                     List<int> filterselection = ((item.Value as ICollection<int>)).ToList();
 
-                    // Each stage owns 9 module parameters. _numStages is compared with
-                    // _moduleParameters.Count / 9 to decide whether the helper parameters of the
-                    // selected stages still need to be added. For example, 27 parameters means 3
+                    // Each stage owns 14 module parameters. _numStages is compared with
+                    // _moduleParameters.Count / 14 to decide whether the helper parameters of the
+                    // selected stages still need to be added. For example, 42 parameters means 3
                     // stages are covered.
-                    if (_numStages > (_moduleParameters.Count / 9))
+                    if (_numStages > (_moduleParameters.Count / 14))
                     {
                         AddFilterHelperForProperties(filterselection);
                     }
@@ -426,7 +426,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         }
 
         /// <summary>
-        /// Removes the 9 helper parameters of each listed stage by name suffix. Each stage index is
+        /// Removes the 14 helper parameters of each listed stage by exact name. Each stage index is
         /// also taken out of the tracking list once; a stage that is not in the list leaves it
         /// unchanged.
         /// </summary>
@@ -438,7 +438,25 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             foreach (var stage in filterselection)
             {
-                _moduleParameters.RemoveAll(x => x.Name.Contains(stage.ToString() + PROPERTY_NAME_FOR_UNIQUIFIER));
+                string s = stage.ToString();
+                string[] names = new[]
+                {
+                    TIMEBASE_VARIABLE_0 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_1 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_2 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_N + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_5 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_3 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_4 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_6 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    TIMEBASE_VARIABLE_7 + s + PROPERTY_NAME_FOR_UNIQUIFIER,
+                    PREFIX_FOR_STAGE + s + INTERNAL_RANGE_CHECK_HELPER,
+                    PREFIX_FOR_STAGE + s + PROPERTY_NAME_BB_IN + INTERNAL_RANGE_CHECK_HELPER,
+                    PREFIX_FOR_STAGE + s + PROPERTY_NAME_BB_OUT + INTERNAL_RANGE_CHECK_HELPER,
+                    PREFIX_FOR_STAGE + s + PROPERTY_NAME_BB_STATE_IN + INTERNAL_RANGE_CHECK_HELPER,
+                    PREFIX_FOR_STAGE + s + PROPERTY_NAME_BB_STATE_OUT + INTERNAL_RANGE_CHECK_HELPER
+                };
+                _moduleParameters.RemoveAll(x => names.Contains(x.Name));
                 helperParameters.Remove(stage);
             }
 
@@ -446,9 +464,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         }
 
         /// <summary>
-        /// Adds 9 parameters per listed stage, with names made unique by the stage index and
+        /// Adds 14 parameters per listed stage, with names made unique by the stage index and
         /// PROPERTY_NAME_FOR_UNIQUIFIER. The stage index is also recorded in the tracking list.
-        /// This fixed count of 9 is the per-stage size that HelperHandlerUpdatedProperties relies
+        /// This fixed count of 14 is the per-stage size that HelperHandlerUpdatedProperties relies
         /// on.
         /// </summary>
         private void AddFilterHelperForProperties(List<int> filterselection) 
