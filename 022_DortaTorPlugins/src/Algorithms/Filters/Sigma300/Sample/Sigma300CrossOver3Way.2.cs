@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // Biquad A
                 bool isAllZeroA = this.bandCoeffList[0][0].A2 == 0 && this.bandCoeffList[0][0].B2 == 0 ? true : false;
                 // Biquad B
-                bool isAllZeroB = this.bandCoeffList[1][0].A2 == 0 && this.bandCoeffList[1][0].B2 == 0 ? true : false;
+                bool isAllZeroB = this.bandCoeffList[1].Count == 0 || (this.bandCoeffList[1][0].A2 == 0 && this.bandCoeffList[1][0].B2 == 0) ? true : false;
                 // Biquad C
                 bool isAllZeroC = this.bandCoeffList[2][this.bandCoeffList[2].Count - 1].A2 == 0 && this.bandCoeffList[2][this.bandCoeffList[2].Count - 1].B2 == 0 ? true : false;
                 // Biquad D
@@ -287,7 +287,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         }
                         else if (j == 4)
                         {
-                            sb.AppendLine(@"{m_cell=MIPORT_HIGHPASS:MIPORT_HIGHPASSS,s_cell}");
+                            sb.AppendLine(@"{m_cell=MIPORT_HIGHPASS:MIPORT_HIGHPASS,s_cell}");
                         }
                         j++;
                         // frontSeg holds one flag per stage of this band, true meaning A2 and B2
