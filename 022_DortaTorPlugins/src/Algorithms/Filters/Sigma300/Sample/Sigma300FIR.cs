@@ -119,7 +119,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // lines for i = 1 and i = 3, one per pair of instances.
                 for (int i = 0; i < RepCount; i++)
                 {
-                    if (i % 2 != 0) { sl.Add(string.Format(CultureInfo.InvariantCulture, ".RAM_BLOCK {1}({0}.Filter); ", i, NumRep)); }
+                    if (i % 2 != 0) { sl.Add(string.Format(CultureInfo.InvariantCulture, ".RAM_BLOCK {1}({0}.Filter); ", Uid, NumRep)); }
                 }
 
                 // Walks the instances two at a time. The condition i < RepCount - 1 means a second
