@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // Only odd repetitions have a delay line to copy, matching the second input of
                     // each pair.
                     if (i % 2 != 0)
-                        lines.Add(String.Format("FIR_{0}_pFIR_5001[((1-{1})*FIR_{0}_Ch)*FIR_{0}_Taps] = DM_{0}_DELAY_p[{1}];", i, ReadNumberOfChannels()));
+                        lines.Add(String.Format("FIR_{0}_pFIR_5001[((1-{1})*FIR_{0}_Ch)*FIR_{0}_Taps] = DM_{0}_DELAY_p[{1}];", Uid, ReadNumberOfChannels()));
                 }
                 // Steps two repetitions at a time, so each pass emits code for one input pair.
                 // Both name lists must hold at least RepCount entries. Index i+1 is only read when
