@@ -418,9 +418,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                 if (GetWordLoadingType() == coeffSelection[1])
                 {
-                    // Float division formatted with the current culture. For example, 512/1024
-                    // gives "0.5", but a culture that uses a decimal comma would write "0,5".
-                    sb.AppendLine(".const gainScale = " + (GetWordsPerMultiplyAccumulateCell() / 1024f).ToString() + ";");
+                    // Float division formatted with the invariant culture. For example, 512/1024
+                    // gives "0.5" whatever decimal separator the machine's culture uses.
+                    sb.AppendLine(".const gainScale = " + (GetWordsPerMultiplyAccumulateCell() / 1024f).ToString(CultureInfo.InvariantCulture) + ";");
                     sb.AppendLine("mc = " + GetRepeatCount().ToString() + ";");
                     sb.AppendLine(@".wait core;");
                     sb.AppendLine("dm(@temp5,i4) = @ConstantAddresss0;");
@@ -454,7 +454,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     sb.AppendLine(@".temp @temp4;");
                     sb.AppendLine(@".temp @temp5;");
-                    sb.AppendLine(".const gainScale = " + (GetWordsPerMultiplyAccumulateCell() / 1024f).ToString() + ";");
+                    sb.AppendLine(".const gainScale = " + (GetWordsPerMultiplyAccumulateCell() / 1024f).ToString(CultureInfo.InvariantCulture) + ";");
                     sb.AppendLine("mc = " + GetRepeatCount().ToString() + ";");
                     sb.AppendLine(@".wait core;");
                     sb.AppendLine("dm(@temp5,i4) = @ConstantAddresss0;");
