@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         // Stops while at least three stage indices remain after this pair, so the
                         // loop always leaves a tail of three or more for the closing section. With
                         // RepCount2 = 8 the pairs start at 0 and 2, and stage ends at 4.
-                        for (; stage < RepCount2 - 3; stage += 2)
+                        for (; stage < RepCount2 - 4; stage += 2)
                         {
                             addStagePair(list, stage);
                         }
