@@ -57,7 +57,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 tempNames.Add(namevar);
                 if (i % 2 == 0)
                 {
-                   lines.Add(@"    .var/dm {0}[{1}]; 	{0}	.SIGMASTUDIOTYPE ""ALG_ARRAY_INPUT, DM(0x0000)"";");
+                   lines.Add(string.Format(@"    .var/dm {0}[{1}]; 	{0}	.SIGMASTUDIOTYPE ""ALG_ARRAY_INPUT, DM(0x0000)"";", namevar, (2 + 2 * this.RepCount)));
                    // Each shadow holds two words plus two per repetition. For example, RepCount 3
                    // gives 8.
                    lines.Add(string.Format("    .var {0}[{1}];", namevar, (2 + 2 * this.RepCount)));
@@ -67,7 +67,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
                 else
                 {
-                    lines.Add(@"    .var/dm {0}[{1}]; 	{0}	.SIGMASTUDIOTYPE ""ALG_ARRAY_OUTPUT, DM(0x0000)"";");
+                    lines.Add(string.Format(@"    .var/dm {0}[{1}]; 	{0}	.SIGMASTUDIOTYPE ""ALG_ARRAY_OUTPUT, DM(0x0000)"";", namevar, (2 + 2 * this.RepCount)));
                     lines.Add(string.Format("    .var {0}[{1}];", namevar, (2 + 2 * this.RepCount)));
                     lines.Add(string.Format("#define SUBSTATEARRAY_{0} {0}", i));
                 }
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             lines.Add("\t\tr3 =   fc;");
             lines.Add("\t\tr2 =   exp a0 ;                            // holds the absolute value");
             lines.Add("\t\tr0 =   LSHIFT r2 by 19 (hi);");
-            lines.Add("\t\tdm( temp + 0 ) = a0;");
+            lines.Add("\t\tdm( temp2 + 0 ) = a0;");
             lines.Add(@"	r3 = dm(SUBSTATEARRAY_0 + STATEARRAY_2);");
             lines.Add(string.Format("\t\t.var/dm temp2[{0}];", this.RepCount / 2));
                 
