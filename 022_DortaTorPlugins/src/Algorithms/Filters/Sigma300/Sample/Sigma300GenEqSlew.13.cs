@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     }
 				}
 
-                // Any precision other than "sp" (case-insensitive) takes this branch and returns
-                // the S300SP* set. "sp" falls through to the S300DP* selection further down.
-                if (GetAlgmPrecisionType().ToLower(CultureInfo.CurrentCulture) != "sp")
+                // "sp" (case-insensitive) takes this branch and returns the S300SP* set. Any
+                // other precision falls through to the S300DP* selection further down.
+                if (GetAlgmPrecisionType().ToLower(CultureInfo.CurrentCulture) == "sp")
                 {
                     // A repeat count of 1, or fewer than three inputs, needs no shared subroutine,
                     // so the list stays empty. Two inputs also end here even though two is even.
