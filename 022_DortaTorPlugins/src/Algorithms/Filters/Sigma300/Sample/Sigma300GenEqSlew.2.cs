@@ -26,7 +26,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             lines.Add("     <param name=\"dB_target\" addr=\"" + this.Uid + "_dB_target\" startpage=\"2\"  size=\"1\" type=\"invdB\"/>");
             lines.Add("     <param name=\"slew_rate\" addr=\"" + pin + "\" startpage=\"2\"  size=\"1\" type=\"slewRate\"/>");
             var pin2 = this.Uid + this._pinDefinitions[1].Name;
-            lines.Add(@"<parmram>");
             lines.Add("     <param name=\"attack_rate\" addr=\"" + this.Uid + "_a3uakBT6\" startpage=\"2\"  size=\"1\" type=\"time_ms\"/>");
             lines.Add("     <param name=\"release_rate\" addr=\"" + this.Uid + "_x0uEWINP\" startpage=\"2\"  size=\"1\" type=\"time_ms\"/>");
             lines.Add("     <param name=\"attack_level\" addr=\"" + pin2 + "\" startpage=\"2\"  size=\"1\" type=\"inout_dB\"/>");
