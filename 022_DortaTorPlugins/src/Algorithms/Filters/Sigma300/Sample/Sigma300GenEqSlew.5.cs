@@ -214,17 +214,15 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // cover indices 0..3 and the triple covers 4, 5 and 6.
             var triggerSecondPart = false;
             var InputGainCount = signalInNames.Count;
-            // With exactly one input, InputGainCount drops to -2, the pair loop does not run, and
-            // the triple block reads indices 0..2 of boolResults and signalInNames, which throws
-            // ArgumentOutOfRangeException because both lists hold one entry.
-            if (InputGainCount % 2 != 0)
+            // A single input fits neither a pair nor a triple, so it emits no gain block.
+            if (InputGainCount % 2 != 0 && InputGainCount >= 3)
             {
                 InputGainCount -= 3;
                 triggerSecondPart = true;
             }
-            // Each pass reads index i + 1, so InputGainCount must be even here; the odd case was
-            // reduced above to keep that true.
-            for (int i = 0; i < InputGainCount; i += 2)
+            // Each pass reads index i + 1, so a pass runs only while that index is in range; the
+            // odd case of three or more was reduced above to an even count.
+            for (int i = 0; i + 1 < InputGainCount; i += 2)
             {
                 result.Add("Switch operatorOutput = < sigLess, boolResults, signalIn >;");
                 // With a single band the trigger names SlewRateSample_0 instead of the shared
