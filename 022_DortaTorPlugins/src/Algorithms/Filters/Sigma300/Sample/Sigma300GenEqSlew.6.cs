@@ -311,7 +311,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // Slew arrays and target names are consumed in pairs: entry i feeds the base register
             // and entry i + 1 feeds the length register. So each pass of this loop reads two
             // entries of slewArrays, targetIOs and ioTargets.
-            for (int i = 0; i < slewArrays.Count; i += 2)
+            for (int i = 0; i + 1 < slewArrays.Count; i += 2)
             {
                 programList.Add("\t\tb1 = ^" + slewArrays[i] + ";\n");
                 programList.Add("\t\tl1 = @" + slewArrays[i + 1] + ";\n");
