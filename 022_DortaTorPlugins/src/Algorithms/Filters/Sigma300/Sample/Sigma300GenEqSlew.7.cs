@@ -166,8 +166,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             code.Add("    DATA_ADDR(SL");
             code.Add("    SAFELOAD_BEGIN;");
-            // The count is written in decimal digits after a 0x prefix.
-            code.Add(String.Format("    IC = 0x{0};", evenCount));
+            // The count is written in hexadecimal digits after a 0x prefix.
+            code.Add(String.Format("    IC = 0x{0:X};", evenCount));
             code.Add("    PARAM_ADDR(SafeloadParam_DM0);");
             code.Add("    I0 = DATA.var*.var;");
             code.Add("    I1 = ADDR.var*.var;");
@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // repetitions to serve.
             if (repCount > 1)
             {
-                code.Add(String.Format("    IC = 0x{0};", oddCount));
+                code.Add(String.Format("    IC = 0x{0:X};", oddCount));
                 code.Add("    PARAM_ADDR(SafeloadParam_DM0);");
                 code.Add("    I0 = DATA.var*.var;");
                 code.Add("    I1 = ADDR1.var*.var;");
