@@ -235,10 +235,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // The push here is matched by the pop in each group and in the trailing block.
             // Removing either side unbalances them.
             arrayList.Add("\t\t/* Writes Controls SigmaStage Target values */\tM1638X0904 = @algoSigmaStage push;\n");
-            // k takes 0, 4, 8 and so on while k < Count - 2, and each pass reads list3 and list2
+            // k takes 0, 4, 8 and so on while k + 3 < Count, and each pass reads list3 and list2
             // up to k + 3. With 6 targets only k = 0 runs. With 8 targets k = 0 and 4 run,
             // reaching index 7.
-            for (int k = 0; k < list3.Count - 2; k += 4)
+            for (int k = 0; k + 3 < list3.Count; k += 4)
             {
                 arrayList.Add("\t\t/* Loads TARGET value with variable content and SigmaStage TARGET address */\t" + list3[k] + ";\n");
                 arrayList.Add("\t\t/* Loads Controls SigmaStage Taget Address */\t\t" + list3[k + 1] + ";\n");
@@ -255,10 +255,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 arrayList.Add("\t\t/* Loads Controls SigmaStage Taget Address */\tM1638X0902 011110 = @algoSigmaStage pushpop;\n");
                 arrayList.Add("\t\t/* Saving settings to Slew HW */\t^" + list2[k] + "algoSigmaStageOutput = dm (algoSigmaStageInput);\n\n");
                 arrayList.Add("\t\t/* Saving settings to Slew HW */\t^" + list2[k + 1] + "algoSigmaStageOutput1 = dm (algoSigmaStageInput1);\n");
-                // This preloads the next group's first pair. The guard checks only k + 4, but the
-                // second line reads list[k + 5], so it relies on the target count being even
-                // whenever another group follows.
-                if (k + 4 < list3.Count)
+                // This preloads the next group's first pair. The guard checks k + 5, since the
+                // second line reads list[k + 5].
+                if (k + 5 < list3.Count)
                 {
                     arrayList.Add("\t\t/* Loads TARGET value with variable content and controls SigmaStage TARGET */\t" + list[k + 4] + ";\n");
                     arrayList.Add("\t\t/* Loads TARGET value with variable content and controls SigmaStage TARGET */\t" + list[k + 5] + ";\n");
