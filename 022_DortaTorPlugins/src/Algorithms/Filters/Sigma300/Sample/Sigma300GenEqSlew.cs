@@ -236,7 +236,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         else { pCode = Sigma300GenEqSlew_FP_MI_i(); }
                     }
                 }
-                else if (getStages() == "Single" || getStages() == "Edit Stages")
+                else
                 {
                     if (precisionType.ToLower(System.Globalization.CultureInfo.CurrentCulture) == "double-precision floating-point")
                     {
