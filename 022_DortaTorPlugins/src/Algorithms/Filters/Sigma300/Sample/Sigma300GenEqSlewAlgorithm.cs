@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // Each pass covers two positions and reads stage and output jIndex+2 as well as
             // jIndex+1. The lists must therefore hold entries up to that index for every pass
             // taken.
-            for (; jIndex < Outputs.Count - 1 ; jIndex+=2)
+            for (; jIndex < Outputs.Count - 2 ; jIndex+=2)
             {
                 AssemblerCode.Add("_ReverbFs" + feedForwardStates[jIndex + 1] + "_start,");
                 AssemblerCode.Add("_Fs" + Outputs[jIndex + 1] + "_start,");
@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             AssemblerCode.Add(".word 0, \t\t\t// Mod_Init Entry Point");
             AssemblerCode.Add("// Output 1 Word Address (Output << 1 : Byte Address)");
             AssemblerCode.Add("// Output 2 Word Address (Output << 1 : Byte Address)");
-            // After the loop, jIndex is the first even position at or past Outputs.Count - 1. This
+            // After the loop, jIndex is the first even position at or past Outputs.Count - 2. This
             // trailing entry uses the input at that position.
             AssemblerCode.Add("_" + Inputs[jIndex] + "_ = 0,\t\t\t// Output 1 Word Address");
             AssemblerCode.Add("");
@@ -254,10 +254,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             AssemblerCode.Add(".word 0, // Mod_Init Entry Point");
             AssemblerCode.Add("// Left/Right CoefficientDelay State Pointers");
 
-            // Each pass covers four stages (0-3, 4-7, ...) and runs only while at least three
+            // Each pass covers four stages (0-3, 4-7, ...) and runs only while at least four
             // stages remain from jIndex. For example, with 4 stages one pass runs at 0, and with 6
             // stages one pass runs at 0 and stops before 4.
-            for (int jIndex = 0; jIndex < stageData.Count - 2; jIndex += 4)
+            for (int jIndex = 0; jIndex < stageData.Count - 3; jIndex += 4)
             {
                 AssemblerCode.Add("_ReverbFs" + stageData[jIndex] + "_start,");
                 AssemblerCode.Add("_ReverbFs" + stageData[jIndex + 1] + "_start,");
@@ -276,10 +276,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // as stages, which equals the number of outputs.
                 AssemblerCode.Add("_" + Inputs[jIndex] + "_ = 0,\t\t\t// Output 1 Word Address");
                 AssemblerCode.Add("_" + Inputs[jIndex + 1] + "_ = 0,\t\t\t\t// Output 2 Word Address");
-                // The next group's output pair is emitted only when another group starts at
+                // The next group's output pair is emitted only when a full pair of outputs starts at
                 // jIndex+4. For example, with 6 stages this emits outputs 4 and 5, and with 4
                 // stages it emits nothing.
-                if (jIndex + 4 < stageData.Count)
+                if (jIndex + 5 < stageData.Count)
                 {
                     AssemblerCode.Add("_LeftFs" + Outputs[jIndex + 4] + "_start,");
                     AssemblerCode.Add("_RightFs" + Outputs[jIndex + 5] + "_start,");
