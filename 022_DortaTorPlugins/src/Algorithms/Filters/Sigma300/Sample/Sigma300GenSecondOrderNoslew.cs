@@ -327,10 +327,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             Subroutine subroutine = Subroutines[ixSubroutine];
             // In double precision the three-channel subroutine gets one recursive call fewer than
             // the stereo one, for example RepCount 6 gives 1 against 2. For RepCount 2 or 3 this
-            // value is -1.
+            // value is 0.
             if (subroutine.Name == Sigma300Resources.ThreeChannelFilterEvenSubroutineName || subroutine.Name == Sigma300Resources.ThreeChannelFilterOddSubroutineName)
             {
-                return repCount / 2 - 2;
+                return Math.Max(0, repCount / 2 - 2);
             }
             return repCount / 2 - 1;
         }
