@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             lines.Add(@"MOD_NORMAL");
             // Four words of register space per stage. For example, count = 3 reserves 12.
-            lines.Add(string.Format(@"dcl_abtrel {0}FCHReg;", 4 * count));
+            lines.Add(string.Format(@"dcl_abtrel FCHReg, {0};", 4 * count));
             lines.Add(@"dcl_shiftval SHIFT_VALUE;");
             lines.Add(@"new_block GENSECONDORDERSWSLEW;");
 
