@@ -187,10 +187,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 ret.Add(".REPEAT ");
                 for (int j = 0; j < RepCount; j++)
                 {
-                    // Each meter reads the first output filter carrying the same number; output
-                    // filters are numbered i + 1, so meter j reads the filter of repetition j - 1,
-                    // and the last repetition's output filter has no meter.
-                    ret.Add(string.Format("biquadMeter{0}.dInput1 = biquadOut_1{0};", j));
+                    // Each meter reads the first output filter of its own repetition; output
+                    // filters are numbered i + 1, so meter j reads the filter numbered j + 1.
+                    ret.Add(string.Format("biquadMeter{0}.dInput1 = biquadOut_1{1};", j, j + 1));
                 }
                 ret.Add(".ENDREPEAT");
 
