@@ -64,19 +64,18 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             for (int i = 0; i < RepCount; i++)
             {
-                // The format argument is always 1, so every repetition emits the same five cell
-                // entries.
-                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0} _{0}_cell{0} _{0}_cloc{0}", 1));
-                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}1 _{0}_cell{0}1 _{0}_cloc{0}1", 1));
-                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}2 _{0}_cell{0}2 _{0}_cloc{0}2", 1));
-                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}3 _{0}_cell{0}3 _{0}_cloc{0}3", 1));
-                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}4 _{0}_cell{0}4 _{0}_cloc{0}4", 1));
+                // The format argument is the one-based repetition number, so each repetition emits
+                // its own five cell entries.
+                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0} _{0}_cell{0} _{0}_cloc{0}", i + 1));
+                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}1 _{0}_cell{0}1 _{0}_cloc{0}1", i + 1));
+                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}2 _{0}_cell{0}2 _{0}_cloc{0}2", i + 1));
+                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}3 _{0}_cell{0}3 _{0}_cloc{0}3", i + 1));
+                moduleProgram.Add(string.Format("1x:b§cblob§_§blob§__§lbl§__cell{0}4 _{0}_cell{0}4 _{0}_cloc{0}4", i + 1));
             }
             moduleProgram.Add("*/");
-            // These two lines are added without string.Format, so "{0}" reaches the output as
-            // written.
-            moduleProgram.Add("*.ReadCell15 _{0}_counter1 ld_const 1");
-            moduleProgram.Add("*.loop `{0}_counter1");
+            // These two lines fill "{0}" with Uid through string.Format.
+            moduleProgram.Add(string.Format("*.ReadCell15 _{0}_counter1 ld_const 1", Uid));
+            moduleProgram.Add(string.Format("*.loop `{0}_counter1", Uid));
             for (int i = 0; i < RepCount; i++)
             {
                 moduleProgram.Add(string.Format("start ld_'{0}'FP1" + " " + "m0", i));
