@@ -193,7 +193,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 strResult.Add("          XSETALG0XORYI_DELAY_mux2	{ in_delay_0 }	{ in_delay_1 }	{ in_delay_0 }	{ in_delay_1 } ;");
                 // Only the leftover pair reloads the step from input_offset; the full groups keep
                 // the dc_unity value set earlier.
-                strResult.Add("mov ALG0_STEP5, input_offset;");
+                strResult.Add(string.Format("mov ALG0_STEP5, input_offset{0};", Uid));
                 strResult.Add("original " + inputNames[structNames.Count - 2] + "; ");
                 strResult.Add("original " + inputNames[structNames.Count - 1] + ";\r\n");
             }
