@@ -248,15 +248,20 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 array.Add((object)"#pragma premix(0x0, 0)");
                 array.Add((object)"#pragma else");
             }
-            // When the link count is odd, the last three links are handled as one triple and the
-            // rest as pairs. For example, 5 links give the pair 0-1 and the triple 2, 3, 4; 4
-            // links give the pairs 0-1 and 2-3 with no triple.
+            // When the link count is odd and at least three, the last three links are handled as
+            // one triple and the rest as pairs. For example, 5 links give the pair 0-1 and the
+            // triple 2, 3, 4; 4 links give the pairs 0-1 and 2-3 with no triple. A single link
+            // forms neither a pair nor a triple.
             bool hasTriple = false;
             int pairedCount = stringList1.Count;
-            if (pairedCount % 2 != 0)
+            if (pairedCount % 2 != 0 && pairedCount >= 3)
             {
                 pairedCount -= 3;
                 hasTriple = true;
+            }
+            else if (pairedCount == 1)
+            {
+                pairedCount = 0;
             }
             // Both branches emit the same line, so the repeat parity does not change the output
             // here.
