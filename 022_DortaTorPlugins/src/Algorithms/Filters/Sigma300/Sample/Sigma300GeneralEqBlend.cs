@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // same: RepCount2 of 1 or 2 wins regardless of RepCount; otherwise RepCount of 1
                 // picks by the parity of RepCount2; every other combination falls to the cascade
                 // generator.
-                if (PluginPropertyValueToString().ToLower(CultureInfo.CurrentCulture) == Resources.PRECISION_56BIT.ToLower(CultureInfo.CurrentCulture))
+                if (PluginPropertyValueToString().ToLower(CultureInfo.CurrentCulture) == Resources.PRECISION_40BIT.ToLower(CultureInfo.CurrentCulture))
                 {
                     if (this.RepCount2 == 1) {modulesSection = this.Sweeping();}
                     else if (this.RepCount2 == 2) {modulesSection = this.Swept();}
