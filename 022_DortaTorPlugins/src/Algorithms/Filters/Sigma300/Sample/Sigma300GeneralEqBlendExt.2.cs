@@ -47,10 +47,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     string s = Uid + _pinDefinitions[i].Name;
                     code.Add("        IF NOT EXISTS ");
-                    code.Add(string.Format("        MOD_{0}_COUNT = MOD_{0}_COUNT + 1 ;", Uid, newControls.Count));
-                    code.Add(string.Format("        MOD_{0}_COUNT_DEF ;", Uid, newControls.Count));
+                    code.Add(string.Format("        MOD_{0}_COUNT_{1} = MOD_{0}_COUNT_{1} + 1 ;", Uid, newControls.Count));
+                    code.Add(string.Format("        MOD_{0}_COUNT_{1}_DEF ;", Uid, newControls.Count));
                     code.Add("        " + s + " = MOD_COUNT ,");
-                    newControls.Add(string.Format("MOD_{0}_COUNT", Uid, newControls.Count));
+                    newControls.Add(string.Format("MOD_{0}_COUNT_{1}", Uid, newControls.Count));
                 }
                 else
                 {
