@@ -48,7 +48,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // fParamNames.Count is read before the add below, so it equals this target's
                     // index. Moving the add up would shift every cross name by one.
                     sw.Add(String.Format("\tbuffer {0}_cross_{1} = alloc();", Uid, fParamNames.Count));
-                    sw.Add(String.Format("\tbuffer {0}_cross_{1} = alloc();", Uid, fParamNames.Count));
                     sw.Add(String.Format("\tmove shared variable({0}) -> {0}_Gain;", pinName));
                     // Count grows with each target, so three targets give _cross_0, _cross_1 and
                     // _cross_2.
