@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     string pinName = Uid + _pinDefinitions[pin].Name;
                     sourcePinNames.Add(pinName);
-                    result.Add("AUDIO_OUT " + "\"" + pinName + "\"");
+                    result.Add("AUDIO_IN " + "\"" + pinName + "\"");
                 }
             }
 
