@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // names must match the Name of the DP even subroutines.
                     if ((subroutine.Name == "S300_DP_Stereo_Filter_Even") || (subroutine.Name == "S300_DP_3_Chan_Filter_Even"))
                     {
-                        return iRepCount / 2 - 2;
+                        return iRepCount / 2 - 2 < 0 ? 0 : iRepCount / 2 - 2;
                     }
                     return iRepCount / 2 - 1;
                 }
