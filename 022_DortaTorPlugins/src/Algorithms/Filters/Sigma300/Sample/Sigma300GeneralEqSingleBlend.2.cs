@@ -164,11 +164,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 if (rep % 2 == 0)
                 {
-                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_Bypass = _External{0};", rep + 1));
-                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_vol = _External{0};", rep + 1));
-                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dmone = _External{0};", rep + 1));
-                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dm1 = _External{0};", rep + 1));
-                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_da1 = _External{0};", rep + 1));
+                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_Bypass = _External{1};", rep, rep + 1));
+                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_vol = _External{1};", rep, rep + 1));
+                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dmone = _External{1};", rep, rep + 1));
+                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dm1 = _External{1};", rep, rep + 1));
+                    assemblyLanguage.Add(string.Format("assign_state biquad_{0}_da1 = _External{1};", rep, rep + 1));
                 }
             }
 
@@ -180,11 +180,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     if (rep % 2 != 0)
                     {
-                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_Bypass = _External{0};", rep + 1));
-                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_vol = _External{0};", rep + 1));
-                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dmone = _External{0};", rep + 1));
-                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dm1 = _External{0};", rep + 1));
-                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_da1 = _External{0};", rep + 1));
+                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_Bypass = _External{1};", rep, rep + 1));
+                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_vol = _External{1};", rep, rep + 1));
+                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dmone = _External{1};", rep, rep + 1));
+                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_dm1 = _External{1};", rep, rep + 1));
+                        assemblyLanguage.Add(string.Format("assign_state biquad_{0}_da1 = _External{1};", rep, rep + 1));
                     }
                 }
 
