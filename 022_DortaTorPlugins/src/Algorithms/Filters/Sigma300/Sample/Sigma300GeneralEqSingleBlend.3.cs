@@ -63,11 +63,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 			arrayList.Add("i0.push([");
 			for (int i = 0; i < RepCount; i++)
 			{
-				arrayList.Add("x" + 1 + ",");
-				arrayList.Add("y" + 1 + ",");
-				arrayList.Add("v" + 1 + ",");
-				arrayList.Add("w" + 1 + ",");
-				arrayList.Add("z" + 1 + ",");
+				arrayList.Add("x" + i + ",");
+				arrayList.Add("y" + i + ",");
+				arrayList.Add("v" + i + ",");
+				arrayList.Add("w" + i + ",");
+				arrayList.Add("z" + i + ",");
 			}
 			arrayList.Add("])");
 			arrayList.Add("state == 'upload-dynamic-coefficients'");
@@ -103,13 +103,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 			arrayList.Add("l0.aadd(1);");
 			// RepCount is written into the generated text as a literal number, not as a reference.
 			arrayList.Add("l0.aadd(" + RepCount + ");");
+			arrayList.Add("var totalBiquads = l0.length;");
 			arrayList.Add("if (registerWriteOperations === null || registerWriteOperations.length !== totalBiquads) {");
 			arrayList.Add("registerWriteOperations = [];");
 			arrayList.Add("Sigma.P.push({upload: true});");
 			arrayList.Add("} else if (registerWriteOperations !== null) {");
 			arrayList.Add("registerWriteOperations.splice(0);");
 			arrayList.Add("};");
-			arrayList.Add("var totalBiquads = l0.length;");
 			arrayList.Add("var bypass = Sigma.DC.dc2;");
 			arrayList.Add("{");
 			arrayList.Add("var x = 0;");
