@@ -155,10 +155,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             decsList.Add(Resources.MulXRegLoadRegImmed);
 
             // Each pass handles four consecutive entries, i to i+3, of opsVars, targetVars and
-            // paramVars. The bound Count - 2 lets a pass start when at least three entries remain.
+            // paramVars. The bound Count - 3 lets a pass start when at least four entries remain.
             // With 8 targets, passes run at i = 0 and i = 4. With 6 targets, a pass runs only at i
             // = 0 and the tail below handles entries 4 and 5.
-            for (int i = 0; i < opsVars.Count - 2; i += 4)
+            for (int i = 0; i < opsVars.Count - 3; i += 4)
             {
                 decsList.Add(Resources.XYRegLoad + opsVars[i] + Resources.ADAU144xParamEnd);
                 decsList.Add(Resources.YXRegLoad + opsVars[i + 1] + Resources.ADAU144xParamEnd);
@@ -175,7 +175,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 decsList.Add(Resources.StoreRegOut + paramVars[i + 1] + Resources.StoreRegOutEnd1);
                 // Preloads the next pair for the following pass. With 8 targets this happens at i
                 // = 0 (it loads entries 4 and 5) but not at i = 4.
-                if (i + 4 < opsVars.Count)
+                if (i + 5 < opsVars.Count)
                 {
                     decsList.Add(Resources.YRegLoad + targetVars[i + 4] + Resources.ADAU144xParamEnd);
                     decsList.Add(Resources.XRegLoad + targetVars[i + 5] + Resources.ADAU144xParamEnd);
