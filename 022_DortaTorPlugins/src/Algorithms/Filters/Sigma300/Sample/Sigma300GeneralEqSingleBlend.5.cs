@@ -26,7 +26,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 if (_pinDefinitions[i].IsTarget)
                 {
                     string name = this.Uid + _pinDefinitions[i].Name;
-                    Out.Add(".ModuleProperty int switchControl;");
+                    if (reg_var_names.Count == 0)
+                        Out.Add(".ModuleProperty int switchControl;");
                     // reg_var_names.Count is read before the Add below, so the read and write
                     // names share the suffix. Target pins are numbered 0, 1, 2 in pin order,
                     // whatever their position among all pins.
@@ -224,7 +225,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             Out.Add("    Coeff_Sets = Filt_Gain >> DATA_BITS;");
             Out.Add("");
             Out.Add("");
-            Out.Add("    y_Coeff_Load = Coeff_Load || Alt_Coeff_Load;");
+            if (reps > 1)
+                Out.Add("    y_Coeff_Load = Coeff_Load || Alt_Coeff_Load;");
             Out.Add("");
             Out.Add("");
             Out.Add("    if(Coeff_Write)");
@@ -236,7 +238,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // The second switching block uses the smaller half, check_b, and resets every load
                 // flag. It is emitted only for multiple repetitions.
                 Out.Add("  if(switchControl == 1)");
-                Out.Add("");
+                Out.Add("  {");
                 Out.Add(string.Format("    Filt_Gain = {0}*biquadBlendCounter >> DATA_BITS;", check_b));
                 Out.Add("    Coeff_Sets = 0;");
                 Out.Add("    Coeff_Load = 0;");
@@ -247,7 +249,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 Out.Add("");
                 Out.Add("");
                 Out.Add("  }");
-                Out.Add("  {");
+                Out.Add("");
             }
 
             bool hasTriple = false;
