@@ -372,6 +372,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     // The count is RepCount / 2 rounded down. For RepCount = 5 the wrapped body
                     // runs twice, and the odd last stage is finished by the tail chosen below.
+                    lines.Add(Resources.Instruction_loop);
                     lines.Add(string.Format(Resources.GeneralEqBlendAlgoCodeSharcBiquadLoopCount, RepCount / 2));
                 }
                 lines.Add(Resources.GeneralEqBlendAlgoCodeSharcBiquadS1);
