@@ -119,6 +119,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             script.Add("}");
             script.Add("   ");
             script.Add("export function SingleBlend()    ");
+            script.Add("{");
+            script.Add("var moduleInfo = getModule(algName);");
+            script.Add("var buffers = moduleInfo.buffers();");
+            script.Add("var instance = moduleInfo.instances(0); ");
             // The replica count is written into the script as a literal, so it is fixed when the
             // text is generated.
             script.Add(String.Format("var repCount = {0};", RepCount));
@@ -142,13 +146,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             for (pair = 0; pair < RepCount2 - 3; pair += 2) {
                 script.Add(String.Format("var offsetSource_{1} = DB_p{0}_{1};", Uid, pair));
                 script.Add(String.Format("var offsetTarget_{1} = DB_p{0}_{1};", Uid, pair + 1));
-                // The guard tests the flag at index pair, but the body sets the flag at pair + 1.
+                // The guard tests the flag at index pair, and the body sets the same flag.
                 script.Add(String.Format("if (IsInitialized{0}_{1}==false)", Uid, pair));
                 script.Add("{");
                 // Within each guarded block, UnMute runs before SBstart.
                 script.Add("sub_block_handle_unMute= getHandle(buffers[\"UnMute.set1\"]);");
                 script.Add("run(instance, sub_block_handle_unMute);");
-                script.Add(String.Format("   IsInitialized{0}_{1} =  true ; // *++ ADD ON ", Uid, pair + 1));
+                script.Add(String.Format("   IsInitialized{0}_{1} =  true ; // *++ ADD ON ", Uid, pair));
                 script.Add("sub_block_handle_start= getHandle(buffers[\"SBstart\"]);");
                 script.Add("run(instance, sub_block_handle_start);");
                 script.Add("}");
@@ -165,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             script.Add("{");
             script.Add("sub_block_handle_unMute= getHandle(buffers[\"UnMute.set1\"]);");
             script.Add("run(instance, sub_block_handle_unMute);");
-            script.Add(String.Format("   IsInitialized{0}_{1} =  true ; // *++ ADD ON ", Uid, pair + 1));
+            script.Add(String.Format("   IsInitialized{0}_{1} =  true ; // *++ ADD ON ", Uid, pair));
             // This guard is emitted with no braces, so in the script it governs only the
             // writeCellAsFloat line after it.
             script.Add(String.Format("if (IsInitialized{0}_{1}==false)", Uid, pair + 2));
@@ -173,8 +177,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             script.Add("sub_block_handle_start= getHandle(buffers[\"SBstart\"]);");
             script.Add("run(instance, sub_block_handle_start);");
             script.Add("}");
-            // The two closing braces end the tail's guarded block and the block opened before the
-            // loop.
+            // The closing braces end the tail's guarded block, the block opened before the
+            // loop, and the function body.
+            script.Add("}");
             script.Add("}");
             script.Add("");
 
@@ -277,6 +282,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             script.Add("}");
             script.Add("   ");
             script.Add("export function SingleBlendPairs()    ");
+            script.Add("{");
+            script.Add("var moduleInfo = getModule(algName);");
+            script.Add("var buffers = moduleInfo.buffers();");
+            script.Add("var instance = moduleInfo.instances(0); ");
             script.Add(String.Format("var repCount = {0};", RepCount));
             // Here the mute cell address is stored as offsetMuteSource_0_0, not offsetMuteSource_0
             // as in the other variant.
@@ -300,13 +309,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 script.Add("{");
                 script.Add("sub_block_handle_unMute= getHandle(buffers[\"UnMute.set1\"]);");
                 script.Add("run(instance, sub_block_handle_unMute);");
-                script.Add(String.Format("   IsInitialized{0}_{1} =  true ; // *++ ADD ON ", Uid, pair + 1));
+                script.Add(String.Format("   IsInitialized{0}_{1} =  true ; // *++ ADD ON ", Uid, pair));
                 script.Add("sub_block_handle_start= getHandle(buffers[\"SBstart\"]);");
                 script.Add("run(instance, sub_block_handle_start);");
                 script.Add("}");
             }
-            // No closing brace is added after the loop, so the block opened before it is left open
-            // in this variant's output.
+            // The closing braces end the block opened before the loop and the function body.
+            script.Add("}");
+            script.Add("}");
             script.Add("");
 
             return DortaTor.TypeDefinitions.Plugins.BaseAlgorithm.ArrayListToString(script);
