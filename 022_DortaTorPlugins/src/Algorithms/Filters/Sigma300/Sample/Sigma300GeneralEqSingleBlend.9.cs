@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 if (l_Sub.Name == S300DPStereoFilterOddSubroutine.name
                     || l_Sub.Name == S300DPStereoFilterEvenSubroutine.name)
                 {
-                    return (l_Rep / 2) - 2;
+                    return System.Math.Max(0, (l_Rep / 2) - 2);
                 }
 
                 return (l_Rep / 2) - 1;
