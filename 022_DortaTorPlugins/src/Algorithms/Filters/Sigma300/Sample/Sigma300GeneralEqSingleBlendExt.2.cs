@@ -39,6 +39,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 if (_pinDefinitions[pinCountj].IsTarget)
                 {
                     string inputPin = Uid + _pinDefinitions[pinCountj].Name;
+                    if (cellTargetNameArray.Count > 0)
+                    {
+                        myArrayList.Add($"ENDWHILE    # {Uid}");
+                    }
                     myArrayList.Add("    WHILE (ALGO.FILTER.M_COUNTx32 < TOTAL_FILTERS)");
                     // The index is taken from cellTargetNameArray.Count before line 38 adds to it,
                     // so target pins are numbered 0, 1, 2 in order, skipping non-target pins.
@@ -54,8 +58,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     myArrayList.Add($"    SIGNAL_PATH_SET    EXT_PIN.INPUT.{targetPin};");
                 }
             }
-            // One ENDWHILE is written after all pins, however many WHILE lines came before it.
-            myArrayList.Add($"ENDWHILE    # {Uid}");
+            // Each WHILE is closed by one ENDWHILE; the last open one is closed here, after all pins.
+            if (cellTargetNameArray.Count > 0)
+            {
+                myArrayList.Add($"ENDWHILE    # {Uid}");
+            }
             List<string> strings = new List<string>();
             // RepCount is copied here, but later sections read RepCount directly; both are the
             // same value throughout.
@@ -240,10 +247,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 counter = (RepCount / 2) + 1;
                 counting = RepCount / 2;
             }
-            // This steps through the coefficient names in pairs and reads index + 1. An odd number
-            // of target pins throws ArgumentOutOfRangeException on the last pair.
+            // This steps through the coefficient names in pairs and reads index + 1. With an odd
+            // number of target pins the last, unpaired one is not written.
             // filterOrCoeffArray must also hold at least as many entries as there are target pins.
-            for (int biquadCount = 0; biquadCount < strings.Count; biquadCount += 2)
+            for (int biquadCount = 0; biquadCount + 1 < strings.Count; biquadCount += 2)
             {
                 myArrayList.Add($"MOD_BIQUAD2_REPLACE    {strings[biquadCount]};");
                 myArrayList.Add($"MOD_SIGMA300_BIQUAD2_2_REPLACE    {strings[biquadCount + 1]};");
