@@ -42,7 +42,6 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // Coeff.Count is read before the Add at the end of this branch. The first
                     // target pin therefore gets suffix 0, the next gets 1, and so on.
                     Method.Add(String.Format(@".var/dm mCoeff{0}_{1} = dm({0}.b);", Uid, Coeff.Count));
-                    Method.Add(String.Format(@".var/dm mCoeff{0}_{1} = dm({0}.b);", Uid, Coeff.Count));
                     Method.Add(@".var " + sigmainn + @";");
                     Coeff.Add(String.Format(@"dm({0}.a, mCoeff{0}_{1}) = ^{0}Coef;", Uid, Coeff.Count));
                 }
