@@ -128,9 +128,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // receivingInstrOut holds exactly one entry, the input pin, so index 0 is
                     // always valid.
                     resultCode.Add("AUTO_0 @" + receivingInstrOut[0] + "_out_0");
-                    // The {0} here is written literally, since this string is never passed through
-                    // string.Format.
-                    resultCode.Add("MOVE     @DM0_OT1_0  @{0}_lastOut");
+                    // The target is the Uid-based lastOut register declared further below.
+                    resultCode.Add("MOVE     @DM0_OT1_0  @" + Uid + "_lastOut");
                 }
 
                 //The final code in the algorithm
@@ -363,7 +362,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 // receivingInstrOut2 holds only the input pin, so index 0 is its only entry.
                 resultCode2.Add("AUTO_0 @" + receivingInstrOut2[0] + "_out_0");
-                resultCode2.Add("MOVE     @DM0_OT1_0  @{0}_lastOut");
+                resultCode2.Add("MOVE     @DM0_OT1_0  @" + Uid + "_lastOut");
             }
 
             // True only from three bands upward; it adds the extra lines in the target section of
@@ -389,7 +388,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             for (int i = 0; i < instructions.Count; i += 2)
             {
                 resultCode2.Add("" + instructions[i] + " 0");
-                resultCode2.Add("" + instructions[i + 1] + " 0");
+                if (i + 1 < instructions.Count)
+                {
+                    resultCode2.Add("" + instructions[i + 1] + " 0");
+                }
                 resultCode2.Add("");
                 resultCode2.Add("");
                 resultCode2.Add("");
@@ -442,7 +444,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                 //Targets of the bands
                 resultCode2.Add("AUTO_0 @" + Primaries2[i] + "_out_0");
-                resultCode2.Add("" + Primaries2[i + 1] + "_out_0");
+                if (i + 1 < Primaries2.Count)
+                {
+                    resultCode2.Add("" + Primaries2[i + 1] + "_out_0");
+                }
                 resultCode2.Add("");
                 resultCode2.Add("");
                 resultCode2.Add("");
@@ -467,7 +472,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     resultCode2.Add("");
                     resultCode2.Add("" + Bypasses2[i] + "");
-                    resultCode2.Add("" + Bypasses2[i + 1] + "");
+                    if (i + 1 < Bypasses2.Count)
+                    {
+                        resultCode2.Add("" + Bypasses2[i + 1] + "");
+                    }
                 }
                 else
                 {
@@ -476,7 +484,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     resultCode2.Add("");
                     resultCode2.Add("");
                     resultCode2.Add("" + Bypasses2[i] + "");
-                    resultCode2.Add("" + Bypasses2[i + 1] + "");
+                    if (i + 1 < Bypasses2.Count)
+                    {
+                        resultCode2.Add("" + Bypasses2[i + 1] + "");
+                    }
                 }
             }
 
