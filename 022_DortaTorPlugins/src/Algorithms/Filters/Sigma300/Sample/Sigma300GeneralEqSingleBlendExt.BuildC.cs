@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample {
          	lines.Add("\n");
         	lines.Add("#pragma section (\"seg_dmda\")\n");
         	lines.Add("int32_t MulDummy;\n");
-        	lines.Add("#define COEFS_LEN SizeOf(coefs)/sizeof(int32_t) /* Number of coefficients in coefs */ \n\n");
+        	lines.Add("#define COEFS_LEN sizeof(coefs)/sizeof(int32_t) /* Number of coefficients in coefs */ \n\n");
         	lines.Add("int32_t workspace[3 * COEFS_LEN/4] __attribute__ ((aligned (4)));\n\n");
          	lines.Add("#pragma alignment_region (1)\n\n");
          	lines.Add("coefs_t coefs __attribute__ ((aligned (1))) = {\n");
@@ -129,11 +129,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample {
 					// The backup array holds four entries per repetition, e.g. RepCount 3 gives
 					// 12.
 					lines.Add(string.Format("float32_t {0}_backup[{1}];\n", variableName, 4 * repCount));
-					lines.Add(string.Format("float32_t* {0}_ptr;\n", variableIndex));
+					lines.Add(string.Format("float32_t* {0}_ptr;\n", variableName));
 				} else {
 					lines.Add("#pragma section (\"seg_dmda\")");
 					lines.Add(string.Format("float32_t {0}_backup[{1}];\n", variableName, 4 * repCount));
-					lines.Add(string.Format("float32_t* {0}_ptr;\n", variableIndex));
+					lines.Add(string.Format("float32_t* {0}_ptr;\n", variableName));
 				}
 			}
 			var index = 0;
