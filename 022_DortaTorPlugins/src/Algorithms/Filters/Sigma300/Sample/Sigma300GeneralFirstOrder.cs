@@ -42,7 +42,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             {
                 var code = new ArrayList();
                 //module definition
-                code.Add($"[MOD=ALGORITHM, NAME={Uid}");
+                code.Add($"[MOD=ALGORITHM, NAME={Uid}]");
                 // Only a value reading "true" in any letter case selects the difference-equation
                 // form. Every other value falls through to the memory-buffered form below.
                 if (GetUseDifferenceEquation().ToLower(CultureInfo.CurrentCulture) == "true")
