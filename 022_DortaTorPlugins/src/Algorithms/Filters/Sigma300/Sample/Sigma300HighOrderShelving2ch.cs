@@ -155,7 +155,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         // the working variables for that stage.
                         if (DoublePrecision != null && DoublePrecision[rpcnt])
                         {
-                            ret.AppendLine("#var set _lsbcorrect n");
+                            ret.AppendLine("#var " + Uid + rpcnt.ToString() + "_" + fn.ToString() + "_lsbcorrect" + " local n");
                             for (int indx = 0; indx < FilterCoeffs_temp_count[rpcnt]; indx++)
                             {
                                 ret.AppendLine("#var " + Uid + rpcnt.ToString() + "_" + fn.ToString() + "_temp_" + indx.ToString() + " local n");
