@@ -292,6 +292,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                     codeLines.Add("    //-START OVERHEAD-; //Length of looping code without overhead: " + totLoopLimitFor6Rep);
 
+                    codeLines.Add("//-END OVERHEAD-; //Length of looping code without overhead: " + totLoopLimitFor6Rep);
+
                     codeLines.Add("    DM1");
                     codeLines.Add("    MODIFY (DM.SIGSUM);");
                     codeLines.Add("    MRTS;");
