@@ -52,10 +52,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         // same index.
         if (property.Name.Contains("AvgDataDict_S300") && !_abstractedParameters.Any(t => t.Name == property.Name))
         {
-          // The index comes from the first run of digits after the last underscore, so
-          // "AvgDataDict_S300" followed by 3 gives 3. A name without a trailing underscore part is
-          // parsed from its whole text.
-          var index = Convert.ToInt32(Regex.Match(property.Name.Split('_').Last(), @"\d+").Value,
+          // The index comes from the first run of digits after the "AvgDataDict_S300" prefix, so
+          // "AvgDataDict_S300" followed by 3 gives 3.
+          var index = Convert.ToInt32(Regex.Match(property.Name.Substring(
+            property.Name.IndexOf("AvgDataDict_S300", StringComparison.Ordinal) + "AvgDataDict_S300".Length), @"\d+").Value,
             CultureInfo.CurrentCulture);
 
           _abstractedParameters.Add(new NumericParameter
