@@ -158,8 +158,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             stringBuilder.AppendLine("\n.var_const " + stringList1[index + 1] + ",");
             stringBuilder.AppendLine(".init ^ord_table_" + index.ToString());
           }
-          // The table one past the last index gets its own declaration after the pointer setup.
-          stringBuilder.AppendLine(".var/dm ord_table_" + this.RepCount.ToString() + ";\n");
+          // Each referenced table is declared after the pointer setup, and the table one past the
+          // last index gets its own declaration.
+          for (int index = 0; index < this.RepCount; ++index)
+            stringBuilder.AppendLine(".var/dm ord_table_" + index.ToString() + ";\n");
           stringBuilder.AppendLine("");
           stringBuilder.AppendLine("");
           stringBuilder.AppendLine(".var/dm ord_table_" + this.RepCount.ToString() + ";\n");
@@ -259,7 +261,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             stringBuilder.AppendLine("\n.var_const " + stringList1[index + 1] + ",");
             stringBuilder.AppendLine(".init ^ord_table_" + index.ToString());
           }
-          stringBuilder.AppendLine(".var/dm ord_table_" + this.RepCount.ToString() + ";\n");
+          for (int index = 0; index < this.RepCount; ++index)
+            stringBuilder.AppendLine(".var/dm ord_table_" + index.ToString() + ";\n");
           stringBuilder.AppendLine("");
           stringBuilder.AppendLine("");
           stringBuilder.AppendLine(".var/dm ord_table_" + this.RepCount.ToString() + ";\n");
