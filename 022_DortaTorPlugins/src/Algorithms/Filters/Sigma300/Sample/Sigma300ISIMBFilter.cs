@@ -157,8 +157,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     Subroutine item = null;
 
                     // An even biquad count selects the even subroutine and an odd count the odd
-                    // one. The generated programs follow the same rule, calling subroutine(0) when
-                    // the count is even and subroutine(1) when it is odd.
+                    // one. The 40-bit programs call the subroutine at the repetition's index in
+                    // this list.
                     if (NoOfBiquad % 2 == 0)
                     {
                         Sigma300DPStereoFilterEvenSub routineInstance = new Sigma300DPStereoFilterEvenSub();
@@ -353,11 +353,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     sb.AppendLine("  tap(1);");
                 }
-                // k advances once per repetition, so each repetition takes the next entry of
-                // newPluginUnits. The coefficient pin used is always the first one.
+                // k advances by one repetition's worth of entries, so each repetition takes its
+                // own first entry of newPluginUnits. The coefficient pin used is always the first one.
                 sb.AppendLine("  biquad(" + newPluginUnits[k] + ");");
                 sb.AppendLine("  tap(" + FilterInputPinUn[0] + ");");
-                k++;
+                k += FilterInputPinUn.Count;
                 sb.AppendLine("  saddr.dgainaddr = -1; saddr.waddr = 0; saddr.caddr = 0; daddr.doutput = DOUT_TRIM; daddr.paddr = PBUFF; filter(saddr, daddr, 1);");
                 sb.AppendLine("  saddr.dgainaddr = USEX_DGAIN; saddr.waddr = 0; saddr.caddr = 0; daddr.doutput = DOUT_TRIM; daddr.paddr = PBUFF; filter(saddr, daddr, 1);");
                 sb.AppendLine("  saddr.dgainaddr = -1; saddr.waddr = 0; saddr.caddr = 0; daddr.doutput = DOUT_TRIM; daddr.paddr = PBUFF; filter(saddr, daddr, 1);");
@@ -518,17 +518,17 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             // Now we do the routines
             int NoInput = FilterInputPinUn.Count;
-            // Pairs are walked two at a time using jx + 1, so an odd count is reduced by three.
-            // For example, 5 pins give 2, which is one pair; 3 pins give 0, which emits no pairs
-            // at all. Exactly 1 pin gives -2, and the loop then does not run.
+            // Pairs are walked two at a time using jx + 1, so an odd count is reduced by one.
+            // For example, 5 pins give 4, which is two pairs; 3 pins give 2, which is one pair.
+            // Exactly 1 pin gives 0, and the loop then does not run.
             if (NoInput % 2 != 0)
             {
-                NoInput = NoInput - 3;
+                NoInput = NoInput - 1;
             }
 
-            // k moves forward by two per pair and is never reset between repetitions, so
-            // newPluginUnits[jx + k] walks further through the list with every pair in every
-            // repetition.
+            // k moves forward by two per pair and is never reset between repetitions. The
+            // coefficient units are indexed by repetition and pin instead, as
+            // ix * FilterInputPinUn.Count + jx.
             int k = 0;
 
             sb.AppendLine("FilterInput = " + InputPin + ';');
@@ -574,13 +574,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     {
                         sb.AppendLine("  tap(1);");
                     }
-                    sb.AppendLine("  biquad(" + newPluginUnits[jx + k] + ");");
-                    sb.AppendLine("  biquad(" + newPluginUnits[jx + 1 + k] + ");");
+                    sb.AppendLine("  biquad(" + newPluginUnits[ix * FilterInputPinUn.Count + jx] + ");");
+                    sb.AppendLine("  biquad(" + newPluginUnits[ix * FilterInputPinUn.Count + jx + 1] + ");");
                     sb.AppendLine("  tap(" + FilterInputPinUn[jx] + ");");
                     k += 2;
                     if (Len % 2 == 0)
                     {
-                        sb.AppendLine("  subroutine(0);");
+                        sb.AppendLine("  subroutine(" + ix.ToString() + ");");
                         sb.AppendLine("  tap(" + FilterInputPinUn[jx + 1] + ");");
                         sb.AppendLine("  output(" + FilterOutputPinUn[jx] + ", 0);");
                         sb.AppendLine("  output(" + FilterOutputPinUn[jx + 1] + ", 1);");
@@ -591,7 +591,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     }
                     else
                     {
-                        sb.AppendLine("  subroutine(1);");
+                        sb.AppendLine("  subroutine(" + ix.ToString() + ");");
                         sb.AppendLine("  tap(" + FilterInputPinUn[jx + 1] + ");");
                         sb.AppendLine("  output(" + FilterOutputPinUn[jx] + ", 0);");
                         sb.AppendLine("  output(" + FilterOutputPinUn[jx + 1] + ", 1);");
@@ -603,19 +603,18 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             sb.AppendLine("}"); // Closing the simpleRepeat statement
 
-            // This scan compares each entry against the field value left over from earlier work,
-            // not against a running maximum. It keeps the last index whose count exceeds that
-            // stored value.
+            // This scan compares each entry against the largest count found so far in this
+            // generation and keeps the first index holding the maximum.
             for (int idx = 0; idx < instructionCounts.Count; idx++)
             {
-                if (overheadInstructionCount < instructionCounts[idx])
+                if (idx == 0 || instructionCounts[bcurrentItemIndex] < instructionCounts[idx])
                 {
                     bcurrentItemIndex = idx;
                 }
             }
             // The stored count is then taken from the chosen index, and
             // GetNumberOfOverheadInstructionsForRecursiveCode reports it. The field persists
-            // across calls, so a later generation starts its comparison from this value.
+            // across calls.
             overheadInstructionCount = instructionCounts[bcurrentItemIndex];
 
             return sb.ToString();
@@ -775,10 +774,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     sb.AppendLine("  tap(1);");
                 }
                 // As in the non-native form, only the first coefficient pin is used, and the entry
-                // is advanced once per repetition.
+                // is advanced by one repetition's worth of entries.
                 sb.AppendLine("  biquad(" + newPluginUnits[k] + ");");
                 sb.AppendLine("  tap(" + FilterInputPinUn[0] + ");");
-                k++;
+                k += FilterInputPinUn.Count;
                 sb.AppendLine("  saddr.dgainaddr = -1; saddr.waddr = 0; saddr.caddr = 0; daddr.doutput = DOUT_TRIM; daddr.paddr = PBUFF; filter(saddr, daddr, 1);");
                 sb.AppendLine("  saddr.dgainaddr = USEX_DGAIN; saddr.waddr = 0; saddr.caddr = 0; daddr.doutput = DOUT_TRIM; daddr.paddr = PBUFF; filter(saddr, daddr, 1);");
                 sb.AppendLine("  saddr.dgainaddr = -1; saddr.waddr = 0; saddr.caddr = 0; daddr.doutput = DOUT_TRIM; daddr.paddr = PBUFF; filter(saddr, daddr, 1);");
@@ -850,6 +849,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // This guards the output stage to the last repetition, RepCount - 1. It requires at
             // least one output pin.
             sb.AppendLine("if(repN == " + (RepCount - 1).ToString() + ")");
+            sb.AppendLine("{");
             sb.AppendLine("  saddr.dgainaddr = -1;");
             sb.AppendLine("  saddr.caddr = 0;");
             sb.AppendLine("  saddr.waddr = 0;");
@@ -861,6 +861,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             sb.AppendLine("  saddr.dgainaddr = USEX_DGAIN;");
             sb.AppendLine("  daddr.doutput = DOUT_TRIM;");
             sb.AppendLine("  output(" + FilterOutputPinUn[0] + ", 0);");
+            sb.AppendLine("}");
             sb.AppendLine("}");
 
             return sb.ToString();
@@ -974,14 +975,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             sb.AppendLine("daddr.paddr = PBUFF;");
             // The generated NoInput carries the full count of coefficient pins. The C# value below
             // is reduced when that count is odd, so the two can differ. For example, 5 pins give
-            // NoInput = 5 in the output but only one pair is emitted.
+            // NoInput = 5 in the output but only two pairs are emitted.
             sb.AppendLine("NoInput = " + FilterInputPinUn.Count.ToString() + ";");
 
             // Now we do the routines
             int NoInput = FilterInputPinUn.Count;
             if (NoInput % 2 != 0)
             {
-                NoInput = NoInput - 3;
+                NoInput = NoInput - 1;
             }
 
             int k = 0;
@@ -1039,14 +1040,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     {
                         sb.AppendLine("  tap(1);");
                     }
-                    sb.AppendLine("  biquad(" + newPluginUnits[jx + k] + ");");
-                    sb.AppendLine("  biquad(" + newPluginUnits[jx + 1 + k] + ");");
+                    sb.AppendLine("  biquad(" + newPluginUnits[ix * FilterInputPinUn.Count + jx] + ");");
+                    sb.AppendLine("  biquad(" + newPluginUnits[ix * FilterInputPinUn.Count + jx + 1] + ");");
                     sb.AppendLine("  tap(" + FilterInputPinUn[jx] + ");");
                     sb.AppendLine("  daddr.paddr = PBUFF;");
                     k += 2;
                     if (Len % 2 == 0)
                     {
-                        sb.AppendLine("  subroutine(0);");
+                        sb.AppendLine("  subroutine(" + ix.ToString() + ");");
                         sb.AppendLine("  tap(" + FilterInputPinUn[jx + 1] + ");");
                         // The even path ends with biquad(8, 2, 2, 1, 0) and resets DG column 0 for
                         // the odd pin of the pair. The odd path uses biquad(8, 4, 4, 0, 0) and
@@ -1057,7 +1058,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     }
                     else
                     {
-                        sb.AppendLine("  subroutine(1);");
+                        sb.AppendLine("  subroutine(" + ix.ToString() + ");");
                         sb.AppendLine("  tap(" + FilterInputPinUn[jx + 1] + ");");
                         sb.AppendLine("  biquad(8, 4, 4, 0, 0);");
                         sb.AppendLine("  DG[" + (jx + 1).ToString() + "][1] = 1.0;");
@@ -1108,6 +1109,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             for (int jx = 0; jx < NoInput; jx += 2)
             {
                 sb.AppendLine("if(repN == " + (RepCount - 1).ToString() + ")");
+                sb.AppendLine("{");
                 sb.AppendLine("  saddr.dgainaddr = -1;");
                 sb.AppendLine("  saddr.caddr = 0;");
                 sb.AppendLine("  saddr.waddr = 0;");
@@ -1123,6 +1125,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 sb.AppendLine("  biquad(8, 4, 2, 1, 1);");
                 sb.AppendLine("  output(" + FilterOutputPinUn[jx] + ", 0);");
                 sb.AppendLine("  output(" + FilterOutputPinUn[jx + 1] + ", 1);");
+                sb.AppendLine("}");
             }
             // This brace closes the repeat block opened before the per-repetition blocks.
             sb.AppendLine("}");
@@ -1131,7 +1134,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // query reflects whichever of the two 40-bit generators ran last.
             for (int idx = 0; idx < instructionCounts.Count; idx++)
             {
-                if (overheadInstructionCount < instructionCounts[idx])
+                if (idx == 0 || instructionCounts[bcurrentItemIndex] < instructionCounts[idx])
                 {
                     bcurrentItemIndex = idx;
                 }
