@@ -59,8 +59,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         public override string Name { get { return "Sigma300 Recursive Medium"; } }
         public override Version VersionNumber { get { return new Version(1, 0, 0, 0); } }
-        public override int MaxStages { get { return MaxStages; } }
-        public override int MaxChannels { get { return MaxChannels; } }
+        public override int MaxStages { get { return (int)PluginDefaults.FilterMaxStages; } }
+        public override int MaxChannels { get { return (int)PluginDefaults.FilterMaxChannels; } }
 
         string ISigma300Algorithm.Code
         {
@@ -1543,15 +1543,20 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         /// </summary>
         public long GetMaxNumberofRecursiveCalls(int ixSubroutine)
         {
-            // In single precision the result depends only on RepCount and ignores the index. For
-            // example, RepCount 6 gives 6 / 2 - 1 = 2, and RepCount 3 gives 0 through integer
-            // division.
+            // In single precision the result depends on RepCount, with the three-channel Even
+            // routine recursing one step fewer. For example, RepCount 6 gives 6 / 2 - 1 = 2, and
+            // RepCount 3 gives 0 through integer division.
             if (base.GetAlgmPrecisionType().ToLower(CultureInfo.CurrentCulture) != ALG_PRECISION_DOUBLE)
             {
                 var repCount1 = this.RepCount;
                 if (repCount1 == 1)
                 {
                     return 0;
+                }
+
+                if (Subroutines.Count > ixSubroutine && Subroutines[ixSubroutine].Name == S300SP3ChannelFilterEvenSubroutine.name)
+                {
+                    return repCount1 / 2 - 2;
                 }
 
                 return repCount1 / 2 - 1;
