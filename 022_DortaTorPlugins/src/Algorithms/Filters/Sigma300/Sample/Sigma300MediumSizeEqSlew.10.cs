@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                     // Each entry here has a matching parameter RAM name at the same index in
                     // mParamRamList, so the two lists always have the same count.
-                    mControlNames.Add(string.Format("SlewControl{0}_0_MOD_m_fOutputbypass", Uid, mControlNames.Count));
+                    mControlNames.Add(string.Format("SlewControl{0}_0_MOD_m_fOutputbypass", controlName2, mControlNames.Count));
                 }
                 else
                 {
@@ -211,11 +211,16 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
 
             bool targetValue9998 = false;
-            // Controls are grouped into pairs. When the count is odd, the last three form one
-            // triple and the rest form pairs. For example, 5 controls give the pair (0,1) and the
+            // Controls are grouped into pairs. When the count is odd and at least 3, the last three
+            // form one triple and the rest form pairs; a single control forms no group. For
+            // example, 5 controls give the pair (0,1) and the
             // triple (2,3,4), and 7 give pairs (0,1), (2,3) and the triple (4,5,6).
             int alengths = mControlNames.Count;
-            if (alengths % 2 != 0)
+            if (alengths == 1)
+            {
+                alengths = 0;
+            }
+            else if (alengths % 2 != 0)
             {
                 alengths -= 3;// 单数做一个3连(SAF_3)，做偶数连续
                 targetValue9998 = true;// mark
