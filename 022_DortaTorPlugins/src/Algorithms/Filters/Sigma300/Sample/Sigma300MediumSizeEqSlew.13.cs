@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             methodArrayList.Add("m12 = ^SigmaStudioFW_DestIdx"); //get index 
             methodArrayList.Add("a11 = dm(m12,m4)"); //write index value to A10
             methodArrayList.Add("r15 = a11 + rbase"); //add 
-            methodArrayList.Add("m10 = r15"); 
+            methodArrayList.Add("m14 = r15"); 
             methodArrayList.Add("");
             methodArrayList.Add("i10=0x6fff");
             methodArrayList.Add("m10=1");
@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             methodArrayList.Add("m12 = ^SigmaStudioFW_DestIdx"); //get index 
             methodArrayList.Add("a11 = dm(m12,m4)"); //write index value to A10
             methodArrayList.Add("r15 = a11 + rbase"); //add 
-            methodArrayList.Add("m10 = r15"); 
+            methodArrayList.Add("m14 = r15"); 
             methodArrayList.Add("");
             methodArrayList.Add("i10=0x6fff");
             methodArrayList.Add("m10=1");
