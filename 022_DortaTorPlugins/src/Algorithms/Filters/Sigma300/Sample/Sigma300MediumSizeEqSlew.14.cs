@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             main_script.Add(string.Format("_ReadbackInterval = {0};", FirstChainCount));
             main_script.Add("_ReadbackCell_0_ = 1;");
             main_script.Add("_ReadbackCell_1_ = 2;");
-            main_script.Add("_ReadbackAddr_2_ = 0;");
+            main_script.Add("_ReadbackAddr_0_ = 0;");
             main_script.Add("_ReadbackAddr_1_ = _ReadbackAddr_0_ - 4;");
             main_script.Add("_ReadbackCell_2_ = 0;");
             main_script.Add("_ReadbackCell_3_ = 4;");
@@ -186,8 +186,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             // With an odd number of target pins, the last three chains are split off and written
             // together as one triple block after the pair loop. For example, 5 target pins give
-            // one pair (0 and 1) and then a triple (2, 3 and 4).
-            if ((TotalChains % 2) != 0)
+            // one pair (0 and 1) and then a triple (2, 3 and 4). A single chain forms no group.
+            if (TotalChains == 1)
+            {
+                TotalChains = 0;
+            }
+            else if ((TotalChains % 2) != 0)
             {
                 TotalChains -= 3;
                 last_exists = true;
