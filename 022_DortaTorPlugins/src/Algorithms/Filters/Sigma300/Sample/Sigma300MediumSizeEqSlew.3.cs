@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // Targets are consumed in pairs: entry i names the start buffer and entry i + 1
                 // names the end buffer, so the step is 2 and each pass emits one pair's
                 // declarations.
-                for (int i = 0; i < doubleTargetList.Count; i += 2)
+                for (int i = 0; i + 1 < doubleTargetList.Count; i += 2)
                 {
                     returnArray.Add("\t.var start_" + doubleTargetList[i] + "[ALG_MEMORY_TARGET]" + EndArrayDefinition);
                     returnArray.Add("\t.var end_" + doubleTargetList[i + 1] + "[ALG_MEMORY_TARGET]" + EndArrayDefinition);
