@@ -215,13 +215,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 {
                     program.Add("I0=@CS_buffer;");
                     program.Add(string.Format("I4={0}+{1};", buffer, 4 * repCount));
-                    program.Add(string.Format("L0=LENGTH(x{0}); //IndexCode", j));
+                    program.Add(string.Format("L0=LENGTH({0}); //IndexCode", links[j]));
                 }
                 else
                 {
                     program.Add("MODIFY(I0,M0);");
                     program.Add(string.Format("I4={0}+{1};", buffer, 4 * repCount));
-                    program.Add(string.Format("L0=LENGTH(x{0}); //IndexCode", j));
+                    program.Add(string.Format("L0=LENGTH({0}); //IndexCode", links[j]));
                 }
             }
 
