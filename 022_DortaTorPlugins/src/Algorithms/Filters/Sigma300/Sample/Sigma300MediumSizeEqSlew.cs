@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     {
                         // Configure can run many times, and this guard keeps nonSlewNumChan and
                         // IC_0_PARAM_ADDR from being added twice.
-                        if (_moduleParameters.Any(parameter => parameter.Name == "nonSlewNumChan")) continue;
+                        if (_abstractedParameters.Any(parameter => parameter.Name == "nonSlewNumChan")) continue;
                         _abstractedParameters.Add(new NumericParameter
                         {
                             Name = "nonSlewNumChan",
@@ -169,15 +169,15 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                             AddNumericParam(property.Name, true, 0, 0, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
                         }
 
-                        // The bypass name is built from the text before the first underscore. For
-                        // example, "Channel_3_Gain" gives "Channel_Bypass".
-                        if (!_moduleParameters.Any(parameter => parameter.Name == property.Name.Split('_').First() + "_Bypass"))
+                        // The bypass name is built from the text before the second underscore. For
+                        // example, "Channel_3_Gain" gives "Channel_3_Bypass".
+                        if (!_moduleParameters.Any(parameter => parameter.Name == string.Join("_", property.Name.Split('_').Take(2)) + "_Bypass"))
                         {
-                            AddNumericParam(property.Name.Split('_').First() + "_Bypass", false, 0, 0, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
+                            AddNumericParam(string.Join("_", property.Name.Split('_').Take(2)) + "_Bypass", false, 0, 0, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
                             // First throws if AddNumericParam did not put the bypass into
                             // _moduleParameters, and the cast gives null if it is not a
                             // NumericParameter.
-                            var parameter = _moduleParameters.First(moduleParameter => moduleParameter.Name == property.Name.Split('_').First() + "_Bypass") as NumericParameter;
+                            var parameter = _moduleParameters.First(moduleParameter => moduleParameter.Name == string.Join("_", property.Name.Split('_').Take(2)) + "_Bypass") as NumericParameter;
                             parameter.Mode = EPackageMode.ReadRequest;
                             parameter.Group = "Bypass";
                         }
