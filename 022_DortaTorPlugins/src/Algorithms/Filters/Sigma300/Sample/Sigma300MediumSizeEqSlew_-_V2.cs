@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     arrayList.Add("" + list2[j + 1] + "");
                     // This pre-writes the next group's first two states only when another group
                     // follows. With 6 tables it adds _qx4 and _qx5; with 4 tables it adds nothing.
-                    if (j + 4 < coefNames.Count)
+                    if (j + 5 < coefNames.Count)
                     {
                         arrayList.Add("" + list[j + 4] + ";");
                         arrayList.Add("" + list[j + 5] + ";");
