@@ -72,9 +72,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // Generate biquad temps
             for (int i = 0; i < targetResetPorts.Count; i++)
             {
-                // Reset port names carry only the target index and not the Uid, unlike the other
-                // emitted names.
-                string resetPort = string.Format("reset_{0}", i);
+                // Reset port names carry the Uid and the target index, like the other emitted
+                // names.
+                string resetPort = string.Format("reset_{0}${1}", this.Uid, i);
                 resetPorts.Add(resetPort);
                 // Biquad temps
                 if (i % 2 == 0)
