@@ -77,14 +77,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 if (d % 2 == 0)
                 {
 
-                    coreDspCode.Add("GAIN(PORT(V()),GAIN_ATTENUATE_{0},_DIRECT_ROUTE_(DSP.Core.MemAlloc.Gain.{1}_GA,DSP.Core.MemAlloc.Gain.{1}_GA), PORT:{0}());");
+                    coreDspCode.Add(string.Format("GAIN(PORT(V()),GAIN_ATTENUATE_{0},_DIRECT_ROUTE_(DSP.Core.MemAlloc.Gain.{1}_GA,DSP.Core.MemAlloc.Gain.{1}_GA), PORT:{0}());", diffOutNames[d], diffComparatorGains[d]));
                     // The comparator width is 4 per repetition, so RepCount = 3 gives 12.
                     coreDspCode.Add(string.Format("DIFF_COMPARATOR(PORT:{0}(),{1},_DIRECT_ROUTE_(DSP.Core.MemAlloc.Diff_Comparator.DC,DSP.Core.MemAlloc.Diff_Comparator.DC),PORT:X());", diffOutNames[d], 4 * repCount));
                     coreDspCode.Add(string.Format("MOV(PORT:X(),PORT:V{0}());", d));
                 }
                 else
                 {
-                    coreDspCode.Add("GAIN(PORT(V()),GAIN_ATTENUATE_{0},_DIRECT_ROUTE_(DSP.Core.MemAlloc.Gain.{1}_GA,DSP.Core.MemAlloc.Gain.{1}_GA), PORT:{0}());");
+                    coreDspCode.Add(string.Format("GAIN(PORT(V()),GAIN_ATTENUATE_{0},_DIRECT_ROUTE_(DSP.Core.MemAlloc.Gain.{1}_GA,DSP.Core.MemAlloc.Gain.{1}_GA), PORT:{0}());", diffOutNames[d], diffComparatorGains[d]));
                     coreDspCode.Add(string.Format("DIFF_COMPARATOR(PORT:{0}(),{1},_DIRECT_ROUTE_(DSP.Core.MemAlloc.Diff_Comparator.DC,DSP.Core.MemAlloc.Diff_Comparator.DC),PORT:X());", diffOutNames[d], 4 * repCount));
                     coreDspCode.Add(string.Format("MOV(PORT:X(),PORT:V{0}());", d));
                 }
@@ -346,7 +346,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             if (pairedCount % 2 != 0)
             {
                 pairedCount -= 3;
-                hasTrailingGroup = true;
+                hasTrailingGroup = pairedCount >= 0;
             }
             // This count is written as a comment line only and does not control the loop. RepCount
             // 4 gives 1, and RepCount 5 gives 2.
