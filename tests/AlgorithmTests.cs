@@ -723,5 +723,18 @@ namespace DortaTor.Tests
             triangle.Configure(triangle, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Frequency", Value = 1000, OwnerUid = "Triangle_0" } } });
             Assert.Equal(1000, ((NumericParameter)triangle.AbstractedParameters.Single(t => t.Name == "Frequency")).Value);
         }
+
+        [Fact]
+        public void AComplexIfftOfAValidBlockSizeWritesNoInvalidSizeMarker()
+        {
+            var ifft = (BaseAlgorithm)Plugins.Value.Create(typeof(IAlgorithm), "[hidden Sigma300ComplexIFFT.Globalization.algInfo.complexifft]_ADI_1.0.0.0");
+            ifft.SetUniqueID("IFFT_0");
+            Assert.Equal(64u, ifft.BlockSize);
+
+            // 64 is a power of two from 16 to 1024: the subroutine call is written and the marker is not.
+            var lines = ((ISigma300Algorithm)ifft).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Contains("[hidden calSubroutine]", lines);
+            Assert.DoesNotContain("[hidden invalidSize]", lines);
+        }
     }
 }
