@@ -736,5 +736,25 @@ namespace DortaTor.Tests
             Assert.Contains("[hidden calSubroutine]", lines);
             Assert.DoesNotContain("[hidden invalidSize]", lines);
         }
+
+        [Fact]
+        public void TwoLogChimesInOneOutputDefineTheirEntryPointsAndEachLabelOnce()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var code = string.Concat(new[] { "Chime_0", "Chime_1" }.Select(uid =>
+            {
+                var chime = (BaseDiagramPlugin)Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.Sources.Sharc.Sample.SharcXIChimeFrequencyLog", true));
+                chime.SetUniqueID(uid);
+                return ((ISharcXIAlgorithm)chime).Code;
+            }));
+            var lines = code.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Select(l => l.Trim()).ToList();
+
+            // Each ".global <name>;" names a label the code defines, and no label is defined twice.
+            var labels = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^([\w.]+):")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
+            var globals = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^\.global (\w+);")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal(2, globals.Count);
+            Assert.All(globals, g => Assert.Contains(g, labels));
+            Assert.Equal(labels.Distinct(), labels);
+        }
     }
 }
