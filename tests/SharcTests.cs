@@ -231,5 +231,39 @@ namespace DortaTor.Tests
                 Assert.Contains(Environment.NewLine + loopEnd + ":", code);
             }
         }
+
+        [Fact]
+        public void CodeGeneratorAcceptsABlockWhoseInputIsLeftUnconnected()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var asm = core.GetType().Assembly;
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var volumes = new[] { "Volume_0", "Volume_1" }.Select(uid =>
+            {
+                var volume = (BaseAlgorithm)Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.Gain.Sharc.Sample.SharcSingleSlewExtVol", true));
+                volume.SetUniqueID(uid);
+                return volume;
+            }).ToList();
+
+            // Two volumes in a row: the first one's output feeds the second, the first one's input is left open.
+            var link = new DortaTor.TypeDefinitions.Dom.SsprjDom.Internals.LinkModel
+            {
+                Uid = "Link_0",
+                SourceUid = "Volume_0",
+                SourcePinName = volumes[0].PinDefinitions.First(p => p.IsSource).Name,
+                TargetUid = "Volume_1",
+                TargetPinName = volumes[1].PinDefinitions.First(p => p.IsTarget).Name,
+            };
+            var links = new Dictionary<DortaTor.TypeDefinitions.Dom.SsprjDom.ILinkModel, string> { [link] = link.Uid };
+            var blocks = new System.Collections.ArrayList(volumes.Select(v => Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.GriffinAlgorithm", true), v, links, false)).ToList());
+            var config = Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.Config", true));
+            config.GetType().GetProperty("GlobalBlockSize").SetValue(config, volumes[0].BlockSize);
+            var generator = Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.SharcXICodeGenerator", true),
+                config, new System.Collections.ArrayList(), new Dictionary<int, bool>(), new Dictionary<int, bool>());
+            var validate = generator.GetType().GetMethod("ValidateModules", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            var error = (DortaTor.TypeDefinitions.AdiError)validate.Invoke(generator, new object[] { new System.Collections.ArrayList(), blocks });
+            Assert.Empty(error.Errors);
+        }
     }
 }
