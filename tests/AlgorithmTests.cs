@@ -756,5 +756,15 @@ namespace DortaTor.Tests
             Assert.All(globals, g => Assert.Contains(g, labels));
             Assert.Equal(labels.Distinct(), labels);
         }
+
+        [Fact]
+        public void ASigma300DspReadbackWritesItsModuleHeaderOnce()
+        {
+            var readback = (BaseDiagramPlugin)Plugins.Value.Create<IAlgorithm>("Sigma300 DSP Readback_ADI_1.0.0.0");
+            readback.SetUniqueID("Readback_0");
+            var lines = ((ISigma300Algorithm)readback).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            Assert.Single(lines, l => l.StartsWith("MODULE "));
+        }
     }
 }
