@@ -766,5 +766,17 @@ namespace DortaTor.Tests
 
             Assert.Single(lines, l => l.StartsWith("MODULE "));
         }
+
+        [Fact]
+        public void ASigma300AccurateEnvelopePeakClosesEveryCommentItOpens()
+        {
+            var envelope = (BaseDiagramPlugin)Plugins.Value.Create<IAlgorithm>("EnvelopePeakAccurate1_ADI_1.0.0.0");
+            envelope.SetUniqueID("Envelope_0");
+            var code = ((ISigma300Algorithm)envelope).Code;
+
+            // Each "/*" is closed by a "*/" before the next one opens, so no DSP step is commented out.
+            var marks = System.Text.RegularExpressions.Regex.Matches(code, @"/\*|\*/").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
+            Assert.Equal(string.Concat(Enumerable.Repeat("/**/", (marks.Count + 1) / 2)), string.Concat(marks));
+        }
     }
 }
