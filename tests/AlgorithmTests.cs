@@ -778,5 +778,28 @@ namespace DortaTor.Tests
             var marks = System.Text.RegularExpressions.Regex.Matches(code, @"/\*|\*/").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
             Assert.Equal(string.Concat(Enumerable.Repeat("/**/", (marks.Count + 1) / 2)), string.Concat(marks));
         }
+
+        [Fact]
+        public void ASigma300ExtSpiDelayWritesEachSubroutineBodyInItsOwnBraces()
+        {
+            var delay = (BaseDiagramPlugin)Plugins.Value.Create<IAlgorithm>("Name/ExtSPIDelayPlugin_ADI_1.0.0.0");
+            delay.SetUniqueID("SpiDelay_0");
+            var lines = ((ISigma300Algorithm)delay).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Select(l => l.Trim()).ToList();
+
+            // Every body opens before it closes, bodies do not nest, and each return is inside one.
+            var depth = 0;
+            foreach (var line in lines)
+            {
+                depth += line == "{" ? 1 : line == "}" ? -1 : 0;
+                Assert.InRange(depth, 0, 1);
+                if (line == "rts;")
+                {
+                    Assert.Equal(1, depth);
+                }
+            }
+
+            Assert.Equal(0, depth);
+            Assert.Equal(4, lines.Count(l => l == "rts;"));
+        }
     }
 }
