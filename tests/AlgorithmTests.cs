@@ -801,5 +801,15 @@ namespace DortaTor.Tests
             Assert.Equal(0, depth);
             Assert.Equal(4, lines.Count(l => l == "rts;"));
         }
+
+        [Fact]
+        public void ADynamicBassBoostStereoWritesItsCFunctionHeaderAndChannelLoopAsValidC()
+        {
+            var boost = (ISharcXIAlgorithm)Plugins.Value.Create<IAlgorithm>("Dynamic Bass Boost_ADI_1.0.0.0");
+            var source = boost.CSource;
+
+            Assert.Contains("%_ee(", source);
+            Assert.Contains("for (channel=0; channel<ProcessingChannelsCount; channel++) {", source);
+        }
     }
 }
