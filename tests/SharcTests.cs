@@ -265,5 +265,25 @@ namespace DortaTor.Tests
             var error = (DortaTor.TypeDefinitions.AdiError)validate.Invoke(generator, new object[] { new System.Collections.ArrayList(), blocks });
             Assert.Empty(error.Errors);
         }
+
+        [Fact]
+        public void ParameterDataTakesEveryByteOfA48BitDataSection()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var dxe = core.GetType().Assembly.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.DiffDXEManager", true);
+            var elf = Path.GetTempFileName();
+            try
+            {
+                // One 48-bit PM data word, in the object form the SigmaCodeGen tools write.
+                File.WriteAllLines(elf, new[] { "SigmaCodeGen stand-in object 1", "processor ADSP-21569", "section Psection_data_pm 00000000 6 010203040506" });
+                var data = (byte[])dxe.GetMethod("ExtractDataSection").Invoke(null, new object[] { elf, "ADSP-21569", 1 });
+
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, data.Where(b => b != 0).OrderBy(b => b));
+            }
+            finally
+            {
+                File.Delete(elf);
+            }
+        }
     }
 }
