@@ -285,5 +285,18 @@ namespace DortaTor.Tests
                 File.Delete(elf);
             }
         }
+
+        [Fact]
+        public void SharcProcessDeclarationsPointTheDebugPointerBeforeWritingThroughIt()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var blocks = sharc.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.InstructionBlocks", true);
+            var lines = ((System.Collections.ArrayList)blocks.GetMethod("ProcessDeclarations").Invoke(null, new object[] { true, 0u, 0u, false, false, false, 8u, 0u, 0u, 0u, 0u })).Cast<string>().ToList();
+
+            // pIntCaster is set before the store through it, and the channel count is no bare number.
+            var set = lines.FindIndex(l => l.StartsWith("pIntCaster ="));
+            Assert.InRange(set, 0, lines.IndexOf("*pIntCaster = plugInDebugState;"));
+            Assert.DoesNotContain("8", lines);
+        }
     }
 }
