@@ -298,5 +298,17 @@ namespace DortaTor.Tests
             Assert.InRange(set, 0, lines.IndexOf("*pIntCaster = plugInDebugState;"));
             Assert.DoesNotContain("8", lines);
         }
+
+        [Fact]
+        public void SharcBypassLoopCallsOnlyLabelsItDefines()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var blocks = sharc.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.InstructionBlocks", true);
+
+            // Bypass on, accelerator dependency off.
+            var lines = ((System.Collections.ArrayList)blocks.GetMethod("ProcessLoop").Invoke(null, new object[] { 1u, 0u, 0u, 0u, false, false, false, false, false, false, false })).Cast<string>().Select(l => l.Trim()).ToList();
+            var called = lines.Where(l => l.StartsWith("leaf_call ")).Select(l => l.Substring("leaf_call ".Length)).ToList();
+            Assert.All(called, label => Assert.Contains(label + ":", lines));
+        }
     }
 }
