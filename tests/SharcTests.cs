@@ -310,5 +310,20 @@ namespace DortaTor.Tests
             var called = lines.Where(l => l.StartsWith("leaf_call ")).Select(l => l.Substring("leaf_call ".Length)).ToList();
             Assert.All(called, label => Assert.Contains(label + ":", lines));
         }
+
+        [Fact]
+        public void ASharcIndexMuxDefinesItsLoopEndAndOwnsItsLabels()
+        {
+            var mux = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SharcXIIndexSelectableMuxMono_ADI_1.0.0.0");
+            mux.SetUniqueID("Mux_0");
+            mux.FinishUpdates();
+            ((IPlugin)mux).Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Channels", Value = 3, OwnerUid = "Mux_0" } } });
+            var lines = ((ISharcXIAlgorithm)mux).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // "DO Mux_0_Loop UNTIL CE" ends at a label the block emits, and every label carries the Uid.
+            Assert.Contains(lines, l => l.Contains("DO Mux_0_Loop UNTIL CE;"));
+            Assert.Contains(lines, l => l.StartsWith("Mux_0_Loop:"));
+            Assert.All(lines.Where(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\w+:")), l => Assert.StartsWith("Mux_0_", l));
+        }
     }
 }
