@@ -140,11 +140,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             bool evenReps = RepCount % 2 == 0;
             bool hasTriple = false;
             int pairedCount = targetPins.Count;
-            if (pairedCount % 2 != 0)
+            if (pairedCount == 1)
             {
-                // An odd target count is split into pairs plus one final group of three, so at
-                // least three target pins are needed; with one target pin this goes negative and
-                // the triple indexes past the list.
+                pairedCount = 0;
+            }
+            else if (pairedCount % 2 != 0)
+            {
+                // An odd target count of at least three is split into pairs plus one final group
+                // of three; a single target pin forms no group.
                 pairedCount -= 3;
                 hasTriple = true;
             }
