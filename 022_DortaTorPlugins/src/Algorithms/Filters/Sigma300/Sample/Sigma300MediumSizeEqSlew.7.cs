@@ -229,11 +229,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             // Gain registers are handled two at a time. With an odd count the last three are taken
             // out of the paired loop and handled together in the block below: 5 gains give pairs
-            // (0,1) and then a triple (2,3,4). A count of 1 makes evenloopcount -2, the loop is
-            // skipped, and the triple block then indexes past the end of the lists.
+            // (0,1) and then a triple (2,3,4). A count of 1 forms no group.
             oddperiod = false;
             evenloopcount = arrGainRegNames.Count;
-            if (evenloopcount % 2 != 0)
+            if (evenloopcount == 1)
+            {
+                evenloopcount = 0;
+            }
+            else if (evenloopcount % 2 != 0)
             {
                 evenloopcount -= 3;
                 oddperiod = true;
