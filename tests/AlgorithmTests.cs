@@ -811,5 +811,18 @@ namespace DortaTor.Tests
             Assert.Contains("%_ee(", source);
             Assert.Contains("for (channel=0; channel<ProcessingChannelsCount; channel++) {", source);
         }
+
+        [Fact]
+        public void ASigma300MaxTakesEachLargerInputIntoTheRunningMaximum()
+        {
+            var max = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0");
+            max.SetUniqueID("Max_0");
+            var lines = ((ISigma300Algorithm)max).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
+
+            // After each further input is loaded into mr0, the flag is set only when it is larger than m0, which then takes it.
+            var loads = lines.Select((l, i) => new { l, i }).Where(x => x.l.StartsWith("mr0 = Max_0")).ToList();
+            Assert.Equal(max.PinDefinitions.Count(p => p.IsTarget) - 1, loads.Count);
+            Assert.All(loads, x => Assert.Equal("f6= m0 < mr0;", lines[x.i + 1]));
+        }
     }
 }
