@@ -824,5 +824,18 @@ namespace DortaTor.Tests
             Assert.Equal(max.PinDefinitions.Count(p => p.IsTarget) - 1, loads.Count);
             Assert.All(loads, x => Assert.Equal("f6= m0 < mr0;", lines[x.i + 1]));
         }
+
+        [Fact]
+        public void ASigma300LogicGateThresholdsBothInputsAgainstItsDeclaredLevel()
+        {
+            var gate = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "Sig300_Logic_Gate_ADI_1.0.0.0");
+            gate.SetUniqueID("Gate_0");
+            var lines = ((ISigma300Algorithm)gate).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // The level is declared as a parameter of the module, and both thresholds compare against that name.
+            var level = System.Text.RegularExpressions.Regex.Match(lines.Single(l => l.StartsWith(".param")), @"(\w+)=").Groups[1].Value;
+            var compared = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^if \(\S+ < (\S+)\)$")).Where(m => m.Success).Select(m => m.Groups[1].Value);
+            Assert.Equal(new[] { level, level }, compared);
+        }
     }
 }
