@@ -325,5 +325,20 @@ namespace DortaTor.Tests
             Assert.Contains(lines, l => l.StartsWith("Mux_0_Loop:"));
             Assert.All(lines.Where(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\w+:")), l => Assert.StartsWith("Mux_0_", l));
         }
+
+        [Fact]
+        public void SharcLoudnessLowAndHighDefinesTheLabelItsBypassJumpsTo()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var loudness = (BaseDiagramPlugin)Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block.SharcXILoudnessLowAndHigh", true));
+            loudness.SetUniqueID("Loudness_0");
+
+            foreach (var code in new[] { ((ISharcXIAlgorithm)loudness).Code, ((ISharc46xAlgorithm)loudness).Code })
+            {
+                var lines = code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                var target = System.Text.RegularExpressions.Regex.Match(code, @"BYPASS\.(\w+),").Groups[1].Value;
+                Assert.Contains(target + ":", lines);
+            }
+        }
     }
 }
