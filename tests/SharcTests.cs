@@ -340,5 +340,28 @@ namespace DortaTor.Tests
                 Assert.Contains(target + ":", lines);
             }
         }
+
+        [Fact]
+        public void SharcLoudnessBlocksWriteTheirMultiplierWithADecimalPointOnACommaMachine()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+                Assert.All(new[] { "SharcXILoudnessLowAndHigh", "SharcXILoudnessLowerEnd", "SharcXILoudnessLowHighExtCtrl" }, name =>
+                {
+                    var loudness = (BaseDiagramPlugin)Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block." + name, true));
+                    loudness.SetUniqueID("Loudness_0");
+                    var code = ((ISharcXIAlgorithm)loudness).Code;
+                    Assert.Contains("0.03125", code);
+                    Assert.DoesNotContain("0,03125", code);
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
