@@ -837,5 +837,19 @@ namespace DortaTor.Tests
             var compared = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^if \(\S+ < (\S+)\)$")).Where(m => m.Success).Select(m => m.Groups[1].Value);
             Assert.Equal(new[] { level, level }, compared);
         }
+
+        [Fact]
+        public void ASigma300LimiterEndsEachInstructionOfItsDetectorWithATerminator()
+        {
+            var sigma300 = Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0").GetType().Assembly;
+            var limiter = (BaseDiagramPlugin)Activator.CreateInstance(sigma300.GetType("DortaTor.Plugins.Algorithms.DynamicProcessors.Sigma300.Sample.Sigma300Limiter", true));
+            limiter.SetUniqueID("Limiter_0");
+            var lines = ((ISigma300Algorithm)limiter).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            // From the peak detector on, each line without its comment is empty, a label or an instruction ending in ';'.
+            var detector = lines.SkipWhile(l => !l.Contains("Peak-Detect")).Select(l => l.Split(new[] { "//" }, StringSplitOptions.None)[0].Trim()).ToList();
+            Assert.NotEmpty(detector);
+            Assert.All(detector.Where(l => l.Length > 0), l => Assert.True(l.EndsWith(";") || l.EndsWith(":"), l));
+        }
     }
 }
