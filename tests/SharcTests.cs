@@ -363,5 +363,30 @@ namespace DortaTor.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void AStateBufferWhoseAlignmentRunsPastItsBlockIsNotPlaced()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var asm = core.GetType().Assembly;
+            var config = Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.FrameworkConfig", true));
+            Func<uint, object> manager = stateSize =>
+            {
+                var m = Activator.CreateInstance(asm.GetType("DortaTor.Plugins.Cores.Sharc.CodeGeneration.MemoryManager", true), config);
+                // Seven GMAP blocks (start, size, flags), big-endian words; block 3 holds the state
+                // buffers: 16 words from 0x1000, where a state buffer is first aligned by 8 words.
+                var words = new uint[] { 7, 0x10000, 0x10000, 0, 0x20000, 0x10000, 0, 0x30000, 0x10000, 0, 0x1000, 16, 0,
+                    0x40000, 0x10000, 0, 0x50000, 0x10000, 0, 0x60000, 0x10000, 0 };
+                m.GetType().GetProperty("GMAPData").SetValue(m, new System.Collections.ArrayList(words.SelectMany(w => BitConverter.GetBytes(w).Reverse()).ToArray()));
+                Assert.True((bool)m.GetType().GetMethod("ReadGMAP", Type.EmptyTypes).Invoke(m, null));
+                m.GetType().GetMethod("Set_SS_SIZE_BUFFER6").Invoke(m, new object[] { stateSize });
+                return m;
+            };
+            Func<object, bool> allocate = m => (bool)m.GetType().GetMethod("AllocateSSMemory").Invoke(m, new object[] { 0u });
+
+            // 8 words fit behind the alignment; 12 would end 4 words past the block and fail.
+            Assert.True(allocate(manager(8u)));
+            Assert.False(allocate(manager(12u)));
+        }
     }
 }
