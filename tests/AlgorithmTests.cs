@@ -851,5 +851,17 @@ namespace DortaTor.Tests
             Assert.NotEmpty(detector);
             Assert.All(detector.Where(l => l.Length > 0), l => Assert.True(l.EndsWith(";") || l.EndsWith(":"), l));
         }
+
+        [Fact]
+        public void ASigma300MinTakesTheNextInputOnlyWhenItIsSmaller()
+        {
+            var min = (BaseAlgorithm)Plugins.Value.Create(typeof(IAlgorithm), "Sig300_min_ADI_1.0.0.0");
+            min.SetUniqueID("Min_0");
+            var lines = ((ISigma300Algorithm)min).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToList();
+
+            // The second input is loaded into mr0 and replaces m0 when m0 is the greater.
+            var load = lines.IndexOf("mr0 = Min_0$TARGET1;");
+            Assert.Equal(new[] { "f6= m0 > mr0;", "if FLAG_IN6 m0 = mr0;" }, lines.Skip(load + 1).Take(2));
+        }
     }
 }
