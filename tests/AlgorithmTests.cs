@@ -863,5 +863,28 @@ namespace DortaTor.Tests
             var load = lines.IndexOf("mr0 = Min_0$TARGET1;");
             Assert.Equal(new[] { "f6= m0 > mr0;", "if FLAG_IN6 m0 = mr0;" }, lines.Skip(load + 1).Take(2));
         }
+
+        [Fact]
+        public void SharcMixerAndSlewSwitchWriteTheirFractionsWithADecimalPoint()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                // Four inputs scaled by 1/4, and the switch's default slew step of 2^-10, on a machine with a decimal comma.
+                var mixer = (BaseAlgorithm)Plugins.Value.Create(typeof(IAlgorithm), "Mixer (SHARC XI)_ADI_1.0.0.0");
+                mixer.SetUniqueID("Mixer_0");
+                mixer.Configure(mixer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "Inputs", Value = 4, OwnerUid = "Mixer_0" } } });
+                Assert.Contains("AR = 0.25*0x7FFFFF;", ((ISharcXIAlgorithm)mixer).Code);
+
+                var sw = (BaseAlgorithm)Plugins.Value.Create(typeof(IAlgorithm), "MonoSwitchNx1_ADI_1.0.0.0");
+                sw.SetUniqueID("Switch_0");
+                Assert.Contains(".VAR MAX_SLEW_STEP = 0.0009765625;", ((ISharcXIAlgorithm)sw).Code);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
