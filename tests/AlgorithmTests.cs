@@ -886,5 +886,20 @@ namespace DortaTor.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void SharcMultiChannelSwitchesDeclareTheirCircularBuffersApartFromTheDirective()
+        {
+            foreach (var name in new[] { "SharcXIMuxNx6NoSlew", "SharcXIMuxNx8NoSlew" })
+            {
+                var mux = (BaseAlgorithm)Plugins.Value.Create(typeof(IAlgorithm), name + "_ADI_1.0.0.0");
+                mux.SetUniqueID("Mux_0");
+                var circular = ((ISharcXIAlgorithm)mux).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.StartsWith(".VAR/PM/CIRC")).ToList();
+
+                // Each group of pins has circular buffers, named after the directive and a space.
+                Assert.NotEmpty(circular);
+                Assert.All(circular, l => Assert.StartsWith(".VAR/PM/CIRC Mux_0", l));
+            }
+        }
     }
 }
