@@ -388,5 +388,24 @@ namespace DortaTor.Tests
             Assert.True(allocate(manager(8u)));
             Assert.False(allocate(manager(12u)));
         }
+
+        [Fact]
+        public void ASharcInstancePublishesItsNewOutputCountAndARemovedAlgorithm()
+        {
+            var schematic = Plugins.Value.Create(typeof(ISchematic), "SharcXIInstance_ADI_1.0.0.0");
+            ((IDiagramPlugin)schematic).SetUniqueID("SharcXIInstance_0");
+            var published = new List<PluginProperty>();
+            schematic.PropertyChangedEvent += (s, e) => published.AddRange(e.UpdatedProperties);
+            Action<string, object> update = (name, value) => schematic.Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = name, Value = value, OwnerUid = "SharcXICore_0" } } });
+
+            // Three outputs instead of the default ten: the output pins are rebuilt for three.
+            update("OutputChannelCountLabel", 3u);
+            Assert.Equal(3, ((ICollection<PluginProperty>)published.Single(p => p.Name == "UpdateOutput").Value).Count);
+
+            // An algorithm on output 5 is added, then removed on its own: the total follows both.
+            update("NameOfProcessingPluginAdded", "Algorithm_5");
+            update("NameOfProcessingPluginRemoved", "Algorithm_5");
+            Assert.Equal(new object[] { 6u, 0u }, published.Where(p => p.Name == "TotalOutputCountLabel").Select(p => p.Value));
+        }
     }
 }
