@@ -407,5 +407,23 @@ namespace DortaTor.Tests
             update("NameOfProcessingPluginRemoved", "Algorithm_5");
             Assert.Equal(new object[] { 6u, 0u }, published.Where(p => p.Name == "TotalOutputCountLabel").Select(p => p.Value));
         }
+
+        [Fact]
+        public void ASharcWriteOfSixBytesSendsTheLastTwoInAPaddedWord()
+        {
+            var core = Plugins.Value.Create(typeof(ICore), "SharcXICore_ADI_1.0.0.0");
+            var type = core.GetType().Assembly.GetType("DortaTor.Plugins.Cores.Sharc.SHARCProtocol", true);
+            var pack = new DortaTor.TypeDefinitions.CodeGenerator.DataResult { Mode = DortaTor.TypeDefinitions.Package.EPackageMode.MemWrite, Address = 0x40 };
+            foreach (var b in new byte[] { 1, 2, 3, 4, 5, 6 }) pack.Data.Add(b);
+            var framed = ((ICollection<DortaTor.TypeDefinitions.CodeGenerator.DataResult>)type.GetMethod("WrapProtocol", new[] { pack.GetType() })
+                .Invoke(Activator.CreateInstance(type, 4000, 5), new object[] { pack })).Single();
+
+            // Two header words, the length (two payload words plus one), the payload most
+            // significant byte first, then checksum, address and terminator; all words sum to 0.
+            var words = Enumerable.Range(0, framed.Data.Count / 4).Select(i => (uint)framed.Data[4 * i] << 24 | (uint)framed.Data[4 * i + 1] << 16 | (uint)framed.Data[4 * i + 2] << 8 | framed.Data[4 * i + 3]).ToList();
+            Assert.Equal(8, words.Count);
+            Assert.Equal(new uint[] { 3, 0x01020304, 0x05060000 }, words.Skip(2).Take(3));
+            Assert.Equal(0u, words.Aggregate(0u, (sum, w) => unchecked(sum + w)));
+        }
     }
 }
