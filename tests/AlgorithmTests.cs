@@ -901,5 +901,16 @@ namespace DortaTor.Tests
                 Assert.All(circular, l => Assert.StartsWith(".VAR/PM/CIRC Mux_0", l));
             }
         }
+
+        [Fact]
+        public void ATwoInputSharcXiMixerStartsItsSumAtTheFirstInput()
+        {
+            var mixer = Plugins.Value.Create<IAlgorithm>("Mixer No Slew (SHARC XI)_ADI_1.0.0.0");
+            ((IDiagramPlugin)mixer).SetUniqueID("Mixer_0");
+            var lines = ((ISharcXIAlgorithm)mixer).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // The first input loads the accumulator, the second adds to it.
+            Assert.Equal(new[] { "AR = *0x7FFFFF;", "AR = AR + *0x7FFFFF;" }, lines.Where(l => l.StartsWith("AR")));
+        }
     }
 }
