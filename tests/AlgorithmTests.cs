@@ -912,5 +912,18 @@ namespace DortaTor.Tests
             // The first input loads the accumulator, the second adds to it.
             Assert.Equal(new[] { "AR = *0x7FFFFF;", "AR = AR + *0x7FFFFF;" }, lines.Where(l => l.StartsWith("AR")));
         }
+
+        [Fact]
+        public void ASharcStateMachineDeclaresItsStateTableWithOneEntryPerState()
+        {
+            var machine = (BaseAlgorithm)Plugins.Value.Create<IAlgorithm>("SharcXIStateMachine_ADI_1.0.0.0");
+            machine.SetUniqueID("StateMachine_0");
+            machine.Configure(machine, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "States", Value = 5, OwnerUid = "StateMachine_0" } } });
+
+            // Five states: the XI code fills the table, the 46x code declares it without an initializer.
+            Func<string, string[]> lines = code => code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Contains(".VAR/TABLE StateSel[5] = MOD %uid%_LFBase; ;", lines(((ISharcXIAlgorithm)machine).Code));
+            Assert.Contains(".VAR/TABLE StateSel[5];", lines(((ISharc46xAlgorithm)machine).Code));
+        }
     }
 }
