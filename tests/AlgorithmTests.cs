@@ -925,5 +925,16 @@ namespace DortaTor.Tests
             Assert.Contains(".VAR/TABLE StateSel[5] = MOD %uid%_LFBase; ;", lines(((ISharcXIAlgorithm)machine).Code));
             Assert.Contains(".VAR/TABLE StateSel[5];", lines(((ISharc46xAlgorithm)machine).Code));
         }
+
+        [Fact]
+        public void ASharcTriangleWaveBlockWritesEveryPragmaAsADirective()
+        {
+            var triangle = (BaseAlgorithm)Plugins.Value.Create<IAlgorithm>("Triangle Wave_ADI_1.0.0.0");
+            triangle.SetUniqueID("Triangle_0");
+
+            var lines = ((ISharcXIAlgorithm)triangle).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Contains("#pragma extern", lines);
+            Assert.DoesNotContain(lines, l => l.StartsWith("pragma"));
+        }
     }
 }
