@@ -936,5 +936,21 @@ namespace DortaTor.Tests
             Assert.Contains("#pragma extern", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("pragma"));
         }
+
+        [Fact]
+        public void TwoSigma300ValueCrossDetectionsDeclareNoRegisterInCommon()
+        {
+            Func<string, List<string>> registers = uid =>
+            {
+                var detection = (BaseAlgorithm)Plugins.Value.Create<IAlgorithm>("SigmaStudio Value Cross Detection_ADI_1.0.0.0");
+                detection.SetUniqueID(uid);
+                var lines = ((ISigma300Algorithm)detection).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                return lines.Where(l => l.StartsWith("REGISTER ")).Select(l => l.Split(' ')[1]).ToList();
+            };
+
+            var first = registers("Cross_0");
+            Assert.Equal(3, first.Count);
+            Assert.Empty(first.Intersect(registers("Cross_1")));
+        }
     }
 }
