@@ -952,5 +952,18 @@ namespace DortaTor.Tests
             Assert.Equal(3, first.Count);
             Assert.Empty(first.Intersect(registers("Cross_1")));
         }
+
+        [Fact]
+        public void ASigma300ToleranceAnalyzerWithTwoOutputsDeclaresEachMemoryOnce()
+        {
+            var analyzer = (BaseAlgorithm)Plugins.Value.Create<IAlgorithm>("Tolerance Analyzer_ADI_1.0.0.0");
+            analyzer.SetUniqueID("Tolerance_0");
+            analyzer.Configure(analyzer, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "External OUT Number", Value = 2, OwnerUid = "Tolerance_0" } } });
+
+            var declarations = ((ISigma300Algorithm)analyzer).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None)
+                .Where(l => l.StartsWith("MEM ") || l.StartsWith("FLOAT ")).ToList();
+            Assert.Contains("MEM MODULE UPPER1[1]", declarations);
+            Assert.Equal(declarations.Distinct(), declarations);
+        }
     }
 }
