@@ -30,11 +30,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         public override Version VersionNumber => new Version(1, 0, 0, 0);
 
-        public override int MaxStages => MaxStages;
+        public override int MaxStages => (int)PluginDefaults.FilterMaxStages;
 
         public override int MaxChannels
         {
-            get { return MaxChannels; }
+            get { return (int)PluginDefaults.FilterMaxChannels; }
         }
 
         public override EProcessingType ProcessingType => EProcessingType.Sigma300;
