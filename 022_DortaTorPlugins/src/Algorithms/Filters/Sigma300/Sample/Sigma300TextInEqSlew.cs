@@ -222,9 +222,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         public override string Description => "IGUI.Sample.Sigma300TextInEQSlew.Description";
 
-        public override int MaxStages => MaxStages;
+        public override int MaxStages => (int)PluginDefaults.FilterMaxStages;
 
-        public override int MaxChannels => MaxChannels;
+        public override int MaxChannels => (int)PluginDefaults.FilterMaxChannels;
 
         public override void Configure(object sender, DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args)
         {
