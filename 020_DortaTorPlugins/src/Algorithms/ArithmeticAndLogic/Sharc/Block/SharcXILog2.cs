@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             r.AppendLine("m14 = 0x0020;");
             // Emits the negated table length, so with five coefficients this line contains "l0 =
             // -5".
-            r.AppendLine("l0 = " + (-table.Length).ToString(CultureInfo.CurrentCulture) + "; call " + prefix1 + "log2;");
+            r.AppendLine("l0 = " + (-table.Length).ToString(CultureInfo.InvariantCulture) + "; call " + prefix1 + "log2;");
             // The label is built from Uid, which keeps it distinct for each instance of the block.
             r.AppendLine(Uid + ".end:      nop;");
             r.AppendLine("m13 = 0x0000;");
