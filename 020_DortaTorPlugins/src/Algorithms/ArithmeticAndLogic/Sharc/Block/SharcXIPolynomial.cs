@@ -316,7 +316,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             codeBuilder.AppendLine("\t#pragma file_attr(\"libLibArgs=struct\")");
             // The memory number is the negated table size plus one, so a table size of 4 gives -5.
             // The positive table size is emitted at line 671.
-            codeBuilder.AppendLine("\t#pragma file_attr(\"prefersMemNum:" + (-(GetTableSize() + 1)).ToString(CultureInfo.CurrentCulture) + "\",\"" + unnamedMemSegment + "\")");
+            codeBuilder.AppendLine("\t#pragma file_attr(\"prefersMemNum:" + (-(GetTableSize() + 1)).ToString(CultureInfo.InvariantCulture) + "\",\"" + unnamedMemSegment + "\")");
             codeBuilder.AppendLine(Uid + "_coeffs");
             codeBuilder.AppendLine("\t#pragma file_attr(\"PreLoaded\")");
             codeBuilder.AppendLine("\t#pragma file_attr(\"prefersMemNum:" + GetTableSize().ToString(CultureInfo.CurrentCulture) + "\",\"" + unnamedMemSegment + "\")");
@@ -362,7 +362,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             codeBuilder.AppendLine("\t#pragma file_attr(\"libCallMethod=Static,AR\")");
             codeBuilder.AppendLine(Uid + "_calc");
             codeBuilder.AppendLine("\t#pragma file_attr(\"libLibArgs=struct\")");
-            codeBuilder.AppendLine("\t#pragma file_attr(\"prefersMemNum:" + (-(GetTableSize() + 1)).ToString(CultureInfo.CurrentCulture) + "\",\"" + unnamedMemSegment + "\")");
+            codeBuilder.AppendLine("\t#pragma file_attr(\"prefersMemNum:" + (-(GetTableSize() + 1)).ToString(CultureInfo.InvariantCulture) + "\",\"" + unnamedMemSegment + "\")");
             codeBuilder.AppendLine(Uid + "_coeffs");
             // A float state variable initialised to zero is declared only in the floating-point
             // text, even though SizeState32Mem reports zero.
