@@ -89,9 +89,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(Protected.String262_84);
-            // Formats with the current culture, so the text of StepSize depends on the host's
+            // Formats with the invariant culture, so the text of StepSize does not depend on the host's
             // number settings.
-            sb.AppendLine(Protected.String262_85 + StepSize.ToString(CultureInfo.CurrentCulture) + Protected.String262_9);
+            sb.AppendLine(Protected.String262_85 + StepSize.ToString(CultureInfo.InvariantCulture) + Protected.String262_9);
             sb.AppendLine(Protected.String262_86);
             sb.AppendLine(Protected.String262_87);
             sb.AppendLine(Protected.String262_88);
