@@ -170,11 +170,11 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             stringBuilder.AppendLine("/* MP addresses */");
             // The bracket value is derived from BlockSize. It is widened to long before negation,
             // so the unsigned size is not negated as an unsigned value.
-            stringBuilder.AppendLine(base.Uid + "_InMUL[" + (-(long)base.BlockSize).ToString(CultureInfo.CurrentCulture) + "]; /* _" + INPUTSTR + " */");
+            stringBuilder.AppendLine(base.Uid + "_InMUL[" + (-(long)base.BlockSize).ToString(CultureInfo.InvariantCulture) + "]; /* _" + INPUTSTR + " */");
             stringBuilder.AppendLine("/* Pin count */");
             // The bracket value is derived from the number of pin definitions inherited from the
             // base algorithm.
-            stringBuilder.AppendLine("__MP_ADDRESS Block_Pins[" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "]; /* _" + INPUTSTR + " */");
+            stringBuilder.AppendLine("__MP_ADDRESS Block_Pins[" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + "]; /* _" + INPUTSTR + " */");
             // The coefficient array is emitted only for the 46x code path. The XI path never
             // includes it.
             if(numsArePlus)
