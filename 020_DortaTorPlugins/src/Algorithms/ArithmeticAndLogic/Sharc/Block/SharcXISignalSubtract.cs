@@ -172,13 +172,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             stringBuilder.AppendLine("/* Subtract pointers */");
             stringBuilder.AppendLine("/* MP addresses */");
             // The bracket value is BlockSize widened to long, then multiplied by -1.
-            stringBuilder.AppendLine("__MP_ADDRESS Block_In[" + (-1L * base.BlockSize).ToString(CultureInfo.CurrentCulture) + "]; /* _" + INPUTSTR + " */");
+            stringBuilder.AppendLine("__MP_ADDRESS Block_In[" + (-1L * base.BlockSize).ToString(CultureInfo.InvariantCulture) + "]; /* _" + INPUTSTR + " */");
             // The Uid-prefixed output name follows directly after the input address declaration.
             stringBuilder.AppendLine(base.Uid + "_Out;");
             stringBuilder.AppendLine("/* Pin count */");
             // The bracket value is derived from the number of pin definitions inherited from the
             // base algorithm.
-            stringBuilder.AppendLine("__MP_ADDRESS Block_Pins[" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "]; /* _" + INPUTSTR + " */");
+            stringBuilder.AppendLine("__MP_ADDRESS Block_Pins[" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + "]; /* _" + INPUTSTR + " */");
             // The coefficient array is emitted only for the 46x code path.
             if (numsArePlus)
             {
