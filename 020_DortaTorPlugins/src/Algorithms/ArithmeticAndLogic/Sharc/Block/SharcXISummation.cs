@@ -304,10 +304,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             strBuild.AppendLine("#();");
             // BlockSize is negated here, so a block size of 64 writes "dm_word -64"; the sign is
             // part of the emitted text.
-            strBuild.AppendLine(Uid + " dm_word " + (BlockSize * -1).ToString("D", CultureInfo.CurrentCulture) + " " + s + ";");
+            strBuild.AppendLine(Uid + " dm_word " + (BlockSize * -1).ToString("D", CultureInfo.InvariantCulture) + " " + s + ";");
             // The pin count is negated before formatting, so with 4 pins the line starts
             // "id_np_-4"; with no pins it starts "id_np_0".
-            strBuild.AppendLine("id_np_" + (-1 * _pinDefinitions.Count).ToString("D", CultureInfo.CurrentCulture) + " " + s + ";");
+            strBuild.AppendLine("id_np_" + (-1 * _pinDefinitions.Count).ToString("D", CultureInfo.InvariantCulture) + " " + s + ";");
 
             return strBuild.ToString();
         }
