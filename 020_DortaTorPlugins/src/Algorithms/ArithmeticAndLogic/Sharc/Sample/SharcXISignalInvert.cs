@@ -65,9 +65,9 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                     continue;
 
                 sb.AppendLine("self.outputs[] = self.inputs[XI_SignalInvert" + Uid + "." + _pinDefinitions[i].Name + "];");
-                // StepSize is formatted with CurrentCulture, so the text of the parameter index
-                // follows the machine's locale.
-                sb.AppendLine("params.dataMemory[State.STATE_STEP] =self.parameters[XI_SignalInvert.INVERT" + SignalInvertAlgorithm.StepSize.ToString(CultureInfo.CurrentCulture) + "] + 0.5f;");
+                // StepSize is formatted with InvariantCulture, so the text of the parameter index
+                // does not follow the machine's locale.
+                sb.AppendLine("params.dataMemory[State.STATE_STEP] =self.parameters[XI_SignalInvert.INVERT" + SignalInvertAlgorithm.StepSize.ToString(CultureInfo.InvariantCulture) + "] + 0.5f;");
                 // Truncation toward zero drops the fraction: with step 4.5, 0.3 * 4.5 = 1.35
                 // becomes 1, and dividing back gives about 0.222.
                 sb.AppendLine("self.outputs[] = (int)trunc(self.outputs[] * params.dataMemory[State.STATE_STEP]);");
