@@ -227,7 +227,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             strBuilder.AppendLine(Uid + "done: I1 = " + s + "DM(I4, M4);");
             // M2 steps I1 back by 2 * RepCount words; with RepCount 3, M2 is -6. The updated
             // pointer is stored both at offset 2 from I4 and at I4.
-            strBuilder.AppendLine("M2 = " + (-2 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "; F0 = " + s + "DM(I4, M4);");
+            strBuilder.AppendLine("M2 = " + (-2 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "; F0 = " + s + "DM(I4, M4);");
             strBuilder.AppendLine("MODIFY(I1, M2);");
             strBuilder.AppendLine("DM(2, I4) = I1;");
             strBuilder.AppendLine("DM(I4, M0) = I1;");
