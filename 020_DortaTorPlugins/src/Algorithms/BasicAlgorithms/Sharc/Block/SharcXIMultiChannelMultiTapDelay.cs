@@ -387,7 +387,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             stringBuilder.AppendLine("i0 = dm(_inpin0);");
             stringBuilder.AppendLine("m0 = dm(__numTaps);");
             // The emitted count is negative, -2 * MCount. For example, 3 taps give "-6".
-            stringBuilder.AppendLine(".extern:" + (-2 * this.MCount).ToString(CultureInfo.CurrentCulture) + ':' + s + ';');
+            stringBuilder.AppendLine(".extern:" + (-2 * this.MCount).ToString(CultureInfo.InvariantCulture) + ':' + s + ';');
             stringBuilder.AppendLine("i1 = pm(_pDelayTimes0);");
             stringBuilder.AppendLine(".var[" + this.MCount.ToString() + "]  =  (" + this.Uid + ", NUM_TAPS);");
             stringBuilder.AppendLine("i8 = dm(_loopStart0);");
@@ -401,7 +401,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             stringBuilder.AppendLine("l4 = " + this.DelaySize().ToString(CultureInfo.CurrentCulture) + ':' + s + ';');
             // The count is negated before it is emitted. With 4 pin definitions the line reads "m4
             // = -4:" followed by the prefix.
-            stringBuilder.AppendLine("m4 = " + (-this._pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ':' + s + ';');
+            stringBuilder.AppendLine("m4 = " + (-this._pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ':' + s + ';');
             stringBuilder.AppendLine("pop sts;");
             stringBuilder.AppendLine("rts;");
             return stringBuilder.ToString();
