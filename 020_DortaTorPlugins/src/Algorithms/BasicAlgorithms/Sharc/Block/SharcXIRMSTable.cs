@@ -199,9 +199,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             output.AppendLine("m14=0;");
             // Multiplying by -1L widens to a signed long before negation, so the offset comes out
             // negative rather than wrapping. For example, BlockSize 64 gives DM(-64, i12).
-            output.AppendLine("l4 = DM(" + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + ", i12)" + fFormat + ";");
+            output.AppendLine("l4 = DM(" + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + ", i12)" + fFormat + ";");
             // Goes one word further back than the previous line. BlockSize 64 gives -65.
-            output.AppendLine("l0 = DM(" + (-1L * (BlockSize + 1u)).ToString(CultureInfo.CurrentCulture) + ", i12)" + fFormat + ";");
+            output.AppendLine("l0 = DM(" + (-1L * (BlockSize + 1u)).ToString(CultureInfo.InvariantCulture) + ", i12)" + fFormat + ";");
             output.AppendLine("jump setup;");
             output.AppendLine("nop;");
             // Only the 46x target gets this second nop after the jump. The XI output keeps just
@@ -235,11 +235,11 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             output.AppendLine("i8 = out32mem;");
             // The negative offset mirrors the positive one emitted a few lines below. With 4
             // coefficients the two are -5 and 5.
-            output.AppendLine("l12 = DM(" + (-1 * (Logcoeffs.Length + 1)).ToString(CultureInfo.CurrentCulture) + ", i12)" + fFormat + ";");
+            output.AppendLine("l12 = DM(" + (-1 * (Logcoeffs.Length + 1)).ToString(CultureInfo.InvariantCulture) + ", i12)" + fFormat + ";");
             output.AppendLine(Uid + "_absPlus: f1=DM(i1,m4);");
             output.AppendLine("sr=lshift sr0(hi);");
             output.AppendLine("l12 = DM(" + (Logcoeffs.Length + 1).ToString(CultureInfo.CurrentCulture) + ", i12)" + fFormat + ";");
-            output.AppendLine("l4 = DM(" + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + ", i12)" + fFormat + ";");
+            output.AppendLine("l4 = DM(" + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + ", i12)" + fFormat + ";");
             output.AppendLine("sr=sr or lshift sr0(lo);");
             output.AppendLine("DM(i12,m14)=sr0;");
             output.AppendLine("sr=lshift sr1(hi);");
