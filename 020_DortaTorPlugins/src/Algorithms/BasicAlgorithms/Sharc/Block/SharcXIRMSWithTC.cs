@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
                     // matching the 2*RepCount words counted in SizeState32Mem; with RepCount = 4
                     // they read 8 and -8.
                     sb.AppendLine(Resources.strVarCirc + (RepCount * 2).ToString() + Resources.strVarCircEnd);
-                    sb.AppendLine(Resources.strVarCirc + (-(RepCount * 2)).ToString() + Resources.strVarCircEnd);
+                    sb.AppendLine(Resources.strVarCirc + (-(RepCount * 2)).ToString(CultureInfo.InvariantCulture) + Resources.strVarCircEnd);
                     sb.AppendLine(Resources.strRMSCoeff);
                     sb.AppendLine(Resources.strFunctionHeading);
                     sb.AppendLine(Resources.strFunctionComment);
@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
                     sb.AppendLine(Resources.strF6F4MRFMXF1F0);
                     // The modifier is -BlockSize, so with BlockSize = 64 it is -64; the same
                     // modifier is emitted again before the output loop.
-                    sb.AppendLine(Resources.strModifierPrefix + (-1 * BlockSize).ToString(CultureInfo.CurrentCulture) + Resources.strRTS + TFSFIndex + Resources.strRTERTI);
+                    sb.AppendLine(Resources.strModifierPrefix + (-1 * BlockSize).ToString(CultureInfo.InvariantCulture) + Resources.strRTS + TFSFIndex + Resources.strRTERTI);
                     sb.AppendLine(Resources.strF2F5F1F0);
                     sb.AppendLine(Resources.strMR1F189);
                     // The ISharc46xAlgorithm path passes true and repeats the MR1 line once more;
@@ -229,12 +229,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
                     sb.AppendLine(Uid + Resources.strLogLabel + i.ToString() + Resources.strLogCoefficientsEnd);
                     sb.AppendLine(Resources.strF0R0F10R1R4R12MXR1MYR4);
                     sb.AppendLine(Resources.strF3F0F12F10);
-                    sb.AppendLine(Resources.strF7f1mxr0M12 + (-1 * (LogCoeff.Length + 1)).ToString(CultureInfo.CurrentCulture) + Resources.strRTS + TFSFIndex + Resources.strRTERTI);
+                    sb.AppendLine(Resources.strF7f1mxr0M12 + (-1 * (LogCoeff.Length + 1)).ToString(CultureInfo.InvariantCulture) + Resources.strRTS + TFSFIndex + Resources.strRTERTI);
                     sb.AppendLine(Resources.strIF0F12);
                     sb.AppendLine(Uid + Resources.strLDiv + i.ToString() + Resources.strLDivEnd);
                     sb.AppendLine(Resources.strF12r12mxr12rn0xr4mxr4ry1);
                     sb.AppendLine(Resources.strOutputPtr + TFSFIndex + Resources.strRTERTI);
-                    sb.AppendLine(Resources.strModifierPrefix + (-1 * BlockSize).ToString(CultureInfo.CurrentCulture) + Resources.strRTS + TFSFIndex + Resources.strRTERTI);
+                    sb.AppendLine(Resources.strModifierPrefix + (-1 * BlockSize).ToString(CultureInfo.InvariantCulture) + Resources.strRTS + TFSFIndex + Resources.strRTERTI);
                     sb.AppendLine(Resources.strMaR12MRF0MXR0MY0SAT);
                     sb.AppendLine(Resources.strLoopCounter + BlockSize.ToString(CultureInfo.CurrentCulture) + Resources.strEndOfLoopPrefix + Uid + Resources.strOutputLoopLabel + i.ToString() + Resources.strLoopEnd);
                     sb.AppendLine(Resources.strF0F12F10);
