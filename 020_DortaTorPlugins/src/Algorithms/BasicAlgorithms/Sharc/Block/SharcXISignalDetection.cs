@@ -210,9 +210,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             sb.AppendLine("    DM(I2, M3) = R2, DM(I6) = R6;");
             sb.AppendLine("    DM(I3, M3) = R4, DM(I7) = R7;");
             sb.AppendLine(Uid + "_COUNT_END:");
-            // The value is the negated pin count, so 4 pins give -4; ToString uses CurrentCulture,
-            // so the digits depend on the host culture.
-            sb.AppendLine("SIGNAL_DETECTION_SIZE = " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "; /* " + s + " */");
+            // The value is the negated pin count, so 4 pins give -4; ToString uses InvariantCulture,
+            // so the digits do not depend on the host culture.
+            sb.AppendLine("SIGNAL_DETECTION_SIZE = " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + "; /* " + s + " */");
             sb.AppendLine("#endif // !GETMEM");
             return sb.ToString();
         }
