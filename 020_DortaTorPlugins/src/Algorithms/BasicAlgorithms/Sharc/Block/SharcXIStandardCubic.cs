@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             code.AppendLine(@"	r12=^TagStandardCubic_params;");
             // The offset is -2 times RepCount, so a RepCount of 3 emits w[r12+-6+0]; the sign is
             // part of the number text, not of the template.
-            code.AppendLine(@"	r0=w[r12+"+(-2 * this.RepCount).ToString(CultureInfo.CurrentCulture)+@"+0];	/* params-."+s+@"; */");
+            code.AppendLine(@"	r0=w[r12+"+(-2 * this.RepCount).ToString(CultureInfo.InvariantCulture)+@"+0];	/* params-."+s+@"; */");
             code.AppendLine(@"#endif");
             // The 46x variant also closes with the repeated line marker, keeping its output two
             // lines longer than the other family.
