@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 
             // Indices at which i/o update should end has to be updated each iteration
             // this is the max of the channel's actual delays + 1
-            code.AppendLine(Cr.U("code_9") + (-BlockSize).ToString(CultureInfo.CurrentCulture) + Cr.U("code_2"));
+            code.AppendLine(Cr.U("code_9") + (-BlockSize).ToString(CultureInfo.InvariantCulture) + Cr.U("code_2"));
             // Number of repetitions of the loop.
             code.AppendLine(Cr.U("code_11") + RepCount.ToString(CultureInfo.CurrentCulture) + Cr.U("code_12") + Uid + Cr.U("code_13"));
             // Indices at which i/o update will start
@@ -191,7 +191,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             code.AppendLine(Cr.U("code_28") + (MaxDelay + BlockSize).ToString(CultureInfo.CurrentCulture) + Cr.U("code_29") + s + Cr.U("code_2"));
             // The offset is negative and grows with the repetition count; for RepCount 3 the
             // emitted value is -7.
-            code.AppendLine(Cr.U("code_30") + (-(2 * RepCount + 1)).ToString(CultureInfo.CurrentCulture) + Cr.U("code_29") + s + Cr.U("code_2"));
+            code.AppendLine(Cr.U("code_30") + (-(2 * RepCount + 1)).ToString(CultureInfo.InvariantCulture) + Cr.U("code_29") + s + Cr.U("code_2"));
             code.AppendLine(Cr.U("code_31"));
             code.AppendLine(Cr.U("code_32"));
             code.AppendLine(Cr.U("code_33"));
