@@ -264,7 +264,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
             // A negative stride equal to the block length. BlockSize 64 gives -64. The cast to
             // Int64 keeps the sign once it is negated.
-            codeBuilder.AppendLine(Resource.WriteIR1c + (-(Int64)BlockSize).ToString(CultureInfo.CurrentCulture) +Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.WriteIR1c + (-(Int64)BlockSize).ToString(CultureInfo.InvariantCulture) +Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.MunsC);
             codeBuilder.AppendLine(Resource.TransABS1);
             codeBuilder.AppendLine(Resource.TransABS0);
@@ -308,9 +308,9 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             codeBuilder.AppendLine(Resource.WriteLM2m12);
             codeBuilder.AppendLine(Resource.TransferBaseAddressClosings);
             // Rewinds by one block. BlockSize 64 gives -64.
-            codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             // One step further back than the block. BlockSize 64 gives -65.
-            codeBuilder.AppendLine(Resource.WriteIR1c + (-(Int64)(BlockSize + 1u)).ToString(CultureInfo.CurrentCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.WriteIR1c + (-(Int64)(BlockSize + 1u)).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.IncrementIRForLoop);
             codeBuilder.AppendLine(Resource.ALImm);
             
@@ -327,7 +327,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
             // The immediate is the negated coefficient count plus one. 8 coefficients give -9. The
             // same count appears again, positive, in the ANegXIM1r line after the log loop.
-            codeBuilder.AppendLine(Resource.SetLoopCountImm + (-1 * (logcoeffs.Length + 1)).ToString(CultureInfo.CurrentCulture) + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.SetLoopCountImm + (-1 * (logcoeffs.Length + 1)).ToString(CultureInfo.InvariantCulture) + Resource.CMacroClosing);
             // This loop counts quarter blocks. BlockSize 64 gives 16, one more than the transfer
             // loop above.
             codeBuilder.AppendLine(Resource.PreAmbleModifyLoopCount + (BlockSize / 4u).ToString(CultureInfo.CurrentCulture) + Resource.UniqueParamModuleOpening + Uid + Resource.BufferSelectLoopClosing);
@@ -383,7 +383,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             codeBuilder.AppendLine(Resource.CircModSetMm15);
             // The positive coefficient count plus one. 8 coefficients give 9.
             codeBuilder.AppendLine(Resource.ANegXIM1r + (logcoeffs.Length + 1).ToString(CultureInfo.CurrentCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
-            codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.MaxAvgPrologue01);
             codeBuilder.AppendLine(Resource.MaxAvgPrologue02);
             // The scale is 0.0069444445 times the last table index. For example, TableSize 145
@@ -429,7 +429,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             codeBuilder.AppendLine(Resource.TableEpilogue01);
             codeBuilder.AppendLine(Resource.TableEpilogue02);
             // Rewinds by one block again, after the table loop.
-            codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.CircModSetMm15);
             // The stride is one past the table length. TableSize 128 gives 129.
             codeBuilder.AppendLine(Resource.WriteIR2c + (TableSize + 1u).ToString(CultureInfo.CurrentCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
