@@ -535,8 +535,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 Resources.RCS46xInternalSection19,
                 Resources.RCS46xInternalSection20);
             // The pin count is written as a negative number. For example, two pins give "-2". The
-            // minus sign is taken from the current culture's number format.
-            sb.AppendLine(Resources.RCS46xInternalSection21 + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + Resources.RCS46xInternalSection22 + signReg + Resources.UserspaceSemi);
+            // minus sign is taken from the invariant culture's number format.
+            sb.AppendLine(Resources.RCS46xInternalSection21 + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + Resources.RCS46xInternalSection22 + signReg + Resources.UserspaceSemi);
             sb.AppendLine(Resources.RCS46xInternalSection23);
 
             return sb.ToString();
@@ -621,7 +621,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 Resources.RCS46xInternalSection18,
                 Resources.RCS46xInternalSection19,
                 Resources.RCS46xInternalSection20);
-            sb.AppendLine(Resources.RCS46xInternalSection21 + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + Resources.RCS46xInternalSection22 + signReg + Resources.UserspaceSemi);
+            sb.AppendLine(Resources.RCS46xInternalSection21 + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + Resources.RCS46xInternalSection22 + signReg + Resources.UserspaceSemi);
             sb.AppendLine(Resources.RCS46xInternalSection23);
 
             return sb.ToString();
