@@ -370,7 +370,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // Emits -BlockSize as a negative offset, for example -64, followed by the caller's
             // text s. Both callers pass an empty string, so nothing is inserted between the two
             // fragments.
-            code.AppendLine(StringTable.Get(122096) + (-1 * BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            code.AppendLine(StringTable.Get(122096) + (-1 * BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             code.AppendLine(StringTable.Get(283832));
             code.AppendLine(StringTable.Get(96990));
             code.AppendLine(StringTable.Get(110450));
@@ -453,7 +453,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(StringTable.Get(283742));
             // This is the same -BlockSize offset used in the fixed-point source, with s inserted
             // between the two fragments.
-            code.AppendLine(StringTable.Get(122096) + (-1 * BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            code.AppendLine(StringTable.Get(122096) + (-1 * BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             code.AppendLine(StringTable.Get(283832));
             code.AppendLine(StringTable.Get(284874));
             code.AppendLine(StringTable.Get(169356));
