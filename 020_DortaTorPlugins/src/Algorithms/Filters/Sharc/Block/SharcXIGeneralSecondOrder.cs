@@ -396,7 +396,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 // This wraps back by one block length (for example, -64), emitted only when the
                 // stage-repeat loop exists. The negation is done in long before formatting.
-                code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec1WrapInsn);
             }
             code.AppendLine(Resources.Sec1ExitWait);
@@ -474,8 +474,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec6End);
             code.AppendLine(Resources.Sec6F1_3F2_3);
             code.AppendLine(Resources.Sec6Wait);
-            code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
-            code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec6WrapInsn);
             code.AppendLine(Resources.Sec6Yield);
             code.AppendLine(Resources.SecCircWaitSeq);
@@ -485,7 +485,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec6Return);
             // Rewinds the parameter pointer by 5 per stage at the end of each pair. For example,
             // RepCount=3 gives -15, so each pair starts from the same coefficients.
-            code.AppendLine(Uid + Resources.Sec6ParamRewind + (RepCount * -5).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Uid + Resources.Sec6ParamRewind + (RepCount * -5).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec6Next);
             // The trailing channel reuses the single-channel sequence from _1_1stage with the same
             // labels.
@@ -528,7 +528,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec1Yield);
             if (RepCount != 1)
             {
-                code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec1WrapInsn);
             }
             code.AppendLine(Resources.Sec1ExitWait);
@@ -537,7 +537,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Uid + Resources.Sec1EndLabel);
             // Rewinds the I/O pointer by two entries per channel. For example, IOCount=3 gives -6.
             // This leaves it where the block started.
-            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             return code.ToString();
         }
         /// <summary>
@@ -602,8 +602,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec6End);
             code.AppendLine(Resources.Sec6F1_3F2_3);
             code.AppendLine(Resources.Sec6Wait);
-            code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
-            code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.Sec6CWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec6WrapInsn);
             code.AppendLine(Resources.Sec6Yield);
             code.AppendLine(Resources.SecCircWaitSeq);
@@ -611,12 +611,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec6F1_3F2_3);
             code.AppendLine(Resources.Sec6ExitWait);
             code.AppendLine(Resources.Sec6Return);
-            code.AppendLine(Uid + Resources.Sec6ParamRewind + (RepCount * -5).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Uid + Resources.Sec6ParamRewind + (RepCount * -5).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec6Next);
             // Unlike the odd layout, the parameter pointer is moved forward again by 5 per stage
             // after the loop. This cancels the per-pair rewind at line 536.
             code.AppendLine(Resources.Sec6ParamAdvance + (RepCount * 5).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
-            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             return code.ToString();
         }
         /// <summary>
@@ -694,7 +694,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 code.AppendLine(Resources.Sec8Insn);
                 // The parameter stride steps back over all stage parameters plus one. For example,
                 // RepCount=2 gives -(10 + 1) = -11.
-                code.AppendLine(Resources.Sec8ParamStride + (-(5 * RepCount + 1)).ToString(CultureInfo.CurrentCulture) + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec8ParamStride + (-(5 * RepCount + 1)).ToString(CultureInfo.InvariantCulture) + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec8RepBeg);
                 code.AppendLine(Resources.Sec1CBegin + BlockSize.ToString(CultureInfo.CurrentCulture) + Resources.First32WriteLoopEnd + Uid + Resources.Sec8ReadLoopOdd);
                 code.AppendLine(Resources.Sec8Read);
@@ -723,7 +723,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 code.AppendLine(Uid + Resources.Sec8RepLabel2Odd);
                 code.AppendLine(Uid + Resources.Sec8StateRewindOdd + (4 + RepCount * (4)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 // The scratch pointer steps back by one word after the repeat loops.
-                code.AppendLine(Resources.Sec8ScratchRewind + (-1).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec8ScratchRewind + (-1).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec7ExitWait);
             }
             code.AppendLine(Resources.Sec8Store0);
@@ -731,7 +731,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec7End);
             // Steps the state pointer back by one pair block, emits the output pieces, then steps
             // forward by the same amount. The two offsets must stay equal and opposite.
-            code.AppendLine(Resources.Sec8StateModify + (-(4 + RepCount * (4))).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.Sec8StateModify + (-(4 + RepCount * (4))).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec8Out0);
             code.AppendLine(Resources.Sec8Out1);
             code.AppendLine(Resources.Sec8Out2);
@@ -811,14 +811,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec7Store);
             if (RepCount != 1)
             {
-                code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec6WrapInsn);
             }
             code.AppendLine(Resources.Sec7ExitWait);
             code.AppendLine(Uid + Resources.Sec7EndLabelOdd + sDataType + Resources.Sec4Slug);
             // Rewinds the I/O pointer by two entries per channel. For example, IOCount=5 gives
             // -10.
-            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec7End);
             return code.ToString();
         }
@@ -895,7 +895,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec7Store);
             if (RepCount != 1)
             {
-                code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec6OutWrap + ((-1L * BlockSize)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec6WrapInsn);
             }
             code.AppendLine(Resources.Sec7ExitWait);
@@ -968,7 +968,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 code.AppendLine(Resources.Sec8ClearStates);
                 code.AppendLine(Resources.Sec8RepStride + (4 + RepCount * (4)).ToString(CultureInfo.CurrentCulture) + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec8Insn);
-                code.AppendLine(Resources.Sec8ParamStride + (-(5 * RepCount + 1)).ToString(CultureInfo.CurrentCulture) + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec8ParamStride + (-(5 * RepCount + 1)).ToString(CultureInfo.InvariantCulture) + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec8RepBeg);
                 code.AppendLine(Resources.Sec1CBegin + BlockSize.ToString(CultureInfo.CurrentCulture) + Resources.First32WriteLoopEnd + Uid + Resources.Sec1ExternalMemReGen);
                 code.AppendLine(Resources.Sec8Read);
@@ -1000,13 +1000,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 // layout that step sits inside the pair iteration, while in _Even_2stage it
                 // follows the loop.
                 code.AppendLine(Resources.Sec6ParamAdvance + (5 * RepCount).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
-                code.AppendLine(Resources.Sec8ScratchRewind + (-1).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+                code.AppendLine(Resources.Sec8ScratchRewind + (-1).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
                 code.AppendLine(Resources.Sec7ExitWait);
             }
             code.AppendLine(Resources.Sec8Store0);
             code.AppendLine(Resources.Sec8Store1);
             code.AppendLine(Resources.Sec7End);
-            code.AppendLine(Resources.Sec8StateModify + (-(4 + RepCount * (4))).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.Sec8StateModify + (-(4 + RepCount * (4))).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             code.AppendLine(Resources.Sec8Out0);
             code.AppendLine(Resources.Sec8Out1);
             code.AppendLine(Resources.Sec8Out2);
@@ -1014,7 +1014,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             code.AppendLine(Resources.Sec7Store);
             // The I/O rewind of two entries per channel, for example IOCount=4 gives -8, returns
             // the pointer to the block start.
-            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.CurrentCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
+            code.AppendLine(Resources.SecIoRewind + (-1 * (IOCount * 2)).ToString(CultureInfo.InvariantCulture) + Resources.SecCircBufSlug + sDataType + Resources.Sec4Slug);
             return code.ToString();
         }
 
