@@ -817,7 +817,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 stringBuilder.AppendLine(SdkResources.SharcXII.SimdFixedLine55);
                 // The block size is written negated. For example, 64 appears as "-64". Multiplying
                 // by -1L keeps the value signed.
-                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.InNcFrameDef);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SimdFixedLine58);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SimdFixedLine59);
@@ -921,8 +921,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFixedLine67);
                 // This line and the next both carry the negated block size. For example, 64
                 // becomes "-64" in each.
-                stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFixedLine68 + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
-                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFixedLine68 + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFixedLine70);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFixedLine71);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFixedLine72);
@@ -996,9 +996,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 stringBuilder.AppendLine(SdkResources.SharcXII.BufferTerminalParam + Uid + SdkResources.SharcXII.TerminalDependencyString);
                 // The begin index is the negated last sample position. For example, BlockSize 64
                 // gives "-63". The cast to long before negation keeps the result signed.
-                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(long)(BlockSize - 1u)).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(long)(BlockSize - 1u)).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
                 // For example, BlockSize 64 gives "-64".
-                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-(long)BlockSize).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.Quote);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SimdFloatLine36 + Uid + SdkResources.SharcXII.Semicolon);
                 stringBuilder.AppendLine(SdkResources.SharcXII.DeclHashAlign);
@@ -1117,14 +1117,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 stringBuilder.AppendLine(SdkResources.SharcXII.ProcessSampleFixedPoint + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine37);
                 stringBuilder.AppendLine(SdkResources.SharcXII.BufferTerminalParam + Uid + SdkResources.SharcXII.TerminalDependencyString);
-                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(long)(BlockSize - 1u)).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.Postfix);
-                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-(long)BlockSize).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(long)(BlockSize - 1u)).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.Quote);
                 // This first output line carries the block size positive. For example, 64 is
                 // written "64", whereas the line two below writes "-64".
                 stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + BlockSize.ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.InNcFrameDef);
-                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-(long)BlockSize).ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine45);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine46);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine47);
