@@ -482,7 +482,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 // With several stages, a step of minus BlockSize is emitted together with the
                 // following line. For BlockSize 64 the step is -64. A single stage omits both
                 // lines.
-                strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(283832));
             }
 
@@ -564,8 +564,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(380478));
             // Two statements with the same step of minus BlockSize are emitted one after another,
             // each with its own table prefix.
-            strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
-            strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(380658));
             strbldr.AppendLine(StringTable.Get(129754));
             strbldr.AppendLine(StringTable.Get(380736));
@@ -574,12 +574,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(380936));
             strbldr.AppendLine(StringTable.Get(36120));
             // The step RepCount * -5 is the negative of SizeParamMem. For RepCount 3 it is -15.
-            strbldr.AppendLine(this.Uid + StringTable.Get(381020) + (this.RepCount * -5).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(this.Uid + StringTable.Get(381020) + (this.RepCount * -5).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(36204));
             // The positive counterpart of the line above, RepCount * 5. For RepCount 3 it is 15.
             strbldr.AppendLine(StringTable.Get(16174) + (this.RepCount * 5).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             // The final step is minus twice the channel count. For IOCount 6 it is -12.
-            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             return strbldr.ToString();
         }
 
@@ -652,8 +652,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(380446));
             strbldr.AppendLine(StringTable.Get(379930));
             strbldr.AppendLine(StringTable.Get(380478));
-            strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
-            strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(380658));
             strbldr.AppendLine(StringTable.Get(129754));
             strbldr.AppendLine(StringTable.Get(380736));
@@ -661,7 +661,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(379930));
             strbldr.AppendLine(StringTable.Get(380936));
             strbldr.AppendLine(StringTable.Get(36120));
-            strbldr.AppendLine(this.Uid + StringTable.Get(381020) + (this.RepCount * -5).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(this.Uid + StringTable.Get(381020) + (this.RepCount * -5).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(36204));
             // The single-channel tail starts here. It repeats the body of CreateSource_1 for the
             // leftover channel.
@@ -705,7 +705,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(283742));
             if (this.RepCount != 1)
             {
-                strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(122096) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(283832));
             }
 
@@ -715,7 +715,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(this.Uid + StringTable.Get(378028));
             // The closing step covers all channels, including the leftover one. For IOCount 5 it
             // is -10.
-            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             return strbldr.ToString();
         }
 
@@ -817,7 +817,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             // -64.
             if (this.RepCount != 1)
             {
-                strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(380658));
             }
 
@@ -902,7 +902,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 strbldr.AppendLine(StringTable.Get(385774));
                 // The emitted value is -(5 * RepCount + 1), which is one more than the parameter
                 // size, negated. For RepCount 3 it is -16.
-                strbldr.AppendLine(StringTable.Get(245502) + (-1 * ((5 * this.RepCount) + 1)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(245502) + (-1 * ((5 * this.RepCount) + 1)).ToString(CultureInfo.InvariantCulture) + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(388164));
                 strbldr.AppendLine(StringTable.Get(35380) + this.BlockSize.ToString(CultureInfo.CurrentCulture) + StringTable.Get(35400) + this.Uid + StringTable.Get(68146));
                 strbldr.AppendLine(StringTable.Get(385872));
@@ -936,7 +936,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 strbldr.AppendLine(StringTable.Get(16174) + (5 * this.RepCount).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 // This emits a fixed value of -1 through the same statement template as the
                 // computed values.
-                strbldr.AppendLine(StringTable.Get(390670) + (-1).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(390670) + (-1).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(309862));
             }
 
@@ -945,14 +945,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(168896));
             // The step back and the later step forward, at line 823, both use the per-pair stride.
             // For RepCount 3 they are -16 and 16.
-            strbldr.AppendLine(StringTable.Get(390726) + (-1 * (4 + (this.RepCount * 4))).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(390726) + (-1 * (4 + (this.RepCount * 4))).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(390786));
             strbldr.AppendLine(StringTable.Get(390842));
             strbldr.AppendLine(StringTable.Get(390894));
             strbldr.AppendLine(StringTable.Get(390726) + (4 + (this.RepCount * 4)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(284874));
             // The final step is minus twice the channel count. For IOCount 4 it is -8.
-            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             return strbldr.ToString();
         }
 
@@ -1026,7 +1026,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 strbldr.AppendLine(StringTable.Get(385636));
                 strbldr.AppendLine(StringTable.Get(388122) + (4 + (this.RepCount * 4)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(385774));
-                strbldr.AppendLine(StringTable.Get(245502) + (-1 * ((5 * this.RepCount) + 1)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(245502) + (-1 * ((5 * this.RepCount) + 1)).ToString(CultureInfo.InvariantCulture) + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(388164));
                 strbldr.AppendLine(StringTable.Get(35380) + this.BlockSize.ToString(CultureInfo.CurrentCulture) + StringTable.Get(35400) + this.Uid + StringTable.Get(390988));
                 strbldr.AppendLine(StringTable.Get(385872));
@@ -1056,14 +1056,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 strbldr.AppendLine(this.Uid + StringTable.Get(391180) + (4 + (this.RepCount * 4)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 // Unlike CreateSource_5, this branch has no 5 * RepCount step before the -1 line.
                 // The parameter step for the tail comes at line 928 instead.
-                strbldr.AppendLine(StringTable.Get(390670) + (-1).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(390670) + (-1).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(309862));
             }
 
             strbldr.AppendLine(StringTable.Get(133874));
             strbldr.AppendLine(StringTable.Get(103896));
             strbldr.AppendLine(StringTable.Get(168896));
-            strbldr.AppendLine(StringTable.Get(390726) + (-1 * (4 + (this.RepCount * 4))).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(390726) + (-1 * (4 + (this.RepCount * 4))).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(390786));
             strbldr.AppendLine(StringTable.Get(390842));
             strbldr.AppendLine(StringTable.Get(390894));
@@ -1158,14 +1158,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             strbldr.AppendLine(StringTable.Get(284874));
             if (this.RepCount != 1)
             {
-                strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+                strbldr.AppendLine(StringTable.Get(86774) + (-1 * this.BlockSize).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
                 strbldr.AppendLine(StringTable.Get(380658));
             }
 
             strbldr.AppendLine(StringTable.Get(309862));
             strbldr.AppendLine(this.Uid + StringTable.Get(392080) + s + StringTable.Get(15412));
             // The closing step covers all channels, including the tail. For IOCount 5 it is -10.
-            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
+            strbldr.AppendLine(StringTable.Get(84728) + (-1 * (this.IOCount * 2)).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + s + StringTable.Get(15412));
             strbldr.AppendLine(StringTable.Get(168896));
             return strbldr.ToString();
         }
