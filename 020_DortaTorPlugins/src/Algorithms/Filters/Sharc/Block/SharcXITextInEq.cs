@@ -568,7 +568,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             {
                 // The offset is written as a negative BlockSize literal. Multiplying by -1L keeps
                 // it in long arithmetic. Example: BlockSize 64 writes "I0 = -64 + ureg;".
-                builder.AppendLine("I0 = " + (-1L * BlockSize) + " + " + s + ";");
+                builder.AppendLine("I0 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
                 builder.AppendLine("     CALL _txt_eq_3band_mono;");
             }
             builder.AppendLine(" SSTOP");
@@ -647,8 +647,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("        B0 = ^my_delay_data2;");
             builder.AppendLine(" ");
             builder.AppendLine("        L4 = ^my_coef_data3 + M7;");
-            builder.AppendLine("I6 = " + (-1L * BlockSize) + " + " + s + ";");
-            builder.AppendLine("I0 = " + (-1L * BlockSize) + " + " + s + ";");
+            builder.AppendLine("I6 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
+            builder.AppendLine("I0 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("B4 = ^my_coef_data3;");
             builder.AppendLine("rts (db);");
             builder.AppendLine("nop;");
@@ -658,13 +658,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("ax0 = dm(i4,m6); ");
             // The coefficient pointer steps back 5 per repetition, matching the 5-per-repetition
             // SizeParamMem. Example: RepCount 3 writes "-15 + ".
-            builder.AppendLine(Uid + "_calc_eq: I6 = " + (RepCount * -5) + " + " + s + ";");
+            builder.AppendLine(Uid + "_calc_eq: I6 = " + (RepCount * -5).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("call       _txt_eq_3band_mono;");
             // The forward stride is RepCount*5, matching the backward step written above.
             builder.AppendLine("M1 = " + (RepCount * 5) + " + " + s + ";");
             // The M6 stride is twice IOCount, written as a negative. Example: IOCount 4 writes "-8
             // + ".
-            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)) + " + " + s + ";");
+            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             return builder.ToString();
         }
 
@@ -734,8 +734,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("        B0 = ^my_delay_data2;");
             builder.AppendLine(" ");
             builder.AppendLine("        L4 = ^my_coef_data3 + M7;");
-            builder.AppendLine("I6 = " + (-1L * BlockSize) + " + " + s + ";");
-            builder.AppendLine("I0 = " + (-1L * BlockSize) + " + " + s + ";");
+            builder.AppendLine("I6 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
+            builder.AppendLine("I0 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("B4 = ^my_coef_data3;");
             builder.AppendLine("rts (db);");
             builder.AppendLine("nop;");
@@ -743,7 +743,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine(" ");
             builder.AppendLine("I4 = ^my_coef_data;");
             builder.AppendLine("ax0 = dm(i4,m6); ");
-            builder.AppendLine(Uid + "_calc_eq: I6 = " + (RepCount * -5) + " + " + s + ";");
+            builder.AppendLine(Uid + "_calc_eq: I6 = " + (RepCount * -5).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("call       _txt_eq_3band_mono;");
             // From here on, the output repeats the single-control sequence for the leftover
             // control, so changes to Case1 usually belong here as well.
@@ -786,7 +786,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("     MODIFY(I4, M4);");
             if (RepCount != 1)
             {
-                builder.AppendLine("I0 = " + (-1L * BlockSize) + " + " + s + ";");
+                builder.AppendLine("I0 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
                 builder.AppendLine("     CALL _txt_eq_3band_mono;");
             }
             builder.AppendLine(" SSTOP");
@@ -794,7 +794,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine(" nop;");
             builder.AppendLine(Uid + "_Done:");
             // The stride uses the full IOCount, including the unpaired control.
-            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)) + " + " + s + ";");
+            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             return builder.ToString();
         }
 
@@ -888,7 +888,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("     CALL _txt_eq_3band_mono;");
             if (RepCount != 1)
             {
-                builder.AppendLine("I6 = " + (-1L * BlockSize) + " + " + s + ";");
+                builder.AppendLine("I6 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
                 builder.AppendLine("B4 = ^my_coef_data3;");
             }
             builder.AppendLine(" NOP;");
@@ -969,7 +969,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 builder.AppendLine("L8 = " + (4 + RepCount * 4) + ";");
                 builder.AppendLine("I0 = My_delay_data;");
                 // The step back is 5*RepCount + 1 words. Example: RepCount 3 writes "M5 = -16;".
-                builder.AppendLine("M5 = " + (-(5 * RepCount + 1)) + ";");
+                builder.AppendLine("M5 = " + (-(5 * RepCount + 1)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
                 builder.AppendLine("I2 = My_iir_state;");
                 builder.AppendLine(" LCNTR = " + BlockSize + ", DO _txt_" + Uid + "_filt_loop UNTIL LCE;");
                 builder.AppendLine("m4 = m7;");
@@ -999,7 +999,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 // The same per-pair size, 4 + RepCount*4, is written again after the prefix.
                 builder.AppendLine(Uid + "_Done: ax0 = " + (4 + RepCount * 4) + " + " + s + ";");
                 builder.AppendLine("M1 = " + (5 * RepCount) + " + " + s + ";");
-                builder.AppendLine("M3 = " + (-1) + " + " + s + ";");
+                builder.AppendLine("M3 = " + (-1).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
                 builder.AppendLine(" NOP;");
             }
             builder.AppendLine(" ");
@@ -1007,13 +1007,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("rts;");
             // M2 is set to the negative and then the positive per-pair size, so both directions
             // use the same stride.
-            builder.AppendLine("M2 = " + (-(4 + RepCount * 4)) + " + " + s + ";");
+            builder.AppendLine("M2 = " + (-(4 + RepCount * 4)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("ENA BIT_REV; ");
             builder.AppendLine("IDMA_MSTAT = 0X18;");
             builder.AppendLine("DIS BIT_REV; ");
             builder.AppendLine("M2 = " + (4 + RepCount * 4) + " + " + s + ";");
             builder.AppendLine("     CALL _txt_eq_3band_mono;");
-            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)) + " + " + s + ";");
+            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             return builder.ToString();
         }
 
@@ -1086,7 +1086,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 builder.AppendLine(" af = PASS ax0;");
                 builder.AppendLine("L8 = " + (4 + RepCount * 4) + ";");
                 builder.AppendLine("I0 = My_delay_data;");
-                builder.AppendLine("M5 = " + (-(5 * RepCount + 1)) + ";");
+                builder.AppendLine("M5 = " + (-(5 * RepCount + 1)).ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
                 builder.AppendLine("I2 = My_iir_state;");
                 builder.AppendLine(" LCNTR = " + BlockSize + ", DO _txt_" + Uid + "_Continue UNTIL LCE;");
                 builder.AppendLine("m4 = m7;");
@@ -1114,13 +1114,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 builder.AppendLine("RTS ;  ");
                 builder.AppendLine(Uid + "_Setup3:");
                 builder.AppendLine(Uid + "_Done: ax1 = " + (4 + RepCount * 4) + " + " + s + ";");
-                builder.AppendLine("M3 = " + (-1) + " + " + s + ";");
+                builder.AppendLine("M3 = " + (-1).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
                 builder.AppendLine(" NOP;");
             }
             builder.AppendLine(" ");
             builder.AppendLine("nop;");
             builder.AppendLine("rts;");
-            builder.AppendLine("M2 = " + (-(4 + RepCount * 4)) + " + " + s + ";");
+            builder.AppendLine("M2 = " + (-(4 + RepCount * 4)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("ENA BIT_REV; ");
             builder.AppendLine("IDMA_MSTAT = 0X18;");
             builder.AppendLine("DIS BIT_REV; ");
@@ -1206,13 +1206,13 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
             builder.AppendLine("     CALL _txt_eq_3band_mono;");
             if (RepCount != 1)
             {
-                builder.AppendLine("I6 = " + (-1L * BlockSize) + " + " + s + ";");
+                builder.AppendLine("I6 = " + (-1L * BlockSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
                 builder.AppendLine("B4 = ^my_coef_data3;");
             }
             builder.AppendLine(" NOP;");
             builder.AppendLine(Uid + "_FilterEnd: L5 = " + s + ";");
             // The M6 stride covers the full IOCount, including the unpaired control.
-            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)) + " + " + s + ";");
+            builder.AppendLine("M6 = " + (-1 * (IOCount * 2)).ToString(System.Globalization.CultureInfo.InvariantCulture) + " + " + s + ";");
             builder.AppendLine("rts;");
             return builder.ToString();
         }
