@@ -442,7 +442,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         {
                             // The first init value is the negated repetition count. For example, a
                             // RepCount of 2 emits "-2".
-                            sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount).ToString(CultureInfo.CurrentCulture) + ", " + suffix + ";");
+                            sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount).ToString(CultureInfo.InvariantCulture) + ", " + suffix + ";");
                         }
 
                         sb.AppendLine(".BACKBUF_COUNT_STATBLOCK " + "GsOw0" + "," + "GsOw1" + ";");
@@ -540,7 +540,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         sb.AppendLine(".BACKBUF_COUNT_STATBLOCK " + "GsOw0" + "," + "GsOw1" + ";");
                         // Above two repetitions the init value is twice the negated count. For
                         // example, a RepCount of 3 emits "-6".
-                        sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount * 2).ToString(CultureInfo.CurrentCulture) + ", " + suffix + ";");
+                        sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount * 2).ToString(CultureInfo.InvariantCulture) + ", " + suffix + ";");
                         // This second pointer refers to the _Count object rather than the
                         // look-ahead buffer. It uses the same RepCount suffix as the pointers
                         // above.
@@ -551,7 +551,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         sb.AppendLine(this.Uid + "_LookAheadBufTarg" + ";");
                         // The same negated, doubled count is emitted again after the look-ahead
                         // target line. It has the same value as the earlier init[2] line.
-                        sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount * 2).ToString(CultureInfo.CurrentCulture) + ", " + suffix + ";");
+                        sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount * 2).ToString(CultureInfo.InvariantCulture) + ", " + suffix + ";");
                     }
                 }
             }
@@ -657,7 +657,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                     {
                         // The negated repetition count is emitted only for more than one
                         // repetition. For example, a RepCount of 2 emits "-2".
-                        sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount).ToString(CultureInfo.CurrentCulture) + ", " + suffix + ";");
+                        sb.AppendLine("int " + "gsowVP" + "'init[2]= " + (-this.RepCount).ToString(CultureInfo.InvariantCulture) + ", " + suffix + ";");
                     }
 
                     // The look-ahead buffer object is declared again here, after the init values.
