@@ -739,7 +739,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
                     i++;
                     str.AppendLine("#define IPI_" + Uid + "_" + _pinDefinitions[i++].Name + "\tsigsrc, 1, 2");
                     str.AppendLine("#define IPI__inpcirc \tsigsrc, 0");
-                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
                     if (e)
                     {
                         str.AppendLine("");
@@ -841,7 +841,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
             }
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPO_" + Uid + "_outpcirc \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
@@ -924,7 +924,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
                     i++;
                     str.AppendLine("#define IPI_" + Uid + "_" + _pinDefinitions[i++].Name + "\tsigsrc, 1, 2");
                     str.AppendLine("#define IPI__inpcirc \tsigsrc, 0");
-                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
                     if (e)
                     {
                         str.AppendLine("");
@@ -1017,7 +1017,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
             }
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPI_" + Uid + "_A0 \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
@@ -1103,7 +1103,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
             }
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPI_" + Uid + "_B0 \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
@@ -1190,7 +1190,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
                     i++;
                     str.AppendLine("#define IPI_" + Uid + "_" + _pinDefinitions[i++].Name + "\tsigsrc, 1, 4");
                     str.AppendLine("#define IPI__inpcirc \tsigsrc, 0");
-                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
                     if (e)
                     {
                         str.AppendLine("");
@@ -1288,7 +1288,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
 
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPI_" + Uid + "_X \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
@@ -1376,7 +1376,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
                     i++;
                     str.AppendLine("#define IPI_" + Uid + "_" + _pinDefinitions[i++].Name + "\tsigsrc, 1, 4");
                     str.AppendLine("#define IPI__inpcirc \tsigsrc, 0");
-                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
                     if (e)
                     {
                         str.AppendLine("");
@@ -1472,7 +1472,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
 
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPI_" + Uid + "_D0 \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
@@ -1568,7 +1568,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
                     i++;
                     str.AppendLine("#define IPI_" + Uid + "_" + _pinDefinitions[i++].Name + "\tsigsrc, 1, 6");
                     str.AppendLine("#define IPI__inpcirc \tsigsrc, 0");
-                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
                     if (e)
                     {
                         str.AppendLine("");
@@ -1665,7 +1665,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
 
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPI_" + Uid + "_Y \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
@@ -1763,7 +1763,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
                     i++;
                     str.AppendLine("#define IPI_" + Uid + "_" + _pinDefinitions[i++].Name + "\tsigsrc, 1, 6");
                     str.AppendLine("#define IPI__inpcirc \tsigsrc, 0");
-                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+                    str.AppendLine(".VAR DC48_Par_I[" + (-5 * this.RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
                     if (e)
                     {
                         str.AppendLine("");
@@ -1860,7 +1860,7 @@ public sealed class SharcXIGenSecondOrder : GeneralSecondOrderAlgorithm, ISharcX
 
             str.AppendLine("");
             str.AppendLine("#define input_ir0 DC32_Par_I");
-            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.CurrentCulture) + "];");
+            str.AppendLine(".VAR DC48_Par_I[" + (-5 * RepCount).ToString(System.Globalization.CultureInfo.InvariantCulture) + "];");
             str.AppendLine("#define IPI_" + Uid + "_Z \tsigsrc, 1");
             str.AppendLine(".VAR DC48_Par_I=0x00000,0x00000,0x00000,");
             str.AppendLine(".VAR DC48_Par_O=0x00000,0x00000,0x00000,");
