@@ -811,8 +811,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 sb.AppendLine(".var/circ _IIR_C_BUF[3] = {0,0,0};");
                 sb.AppendLine("#define _IN _CIRCBUF_REP");
                 // The offset is the negated parameter-block length, -5·RepCount, so RepCount 4
-                // gives -20. The minus sign comes from the current culture's number format.
-                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                // gives -20. The minus sign comes from the invariant culture's number format.
+                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                 sb.AppendLine("#define _X0 (_IIR_C_BUF" + Uid + "_0)");
                 sb.AppendLine("#define _X0 _IIR_C_BUF_REP");
                 sb.AppendLine("#define _X1 _X0+REP");
@@ -904,7 +904,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         sb.AppendLine("#define _DOUT _HI+1");
                         // The same -5·RepCount offset as SizeParamMem's block length, repeated
                         // once for each target pin found.
-                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                         if (e)
                         {
                             sb.AppendLine(".previous;");
@@ -1005,7 +1005,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 sb.AppendLine("#define _IN _CIRCBUF_REP");
                 // The offset is -5·RepCount, the negated parameter-array length declared at the
                 // end of this branch.
-                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                 sb.AppendLine("#define _X0 (_IIR_C_BUF_LOC" + Uid + "_0)");
                 sb.AppendLine("#define _X0 _IIR_C_BUF_REP");
                 sb.AppendLine("#define _X1 _X0+REP");
@@ -1096,7 +1096,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         sb.AppendLine(".var _EQ_P_PARAM_LOC" + Uid + "_" + _pinDefinitions[i++].Name + "[7];");
                         sb.AppendLine("#define _DOUT _HI+1");
-                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                         if (e)
                         {
                             sb.AppendLine(".previous;");
@@ -1195,7 +1195,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 sb.AppendLine(".var/circ _IIR_C_BUF[3] = {0,0,0};");
                 sb.AppendLine("#define _IN _CIRCBUF_REP");
                 // Negated parameter length; RepCount 3 gives -15.
-                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                 sb.AppendLine("#define _X0 (_IIR_C_BUF_" + Uid + "_0)");
                 sb.AppendLine("#define _X0 _IIR_C_BUF_REP");
                 sb.AppendLine("#define _X1 _X0+REP");
@@ -1286,7 +1286,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         sb.AppendLine(".var _IIR_P_COEF" + Uid + "_" + _pinDefinitions[i++].Name + "[7];");
                         sb.AppendLine("#define _DOUT _HI+1");
-                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                         if (e)
                         {
                             sb.AppendLine(".previous;");
@@ -1382,7 +1382,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 sb.AppendLine(".var/circ _IIR_C_BUF[3] = {0,0,0};");
                 sb.AppendLine("#define _IN _CIRCBUF_REP");
-                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                 sb.AppendLine("#define _X0 (_IIR_C_BUF_inst" + Uid + "_0)");
                 sb.AppendLine("#define _X0 _IIR_C_BUF_REP");
                 sb.AppendLine("#define _X1 _X0+REP");
@@ -1475,7 +1475,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         sb.AppendLine(".var _IIR_P_COEF" + Uid + "_" + _pinDefinitions[i++].Name + "[7];");
                         sb.AppendLine("#define _DOUT _HI+1");
-                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                         if (e)
                         {
                             sb.AppendLine(".previous;");
@@ -1584,7 +1584,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         sb.AppendLine(".var _CIRCBUF_OUT" + Uid + "_" + _pinDefinitions[i++].Name + "[7];");
                         sb.AppendLine("#define _DOUT _HI+1");
-                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                         if (e)
                         {
                             sb.AppendLine(".previous;");
@@ -1681,7 +1681,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 sb.AppendLine(".var/circ _IIR_C_BUF[3] = {0,0,0};");
                 sb.AppendLine("#define _IN _CIRCBUF_REP");
-                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                 sb.AppendLine("#define _X0 (_EQ_S_BUF" + Uid + "_0)");
                 sb.AppendLine("#define _X0 _IIR_C_BUF_REP");
                 sb.AppendLine("#define _X1 _X0+REP");
@@ -1783,7 +1783,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         sb.AppendLine(".var _CIRCBUF_OUT" + Uid + "_" + _pinDefinitions[i++].Name + "[7];");
                         sb.AppendLine("#define _DOUT _HI+1");
-                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                        sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                         if (e)
                         {
                             sb.AppendLine(".previous;");
@@ -1880,7 +1880,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 sb.AppendLine(".var/circ _IIR_C_BUF[3] = {0,0,0};");
                 sb.AppendLine("#define _IN _CIRCBUF_REP");
-                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + ";");
+                sb.AppendLine("#define _PARAM_OFFSET " + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + ";");
                 sb.AppendLine("#define _X0 (_IIR_C_BUF_8" + Uid + "_0)");
                 sb.AppendLine("#define _X0 _IIR_C_BUF_REP");
                 sb.AppendLine("#define _X1 _X0+REP");
