@@ -874,7 +874,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 codeBuilder.AppendLine(".pc_params: section(DATA)fillz,align(1);");
                 codeBuilder.AppendLine("_dqnuken:");
-                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                 codeBuilder.AppendLine("    address_2_ptr_of(._codeIO) = _" + Uid + "_circBuf_I,NA,RESET(1);");
                 codeBuilder.AppendLine(".params: section(DATA)align(1), fillz;");
                 codeBuilder.AppendLine(".state: section(DATA)align(1), fillz;");
@@ -953,7 +953,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         codeBuilder.AppendLine("    dag1_circbuf(." + Uid + "_" + _pinDefinitions[i++].Name + ";");
                         codeBuilder.AppendLine("    jump _dqnuken;");
-                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                         if (forClassic)
                         {
                             codeBuilder.AppendLine("assign(_524320_?);/*Pointer Register # PCLinkCallerChIndex,ChannelIndex*/");
@@ -1051,7 +1051,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 codeBuilder.AppendLine(".pc_params: section(DATA)fillz,align(1);");
                 codeBuilder.AppendLine("_dqnuken:");
-                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                 codeBuilder.AppendLine("    address_2_ptr_of(._codeIntCaller)= _" + Uid + "_circBuf_I,NA,RESET(1);");
                 codeBuilder.AppendLine(".params: section(DATA)align(1), fillz;");
                 codeBuilder.AppendLine(".state: section(DATA)align(1), fillz;");
@@ -1132,7 +1132,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         codeBuilder.AppendLine("    dag1_circbuf(." + Uid + "_" + _pinDefinitions[i++].Name + ";");
                         codeBuilder.AppendLine("    jump _dqnuken;");
-                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                         if (forClassic)
                         {
                             codeBuilder.AppendLine("assign(_524320_?);/*Pointer Register # PCLinkCallerChIndex,ChannelIndex*/");
@@ -1228,7 +1228,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 codeBuilder.AppendLine(".pc_params: section(DATA)fillz,align(1);");
                 codeBuilder.AppendLine("_dqnuken:");
-                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                 codeBuilder.AppendLine("    address_2_ptr_of(._codeIntDummy)= _" + Uid + "_circBuf_I,NA,RESET(1);");
                 codeBuilder.AppendLine(".params: section(DATA)align(1), fillz;");
                 codeBuilder.AppendLine(".state: section(DATA)align(1), fillz;");
@@ -1312,7 +1312,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         codeBuilder.AppendLine("      .VAR/DM/SCRATCH/RAMINIT(_" + Uid + "_" + _pinDefinitions[i++].Name + ";");
                         codeBuilder.AppendLine("    jump _dqnuken;");
-                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                         if (forClassic)
                         {
                             codeBuilder.AppendLine("assign(_524320_?);/*Pointer Register # PCLinkCallerChIndex,ChannelIndex*/");
@@ -1406,7 +1406,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 codeBuilder.AppendLine(".pc_params: section(DATA)fillz,align(1);");
                 codeBuilder.AppendLine("_dqnuken:");
-                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                 codeBuilder.AppendLine("    address_2_ptr_of(._pc_params)= _" + Uid + "_circBuf_I,NA,RESET(1);");
                 codeBuilder.AppendLine(".params: section(DATA)align(1), fillz;");
                 codeBuilder.AppendLine(".state: section(DATA)align(1), fillz;");
@@ -1493,7 +1493,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         codeBuilder.AppendLine("      .VAR/DM/SCRATCH/RAMINIT(_" + Uid + "_" + _pinDefinitions[i++].Name + ";");
                         codeBuilder.AppendLine("    jump _dqnuken;");
-                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                         if (forClassic)
                         {
                             codeBuilder.AppendLine("assign(_524320_?);/*Pointer Register # PCLinkCallerChIndex,ChannelIndex*/");
@@ -1595,7 +1595,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         codeBuilder.AppendLine("de." + Uid + "_" + _pinDefinitions[i++].Name + ";");
                         codeBuilder.AppendLine("    jump _dqnuken;");
-                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                         if (forClassic)
                         {
                             codeBuilder.AppendLine("assign(_524320_?);/*Pointer Register # PCLinkCallerChIndex,ChannelIndex*/");
@@ -1690,7 +1690,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 codeBuilder.AppendLine(".pc_params: section(DATA)fillz,align(1);");
                 codeBuilder.AppendLine("_dqnuken:");
-                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                 codeBuilder.AppendLine("    address_2_ptr_of(._params)= _" + Uid + "_circBuf_I,NA,RESET(1);");
                 codeBuilder.AppendLine(".params: section(DATA)align(1), fillz;");
                 codeBuilder.AppendLine(".state: section(DATA)align(1), fillz;");
@@ -1786,7 +1786,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                         i++;
                         codeBuilder.AppendLine("de." + Uid + "_" + _pinDefinitions[i++].Name + ";");
                         codeBuilder.AppendLine("    jump _dqnuken;");
-                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                        codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                         if (forClassic)
                         {
                             codeBuilder.AppendLine("assign(_524320_?);/*Pointer Register # PCLinkCallerChIndex,ChannelIndex*/");
@@ -1883,7 +1883,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Sample
                 }
                 codeBuilder.AppendLine(".pc_params: section(DATA)fillz,align(1);");
                 codeBuilder.AppendLine("_dqnuken:");
-                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.CurrentCulture) + " */");
+                codeBuilder.AppendLine("/* fillz scratch" + (-5 * RepCount).ToString(CultureInfo.InvariantCulture) + " */");
                 codeBuilder.AppendLine("    address_2_ptr_of(._state)= _" + Uid + "_circBuf_I,NA,RESET(1);");
                 codeBuilder.AppendLine(".params: section(DATA)align(1), fillz;");
                 codeBuilder.AppendLine(".state: section(DATA)align(1), fillz;");
