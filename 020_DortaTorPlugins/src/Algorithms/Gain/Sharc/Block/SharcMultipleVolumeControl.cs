@@ -195,7 +195,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             coeffcodesb.AppendLine(this.Uid + "_BaseAddress_ptr_Addr_0");
             // The base offset is minus two locations per channel, matching SizeParamMem; with 4
             // channels the emitted text is "= (-8+_Addr_0-0x1)" followed by the segment suffix.
-            coeffcodesb.AppendLine("	= (" + (-2 * this.NumberOfChannel).ToString(CultureInfo.CurrentCulture) + "+_Addr_0-0x1)" + segmentSuffix + ";");
+            coeffcodesb.AppendLine("	= (" + (-2 * this.NumberOfChannel).ToString(CultureInfo.InvariantCulture) + "+_Addr_0-0x1)" + segmentSuffix + ";");
             return coeffcodesb.ToString();
         }
 
