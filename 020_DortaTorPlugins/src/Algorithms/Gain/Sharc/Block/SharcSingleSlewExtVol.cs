@@ -337,7 +337,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             appSource.AppendLine(Uid + "_pMemBank;");
             appSource.AppendLine("");
             // The register setup count is the negated pin count. For example, 2 pins emit -2.
-            appSource.AppendLine("\t\t_1stpRegSetup(p, " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ");       // Setup internal for one sample operation" + attachment + "\r\n");
+            appSource.AppendLine("\t\t_1stpRegSetup(p, " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ");       // Setup internal for one sample operation" + attachment + "\r\n");
             if (is46x)
                 appSource.AppendLine("#define SHARC_46X");
             appSource.AppendLine("}");
@@ -400,7 +400,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
             appSource.AppendLine("");
             // This matches the coefficient variant: the negated pin count, followed by the
             // attachment and an extra CRLF.
-            appSource.AppendLine("\t\t_1stpRegSetup(p, " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ");       // Setup internal for one sample operation" + attachment + "\r\n");
+            appSource.AppendLine("\t\t_1stpRegSetup(p, " + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ");       // Setup internal for one sample operation" + attachment + "\r\n");
             if (is46x)
                 appSource.AppendLine("#define SHARC_46X");
             appSource.AppendLine("}");
