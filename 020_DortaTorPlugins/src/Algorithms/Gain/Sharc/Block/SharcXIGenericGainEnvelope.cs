@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         // line below.
                         code.AppendLine(" .INIT _i_54: " + (RepCount * 2 + 1).ToString(CultureInfo.CurrentCulture) + ", 0.0" + suffix + ";");
                         code.AppendLine(" .INIT _i_58: <input_buffer>;");
-                        code.AppendLine(" .INIT _i_54: " + (-(RepCount * 2)).ToString(CultureInfo.CurrentCulture) + ", 0.0" + suffix + ";");
+                        code.AppendLine(" .INIT _i_54: " + (-(RepCount * 2)).ToString(CultureInfo.InvariantCulture) + ", 0.0" + suffix + ";");
                         code.AppendLine(" LCNTR = " + BlockSize.ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_94 UNTIL LCE;");
                         code.AppendLine("    F4 = DM(0, I1);");
                         code.AppendLine("    F8 = PM(I12, M14);");
@@ -290,7 +290,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         // BlockSize is cast to long before it is negated. If it is unsigned,
                         // negating it directly would wrap instead of giving, say, -64 for a block
                         // of 64.
-                        code.AppendLine("m13 = " + (-(long)BlockSize).ToString(CultureInfo.CurrentCulture) + ";");
+                        code.AppendLine("m13 = " + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
                         code.AppendLine(" LCNTR = " + RepCount.ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_134 UNTIL LCE;");
                         code.AppendLine(" .INIT _i_54: 0.0;");
                         code.AppendLine("    MODIFY(I6, M13);");
@@ -313,7 +313,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         code.AppendLine("NOP;");
                         // For example, RepCount 3 writes -7, which matches the 2 * RepCount + 1
                         // words counted in SizeScratchMemPM.
-                        code.AppendLine(" .INIT _i_54: " + (-(2 * RepCount + 1)).ToString(CultureInfo.CurrentCulture) + ", 0.0" + suffix + ";");
+                        code.AppendLine(" .INIT _i_54: " + (-(2 * RepCount + 1)).ToString(CultureInfo.InvariantCulture) + ", 0.0" + suffix + ";");
                         code.AppendLine(".ENDMOD;");
                     }
                     code.AppendLine(".ENDSEG" + suffix + ";");
@@ -381,7 +381,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                     {
                         code.AppendLine(" .INIT _i_54: " + (RepCount * 2 + 1).ToString(CultureInfo.CurrentCulture) + ", 0.0" + suffix + ";");
                         code.AppendLine(" .INIT _i_58: <input_buffer>;");
-                        code.AppendLine(" .INIT _i_54: " + (-(RepCount * 2)).ToString(CultureInfo.CurrentCulture) + ", 0.0" + suffix + ";");
+                        code.AppendLine(" .INIT _i_54: " + (-(RepCount * 2)).ToString(CultureInfo.InvariantCulture) + ", 0.0" + suffix + ";");
                         code.AppendLine(" LCNTR = " + BlockSize.ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_94 UNTIL LCE;");
                         code.AppendLine("    F4 = DM(0, I1);");
                         code.AppendLine("    F8 = PM(I12, M14);");
@@ -402,7 +402,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         code.AppendLine(Uid + "_i_94: DM(M13, I6) = F12;");
                         // As in generateCode, BlockSize is negated as a long so that the modifier
                         // value stays negative.
-                        code.AppendLine("m13 = " + (-(long)BlockSize).ToString(CultureInfo.CurrentCulture) + ";");
+                        code.AppendLine("m13 = " + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
                         code.AppendLine(" LCNTR = " + RepCount.ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_134 UNTIL LCE;");
                         code.AppendLine(" .INIT _i_54: 0.0;");
                         code.AppendLine("    MODIFY(I6, M13);");
@@ -424,7 +424,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         code.AppendLine("NOP;");
                         // This writes the negated 2 * RepCount + 1. For example, RepCount 2 gives
                         // -5.
-                        code.AppendLine(" .INIT _i_54: " + (-(2 * RepCount + 1)).ToString(CultureInfo.CurrentCulture) + ", 0.0" + suffix + ";");
+                        code.AppendLine(" .INIT _i_54: " + (-(2 * RepCount + 1)).ToString(CultureInfo.InvariantCulture) + ", 0.0" + suffix + ";");
                         code.AppendLine(".ENDMOD;");
                     }
                 }
