@@ -345,11 +345,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             code.AppendLine($"{Uid}");
             // The offsets are negated products built in long arithmetic. For example, 4 pins by 2
             // channels gives -8, -4, -2 and then +8.
-            code.AppendLine($"{(-1L * (NumPins * NumChannels)).ToString()}_pin_mask[1] = {bypass};");
+            code.AppendLine($"{(-1L * (NumPins * NumChannels)).ToString(CultureInfo.InvariantCulture)}_pin_mask[1] = {bypass};");
             code.AppendLine($"{bypass};");
-            code.AppendLine($"{Uid}{(-1L * NumPins).ToString(CultureInfo.CurrentCulture)}_pin_mask[1] = {bypass};");
+            code.AppendLine($"{Uid}{(-1L * NumPins).ToString(CultureInfo.InvariantCulture)}_pin_mask[1] = {bypass};");
             code.AppendLine("");
-            code.AppendLine($"{(-1L * NumChannels).ToString()}_pin_mask[1] = {bypass};");
+            code.AppendLine($"{(-1L * NumChannels).ToString(CultureInfo.InvariantCulture)}_pin_mask[1] = {bypass};");
             code.AppendLine($"{(NumPins * NumChannels).ToString()}_pin_mask[1] = {bypass};");
             code.AppendLine("");
             code.AppendLine("");
@@ -506,10 +506,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             code.AppendLine($"{Uid}");
             // Unlike the SHARC+ path, this offset is shifted by one. For example, 4 pins by 2
             // channels gives -8 + 1 = -7.
-            code.AppendLine($"{(-1L * (NumPins * NumChannels) + 1L).ToString()}_pin_mask[1] = {bypass};");
-            code.AppendLine($"{Uid}{(-1L * NumPins).ToString(CultureInfo.CurrentCulture)}_pin_mask[1] = {bypass};");
+            code.AppendLine($"{(-1L * (NumPins * NumChannels) + 1L).ToString(CultureInfo.InvariantCulture)}_pin_mask[1] = {bypass};");
+            code.AppendLine($"{Uid}{(-1L * NumPins).ToString(CultureInfo.InvariantCulture)}_pin_mask[1] = {bypass};");
             code.AppendLine("");
-            code.AppendLine($"{(-1L * NumChannels).ToString()}_pin_mask[1] = {bypass};");
+            code.AppendLine($"{(-1L * NumChannels).ToString(CultureInfo.InvariantCulture)}_pin_mask[1] = {bypass};");
             code.AppendLine($"{(NumPins * NumChannels).ToString()}_pin_mask[1] = {bypass};");
 
             return code.ToString();
