@@ -255,7 +255,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             sb.AppendLine("r5 = dm(b0, m);");
             // The loop count is -1 - RepCount, so it is negative for any RepCount of zero or more,
             // e.g. RepCount 3 gives -4.
-            sb.AppendLine("lcntr = " + (-1 - RepCount).ToString(CultureInfo.CurrentCulture) + ", do (PC, " + maskLine + ";");
+            sb.AppendLine("lcntr = " + (-1 - RepCount).ToString(CultureInfo.InvariantCulture) + ", do (PC, " + maskLine + ";");
             // Only the 46x form appends a trailing nop; the XI form passes false and gets none.
             if (doMaskLine)
             {
@@ -318,7 +318,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
 
             sb.AppendLine("b0 = dm(_BuffSplitter);");
             sb.AppendLine(Uid + "_Loop1: r2 = dm(b0, m);");
-            sb.AppendLine("lcntr = " + (-1 - RepCount).ToString(CultureInfo.CurrentCulture) + ", do (PC, " + maskLine + ";");
+            sb.AppendLine("lcntr = " + (-1 - RepCount).ToString(CultureInfo.InvariantCulture) + ", do (PC, " + maskLine + ";");
 
             return sb.ToString();
         }
