@@ -138,9 +138,9 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             vResult.AppendLine(this.Uid + "");
             vResult.AppendLine("");
             // The pin count is negated before formatting, so three pins are written as -3. The
-            // minus sign and digits come from the current culture, so the listing can differ
+            // minus sign and digits come from the invariant culture, so the listing does not differ
             // between machines.
-            vResult.AppendLine("" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "" + vName + "");
+            vResult.AppendLine("" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + "" + vName + "");
             vResult.AppendLine("" + vName + "");
             vResult.AppendLine("");
             return vResult.ToString();
