@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 			}
 			stringBuilder.AppendLine(base.Uid + " /* process */");
 			stringBuilder.AppendLine("float *in_state[" + base.NumberOfOutputs.ToString(CultureInfo.CurrentCulture) + "] = " + s + ";");
-			stringBuilder.AppendLine("float *out_state[" + (-this.RepCount).ToString(CultureInfo.CurrentCulture) + "] = " + s + ";");
+			stringBuilder.AppendLine("float *out_state[" + (-this.RepCount).ToString(CultureInfo.InvariantCulture) + "] = " + s + ";");
 			stringBuilder.AppendLine("/* end of cross mux */");
 			return stringBuilder.ToString();
 		}
