@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             code.AppendLine("ALGORITHM_CONTROL_t export_data[8] = { {\"Hard/Soft Switch\",100,18,(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)1,(PARAM_UNION_t)(int)(-0x7fffffff),(PARAM_UNION_t)(int)(0x7fffffff),(void*)(int*)0x0,0.0f,null,0,null},");
             // The index control's second value is the negated pin count, so four pins give -4,
             // matching the fixed -4 in the slewed table.
-            code.AppendLine("{\"Selected Input Index\",104,20,(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + ",(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)0,(void*)0,0.0f,null,0.0f,0}");
+            code.AppendLine("{\"Selected Input Index\",104,20,(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ",(PARAM_UNION_t)(int)0,(PARAM_UNION_t)(int)0,(void*)0,0.0f,null,0.0f,0}");
             return code.ToString();
         }
 
