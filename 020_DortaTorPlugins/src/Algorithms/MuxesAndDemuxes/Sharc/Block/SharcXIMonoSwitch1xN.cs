@@ -263,7 +263,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             builder.AppendLine(this.Uid + StringTable.Get(109112));
             builder.AppendLine(StringTable.Get(36204));
             // The pin count is emitted negated, so with 4 pins the value written is -4.
-            builder.AppendLine(StringTable.Get(84728) + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + suffix + StringTable.Get(15412));
+            builder.AppendLine(StringTable.Get(84728) + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + suffix + StringTable.Get(15412));
             // Only 46x output gets this trailing line; the XI output ends after the pin-count
             // line.
             if (isSharc46x)
@@ -340,7 +340,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             builder.AppendLine(StringTable.Get(110450));
             builder.AppendLine(this.Uid + StringTable.Get(110534));
             // Negated pin count, as in the no-slew code; with 3 pins the value written is -3.
-            builder.AppendLine(StringTable.Get(84728) + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + StringTable.Get(16222) + suffix + StringTable.Get(15412));
+            builder.AppendLine(StringTable.Get(84728) + (-1 * this._pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + StringTable.Get(16222) + suffix + StringTable.Get(15412));
             return builder.ToString();
         }
 
