@@ -151,8 +151,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
         {
             StringBuilder code = new StringBuilder();
             bool isTargetConnected = true;
-            // AY0 is RepCount minus 1. It is formatted with the current culture, so a negative
-            // value such as -1 from RepCount 0 follows that culture's minus sign.
+            // AY0 is RepCount minus 1. It is formatted with the invariant culture, so a negative
+            // value such as -1 from RepCount 0 is always written with an ASCII minus sign.
             long AY0 = this.RepCount - 1;
 
             for (int instancePin = 0; instancePin < _pinDefinitions.Count; instancePin++)
@@ -164,7 +164,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                     {
                         code.AppendLine("call " + Uid + "_SetupPins_" + this._pinDefinitions[instancePin].Name + ";");
                         code.AppendLine(";// Start Processing Code");
-                        code.AppendLine("AY0 = " + AY0.ToString() + ";");
+                        code.AppendLine("AY0 = " + AY0.ToString(CultureInfo.InvariantCulture) + ";");
                         code.AppendLine("SAT AR;");
                         code.AppendLine("NOP;");
                         isTargetConnected = false;
@@ -203,7 +203,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                         {
                             code.AppendLine("call " + Uid + "_SetupPins_" + this._pinDefinitions[instancePin].Name + ";");
                             code.AppendLine(";// Limit the index between 0 and (N-1)");
-                            code.AppendLine("AY0 = " + AY0.ToString() + ";");
+                            code.AppendLine("AY0 = " + AY0.ToString(CultureInfo.InvariantCulture) + ";");
                             code.AppendLine(";// Index = 0 then Jump to appropriate channel");
                             code.AppendLine("NONE = PASS MR0;");
                             code.AppendLine("NOP;");
@@ -240,7 +240,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                         {
                             code.AppendLine("call " + Uid + "_SetupPins_" + this._pinDefinitions[instancePin].Name + ";");
                             code.AppendLine(";// Limit the index between 0 and (N-1)");
-                            code.AppendLine("AY0 = " + AY0.ToString() + ";");
+                            code.AppendLine("AY0 = " + AY0.ToString(CultureInfo.InvariantCulture) + ";");
                             code.AppendLine(";// Index = 0 then Jump to appropriate channel");
                             code.AppendLine("NONE = PASS MR0;");
                             code.AppendLine("NOP;");
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
                 // This steps I3 back by RepCount. For RepCount 3 it emits "modify(I3, -3);"
                 // followed by the parallel instruction, which is "nop" on XI and empty on 46x. An
                 // empty parallel instruction leaves a bare ";".
-                code.AppendLine("modify(I3, " + (-1 * RepCount).ToString(CultureInfo.CurrentCulture) + "); " + parallelInstruction + ";");
+                code.AppendLine("modify(I3, " + (-1 * RepCount).ToString(CultureInfo.InvariantCulture) + "); " + parallelInstruction + ";");
             }
             return code.ToString();
         }
