@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
 
       bool firstTime = true;
       // This is the top index of a stack that counts from zero, for example RepCount 5 gives 4. It
-      // is formatted with the current culture, so the decimal text it produces depends on the
+      // is formatted with the invariant culture, so the decimal text it produces does not depend on the
       // machine's settings.
       double topOfStack = this.RepCount - 1;
       // With 3 or fewer repetitions, only per-pin declarations are written and there is no table
@@ -270,7 +270,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Sample
         actStr.AppendLine("nop;;");
         actStr.AppendLine("nop;;");
         // The top-of-stack value goes in the word after push_tab0.
-        actStr.AppendLine("DM(%uid%_LFBase + push_tab0 + 1) = " + topOfStack.ToString(System.Globalization.CultureInfo.CurrentCulture) + "; .VAR " + this.Uid + "Which_Chan;");
+        actStr.AppendLine("DM(%uid%_LFBase + push_tab0 + 1) = " + topOfStack.ToString(System.Globalization.CultureInfo.InvariantCulture) + "; .VAR " + this.Uid + "Which_Chan;");
         actStr.AppendLine(".ENDIF;");
 
         actStr.AppendLine("Which_Chan = 0;");
