@@ -315,7 +315,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             // If BlockSize is an unsigned 32-bit value, unary minus promotes it to long before
             // formatting. The result is therefore negative rather than wrapped: a BlockSize of 64
             // emits -64.
-            result.AppendLine(" .VAR x1LpCh0=" + (-BlockSize).ToString(CultureInfo.CurrentCulture) + "   ; // " + normializeLabel + ";");
+            result.AppendLine(" .VAR x1LpCh0=" + (-BlockSize).ToString(CultureInfo.InvariantCulture) + "   ; // " + normializeLabel + ";");
             result.AppendLine(" .VAR y4Left[" + RepCount.ToString(CultureInfo.CurrentCulture) + "]; .VAR y4Right[" + Uid + "_y2LpCh1];");
             result.AppendLine(" .VAR y2LpCh0;");
             result.AppendLine("");
@@ -354,11 +354,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             result.AppendLine(".VAR    sGain" + normializeLabel + ";");
             // This uses the same negated block size as the x1LpCh0 initialiser, so the two emitted
             // values always match. For example, a BlockSize of 32 gives -32 in both places.
-            result.AppendLine(Uid + "_FS2=" + (-BlockSize).ToString(CultureInfo.CurrentCulture) + "   ; // " + normializeLabel + ";");
+            result.AppendLine(Uid + "_FS2=" + (-BlockSize).ToString(CultureInfo.InvariantCulture) + "   ; // " + normializeLabel + ";");
             result.AppendLine(".VAR   LSB8" + normializeLabel + ";");
             // This is the negated pin count. With two pin definitions it emits -2, and with none
             // it emits 0.
-            result.AppendLine(":  .BYTE/PM  " + (-1* _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "   ; // " + normializeLabel + ";");
+            result.AppendLine(":  .BYTE/PM  " + (-1* _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + "   ; // " + normializeLabel + ";");
             return result.ToString();
         }
 
