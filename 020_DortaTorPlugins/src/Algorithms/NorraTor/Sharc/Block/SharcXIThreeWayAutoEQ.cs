@@ -333,10 +333,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             x.AppendLine(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(283708));
             x.AppendLine(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(283742));
             // The negated block size is emitted as a signed offset, e.g. BlockSize 64 gives "-64".
-            // The multiply is done in long, and the current culture formats it, so a culture with
-            // a different minus sign would change the emitted text.
+            // The multiply is done in long, and the invariant culture formats it, so a culture with
+            // a different minus sign does not change the emitted text.
             x.AppendLine(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(122096) +
-                         (-1L * BlockSize).ToString(CultureInfo.CurrentCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(16222) + sectionSuffix +
+                         (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(16222) + sectionSuffix +
                          rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(15412));
             x.AppendLine(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(283832));
             x.AppendLine(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(96990));
