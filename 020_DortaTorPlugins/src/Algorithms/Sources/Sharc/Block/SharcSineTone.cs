@@ -166,8 +166,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
 
             // Rewinds l2 past the whole per-channel area: 4 words per channel plus 2, as a
             // negative count. For 3 channels the line reads "l2 = -14;".
-            code.AppendLine("l2 = "+(-(4 *_pinDefinitions.Count + 2))+";"+data3+Environment.NewLine);
-            code.AppendLine("m0 = "+(-2*_pinDefinitions.Count)+";"+data3+Environment.NewLine);
+            code.AppendLine("l2 = "+(-(4 *_pinDefinitions.Count + 2)).ToString(System.Globalization.CultureInfo.InvariantCulture)+";"+data3+Environment.NewLine);
+            code.AppendLine("m0 = "+(-2*_pinDefinitions.Count).ToString(System.Globalization.CultureInfo.InvariantCulture)+";"+data3+Environment.NewLine);
 
             // Each channel's section starts with ".endseg;". This closes the segment opened before
             // it, so the segment open/close order depends on this loop following the header
@@ -237,7 +237,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
                     if (is46x)
                         code.AppendLine("NOP;");
                     if (i < _pinDefinitions.Count - 1)
-                        code.AppendLine("m0 = " + (-(2*(_pinDefinitions.Count-1)-i+1)) +";"+data3+Environment.NewLine);
+                        code.AppendLine("m0 = " + (-(2*(_pinDefinitions.Count-1)-i+1)).ToString(System.Globalization.CultureInfo.InvariantCulture) +";"+data3+Environment.NewLine);
                     code.AppendLine("l2 = 2;" + data3 + Environment.NewLine);
             }
             return code.ToString();
