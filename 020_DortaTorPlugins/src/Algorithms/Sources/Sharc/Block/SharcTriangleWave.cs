@@ -253,7 +253,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
             }
             // The offset is the negated block size, for example BlockSize 64 gives "Offset=-64".
             // BlockSize is widened to long first, so the negation does not wrap.
-            builder.AppendLine("#pragma file_attr(\"Offset=" + (-1L * base.BlockSize).ToString(CultureInfo.CurrentCulture) + ";libName=" + prefix + "SharcTriangleWave\");");
+            builder.AppendLine("#pragma file_attr(\"Offset=" + (-1L * base.BlockSize).ToString(CultureInfo.InvariantCulture) + ";libName=" + prefix + "SharcTriangleWave\");");
             builder.AppendLine("#ifdef __ADI_2153x__");
             builder.AppendLine("#ifndef IN_VDSP_BUILD_ENV");
             // Binds each global to a processor register name when the code is built outside the
