@@ -79,14 +79,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     {
                         // save the level in front of each register
                         // for multi register instructions
-                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.CurrentCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886776)
+                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.InvariantCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886776)
                             + strPushData.ToString(CultureInfo.CurrentCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(15412));
                         // The post-decrement happens only after the push text has been built with
                         // the same level. With two registers found, the first gets -3 in both its
                         // push and its restore, and the second gets -4.
                         aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(493398) +
                             strPushData.ToString(CultureInfo.CurrentCulture) +
-                            rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886798) + iStackLevel-- +
+                            rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886798) + (iStackLevel--).ToString(CultureInfo.InvariantCulture) +
                             rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886814));
                         break;
                     }
@@ -102,13 +102,13 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886830) + strRegisterPush + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(15412));
 
                 // start with -3 Data push instructions
-                aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.CurrentCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
+                aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.InvariantCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
                 // These restore entries are added in the order register, then level. Reversing the
                 // list at the end turns each pair into level, then register.
                 aRestoreInst.Add(strRegisterPush + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886870));
 
                 // insert restore instructions
-                aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + iStackLevel--
+                aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + (iStackLevel--).ToString(CultureInfo.InvariantCulture)
                     + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886814));
             }
 
@@ -129,11 +129,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                         // save the level in front of each register
                         // for multi register instructions
-                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.CurrentCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
+                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.InvariantCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
                         aRestoreInst.Add(strPushIndex + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886870));
 
                         // insert restore instructions
-                        aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + iStackLevel--
+                        aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + (iStackLevel--).ToString(CultureInfo.InvariantCulture)
                             + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886814));
                         // One save per register, however many lines use it.
                         break;
@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                         // save the level in front of each register
                         // for multi register instructions
-                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.CurrentCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
+                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.InvariantCulture) + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
                         // This extra line goes only into the push list and has no matching restore
                         // entry.
                         aPushInst.Add(strPushLength + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886886));
@@ -163,7 +163,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         aRestoreInst.Add(strPushLength + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886870));
 
                         // insert restore instructions
-                        aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + iStackLevel--
+                        aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + (iStackLevel--).ToString(CultureInfo.InvariantCulture)
                             + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886814));
                         break;
                     }
@@ -185,14 +185,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                         // save the level in front of each register
                         // for multi register instructions
                         aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886830) + strPushModify + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(15412));
-                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.CurrentCulture)
+                        aPushInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(73516) + iStackLevel.ToString(CultureInfo.InvariantCulture)
                             + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886844));
 
                         // Pop Instructions
                         aRestoreInst.Add(strPushModify + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886870));
 
                         // insert restore instructions
-                        aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + iStackLevel--
+                        aRestoreInst.Add(rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(317948) + (iStackLevel--).ToString(CultureInfo.InvariantCulture)
                            + rDJgDRNb3eQQf5Upfo.nkNYeYvVFDZJUOLNLS.nZBLdlGRo8(886814));
 
                         // modify assign is kept during push and pop, because
