@@ -252,10 +252,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // "DATA_INSTRUCTION-1", "DAG_INSTRUCTION0-2", "DAG_INSTRUCTION1-3" and
                 // "MODIFY_INSTRUCTION-4". Reordering or inserting an entry shifts every later
                 // suffix.
-                macroArrayList.Add("DATA_INSTRUCTION" + (-1 - macroArrayList.Count).ToString(CultureInfo.CurrentCulture));
-                macroArrayList.Add("DAG_INSTRUCTION0" + (-1 - macroArrayList.Count).ToString(CultureInfo.CurrentCulture));
-                macroArrayList.Add("DAG_INSTRUCTION1" + (-1 - macroArrayList.Count).ToString(CultureInfo.CurrentCulture));
-                macroArrayList.Add("MODIFY_INSTRUCTION" + (-1 - macroArrayList.Count).ToString(CultureInfo.CurrentCulture));
+                macroArrayList.Add("DATA_INSTRUCTION" + (-1 - macroArrayList.Count).ToString(CultureInfo.InvariantCulture));
+                macroArrayList.Add("DAG_INSTRUCTION0" + (-1 - macroArrayList.Count).ToString(CultureInfo.InvariantCulture));
+                macroArrayList.Add("DAG_INSTRUCTION1" + (-1 - macroArrayList.Count).ToString(CultureInfo.InvariantCulture));
+                macroArrayList.Add("MODIFY_INSTRUCTION" + (-1 - macroArrayList.Count).ToString(CultureInfo.InvariantCulture));
                 return macroArrayList;
             }
         }
