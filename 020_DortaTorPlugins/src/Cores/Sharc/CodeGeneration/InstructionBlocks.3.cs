@@ -246,17 +246,17 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     post_loop_manage_mech.AddRange(new ArrayList
                     {
                         "r0 = r0 - C_OFS_CONFIGURE_BUFF_SIZEY;",
-                        "modify(i0, " + (-1L * (3 + ConstantMacros.Count + SizeOffsetIO)).ToString(CultureInfo.CurrentCulture) + "); "
+                        "modify(i0, " + (-1L * (3 + ConstantMacros.Count + SizeOffsetIO)).ToString(CultureInfo.InvariantCulture) + "); "
                     });
                 }
                 else
                 {
-                    post_loop_manage_mech.Add("modify(i0, " + (-1L * (3 + ConstantMacros.Count + SizeOffsetIO)).ToString(CultureInfo.CurrentCulture) + ");");
+                    post_loop_manage_mech.Add("modify(i0, " + (-1L * (3 + ConstantMacros.Count + SizeOffsetIO)).ToString(CultureInfo.InvariantCulture) + ");");
                 }
             }
             else
             {
-                post_loop_manage_mech.Add("modify(i0, " + (-1L * (3 + ConstantMacros.Count + SizeOffsetIO)).ToString(CultureInfo.CurrentCulture) + ");");
+                post_loop_manage_mech.Add("modify(i0, " + (-1L * (3 + ConstantMacros.Count + SizeOffsetIO)).ToString(CultureInfo.InvariantCulture) + ");");
             }
 
             // The store, load and compare lines are emitted for every chip variant. Only the final
