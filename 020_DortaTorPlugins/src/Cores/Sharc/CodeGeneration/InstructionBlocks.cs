@@ -330,7 +330,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // SizeOffsetIO 4 with 3 constant macros gives CH0 at -7 and CH3 at -4. Because i
                 // is promoted with the uint operand, this subtraction can wrap to a large unsigned
                 // value rather than going negative, so check the operand types before changing it.
-                list.Add("CH" + i.ToString(CultureInfo.CurrentCulture) + "ENTRY: " + (i - SizeOffsetIO - ConstantMacros.Count).ToString(CultureInfo.CurrentCulture));
+                list.Add("CH" + i.ToString(CultureInfo.CurrentCulture) + "ENTRY: " + (i - SizeOffsetIO - ConstantMacros.Count).ToString(CultureInfo.InvariantCulture));
             }
             return list;
         }
