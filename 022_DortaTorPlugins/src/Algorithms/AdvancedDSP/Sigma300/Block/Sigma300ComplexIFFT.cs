@@ -166,7 +166,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                     if (!NormalizeOption)
                     {
                         double div = 1.0 / BlockSize;
-                        _code.AppendLine(string.Format(Globalization.asm.normalized, div));
+                        _code.AppendLine(string.Format(CultureInfo.InvariantCulture, Globalization.asm.normalized, div));
                     }
 
                     // Accepts only powers of two from 16 to 1024. A fractional base-2 log rules
