@@ -194,10 +194,10 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Block
                         // log2(N/2). For N = 64 these are 4 and 19. They are passed as doubles, so
                         // a size that is not a power of two formats with a fraction. blockSizeInt
                         // / 2 is integer division.
-                        builder.AppendLine(string.Format(PropertyDescriptions.PluginDialogBlockSizeDef, (Math.Log(blockSizeInt / 2, 2) - 1)));
+                        builder.AppendLine(string.Format(CultureInfo.InvariantCulture, PropertyDescriptions.PluginDialogBlockSizeDef, (Math.Log(blockSizeInt / 2, 2) - 1)));
                         builder.AppendLine("");
                         builder.AppendLine(PropertyDescriptions.PluginDialogCallBlockSizeNoResolution);
-                        builder.AppendLine(string.Format(PropertyDescriptions.PluginDialogExtFrameStart, (24 - Math.Log(blockSizeInt / 2, 2))));
+                        builder.AppendLine(string.Format(CultureInfo.InvariantCulture, PropertyDescriptions.PluginDialogExtFrameStart, (24 - Math.Log(blockSizeInt / 2, 2))));
                         builder.AppendLine(PropertyDescriptions.PluginDialogRestore + (BlockSize - 2) + PropertyDescriptions.PluginDialogRestoreEnd);
                         string targetParam = string.Format(PropertyDescriptions.PluginDialogTargetParamNoResolution, RefScale);
                         builder.AppendLine(string.Format(PropertyDescriptions.PluginDialogScratchRegisterStart, targetParam));
