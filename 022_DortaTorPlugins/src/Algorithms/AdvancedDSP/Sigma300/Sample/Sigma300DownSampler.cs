@@ -62,14 +62,14 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
           }
           else
           {
-            codeStringBuilder.AppendLine("Output " + (FS * factor).ToString() + " " + Uid + _pinDefinitions[i].Name + "\";");
+            codeStringBuilder.AppendLine("Output " + (FS * factor).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + Uid + _pinDefinitions[i].Name + "\";");
             sourceList.Add(Uid + _pinDefinitions[i].Name);
           }
         }
 
         // ------------------------ comment/static header + uid -------------------------
         codeStringBuilder.AppendLine("/* Adaptive Mixer " + Uid);
-        codeStringBuilder.AppendLine("InputFS " + (FS * factor).ToString() + ";");
+        codeStringBuilder.AppendLine("InputFS " + (FS * factor).ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
 
         // Pairs target pin i with source pin i, so there must be at least as many source pins as
         // target pins or the index throws.
