@@ -240,7 +240,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             returnvalue.Add(@".ENDMOD;");
 
-            returnvalue.Add("" + betaInCode + "");
+            returnvalue.Add("" + betaInCode.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
             returnvalue.Add("" + numberOfSources + "");
             returnvalue.Add("" + numberOfNoise + "");
             returnvalue.Add("");
@@ -637,7 +637,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
             returnvalue.Add(@".ENDMOD;");
 
-            returnvalue.Add("" + betaInCode + "");
+            returnvalue.Add("" + betaInCode.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
             returnvalue.Add("" + numberOfSources + "" + noiseVariableNames + "");
             returnvalue.Add("");
             returnvalue.Add("");
