@@ -268,15 +268,15 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     }
 
                     // Five instructions per group. With loopDim {2, 3} the sum is 5 and the limit
-                    // is 25. The value is a double, so ToString uses the current culture.
+                    // is 25. The value is a double, so ToString is given the invariant culture.
                     var normallooplimit = m_sum * 5;
 
 
                     // All four address registers get the same scaled limit.
-                    codeLines.Add("    ModifyWrite(DM.Addr4, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
-                    codeLines.Add("    ModifyWrite(DM.Addr13, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
-                    codeLines.Add("    ModifyWrite(DM.Addr10, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
-                    codeLines.Add("    ModifyWrite(DM.Addr12, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr4, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr13, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr10, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr12, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
                     codeLines.Add("    WRITE_LIMIT;");
                     codeLines.Add("    MODSAF ACC1,ACC0;");
                     codeLines.Add("    NOP;");
@@ -405,10 +405,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     var normallooplimit = m_sum * 5;
 
 
-                    codeLines.Add("    ModifyWrite(DM.Addr4, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
-                    codeLines.Add("    ModifyWrite(DM.Addr13, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
-                    codeLines.Add("    ModifyWrite(DM.Addr10, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
-                    codeLines.Add("    ModifyWrite(DM.Addr12, SAMPLERATESCALER(" + normallooplimit.ToString() + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr4, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr13, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr10, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
+                    codeLines.Add("    ModifyWrite(DM.Addr12, SAMPLERATESCALER(" + normallooplimit.ToString(CultureInfo.InvariantCulture) + "));");
                     codeLines.Add("    WRITE_LIMIT;");
                     codeLines.Add("    MODSAF ACC1,ACC0;");
                     codeLines.Add("    NOP;");
