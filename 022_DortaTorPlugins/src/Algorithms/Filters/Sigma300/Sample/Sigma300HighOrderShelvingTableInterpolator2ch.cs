@@ -329,10 +329,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         // and 6 knots give 10 knots and arrays of 50 words.
         var avgKnots = sumKnots * 5;
 
-        builder.AppendLine($".var/persist/circular prev_mid_array[{avgKnots}];");
-        builder.AppendLine($".var/persist/circular prev_left_array[{avgKnots}];");
-        builder.AppendLine($".var/persist/circular prev_right_array[{avgKnots}];");
-        builder.AppendLine($".var/persist/circular prev_drive_X_array[{avgKnots}];");
+        builder.AppendLine($".var/persist/circular prev_mid_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular prev_left_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular prev_right_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular prev_drive_X_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
 
         builder.AppendLine(".var/persist/circular old_param_;");
         builder.AppendLine(".var/persist/circular new_param_;");
@@ -350,8 +350,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         // knots give 60 words, twice the single-precision size.
         var numDataParams = sumKnots * 6d;
 
-        builder.AppendLine($".var/persist/circular FilterParameters[{numDataParams}];");
-        builder.AppendLine($".var/persist/circular TmpBqPreFilterParameters[{numDataParams}];");
+        builder.AppendLine($".var/persist/circular FilterParameters[{numDataParams.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular TmpBqPreFilterParameters[{numDataParams.ToString(CultureInfo.InvariantCulture)}];");
         builder.AppendLine($"//start .section/code p_{Uid}");
         builder.AppendLine($";compute HighOrderShelvingTableInterpolatorIdx_{Uid}();");
         builder.AppendLine(".end");
@@ -365,18 +365,18 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         builder.AppendLine($"rep {RepCount} start");
         builder.AppendLine("I0 = prev_mid_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("I0 = prev_left_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("I0 = prev_right_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("I0 = prev_drive_X_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("dm(B1, I1) = 0.f;");
         builder.AppendLine("dm(B2, I2) = 0.f;");
         builder.AppendLine("dm(B3, I3) = 0.f;");
         builder.AppendLine("dm(B4, I4) = 0.f;");
-        builder.AppendLine("rep " + numDataParams + " (RPC) {dm(0, I5) = 0.f;};");
+        builder.AppendLine("rep " + numDataParams.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I5) = 0.f;};");
         builder.AppendLine("dm(B1, I1) = 0.f;");
 
         builder.AppendLine("rts;");
@@ -452,10 +452,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         var avgKnots = sumKnots * 5;
 
-        builder.AppendLine($".var/persist/circular prev_mid_array[{avgKnots}];");
-        builder.AppendLine($".var/persist/circular prev_left_array[{avgKnots}];");
-        builder.AppendLine($".var/persist/circular prev_right_array[{avgKnots}];");
-        builder.AppendLine($".var/persist/circular prev_drive_X_array[{avgKnots}];");
+        builder.AppendLine($".var/persist/circular prev_mid_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular prev_left_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular prev_right_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular prev_drive_X_array[{avgKnots.ToString(CultureInfo.InvariantCulture)}];");
 
         builder.AppendLine(".var/persist/float old_param;");
         builder.AppendLine(".var/persist/float new_param;");
@@ -473,8 +473,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         // knots give 30 words, half the double-precision size.
         var numDataParams = sumKnots * 3d;
 
-        builder.AppendLine($".var/persist/circular FilterParameters[{numDataParams}];");
-        builder.AppendLine($".var/persist/circular TmpBqPreFilterParameters[{numDataParams}];");
+        builder.AppendLine($".var/persist/circular FilterParameters[{numDataParams.ToString(CultureInfo.InvariantCulture)}];");
+        builder.AppendLine($".var/persist/circular TmpBqPreFilterParameters[{numDataParams.ToString(CultureInfo.InvariantCulture)}];");
         builder.AppendLine($"//start .section/code p_{Uid}");
         builder.AppendLine($";compute HighOrderShelvingTableInterpolatorIdx_{Uid}();");
         builder.AppendLine(".end");
@@ -485,18 +485,18 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
         builder.AppendLine($"rep {RepCount} start");
         builder.AppendLine("I0 = prev_mid_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("I0 = prev_left_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("I0 = prev_right_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("I0 = prev_drive_X_array;");
-        builder.AppendLine("rep " + avgKnots + " (RPC) {dm(0, I0) = 0.f;};");
+        builder.AppendLine("rep " + avgKnots.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I0) = 0.f;};");
         builder.AppendLine("dm(B1, I1) = 0.f;");
         builder.AppendLine("dm(B2, I2) = 0.f;");
         builder.AppendLine("dm(B3, I3) = 0.f;");
         builder.AppendLine("dm(B4, I4) = 0.f;");
-        builder.AppendLine("rep " + numDataParams + " (RPC) {dm(0, I5) = 0.f;};");
+        builder.AppendLine("rep " + numDataParams.ToString(CultureInfo.InvariantCulture) + " (RPC) {dm(0, I5) = 0.f;};");
         builder.AppendLine("dm(B1, I1) = 0.f;");
 
         builder.AppendLine("rts;");
