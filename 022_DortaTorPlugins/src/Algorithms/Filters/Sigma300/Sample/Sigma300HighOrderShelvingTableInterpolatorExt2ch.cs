@@ -237,10 +237,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // The address-modifier jump covers the five coefficients of every biquad across
                 // all tables. For example, tables with 3 and 4 biquads give 7 * 5 = 35.
                 double jump = lenJump * 5;
-                code.AppendLine("aml1 = " + jump.ToString() + ";");
-                code.AppendLine("aml4 = " + jump.ToString() + ";");
-                code.AppendLine("aml5 = " + jump.ToString() + ";");
-                code.AppendLine("aml6 = " + jump.ToString() + ";");
+                code.AppendLine("aml1 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("aml4 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("aml5 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("aml6 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
                 code.AppendLine("");
                 code.AppendLine("");
                 code.AppendLine("");
@@ -256,8 +256,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // by the single-precision path; with 7 biquads in total this emits 42.
                 double blockJump = lenJump * 6;
                 code.AppendLine("");
-                code.AppendLine("" + blockJump.ToString() + ";");
-                code.AppendLine("" + blockJump.ToString() + ";");
+                code.AppendLine("" + blockJump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("" + blockJump.ToString(CultureInfo.InvariantCulture) + ";");
                 code.AppendLine("data_segment.setup(1);");
                 code.AppendLine("cm_set_data_seg data_segment;");
                 code.AppendLine("");
@@ -393,10 +393,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
 
                 double jump = len_jump * 5;
-                code.AppendLine("aml1 = " + jump.ToString() + ";");
-                code.AppendLine("aml4 = " + jump.ToString() + ";");
-                code.AppendLine("aml5 = " + jump.ToString() + ";");
-                code.AppendLine("aml6 = " + jump.ToString() + ";");
+                code.AppendLine("aml1 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("aml4 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("aml5 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("aml6 = " + jump.ToString(CultureInfo.InvariantCulture) + ";");
                 code.AppendLine("");
                 code.AppendLine("");
                 code.AppendLine("");
@@ -412,8 +412,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // the double-precision path; with 7 biquads in total this emits 21.
                 double blockJump = len_jump * 3;
                 code.AppendLine("");
-                code.AppendLine("" + blockJump.ToString() + ";");
-                code.AppendLine("" + blockJump.ToString() + ";");
+                code.AppendLine("" + blockJump.ToString(CultureInfo.InvariantCulture) + ";");
+                code.AppendLine("" + blockJump.ToString(CultureInfo.InvariantCulture) + ";");
                 code.AppendLine("data_segment.setup(1);");
                 code.AppendLine("cm_set_data_seg data_segment;");
                 code.AppendLine("");
