@@ -119,10 +119,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
           // All four table lengths are the total stage count times five coefficients, so they stay
           // equal; 3 tables of 4 stages give 60 for each.
           double num2 = num1 * 5.0;
-          stringBuilder.AppendLine("\t/* target_table_length */ " + num2.ToString() + ",");
-          stringBuilder.AppendLine("\t/* gain_table_length */ " + num2.ToString() + ",");
-          stringBuilder.AppendLine("\t/* freq_lim_table_len */ " + num2.ToString() + ",");
-          stringBuilder.AppendLine("\t/* ext_gain_table_len */ " + num2.ToString() + ",");
+          stringBuilder.AppendLine("\t/* target_table_length */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
+          stringBuilder.AppendLine("\t/* gain_table_length */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
+          stringBuilder.AppendLine("\t/* freq_lim_table_len */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
+          stringBuilder.AppendLine("\t/* ext_gain_table_len */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
           stringBuilder.AppendLine("\t/* loop_body_code */ ");
           stringBuilder.AppendLine("\n\t/* PARAMETER TABLES */ \n");
           stringBuilder.AppendLine("");
@@ -135,7 +135,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
           // other mode.
           double num3 = num1 * 6.0;
           stringBuilder.AppendLine("");
-          stringBuilder.AppendLine(num3.ToString() + ",");
+          stringBuilder.AppendLine(num3.ToString(CultureInfo.InvariantCulture) + ",");
           stringBuilder.AppendLine("};");
           stringBuilder.AppendLine("{");
           stringBuilder.AppendLine("\t/* freq_lim_table        */ \n\t");
@@ -226,10 +226,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
           for (int index = 0; index < stageCounts.Count; ++index)
             num1 += (double) stageCounts[index];
           double num2 = num1 * 5.0;
-          stringBuilder.AppendLine("\t/* target_table_length */ " + num2.ToString() + ",");
-          stringBuilder.AppendLine("\t/* gain_table_length */ " + num2.ToString() + ",");
-          stringBuilder.AppendLine("\t/* freq_lim_table_len */ " + num2.ToString() + ",");
-          stringBuilder.AppendLine("\t/* ext_gain_table_len */ " + num2.ToString() + ",");
+          stringBuilder.AppendLine("\t/* target_table_length */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
+          stringBuilder.AppendLine("\t/* gain_table_length */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
+          stringBuilder.AppendLine("\t/* freq_lim_table_len */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
+          stringBuilder.AppendLine("\t/* ext_gain_table_len */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
           stringBuilder.AppendLine("\t/* loop_body_code */ ");
           stringBuilder.AppendLine("\n\t/* PARAMETER TABLES */ \n");
           stringBuilder.AppendLine("");
@@ -241,7 +241,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
           // Subroutines.
           double num3 = num1 * 3.0;
           stringBuilder.AppendLine("");
-          stringBuilder.AppendLine(num3.ToString() + ",");
+          stringBuilder.AppendLine(num3.ToString(CultureInfo.InvariantCulture) + ",");
           stringBuilder.AppendLine("};");
           stringBuilder.AppendLine("{");
           stringBuilder.AppendLine("\t/* freq_lim_table        */ \n\t");
