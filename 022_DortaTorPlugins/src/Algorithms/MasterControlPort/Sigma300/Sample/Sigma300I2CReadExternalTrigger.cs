@@ -218,7 +218,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                 // lookups on every access, including each loop test and index.
                 for (int i = 0; i < DataAfterformating.Length; i++)
                 {
-                    bytetemp = bytetemp + DataAfterformating[i].ToString() + ",";
+                    bytetemp = bytetemp + DataAfterformating[i].ToString(CultureInfo.InvariantCulture) + ",";
                 }
                 // Remove(Length - 2) drops the trailing comma and the last character of the final
                 // value, not just the comma. With NumberOfBytes = 1 and Byte0 = 0, "0," is only
