@@ -486,7 +486,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             {
                 // Fs cancels out, so the value is 300000 / numOfInstructions printed as a double.
                 // 4 data words give 75000, and 7 give 42857.142857142855.
-                mCode.Add("move    r2, " + (numberOfInstructions * Fs / Fs / 1000) / numOfInstructions);
+                mCode.Add("move    r2, " + ((numberOfInstructions * Fs / Fs / 1000) / numOfInstructions).ToString(System.Globalization.CultureInfo.InvariantCulture));
                 mCode.Add("wwr0    index028, r2             // Write value from Program Memory list to address Writing 24 bits v");
             }
 
