@@ -18,12 +18,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
     {
         /// <summary>
         /// Single throws unless exactly one property matches NumInputs, ignoring case. The value is
-        /// formatted with the current culture, so a fractional value takes the machine's decimal
+        /// formatted with the invariant culture, so a fractional value always takes a point as decimal
         /// separator into the emitted text.
         /// </summary>
         private string myNumInputsAsString()
         {
-            return Convert.ToString(PluginProperties.ToList().Single(t => t.Name.Equals("NumInputs", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.CurrentCulture);
+            return Convert.ToString(PluginProperties.ToList().Single(t => t.Name.Equals("NumInputs", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.InvariantCulture);
         }
         public Sigma300Merger()
         {
