@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 // cast gives null and reading Value throws NullReferenceException. The stored
                 // stage count is doubled, so 3 becomes 6.
                 double stages = (ModuleParameters.SingleOrDefault(t => t.Name == "StageCountPitch") as NumericParameter).Value * 2.0;
-                // The mask is written in the default double format of the current culture, so 5 is
+                // The mask is written in the default double format of the invariant culture, so 5 is
                 // written as "5" with no decimal part.
                 double shiftMask = (ModuleParameters.SingleOrDefault(t => t.Name == "ShiftMask") as NumericParameter).Value;
                 List<String> inputList = new List<String>();
@@ -80,12 +80,12 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                                 "STAGE1" + Uid);
 
                 code.AppendLine("MOD_" + Uid + "_PU_ALG0_TPDMSHIFTMASK_MOD__MASK_ADDR, " +
-                                shiftMask.ToString());
+                                shiftMask.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 // PU and CTRL both receive the same doubled stage count, both here and in the data
                 // links below.
                 code.AppendLine("MOD_" + Uid + "_PU_ALG0_TDMUNIXSGLPITCHSHIFTV2_STAGECNT_ADDR, " +
-                                stages.ToString());
+                                stages.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 // DM0
                 code.AppendLine("MOD_" + Uid + "_DM0_ALG0_STAGECNT_MOD1__ADDR, " +
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                                 "STAGE1" + Uid);
 
                 code.AppendLine("MOD_" + Uid + "_CTRL_ALG0_TDMUNIXSGLPITCHSHIFTV2_STAGECNT_ADDR, " +
-                                stages.ToString());
+                                stages.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 code.AppendLine("MOD_" + Uid + "_CTRL_M1CHNONMUTESTATUS_ADDR, " +
                                 "INIT");
@@ -111,13 +111,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 code.AppendLine(";Data links from methodToGui to code");
 
                 code.AppendLine("MOD_" + Uid + "_PU_ALG0_TPDMSHIFTMASK_MOD__MASK_ADDR, ALG0_TDMShiftMask_PV_," +
-                                shiftMask.ToString());
+                                shiftMask.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 code.AppendLine("MOD_" + Uid + "_PU_ALG0_TDMUNIXSGLPITCHSHIFTV2_STAGECNT_ADDR, STAGECNT_PV_Read_Only_," +
-                                stages.ToString());
+                                stages.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 code.AppendLine("MOD_" + Uid + "_CTRL_ALG0_TDMUNIXSGLPITCHSHIFTV2_STAGECNT_ADDR, STAGECNT_PV_Read_Only_," +
-                                stages.ToString());
+                                stages.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 code.AppendLine("MOD_" + Uid + "_CTRL_M1CHNONMUTESTATUS_ADDR, DM1APCChannelStatus_0_," +
                                 "MODADDR_" + inputList[0]);
