@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 sb.AppendLine("#define TYPE " + type + " /* Decimate or Interpolate */");
                 // A fractional parameter value is emitted with a decimal point, since it is
                 // formatted as a double.
-                sb.AppendLine("#define DECIMATION_DIV_FACTOR " + decimationFactor + " /* The corresponding integer rate divider */");
+                sb.AppendLine("#define DECIMATION_DIV_FACTOR " + decimationFactor.ToString(System.Globalization.CultureInfo.InvariantCulture) + " /* The corresponding integer rate divider */");
 
                 sb.AppendLine("/* Memory Allocations */");
                 sb.AppendLine("}");
