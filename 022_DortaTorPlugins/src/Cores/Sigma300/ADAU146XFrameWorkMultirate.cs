@@ -902,7 +902,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     Code.Add("\t\tECNTL0\t\t= SRU (HI, EINT1);\t//EZ-KIT has HI at input to SRU");
                     Code.Add("#endif");
                     Code.Add("\tbit set   ECNTL0 " + SlowerRate.ToString() + "; // Ext clock rate in Hz");
-                    Code.Add("\tbit set   ECNTL0 " + ActiveSamplingRate.ToString() + ";// sample rate converter step value in tenths, use to tweak beyond kHz resolution");
+                    Code.Add("\tbit set   ECNTL0 " + ActiveSamplingRate.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";// sample rate converter step value in tenths, use to tweak beyond kHz resolution");
                     Code.Add("\tbit set\tIO(PLLCTL) PLLBYPASS; // Set at reset");
                     Code.Add("\tbit clr BUSLOCK BUSLOCKEN; \t// Disable the protocol timer");
                     Code.Add(".segment/dm seg_dmda;");
