@@ -57,9 +57,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // outputs cleared to zero.
             for (int i = 0; i < this.RepCount; i++)
             {
-                // Uid is concatenated before formatting, so every {0} in the template, including
-                // the one in the parameter name, becomes the repetition index i.
-                Methodcontents.Add(string.Format("MOD_RMS_LIMITMOD1_ADDR " + this.Uid + "_rms_calc{0}_lr = {0}_rms_calc{0}_param1;", i));
+                // Uid is concatenated before formatting, so every {0} in the template becomes the
+                // repetition index i; the parameter name is prefixed with the Uid.
+                Methodcontents.Add(string.Format("MOD_RMS_LIMITMOD1_ADDR {1}_rms_calc{0}_lr = {1}_rms_calc{0}_param1;", i, this.Uid));
                 Methodcontents.Add(string.Format("MOD_RMS_LIMITMOD1_ADDR " + this.Uid + "_rms_calc{0}_state = 0x00000000;", i));
                 Methodcontents.Add(string.Format("MOD_RMS_LIMITMOD1_ADDR " + this.Uid + "_rms_calc{0}_rmsOut = 0x00000000;", i));
                 Methodcontents.Add(string.Format("MOD_RMS_LIMITMOD1_ADDR " + this.Uid + "_rms_calc{0}_limOut = 0x00000000;", i));
@@ -91,7 +91,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             Methodcontents.Add(string.Format("MOD_SIGMALIMITMOD1POLL {0}_limiter;", this.Uid));
             Methodcontents.Add("MOD_DELAY copy_x_into_z;");
-            Methodcontents.Add(this.Uid +" copy_x_back_to_log;");
+            Methodcontents.Add("MOD_DELAY copy_x_back_to_log;");
             Methodcontents.Add("MOD_LEVEL_ESTIMATOR3_ALG0_LEVELEST level_est(" + lvl_est_var + ");");
             Methodcontents.Add("MOD_CELLS y2z6_pointers;");
             Methodcontents.Add("MOD_CELLS y1z4_pointers;");
