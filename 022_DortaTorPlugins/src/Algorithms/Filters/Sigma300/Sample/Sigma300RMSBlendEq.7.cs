@@ -35,7 +35,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 				// definition. The later load into r5_shift_casc relies on this exact name.
 				string inpNameSRC = Uid + _pinDefinitions[0].Name;
 
-				lines.Add("alias _" + inpNameSRC + "[1];");
+				lines.Add("alias " + inpNameSRC + "[1];");
 
 				// A single repetition takes a separate path. It declares per-pin z1/z2 and bypass
 				// cells inline and returns early, so nothing below this block runs when RepCount
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 					lines.Add("    R3 = R3 - R1;");
 					lines.Add("    r1_accumulator = r1_accumulator + R2;");
 					lines.Add("    # add input");
-					lines.Add("    m[(int24)&" + Uid + "_InputZ0]  = r1_accumulator;");
+					lines.Add("    m[(int24)&InputZ0]  = r1_accumulator;");
 					lines.Add("unalias     r0_loopCounter;");
 					lines.Add("unalias     r1_accumulator;");
 					lines.Add("unalias     tarBq_1;unalias     tarBq_2;unalias     tarBq_3;unalias     tarBq_4;unalias     tarBq_5;unalias     tarBq_6;");
@@ -424,7 +424,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 				// lstOfCells, target names from bqTargetNames and bypass names from bqBypassNames
 				// at those same two indices. The three lists must therefore stay index-aligned, in
 				// the pin order they were built in.
-				for (int i = 0; i < lstOfCells.Count; i += 2)
+				for (int i = 0; i + 1 < lstOfCells.Count; i += 2)
 				{
 					// tgtZ1 and tgtZ2 are re-aliased on every pass to the current pair's z1 cells.
 					lines.Add("alias     tgtZ1    " + lstOfCells[i] + "[1];");
@@ -455,7 +455,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 					lines.Add("");
 					lines.Add("# start of cascaded loop on even biquads");
 					lines.Add(string.Format("r0_loopCounter     = c[{0}];    # Number of Biquads", evenCount));
-					lines.Add("loop(r0_loopCounter, startCalcEven);");
+					lines.Add(string.Format("loop(r0_loopCounter, {0}_startCalcEven_{1});", Uid, i));
 					lines.Add("    R5 = R10 * tarBq_13;");
 					lines.Add("    R3 = R3 + R5;    # Accumulate into Bq11");
 					lines.Add("    R4 = R10 * tarBq_6;");
@@ -464,11 +464,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 					lines.Add("    R4 = R4 + R5;    # Accumulate into Bq13");
 					lines.Add("    R2 = R10 * R2;    # obtain Y0 + Y1 + ..+ Yn by dividing serial target 2 times");
 					lines.Add("}");
-					lines.Add("startCalcEven:");
+					lines.Add(string.Format("{0}_startCalcEven_{1}:", Uid, i));
 					lines.Add("");
 					lines.Add("# start of cascaded loop on odd biquads");
 					lines.Add(string.Format("r0_loopCounter     = c[{0}];    # Number of Biquads", oddCount));
-					lines.Add("loop(r0_loopCounter, startCalcOdd);");
+					lines.Add(string.Format("loop(r0_loopCounter, {0}_startCalcOdd_{1});", Uid, i));
 					lines.Add("    R4 = R10 * R4;    # obtain Y0 + Y1 + ..+ Yn by dividing serial target 2 times");
 					lines.Add("    r1_accumulator = r1_accumulator + R2;");
 					lines.Add("    r1_accumulator = r1_accumulator + R4;");
@@ -477,7 +477,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 					lines.Add("    m[(int24)&InputZ0]  = R1;");
 					lines.Add("    m[(int24)&_A_VOID_BUFF]  = R3;");
 					lines.Add("}");
-					lines.Add("startCalcOdd:");
+					lines.Add(string.Format("{0}_startCalcOdd_{1}:", Uid, i));
 					// Loads the current pair of target values. Their halved difference is added to
 					// R1 and subtracted from R2.
 					lines.Add("    tarBq_1 = m[(int24)&" + bqTargetNames[i] + "];");
