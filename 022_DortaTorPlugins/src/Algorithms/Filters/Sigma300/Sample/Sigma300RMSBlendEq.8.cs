@@ -83,11 +83,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             lst.Add("      modifier345FloatX pinType=0;");
             for (int i = 0; i < this.RepCount; i++)
             {
-                lst.Add(string.Format("      mult369v{0}Q0sw3p1 pinType=2;", 1));
-                lst.Add(string.Format("      mult369v{0}Q1sw3p1 pinType=2;", 1));
-                lst.Add(string.Format("      mult369v{0}Q2sw3p1 pinType=2;", 1));
-                lst.Add(string.Format("      mult369v{0}Q3sw3p1 pinType=2;", 1));
-                lst.Add(string.Format("      mult369v{0}Q4sw3p1 pinType=2;", 1));
+                lst.Add(string.Format("      mult369v{0}Q0sw3p1 pinType=2;", i));
+                lst.Add(string.Format("      mult369v{0}Q1sw3p1 pinType=2;", i));
+                lst.Add(string.Format("      mult369v{0}Q2sw3p1 pinType=2;", i));
+                lst.Add(string.Format("      mult369v{0}Q3sw3p1 pinType=2;", i));
+                lst.Add(string.Format("      mult369v{0}Q4sw3p1 pinType=2;", i));
             }
             lst.Add("");
             lst.Add("      modifier564callRMSmodeX pinType=0;");
