@@ -87,15 +87,15 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             prologue.Add(" /*specify external variables used each iteration of this module (updated at the sampling rate) here*/");
 
             prologue.Add("    MODULE_IRAMWORDLENGTH,");
-            // The format argument is the constant 1, so each pass emits the same five names, and
-            // RepCount passes repeat them.
+            // Each pass emits five names numbered from 1 by stage, so the first stage keeps the
+            // isam1 names used by the execution code.
             for (int i = 0; i < this.RepCount; i++)
             {
-                prologue.Add(string.Format("        isam{0},", 1));
-                prologue.Add(string.Format("        isam{0}r???,", 1));
-                prologue.Add(string.Format("        isam{0}a???,", 1));
-                prologue.Add(string.Format("        isam{0}attack???,", 1));
-                prologue.Add(string.Format("        isam{0}release???,", 1));
+                prologue.Add(string.Format("        isam{0},", i + 1));
+                prologue.Add(string.Format("        isam{0}r???,", i + 1));
+                prologue.Add(string.Format("        isam{0}a???,", i + 1));
+                prologue.Add(string.Format("        isam{0}attack???,", i + 1));
+                prologue.Add(string.Format("        isam{0}release???,", i + 1));
             }
             prologue.Add(" /*specify external variables used each iteration of this module (updated at the sampling rate) here*/");
 
