@@ -70,7 +70,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 strBldr.AppendLine(@".START_MOD_PIN strProgram PARAM_MOD SigmaStudioType 2.22 IS_SAFELOAD_PARAMETER TARGET_ALGORITHM Program0");
                 strBldr.AppendLine(@"!$Delay_elements_PIN_TABLE!:" + this.Uid + _pinDefinitions[4].Name + @".PIN_TABLE>CODE_LINES, Channel1 , 0, 0");
                 strBldr.AppendLine(@"!$Delay_elements_PIN_TABLE!:" + this.Uid + _pinDefinitions[5].Name + @".PIN_TABLE>CODE_LINES , Channel1 , 0, 0");
-                strBldr.AppendLine(@".END_SIGNAL");
+                strBldr.AppendLine(@".END_MOD_PIN");
 
                 return strBldr.ToString();
             }
