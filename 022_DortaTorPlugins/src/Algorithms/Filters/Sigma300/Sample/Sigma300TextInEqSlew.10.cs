@@ -138,7 +138,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 } else {
                     // The even case copies the block's output into the second output before
                     // converting, and then writes that copy to the output pin.
-                    DSP.Add("fractional_alg0_2_output = " + Uid + "_output;");
+                    DSP.Add("fractional_alg0_2_output = fractional_" + Uid + "_output;");
                     DSP.Add("fractional_alg0_output = FRACTIONAL_TO_FULL_PRECISION(fractional_alg0_output);");
                     DSP.Add("alg0_RAM_Addr_modify_PTR = modulo 2 : alg0_RAM_Address = [alg0_RAM_Addr_modify_PTR];");
                     DSP.Add("alg0_RAM_Address = alg0_RAM_Address +1;");
