@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // This loop walks the channels two at a time and reads index + 1 from
                     // channelNames, list1 and list2. Each of those lists must therefore hold at
                     // least index + 2 entries on every pass.
-                    for (var index = 0; index < channelNames.Count; index += 2)
+                    for (var index = 0; index + 1 < channelNames.Count; index += 2)
                     {
                         list.Add("" + channelNames[index] + "_MasterSw 0");
                         list.Add("" + channelNames[index + 1] + "_MasterSw 0");
