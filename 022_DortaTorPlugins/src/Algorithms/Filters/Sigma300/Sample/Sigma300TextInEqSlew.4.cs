@@ -258,14 +258,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // (0,1) and (2,3), and pins 4, 5 and 6 form the group.
                 var count = targetPins.Count;
                 // The three-pin group needs at least three target pins to index into.
-                if (count % 2 != 0)
+                if (count % 2 != 0 && count >= 3)
                 {
                     count -= 3;
                     isOdd = true;
                 }
 
                 // Write data for even # of banks
-                for (var j = 0; j < count; j = j + 2)
+                for (var j = 0; j + 1 < count; j = j + 2)
                 {
                     metadata.Add("TYPE, TYPE_CONTROL, 23, 0, 1, noslew");
 
