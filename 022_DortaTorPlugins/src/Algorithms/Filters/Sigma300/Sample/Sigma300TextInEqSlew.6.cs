@@ -50,7 +50,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     // Each target is recorded under its generated buffer name, and the program
                     // body reads these names by index.
                     TargetNames.Add(string.Format(
-                    @" ""target_{0}_{1}"",",
+                    @"target_{0}_{1}",
                     Uid, TargetNames.Count));
                 }
                 else
@@ -335,12 +335,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
 
             bool buildTwoBuffers = false;
-            // Targets are processed two at a time. With an odd target count, the last three are
-            // taken out of the paired loop and handled together in a trailing block. For example,
+            // Targets are processed two at a time. With an odd target count of three or more, the
+            // last three are taken out of the paired loop and handled together in a trailing block. For example,
             // 5 targets gives the pair (0,1) followed by the triple (2,3,4).
             int reducedLoop = TargetNames.Count;
 
-            if (reducedLoop % 2 != 0)
+            if (reducedLoop % 2 != 0 && reducedLoop >= 3)
             {
                 reducedLoop -= 3;
                 buildTwoBuffers = true;
@@ -361,9 +361,8 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 rCount / 2));
             }
 
-            // Steps by two, so reducedLoop must be even here. The subtraction above keeps it even
-            // for odd target counts.
-            for (int i = 0; i < reducedLoop; i += 2)
+            // Steps by two and reads i + 1, so an unpaired last target (a single one) is skipped.
+            for (int i = 0; i + 1 < reducedLoop; i += 2)
             {
                 textData.Add(
                 @"param read = w1;");
