@@ -212,11 +212,11 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                 //internal pins for Volumes
                 bool isOdd = false;
-                // For an odd pin count, the last three pins are handled together after the pair
+                // For an odd pin count of three or more, the last three pins are handled together after the pair
                 // loop, so the loop stops three short. For 7 pins, pairs (0,1) and (2,3) are
                 // emitted, then pins 4, 5 and 6 as a triple.
                 int outputCounts = outputEq.Count;
-                if( outputCounts % 2 != 0 )
+                if( outputCounts % 2 != 0 && outputCounts >= 3 )
                 {
                     outputCounts = outputCounts - 3;
                     isOdd = true;
@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 }
                 // Each pass reads outputVolume at index and index + 1, so outputVolume needs at
                 // least as many entries as outputEq.
-                for (int index = 0; index < outputCounts; index = index + 2)
+                for (int index = 0; index + 1 < outputCounts; index = index + 2)
                 {
                     l.Add(@"sigma300_core_test2.dspCore0_Exec 	.pm_prog 	progSlot0;");
 
