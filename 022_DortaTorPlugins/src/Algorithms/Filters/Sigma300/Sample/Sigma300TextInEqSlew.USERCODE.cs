@@ -93,9 +93,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             dspCode.Add("INIT, PORT_SETUP.ADAU1452_DSP_Coreslw_Addr_TC_Divisor_Addr, PORT_SETUP.ADAU1452_DSP_Coreslw_Addr_TC_Divisor_Addr_Value");
             dspCode.Add("INIT, PORT_SETUP.ADAU1452_DSP_Coreslw_Addr_Step_Divisor_Addr, PORT_SETUP.ADAU1452_DSP_Coreslw_Addr_Step_Divisor_Addr_Value");
 
-            // The ON value uses index repCount, one past the last SlewMute node created by the
+            // The ON value uses index repCount-1, the last SlewMute node created by the
             // loops; the MUTED value always points at SlewMute0.
-            dspCode.Add(String.Format("VALUE, SlewMuteEcho.ON , SlewMute{0}", repCount));
+            dspCode.Add(String.Format("VALUE, SlewMuteEcho.ON , SlewMute{0}", repCount - 1));
             dspCode.Add("VALUE, SlewMuteEcho.MUTED , SlewMute0");
 
             dspCode.Add("MODULE, ALG0_SUMMER, ALG0_SUMMER_LOG2, ALG0_SUMMER_LOG2");
