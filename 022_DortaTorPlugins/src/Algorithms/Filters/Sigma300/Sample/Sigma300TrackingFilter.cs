@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 				code.AppendLine("delta = 1");
 				code.AppendLine("DL 0x1e00");
 				code.AppendLine("alg0 TRACKING" + this.Uid + ".TRACK_METHOD 0");
-				code.AppendLine("alg0 TRACKING" + this.Uid + ".FILTER_BANDWIDTH ");
+				code.AppendLine("alg0 TRACKING" + this.Uid + ".FILTER_BANDWIDTH 5e-3");
 				code.AppendLine("alg0_" + this.Uid + this._pinDefinitions[2].Name + ",");
 				code.AppendLine("#\r\n#");
 				code.AppendLine(string.Format("# Module {0}", (object)this.Uid));
