@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
 		/// Every instance returns this same value, so the routine is tagged once however many
 		/// instances exist.
 		/// </summary>
-		static Guid ID = new Guid("00000000-0000-0000-0000-000000000000");
+		static Guid ID = new Guid("7c3e9a51-2f84-4d6b-b1e0-58a9d3c6f247");
 		#endregion
 
 		#region "Constructor"
