@@ -319,7 +319,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
             codeArray.Add("    r1 = dm(0x507F);            /* ioBuf02_0_cr_00 -> q flag */");
             codeArray.Add("    r0 = 0x00000fff;");
             codeArray.Add("    r2 = r1 and r0;");
-            codeArray.Add("    jump dsp_fwctrlmain+dsp_fwctrlsubroutines;");
+            codeArray.Add("    nop;");
             // "(db)" marks a delayed return, and the lines that follow it sit in its delay slots.
             // Keep them directly after this line, including the empty string, which adds a blank
             // line to the listing.
