@@ -23,7 +23,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
         /// Static and never reassigned in this class, so every instance reports the same
         /// identifier.
         /// </summary>
-        private static System.Guid s_id = new System.Guid(); 
+        private static System.Guid s_id = System.Guid.NewGuid(); 
     
         /// <summary>
         /// Each construction clears the shared list and re-adds every entry in a fixed order. The
