@@ -10,7 +10,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.SubRoutines
     public class S300omegaSubroutine
     {
         private static readonly System.Collections.ArrayList CodeInstructions = new System.Collections.ArrayList();
-        private static readonly System.Guid Identifier = default(System.Guid);
+        private static readonly System.Guid Identifier = System.Guid.NewGuid();
 
         public static string name { get { return "omega_sub_subroutine"; } }
 
