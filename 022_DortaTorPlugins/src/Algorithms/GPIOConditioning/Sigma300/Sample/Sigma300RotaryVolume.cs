@@ -148,14 +148,18 @@ namespace DortaTor.Plugins.Algorithms.GPIOConditioning.Sigma300.Sample
                 {
                     code.AppendLine("       $rgst.gpio_state.pin15.write_path = $gpio" + Uid + _pinDefinitions[cntr + i].Name + ".in;");
                     code.AppendLine("       $rgst.gpio_state.pin15.connect_state = 2;");
-                    // pin16's mask is cleared once for each extra pair and never restored inside
-                    // the loop, so any RepCount above 1 leaves it at 0x0 instead of 0x0c00.
+                    // pin16's mask is cleared once for each extra pair and restored to 0x0c00
+                    // after the loop.
                     code.AppendLine("       $rgst.gpio_state.pin16.EN_MASK   = 0x0 ;");
                     code.AppendLine("       $rgst.gpio_state.gpio" + Uid + _pinDefinitions[cntr + i + 1].Name + ".EN_MASK   = 0x0c00;");
                 }
                 // initial5.EN_MASK is written again after the loop, so it always ends the text at
                 // 0x0000 whatever the loop emitted.
                 code.AppendLine("       $rgst.gpio_state.initial5.EN_MASK = 0x0000;");
+                if (RepCount > 1)
+                {
+                    code.AppendLine("       $rgst.gpio_state.pin16.EN_MASK   = 0x0c00;");
+                }
                 code.AppendLine("// ----------------------------------------------------------");
 
                 return code.ToString();
