@@ -184,7 +184,6 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
             }
 
             // Main algorithm logic
-            outputStringCellArray.Add(Properties.AlgorithmStrings.mainComputeFunction);
             outputStringCellArray.Add(Properties.AlgorithmStrings.sampleRateProperty);
 
             // Every channel's gain property gets a write, one per index, before the block
