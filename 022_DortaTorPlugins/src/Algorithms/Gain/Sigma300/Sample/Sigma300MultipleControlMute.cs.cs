@@ -133,16 +133,12 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
 
             builder.AppendLine(".MODIFY;");
 
-            builder.AppendLine("    .VAR/DM1 current;");
-
             // Declares one crossfade variable per rep, named with a suffix from 0 to RepCount - 1;
             // the loops below refer to these by the same suffix.
             for (int i = 0; i < RepCount; i++)
             {
                 builder.AppendLine("    .VAR/DM1 " + prefix + i.ToString() + ";");
             }
-
-            builder.AppendLine("    .VAR/DM1 target;");
 
             builder.AppendLine("    .VAR/DM1 current;");
 
