@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
                 sb.AppendLine("@#define " + channel1 + ";");
             }
             sb.AppendLine(String.Format(ResourcesGzip.Volume_1008_TargetVol, this.Uid));
-            sb.AppendLine("			MOD_VOLUME1_ALG3_MOD_SELENABLE_ADDR = 1;");
+            sb.AppendLine("			MOD_VOLUME1_ALG2_MOD_SELENABLE_ADDR = 1;");
             sb.AppendLine(@"			MOD_VOLUME1_ALG2_MOD_SELM_ADDR = 0x400000;");
             sb.AppendLine();
             sb.AppendLine();
@@ -171,14 +171,15 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
                 sb.AppendLine(@"			MR1 = DM(i2,m1); MR0 = DM(i2,1); rti;");
 
                 int ctr = 0;
-                // Unlike the other generators, this loop emits no CALL for the middle pairs. Each
-                // pair only loads registers and then runs the MR1/MR0 read.
+                // Each middle pair loads registers, calls the dual-channel routine and then runs
+                // the MR1/MR0 read.
                 for (ctr = 2; ctr < (slewGainChannels.Count - 1); ctr += 2)
                 {
                     sb.AppendLine(@"			b0 = " + slewGainChannels[ctr] + ';');
                     sb.AppendLine(@"			b8 = " + slewGainChannels[ctr + 1] + ';');
                     sb.AppendLine(@"			b6 = " + codeGainChannels[ctr - 2] + ';');
                     sb.AppendLine(@"			b14 = " + codeGainChannels[ctr - 1] + ';');
+                    sb.AppendLine(@"			CALL $ADI_DualChannel_VolCtrl_Exp;");
                     sb.AppendLine(@"			MR1 = DM(i2,m1); MR0 = DM(i2,1); rti;");
                 }
                 if (ctr < slewGainChannels.Count)
