@@ -33,11 +33,11 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
                 ArrayList codeLines = new ArrayList()
                 {
                    String.Format(@"store ({0})    {{ Data.ext[0].w:={1}; }}", Name, Uid),
-                   ((@"target.register := {0}" + Uid) + _pinDefinitions[0].Name + @") {"), 
+                   (String.Format(@"target.register := {0}", Uid) + _pinDefinitions[0].Name + @") {"), 
                    (@"index := uint16 (" + irItemIndex.ToString() + @") ;"),
                    String.Format(@"data.ext[0].w := {0};", Uid),
                    (@"data.w := (uint32 (" + irItemIndex.ToString() + @") <<8) - 1;"),
-                   (@"target.register := {0}" + Uid + _pinDefinitions[0].Name + @";"),
+                   (String.Format(@"target.register := {0}", Uid) + _pinDefinitions[0].Name + @";"),
                    ("}; }")
                   };
 
