@@ -176,7 +176,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample {
             String NewPinName;
             List<string> FullPinName;
 
-            if (!isI2C) {
+            if (isI2C) {
                  byte[] clock_bytes = new byte[4];
                  // Integer division: 294896700 / 10000000 = 29, so byte 2 becomes 0x80 | 29 =
                  // 0x9D.
@@ -199,9 +199,8 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample {
                      clock_bytes[0] = (byte)0x01;
                  }
                  else{
-                     // 294896700 / 200000 = 1474. The unchecked byte cast keeps the low 8 bits,
-                     // giving 194 (0xC2). OR-ing 0x80 leaves it at 0xC2.
-                     dsp_core_divider = (byte)(dsp_core_clock_ns/200000);
+                     // 294896700 / 2000000 = 147 (0x93). OR-ing 0x80 leaves it at 0x93.
+                     dsp_core_divider = (byte)(dsp_core_clock_ns/2000000);
                      clock_bytes[3] = (byte)0x01;
                      clock_bytes[2] = (byte)(0x80 | dsp_core_divider);
                      clock_bytes[1] = (byte)0x01;
