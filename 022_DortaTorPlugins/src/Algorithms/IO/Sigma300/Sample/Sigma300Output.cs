@@ -44,9 +44,9 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
                 foreach (var pinDefinition in PinDefinitions)
                 {
                     code.AppendLine($"MOD_PARAM {Uid}{pinDefinition.Name}{PluginConstants.CodeLineEd}");
-                    // Every backslash is stripped from the path, not escaped, so "a\\b" becomes
-                    // "ab"; this line repeats once per pin.
-                    code.AppendLine($"MOD_PARAM RO   {contentPath.Replace("\\", "")}          NA");
+                    // Every backslash in the path is escaped by doubling it; this line repeats
+                    // once per pin.
+                    code.AppendLine($"MOD_PARAM RO   {contentPath.Replace("\\", "\\\\")}          NA");
                 }
 
                 code.AppendLine(PluginConstants.CodeLineCodeEnd);
