@@ -37,12 +37,11 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
                     });
                 }
 
-                // The execute line and a closing brace are emitted together before any
-                // per-repetition code, so the repetitions follow the closed body.
+                // The execute line opens the body before any per-repetition code; the closing
+                // brace follows the repetitions.
                 records.AddRange(new object[]
                 {
-                    $"execute {Uid}\r\n\t{{",
-                    "\r\n\r\n\t}"
+                    $"execute {Uid}\r\n\t{{"
                 });
 
                 for (var k = 0; k < 3 * RepCount; k += 3)
@@ -62,6 +61,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample
                     });
                 }
 
+                records.Add("\r\n\r\n\t}");
                 records.Add(PluginConstants.CodeLineCodeEnd);
 
                 return ArrayListToString(records);
