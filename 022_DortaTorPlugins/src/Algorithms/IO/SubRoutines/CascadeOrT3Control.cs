@@ -37,7 +37,8 @@ namespace DortaTor.Plugins.Algorithms.IO.SubRoutines
             m_CodeArray.Add("\tCALL WAIT_FOR_HW_PORT;");
             m_CodeArray.Add("\tCALL OUTPUT_DATA_PORT_SETUP;");
             m_CodeArray.Add("\tCALL Write_Val_To_DspRegData;");  // Data Port
-            m_CodeArray.Add("\tCALL Write_Val_To_DspRegCtl;");        // CTL Port
+            if (isSPI)
+                m_CodeArray.Add("\tCALL Write_Val_To_Ctl;");        // CTL Port
 
             m_CodeArray.Add("");
             m_CodeArray.Add("END_SOFT_HANDSHAKE:");
