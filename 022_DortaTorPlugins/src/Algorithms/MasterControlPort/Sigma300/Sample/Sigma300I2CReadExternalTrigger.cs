@@ -166,8 +166,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                 else
                 {
                     // Above 400 the divisor shrinks as RepCount grows: 294896700 / 2400000 = 122
-                    // (0x7A) up to 800, and 294896700 / 200000 = 1474 beyond that. 1474 does not
-                    // fit in a byte, so the cast keeps only its low 8 bits after OR-ing with 0x80.
+                    // (0x7A) up to 800, and 294896700 / 2000000 = 147 (0x93) beyond that.
                     if(RepCount <= 800)
                     {
                         tempByte1 = bxClk / 2400000;
@@ -178,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                     }
                     else
                     {
-                        tempByte1 = bxClk / 200000;
+                        tempByte1 = bxClk / 2000000;
                         tempBytes[3] = (byte)1;
                         tempBytes[2] = (byte)(0x80 | tempByte1);
                         tempBytes[1] = (byte)(0x01);
@@ -247,7 +246,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                 sb.AppendLine("ALIAS(COUNTER, " + Uid + "_GPIO_ISR_Counter);");
                 // This uses base.RepCount, which may not be the same as the private RepCount that
                 // picks the clock bytes above.
-                sb.AppendLine(".var _GPIO_ISR_CounterComparator=" + base.RepCount.ToString() + ";");
+                sb.AppendLine(".var " + Uid + "_GPIO_ISR_CounterComparator=" + base.RepCount.ToString() + ";");
 
                 sb.AppendLine("AX0 = dm(COUNTER);");
                 sb.AppendLine("TEST_COUNTER:");
