@@ -458,12 +458,13 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                         }
                     }
                 }
-                // Any exception during parsing is swallowed. The entries read before the failure
-                // stay in the list, and nothing is reported.
+                // Any exception during parsing is reported. The entries read before the failure
+                // stay in the list.
                 reader.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                NotifyNegativeOutputMessageEvent("Unable to Read File: " + ex.Message);
             }
             finally
             {
