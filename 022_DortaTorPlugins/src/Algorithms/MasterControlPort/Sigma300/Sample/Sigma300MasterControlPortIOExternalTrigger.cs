@@ -217,9 +217,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                     }
                 }
 
-                // Only "I2C" takes the AUTOMASK branch; "SPI" and any other protocol value take
+                // Only "SPI" takes the AUTOMASK branch; "I2C" and any other protocol value take
                 // the CLATCH branch.
-                bool autoprotocol = Protocol == "I2C";
+                bool autoprotocol = Protocol == "SPI";
 
                 algorithm.AppendLine(string.Format("# isr subroutine {0}/REGISTERCONFIG {0}/REGISTERMAIN", this.Uid));
                 algorithm.AppendLine("#write-file(filename,registervalue)");
@@ -338,8 +338,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                     subs.Add(tempSRSubroutine);
                 }
 
-                // The init subroutine is told whether the protocol is I2C; the same test is used
-                // in Code.
+                // The init subroutine is told whether the protocol is I2C.
                 S300MasterControlPortCommonInitSub ctrlInitSubroutine = new S300MasterControlPortCommonInitSub(Protocol == "I2C", 1);
                 {
                     tempSRSubroutine = new Subroutine(ctrlInitSubroutine.Name, ArrayListToString(ctrlInitSubroutine.Code));
@@ -596,9 +595,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                             else
                             {
                                 // Each "0x" token becomes "X" preceded by a space: "0x12 0x34"
-                                // becomes "_0x12 0x34", then "0x12 _0x34", then " _0x12 _0x34",
+                                // becomes " 0x12 0x34", then "_0x12_0x34", then " _0x12 _0x34",
                                 // and finally " X12 X34".
-                                formattedData = formattedData.Insert(0, "_");
+                                formattedData = formattedData.Insert(0, " ");
                                 formattedData = formattedData.Replace("_0x", "0x");
                                 formattedData = formattedData.Replace(" 0x", "_0x");
                                 formattedData = formattedData.Replace("_0x", " _0x");
@@ -617,6 +616,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
             }
             catch (Exception)
             {
+                NotifyNegativeOutputMessage("Data XML File Could Not Be Read");
             }
             finally
             {
