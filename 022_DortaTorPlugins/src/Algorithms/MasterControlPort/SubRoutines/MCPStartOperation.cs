@@ -4,13 +4,13 @@ using System.Collections;
 namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
 {
 	/// <summary>
-	/// Builds the start-up instruction list once per construction; the list itself is shared by
-	/// every instance through static fields.
+	/// Builds the start-up instruction list once per construction; each instance holds its own
+	/// list.
 	/// </summary>
 	public class MCPStartOperation
 	{
 		static string gName = "MCPStartOperation";
-		static ArrayList gCode = new ArrayList();
+		ArrayList gCode = new ArrayList();
 		/// <summary>
 		/// A new identifier is made once per process load, not per instance.
 		/// </summary>
@@ -25,14 +25,11 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
 		{
 			lengthOfSPIRecursiveQueue = queLength;
 
-			// The list is static, so this clear is what stops a second instance from appending
-			// after the first one's words; it also rewrites the list any earlier instance still
-			// refers to.
 			gCode.Clear();
 			// Number of bytes in program
 			gCode.Add( "0x04B2 \t/ LENGTH+2" );
 			// minus 4 bytes so the last add on the recursive routine does not read
-			gCode.Add( "0x00" + queLength.ToString() + "\t/ load the length of the FIFO - 2" );
+			gCode.Add( "0x" + queLength.ToString( "X4" ) + "\t/ load the length of the FIFO - 2" );
 			gCode.Add( "0x10DB" ); //- 01 0000 1000 011 011 TX1MCTL StartStopMode Start Mode
 			gCode.Add( "0x1003" );
 			gCode.Add( "0x1480" );
@@ -97,8 +94,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
 
 		public string Name { get { return gName; } }
 		/// <summary>
-		/// Returns the shared static list, so callers holding it see any later instance rebuild its
-		/// contents.
+		/// Returns this instance's list.
 		/// </summary>
 		public ArrayList Code { get { return gCode; } }
 		public Guid UniqueID { get { return gId; } }
