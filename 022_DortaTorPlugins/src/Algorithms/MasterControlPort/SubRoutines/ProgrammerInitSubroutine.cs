@@ -266,11 +266,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
 
 
         /// <summary>
-        /// The code list and the GUID are static, so every instance shares them. Each constructor
-        /// call clears the list and rebuilds it, and Code on an older instance then returns the
-        /// newest script.
+        /// The GUID is static, so every instance shares it. Each instance holds its own code
+        /// list, which its constructor builds.
         /// </summary>
-        private static ArrayList _code = new ArrayList();
+        private ArrayList _code = new ArrayList();
         public string Name => name;
         public ArrayList Code => _code;
 
