@@ -16,7 +16,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             }
         }
 
-        private static ArrayList codeList = new ArrayList();
+        private ArrayList codeList = new ArrayList();
         /// <summary>
         /// Static and set once per process, so every instance reports the same identifier whatever
         /// Uid it was built with.
@@ -30,9 +30,8 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
 
         public ProgrammerReadISRSubroutine(string Uid)
         {
-            // The list is static, so every constructor call clears and refills the one list that
-            // all instances share; Code on an older instance then returns the most recently built
-            // block.
+            // Each instance fills its own list, so Code returns the block built for that
+            // instance's Uid.
             codeList.Clear();
 
             codeList.Add("");
