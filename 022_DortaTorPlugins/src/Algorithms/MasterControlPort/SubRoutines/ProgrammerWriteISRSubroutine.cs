@@ -10,10 +10,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
     public class ProgrammerWriteISRSubroutine
     {
         /// <summary>
-        /// Static and shared across instances, so the latest constructor call decides the code
-        /// every instance returns.
+        /// Held per instance, so each instance returns the code built by its own constructor.
         /// </summary>
-        private static ArrayList code = new ArrayList();
+        private ArrayList code = new ArrayList();
         private static Guid uniqueID = Guid.NewGuid();
 
         /// <summary>
