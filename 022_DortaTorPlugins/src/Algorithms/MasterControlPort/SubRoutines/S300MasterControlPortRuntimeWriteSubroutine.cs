@@ -14,11 +14,11 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
         #region Private members
 
         /// <summary>
-        /// Static storage is shared by every instance. Each constructor call clears and rebuilds
-        /// it, so Code always holds the output of the most recent construction.
+        /// Storage belongs to each instance. The constructor clears and builds it, so Code holds
+        /// the output of this instance's construction.
         /// </summary>
-        private static ArrayList _code = new ArrayList();
-        private static Guid _uniqueId;
+        private ArrayList _code = new ArrayList();
+        private Guid _uniqueId;
 
         #endregion
         #region Private functions
@@ -34,17 +34,16 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
         #region Constructor
 
         /// <summary>
-        /// Runs once per process, so every instance reports the same UniqueID.
+        /// Runs for each instance, so every instance reports its own UniqueID.
         /// </summary>
-        static S300MasterControlPortRuntimeWriteSubroutine() {
+        private S300MasterControlPortRuntimeWriteSubroutine() {
             _code = new ArrayList();
             _uniqueId = Guid.NewGuid();
         }
 
         public S300MasterControlPortRuntimeWriteSubroutine(double Fs, ControlPortProperites properties,
-            List<SequenceEntry> downloadData, string text, bool trigger, string cellLabel) {
-            // Required because _code is static; without the clear, lines from an earlier build
-            // would remain.
+            List<SequenceEntry> downloadData, string text, bool trigger, string cellLabel) : this() {
+            // Starts the build from an empty list.
             _code.Clear();
 
             bool bSPI = (properties.protocol == "SPI");
@@ -75,7 +74,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             _code.Add($".param/dm/RAW {text} [] = ");
 
 
-            _code.Add(".param/dm {text}Length=dm({text}) - 1;//last entry tells the channel of data");
+            _code.Add($".param/dm {text}Length=dm({text}) - 1;//last entry tells the channel of data");
 
             _code.Add("");
             if (!bSPI) {
@@ -170,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                         data_byte_count += dwords;
                         // Splits the hex string into 8-digit words and right-pads the last word
                         // with zeros, so the data stays left-aligned in each word.
-                        for (int j = 0; j < str_t.Length; j += 8) {
+                        for (int j = 0; j < str_t.Length && dwords > 0; j += 8) {
                             var dataSeg = str_t.Substring(j, Math.Min(8, str_t.Length - j));
                             data += string.Format("0x{0}, ", dataSeg.PadRight(8, '0'));
                             dwords -= 1;
