@@ -581,7 +581,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 var s = "";
                 for (int d = 0; d < str.Length; d++)
                 {
-                    Match match = Regex.Match(str[d].Replace("0b", "").Replace("0x", ""), "[01]{1,8}");
+                    Match match = Regex.Match(str[d].Replace("0b", "").Replace("0x", ""), isBinary ? "[01]{1,8}" : "[0-9A-Fa-f]{1,2}");
                     if (match.Length != 0)
                     {
                         // Tokens are joined with single spaces. The d > 0 test leaves out a space
