@@ -9,12 +9,12 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
     /// </summary>
     public class WavPlayer42InitSub
     {
-        private static string name = "WavPlayer42InitSub";
         /// <summary>
-        /// Static and shared: constructing another instance replaces the code and name seen by
+        /// Static and shared: constructing another instance replaces the name seen by
         /// every earlier instance.
         /// </summary>
-        private static ArrayList code = new ArrayList();
+        private static string name = "WavPlayer42InitSub";
+        private ArrayList code = new ArrayList();
         private static Guid uniqueID = Guid.NewGuid();
 
         public int RecursiveInstructionCount
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 code.Add("// Write header out and prime buffer for interrupt");
                 code.Add("// Drain all bytes into SPI RegTx");
                 code.Add("");
-                code.Add("do TxLoop until eq;");
+                code.Add("do TxLoop" + instanceNum + " until eq;");
                 code.Add("    read RadB;");
                 code.Add("    read Wslv;");
                 code.Add("    r8 = wambctrl;");
@@ -135,14 +135,14 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 // Values of 32 or more wrap the shift count in C#.
                 code.Add("    r9 = " + ( 1 << wavProps.SlaveSelect) + ";");
                 code.Add("    bit tst r8 r9;");    
-                code.Add("    if ne jump TxLoopExit;");
+                code.Add("    if ne jump TxLoopExit" + instanceNum + ";");
                 code.Add("    nop;");
                 code.Add("    nop;");
-                code.Add("TxLoop:");
+                code.Add("TxLoop" + instanceNum + ":");
                 code.Add("    dm(Wphw) = r0 = 0x0;");
                 code.Add("");
                 code.Add("// Empty SPI receiver so we don't get any false reads once running full buffer");
-                code.Add("TxLoopExit:");
+                code.Add("TxLoopExit" + instanceNum + ":");
                 code.Add("do RxLoop" + instanceNum +" until eq;");
                 code.Add("    read RadB;");
                 code.Add("    read Rplw;");
