@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                     if (_pinDefinitions[i].IsTarget)
                     {
                         string pinName = Uid + _pinDefinitions[i].Name;
-                        sb.AppendLine("@MODULE_OUTPUT " + pinName + " ;");
+                        sb.AppendLine("@MODULE_INPUT " + pinName + " ;");
                         Outputs.Add(pinName);
                     }
                     else
@@ -77,9 +77,9 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                 // The code down below is copied from blocksplitter - in terms of how the samples are split.
                 if (Inputs.Count > 1)
                 {
-                    // The check uses BlockSize / 4 but the count and shift below use BlockSize /
-                    // 2. For example, BlockSize 2048 gives a shift of 24 - 10 = 14.
-                    if ((BlockSize / 4) > 0x00FFu)
+                    // The check, the count and the shift below all use BlockSize / 2. For
+                    // example, BlockSize 2048 gives a shift of 24 - 10 = 14.
+                    if ((BlockSize / 2) > 0x00FFu)
                     {
                         sb.AppendLine(string.Format(strDefInitLoopCount, 24 - (int)Math.Log(BlockSize / 2, 2)));
                     }
@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                         outputIndex++;
                     }
 
-                    if ((BlockSize / 4) > 0x00FFu)
+                    if ((BlockSize / 2) > 0x00FFu)
                     {
                         sb.AppendLine(strDefLoopStart);
                     }
@@ -132,9 +132,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                             _loopMove = strDefLoopMove3;
                         sb.AppendLine(string.Format(strDefInitLoopMove, _loopMove, FFBlockSize, leftOver));
 
-                        // This runs only once inputIndex exceeds 9, so a first pass of nine or
-                        // fewer pins adds no fill lines.
-                        for (int i = 1; i <= inputIndex - 9; i++)
+                        // Writes one fill line for each pin copied in this pass after the first.
+                        for (int i = 1; i < inputIndex; i++)
                         {
                             sb.AppendLine(string.Format(strDefFillInNextWord, i, _loopMove, leftOver, FFBlockSize));
                         }
@@ -168,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                             }
                         }
 
-                        if ((BlockSize / 4) > 0x00FFu)
+                        if ((BlockSize / 2) > 0x00FFu)
                         {
                             sb.AppendLine(strDefLoopStart);
                         }
