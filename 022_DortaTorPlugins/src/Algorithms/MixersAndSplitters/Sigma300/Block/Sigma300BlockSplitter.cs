@@ -42,14 +42,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                 List<string> Outputs = new List<string>();
                 List<string> Inputs = new List<string>();
 
-                // Target pins become outputs and all other pins become inputs, in the order of
-                // _pinDefinitions; that order sets the copy order.
+                // Target pins are declared as module inputs and all other pins as module outputs, in
+                // the order of _pinDefinitions; that order sets the copy order.
                 for (int i = 0; i < _pinDefinitions.Count; i++)
                 {
                     if (_pinDefinitions[i].IsTarget)
                     {
                         string pinName = Uid + _pinDefinitions[i].Name;
-                        sb.AppendLine("@MODULE_OUTPUT " + pinName + "; # Format 1.23");
+                        sb.AppendLine("@MODULE_INPUT " + pinName + "; # Format 1.23");
                         Outputs.Add(pinName);
                     }
                     else
@@ -132,8 +132,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                         if (leftOver == 3)
                             _loopMove = strDefLoopMove3;
                         sb.AppendLine(string.Format(strDefInitLoopMove, _loopMove, FFBlockSize, leftOver));
-                        // Extra fill lines appear only when inputIndex is above 9.
-                        for (int i = 1; i <= inputIndex - 9; i++)
+                        // Writes one fill line for each pin copied in this pass after the first.
+                        for (int i = 1; i < inputIndex; i++)
                         {
                             sb.AppendLine(string.Format(strDefFillInNextWord, i, _loopMove, leftOver, FFBlockSize));
                         }
