@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                     else
                     {
                         var outId = Uid + _pinDefinitions[i].Name;
-                        builder.AppendLine(@".param " + outId + @" = ""PIN=INPUT""");
+                        builder.AppendLine(@".param " + outId + @" = ""PIN=OUTPUT""");
                         outIds.Add(outId);
                     }
                 }
