@@ -180,7 +180,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Block
                             sb.AppendLine("    .GLOBAL pMixerInBuff" + ((0 / 4) + 1) + "_" + (0 % 4) + ";");
                             sb.AppendLine("    .GLOBAL pMixerInBuff" + ((1 / 4) + 1) + "_" + (1 % 4) + ";");
                             sb.AppendLine("    .GLOBAL pMixerInBuff" + ((2 / 4) + 1) + "_" + (2 % 4) + ";");
-                            sb.AppendLine("    .GLOBAL pMixerInBuff" + ((1 / 4) + 1) + "_" + (1 % 4) + ";");
+                            sb.AppendLine("    .GLOBAL pMixerInBuff" + ((3 / 4) + 1) + "_" + (3 % 4) + ";");
                         }
 
                         sb.AppendLine("    .GLOBAL pMixerOutBuff0_0;");
