@@ -381,7 +381,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                         }
                                         else
                                         {
-                                            result.Add(String.Format("NUMERICOFFSET({0}_DUMM,1,{1}_Hack0)", prevName, channelName));
+                                            result.Add(String.Format("NUMERICOFFSET({0}_DUMMY,1,{1}_Hack0)", prevName, channelName));
                                         }
                                     }
                                     else if (a < 8)
@@ -397,7 +397,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                     {
                                         if (prevName == null)
                                         {
-                                            result.Add(String.Format("LINK_ENTRY {1} {0} NL_OP{2}_+{2}", channelName, blockName, nlCountStr));
+                                            result.Add(String.Format("LINK_ENTRY {1} {0} NL_OP{1}_+{2}", channelName, blockName, nlCountStr));
                                         }
                                         else
                                         {
