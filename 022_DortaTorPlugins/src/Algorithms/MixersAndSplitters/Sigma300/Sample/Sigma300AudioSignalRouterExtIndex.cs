@@ -139,7 +139,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                 codeBuilder.AppendLine(";#pragma function_flash Router_");
 
 
-                codeBuilder.AppendLine("LD0 = dm(" + CODE_TARGET + "_n_Routes);");           //intial load of routes
+                codeBuilder.AppendLine("LD0 = dm(" + Uid + "_n_Routes);");           //intial load of routes
                 codeBuilder.AppendLine("I7 = ^" + code_sig + "0; M7 = 16;");   //Init address and incr register and group aliases on this address
 
                 // One slot is counted per route plus one per target and per source. For example, 3
