@@ -42,14 +42,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
             get
             {
             // All six symbol prefixes share one suffix, so the declarations, aliases and
-            // references below resolve to the same names. "x8" sets a minimum of eight hex digits;
-            // a 64-bit value may print longer.
-            string inputGainTable = "_R_" + 0x3bbe25021eff36ebul.ToString("x8");
-            string outputGainTable = "_A_" + 0x3bbe25021eff36ebul.ToString("x8");
-            string matrixGainTable = "_acc_" + 0x3bbe25021eff36ebul.ToString("x8");
-            string counterName = "_N_" + 0x3bbe25021eff36ebul.ToString("x8");
-            string cycleCountName = "_cycle_count_" + 0x3bbe25021eff36ebul.ToString("x8");
-            string offsetName = "_o_" + 0x3bbe25021eff36ebul.ToString("x8");
+            // references below resolve to the same names. The suffix is the block Uid, so each
+            // instance gets its own names.
+            string inputGainTable = "_R_" + this.Uid;
+            string outputGainTable = "_A_" + this.Uid;
+            string matrixGainTable = "_acc_" + this.Uid;
+            string counterName = "_N_" + this.Uid;
+            string cycleCountName = "_cycle_count_" + this.Uid;
+            string offsetName = "_o_" + this.Uid;
 
                 ArrayList lines = new ArrayList();
                 lines.Add("MODULE " + this.Uid); 
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                 inputGainAlias = "_P_" + inputGainTable;
                 outputGainAlias = "_P_" + outputGainTable;
                 matrixGainAlias = "_P_" + matrixGainTable;
-                lines.Add("  DM (CELL_SIZE - 1) input_aliases }");
+                lines.Add("  DM (CELL_SIZE - 1) input_aliases {");
                 for (int input = 0; input < inputPins.Count; input++)
                 {
                     lines.Add("    " + inputGainAlias + input.ToString() + ";");
