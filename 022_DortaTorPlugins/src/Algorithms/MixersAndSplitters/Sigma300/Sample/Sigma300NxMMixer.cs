@@ -127,10 +127,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                 liTf[r] = new ComplexArray(_pinDefinitions[p].TransferFunction);
                             }
 
-                            // The gain index is r * RepCount2 + inputCount, where inputCount
+                            // The gain index is r * _numInputs + inputCount, where inputCount
                             // counts target pins only. Pins without a transfer function still
                             // advance it, so gain columns stay lined up with input positions.
-                            liTf[r] = liTf[r] + _compute[(r * RepCount2) + inputCount] * _pinDefinitions[p].TransferFunction;
+                            liTf[r] = liTf[r] + _compute[(r * _numInputs) + inputCount] * _pinDefinitions[p].TransferFunction;
                         }
                         inputCount++;
                     }
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                     else
                     {
                         var str = Uid + _pinDefinitions[index].Name;
-                        code.Add($"Input {str};");
+                        code.Add($"Output {str};");
                         listOutputs.Add(str);
                     }
                 }
@@ -1174,8 +1174,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                     }
                 }
 
-                // Unlike the add path, algorithm sync is not handled here, so FGENERICMIXER keeps
-                // whatever value it already had.
+                // As in the add path, algorithm sync copies the sampling rate into FGENERICMIXER.
                 switch (SlewType)
                 {
                     case Sigma300FilterSlewType.IMMEDIATE_ALIAS:
@@ -1211,6 +1210,14 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                     case Sigma300FilterSlewType.SHARC_500_STEP:
                         (_moduleParameters.Single(t =>
                             t.Name == ModuleProperties.FGENERICMIXER) as NumericParameter).Value = 6255;
+                        break;
+
+                    case Sigma300FilterSlewType.ALGORITHM_SYNC_ALIAS:
+                    case Sigma300FilterSlewType.ALGORITHM_SYNC:
+                        (_moduleParameters.Single(t =>
+                            t.Name == ModuleProperties.FGENERICMIXER) as NumericParameter).Value =
+                            Convert.ToInt32(_pluginProperties.Single(t =>
+                                t.Name == ModuleProperties.SAMPLING_RATE).Value);
                         break;
                 }
 
@@ -1387,11 +1394,11 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
             else if (_numOutputs < oldOutputs)
             {
                 // Output shrink deletes the five properties and the module parameters of each
-                // removed row, over the current input count. Single throws if any of them is
+                // removed row, over the old input count. Single throws if any of them is
                 // missing.
                 for (var r = _numOutputs; r < oldOutputs; r++)
                 {
-                    for (var index = 0; index < _numInputs; index++)
+                    for (var index = 0; index < oldInputs; index++)
                     {
                         var plugInProperty =
                             _pluginProperties.Single(t =>
