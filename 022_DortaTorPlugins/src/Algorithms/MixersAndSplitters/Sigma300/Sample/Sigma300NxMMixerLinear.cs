@@ -418,7 +418,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sigma300.Sample
                                                     sl_prog.Add(String.Format(CrqjlSgfS7P(505938), (sourcePinsIndex + k).ToString(CrqjlSgfS7P(496160)), outPins2));
                                                     sl_prog.Add(String.Format(CrqjlSgfS7P(506024), (sourcePinsIndex + k).ToString(CrqjlSgfS7P(496160)), outPins2));
                                                     sl_prog.Add(CrqjlSgfS7P(22318));
-                                                    sl_prog.Add(String.Format(CrqjlSgfS7P(506110), (sourcePinsIndex + k).ToString(CrqjlSgfS7P(496160)), outPins2.ToString(CrqjlSgfS7P(496160)), outPins2));
+                                                    sl_prog.Add(String.Format(CrqjlSgfS7P(506110), (sourcePinsIndex + k).ToString(CrqjlSgfS7P(496160)), targetPinsIndex.ToString(CrqjlSgfS7P(496160)), outPins2));
                                                     sl_prog.Add(String.Format(CrqjlSgfS7P(505938), (sourcePinsIndex + k).ToString(CrqjlSgfS7P(496160)), outPins2));
                                                 }
                                                 else
