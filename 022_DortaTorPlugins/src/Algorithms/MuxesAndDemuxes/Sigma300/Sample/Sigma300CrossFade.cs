@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                 listOfCode.Add(String.Format("fro {0};fro", Uid));
                 listOfCode.Add("    mod_counter\t");
                 listOfCode.Add("    mod_cm_1514				altern" + "ate_timestep					bypass				calc_voltage		rst");
-                listOfCode.Add("    mod_cm_1515				alpha						mix					mute				ramp_active" + dpp0Link_L + "\t");
+                listOfCode.Add("    mod_cm_1515				alpha						mix					mute				ramp_active\t" + dpp0Link_L + "\t");
                 listOfCode.Add("    mod_toggle100\t");
                 listOfCode.Add("    mod_datactrl_only_v2_1514				acc0out		c_modulo			SlewCell_1440_sig_D_8718102426202219191918171412111052mix							voltage");
                 listOfCode.Add("    mod_datactrl_only_v2_1515\tc_modulo		c_volume	latency_cnt_done	ramp_cnt_done		sig_addr		sig_data");
