@@ -308,7 +308,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     al.Add("Stream[0] = Sigmastudio_Micro_TMPbuf_" + num1.ToString() + "      ;    /* Data Size 1 */ ");
                     al.Add("Stream[1] = Sigmastudio_Micro_TMPbuf_" + num1.ToString() + "      ;    /* Data Size 1 */ ");
                     al.Add("TMPbuf_" + inputs[num3]+"_"+"DualSPRAM_Ch1"+"DualSPRAM_Select"+" << 0 | /* PingPongSet2Mux1, PingPongMux2Select */ ");
-                    al.Add("TMPbuf_" + inputs[num3 + 1]+"_"+"DualSPRAM_Ch1"+"DualSPRAM_Select"+" << 1 | /* PingPongSet1Mux2, PingPongMux1Select */ ");
+                    al.Add("TMPbuf_" + inputs[num3 + 1]+"_"+"DualSPRAM_Ch2"+"DualSPRAM_Select"+" << 1 | /* PingPongSet1Mux2, PingPongMux1Select */ ");
                     al.Add("0x00000000         |       3 << 0           << 0       | /* PingPongSet1Mux1, PingPongMux1Select */ ");
                     al.Add("                            ScratchPtr               << 12    ;");
                     al.Add("FaseDelayOffset_" + num1.ToString() + " SPRAMADDRESS" + " PingPongBuf_DualSPRAM_Ch1DualSPRAM_Select;");
