@@ -100,7 +100,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
 
         /// <summary>
         /// Selects which generator writes the assembly for the current slew type. The step variant
-        /// writes no safeload mode line and declares no temp or lock cells.
+        /// writes no safeload mode line.
         /// </summary>
         string ISigma300Algorithm.Code
         {
@@ -326,6 +326,20 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             {
                 sb.AppendLine(".var/ram/yram SigmaStudioZeroBuffer" + i.ToString() + "[1];");
             }
+            sb.AppendLine();
+
+            int numCellRead = Math.Min(pinDef.Count, 4);
+            if (3 == numCellRead)
+                numCellRead = 4;
+            int numCellWrite = pinDef.Count;
+            if (3 == numCellWrite % 4)
+                numCellWrite++;
+            for (int i = 0; i < numCellWrite; i++)
+            {
+                sb.AppendLine(".var/ram/yram SigmaStudioTempBuffer" + i.ToString() + "[1];");
+            }
+            sb.AppendLine(".var/ram/xram /SIGMASTUDIOTYPE=\"Igain\"" + " MuxNoLock[1]" + ";");
+            sb.AppendLine(string.Format(".var/ram/xram /SIGMASTUDIOTYPE=\"Igain\"" + " MuxLock[{0}]" + ";", numCellRead));
             sb.AppendLine();
 
             sb.AppendLine(".param /SIGMASTUDIOTYPE=\"AlgNoSlewModeSigGain\"" + " State = " + Uid + _pinDefinitions[0].Name + "State;");
