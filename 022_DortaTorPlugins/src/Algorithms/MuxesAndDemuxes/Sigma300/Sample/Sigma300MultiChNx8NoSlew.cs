@@ -125,15 +125,15 @@ for (i = 0; i < _pinDefinitions.Count; i++)
                     code.AppendLine("CONTROL{DATA(37:0);}");
                     code.AppendLine("CASE 0:");
                     code.AppendLine("DMAWRITE 41:0 pc0;");
-                    // One case per source. The last one, seven, gets no new CASE label, so its MOV
-                    // falls under the label written in the previous pass, and it is the only
+                    // One case per source. Source zero uses the CASE 0 label written above, each
+                    // later source gets its own label, and seven is the only
                     // source not followed by a DMAWRITE. Needs at least eight source pins.
                     int loop_count = 8;
                     for (int t0 = 0; t0 < loop_count; t0++)
                     {
-                        if (t0 != loop_count - 1)
+                        if (t0 != 0)
                         {
-                            int t1 = t0 + 1;
+                            int t1 = t0;
                             code.AppendLine("CASE " + t1.ToString() + ":");
                         }
                         code.AppendLine("MOV " + sources[t0] + ";");
