@@ -67,13 +67,13 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                 for (var i = 0; i < RepCount; i++)
                 {
                     code.AppendLine("CHOOSE {");
-                    code.AppendLine("WHEN NE(KCP_DMAREADBITFIELD_1,KCP_DMAREADBITFIELD_2)");
+                    code.AppendLine("WHEN NE(KCP_DMAREADBITFIELD" + i + "_1,KCP_DMAREADBITFIELD" + i + "_2)");
                     code.AppendLine("MOV " + targets[i] + ",");
                     code.AppendLine("MOV " + target + "_value;");
                     code.AppendLine("MOV Const_SIGMA300_MACHINE_NO_OP_FALSE_REG" + x + ",1;");
                     code.AppendLine("MOV Const_SIGMA300_MACHINE_NO_OP_TRUE_REG" + x + ",0;");
                     code.AppendLine("}");
-                    code.AppendLine("WHEN EQ(KCP_DMAREADBITFIELD_1,KCP_DMAREADBITFIELD_2)");
+                    code.AppendLine("WHEN EQ(KCP_DMAREADBITFIELD" + i + "_1,KCP_DMAREADBITFIELD" + i + "_2)");
                     code.AppendLine("{");
                     code.AppendLine("}");
                     code.AppendLine("MOV " + sources[i] + ";");
