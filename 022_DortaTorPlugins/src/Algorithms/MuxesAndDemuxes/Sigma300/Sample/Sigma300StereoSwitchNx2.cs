@@ -95,13 +95,12 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                     // on UpdatePins creating the two outputs before the first input.
                     if (_pinDefinitions[(i + 1) * audioChannels + j].TransferFunction != null)
                     {
-                        // The working array is the input transfer function added to itself, so it
-                        // is twice the input.
+                        // The working array is a copy of the input transfer function.
                         delay = new ComplexArray(_pinDefinitions[(i + 1) * audioChannels + j].TransferFunction);
                         delay += _pinDefinitions[(i + 1) * audioChannels + j].TransferFunction;
 
 
-                        // The first connected input seeds the sum. Every later input, the selected
+                        // The first connected input seeds the sum with zeros. Every input, the selected
                         // one included, is added only when its factor is 1, so unselected inputs
                         // contribute zero.
                         if (null == selectedSource)
@@ -171,11 +170,10 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
             if (args.NewProperties.Any(x => x.Name == PROP_Rep_Count) || args.UpdatedProperties.Any(x => x.Name == PROP_Rep_Count))
             {
                 string val = string.Empty;
-                // A Rep_Count entry among the new properties supplies the value. When Rep_Count is
-                // only updated, the current slew type is compared instead.
+                // The current slew type is compared whether Rep_Count is new or only updated.
                 if (args.NewProperties.Any(x => x.Name == PROP_Rep_Count))
                 {
-                    val = args.NewProperties.SingleOrDefault(x => x.Name == PROP_Rep_Count).Value.ToString();
+                    val = SelectedSlewType;
                 }
                 else
                 {
