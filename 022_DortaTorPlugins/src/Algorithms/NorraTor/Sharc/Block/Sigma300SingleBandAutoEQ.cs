@@ -300,7 +300,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
                     // In Simple mode the first band filter emits #define lines that map the plain
                     // macro names onto their _FIX forms, in place of the direct calls used in
                     // Detailed mode. The filter steps that follow call the _FIX macros by name.
-                    codeblock.AppendLine($"#define APAN_AUTO_EQ_BIQUAD_USR_CTRL_LP1({biquadCnt.ToString()}, mpBiquadParm)   APAN_AUTO_EQ_BIQUAD_USR_CTRL_LP1_FIX({biquadCnt.ToString()}, mpBiquadParm)" );
+                    codeblock.AppendLine($"#define APAN_AUTO_EQ_BIQUAD_USR_CTRL_LP1(id, mpBiquadParm)   APAN_AUTO_EQ_BIQUAD_USR_CTRL_LP1_FIX(id, mpBiquadParm)" );
                     codeblock.AppendLine($"#define APAN_AUTO_EQ_BIQUAD_REALIZATION(id, mp_adrOut_r3, m_dataOut_r3)   APAN_AUTO_EQ_BIQUAD_REALIZATION_FIX(id, mp_adrOut_r3, m_dataOut_r3)");
                     codeblock.AppendLine($"#define APAN_AUTO_EQ_BIQUAD_NON_USR_CTRL(Mode)   APAN_AUTO_EQ_BIQUAD_NON_USR_CTRL_FIX(Mode)");
                 }
