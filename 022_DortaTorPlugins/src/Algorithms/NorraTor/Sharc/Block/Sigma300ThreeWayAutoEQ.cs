@@ -71,13 +71,13 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
                     // list length depends on the gains.
                     bool isFlatGain = peakGain == 0 && lFgain == 0;
 
-                    if (!isFlatGain)
-                        code.AppendLine("\t\t\t\t\t\t\t" + band.ToString() + "_PEQ_" + k + "_b0");
                     code.AppendLine("\t\t\t\t\t\t\t" + band.ToString() + "_PEQ_" + k + "_b0");
                     code.AppendLine("\t\t\t\t\t\t\t" + band.ToString() + "_PEQ_" + k + "_b1");
                     if (!isFlatGain)
                         code.AppendLine("\t\t\t\t\t\t\t" + band.ToString() + "_PEQ_" + k + "_b2");
                     code.AppendLine("\t\t\t\t\t\t\t" + band.ToString() + "_PEQ_" + k + "_a1");
+                    if (!isFlatGain)
+                        code.AppendLine("\t\t\t\t\t\t\t" + band.ToString() + "_PEQ_" + k + "_a2");
                     k++;
 
                 }
