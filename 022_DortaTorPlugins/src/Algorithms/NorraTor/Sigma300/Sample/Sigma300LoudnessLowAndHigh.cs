@@ -98,28 +98,28 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 st.AppendLine("");
                 st.AppendLine("HTML    ");
                 st.AppendLine("HTML <h2>Low-frequency noise mitigation (bass modulation features):</h2>");
-                // Here only the heading has the side suffix; the parameter names in the body are
-                // the same for both sides.
+                // The parameter and status names in the body carry the side suffix as well, so
+                // each side has its own name.
                 for (int i = 0; i < 2; i++)
                 {
                     st.AppendLine("HTML <h4>Low Frequency Noise Control " + lfRf[i] + "</h4>");
                     // Side i uses pin i here and pin i + 2 at the end, so _LF takes pins 0 and 2
                     // and _RF takes pins 1 and 3.
                     st.AppendLine("PARAM_RAM   $			" + Uid + _pinDefinitions[i].Name + "       DEFAULT:	0");
-                    st.AppendLine("PARAM_RAM   $			EN_DynHPF_MIXER      DEFAULT:     0    NAME: Enable_Dynamic_HPF");
-                    st.AppendLine("PARAM_RAM   $			Gain_Dynamic_HPF     DEFAULT:     1    NAME: Dynamic_HPF_Ratio");
-                    st.AppendLine("STATUS_RAM  $			Bass_Volume_Ctrl       DEFAULT:     1    NAME: Bass_Volume_Ctrl");
-                    st.AppendLine("PARAM_RAM   $			EN_AGC_BM         DEFAULT:     0    NAME: Enable_AGC_BM");
-                    st.AppendLine("STATUS_RAM  $			GAIN_AGC_BM_RMS   DEFAULT:     0    NAME: RMS_Bass_Level");
+                    st.AppendLine("PARAM_RAM   $			EN_DynHPF_MIXER" + lfRf[i] + "      DEFAULT:     0    NAME: Enable_Dynamic_HPF");
+                    st.AppendLine("PARAM_RAM   $			Gain_Dynamic_HPF" + lfRf[i] + "     DEFAULT:     1    NAME: Dynamic_HPF_Ratio");
+                    st.AppendLine("STATUS_RAM  $			Bass_Volume_Ctrl" + lfRf[i] + "       DEFAULT:     1    NAME: Bass_Volume_Ctrl");
+                    st.AppendLine("PARAM_RAM   $			EN_AGC_BM" + lfRf[i] + "         DEFAULT:     0    NAME: Enable_AGC_BM");
+                    st.AppendLine("STATUS_RAM  $			GAIN_AGC_BM_RMS" + lfRf[i] + "   DEFAULT:     0    NAME: RMS_Bass_Level");
                     // The speaker noise assessment status is written for the _LF pass only, so it
                     // appears once in the output.
                     if (i == 0)
                     {
                         st.AppendLine("STATUS_RAM  $			LF_Spk_Noise_Assessment  DEFAULT:     0    NAME: LF_Spk_Noise_Assessment");
                     }
-                    st.AppendLine("STATUS_RAM  $			Bass_gain_dB      DEFAULT:     0    NAME: Bass_gain_dB");
-                    st.AppendLine("STATUS_RAM  $			DRC_LOW_gain_dB   DEFAULT:     0    NAME: DRC_LOW_gain_dB");
-                    st.AppendLine("STATUS_RAM  $			LF_DRC_Total_dB   DEFAULT:     0    NAME: LF_DRC_Total_dB");
+                    st.AppendLine("STATUS_RAM  $			Bass_gain_dB" + lfRf[i] + "      DEFAULT:     0    NAME: Bass_gain_dB");
+                    st.AppendLine("STATUS_RAM  $			DRC_LOW_gain_dB" + lfRf[i] + "   DEFAULT:     0    NAME: DRC_LOW_gain_dB");
+                    st.AppendLine("STATUS_RAM  $			LF_DRC_Total_dB" + lfRf[i] + "   DEFAULT:     0    NAME: LF_DRC_Total_dB");
                     st.AppendLine("");
                     st.AppendLine("");
                     st.AppendLine("PARAM_RAM   $" + Uid + _pinDefinitions[i + 2].Name);
