@@ -145,18 +145,18 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
                 // is 1 then 3.
                 for (int i = 1; i < 2 * RepCount + 1; i+= 2 )
                 {
-                    code.AppendLine("MOD_" + Uid + "_VOLPOTENTIOMETER2LLMC1_NONMUTEFLAGS1_ADDR, DM1APC_Channel_NonMute_Status_0_" + i.ToString() + "," +
+                    code.AppendLine("MOD_" + Uid + (i/2).ToString() + "_VOLPOTENTIOMETER2LLMC1_NONMUTEFLAGS1_ADDR, DM1APC_Channel_NonMute_Status_0_" + i.ToString() + "," +
                                     "MODADDR_" + totalAddrList[i]);
 
-                    code.AppendLine("MOD_" + Uid + "_VOLPOTENTIOMETER2LLMC1_ALG0_TDMINPUTMODE2_MOD_PV_ADDR, DM1APC_Forward_Status_" + i.ToString() + "," +
+                    code.AppendLine("MOD_" + Uid + (i/2).ToString() + "_VOLPOTENTIOMETER2LLMC1_ALG0_TDMINPUTMODE2_MOD_PV_ADDR, DM1APC_Forward_Status_" + i.ToString() + "," +
                                     "MODADDR_" + totalAddrList[i]);
 
-                    code.AppendLine("MOD_" + Uid + "_VOLPOTENTIOMETER2LLMC1_ALG0_INDEX_MOD_PV_ADDR, DM1APC_Backward_Status_0_," +
+                    code.AppendLine("MOD_" + Uid + (i/2).ToString() + "_VOLPOTENTIOMETER2LLMC1_ALG0_INDEX_MOD_PV_ADDR, DM1APC_Backward_Status_0_," +
                                     "MODADDR_" + totalAddrList[i]);
 
                     // i/2 rounds down, so odd i maps to repetition 0, 1, 2 and so on. With i = 3
                     // the pin index is 1.
-                    code.AppendLine("MOD_" + Uid + "_VOLPOTENTIOMETER2LLMC1_ALG0_INDEX_MOD_PV_ADDR, DM1APC_process_index_clock_0_," +
+                    code.AppendLine("MOD_" + Uid + (i/2).ToString() + "_VOLPOTENTIOMETER2LLMC1_ALG0_INDEX_MOD_PV_ADDR, DM1APC_process_index_clock_0_," +
                                     "PIN_" + (i/2).ToString() + "_AC_Generic_MC_Volume_Control_Ch23_gain_out");
 
                     // i + 1 is the even position, giving loader pins 2, 4, 6 and so on, one per
