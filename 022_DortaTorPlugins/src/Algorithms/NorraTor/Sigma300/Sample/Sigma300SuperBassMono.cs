@@ -54,12 +54,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sigma300.Sample
             get
             {
                 // Each constant name is prefixed with sub_ and the Uid, so several instances of
-                // this module can sit in one program without name clashes. The first line only
-                // uses {0}, so it is prefixed with Name instead. The pin lines index
+                // this module can sit in one program without name clashes. The pin lines index
                 // _pinDefinitions[0] and [1] and need at least two pins defined.
                 return
                 (BaseAlgorithm.ArrayListToString(new ArrayList(){
-                    string.Format(@".const {0}_moduleDataPageSize   = 262; // This stored the length (n - 2 where n is the number of total data words) allocated by module code so that we have a header (number and length of the data module chain) and headroom in the module capture data", Name, Uid),
+                    string.Format(@".const sub_{0}_moduleDataPageSize   = 262; // This stored the length (n - 2 where n is the number of total data words) allocated by module code so that we have a header (number and length of the data module chain) and headroom in the module capture data", Uid),
                     @".const sub_" + Uid + _pinDefinitions[0].Name + @"PinNum; ",
                     @".const sub_" + Uid + _pinDefinitions[1].Name + @"PinNum; ",
                     string.Format(@".const sub_{0}_ManualControl.ModuleCounter    = 22;   // Module counter currently results in 8.16 format and starts at 1",Uid),
