@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.Algorithms
             {
                 ArrayList lines = new ArrayList();
                 //IOStatus
-                lines.Add(string.Format(" .MODULE/RAM/ALIAS={0}IOStatus {1}IOStatus[2];", this.Name, this.Uid));
+                lines.Add(string.Format(" .MODULE/RAM/ALIAS={0}IOStatus {1}IOStatus[2];", this.Uid, this.Uid));
                 //Attack Time
                 lines.Add(string.Format(" .VAR/RAM/ALIAS={0}{1};", this.Uid, _pinDefinitions[0].Name));
 
@@ -73,9 +73,9 @@ namespace DortaTor.Plugins.Algorithms
                 for (int i = 0; i < RepCount; i++)
                 {
                     lines.Add(string.Format(" M2 = PeakDetectorState{0};", i));   // Level Detector state
-                    lines.Add(string.Format(" M3 = PeakDetectorAttk{0};", i));    // Level Detector Attk
-                    lines.Add(string.Format(" M4 = PeakDetectorCoeff{0};", i));    // Level Detector Coeffs
-                    lines.Add(string.Format(" M5 = PeakDetectorRel{0};", i));    // Level Detector Rel
+                    lines.Add(string.Format(" M3 = {0}PeakDetectorAttk{1};", Uid, i));    // Level Detector Attk
+                    lines.Add(string.Format(" M4 = {0}PeakDetectorCoeff{1};", Uid, i));    // Level Detector Coeffs
+                    lines.Add(string.Format(" M5 = {0}PeakDetectorRel{1};", Uid, i));    // Level Detector Rel
                     lines.Add(string.Format(" M6 = PeakDetectorLevel{0};", i));
                 }
 
