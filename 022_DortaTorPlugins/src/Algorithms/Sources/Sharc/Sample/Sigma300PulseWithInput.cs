@@ -65,6 +65,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
                 sb.AppendLine("" + this.Uid + _pinDefinitions[1].Name + "_IsConnected:");
                 sb.AppendLine("mr0=AR;");
                 sb.AppendLine("R6;");
+                sb.AppendLine("" + this.Uid + _pinDefinitions[2].Name + "_IsConnected:");
                 sb.AppendLine("F15=F3;");
                 // The port name is the Uid, then the third pin's name, then "Data16".
                 sb.AppendLine("writeport(" + this.Uid + _pinDefinitions[2].Name + "Data16);");
