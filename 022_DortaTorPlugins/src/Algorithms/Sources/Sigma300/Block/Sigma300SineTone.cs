@@ -125,9 +125,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
                         codeIO.AppendLine(@"          T_INC1:ONE, \\");
                         codeIO.AppendLine(@"          T_INC2:ONE, \\");
                         codeIO.AppendLine(@"          T_INC3:ONE, \\");
-                        // This line uses ch alone, so it restarts at 0 in every group of four,
-                        // while T_ADDR and T_OUT use ch + i.
-                        codeIO.AppendLine(@"  SINGLE_SINE_TONE_GENERATOR:T_PHI" + (ch) + "_ADDR;");
+                        // This line uses ch + i, like T_ADDR and T_OUT, so every channel
+                        // keeps its own phase address.
+                        codeIO.AppendLine(@"  SINGLE_SINE_TONE_GENERATOR:T_PHI" + (ch + i).ToString() + "_ADDR;");
                         codeIO.AppendLine(@"          T_NEGATE:ZERO;\\");
                         codeIO.AppendLine(@"  SINGLE_SINE_TONE_GENERATOR:T_OUT" + (ch + i).ToString() + " = \\");
                         // Each group's output names one non-target pin address; targetDataAddrs
