@@ -75,6 +75,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         "M2S(sgf0_gaindB_gu" + Uid + ", sgf0_gu" + Uid + ", 11, 12, 13, 14, 15, 16);",
                         "M2S(sgf0_gu" + Uid + ", sgf0_gu" + Uid + ", 0, 1, 2, 3, 11, 16, 8);",
                         "",
+                        "SigGenFreq sgf0_mode_gu" + Uid + ";",
                         string.Format("M2S(sgf0_mode_gu{0}, sgf0_gu{0}, 20, 25, 30, 35, 40, 45);", Uid),
                         "M2S(sgf0gain_gu" + debug + ", sgf0_mode_gu" + Uid + ", 36, 33, 26, 35, 20, 0);",
                         "M2S(sgf0_gu" + Uid + ", sgf0_mode_gu" + Uid + ", 5, 6, 7, 8, 19, 59);",
@@ -82,7 +83,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         "",
                         "SigGenFreqOut sgf0out_gu" + Uid + ";",
                         "M2S(sgf0gain_gu" + Uid + ", sgf0out_gu" + Uid + ", 27, 30, 40, 45, 46, 47);",
-                        string.Format("{0}{1}{2}(sgf0out_gu{3});", _outputOperation, Uid, _pinDefinitions[0].Name, _pinDefinitions[0].Name),
+                        string.Format("{0}{1}{2}(sgf0out_gu{3});", _outputOperation, Uid, _pinDefinitions[0].Name, Uid),
                         ""
                     };
 
