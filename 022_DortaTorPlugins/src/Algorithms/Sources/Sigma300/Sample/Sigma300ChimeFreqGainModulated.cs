@@ -91,8 +91,9 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 template.AppendLine("M2S(sgf0_gaindB_gu" + Uid + ", sgf0_gu" + Uid + ", 11, 12, 13, 14, 15, 16);");
                 template.AppendLine("M2S(sgf0_gu" + Uid + ", sgf0_gu" + Uid + ", 0, 1, 2, 3, 11, 16, 8);");
                 template.AppendLine("");
-                // References sgf0_mode_gu, which none of the lines emitted here declare; only
-                // sgf0gain_mode_gu is declared above.
+                // References sgf0_mode_gu, which is declared here, separately from the
+                // sgf0gain_mode_gu block declared above.
+                template.AppendLine("SigGenFreq sgf0_mode_gu" + Uid + ";");
                 template.AppendLine(string.Format("M2S(sgf0_mode_gu{0}, sgf0_gu{0}, 20, 25, 30, 35, 40, 45);", Uid));
                 template.AppendLine("M2S(sgf0gain_gu" + debug + ", sgf0_mode_gu" + Uid + ", 36, 33, 26, 35, 20, 0);");
                 template.AppendLine("M2S(sgf0_gu" + Uid + ", sgf0_mode_gu" + Uid + ", 5, 6, 7, 8, 19, 59);");
@@ -102,9 +103,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 template.AppendLine("M2S(sgf0gain_gu" + Uid + ", sgf0out_gu" + Uid + ", 27, 30, 40, 45, 46, 47);");
                 // Output call is _outputOperation, Uid and pin 0's name joined with no separator,
                 // applied to the output block, e.g. op "Out", Uid "A7", pin "Trig" gives
-                // "OutA7Trig(sgf0out_guTrig)"; the argument uses the pin name where other lines
-                // use Uid.
-                template.AppendLine(string.Format("{0}{1}{2}(sgf0out_gu{3});", _outputOperation, Uid, _pinDefinitions[0].Name, _pinDefinitions[0].Name));
+                // "OutA7Trig(sgf0out_guA7)"; the argument uses Uid like the other lines.
+                template.AppendLine(string.Format("{0}{1}{2}(sgf0out_gu{1});", _outputOperation, Uid, _pinDefinitions[0].Name, _pinDefinitions[0].Name));
                 template.AppendLine("");
                 return template.ToString();
             }
