@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 StringBuilder builder = new StringBuilder();
                 builder.AppendLine("INCLUDE " + Uid);
                 builder.AppendLine("DM1 DataGen1(DG_FREQUENCY=" + Uid + _pinDefinitions[0].Name + ");");
-                builder.AppendLine("DM1 DataGen1(DG_FREQUENCY=" + Uid + _pinDefinitions[1].Name + ");");
+                builder.AppendLine("DM1 DataGen2(DG_FREQUENCY=" + Uid + _pinDefinitions[1].Name + ");");
                 // The parts are joined before String.Format runs, so FullDacBufferLenName and
                 // FsSRCName become part of the format string. A brace in either name would make
                 // Format throw or misread it. Only {0} is meant to be replaced, and it becomes
