@@ -91,8 +91,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
         //WARNING, there should not be any parameters added to BaseAlgorithm nor to SineToneAlgorithm
         public Sigma300SawToothWithPhaseGain()
         {
-            // Starts with two channels. Only the channel count and the two OutputGainAttenuation
-            // values are created here, and Configure then routes them through the new-property
+            // Starts with two channels. The channel count and each channel's amplitude, phase and
+            // enable are created here, and Configure then routes them through the new-property
             // handling.
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
             // This default decides how many per-channel settings exist before the user changes the
@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
             //Create the properties
             PluginProperty channelAttenuationProperty0 = new PluginProperty
             {
-                Name = OutputGainAttenuation + 0,
+                Name = OutputEnableGain + 0,
                 Value = 42,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
@@ -130,7 +130,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
             //Create the properties
             PluginProperty channelAttenuationProperty1 = new PluginProperty
             {
-                Name = OutputGainAttenuation + 1,
+                Name = OutputEnableGain + 1,
                 Value = -144,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
@@ -140,6 +140,28 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 
             //add the properties created to the args, for the AlgorithmModel to process
             args.NewProperties.Add(channelAttenuationProperty1);
+
+            for (var i = 0; i < NUM_CHANNELS; i++)
+            {
+                args.NewProperties.Add(new PluginProperty
+                {
+                    Name = $"{OutputGainAttenuation}{i}",
+                    Value = 0,
+                    OwnerUid = Uid,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
+                });
+                args.NewProperties.Add(new PluginProperty
+                {
+                    Name = $"{OutputGainEnable}{i}",
+                    Value = false,
+                    OwnerUid = Uid,
+                    PropertyType = EPluginPropertyType.PluginSpecific,
+                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
+                    PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
+                });
+            }
 
             //dont forget Base configures
             this.Configure(this, args);
@@ -393,8 +415,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 // 4 channels creates indices 2 and 3 and leaves 0 and 1 with their values.
                 for (var i = preChannels; i < _numChannels; i++)
                 {
-                    // A new channel starts with gain 0, attenuation 0 and enable false before the
-                    // two attenuation entries below are added.
+                    // A new channel starts with gain 0, attenuation 0 and enable false.
                     PluginProperty numberOfChannelsProperty = new PluginProperty
                     {
                         Name = $"{OutputEnableGain}{i}",
@@ -431,8 +452,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                         UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         PropertyUsage = EPropertyUsage.ModuleSettings | EPropertyUsage.Tune
                     };
-                    // Uses the same name as the two OutputGainAttenuation properties above, so one
-                    // index gets three entries with the values 0, 42 and -144.
+                    // Uses the same name as the OutputGainAttenuation property above, so it is not
+                    // added to the new properties.
                     PluginProperty channelAttenuationProperty1 = new PluginProperty
                     {
                         Name = OutputGainAttenuation + i,
@@ -447,8 +468,6 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     changedArgs.NewProperties.Add(numberOfChannelsProperty);
                     changedArgs.NewProperties.Add(channelAmplitudeProperty);
                     changedArgs.NewProperties.Add(channelEnableProperty);
-                    changedArgs.NewProperties.Add(channelAttenuationProperty0);
-                    changedArgs.NewProperties.Add(channelAttenuationProperty1);
 
                     // Matches the enable parameters created when the count is first set, with
                     // value 1 and range 0 through 127.
@@ -476,8 +495,6 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     changedArgs.DeletedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name == $"{OutputEnableGain}{i}"));
                     changedArgs.DeletedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name == $"{OutputGainAttenuation}{i}"));
                     changedArgs.DeletedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name == $"{OutputGainEnable}{i}"));
-                    changedArgs.DeletedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name == $"{OutputGainAttenuation}{i}"));
-                    changedArgs.DeletedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name == $"{OutputGainAttenuation}{i}"));
                     // Keeps the module parameters in step with the removed properties, so the
                     // enable loop below finds exactly one entry per remaining index.
                     _moduleParameters.Remove(_moduleParameters.SingleOrDefault(t => t.Name == $"{OutputEnableGain}{i}") as NumericParameter);
