@@ -133,8 +133,8 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 sb.AppendLine("{");
                 for (int i = 0; i < PinDefinitions.Count; i++)
                 {
-                    sb.AppendLine("AddAlgorithmInstanceToSetup(&" + i.ToString() + ");");
-                    sb.AppendLine("AddAlgorithmInstanceToHibernate(&" + i.ToString() + ");");
+                    sb.AppendLine("AddAlgorithmInstanceToSetup(&" + InpCh[i] + ");");
+                    sb.AppendLine("AddAlgorithmInstanceToHibernate(&" + InpCh[i] + ");");
                 }
                 sb.AppendLine("}");
 
