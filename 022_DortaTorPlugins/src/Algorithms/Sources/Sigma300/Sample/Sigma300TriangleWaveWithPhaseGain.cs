@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
             {
                 StringBuilder source = new StringBuilder();
                 //Write out the registers used by the algorithm
-                source.AppendLine("/* Begin triangle wave and gain control "+Uid);
+                source.AppendLine("/* Begin triangle wave and gain control "+Uid+" */");
                 List<string> targetPins = new List<string>();
                 List<string> sourcePins = new List<string>();
                 // Each pin declares its own variable and is sorted into target or source by
@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 source.AppendLine(string.Format(" .VAR/PM Triangle{0}[128] =0x002801, 0x024801, 0x08C801, 0x11B801, 0x1C6801, 0x21A001, 0x278001, 0x26C001, 0x34E001, 0x3B6001, 0x42E001, 0x44E001, 0x5B8001, 0x51E001, 0x61C001, 0x68C001, 0x6FC001, 0x754001, 0x7AC001, 0x7FC001, 0x822001, 0x864001, 0x858001, 0x884001, 0x8A8001, 0x8A8001, 0x8A4001, 0x8A2001, 0x898001, 0x896001, 0x88C001, 0x882001,\n", Uid));
                 source.AppendLine("0x882001, 0x896001, 0x898001, 0x8A2001, 0x8A4001, 0x8A8001, 0x8A8001, 0x884001, 0x858001, 0x864001, 0x822001, 0x7FC001, 0x7AC001, 0x754001, 0x6FC001, 0x68C001, 0x61C001, 0x51E001, 0x5B8001, 0x44E001, 0x42E001, 0x3B6001, 0x34E001, 0x26C001, 0x278001, 0x21A001, 0x1C6801, 0x11B801, 0x08C801, 0x024801, 0x002801;\n");
 
-                source.AppendLine("/*****************************************************************************");
+                source.AppendLine("/*****************************************************************************/");
                 //Write out the algorithm precondition code
                 for(int i=0;i<PinDefinitions.Count;i++)
                 {
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
 
                 //Write out the header
                 source.AppendLine("/* Start generator */");
-                source.AppendLine("/*****************************************************************************");
+                source.AppendLine("/*****************************************************************************/");
                 // Each pin is checked in turn, and a not-ready pin jumps to the reset code for its
                 // own index.
                 for(int i=0;i<PinDefinitions.Count;i++)
