@@ -29,6 +29,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 // "_cosine1 = $sample_..." and the output assignment, which both refer to them.
                 return BaseAlgorithm.ArrayListToString(new ArrayList
         {
+            string.Format("int $cycleStartFlag_{1} = 0; // [{0}]", Name, base.Uid),
             string.Format("gain = GAIN; // " + base.Uid),
             "int $sample_" + secondPin + " = samples;",
             "int $sample_" + firstPin + " = samples;",
