@@ -106,10 +106,10 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 {
                     code.AppendLine(@"{");
                     // One line is written per entry in items, so padding entries appear in the
-                    // table as well. The text is built from the loop index i.
+                    // table as well. The text is built from the sample value items[i] in hex.
                     for (int i=0;i<items.Count;i++)
                     {
-                        code.AppendLine(string.Format(@"0x" + i.ToString() + @", "));
+                        code.AppendLine(string.Format(@"0x" + ((int)items[i]).ToString("X8", CultureInfo.InvariantCulture) + @", "));
                     }
                     code.AppendLine(@"");
                     // _Size scales the unpadded sample count by 32 / bits using integer division.
