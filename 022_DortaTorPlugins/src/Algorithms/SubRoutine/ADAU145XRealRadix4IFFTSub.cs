@@ -72,18 +72,17 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 		protected bool ApplyScaling;
 
 		/// <summary>
-		/// The list is static, so every instance shares one copy; each constructor call clears and
-		/// refills it, and Code on any earlier instance then returns the most recent build.
+		/// Each instance holds its own list; the constructor clears and fills it, so Code returns
+		/// the build for this instance's memory bank and scaling.
 		/// </summary>
-		private static ArrayList S_REGCODE = new ArrayList();
+		private ArrayList S_REGCODE = new ArrayList();
 		// base radix sub subroutine code
 
 		public ADAU145XRealIFFTSubBase(int blockSize, bool applyScaling, string mem)
 		{
 			ApplyScaling = applyScaling;
 
-			// Clearing first keeps a second construction from appending a duplicate subroutine
-			// after the first one.
+			// Start from an empty list.
 			S_REGCODE.Clear();
 			// ################################################################################
 			// # 
@@ -95,9 +94,8 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 			string strDM1 = mem == "DM1" ? "DM0" : "DM1";
 
 			// Braces are doubled so string.Format emits literal braces around the parameter list;
-			// BaseSubroutineName already ends in "_1_fract", so the emitted name carries that
-			// suffix twice.
-			S_REGCODE.Add(string.Format(".SUBROUTINE {0}_1_fract;	    {{ 1, {1}, {2}_address, {3}_address, W1, {3}_address1, {3}_address2, {3}_address3 }}", BaseSubroutineName, strDM0, strDM1, mem));
+			// the emitted label is Name, so it matches the name callers use.
+			S_REGCODE.Add(string.Format(".SUBROUTINE {0};	    {{ 1, {1}, {2}_address, {3}_address, W1, {3}_address1, {3}_address2, {3}_address3 }}", Name, strDM0, strDM1, mem));
 			// The offset register name follows mem as passed, not strDM0, so an unrecognised mem
 			// string produces a register name that neither bank branch uses.
 			string str_OffsetReg = string.Format("{0}_offset", mem);
@@ -312,8 +310,8 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 
 		public virtual ArrayList Code
 		{
-			// Returns the shared static list rather than a copy, so callers that change it change
-			// it for every instance.
+			// Returns this instance's list rather than a copy, so callers that change it change
+			// it for this instance.
 			get { return S_REGCODE; }
 		}
 
