@@ -135,7 +135,7 @@ $"\ti4=%{reMem}_ORDER + I12,m12=M13;\n" +
  "\ti5=i4,modify(m12);\n" +
  "\tI12=I4,a0=dm(I0,M8),f2=dm(I0,M10);\n" +
  "\tf0=use_dt;\n" +
- "\tDO o32_stage_pipelined_RE UNTIL MSTAT[real_state];\n" +
+$"\tDO {SubroutineName}_GENERAL UNTIL MSTAT[real_state];\n" +
 $"\t{imMem}_DELAY=a1;\n" +
 $"\ta0=dm(0,i5);\n" +
 $"\t{reMem}_DELAY=ay1,f1=a0;\n" +
