@@ -8,13 +8,13 @@ using System.Collections;
 namespace DortaTor.Plugins.Algorithms.SubRoutine
 {
     /// <summary>
-    /// Name, code list and identifier are all static, so the last construction decides what every
-    /// instance reports.
+    /// The identifier is static and shared by every instance; the name and code list belong to
+    /// each instance.
     /// </summary>
     public class MCPInitSubroutine
     {
-        private static string _name = "MCPInit";
-        private static ArrayList _code = new ArrayList();
+        private string _name = "MCPInit";
+        private ArrayList _code = new ArrayList();
         private static Guid _uniqueID = Guid.NewGuid();
 
         public int RecursiveInstructionCount
@@ -40,15 +40,14 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
             spi_div_val = Math.Max(7, spi_div_val);
             bytes = BitConverter.GetBytes(spi_div_val);
 
-            // Overwrites the static name, so earlier instances report the latest instance number
-            // too.
+            // Sets this instance's name from its instance number.
             _name = "set_spi_instance" + instanceNum.ToString() + "_params";
 
-            // Clearing the shared list keeps repeated construction from duplicating lines.
+            // Starts this instance's code list empty.
             _code.Clear();
 
             _code.Add(".global " + moduleName + "_temp_result" + ";");
-            _code.Add(".var _temp_result;");
+            _code.Add(".var " + moduleName + "_temp_result" + ";");
 
             _code.Add("set_spi_instance" + instanceNum.ToString() + "_params:");
 
