@@ -10,7 +10,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 		/// </summary>
 		private int _queLenth;
 		private static string _Name = "MCPStartOperationExtSPIDelay";
-		private static ArrayList _code = new ArrayList();
+		private ArrayList _code = new ArrayList();
 		/// <summary>
 		/// Static, so every instance reports the same id, which is freshly generated each time the
 		/// process starts.
@@ -30,8 +30,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 		public MCPStartOperationExtSPIDelay(int queLength)
 		{
 			_queLenth = queLength;
-			// The code list is static and shared by every instance, so each constructor call
-			// clears and replaces the routine text that all instances return.
+			// The code list belongs to this instance and is cleared before the routine text is built.
 			_code.Clear();
 			_code.Add("// For writing main memory and loading page/address registers.                                      ");
 			_code.Add("// Each L memory access to main memory requires 4 SPI transactions.                                  ");
@@ -94,7 +93,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 
 			_code.Add("// ACK = 0, ASYNC = 1");
 			_code.Add("BIT_TOGGLE(_LB4);    // Set ACK low                            ");
-			_code.Add("BIT_TOGGLE(_LB3), 	// Set ASYNC LOW                          ");
+			_code.Add("BIT_TOGGLE(_LB3); 	// Set ASYNC LOW                          ");
 			_code.Add("NOP;                 // set NOP                                ");
 			// The NOP between the two ASYNC toggles sets the spacing of the low pulse.
 			_code.Add("BIT_TOGGLE(_LB3);    // Sets ASYNC HIGH. SHARC 2 clock periods after ASYNC low  ");
@@ -122,7 +121,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
 		/// </summary>
 		public ArrayList Code
 		{
-			// This returns the shared list itself, so changes made by a caller affect every
+			// This returns the list itself, so changes made by a caller affect this
 			// instance.
 			get { return _code; }
 		}
