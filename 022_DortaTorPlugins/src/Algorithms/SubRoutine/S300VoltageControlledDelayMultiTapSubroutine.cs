@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
             // routine.
             _code.Clear();
             {
-                _code.Add("if not avail(S_VCD_MTR) jump Sigma_VCDMultiTaps;");
+                _code.Add("if not avail(S_VCD_MTR) jump Sigma_VCDMultiTaps_End;");
                 _code.Add("S_VCD_MTR=0;");
                 _code.Add("F1=readmemLS(I6,S_VCD_MTR);");
                 _code.Add("R2=1;");
@@ -39,6 +39,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
                 _code.Add("if lt R9=R9+R3;");
                 _code.Add("F1=readmemLS(R10,S_VCD_MTR);");
                 _code.Add("--R10;");
+                _code.Add("if lt R10=R10+R3;");
                 _code.Add("F1=RndPrim(F2+F1);");
                 _code.Add("COMP(R1,R2);");
                 // On the first pass the output takes the summed taps directly; on later passes it
