@@ -12,14 +12,12 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
         {
             // This value is overwritten a few lines later by the argument.
             _memory = 1;
-            // The list is static and shared, so the last instance built decides what Code returns
-            // for all instances.
+            // The list belongs to this instance, so Code returns what this instance built.
             _code.Clear();
             {
                 _memory = memory;
-                // Only this first line puts the memory number after the symbol; the lines that
-                // follow use S_VCD_PM with no suffix.
-                _code.Add("if not avail(S_VCD_PM" + memory.ToString() + ") jump Delay_VCD_PM;");
+                // Every line, this first one included, uses S_VCD_PM with no suffix.
+                _code.Add("if not avail(S_VCD_PM) jump Delay_VCD_PM;");
                 _code.Add("S_VCD_PM=0;");
                 _code.Add("F1 = readmem(I6,S_VCD_PM);");
                 _code.Add("Delay_VCD_PM:");
@@ -82,7 +80,7 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
             get { return _name + _memory.ToString(); }
         }
 
-        private static ArrayList _code = new ArrayList();
+        private ArrayList _code = new ArrayList();
         public ArrayList Code
         {
             get { return _code; }
