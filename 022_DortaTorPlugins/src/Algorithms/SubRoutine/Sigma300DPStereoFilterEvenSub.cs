@@ -41,8 +41,6 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
       _code.AppendLine( ".align 2;" );
       _code.AppendLine( ".var sspeq_output;" );
       _code.AppendLine( ".var sspeq_smooth; " );
-      _code.AppendLine( ".var modify_state;" );
-      _code.AppendLine( ".var fin_L;" );
       _code.AppendLine( ".var iir_temp_result;" );
       _code.AppendLine( ".var t_L ;" );
       // The block ends at this label with a return, so callers jump to this name to run the filter
