@@ -22,7 +22,6 @@ namespace DortaTor.Plugins.Algorithms.SubRoutine
       // Resets the shared buffer so each new instance leaves exactly one copy of the block.
       _code.Clear();
 
-      _code.AppendLine( ".var/circ SSFL_hold_L;" );
       _code.AppendLine( ".global SSFL_hold_L;" );
       _code.AppendLine( ".var/dm/circ SSFL_hold_L;" );
       _code.AppendLine( ".var/dm/circ SSFL_hold_R;" );
