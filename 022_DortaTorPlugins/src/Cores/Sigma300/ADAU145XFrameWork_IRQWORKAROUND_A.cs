@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 //Check if we have an ISR = for disabling it
                 if (_active_isr.Count > 0)
                 {
-                    if (_active_isr[4] || _active_isr[8])
+                    if ((_active_isr.ContainsKey(4) && _active_isr[4]) || (_active_isr.ContainsKey(8) && _active_isr[8]))
                     {
 
                         code.Add("            PUSH loop;");
@@ -158,13 +158,15 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 //Renable the original IMASK
                 if (_active_isr.Count > 0)
                 {
-                    // After the init calls, interrupts are switched back on with all four lines
-                    // unmasked, and the first input sample is read again.
-                    if (_active_isr[4] || _active_isr[8])
+                    // After the init calls, interrupts are switched back on with the template's
+                    // active lines unmasked, and the first input sample is read again.
+                    if ((_active_isr.ContainsKey(4) && _active_isr[4]) || (_active_isr.ContainsKey(8) && _active_isr[8]))
                     {
+                        code.Add("            POP sts;");
+                        code.Add("            POP loop;");
                         code.Add("            i4=ustat3;");
                         code.Add("            BIT SET mstat 0x4;");
-                        code.Add("            IMASK = 0x4|0x8|0x10|0x20;");
+                        code.Add($"            IMASK = 0x{(_template_ISR_mask & 0x3C):X};");
                         code.Add("");
                         code.Add("            I4=FIN1; L4=1;  // read input 1");
                         code.Add("            R0=DM(I4,M1);");
@@ -174,13 +176,13 @@ namespace DortaTor.Plugins.Cores.Sigma300
 
             
             code.Add("            SRU(LOW,FLG3IN_H);");
-            code.Add("            IMASK = 0x4|0x8|0x10|0x20;");
+            code.Add($"            IMASK = 0x{(_template_ISR_mask & 0x3C):X};");
             code.Add("            SRU(PIN1_H,FLG0IN_H);");
             code.Add("            SRU(PIN2_H,FLG2IN_H);");
             if (_blockModuleList.Count > 0)
             {
                 code.Add("            RTI;");
-                code.Add("            IMASK=0x4|0x8|0x10|0x20;");
+                code.Add($"            IMASK=0x{(_template_ISR_mask & 0x3C):X};");
             }
             // The mask is emitted in decimal, so the value 7 appears as "#define _ISR_MASK 7". It
             // is undefined again further down so it does not leak into later fragments.
@@ -394,7 +396,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 code.Add("            R0=dm(i7,m6);");
                 code.Add("            dm(ssrc0cir)=i4; // enable SSRC0 ");
                 // 0b111100 is 0x3C, the same bits as 0x4|0x8|0x10|0x20. It clears pending requests
-                // on exactly the four lines the ISR code unmasks.
+                // on all four lines the ISR code can unmask.
                 code.Add("            ifc = 0b000000111100; nop; // Clear interrupts");
                 code.Add("");
                 code.Add("            ena m_mode;");
