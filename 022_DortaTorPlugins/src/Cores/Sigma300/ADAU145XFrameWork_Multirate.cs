@@ -132,6 +132,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
             _streamModules.Clear(); 
             _blockModules.Clear(); 
             _finalCodeCreated = false;
+            _lastStreamFS = -1;
+            _lastBlockFS = -1;
+            _lastBlockSize = -1;
             base.ClearAll();
         }
         /// <summary>
@@ -141,7 +144,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
         {
             try
             {
-                // Removes only the generated StreamStart, StreamEnd and MemAllocation subroutines.
+                // Removes only the generated StreamStart, StreamEnd, MemAllocation and context save/restore subroutines.
                 // The guard skips the removal when the list holds one entry or fewer.
                 if (_subroutineModuleList.Count > 1)
                 {
@@ -150,9 +153,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     {
                         AssemblyLine[] arr = kv.Value;
                         // Prefix matching uses the current culture. ContextSave/ContextRestore
-                        // entries are not removed here, so a second Build without ClearAll would
-                        // try to add the same keys again.
-                        if (kv.Key.StartsWith("StreamStart", StringComparison.CurrentCulture) || kv.Key.StartsWith("StreamEnd", StringComparison.CurrentCulture) || kv.Key.StartsWith("MemAllocation", StringComparison.CurrentCulture))
+                        // entries are removed too, so a second Build without ClearAll can add
+                        // the same keys again.
+                        if (kv.Key.StartsWith("StreamStart", StringComparison.CurrentCulture) || kv.Key.StartsWith("StreamEnd", StringComparison.CurrentCulture) || kv.Key.StartsWith("MemAllocation", StringComparison.CurrentCulture) || kv.Key.StartsWith("ContextSave", StringComparison.CurrentCulture) || kv.Key.StartsWith("ContextRestore", StringComparison.CurrentCulture))
                         {
                             keyList.Add(kv.Key);
                         }
@@ -164,7 +167,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 }
 
                 // This undoes what Build added. Each stream list lost its StreamStart (first) and
-                // StreamEnd (last), and the first non-empty rate also got SafeLoad placed in
+                // StreamEnd (last), and the first rate, when non-empty, also got SafeLoad placed in
                 // front, which is the extra RemoveFirst below.
                 bool firstStream = true;
                 foreach (KeyValuePair<double, LinkedList<AssemblyLine[]>> kv in _streamModules) {
@@ -176,18 +179,18 @@ namespace DortaTor.Plugins.Cores.Sigma300
                         kv.Value.RemoveLast();
                     }
                     // Uses the non-short-circuit &; both sides are cheap bools, so the result is
-                    // the same as &&. This branch only runs for the first rate whose list is still
-                    // non-empty.
+                    // the same as &&. This branch only runs for the first rate, and only if its
+                    // list is still non-empty.
                     if (kv.Value.Count > 0 & firstStream)
                     {
                         kv.Value.RemoveFirst();
-                        firstStream = false;
                     }
+                    firstStream = false;
                 }
                 foreach (KeyValuePair<KeyValuePair<double, int>, LinkedList<AssemblyLine[]>> kv in _blockModules)
                 {
-                    // Block lists are wrapped only when Count > 1 in Build, so the same threshold
-                    // is used here when removing BlockStart/BlockEnd.
+                    // Block lists are wrapped whenever non-empty in Build, so a wrapped list always
+                    // holds more than one entry when removing BlockStart/BlockEnd.
                     if (kv.Value.Count > 1)
                     {
                         kv.Value.RemoveFirst();
@@ -327,9 +330,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
             {
                 _activeSamplingRate = kv.Key.Key;
                 _activeBlockSize = kv.Key.Value;
-                // A block group needs more than one code array to be wrapped, while a stream group
-                // needs only one. Clean uses these same thresholds.
-                if (kv.Value.Count > 1)
+                // A block group needs only one code array to be wrapped, like a stream group.
+                // Clean relies on a wrapped list holding more than one entry.
+                if (kv.Value.Count > 0)
                 {
                     kv.Value.AddFirst(CodeToAssemplyLines(GetBlockStartCode(), "BlockStart", false));
                     kv.Value.AddLast(CodeToAssemplyLines(GetBlockEndCode(), "BlockEnd", false));
