@@ -129,7 +129,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
             if (_init_subroutines.Count > 0)
             {
                 strList.Add("\n");
-                if (_active_isr.Count > 0 && (_active_isr[4] || _active_isr[8]))
+                if (_active_isr.Count > 0 && ((_active_isr.ContainsKey(4) && _active_isr[4]) || (_active_isr.ContainsKey(8) && _active_isr[8])))
                 {
                     strList.Add("IRQ_MASK=dm(IOP_Base+IRQ_MASK_REG);");
                     strList.Add("dm(IOP_Base+IRQ_MASK_REG)=0;");
@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     strList.Add("\n");
                 }
 
-                if (_active_isr.Count > 0 && (_active_isr[4] || _active_isr[8]))
+                if (_active_isr.Count > 0 && ((_active_isr.ContainsKey(4) && _active_isr[4]) || (_active_isr.ContainsKey(8) && _active_isr[8])))
                 {
                     strList.Add("IRQ_CTL=0;");
                     strList.Add("dm(IOP_Base+IRQ_MASK_REG)=IRQ_MASK;");
