@@ -62,17 +62,19 @@ namespace DortaTor.Plugins.Cores.Sigma300
                "               R2 = 0; ",
                "               R13 = DM(VarB0000000); ",			// check to see if ready for safeload; flag does not clear once valid
                "               COMP(R13,R2); ",	 				// CLK Enable >8 sec H:1008  L:
-               "               if EQ jump  HaveTheFlag  ; ",		// sets counter reg & RQ enablee;NO NOP 
+               "               if NE jump  HaveTheFlag  ; ",		// sets counter reg & RQ enablee;NO NOP 
                "               DM(R15) = R1; ",			// H:0009 L:0060
+			                   // check for >8sec counter; >4044 counts FFFF
+               "TheTimerCheck: R13 = DM(VarB0000000); ",
+               "               COMP(R13,R2); ",
+               "               if NE jump  HaveTheFlag  ; ",
+               "               R13 = CNTR; ",
+               "               DM(R15) = R13; ",			// H:FFFF L:E237    H, L order wrong
+               "               COMP( R13, R2 ); ",
+               "               if NE  jump  TheTimerCheck; ",	        	// counter expired falls through to FAIL
                "               R1 =0 ;				/* error siguature 0 */ ",
                "               DM(UnityData + 1) = R1; 	/* error location pointer */ ",
                "               JUMP ReleaseIRQ;",
-			                   // check for >8sec counter; >4044 counts FFFF
-               "TheTimerCheck: R13 = CNTR; ",
-               "               COMP( R13, R2 ); ",
-               "               if EQ  jump  HaveTheFlag; ",	        	// FAIL;  
-               "               DM(R15) = R13; ",			// H:FFFF L:E237    H, L order wrong
-               "               JUMP TheTimerCheck; ",
                "HaveTheFlag: NOP; ",
 //  clear R2 to disable safe-load
 //  set both Sport counter interrupt s disables and TDM output halts
