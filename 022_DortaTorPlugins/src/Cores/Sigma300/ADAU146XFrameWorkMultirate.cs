@@ -98,6 +98,8 @@ namespace DortaTor.Plugins.Cores.Sigma300
             StreamModules.Clear();
             BlockModules.Clear();
             bmalloc = false;
+            ActiveDictRate = RateDict = -1;
+            BlockDict = -1;
             base.ClearAll();
         }
 
@@ -148,13 +150,14 @@ namespace DortaTor.Plugins.Cores.Sigma300
                         kvp.Value.RemoveFirst();// Remove Sample rate Code
                         firstEntry = false;
                     }
+                    firstEntry = false;
                 }
 
                 //Clean Block rate modules
                 foreach (KeyValuePair<KeyValuePair<double, int>, LinkedList<AssemblyLine[]>> kvp in BlockModules)
                 {
-                    // Build only decorates block lists with more than one module, and this uses
-                    // the same count test when stripping.
+                    // Build decorates every non-empty block list, so a built list always has
+                    // more than one module and is stripped here.
                     if (kvp.Value.Count > 1)
                     {
                         kvp.Value.RemoveFirst();// Remove SampleRate Code
@@ -309,9 +312,8 @@ namespace DortaTor.Plugins.Cores.Sigma300
             {
                 ActiveSamplingRate = kvp.Key.Key;
                 ActiveBlockSize = kvp.Key.Value;
-                // Block lists need more than one module to be decorated, so a single-module block
-                // list is emitted without start or end code.
-                if (kvp.Value.Count > 1)
+                // Every non-empty block list is decorated with start and end code.
+                if (kvp.Value.Count > 0)
                 {
                     // Add block start Code
                     kvp.Value.AddFirst(CodeToAssemplyLines(GetBlockStartCode(), "__R_BBegin", false));
