@@ -183,7 +183,6 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     // The memory write opcode goes in the command, ahead of the AddrBytes-long
                     // address.
                     newpage.Command.Add(Convert.ToByte(Write));
-                    pages.Add(newpage);
                 }
                 else
                 {
