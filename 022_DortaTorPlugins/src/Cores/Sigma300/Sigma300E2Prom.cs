@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 }
                 else
                 {
-                    sclk = maxmips / 200000;
+                    sclk = maxmips / 2000000;
                     msgSpeedBytes[3] = 1;
                     msgSpeedBytes[2] = (byte)(128 | sclk);
                     msgSpeedBytes[1] = 1;
