@@ -20,8 +20,8 @@ namespace DortaTor.Plugins.Processors.Sigma300
                 if (memFieldName.EndsWith("_r", System.StringComparison.CurrentCulture))
                 {
                     // Drops only the 'r' of a trailing "_r" and keeps the underscore, so "Gain_r"
-                    // with index 3 becomes "Gain_3"; Remove(Length - 2, 1) deletes one character.
-                    return memFieldName.Remove(memFieldName.Length - 2, 1) + index.ToString();
+                    // with index 3 becomes "Gain_3"; Remove(Length - 1, 1) deletes one character.
+                    return memFieldName.Remove(memFieldName.Length - 1, 1) + index.ToString();
                 }
                 else
                 {
