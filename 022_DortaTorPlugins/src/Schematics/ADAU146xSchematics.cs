@@ -848,12 +848,12 @@ namespace DortaTor.Plugins.Schematics
             uint tempAddress = address;
 
             int delay = 0;
-            // The comparison is strictly greater than the page size in words. An address past the
+            // The comparison is greater than or equal to the page size in words. An address past the
             // page is rebased to the start of the page and tagged with delay 1, which tells the
             // write code to flip the memory paging register around the access. For example, with a
             // page of 100 words, address 130 becomes 30 plus the memory start address with delay
-            // 1. Addresses 100 and below keep their value with delay 0.
-            if (address > this.GetDataPageSize())
+            // 1. Addresses below 100 keep their value with delay 0.
+            if (address >= this.GetDataPageSize())
             {
                 tempAddress = address - (uint)this.GetDataPageSize();
                 delay = 1;
@@ -1598,6 +1598,11 @@ namespace DortaTor.Plugins.Schematics
             }
             this.ReplaceCodeLine(lineOffset, assembler.Program.OffsetInfo[offsetIndex].LineNumber, assembler.Program.OffsetInfo[offsetIndex].ProgramLineCode, data_type, other_num_to_sub_line, assembler.Program.OffsetInfo[offsetIndex].Module);
             lineOffset += 2;
+            if (data_type.Contains("INLINE_DATA"))
+            {
+                lineOffset += 3;//account for in line I0/M0 address values
+            }
+
             return lineOffset;
         }
 
@@ -2232,13 +2237,13 @@ namespace DortaTor.Plugins.Schematics
 
         private static void FormAddSubtraction(out string firstLine, out int firstOffset, out int secondOffset, out string register, out string secondLine, global::Sigma300.Assembler assembler, int index, int offset)
         {
-            // For "I0-" forms, both halves are written with '+' and the absolute value of the
+            // For "I0-" forms, both halves are written with '-' and the absolute value of the
             // offset.
             firstLine = assembler.Program.OffsetInfo[index].ProgramLineCode.Substring(0, assembler.Program.OffsetInfo[index].ProgramLineCode.LastIndexOf('-') - 1);
             SplitOffset(out firstOffset, out secondOffset, offset);
             if (assembler.Program.OffsetInfo[index].ProgramLineCode.Contains("I0-"))
             {
-                firstLine = firstLine + "+" + Math.Abs(firstOffset).ToString() + ");";
+                firstLine = firstLine + "-" + Math.Abs(firstOffset).ToString() + ");";
             }
             else
             {
@@ -2249,7 +2254,7 @@ namespace DortaTor.Plugins.Schematics
             register = register.Replace("Safeload__", "");
             if (assembler.Program.OffsetInfo[index].ProgramLineCode.Contains("I0-"))
             {
-                secondLine = register + "+" + Math.Abs(secondOffset).ToString() + ");";
+                secondLine = register + "-" + Math.Abs(secondOffset).ToString() + ");";
             }
             else
             {
