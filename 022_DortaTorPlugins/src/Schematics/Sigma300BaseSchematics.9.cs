@@ -146,14 +146,14 @@ namespace DortaTor.Plugins.Schematics
                             var controlData = Get4ByteValue(param);
                             var controlPool = poolToAlloc.SingleOrDefault(_ => _.Value.name == param.Name);
 
-                            // Returning here, rather than continuing, stops the whole method, so
-                            // every parameter after this one is left unpatched.
-                            if (controlPool.Value == null)
-                                return;
+                            // A parameter with no matching pool is not copied; later steps and
+                            // parameters are still processed.
+                            if (controlPool.Value != null)
+                            {
+                                Buffer.BlockCopy(controlData, 0, dm0Sam, controlPool.Value.address * 4, controlData.Length);
 
-                            Buffer.BlockCopy(controlData, 0, dm0Sam, controlPool.Value.address * 4, controlData.Length);
-
-                            Store_Init_Mem_Info(controlPool.Value.name, controlPool.Value.Module, controlData, (uint)controlPool.Value.address + memStartAddr, dspParamInfo);
+                                Store_Init_Mem_Info(controlPool.Value.name, controlPool.Value.Module, controlData, (uint)controlPool.Value.address + memStartAddr, dspParamInfo);
+                            }
                         }
 
                         // Indirect addressing mode for LoadParam modules =============
@@ -175,12 +175,12 @@ namespace DortaTor.Plugins.Schematics
                             var interpTableData = Get4ByteValue(param);
                             var interpTablePool = poolToAlloc.SingleOrDefault(_ => _.Value.name == param.Name);
 
-                            if (interpTablePool.Value == null)
-                                return;
+                            if (interpTablePool.Value != null)
+                            {
+                                Buffer.BlockCopy(interpTableData, 0, dm0Sam, interpTablePool.Value.address * 4, interpTableData.Length);
 
-                            Buffer.BlockCopy(interpTableData, 0, dm0Sam, interpTablePool.Value.address * 4, interpTableData.Length);
-
-                            Store_Init_Mem_Info(interpTablePool.Value.name, interpTablePool.Value.Module, interpTableData, (uint)interpTablePool.Value.address + memStartAddr, dspParamInfo);
+                                Store_Init_Mem_Info(interpTablePool.Value.name, interpTablePool.Value.Module, interpTableData, (uint)interpTablePool.Value.address + memStartAddr, dspParamInfo);
+                            }
 
                             // The first run of digits in the parameter name picks the matching
                             // New_Ilocs and CfUp_Addr parameters. A name with no digits gives an
@@ -197,12 +197,12 @@ namespace DortaTor.Plugins.Schematics
                                 var interpAddrData = Get4ByteValue(interpAddrParam);
                                 var interpAddPool = poolToAlloc.SingleOrDefault(_ => _.Value.name == interpAddrParam.Name);
 
-                                if (interpAddPool.Value == null)
-                                    return;
+                                if (interpAddPool.Value != null)
+                                {
+                                    Buffer.BlockCopy(interpAddrData, 0, dm0Sam, interpAddPool.Value.address * 4, interpAddrData.Length);
 
-                                Buffer.BlockCopy(interpAddrData, 0, dm0Sam, interpAddPool.Value.address * 4, interpAddrData.Length);
-
-                                Store_Init_Mem_Info(interpAddPool.Value.name, interpAddPool.Value.Module, interpAddrData, (uint)interpAddPool.Value.address + memStartAddr, dspParamInfo);
+                                    Store_Init_Mem_Info(interpAddPool.Value.name, interpAddPool.Value.Module, interpAddrData, (uint)interpAddPool.Value.address + memStartAddr, dspParamInfo);
+                                }
                             }
                         }
                     }
