@@ -943,8 +943,8 @@ namespace Sigma300 {
                         isLinked = true;
                     }
                     else if ((id.StartsWith("Buff", StringComparison.CurrentCulture)) || (id.StartsWith("PCache", StringComparison.CurrentCulture))) {
-                        string[] tempNames = id.Substring(id.IndexOf("PCache", StringComparison.CurrentCulture)).Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
-                        rateregion = new KeyValuePair<double, int>(Convert.ToDouble(tempNames[0]), Convert.ToInt32(tempNames[1]));
+                        string[] tempNames = id.Substring(Math.Max(0, id.IndexOf("PCache", StringComparison.CurrentCulture))).Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
+                        rateregion = new KeyValuePair<double, int>(Convert.ToDouble(tempNames[1]), Convert.ToInt32(tempNames[2]));
                         id = InlineBlockStatisticsContainer.ADD_GoToCellInstructionCount;
                     }
                     var activedict = rate_modules[rateregion];
@@ -1005,8 +1005,8 @@ namespace Sigma300 {
                     id = InlineBlockStatisticsContainer.ADD_GoToCellInstructionCount;
                 }
                 else if ((id.StartsWith("Buff", StringComparison.CurrentCulture)) || (id.StartsWith("PCache", StringComparison.CurrentCulture))) {
-                    string[] tempNames = id.Substring(id.IndexOf("PCache", StringComparison.CurrentCulture)).Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
-                    rateregion = new KeyValuePair<double, int>(Convert.ToDouble(tempNames[0]), Convert.ToInt32(tempNames[1]));
+                    string[] tempNames = id.Substring(Math.Max(0, id.IndexOf("PCache", StringComparison.CurrentCulture))).Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
+                    rateregion = new KeyValuePair<double, int>(Convert.ToDouble(tempNames[1]), Convert.ToInt32(tempNames[2]));
                     id = InlineBlockStatisticsContainer.ADD_GoToCellInstructionCount;
                 } else if (id == "0x4000000") {
                     id = InlineBlockStatisticsContainer.GoToRTI_GoToCellInstructionCount;
