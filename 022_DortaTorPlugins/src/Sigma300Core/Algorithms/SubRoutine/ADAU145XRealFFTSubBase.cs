@@ -5,13 +5,12 @@ using System.Linq;
 namespace Sigma300Core.Algorithms.SubRoutine
 {
     /// <summary>
-    /// Builds the source text of a real FFT subroutine line by line, in emitted order. The list is
-    /// static, so every construction clears and refills the one list that all instances return from
-    /// Code.
+    /// Builds the source text of a real FFT subroutine line by line, in emitted order. Each instance
+    /// keeps its own list, which its construction fills and Code returns.
     /// </summary>
     public class ADAU145XRealFFTSubBase
     {
-        private static ArrayList _Code = new ArrayList();
+        private ArrayList _Code = new ArrayList();
 
         public static string SubroutineName { get { return "real_fft"; } }
 
@@ -22,8 +21,7 @@ namespace Sigma300Core.Algorithms.SubRoutine
         /// </summary>
         public ADAU145XRealFFTSubBase(int defaultBlockSize, bool applyScaling, string mem)
         {
-            // Without this, building a second subroutine would append its text after the first
-            // one's in the shared list.
+            // Start from an empty list.
             _Code.Clear();
 
             string xmem = mem == "ram" ? "ram" : "param";
@@ -59,10 +57,10 @@ namespace Sigma300Core.Algorithms.SubRoutine
             }
 
             _Code.Add("");
-            // The emitted mask takes the two's complement of 2k-1. With L=8, k=4 and 2k-1=7, so
-            // the complement ends in binary 1111 1000 before the logical right shift.
+            // The emitted mask is 2k-1 shifted left one bit. With L=8, k=4 and 2k-1=7, so the
+            // mask is binary 0000 1110 before the logical right shift brings it to L-1.
             _Code.Add("    k = L>>1;                                  // k = L/2");
-            _Code.Add("    dm_bitrev = ~( (k << 1) - 1 ); // bit reverse mask ( for example wirh L=8,,, 1111 1000 )     [L=8“∙‚Μ‚Ψ‚­>");
+            _Code.Add("    dm_bitrev = ( (k << 1) - 1 ) << 1; // bit reverse mask ( for example wirh L=8,,, 0000 1110 )     [L=8“∙‚Μ‚Ψ‚­>");
             _Code.Add("    dm_bitrev = dm_bitrev >>> 1;  //                                                            [][C]”½“]‚·‚ιƒ}ƒXƒN‚π‚Β‚­‚ι‚Ύ‚―‚Μ‚½‚ί >>>‚Ν>");
             _Code.Add("");
             _Code.Add("    reverseBits_loop:                          // Reverse the order of workReal[] and workImags[]      Real‚ΖImag‚Μ”½“]> ‚·‚ι‚΄‚ι‚΄‚·");
@@ -74,7 +72,7 @@ namespace Sigma300Core.Algorithms.SubRoutine
             // loop.
             _Code.Add("        j = 0 - 1;                            //> j[‚πΕγ‚Ν−1‚ΙΕγ‚υ‚Α‚Δ‚¨‚­                                                   jΜ‰> ΊάΏΕγ(^^)>");
             _Code.Add("");
-            _Code.Add("        shufflingBits_loop:                     //> Shuffling the bits of j       j‚Μ[]‚π‚Ύ‚η‚!>");
+            _Code.Add("        real_fft_shufflingBits_loop:            //> Shuffling the bits of j       j‚Μ[]‚π‚Ύ‚η‚!>");
             _Code.Add("            {");
             // This label is fixed text. sName only appears inside the emitted trailing comment.
             _Code.Add(string.Format("            jumpf(k==j, real_fft_shufflingBits_loop_end);     // if(k=j) goto {0}_fft_shufflingBits_loop_end", sName));
@@ -142,9 +140,9 @@ namespace Sigma300Core.Algorithms.SubRoutine
             _Code.Add("        step = step << 1;                      // update step base    Definitive ݋؀؀؀′ ‰³؅؀");
             _Code.Add("");
             _Code.Add("    halfsize_loop:              // do         //                    ƒnپ[ƒtƒTƒCƒYƒ‹[ƒv");
-            // The doubled braces in the format strings come out as single braces. The labels built
-            // here use sName, so they differ between "ram" and "param".
-            _Code.Add(string.Format("        jumpe(j > step, {0}_fft_butterfly_loop);   //      if(j > step)  goto {0}_fft_butterfly_loop",sName));
+            // The doubled braces in the format strings come out as single braces. The jump below
+            // targets the plain butterfly_loop label; sName appears only in its emitted comment.
+            _Code.Add(string.Format("        jumpe(j > step, butterfly_loop);   //      if(j > step)  goto {0}_fft_butterfly_loop",sName));
             _Code.Add("");
             _Code.Add("        rwReal = 1.0;                      // real part of Twiddle constant");
             _Code.Add("        rwImag = 0.0;                      // imag part of Twiddle constant");
@@ -162,9 +160,9 @@ namespace Sigma300Core.Algorithms.SubRoutine
             _Code.Add(string.Format("        itmp = workImag[j] - ( rwReal * workImag[i] ) - ( rwImag * workReal[i] );     // inner_step_real  = data_block_real [j] -( rwReal * data_block_real[i]) - ( rwImag * data_block_imag[i])"));
             _Code.Add("");
             _Code.Add("        workReal[i] = rtmp;                // <= workReal[ i ] = data_block_real [j] -( rwReal * data_block_real[i]) - ( rwImag * data_block_imag[i]); // butterfly‚ٍّگ");
-            _Code.Add("        workReal[j] = rtmp;                // <= workReal[ j ] = data_block_real [j] +( rwReal * data_block_real[i]) + ( rwImag * data_block_imag[i]);");
+            _Code.Add("        workReal[j] = 2.0*workReal[j] - rtmp; // <= workReal[ j ] = data_block_real [j] +( rwReal * data_block_real[i]) + ( rwImag * data_block_imag[i]);");
             _Code.Add("        workImag[i] = itmp;                // <= workImag[ i ] = data_block_imag [j] -( rwReal * data_block_imag[i]) + ( rwImag * data_block_real[i]);");
-            _Code.Add("        workImag[j] = itmp;                // <= workImag[ j ] = data_block_imag [j] +( rwReal * data_block_imag[i]) - ( rwImag * data_block_real[i]);");
+            _Code.Add("        workImag[j] = 2.0*workImag[j] - itmp; // <= workImag[ j ] = data_block_imag [j] +( rwReal * data_block_imag[i]) - ( rwImag * data_block_real[i]);");
             _Code.Add("");
             _Code.Add("        rtmp   = rwReal;                   // <= rtmp = rwReal;  > Twiddle constant‚…‚;");
             _Code.Add("");
