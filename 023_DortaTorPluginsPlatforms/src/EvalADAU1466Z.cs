@@ -88,12 +88,12 @@ namespace DortaTor.Plugins.Platforms
                 PropertyUsage = EPropertyUsage.UserSetting
             });
 
-            // IS_JACK_ON is typed Bool, but its value is this plug-in's caption string.
+            // IS_JACK_ON is typed Bool and starts false.
             args.NewProperties.Add(new PluginProperty
             {
                 Name = Constants.PLUGIN_PROPERTIES.IS_JACK_ON,
                 OwnerUid = this.Uid,
-                Value = this.Caption,
+                Value = false,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel
             });
