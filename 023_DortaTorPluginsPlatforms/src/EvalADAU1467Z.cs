@@ -168,12 +168,12 @@ namespace DortaTor.Plugins.Platforms
             // SingleOrDefault yields null when no property name contains this text, and setting
             // Value then throws. It also throws if two properties match. The constructor registers
             // exactly one such property through Configure.
-            _pluginProperties.SingleOrDefault(t => t.Name.Contains($"{nameof(EvalADAU1467Z)}_IsCompiling")).Value = true;
+            _pluginProperties.SingleOrDefault(t => t.Name.Contains($"{nameof(EvalADAU1467Z)}_IsMuted")).Value = true;
 
             var newEventArgs = new PluginPropertyChangedEventArgs();
             // The same property object is looked up again and passed on as the updated entry, so
             // listeners see the Value that was just set.
-            newEventArgs.UpdatedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name.Contains($"{nameof(EvalADAU1467Z)}_IsCompiling")));
+            newEventArgs.UpdatedProperties.Add(_pluginProperties.SingleOrDefault(t => t.Name.Contains($"{nameof(EvalADAU1467Z)}_IsMuted")));
             NotifyPropertyChanged(newEventArgs);
             // The change is both announced to listeners and applied to this plug-in's own
             // configuration. Dropping either step leaves the two out of step.
