@@ -1234,9 +1234,9 @@ namespace DortaTor.SigmaStudio
 
         private static bool IsDocumentGroupNode(XmlNode node)
         {
-            // True for a node named "_documentLayoutGroup" whose text is one of the group names.
+            // True for a node named "Name" whose text is one of the group names.
             // UpgradeFile uses it to stop scanning a panel.
-            return node.Attributes["Name"] != null && (node.Attributes["Name"].Value == "_documentLayoutGroup")
+            return node.Attributes["Name"] != null && (node.Attributes["Name"].Value == "Name")
                 && (node.InnerText == "_documentLayoutGroup" || node.InnerText == "_documentLayoutGroup2" || node.InnerText == "OutputCaptureMemoryGroup");
         }
 
