@@ -134,9 +134,16 @@ namespace DortaTor.SigmaStudio.Scripting
             }
             
             // The plugin is created before its type is checked. If the created plugin is not an
-            // IDiagramPlugin, pluginShape is null, and setting IsRemovable then throws outside the
-            // try block.
+            // IDiagramPlugin, pluginShape is null and the element is rejected as invalid.
             var pluginShape = this.pluginManager.Create(shapeType, shapeFullName) as IDiagramPlugin;
+            if (pluginShape == null)
+            {
+                SSPResultMSG.Add("Invalid Element ");
+                SRT.IsSuccess = result;
+                SRT.Message = SSPResultMSG;
+                return SRT;
+            }
+
             var parentShape = this.sdkfacade.GetShape(parentUid);
             // A zero in either coordinate is treated as "no position given", and both coordinates
             // are replaced. A requested X of 500 with Y of 0 therefore lands at (1000, 400).
@@ -1659,7 +1666,7 @@ namespace DortaTor.SigmaStudio.Scripting
                 property = plugin.PluginProperties.SingleOrDefault(t => t.Name == PropName);
             }
 
-            // The value is converted by Convertor using PropType upper-cased. Types such as
+            // The value is converted by Convertor using PropType as given. Types such as
             // "Stream", "Tunnel", "NODE", "WriteRegVal" or "LevelList" match none of its branches,
             // so the JSON text is passed through unchanged as a string.
             PluginPropertyChangedEventArgs updateProperty = UpdatePluginPropertyValue(uid, PropName, PropType, propVal);
@@ -1881,7 +1888,7 @@ namespace DortaTor.SigmaStudio.Scripting
             // "RegAddrVal" reflects the new value. Only the second call's result is returned.
             this.updateshapeproperty(elementUid, "NwProperty", JsonConvert.SerializeObject(regvalpair), "WriteRegVal");
             RegAddrList.Add(regvalpair.RegAddr);
-            return this.updateshapeproperty(elementUid, "ReadRegVal", JsonConvert.SerializeObject(RegAddrList), "ReadRegVal");
+            return this.updateshapeproperty(elementUid, "NwProperty", JsonConvert.SerializeObject(RegAddrList), "ReadRegVal");
         }
 
         /// <summary>
@@ -2375,12 +2382,11 @@ namespace DortaTor.SigmaStudio.Scripting
                 Name = propertyName,
                 OwnerUid = uid
             };
-            // Convertor is matched against upper-cased text, yet its branches test mixed-case
-            // markers such as "ISwitch" and "INumeric". A lower-case type name like
-            // "System.Boolean" becomes "SYSTEM.BOOLEAN" and falls through to the raw-string
-            // branch, so UpdateBooleanProperty, UpdateNumericProperty and UpdateStringProperty all
-            // send the value as the original string.
-            plugin.Value = Convertor(propertyType.ToUpperInvariant(), propertyValue);
+            // Convertor matches the type name against mixed-case markers such as "ISwitch" and
+            // "INumeric". A type name like "System.Boolean" matches none of them and falls
+            // through to the raw-string branch, so UpdateBooleanProperty, UpdateNumericProperty
+            // and UpdateStringProperty all send the value as the original string.
+            plugin.Value = Convertor(propertyType, propertyValue);
             pluginPropertyArgs.UpdatedProperties.Add(plugin);
             return pluginPropertyArgs;
         }
