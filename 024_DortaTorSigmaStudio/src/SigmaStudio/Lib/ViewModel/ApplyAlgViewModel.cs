@@ -148,6 +148,11 @@ namespace SigmaStudio.Lib.ViewModel
                     undoManager.UndoListChanged += OnUndoListChanged;
                     RefreshUndoList();
                 }
+                else
+                {
+                    UndoList.Clear();
+                    SelectedIdx = -1;
+                }
             }
         }
 
@@ -163,7 +168,7 @@ namespace SigmaStudio.Lib.ViewModel
 
         bool CanUndo()
         {
-            if (SelectedIdx < 0)
+            if (undoManager == null || SelectedIdx < 0)
             {
                 return false;
             }
