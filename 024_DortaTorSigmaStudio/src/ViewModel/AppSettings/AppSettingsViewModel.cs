@@ -24,6 +24,15 @@ namespace DortaTor.SigmaStudio.ViewModel.AppSettings
         private bool _displayHelp;
         private int _portNumber;
         private ICommand _configurePortAddress;
+        private static readonly Dictionary<string, string> _settingLabels = new Dictionary<string, string>
+        {
+            { "Display Rulers", "ShowRulers" },
+            { "Canvas Background", "CanvasBackground" },
+            { "Auto Export on Compile", "AutoExportOnCompile" },
+            { "Enable Target Verify on Download", "TargetVerifyOnDownload" },
+            { "Maximize Window on Startup", "MaximizeWindow" },
+            { "Display Help", "DisplayHelp" }
+        };
 
         public bool ShowRulers
         {
@@ -214,10 +223,12 @@ namespace DortaTor.SigmaStudio.ViewModel.AppSettings
             {
                 foreach (var entry in _sdkFacade.GetAppSettings(category))
                 {
-                    // Setting keys are matched against this class's property names, so only keys
-                    // spelled exactly like a property (for example "ShowRulers" or "PortNumber")
-                    // are loaded; all other keys are ignored.
-                    var prop = GetType().GetProperties().SingleOrDefault(x => x.Name == entry.Key);
+                    // Setting keys are matched against this class's property names, either directly
+                    // (for example "PortNumber") or through the display label a setter saves under;
+                    // all other keys are ignored.
+                    string mappedName;
+                    var propName = _settingLabels.TryGetValue(entry.Key, out mappedName) ? mappedName : entry.Key;
+                    var prop = GetType().GetProperties().SingleOrDefault(x => x.Name == propName);
                     if (prop != null)
                     {
                         // Stored values arrive untyped and are converted to the property's type
