@@ -316,15 +316,16 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
 
                 FormatDataValues(newEntry);
 
-                // Locks on the collection itself, not on _itemsLock that was registered for
-                // binding synchronisation.
-                lock (CaptureViewEntries)
+                // Locks on _itemsLock, the lock registered for binding synchronisation.
+                lock (_itemsLock)
                 {
                     // Inserting at 0 keeps the newest packet first, which is why the filter method
                     // reverses.
                     CaptureViewEntries.Insert(0, newEntry);
                 }
 
+                lock (_displayTypeLock)
+                {
                 if (packet.PayloadType == EPayloadType.Register)
                 {
                     if (!DisplayTypes.Contains(DCapture.StrREGISTER))
@@ -358,6 +359,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
                         }
                     }
                 }
+                }
 
                 if (packet.PacketSender != null)
                 {
@@ -379,6 +381,8 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
         /// </summary>
         private void AddDisplayFilter(string displayFilter)
         {
+            lock (_displayFilterLock)
+            {
             if (!DisplayFilter.Contains(displayFilter))
             {
                 DisplayFilter.Add(displayFilter);
@@ -387,6 +391,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
             if (!DisplayFilter.Contains(DCapture.StrAll) && DisplayFilter.Count > 1)
             {
                 DisplayFilter.Add(DCapture.StrAll);
+            }
             }
         }
 
@@ -477,13 +482,18 @@ namespace DortaTor.SigmaStudio.ViewModel.Capture
         /// </summary>
         private void ClearEntries()
         {
-            if (CaptureViewEntries.Count > 0)
+            lock (_itemsLock)
+            lock (_displayTypeLock)
+            lock (_displayFilterLock)
             {
-                CaptureViewEntries.Clear();
-                DisplayTypes.Clear();
-                DisplayFilter.Clear();
-                _selectedDisplayType = string.Empty;
-                CaptureContentsVisibility = false;
+                if (CaptureViewEntries.Count > 0)
+                {
+                    CaptureViewEntries.Clear();
+                    DisplayTypes.Clear();
+                    DisplayFilter.Clear();
+                    _selectedDisplayType = string.Empty;
+                    CaptureContentsVisibility = false;
+                }
             }
         }
 
