@@ -710,10 +710,10 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     if (Diagram.Any(t => t.Uid == data.Uid))
                     {
                         var block = Diagram.Single(t => t.Uid == data.Uid);
-                        if (data.PluginProperties.Any(x => x.Name == PropertyNames.ConnectedOutputAliases))
+                        if (data.PluginProperties.Any(x => x.Name == PropertyNames.ConnectedInputAliases))
                         {
                             var inputAliases =
-                                data.PluginProperties.Single(x => x.Name == PropertyNames.ConnectedOutputAliases)
+                                data.PluginProperties.Single(x => x.Name == PropertyNames.ConnectedInputAliases)
                                     .Value as List<string>;
                             foreach (var partner in inputAliases)
                             {
