@@ -435,6 +435,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 }
             }
 
+            // Without a diagram plugin or a resolved model there is no view.
+            if (plugin == null || this.shapeModel == null)
+            {
+                return null;
+            }
+
             // This dereferences shapeModel. The uid must therefore resolve to a shape, channel or
             // network by this point.
             var properties = ConfigureNewPluginProperties(this.shapeModel.GetProperties(), shapeUid, plugin);
