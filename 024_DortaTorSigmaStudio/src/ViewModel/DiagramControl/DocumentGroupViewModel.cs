@@ -87,7 +87,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public void ExecuteHelp()
         {
             // get the selected uid
-            var selectedUid = GetActiveDocumentViewModel().EditablePageVM.SelectedDiagramItemUid;
+            var selectedUid = GetActiveDocumentViewModel()?.EditablePageVM?.SelectedDiagramItemUid;
 
             // check for an empty string.
             if (string.IsNullOrEmpty(selectedUid))
@@ -401,7 +401,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     {
                         // The owning tab is found by uid among the open tabs. Its undo manager
                         // then replaces the active one for this step.
-                        var page = GetViewModel(topUndoCommandUid).EditablePageVM;
+                        var page = GetViewModel(topUndoCommandUid)?.EditablePageVM;
 
                         if (page != null)
                         {
@@ -522,7 +522,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     }
                     else
                     {
-                        var page = GetViewModel(topRedoCommandUid).EditablePageVM;
+                        var page = GetViewModel(topRedoCommandUid)?.EditablePageVM;
 
                         if (page != null)
                         {
