@@ -101,6 +101,10 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // FirstOrDefault gives null when no shape has this uid.
             var formattingChildShape = KI5uEUmgYC.GetShapes().FirstOrDefault(shape => shape.Uid.Equals(uid));
+            if (formattingChildShape == null)
+            {
+                return null;
+            }
             var topMostChildShapeUid = GetViewableChildOrLowestParent(formattingChildShape);
             // An empty uid means neither the shape nor any descendant can be shown, so the caller
             // gets null.
