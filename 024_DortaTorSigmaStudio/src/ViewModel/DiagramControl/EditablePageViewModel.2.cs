@@ -554,11 +554,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             var childShapes = c.GetShapes();
 
-            // A page fails the check if any direct child is a SHARC plugin or has the
-            // IShapeIndexModel interface type, or if more than five children have that type.
-            // Because the first test already matches any single IShapeIndexModel child, the count
-            // test only matters if the first is changed.
-            if (childShapes.Any(x => x.PluginName == PluginNames.SHARC || x.InterfaceType == typeof(IShapeIndexModel).ToString()) ||
+            // A page fails the check if any direct child is a SHARC plugin, or if more than five
+            // children have the IShapeIndexModel interface type.
+            // A single IShapeIndexModel child does not fail the check by itself; only the count
+            // test decides for that type.
+            if (childShapes.Any(x => x.PluginName == PluginNames.SHARC) ||
                 childShapes.Count(x => x.InterfaceType == typeof(IShapeIndexModel).ToString()) > 5)
             {
                 return true;
