@@ -133,8 +133,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         else
                         {
                             _commands.Add(shapeCommand);
-                            // When no shape exists, the deferred wire commands collected here are
-                            // never executed.
+                            // When no shape exists, the deferred wire commands are executed on
+                            // their own below.
                             adiError = UndoManager.Execute(_commands);
                         }
 
@@ -145,6 +145,10 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         adiError = _sdkManager.RemoveShape(_system, itemShape);
                         _sdkManager.ProjectModifiedEvent += ProjectModified;
                     }
+                }
+                else if (isUndoRequired && !isappendToStack && _commands.Count > 0)
+                {
+                    adiError = UndoManager.Execute(_commands);
                 }
 
                 // Only the last error decides whether the block and wires leave the canvas, so a
@@ -259,9 +263,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     _sdkManager.ProjectModifiedEvent += ProjectModified;
                     if (adiError.Errors.Count == 0)
                     {
-                        // Single assumes only one link exists between these two blocks; a second
-                        // parallel link would throw and be reported through the catch.
-                        var linkModel = _system.GetLinks().Single(l => l.BeginShapeUid.Equals(beginItemName) && l.EndShapeUid.Equals(endItemName));
+                        // The new link is found by its own Uid, so parallel links between the
+                        // same two blocks are allowed.
+                        var linkModel = _system.GetLinks().Single(l => l.Uid == link.Uid);
                         Connectors.Add(new CanvasConnector(Diagram, linkModel));
                         _sdkManager.HandleNewConnection(shape, channel, link);
                         return linkModel.Uid;
