@@ -41,9 +41,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 if (nestedShape.WritableShapes.Any())
                 {
-                    // The nested group must have exactly one map entry whose value equals its Uid.
+                    // The nested group must have exactly one map entry whose key equals its Uid.
                     // It is selected before the recursive paste so that its children go into it.
-                    this.ItemClicked(map.Single(mapItem => mapItem.Value == nestedShape.Uid).Value);
+                    this.ItemClicked(map.Single(mapItem => mapItem.Key == nestedShape.Uid).Value);
                     DocumentGroupViewModel.Instance.PasteChildren(nestedShape, map);
                 }
             }
