@@ -141,9 +141,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // without it the error for modified lock properties is shown and false is returned.
             if (((this.TQXu8vEYit.GetShape(boardUid) as IShapeModel).GetProperties().Any(Propertypluginproperty => Propertypluginproperty.Key == ViewModelConstants.ShapeLockRMSToken)))
             {
-                // Single throws if the plugin has no lock key property or has more than one; a
-                // non-empty key here makes the check fail with the empty-key message.
-                if (!string.IsNullOrEmpty(Convert.ToString((ViewModelGlobals.Helper.GetPluginInstance(boardUid) as IDiagramPlugin).PluginProperties.Single(i => i.Name == ViewModelConstants.LockBoardKey).Value, CultureInfo.CurrentCulture)))
+                // Single throws if the plugin has no lock key property or has more than one; an
+                // empty key here makes the check fail with the empty-key message.
+                if (string.IsNullOrEmpty(Convert.ToString((ViewModelGlobals.Helper.GetPluginInstance(boardUid) as IDiagramPlugin).PluginProperties.Single(i => i.Name == ViewModelConstants.LockBoardKey).Value, CultureInfo.CurrentCulture)))
                 {
                     ViewModelHelper.HandleErrors(Resource.RMSMessageDialogBox_Empty_Board_Lock_Key);
 
