@@ -72,7 +72,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         {
                             SourceUid = linkModel.SourceUid,
                             SourcePinName = linkModel.SourcePinName,
-                            TargetUid = "{boardOutput}_Instance0",
+                            TargetUid = $"{boardOutput}_Instance0",
                             TargetPinName = $"{boardOutput}{DescriptionConstants.PinName}",
                             LinkType = linkModel.LinkType
                         });
@@ -99,7 +99,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                         linkModelList.Add(new LinkModel
                         {
-                            SourceUid = "{boardInput}_Instance0",
+                            SourceUid = $"{boardInput}_Instance0",
                             SourcePinName = $"{boardInput}{DescriptionConstants.PinName}",
                             TargetPinName = linkModel.TargetPinName,
                             TargetUid = linkModel.TargetUid,
