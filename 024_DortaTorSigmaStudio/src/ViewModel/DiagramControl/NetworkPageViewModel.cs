@@ -559,9 +559,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 return; //While initializing diagram,dropping will happen with 0 point, just return and dont update anything in plugin level
             }
-            // Only links that belong to this page are updated. SingleOrDefault throws if the page
-            // holds two links with the same uid.
-            if ((m_ConnectorsLines.SingleOrDefault(t => t.Uid == connectorUid)) != null)
+            // Only links that belong to this page are updated. The page may hold the same link
+            // more than once.
+            if (m_ConnectorsLines.Any(t => t.Uid == connectorUid))
             {
                 var dom = m_dom as IBaseShapeModel;
                 var shape = dom.GetShapes().LastOrDefault(t => t.GetLinks().Any(l => l.Uid == connectorUid));
@@ -1123,6 +1123,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                                         if (link != null)
                                         {
+                                            sourceUid = null;
+                                            targetUid = null;
                                             var sourceUid2 = ((IBaseShapeModel)dom).GetShapes().LastOrDefault(s => s.Uid == link.SourceUid);
                                             var targetUid2 = ((IBaseShapeModel)dom).GetShapes().LastOrDefault(s => s.Uid == link.TargetUid);
 
