@@ -85,7 +85,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         private static int GetInternetExplorerMajorVersion()
         {
-            string subKey = @"SOFTWARE\Microsoft\Internet Explorer\Safety\CompatControl\Compatible";
+            string subKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Internet Explorer\Safety\CompatControl\Compatible";
             string[] keyNames = new[] { "7.0", "8.0", "9.0", "10.0" };
             int version = default(int);
             for (int i = 0; i < keyNames.Length; i++)
