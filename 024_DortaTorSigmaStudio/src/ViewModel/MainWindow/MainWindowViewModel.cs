@@ -605,8 +605,8 @@ namespace DortaTor.SigmaStudio.ViewModel.MainWindow
 
         private void LoadAvailablePlugins()
         {
-            // These are declared outside the loop. A package whose description lacks a match keeps
-            // the value left by the previous package.
+            // These are declared outside the loop and reset for each package, so a package whose
+            // description lacks a match gets the default value.
             string dspSupported = null;
             string dspFamilies;
             bool isBlock = false;
@@ -629,6 +629,8 @@ namespace DortaTor.SigmaStudio.ViewModel.MainWindow
                 {
                     continue;
                 }
+                dspSupported = null;
+                isBlock = false;
                 // Captures the rest of the line after the label. '.' does not match a newline, so
                 // later lines of the description are ignored.
                 Match dspMatch = Regex.Match(package.Description, @"Supported DSP:\s*(.+)");
