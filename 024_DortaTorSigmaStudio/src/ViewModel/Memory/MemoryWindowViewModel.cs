@@ -238,8 +238,8 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
                 if (this.controlsActive != value)
                 {
                     this.controlsActive = value;
-                    // The notified name is "IsActive", not this property's name.
-                    this.NotifyPropertyChanged("IsActive");
+                    // The notified name is this property's name.
+                    this.NotifyPropertyChanged("IsControlsActive");
                 }
             }
         }
@@ -277,8 +277,16 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
         {
             // A new project drops every table and schematic name, and setting the message to null
             // also hides the message area.
-            this.MemoryTables.Clear();
-            this.AvailableSchematics.Clear();
+            lock (this.syncLockTables)
+            {
+                this.MemoryTables.Clear();
+            }
+
+            lock (this.syncLockItems)
+            {
+                this.AvailableSchematics.Clear();
+            }
+
             this.MemWindowMessage = null;
         }
 
@@ -293,8 +301,16 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
             {
                 // A stopped run empties tables, schematic names and messages and disables the
                 // controls; any other state enables them again.
-                this.MemoryTables.Clear();
-                this.AvailableSchematics.Clear();
+                lock (this.syncLockTables)
+                {
+                    this.MemoryTables.Clear();
+                }
+
+                lock (this.syncLockItems)
+                {
+                    this.AvailableSchematics.Clear();
+                }
+
                 this.MemWindowMessage = null;
                 this.IsControlsActive = false;
             }
@@ -317,19 +333,28 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
             {
                 if (string.IsNullOrWhiteSpace(e.SchematicUid))
                 {
-                    this.MemoryTables.Clear();
-                    this.AvailableSchematics.Clear();
+                    lock (this.syncLockTables)
+                    {
+                        this.MemoryTables.Clear();
+                    }
+
+                    lock (this.syncLockItems)
+                    {
+                        this.AvailableSchematics.Clear();
+                    }
+
                     this.MemWindowMessage = null;
                 }
             }
             else
             {
-                // Entries are matched on SchematicName against the incoming uid, while new entries
-                // store a display name in SchematicName, so this match holds only where the two
-                // strings are equal.
-                if (this.MemoryTables.Any(t => t.SchematicName == e.SchematicUid))
+                // Entries are matched on SchematicUid against the incoming uid.
+                if (this.MemoryTables.Any(t => t.SchematicUid == e.SchematicUid))
                 {
-                    this.MemoryTables.Remove(this.MemoryTables.FirstOrDefault(t => t.SchematicName == e.SchematicUid));
+                    lock (this.syncLockTables)
+                    {
+                        this.MemoryTables.Remove(this.MemoryTables.FirstOrDefault(t => t.SchematicUid == e.SchematicUid));
+                    }
                 }
 
                 // The Label column is added only if at least one module has a non-blank label, so
@@ -359,10 +384,13 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
 
                 // Column set comes only from the first result's MemorySizes keys; a later module
                 // with a key absent here makes the indexer throw when its row is filled. An empty
-                // MemoryResults leaves moduleMemory null, so this loop throws.
-                foreach (var memory in moduleMemory.MemorySizes)
+                // MemoryResults leaves moduleMemory null, so no memory columns are added.
+                if (moduleMemory != null)
                 {
-                    table.Columns.Add(new DataColumn(memory.Key, Type.GetType("System.String")));
+                    foreach (var memory in moduleMemory.MemorySizes)
+                    {
+                        table.Columns.Add(new DataColumn(memory.Key, Type.GetType("System.String")));
+                    }
                 }
 
                 foreach (ModuleMemory mem in e.MemoryResults)
@@ -466,14 +494,20 @@ namespace DortaTor.SigmaStudio.ViewModel.Memory
 
                         if (processorSchematic != null)
                         {
-                            this.MemoryTables.Add(new MemoryWindowViewEntry() { SchematicUid = uid, SchematicName = schematicName, ProcessorName = processorSchematic.Label, Table = table });
+                            lock (this.syncLockTables)
+                            {
+                                this.MemoryTables.Add(new MemoryWindowViewEntry() { SchematicUid = e.SchematicUid, SchematicName = schematicName, ProcessorName = processorSchematic.Label, Table = table });
+                            }
 
                             // The list holds "processor - schematic" strings, the same form the
                             // copy and save lookups rebuild from ProcessorName and SchematicName,
                             // so both sides must keep this exact format.
                             if (!this.AvailableSchematics.Any(t => t == (processorSchematic.Label + " - " + schematicName)))
                             {
-                                this.AvailableSchematics.Add(processorSchematic.Label + " - " + schematicName);
+                                lock (this.syncLockItems)
+                                {
+                                    this.AvailableSchematics.Add(processorSchematic.Label + " - " + schematicName);
+                                }
                             }
                         }
                     }
