@@ -103,7 +103,10 @@ namespace DortaTor.SigmaStudio.ViewModel.Output
 
         private void ClearOutputView()
         {
-            this.outputMessageEntries.Clear();
+            lock (this.outputMessageListLock)
+            {
+                this.outputMessageEntries.Clear();
+            }
             this.OutputContentsVisibility = false;
         }
 
@@ -127,7 +130,10 @@ namespace DortaTor.SigmaStudio.ViewModel.Output
         /// </summary>
         private void OutputViewModel_NewProjectCreated(object sender, EventArgs args)
         {
-            this.outputMessageEntries.Clear();
+            lock (this.outputMessageListLock)
+            {
+                this.outputMessageEntries.Clear();
+            }
             this.OutputContentsVisibility = false;
         }
 
@@ -151,7 +157,10 @@ namespace DortaTor.SigmaStudio.ViewModel.Output
                     IsInformation = (message.Type == TypeDefinitions.EMessageType.Information)
                 };
 
-                this.OutputMessageEntries.Add(entry);
+                lock (this.outputMessageListLock)
+                {
+                    this.OutputMessageEntries.Add(entry);
+                }
                 this.NewMessage?.Invoke(this, new EventArgs());
                 // Adding any message makes the output panel visible.
                 this.OutputContentsVisibility = true;
