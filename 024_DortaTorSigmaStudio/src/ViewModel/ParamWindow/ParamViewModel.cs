@@ -391,7 +391,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
                         Mode = EPackageMode.ReadRequest,
                         PayloadType = EPayloadType.Data,
                         PackSenderType = ESenderType.ParamWindow,
-                        Address = settingsEntry.Address,
+                        Address = item.Key,
                         AddressByteLength = 2
                     };
                     result.PacketSender = item.Value.Module;
@@ -516,13 +516,12 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
                         {
                             ParamViewEntry entry = CreateParamViewEntry(item);
                             // The all-modules table is stored in dmTable0KVP, so DM1 may be null.
-                            // The check lets DM1 be skipped, but then the whole update for this
-                            // item is skipped too.
-                            if (dmTable1KVP.Value != null)
+                            // A missing DM1 table is skipped and the rest of the update still runs.
+                            if (dmTable0KVP.Value != null)
                             {
                                 // Only an address that is already known gets updated. New
                                 // addresses in a tune event are dropped.
-                                if (dmTable1KVP.Value.Any(t => t.Key == entry.Address))
+                                if (dmTable1KVP.Value != null && dmTable1KVP.Value.Any(t => t.Key == entry.Address))
                                 {
                                     dmTable1KVP.Value[item.Key] = item.Value;
                                 }
@@ -588,10 +587,9 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
 
                 }
                 // File output is skipped when the path contains the Program Files (x64) folder
-                // constant. This check runs for every settings entry, not only the one whose
-                // address matched, so every update appends the current values of all entries that
-                // write to a file.
-                if (item.OutputToFile && !string.IsNullOrEmpty(item.WriteFilePath) && !item.WriteFilePath.Contains(GlobalConstants.StrProgram_Files_x64))
+                // constant. Only the settings entry whose address matched appends its current
+                // value to its file.
+                if (item.Address == param.Address && item.OutputToFile && !string.IsNullOrEmpty(item.WriteFilePath) && !item.WriteFilePath.Contains(GlobalConstants.StrProgram_Files_x64))
                 {
                     HandleWriteToFile(item);
                 }
@@ -869,10 +867,9 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
                     GetDataFraction(entry);
                     paramEntries.Add(entry);
                 }
-                // The lock is on the collection itself, while EnableCollectionSynchronization
-                // registered paramLock. This lock therefore does not coordinate with binding
-                // access.
-                lock (ParamViewEntries)
+                // The lock is paramLock, the one EnableCollectionSynchronization registered, so
+                // it coordinates with binding access.
+                lock (paramLock)
                 {
                     paramEntries.ToList().ForEach(t => ParamViewEntries.Add(t));
                 }
@@ -991,7 +988,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ParamWindow
         }
         void ClearParamRecords()
         {
-            lock (ParamViewEntries)
+            lock (paramLock)
             {
                 if (ParamViewEntries.Count > 0)
                 {
