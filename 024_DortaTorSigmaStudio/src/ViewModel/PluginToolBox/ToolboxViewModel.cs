@@ -518,7 +518,7 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
             IProcessor plugin = this._childTab as IProcessor;
             // When the processor cannot mix sample and block processing, every plugin whose name
             // contains the time-stamp marker is removed too.
-            if (!plugin.AllowBothSampleBlockProcessing)
+            if (plugin != null && !plugin.AllowBothSampleBlockProcessing)
             {
                 foreach (IPlugin item in result)
                 {
