@@ -154,7 +154,7 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
             // Stopping first makes the debounce fire once. Without the stop, the timer would keep
             // firing every 500 ms and re-apply the same string.
             _keyTimeOut.Stop();
-            SearchString = SearchUserString;
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => SearchString = SearchUserString));
         }
 
         public string SearchString
@@ -596,12 +596,12 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
             // add-ins are shown.
             if (plugins.FirstOrDefault(t => t is IAlgorithm && (t as IAlgorithm).ProcessingType == EProcessingType.Block) is IAlgorithm)
             {
-                if ((_ssParentPlugIn as ICore).AlgorithmInterfaceType != null)
+                if ((_ssParentPlugIn as ICore)?.AlgorithmInterfaceType != null)
                     SetToolboxViewMasterList(true, (_ssParentPlugIn as ICore).AlgorithmInterfaceType.Name);
             }
             else if (plugins.FirstOrDefault(t => t is IAlgorithm && (t as IAlgorithm).ProcessingType == EProcessingType.Sample) is IAlgorithm)
             {
-                if ((_ssParentPlugIn as ICore).AlgorithmInterfaceType != null)
+                if ((_ssParentPlugIn as ICore)?.AlgorithmInterfaceType != null)
                     SetToolboxViewMasterList(false, (_ssParentPlugIn as ICore).AlgorithmInterfaceType.Name);
             }
             // Assigning the current string to itself restarts the debounce, so the active search
@@ -881,10 +881,10 @@ namespace DortaTor.SigmaStudio.ViewModel.PluginToolBox
         {
             var tempList = new Collection<Type>();
 
-            if (!string.IsNullOrEmpty(_currentNodepluginType))
+            if (!string.IsNullOrEmpty(_currentNodepluginType) && _sdkHandle.FindChildType.ContainsKey(_currentNodepluginType))
             {
-                // This uses the indexer without a ContainsKey check. Unlike RefreshTreeData, a
-                // type missing from FindChildType throws here.
+                // As in RefreshTreeData, a type missing from FindChildType leaves the list
+                // empty.
                 foreach (Type item in _sdkHandle.FindChildType[_currentNodepluginType])
                 {
                     tempList.Add(item);
