@@ -115,7 +115,10 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
             }
             else
             {
-                ProjectWindowItems.Clear();
+                lock (_lock)
+                {
+                    ProjectWindowItems.Clear();
+                }
             }
 
             // Search and selection are reset after the tree is rebuilt or cleared. Resetting
@@ -758,7 +761,10 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
         /// </summary>
         private void CreateProjectWindowItems()
         {
-            _projectWindowItems.Clear();
+            lock (_lock)
+            {
+                _projectWindowItems.Clear();
+            }
             NodeEntry root = new NodeEntry()
             {
                 Name = Constants.DiagramModel,
@@ -794,7 +800,10 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
                 root.AddChildItem(entry);
             }
 
-            _projectWindowItems.Add(root);
+            lock (_lock)
+            {
+                _projectWindowItems.Add(root);
+            }
             // Assigning the field back through the property recomputes the watermark now that the
             // tree has a root. It also restarts the debounce, so the existing search text is
             // applied to the rebuilt tree.
@@ -1165,6 +1174,11 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
                 ConfigView = _sdkFacade.GetConfigView(channelModel)
             };
 
+            if (networkNode == null)
+            {
+                return -1;
+            }
+
             _sdkFacade.GetConfigViewCaptions(channelModel).ToList().ForEach(t => node.ConfigurableEntries.Add(t));
             this.PopulateProjectWindowConfigViewData(node);
             networkNode.SubItems.Add(node);
@@ -1516,7 +1530,7 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
                     // networkItem stays null and A2B channels without a network are not listed.
                     if (!_sdkFacade.Project.Diagram.GetNetworks().Any())
                     {
-                        if (!networkList.Any(t => t.Name == Constants.NetwrokModel))
+                        if (networkItem == null)
                         {
                             networkItem = new NodeEntry
                             {
@@ -1974,13 +1988,22 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
             if (treeItem.Uid == parentshapeuid)
             {
                 // All children are rebuilt. Leaf entries are regenerated first, then the shapes in
-                // the new order. Selection is restored by comparing each uid to SelectedICUid.
+                // the new order, then the existing group entries are put back; shapes that were in
+                // the processing group go back into it. Selection is restored by comparing each uid
+                // to SelectedICUid.
+                List<NodeEntry> groupItems = treeItem.SubItems.Where(t => t.Name == Constants.ProcessingModel
+                    || t.Name == Constants.SystemModel
+                    || t.Name == Constants.NetwrokModel
+                    || t.Name == Constants.AlternateCanvasModel).ToList();
+                NodeEntry processingItem = groupItems.FirstOrDefault(t => t.Name == Constants.ProcessingModel);
+                List<string> processingUids = processingItem?.SubItems.Select(t => t.Uid).ToList() ?? new List<string>();
+                processingItem?.SubItems.Clear();
                 treeItem.SubItems.Clear();
                 this.PopulateProjectWindowConfigViewData(treeItem);
                 foreach (IShapeModel shape in e.ShapesReordered)
                 {
                     NodeEntry tmpItem = this.AddShapeEntry(shape);
-                    treeItem.SubItems.Add(tmpItem);
+                    (processingUids.Contains(tmpItem.Uid) ? processingItem : treeItem).SubItems.Add(tmpItem);
                     if (tmpItem.Uid == SelectedICUid)
                     {
                         tmpItem.IsSelected = true;
@@ -1989,6 +2012,11 @@ namespace DortaTor.SigmaStudio.ViewModel.ProjectWindow
                     {
                         tmpItem.IsSelected = false;
                     }
+                }
+
+                foreach (NodeEntry groupItem in groupItems)
+                {
+                    treeItem.SubItems.Add(groupItem);
                 }
             }
         }
