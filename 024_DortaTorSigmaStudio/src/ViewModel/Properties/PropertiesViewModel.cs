@@ -46,9 +46,9 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
                     IsControlsActive = true;
             };
 
-            // Lets the collection be modified under propertiesLockObject from threads other than
-            // the UI thread while it stays bound to the view.
-            BindingOperations.EnableCollectionSynchronization(Properties, propertiesLockObject);
+            // Lets the collection be modified under a lock on the collection itself from threads
+            // other than the UI thread while it stays bound to the view.
+            BindingOperations.EnableCollectionSynchronization(Properties, Properties);
         }
 
         private ISdkFacade sdkFacadeObject;
@@ -77,7 +77,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
                 if (IsControlActive != value)
                 {
                     IsControlActive = value;
-                    NotifyPropertyChanged("IsControlActive");
+                    NotifyPropertyChanged("IsControlsActive");
                 }
             }
         }
@@ -451,8 +451,9 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
                     if (listEntry != null)
                     {
                         // Converts list text back to the type of the original value, using the
-                        // invariant culture. Any type other than UInt32, Int32 or double is sent
-                        // back as a string.
+                        // invariant culture for integers and the current culture, in which the
+                        // items were formatted, for doubles. Any type other than UInt32, Int32 or
+                        // double is sent back as a string.
                         if (listEntry.DataType == typeof(UInt32))
                         {
                             value = Convert.ToUInt32(listEntry.SelectedItem, CultureInfo.InvariantCulture);
@@ -463,7 +464,7 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
                         }
                         else if (listEntry.DataType == typeof(double))
                         {
-                            value = Convert.ToDouble(listEntry.SelectedItem, CultureInfo.InvariantCulture);
+                            value = Convert.ToDouble(listEntry.SelectedItem, CultureInfo.CurrentCulture);
                         }
                         else
                         {
