@@ -406,10 +406,12 @@ public class SequenceViewModel : ViewModelBase, IViewModel
         string text = sender as string;
         if (text == "Save")
         {
-            SaveSequenceFile();
-            ResetSequenceView();
+            if (SaveSequenceFile())
+            {
+                ResetSequenceView();
+            }
         }
-        else if (text != "Don't Save")
+        else if (text == "DontSave")
         {
             ResetSequenceView();
         }
@@ -1497,8 +1499,8 @@ public class SequenceViewModel : ViewModelBase, IViewModel
     {
         int addressByteWidth = _seqEntry.AddressByteWidth;
         _deviceLabelPair.TryGetValue(_seqEntry.DeviceID, out var value);
-        command = ((addressByteWidth == 2) ? command.Remove(4, 4) : command);
-        command = command.Remove(command.LastIndexOf(','));
+        command = ((addressByteWidth == 2 && command.Length >= 8) ? command.Remove(4, 4) : command);
+        command = ((command.LastIndexOf(',') >= 0) ? command.Remove(command.LastIndexOf(',')) : command);
         string arg = SamplePackLabel + "_" + _noOfDataBytesCtr.ToString(CultureInfo.InvariantCulture);
         string[] array = regData.Split(',');
         if (_seqEntry.Mode.ToString() == "WriteII")
