@@ -65,28 +65,31 @@ namespace DortaTor.SigmaStudio.ViewModel.TopToolBar
         {
             RecentFileEntry entry = new RecentFileEntry(fileName);
 
-            // Reopening a listed file moves it to the top instead of adding a second entry;
-            // comparison is exact and case-sensitive.
-            if (RecentFiles.Any((t => t.FileName == fileName)))
+            lock (recentFilesLock)
             {
-                RecentFiles.Remove((RecentFiles.FirstOrDefault((t => t.FileName == fileName))));
-            }
+                // Reopening a listed file moves it to the top instead of adding a second entry;
+                // comparison is exact and case-sensitive.
+                if (RecentFiles.Any((t => t.FileName == fileName)))
+                {
+                    RecentFiles.Remove((RecentFiles.FirstOrDefault((t => t.FileName == fileName))));
+                }
 
-            RecentFiles.Insert(0, entry);
+                RecentFiles.Insert(0, entry);
 
-            // Only one entry is added per call, so dropping a single oldest entry keeps the count
-            // at ListLength.
-            if (RecentFiles.Count > ListLength)
-            {
-                RecentFiles.Remove(RecentFiles.Last());
-            }
+                // Only one entry is added per call, so dropping a single oldest entry keeps the count
+                // at ListLength.
+                if (RecentFiles.Count > ListLength)
+                {
+                    RecentFiles.Remove(RecentFiles.Last());
+                }
 
-            // Renumbering every entry keeps the displayed numbers 1..n after any insertion or
-            // removal.
-            int index = 1;
-            foreach (RecentFileEntry item in RecentFiles)
-            {
-                item.Index = index++;
+                // Renumbering every entry keeps the displayed numbers 1..n after any insertion or
+                // removal.
+                int index = 1;
+                foreach (RecentFileEntry item in RecentFiles)
+                {
+                    item.Index = index++;
+                }
             }
         }
 
