@@ -210,7 +210,7 @@ namespace DortaTor.SigmaStudio.ViewModel.UiLoaderInternals
                 var json = File.ReadAllText(_InstalledPluginsFilePath);
                 var installedPlugins = new List<AddinsBrowserInfo>();
                 installedPlugins = JsonConvert.DeserializeObject<List<AddinsBrowserInfo>>(json);
-                if (installedPlugins.Count > 0)
+                if (installedPlugins != null && installedPlugins.Count > 0)
                 {
                     // Each entry is loaded as a single assembly. An entry that fails to load is
                     // skipped, and the rest still register.
