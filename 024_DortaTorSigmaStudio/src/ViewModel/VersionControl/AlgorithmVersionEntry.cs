@@ -126,10 +126,11 @@ namespace DortaTor.SigmaStudio.ViewModel.VersionControl
                 {
                     _SelectedVersion = value;
                     NotifyPropertyChanged("SelectedVersion");
-                    // The description and the upgrade flag are computed from SelectedVersion, so
-                    // their bindings are refreshed together with it.
+                    // The description and the upgrade and downgrade flags are computed from
+                    // SelectedVersion, so their bindings are refreshed together with it.
                     NotifyPropertyChanged("SelectedVersionDescription");
                     NotifyPropertyChanged("IsUpgradeActive");
+                    NotifyPropertyChanged("IsDowngradeActive");
                 }
             }
         }
