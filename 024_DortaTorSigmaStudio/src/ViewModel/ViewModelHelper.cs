@@ -610,7 +610,7 @@ namespace DortaTor.SigmaStudio.ViewModel
       {
         HandleErrorNotification(result.Errors.First().Value);
       }
-      else
+      else if (openRecovered != null)
       {
         // A template must not become the current file, so its path is kept out of the recent list
         // and the title is cleared instead.
