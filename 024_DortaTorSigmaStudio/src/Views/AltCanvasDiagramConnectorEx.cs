@@ -308,6 +308,12 @@ namespace DortaTor.SigmaStudio.Views
                 return -1;
             }
 
+            if (i >= bo.ConnectionPoints.Count)
+            {
+                this.DisplayLogError(null);
+                return -1;
+            }
+
             var pin = bo.ConnectionPoints[i];
             var retVal = this.DoesEndItemListContainValidConnection(pin, bo, i, endItemUid);
             if (retVal == -1)
