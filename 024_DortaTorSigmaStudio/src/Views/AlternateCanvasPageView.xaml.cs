@@ -243,7 +243,7 @@ namespace DortaTor.SigmaStudio.Views
             // the uid "A1" at index 1.
             Application.Current.Dispatcher.Invoke(() =>
             {
-                if (e.PropertyName.Contains("[].ConnectionPoints"))
+                if (e.PropertyName.EndsWith(".ConnectionPoints") && e.PropertyName.Split('.').Length > 2)
                 {
                     List<string> propertyList = e.PropertyName.Split('.').ToList();
                     // Single throws unless exactly one model object and one canvas item carry the
@@ -440,7 +440,7 @@ namespace DortaTor.SigmaStudio.Views
                 {
                     // The border colour shows whether the highlight is for an error (LightCoral)
                     // or for plain selection (Aqua).
-                    SetErrorInfo((e as SetHighLightEventArgs).IsErrorInfo);
+                    SetErrorInfo((e as SetHighLightEventArgs)?.IsErrorInfo ?? false);
                     ((item as DiagramContentItem).Content as DiagramContentInfo).Border = _highlightBorder;
                     if (ViewModelGlobals.IsDiagramHighlightRequired)
                     {
@@ -558,10 +558,11 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void CreateDiagramConnector(CanvasConnector canvasConnector)
         {
-            if (!_canvas.Items.Any(x => x.Uid == canvasConnector.SourceUid
-                && x.Uid == canvasConnector.TargetUid
-                && (x as DiagramConnector).BeginItemPointIndex == canvasConnector.SourceIndex
-                && (x as DiagramConnector).EndItemPointIndex == canvasConnector.TargetIndex))
+            if (!_canvas.Items.Any(x => x is DiagramConnector c
+                && (c.BeginItem as DiagramItem)?.Uid == canvasConnector.SourceUid
+                && (c.EndItem as DiagramItem)?.Uid == canvasConnector.TargetUid
+                && c.BeginItemPointIndex == canvasConnector.SourceIndex
+                && c.EndItemPointIndex == canvasConnector.TargetIndex))
             {
                 AltCanvasDiagramConnectorEx connector = new AltCanvasDiagramConnectorEx();
                 connector.SetDiagramControl(_canvas);
