@@ -32,10 +32,10 @@ namespace DortaTor.SigmaStudio.Views
                 [MarshalAs(UnmanagedType.IDispatch)] out object ppvObject);
         }
         /// <summary>
-        /// Static, so every instance of this view shares one browser; the newest GetUserDocument
-        /// call replaces it, and the static Back handler acts on that one.
+        /// Browser of this view's documentation page; null when the view model supplies its own
+        /// View.
         /// </summary>
-        private static WebBrowser Documentation;
+        private WebBrowser Documentation;
 
         private bool _disposed;
 
@@ -222,20 +222,23 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void RefreshDocumentEvent(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.viewModel.Documentation))
+            if (Documentation != null)
             {
-                Documentation.Navigate("https://www.analog.com/en/index.html");
-            }
-            else
-            {
-                Documentation.Navigate(this.viewModel.Documentation);
+                if (string.IsNullOrEmpty(this.viewModel.Documentation))
+                {
+                    Documentation.Navigate("https://www.analog.com/en/index.html");
+                }
+                else
+                {
+                    Documentation.Navigate(this.viewModel.Documentation);
+                }
             }
             this.viewModel.Dispose();
         }
 
-        private static void PreviousButton_Click(object sender, RoutedEventArgs e)
+        private void PreviousButton_Click(object sender, RoutedEventArgs e)
         {
-            if (Documentation.CanGoBack)
+            if (Documentation != null && Documentation.CanGoBack)
             {
                 Documentation.GoBack();
             }
