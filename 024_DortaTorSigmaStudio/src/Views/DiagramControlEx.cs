@@ -436,13 +436,13 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void UpdateTooltip(DiagramConnector connector)
         {
-            string beginItemUid = ((connector.BeginItem as DiagramItem)).Uid;
-            string endItemUid = ((connector.EndItem as DiagramItem)).Uid;
+            string beginItemUid = ((connector.BeginItem as DiagramItem))?.Uid ?? string.Empty;
+            string endItemUid = ((connector.EndItem as DiagramItem))?.Uid ?? string.Empty;
             string toolTipText = string.Empty;
 
             // Check if plugin is algorithm, and then check if its MIPS or Algorithm processing
             // type.
-            IAlgorithm p = ViewModelGlobals.Helper.GetPluginInstance(beginItemUid) as IAlgorithm;
+            IAlgorithm p = string.IsNullOrEmpty(beginItemUid) ? null : ViewModelGlobals.Helper.GetPluginInstance(beginItemUid) as IAlgorithm;
             if (p != null)
             {
                 if (p.ProcessingType == EProcessingType.Block)
