@@ -405,8 +405,8 @@ namespace DortaTor.SigmaStudio.Views
                         {
                             X = item.NewDiagramPosition.X,
                             Y = item.NewDiagramPosition.Y,
-                            Height = item.Item.ActualHeight,
-                            Width = item.Item.ActualWidth
+                            Height = item.NewSize.Height,
+                            Width = item.NewSize.Width
                         };
 
                         // An overlapping resize cancels the whole action for all items, with no
@@ -436,8 +436,8 @@ namespace DortaTor.SigmaStudio.Views
                         {
                             X = item.NewDiagramPosition.X,
                             Y = item.NewDiagramPosition.Y,
-                            Height = item.Item.ActualHeight,
-                            Width = item.Item.ActualWidth
+                            Height = item.NewSize.Height,
+                            Width = item.NewSize.Width
                         };
 
                         if (ValidateMove(newBounds, item.Item.Uid))
