@@ -112,9 +112,9 @@ namespace DortaTor.SigmaStudio.Views
                 var target = Y8Ot7YeKXc.UpdateConnection(e.Connector.Uid, sourceObject, srcPointUid, destinationObject,
                     destPointUid, sourceType, sourceChannel);
                 Y8Ot7YeKXc.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
-                // The model may give the connection a new uid; the canvas item whose uid matched
-                // connItem is renamed to it so later lookups by uid stay in step.
-                _canvas.Items.Single(item => item.Uid == connItem).Uid = target;
+                // The model may give the connection a new uid; the wire's canvas item is
+                // renamed to it so later lookups by uid stay in step.
+                _canvas.Items.Single(item => item.Uid == e.Connector.Uid).Uid = target;
 
                 // On a system shape every connector is restyled, otherwise only the wire that
                 // changed.
