@@ -32,8 +32,8 @@ namespace DortaTor.SigmaStudio.Views
             var endItem = c.EndItem as DiagramContentItem;
             var targetObject = Y8Ot7YeKXc.Diagram.Single(x => x.Uid == endItem.Uid);
 
-            // A second wire between the same two pin names is dropped silently.
-            if (Y8Ot7YeKXc.Connectors.Any(x => x.SourcePin == sourceObject.Name && x.TargetPin == targetObject.Name))
+            // A second wire between the same two pins of the same two blocks is dropped silently.
+            if (Y8Ot7YeKXc.Connectors.Any(x => x.SourceUid == sourceObject.Uid && x.TargetUid == targetObject.Uid && x.SourcePin == sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).Name && x.TargetPin == targetObject.ConnectionPoints.ElementAt(c.EndItemPointIndex).Name))
             {
                 return;
             }
@@ -108,8 +108,8 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 			// after 0, and so on.
 			if (Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt))
 			{
-				sourcePointIndx = c.BeginItemPointIndex;
-				targetPointIndx = c.EndItemPointIndex;
+				sourcePointIndx = ReferenceEquals(beginItem, c.BeginItem) ? c.BeginItemPointIndex : c.EndItemPointIndex;
+				targetPointIndx = ReferenceEquals(beginItem, c.BeginItem) ? c.EndItemPointIndex : c.BeginItemPointIndex;
 				var isValid = true;
 				// Input pins and disabled pins on the source are skipped.
 				for (int indx = sourcePointIndx + 1; indx < beginItem.ConnectionPoints.Count; indx++)
@@ -176,7 +176,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
                 Header = LocalizedResources.TXT_MenuLoadChannelContents,
                 Style = this.FindResource(LocalizedResources.MenuItemStyle) as Style
             };
-            mnuLoadChannelContents.Click += _alignMemoryAddresses;
+            mnuLoadChannelContents.Click += _loadChannelContents;
             edge.ContextMenu.Items.Add(mnuLoadChannelContents);
             var mnuSaveChannelContents = new MenuItem()
             {
@@ -186,7 +186,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
                 Header = LocalizedResources.TXT_MenuSaveChannelContents,
                 Style = this.FindResource(LocalizedResources.MenuItemStyle) as Style
             };
-            mnuSaveChannelContents.Click += _FromBeginAlign;
+            mnuSaveChannelContents.Click += _saveChannelContents;
             edge.ContextMenu.Items.Add(mnuSaveChannelContents);
 
             edge.ContextMenu.IsOpen = true;
