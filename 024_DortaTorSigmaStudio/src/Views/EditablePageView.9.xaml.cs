@@ -127,10 +127,9 @@ namespace DortaTor.SigmaStudio.Views
                         connector.Uid == t.Uid
                     );
 
-            // The list now holds begin, end, begin, end in that order. SetBeginEndPointIndex works
-            // from this list.
-            positions.Add(new Position(connector.BeginPoint.X, connector.BeginPoint.Y));
-            positions.Add(new Position(connector.EndPoint.X, connector.EndPoint.Y));
+            // The list now holds begin, the intermediate points, then end, in that order.
+            // SetBeginEndPointIndex works from this list.
+            positions.InsertRange(1, connector.Points.Select(p => new Position(p.X, p.Y)));
 
             //Must call this. if not call, can throw an exception
             canvasConnector.Points = positions;
