@@ -360,9 +360,9 @@ namespace DortaTor.SigmaStudio.Views
             }
 
             // The module name is matched after trimming. A connector also matches when either of
-            // its end modules has that name. SingleOrDefault throws if more than one item matches,
-            // for example a block and a connector attached to it.
-            var diagramItem = _canvas.Items.SingleOrDefault(y => y.Data != null && (
+            // its end modules has that name. When several items match, for example a block and a
+            // connector attached to it, the block is preferred.
+            var diagramItem = _canvas.Items.OrderBy(y => y.Data is CanvasObject ? 0 : 1).FirstOrDefault(y => y.Data != null && (
             (y.Data is CanvasObject && (y.Data as CanvasObject).Name == moduleName?.Trim())
             || (y.Data is CanvasConnector && ((y.Data as CanvasConnector).ConnectorSourceModuleName == moduleName?.Trim() || (y.Data as CanvasConnector).ConnectorTargetModuleName == moduleName?.Trim()))));
             if (diagramItem != null)
