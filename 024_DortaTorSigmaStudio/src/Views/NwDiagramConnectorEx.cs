@@ -346,6 +346,11 @@ namespace DortaTor.SigmaStudio.Views
                 HandleErrors("CoerceEndItem : EndItemPointIndex is -1 error");
                 return -1;
             }
+            if (endItemPointIndex >= canvasObject.ConnectionPoints.Count)
+            {
+                HandleErrors(string.Empty);
+                return -1;
+            }
             var endCanvasConnectionPoint = canvasObject.ConnectionPoints[endItemPointIndex];
 
 
