@@ -28,6 +28,7 @@ namespace DortaTor.SigmaStudio.Views
             this.CustomItemDrag += ControlExCustomItemDrag;
             this.SelectionChanged += ControlExSelectionChanged;
             this.PreviewMouseLeftButtonDown += ControlExPreviewMouseLeftButtonDown;
+            this.PreviewMouseMove += OnMouseMove;
             this.DragOver += ControlExDragOver;
             this.AllowChangeItemZOrder = true;
             this.GlueToConnectionPointDistance = 30;
