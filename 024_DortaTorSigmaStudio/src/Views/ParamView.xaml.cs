@@ -30,10 +30,9 @@ namespace DortaTor.SigmaStudio.Views
 
             foreach (ParamViewEntry viewEntry in mViewModel.ParamViewEntries)
             {
-                // AppendLine ends the line right after the address, so each entry's address sits
-                // on its own line and the remaining fields of that entry follow tab-separated on
-                // the next line.
-                serializedResultsData.AppendLine(viewEntry.Address.ToString() + "\t");
+                // Each entry is written as one tab-separated line, starting with its address and
+                // ending after its module UID.
+                serializedResultsData.Append(viewEntry.Address.ToString() + "\t");
                 serializedResultsData.Append(viewEntry.HexStringValues + "\t");
                 if (viewEntry.DataValues != null)
                 {
@@ -46,7 +45,7 @@ namespace DortaTor.SigmaStudio.Views
                     }
                 }
                 serializedResultsData.Append(viewEntry.Data8_24.ToString() + "\t" + viewEntry.Data32_0.ToString() + "\t");
-                serializedResultsData.Append(viewEntry.Name + "\t" + viewEntry.ModuleUID + "\t");
+                serializedResultsData.AppendLine(viewEntry.Name + "\t" + viewEntry.ModuleUID + "\t");
             }
             // Clipboard.SetText can throw if another process holds the clipboard open, and nothing
             // here catches that.
