@@ -120,6 +120,8 @@ namespace DortaTor.SigmaStudio.Views
                 mViewModel.ReadParamValue(mViewEntry);
                 dataTimer.Stop();
                 dataTimer = null;
+                timerTickCount = 0;
+                mViewEntry.IsReadEnabled = true;
             }
             else
             {
