@@ -22,8 +22,7 @@ namespace DortaTor.SigmaStudio.Views
             ViewModel = new SequenceViewModel();
             this.DataContext = ViewModel;
 
-            // Only this constructor wires the reset handler; the command constructor leaves btnNew
-            // unhandled.
+            // Wires the reset handler to the New button.
             this.btnNew.Click += new System.Windows.RoutedEventHandler(ResetSequence_Click);
         }
 
@@ -39,6 +38,7 @@ namespace DortaTor.SigmaStudio.Views
            
             btnDownload.Command = commands["DownloadCommand"];
             btnSave.Command = commands["SaveCommand"];
+            this.btnNew.Click += new System.Windows.RoutedEventHandler(ResetSequence_Click);
         }
 
         #region Button Events
