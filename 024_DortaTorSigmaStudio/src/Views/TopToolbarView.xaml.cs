@@ -430,9 +430,11 @@ namespace DortaTor.SigmaStudio.Views
         {
             // aboutWindow is null until the first About click, and the check guards against that
             // case.
-            if (this.aboutWindow != null)
+            DependencyObject source = sender as DependencyObject;
+            Window ownerWindow = (source != null ? Window.GetWindow(source) : null) ?? this.aboutWindow;
+            if (ownerWindow != null)
             {
-                this.aboutWindow.Close();
+                ownerWindow.Close();
             }
         }
 
