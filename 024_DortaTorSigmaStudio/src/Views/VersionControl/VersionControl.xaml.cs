@@ -27,7 +27,7 @@ namespace DortaTor.SigmaStudio.Views.VersionControl
         }
         private void OnTextBoxPreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
         {
-            Regex regex = new Regex("[^.$]+");
+            Regex regex = new Regex("[^0-9.]+");
             // Null text leaves Handled unchanged, so that input passes through; setting Handled to
             // true stops the text reaching the TextBox.
             if ((e.Text != null)) {
