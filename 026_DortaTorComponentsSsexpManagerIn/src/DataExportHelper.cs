@@ -349,10 +349,12 @@ namespace DortaTor.Components.SsexpManagerInternals
                         {
                             return item.PacketIndex == index;
                         });
-                        // This listing excludes a different mode than TxtData and HexData do. A
-                        // register packet can therefore get a size entry here while its hex block
-                        // is omitted below, or the reverse.
-                        if (register != null && register.Mode != EPackageMode.PPIC)
+                        // This listing excludes the same reset modes as TxtData and HexData do, so
+                        // size entries and hex blocks below line up one for one.
+                        if (register != null
+                            && register.Mode != EPackageMode.SubRoutineResetOn
+                            && register.Mode != EPackageMode.SubRoutineResetOff
+                            && register.Mode != EPackageMode.HwIpResetOn)
                         {
                             int registerSize = (int)register.Size + 2;
                             lines.Add(string.Format(CultureInfo.CurrentCulture, StringTable.Strings.ogAbnMArpU(120), register.Name, DataExportHelper.LittleEndianToHex(registerSize)));
