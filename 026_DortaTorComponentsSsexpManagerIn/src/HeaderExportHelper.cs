@@ -155,7 +155,7 @@ namespace DortaTor.Components.SsexpManagerInternals
                         if (program != null)
                         {
                             //Program
-                            if (schematic.Meta != null || schematic.Meta.Count == 0)
+                            if (schematic.Meta == null || schematic.Meta.Count == 0)
                             {
                                 // This is only the first program of the schematic. Programs
                                 // matched by packet index below get a data block only when Meta
@@ -179,7 +179,7 @@ namespace DortaTor.Components.SsexpManagerInternals
                         // Each packet index produces at most one packet entry. The lookups run in
                         // a fixed order (Meta, Register, Program, Parameter), and each hit ends
                         // with continue, so the first match wins.
-                        var registerIndex = schematic.Meta.FirstOrDefault(x => x.PacketIndex == (uint)count);
+                        var registerIndex = schematic.Meta?.FirstOrDefault(x => x.PacketIndex == (uint)count);
                         if (registerIndex != null)
                         {
                             // This sets the line index to count the number of lines
@@ -341,7 +341,7 @@ namespace DortaTor.Components.SsexpManagerInternals
                     for (int count = 0; count < schematic.PacketCount; count++)
                     {
                         // [Meta]
-                        var registerIndex = schematic.Meta.FirstOrDefault(x => x.PacketIndex == (uint)count);
+                        var registerIndex = schematic.Meta?.FirstOrDefault(x => x.PacketIndex == (uint)count);
                         if (registerIndex != null)
                         {
                             // For example, packets of size 4, 2 and 6 give a register packet size
@@ -529,7 +529,9 @@ namespace DortaTor.Components.SsexpManagerInternals
         {
             // For example, "0x0000_0004" becomes "00000004" after removing the prefix and
             // underscores. Removing the first "0000" leaves "0004", so the result is "0x0004".
-            var name = "0x" + parameter.Data.Replace("0x", string.Empty).Replace("_", string.Empty).Replace("0000", string.Empty);
+            var strippedData = parameter.Data.Replace("0x", string.Empty).Replace("_", string.Empty);
+            var zeroIndex = strippedData.IndexOf("0000", StringComparison.Ordinal);
+            var name = "0x" + (zeroIndex >= 0 ? strippedData.Remove(zeroIndex, 4) : strippedData);
             // Each parameter always gets an _ADDR macro, whatever the module description.
             collection.Add("_" + module.AlgoName.ToUpper(CultureInfo.CurrentCulture) + "_" + parameter.Name.ToUpper(CultureInfo.CurrentCulture) + "_ADDR");
             lines.Add(parameter.Address.ToString(CultureInfo.CurrentCulture));
