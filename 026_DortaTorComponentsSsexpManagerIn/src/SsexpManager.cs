@@ -234,16 +234,16 @@ namespace DortaTor.Components.SsexpManagerInternals
                     {
                         if (parameter is BooleanParameter booleanParameter)
                         {
-                            // Values use the current culture, so the decimal separator in the
-                            // export depends on the machine's regional settings, unlike
-                            // GetArrayString which uses invariant culture.
+                            // Numeric values use invariant culture, as GetArrayString does, so the
+                            // decimal separator in the export does not depend on the machine's
+                            // regional settings.
                             ssexpModule.AddAbstractParameter(parameter.Name, "Enable", booleanParameter.Value.ToString(CultureInfo.CurrentCulture));
                         }
                         else if (parameter is NumericParameter numericParameter)
                         {
-                            ISsexpAbstractParameter contPara = ssexpModule.AddAbstractParameter(parameter.Name, "Control", numericParameter.Value.ToString(CultureInfo.CurrentCulture));
-                            contPara.Properties.Add("Maximum", numericParameter.MaxValue.ToString(CultureInfo.CurrentCulture));
-                            contPara.Properties.Add("Minimum", numericParameter.MinValue.ToString(CultureInfo.CurrentCulture));
+                            ISsexpAbstractParameter contPara = ssexpModule.AddAbstractParameter(parameter.Name, "Control", numericParameter.Value.ToString(CultureInfo.InvariantCulture));
+                            contPara.Properties.Add("Maximum", numericParameter.MaxValue.ToString(CultureInfo.InvariantCulture));
+                            contPara.Properties.Add("Minimum", numericParameter.MinValue.ToString(CultureInfo.InvariantCulture));
                         }
                         else if (parameter is NumericArrayParameter arrayParameter)
                         {
