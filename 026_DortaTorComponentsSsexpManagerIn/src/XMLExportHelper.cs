@@ -353,7 +353,7 @@ namespace DortaTor.Components.SsexpManagerInternals
             {
                 foreach (var module in ssexpSchematic.ModuleList)
                 {
-                    moduleListHasCoreID = module.CoreID != 0;
+                    moduleListHasCoreID |= module.CoreID != 0;
                 }
             }
             
@@ -368,7 +368,7 @@ namespace DortaTor.Components.SsexpManagerInternals
             {
                 foreach (var module in ssexpSchematic.ModuleList)
                 {
-                    moduleListHasAddress = module.Address != 0;
+                    moduleListHasAddress |= module.Address != 0;
                 }
             }
             
