@@ -668,8 +668,11 @@ namespace DortaTor.Components.SsMangagerInternals
             if (this.pluginManager.GetPluginInstance(channelModel.Uid) is IDesignerPlugin == false)
             {
                 IDiagramPlugin designerPlugin = this.CreateChannelPlugin(channelModel, false);
-                this.pluginManager.AddPluginRelationship(channelModel.Uid, designerPlugin);
-                designerPlugin.FinishUpdates();
+                if (designerPlugin != null)
+                {
+                    this.pluginManager.AddPluginRelationship(channelModel.Uid, designerPlugin);
+                    designerPlugin.FinishUpdates();
+                }
             }
 
             AdiError uiError = this.AttachConnectionTarget(parent, channelModel, linkModel, networkModel, chainModel);
