@@ -168,11 +168,10 @@ namespace DortaTor.Components.SsMangagerInternals {
                                     // holds a=1 and b=2 and Compute sets b to 3, both a and b are
                                     // flagged.
                                     bool isModified = false;
-                                    // Every parameter is expected to have a non-null Group here,
-                                    // because Equals is called on each one. Each numeric member of
-                                    // the group must also have been recorded in the snapshot,
-                                    // since it is indexed directly.
-                                    foreach (var belongs in i.ModuleParameters.Where(b => b.Group.Equals(internalNumericParameter.Group))) {
+                                    // Parameters with a null Group never match the group. Each
+                                    // numeric member of the group must also have been recorded in
+                                    // the snapshot, since it is indexed directly.
+                                    foreach (var belongs in i.ModuleParameters.Where(b => internalNumericParameter.Group.Equals(b.Group))) {
                                         var groupNumeric = belongs as NumericParameter;
                                         if (groupNumeric != null) {
                                             // The snapshot value is a double stored as object, so
