@@ -81,7 +81,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     var partnerPropertyChangedEventArgs = new PluginPropertyChangedEventArgs();
                     partnerPropertyChangedEventArgs.UpdatedProperties.Add(new PluginProperty()
                     {
-                        Name = ProjectKeyProperties.GetPartnerShape,
+                        Name = ProjectKeyProperties.IsPartner,
                         OwnerUid = shapeModel.Uid,
                         Value = new List<string>() { plugin.Uid }
                     });
@@ -98,7 +98,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         var shapeModelTM = sprjManager.GetShape(pluginId) as IShapeModel;
                         if (shapeModelTM != null)
                         {
-                            var existsAlready = shapeModelTM.GetProperties().FirstOrDefault(p => p.Key == ProjectKeyProperties.IsPartner).Value as List<string>;
+                            var existsAlready = shapeModelTM.GetProperties().FirstOrDefault(p => p.Key == ProjectKeyProperties.GetPartnerShape).Value as List<string>;
                             // The Contains check keeps the parent Uid from being added twice when
                             // this runs again.
                             if (!existsAlready.Contains(parent.Uid))
@@ -247,8 +247,11 @@ namespace DortaTor.Components.SsMangagerInternals
                         if (!(childChannelPlugin is IDesignerPlugin))
                         {
                             var channelPlugin = CreateChannelPlugin(channel, false);
-                            pluginManager.AddPluginRelationship(channel.Uid, channelPlugin);
-                            channelPlugin.FinishUpdates();
+                            if (channelPlugin != null)
+                            {
+                                pluginManager.AddPluginRelationship(channel.Uid, channelPlugin);
+                                channelPlugin.FinishUpdates();
+                            }
                         }
                         // LinksAdded is raised only when the target was attached, so listeners
                         // never see a link whose attach failed.
@@ -306,8 +309,11 @@ namespace DortaTor.Components.SsMangagerInternals
                             if (!(childChannelPlugin is IDesignerPlugin))
                             {
                                 var channelPlugin = CreateChannelPlugin(sampleChannel, false);
-                                pluginManager.AddPluginRelationship(sampleChannel.Uid, channelPlugin);
-                                channelPlugin.FinishUpdates();
+                                if (channelPlugin != null)
+                                {
+                                    pluginManager.AddPluginRelationship(sampleChannel.Uid, channelPlugin);
+                                    channelPlugin.FinishUpdates();
+                                }
                             }
                             if (AttachConnectionTarget(sampleTarget, sampleChannel, sampleLink, sampleNetwork, sampleChain).Passed)
                             {
