@@ -145,10 +145,10 @@ namespace DortaTor.Components.SsMangagerInternals
                 }
 
                 // Uses the maps returned by child levels, not this level's boardElementMap. Pins
-                // are matched by the prefix of the old board element uid.
+                // are matched by the owner segment equalling the old board element uid.
                 foreach (var boardElement in boardElementPropertyPair)
                 {
-                    if (link.SourcePinName.StartsWith(boardElement.Key, StringComparison.CurrentCulture))
+                    if (link.SourcePinName.Split('.').First() == boardElement.Key)
                     {
                         // Expects a name like "owner.pin". Only the second segment is kept, and a
                         // name with no '.' makes pinName[1] throw.
@@ -156,7 +156,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         sprjManager.UpdateLinkUid(link, null, null, null,
                             boardElement.Value + AmbiguousStrings.Ambiguity59 + pinName[1], null);
                     }
-                    if (link.TargetPinName.StartsWith(boardElement.Key, StringComparison.CurrentCulture))
+                    if (link.TargetPinName.Split('.').First() == boardElement.Key)
                     {
                         var pinName = link.TargetPinName.Split('.');
                         sprjManager.UpdateLinkUid(link, null, null, null, null,
