@@ -136,8 +136,8 @@ namespace DortaTor.Components.SsprjManagerInternals
 			{
 				if (model.WritableProperties.ContainsKey(prop.Name))
 				{
-					// If either the stored or the incoming value is null, no comparison is made
-					// and isModified is not set by this step, although the value is still
+					// If either the stored or the incoming value is null, no string comparison is
+					// made; a change to or from null still sets isModified, and the value is
 					// replaced.
 					if (model.WritableProperties[prop.Name] != null && prop.Value != null)
 					{
@@ -155,6 +155,10 @@ namespace DortaTor.Components.SsprjManagerInternals
 						{
 							isModified = true;
 						}
+					}
+					else if (model.WritableProperties[prop.Name] != prop.Value)
+					{
+						isModified = true;
 					}
 
 					// The value is written and reported in updProp even when no change was
