@@ -14,10 +14,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
     {
         #region Private Data
         /// <summary>
-        /// The list is static, so every instance shares it. Each constructor call clears and
-        /// refills it, and Code on every earlier instance then returns the newest routine.
+        /// Each instance holds its own list, so Code on an earlier instance keeps returning the
+        /// routine that instance generated.
         /// </summary>
-        private static ArrayList mCode = new ArrayList();
+        private ArrayList mCode = new ArrayList();
         /// <summary>
         /// This is static and set once per process, so every instance reports the same UniqueID.
         /// </summary>
@@ -42,13 +42,12 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
         #region Constructors
         public S300ControlPortSlaveBootSubroutine(double Fs, ControlPortProperites properties, List<SequenceEntry> downloadData, int instcount, bool bCompatible, string cellLabel)
         {
-            // Clearing first keeps lines from an earlier instance out of this routine, since the
-            // list is shared.
+            // Clearing first starts this routine from an empty list.
             mCode.Clear();
 
-            // The match is exact and case-sensitive. Any other protocol string, including "I2C",
-            // takes the non-i2c path everywhere below.
-            bool bI2C = properties.protocol == "i2c";
+            // The match is exact and case-sensitive. Any other protocol string, including "spi",
+            // takes the I2C path everywhere below.
+            bool bSPI = properties.protocol == "SPI";
 
             // The four movc lines copy r1 into r8 to r11 before the config blocks load them with
             // movi.
@@ -62,9 +61,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             // I2C/SPI port config
             double numberOfInstructions = 300000000;
 
-            // This branch runs when the protocol is not "i2c". It packs a four-byte port word into
+            // This branch runs when the protocol is not "SPI". It packs a four-byte port word into
             // r8 and loads the chip address and address-byte count.
-            if (!bI2C)
+            if (!bSPI)
             {
                 // This starting value is 30, but every speed branch below overwrites it.
                 int clockDivider = (int)(numberOfInstructions / 10000000);
@@ -142,10 +141,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             mCode.Add("nop");
             mCode.Add("");
 
-            // The number of rti lines differs by protocol and, on the non-i2c path, by
+            // The number of rti lines differs by protocol and, on the non-spi path, by
             // bCompatible. Adding or removing one changes the generated code's length and timing
             // before start_transmission.
-            if (!bI2C)
+            if (!bSPI)
             {
                 mCode.Add("rti /above 0                 // Continue loop if data is ready and ADC CLK_out PLL/384 high");
                 mCode.Add("nop");
@@ -257,10 +256,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 {
                     numOfLocations++;
                     // The first field is (device << 4) | type, where type is 1 for a write and 2
-                    // for a delay. For I2C the device part is a one-hot bit: address 2 with a
+                    // for a delay. For SPI the device part is a one-hot bit: address 2 with a
                     // write gives (4 << 4) | 1 = 0x41. Otherwise it is the plain address, giving
                     // (2 << 4) | 1 = 0x21.
-                    if (bI2C)
+                    if (bSPI)
                         locations.Append(String.Format("0x{0:X},  {1}, 0x{2:X}, ", (1 << Convert.ToInt32(entry.DeviceAddress)) << 4 | addressForEntry, numBytes, currentAddress));
                     else
                         locations.Append(String.Format("0x{0:X},  {1}, 0x{2:X}, ", (Convert.ToInt32(entry.DeviceAddress) << 4) | addressForEntry, numBytes, currentAddress));
@@ -301,10 +300,10 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             // The stated length is three words per triple, with a minimum of one triple to match
             // the placeholder.
             mCode.Add(string.Format("movi    ls, MEMINIT{0:s}            // Location of RAM location data, length is {1} ", instcount.ToString(), Math.Max(3, numOfLocations * 3)));
-            mCode.Add(string.Format("movi    le, {0}", locations.ToString().TrimEnd(new char[] { ',' })));
+            mCode.Add(string.Format("movi    le, {0}", locations.ToString().TrimEnd(new char[] { ',', ' ' })));
 
             mCode.Add(string.Format("movi    lr, DATAINIT{0:s}         // Location of where RAM data for write - Length of RAM array is {1}", instcount.ToString(), numOfInstructions));
-            mCode.Add(string.Format("movi    la, {0}", data.ToString().TrimEnd(new char[] { ',' })));
+            mCode.Add(string.Format("movi    la, {0}", data.ToString().TrimEnd(new char[] { ',', ' ' })));
 
             mCode.Add("");
             mCode.Add("");
@@ -317,14 +316,14 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
                 return;
             }
             // This block sets up the port according to the protocol branch taken. The branch when
-            // the protocol is not "i2c" writes r8, r10 and r11 as loaded above.
+            // the protocol is not "SPI" writes r8, r10 and r11 as loaded above.
             mCode.Add("rti /alw 0                 // Write Data");
             mCode.Add("nop; nop;");
             mCode.Add("");
 
             // SPI configuration
 
-            if (!bI2C)
+            if (!bSPI)
             {
                 mCode.Add("// Delay Download");
                 mCode.Add("movc    r3, r1                         // Wait time counter");
@@ -426,7 +425,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             mCode.Add("sub     r4, r4, 0x00040000        // Adjust offset back to current data block");
             mCode.Add("");
             mCode.Add("move  r3, r1");                   // NOP
-            mCode.Add("goto EXIT" + instcount.ToString() + ":");
+            mCode.Add("goto EXIT" + instcount.ToString());
             mCode.Add("nop ;");
 
             mCode.Add("");
@@ -484,9 +483,9 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             // numOfInstructions is the divisor.
             if (numOfInstructions != 0)
             {
-                // Fs cancels out, so the value is 300000 / numOfInstructions printed as a double.
-                // 4 data words give 75000, and 7 give 42857.142857142855.
-                mCode.Add("move    r2, " + ((numberOfInstructions * Fs / Fs / 1000) / numOfInstructions).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                // Fs cancels out, so the value is 300000 / numOfInstructions truncated to an integer.
+                // 4 data words give 75000, and 7 give 42857.
+                mCode.Add("move    r2, " + (int)((numberOfInstructions * Fs / Fs / 1000) / numOfInstructions));
                 mCode.Add("wwr0    index028, r2             // Write value from Program Memory list to address Writing 24 bits v");
             }
 
@@ -498,7 +497,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             mCode.Add("wwr0    index028, r2 / slth	  / PMOverlayB ");             // Write value from Program Memory list to address Writing 24 bits v(Next word in line)
 
             mCode.Add("");
-            mCode.Add("goto inloop" + instcount.ToString() + ":");
+            mCode.Add("goto inloop" + instcount.ToString());
             mCode.Add("nop ;");
 
             mCode.Add("");
@@ -514,7 +513,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
 
             // The exit code depends on the protocol. Each path counts r13 down from 200, then
             // resets the port pins and control registers and stops.
-            if (!bI2C)
+            if (!bSPI)
             {
                 mCode.Add("");
                 mCode.Add("EXIT" + instcount.ToString() + ":");                     // Terminate writing mode, and release I2C port pins for external control
