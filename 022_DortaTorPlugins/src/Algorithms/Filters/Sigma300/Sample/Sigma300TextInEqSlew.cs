@@ -246,7 +246,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                         _abstractedParameters.Add(new NumericParameter
                         {
                             Name = "param_repCount",
-                            Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name == "plugin_precisionType").Value),
+                            Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name == "param_repCount").Value),
                             ModuleId = Uid
                         });
                         _moduleParameters.Add(new NumericParameter
@@ -363,7 +363,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                             _abstractedParameters.Add(new NumericParameter
                             {
                                 Name = "param_repCount",
-                                Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name == "plugin_precisionType").Value),
+                                Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name == "param_repCount").Value),
                                 ModuleId = Uid
                             });
                             _moduleParameters.Add(new NumericParameter
