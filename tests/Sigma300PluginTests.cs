@@ -129,5 +129,22 @@ namespace DortaTor.Tests
             Assert.Equal(new uint[] { 0, 4096 }, packets.Select(p => p.Address));
             Assert.Equal(image, packets.SelectMany(p => p.Data));
         }
+
+        [Fact]
+        public void MultirateFrameworkBuildsAgainAfterClean()
+        {
+            // The ADAU145x multirate framework from the plug-in's assembly, one rate with one algorithm.
+            var plugins = Plugins.Value.Create(typeof(ISchematic), "Sigma300Core_ADI_1.0.0.0").GetType().Assembly;
+            var coreInfo = Activator.CreateInstance(plugins.GetType("DortaTor.Plugins.Cores.Sigma300.CoreInformation1452"));
+            var framework = (BaseFrameWork)Activator.CreateInstance(plugins.GetType("DortaTor.Plugins.Cores.Sigma300.ADAU145XFrameWork_Multirate"), coreInfo, 5, 0);
+            framework.AddAlgLinkedCode((LinkElement)Activator.CreateInstance(plugins.GetType("DortaTor.Plugins.Schematics.MultiRateLinkElement"), "Rate_0", 48000.0, 1));
+            framework.AddAlgLinkedCode(new LinkElement("", "Alg_0", true, 0));
+            var first = framework.Build(null).Count;
+
+            // A rebuild cleans what the first build added, then adds it again.
+            framework.Clean();
+            Assert.Equal(first, framework.Build(null).Count);
+        }
+
     }
 }
