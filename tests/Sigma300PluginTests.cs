@@ -146,5 +146,15 @@ namespace DortaTor.Tests
             Assert.Equal(first, framework.Build(null).Count);
         }
 
+        [Fact]
+        public void RealIfftSubroutineIsEmittedUnderTheNameCallersUse()
+        {
+            var plugins = Plugins.Value.Create(typeof(ISchematic), "Sigma300Core_ADI_1.0.0.0").GetType().Assembly;
+            var type = plugins.GetType("DortaTor.Plugins.Algorithms.SubRoutine.ADAU145XRealIFFTSubDM0");
+            var sub = Activator.CreateInstance(type, 256, false, "DM0");
+            var code = (System.Collections.ArrayList)type.GetProperty("Code").GetValue(sub);
+
+            Assert.StartsWith(".SUBROUTINE " + type.GetProperty("Name").GetValue(sub) + ";", (string)code[0]);
+        }
     }
 }
