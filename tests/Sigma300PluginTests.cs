@@ -156,5 +156,18 @@ namespace DortaTor.Tests
 
             Assert.StartsWith(".SUBROUTINE " + type.GetProperty("Name").GetValue(sub) + ";", (string)code[0]);
         }
+
+        [Fact]
+        public void IsrWithInitRoutinesAndOnlyADesignHandledLineIsGenerated()
+        {
+            // The ADAU145x IRQ work-around framework; the design handles line 16 itself and has an init routine.
+            var plugins = Plugins.Value.Create(typeof(ISchematic), "Sigma300Core_ADI_1.0.0.0").GetType().Assembly;
+            var coreInfo = Activator.CreateInstance(plugins.GetType("DortaTor.Plugins.Cores.Sigma300.CoreInformation1452"));
+            var framework = (BaseFrameWork)Activator.CreateInstance(plugins.GetType("DortaTor.Plugins.Cores.Sigma300.ADAU145XFrameWork_IRQWORKAROUND_A"), coreInfo, 5);
+            foreach (var name in new[] { "ANJ_GPIO2", "Boot_Init" })
+                framework.AddAlgLinkedCodeSubroutine(new LinkElement("", name, true, 0) { SubroutineName = name });
+
+            Assert.Contains("            CALL Boot_Init;", framework.GetISRCode());
+        }
     }
 }
