@@ -965,5 +965,34 @@ namespace DortaTor.Tests
             Assert.Contains("MEM MODULE UPPER1[1]", declarations);
             Assert.Equal(declarations.Distinct(), declarations);
         }
+
+        [Fact]
+        public void ASigma300SlaveBootForAnSpiPortSetsUpSpiAndJumpsOnlyToItsOwnLabels()
+        {
+            var sigma300 = Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0").GetType().Assembly;
+            const string subRoutines = "DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines.";
+            Func<string, object> make = name => Activator.CreateInstance(sigma300.GetType(subRoutines + name, true));
+            Action<object, string, object> set = (target, name, value) => target.GetType().GetProperty(name).SetValue(target, value);
+
+            var port = make("ControlPortProperites");
+            set(port, "protocol", "SPI");
+            var entry = make("SequenceEntry");
+            set(entry, "Mode", DortaTor.TypeDefinitions.Package.EPackageMode.RegWrite);
+            set(entry, "AddressByteWidth", 3);
+            set(entry, "NoOfDataBytes", 2);
+            // The DataString setter reformats through a hidden format string, so the plain hex goes into its field.
+            entry.GetType().GetField("dataString", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(entry, "1234");
+            var entries = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(entry.GetType()));
+            entries.Add(entry);
+            var boot = Activator.CreateInstance(sigma300.GetType(subRoutines + "S300ControlPortSlaveBootSubroutine", true), 48000.0, port, entries, 0, true, "Boot_0");
+            var code = ((System.Collections.ArrayList)boot.GetType().GetProperty("Code").GetValue(boot)).Cast<string>().ToList();
+            var lines = code.Select(l => l.Split(new[] { "//" }, StringSplitOptions.None)[0].Trim()).ToList();
+
+            // The port is set up for the protocol it was given, and the jumps to the exit and wait loops name their labels without a colon.
+            Assert.Contains("// SPI Device Config", code);
+            Assert.Contains("goto EXIT0", lines);
+            Assert.Contains("goto inloop0", lines);
+            Assert.DoesNotContain(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, @"goto\s+\S+:"));
+        }
     }
 }
