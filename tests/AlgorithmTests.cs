@@ -994,5 +994,23 @@ namespace DortaTor.Tests
             Assert.Contains("goto inloop0", lines);
             Assert.DoesNotContain(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, @"goto\s+\S+:"));
         }
+
+        [Fact]
+        public void Sigma300ChimesLinkAndOutputOnlyBlocksTheyDeclare()
+        {
+            var sigma300 = Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0").GetType().Assembly;
+            foreach (var name in new[] { "Sigma300ChimeFreqGain", "Sigma300ChimeFreqGainModulated" })
+            {
+                var chime = (BaseAlgorithm)Activator.CreateInstance(sigma300.GetType("DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample." + name, true));
+                chime.SetUniqueID("Chime_0");
+                var lines = ((ISigma300Algorithm)chime).Code.Split(new[] { Environment.NewLine, "\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToList();
+
+                // A block is declared by its type (or "m", "Param") before its name; every M2S end and the output call's argument is one of them.
+                var declared = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^(?:SigGen\w*|T0ModGen|Param|m) (\w+)")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
+                var used = lines.Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^M2S\((\w+), (\w+),")).Where(m => m.Success).SelectMany(m => new[] { m.Groups[1].Value, m.Groups[2].Value }).ToList();
+                used.Add(System.Text.RegularExpressions.Regex.Match(lines.Last(), @"\((\w+)\);$").Groups[1].Value);
+                Assert.All(used, u => Assert.Contains(u, declared));
+            }
+        }
     }
 }
