@@ -247,10 +247,9 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 }
                 else
                 {
-                    // Above 800 kHz the divisor is 200,000. For example, MaxMips 100 gives 22 and
-                    // byte 2 = 0x96. The (byte) cast keeps only the low eight bits of the OR
-                    // result.
-                    div_TLowLimit = freq / 200000;
+                    // Above 800 kHz the divisor is 2,000,000. For example, MaxMips 100 gives 2 and
+                    // byte 2 = 0x82.
+                    div_TLowLimit = freq / 2000000;
                     DLLTiming[3] = 1;
                     DLLTiming[2] = (byte)(0x80 | div_TLowLimit);
                     DLLTiming[1] = 1;
