@@ -197,9 +197,8 @@
                   }
                   else
                   {
-                      // 294896700 / 200000 is 1474, or 0x5C2. The byte cast keeps only the low
-                      // byte, so byte 2 becomes 0xC2.
-                      outData = key/200000;
+                      // 294896700 / 2000000 is 147, or 0x93, so byte 2 becomes 0x93.
+                      outData = key/2000000;
                       varIxDblWord[3] = (byte)1;
                       varIxDblWord[2] = (byte)(0x80 | outData);
                       varIxDblWord[1] = (byte)1;
