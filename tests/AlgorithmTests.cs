@@ -1012,5 +1012,17 @@ namespace DortaTor.Tests
                 Assert.All(used, u => Assert.Contains(u, declared));
             }
         }
+
+        [Fact]
+        public void ASigma300ExtSpiDelayInitSubroutineDeclaresTheVariableItMakesGlobal()
+        {
+            var delay = (BaseDiagramPlugin)Plugins.Value.Create<IAlgorithm>("Name/ExtSPIDelayPlugin_ADI_1.0.0.0");
+            delay.SetUniqueID("SpiDelay_0");
+            var subroutines = (IEnumerable<Subroutine>)delay.GetType().GetProperty("Subroutines").GetValue(delay);
+            var lines = subroutines.Single(s => s.Name.StartsWith("set_spi_instance")).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            var global = lines.Single(l => l.StartsWith(".global ")).Substring(".global ".Length);
+            Assert.Contains(".var " + global, lines);
+        }
     }
 }
