@@ -1024,5 +1024,27 @@ namespace DortaTor.Tests
             var global = lines.Single(l => l.StartsWith(".global ")).Substring(".global ".Length);
             Assert.Contains(".var " + global, lines);
         }
+
+        [Fact]
+        public void ASigma300MasterControlPortRuntimeWriteCountsEveryDataWordItWrites()
+        {
+            const string ns = "DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines.";
+            var sigma300 = Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0").GetType().Assembly;
+            var entryType = sigma300.GetType(ns + "SequenceEntry", true);
+            var entry = Activator.CreateInstance(entryType);
+            entryType.GetProperty("Mode").SetValue(entry, DortaTor.TypeDefinitions.Package.EPackageMode.NonModulo);
+            entryType.GetProperty("DataString").SetValue(entry, "0x12 0x34 0x56 0x78 0x9A");
+            var entries = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(entryType));
+            entries.Add(entry);
+            var port = Activator.CreateInstance(sigma300.GetType(ns + "ControlPortProperites", true));
+            port.GetType().GetProperty("address_bytes").SetValue(port, 2);
+            var write = Activator.CreateInstance(sigma300.GetType(ns + "S300MasterControlPortRuntimeWriteSubroutine", true), 48000.0, port, entries, "Mcp_0", true, "Mcp_0");
+            var code = (System.Collections.ArrayList)write.GetType().GetProperty("Code").GetValue(write);
+
+            // "//Data:N=0x..., 0x...": N, the data size the module is told, is the number of words listed.
+            var data = code.Cast<string>().Single(l => l.StartsWith("//Data:")).Substring("//Data:".Length).Split(new[] { '=' }, 2);
+            Assert.Equal(2, int.Parse(data[0]));
+            Assert.Equal(2, data[1].Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries).Count(w => w.Trim().Length > 0));
+        }
     }
 }
