@@ -1046,5 +1046,22 @@ namespace DortaTor.Tests
             Assert.Equal(2, int.Parse(data[0]));
             Assert.Equal(2, data[1].Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries).Count(w => w.Trim().Length > 0));
         }
+
+        [Fact]
+        public void ASigma300EightChannelMuxWithThreeGroupsMovesEachOutputUnderItsOwnCase()
+        {
+            var mux = (BaseDiagramPlugin)Plugins.Value.Create<IAlgorithm>("8CH_FLG_NO_SLEW_ADI_1.0.0.0");
+            mux.SetUniqueID("Mux_0");
+            mux.Configure(mux, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "TextMuxChannelSelect", Value = 3, OwnerUid = "Mux_0" } } });
+            var lines = ((ISigma300Algorithm)mux).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList();
+            var outputs = mux.PinDefinitions.Where(p => !p.IsTarget).Select(p => "Mux_0" + p.Name).ToList();
+
+            // The first move after "CASE k:" is output k's.
+            Assert.Equal(8, outputs.Count);
+            for (var k = 0; k < 8; k++)
+            {
+                Assert.Equal("MOV " + outputs[k] + ";", lines.Skip(lines.IndexOf("CASE " + k + ":")).First(l => l.StartsWith("MOV ")));
+            }
+        }
     }
 }
