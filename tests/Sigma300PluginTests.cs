@@ -169,5 +169,18 @@ namespace DortaTor.Tests
 
             Assert.Contains("            CALL Boot_Init;", framework.GetISRCode());
         }
+
+        [Fact]
+        public void SelfbootSpiPagesAreEachSentOnceBetweenPreambleAndPostbody()
+        {
+            var plugins = Plugins.Value.Create(typeof(ISchematic), "Sigma300Core_ADI_1.0.0.0").GetType().Assembly;
+            // EEPROM memory properties: size, -, write, read, wren, erase, erase time, speed, page, mode, bit size (1 = SPI).
+            var programmer = Activator.CreateInstance(plugins.GetType("DortaTor.Plugins.Cores.Sigma300.SelfbootProgrammer"), new List<int> { 0x100000, 0, 2, 3, 6, 0xC7, 5, 100, 4, 1, 1 });
+            var slice = programmer.GetType().GetMethod("SliceInPages", new[] { typeof(byte[]), typeof(int), typeof(int) });
+
+            var pages = (IEnumerable<DataResult>)slice.Invoke(programmer, new object[] { new byte[] { 1, 2, 3, 4, 5, 6 }, 0, 4 });
+
+            Assert.Equal(new[] { "BlockModePreBody", "WriteCStagingMemory_Page0_4_2_0", "BlockModePostBody", "BlockModePreBody", "WriteCStagingMemory_Page4_4_2_1", "BlockModePostBody" }, pages.Select(p => p.Name));
+        }
     }
 }
