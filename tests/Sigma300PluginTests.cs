@@ -182,5 +182,18 @@ namespace DortaTor.Tests
 
             Assert.Equal(new[] { "BlockModePreBody", "WriteCStagingMemory_Page0_4_2_0", "BlockModePostBody", "BlockModePreBody", "WriteCStagingMemory_Page4_4_2_1", "BlockModePostBody" }, pages.Select(p => p.Name));
         }
+
+        [Fact]
+        public void MasterControlSequenceEntryReadsHexDataBytes()
+        {
+            var plugins = Plugins.Value.Create(typeof(ISchematic), "Sigma300Core_ADI_1.0.0.0").GetType().Assembly;
+            var type = plugins.GetType("DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines.SequenceEntry");
+            var entry = Activator.CreateInstance(type);
+            type.GetProperty("NoOfDataBytes").SetValue(entry, 2);
+
+            type.GetProperty("DataString").SetValue(entry, "0x0A 0xFF");
+
+            Assert.Equal(new byte[] { 0x0A, 0xFF }, (IList<byte>)type.GetProperty("Data").GetValue(entry));
+        }
     }
 }
