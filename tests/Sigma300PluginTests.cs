@@ -195,5 +195,19 @@ namespace DortaTor.Tests
 
             Assert.Equal(new byte[] { 0x0A, 0xFF }, (IList<byte>)type.GetProperty("Data").GetValue(entry));
         }
+
+        [Fact]
+        public void SawToothWithPhaseGainDropsChannelSettingsWhenTheCountShrinks()
+        {
+            var saw = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SawToothWithPhaseGain_ADI_1.0.0.0");
+            saw.SetUniqueID("Saw_0");
+            var args = new PluginPropertyChangedEventArgs();
+            args.UpdatedProperties.Add(new PluginProperty { Name = "Number_Of_Channels", OwnerUid = "Saw_0", Value = 1 });
+
+            saw.Configure(saw, args);
+
+            Assert.Equal(3, saw.PluginProperties.Count(p => p.Name.EndsWith("]0")));
+            Assert.DoesNotContain(saw.PluginProperties, p => p.Name.EndsWith("]1"));
+        }
     }
 }
