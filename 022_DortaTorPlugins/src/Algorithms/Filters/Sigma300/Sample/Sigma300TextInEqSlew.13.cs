@@ -179,12 +179,12 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             // example, 5 / 2 = 2.
             totalScript.Add(string.Format(Strings.SigmaStudio_Method_SetParameter_int, RepCount / 2));
             var hasTarget = false;
-            // Inputs are processed two at a time. When the input count is odd, the last three
-            // inputs are held back and processed together as a triple after the pairs. For
+            // Inputs are processed two at a time. When the input count is odd and three or more,
+            // the last three inputs are held back and processed together as a triple after the pairs. For
             // example, 5 inputs give count = 2: the pair (0, 1) and then the triple (2, 3, 4).
             // With an even count, every input is handled in pairs.
             var count = inScripts.Count;
-            if (count % 2 != 0)
+            if (count % 2 != 0 && count >= 3)
             {
                 count -= 3;
                 hasTarget = true;
@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
             // outScripts is indexed with the same i as inScripts, so outputs are matched to inputs
             // by position. This needs at least as many output pins as input pins.
-            for (var i = 0; i < count; i += 2)
+            for (var i = 0; i + 1 < count; i += 2)
             {
                 totalScript.Add(Strings.SigmaStudio_Method_SetValue);
                 // With a single stage there is no second coefficient block, so a different setter
