@@ -995,16 +995,16 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             array.Add(string.Format(CultureInfo.CurrentCulture, StringArrays.GetString(403348), RepCount / 2));
 
             bool hasThreeChannelTail = false;
-            // With an odd target count, the last three targets form one group and the rest are
+            // With an odd target count of three or more, the last three targets form one group and the rest are
             // paired. For example, 7 targets give pairs 0-1 and 2-3, then a tail of 4, 5 and 6.
             int pairedCount = divisors.Count;
-            if (pairedCount % 2 != 0)
+            if (pairedCount % 2 != 0 && pairedCount >= 3)
             {
                 pairedCount -= 3;
                 hasThreeChannelTail = true;
             }
 
-            for (int i = 0; i < pairedCount; i += 2)
+            for (int i = 0; i + 1 < pairedCount; i += 2)
             {
                 array.Add(StringArrays.GetString(764504));
                 // The RepCount > 1 test is kept per group even though dispatch only sends RepCount
@@ -1654,10 +1654,10 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             }
 
             bool hasThreeChannelTail = false;
-            // As in the 32-bit path, an odd target count leaves the last three targets for a
+            // As in the 32-bit path, an odd target count of three or more leaves the last three targets for a
             // single three-channel tail.
             int pairedCount = divisors.Count;
-            if (pairedCount % 2 != 0)
+            if (pairedCount % 2 != 0 && pairedCount >= 3)
             {
                 pairedCount -= 3;
                 hasThreeChannelTail = true;
@@ -1674,7 +1674,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 array.Add(string.Format(CultureInfo.CurrentCulture, StringArrays.GetString(403348), repCount / 2));
             }
 
-            for (int i = 0; i < pairedCount; i += 2)
+            for (int i = 0; i + 1 < pairedCount; i += 2)
             {
                 array.Add(StringArrays.GetString(764504));
                 if (repCount > 1)
