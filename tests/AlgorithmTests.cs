@@ -1063,5 +1063,18 @@ namespace DortaTor.Tests
                 Assert.Equal("MOV " + outputs[k] + ";", lines.Skip(lines.IndexOf("CASE " + k + ":")).First(l => l.StartsWith("MOV ")));
             }
         }
+
+        [Fact]
+        public void ASigma300TriangleWaveClosesEveryCommentItOpens()
+        {
+            var sigma300 = Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0").GetType().Assembly;
+            var triangle = (BaseDiagramPlugin)Activator.CreateInstance(sigma300.GetType("DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample.Sigma300TriangleWaveWithPhaseGain", true));
+            triangle.SetUniqueID("Triangle_0");
+            var code = ((ISigma300Algorithm)triangle).Code;
+
+            // The wave table and the ready checks stand outside comments: each "/*" is closed before the next one opens.
+            var marks = System.Text.RegularExpressions.Regex.Matches(code, @"/\*|\*/").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
+            Assert.Equal(string.Concat(Enumerable.Repeat("/**/", (marks.Count + 1) / 2)), string.Concat(marks));
+        }
     }
 }
