@@ -1076,5 +1076,23 @@ namespace DortaTor.Tests
             var marks = System.Text.RegularExpressions.Regex.Matches(code, @"/\*|\*/").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
             Assert.Equal(string.Concat(Enumerable.Repeat("/**/", (marks.Count + 1) / 2)), string.Concat(marks));
         }
+
+        [Fact]
+        public void ASigma300LogarithmicVolumeControlCallsTheRoutineForEveryChannelPair()
+        {
+            var sigma300 = Plugins.Value.Create(typeof(IAlgorithm), "Sig300_max_ADI_1.0.0.0").GetType().Assembly;
+            var volume = (BaseDiagramPlugin)Activator.CreateInstance(sigma300.GetType("DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample.Sigma300VolumeControl", true));
+            volume.SetUniqueID("Volume_0");
+            volume.Configure(volume, new PluginPropertyChangedEventArgs { UpdatedProperties =
+            {
+                new PluginProperty { Name = "Pin_Count", Value = 6, OwnerUid = "Volume_0" },
+                new PluginProperty { Name = "Volume", Value = "Logarithmic", OwnerUid = "Volume_0" },
+            } });
+            var lines = ((ISigma300Algorithm)volume).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToList();
+
+            // Six channels are three pairs, each loaded into b0/b8 and run through the dual-channel routine.
+            Assert.Equal(3, lines.Count(l => l.StartsWith("b8 = ")));
+            Assert.Equal(3, lines.Count(l => l == "CALL $ADI_DualChannel_VolCtrl_Exp;"));
+        }
     }
 }
