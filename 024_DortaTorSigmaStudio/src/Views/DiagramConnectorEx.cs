@@ -342,8 +342,13 @@ namespace DortaTor.SigmaStudio.Views
                 return -1;
             }
 
+            if (index >= co.ConnectionPoints.Count)
+            {
+                this.handleErrors();
+                return -1;
+            }
+
             var beginItemPoint = (CanvasConnectionPoint)null;
-            // No upper bound check is made here, so index must be within ConnectionPoints.
             var endItemPoint = co.ConnectionPoints[index];
 
             // The network and occupancy rules run before the self-link check, so a self-link onto
