@@ -209,5 +209,19 @@ namespace DortaTor.Tests
             Assert.Equal(3, saw.PluginProperties.Count(p => p.Name.EndsWith("]0")));
             Assert.DoesNotContain(saw.PluginProperties, p => p.Name.EndsWith("]1"));
         }
+
+        [Fact]
+        public void BoardMuteActionReportsMutedAndNotCompiling()
+        {
+            var board = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IPlatform), "Eval_ADAU1467Z_ADI_1.0.0.0");
+            board.SetUniqueID("Platform_0");
+            var updated = new List<PluginProperty>();
+            board.PropertyChangedEvent += (s, e) => updated.AddRange(e.UpdatedProperties);
+
+            board.PluginActionHandler("MuteDac");
+
+            Assert.Equal("EvalADAU1467Z_IsMuted", Assert.Single(updated).Name);
+            Assert.Equal(false, board.PluginProperties.Single(p => p.Name == "EvalADAU1467Z_IsCompiling").Value);
+        }
     }
 }
