@@ -40,6 +40,8 @@ namespace DortaTor.SigmaStudio.Views
 
             this.PreviewMouseLeftButtonDown += OnDiagramPreviewMouseLeftButtonDown;
 
+            this.PreviewMouseMove += OnDiagramMouseMove;
+
             this.DragOver += new DragEventHandler(OnDragOver);
 
             this.AllowChangeItemZOrder = true;
