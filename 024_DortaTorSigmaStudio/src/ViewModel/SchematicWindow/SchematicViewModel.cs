@@ -168,13 +168,18 @@ namespace DortaTor.SigmaStudio.ViewModel.SchematicWindow
         private void OnProjectChanged(object sender, EventArgs e)
         {
             // A newly loaded project rebuilds the whole list. A closed project (null) empties it.
-            if (_sdkFacade.Project != null)
+            // This event may come off the UI thread, so the list is changed under the lock the
+            // binding synchronizes on.
+            lock (_syncLockCollection)
             {
-                AddControlsToSchematicWindow();
-            }
-            else
-            {
-                SchematicWindowItems.Clear();
+                if (_sdkFacade.Project != null)
+                {
+                    AddControlsToSchematicWindow();
+                }
+                else
+                {
+                    SchematicWindowItems.Clear();
+                }
             }
         }
 
