@@ -91,5 +91,20 @@ namespace DortaTor.Tests
             // a missing PluginName is reported by ShapeModel.Validate as "Name is null/empty"
             Assert.Contains("Name is null/empty", error.Errors.Values);
         }
+
+        [Fact]
+        public void ClearingAPropertyToNullCountsAsAChange()
+        {
+            string path = Path.Combine(home, "clear.ssprj");
+            File.WriteAllText(path, projectText);
+            var (_, project) = Open(path, out AdiError opened);
+            Assert.True(opened.Passed, string.Join("; ", opened.Errors));
+
+            var change = new PluginPropertyChangedEventArgs();
+            change.UpdatedProperties.Add(new PluginProperty { Name = "Gain", OwnerUid = "Gain_0", Value = null });
+            Assert.True(project.UpdateProperties((IModelProperty)project.GetShape("Gain_0"), change, out _, out _, out _, out bool modified).Passed);
+            Assert.True(modified);
+            Assert.True(project.IsModified);
+        }
     }
 }
