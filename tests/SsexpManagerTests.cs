@@ -69,5 +69,40 @@ namespace DortaTor.Tests
             Assert.Contains("<Offset>4</Offset>", host);
             Assert.DoesNotContain("<Address>260</Address>", host);
         }
+
+        [Fact]
+        public void AbstractValuesAreExportedWithAPointUnderAGermanCulture()
+        {
+            var schematic = new SchematicCompileResult("ADAU146xSchematics", "S1");
+            var core = new CoreCompileResult("ADAU146x_Core_ID", "Core0");
+            core.SubCompileResults.Add(schematic);
+            var processor = new ProcessorCompileResult("ADAU1467", "IC_1") { PartNumber = "ADAU1467" };
+            processor.SubCompileResults.Add(core);
+            var platform = new PlatformCompileResult("Eval_ADAU1467Z", "Platform_0");
+            platform.SubCompileResults.Add(processor);
+            var gain = new ModuleResult { Uid = "Gain1", PluginName = "Gain", Description = "Gain", SchematicId = "S1", Address = 256 };
+            gain.AbstractedParameters.Add(new NumericParameter { Name = "Gain", Value = 0.5 });
+            gain.ModuleParameters.Add(new NumericParameter { Name = "Level", Offset = 0 });
+
+            string folder = Path.Combine(Path.GetTempPath(), "ssexp_culture_test");
+            Directory.CreateDirectory(folder);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var manager = new SsexpManager(null);
+                manager.Initialize(folder, "demo");
+                Assert.True(manager.Send(new List<ICompileResult> { platform }).Passed);
+                Assert.True(manager.Send(new List<ModuleResult> { gain }).Passed);
+                manager.GenerateExports(true);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            string host = File.ReadAllText(Path.Combine(folder, "demo_IC_1_host.xml"));
+            Assert.Contains("<Value>0.5</Value>", host);
+        }
     }
 }
