@@ -23,8 +23,6 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
             parentShapeID = string.Empty;
             shapeID = string.Empty;
 
-            propertiesLockObject = new object();
-
             properties = new ObservableCollection<BasePropertiesEntry>();
 
             sdkFacadeObject = ViewModelGlobals.Manager.Create<ISdkFacade>();
@@ -56,7 +54,6 @@ namespace DortaTor.SigmaStudio.ViewModel.Properties
         private string parentShapeID;
         private string shapeID;
 
-        private readonly object propertiesLockObject;
         private readonly ObservableCollection<BasePropertiesEntry> properties;
 
         public event EventHandler<ViewModelEventArgs> VMEvent;
