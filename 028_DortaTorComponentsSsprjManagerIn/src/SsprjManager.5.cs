@@ -446,12 +446,18 @@ namespace DortaTor.Components.SsprjManagerInternals
 			// Encrypted sub-designs are cleared from the live model only for the duration of
 			// serialization. The decrypt step afterwards puts their shapes, links and channels
 			// back, so both calls must stay paired around the write.
-			EncryptEncapsulatedShapes(ssprjModel.Diagram as BaseShapeModel);
-			// This JSON holds only the encrypted property of each encapsulated shape, because its
-			// children were cleared just before.
-			string json = JsonConvert.SerializeObject(ssprjModel, jsonSettings);
-			File.WriteAllText(path, json);
-			DecryptEncapsulatedShapes(ssprjModel.Diagram as BaseShapeModel);
+			try
+			{
+				EncryptEncapsulatedShapes(ssprjModel.Diagram as BaseShapeModel);
+				// This JSON holds only the encrypted property of each encapsulated shape, because its
+				// children were cleared just before.
+				string json = JsonConvert.SerializeObject(ssprjModel, jsonSettings);
+				File.WriteAllText(path, json);
+			}
+			finally
+			{
+				DecryptEncapsulatedShapes(ssprjModel.Diagram as BaseShapeModel);
+			}
 		}
 
 		/// <summary>
@@ -468,7 +474,7 @@ namespace DortaTor.Components.SsprjManagerInternals
 				{
 					if (item.WritableProperties.Any(i => i.Key == Constants.U_IS_SHAPE))
 					{
-						if (string.IsNullOrEmpty(item.WritableProperties.Single(i => i.Key == Constants.U_IS_SHAPE).Value.ToString()))
+						if (!string.IsNullOrEmpty(item.WritableProperties.Single(i => i.Key == Constants.U_IS_SHAPE).Value.ToString()))
 						{
 							if (Convert.ToBoolean(item.WritableProperties.Single(i => i.Key == Constants.U_IS_SHAPE).Value, CultureInfo.CurrentCulture))
 							{
@@ -479,7 +485,7 @@ namespace DortaTor.Components.SsprjManagerInternals
 								string encryptIShapeJson = BoardEncryption.Encrypt(JsonConvert.SerializeObject(item, jsonSettings));
 
 								PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-								args.UpdatedProperties.Add(new PluginProperty { Name = Constants.U_INTERNAL_IS_SHAPE, Value = string.Empty, OwnerUid = item.Uid });
+								args.UpdatedProperties.Add(new PluginProperty { Name = Constants.U_INTERNAL_IS_SHAPE, Value = bool.TrueString, OwnerUid = item.Uid });
 
 								args.UpdatedProperties.Add(new PluginProperty { Name = Constants.U_INTERNAL_IS_SHAPE_JSON, Value = encryptIShapeJson, OwnerUid = item.Uid });
 								UpdateProperties(item, args);
