@@ -50,10 +50,9 @@ namespace DortaTor.Components.SsprjManagerInternals
                 m = Regex.Match(uid, @"_U[1-9][0-9]*");
             if (m.Success)
             {
-                // For a two-part match, removing "_U" leaves an underscore, e.g. "3_1". int.Parse
-                // throws FormatException on that, so only single-number suffixes such as "_U10"
-                // parse.
-                var number = int.Parse(m.Groups[0].ToString().Replace("_U", string.Empty),
+                // For a two-part match, removing "_U" leaves an underscore, e.g. "3_1", so only the
+                // number before that underscore is parsed.
+                var number = int.Parse(m.Groups[0].ToString().Replace("_U", string.Empty).Split('_')[0],
                     CultureInfo.InvariantCulture);
 
                 //get the namespace squared away
