@@ -180,7 +180,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                 Diagram = new SystemShapeModel()
                 {
                     Uid = HelperGetUniqueName("System"),
-                    CanvasSize = new Size(canvasHeight, canvasWidth)
+                    CanvasSize = new Size(canvasWidth, canvasHeight)
                 }
             };
 
@@ -416,13 +416,13 @@ namespace DortaTor.Components.SsprjManagerInternals
 
             if (this.ssprjModel != null)
             {
-                // close the project
-                this.IssueProjectChangedEvent();
-
                 // clear the project
                 this.ssprjModel = null;
                 this.currentFilePath = string.Empty;
                 this.IsModified = false;
+
+                // close the project
+                this.IssueProjectChangedEvent();
             }
             else
             {
