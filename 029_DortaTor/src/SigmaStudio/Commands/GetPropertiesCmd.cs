@@ -62,13 +62,17 @@ namespace DortaTor.SigmaStudio.Commands
 
             if (adiError.Errors.Count == 0)
             {
-                // The cast uses as, so a uid that is unknown or not a shape model ends in a null
-                // dereference. That exception is caught in Main and ends the session.
-                foreach (PluginProperty pluginProperty in (SStudioPlus.Facade.GetShape(Uid) as IShapeModel).GetPluginProperties())
+                // The cast uses as, so a uid that is unknown or not a shape model yields null and
+                // lists nothing.
+                IShapeModel shapeModel = SStudioPlus.Facade.GetShape(Uid) as IShapeModel;
+                if (shapeModel != null)
                 {
-                    // Value is printed through ToString, so arrays and other complex values show
-                    // their type name rather than their contents.
-                    Console.WriteLine(pluginProperty.Name + " " + pluginProperty.Value.ToString() + " ");
+                    foreach (PluginProperty pluginProperty in shapeModel.GetPluginProperties())
+                    {
+                        // Value is printed through ToString, so arrays and other complex values show
+                        // their type name rather than their contents.
+                        Console.WriteLine(pluginProperty.Name + " " + pluginProperty.Value.ToString() + " ");
+                    }
                 }
             }
             else
