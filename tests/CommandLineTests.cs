@@ -123,9 +123,9 @@ namespace DortaTor.Tests
         }
 
         [Fact]
-        public void WrongUidAndMissingProjectGiveTheErrorMessage()
+        public void WrongUidPrintsNoShapesAndMissingProjectGivesTheErrorMessage()
         {
-            Assert.Contains("Object reference not set", Run("", "getshapes", "-p", project, "-u", "Nope_0"));
+            Assert.DoesNotContain("Object reference not set", Run("", "getshapes", "-p", project, "-u", "Nope_0"));
             string output = Run("", "getshapes", "-p", Path.Combine(dir, "missing.ssprj"), "-u", "CustomPlatform_0");
             Assert.Contains("Not an XML or blank file", output);
             Assert.DoesNotContain("Gain_0", output);

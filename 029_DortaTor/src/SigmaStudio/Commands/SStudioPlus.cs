@@ -106,7 +106,7 @@ namespace DortaTor.SigmaStudio.Commands
                 // ProjectPath is the path later commands compare against and save to when they get
                 // no path of their own.
                 SStudioPlus.ProjectPath = this.FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = error.Errors.Count == 0;
             }
 
             // Linking, compiling and downloading are only tried when the open step reported no
@@ -114,6 +114,10 @@ namespace DortaTor.SigmaStudio.Commands
             if (error.Errors.Count == 0 && SStudioPlus.Facade.LinkCompileDownload(true))
             {
                 Console.WriteLine(Resources.StringTable.Get(886));
+            }
+            else if (error.Errors.Count == 0)
+            {
+                Console.WriteLine("Link, compile and download failed.");
             }
             else
             {
@@ -172,7 +176,7 @@ namespace DortaTor.SigmaStudio.Commands
                 SStudioPlus.InitSdkFacade();
                 error = SStudioPlus.Facade.OpenExistingProject(this.FilePath, false);
                 SStudioPlus.ProjectPath = this.FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = error.Errors.Count == 0;
             }
 
             if (error.Errors.Count == 0)
@@ -269,7 +273,7 @@ namespace DortaTor.SigmaStudio.Commands
                 SStudioPlus.InitSdkFacade();
                 error = SStudioPlus.Facade.OpenExistingProject(this.FilePath, false);
                 SStudioPlus.ProjectPath = this.FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = error.Errors.Count == 0;
             }
 
             // The program is linked, compiled and downloaded before the read, so the value comes
@@ -283,7 +287,7 @@ namespace DortaTor.SigmaStudio.Commands
                 IReadOnlyDictionary<string, object> modelProperties = new Dictionary<string, object>();
                 // Property names are matched exactly as the dictionary's comparer defines. A
                 // missing name prints a message and does not throw.
-                modelProperties = shape.GetProperties();
+                modelProperties = shape?.GetProperties() ?? modelProperties;
                 if (modelProperties.ContainsKey(this.Name))
                 {
                     Console.WriteLine(this.Name + Resources.StringTable.Get(1096) + modelProperties[this.Name].ToString());
@@ -292,6 +296,10 @@ namespace DortaTor.SigmaStudio.Commands
                 {
                     Console.WriteLine(Resources.StringTable.Get(1106) + this.Name);
                 }
+            }
+            else if (error.Errors.Count == 0)
+            {
+                Console.WriteLine("Link, compile and download failed.");
             }
             else
             {
@@ -341,14 +349,14 @@ namespace DortaTor.SigmaStudio.Commands
                 SStudioPlus.InitSdkFacade();
                 error = SStudioPlus.Facade.OpenExistingProject(this.FilePath, false);
                 SStudioPlus.ProjectPath = this.FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = error.Errors.Count == 0;
             }
 
             if (error.Errors.Count == 0)
             {
                 var shape = SStudioPlus.Facade.GetShape(this.Uid) as IShapeModel;
                 // A canvas with no children prints nothing at all, not even a message.
-                if ((shape.GetShapes().Any()) && (shape.GetShapes().Any()))
+                if ((shape != null) && (shape.GetShapes().Any()))
                 {
                     foreach (var s in shape.GetShapes())
                     {
@@ -425,7 +433,7 @@ namespace DortaTor.SigmaStudio.Commands
                 SStudioPlus.InitSdkFacade();
                 error = SStudioPlus.Facade.OpenExistingProject(this.FilePath, false);
                 SStudioPlus.ProjectPath = this.FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = error.Errors.Count == 0;
             }
 
             // The shape is looked up before the open error is checked, so this lookup runs even
