@@ -49,13 +49,12 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             // throws.
             if (partNumber.StartsWith(FORMATSTRING,StringComparison.CurrentCulture))
             {
-                // Tests for a channel A key, but the next line reads a channel B key.
+                // Tests for a channel A key, and the next line reads that channel A key.
                 if (moduleParameters.Any(t => t.Key.EndsWith(CHANNEL_A_SUFFIX, StringComparison.CurrentCulture)))
                 {
-                    // The result is discarded, so this line only throws when no key ends with
-                    // CHANNEL_B_SUFFIX or the value is not numeric, which stops CHANNELS from
-                    // being added.
-                    Convert.ToDouble(moduleParameters.First(t => t.Key.EndsWith(CHANNEL_B_SUFFIX, StringComparison.CurrentCulture)).Value, CultureInfo.CurrentCulture);
+                    // The result is discarded, so this line only throws when the value is not
+                    // numeric, which stops CHANNELS from being added.
+                    Convert.ToDouble(moduleParameters.First(t => t.Key.EndsWith(CHANNEL_A_SUFFIX, StringComparison.CurrentCulture)).Value, CultureInfo.CurrentCulture);
 
                     // Runs only when both the part number and channel checks pass and the
                     // conversion above did not throw.
