@@ -103,9 +103,13 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         /// <returns>An object</returns>
         public override object ComputeProperty(string propertyName, Hashtable parameters)
         {
-            // Both names read the same V_LT_noise parameter. Any other name, including one not in
+            // Each name reads its own group's noise parameter. Any other name, including one not in
             // the compute list, falls through to EN_NOISE_TH_IQ.
-            if (propertyName == "Enable_noise" || propertyName == "Enable_noise_th_iq")
+            if (propertyName == "Enable_noise_th_iq")
+            {
+                return Convert.ToBoolean(parameters["IQ_OUT_PAIR_noise"], CultureInfo.CurrentCulture);
+            }
+            else if (propertyName == "Enable_noise")
             {
                 // Convert.ToBoolean returns false for a null or missing entry and throws
                 // FormatException on a string other than "True" or "False".
