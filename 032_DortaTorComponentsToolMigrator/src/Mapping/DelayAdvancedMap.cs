@@ -134,7 +134,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 // The old mode code 0 maps to Minimum and 1 maps to Specified. Any other value,
                 // such as 2 or -1, maps to Automatic, and a missing entry converts to 0 and gives
                 // Minimum.
-                var sizeMode = Convert.ToInt32(parameters["BuffrSizeMode"], CultureInfo.CurrentCulture);
+                var sizeMode = Convert.ToInt32(parameters["BufferSizeMode"], CultureInfo.CurrentCulture);
                 if (sizeMode == 0)
                 {
                     return "Minimum";
@@ -152,7 +152,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             {
                 // This reads the same key and uses the same translation as MemoryDelayMode, so
                 // both results always agree for one module; change them together.
-                var sizeMode = Convert.ToInt32(parameters["BuffrSizeMode"], CultureInfo.CurrentCulture);
+                var sizeMode = Convert.ToInt32(parameters["BufferSizeMode"], CultureInfo.CurrentCulture);
                 if (sizeMode == 0)
                 {
                     return "Minimum";
