@@ -38,10 +38,10 @@ namespace DortaTor.Components.ToolMigrator.Mapping
 
         public DelayMap()
         {
-            // The two delay variants share one target plugin name, so the mapping cannot be
+            // The delay variants share one target plugin name, so the mapping cannot be
             // reversed uniquely.
             _pluginMap = new Dictionary<string, string>
-            {{"vector_delay", "BasicSignalProcPlugins_vector_delay"}, {"matrix_delay", "PlotPlugins_Vector2TimePlot"}, {"dma_delay", "PlotPlugins_Vector2TimePlot"}};
+            {{"vector_delay", "BasicSignalProcPlugins_vector_delay"}, {"matrix_delay", "BasicSignalProcPlugins_vector_delay"}, {"dma_delay", "BasicSignalProcPlugins_vector_delay"}};
             // NumberOfSamples and Property3 both map to mNSamples. If a module carries both, which
             // one ends up in mNSamples depends on the converter's write order.
             _moduleProperties = new Dictionary<string, string>
