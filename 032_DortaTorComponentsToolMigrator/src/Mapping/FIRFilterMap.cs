@@ -100,9 +100,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
 
             if (propertyName == "USE_CONVOL" && parameters.ContainsKey("Use_Convolution"))
             {
-                // The value is inverted, so Use_Convolution set to "True" gives USE_CONVOL set to
-                // false.
-                return !(Convert.ToBoolean(parameters["Use_Convolution"], CultureInfo.CurrentCulture));
+                // The value is carried over, so Use_Convolution set to "True" gives USE_CONVOL set to
+                // true.
+                return Convert.ToBoolean(parameters["Use_Convolution"], CultureInfo.CurrentCulture);
             }
 
             // A null result means the name was not computable, or the source parameter was absent.
