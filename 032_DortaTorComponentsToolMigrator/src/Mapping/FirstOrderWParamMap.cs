@@ -15,12 +15,11 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         };
 
         /// <summary>
-        /// proc_three_db_frequency is paired with Enable_noise, unlike the other entries, which map
-        /// to themselves. The pairing follows the same new-to-old direction that CrossOverMap uses.
+        /// proc_three_db_frequency maps to itself, like the other entries.
         /// </summary>
         private readonly IDictionary<string, string> _mappingProperties = new Dictionary<string, string> 
         {
-            {"proc_three_db_frequency", "Enable_noise"},
+            {"proc_three_db_frequency", "proc_three_db_frequency"},
             {"Enable_noise", "Enable_noise"},
             {"V_LT_noise", "V_LT_noise"},
             {"V_LT_band_width", "V_LT_band_width"},
