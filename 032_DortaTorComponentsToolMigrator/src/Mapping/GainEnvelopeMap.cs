@@ -60,7 +60,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 {
                     // Keys are built as "labels" plus the index, e.g. size 3 reads labels0,
                     // labels1 and labels2; a missing key converts to 0.0.
-                    labels0.Add(Convert.ToDouble(parameters["labels" + i.ToString(CultureInfo.CurrentCulture)], CultureInfo.CurrentCulture));
+                    labels0.Add(Convert.ToDouble(parameters["labels" + i.ToString(CultureInfo.CurrentCulture)], CultureInfo.InvariantCulture));
                 }
                 return labels0;
             }
@@ -72,7 +72,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 {
                     // Uses the same labelsize count as Label0 but reads the labelsm keys, so both
                     // lists always have equal length.
-                    labels1.Add(Convert.ToDouble(parameters["labelsm" + i.ToString(CultureInfo.CurrentCulture)], CultureInfo.CurrentCulture));
+                    labels1.Add(Convert.ToDouble(parameters["labelsm" + i.ToString(CultureInfo.CurrentCulture)], CultureInfo.InvariantCulture));
                 }
                 return labels1;
             }
