@@ -23,9 +23,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                                                                                   {"AnalogInput_MultiChn_230.AnalogInput3_Mchn_Count_Prop", "CONST1.in_bw_count_3"},
                                                                                   {"FIR_231.Stage2_Division_Prop", "CONST1.in_bw_div_1_2"},
                                                                                   {"FIR_231.Stage3_Division_Prop", "CONST1.in_bw_div_1_3"},
-                                                                                  {"AnalogInput_MultiChn_230.AnalogInput2_Mchn_Count_Prop", "CONST1.in_bw_count_3"},
+                                                                                  {"AnalogInput_MultiChn_230.AnalogInput2_Mchn_Count_Prop", "CONST1.in_bw_count_2"},
                                                                                   {"FIR_231.ZeroAdd_Enable_Prop", "CONST1.in_bw_add_zero"},
-                                                                                  {"FIR_232.ZeroAdd_Enable_Prop", "CONST1.in_bw_count"}
+                                                                                  {"FIR_232.ZeroAdd_Enable_Prop", "CONST1.in_bw_add_zero"}
                                                                               };
 
 
@@ -352,9 +352,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         {
             var gBStr = "A";
             var gBIndx = "A";
-            // Keys starting with GrownB select output side A_B and source prefix A_A. All other
+            // Keys starting with A_A select output side A_B and source prefix A_A. All other
             // keys select side A_A and source prefix A_B.
-            if (Convert.ToString(property.Key, CultureInfo.CurrentCulture).StartsWith("GrownB", System.StringComparison.CurrentCulture))
+            if (Convert.ToString(property.Key, CultureInfo.CurrentCulture).StartsWith("A_A", System.StringComparison.CurrentCulture))
             {
                 gBStr += "_B";
                 gBIndx += "_A";
