@@ -26,10 +26,10 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             {"BLEND_2D_N_ALPHA_Mult", "BLEND_2D_N_ALPHA_EXT_Mult"},
             {"BLEND_3D_N_ALPHA", "BLEND_3D_N_ALPHA_EXT"},
             {"BLEND_3D_N_ALPHA_Mult", "BLEND_3D_N_ALPHA_EXT_Mult"},
-            {"GRADIENT_2D_N_Mult", "BLEND_3D_N_ALPHA_EXT"},
-            {"GRADIENT_2D_ISOLATE_P_Mult", "BLEND_3D_N_ALPHA_EXT_Mult"},
-            {"GRADIENT_3D_N_Mult", "BLEND_2D_N_ALPHA_EXT"},
-            {"GRADIENT_3D_ISOLATE_P_CRT_Mult", "BLEND_2D_N_ALPHA_EXT_Mult"},
+            {"GRADIENT_2D_N_Mult", "BLEND_2D_N_ALPHA_EXT"},
+            {"GRADIENT_2D_ISOLATE_P_Mult", "BLEND_2D_N_ALPHA_EXT_Mult"},
+            {"GRADIENT_3D_N_Mult", "BLEND_3D_N_ALPHA_EXT"},
+            {"GRADIENT_3D_ISOLATE_P_CRT_Mult", "BLEND_3D_N_ALPHA_EXT_Mult"},
         };
 
         /// <summary>
