@@ -105,9 +105,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
        {
          if (parameters.ContainsKey(STRINGS.Coefficients))
          {
-           // TapNumber is returned as the whole coefficient list rather than a count, and the cast
+           // TapNumber is returned as the number of coefficients, and the cast
            // throws if the stored value is not a List<double>.
-           return (List<double>)parameters[STRINGS.Coefficients];
+           return ((List<double>)parameters[STRINGS.Coefficients]).Count;
          }
        }
 
