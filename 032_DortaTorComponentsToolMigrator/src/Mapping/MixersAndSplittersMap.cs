@@ -178,9 +178,8 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             if (partNumber.StartsWith("AD2112", StringComparison.CurrentCulture)
                 || partNumber.StartsWith("AD21152", StringComparison.CurrentCulture))
             {
-                // Presence is tested by key prefix, while the value below is looked up by key
-                // suffix; a key matching only the prefix makes First throw.
-                if (moduleParameters.Any(t => t.Key.StartsWith("sampleRateSource", StringComparison.CurrentCulture)))
+                // Presence is tested by key suffix, the same way the value below is looked up.
+                if (moduleParameters.Any(t => t.Key.EndsWith("sampleRateSource", StringComparison.CurrentCulture)))
                 {
                     var value = Convert.ToDouble(moduleParameters.First(t => t.Key.EndsWith("sampleRateSource", StringComparison.CurrentCulture)).Value, CultureInfo.CurrentCulture);
                     // The same fixed preset is written whatever the source value is.
