@@ -55,16 +55,14 @@ namespace DortaTor.Components.ToolMigrator.Mapping
         
         public override string FindPlugin(string algorithmFriendly, IList<Hashtable> parameters, bool isBlock, string partNumber, uint inPins, uint outPins)
         {
-            // Both names compared here are fixed strings without "Dynamic_Bus", so the Contains
-            // checks always fail and only "ADI Read Back" or "ADI Read Back - signal width" comes
-            // from this branch.
-            if (algorithmFriendly == "Readback_SigmaStudio" || algorithmFriendly == "Readback_SigmaStudio_Plus")
+            // The slew algorithm name selects the slew variants; the other names compared here
+            // give "ADI Read Back" or "ADI Read Back - signal width".
+            if (algorithmFriendly == "Readback_SigmaStudio" || algorithmFriendly == "Readback_SigmaStudio_Plus" || algorithmFriendly == "Readback_SigmaStudio_Slew")
                 return parameters.Count > 0
-                    ? algorithmFriendly.Contains("Dynamic_Bus") ? "ADI Read Back - slew width" : "ADI Read Back - signal width"
-                    : algorithmFriendly.Contains("Dynamic_Bus") ? "ADI Read Back - slew" : "ADI Read Back";
+                    ? algorithmFriendly == "Readback_SigmaStudio_Slew" ? "ADI Read Back - slew width" : "ADI Read Back - signal width"
+                    : algorithmFriendly == "Readback_SigmaStudio_Slew" ? "ADI Read Back - slew" : "ADI Read Back";
             
-            // Any other algorithm name, including "Readback_SigmaStudio_Slew", falls through to
-            // the 32-bit variants.
+            // Any other algorithm name falls through to the 32-bit variants.
             return parameters.Count > 0 ? "ADI 32 Bit Read Back - signal" : "ADI 32 Bit Read Back";
         }
 
