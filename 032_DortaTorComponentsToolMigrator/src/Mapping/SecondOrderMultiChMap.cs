@@ -241,10 +241,8 @@ namespace DortaTor.Components.ToolMigrator.Mapping
 					if (propertyName == "Filter_Type")
 					{
 
-						// The guard above tests "Filter Type" but this reads "FilterType"; a
-						// missing key gives null, which Convert.ToInt32 turns into 0, so the
-						// result is 2.
-						switch (Convert.ToInt32(parameters["FilterType"], CultureInfo.CurrentCulture))
+						// Reads the same "Filter Type" key that the guard above tests.
+						switch (Convert.ToInt32(parameters["Filter Type"], CultureInfo.CurrentCulture))
 						{
 							// Legacy filter-type index on the left, new Filter_Type index on the
 							// right; any value outside 0..11 falls through to 0.
