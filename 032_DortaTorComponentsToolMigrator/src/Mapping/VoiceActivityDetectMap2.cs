@@ -62,9 +62,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 }
 
 
-                if (moduleParameters.Any(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Attack", System.StringComparison.CurrentCulture)))
+                if (moduleParameters.Any(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Attack", System.StringComparison.CurrentCulture) && !t.Key.EndsWith("SQNRAttack", System.StringComparison.CurrentCulture)))
                 {
-                    var floatval = System.Convert.ToDouble(moduleParameters.First(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Attack", System.StringComparison.CurrentCulture)).Value, System.Globalization.CultureInfo.CurrentCulture);
+                    var floatval = System.Convert.ToDouble(moduleParameters.First(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Attack", System.StringComparison.CurrentCulture) && !t.Key.EndsWith("SQNRAttack", System.StringComparison.CurrentCulture)).Value, System.Globalization.CultureInfo.CurrentCulture);
 
                     // The value becomes decibels scaled by the 48 kHz rate. For example, 0.9 gives
                     // 20*log10(0.9)*48000 ≈ -43927. Inputs at or below zero give -infinity or NaN.
@@ -72,9 +72,9 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                     args.UpdatedProperties.Add(new DortaTor.TypeDefinitions.Plugins.PluginProperty() { Name = "VD1Alpha_A", Value = val });
                 }
 
-                if (moduleParameters.Any(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Decay", System.StringComparison.CurrentCulture)))
+                if (moduleParameters.Any(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Decay", System.StringComparison.CurrentCulture) && !t.Key.EndsWith("SQNRDecay", System.StringComparison.CurrentCulture)))
                 {
-                    var floatval = System.Convert.ToDouble(moduleParameters.First(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Decay", System.StringComparison.CurrentCulture)).Value, System.Globalization.CultureInfo.CurrentCulture);
+                    var floatval = System.Convert.ToDouble(moduleParameters.First(t => t.Key.StartsWith("Vd1Alpha", System.StringComparison.CurrentCulture) && t.Key.EndsWith("Decay", System.StringComparison.CurrentCulture) && !t.Key.EndsWith("SQNRDecay", System.StringComparison.CurrentCulture)).Value, System.Globalization.CultureInfo.CurrentCulture);
 
                     // The sign is negated against the attack case so that a coefficient below 1
                     // yields a positive number. For example, 0.9 gives ≈ 43927.
