@@ -495,6 +495,7 @@ namespace DortaTor.Components.ToolMigrator
         private void ParseInformationFromDesignAndNetListXml()
         {
             this.schematicInfo = new SchematicInfo();
+            this.cellInstanceNames.Clear();
 
             for (int i = 0; i < this.designFileContent.IC.Length; i++)
             {
@@ -538,8 +539,9 @@ namespace DortaTor.Components.ToolMigrator
                 {
                     // Module cell names are recorded here before the netlist pass below.
                     // GetModuleInformationFromNetFile skips netlist algorithms whose cell is
-                    // already listed, so design modules are not added twice. The list is never
-                    // cleared, so a cell name seen on an earlier IC is also skipped on later ones.
+                    // already listed, so design modules are not added twice. The list is cleared
+                    // only at the start of each parse, so a cell name seen on an earlier IC is also
+                    // skipped on later ones.
                     icInformation.ModuleInfo.Add(this.GetModuleInformation(designIC.Module[i], baseSchematicIC, blockSchematicIC, baseSchematicIC != blockSchematicIC));
                     this.cellInstanceNames.Add(designIC.Module[i].CellName);
                 }
@@ -993,7 +995,7 @@ namespace DortaTor.Components.ToolMigrator
                             values.Add(number[0].Trim(), intvalue);
                             types.Add(number[0].Trim(), "System.Int32");
                         }
-                        else if (float.TryParse(number[1], out floatval))
+                        else if (float.TryParse(number[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out floatval))
                         {
                             values.Add(number[0].Trim(), floatval);
                             types.Add(number[0].Trim(), "System.Single");
@@ -1056,7 +1058,7 @@ namespace DortaTor.Components.ToolMigrator
                             values.Add(number[0].Trim(), intvalue);
                             types.Add(number[0].Trim(), "System.Int32");
                         }
-                        else if (float.TryParse(number[1], out floatval))
+                        else if (float.TryParse(number[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out floatval))
                         {
                             values.Add(number[0].Trim(), floatval);
                             types.Add(number[0].Trim(), "System.Single");
@@ -1744,9 +1746,13 @@ namespace DortaTor.Components.ToolMigrator
             foreach (ModuleInfo module in this.schematicInfo.ICs[icIndex].ModuleInfo)
             {
                 int pos = 0;
+                if (!module.AlgorithmInfo.Any())
+                {
+                    continue;
+                }
+
                 // The grouping shape is chosen once per module, from the first algorithm's sigma
-                // block flag. A module with no algorithms throws ArgumentOutOfRangeException on
-                // index 0.
+                // block flag. Modules with no algorithms are skipped above.
                 IShapeModel modelShape = this.GetCorrectShapeModel(module.CellName, ic, module.AlgorithmInfo[0].IsSigmaBlock);
 
                 foreach (AlgorithmInfo a in module.AlgorithmInfo)
