@@ -263,24 +263,23 @@ namespace DortaTor.Plugins.Communication.TCPIP
         }
 
         /// <summary>
-        /// Resetting the driver's subscriptions before adding this handler keeps repeated
-        /// FinishUpdates calls from stacking duplicate read/write handlers. The output-message
-        /// handler is not reset, so each call adds another one.
+        /// Removing this plugin's handlers before adding them keeps repeated FinishUpdates calls
+        /// from stacking duplicate handlers on the shared driver.
         /// </summary>
         public override void FinishUpdates()
         {
-            ((IAsyncReadWriteSource)TCPIPDriver).ResetSubscriptions();
+            ((IAsyncReadWriteSource)TCPIPDriver).AsyncReadWriteEvent -= HandleReadWriteEvent;
             ((IAsyncReadWriteSource)TCPIPDriver).AsyncReadWriteEvent += HandleReadWriteEvent;
+            ((IOutputMessageEventSource)TCPIPDriver).OutputMessagesEvent -= HandleOutputMessagesEvent;
             ((IOutputMessageEventSource)TCPIPDriver).OutputMessagesEvent += HandleOutputMessagesEvent;
         }
 
         /// <summary>
-        /// The driver's read/write subscriptions are reset for all listeners, not only this
-        /// plugin's, because the driver is shared.
+        /// Only this plugin's handlers are removed, because the driver is shared.
         /// </summary>
         public override void HandleDelete()
         {
-            ((IAsyncReadWriteSource)TCPIPDriver).ResetSubscriptions();
+            ((IAsyncReadWriteSource)TCPIPDriver).AsyncReadWriteEvent -= HandleReadWriteEvent;
             ((IOutputMessageEventSource)TCPIPDriver).OutputMessagesEvent -= HandleOutputMessagesEvent;
         }
 
