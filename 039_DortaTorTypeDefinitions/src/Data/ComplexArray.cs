@@ -193,11 +193,11 @@ namespace DortaTor.TypeDefinitions.Data
 			for (int i = 0; i < array1.FrequencyArray.Size; i++)
 			{
 				Array[i] = new ComplexNumber(0.0, 0.0f);
-				for (int j = 0; j < array2.FrequencyArray.Size; j++)
+				for (int j = 0; j <= i && j < array2.FrequencyArray.Size; j++)
 				{
-					// Sums array1[j]·array2[N-1-j] over all j for every i, with N the size of
-					// array2.
-					Array[i] = Array[i] + array1.Array[j] * array2.Array[array2.FrequencyArray.Size - j - 1];
+					// Sums array1[i-j]·array2[j] over j, the linear convolution truncated to
+					// array1's size.
+					Array[i] = Array[i] + array1.Array[i - j] * array2.Array[j];
 				}
 			}
 			return this;
@@ -210,17 +210,17 @@ namespace DortaTor.TypeDefinitions.Data
         /// </summary>
         public ComplexArray Polinomial(double a1, double a2, double b0, double b1, double b2, ComplexArray array1, ComplexArray array2)
 		{
-			// The size is read from array1 in both checks, so a null array1 throws here even
-			// though a later branch allows it.
+			// The size is read from array1, or from array2 when array1 is null.
+			ComplexArray source = array1 ?? array2;
 			if (this.FrequencyArray == null)
 			{
-                this.FrequencyArray = array1.FrequencyArray;
+                this.FrequencyArray = source.FrequencyArray;
 				Array = new ComplexNumber[FrequencyArray.Size];
 			}
             // Reallocates when the grid size differs so the loop below cannot overrun this.Array.
-            if (FrequencyArray.Size != array1.FrequencyArray.Size)
+            if (FrequencyArray.Size != source.FrequencyArray.Size)
             {
-                this.FrequencyArray = array1.FrequencyArray;
+                this.FrequencyArray = source.FrequencyArray;
                 Array = new ComplexNumber[FrequencyArray.Size];
             }
 			if ((array2 != null) && (array1 != null))
@@ -529,12 +529,12 @@ namespace DortaTor.TypeDefinitions.Data
                 return null;
             double[] ax = new double[Array.Length];
             double[] ay = new double[Array.Length];
-            // Starts at 1, so ax[0] stays 0 instead of the first point's angle.
-            for (int i = 1; i < Array.Length; i++)
+            for (int i = 0; i < Array.Length; i++)
             {
                 ax[i] = Math.Atan2(Array[i].Imaginary, Array[i].Real);
                 // ay[i-1] holds the step from point i-1 to i; the final entry of ay stays 0.
-                ay[i - 1] = ax[i] - ax[i - 1];
+                if (i > 0)
+                    ay[i - 1] = ax[i] - ax[i - 1];
             }
             if (unwrap)
             {
@@ -565,16 +565,16 @@ namespace DortaTor.TypeDefinitions.Data
             return ax;
         }
         /// <summary>
-        /// Element i holds |Array[i+1]|, shifted one place; the last entry stays 0.
+        /// Element i holds |Array[i]|.
         /// </summary>
         public double[] Magnitude()
         {
             if (Array == null)
                 return null;
             double[] ax = new double[Array.Length];
-            for (int i = 0; i < Array.Length - 1; i++)
+            for (int i = 0; i < Array.Length; i++)
             {
-                ax[i] = Math.Sqrt(Math.Pow(Array[i + 1].Imaginary, 2) + Math.Pow(Array[i + 1].Real, 2));
+                ax[i] = Math.Sqrt(Math.Pow(Array[i].Imaginary, 2) + Math.Pow(Array[i].Real, 2));
             }
             return ax;
         }
