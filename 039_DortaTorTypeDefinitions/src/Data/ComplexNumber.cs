@@ -60,15 +60,15 @@ namespace DortaTor.TypeDefinitions.Data
 				angle += 180.0;
 			}
 
-			if (Imaginary > 0.0 && Real < 0.0)
+			if (Imaginary >= 0.0 && Real < 0.0)
 			{
 				angle = 180.0+ angle;
 			}
 			if (Imaginary< 0.0 && Real > 0.0)
 			{
-				// Here angle is negative, so the result lands above 270; e.g. 1 - 1j gives 180 +
-				// 45 + 90 = 315.
-				angle = 180.0 - angle+90;
+				// Here angle is negative, so the result lands above 270; e.g. 1 - 1j gives 360 -
+				// 45 = 315.
+				angle = 360.0 + angle;
 			}
 			return angle;
 		}
@@ -149,6 +149,8 @@ namespace DortaTor.TypeDefinitions.Data
 		public static bool Equals(ComplexNumber arg1, ComplexNumber arg2)
 		{
 			bool bRes = false;
+			if ((object)arg1 == null || (object)arg2 == null)
+				return (object)arg1 == (object)arg2;
 			if (arg1.Imaginary == arg2.Imaginary && arg1.Real == arg2.Real)
 				bRes = true;
 
