@@ -81,21 +81,21 @@ namespace DortaTor.TypeDefinitions.Data
 				uint bitMask = 0;
 				for (int i = 0; i < property.BitLength; i++)
 				{
-					// Shifting a zero mask leaves it zero, so the AND below yields 0 for every
-					// property.
-					bitMask <<= 0x02;
+					// Each pass adds one low set bit, giving a mask of BitLength bits.
+					bitMask = (bitMask << 0x01) | 0x01;
 				}
 
 				uint bitvalue = 0;
-				foreach (var bit in property.BitValue)
+				// BitValue comes from BitConverter.GetBytes, low byte first, so it is read from the end.
+				foreach (var bit in property.BitValue.Reverse())
 				{
-					bitvalue <<= 0x08 + bit;
+					bitvalue = (bitvalue << 0x08) + (uint)bit;
 				}
 
-				result = (result << shiftSize) + (bitvalue & bitMask);
-
-				// The next property's shift uses this property's length, not its own.
+				// The shift uses this property's own length.
 				shiftSize = property.BitLength;
+
+				result = (result << shiftSize) + (bitvalue & bitMask);
 			}
 
 			return BitConverter.GetBytes(result);
