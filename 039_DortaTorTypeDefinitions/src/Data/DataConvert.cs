@@ -74,7 +74,7 @@ namespace DortaTor.TypeDefinitions.Data
                         rv = ((value * System.Math.Pow(2, nBits)) > Int64.MaxValue) ? Int64.MaxValue : (((value * System.Math.Pow(2, nBits)) < Int64.MinValue) ? Int64.MinValue : (value * System.Math.Pow(2, nBits)));
 
 
-                    holding = System.BitConverter.GetBytes(System.Convert.ToInt64(rv, CultureInfo.InvariantCulture));
+                    holding = System.BitConverter.GetBytes(rv >= Int64.MaxValue ? Int64.MaxValue : System.Convert.ToInt64(rv, CultureInfo.InvariantCulture));
                 }
 
             }
@@ -97,8 +97,8 @@ namespace DortaTor.TypeDefinitions.Data
         /// </summary>
         public static object ConvertToValue(byte[] bytes, EDataFormat format)
         {
-            // An unknown format returns the boxed int 0. Only the first 4 bytes are read, even for
-            // fractional formats wider than 32 bits.
+            // An unknown format returns the boxed int 0. Fractional formats wider than 32 bits
+            // read the first 8 bytes; other formats read the first 4.
             object value = 0;
 
             // Floating Point
@@ -111,12 +111,12 @@ namespace DortaTor.TypeDefinitions.Data
             else if (format.ToString().StartsWith(FSharpTypes.FractionType, StringComparison.CurrentCulture))
             {
                 string[] bitStr = format.ToString().Replace(FSharpTypes.FractionType, string.Empty).Split('d');
-                // The integer bit count is parsed here but not used for decoding.
-                System.Convert.ToInt32(bitStr[0], CultureInfo.CurrentCulture);
+                // The integer bit count decides whether 4 or 8 bytes are read.
+                int mBits = System.Convert.ToInt32(bitStr[0], CultureInfo.CurrentCulture);
                 int nBits = System.Convert.ToInt32(bitStr[1], CultureInfo.CurrentCulture);
                 // This divides by 2^nBits, the inverse of the encode scaling. Example: 4194304
                 // with nBits 23 gives 0.5. Bytes are read in native order and never reversed here.
-                value = System.Convert.ToDouble(System.BitConverter.ToInt32(bytes, 0)) / (System.Math.Pow(2, nBits));
+                value = ((mBits + nBits) <= 32 ? System.Convert.ToDouble(System.BitConverter.ToInt32(bytes, 0)) : System.Convert.ToDouble(System.BitConverter.ToInt64(bytes, 0))) / (System.Math.Pow(2, nBits));
             }
 
             return value;
@@ -196,9 +196,9 @@ namespace DortaTor.TypeDefinitions.Data
                 {
                     foreach (double value in values)
                     {
-                        // Unlike the other paths, NaN is not checked here, so Convert.ToInt64
-                        // receives NaN directly.
-                        byte[] val = System.BitConverter.GetBytes(System.Convert.ToInt64((value * System.Math.Pow(2, nBits)) > Int64.MaxValue ? Int64.MaxValue : (((value * System.Math.Pow(2, nBits)) < Int64.MinValue) ? Int64.MinValue : (value * System.Math.Pow(2, nBits))), CultureInfo.InvariantCulture));
+                        // As in the other paths, NaN is written as 0.
+                        double rv = double.IsNaN(value) ? 0.0 : value * System.Math.Pow(2, nBits);
+                        byte[] val = System.BitConverter.GetBytes(rv >= Int64.MaxValue ? Int64.MaxValue : (rv < Int64.MinValue ? Int64.MinValue : System.Convert.ToInt64(rv, CultureInfo.InvariantCulture)));
                         if (performReverse)
                             System.Linq.Enumerable.Reverse(val).ToList().ForEach(t => data.Add(t));
                         else
