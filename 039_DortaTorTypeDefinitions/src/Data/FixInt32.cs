@@ -172,12 +172,16 @@ namespace DortaTor.TypeDefinitions.Data
 
                 var oldSize = _size;
                 // Converts through the double value, so the number is kept as nearly as the new
-                // size allows; if it falls outside the new range the setter leaves the old parts
-                // in place.
+                // size allows; if it falls outside the new range the old size is kept.
                 var oldData = DataFloat;
                 try
                 {
                     _size = value;
+                    if (!(oldData >= _size.Min & oldData <= _size.Max))
+                    {
+                        _size = oldSize;
+                        return;
+                    }
                     DataFloat = oldData;
                 }
                 catch
@@ -246,7 +250,7 @@ namespace DortaTor.TypeDefinitions.Data
                 var source2 = (FixInt32)obj;
                 // Compares against another FixInt32 by its double value, so different sizes can
                 // compare.
-                return CompareTo(source2.DataFloat);
+                return Math.Sign(DataFloat - source2.DataFloat);
             }
             double converted;
             try
