@@ -45,7 +45,7 @@ namespace DortaTor.TypeDefinitions.Data
                 }
                 //  If list is not available
 
-                if (_valueNames == null || _valueNames.Length <= _data)
+                if (_valueNames == null || _data < 0 || _valueNames.Length <= _data)
                 {
                     return;
                 }
