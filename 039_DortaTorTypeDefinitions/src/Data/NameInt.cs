@@ -74,9 +74,8 @@ namespace DortaTor.TypeDefinitions.Data
             {
                 return -1;
             }
-            // With indicator 0 this is minus the start index, so textLength is 0 or negative and
-            // is not the digit count.
-            textLength = indicator - i;
+            // textLength receives the count of trailing digits.
+            textLength = textLen - i + 1;
             // Example: "REG12" gives 12.
             return int.Parse(str.Substring(i, textLen - i + 1), CultureInfo.InvariantCulture);
         }
