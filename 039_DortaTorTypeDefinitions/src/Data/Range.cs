@@ -94,9 +94,8 @@ namespace DortaTor.TypeDefinitions.Data
         /// <param name="range">Range to be checked.</param>
         public static bool operator !=(int num, RangeInt32 range)
         {
-            // Exclusive at both ends, so with Min 2 and Max 6 only 3, 4 and 5 give true; this is
-            // not the negation of the == operator.
-            return range.Min < num && num < range.Max;
+            // True below Min or above Max, so with Min 2 and Max 6 the values 2 and 6 give false.
+            return num < range.Min || num > range.Max;
         }
 
         /// <summary>
@@ -165,9 +164,8 @@ namespace DortaTor.TypeDefinitions.Data
         /// <returns>Resultant range of the operation.</returns>
         public static RangeInt32 operator +(int num, RangeInt32 range)
         {
-            // Only Max moves, so 5 + (2..6) gives 2..11. Unlike the double version, Min keeps its
-            // value.
-            return new RangeInt32(range.Min, range.Max + num);
+            // Both bounds move, so 5 + (2..6) gives 7..11, as in the double version.
+            return new RangeInt32(range.Min + num, range.Max + num);
         }
         #endregion
 
@@ -219,11 +217,9 @@ namespace DortaTor.TypeDefinitions.Data
         {
             var distToCenterRatio = (1.0 + scale) / 2.0;
             var distToMinRatio = (1.0 - scale) / 2.0;
-            // With the scale on the left, Ceiling on Min and Floor on Max round inward, so a
-            // fractional result narrows the range. range*k and k*range can therefore differ
-            // whenever the result has a fraction.
-            var newMin = (int)Math.Ceiling(range.Min * distToCenterRatio + range.Max * distToMinRatio);
-            var newMax = (int)Math.Floor(range.Max * distToCenterRatio + range.Min * distToMinRatio);
+            // Rounds outward, the same as with the range on the left, so range*k and k*range agree.
+            var newMin = (int)Math.Floor(range.Min * distToCenterRatio + range.Max * distToMinRatio);
+            var newMax = (int)Math.Ceiling(range.Max * distToCenterRatio + range.Min * distToMinRatio);
 
             return new RangeInt32(newMin, newMax);
         }
@@ -256,10 +252,10 @@ namespace DortaTor.TypeDefinitions.Data
         {
             var distToCenterRatio = (1.0 + scale) / 2.0;
             var distToMinRatio = (1.0 - scale) / 2.0;
-            // Rounds inward. For 0..3 with scale 0.5, the exact result is 0.75..2.25, which
-            // becomes 1..2.
-            var newMin = (int)Math.Ceiling(range.Min * distToCenterRatio + range.Max * distToMinRatio);
-            var newMax = (int)Math.Floor(range.Max * distToCenterRatio + range.Min * distToMinRatio);
+            // Rounds outward. For 0..3 with scale 0.5, the exact result is 0.75..2.25, which
+            // becomes 0..3.
+            var newMin = (int)Math.Floor(range.Min * distToCenterRatio + range.Max * distToMinRatio);
+            var newMax = (int)Math.Ceiling(range.Max * distToCenterRatio + range.Min * distToMinRatio);
 
             return new RangeInt32(newMin, newMax);
         }
@@ -346,15 +342,15 @@ namespace DortaTor.TypeDefinitions.Data
         /// Compare both range.
         /// </summary>
         /// <param name="other">Other range instance to be compared with.</param>
-        /// <returns>Result of comparison: True or False.</returns>
+        /// <returns>Result of comparison: negative, zero or positive.</returns>
         public int CompareTo(RangeInt32 other)
         {
             if (Equals(other))
             {
-                return 1;
+                return 0;
             }
 
-            return 0;
+            return Min != other.Min ? Min.CompareTo(other.Min) : Max.CompareTo(other.Max);
         }
 
         /// <summary>
@@ -454,11 +450,11 @@ namespace DortaTor.TypeDefinitions.Data
             var correctionMin = 0;
             var correctionMax = 0;
 
-            // Exact multiples of divider get 1 added to Max, and non-multiples do not. With 0..10
-            // and divider 5, the result is 0..3. With 0..11 and divider 5, it is 0..2.
+            // Non-multiples of divider get 1 added to Max, and exact multiples do not. With 0..10
+            // and divider 5, the result is 0..2. With 0..11 and divider 5, it is 0..3.
             if (range.Max > 0)
             {
-                correctionMax = (range.Max % divider == 0.0) ? 1 : 0;
+                correctionMax = (range.Max % divider != 0.0) ? 1 : 0;
             }
 
             // The cast to int truncates toward zero, so a negative Min rounds up. correctionMin
@@ -598,8 +594,8 @@ namespace DortaTor.TypeDefinitions.Data
         /// <param name="range">Range to be checked.</param>
         public static bool operator !=(double num, RangeDouble range)
         {
-            // Exclusive at both ends; not the negation of the == operator.
-            return range.Min < num && num < range.Max;
+            // True below Min or above Max; both ends count as in range.
+            return num < range.Min || num > range.Max;
         }
 
         /// <summary>
@@ -653,7 +649,7 @@ namespace DortaTor.TypeDefinitions.Data
         /// <returns>Post-operation range.</returns>
         public static RangeDouble operator +(RangeDouble range, double num)
         {
-            // Unlike RangeInt32, this shifts both bounds, so (2..6) + 1 gives 3..7.
+            // This shifts both bounds, so (2..6) + 1 gives 3..7.
             return new RangeDouble(range.Min + num, range.Max + num);
         }
 
@@ -700,8 +696,8 @@ namespace DortaTor.TypeDefinitions.Data
         /// <returns>Post-operation range.</returns> 
         public static RangeDouble operator -(double num, RangeDouble range)
         {
-            // Gives the same result as range - num, not num - range: 10 - (2..6) gives -8..-4.
-            return new RangeDouble(range.Min - num, range.Max - num);
+            // Gives num - range: 10 - (2..6) gives 4..8.
+            return new RangeDouble(num - range.Max, num - range.Min);
         }
 
         /// <summary>
@@ -855,12 +851,11 @@ namespace DortaTor.TypeDefinitions.Data
         {
             if (Equals(other))
             {
-                // Returns 1 for equal ranges and 0 otherwise, which is the reverse of the
-                // IComparable convention.
-                return 1;
+                // Returns 0 for equal ranges, following the IComparable convention.
+                return 0;
             }
 
-            return 0;
+            return Min != other.Min ? Min.CompareTo(other.Min) : Max.CompareTo(other.Max);
         }
         #endregion
 
