@@ -78,9 +78,9 @@ namespace DortaTor.TypeDefinitions.Data
 
             int max = value.CompareTo(range.Min);
             int min = value.CompareTo(range.Max);
-            // Exclusive at both ends, so with Min 1 and Max 5 only 2, 3 and 4 give true; this is
-            // not the negation of the == operator.
-            return max > 0 && min < 0;
+            // True only outside the range, so with Min 1 and Max 5 the values 1 to 5 give false; this
+            // is the negation of the == operator.
+            return max < 0 || min > 0;
         }
 
         /// <summary>
