@@ -12,8 +12,8 @@ namespace DortaTor.TypeDefinitions.Data
         private readonly object _owner;
 
         /// <summary>
-        /// This overload leaves MemField and PropertyFields null. Address, CreatePack and setting
-        /// DataInt then throw.
+        /// This overload leaves MemField and PropertyFields null. Address and CreatePack then
+        /// throw.
         /// </summary>
         public Register(string Name)
         {
@@ -87,7 +87,7 @@ namespace DortaTor.TypeDefinitions.Data
         public uint Address
         {
             // The index selects which address of MemField this register uses. The packets built
-            // here use MemField.Start no matter what the index is.
+            // here use this address.
             get { return MemField[_index]; }
         }
 
@@ -131,7 +131,7 @@ namespace DortaTor.TypeDefinitions.Data
                 result.Data.Add(val);
             }
 
-            result.Address = MemField.Start;
+            result.Address = Address;
 
             result.Mode = Package.EPackageMode.MemWrite;
             result.PayloadType = Package.EPayloadType.ProtocolWrapped;
@@ -201,7 +201,7 @@ namespace DortaTor.TypeDefinitions.Data
 
             // Fields are packed from the least significant bit upward in collection order, so the
             // order of the fields defines the bit layout.
-            foreach (var prop in PropertyFields)
+            foreach (var prop in PropertyFields ?? Enumerable.Empty<BaseField>())
             {
                 var mask = 0x0u;
 
@@ -216,22 +216,22 @@ namespace DortaTor.TypeDefinitions.Data
                 // is 0b1100, masked data is 0b0100, and shifting right gives 1.
                 var propValue = ((mask << shiftPost) & System.Convert.ToUInt32(data)) >> shiftPost;
 
-                // A value above int.MaxValue, which only a field covering bit 31 can hold, throws
-                // OverflowException here.
-                prop.Data = System.Convert.ToInt32(propValue, CultureInfo.CurrentCulture);
+                // A value above int.MaxValue, which only a field covering bit 31 can hold, is
+                // stored with the same bits as an int.
+                prop.Data = unchecked((int)propValue);
                 shiftPost += prop.BitLength;
             }
         }
 
         private void _updateValue()
         {
-            var i = 0;
+            var i = 0u;
             var shifter = 0;
             foreach (var prop in PropertyFields)
             {
-                // Uses an int mask here, unlike the uint mask when unpacking, so a field reaching
-                // bit 31 makes the sum negative, and the conversion below then throws.
-                var mask = 0;
+                // Uses a uint mask here, like the mask when unpacking, so a field reaching bit 31
+                // is packed as unsigned.
+                var mask = 0u;
 
                 for (var x = 0; x < prop.BitLength; x++)
                 {
@@ -240,7 +240,7 @@ namespace DortaTor.TypeDefinitions.Data
 
                 // Bits of Data outside the field's width are dropped. Adding instead of OR-ing is
                 // the same thing here because the fields do not overlap.
-                i += (System.Convert.ToInt32(prop.Data) & mask) << shifter;
+                i += (unchecked((uint)System.Convert.ToInt32(prop.Data)) & mask) << shifter;
                 shifter += prop.BitLength;
             }
 
