@@ -61,7 +61,7 @@ namespace DortaTor.TypeDefinitions.Data
         public virtual bool AddRegister(object ui)
         {
             // The 'as' cast adds null for an object that is not an IRegister. CreatePack then
-            // fails on a null entry in the length loop before it ever reaches its own null check.
+            // skips such null entries.
             // Always returns true.
             Collection.Add(ui as IRegister);
             return true;
@@ -84,13 +84,12 @@ namespace DortaTor.TypeDefinitions.Data
             // BytesWrite must be known ahead of packing.
             foreach (var actReg in Collection)
             {
-                totalLength += actReg.MemField.BytesWrite;
+                totalLength += actReg?.MemField.BytesWrite ?? 0;
             }
 
             // The first register's start address becomes the packet address, so the order of
-            // Collection must match memory order. With an empty collection, FirstOrDefault returns
-            // null and this line throws.
-            result.Address = Collection.FirstOrDefault().MemField.Start;
+            // Collection must match memory order. With no registers present, the address is zero.
+            result.Address = Collection.FirstOrDefault(r => r != null)?.MemField.Start ?? 0;
 
             if (totalLength <= 0)
             {
