@@ -108,7 +108,7 @@ namespace DortaTor.TypeDefinitions.Data
             IRegister reg = _registers.SingleOrDefault(t => t.Key == registerCoreName).Value;
 
             // Returns null when no register matches; callers must handle a null pack.
-            return reg?.CreatePack(Name, 2);
+            return reg?.CreatePack(_name ?? Name, 2);
         }
 
         /// <summary>
