@@ -18,7 +18,7 @@ namespace DortaTor.TypeDefinitions.Events
 
         private DSPParameterTables dSPParameterTables;
 
-        private readonly List<string> memWindowMessages;
+        private readonly List<string> memWindowMessages = new List<string>();
 
         #endregion
 
@@ -73,8 +73,7 @@ namespace DortaTor.TypeDefinitions.Events
         /// </summary>
         public ParamEventArgs(string schematicUid, DSPParameterTables dspParameterTables, bool isTuneEvent)
         {
-            // ClearEntries defaults to false. MemWindowMessages is never assigned by this
-            // constructor, so it is always null.
+            // ClearEntries defaults to false. MemWindowMessages starts as an empty list.
             SchematicUid = schematicUid;
             // The tables are stored by reference, so handlers work on the sender's object.
             DSPParameterTables = dspParameterTables;
