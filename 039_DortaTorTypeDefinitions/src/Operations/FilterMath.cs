@@ -2241,7 +2241,7 @@ namespace DortaTor.TypeDefinitions.Operations
             // The centre is the geometric mean of the two edges. Example: 500 Hz and 2000 Hz give
             // 1000 Hz.
             double fc = System.Math.Sqrt(frequencyL * frequencyU);
-            double w0 = 2 * System.Math.PI * fc / fs;
+            double w0 = 2 * System.Math.PI * (frequencyU - frequencyL) / fs;
 
             double LL = System.Math.Pow(G, (float)(-1f / (2f * N))) * System.Math.Tan(w0 / 2);
             double K = Math.Cos(2 * Math.PI * (fc / fs));
