@@ -78,6 +78,8 @@ namespace DortaTor.TypeDefinitions.Parameters
             ModuleId = sourceParam.ModuleId;
             Address = sourceParam.Address;
             Group = sourceParam.Group;
+            Mode = sourceParam.Mode;
+            SkipCaptureDisplay = sourceParam.SkipCaptureDisplay;
             DataFormat = sourceParam.DataFormat;
             DataEndianness = sourceParam.DataEndianness;
         }
