@@ -76,6 +76,8 @@ namespace DortaTor.TypeDefinitions.Parameters
             Address = sourceParam.Address;
             Group = sourceParam.Group;
             Mode = sourceParam.Mode;
+            AddressMapKey = sourceParam.AddressMapKey;
+            SkipCaptureDisplay = sourceParam.SkipCaptureDisplay;
             // Copying format and then endianness each re-encode when they differ from the
             // defaults, giving at most two conversions.
             DataFormat = sourceParam.DataFormat;
