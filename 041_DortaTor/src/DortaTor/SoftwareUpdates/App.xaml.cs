@@ -21,7 +21,10 @@ namespace DortaTor.SoftwareUpdates
         /// <param name="t">StartupEventArgs</param>
         private void StartupEventHandler(object o, StartupEventArgs t)
         {
-            VersionSS = t.Args[0];
+            if (t.Args.Length > 0)
+            {
+                VersionSS = t.Args[0];
+            }
         }
     }
 }
