@@ -197,9 +197,12 @@ namespace PackageUpdater
                 this.listOfPackages = this.packagesLinqOject.ToList();
                 this.packageManage = new PackageManager(this.packageRepositoy, this.downloadFolder);
 
-                this.sigmaStudioVersion = new Version(App.VersionSS);
+                if (App.VersionSS != null)
+                {
+                    this.sigmaStudioVersion = new Version(App.VersionSS);
 
-                this.LoadNugetPackages();
+                    this.LoadNugetPackages();
+                }
             }
         }
 
@@ -622,7 +625,8 @@ namespace PackageUpdater
         /// <param name="e">The <see cref="ElapsedEventArgs" /> instance containing the event data.</param>
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
-            this.InstallPackagesNugetFolder(null);
+            this.updatesvc.Enabled = false;
+            Application.Current.Dispatcher.Invoke(() => this.InstallPackagesNugetFolder(null));
         }
 
         /// <summary>
