@@ -45,15 +45,16 @@ namespace DortaTor.Plugins.Visuals
             // plug-ins are ignored here.
             if (args.Messages.Any(t => t.Name == EInterPlugInMessage.DeletePropertyMessage.ToString()) && args.SenderUid == Uid)
             {
-                // Only the first message and the first entry of its MessageInfo are read, even
-                // when several delete messages arrive together.
-                var messageInfo = args.Messages.FirstOrDefault().MessageInfo;
+                // Only the first delete message and the first entry of its MessageInfo are read,
+                // even when several delete messages arrive together.
+                var messageInfo = args.Messages.First(t => t.Name == EInterPlugInMessage.DeletePropertyMessage.ToString()).MessageInfo;
                 var property = messageInfo.First().Value as PluginProperty;
                 if (_pinDefinitions.Any(t => t.Name.Contains(property.Name)))
                 {
-                    // Matching is by Contains, not equality, so a property name that appears
-                    // inside several pin names makes Single throw.
-                    var pin = _pinDefinitions.Single(t => t.Name.Contains(property.Name));
+                    // An exact name match is preferred; otherwise the first pin whose name
+                    // contains the property name is taken.
+                    var pin = _pinDefinitions.FirstOrDefault(t => t.Name == property.Name)
+                              ?? _pinDefinitions.First(t => t.Name.Contains(property.Name));
                     _pinDefinitions.Remove(pin);
                     
                     var args2 = new PinChangedEventArgs();
@@ -88,9 +89,8 @@ namespace DortaTor.Plugins.Visuals
                     // name, so the same stream name from two sources yields two distinct pins.
                     if (_pinDefinitions.Any(t => t.Name == property.OwnerUid + Resources.SeperatorString + property.Name))
                     {
-                        // Single throws if more than one pin name contains this text, so pin names
-                        // must not be substrings of one another.
-                        var pin = _pinDefinitions.Single(t => t.Name.Contains(property.OwnerUid + Resources.SeperatorString + property.Name));
+                        // The pin is looked up by the same exact name that was matched above.
+                        var pin = _pinDefinitions.First(t => t.Name == property.OwnerUid + Resources.SeperatorString + property.Name);
                         _pinDefinitions.Remove(pin);
                         deleteArgs.DeletedPins.Add(pin);
                     }
