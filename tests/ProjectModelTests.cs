@@ -106,5 +106,23 @@ namespace DortaTor.Tests
             Assert.True(modified);
             Assert.True(project.IsModified);
         }
+
+        [Fact]
+        public void EncapsulatedShapeIsSavedEncodedAndKeepsItsChildren()
+        {
+            string path = Path.Combine(home, "encapsulated.ssprj");
+            File.WriteAllText(path, projectText.Replace("\"Uid\": \"Schematic_0\",",
+                "\"Uid\": \"Schematic_U1\", \"WritableProperties\": { \"IsShape\": \"True\", \"InternalIsShape\": \"False\", \"InternalIsShapeJson\": \"\" },"));
+            var (_, project) = Open(path, out AdiError opened);
+            Assert.True(opened.Passed, string.Join("; ", opened.Errors));
+
+            Assert.True(project.SaveDom(path).Passed);
+            Assert.DoesNotContain("Gain_0", File.ReadAllText(path));
+            Assert.Equal(2, ((IShapeModel)project.GetShape("Schematic_U1")).GetShapes().Count());
+
+            var (_, reopened) = Open(path, out AdiError again);
+            Assert.True(again.Passed, string.Join("; ", again.Errors));
+            Assert.Equal(0.5, Gain(reopened, "Gain_1"));
+        }
     }
 }
