@@ -223,5 +223,26 @@ namespace DortaTor.Tests
             Assert.Equal("EvalADAU1467Z_IsMuted", Assert.Single(updated).Name);
             Assert.Equal(false, board.PluginProperties.Single(p => p.Name == "EvalADAU1467Z_IsCompiling").Value);
         }
+
+        [Fact]
+        public void VisualBoardDeleteMessageRemovesOnlyTheNamedPin()
+        {
+            var board = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IVisual), "DortaTor.Plugins.Visuals.Board_ADI_1.0.0.0");
+            board.SetUniqueID("Board_0");
+            var pins = new PluginPropertyChangedEventArgs();
+            pins.NewProperties.Add(new PluginProperty { Name = "Input1", OwnerUid = "Board_0", Value = true });
+            pins.NewProperties.Add(new PluginProperty { Name = "Input10", OwnerUid = "Board_0", Value = true });
+            board.Configure(board, pins);
+
+            // Another message comes first; the delete message names the pin "Input1", which "Input10" contains.
+            var delete = new InterPlugInMessage { Name = "DeletePropertyMessage" };
+            delete.MessageInfo.Add("Property", new PluginProperty { Name = "Input1" });
+            var args = new InterPlugInMessageEventArgs { SenderUid = "Board_0" };
+            args.Messages.Add(new InterPlugInMessage { Name = "Other" });
+            args.Messages.Add(delete);
+            board.ReceiveInterPlugInMessage(this, args);
+
+            Assert.Equal(new[] { "Input10" }, board.PinDefinitions.Select(p => p.Name));
+        }
     }
 }
