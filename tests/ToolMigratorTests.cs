@@ -96,5 +96,22 @@ namespace DortaTor.Tests
             Assert.False(error.Passed);
             Assert.Contains("twolimits_net.xml does not exists", error.Errors.Values.Single());
         }
+
+        [Fact]
+        public void CellNamesOfAnEarlierImportDoNotHideModulesOfTheNextOne()
+        {
+            SdkFacade facade = StartFacade(out SsprjManager project);
+            string xml = CopyExample();
+            // A first file whose design module is Limit2 instead of Limit1.
+            string other = Path.Combine(home, "other.xml");
+            File.WriteAllText(other, File.ReadAllText(xml).Replace(">Limit1<", ">Limit2<"));
+            File.Copy(Path.Combine(home, "twolimits_net.xml"), Path.Combine(home, "other_net.xml"));
+            facade.Import(other);
+
+            Assert.True(facade.Import(xml).Passed);
+            IShapeModel platform = project.Project.Diagram.GetShapes().Single(t => t.GetShapes().Any());
+            IShapeModel schematic = platform.GetShapes().Single().GetShapes().Single().GetShapes().Single();
+            Assert.Contains(schematic.GetShapes(), t => t.Name == "Limit2");
+        }
     }
 }
