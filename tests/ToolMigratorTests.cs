@@ -113,5 +113,26 @@ namespace DortaTor.Tests
             IShapeModel schematic = platform.GetShapes().Single().GetShapes().Single().GetShapes().Single();
             Assert.Contains(schematic.GetShapes(), t => t.Name == "Limit2");
         }
+
+        [Fact]
+        public void DescriptionNumbersAreReadTheSameUnderAGermanCulture()
+        {
+            SdkFacade facade = StartFacade(out SsprjManager project);
+            string xml = CopyExample();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(facade.Import(xml).Passed);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            IShapeModel platform = project.Project.Diagram.GetShapes().Single(t => t.GetShapes().Any());
+            IShapeModel limit = platform.GetShapes().Single().GetShapes().Single().GetShapes().Single().GetShapes().Single(t => t.Name == "Limit1");
+            Assert.Equal(0.25f, limit.GetProperties()["Min"]);
+        }
     }
 }
