@@ -134,5 +134,13 @@ namespace DortaTor.Tests
             IShapeModel limit = platform.GetShapes().Single().GetShapes().Single().GetShapes().Single().GetShapes().Single(t => t.Name == "Limit1");
             Assert.Equal(0.25f, limit.GetProperties()["Min"]);
         }
+
+        [Fact]
+        public void DelayAdvancedBufferSizeModeIsReadFromItsStoredKey()
+        {
+            var map = new Components.ToolMigrator.Mapping.DelayAdvancedMap();
+            var parameters = new System.Collections.Hashtable { { "BufferSizeMode", 1 } };
+            Assert.Equal("Specified", map.ComputeProperty("MemoryDelayMode", parameters));
+        }
     }
 }
