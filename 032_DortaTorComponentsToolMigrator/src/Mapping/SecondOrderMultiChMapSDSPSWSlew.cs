@@ -67,7 +67,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             { "DChangeLimiterSmoothFilterType",  Constants.DChangeLimiterSmoothType1PropertyName },
             { "DChangeLimiterReleaseThreshold",  Constants.DChangeLimiterReleaseThresholdPropertyName },
             { "DChangeLimiterReleaseFilter",     Constants.DChangeLimiterReleaseType2PropertyName },
-            { "DChangeLimiterReleaseFilter_HB",  Constants.DChangeLimiterReleaseType1PropertyName },
+            { "DChangeLimiterReleaseFilter_HB",  Constants.DChangeLimiterReleaseType2PropertyName },
             { "DChangeLimiterReleaseFilterType", Constants.DChangeLimiterReleaseType1PropertyName },
             { "DChangeLimiterFastFilter",        Constants.DChangeLimiterFastType2PropertyName },
             { "DChangeLimiterFastFilterType",    Constants.DChangeLimiterFastType1PropertyName },
