@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DortaTor.Components.PluginManagerInternals;
@@ -6,9 +8,11 @@ using DortaTor.Components.Sdk.SdkFacadeInternals;
 using DortaTor.Components.SsMangagerInternals;
 using DortaTor.Components.SsprjManagerInternals;
 using DortaTor.Components.ToolMigrator;
+using DortaTor.Components.ToolMigrator.Mapping;
 using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Components;
 using DortaTor.TypeDefinitions.Dom.SsprjDom;
+using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 using Serilog;
 using Xunit;
@@ -142,5 +146,16 @@ namespace DortaTor.Tests
             var parameters = new System.Collections.Hashtable { { "BufferSizeMode", 1 } };
             Assert.Equal("Specified", map.ComputeProperty("MemoryDelayMode", parameters));
         }
+
+        [Fact]
+        public void BlendExtMapMigratesTheStageKeysOfTheAASide()
+        {
+            var args2 = new PluginPropertyChangedEventArgs();
+            var stage = new Hashtable { { "A_A_Att_Val_68", 3.0 } };
+            new Gen2ndOrderBlendExtMultiChSPMap().GenerateParameters(new PluginPropertyChangedEventArgs(), args2, new List<Hashtable> { new Hashtable(), stage }, 2, 0, 0, 0);
+
+            Assert.Contains(args2.UpdatedProperties, t => t.Name == "GrownFiltPatch_0_Param_A_B_Att" && (double)t.Value == 3.0);
+        }
+
     }
 }
