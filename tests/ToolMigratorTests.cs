@@ -157,5 +157,12 @@ namespace DortaTor.Tests
             Assert.Contains(args2.UpdatedProperties, t => t.Name == "GrownFiltPatch_0_Param_A_B_Att" && (double)t.Value == 3.0);
         }
 
+        [Fact]
+        public void SecondOrderMultiChMapRenumbersTheStoredFilterType()
+        {
+            var parameters = new Hashtable { { "Filter Type", 3 } };
+
+            Assert.Equal(6, new SecondOrderMultiChMap().ComputeProperty("Filter_Type", parameters));
+        }
     }
 }
