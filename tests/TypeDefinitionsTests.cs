@@ -1,4 +1,5 @@
 using DortaTor.TypeDefinitions;
+using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Dom.SsprjDom.Internals;
 using Newtonsoft.Json;
 using Xunit;
@@ -25,6 +26,17 @@ namespace DortaTor.Tests
             AdiError error = Validate("");
             Assert.False(error.Passed);
             Assert.Contains(error.Errors.Values, e => e.Contains("Uid"));
+        }
+
+        [Fact]
+        public void CoreRegisterPacksEachFieldIntoItsOwnBits()
+        {
+            var register = new CoreRegister("R", new System.Collections.ObjectModel.Collection<IRegisterProperty>
+            {
+                new IntRegisterProperty("A", 2, 4, 0, 15),
+                new IntRegisterProperty("B", 5, 4, 0, 15),
+            }, 0, false);
+            Assert.Equal(0x25u, System.BitConverter.ToUInt32(System.Linq.Enumerable.ToArray(register.GetValue()), 0));
         }
     }
 }
