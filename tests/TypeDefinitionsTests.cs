@@ -38,5 +38,13 @@ namespace DortaTor.Tests
             }, 0, false);
             Assert.Equal(0x25u, System.BitConverter.ToUInt32(System.Linq.Enumerable.ToArray(register.GetValue()), 0));
         }
+
+        [Fact]
+        public void FixPoint2d62BytesReadBackAsTheirValue()
+        {
+            var format = EDataFormat.FixPoint2d62;
+            var bytes = System.Linq.Enumerable.ToArray(DataConvert.ConvertToBytes(0.75, format, false));
+            Assert.Equal(0.75, (double)DataConvert.ConvertToValue(bytes, format));
+        }
     }
 }
