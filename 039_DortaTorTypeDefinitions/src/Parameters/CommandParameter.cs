@@ -216,8 +216,8 @@ namespace DortaTor.TypeDefinitions.Parameters
         }
 
         /// <summary>
-        /// Copies the source's settings. Oper, DoCompute, IsModified and SkipCaptureDisplay are
-        /// left at their defaults rather than copied, and Data starts empty.
+        /// Copies the source's settings. Oper, DoCompute and IsModified are left at their defaults
+        /// rather than copied, and Data starts empty.
         /// </summary>
         public CommandParameter(CommandParameter sourceParam)
             : base()
@@ -237,6 +237,7 @@ namespace DortaTor.TypeDefinitions.Parameters
             Address = sourceParam.Address;
             Group = sourceParam.Group;
             Mode = sourceParam.Mode;
+            SkipCaptureDisplay = sourceParam.SkipCaptureDisplay;
             DataFormat = sourceParam.DataFormat;
         }
 
