@@ -124,8 +124,8 @@ namespace DortaTor.TypeDefinitions.Parameters
         public StringParameter(StringParameter sourceParam)
         {
             Group = string.Empty;
-            // The copy is also marked as modified, whatever the source's flag was. IsModified and
-            // SkipCaptureDisplay are not copied from the source.
+            // The copy is also marked as modified, whatever the source's flag was. IsModified is
+            // not copied from the source.
             IsModified = true;
 
             // Value is a string, so the copy shares the same immutable text. sourceParam must not
@@ -137,6 +137,7 @@ namespace DortaTor.TypeDefinitions.Parameters
             Address = sourceParam.Address;
             Group = sourceParam.Group;
             Mode = sourceParam.Mode;
+            SkipCaptureDisplay = sourceParam.SkipCaptureDisplay;
             DataFormat = sourceParam.DataFormat;
         }
 
