@@ -46,5 +46,13 @@ namespace DortaTor.Tests
             var bytes = System.Linq.Enumerable.ToArray(DataConvert.ConvertToBytes(0.75, format, false));
             Assert.Equal(0.75, (double)DataConvert.ConvertToValue(bytes, format));
         }
+
+        [Fact]
+        public void RegisterWithA32BitFieldPacksAValueWithTheTopBitSet()
+        {
+            var register = new DortaTor.TypeDefinitions.Data.Register(null, "R", new DortaTor.TypeDefinitions.Data.MemoryField(0x10u, 4, 4, "R_REG"),
+                new DortaTor.TypeDefinitions.Data.IntField("F", false, 32));
+            Assert.Equal(new byte[] { 0x80, 0, 0, 1 }, register.PerformChange(0x80000001u, "o", 2).Data);
+        }
     }
 }
