@@ -54,5 +54,11 @@ namespace DortaTor.Tests
                 new DortaTor.TypeDefinitions.Data.IntField("F", false, 32));
             Assert.Equal(new byte[] { 0x80, 0, 0, 1 }, register.PerformChange(0x80000001u, "o", 2).Data);
         }
+
+        [Fact]
+        public void EmptyRegisterGroupPacksTheOneByteFallback()
+        {
+            Assert.Equal(new byte[] { 0 }, new DortaTor.TypeDefinitions.Data.RegisterGroup("G").CreatePack("o", 2).Data);
+        }
     }
 }
