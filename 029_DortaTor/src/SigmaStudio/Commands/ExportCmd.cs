@@ -68,7 +68,7 @@ namespace DortaTor.SigmaStudio.Commands
                 SStudioPlus.InitSdkFacade();
                 adiError = SStudioPlus.Facade.OpenExistingProject(ProjectFilePath, false);
                 SStudioPlus.ProjectPath = ProjectFilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = adiError.Errors.Count == 0;
             }
 
             if (adiError.Errors.Count == 0)
