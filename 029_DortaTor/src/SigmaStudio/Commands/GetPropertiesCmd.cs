@@ -57,7 +57,7 @@ namespace DortaTor.SigmaStudio.Commands
                 SStudioPlus.InitSdkFacade();
                 adiError = SStudioPlus.Facade.OpenExistingProject(FilePath, false);
                 SStudioPlus.ProjectPath = FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = adiError.Errors.Count == 0;
             }
 
             if (adiError.Errors.Count == 0)
