@@ -44,10 +44,10 @@ namespace DortaTor.SigmaStudio.Commands
             {
                 SStudioPlus.InitSdkFacade();
                 adiError = SStudioPlus.Facade.OpenExistingProject(FilePath, false);
-                // The path is stored and the project marked open even when opening failed, so a
-                // later verb without a path will not try again.
+                // The path is stored even when opening failed; the project is marked open only
+                // when it opened, so a later verb tries again.
                 SStudioPlus.ProjectPath = FilePath;
-                SStudioPlus.IsOpenProject = true;
+                SStudioPlus.IsOpenProject = adiError.Errors.Count == 0;
             }
 
             if (adiError.Errors.Count == 0)
