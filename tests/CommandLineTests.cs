@@ -169,5 +169,13 @@ namespace DortaTor.Tests
             Assert.Contains(xml + " does not exists", Run("", "import", "-p", target, "-i", xml));
             Assert.False(File.Exists(target));
         }
+
+        [Fact]
+        public void FailedOpenIsTriedAgainByTheNextCommand()
+        {
+            string missing = Path.Combine(dir, "missing.ssprj");
+            string output = Run("savepreset -p " + missing + " -n P9\n", "savepreset", "-p", missing, "-n", "P9", "-c", "true");
+            Assert.Equal(2, output.Split(new[] { "Not an XML or blank file" }, StringSplitOptions.None).Length - 1);
+        }
     }
 }
