@@ -436,7 +436,7 @@ namespace SimulatedResponseCalculation
 		}
 
 		/// <summary>
-		/// Phase in radians; index 0 is never computed and stays 0.
+		/// Phase in radians.
 		/// </summary>
 		public double[] Angle(bool unwrap)
 		{
@@ -447,10 +447,11 @@ namespace SimulatedResponseCalculation
 
 
 			// diff[i-1] holds the step from i-1 to i; the last diff entry stays 0.
-			for (int i = 1; i < carray.Length; i++)
+			for (int i = 0; i < carray.Length; i++)
 			{
 				ret[i] = Math.Atan2(carray[i].Imaginary, carray[i].Real);
-				diff [i -1] = ret[i] - ret[i-1];
+				if (i > 0)
+					diff [i -1] = ret[i] - ret[i-1];
 
 
 			}
@@ -485,17 +486,16 @@ namespace SimulatedResponseCalculation
 		}
 
 		/// <summary>
-		/// Each entry holds the modulus of the next element, so the output is shifted by one and
-		/// its last entry stays 0.
+		/// Each entry holds the modulus of its element.
 		/// </summary>
 		public double[] Magnitude()
 		{
 			if (carray == null)
 				return null;
 			double[] ret = new double[carray.Length];
-			for (int i = 0; i < carray.Length- 1; i++)
+			for (int i = 0; i < carray.Length; i++)
 			{
-				ret[i] = Math.Sqrt(Math.Pow(carray[i + 1].Imaginary,2) + Math.Pow(carray[i + 1].Real,2));
+				ret[i] = Math.Sqrt(Math.Pow(carray[i].Imaginary,2) + Math.Pow(carray[i].Real,2));
 			}
 			return ret;
 		}
