@@ -142,8 +142,8 @@ namespace DortaTor.Tests
         [Fact]
         public void DelayAdvancedBufferSizeModeIsReadFromItsStoredKey()
         {
-            var map = new Components.ToolMigrator.Mapping.DelayAdvancedMap();
-            var parameters = new System.Collections.Hashtable { { "BufferSizeMode", 1 } };
+            var map = new DelayAdvancedMap();
+            var parameters = new Hashtable { { "BufferSizeMode", 1 } };
             Assert.Equal("Specified", map.ComputeProperty("MemoryDelayMode", parameters));
         }
 

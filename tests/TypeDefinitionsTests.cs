@@ -50,15 +50,15 @@ namespace DortaTor.Tests
         [Fact]
         public void RegisterWithA32BitFieldPacksAValueWithTheTopBitSet()
         {
-            var register = new DortaTor.TypeDefinitions.Data.Register(null, "R", new DortaTor.TypeDefinitions.Data.MemoryField(0x10u, 4, 4, "R_REG"),
-                new DortaTor.TypeDefinitions.Data.IntField("F", false, 32));
+            var register = new Register(null, "R", new MemoryField(0x10u, 4, 4, "R_REG"),
+                new IntField("F", false, 32));
             Assert.Equal(new byte[] { 0x80, 0, 0, 1 }, register.PerformChange(0x80000001u, "o", 2).Data);
         }
 
         [Fact]
         public void EmptyRegisterGroupPacksTheOneByteFallback()
         {
-            Assert.Equal(new byte[] { 0 }, new DortaTor.TypeDefinitions.Data.RegisterGroup("G").CreatePack("o", 2).Data);
+            Assert.Equal(new byte[] { 0 }, new RegisterGroup("G").CreatePack("o", 2).Data);
         }
     }
 }
