@@ -76,17 +76,17 @@ namespace Sigma300
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n = 0;
             opcode opnew = new opcode32();
-            opnew |= pDbyDX1fQn(inf, xr, "skip", skip);
+            opnew |= EncodeEnumField(inf, xr, "skip", skip);
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "DestRegSel", Rd5yaqaPsQ(dest));
+            opnew |= EncodeEnumField(inf, xr, "DestRegSel", RegisterGroup(dest));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "DestFld", dest_fld);
+            opnew |= EncodeEnumField(inf, xr, "DestFld", dest_fld);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/sgexEn", sign_ext);
+            opnew |= EncodeBoolField(inf, xr, "/sgexEn", sign_ext);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DestRegAddr", Ax7yFRAFcw(dest));
+            opnew |= EncodeIntField(inf, xr, "DestRegAddr", RegisterIndex(dest));
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", Ax7yFRAFcw(src_ix));
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", RegisterIndex(src_ix));
             n++;
 
             // if offset is too big to fit in 8 bits, need a deferaddr() instruction instead
@@ -107,27 +107,27 @@ namespace Sigma300
                 // The deferaddr base opcode replaces the loadia_ab base opcode. The fields ORed in
                 // before this point were looked up against loadia_ab and keep their positions.
                 opnew |= xr._opcode;
-                opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+                opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
                 n++;
-                opnew |= pDbyDX1fQn(inf, xr, "/memSel", src_mem);
+                opnew |= EncodeEnumField(inf, xr, "/memSel", src_mem);
                 n++;
                 // Address1 takes the high byte and Address0 the low byte of the 16-bit offset. For
                 // example, 300 (0x012C) gives Address1 = 0x01 and Address0 = 0x2C. A negative
                 // offset such as -200 becomes two's complement: Address1 = 0xFF and Address0 =
                 // 0x38.
-                opnew |= Gsmy5ahoU0(inf, xr, "Address1", (offset >> 8) & 0xff);
+                opnew |= EncodeIntField(inf, xr, "Address1", (offset >> 8) & 0xff);
                 n++;
-                opnew |= Gsmy5ahoU0(inf, xr, "Address0", (offset >> 0) & 0xff);
+                opnew |= EncodeIntField(inf, xr, "Address0", (offset >> 0) & 0xff);
                 n++;
             }
             else
             {
                 opnew |= xr._opcode;
-                opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+                opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
                 n++;
-                opnew |= pDbyDX1fQn(inf, xr, "/memSel", src_mem);
+                opnew |= EncodeEnumField(inf, xr, "/memSel", src_mem);
                 n++;
-                opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+                opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
                 n++;
             }
             return opnew;
@@ -164,7 +164,7 @@ namespace Sigma300
             // Sorting puts the lowest register first, so dest[0] decides the register class used
             // for DestRegSel. Array.Sort on System.Enum values orders them by their underlying
             // value.
-            REG CommonReg = Rd5yaqaPsQ((REG)dest[0]);
+            REG CommonReg = RegisterGroup((REG)dest[0]);
             // For a pair whose second register sorts at or after BS, the class is forced to Y.
             // Either way, the first element's class alone does not select the encoding.
             if (dest.Length == 2 && (REG)dest[1] >= REG.BS) CommonReg = REG.Y;
@@ -191,19 +191,19 @@ namespace Sigma300
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n1 = 0;
             opcode opnew = new opcode32();
-            opnew |= pDbyDX1fQn(inf, xr, "skip", skip);
+            opnew |= EncodeEnumField(inf, xr, "skip", skip);
             n1++;
-            opnew |= pDbyDX1fQn(inf, xr, "DestRegSel", CommonReg);
+            opnew |= EncodeEnumField(inf, xr, "DestRegSel", CommonReg);
             n1++;
             // DestRegCount is passed as a MODE value built from the register count, so the field
             // lookup happens by enum value.
-            opnew |= pDbyDX1fQn(inf, xr, "DestRegCount", (MODE)(8 + n));
+            opnew |= EncodeEnumField(inf, xr, "DestRegCount", (MODE)(8 + n));
             n1++;
             // The whole dest array is passed to the same "DestRegSel" field, after the single
             // CommonReg value was ORed in above.
-            opnew |= pDbyDX1fQn(inf, xr, "DestRegSel", dest);
+            opnew |= EncodeEnumField(inf, xr, "DestRegSel", dest);
             n1++;
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", Ax7yFRAFcw(src_ix));
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", RegisterIndex(src_ix));
             n1++;
 
             // if offset is too big to fit in 8 bits, need a deferaddr() instruction instead
@@ -217,23 +217,23 @@ namespace Sigma300
                 }
                 xr = fields["deferaddr"];
                 opnew |= xr._opcode;
-                opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+                opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
                 n1++;
-                opnew |= pDbyDX1fQn(inf, xr, "/memSel", src_mem);
+                opnew |= EncodeEnumField(inf, xr, "/memSel", src_mem);
                 n1++;
-                opnew |= Gsmy5ahoU0(inf, xr, "Address1", (offset >> 8) & 0xff);
+                opnew |= EncodeIntField(inf, xr, "Address1", (offset >> 8) & 0xff);
                 n1++;
-                opnew |= Gsmy5ahoU0(inf, xr, "Address0", (offset >> 0) & 0xff);
+                opnew |= EncodeIntField(inf, xr, "Address0", (offset >> 0) & 0xff);
                 n1++;
             }
             else
             {
                 opnew |= xr._opcode;
-                opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+                opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
                 n1++;
-                opnew |= pDbyDX1fQn(inf, xr, "/memSel", src_mem);
+                opnew |= EncodeEnumField(inf, xr, "/memSel", src_mem);
                 n1++;
-                opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+                opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
                 n1++;
             }
             return opnew;
@@ -306,25 +306,25 @@ namespace Sigma300
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n = 0;
             // The base opcode is ORed in first here, because only the short form exists.
-            opcode opnew = (xr._opcode | pDbyDX1fQn(inf, xr, "skip", skip));
+            opcode opnew = (xr._opcode | EncodeEnumField(inf, xr, "skip", skip));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "DestRegSel", Rd5yaqaPsQ(dest));
+            opnew |= EncodeEnumField(inf, xr, "DestRegSel", RegisterGroup(dest));
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/binRev", revbinary);
+            opnew |= EncodeBoolField(inf, xr, "/binRev", revbinary);
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "DestFldWidth", dest_width);
+            opnew |= EncodeEnumField(inf, xr, "DestFldWidth", dest_width);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/sgexEn", sign_ext);
+            opnew |= EncodeBoolField(inf, xr, "/sgexEn", sign_ext);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DestRegAddr", Ax7yFRAFcw(dest));
+            opnew |= EncodeIntField(inf, xr, "DestRegAddr", RegisterIndex(dest));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "/memSel", src_mem);
+            opnew |= EncodeEnumField(inf, xr, "/memSel", src_mem);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+            opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+            opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", Ax7yFRAFcw(src_ix));
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", RegisterIndex(src_ix));
             n++;
 
             return opnew;
@@ -362,7 +362,7 @@ namespace Sigma300
 
             REG src_reg = (REG)src[0];
             // Dispatch goes by register class, not by the register itself.
-            REG src_cat = Rd5yaqaPsQ(src_reg);
+            REG src_cat = RegisterGroup(src_reg);
             bool sat = false;
 
             switch (src_cat)
@@ -439,23 +439,23 @@ namespace Sigma300
             //  embedded in two instructions (i.e. think of them as 16 bit fields that happen to cross from instr0
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n = 0;
-            opcode opnew = (xr._opcode | pDbyDX1fQn(inf, xr, "skip", skip));
+            opcode opnew = (xr._opcode | EncodeEnumField(inf, xr, "skip", skip));
             n++;
             // For register stores, the /memSel flag is passed as false, while dest_mem is encoded
             // separately in the /DM field.
-            opnew |= rRfyf50Mm9(inf, xr, "/memSel", false);
+            opnew |= EncodeBoolField(inf, xr, "/memSel", false);
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "SrcModReg", Rd5yaqaPsQ(src));
+            opnew |= EncodeEnumField(inf, xr, "SrcModReg", RegisterGroup(src));
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", Ax7yFRAFcw(src));
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", RegisterIndex(src));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "/DM", dest_mem);
+            opnew |= EncodeEnumField(inf, xr, "/DM", dest_mem);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+            opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+            opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DestRegAddr", Ax7yFRAFcw(dest_ix));
+            opnew |= EncodeIntField(inf, xr, "DestRegAddr", RegisterIndex(dest_ix));
             n++;
 
             return opnew;
@@ -515,23 +515,23 @@ namespace Sigma300
             //  embedded in two instructions (i.e. think of them as 16 bit fields that happen to cross from instr0
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n = 0;
-            opcode opnew = (xr._opcode | pDbyDX1fQn(inf, xr, "skip", skip));
+            opcode opnew = (xr._opcode | EncodeEnumField(inf, xr, "skip", skip));
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/memSel", true);        // DM always, so TRUE for DM
+            opnew |= EncodeBoolField(inf, xr, "/memSel", true);        // DM always, so TRUE for DM
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "SrcModReg", REG.IX);
+            opnew |= EncodeEnumField(inf, xr, "SrcModReg", REG.IX);
             n++;
             // src_ix is an int and goes into the field as given, with no register-to-address
             // mapping.
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", src_ix);
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", src_ix);
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "/DM", dest_mem);
+            opnew |= EncodeEnumField(inf, xr, "/DM", dest_mem);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+            opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+            opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DestRegAddr", Ax7yFRAFcw(dest_ix));
+            opnew |= EncodeIntField(inf, xr, "DestRegAddr", RegisterIndex(dest_ix));
             n++;
 
             return opnew;
@@ -604,17 +604,17 @@ namespace Sigma300
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n = 0;
             opcode opnew = new opcode32();
-            opnew |= pDbyDX1fQn(inf, xr, "skip", skip);
+            opnew |= EncodeEnumField(inf, xr, "skip", skip);
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "SrcRegSel", Rd5yaqaPsQ(src));
+            opnew |= EncodeEnumField(inf, xr, "SrcRegSel", RegisterGroup(src));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "SrcFld", src_fld);
+            opnew |= EncodeEnumField(inf, xr, "SrcFld", src_fld);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/satEn", do_sat);
+            opnew |= EncodeBoolField(inf, xr, "/satEn", do_sat);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", Ax7yFRAFcw(src));
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", RegisterIndex(src));
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DestRegAddr", Ax7yFRAFcw(dest_ix));
+            opnew |= EncodeIntField(inf, xr, "DestRegAddr", RegisterIndex(dest_ix));
             n++;
 
             // if offset is too big to fit in 8 bits, need a deferaddr() instruction instead
@@ -634,23 +634,23 @@ namespace Sigma300
                 opnew |= xr._opcode;
                 // In this method, /DM is written before /auto, while the loads write /auto first.
                 // The bits are ORed together, so the order does not change the result.
-                opnew |= pDbyDX1fQn(inf, xr, "/DM", dest_mem);
+                opnew |= EncodeEnumField(inf, xr, "/DM", dest_mem);
                 n++;
-                opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+                opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
                 n++;
-                opnew |= Gsmy5ahoU0(inf, xr, "Address1", (offset >> 8) & 0xff);
+                opnew |= EncodeIntField(inf, xr, "Address1", (offset >> 8) & 0xff);
                 n++;
-                opnew |= Gsmy5ahoU0(inf, xr, "Address0", (offset >> 0) & 0xff);
+                opnew |= EncodeIntField(inf, xr, "Address0", (offset >> 0) & 0xff);
                 n++;
             }
             else
             {
                 opnew |= xr._opcode;
-                opnew |= pDbyDX1fQn(inf, xr, "/DM", dest_mem);
+                opnew |= EncodeEnumField(inf, xr, "/DM", dest_mem);
                 n++;
-                opnew |= rRfyf50Mm9(inf, xr, "/auto", !pre_inc);
+                opnew |= EncodeBoolField(inf, xr, "/auto", !pre_inc);
                 n++;
-                opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+                opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
                 n++;
             }
             return opnew;
@@ -713,21 +713,21 @@ namespace Sigma300
             //  embedded in two instructions (i.e. think of them as 16 bit fields that happen to cross from instr0
             //  to instr1), and each equals the result of an interpretation (Fld) lookup, using the same field name.
             int n = 0;
-            opcode opnew = (xr._opcode | pDbyDX1fQn(inf, xr, "skip", skip));
+            opcode opnew = (xr._opcode | EncodeEnumField(inf, xr, "skip", skip));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "SrcRegSel", Rd5yaqaPsQ(src));
+            opnew |= EncodeEnumField(inf, xr, "SrcRegSel", RegisterGroup(src));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "SrcFldWidth", src_width);
+            opnew |= EncodeEnumField(inf, xr, "SrcFldWidth", src_width);
             n++;
-            opnew |= rRfyf50Mm9(inf, xr, "/satEn", do_sat);
+            opnew |= EncodeBoolField(inf, xr, "/satEn", do_sat);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "SrcRegAddr", Ax7yFRAFcw(src));
+            opnew |= EncodeIntField(inf, xr, "SrcRegAddr", RegisterIndex(src));
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DestRegAddr", Ax7yFRAFcw(dest_ix));
+            opnew |= EncodeIntField(inf, xr, "DestRegAddr", RegisterIndex(dest_ix));
             n++;
-            opnew |= pDbyDX1fQn(inf, xr, "/DM", dest_mem);
+            opnew |= EncodeEnumField(inf, xr, "/DM", dest_mem);
             n++;
-            opnew |= Gsmy5ahoU0(inf, xr, "DataMemAdd", offset);
+            opnew |= EncodeIntField(inf, xr, "DataMemAdd", offset);
             n++;
 
             return opnew;

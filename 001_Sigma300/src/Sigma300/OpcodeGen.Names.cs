@@ -40,9 +40,6 @@ namespace Sigma300
         private ulong get_opcode_with_type(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
         private ulong get_opcode_with_type(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
         private ulong get_opcode_with_type(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
-        private ulong pDbyDX1fQn(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
-        private ulong pDbyDX1fQn(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
-        private ulong pDbyDX1fQn(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
         private ulong EncodeEnumField(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
         private ulong EncodeEnumField(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
         private ulong EncodeEnumField(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
@@ -58,9 +55,6 @@ namespace Sigma300
         private ulong encodeFieldInt(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
         private ulong encodeFieldInt(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
         private ulong encodeFieldInt(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
-        private ulong Gsmy5ahoU0(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
-        private ulong Gsmy5ahoU0(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
-        private ulong Gsmy5ahoU0(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
         private ulong BitRange(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
         private ulong BitRange(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
         private ulong BitRange(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
@@ -70,9 +64,6 @@ namespace Sigma300
         private ulong makeBooleanOpcode(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
         private ulong makeBooleanOpcode(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
         private ulong makeBooleanOpcode(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
-        private ulong rRfyf50Mm9(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
-        private ulong rRfyf50Mm9(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
-        private ulong rRfyf50Mm9(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
         private ulong set_bool_field(IErrorInfo inf, Instr instr, string field, params Enum[] values) { return RetrieveFieldFromEnumerationId(inf, instr, field, values); }
         private ulong set_bool_field(IErrorInfo inf, Instr instr, string field, int value) { return RetrieveFieldFromNumbericalValue(inf, instr, field, value); }
         private ulong set_bool_field(IErrorInfo inf, Instr instr, string field, bool value) { return RetrieveFieldFromBooleanValue(inf, instr, field, value); }
@@ -83,7 +74,6 @@ namespace Sigma300
         private int regNumber(REG reg) { return ConvertEnumValue(reg); }
         private int regIndex(REG reg) { return ConvertEnumValue(reg); }
         private int RegisterIndex(REG reg) { return ConvertEnumValue(reg); }
-        private int Ax7yFRAFcw(REG reg) { return ConvertEnumValue(reg); }
         private int get_gen_reg_ordinal(REG reg) { return ConvertEnumValue(reg); }
         private int RegAddress(REG reg) { return ConvertEnumValue(reg); }
         private int get_reg_addr(REG reg) { return ConvertEnumValue(reg); }
@@ -96,7 +86,6 @@ namespace Sigma300
         private REG get_reg_from_xa(REG reg) { return FormalizeRegister(reg); }
         private REG get_reg_type(REG reg) { return FormalizeRegister(reg); }
         private REG Rd5(REG reg) { return FormalizeRegister(reg); }
-        private REG Rd5yaqaPsQ(REG reg) { return FormalizeRegister(reg); }
         private REG regAlias(REG reg) { return FormalizeRegister(reg); }
         private REG reg_phy_to_log(REG reg) { return FormalizeRegister(reg); }
     }
