@@ -286,7 +286,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 retval.index = Sep14;
                 // This flag is set only after the slot check has passed, so a rejected increment
                 // never sets it.
-                dZxvOcKkLA = true;
+                rbIncrementSeen = true;
 
                 // AST REWRITE
                 // elements:          INCREASE, POINTER_LEN, POINTER_MOD
@@ -610,7 +610,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             // the flag is not cleared here.
             if (((RH27 != null) ? RH27.Text : null) != null)
             {
-                BgFvM1UaFE = true;
+                rhFieldSeen = true;
             }
 
             ((RuleReturnScope)retval).Stop = input.LT(-1);
@@ -634,7 +634,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     /// Creates the prediction DFAs; every one used by a decision must exist before that decision
     /// runs.
     /// </summary>
-    private void sD04agtD1t()
+    private void InitializeCyclicDFAs()
     {
         this.dfa8 = new DFA8(this);
         this.dfa12 = new DFA12(this);

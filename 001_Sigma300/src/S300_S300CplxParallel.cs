@@ -295,7 +295,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
             // Records the first ACCUMAB's text, or null when no token was matched. If matching
             // fails earlier, this line is skipped and the field keeps its previous value.
-            opSvN4JFcO = ACCUMAB213 != null ? ACCUMAB213.Text : null;
+            firstAccumABText = ACCUMAB213 != null ? ACCUMAB213.Text : null;
             // AST REWRITE
             retval.Tree = root_0;
             // Each ACCUMAB token gets its own stream so the rewrite emits them in a fixed order.

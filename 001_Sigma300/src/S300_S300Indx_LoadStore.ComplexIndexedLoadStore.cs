@@ -72,11 +72,11 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
 
             if ((return4 != null) && return4.offset)
             {
-                // With an offset memory operand, a post-increment is rejected unless aXD8BMHGUf is
+                // With an offset memory operand, a post-increment is rejected unless postIncrementAllowed is
                 // set; the check runs before the index comparison, so that error wins when both
                 // apply.
                 if (((return5 != null) ? input.ToString((IToken) return5.Start, (IToken) return5.Stop) : null) != null &&
-                     !this.aXD8BMHGUf)
+                     !this.postIncrementAllowed)
                 {
                     throw new SigmaParseExcpetion(Conversions.ToString(0xe8de), input);
                 }
@@ -201,7 +201,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             if ((return4 != null) && return4.offset)
             {
                 if (((return5 != null) ? input.ToString((IToken) return5.Start, (IToken) return5.Stop) : null) != null &&
-                     !this.aXD8BMHGUf)
+                     !this.postIncrementAllowed)
                 {
                     throw new SigmaParseExcpetion(Conversions.ToString(0xe8de), this.input);
                 }
@@ -301,7 +301,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             if ((return4 != null) && return4.offset)
             {
                 if (((return5 != null) ? input.ToString((IToken) return5.Start, (IToken) return5.Stop) : null) != null &&
-                     !this.aXD8BMHGUf)
+                     !this.postIncrementAllowed)
                 {
                     throw new SigmaParseExcpetion(Conversions.ToString(0xe8de), this.input);
                 }
@@ -394,7 +394,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             if ((return4 != null) && return4.offset)
             {
                 if (((return5 != null) ? input.ToString((IToken) return5.Start, (IToken) return5.Stop) : null) != null &&
-                     !this.aXD8BMHGUf)
+                     !this.postIncrementAllowed)
                 {
                     throw new SigmaParseExcpetion(Conversions.ToString(0xe8de), this.input);
                 }

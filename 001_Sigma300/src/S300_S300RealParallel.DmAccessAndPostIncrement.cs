@@ -133,18 +133,18 @@ public partial class S300_S300RealParallel : SigmaParser
 				}
 				// This records only whether a pointer modifier was present, taken from whether the
 				// modifier spans any source text, not what the modifier says.
-				LYnIBSBiDD =(ptr_mod30!=null?input.ToString((IToken)ptr_mod30.Start,(IToken)ptr_mod30.Stop):null) != null;
+				dm0HasPtrMod =(ptr_mod30!=null?input.ToString((IToken)ptr_mod30.Start,(IToken)ptr_mod30.Stop):null) != null;
 				// Only the text before the first '.' of the index operand is kept, so an index
 				// written with a suffix compares by its base name alone; for example "i0.x" gives
 				// "i0". If ptrindex29 were null, Split would be called on null and throw.
-				X3rIZTA7aQ =(ptrindex29!=null?input.ToString((IToken)ptrindex29.Start,(IToken)ptrindex29.Stop):null).Split(new char[]{'.'})[0];
+				dm0IndexName =(ptrindex29!=null?input.ToString((IToken)ptrindex29.Start,(IToken)ptrindex29.Stop):null).Split(new char[]{'.'})[0];
 				// A modifier that names no index is accepted with any operand; only a modifier
 				// that names one is checked.
 				if((ptr_mod30!=null?ptr_mod30.index:null) != null){
 				    // This is a reference comparison between two strings, not String.Equals, so
 				    // equal text held in two different string instances would still count as a
 				    // mismatch.
-				    if((ptr_mod30!=null?ptr_mod30.index:null) != X3rIZTA7aQ){
+				    if((ptr_mod30!=null?ptr_mod30.index:null) != dm0IndexName){
 				        throw new SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(46728), input);}
 				    }
 				retval.Tree = root_0;
@@ -303,12 +303,12 @@ public partial class S300_S300RealParallel : SigmaParser
 						break;
 				}
 				// Records whether a pointer modifier was present in the DM1 operand.
-				ww0IARIEPJ =(ptr_mod37!=null?input.ToString((IToken)ptr_mod37.Start,(IToken)ptr_mod37.Stop):null) != null;
+				dm1HasPtrMod =(ptr_mod37!=null?input.ToString((IToken)ptr_mod37.Start,(IToken)ptr_mod37.Stop):null) != null;
 				// Keeps the base name before the first '.', as in prll_dm0.
-				VcwIxEXEvt =(ptrindex36!=null?input.ToString((IToken)ptrindex36.Start,(IToken)ptrindex36.Stop):null).Split(new char[]{'.'})[0];
+				dm1IndexName =(ptrindex36!=null?input.ToString((IToken)ptrindex36.Start,(IToken)ptrindex36.Stop):null).Split(new char[]{'.'})[0];
 				if((ptr_mod37!=null?ptr_mod37.index:null) != null){
 				    // This is a reference comparison between strings, as in prll_dm0.
-				    if((ptr_mod37!=null?ptr_mod37.index:null) != VcwIxEXEvt){
+				    if((ptr_mod37!=null?ptr_mod37.index:null) != dm1IndexName){
 				        throw new SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(46728), input);}
 				    }
 				retval.Tree = root_0;

@@ -106,7 +106,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             // The accumulator's source text is kept in this field before the tree is built, so
             // code that runs later can read the destination as written. The guard gives null only
             // when no accums result exists.
-            this.XLhI7KY9B2 = accums117 != null ? this.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)accums117).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)accums117).Stop) : (string)null;
+            this.accumAText = accums117 != null ? this.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)accums117).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)accums117).Stop) : (string)null;
             ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
             Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(this.adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (object)retval != null ? (object)((Antlr.Runtime.RuleReturnScope)retval).Tree : (object)null);
             root_0 = this.adaptor.GetNilNode();

@@ -65,7 +65,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             	// Stores the source text of the accumulator, from its first to its last token. It
             	// is null only if accums1 is null.
-            	XLhI7KY9B2 = (accums1 != null ? input.ToString((Antlr.Runtime.IToken) accums1.Start, (Antlr.Runtime.IToken)accums1.Stop) : null);
+            	accumAText = (accums1 != null ? input.ToString((Antlr.Runtime.IToken) accums1.Start, (Antlr.Runtime.IToken)accums1.Stop) : null);
 
 
 

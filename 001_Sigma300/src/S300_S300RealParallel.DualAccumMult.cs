@@ -144,7 +144,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             this.state._fsp--;
             stream_dual_accum_asrc.Add(dual_accum_asrc389.Tree);
             
-            this.XLhI7KY9B2 = (ACCUMA387 != null ? ACCUMA387.Text : null);
+            this.accumAText = (ACCUMA387 != null ? ACCUMA387.Text : null);
             // destix is the destination token's text without its first character. dual_accum_mult
             // compares it with the B half's destix.
             retval.destix = (ACCUMA387 != null ? ACCUMA387.Text : null).Substring(1);
@@ -334,7 +334,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             this.state._fsp--;
             stream_dual_accum_bsrc.Add(dual_accum_bsrc406.Tree);
             
-            this.vpHIHhto5d = (ACCUMB404 != null ? ACCUMB404.Text : null);
+            this.accumBText = (ACCUMB404 != null ? ACCUMB404.Text : null);
             // Mirrors dual_accum_aop, so that destix, accix and xyix from both halves can be
             // compared as strings in dual_accum_mult.
             retval.destix = (ACCUMB404 != null ? ACCUMB404.Text : null).Substring(1);

@@ -18,12 +18,12 @@ stream_dual_data_1B.Add(dual_data_1B2.Tree);PushFollow(FOLLOW_parll_seperator_in
 stream_parll_seperator.Add(parll_seperator5.Tree);PushFollow(FOLLOW_dual_data_1A_in_dual_data_14125);dual_data_1A1=dual_data_1A();state._fsp--;
 // Both halves' source text is stored in fields for later rules, whichever order they appeared in;
 // they are null if the matching sub-rule stopped on a syntax error (no stop token).
-stream_dual_data_1A.Add(dual_data_1A1.Tree);}break;}XLhI7KY9B2=dual_data_1A1!=null?input.ToString((IToken)(dual_data_1A1.Start),(IToken)(dual_data_1A1.Stop)):null;
+stream_dual_data_1A.Add(dual_data_1A1.Tree);}break;}accumAText=dual_data_1A1!=null?input.ToString((IToken)(dual_data_1A1.Start),(IToken)(dual_data_1A1.Stop)):null;
 // The pairing check compares only the second character of each half's source text; both halves
 // must agree there or SigmaParseExcpetion is thrown; a null text skips the check. A half whose
 // text is shorter than two characters makes Substring throw ArgumentOutOfRangeException, which
 // the RecognitionException handler below does not catch.
-vpHIHhto5d=dual_data_1B2!=null?input.ToString((IToken)(dual_data_1B2.Start),(IToken)(dual_data_1B2.Stop)):null;if(XLhI7KY9B2!=null&&vpHIHhto5d!=null&&(dual_data_1A1!=null?input.ToString(
+accumBText=dual_data_1B2!=null?input.ToString((IToken)(dual_data_1B2.Start),(IToken)(dual_data_1B2.Stop)):null;if(accumAText!=null&&accumBText!=null&&(dual_data_1A1!=null?input.ToString(
 (IToken)(dual_data_1A1.Start),(IToken)(dual_data_1A1.Stop)):null).Substring(1,1) != (dual_data_1B2!=null?input.ToString((IToken)(dual_data_1B2.Start),(IToken)
 (dual_data_1B2.Stop)):null).Substring(1,1)){throw new Sigma300.SigmaParseExcpetion(StringRename.get(67364),input);}((ParserRuleReturnScope)retval).Tree 
 = root_0;RewriteRuleSubtreeStream stream_retval=new RewriteRuleSubtreeStream(adaptor,StringRename.get(15452),retval!=null?((ParserRuleReturnScope)retval).Tree:null);

@@ -194,7 +194,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
                 // Also keeps the raw accumulator text in a parser field, in addition to the index
                 // returned in destix.
-                XLhI7KY9B2 = ACCUMA36?.Text;
+                accumAText = ACCUMA36?.Text;
                 // Drops the first character of the accumulator token to leave the index that
                 // dual_data_sq compares against the other side. This assumes the token text holds
                 // at least one character; empty text would make Substring throw.
@@ -276,7 +276,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
                 stream_dual_data_src.Add(dual_data_src41.Tree);
 
-                vpHIHhto5d = ACCUMB39?.Text;
+                accumBText = ACCUMB39?.Text;
                 // Same as the A side: the accumulator index is the token text without its first
                 // character, and it is matched against the A side in dual_data_sq.
                 retval.destix = (ACCUMB39?.Text).Substring(1);
@@ -444,7 +444,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     }
     // $ANTLR end "dual_data_src"
 
-    private void WcvIXZnsuL()
+    private void InitializeCyclicDFAs()
     {
         // Creates the prediction DFAs that other rules of this parser use; this has to happen
         // before any of those rules runs.

@@ -84,8 +84,8 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
                     	stream_accums.Add(accums1.Tree);
                     // Records the A-bank register text for use after this rule returns. The single
-                    // A form leaves vpHIHhto5d untouched.
-                    XLhI7KY9B2 = (accumA != null ? accumA.Text : null);
+                    // A form leaves accumBText untouched.
+                    accumAText = (accumA != null ? accumA.Text : null);
 
 
                     	retval.Tree = root_0;
@@ -113,7 +113,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     break;
                 case 2 :
                     {
-                    // Single form on bank B, mirroring case 1. It records vpHIHhto5d and tags the
+                    // Single form on bank B, mirroring case 1. It records accumBText and tags the
                     // node ALU_B.
                     accumB=(Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)input,ACCUMB,FOLLOW_ACCUMB_in_alu_realinst324); 
                     	stream_ACCUMB.Add(accumB);
@@ -127,7 +127,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     state._fsp--;
 
                     	stream_accums.Add(accums2.Tree);
-                    vpHIHhto5d = (accumB != null ? accumB.Text : null);
+                    accumBText = (accumB != null ? accumB.Text : null);
 
 
                     	retval.Tree = root_0;
@@ -194,7 +194,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     }
                     // Both register fields are set from the first operands. Because of the check
                     // above, the B-half operands differ from the A-half only in their prefix.
-                    XLhI7KY9B2 = (firstA != null ? firstA.Text : null); vpHIHhto5d = (firstB != null ? firstB.Text : null);
+                    accumAText = (firstA != null ? firstA.Text : null); accumBText = (firstB != null ? firstB.Text : null);
 
 
                     	retval.Tree = root_0;
@@ -257,7 +257,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     {
                         throw new Sigma300.SigmaParseExcpetion("invalid instruction", (Antlr.Runtime.IIntStream)input);
                     }
-                    XLhI7KY9B2 = (firstA != null ? firstA.Text : null); vpHIHhto5d = (firstB != null ? firstB.Text : null);
+                    accumAText = (firstA != null ? firstA.Text : null); accumBText = (firstB != null ? firstB.Text : null);
 
 
                     	retval.Tree = root_0;

@@ -14,7 +14,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
         : base(input, state) {
         adaptor = new CommonTreeAdaptor();
         _schedIndexSrc_ = -1;
-        sD04agtD1t();
+        InitializeCyclicDFAs();
         this.gS300  = gS300;
         gParent = gS300;
 

@@ -20,9 +20,9 @@ namespace Sigma300
         private bool _mcFlag;
         private bool repeat_mac;
         private bool repeat_mac_par;
-        private string opSvN4JFcO;
-        private bool dZxvOcKkLA;
-        private bool BgFvM1UaFE;
+        private string firstAccumABText;
+        private bool rbIncrementSeen;
+        private bool rhFieldSeen;
 
         private string Start;
         private string stop;
@@ -74,12 +74,12 @@ namespace Sigma300
 
     public partial class S300_S300RealParallel
     {
-        private string XLhI7KY9B2;
-        private string vpHIHhto5d;
-        private string X3rIZTA7aQ;
-        private string VcwIxEXEvt;
-        private bool LYnIBSBiDD;
-        private bool ww0IARIEPJ;
+        private string accumAText;
+        private string accumBText;
+        private string dm0IndexName;
+        private string dm1IndexName;
+        private bool dm0HasPtrMod;
+        private bool dm1HasPtrMod;
         private string fieldPosition;
         private string accumsText;
 
@@ -123,7 +123,7 @@ namespace Sigma300
 
         private bool memoryArgFlag;
         private bool usedPrtIncRb;
-        private bool aXD8BMHGUf;
+        private bool postIncrementAllowed;
     }
 
     /// <summary>A prediction whose DFA tables are not in the sources (empty tables).</summary>

@@ -557,17 +557,17 @@ namespace Sigma300
 				// The accumulator check compares source text, not tree nodes. Each operand's exact
 				// span, from its start token to its stop token, is read back from the token
 				// stream.
-				XLhI7KY9B2 = dual_data_0A55 != null ? input.ToString(
+				accumAText = dual_data_0A55 != null ? input.ToString(
 										(Antlr.Runtime.IToken)dual_data_0A55.Start,
 										(Antlr.Runtime.IToken)dual_data_0A55.Stop) : null;
-				vpHIHhto5d = dual_data_0B56 != null ? input.ToString(
+				accumBText = dual_data_0B56 != null ? input.ToString(
 										(Antlr.Runtime.IToken)dual_data_0B56.Start,
 										(Antlr.Runtime.IToken)dual_data_0B56.Stop) : null;
 				// The operands must agree in their second character. For example, text whose
 				// second character is '0' paired with text whose second character is '1' is
 				// rejected. Substring(1, 1) needs at least two characters in each span, or it
 				// throws ArgumentOutOfRangeException instead of the mismatch error.
-				if (XLhI7KY9B2 != null && vpHIHhto5d != null && XLhI7KY9B2.Substring(1, 1) != vpHIHhto5d.Substring(1, 1))
+				if (accumAText != null && accumBText != null && accumAText.Substring(1, 1) != accumBText.Substring(1, 1))
 				{
 					// This is raised after both operands and the separator have been consumed, so
 					// the reported position is past the whole parallel expression.
