@@ -975,7 +975,7 @@ public partial class S300Lexer : Lexer {
 
         mWS(); 
         // ID1Start199 and the CommonToken built after mID() record the exact character span of the
-        // name. Its Text is read later as the key of USn48HgPJ, so the span must be taken before
+        // name. Its Text is read later as the key of defines, so the span must be taken before
         // and after that one call only.
         int ID1Start199 = (CharIndex);
         // mID() needs at least two characters, because it takes one character and then requires at
@@ -989,26 +989,26 @@ public partial class S300Lexer : Lexer {
         mMACRO_TEXT(); 
         MACRO_TEXT2 = new CommonToken(input, TokenTypes.Invalid, DefaultTokenChannel, MACRO_TEXT2Start202, CharIndex - 1);
         mNEWLINE(); 
-        // USn48HgPJ maps each defined name to its stored text. A name seen for the first time is
+        // defines maps each defined name to its stored text. A name seen for the first time is
         // added. A repeat only warns and overwrites when the text differs, so redefining a name
         // with the same text stays silent.
-        if ( USn48HgPJ.ContainsKey(ID1.Text) ) 
+        if ( defines.ContainsKey(ID1.Text) ) 
         {
             // Before comparing, the new text is trimmed and any "\r" is removed. For example, "5 "
             // and "5" count as the same text for this check.
-            if ( MACRO_TEXT2.Text.Trim().Replace("\r", "") != USn48HgPJ[ID1.Text])
+            if ( MACRO_TEXT2.Text.Trim().Replace("\r", "") != defines[ID1.Text])
             {
                 // By this point mNEWLINE() has consumed the line break, so input.Line has already
                 // advanced. The warning line is computed from that advanced counter, and the
                 // column is always 0.
                 ParserError position = new ParserError(input.Line - 2, 0);
                 ErrorMgr.ReportWarning(string.Format("Symbol Redefined: {0}", ID1.Text), position);
-                USn48HgPJ[ID1.Text] = MACRO_TEXT2.Text;
+                defines[ID1.Text] = MACRO_TEXT2.Text;
             }
         }
         else 
         {
-            USn48HgPJ.Add(ID1.Text, MACRO_TEXT2.Text);
+            defines.Add(ID1.Text, MACRO_TEXT2.Text);
         }
         // The definition itself is consumed by the lexer and put on the hidden channel, so the
         // parser never sees DEFINE tokens.
@@ -1100,11 +1100,11 @@ public partial class S300Lexer : Lexer {
 
         mNEWLINE(); 
 
-        // Removing a name that is not in USn48HgPJ does not fail. It only reports a warning, and
+        // Removing a name that is not in defines does not fail. It only reports a warning, and
         // the table is left unchanged.
-        if ( USn48HgPJ.ContainsKey(ID3.Text) ) 
+        if ( defines.ContainsKey(ID3.Text) ) 
         {
-            USn48HgPJ.Remove(ID3.Text);
+            defines.Remove(ID3.Text);
         }
         else 
         {

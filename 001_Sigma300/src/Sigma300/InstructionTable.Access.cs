@@ -39,7 +39,7 @@ namespace Sigma300
         /// Fills the value tables (field type name to option name to field value). Their contents
         /// are not in the sources and are not inferred, so the tables stay empty.
         /// </summary>
-        private static void TxslGPg0y4()
+        private static void FillValueTables()
         {
         }
     }

@@ -35,7 +35,7 @@ namespace Sigma300
             instructionsByOpcode = new InstructionMaps.InstructionMap();
             longInstructionsByOpcode = new InstructionMaps.InstructionMap();
             RegisterInstructions();
-            TxslGPg0y4();
+            FillValueTables();
             for (int i = 0; i < Instructions.Count; i++)
             {
                 // The opcode is widened to uint before ulong, so a negative opcode becomes a large

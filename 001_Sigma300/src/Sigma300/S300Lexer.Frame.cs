@@ -13,7 +13,7 @@ public partial class S300Lexer
     public const int DEFAULT_TOKEN_CHANNEL = TokenChannels.Default;
 
     /// <summary>Names defined with #define and their text (mDEFINE, mUNDEFINE).</summary>
-    private readonly Dictionary<string, string> USn48HgPJ = new Dictionary<string, string>();
+    private readonly Dictionary<string, string> defines = new Dictionary<string, string>();
 
     public S300Lexer(ICharStream input)
         : this(input, new RecognizerSharedState())
