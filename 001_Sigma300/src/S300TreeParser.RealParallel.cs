@@ -263,7 +263,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
                     	// Token type 9 is matched here as the TEXT token that names the label or
                     	// memory symbol.
-                    	TEXT1 = (Antlr.Runtime.Tree.CommonTree)Match(input,9,FOLLOW_TEXT_in_load_imm_val6503);  
+                    	TEXT1 = (Antlr.Runtime.Tree.CommonTree)Match(input,TEXT,FOLLOW_TEXT_in_load_imm_val6503);  
 
                     	// Parsing/arith_logic.g:428:4: ( imm_offset )?
                     	int alt54 = 2;

@@ -82,7 +82,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                         throw eee;
                     }
 
-                    COMMA209=(IToken)Match(input,8,FOLLOW_COMMA_in_parll_seperator305);
+                    COMMA209=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_parll_seperator305);
                     COMMA209_tree = (object)adaptor.Create(COMMA209);
                     adaptor.AddChild(root_0, COMMA209_tree);
 

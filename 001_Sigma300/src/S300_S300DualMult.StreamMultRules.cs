@@ -50,7 +50,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             	stream_strm_mult_opsb.Add(strm_mult_opsb3.Tree);
             	// The raw token type 8 is used here in place of the COMMA constant. It must match
             	// the token type of COMMA, or the comma between the two halves will never match.
-            	COMMA4=(IToken)Match(input,8,FOLLOW_COMMA_in_strm_mult_b304);
+            	COMMA4=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_strm_mult_b304);
             	stream_COMMA.Add(COMMA4);
 
             	ACCUMA5=(IToken)Match(input,ACCUMA,FOLLOW_ACCUMA_in_strm_mult_b306);

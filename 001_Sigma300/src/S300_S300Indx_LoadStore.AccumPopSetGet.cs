@@ -484,7 +484,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	stream_sp_offset.Add(sp_offset285.Tree);
             	// The comma between the offset and the accumulator is token 8, the same type that
             	// introduces sat_signext after the accumulator. Each comma is consumed in order.
-            	COMMA286=(IToken)Match(input,8,FOLLOW_COMMA_in_accum_set1390); 
+            	COMMA286=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_accum_set1390); 
             	stream_COMMA.Add(COMMA286);
 
             	PushFollow(FOLLOW_accum_in_accum_set1392);
@@ -627,7 +627,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	sp_off_or_mod292 = sp_off_or_mod();
             	state._fsp--;
             	stream_sp_off_or_mod.Add(sp_off_or_mod292.Tree);
-            	COMMA293=(IToken)Match(input,8,FOLLOW_COMMA_in_accum_get1436); 
+            	COMMA293=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_accum_get1436); 
             	stream_COMMA.Add(COMMA293);
 
             	PushFollow(FOLLOW_accum_in_accum_get1438);

@@ -35,7 +35,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             memories3 = memories();
             state._fsp--;
             stream_memories.Add(memories3.Tree);
-            COMMA4 = (Antlr.Runtime.IToken)Match(input, 8, FOLLOW_COMMA_in_dynamic_array666);
+            COMMA4 = (Antlr.Runtime.IToken)Match(input, COMMA, FOLLOW_COMMA_in_dynamic_array666);
             stream_COMMA.Add(COMMA4);
             INTEGER5 = (Antlr.Runtime.IToken)Match(input, INTEGER, FOLLOW_INTEGER_in_dynamic_array668);
             stream_INTEGER.Add(INTEGER5);
@@ -121,7 +121,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             memories3 = memories();
             state._fsp--;
             stream_memories.Add(memories3.Tree);
-            COMMA4 = (Antlr.Runtime.IToken)Match(input, 8, FOLLOW_COMMA_in_dynamic_release709);
+            COMMA4 = (Antlr.Runtime.IToken)Match(input, COMMA, FOLLOW_COMMA_in_dynamic_release709);
             stream_COMMA.Add(COMMA4);
             INTEGER5 = (Antlr.Runtime.IToken)Match(input, INTEGER, FOLLOW_INTEGER_in_dynamic_release711);
             stream_INTEGER.Add(INTEGER5);

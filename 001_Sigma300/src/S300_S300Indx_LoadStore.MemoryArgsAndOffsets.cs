@@ -50,7 +50,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
             	// resynchronisation set.
             	state._fsp--;
             	stream_sp_off_or_mod.Add(sp_off_or_mod21.Tree);
-            	COMMA22=(IToken)Match(input,8,FOLLOW_COMMA_in_cplx_reg_get2280);
+            	COMMA22=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_cplx_reg_get2280);
             	stream_COMMA.Add(COMMA22);
 
             	PushFollow(FOLLOW_cplx_acc_xy_regs_in_cplx_reg_get2282);
@@ -396,7 +396,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
 
             	// The comma is consumed but never added to the tree, so the result starts with the
             	// pointer index.
-            	COMMA33=(IToken)Match(input,8,FOLLOW_COMMA_in_post_increment2400);
+            	COMMA33=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_post_increment2400);
             	PushFollow(FOLLOW_ptrindex_in_post_increment2405);
             	ptrindex34 = gS300.ptrindex();
             	state._fsp--;
@@ -569,7 +569,7 @@ public partial class S300_S300Indx_LoadStore : global::Sigma300.SigmaParser {
 
                     	// Here the comma is matched in this rule, because prt_inc_rb starts at the
                     	// pointer modifier.
-                    	COMMA36=(IToken)Match(input,8,FOLLOW_COMMA_in_post_increment_cmplx2447);
+                    	COMMA36=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_post_increment_cmplx2447);
                     	PushFollow(FOLLOW_prt_inc_rb_in_post_increment_cmplx2452);
                     	prt_inc_rb37 = prt_inc_rb();
                     	state._fsp--;

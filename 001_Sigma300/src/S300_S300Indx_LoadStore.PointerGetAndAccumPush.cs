@@ -34,7 +34,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			// paired, or error recovery will use the wrong follow set.
 			state._fsp--;
 			streamSpOffOrMod.Add(spOffOrMod.Tree);
-			tokenComma = (IToken)Match(input, 8, FOLLOW_COMMA_in_pointer_get1169);
+			tokenComma = (IToken)Match(input, COMMA, FOLLOW_COMMA_in_pointer_get1169);
 			streamComma.Add(tokenComma);
 			tokenPointerIblm = (IToken)Match(input, POINTER_IBLM, FOLLOW_POINTER_IBLM_in_pointer_get1171);
 			streamPointerIblm.Add(tokenPointerIblm);

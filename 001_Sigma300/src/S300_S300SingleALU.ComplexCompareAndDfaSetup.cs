@@ -126,7 +126,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
                 alt = 1;
             if (alt == 1)
             {
-                commaToken = (Antlr.Runtime.IToken)Match(input, 8, FOLLOW_COMMA_in_alu_cplx_eval_cmp2630);
+                commaToken = (Antlr.Runtime.IToken)Match(input, COMMA, FOLLOW_COMMA_in_alu_cplx_eval_cmp2630);
                 streamComma.Add(commaToken);
                 ccabToken = (Antlr.Runtime.IToken)Match(input, CCAB, FOLLOW_CCAB_in_alu_cplx_eval_cmp2632);
                 streamCcab.Add(ccabToken);

@@ -46,7 +46,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			state._fsp--;
 			stream_alu_rhs_update.Add(alu_rhs_update198.Tree);
 
-			COMMA199=(IToken)Match(input,8,FOLLOW_COMMA_in_alu_rhs_eval_a451);
+			COMMA199=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_alu_rhs_eval_a451);
 			stream_COMMA.Add(COMMA199);
 
 			CCA200=(IToken)Match(input,CCA,FOLLOW_CCA_in_alu_rhs_eval_a453);
@@ -132,7 +132,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		state._fsp--;
 		stream_alu_rhs_update.Add(alu_rhs_update203.Tree);
 
-		COMMA204=(IToken)Match(input,8,FOLLOW_COMMA_in_alu_rhs_eval_b488);
+		COMMA204=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_alu_rhs_eval_b488);
 		stream_COMMA.Add(COMMA204);
 
 		CCB205=(IToken)Match(input,CCB,FOLLOW_CCB_in_alu_rhs_eval_b490);

@@ -232,7 +232,7 @@ namespace Sigma300
 					stream_MODULE.Add(MODULE2);
 
 					// Token type 9 is the TEXT token matched as the module name.
-					TEXT3 = (IToken)Match(input,9,FOLLOW_TEXT_in_module716);  
+					TEXT3 = (IToken)Match(input,TEXT,FOLLOW_TEXT_in_module716);  
 					stream_TEXT.Add(TEXT3);
 
 					// src\\Parser\\S300.g:133:3: ( value )?
