@@ -132,7 +132,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     // pointer "p3" with modulo "m3.y" has slot "p3" against "m3" and is rejected.
                     // The comparison is ordinal string inequality, so case differences count as a
                     // mismatch.
-                    if (cplx_inc_mod11.index != (string)retval.index)
+                    if (cplx_inc_mod11.index != retval.index)
                     {
                         // This is not a RecognitionException, so the catch below does not turn it
                         // into an error node; it leaves the rule and reaches the caller.
