@@ -1943,8 +1943,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             // This is the last triple of the 65535 run: 65535 = 2^16 - 1, step 1, width 16. The
             // two setup calls follow directly after it.
             lrmq6SsujTb = 65535;
-            thNq6LljmoP = 1;
-            rl5q6sTqrj0 = 16;
+            _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res = 1;
+            _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT = 16;
             // These two calls run last, after every list, text, range triple and voltage pair
             // above has its starting value. Any member they read is already assigned. If they were
             // moved earlier, they would find lists still null and numbers still zero. TV26jGCQpqA

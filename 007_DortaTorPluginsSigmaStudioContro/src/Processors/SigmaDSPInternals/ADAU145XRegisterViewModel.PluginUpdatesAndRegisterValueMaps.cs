@@ -14,15 +14,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return thNq6LljmoP;
+                return _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res;
             }
             set
             {
                 // Skips both assignment and notification when the value is unchanged. Note that
                 // NaN != NaN is true, so assigning NaN always notifies.
-                if ((thNq6LljmoP != value))
+                if ((_SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res != value))
                 {
-                    thNq6LljmoP = value;
+                    _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res = value;
                     ChangeProperty("SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res");
                 }
             }
@@ -32,15 +32,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return rl5q6sTqrj0;
+                return _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT;
             }
             set
             {
                 // Notifies only on a real change, which avoids feedback loops with two-way
                 // bindings.
-                if ((rl5q6sTqrj0 != value))
+                if ((_SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT != value))
                 {
-                    rl5q6sTqrj0 = value;
+                    _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT = value;
                     ChangeProperty("SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT");
                 }
             }
