@@ -25,7 +25,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     I9fqpDWVLn0 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265062));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265062));
                 }
             }
         }
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     // during the notice see the new state.
                     K0aqpe0IsZG = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169038));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169038));
 
                     // The switch notice above goes out before the label changes, so a handler
                     // reacting to it still reads the old label text. The label is chosen from the
@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     q72qpck39C8 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265250));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265250));
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     S1mqpAx4Coe = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265360));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265360));
 
                     // Chosen from the field after the switch notice, with the same ordering as the
                     // other switches.
@@ -128,7 +128,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     bxqqp7MORvL = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265534));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265534));
                 }
             }
         }
@@ -149,7 +149,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     ddTqplZNZZq = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265644));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265644));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = ddTqplZNZZq ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606);
                 }
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     kLNqpft9arp = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265818));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265818));
                 }
             }
         }
@@ -190,7 +190,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     jJ2qpB5aRC5 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265928));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265928));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = jJ2qpB5aRC5 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684);
                 }
@@ -210,7 +210,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     mHKqpas22Nc = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266102));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266102));
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     eLvqpUvoFLN = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266212));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266212));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = eLvqpUvoFLN ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762);
                 }
@@ -251,7 +251,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     xYUqpRPhvr6 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266386));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266386));
                 }
             }
         }
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     DBAqpFZdCMA = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266496));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266496));
 
                     // Picked after the switch notice, so a handler of that notice still sees the
                     // previous label.
@@ -295,7 +295,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     hadqpQ7qnWW = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266670));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266670));
                 }
             }
         }
@@ -313,7 +313,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     KcWqpH8PcOB = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266780));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266780));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = KcWqpH8PcOB ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266876) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257918);
                 }
@@ -333,7 +333,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     sS5qpVUNpA8 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266954));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266954));
                 }
             }
         }
@@ -351,7 +351,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     D4mqpyil576 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267064));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267064));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = D4mqpyil576 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267160) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257996);
                 }
@@ -371,7 +371,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     wWAqpvyNKFA = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267238));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267238));
                 }
             }
         }
@@ -389,7 +389,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     d5Hqp50G9GD = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267348));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267348));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = d5Hqp50G9GD ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267444) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258074);
                 }
@@ -409,7 +409,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     esRqpWpsLBC = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267522));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267522));
                 }
             }
         }
@@ -427,7 +427,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     bs0qpmgAVeX = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267632));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267632));
 
                     PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = bs0qpmgAVeX ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267728) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258152);
                 }
@@ -447,7 +447,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     jdOqpnOOWlc = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267806));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267806));
                 }
             }
         }
@@ -469,7 +469,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     tMQqpoAtGUi = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169134));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169134));
 
                     // Written through the property so the label raises its own notice, and only
                     // when the text changes.
@@ -492,7 +492,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     b3vqpOdhEIY = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267916));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267916));
                 }
             }
         }
@@ -513,7 +513,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     Li5qpuJvNSX = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268026));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268026));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = Li5qpuJvNSX ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262712) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256748);
                 }
@@ -533,7 +533,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     u2xqpCIUanL = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268122));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268122));
                 }
             }
         }
@@ -551,7 +551,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     K5sqpPfua0i = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268232));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268232));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = K5sqpPfua0i ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262996) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256826);
                 }
@@ -571,7 +571,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     XlMqpkMRr1R = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268328));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268328));
                 }
             }
         }
@@ -589,7 +589,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     reZqp3P2sUj = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268438));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268438));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = reZqp3P2sUj ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263280) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256904);
                 }
@@ -609,7 +609,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     xm7qpivGI4C = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268534));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268534));
                 }
             }
         }
@@ -631,7 +631,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     fXZqpzqtJlr = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268644));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268644));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = fXZqpzqtJlr ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263564) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256982);
                 }
@@ -651,7 +651,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     PUEqK9rqrhV = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268740));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268740));
                 }
             }
         }
@@ -672,7 +672,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     f4ZqK6UFhsx = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268850));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268850));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = f4ZqK6UFhsx ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263848) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257060);
                 }
@@ -692,7 +692,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     DGvqKq05eKO = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268946));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268946));
                 }
             }
         }
@@ -710,7 +710,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     iAtqKSjtiE3 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269056));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269056));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = iAtqKSjtiE3 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264132) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257138);
                 }
@@ -730,7 +730,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     eX1qKZXYvyg = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269152));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269152));
                 }
             }
         }
@@ -748,7 +748,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     qOLqKLjbdTa = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269262));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269262));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = qOLqKLjbdTa ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216);
                 }
@@ -768,7 +768,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     XXeqKsO6EoN = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269358));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269358));
                 }
             }
         }
@@ -786,7 +786,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     OCFqK8dSPAC = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269468));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269468));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = OCFqK8dSPAC ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294);
                 }
@@ -806,7 +806,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     ob9qKgPvcAq = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269564));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269564));
                 }
             }
         }
@@ -827,7 +827,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     QAjqKTKfnG8 = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269674));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269674));
 
                     PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = QAjqKTKfnG8 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372);
                 }
@@ -847,7 +847,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     JpfqKxuc5BP = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269770));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269770));
                 }
             }
         }
@@ -869,7 +869,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     fSgqKY3pUMg = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169230));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169230));
 
                     // Uses the same two label keys, 265172 for on and 257450 for off, as the MASK2
                     // DM0 BANK3 SUBBANK4 switch. Changing what either key yields changes both
@@ -896,7 +896,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     HJQqKje8gMk = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269880));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269880));
                 }
             }
         }
@@ -914,7 +914,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     ErbqKd6FBmG = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269990));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269990));
 
                     // Shares its on and off label keys, 265456 and 257528, with the MASK2 DM0
                     // BANK3 SUBBANK3 switch, so both labels always read alike for the same state.
@@ -936,7 +936,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     OjlqKhdh64l = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270086));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270086));
                 }
             }
         }
@@ -954,7 +954,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     o0dqKMtq6Gg = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270196));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270196));
 
                     // Shares its label keys, 265740 and 257606, with the MASK2 DM0 BANK3 SUBBANK2
                     // switch.
@@ -976,7 +976,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     JopqKbfxa7M = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270292));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270292));
                 }
             }
         }
@@ -994,7 +994,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     VghqK4bhlOs = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270402));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270402));
 
                     // Shares its label keys, 266024 and 257684, with the MASK2 DM0 BANK3 SUBBANK1
                     // switch.
@@ -1016,7 +1016,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     eNcqKXbH5Bl = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270498));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270498));
                 }
             }
         }
@@ -1038,7 +1038,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 {
                     CVBqKGrVREX = value;
                     // Raise the NotifyPropertyChanged event
-                    a4sq6hpPOJO(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270608));
+                    NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270608));
 
                     // Shares its label keys, 266308 and 257762, with the MASK2 DM0 BANK3 SUBBANK0
                     // switch.

@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 					// Notification for the bool itself is raised first; the text notification
 					// follows from the _String setter on the next line, so listeners see the bit
 					// change before its display text changes.
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264320));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264320));
 					// The text is picked from two resource lookups, one for a cleared bit and one
 					// for a set bit. The lookup keys differ per mask bit, so each bit can carry
 					// its own wording; when editing, keep each pair with its own bit.
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.HIrSQlPvW1o != value)
 				{
 					this.HIrSQlPvW1o = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264494));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264494));
 				}
 			}
 		}
@@ -75,7 +75,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.uruSQfRprZk != value)
 				{
 					this.uruSQfRprZk = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264604));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264604));
 					// Uses its own pair of text keys, distinct from the neighbouring bits of this
 					// register.
 					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK_String = ((!this.uruSQfRprZk) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700));
@@ -94,7 +94,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.lwiSQBvsUAr != value)
 				{
 					this.lwiSQBvsUAr = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264778));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264778));
 				}
 			}
 		}
@@ -114,7 +114,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.iMlSQa6ix2J != value)
 				{
 					this.iMlSQa6ix2J = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264888));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264888));
 					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String = ((!this.iMlSQa6ix2J) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984));
 				}
 			}
@@ -131,7 +131,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.TPoSQU2VoKu != value)
 				{
 					this.TPoSQU2VoKu = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265062));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265062));
 				}
 			}
 		}
@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 					// This notification key sits in a different numeric range from its neighbours,
 					// as do the first bits of the third and fourth registers; each key is still
 					// its own, so do not renumber it to match the others.
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169038));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169038));
 					// The text keys here are the same ones the DM1 BANK3 SUBBANK4 bit of the
 					// fourth register uses, so both bits show the same wording for the same state.
 					// Changing one key pair changes only that bit.
@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.GNISQFBqvT5 != value)
 				{
 					this.GNISQFBqvT5 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265250));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265250));
 				}
 			}
 		}
@@ -190,7 +190,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.BteSQQIYcmF != value)
 				{
 					this.BteSQQIYcmF = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265360));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265360));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = ((!this.BteSQQIYcmF) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456));
 				}
 			}
@@ -207,7 +207,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.QCASQHMs5tW != value)
 				{
 					this.QCASQHMs5tW = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265534));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265534));
 				}
 			}
 		}
@@ -223,7 +223,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.RPFSQVOoVcL != value)
 				{
 					this.RPFSQVOoVcL = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265644));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265644));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = ((!this.RPFSQVOoVcL) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740));
 				}
 			}
@@ -240,7 +240,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.hU2SQyyRYAN != value)
 				{
 					this.hU2SQyyRYAN = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265818));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265818));
 				}
 			}
 		}
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.z1MSQvAYSoj != value)
 				{
 					this.z1MSQvAYSoj = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265928));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265928));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = ((!this.z1MSQvAYSoj) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024));
 				}
 			}
@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.XRbSQ5UexY4 != value)
 				{
 					this.XRbSQ5UexY4 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266102));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266102));
 				}
 			}
 		}
@@ -289,7 +289,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.YM7SQWSVE4y != value)
 				{
 					this.YM7SQWSVE4y = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266212));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266212));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = ((!this.YM7SQWSVE4y) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308));
 				}
 			}
@@ -306,7 +306,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.sMYSQmhhh4K != value)
 				{
 					this.sMYSQmhhh4K = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266386));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266386));
 				}
 			}
 		}
@@ -325,7 +325,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.hKdSQnIveY9 != value)
 				{
 					this.hKdSQnIveY9 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266496));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266496));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = ((!this.hKdSQnIveY9) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257840) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266592));
 				}
 			}
@@ -342,7 +342,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.NXrSQoAr1VA != value)
 				{
 					this.NXrSQoAr1VA = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266670));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266670));
 				}
 			}
 		}
@@ -358,7 +358,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.zm1SQOecKjg != value)
 				{
 					this.zm1SQOecKjg = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266780));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266780));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = ((!this.zm1SQOecKjg) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257918) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266876));
 				}
 			}
@@ -375,7 +375,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.RicSQutaNQJ != value)
 				{
 					this.RicSQutaNQJ = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266954));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266954));
 				}
 			}
 		}
@@ -391,7 +391,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.SC6SQCaut3k != value)
 				{
 					this.SC6SQCaut3k = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267064));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267064));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = ((!this.SC6SQCaut3k) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257996) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267160));
 				}
 			}
@@ -408,7 +408,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.bnaSQPAUP6D != value)
 				{
 					this.bnaSQPAUP6D = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267238));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267238));
 				}
 			}
 		}
@@ -424,7 +424,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.BIDSQkFTR0Y != value)
 				{
 					this.BIDSQkFTR0Y = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267348));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267348));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = ((!this.BIDSQkFTR0Y) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258074) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267444));
 				}
 			}
@@ -441,7 +441,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.OCjSQ3DVn2G != value)
 				{
 					this.OCjSQ3DVn2G = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267522));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267522));
 				}
 			}
 		}
@@ -457,7 +457,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.eTxSQiIniud != value)
 				{
 					this.eTxSQiIniud = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267632));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267632));
 					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = ((!this.eTxSQiIniud) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258152) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267728));
 				}
 			}
@@ -474,7 +474,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.Rq4SQzO14Ow != value)
 				{
 					this.Rq4SQzO14Ow = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267806));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267806));
 				}
 			}
 		}
@@ -493,7 +493,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.DSJSH9oyhJt != value)
 				{
 					this.DSJSH9oyhJt = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169134));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169134));
 					// This bit and the other DM1 BANK1 bits use a text key range of their own
 					// rather than one shared with another register.
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = ((!this.DSJSH9oyhJt) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256670) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262428));
@@ -512,7 +512,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.GQySH6MbHKk != value)
 				{
 					this.GQySH6MbHKk = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267916));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267916));
 				}
 			}
 		}
@@ -528,7 +528,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.GKqSHqnmEuA != value)
 				{
 					this.GKqSHqnmEuA = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268026));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268026));
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = ((!this.GKqSHqnmEuA) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256748) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262712));
 				}
 			}
@@ -545,7 +545,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.IhsSHSiHo3T != value)
 				{
 					this.IhsSHSiHo3T = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268122));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268122));
 				}
 			}
 		}
@@ -561,7 +561,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.RAwSHZbNEZ5 != value)
 				{
 					this.RAwSHZbNEZ5 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268232));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268232));
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = ((!this.RAwSHZbNEZ5) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256826) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262996));
 				}
 			}
@@ -578,7 +578,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.a4hSHLXAEia != value)
 				{
 					this.a4hSHLXAEia = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268328));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268328));
 				}
 			}
 		}
@@ -594,7 +594,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.wIySHs0g4bE != value)
 				{
 					this.wIySHs0g4bE = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268438));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268438));
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = ((!this.wIySHs0g4bE) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256904) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263280));
 				}
 			}
@@ -611,7 +611,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.Q82SH8kyjKo != value)
 				{
 					this.Q82SH8kyjKo = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268534));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268534));
 				}
 			}
 		}
@@ -627,7 +627,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.ot7SHgONWg8 != value)
 				{
 					this.ot7SHgONWg8 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268644));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268644));
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = ((!this.ot7SHgONWg8) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256982) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263564));
 				}
 			}
@@ -644,7 +644,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.dD1SHTJdnc0 != value)
 				{
 					this.dD1SHTJdnc0 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268740));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268740));
 				}
 			}
 		}
@@ -660,7 +660,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.NBmSHx78oLE != value)
 				{
 					this.NBmSHx78oLE = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268850));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268850));
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = ((!this.NBmSHx78oLE) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257060) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263848));
 				}
 			}
@@ -677,7 +677,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.UPxSHYKGoPp != value)
 				{
 					this.UPxSHYKGoPp = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268946));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268946));
 				}
 			}
 		}
@@ -693,7 +693,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.mGgSHjas0OY != value)
 				{
 					this.mGgSHjas0OY = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269056));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269056));
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = ((!this.mGgSHjas0OY) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257138) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264132));
 				}
 			}
@@ -710,7 +710,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.ca0SHdXdqex != value)
 				{
 					this.ca0SHdXdqex = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269152));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269152));
 				}
 			}
 		}
@@ -726,7 +726,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.AfKSHhJqlY8 != value)
 				{
 					this.AfKSHhJqlY8 = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269262));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269262));
 					// The text keys here repeat those of the DM0 BANK0 SUBBANK2 bit in the first
 					// register. Bits with the same bank and sub-bank number share their on/off
 					// wording across DM0 and DM1, while each keeps its own notification key.
@@ -746,7 +746,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.sOoSHM1hnFD != value)
 				{
 					this.sOoSHM1hnFD = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269358));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269358));
 				}
 			}
 		}
@@ -762,7 +762,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.Hh1SHbYVXAo != value)
 				{
 					this.Hh1SHbYVXAo = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269468));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269468));
 					// The text keys are shared with DM0 BANK0 SUBBANK1, as above.
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = ((!this.Hh1SHbYVXAo) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700));
 				}
@@ -780,7 +780,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.eQHSH4hAJxt != value)
 				{
 					this.eQHSH4hAJxt = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269564));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269564));
 				}
 			}
 		}
@@ -796,7 +796,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.J1ZSHXlyDjQ != value)
 				{
 					this.J1ZSHXlyDjQ = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269674));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269674));
 					// The text keys are shared with DM0 BANK0 SUBBANK0, as above.
 					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = ((!this.J1ZSHXlyDjQ) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984));
 				}
@@ -814,7 +814,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.qFySHGFVSnE != value)
 				{
 					this.qFySHGFVSnE = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269770));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269770));
 				}
 			}
 		}
@@ -834,7 +834,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.P3CSH05i4od != value)
 				{
 					this.P3CSH05i4od = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169230));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169230));
 					// The text keys are shared with DM0 BANK3 SUBBANK4 in the second register.
 					this.PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = ((!this.P3CSH05i4od) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172));
 				}
@@ -852,7 +852,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.uZDSHEymKbb != value)
 				{
 					this.uZDSHEymKbb = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269880));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269880));
 				}
 			}
 		}
@@ -868,7 +868,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.iG1SH1UGAOm != value)
 				{
 					this.iG1SH1UGAOm = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269990));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269990));
 					// The text keys are shared with DM0 BANK3 SUBBANK3 in the second register.
 					this.PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = ((!this.iG1SH1UGAOm) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456));
 				}
@@ -886,7 +886,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 				if (this.vTySHJfPryw != value)
 				{
 					this.vTySHJfPryw = value;
-					this.gLGS4g5nwZK(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270086));
+					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270086));
 				}
 			}
 		}
