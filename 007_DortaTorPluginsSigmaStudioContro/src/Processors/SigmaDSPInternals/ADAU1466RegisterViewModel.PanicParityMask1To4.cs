@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return I9fqpDWVLn0;
+                return _PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String;
             }
 
             set
@@ -21,9 +21,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 // String != compares text, not references, so assigning an equal string built
                 // elsewhere raises nothing. Null to null raises nothing, while null to empty text
                 // counts as a change and raises a notice.
-                if (I9fqpDWVLn0 != value)
+                if (_PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String != value)
                 {
-                    I9fqpDWVLn0 = value;
+                    _PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265062));
                 }
@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return K0aqpe0IsZG;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK;
             }
 
             set
@@ -46,11 +46,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 // This guard keeps a repeated write of the same state from raising a notice or
                 // rewriting the label. It also stops a loop when a handler writes back the value
                 // it was just told about.
-                if (K0aqpe0IsZG != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK != value)
                 {
                     // The field is stored before the notice so handlers that read the property
                     // during the notice see the new state.
-                    K0aqpe0IsZG = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169038));
 
@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                     // again, the label shows the latest state. The label is written through its
                     // property, not its field, so listeners get a second, separate notice for the
                     // text, and none if the text is unchanged.
-                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String = K0aqpe0IsZG ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450);
                 }
             }
         }
@@ -73,16 +73,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return q72qpck39C8;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String;
             }
 
             set
             {
                 // Same text-based guard as the other labels. When the switch rewrites this label
                 // to the text it already holds, no second notice is raised.
-                if (q72qpck39C8 != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String != value)
                 {
-                    q72qpck39C8 = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265250));
                 }
@@ -97,20 +97,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return S1mqpAx4Coe;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK;
             }
 
             set
             {
-                if (S1mqpAx4Coe != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK != value)
                 {
-                    S1mqpAx4Coe = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265360));
 
                     // Chosen from the field after the switch notice, with the same ordering as the
                     // other switches.
-                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = S1mqpAx4Coe ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528);
                 }
             }
         }
@@ -119,14 +119,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return bxqqp7MORvL;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String;
             }
 
             set
             {
-                if (bxqqp7MORvL != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String != value)
                 {
-                    bxqqp7MORvL = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265534));
                 }
@@ -140,18 +140,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return ddTqplZNZZq;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK;
             }
 
             set
             {
-                if (ddTqplZNZZq != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK != value)
                 {
-                    ddTqplZNZZq = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265644));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = ddTqplZNZZq ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606);
                 }
             }
         }
@@ -160,14 +160,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return kLNqpft9arp;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String;
             }
 
             set
             {
-                if (kLNqpft9arp != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String != value)
                 {
-                    kLNqpft9arp = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265818));
                 }
@@ -181,18 +181,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return jJ2qpB5aRC5;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK;
             }
 
             set
             {
-                if (jJ2qpB5aRC5 != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK != value)
                 {
-                    jJ2qpB5aRC5 = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265928));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = jJ2qpB5aRC5 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684);
                 }
             }
         }
@@ -201,14 +201,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return mHKqpas22Nc;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String;
             }
 
             set
             {
-                if (mHKqpas22Nc != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String != value)
                 {
-                    mHKqpas22Nc = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266102));
                 }
@@ -222,18 +222,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return eLvqpUvoFLN;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK;
             }
 
             set
             {
-                if (eLvqpUvoFLN != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK != value)
                 {
-                    eLvqpUvoFLN = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266212));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = eLvqpUvoFLN ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762);
                 }
             }
         }
@@ -242,14 +242,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return xYUqpRPhvr6;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String;
             }
 
             set
             {
-                if (xYUqpRPhvr6 != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String != value)
                 {
-                    xYUqpRPhvr6 = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266386));
                 }
@@ -264,20 +264,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return DBAqpFZdCMA;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK;
             }
 
             set
             {
-                if (DBAqpFZdCMA != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK != value)
                 {
-                    DBAqpFZdCMA = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266496));
 
                     // Picked after the switch notice, so a handler of that notice still sees the
                     // previous label.
-                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = DBAqpFZdCMA ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266592) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257840);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266592) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257840);
                 }
             }
         }
@@ -286,14 +286,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return hadqpQ7qnWW;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String;
             }
 
             set
             {
-                if (hadqpQ7qnWW != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String != value)
                 {
-                    hadqpQ7qnWW = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266670));
                 }
@@ -304,18 +304,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return KcWqpH8PcOB;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK;
             }
 
             set
             {
-                if (KcWqpH8PcOB != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK != value)
                 {
-                    KcWqpH8PcOB = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266780));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = KcWqpH8PcOB ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266876) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257918);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266876) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257918);
                 }
             }
         }
@@ -324,14 +324,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return sS5qpVUNpA8;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String;
             }
 
             set
             {
-                if (sS5qpVUNpA8 != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String != value)
                 {
-                    sS5qpVUNpA8 = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266954));
                 }
@@ -342,18 +342,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return D4mqpyil576;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK;
             }
 
             set
             {
-                if (D4mqpyil576 != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK != value)
                 {
-                    D4mqpyil576 = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267064));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = D4mqpyil576 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267160) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257996);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267160) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257996);
                 }
             }
         }
@@ -362,14 +362,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return wWAqpvyNKFA;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String;
             }
 
             set
             {
-                if (wWAqpvyNKFA != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String != value)
                 {
-                    wWAqpvyNKFA = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267238));
                 }
@@ -380,18 +380,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return d5Hqp50G9GD;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK;
             }
 
             set
             {
-                if (d5Hqp50G9GD != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK != value)
                 {
-                    d5Hqp50G9GD = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267348));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = d5Hqp50G9GD ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267444) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258074);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267444) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258074);
                 }
             }
         }
@@ -400,14 +400,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return esRqpWpsLBC;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String;
             }
 
             set
             {
-                if (esRqpWpsLBC != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String != value)
                 {
-                    esRqpWpsLBC = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267522));
                 }
@@ -418,18 +418,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return bs0qpmgAVeX;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK;
             }
 
             set
             {
-                if (bs0qpmgAVeX != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK != value)
                 {
-                    bs0qpmgAVeX = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267632));
 
-                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = bs0qpmgAVeX ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267728) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258152);
+                    PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267728) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258152);
                 }
             }
         }
@@ -438,14 +438,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return jdOqpnOOWlc;
+                return _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String;
             }
 
             set
             {
-                if (jdOqpnOOWlc != value)
+                if (_PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String != value)
                 {
-                    jdOqpnOOWlc = value;
+                    _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267806));
                 }
@@ -460,20 +460,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return tMQqpoAtGUi;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK;
             }
 
             set
             {
-                if (tMQqpoAtGUi != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK != value)
                 {
-                    tMQqpoAtGUi = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169134));
 
                     // Written through the property so the label raises its own notice, and only
                     // when the text changes.
-                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = tMQqpoAtGUi ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262428) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256670);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262428) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256670);
                 }
             }
         }
@@ -482,15 +482,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return b3vqpOdhEIY;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String;
             }
 
             set
             {
                 // Equal text from the switch raises no notice here.
-                if (b3vqpOdhEIY != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String != value)
                 {
-                    b3vqpOdhEIY = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267916));
                 }
@@ -504,18 +504,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return Li5qpuJvNSX;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK;
             }
 
             set
             {
-                if (Li5qpuJvNSX != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK != value)
                 {
-                    Li5qpuJvNSX = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268026));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = Li5qpuJvNSX ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262712) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256748);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262712) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256748);
                 }
             }
         }
@@ -524,14 +524,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return u2xqpCIUanL;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String;
             }
 
             set
             {
-                if (u2xqpCIUanL != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String != value)
                 {
-                    u2xqpCIUanL = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268122));
                 }
@@ -542,18 +542,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return K5sqpPfua0i;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK;
             }
 
             set
             {
-                if (K5sqpPfua0i != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK != value)
                 {
-                    K5sqpPfua0i = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268232));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = K5sqpPfua0i ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262996) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256826);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262996) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256826);
                 }
             }
         }
@@ -562,14 +562,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return XlMqpkMRr1R;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String;
             }
 
             set
             {
-                if (XlMqpkMRr1R != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String != value)
                 {
-                    XlMqpkMRr1R = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268328));
                 }
@@ -580,18 +580,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return reZqp3P2sUj;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK;
             }
 
             set
             {
-                if (reZqp3P2sUj != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK != value)
                 {
-                    reZqp3P2sUj = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268438));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = reZqp3P2sUj ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263280) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256904);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263280) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256904);
                 }
             }
         }
@@ -600,14 +600,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return xm7qpivGI4C;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String;
             }
 
             set
             {
-                if (xm7qpivGI4C != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String != value)
                 {
-                    xm7qpivGI4C = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268534));
                 }
@@ -622,18 +622,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return fXZqpzqtJlr;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK;
             }
 
             set
             {
-                if (fXZqpzqtJlr != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK != value)
                 {
-                    fXZqpzqtJlr = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268644));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = fXZqpzqtJlr ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263564) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256982);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263564) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256982);
                 }
             }
         }
@@ -642,14 +642,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return PUEqK9rqrhV;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String;
             }
 
             set
             {
-                if (PUEqK9rqrhV != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String != value)
                 {
-                    PUEqK9rqrhV = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268740));
                 }
@@ -663,18 +663,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return f4ZqK6UFhsx;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK;
             }
 
             set
             {
-                if (f4ZqK6UFhsx != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK != value)
                 {
-                    f4ZqK6UFhsx = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268850));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = f4ZqK6UFhsx ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263848) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257060);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263848) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257060);
                 }
             }
         }
@@ -683,14 +683,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return DGvqKq05eKO;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String;
             }
 
             set
             {
-                if (DGvqKq05eKO != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String != value)
                 {
-                    DGvqKq05eKO = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268946));
                 }
@@ -701,18 +701,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return iAtqKSjtiE3;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK;
             }
 
             set
             {
-                if (iAtqKSjtiE3 != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK != value)
                 {
-                    iAtqKSjtiE3 = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269056));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = iAtqKSjtiE3 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264132) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257138);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264132) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257138);
                 }
             }
         }
@@ -721,14 +721,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return eX1qKZXYvyg;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String;
             }
 
             set
             {
-                if (eX1qKZXYvyg != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String != value)
                 {
-                    eX1qKZXYvyg = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269152));
                 }
@@ -739,18 +739,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return qOLqKLjbdTa;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK;
             }
 
             set
             {
-                if (qOLqKLjbdTa != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK != value)
                 {
-                    qOLqKLjbdTa = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269262));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = qOLqKLjbdTa ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216);
                 }
             }
         }
@@ -759,14 +759,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return XXeqKsO6EoN;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String;
             }
 
             set
             {
-                if (XXeqKsO6EoN != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String != value)
                 {
-                    XXeqKsO6EoN = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269358));
                 }
@@ -777,18 +777,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return OCFqK8dSPAC;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK;
             }
 
             set
             {
-                if (OCFqK8dSPAC != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK != value)
                 {
-                    OCFqK8dSPAC = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269468));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = OCFqK8dSPAC ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294);
                 }
             }
         }
@@ -797,14 +797,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return ob9qKgPvcAq;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String;
             }
 
             set
             {
-                if (ob9qKgPvcAq != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String != value)
                 {
-                    ob9qKgPvcAq = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269564));
                 }
@@ -818,18 +818,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return QAjqKTKfnG8;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK;
             }
 
             set
             {
-                if (QAjqKTKfnG8 != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK != value)
                 {
-                    QAjqKTKfnG8 = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269674));
 
-                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = QAjqKTKfnG8 ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372);
+                    PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372);
                 }
             }
         }
@@ -838,14 +838,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return JpfqKxuc5BP;
+                return _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String;
             }
 
             set
             {
-                if (JpfqKxuc5BP != value)
+                if (_PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String != value)
                 {
-                    JpfqKxuc5BP = value;
+                    _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269770));
                 }
@@ -860,21 +860,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return fSgqKY3pUMg;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK;
             }
 
             set
             {
-                if (fSgqKY3pUMg != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK != value)
                 {
-                    fSgqKY3pUMg = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169230));
 
                     // Uses the same two label keys, 265172 for on and 257450 for off, as the MASK2
                     // DM0 BANK3 SUBBANK4 switch. Changing what either key yields changes both
                     // labels.
-                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = fSgqKY3pUMg ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450);
+                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450);
                 }
             }
         }
@@ -887,14 +887,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return HJQqKje8gMk;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String;
             }
 
             set
             {
-                if (HJQqKje8gMk != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String != value)
                 {
-                    HJQqKje8gMk = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269880));
                 }
@@ -905,20 +905,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return ErbqKd6FBmG;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK;
             }
 
             set
             {
-                if (ErbqKd6FBmG != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK != value)
                 {
-                    ErbqKd6FBmG = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269990));
 
                     // Shares its on and off label keys, 265456 and 257528, with the MASK2 DM0
                     // BANK3 SUBBANK3 switch, so both labels always read alike for the same state.
-                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = ErbqKd6FBmG ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528);
+                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528);
                 }
             }
         }
@@ -927,14 +927,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return OjlqKhdh64l;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String;
             }
 
             set
             {
-                if (OjlqKhdh64l != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String != value)
                 {
-                    OjlqKhdh64l = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270086));
                 }
@@ -945,20 +945,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return o0dqKMtq6Gg;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK;
             }
 
             set
             {
-                if (o0dqKMtq6Gg != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK != value)
                 {
-                    o0dqKMtq6Gg = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270196));
 
                     // Shares its label keys, 265740 and 257606, with the MASK2 DM0 BANK3 SUBBANK2
                     // switch.
-                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK_String = o0dqKMtq6Gg ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606);
+                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK_String = _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606);
                 }
             }
         }
@@ -967,14 +967,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return JopqKbfxa7M;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK_String;
             }
 
             set
             {
-                if (JopqKbfxa7M != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK_String != value)
                 {
-                    JopqKbfxa7M = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270292));
                 }
@@ -985,20 +985,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return VghqK4bhlOs;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK;
             }
 
             set
             {
-                if (VghqK4bhlOs != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK != value)
                 {
-                    VghqK4bhlOs = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270402));
 
                     // Shares its label keys, 266024 and 257684, with the MASK2 DM0 BANK3 SUBBANK1
                     // switch.
-                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK_String = VghqK4bhlOs ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684);
+                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK_String = _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684);
                 }
             }
         }
@@ -1007,14 +1007,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return eNcqKXbH5Bl;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK_String;
             }
 
             set
             {
-                if (eNcqKXbH5Bl != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK_String != value)
                 {
-                    eNcqKXbH5Bl = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK_String = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270498));
                 }
@@ -1029,20 +1029,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         {
             get
             {
-                return CVBqKGrVREX;
+                return _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK;
             }
 
             set
             {
-                if (CVBqKGrVREX != value)
+                if (_PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK != value)
                 {
-                    CVBqKGrVREX = value;
+                    _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK = value;
                     // Raise the NotifyPropertyChanged event
                     NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270608));
 
                     // Shares its label keys, 266308 and 257762, with the MASK2 DM0 BANK3 SUBBANK0
                     // switch.
-                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK_String = CVBqKGrVREX ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762);
+                    PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK_String = _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762);
                 }
             }
         }

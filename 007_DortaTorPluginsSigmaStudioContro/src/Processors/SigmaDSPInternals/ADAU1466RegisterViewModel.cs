@@ -763,105 +763,105 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         private bool QMBqpI1swjI;
 
-        private string I9fqpDWVLn0;
+        private string _PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String;
 
-        private bool K0aqpe0IsZG;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK;
 
-        private string q72qpck39C8;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String;
 
-        private bool S1mqpAx4Coe;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK;
 
-        private string bxqqp7MORvL;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String;
 
-        private bool ddTqplZNZZq;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK;
 
-        private string kLNqpft9arp;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String;
 
-        private bool jJ2qpB5aRC5;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK;
 
-        private string mHKqpas22Nc;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String;
 
-        private bool eLvqpUvoFLN;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK;
 
-        private string xYUqpRPhvr6;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String;
 
-        private bool DBAqpFZdCMA;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK;
 
-        private string hadqpQ7qnWW;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String;
 
-        private bool KcWqpH8PcOB;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK;
 
-        private string sS5qpVUNpA8;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String;
 
-        private bool D4mqpyil576;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK;
 
-        private string wWAqpvyNKFA;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String;
 
-        private bool d5Hqp50G9GD;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK;
 
-        private string esRqpWpsLBC;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String;
 
-        private bool bs0qpmgAVeX;
+        private bool _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK;
 
-        private string jdOqpnOOWlc;
+        private string _PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String;
 
-        private bool tMQqpoAtGUi;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK;
 
-        private string b3vqpOdhEIY;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String;
 
-        private bool Li5qpuJvNSX;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK;
 
-        private string u2xqpCIUanL;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String;
 
-        private bool K5sqpPfua0i;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK;
 
-        private string XlMqpkMRr1R;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String;
 
-        private bool reZqp3P2sUj;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK;
 
-        private string xm7qpivGI4C;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String;
 
-        private bool fXZqpzqtJlr;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK;
 
-        private string PUEqK9rqrhV;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String;
 
-        private bool f4ZqK6UFhsx;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK;
 
-        private string DGvqKq05eKO;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String;
 
-        private bool iAtqKSjtiE3;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK;
 
-        private string eX1qKZXYvyg;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String;
 
-        private bool qOLqKLjbdTa;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK;
 
-        private string XXeqKsO6EoN;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String;
 
-        private bool OCFqK8dSPAC;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK;
 
-        private string ob9qKgPvcAq;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String;
 
-        private bool QAjqKTKfnG8;
+        private bool _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK;
 
-        private string JpfqKxuc5BP;
+        private string _PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String;
 
-        private bool fSgqKY3pUMg;
+        private bool _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK;
 
-        private string HJQqKje8gMk;
+        private string _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String;
 
-        private bool ErbqKd6FBmG;
+        private bool _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK;
 
-        private string OjlqKhdh64l;
+        private string _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String;
 
-        private bool o0dqKMtq6Gg;
+        private bool _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK;
 
-        private string JopqKbfxa7M;
+        private string _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK2_MASK_String;
 
-        private bool VghqK4bhlOs;
+        private bool _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK;
 
-        private string eNcqKXbH5Bl;
+        private string _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK1_MASK_String;
 
-        private bool CVBqKGrVREX;
+        private bool _PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK0_MASK;
 
         private string hoYqK0UbgeA;
 

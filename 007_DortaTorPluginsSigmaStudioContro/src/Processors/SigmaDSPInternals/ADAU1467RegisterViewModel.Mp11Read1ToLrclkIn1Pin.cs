@@ -96,23 +96,23 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_IN0_PIN Register
-        private bool bclkIn0Pull;
+        private bool _BCLK_IN0_PIN_reg_BCLK_IN_PULL;
         /// <summary>
         /// True maps to "BCLK_IN_PULL_UP" and false to "BCLK_IN_PULL_DOWN". The same pair of labels
         /// is used for every pin register below.
         /// </summary>
         public bool BCLK_IN0_PIN_reg_BCLK_IN_PULL
         {
-            get { return bclkIn0Pull; }
+            get { return _BCLK_IN0_PIN_reg_BCLK_IN_PULL; }
             set
             {
-                if (bclkIn0Pull != value)
+                if (_BCLK_IN0_PIN_reg_BCLK_IN_PULL != value)
                 {
-                    bclkIn0Pull = value;
+                    _BCLK_IN0_PIN_reg_BCLK_IN_PULL = value;
                     OnPropertyChanged("BCLK_IN0_PIN_reg_BCLK_IN_PULL");
                     // The label is refreshed only on an actual change of the flag. It is never
                     // computed in the getter, so the stored string is what bindings read.
-                    BCLK_IN0_PIN_reg_BCLK_IN_PULL_String = bclkIn0Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_IN0_PIN_reg_BCLK_IN_PULL_String = _BCLK_IN0_PIN_reg_BCLK_IN_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -130,19 +130,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn0Slew;
+        private string _BCLK_IN0_PIN_reg_BCLK_IN_SLEW;
         /// <summary>
         /// This holds the selected slew entry as free text. The setter does not check that the
         /// value appears in the slew list, so any string, including null, is stored and announced.
         /// </summary>
         public string BCLK_IN0_PIN_reg_BCLK_IN_SLEW
         {
-            get { return bclkIn0Slew; }
+            get { return _BCLK_IN0_PIN_reg_BCLK_IN_SLEW; }
             set
             {
-                if (bclkIn0Slew != value)
+                if (_BCLK_IN0_PIN_reg_BCLK_IN_SLEW != value)
                 {
-                    bclkIn0Slew = value;
+                    _BCLK_IN0_PIN_reg_BCLK_IN_SLEW = value;
                     OnPropertyChanged("BCLK_IN0_PIN_reg_BCLK_IN_SLEW");
                 }
             }
@@ -169,19 +169,19 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn0Drive;
+        private string _BCLK_IN0_PIN_reg_BCLK_IN_DRIVE;
         /// <summary>
         /// The selected drive strength, also stored as unchecked text. It behaves like the slew
         /// selection.
         /// </summary>
         public string BCLK_IN0_PIN_reg_BCLK_IN_DRIVE
         {
-            get { return bclkIn0Drive; }
+            get { return _BCLK_IN0_PIN_reg_BCLK_IN_DRIVE; }
             set
             {
-                if (bclkIn0Drive != value)
+                if (_BCLK_IN0_PIN_reg_BCLK_IN_DRIVE != value)
                 {
-                    bclkIn0Drive = value;
+                    _BCLK_IN0_PIN_reg_BCLK_IN_DRIVE = value;
                     OnPropertyChanged("BCLK_IN0_PIN_reg_BCLK_IN_DRIVE");
                 }
             }
@@ -208,23 +208,23 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_IN1_PIN Register
-        private bool bclkIn1Pull;
+        private bool _BCLK_IN1_PIN_reg_BCLK_IN_PULL;
         /// <summary>
         /// The BCLK_IN1 register repeats BCLK_IN0's shape. Each pin has its own fields, so editing
         /// one pin never raises notifications for another.
         /// </summary>
         public bool BCLK_IN1_PIN_reg_BCLK_IN_PULL
         {
-            get { return bclkIn1Pull; }
+            get { return _BCLK_IN1_PIN_reg_BCLK_IN_PULL; }
             set
             {
-                if (bclkIn1Pull != value)
+                if (_BCLK_IN1_PIN_reg_BCLK_IN_PULL != value)
                 {
-                    bclkIn1Pull = value;
+                    _BCLK_IN1_PIN_reg_BCLK_IN_PULL = value;
                     OnPropertyChanged("BCLK_IN1_PIN_reg_BCLK_IN_PULL");
                     // The label text does not include the pin number, so the labels for pins 0 to
                     // 3 are identical for the same flag value.
-                    BCLK_IN1_PIN_reg_BCLK_IN_PULL_String = bclkIn1Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_IN1_PIN_reg_BCLK_IN_PULL_String = _BCLK_IN1_PIN_reg_BCLK_IN_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -242,18 +242,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn1Slew;
+        private string _BCLK_IN1_PIN_reg_BCLK_IN_SLEW;
         /// <summary>
         /// This field is independent of the BCLK_IN1 slew list, just as for pin 0.
         /// </summary>
         public string BCLK_IN1_PIN_reg_BCLK_IN_SLEW
         {
-            get { return bclkIn1Slew; }
+            get { return _BCLK_IN1_PIN_reg_BCLK_IN_SLEW; }
             set
             {
-                if (bclkIn1Slew != value)
+                if (_BCLK_IN1_PIN_reg_BCLK_IN_SLEW != value)
                 {
-                    bclkIn1Slew = value;
+                    _BCLK_IN1_PIN_reg_BCLK_IN_SLEW = value;
                     OnPropertyChanged("BCLK_IN1_PIN_reg_BCLK_IN_SLEW");
                 }
             }
@@ -277,15 +277,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn1Drive;
+        private string _BCLK_IN1_PIN_reg_BCLK_IN_DRIVE;
         public string BCLK_IN1_PIN_reg_BCLK_IN_DRIVE
         {
-            get { return bclkIn1Drive; }
+            get { return _BCLK_IN1_PIN_reg_BCLK_IN_DRIVE; }
             set
             {
-                if (bclkIn1Drive != value)
+                if (_BCLK_IN1_PIN_reg_BCLK_IN_DRIVE != value)
                 {
-                    bclkIn1Drive = value;
+                    _BCLK_IN1_PIN_reg_BCLK_IN_DRIVE = value;
                     OnPropertyChanged("BCLK_IN1_PIN_reg_BCLK_IN_DRIVE");
                 }
             }
@@ -306,22 +306,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_IN2_PIN Register
-        private bool bclkIn2Pull;
+        private bool _BCLK_IN2_PIN_reg_BCLK_IN_PULL;
         /// <summary>
         /// The BCLK_IN2 register has the same pull, slew and drive layout as the other clock pins.
         /// </summary>
         public bool BCLK_IN2_PIN_reg_BCLK_IN_PULL
         {
-            get { return bclkIn2Pull; }
+            get { return _BCLK_IN2_PIN_reg_BCLK_IN_PULL; }
             set
             {
-                if (bclkIn2Pull != value)
+                if (_BCLK_IN2_PIN_reg_BCLK_IN_PULL != value)
                 {
-                    bclkIn2Pull = value;
+                    _BCLK_IN2_PIN_reg_BCLK_IN_PULL = value;
                     OnPropertyChanged("BCLK_IN2_PIN_reg_BCLK_IN_PULL");
                     // The flag is raised first, then the label, as in every pull setter in this
                     // file.
-                    BCLK_IN2_PIN_reg_BCLK_IN_PULL_String = bclkIn2Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_IN2_PIN_reg_BCLK_IN_PULL_String = _BCLK_IN2_PIN_reg_BCLK_IN_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -339,15 +339,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn2Slew;
+        private string _BCLK_IN2_PIN_reg_BCLK_IN_SLEW;
         public string BCLK_IN2_PIN_reg_BCLK_IN_SLEW
         {
-            get { return bclkIn2Slew; }
+            get { return _BCLK_IN2_PIN_reg_BCLK_IN_SLEW; }
             set
             {
-                if (bclkIn2Slew != value)
+                if (_BCLK_IN2_PIN_reg_BCLK_IN_SLEW != value)
                 {
-                    bclkIn2Slew = value;
+                    _BCLK_IN2_PIN_reg_BCLK_IN_SLEW = value;
                     OnPropertyChanged("BCLK_IN2_PIN_reg_BCLK_IN_SLEW");
                 }
             }
@@ -366,15 +366,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn2Drive;
+        private string _BCLK_IN2_PIN_reg_BCLK_IN_DRIVE;
         public string BCLK_IN2_PIN_reg_BCLK_IN_DRIVE
         {
-            get { return bclkIn2Drive; }
+            get { return _BCLK_IN2_PIN_reg_BCLK_IN_DRIVE; }
             set
             {
-                if (bclkIn2Drive != value)
+                if (_BCLK_IN2_PIN_reg_BCLK_IN_DRIVE != value)
                 {
-                    bclkIn2Drive = value;
+                    _BCLK_IN2_PIN_reg_BCLK_IN_DRIVE = value;
                     OnPropertyChanged("BCLK_IN2_PIN_reg_BCLK_IN_DRIVE");
                 }
             }
@@ -395,21 +395,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_IN3_PIN Register
-        private bool bclkIn3Pull;
+        private bool _BCLK_IN3_PIN_reg_BCLK_IN_PULL;
         /// <summary>
         /// The BCLK_IN3 register has the same layout. Its property names carry the pin index, while
         /// the field-name suffix stays BCLK_IN_*.
         /// </summary>
         public bool BCLK_IN3_PIN_reg_BCLK_IN_PULL
         {
-            get { return bclkIn3Pull; }
+            get { return _BCLK_IN3_PIN_reg_BCLK_IN_PULL; }
             set
             {
-                if (bclkIn3Pull != value)
+                if (_BCLK_IN3_PIN_reg_BCLK_IN_PULL != value)
                 {
-                    bclkIn3Pull = value;
+                    _BCLK_IN3_PIN_reg_BCLK_IN_PULL = value;
                     OnPropertyChanged("BCLK_IN3_PIN_reg_BCLK_IN_PULL");
-                    BCLK_IN3_PIN_reg_BCLK_IN_PULL_String = bclkIn3Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_IN3_PIN_reg_BCLK_IN_PULL_String = _BCLK_IN3_PIN_reg_BCLK_IN_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -427,15 +427,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn3Slew;
+        private string _BCLK_IN3_PIN_reg_BCLK_IN_SLEW;
         public string BCLK_IN3_PIN_reg_BCLK_IN_SLEW
         {
-            get { return bclkIn3Slew; }
+            get { return _BCLK_IN3_PIN_reg_BCLK_IN_SLEW; }
             set
             {
-                if (bclkIn3Slew != value)
+                if (_BCLK_IN3_PIN_reg_BCLK_IN_SLEW != value)
                 {
-                    bclkIn3Slew = value;
+                    _BCLK_IN3_PIN_reg_BCLK_IN_SLEW = value;
                     OnPropertyChanged("BCLK_IN3_PIN_reg_BCLK_IN_SLEW");
                 }
             }
@@ -454,15 +454,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkIn3Drive;
+        private string _BCLK_IN3_PIN_reg_BCLK_IN_DRIVE;
         public string BCLK_IN3_PIN_reg_BCLK_IN_DRIVE
         {
-            get { return bclkIn3Drive; }
+            get { return _BCLK_IN3_PIN_reg_BCLK_IN_DRIVE; }
             set
             {
-                if (bclkIn3Drive != value)
+                if (_BCLK_IN3_PIN_reg_BCLK_IN_DRIVE != value)
                 {
-                    bclkIn3Drive = value;
+                    _BCLK_IN3_PIN_reg_BCLK_IN_DRIVE = value;
                     OnPropertyChanged("BCLK_IN3_PIN_reg_BCLK_IN_DRIVE");
                 }
             }
@@ -483,22 +483,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_OUT0_PIN Register
-        private bool bclkOut0Pull;
+        private bool _BCLK_OUT0_PIN_reg_BCLK_OUT_PULL;
         /// <summary>
         /// For output pins the pull flag is exposed under a BCLK_OUT_PULL name.
         /// </summary>
         public bool BCLK_OUT0_PIN_reg_BCLK_OUT_PULL
         {
-            get { return bclkOut0Pull; }
+            get { return _BCLK_OUT0_PIN_reg_BCLK_OUT_PULL; }
             set
             {
-                if (bclkOut0Pull != value)
+                if (_BCLK_OUT0_PIN_reg_BCLK_OUT_PULL != value)
                 {
-                    bclkOut0Pull = value;
+                    _BCLK_OUT0_PIN_reg_BCLK_OUT_PULL = value;
                     OnPropertyChanged("BCLK_OUT0_PIN_reg_BCLK_OUT_PULL");
                     // The label strings chosen here are the literals shown. The _String property
                     // reflects exactly these texts, not the property name.
-                    BCLK_OUT0_PIN_reg_BCLK_OUT_PULL_String = bclkOut0Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_OUT0_PIN_reg_BCLK_OUT_PULL_String = _BCLK_OUT0_PIN_reg_BCLK_OUT_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -519,15 +519,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// <summary>
         /// This is the output pin's slew selection and is stored unchecked like the input pins.
         /// </summary>
-        private string bclkOut0Slew;
+        private string _BCLK_OUT0_PIN_reg_BCLK_OUT_SLEW;
         public string BCLK_OUT0_PIN_reg_BCLK_OUT_SLEW
         {
-            get { return bclkOut0Slew; }
+            get { return _BCLK_OUT0_PIN_reg_BCLK_OUT_SLEW; }
             set
             {
-                if (bclkOut0Slew != value)
+                if (_BCLK_OUT0_PIN_reg_BCLK_OUT_SLEW != value)
                 {
-                    bclkOut0Slew = value;
+                    _BCLK_OUT0_PIN_reg_BCLK_OUT_SLEW = value;
                     OnPropertyChanged("BCLK_OUT0_PIN_reg_BCLK_OUT_SLEW");
                 }
             }
@@ -579,20 +579,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_OUT1_PIN Register
-        private bool bclkOut1Pull;
+        private bool _BCLK_OUT1_PIN_reg_BCLK_OUT_PULL;
         /// <summary>
         /// The BCLK_OUT1 register follows the same pattern as BCLK_OUT0.
         /// </summary>
         public bool BCLK_OUT1_PIN_reg_BCLK_OUT_PULL
         {
-            get { return bclkOut1Pull; }
+            get { return _BCLK_OUT1_PIN_reg_BCLK_OUT_PULL; }
             set
             {
-                if (bclkOut1Pull != value)
+                if (_BCLK_OUT1_PIN_reg_BCLK_OUT_PULL != value)
                 {
-                    bclkOut1Pull = value;
+                    _BCLK_OUT1_PIN_reg_BCLK_OUT_PULL = value;
                     OnPropertyChanged("BCLK_OUT1_PIN_reg_BCLK_OUT_PULL");
-                    BCLK_OUT1_PIN_reg_BCLK_OUT_PULL_String = bclkOut1Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_OUT1_PIN_reg_BCLK_OUT_PULL_String = _BCLK_OUT1_PIN_reg_BCLK_OUT_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -610,15 +610,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkOut1Slew;
+        private string _BCLK_OUT1_PIN_reg_BCLK_OUT_SLEW;
         public string BCLK_OUT1_PIN_reg_BCLK_OUT_SLEW
         {
-            get { return bclkOut1Slew; }
+            get { return _BCLK_OUT1_PIN_reg_BCLK_OUT_SLEW; }
             set
             {
-                if (bclkOut1Slew != value)
+                if (_BCLK_OUT1_PIN_reg_BCLK_OUT_SLEW != value)
                 {
-                    bclkOut1Slew = value;
+                    _BCLK_OUT1_PIN_reg_BCLK_OUT_SLEW = value;
                     OnPropertyChanged("BCLK_OUT1_PIN_reg_BCLK_OUT_SLEW");
                 }
             }
@@ -666,20 +666,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_OUT2_PIN Register
-        private bool bclkOut2Pull;
+        private bool _BCLK_OUT2_PIN_reg_BCLK_OUT_PULL;
         /// <summary>
         /// The BCLK_OUT2 register follows the same pattern as BCLK_OUT0.
         /// </summary>
         public bool BCLK_OUT2_PIN_reg_BCLK_OUT_PULL
         {
-            get { return bclkOut2Pull; }
+            get { return _BCLK_OUT2_PIN_reg_BCLK_OUT_PULL; }
             set
             {
-                if (bclkOut2Pull != value)
+                if (_BCLK_OUT2_PIN_reg_BCLK_OUT_PULL != value)
                 {
-                    bclkOut2Pull = value;
+                    _BCLK_OUT2_PIN_reg_BCLK_OUT_PULL = value;
                     OnPropertyChanged("BCLK_OUT2_PIN_reg_BCLK_OUT_PULL");
-                    BCLK_OUT2_PIN_reg_BCLK_OUT_PULL_String = bclkOut2Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_OUT2_PIN_reg_BCLK_OUT_PULL_String = _BCLK_OUT2_PIN_reg_BCLK_OUT_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -697,15 +697,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkOut2Slew;
+        private string _BCLK_OUT2_PIN_reg_BCLK_OUT_SLEW;
         public string BCLK_OUT2_PIN_reg_BCLK_OUT_SLEW
         {
-            get { return bclkOut2Slew; }
+            get { return _BCLK_OUT2_PIN_reg_BCLK_OUT_SLEW; }
             set
             {
-                if (bclkOut2Slew != value)
+                if (_BCLK_OUT2_PIN_reg_BCLK_OUT_SLEW != value)
                 {
-                    bclkOut2Slew = value;
+                    _BCLK_OUT2_PIN_reg_BCLK_OUT_SLEW = value;
                     OnPropertyChanged("BCLK_OUT2_PIN_reg_BCLK_OUT_SLEW");
                 }
             }
@@ -753,20 +753,20 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region BCLK_OUT3_PIN Register
-        private bool bclkOut3Pull;
+        private bool _BCLK_OUT3_PIN_reg_BCLK_OUT_PULL;
         /// <summary>
         /// The BCLK_OUT3 register follows the same pattern as BCLK_OUT0.
         /// </summary>
         public bool BCLK_OUT3_PIN_reg_BCLK_OUT_PULL
         {
-            get { return bclkOut3Pull; }
+            get { return _BCLK_OUT3_PIN_reg_BCLK_OUT_PULL; }
             set
             {
-                if (bclkOut3Pull != value)
+                if (_BCLK_OUT3_PIN_reg_BCLK_OUT_PULL != value)
                 {
-                    bclkOut3Pull = value;
+                    _BCLK_OUT3_PIN_reg_BCLK_OUT_PULL = value;
                     OnPropertyChanged("BCLK_OUT3_PIN_reg_BCLK_OUT_PULL");
-                    BCLK_OUT3_PIN_reg_BCLK_OUT_PULL_String = bclkOut3Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    BCLK_OUT3_PIN_reg_BCLK_OUT_PULL_String = _BCLK_OUT3_PIN_reg_BCLK_OUT_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -784,15 +784,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string bclkOut3Slew;
+        private string _BCLK_OUT3_PIN_reg_BCLK_OUT_SLEW;
         public string BCLK_OUT3_PIN_reg_BCLK_OUT_SLEW
         {
-            get { return bclkOut3Slew; }
+            get { return _BCLK_OUT3_PIN_reg_BCLK_OUT_SLEW; }
             set
             {
-                if (bclkOut3Slew != value)
+                if (_BCLK_OUT3_PIN_reg_BCLK_OUT_SLEW != value)
                 {
-                    bclkOut3Slew = value;
+                    _BCLK_OUT3_PIN_reg_BCLK_OUT_SLEW = value;
                     OnPropertyChanged("BCLK_OUT3_PIN_reg_BCLK_OUT_SLEW");
                 }
             }
@@ -840,22 +840,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region LRCLK_IN0_PIN Register
-        private bool lrclkIn0Pull;
+        private bool _LRCLK_IN0_PIN_reg_LRCLK_IN_PULL;
         /// <summary>
         /// The LRCLK_IN0 register uses the same pull, slew and drive layout as the bit-clock pins.
         /// </summary>
         public bool LRCLK_IN0_PIN_reg_LRCLK_IN_PULL
         {
-            get { return lrclkIn0Pull; }
+            get { return _LRCLK_IN0_PIN_reg_LRCLK_IN_PULL; }
             set
             {
-                if (lrclkIn0Pull != value)
+                if (_LRCLK_IN0_PIN_reg_LRCLK_IN_PULL != value)
                 {
-                    lrclkIn0Pull = value;
+                    _LRCLK_IN0_PIN_reg_LRCLK_IN_PULL = value;
                     OnPropertyChanged("LRCLK_IN0_PIN_reg_LRCLK_IN_PULL");
                     // The label literals are the ones written here. The mapping is still true to
                     // the first string and false to the second.
-                    LRCLK_IN0_PIN_reg_LRCLK_IN_PULL_String = lrclkIn0Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    LRCLK_IN0_PIN_reg_LRCLK_IN_PULL_String = _LRCLK_IN0_PIN_reg_LRCLK_IN_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -873,18 +873,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string lrclkIn0Slew;
+        private string _LRCLK_IN0_PIN_reg_LRCLK_IN_SLEW;
         /// <summary>
         /// The frame-clock slew selection is unchecked text with change-only notification.
         /// </summary>
         public string LRCLK_IN0_PIN_reg_LRCLK_IN_SLEW
         {
-            get { return lrclkIn0Slew; }
+            get { return _LRCLK_IN0_PIN_reg_LRCLK_IN_SLEW; }
             set
             {
-                if (lrclkIn0Slew != value)
+                if (_LRCLK_IN0_PIN_reg_LRCLK_IN_SLEW != value)
                 {
-                    lrclkIn0Slew = value;
+                    _LRCLK_IN0_PIN_reg_LRCLK_IN_SLEW = value;
                     OnPropertyChanged("LRCLK_IN0_PIN_reg_LRCLK_IN_SLEW");
                 }
             }
@@ -935,22 +935,22 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
         #endregion
         #region LRCLK_IN1_PIN Register
-        private bool lrclkIn1Pull;
+        private bool _LRCLK_IN1_PIN_reg_LRCLK_IN_PULL;
         /// <summary>
         /// The LRCLK_IN1 register has the same layout as LRCLK_IN0, with separate backing fields.
         /// </summary>
         public bool LRCLK_IN1_PIN_reg_LRCLK_IN_PULL
         {
-            get { return lrclkIn1Pull; }
+            get { return _LRCLK_IN1_PIN_reg_LRCLK_IN_PULL; }
             set
             {
-                if (lrclkIn1Pull != value)
+                if (_LRCLK_IN1_PIN_reg_LRCLK_IN_PULL != value)
                 {
-                    lrclkIn1Pull = value;
+                    _LRCLK_IN1_PIN_reg_LRCLK_IN_PULL = value;
                     OnPropertyChanged("LRCLK_IN1_PIN_reg_LRCLK_IN_PULL");
                     // As with the other pins, the label stays null until this flag is first
                     // changed.
-                    LRCLK_IN1_PIN_reg_LRCLK_IN_PULL_String = lrclkIn1Pull == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
+                    LRCLK_IN1_PIN_reg_LRCLK_IN_PULL_String = _LRCLK_IN1_PIN_reg_LRCLK_IN_PULL == true ? "BCLK_IN_PULL_UP" : "BCLK_IN_PULL_DOWN";
                 }
             }
         }
@@ -968,15 +968,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 }
             }
         }
-        private string lrclkIn1Slew;
+        private string _LRCLK_IN1_PIN_reg_LRCLK_IN_SLEW;
         public string LRCLK_IN1_PIN_reg_LRCLK_IN_SLEW
         {
-            get { return lrclkIn1Slew; }
+            get { return _LRCLK_IN1_PIN_reg_LRCLK_IN_SLEW; }
             set
             {
-                if (lrclkIn1Slew != value)
+                if (_LRCLK_IN1_PIN_reg_LRCLK_IN_SLEW != value)
                 {
-                    lrclkIn1Slew = value;
+                    _LRCLK_IN1_PIN_reg_LRCLK_IN_SLEW = value;
                     OnPropertyChanged("LRCLK_IN1_PIN_reg_LRCLK_IN_SLEW");
                 }
             }

@@ -13,18 +13,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.asWSQ7FII4M;
+				return this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK;
 			}
 			set
 			{
 				// Setting the value it already holds does nothing: no notification is raised and
 				// the text is not recomputed. A binding that writes back an unchanged value
 				// therefore causes no extra UI traffic.
-				if (this.asWSQ7FII4M != value)
+				if (this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK != value)
 				{
 					// The field is assigned before the notification so that a handler reading this
 					// property during the change event sees the new value.
-					this.asWSQ7FII4M = value;
+					this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK = value;
 					// Notification for the bool itself is raised first; the text notification
 					// follows from the _String setter on the next line, so listeners see the bit
 					// change before its display text changes.
@@ -32,7 +32,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 					// The text is picked from two resource lookups, one for a cleared bit and one
 					// for a set bit. The lookup keys differ per mask bit, so each bit can carry
 					// its own wording; when editing, keep each pair with its own bit.
-					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK_String = ((!this.asWSQ7FII4M) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416));
+					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK_String = ((!this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416));
 				}
 			}
 		}
@@ -46,15 +46,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.HIrSQlPvW1o;
+				return this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK_String;
 			}
 			set
 			{
 				// String comparison here is by value, so assigning equal text again raises no
 				// notification.
-				if (this.HIrSQlPvW1o != value)
+				if (this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK_String != value)
 				{
-					this.HIrSQlPvW1o = value;
+					this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK2_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264494));
 				}
 			}
@@ -68,17 +68,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.uruSQfRprZk;
+				return this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK;
 			}
 			set
 			{
-				if (this.uruSQfRprZk != value)
+				if (this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK != value)
 				{
-					this.uruSQfRprZk = value;
+					this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264604));
 					// Uses its own pair of text keys, distinct from the neighbouring bits of this
 					// register.
-					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK_String = ((!this.uruSQfRprZk) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700));
+					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK_String = ((!this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700));
 				}
 			}
 		}
@@ -87,13 +87,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.lwiSQBvsUAr;
+				return this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK_String;
 			}
 			set
 			{
-				if (this.lwiSQBvsUAr != value)
+				if (this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK_String != value)
 				{
-					this.lwiSQBvsUAr = value;
+					this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK1_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264778));
 				}
 			}
@@ -107,15 +107,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.iMlSQa6ix2J;
+				return this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK;
 			}
 			set
 			{
-				if (this.iMlSQa6ix2J != value)
+				if (this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK != value)
 				{
-					this.iMlSQa6ix2J = value;
+					this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264888));
-					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String = ((!this.iMlSQa6ix2J) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984));
+					this.PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String = ((!this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984));
 				}
 			}
 		}
@@ -124,13 +124,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.TPoSQU2VoKu;
+				return this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String;
 			}
 			set
 			{
-				if (this.TPoSQU2VoKu != value)
+				if (this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String != value)
 				{
-					this.TPoSQU2VoKu = value;
+					this._PANIC_PARITY_MASK1_reg_DM0_BANK0_SUBBANK0_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265062));
 				}
 			}
@@ -144,13 +144,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.K8mSQR92uLs;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK;
 			}
 			set
 			{
-				if (this.K8mSQR92uLs != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK != value)
 				{
-					this.K8mSQR92uLs = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK = value;
 					// This notification key sits in a different numeric range from its neighbours,
 					// as do the first bits of the third and fourth registers; each key is still
 					// its own, so do not renumber it to match the others.
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 					// The text keys here are the same ones the DM1 BANK3 SUBBANK4 bit of the
 					// fourth register uses, so both bits show the same wording for the same state.
 					// Changing one key pair changes only that bit.
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String = ((!this.K8mSQR92uLs) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172));
 				}
 			}
 		}
@@ -167,13 +167,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.GNISQFBqvT5;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String;
 			}
 			set
 			{
-				if (this.GNISQFBqvT5 != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String != value)
 				{
-					this.GNISQFBqvT5 = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK4_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265250));
 				}
 			}
@@ -183,15 +183,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.BteSQQIYcmF;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK;
 			}
 			set
 			{
-				if (this.BteSQQIYcmF != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK != value)
 				{
-					this.BteSQQIYcmF = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265360));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = ((!this.BteSQQIYcmF) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456));
 				}
 			}
 		}
@@ -200,13 +200,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.QCASQHMs5tW;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String;
 			}
 			set
 			{
-				if (this.QCASQHMs5tW != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String != value)
 				{
-					this.QCASQHMs5tW = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK3_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265534));
 				}
 			}
@@ -216,15 +216,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.RPFSQVOoVcL;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK;
 			}
 			set
 			{
-				if (this.RPFSQVOoVcL != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK != value)
 				{
-					this.RPFSQVOoVcL = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265644));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = ((!this.RPFSQVOoVcL) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257606) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265740));
 				}
 			}
 		}
@@ -233,13 +233,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.hU2SQyyRYAN;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String;
 			}
 			set
 			{
-				if (this.hU2SQyyRYAN != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String != value)
 				{
-					this.hU2SQyyRYAN = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK2_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265818));
 				}
 			}
@@ -249,15 +249,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.z1MSQvAYSoj;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK;
 			}
 			set
 			{
-				if (this.z1MSQvAYSoj != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK != value)
 				{
-					this.z1MSQvAYSoj = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265928));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = ((!this.z1MSQvAYSoj) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257684) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266024));
 				}
 			}
 		}
@@ -266,13 +266,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.XRbSQ5UexY4;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String;
 			}
 			set
 			{
-				if (this.XRbSQ5UexY4 != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String != value)
 				{
-					this.XRbSQ5UexY4 = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK1_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266102));
 				}
 			}
@@ -282,15 +282,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.YM7SQWSVE4y;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK;
 			}
 			set
 			{
-				if (this.YM7SQWSVE4y != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK != value)
 				{
-					this.YM7SQWSVE4y = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266212));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = ((!this.YM7SQWSVE4y) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257762) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266308));
 				}
 			}
 		}
@@ -299,13 +299,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.sMYSQmhhh4K;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String;
 			}
 			set
 			{
-				if (this.sMYSQmhhh4K != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String != value)
 				{
-					this.sMYSQmhhh4K = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK3_SUBBANK0_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266386));
 				}
 			}
@@ -318,15 +318,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.hKdSQnIveY9;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK;
 			}
 			set
 			{
-				if (this.hKdSQnIveY9 != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK != value)
 				{
-					this.hKdSQnIveY9 = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266496));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = ((!this.hKdSQnIveY9) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257840) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266592));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257840) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266592));
 				}
 			}
 		}
@@ -335,13 +335,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.NXrSQoAr1VA;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String;
 			}
 			set
 			{
-				if (this.NXrSQoAr1VA != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String != value)
 				{
-					this.NXrSQoAr1VA = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK4_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266670));
 				}
 			}
@@ -351,15 +351,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.zm1SQOecKjg;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK;
 			}
 			set
 			{
-				if (this.zm1SQOecKjg != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK != value)
 				{
-					this.zm1SQOecKjg = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266780));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = ((!this.zm1SQOecKjg) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257918) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266876));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257918) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266876));
 				}
 			}
 		}
@@ -368,13 +368,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.RicSQutaNQJ;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String;
 			}
 			set
 			{
-				if (this.RicSQutaNQJ != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String != value)
 				{
-					this.RicSQutaNQJ = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK3_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(266954));
 				}
 			}
@@ -384,15 +384,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.SC6SQCaut3k;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK;
 			}
 			set
 			{
-				if (this.SC6SQCaut3k != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK != value)
 				{
-					this.SC6SQCaut3k = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267064));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = ((!this.SC6SQCaut3k) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257996) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267160));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257996) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267160));
 				}
 			}
 		}
@@ -401,13 +401,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.bnaSQPAUP6D;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String;
 			}
 			set
 			{
-				if (this.bnaSQPAUP6D != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String != value)
 				{
-					this.bnaSQPAUP6D = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK2_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267238));
 				}
 			}
@@ -417,15 +417,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.BIDSQkFTR0Y;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK;
 			}
 			set
 			{
-				if (this.BIDSQkFTR0Y != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK != value)
 				{
-					this.BIDSQkFTR0Y = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267348));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = ((!this.BIDSQkFTR0Y) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258074) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267444));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258074) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267444));
 				}
 			}
 		}
@@ -434,13 +434,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.OCjSQ3DVn2G;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String;
 			}
 			set
 			{
-				if (this.OCjSQ3DVn2G != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String != value)
 				{
-					this.OCjSQ3DVn2G = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK1_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267522));
 				}
 			}
@@ -450,15 +450,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.eTxSQiIniud;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK;
 			}
 			set
 			{
-				if (this.eTxSQiIniud != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK != value)
 				{
-					this.eTxSQiIniud = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267632));
-					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = ((!this.eTxSQiIniud) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258152) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267728));
+					this.PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = ((!this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(258152) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267728));
 				}
 			}
 		}
@@ -467,13 +467,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.Rq4SQzO14Ow;
+				return this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String;
 			}
 			set
 			{
-				if (this.Rq4SQzO14Ow != value)
+				if (this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String != value)
 				{
-					this.Rq4SQzO14Ow = value;
+					this._PANIC_PARITY_MASK2_reg_DM0_BANK2_SUBBANK0_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267806));
 				}
 			}
@@ -486,17 +486,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.DSJSH9oyhJt;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK;
 			}
 			set
 			{
-				if (this.DSJSH9oyhJt != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK != value)
 				{
-					this.DSJSH9oyhJt = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169134));
 					// This bit and the other DM1 BANK1 bits use a text key range of their own
 					// rather than one shared with another register.
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = ((!this.DSJSH9oyhJt) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256670) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262428));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256670) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262428));
 				}
 			}
 		}
@@ -505,13 +505,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.GQySH6MbHKk;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String;
 			}
 			set
 			{
-				if (this.GQySH6MbHKk != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String != value)
 				{
-					this.GQySH6MbHKk = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK4_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(267916));
 				}
 			}
@@ -521,15 +521,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.GKqSHqnmEuA;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK;
 			}
 			set
 			{
-				if (this.GKqSHqnmEuA != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK != value)
 				{
-					this.GKqSHqnmEuA = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268026));
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = ((!this.GKqSHqnmEuA) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256748) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262712));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256748) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262712));
 				}
 			}
 		}
@@ -538,13 +538,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.IhsSHSiHo3T;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String;
 			}
 			set
 			{
-				if (this.IhsSHSiHo3T != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String != value)
 				{
-					this.IhsSHSiHo3T = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK3_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268122));
 				}
 			}
@@ -554,15 +554,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.RAwSHZbNEZ5;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK;
 			}
 			set
 			{
-				if (this.RAwSHZbNEZ5 != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK != value)
 				{
-					this.RAwSHZbNEZ5 = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268232));
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = ((!this.RAwSHZbNEZ5) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256826) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262996));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256826) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(262996));
 				}
 			}
 		}
@@ -571,13 +571,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.a4hSHLXAEia;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String;
 			}
 			set
 			{
-				if (this.a4hSHLXAEia != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String != value)
 				{
-					this.a4hSHLXAEia = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK2_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268328));
 				}
 			}
@@ -587,15 +587,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.wIySHs0g4bE;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK;
 			}
 			set
 			{
-				if (this.wIySHs0g4bE != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK != value)
 				{
-					this.wIySHs0g4bE = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268438));
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = ((!this.wIySHs0g4bE) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256904) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263280));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256904) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263280));
 				}
 			}
 		}
@@ -604,13 +604,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.Q82SH8kyjKo;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String;
 			}
 			set
 			{
-				if (this.Q82SH8kyjKo != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String != value)
 				{
-					this.Q82SH8kyjKo = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK1_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268534));
 				}
 			}
@@ -620,15 +620,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.ot7SHgONWg8;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK;
 			}
 			set
 			{
-				if (this.ot7SHgONWg8 != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK != value)
 				{
-					this.ot7SHgONWg8 = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268644));
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = ((!this.ot7SHgONWg8) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256982) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263564));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(256982) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263564));
 				}
 			}
 		}
@@ -637,13 +637,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.dD1SHTJdnc0;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String;
 			}
 			set
 			{
-				if (this.dD1SHTJdnc0 != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String != value)
 				{
-					this.dD1SHTJdnc0 = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK1_SUBBANK0_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268740));
 				}
 			}
@@ -653,15 +653,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.NBmSHx78oLE;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK;
 			}
 			set
 			{
-				if (this.NBmSHx78oLE != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK != value)
 				{
-					this.NBmSHx78oLE = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268850));
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = ((!this.NBmSHx78oLE) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257060) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263848));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257060) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(263848));
 				}
 			}
 		}
@@ -670,13 +670,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.UPxSHYKGoPp;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String;
 			}
 			set
 			{
-				if (this.UPxSHYKGoPp != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String != value)
 				{
-					this.UPxSHYKGoPp = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK4_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(268946));
 				}
 			}
@@ -686,15 +686,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.mGgSHjas0OY;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK;
 			}
 			set
 			{
-				if (this.mGgSHjas0OY != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK != value)
 				{
-					this.mGgSHjas0OY = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269056));
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = ((!this.mGgSHjas0OY) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257138) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264132));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257138) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264132));
 				}
 			}
 		}
@@ -703,13 +703,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.ca0SHdXdqex;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String;
 			}
 			set
 			{
-				if (this.ca0SHdXdqex != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String != value)
 				{
-					this.ca0SHdXdqex = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK3_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269152));
 				}
 			}
@@ -719,18 +719,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.AfKSHhJqlY8;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK;
 			}
 			set
 			{
-				if (this.AfKSHhJqlY8 != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK != value)
 				{
-					this.AfKSHhJqlY8 = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269262));
 					// The text keys here repeat those of the DM0 BANK0 SUBBANK2 bit in the first
 					// register. Bits with the same bank and sub-bank number share their on/off
 					// wording across DM0 and DM1, while each keeps its own notification key.
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = ((!this.AfKSHhJqlY8) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257216) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264416));
 				}
 			}
 		}
@@ -739,13 +739,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.sOoSHM1hnFD;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String;
 			}
 			set
 			{
-				if (this.sOoSHM1hnFD != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String != value)
 				{
-					this.sOoSHM1hnFD = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK2_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269358));
 				}
 			}
@@ -755,16 +755,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.Hh1SHbYVXAo;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK;
 			}
 			set
 			{
-				if (this.Hh1SHbYVXAo != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK != value)
 				{
-					this.Hh1SHbYVXAo = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269468));
 					// The text keys are shared with DM0 BANK0 SUBBANK1, as above.
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = ((!this.Hh1SHbYVXAo) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257294) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264700));
 				}
 			}
 		}
@@ -773,13 +773,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.eQHSH4hAJxt;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String;
 			}
 			set
 			{
-				if (this.eQHSH4hAJxt != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String != value)
 				{
-					this.eQHSH4hAJxt = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK1_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269564));
 				}
 			}
@@ -789,16 +789,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.J1ZSHXlyDjQ;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK;
 			}
 			set
 			{
-				if (this.J1ZSHXlyDjQ != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK != value)
 				{
-					this.J1ZSHXlyDjQ = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269674));
 					// The text keys are shared with DM0 BANK0 SUBBANK0, as above.
-					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = ((!this.J1ZSHXlyDjQ) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984));
+					this.PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = ((!this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257372) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(264984));
 				}
 			}
 		}
@@ -807,13 +807,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.qFySHGFVSnE;
+				return this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String;
 			}
 			set
 			{
-				if (this.qFySHGFVSnE != value)
+				if (this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String != value)
 				{
-					this.qFySHGFVSnE = value;
+					this._PANIC_PARITY_MASK3_reg_DM1_BANK0_SUBBANK0_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269770));
 				}
 			}
@@ -827,16 +827,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.P3CSH05i4od;
+				return this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK;
 			}
 			set
 			{
-				if (this.P3CSH05i4od != value)
+				if (this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK != value)
 				{
-					this.P3CSH05i4od = value;
+					this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(169230));
 					// The text keys are shared with DM0 BANK3 SUBBANK4 in the second register.
-					this.PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = ((!this.P3CSH05i4od) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172));
+					this.PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = ((!this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257450) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265172));
 				}
 			}
 		}
@@ -845,13 +845,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.uZDSHEymKbb;
+				return this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String;
 			}
 			set
 			{
-				if (this.uZDSHEymKbb != value)
+				if (this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String != value)
 				{
-					this.uZDSHEymKbb = value;
+					this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK4_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269880));
 				}
 			}
@@ -861,16 +861,16 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.iG1SH1UGAOm;
+				return this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK;
 			}
 			set
 			{
-				if (this.iG1SH1UGAOm != value)
+				if (this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK != value)
 				{
-					this.iG1SH1UGAOm = value;
+					this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(269990));
 					// The text keys are shared with DM0 BANK3 SUBBANK3 in the second register.
-					this.PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = ((!this.iG1SH1UGAOm) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456));
+					this.PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = ((!this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK) ? ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(257528) : ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(265456));
 				}
 			}
 		}
@@ -879,13 +879,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 		{
 			get
 			{
-				return this.vTySHJfPryw;
+				return this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String;
 			}
 			set
 			{
-				if (this.vTySHJfPryw != value)
+				if (this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String != value)
 				{
-					this.vTySHJfPryw = value;
+					this._PANIC_PARITY_MASK4_reg_DM1_BANK3_SUBBANK3_MASK_String = value;
 					this.NotifyPropertyChanged(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(270086));
 				}
 			}

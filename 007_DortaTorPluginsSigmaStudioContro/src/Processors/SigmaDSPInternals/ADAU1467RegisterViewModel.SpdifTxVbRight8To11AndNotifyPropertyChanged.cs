@@ -14,15 +14,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// </summary>
         public double SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Min
         {
-            get { return RVkZ78tdAv8; }
+            get { return _SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Min; }
             set
             {
                 // The event is raised only when the stored value actually changes, so setting the
                 // same value again does not refresh bindings. The comparison is exact. NaN never
                 // equals itself, so assigning NaN raises the event every time.
-                if (RVkZ78tdAv8 != value)
+                if (_SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Min != value)
                 {
-                    RVkZ78tdAv8 = value;
+                    _SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Min = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Min));
                 }
             }
@@ -30,12 +30,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Res
         {
-            get { return LShZ7gS1cOc; }
+            get { return _SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Res; }
             set
             {
-                if (LShZ7gS1cOc != value)
+                if (_SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Res != value)
                 {
-                    LShZ7gS1cOc = value;
+                    _SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Res = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT_Res));
                 }
             }
@@ -43,12 +43,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT
         {
-            get { return mLaZ7Tdokrm; }
+            get { return _SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT; }
             set
             {
-                if (mLaZ7Tdokrm != value)
+                if (_SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT != value)
                 {
-                    mLaZ7Tdokrm = value;
+                    _SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_8_reg_SPDIF_TX_VB_RIGHT));
                 }
             }
@@ -60,12 +60,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// </summary>
         public double SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Max
         {
-            get { return gwUZ7xIExjS; }
+            get { return _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Max; }
             set
             {
-                if (gwUZ7xIExjS != value)
+                if (_SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Max != value)
                 {
-                    gwUZ7xIExjS = value;
+                    _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Max = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Max));
                 }
             }
@@ -73,12 +73,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Min
         {
-            get { return EIvZ7YP1vwp; }
+            get { return _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Min; }
             set
             {
-                if (EIvZ7YP1vwp != value)
+                if (_SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Min != value)
                 {
-                    EIvZ7YP1vwp = value;
+                    _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Min = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Min));
                 }
             }
@@ -86,12 +86,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Res
         {
-            get { return ruHZ7j9PTX6; }
+            get { return _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Res; }
             set
             {
-                if (ruHZ7j9PTX6 != value)
+                if (_SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Res != value)
                 {
-                    ruHZ7j9PTX6 = value;
+                    _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Res = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT_Res));
                 }
             }
@@ -99,12 +99,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT
         {
-            get { return wfOZ7dqlpRJ; }
+            get { return _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT; }
             set
             {
-                if (wfOZ7dqlpRJ != value)
+                if (_SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT != value)
                 {
-                    wfOZ7dqlpRJ = value;
+                    _SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_9_reg_SPDIF_TX_VB_RIGHT));
                 }
             }
@@ -112,12 +112,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Max
         {
-            get { return r0BZ7hadIAf; }
+            get { return _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Max; }
             set
             {
-                if (r0BZ7hadIAf != value)
+                if (_SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Max != value)
                 {
-                    r0BZ7hadIAf = value;
+                    _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Max = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Max));
                 }
             }
@@ -125,12 +125,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Min
         {
-            get { return slJZ7MryyOZ; }
+            get { return _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Min; }
             set
             {
-                if (slJZ7MryyOZ != value)
+                if (_SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Min != value)
                 {
-                    slJZ7MryyOZ = value;
+                    _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Min = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Min));
                 }
             }
@@ -138,12 +138,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Res
         {
-            get { return jUjZ7bOVBuW; }
+            get { return _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Res; }
             set
             {
-                if (jUjZ7bOVBuW != value)
+                if (_SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Res != value)
                 {
-                    jUjZ7bOVBuW = value;
+                    _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Res = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT_Res));
                 }
             }
@@ -151,12 +151,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT
         {
-            get { return VBDZ74XSQZY; }
+            get { return _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT; }
             set
             {
-                if (VBDZ74XSQZY != value)
+                if (_SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT != value)
                 {
-                    VBDZ74XSQZY = value;
+                    _SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_10_reg_SPDIF_TX_VB_RIGHT));
                 }
             }
@@ -164,12 +164,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Max
         {
-            get { return hsUZ7XIpcdc; }
+            get { return _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Max; }
             set
             {
-                if (hsUZ7XIpcdc != value)
+                if (_SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Max != value)
                 {
-                    hsUZ7XIpcdc = value;
+                    _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Max = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Max));
                 }
             }
@@ -177,12 +177,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Min
         {
-            get { return bkaZ7G1XRVB; }
+            get { return _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Min; }
             set
             {
-                if (bkaZ7G1XRVB != value)
+                if (_SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Min != value)
                 {
-                    bkaZ7G1XRVB = value;
+                    _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Min = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Min));
                 }
             }
@@ -190,12 +190,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res
         {
-            get { return rapZ70blvsB; }
+            get { return _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res; }
             set
             {
-                if (rapZ70blvsB != value)
+                if (_SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res != value)
                 {
-                    rapZ70blvsB = value;
+                    _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT_Res));
                 }
             }
@@ -203,12 +203,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
         public double SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT
         {
-            get { return RAxZ7EgZiaO; }
+            get { return _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT; }
             set
             {
-                if (RAxZ7EgZiaO != value)
+                if (_SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT != value)
                 {
-                    RAxZ7EgZiaO = value;
+                    _SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT = value;
                     this.NotifyPropertyChanged(nameof(SPDIF_TX_VB_RIGHT_11_reg_SPDIF_TX_VB_RIGHT));
                 }
             }
