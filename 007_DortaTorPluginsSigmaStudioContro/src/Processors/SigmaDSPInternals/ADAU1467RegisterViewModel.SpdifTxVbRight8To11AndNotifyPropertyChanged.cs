@@ -271,9 +271,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
                 // Bool settings are read through their table of allowed values, keyed by the
                 // property name. If the name has no table, or the incoming text is not one of the
                 // table's keys, the property is left unchanged.
-                if (h5OZ71OUyPQ.ContainsKey(propName))
+                if (possibleValuesByProperty.ContainsKey(propName))
                 {
-                    var PossibleValues = h5OZ71OUyPQ[propName];
+                    var PossibleValues = possibleValuesByProperty[propName];
                     if (PossibleValues != null)
                     {
                         if (PossibleValues.ContainsKey(pluginPropertyObj.ToString()))
@@ -336,7 +336,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             // result is null. Callers must check for null before looking up an index. The returned
             // dictionary is the stored instance, so changes made by a caller are seen by later
             // lookups.
-            var possibleValues = h5OZ71OUyPQ.FirstOrDefault(e => e.Key == propertyName).Value;
+            var possibleValues = possibleValuesByProperty.FirstOrDefault(e => e.Key == propertyName).Value;
             return possibleValues;
         }
 
@@ -347,8 +347,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged
         {
-            add { acy += value; }
-            remove { acy -= value; }
+            add { propertyChanged += value; }
+            remove { propertyChanged -= value; }
         }
 
         /// <summary>
@@ -358,9 +358,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// </summary>
         private void NotifyPropertyChanged(String info)
         {
-            if (acy != null)
+            if (propertyChanged != null)
             {
-                acy(this, new PropertyChangedEventArgs(info));
+                propertyChanged(this, new PropertyChangedEventArgs(info));
             }
         }
         #endregion
