@@ -6,11 +6,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
     public partial class ADAU1466RegisterViewModel : INotifyPropertyChanged
     {
         /// <summary>
-        /// Two-entry list. EU4qLLCDOCT, J8jqLxuWIwg, jlMqLMLgKZy, ijYqL062AP2, bqIqLrdDcfN,
-        /// dWWqL2aD33F, QWCqLAfgRx5 and MHSqLanAddT return the same pair. Each method holds its own
+        /// Two-entry list. GetRegisterAddressList06, GetRegisterAddressList11, GetRegisterAddressList16, GetRegisterAddressList21, GetRegisterAddressList26,
+        /// GetRegisterAddressList31, GetRegisterAddressList36 and GetRegisterAddressList41 return the same pair. Each method holds its own
         /// array, so editing one leaves the others unchanged.
         /// </summary>
-        private List<string> CdUqL9RKGwb()
+        private List<string> GetRegisterAddressList01()
         {
             // A new list is built on every call. A caller that adds to or removes from the result
             // changes only its own copy, and later calls still return the full set.
@@ -29,10 +29,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Two-entry list. QGhqLskbvN8, pb4qLYsIFAx, h90qLbG7MCh, rNlqLEyAndo, TV7qLNPSbMy,
-        /// SvnqLI5GYHh, zgqqL7XF0vC and OB4qLUsxcS1 repeat it unchanged, each with its own array.
+        /// Two-entry list. GetRegisterAddressList07, GetRegisterAddressList12, GetRegisterAddressList17, GetRegisterAddressList22, GetRegisterAddressList27,
+        /// GetRegisterAddressList32, GetRegisterAddressList37 and GetRegisterAddressList42 repeat it unchanged, each with its own array.
         /// </summary>
-        private List<string> xtyqL6Vaikx()
+        private List<string> GetRegisterAddressList02()
         {
             List<string> registerlist_temp = new List<string>();
             // 0x9CB0 is 40112, so it also needs an unsigned 16-bit or wider type. 0x700C is 28684
@@ -46,11 +46,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Eight-entry list with no repeated values. oLEqL8dWJZF, SZvqLjCPN7X, HfLqL4H1YQq,
-        /// YONqL17XjUP, beWqLpCwKk4, yQRqLD72oFj, GiCqLlM7fGM and t9QqLRGyPKW return the same eight
+        /// Eight-entry list with no repeated values. GetRegisterAddressList08, GetRegisterAddressList13, GetRegisterAddressList18,
+        /// GetRegisterAddressList23, GetRegisterAddressList28, GetRegisterAddressList33, GetRegisterAddressList38 and GetRegisterAddressList43 return the same eight
         /// entries in the same order.
         /// </summary>
-        private List<string> NKuqLq3pcrI()
+        private List<string> GetRegisterAddressList03()
         {
             List<string> registerlist_temp = new List<string>();
             // The entries are not in numeric order (0x3668 comes before 0x2364). AddRange keeps
@@ -71,10 +71,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Four-entry list. BnSqLgdJ6NA, JBsqLdBU7b4, rgYqLXBVpha, q0wqLJUnFAM, NcHqLK7Pm5T,
-        /// BcLqLeMZhMO and O5AqLf30BO5 repeat it, each from a separate array.
+        /// Four-entry list. GetRegisterAddressList09, GetRegisterAddressList14, GetRegisterAddressList19, GetRegisterAddressList24, GetRegisterAddressList29,
+        /// GetRegisterAddressList34 and GetRegisterAddressList39 repeat it, each from a separate array.
         /// </summary>
-        private List<string> RMmqLS9xbBY()
+        private List<string> GetRegisterAddressList04()
         {
             List<string> registerlist_temp = new List<string>();
             // All four entries lie between 0x2361 and 0x2F65, so each fits a signed 16-bit value.
@@ -89,10 +89,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Two-entry list. vw9qLTwVg0h, TNoqLhQCkbG, stOqLGBWFwx, vGPqLtaalHa, i27qLwBIqYP,
-        /// PaBqLcZx45t and rgAqLBsU1YC repeat it, each from a separate array.
+        /// Two-entry list. GetRegisterAddressList10, GetRegisterAddressList15, GetRegisterAddressList20, GetRegisterAddressList25, GetRegisterAddressList30,
+        /// GetRegisterAddressList35 and GetRegisterAddressList40 repeat it, each from a separate array.
         /// </summary>
-        private List<string> vhlqLZtE8Us()
+        private List<string> GetRegisterAddressList05()
         {
             List<string> registerlist_temp = new List<string>();
             // 0x2BD6 is 11222 and 0x98CC is 39116, so only the second entry exceeds
@@ -106,9 +106,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Same pair as CdUqL9RKGwb, held in its own array.
+        /// Same pair as GetRegisterAddressList01, held in its own array.
         /// </summary>
-        private List<string> EU4qLLCDOCT()
+        private List<string> GetRegisterAddressList06()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -120,9 +120,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Same pair as xtyqL6Vaikx, held in its own array.
+        /// Same pair as GetRegisterAddressList02, held in its own array.
         /// </summary>
-        private List<string> QGhqLskbvN8()
+        private List<string> GetRegisterAddressList07()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -133,10 +133,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> oLEqL8dWJZF()
+        private List<string> GetRegisterAddressList08()
         {
             List<string> registerlist_temp = new List<string>();
-            // Same eight entries in the same order as NKuqLq3pcrI. An edit made there is not
+            // Same eight entries in the same order as GetRegisterAddressList03. An edit made there is not
             // reflected here.
             string[] registerlist_hex_temp = {
                 "0x3668",
@@ -153,9 +153,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Same four entries as RMmqLS9xbBY, held in its own array.
+        /// Same four entries as GetRegisterAddressList04, held in its own array.
         /// </summary>
-        private List<string> BnSqLgdJ6NA()
+        private List<string> GetRegisterAddressList09()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -169,9 +169,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             return registerlist_temp;
         }
         /// <summary>
-        /// Same pair as vhlqLZtE8Us, held in its own array.
+        /// Same pair as GetRegisterAddressList05, held in its own array.
         /// </summary>
-        private List<string> vw9qLTwVg0h()
+        private List<string> GetRegisterAddressList10()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> J8jqLxuWIwg()
+        private List<string> GetRegisterAddressList11()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -193,7 +193,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> pb4qLYsIFAx()
+        private List<string> GetRegisterAddressList12()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> SZvqLjCPN7X()
+        private List<string> GetRegisterAddressList13()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -221,7 +221,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> JBsqLdBU7b4()
+        private List<string> GetRegisterAddressList14()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> TNoqLhQCkbG()
+        private List<string> GetRegisterAddressList15()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -245,7 +245,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> jlMqLMLgKZy()
+        private List<string> GetRegisterAddressList16()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> h90qLbG7MCh()
+        private List<string> GetRegisterAddressList17()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -267,7 +267,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> HfLqL4H1YQq()
+        private List<string> GetRegisterAddressList18()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -284,7 +284,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> rgYqLXBVpha()
+        private List<string> GetRegisterAddressList19()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -297,7 +297,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> stOqLGBWFwx()
+        private List<string> GetRegisterAddressList20()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -308,7 +308,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> ijYqL062AP2()
+        private List<string> GetRegisterAddressList21()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -319,7 +319,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> rNlqLEyAndo()
+        private List<string> GetRegisterAddressList22()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -330,7 +330,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> YONqL17XjUP()
+        private List<string> GetRegisterAddressList23()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -347,7 +347,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> q0wqLJUnFAM()
+        private List<string> GetRegisterAddressList24()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -360,7 +360,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> vGPqLtaalHa()
+        private List<string> GetRegisterAddressList25()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -371,7 +371,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> bqIqLrdDcfN()
+        private List<string> GetRegisterAddressList26()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -382,7 +382,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> TV7qLNPSbMy()
+        private List<string> GetRegisterAddressList27()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -393,7 +393,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> beWqLpCwKk4()
+        private List<string> GetRegisterAddressList28()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -410,7 +410,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> NcHqLK7Pm5T()
+        private List<string> GetRegisterAddressList29()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -423,7 +423,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> i27qLwBIqYP()
+        private List<string> GetRegisterAddressList30()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -434,7 +434,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> dWWqL2aD33F()
+        private List<string> GetRegisterAddressList31()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -445,7 +445,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> SvnqLI5GYHh()
+        private List<string> GetRegisterAddressList32()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -456,7 +456,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> yQRqLD72oFj()
+        private List<string> GetRegisterAddressList33()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -473,7 +473,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> BcLqLeMZhMO()
+        private List<string> GetRegisterAddressList34()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -486,7 +486,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> PaBqLcZx45t()
+        private List<string> GetRegisterAddressList35()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -497,7 +497,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> QWCqLAfgRx5()
+        private List<string> GetRegisterAddressList36()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -508,7 +508,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> zgqqL7XF0vC()
+        private List<string> GetRegisterAddressList37()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -519,7 +519,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> GiCqLlM7fGM()
+        private List<string> GetRegisterAddressList38()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -536,7 +536,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> O5AqLf30BO5()
+        private List<string> GetRegisterAddressList39()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -549,7 +549,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> rgAqLBsU1YC()
+        private List<string> GetRegisterAddressList40()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -560,7 +560,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> MHSqLanAddT()
+        private List<string> GetRegisterAddressList41()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -571,7 +571,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> OB4qLUsxcS1()
+        private List<string> GetRegisterAddressList42()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {
@@ -582,7 +582,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
             registerlist_temp.AddRange(registerlist_hex_temp);
             return registerlist_temp;
         }
-        private List<string> t9QqLRGyPKW()
+        private List<string> GetRegisterAddressList43()
         {
             List<string> registerlist_temp = new List<string>();
             string[] registerlist_hex_temp = {

@@ -15,7 +15,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// later calls return. The eight names keep the order they are written in, so the position
         /// of each name in the list stays fixed from call to call.
         /// </summary>
-        private List<string> xanqMYi3nHM()
+        private List<string> GetNameList01()
         {
 
             List<string> list = new List<string>();
@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// Seven entries in a fixed order, with a new list on every call. Adding or reordering
         /// entries changes the position at which each existing name appears.
         /// </summary>
-        private List<string> ndYqMjwbdb5()
+        private List<string> GetNameList02()
         {
             return new List<string>
             {
@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// This returns a two-entry list, and its order is fixed in the same way as the longer
         /// lists.
         /// </summary>
-        private List<string> M9vqMda42sb()
+        private List<string> GetNameList03()
         {
             return new List<string>
             {
@@ -69,7 +69,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// Eight names in written order, copied into a new list through AddRange. The list returned
         /// is separate from the local array.
         /// </summary>
-        private List<string> ax3qMhmKfiR()
+        private List<string> GetNameList04()
         {
 
             List<string> list = new List<string>();
@@ -89,10 +89,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as xanqMYi3nHM. Each call still builds its own list, so the
+        /// Same eight names and order as GetNameList01. Each call still builds its own list, so the
         /// two results never share storage.
         /// </summary>
-        private List<string> DQTqMM0ZBQT()
+        private List<string> GetNameList05()
         {
 
             List<string> list = new List<string>();
@@ -112,9 +112,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same seven names and order as ndYqMjwbdb5, built as a new list on every call.
+        /// Same seven names and order as GetNameList02, built as a new list on every call.
         /// </summary>
-        private List<string> BOdqMbvWopq()
+        private List<string> GetNameList06()
         {
             return new List<string>
             {
@@ -130,9 +130,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same two names and order as M9vqMda42sb.
+        /// Same two names and order as GetNameList03.
         /// </summary>
-        private List<string> suEqM4kvQhn()
+        private List<string> GetNameList07()
         {
             return new List<string>
             {
@@ -142,9 +142,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as ax3qMhmKfiR, copied into a new list.
+        /// Same eight names and order as GetNameList04, copied into a new list.
         /// </summary>
-        private List<string> e5qqMXcKLH1()
+        private List<string> GetNameList08()
         {
 
             List<string> list = new List<string>();
@@ -164,9 +164,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as xanqMYi3nHM, in a new list on each call.
+        /// Same eight names and order as GetNameList01, in a new list on each call.
         /// </summary>
-        private List<string> hBtqMG582Ug()
+        private List<string> GetNameList09()
         {
 
             List<string> list = new List<string>();
@@ -186,9 +186,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same seven names and order as ndYqMjwbdb5.
+        /// Same seven names and order as GetNameList02.
         /// </summary>
-        private List<string> UGdqM0oQB1Z()
+        private List<string> GetNameList10()
         {
             return new List<string>
             {
@@ -204,9 +204,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same two names and order as M9vqMda42sb.
+        /// Same two names and order as GetNameList03.
         /// </summary>
-        private List<string> EsJqMEkZpaK()
+        private List<string> GetNameList11()
         {
             return new List<string>
             {
@@ -216,9 +216,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as ax3qMhmKfiR.
+        /// Same eight names and order as GetNameList04.
         /// </summary>
-        private List<string> HHSqM1lyl8m()
+        private List<string> GetNameList12()
         {
 
             List<string> list = new List<string>();
@@ -238,9 +238,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as xanqMYi3nHM.
+        /// Same eight names and order as GetNameList01.
         /// </summary>
-        private List<string> BdVqMJJkTXY()
+        private List<string> GetNameList13()
         {
 
             List<string> list = new List<string>();
@@ -260,9 +260,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same seven names and order as ndYqMjwbdb5.
+        /// Same seven names and order as GetNameList02.
         /// </summary>
-        private List<string> LmaqMtIXChi()
+        private List<string> GetNameList14()
         {
             return new List<string>
             {
@@ -278,9 +278,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same two names and order as M9vqMda42sb.
+        /// Same two names and order as GetNameList03.
         /// </summary>
-        private List<string> EiXqMr4jqyW()
+        private List<string> GetNameList15()
         {
             return new List<string>
             {
@@ -290,9 +290,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as ax3qMhmKfiR.
+        /// Same eight names and order as GetNameList04.
         /// </summary>
-        private List<string> PsSqMNpXTjQ()
+        private List<string> GetNameList16()
         {
 
             List<string> list = new List<string>();
@@ -312,9 +312,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same eight names and order as xanqMYi3nHM.
+        /// Same eight names and order as GetNameList01.
         /// </summary>
-        private List<string> zWeqMpRxaCI()
+        private List<string> GetNameList17()
         {
 
             List<string> list = new List<string>();
@@ -334,9 +334,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same seven names and order as ndYqMjwbdb5.
+        /// Same seven names and order as GetNameList02.
         /// </summary>
-        private List<string> CN3qMKWOefF()
+        private List<string> GetNameList18()
         {
             return new List<string>
             {
@@ -352,9 +352,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same two names and order as M9vqMda42sb.
+        /// Same two names and order as GetNameList03.
         /// </summary>
-        private List<string> ge0qMwA3eXD()
+        private List<string> GetNameList19()
         {
             return new List<string>
             {
@@ -370,7 +370,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// ever came back equal, building the map would throw ArgumentException instead of
         /// returning.
         /// </summary>
-        private Dictionary<string, int> JSaqM255WMm()
+        private Dictionary<string, int> GetNameList20()
         {
             return new Dictionary<string, int>
             {
@@ -388,9 +388,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as JSaqM255WMm, in a new dictionary on each call.
+        /// Same names and values as GetNameList20, in a new dictionary on each call.
         /// </summary>
-        private Dictionary<string, int> SmMqMIuvvqW()
+        private Dictionary<string, int> GetNameList21()
         {
             return new Dictionary<string, int>
             {
@@ -407,9 +407,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as JSaqM255WMm.
+        /// Same names and values as GetNameList20.
         /// </summary>
-        private Dictionary<string, int> RQfqMD5SwhV()
+        private Dictionary<string, int> GetNameList22()
         {
             return new Dictionary<string, int>
             {
@@ -426,9 +426,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as JSaqM255WMm.
+        /// Same names and values as GetNameList20.
         /// </summary>
-        private Dictionary<string, int> R2dqMe0p1tD()
+        private Dictionary<string, int> GetNameList23()
         {
             return new Dictionary<string, int>
             {
@@ -444,9 +444,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same names and values as JSaqM255WMm.
+        /// Same names and values as GetNameList20.
         /// </summary>
-        private Dictionary<string, int> iDDqMcPtPLn()
+        private Dictionary<string, int> GetNameList24()
         {
             return new Dictionary<string, int>
             {
@@ -462,140 +462,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same names and values as JSaqM255WMm.
+        /// Same names and values as GetNameList20.
         /// </summary>
-        private Dictionary<string, int> oZ8qMAIlXB3()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> w1mqM7FGpgc()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> V1NqMlhgX7p()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> dH6qMf4UGWI()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> KG7qMBWVZtx()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> m5VqMa06qhd()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> cOnqMUcSiRx()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28960),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(126098),
-                        1
-                    }
-            };
-        }
-
-        /// <summary>
-        /// Same names and values as JSaqM255WMm.
-        /// </summary>
-        private Dictionary<string, int> iGHqMRbFuXh()
+        private Dictionary<string, int> GetNameList25()
         {
             return new Dictionary<string, int>
             {
@@ -613,9 +482,140 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as JSaqM255WMm.
+        /// Same names and values as GetNameList20.
         /// </summary>
-        private Dictionary<string, int> MPkqMF9k9rg()
+        private Dictionary<string, int> GetNameList26()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList27()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList28()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList29()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList30()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList31()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList32()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28960),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(126098),
+                        1
+                    }
+            };
+        }
+
+
+
+        /// <summary>
+        /// Same names and values as GetNameList20.
+        /// </summary>
+        private Dictionary<string, int> GetNameList33()
         {
             return new Dictionary<string, int>
             {
@@ -635,7 +635,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         /// This map pairs a different pair of names with 0 and 1 than the maps above it. Its keys
         /// must match the names its own drop-down shows, or a lookup by a displayed name will miss.
         /// </summary>
-        private Dictionary<string, int> CprqMQnWchK()
+        private Dictionary<string, int> GetNameList34()
         {
             return new Dictionary<string, int>
             {
@@ -651,46 +651,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK, in a new dictionary on each call.
+        /// Same names and values as GetNameList34, in a new dictionary on each call.
         /// </summary>
-        private Dictionary<string, int> PcTqMH7uSnQ()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28998),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(127122),
-                        1
-                    }
-            };
-        }
-
-
-        /// <summary>
-        /// Same names and values as CprqMQnWchK.
-        /// </summary>
-        private Dictionary<string, int> KvNqMVe5lsQ()
-        {
-            return new Dictionary<string, int>
-            {
-                    {
-                        J8t8bNyjk4I(28998),
-                        0
-                    },
-                    {
-                        J8t8bNyjk4I(127122),
-                        1
-                    }
-            };
-        }
-
-        /// <summary>
-        /// Same names and values as CprqMQnWchK.
-        /// </summary>
-        private Dictionary<string, int> SwrqMyNYXj8()
+        private Dictionary<string, int> GetNameList35()
         {
             return new Dictionary<string, int>
             {
@@ -707,9 +670,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> BaIqMvLXkXX()
+        private Dictionary<string, int> GetNameList36()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28998),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(127122),
+                        1
+                    }
+            };
+        }
+
+        /// <summary>
+        /// Same names and values as GetNameList34.
+        /// </summary>
+        private Dictionary<string, int> GetNameList37()
         {
             return new Dictionary<string, int>
             {
@@ -726,9 +707,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> D1vqM5YhJaF()
+        private Dictionary<string, int> GetNameList38()
         {
             return new Dictionary<string, int>
             {
@@ -745,9 +726,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> xckqMWn2pjC()
+        private Dictionary<string, int> GetNameList39()
         {
             return new Dictionary<string, int>
             {
@@ -764,9 +745,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> IS3qMmE4sW8()
+        private Dictionary<string, int> GetNameList40()
         {
             return new Dictionary<string, int>
             {
@@ -783,9 +764,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> dQHqMnmQtJU()
+        private Dictionary<string, int> GetNameList41()
         {
             return new Dictionary<string, int>
             {
@@ -802,9 +783,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> tueqMoFYG6E()
+        private Dictionary<string, int> GetNameList42()
         {
             return new Dictionary<string, int>
             {
@@ -821,9 +802,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> YvqqMOSDiYH()
+        private Dictionary<string, int> GetNameList43()
         {
             return new Dictionary<string, int>
             {
@@ -840,9 +821,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> CBRqMu10aur()
+        private Dictionary<string, int> GetNameList44()
         {
             return new Dictionary<string, int>
             {
@@ -859,9 +840,28 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
 
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> LPfqMC46io2()
+        private Dictionary<string, int> GetNameList45()
+        {
+            return new Dictionary<string, int>
+            {
+                    {
+                        J8t8bNyjk4I(28998),
+                        0
+                    },
+                    {
+                        J8t8bNyjk4I(127122),
+                        1
+                    }
+            };
+        }
+
+
+        /// <summary>
+        /// Same names and values as GetNameList34.
+        /// </summary>
+        private Dictionary<string, int> GetNameList46()
         {
             return new Dictionary<string, int>
             {
@@ -877,9 +877,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors.SigmaDSPInternals
         }
 
         /// <summary>
-        /// Same names and values as CprqMQnWchK.
+        /// Same names and values as GetNameList34.
         /// </summary>
-        private Dictionary<string, int> tNdqMP6YKRv()
+        private Dictionary<string, int> GetNameList47()
         {
             return new Dictionary<string, int>
             {
