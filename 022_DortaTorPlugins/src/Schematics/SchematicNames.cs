@@ -60,7 +60,7 @@ namespace DortaTor.Plugins.Schematics
         internal const string FrameworkVersion_WatermarkLookup = "[hidden FrameworkVersion_WatermarkLookup]";
     }
 
-    /// <summary>Property names, values and formats the schematic's mode, SPI/EEPROM and GPIO settings use (.11).</summary>
+    /// <summary>Property names, values and formats the schematic's mode, SPI/EEPROM and GPIO settings use (.BuffersLinkingAndTargetData).</summary>
     internal static class Constants
     {
         internal static class GUIPropertyNames
@@ -111,7 +111,7 @@ namespace DortaTor.Plugins.Schematics
     }
 }
 
-// Property names SetPreliminaryInformation (.8) looks up: the same three properties it then publishes
+// Property names SetPreliminaryInformation (.DebugInformationAndMemory) looks up: the same three properties it then publishes
 // under CrqjlSgfS7P(313826/313878/313936) (data map, address map and data start addresses).
 internal static class pykTW2afclz0t5c7PHsV
 {

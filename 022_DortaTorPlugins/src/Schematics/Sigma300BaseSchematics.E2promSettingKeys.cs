@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace DortaTor.Plugins.Schematics
 {
-    // The selfboot memory settings _configurePortSettings and InitializeMemoryProperties (.6) take
+    // The selfboot memory settings _configurePortSettings and InitializeMemoryProperties (.SelfbootAndSafeload) take
     // from the project's E2PROM properties: one key test per setting (the Has/Is pairs are the
     // same test, used once in Any and once in SingleOrDefault).
     public abstract partial class Sigma300BaseSchematics
@@ -14,10 +14,10 @@ namespace DortaTor.Plugins.Schematics
         // This schematic drives a Sigma300 core, never a SHARC one (module parameters carry no DM0 suffix).
         private bool IsSharc => false;
 
-        // Set by ManageBuffers (.11) when one memory holds buffers of more than one block size.
+        // Set by ManageBuffers (.BuffersLinkingAndTargetData) when one memory holds buffers of more than one block size.
         private bool m_MultiRatePacking;
 
-        // Number of adaptor GPIO pins CreateGPIOPropertyList (.11) lists: the count is in no file (0: none).
+        // Number of adaptor GPIO pins CreateGPIOPropertyList (.BuffersLinkingAndTargetData) lists: the count is in no file (0: none).
         private int m_MaxGPIOPins;
 
         // Resets the safeload size before the frameworks report theirs (UpdateMaxSafeloadSize only raises it).
@@ -26,7 +26,7 @@ namespace DortaTor.Plugins.Schematics
             maxSafeloadSize = size;
         }
 
-        // Compile figures Compile (.4) publishes as hex text ("Core Proc Size", "Stack Size"), and the
+        // Compile figures Compile (.PluginMembers) publishes as hex text ("Core Proc Size", "Stack Size"), and the
         // count of nonzero-modulo heap pools from the previous compile.
         private string P1VoidInstructions, P2VoidInstructions, P1StackSize;
         private int nPatternsInNullMux;

@@ -4,7 +4,7 @@ using Sigma300;
 
 namespace DortaTor.Plugins.Schematics
 {
-    // Written from their callers (.3, .4): flags, fields and the progress reporter of the full-build path.
+    // Written from their callers (.Configure, .PluginMembers): flags, fields and the progress reporter of the full-build path.
     public abstract partial class Sigma300BaseSchematics
     {
         // Flags the full build reads; no piece sets them, so they keep their defaults.
@@ -20,7 +20,7 @@ namespace DortaTor.Plugins.Schematics
         // The serialized back-channel algorithm; read by GetUsbFuncOpTargetInfo after the request is sent.
         private string _serializedAlgument;
 
-        // The register parameters a read-back is checked against (.3, LoadRegistersFirst); no piece fills it.
+        // The register parameters a read-back is checked against (.Configure, LoadRegistersFirst); no piece fills it.
         private List<DortaTor.TypeDefinitions.Parameters.IParameter> LoadRegistersFirst = new List<DortaTor.TypeDefinitions.Parameters.IParameter>();
 
         /// <summary>Reports how far the compile has got (percent) through the output-message event.</summary>
@@ -30,7 +30,7 @@ namespace DortaTor.Plugins.Schematics
         }
     }
 
-    // Intra-plug-in message keys the schematic forwards (.4); no other part names them, so each key is its own name.
+    // Intra-plug-in message keys the schematic forwards (.PluginMembers); no other part names them, so each key is its own name.
     internal static class SSPRJModelCacheWriter
     {
         public const string SPECIAL_MESSAGE = "SPECIAL_MESSAGE";

@@ -13,7 +13,7 @@ using Sigma300;
 
 namespace DortaTor.Plugins.Schematics
 {
-    // Written from their callers (.3, .4, .5, .9): the members of the full build, the memory map and the output files
+    // Written from their callers (.Configure, .PluginMembers, .CompileSchematics, .SchematicInitialization): the members of the full build, the memory map and the output files
     // that no piece of the class holds.
     public abstract partial class Sigma300BaseSchematics
     {
@@ -102,7 +102,7 @@ namespace DortaTor.Plugins.Schematics
 
         /// <summary>
         /// Fills the gaps between DM0 and DM1 allocations with zeroed blocks, so each memory's allocations run without
-        /// holes from the first address: the memory images (.5) are laid out by address offset over the allocated size.
+        /// holes from the first address: the memory images (.CompileSchematics) are laid out by address offset over the allocated size.
         /// </summary>
         private void SolveRAMHoles()
         {
@@ -131,14 +131,14 @@ namespace DortaTor.Plugins.Schematics
                 FixedAddressTableGetValues();
         }
 
-        /// <summary>Keeps the safeload-hold count of this compile, which the next compile compares against (.7).</summary>
+        /// <summary>Keeps the safeload-hold count of this compile, which the next compile compares against (.AssembleAndParameterTable).</summary>
         private void SaveSafeLoadInfo(SchematicCompileResult result)
         {
             if (!result.FailedCompilation)
                 storedSafeLoadHoldCount = safeLoadHoldCount;
         }
 
-        #region Fixed address table parameters (.9)
+        #region Fixed address table parameters (.SchematicInitialization)
 
         /// <summary>The sample-rate entries of the fixed address table: one parameter per linked sample rate's frame counter.</summary>
         private void Populate_SampleRateParams(ICollection<IParameter> parameters, IDictionary<string, DortaTor.TypeDefinitions.AddressInfo> addresses)
@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.Schematics
             AddDm1LookupParameter(parameters, addresses, "[hidden SampleRate]", "SampleRate", EDataFormatInt);
         }
 
-        /// <summary>The program-memory entries: the location and length of the program (written at .9's ProgLocRef).</summary>
+        /// <summary>The program-memory entries: the location and length of the program (written at .SchematicInitialization's ProgLocRef).</summary>
         private void Populate_ProgramsParams(ICollection<IParameter> parameters, IDictionary<string, DortaTor.TypeDefinitions.AddressInfo> addresses)
         {
             AddDm1LookupParameter(parameters, addresses, "[hidden ProgramLocation]", "ProgramLocation", EDataFormatInt);
@@ -172,7 +172,7 @@ namespace DortaTor.Plugins.Schematics
 
         #endregion
 
-        #region Output files (.5)
+        #region Output files (.CompileSchematics)
 
         // The file names are hidden in this build: markers.
         private static string OutputFileName(string kind) => "[hidden " + kind + " file name]";

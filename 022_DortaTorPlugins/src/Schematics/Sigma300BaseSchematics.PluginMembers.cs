@@ -174,7 +174,7 @@ namespace DortaTor.Plugins.Schematics
             _compileProject = projectInfo;
 
             // These event types skip the full build and return gCompileResult as left by
-            // compileSchematics (.5). That result is not recreated on this path.
+            // compileSchematics (.CompileSchematics). That result is not recreated on this path.
             if (projectInfo.EventType == EApplicationEventType.Link ||
                 projectInfo.EventType == EApplicationEventType.Default ||
                 projectInfo.EventType == EApplicationEventType.Default ||

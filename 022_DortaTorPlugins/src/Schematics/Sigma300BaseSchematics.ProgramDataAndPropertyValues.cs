@@ -6,7 +6,7 @@ using DortaTor.TypeDefinitions.Plugins;
 
 namespace DortaTor.Plugins.Schematics
 {
-    // Written from their callers (.2, .4, .5, .8): members no piece of the class holds.
+    // Written from their callers (.Constructor, .PluginMembers, .CompileSchematics, .DebugInformationAndMemory): members no piece of the class holds.
     public abstract partial class Sigma300BaseSchematics
     {
         private uint _dataMapAddress;
@@ -27,7 +27,7 @@ namespace DortaTor.Plugins.Schematics
             dataStartAddress = dataStart;
         }
 
-        /// <summary>Adds a named value to a read notification (.5: the EEPROM page's address and length), as a read-request package holding the value.</summary>
+        /// <summary>Adds a named value to a read notification (.CompileSchematics: the EEPROM page's address and length), as a read-request package holding the value.</summary>
         private static void AddDataResultProperty(string name, double value, ICollection<DataResult> notification)
         {
             var pack = new DataResult { Name = name, Mode = DortaTor.TypeDefinitions.Package.EPackageMode.ReadRequest };
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Schematics
         }
 
         /// <summary>
-        /// Builds the program the framework now holds, as the selfboot build (.5) does: a first pass lays memory out, a
+        /// Builds the program the framework now holds, as the selfboot build (.CompileSchematics) does: a first pass lays memory out, a
         /// second assembles against that layout; then the allocator's framework values, the debug tables, the preliminary
         /// information and the result's register and memory buffers are filled. Returns the program's code lines.
         /// </summary>
@@ -74,7 +74,7 @@ namespace DortaTor.Plugins.Schematics
             return _assembler.CodeLines;
         }
 
-        // Values the constructor (.2) publishes under hidden property names; what they hold is hidden too.
+        // Values the constructor (.Constructor) publishes under hidden property names; what they hold is hidden too.
         private readonly object _propertyValue01 = "[hidden property value 01]";
         private readonly object _propertyValue02 = "[hidden property value 02]";
         private readonly object _propertyValue03 = "[hidden property value 03]";

@@ -389,7 +389,7 @@ namespace DortaTor.Plugins.Schematics
 		private int maxSafeloadSize;
 		private bool ipatHandleMemoryPages;
 		private bool enableDMRemvZeroInit;
-		// The core's state as Configure (.3) reads it from its properties.
+		// The core's state as Configure (.Configure) reads it from its properties.
 		private bool PowerOnDM0, Power2KOnDM0, SoftMute0DM0, SoftMute1DM0, SoftMute2DM0, SoftMute3DM0;
 		private bool PowerOnDM1, Power2KOnDM1, SoftMute0DM1, SoftMute1DM1;
 		private bool IsAppSupportedDM0, _IsAppSupportedDM0_, MuteDM0, MuteIo0DM0, MuteIo1DM0;
