@@ -13,7 +13,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return CyYkeyenyO;
+                return _sdataOut3Pin;
             }
         }
 
@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return uUckhEDJBC;
+                return _spdifTxPin;
             }
         }
 
@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return NKykxRktC9;
+                return _sclkSclPin;
             }
         }
 
@@ -37,7 +37,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return BCeksv1cFQ;
+                return _misoSdaPin;
             }
         }
 
@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return f5tkaynhJw;
+                return _ssPin;
             }
         }
 
@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return jBakpfxf16;
+                return _mosiAddr1Pin;
             }
         }
 
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return cf7kQwK8hV;
+                return _sclkSclMPin;
             }
         }
 
@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return j7TkO5j6Bc;
+                return _misoSdaMPin;
             }
         }
 
@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return jYrk47Xrgu;
+                return _ssMPin;
             }
         }
 
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return hEbkE4rH2q;
+                return _mosiMPin;
             }
         }
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return mwBkCJeBm4;
+                return _mp6Pin;
             }
         }
 
@@ -105,7 +105,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return UBJkcxPNCS;
+                return _mp7Pin;
             }
         }
 
@@ -113,7 +113,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return U07ktXWot6;
+                return _clkoutPin;
             }
         }
 
@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return sMekVi5xMP;
+                return _powerEnable0;
             }
         }
 
@@ -133,7 +133,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return RLNkJXxhj4;
+                return _powerEnable1;
             }
         }
 
@@ -146,7 +146,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return VBBkuIFCMN;
+                return _soutSource0;
             }
         }
 
@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return qLuk6QH6iD;
+                return _soutSource1;
             }
         }
 
@@ -162,7 +162,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return yi0kFNd3Is;
+                return _soutSource2;
             }
         }
 
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return uZrkMTD02w;
+                return _soutSource3;
             }
         }
 
@@ -178,7 +178,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return kafkzRYwj5;
+                return _soutSource4;
             }
         }
 
@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return lKkdrP48dG;
+                return _soutSource5;
             }
         }
 
@@ -194,7 +194,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return JBJdjnrvUZ;
+                return _soutSource6;
             }
         }
 
@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return aNpd7UcM7H;
+                return _soutSource7;
             }
         }
 
@@ -210,7 +210,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return sdYdGKxgKU;
+                return _soutSource8;
             }
         }
 
@@ -218,7 +218,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return ndddgd1oHo;
+                return _soutSource9;
             }
         }
 
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return o5td16oAn5;
+                return _soutSource10;
             }
         }
 
@@ -234,7 +234,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return fKZdNZlCpf;
+                return _soutSource11;
             }
         }
 
@@ -242,7 +242,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return lmCdq457jt;
+                return _soutSource12;
             }
         }
 
@@ -250,7 +250,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return kd3dZPZ8Y1;
+                return _soutSource13;
             }
         }
 
@@ -258,7 +258,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return HhfdTUKoTf;
+                return _soutSource14;
             }
         }
 
@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return RmOdKEvpjf;
+                return _soutSource15;
             }
         }
 
@@ -274,7 +274,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return xltdIc70g4;
+                return _soutSource16;
             }
         }
 
@@ -282,7 +282,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return POYdUReE8k;
+                return _soutSource17;
             }
         }
 
@@ -290,7 +290,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return lCBd3lof5g;
+                return _soutSource18;
             }
         }
 
@@ -298,7 +298,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return hsFdkbYQmc;
+                return _soutSource19;
             }
         }
 
@@ -306,7 +306,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return I6dddauCyk;
+                return _soutSource20;
             }
         }
 
@@ -314,7 +314,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return a9vdRlojyX;
+                return _soutSource21;
             }
         }
 
@@ -322,7 +322,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return UjgdBBpOae;
+                return _soutSource22;
             }
         }
 
@@ -330,7 +330,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return yVwdlRfdQS;
+                return _soutSource23;
             }
         }
 
@@ -343,7 +343,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return j7kdHE5LMH;
+                return _serialByte00;
             }
         }
 
@@ -351,7 +351,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return DQVdYeUdsL;
+                return _serialByte01;
             }
         }
 
@@ -359,7 +359,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return YimdvENpGx;
+                return _serialByte10;
             }
         }
 
@@ -367,7 +367,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return xE3dSN0SZm;
+                return _serialByte11;
             }
         }
 
@@ -375,7 +375,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return WeldmWhxck;
+                return _serialByte20;
             }
         }
 
@@ -383,7 +383,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return OcMdDfLYwe;
+                return _serialByte21;
             }
         }
 
@@ -391,7 +391,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return LpwdWb7xXH;
+                return _serialByte30;
             }
         }
 
@@ -399,7 +399,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return PSod26Ndnb;
+                return _serialByte31;
             }
         }
 
@@ -407,7 +407,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return g0GdX5jrKy;
+                return _serialByte40;
             }
         }
 
@@ -415,7 +415,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return MeEdwkkIG4;
+                return _serialByte41;
             }
         }
 
@@ -423,7 +423,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return KTodbyW9m3;
+                return _serialByte50;
             }
         }
 
@@ -431,7 +431,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return qXBdfLF5yF;
+                return _serialByte51;
             }
         }
 
@@ -439,7 +439,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return OoZd8i4nKH;
+                return _serialByte60;
             }
         }
 
@@ -447,7 +447,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return LV2dLclIm1;
+                return _serialByte61;
             }
         }
 
@@ -455,7 +455,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return QuGdyMklIm;
+                return _serialByte70;
             }
         }
 
@@ -463,7 +463,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return QPwd90l7JQ;
+                return _serialByte71;
             }
         }
 
@@ -475,7 +475,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return H3Fd5A1VXZ;
+                return _softReset;
             }
         }
     }

@@ -11,35 +11,35 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return aqwSqHjZ1k;
+                return spdifRxUdRight7;
             }
         }
         public virtual Register SPDIF_RX_UD_RIGHT_8
         {
             get
             {
-                return NRKSZDpSVI;
+                return spdifRxUdRight8;
             }
         }
         public virtual Register SPDIF_RX_UD_RIGHT_9
         {
             get
             {
-                return ey4STaPOmx;
+                return spdifRxUdRight9;
             }
         }
         public virtual Register SPDIF_RX_UD_RIGHT_10
         {
             get
             {
-                return RCxSK6L3Uy;
+                return spdifRxUdRight10;
             }
         }
         public virtual Register SPDIF_RX_UD_RIGHT_11
         {
             get
             {
-                return IyUSIVnk6G;
+                return spdifRxUdRight11;
             }
         }
         /// <summary>
@@ -50,84 +50,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return WsGSUlycaX;
+                return spdifRxVbLeft0;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_1
         {
             get
             {
-                return ayVS3XOL3j;
+                return spdifRxVbLeft1;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_2
         {
             get
             {
-                return QedSkr7DNq;
+                return spdifRxVbLeft2;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_3
         {
             get
             {
-                return uQiSdbaFDn;
+                return spdifRxVbLeft3;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_4
         {
             get
             {
-                return b11SRnsQBd;
+                return spdifRxVbLeft4;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_5
         {
             get
             {
-                return UyySBVqIXt;
+                return spdifRxVbLeft5;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_6
         {
             get
             {
-                return FhRSlPkOSs;
+                return spdifRxVbLeft6;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_7
         {
             get
             {
-                return ljkSHq5Lix;
+                return spdifRxVbLeft7;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_8
         {
             get
             {
-                return P6RSYuZMsJ;
+                return spdifRxVbLeft8;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_9
         {
             get
             {
-                return Bp0SvYuJHp;
+                return spdifRxVbLeft9;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_10
         {
             get
             {
-                return qOySSF8EUl;
+                return spdifRxVbLeft10;
             }
         }
         public virtual Register SPDIF_RX_VB_LEFT_11
         {
             get
             {
-                return KbOSmbyGyP;
+                return spdifRxVbLeft11;
             }
         }
         /// <summary>
@@ -138,84 +138,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return bm2SDK85C5;
+                return spdifRxVbRight0;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_1
         {
             get
             {
-                return VgdSWZM0oN;
+                return spdifRxVbRight1;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_2
         {
             get
             {
-                return i0rS2OndRN;
+                return spdifRxVbRight2;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_3
         {
             get
             {
-                return EbfSXjtgaU;
+                return spdifRxVbRight3;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_4
         {
             get
             {
-                return p4GSw8MdBh;
+                return spdifRxVbRight4;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_5
         {
             get
             {
-                return nU7Sb5075M;
+                return spdifRxVbRight5;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_6
         {
             get
             {
-                return e3kSfkDY7T;
+                return spdifRxVbRight6;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_7
         {
             get
             {
-                return UQ2S8PGWIl;
+                return spdifRxVbRight7;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_8
         {
             get
             {
-                return g3lSLGQOuq;
+                return spdifRxVbRight8;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_9
         {
             get
             {
-                return YdDSyqqjPA;
+                return spdifRxVbRight9;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_10
         {
             get
             {
-                return MMOS9MntYA;
+                return spdifRxVbRight10;
             }
         }
         public virtual Register SPDIF_RX_VB_RIGHT_11
         {
             get
             {
-                return QAsS5j9i0b;
+                return spdifRxVbRight11;
             }
         }
         /// <summary>
@@ -226,84 +226,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return X8VSokM994;
+                return spdifTxCsLeft0;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_1
         {
             get
             {
-                return ruwS0kR04b;
+                return spdifTxCsLeft1;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_2
         {
             get
             {
-                return o5bSiBmpmc;
+                return spdifTxCsLeft2;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_3
         {
             get
             {
-                return DCtSPnpB09;
+                return spdifTxCsLeft3;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_4
         {
             get
             {
-                return s4cSAHVLEw;
+                return spdifTxCsLeft4;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_5
         {
             get
             {
-                return valSnfTjll;
+                return spdifTxCsLeft5;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_6
         {
             get
             {
-                return gdlSe5ryIZ;
+                return spdifTxCsLeft6;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_7
         {
             get
             {
-                return n0lShwtSeC;
+                return spdifTxCsLeft7;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_8
         {
             get
             {
-                return A21SxUjWfs;
+                return spdifTxCsLeft8;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_9
         {
             get
             {
-                return AOrSsrxn4o;
+                return spdifTxCsLeft9;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_10
         {
             get
             {
-                return A6MSaMqnX4;
+                return spdifTxCsLeft10;
             }
         }
         public virtual Register SPDIF_TX_CS_LEFT_11
         {
             get
             {
-                return aiuSpsuj16;
+                return spdifTxCsLeft11;
             }
         }
         /// <summary>
@@ -314,84 +314,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return UIJSQdDLX6;
+                return spdifTxCsRight0;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_1
         {
             get
             {
-                return xIiSOnl8nZ;
+                return spdifTxCsRight1;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_2
         {
             get
             {
-                return qRKS4Jntfm;
+                return spdifTxCsRight2;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_3
         {
             get
             {
-                return zE2SE7mROP;
+                return spdifTxCsRight3;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_4
         {
             get
             {
-                return vFQSC81YGI;
+                return spdifTxCsRight4;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_5
         {
             get
             {
-                return OsKScW2aDh;
+                return spdifTxCsRight5;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_6
         {
             get
             {
-                return f1GStqQe8v;
+                return spdifTxCsRight6;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_7
         {
             get
             {
-                return i5lSV0edMn;
+                return spdifTxCsRight7;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_8
         {
             get
             {
-                return HaKSJFnjjV;
+                return spdifTxCsRight8;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_9
         {
             get
             {
-                return HHBSummB04;
+                return spdifTxCsRight9;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_10
         {
             get
             {
-                return p5aS6HaOsi;
+                return spdifTxCsRight10;
             }
         }
         public virtual Register SPDIF_TX_CS_RIGHT_11
         {
             get
             {
-                return UBrSFc2I1n;
+                return spdifTxCsRight11;
             }
         }
         /// <summary>
@@ -401,84 +401,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return de0SMu1SgD;
+                return spdifTxPbLeft0;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_1
         {
             get
             {
-                return UWhSz5bZl4;
+                return spdifTxPbLeft1;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_2
         {
             get
             {
-                return bBymr5KL7P;
+                return spdifTxPbLeft2;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_3
         {
             get
             {
-                return GqxmjXVPW1;
+                return spdifTxPbLeft3;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_4
         {
             get
             {
-                return Lbqm7cNQ1h;
+                return spdifTxPbLeft4;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_5
         {
             get
             {
-                return GeMmGo0aMc;
+                return spdifTxPbLeft5;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_6
         {
             get
             {
-                return QGjmg1OtHj;
+                return spdifTxPbLeft6;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_7
         {
             get
             {
-                return HM2m1bUcdb;
+                return spdifTxPbLeft7;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_8
         {
             get
             {
-                return AMSmNHxgve;
+                return spdifTxPbLeft8;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_9
         {
             get
             {
-                return MLKmqA9Yj3;
+                return spdifTxPbLeft9;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_10
         {
             get
             {
-                return PvVmZWfT6V;
+                return spdifTxPbLeft10;
             }
         }
         public virtual Register SPDIF_TX_PB_LEFT_11
         {
             get
             {
-                return WvMmTrHjZR;
+                return spdifTxPbLeft11;
             }
         }
         /// <summary>
@@ -488,84 +488,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return q2amKDu5Ty;
+                return spdifTxPbRight0;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_1
         {
             get
             {
-                return gbEmIfZdWb;
+                return spdifTxPbRight1;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_2
         {
             get
             {
-                return qmimUK1uCm;
+                return spdifTxPbRight2;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_3
         {
             get
             {
-                return xDYm3SSQ7M;
+                return spdifTxPbRight3;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_4
         {
             get
             {
-                return xNXmk0VakY;
+                return spdifTxPbRight4;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_5
         {
             get
             {
-                return or3mdv7kWn;
+                return spdifTxPbRight5;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_6
         {
             get
             {
-                return ukjmRClNMn;
+                return spdifTxPbRight6;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_7
         {
             get
             {
-                return sq5mBTwSOF;
+                return spdifTxPbRight7;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_8
         {
             get
             {
-                return HiKmlPWM7q;
+                return spdifTxPbRight8;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_9
         {
             get
             {
-                return f62mHxAdVE;
+                return spdifTxPbRight9;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_10
         {
             get
             {
-                return jFBmYqJ3hS;
+                return spdifTxPbRight10;
             }
         }
         public virtual Register SPDIF_TX_PB_RIGHT_11
         {
             get
             {
-                return uBLmvaXKOq;
+                return spdifTxPbRight11;
             }
         }
         /// <summary>
@@ -575,84 +575,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return Mb7mS5xyan;
+                return spdifTxUdLeft0;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_1
         {
             get
             {
-                return zO6mmeEV7d;
+                return spdifTxUdLeft1;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_2
         {
             get
             {
-                return nG6mDWlpUp;
+                return spdifTxUdLeft2;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_3
         {
             get
             {
-                return thWmWE0r7T;
+                return spdifTxUdLeft3;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_4
         {
             get
             {
-                return qqXm2n6KNW;
+                return spdifTxUdLeft4;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_5
         {
             get
             {
-                return EdMmXRplUN;
+                return spdifTxUdLeft5;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_6
         {
             get
             {
-                return zSrmwxD0DP;
+                return spdifTxUdLeft6;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_7
         {
             get
             {
-                return KgjmbB0K5M;
+                return spdifTxUdLeft7;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_8
         {
             get
             {
-                return MgqmfHGGGT;
+                return spdifTxUdLeft8;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_9
         {
             get
             {
-                return onfm8969En;
+                return spdifTxUdLeft9;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_10
         {
             get
             {
-                return xYFmLwXkZX;
+                return spdifTxUdLeft10;
             }
         }
         public virtual Register SPDIF_TX_UD_LEFT_11
         {
             get
             {
-                return gv9myRXXxG;
+                return spdifTxUdLeft11;
             }
         }
         /// <summary>
@@ -662,84 +662,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return xx7m9OhV3e;
+                return spdifTxUdRight0;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_1
         {
             get
             {
-                return wEom54Eq9W;
+                return spdifTxUdRight1;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_2
         {
             get
             {
-                return gkZmo8K6es;
+                return spdifTxUdRight2;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_3
         {
             get
             {
-                return gdZm0ipYPa;
+                return spdifTxUdRight3;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_4
         {
             get
             {
-                return hRxmiuqDfl;
+                return spdifTxUdRight4;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_5
         {
             get
             {
-                return CKLmPnAcLR;
+                return spdifTxUdRight5;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_6
         {
             get
             {
-                return GvhmAQHYEi;
+                return spdifTxUdRight6;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_7
         {
             get
             {
-                return YSsmnFIdtd;
+                return spdifTxUdRight7;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_8
         {
             get
             {
-                return Kh4meT1PdT;
+                return spdifTxUdRight8;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_9
         {
             get
             {
-                return Kv3mhXGUV0;
+                return spdifTxUdRight9;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_10
         {
             get
             {
-                return vTZmxXf4u7;
+                return spdifTxUdRight10;
             }
         }
         public virtual Register SPDIF_TX_UD_RIGHT_11
         {
             get
             {
-                return on8msY30Dv;
+                return spdifTxUdRight11;
             }
         }
         /// <summary>
@@ -749,84 +749,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return N1KmaRfNdl;
+                return spdifTxVbLeft0;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_1
         {
             get
             {
-                return po3mp0PEWI;
+                return spdifTxVbLeft1;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_2
         {
             get
             {
-                return dQamQCWfxN;
+                return spdifTxVbLeft2;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_3
         {
             get
             {
-                return z0ImOmwIqp;
+                return spdifTxVbLeft3;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_4
         {
             get
             {
-                return UPbm4vBxyn;
+                return spdifTxVbLeft4;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_5
         {
             get
             {
-                return b9tmEKKrsd;
+                return spdifTxVbLeft5;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_6
         {
             get
             {
-                return eRHmCc14ZB;
+                return spdifTxVbLeft6;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_7
         {
             get
             {
-                return x5emcYCre4;
+                return spdifTxVbLeft7;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_8
         {
             get
             {
-                return FUFmtkV3VH;
+                return spdifTxVbLeft8;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_9
         {
             get
             {
-                return PnKmVZWmP7;
+                return spdifTxVbLeft9;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_10
         {
             get
             {
-                return h8kmJAFGKL;
+                return spdifTxVbLeft10;
             }
         }
         public virtual Register SPDIF_TX_VB_LEFT_11
         {
             get
             {
-                return jOQmumOq9R;
+                return spdifTxVbLeft11;
             }
         }
         /// <summary>
@@ -837,84 +837,84 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return mfAm6vG6FB;
+                return spdifTxVbRight0;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_1
         {
             get
             {
-                return ss4mFHiGeq;
+                return spdifTxVbRight1;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_2
         {
             get
             {
-                return csYmMfD8ka;
+                return spdifTxVbRight2;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_3
         {
             get
             {
-                return AsymzQhFAo;
+                return spdifTxVbRight3;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_4
         {
             get
             {
-                return w9MDrQNF8F;
+                return spdifTxVbRight4;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_5
         {
             get
             {
-                return mFyDj08RZG;
+                return spdifTxVbRight5;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_6
         {
             get
             {
-                return vXZD7ZTgIc;
+                return spdifTxVbRight6;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_7
         {
             get
             {
-                return RRaDG9aIxm;
+                return spdifTxVbRight7;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_8
         {
             get
             {
-                return VqYDgSkaH4;
+                return spdifTxVbRight8;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_9
         {
             get
             {
-                return UeND1OOne2;
+                return spdifTxVbRight9;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_10
         {
             get
             {
-                return YyvDNRvia6;
+                return spdifTxVbRight10;
             }
         }
         public virtual Register SPDIF_TX_VB_RIGHT_11
         {
             get
             {
-                return oiJDqMvLuh;
+                return spdifTxVbRight11;
             }
         }
         /// <summary>
@@ -925,7 +925,7 @@ namespace DortaTor.Plugins.Processors.Sigma300
         {
             get
             {
-                return sXWDZM1YRw;
+                return softReset;
             }
         }
     }
