@@ -8,6 +8,6 @@ namespace DortaTor.Plugins.Processors.Sigma300
         /// <summary>
         /// Returns the stored dictionary itself, so caller edits change these defaults.
         /// </summary>
-        public Dictionary<Register, uint> RegistersDefaults => iRMdo9PcLs;
+        public Dictionary<Register, uint> RegistersDefaults => _registerValues;
     }
 }

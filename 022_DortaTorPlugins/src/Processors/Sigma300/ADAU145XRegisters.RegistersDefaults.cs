@@ -10,6 +10,6 @@ namespace DortaTor.Plugins.Processors.Sigma300
     public partial class ADAU145XRegisters : SigmaRegisters, ISigma300CoreRegisters
     {
         /// <inheritdoc />
-        public Dictionary<Register, UInt32> RegistersDefaults => rAlDT0oyLm;
+        public Dictionary<Register, UInt32> RegistersDefaults => mRegisterValues;
     }
 }
