@@ -113,11 +113,11 @@ namespace DortaTor.Plugins.Schematics
 
 // Property names SetPreliminaryInformation (.DebugInformationAndMemory) looks up: the same three properties it then publishes
 // under CrqjlSgfS7P(313826/313878/313936) (data map, address map and data start addresses).
-internal static class pykTW2afclz0t5c7PHsV
+internal static class PreliminaryInformationProperties
 {
-    internal static string zOK7Jn2vuwXBxEotJfq => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826);
-    internal static string Np27elgDqOjFfmcVlGK => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878);
-    internal static string MJK7rp9cBoaCnbXKXSw => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936);
+    internal static string DataMapAddress => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313826);
+    internal static string AddressMapAddress => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313878);
+    internal static string DataStartAddress => Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(313936);
 }
 
 namespace Sigma300

@@ -262,19 +262,19 @@ SetPreliminaryInformation(dAddress, pAddress, dataStartAddress);
 
 // Only properties that already exist are updated; the change event below is always raised with all
 // three values.
-PluginProperty datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == pykTW2afclz0t5c7PHsV.zOK7Jn2vuwXBxEotJfq);
+PluginProperty datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == PreliminaryInformationProperties.DataMapAddress);
 if (datastartAddrProp != null)
 {
 datastartAddrProp.Value = dAddress;
 }
 
-datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == pykTW2afclz0t5c7PHsV.Np27elgDqOjFfmcVlGK);
+datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == PreliminaryInformationProperties.AddressMapAddress);
 if (datastartAddrProp != null)
 {
 datastartAddrProp.Value = pAddress;
 }
 
-datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == pykTW2afclz0t5c7PHsV.MJK7rp9cBoaCnbXKXSw);
+datastartAddrProp = _pluginProperties.FirstOrDefault(p => p.Name == PreliminaryInformationProperties.DataStartAddress);
 if (datastartAddrProp != null)
 {
 datastartAddrProp.Value = dataStartAddress;
