@@ -7,7 +7,7 @@ using System.Collections;
 namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample {
     public sealed partial class Sigma300GeneralEqSingleBlendExt : GeneralEqSingleBlendExtAlgorithm, DortaTor.TypeDefinitions.Plugins.ISigma300Algorithm, DortaTor.Plugins.Algorithms.Sigma300.ISigma300RecursiveAlgorithm {
         [System.Runtime.CompilerServices.SpecialName]
-        string erPPKIEHXG() {
+        string BuildCCode() {
          	var lines = new System.Collections.ArrayList();
          	lines.Add(string.Format("#define CNT_0_IN Cnt_" + Uid ,""));
          	var targetNames = new List<String>();
