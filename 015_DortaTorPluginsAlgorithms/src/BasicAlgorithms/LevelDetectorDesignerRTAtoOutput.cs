@@ -148,21 +148,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            bool flag1 = args.NewProperties.Any<PluginProperty>();
-            if (flag1)
+            if (args.NewProperties.Any<PluginProperty>())
             {
                 this.AddNewProperties(sender, args);
             }
-            bool flag2 = args.UpdatedProperties.Any<PluginProperty>();
-            if (flag2)
+            if (args.UpdatedProperties.Any<PluginProperty>())
             {
                 this.ApplyUpdatedProperties(args);
             }
             // A change to this flag from the designer, not from the target, asks the target for
             // one value per band. The early return stops this same event from being treated as a
             // read-back.
-            bool flag3 = args.UpdatedProperties.Any<PluginProperty>(t => t.Name.Contains(StringTable.Get(83274)));
-            if (flag3 && !(sender is ITargetCommunicator))
+            if (args.UpdatedProperties.Any<PluginProperty>(t => t.Name.Contains(StringTable.Get(83274))) && !(sender is ITargetCommunicator))
             {
                 // Builds a new list of read requests each time, with one request per band count
                 // from RepCount.
@@ -181,8 +178,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
             // Updates whose sender is the target communicator carry the band levels that were read
             // back.
-            bool flag4 = args.UpdatedProperties.Any<PluginProperty>() && sender is ITargetCommunicator;
-            if (flag4)
+            if (args.UpdatedProperties.Any<PluginProperty>() && sender is ITargetCommunicator)
             {
                 this.ReadLevels(args);
             }
@@ -263,21 +259,18 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
         private void AddNewProperties(object sender, PluginPropertyChangedEventArgs args)
         {
-            bool flag1 = !this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(93882));
-            if (flag1)
+            if (!this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(93882)))
                 this.AddListParam(StringTable.Get(93882), true, (IReadOnlyCollection<string>)LevelDetectorDesignerRTAtoOutput.FilterTypes, (ICollection<string>)new List<string>()
             {
                     // The default filter type is the third name in the enum, so the enum needs at
                     // least three members.
                     LevelDetectorDesignerRTAtoOutput.FilterTypes.ElementAt<string>(2)
             });
-            bool flag2 = !this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(1076));
-            if (flag2)
+            if (!this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(1076)))
                 this.AddNumericParam(StringTable.Get(1076), true, 0.0, 0.0, (double)Convert.ToUInt32(this._pluginProperties.FirstOrDefault<PluginProperty>(x => x.Name.Contains(StringTable.Get(1076))).Value, (IFormatProvider)CultureInfo.CurrentCulture));
             foreach (PluginProperty property in args.NewProperties)
             {
-                bool flag3 = property.Name.Equals(StringTable.Get(4632), StringComparison.InvariantCultureIgnoreCase);
-                if (flag3)
+                if (property.Name.Equals(StringTable.Get(4632), StringComparison.InvariantCultureIgnoreCase))
                 {
                     // Keeps the old count so the code can tell whether bands were added or
                     // removed.
@@ -287,8 +280,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     // UpdatePins for later changes.
                     PinChangedEventArgs pinArgs = this.CreatePins();
                     this.NotifyPinChange(pinArgs);
-                    bool flag4 = !this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(4632));
-                    if (flag4)
+                    if (!this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(4632)))
                         this.AddNumericParam(StringTable.Get(4632), true, 0.0, 0.0, (double)Convert.ToUInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                     if (this._bandCount > index1)
                     {
@@ -297,8 +289,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             string bandName = StringTable.Get(92870) + index2.ToString((IFormatProvider)CultureInfo.CurrentCulture) + StringTable.Get(40634);
                             // Skips bands that already have properties, so a band is never added
                             // twice and _levels does not get an extra entry.
-                            bool flag5 = !this.PluginProperties.Any<PluginProperty>(x => x.Name.Contains(bandName));
-                            if (flag5)
+                            if (!this.PluginProperties.Any<PluginProperty>(x => x.Name.Contains(bandName)))
                             {
                                 this.AddBandProperties(bandName);
                                 this._levels.Add(0.0);
@@ -339,8 +330,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     // The first time, a tunable abstracted parameter and a module mirror are
                     // created. After that, only the abstracted value is updated.
-                    bool flag6 = !this._moduleParameters.Any<IParameter>(t => t.Name == StringTable.Get(143796));
-                    if (flag6)
+                    if (!this._moduleParameters.Any<IParameter>(t => t.Name == StringTable.Get(143796)))
                     {
                         this.AddNumericParam(property.Name, true, 0.001, 1000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                         this.AddNumericParam(StringTable.Get(143796), false, 0.001, 1000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
@@ -353,8 +343,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 else if (property.Name.Contains(StringTable.Get(115964)))
                 {
-                    bool flag7 = !this._moduleParameters.Any<IParameter>(t => t.Name == StringTable.Get(125940));
-                    if (flag7)
+                    if (!this._moduleParameters.Any<IParameter>(t => t.Name == StringTable.Get(125940)))
                     {
                         this.AddNumericParam(property.Name, true, 0.0, 1000.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                         this.AddNumericParam(StringTable.Get(125940), false, 0.0, 1000.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
@@ -367,14 +356,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 else if (property.Name.Contains(StringTable.Get(94008)) && !property.Name.Contains(StringTable.Get(143812)))
                 {
-                    bool flag8 = !this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name));
-                    if (flag8)
+                    if (!this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                         this.AddNumericParam(property.Name, true, 0.0, 0.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                 }
                 else if (property.Name.Contains(StringTable.Get(143824)))
                 {
-                    bool flag9 = !this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name));
-                    if (flag9)
+                    if (!this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                         this.AddBooleanParam(property.Name, false, Convert.ToBoolean(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                 }
                 else if (property.Name.Contains(StringTable.Get(7026)) || property.Name.Contains(StringTable.Get(7034)) || property.Name.Contains(StringTable.Get(7042)) || property.Name.Contains(StringTable.Get(7010)) || property.Name.Contains(StringTable.Get(7018)))
@@ -387,8 +374,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 else if (property.Name.Contains(StringTable.Get(143866)) || property.Name.Contains(StringTable.Get(107010)) || property.Name.Contains(StringTable.Get(94580)))
                 {
-                    bool flag10 = !this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name));
-                    if (flag10)
+                    if (!this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                         this.AddNumericParam(property.Name, true, 0.0, 10000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
                     else if (this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                         (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.InvariantCulture);
@@ -402,15 +388,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             foreach (PluginProperty property in args.UpdatedProperties)
             {
-                bool flag1 = property.Name.Equals(StringTable.Get(4632), StringComparison.InvariantCultureIgnoreCase);
-                if (flag1)
+                if (property.Name.Equals(StringTable.Get(4632), StringComparison.InvariantCultureIgnoreCase))
                 {
                     uint index1 = this._bandCount;
                     this._bandCount = Convert.ToUInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture);
                     PinChangedEventArgs pinArgs = this.UpdatePins();
                     this.NotifyPinChange(pinArgs);
-                    bool flag2 = index1 < this._bandCount;
-                    if (flag2)
+                    if (index1 < this._bandCount)
                     {
                         // Adds properties, a level slot and a module read parameter only for the
                         // new band indices, from the old count up to the new count.
@@ -430,8 +414,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     }
                     else
                     {
-                        bool flag3 = index1 > this._bandCount;
-                        if (flag3)
+                        if (index1 > this._bandCount)
                         {
                             PluginPropertyChangedEventArgs eventArgs = new PluginPropertyChangedEventArgs();
                             uint band = index1;
@@ -456,8 +439,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             this._moduleParameters.ForEach(new Action<IParameter>(this.AssignModuleId));
             // A band-count change already set up its own properties, so the generic property and
             // parameter update is skipped in that case.
-            bool flag = !args.UpdatedProperties.Any<PluginProperty>(x => x.Name == StringTable.Get(4632));
-            if (flag)
+            if (!args.UpdatedProperties.Any<PluginProperty>(x => x.Name == StringTable.Get(4632)))
             {
                 this.UpdatePluginProperties(args.UpdatedProperties);
                 this.UpdateAbstractParameters(args.UpdatedProperties);
@@ -529,8 +511,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 eventArgs.IsUndoRequired = false;
                 foreach (PluginProperty updatedProperty in args.UpdatedProperties)
                 {
-                    bool flag = updatedProperty != null && updatedProperty.Name.Contains(StringTable.Get(143774));
-                    if (flag)
+                    if (updatedProperty != null && updatedProperty.Name.Contains(StringTable.Get(143774)))
                     {
                         int int32 = Convert.ToInt32(updatedProperty.Name.Split(new char[1]
                         {
@@ -566,8 +547,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
             // Only the name used by the constructor adds the block-wide properties. The band count
             // offers values from 1 to 14.
-            bool flag1 = bandName == StringTable.Get(92708);
-            if (flag1)
+            if (bandName == StringTable.Get(92708))
             {
                 e.NewProperties.Add(new PluginProperty()
                 {
