@@ -203,7 +203,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             });
             // Spreads the output pins evenly down the right edge with a step of 1/(n+1). For
             // example, 3 bands give 0.25, 0.5 and 0.75.
-            double num1 = 1.0 / ((double)this._bandCount + 1.0);
+            double outputSpacing = 1.0 / ((double)this._bandCount + 1.0);
             for (int index = 0; (long)index < (long)this._bandCount; ++index)
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
@@ -213,7 +213,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (double)(index + 1) * num1),
+                    RelativePosition = new Position(1.0, (double)(index + 1) * outputSpacing),
                     ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -226,17 +226,17 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // This is the number of output pins that exist now. Output pin i is stored at index i
             // + 1.
-            int num1 = this._pinDefinitions.Count - 1;
-            double num2 = 1.0 / ((double)this._bandCount + 1.0);
+            int outputCount = this._pinDefinitions.Count - 1;
+            double outputSpacing = 1.0 / ((double)this._bandCount + 1.0);
             // Moves the outputs that are kept to the new spacing.
-            for (int index = 0; (long)index < Math.Min((long)this._bandCount, (long)num1); ++index)
+            for (int index = 0; (long)index < Math.Min((long)this._bandCount, (long)outputCount); ++index)
             {
-                this._pinDefinitions[index + 1].RelativePosition = new Position(1.0, (double)(index + 1) * num2);
+                this._pinDefinitions[index + 1].RelativePosition = new Position(1.0, (double)(index + 1) * outputSpacing);
                 pinChangedEventArgs.UpdatedPins.Add(this._pinDefinitions[index + 1]);
             }
             // Adds outputs only when the band count grew. The new names continue from the old
             // output count.
-            for (int index = num1; (long)index < (long)this._bandCount; ++index)
+            for (int index = outputCount; (long)index < (long)this._bandCount; ++index)
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
                     Name = StringTable.Get(1016) + index.ToString((IFormatProvider)CultureInfo.CurrentCulture),
@@ -245,14 +245,14 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (double)(index + 1) * num2),
+                    RelativePosition = new Position(1.0, (double)(index + 1) * outputSpacing),
                     ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
                     type = typeof(IChannel)
                 });
             // When the band count shrank, removes the highest pins first, down to the new count.
             // For example, with 5 outputs and 3 bands, the pins at indices 5 and 4 are removed.
-            for (; num1 > this._bandCount; --num1)
-                pinChangedEventArgs.DeletedPins.Add(this._pinDefinitions[num1]);
+            for (; outputCount > this._bandCount; --outputCount)
+                pinChangedEventArgs.DeletedPins.Add(this._pinDefinitions[outputCount]);
             this.Configure((object)this, pinChangedEventArgs);
             return pinChangedEventArgs;
         }
@@ -613,15 +613,15 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94008), (object)2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143900), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Parses the band number after the first five characters, up to the first '_'.
-            int num = Convert.ToInt32(bandName.Substring(5).Split(new char[1]
+            int bandNumber = Convert.ToInt32(bandName.Substring(5).Split(new char[1]
             {
         '_'
             }).ElementAt<string>(0), (IFormatProvider)CultureInfo.InvariantCulture);
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123400) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99704) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99714) + num.ToString(), (object)1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123410) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99724) + num.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123400) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99704) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99714) + bandNumber.ToString(), (object)1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123410) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99724) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Runs the new properties through Configure first, so parameters exist before the host
             // is notified.
             this.Configure((object)this, e);
