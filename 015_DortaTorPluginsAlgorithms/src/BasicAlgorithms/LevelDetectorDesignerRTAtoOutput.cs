@@ -319,8 +319,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             this._levels.RemoveAt(Convert.ToInt32(band - 1U));
                             IParameter parameter = this._moduleParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(StringTable.Get(143774) + (band - 1U).ToString()));
                             this._moduleParameters.Remove(parameter);
-                            uint num = band;
-                            band = num - 1U;
+                            band = band - 1U;
                         }
                         this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
                         this.NotifyPropertyChanged(eventArgs);
@@ -426,8 +425,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 this._levels.RemoveAt(Convert.ToInt32(band - 1U));
                                 IParameter parameter = this._moduleParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(StringTable.Get(143774) + (band - 1U).ToString()));
                                 this._moduleParameters.Remove(parameter);
-                                uint num = band;
-                                band = num - 1U;
+                                band = band - 1U;
                             }
                             this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
                             this.NotifyPropertyChanged(eventArgs);
