@@ -34,14 +34,14 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
             // Each step stores three coefficients in a row, in the order B1, B0, A1.
             var numericArray1 = new double[3 * numSteps];
-            var num1 = 0;
+            var coefficientIndex = 0;
             // This is the log10 step between neighbouring frequencies. It divides by numSteps - 1,
             // held at 1 for one step. Example: FA=100, FB=10000, 3 steps gives a
             // step of 1, so the frequencies are 100, 1000 and 10000.
-            var num2 = (Math.Log10((double)frequencyB) - Math.Log10((double)frequencyA)) / Math.Max(numSteps - 1, 1);
+            var lowPassLogStep = (Math.Log10((double)frequencyB) - Math.Log10((double)frequencyA)) / Math.Max(numSteps - 1, 1);
             // This is the same step with the sign reversed, so the high-pass sweep runs from FB
             // back toward FA.
-            var num3 = (Math.Log10((double)frequencyA) - Math.Log10((double)frequencyB)) / Math.Max(numSteps - 1, 1);
+            var highPassLogStep = (Math.Log10((double)frequencyA) - Math.Log10((double)frequencyB)) / Math.Max(numSteps - 1, 1);
 
             for (var index = 0; index < numSteps; ++index)
             {
@@ -49,24 +49,24 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 // high-pass sweep downward from FB.
                 if (slewType == 0)
                 {
-                    var num4 = Math.Pow(10.0, Math.Log10(frequencyA) + num2 * index);
-                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(num4, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Lowpass, gain, sampleRate);
+                    var lowPassFrequency = Math.Pow(10.0, Math.Log10(frequencyA) + lowPassLogStep * index);
+                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(lowPassFrequency, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Lowpass, gain, sampleRate);
                 }
                 else
                 {
-                    var num5 = Math.Pow(10.0, Math.Log10(frequencyB) + num3 * index);
-                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(num5, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Highpass, gain, sampleRate);
+                    var highPassFrequency = Math.Pow(10.0, Math.Log10(frequencyB) + highPassLogStep * index);
+                    coefficients = (DortaTor.TypeDefinitions.Operations.FilterCoefficients)DortaTor.TypeDefinitions.Operations.FilterMath.FirstOrderFilter(highPassFrequency, DortaTor.TypeDefinitions.Modules.EFirstOrderFilterType.Highpass, gain, sampleRate);
                 }
-             numericArray1[num1++] = coefficients.B1;
-             numericArray1[num1++] = coefficients.B0;
-             numericArray1[num1++] = 1.0 * coefficients.A1;
+             numericArray1[coefficientIndex++] = coefficients.B1;
+             numericArray1[coefficientIndex++] = coefficients.B0;
+             numericArray1[coefficientIndex++] = 1.0 * coefficients.A1;
             }
 
             (moduleParameters.SingleOrDefault(t => t.Name == "DATA1") as NumericArrayParameter).Values = numericArray1;
             // Dividing by 2.0 and then casting to int truncates toward zero, so a flag of 1 gives
             // 0 and a flag of 3 gives 1.
-            var num = slewHalfFlag / 2.0;
-            (moduleParameters.SingleOrDefault(t => t.Name == "SLEW_STATE") as NumericParameter).Value = (((int)num) << 4) | (((int)num) << 10) | 10;
+            var halfSlewHalfFlag = slewHalfFlag / 2.0;
+            (moduleParameters.SingleOrDefault(t => t.Name == "SLEW_STATE") as NumericParameter).Value = (((int)halfSlewHalfFlag) << 4) | (((int)halfSlewHalfFlag) << 10) | 10;
         }
     }
 }

@@ -108,10 +108,10 @@ namespace DortaTor.Plugins.ComputeFunctions.Sources
 			// The ratio between successive sweep frequencies is (fu / fl)^(1 / (Param7 - 1)); with
 			// fl = 20, fu = 20000 and Param7 = 4 the step is 10, giving 20, 200, 2000 and 20000.
 			// Param7 equal to 1 divides by zero, and it stays 0 unless the parameter is supplied.
-			double num = Math.Log10(this.fu) - Math.Log10(this.fl);
-			double num2 = this.Param7 - 1.0;
-			double num3 = num / num2;
-			this.incrementValue = Math.Pow(10.0, num3);
+			double logSpan = Math.Log10(this.fu) - Math.Log10(this.fl);
+			double intervalCount = this.Param7 - 1.0;
+			double logStep = logSpan / intervalCount;
+			this.incrementValue = Math.Pow(10.0, logStep);
 
 			// Write the module parameters using the calculated values
 
