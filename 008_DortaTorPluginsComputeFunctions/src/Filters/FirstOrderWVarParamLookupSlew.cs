@@ -38,10 +38,10 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             // This is the log10 step between neighbouring frequencies. It divides by numSteps - 1,
             // held at 1 for one step. Example: FA=100, FB=10000, 3 steps gives a
             // step of 1, so the frequencies are 100, 1000 and 10000.
-            var lowPassLogStep = (Math.Log10((double)frequencyB) - Math.Log10((double)frequencyA)) / Math.Max(numSteps - 1, 1);
+            var lowPassLogStep = (Math.Log10(frequencyB) - Math.Log10(frequencyA)) / Math.Max(numSteps - 1, 1);
             // This is the same step with the sign reversed, so the high-pass sweep runs from FB
             // back toward FA.
-            var highPassLogStep = (Math.Log10((double)frequencyA) - Math.Log10((double)frequencyB)) / Math.Max(numSteps - 1, 1);
+            var highPassLogStep = (Math.Log10(frequencyA) - Math.Log10(frequencyB)) / Math.Max(numSteps - 1, 1);
 
             for (var index = 0; index < numSteps; ++index)
             {
