@@ -158,10 +158,10 @@ namespace DortaTor.Plugins.Algorithms
             var pinChangedEventArgs = new PinChangedEventArgs();
             // The inputs split the left edge into channelCount + 2 slots; with 2 channels each
             // slot is 0.25, so the element inputs sit at 0.75 and 1.0.
-            double num = 1.0 / (_channelCount + 2.0);
+            double inputSpacing = 1.0 / (_channelCount + 2.0);
             // The products split the right edge into channelCount + 1 slots; with 2 channels they
             // sit at 1/3 and 2/3.
-            double num2 = 1.0 / (_channelCount + 1.0);
+            double outputSpacing = 1.0 / (_channelCount + 1.0);
             pinChangedEventArgs.NewPins.Add(new PinDefinition
             {
                 Name = "Multiply",
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms
                 IsTarget = true,
                 IsSource = false,
                 IsEnabled = true,
-                RelativePosition = new Position(0.0, num),
+                RelativePosition = new Position(0.0, inputSpacing),
                 ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel)
             });
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
-                    RelativePosition = new Position(0.0, (i + 2) * num),
+                    RelativePosition = new Position(0.0, (i + 2) * inputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -198,7 +198,7 @@ namespace DortaTor.Plugins.Algorithms
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (i + 1) * num2),
+                    RelativePosition = new Position(1.0, (i + 1) * outputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -219,24 +219,24 @@ namespace DortaTor.Plugins.Algorithms
             var pinChangedEventArgs = new PinChangedEventArgs();
             // This is the number of existing channel pairs, leaving out the shared input at index
             // 0. With 7 pins it is 3.
-            var num = (int)((_pinDefinitions.Count - 1) / 2.0);
-            double num2 = 1.0 / (_channelCount + 2.0);
-            double num3 = 1.0 / (_channelCount + 1.0);
-            _pinDefinitions[0].RelativePosition = new Position(0.0, num2);
+            var pairCount = (int)((_pinDefinitions.Count - 1) / 2.0);
+            double inputSpacing = 1.0 / (_channelCount + 2.0);
+            double outputSpacing = 1.0 / (_channelCount + 1.0);
+            _pinDefinitions[0].RelativePosition = new Position(0.0, inputSpacing);
             pinChangedEventArgs.UpdatedPins.Add(_pinDefinitions[0]);
             // Only the pairs that exist in both the old and new layout are moved, using the new
             // slot sizes.
-            for (var i = 0; i < Math.Min(_channelCount, num); i++)
+            for (var i = 0; i < Math.Min(_channelCount, pairCount); i++)
             {
-                _pinDefinitions[2 * i + 1].RelativePosition = new Position(0.0, (i + 2) * num2);
-                _pinDefinitions[2 * i + 2].RelativePosition = new Position(1.0, (i + 1) * num3);
+                _pinDefinitions[2 * i + 1].RelativePosition = new Position(0.0, (i + 2) * inputSpacing);
+                _pinDefinitions[2 * i + 2].RelativePosition = new Position(1.0, (i + 1) * outputSpacing);
                 pinChangedEventArgs.UpdatedPins.Add(_pinDefinitions[2 * i + 1]);
                 pinChangedEventArgs.UpdatedPins.Add(_pinDefinitions[2 * i + 2]);
             }
 
             // This runs only when the count grows; indices continue from the old count, so names
             // and positions line up with CreatePins.
-            for (var j = num; j < _channelCount; j++)
+            for (var j = pairCount; j < _channelCount; j++)
             {
                 pinChangedEventArgs.NewPins.Add(new PinDefinition
                 {
@@ -246,7 +246,7 @@ namespace DortaTor.Plugins.Algorithms
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
-                    RelativePosition = new Position(0.0, (j + 2) * num2),
+                    RelativePosition = new Position(0.0, (j + 2) * inputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -259,7 +259,7 @@ namespace DortaTor.Plugins.Algorithms
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (j + 1) * num3),
+                    RelativePosition = new Position(1.0, (j + 1) * outputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -267,13 +267,13 @@ namespace DortaTor.Plugins.Algorithms
 
             // This runs only when the count shrinks. It walks down from the highest old pair and
             // lists both of its pins as deleted.
-            for (; num > _channelCount; num--)
+            for (; pairCount > _channelCount; pairCount--)
             {
-                // Pair num sits at indices 2*num-1 and 2*num. Starting at num equal to the old
+                // Pair pairCount sits at indices 2*pairCount-1 and 2*pairCount. Starting at the old
                 // count, this reaches 2*count, which is one past the last index of a list built
                 // with 2*count+1 pins.
-                pinChangedEventArgs.DeletedPins.Add(_pinDefinitions[2 * num]);
-                pinChangedEventArgs.DeletedPins.Add(_pinDefinitions[2 * num - 1]);
+                pinChangedEventArgs.DeletedPins.Add(_pinDefinitions[2 * pairCount]);
+                pinChangedEventArgs.DeletedPins.Add(_pinDefinitions[2 * pairCount - 1]);
             }
 
             Configure(this, pinChangedEventArgs);

@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 
             // Inputs are spread evenly down the left edge, leaving a margin of one slot at top and
             // bottom; with 3 inputs they sit at 0.25, 0.5 and 0.75.
-            double num = 1.0 / (_inputs + 1.0);
+            double inputSpacing = 1.0 / (_inputs + 1.0);
             for (int i = 0; i < _inputs; i++)
             {
                 args.NewPins.Add(
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
-                        RelativePosition = new Position(0.0, (i + 1) * num),
+                        RelativePosition = new Position(0.0, (i + 1) * inputSpacing),
                         ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     }
@@ -180,7 +180,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // set of new pins above.
             for (int i = 0; i < Math.Min(_inputs, count); i++)
             {
-                _pinDefinitions[i + 1].RelativePosition = new Position(0.0, (i + 1) * num);
+                _pinDefinitions[i + 1].RelativePosition = new Position(0.0, (i + 1) * inputSpacing);
                 args.UpdatedPins.Add(_pinDefinitions[i + 1]);
             }
 
@@ -194,12 +194,12 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             PinChangedEventArgs args = new PinChangedEventArgs();
 
             var input = _pinDefinitions.Count - 1;
-            double num = 1.0 / (_inputs + 1.0);
+            double inputSpacing = 1.0 / (_inputs + 1.0);
             // Inputs that survive the change are moved to the new spacing rather than recreated,
             // so their pin objects stay the same.
             for (int i = 0; i < Math.Min(_inputs, input); i++)
             {
-                _pinDefinitions[i + 1].RelativePosition = new Position(0.0, (i + 1) * num);
+                _pinDefinitions[i + 1].RelativePosition = new Position(0.0, (i + 1) * inputSpacing);
                 args.UpdatedPins.Add(_pinDefinitions[i + 1]);
             }
 
@@ -216,7 +216,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
-                        RelativePosition = new Position(0.0, (i + 1) * num),
+                        RelativePosition = new Position(0.0, (i + 1) * inputSpacing),
                         ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     }

@@ -554,8 +554,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             string key;
             string key1;
             string key2;
-            bool flag = false;
-            bool flag1 = false;
+            bool outputCountArrived = false;
+            bool inputCountArrived = false;
             foreach (var pluginProperty in args.NewProperties)
             {
                 // The name match is a substring test. An existing abstracted parameter of the same
@@ -575,7 +575,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             MaxValue = 32
                         });
 
-                    flag1 = true;
+                    inputCountArrived = true;
                 }
 
                 if (pluginProperty.Name.Contains(ParameterNames.NumberOutputPins) && !this._abstractedParameters.Any(t => t.Name == pluginProperty.Name))
@@ -591,7 +591,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                             MaxValue = 32
                         });
 
-                    flag = true;
+                    outputCountArrived = true;
                 }
 
                 if (pluginProperty.Name.Contains(ParameterNames.RouterSize) && !this._abstractedParameters.Any(t => t.Name == pluginProperty.Name))
@@ -691,7 +691,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             // This runs only when the output count first arrives. The route map starts at input 0
             // for every output with Offset = count, and the scale map starts at unity. For 3
             // outputs that is [0,0,0] and [1,1,1].
-            if (flag)
+            if (outputCountArrived)
             {
                 double[] values = new double[this.nPinsOutputCount];
 
@@ -726,7 +726,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             }
 
             // Pins are rebuilt once after the loop, whichever of the two counts arrived.
-            if(flag1 || flag)
+            if(inputCountArrived || outputCountArrived)
             {
                 PinChangedEventArgs pinChangedArgs = this.UpdatePins();
                 this.NotifyPinChange(pinChangedArgs);
@@ -1072,8 +1072,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // The layout is the same even spacing as UpdatePins, with inputs at x = 0 and outputs
             // at x = 1.
-            double num1 = 1.0 / (this.nPinsInputCount + 1.0);
-            double num2 = 1.0 / (this.nPinsOutputCount + 1.0);
+            double inputSpacing = 1.0 / (this.nPinsInputCount + 1.0);
+            double outputSpacing = 1.0 / (this.nPinsOutputCount + 1.0);
             for (int index = 0; index < this.nPinsInputCount; ++index)
             {
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
@@ -1084,7 +1084,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
-                    RelativePosition = new Position(0.0, (index + 1) * num1),
+                    RelativePosition = new Position(0.0, (index + 1) * inputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -1099,7 +1099,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (index + 1) * num2),
+                    RelativePosition = new Position(1.0, (index + 1) * outputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -1125,8 +1125,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             }
             // Pins are spaced evenly between 0 and 1 and never placed on the edges. For n pins the
             // step is 1/(n+1), so 2 outputs sit at y = 1/3 and 2/3.
-            double num1 = 1.0 / (this.nPinsInputCount + 1.0);
-            double num2 = 1.0 / (this.nPinsOutputCount + 1.0);
+            double inputSpacing = 1.0 / (this.nPinsInputCount + 1.0);
+            double outputSpacing = 1.0 / (this.nPinsOutputCount + 1.0);
             int index1 = -1;
             // Keep the existing input pins rather than recreating them, so their connections
             // survive. Only the first min(new, old) input pins, taken in list order, are moved to
@@ -1143,7 +1143,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         break;
                     }
                 }
-                this._pinDefinitions[index1].RelativePosition = new Position(0.0, (index2 + 1) * num1);
+                this._pinDefinitions[index1].RelativePosition = new Position(0.0, (index2 + 1) * inputSpacing);
                 pinChangedEventArgs.UpdatedPins.Add(this._pinDefinitions[index1]);
             }
             int index4 = -1;
@@ -1157,7 +1157,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                         break;
                     }
                 }
-                this._pinDefinitions[index4].RelativePosition = new Position(1.0, (index2 + 1) * num2);
+                this._pinDefinitions[index4].RelativePosition = new Position(1.0, (index2 + 1) * outputSpacing);
                 pinChangedEventArgs.UpdatedPins.Add(this._pinDefinitions[index4]);
             }
             // New input pins continue the numbering from the old count. Growing from 2 to 4 adds
@@ -1172,7 +1172,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     IsTarget = true,
                     IsSource = false,
                     IsEnabled = true,
-                    RelativePosition = new Position(0.0, (nPinsInputCount + 1) * num1),
+                    RelativePosition = new Position(0.0, (nPinsInputCount + 1) * inputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
@@ -1187,7 +1187,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (nPinsOutputCount + 1) * num2),
+                    RelativePosition = new Position(1.0, (nPinsOutputCount + 1) * outputSpacing),
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
