@@ -237,8 +237,8 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 				{
 					// The parameter is looked up by name. A pin whose gain parameter does not
 					// exist yet makes this lookup fail.
-					var num = (_moduleParameters.FirstOrDefault(t => t.Name == PROP_MOD_GAIN_LABEL + (index - 1).ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
-					_pinDefinitions[index].TransferFunction = num * local;
+					var gain = (_moduleParameters.FirstOrDefault(t => t.Name == PROP_MOD_GAIN_LABEL + (index - 1).ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
+					_pinDefinitions[index].TransferFunction = gain * local;
 					transferFunctionsEventArgs.Pins.Add(_pinDefinitions[index]);
 				}
 			}
@@ -479,13 +479,13 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 		}
 
 		/// <summary>
-		/// Applies edits to existing properties. The old output count is kept in num so that, after
+		/// Applies edits to existing properties. The old output count is kept in oldControlCount so that, after
 		/// a count change, the per-output properties can be added or removed for the index range
 		/// that lies between the old and new counts.
 		/// </summary>
 		private void SplitControlLinkedChanged(PluginPropertyChangedEventArgs args)
 		{
-			var num = _numControl;
+			var oldControlCount = _numControl;
 			foreach (var pluginProperty in args.UpdatedProperties)
 			{
 				var str = pluginProperty;
@@ -500,7 +500,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 					(_abstractedParameters.Single(t => t.Name == str.Name) as NumericParameter).ModuleId = Uid;
 					// The previous count is captured before _numControl is overwritten. The grow
 					// and shrink steps below depend on both values.
-					num = _numControl;
+					oldControlCount = _numControl;
 					_numControl = Convert.ToInt32(str.Value, CultureInfo.CurrentCulture);
 					var pinChangedEventArgs = UpdatePins();
 					NotifyPinChange(pinChangedEventArgs);
@@ -548,10 +548,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			// When the count grows, default properties are created for the added indices only. For
 			// example, going from 2 to 5 creates entries for indices 2, 3 and 4. Feeding them back
 			// through Configure registers their parameters.
-			if (_numControl > num)
+			if (_numControl > oldControlCount)
 			{
 				var pluginPropertyChangedEventArgs2 = new PluginPropertyChangedEventArgs();
-				for (var index2 = num; index2 < _numControl; index2++)
+				for (var index2 = oldControlCount; index2 < _numControl; index2++)
 				{
 					var str6 = PROP_MOD_GAIN_LABEL + index2.ToString(CultureInfo.CurrentCulture);
 					var str7 = PROP_MOD_COF_HP_LABEL + index2.ToString(CultureInfo.CurrentCulture);
@@ -601,10 +601,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			}
 			// When the count shrinks, the properties for each removed index are queued for
 			// deletion. Configure then drops the matching gain parameters.
-			if (_numControl < num)
+			if (_numControl < oldControlCount)
 			{
 				var pluginPropertyChangedEventArgs3 = new PluginPropertyChangedEventArgs();
-				for (var index3 = _numControl; index3 < num; index3++)
+				for (var index3 = _numControl; index3 < oldControlCount; index3++)
 				{
 					var str10 = PROP_MOD_GAIN_LABEL + index3.ToString(CultureInfo.CurrentCulture);
 					var str11 = PROP_MOD_COF_HP_LABEL + index3.ToString(CultureInfo.CurrentCulture);
@@ -662,17 +662,17 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 		private PinChangedEventArgs UpdatePins()
 		{
 			var pinChangedEventArgs = new PinChangedEventArgs();
-			var num = 0;
-			var num2 = 0;
+			var inputCount = 0;
+			var outputCount = 0;
 			foreach (var pinDefinition in _pinDefinitions)
 			{
 				if (pinDefinition.IsTarget)
 				{
-					num++;
+					inputCount++;
 				}
 				else
 				{
-					num2++;
+					outputCount++;
 				}
 			}
 			// Outputs are spaced evenly down the right edge with equal gaps above the first and
@@ -682,7 +682,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			var index = -1;
 			// Only outputs that already exist are moved. Each pass finds the next non-target pin
 			// after the previous one, so input pins mixed into the list are skipped.
-			for (var index2 = 0; index2 < Math.Min(_numControl, num2); index2++)
+			for (var index2 = 0; index2 < Math.Min(_numControl, outputCount); index2++)
 			{
 				for (var index3 = index + 1; index3 < _pinDefinitions.Count; index3++)
 				{
@@ -697,7 +697,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			}
 			// This runs only when there are no input pins, so a splitter never gets more than one
 			// input.
-			for (var index2 = num; index2 < 1; index2++)
+			for (var index2 = inputCount; index2 < 1; index2++)
 			{
 				pinChangedEventArgs.NewPins.Add(new PinDefinition
 				{
@@ -714,7 +714,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			}
 			// New outputs continue the numbering from the current output count. For example, going
 			// from 2 to 4 outputs adds Out_2 and Out_3.
-			for (var index2 = num2; index2 < _numControl; index2++)
+			for (var index2 = outputCount; index2 < _numControl; index2++)
 			{
 				pinChangedEventArgs.NewPins.Add(new PinDefinition
 				{
@@ -732,7 +732,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 			// Surplus outputs are removed from the end of the pin list, searching backward past
 			// input pins. The lower-numbered outputs and their connections stay in place.
 			index = _pinDefinitions.Count;
-			while (num2 > _numControl)
+			while (outputCount > _numControl)
 			{
 				for (var index2 = index - 1; index2 >= 0; index2--)
 				{
@@ -743,7 +743,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 					}
 				}
 				pinChangedEventArgs.DeletedPins.Add(_pinDefinitions[index]);
-				num2--;
+				outputCount--;
 			}
 			((BaseDiagramPlugin)this).Configure(this, pinChangedEventArgs);
 			return pinChangedEventArgs;
@@ -832,10 +832,10 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
 				{
 					// The output index is taken from the number in the property name. For example,
 					// a gain property ending in 3 gives index 3.
-					var num2 = Convert.ToInt32(Regex.Match(key.Name, INT_INDEX).Value, CultureInfo.CurrentCulture);
+					var outputIndex = Convert.ToInt32(Regex.Match(key.Name, INT_INDEX).Value, CultureInfo.CurrentCulture);
 					// Indices run from 0 to count minus 1. With a count of 2, index 2 and above
 					// are out of range.
-					if (num2 > _numControl - 1)
+					if (outputIndex > _numControl - 1)
 					{
 						pluginPropertyChangedEventArgs.DeletedProperties.Add(key);
 					}
