@@ -199,11 +199,11 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 }
 
                 var gains = new Collection<double>();
-                int num = 0;
+                int positionCount = 0;
                 foreach (Position values2 in values)
                 {
                     gains.Add(values2.Y - values2.X);
-                    num++;
+                    positionCount++;
                 }
                 if (gains.Count == 0)
                 {
@@ -214,7 +214,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                 // values.
                 this.bandGains = new Collection<double> { };
 
-                for (int j = 0; j < num; j++)
+                for (int j = 0; j < positionCount; j++)
                 {
                     this.bandGains.Add(Math.Pow(10, gains[j] / 20));
                 }

@@ -391,11 +391,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 // so only names with at least five characters there parse. A name
                                 // like "Filter_3.Sync" yields "Filter", and Substring(5) gives
                                 // "r", so Convert.ToInt32 throws FormatException.
-                                int num = Convert.ToInt32(variable.Name.Split('_')[0].Substring(5),
+                                int stageNumber = Convert.ToInt32(variable.Name.Split('_')[0].Substring(5),
                                     CultureInfo.CurrentCulture);
                                 var pindef =
                                     _pinDefinitions.Single(
-                                        p => p.Name.StartsWith("Filter_" + num.ToString() + ".",
+                                        p => p.Name.StartsWith("Filter_" + stageNumber.ToString() + ".",
                                             StringComparison.CurrentCulture));
                                 // Single throws if no pin, or more than one pin, starts with
                                 // "Filter_N.". The lookup assumes each stage owns exactly one pin.
@@ -403,7 +403,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 // The pin for stage N is moved to index N of _pinDefinitions so
                                 // that stage pins stay in stage order after they are appended.
                                 // Insert throws if N is larger than the current pin count.
-                                _pinDefinitions.Insert(num, pindef);
+                                _pinDefinitions.Insert(stageNumber, pindef);
                             }
 
                             NotifyPinChange(newPinChangedEventArgs);
@@ -477,7 +477,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                             // character and the first underscore of the property name, and a first
                             // segment shorter than five characters makes Substring throw
                             // ArgumentOutOfRangeException.
-                            var num = Convert.ToInt32(t.Name.StartsWith("Filter_", StringComparison.Ordinal) ? t.Name.Substring(7).Split('.')[0] : t.Name.Split('_')[0].Substring(5),
+                            var stageNumber = Convert.ToInt32(t.Name.StartsWith("Filter_", StringComparison.Ordinal) ? t.Name.Substring(7).Split('.')[0] : t.Name.Split('_')[0].Substring(5),
                                         CultureInfo.CurrentCulture);
 
                             // The module parameter is found by exact name here. The check just
@@ -490,7 +490,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                                 // Each stage takes an 11-slot block of module memory, and the
                                 // sample-rate parameter sits in the last slot, 10. For stage 2 the
                                 // offset is 11*2 + 10 = 32.
-                                numericParameter.Offset = (uint) ((11*num) + 10);
+                                numericParameter.Offset = (uint) ((11*stageNumber) + 10);
                             }
                         }
                         else if(_abstractedParameters.Any(t1 => t1.Name.Contains(t.Name)))
@@ -668,14 +668,14 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                             foreach (var variable in newPinChangedEventArgs.NewPins)
                             {
-                                int num = Convert.ToInt32(variable.Name.Split('_')[0].Substring(5),
+                                int stageNumber = Convert.ToInt32(variable.Name.Split('_')[0].Substring(5),
                                     CultureInfo.CurrentCulture);
                                 var pindef =
                                     _pinDefinitions.Single(
-                                        t1 => t1.Name.StartsWith("Filter_" + num.ToString() + ".",
+                                        t1 => t1.Name.StartsWith("Filter_" + stageNumber.ToString() + ".",
                                             StringComparison.CurrentCulture));
                                 _pinDefinitions.Remove(pindef);
-                                _pinDefinitions.Insert(num, pindef);
+                                _pinDefinitions.Insert(stageNumber, pindef);
                             }
 
                             NotifyPinChange(newPinChangedEventArgs);

@@ -208,7 +208,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                     // This is the vertical step for the unified input, 1 / (_numInput + 2). For
                     // example, one input gives 1/3, which matches the first target slot in
                     // GetPinList.
-                    double num = Convert.ToDouble(1.0 / (_numInput + 2.0));
+                    double inputSpacing = Convert.ToDouble(1.0 / (_numInput + 2.0));
                     PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
 
                     pinChangedEventArgs.NewPins.Add(new PinDefinition
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
                         IsTarget = true,
                         IsSource = false,
                         IsEnabled = true,
-                        RelativePosition = new Position(0.0, num),
+                        RelativePosition = new Position(0.0, inputSpacing),
                         ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof (IChannel)
                     });

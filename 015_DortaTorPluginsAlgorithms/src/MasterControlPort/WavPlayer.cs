@@ -159,20 +159,20 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                     // The file index is the digits in the name, so "EditorURL3" gives 3 and module
                     // parameters "MasterEditorURL31" and "MasterEditorURL32"; the checks keep a
                     // repeated add from creating duplicates.
-                    var num = Convert.ToInt32(Regex.Match(p.Name, @"\d+").Value, CultureInfo.CurrentCulture);
+                    var fileIndex = Convert.ToInt32(Regex.Match(p.Name, @"\d+").Value, CultureInfo.CurrentCulture);
                     if (!this._abstractedParameters.Any(t => t.Name == p.Name))
                     {
                         this._abstractedParameters.Add(new NumericParameter { Name = p.Name, Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid });
                     }
 
-                    if (!this._moduleParameters.Any(t => t.Name == "MasterEditorURL" + num.ToString() + "1"))
+                    if (!this._moduleParameters.Any(t => t.Name == "MasterEditorURL" + fileIndex.ToString() + "1"))
                     {
-                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + num.ToString() + "1", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hexadecimal });
+                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + fileIndex.ToString() + "1", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hexadecimal });
                     }
 
-                    if (!this._moduleParameters.Any(t => t.Name == "MasterEditorURL" + num.ToString() + "2"))
+                    if (!this._moduleParameters.Any(t => t.Name == "MasterEditorURL" + fileIndex.ToString() + "2"))
                     {
-                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + num.ToString() + "2", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hexadecimal });
+                        this._moduleParameters.Add(new NumericParameter { Name = "MasterEditorURL" + fileIndex.ToString() + "2", Value = Convert.ToDouble(p.Value, CultureInfo.CurrentCulture), ModuleId = this.Uid, DataFormat = EDataFormat.Hexadecimal });
                     }
                 }
                 else if (p.Name == "SampleRate" || p.Name == "FilePathDisplay")

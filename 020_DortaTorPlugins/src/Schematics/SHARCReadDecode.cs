@@ -329,9 +329,9 @@ namespace DortaTor.Plugins.Schematics
         private bool CheckPacketCheckSum(uint[] rbuff)
         {
             bool result = false;
-            uint num = (rbuff[0] >> 8) & 0xFF;
-            uint tmp = num / 3;
-            if (num - (tmp * 3) > 0)
+            uint packetLength = (rbuff[0] >> 8) & 0xFF;
+            uint tmp = packetLength / 3;
+            if (packetLength - (tmp * 3) > 0)
             {
                 tmp = tmp + 1;
             }

@@ -192,8 +192,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("/*");
 			stringBuilder.AppendLine("in_ptr[" + this._pinDefinitions.Count.ToString(CultureInfo.CurrentCulture) + "] = " + s + ";");
-			int num = 0;
-			int num2 = 0;
+			int targetOutputIndex = 0;
+			int sourceOutputIndex = 0;
 			int index;
 			// Target pins are listed first and source pins second. Each pass keeps its own out_ptr
 			// counter, so both start at 0. Pins target, source, target give target outputs 0 and 1
@@ -206,7 +206,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 					stringBuilder.AppendLine("in_ptr[" + index.ToString(CultureInfo.CurrentCulture) + "]");
 					stringBuilder.AppendLine("target " + s + ";");
 					stringBuilder.AppendLine("------------------------------------------------------------");
-					stringBuilder.AppendLine("out_ptr[" + num++.ToString(CultureInfo.CurrentCulture) + "]");
+					stringBuilder.AppendLine("out_ptr[" + targetOutputIndex++.ToString(CultureInfo.CurrentCulture) + "]");
 				}
 			}
 			for (index = 0; index < this._pinDefinitions.Count; index++)
@@ -214,7 +214,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
 				if (this._pinDefinitions[index].IsSource)
 				{
 					stringBuilder.AppendLine("in_ptr[" + index.ToString(CultureInfo.CurrentCulture) + "]");
-					stringBuilder.AppendLine("out_ptr[" + num2++.ToString(CultureInfo.CurrentCulture) + "]");
+					stringBuilder.AppendLine("out_ptr[" + sourceOutputIndex++.ToString(CultureInfo.CurrentCulture) + "]");
 				}
 			}
 			stringBuilder.AppendLine("*/");
