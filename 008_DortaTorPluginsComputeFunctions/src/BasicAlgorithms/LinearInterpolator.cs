@@ -29,12 +29,12 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
             {
                 if (t.Name == "LIComputeFunction_x0InputParameterName")
                 {
-                    x0 = (double) (t as NumericParameter).Value;
+                    x0 = (t as NumericParameter).Value;
                 }
 
                 else if (t.Name == "LIComputeFunction_x1InputParameterName")
                 {
-                    x1 = (double) (t as NumericParameter).Value;
+                    x1 = (t as NumericParameter).Value;
                 }
 
                 else if (t.Name == "LIComputeFunction_ymeasInputParameterName")

@@ -48,21 +48,21 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 // Every per-stage parameter is looked up by a name built from the stage index, for
                 // example "Gain_2" for the third stage; a missing or mistyped parameter throws on
                 // the cast or the .Value access.
-                filterType = Convert.ToInt32((double)(abstractedParameters.FirstOrDefault(x =>
+                filterType = Convert.ToInt32((abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Type_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value);
-                gain = (double)(abstractedParameters.FirstOrDefault(x =>
+                gain = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Gain_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
-                fc = (double)(abstractedParameters.FirstOrDefault(x =>
+                fc = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Fc_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
-                bandwidth = (double)(abstractedParameters.FirstOrDefault(x =>
+                bandwidth = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"BW_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
-                fu = (double)(abstractedParameters.FirstOrDefault(x =>
+                fu = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Fu_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
-                bandParameter = (double)(abstractedParameters.FirstOrDefault(x =>
+                bandParameter = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Param_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value;
-                pass = (bool)(abstractedParameters.FirstOrDefault(x =>
+                pass = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Pass_" + index.ToString(CultureInfo.CurrentCulture)) as BooleanParameter).Value;
-                enable = (bool)(abstractedParameters.FirstOrDefault(x =>
+                enable = (abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Enable_" + index.ToString(CultureInfo.CurrentCulture)) as BooleanParameter).Value;
                 slope = Convert.ToInt32((double)(abstractedParameters.FirstOrDefault(x =>
                  x.Name == @"Slope_" + index.ToString(CultureInfo.CurrentCulture)) as NumericParameter).Value);

@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
-                PropertyUsage = (EPropertyUsage)EPropertyUsage.UserSetting
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             args.NewProperties.Add(new PluginProperty
             {
@@ -62,7 +62,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
-                PropertyUsage = (EPropertyUsage)EPropertyUsage.UserSetting
+                PropertyUsage = EPropertyUsage.UserSetting
             });
 
             args.NewProperties.Add(new PluginProperty
@@ -72,7 +72,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
-                PropertyUsage = (EPropertyUsage)EPropertyUsage.UserSetting
+                PropertyUsage = EPropertyUsage.UserSetting
             });
             // This runs AddNewProperties, which reads M and issues the first pin layout.
             Configure(this, args);

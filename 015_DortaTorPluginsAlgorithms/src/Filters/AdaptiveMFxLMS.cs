@@ -368,7 +368,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 {
                     // The payload length is divided by 4 with integer division, so any trailing
                     // bytes past a whole 4-byte word are dropped.
-                    var values = new double[(int)(prop.Value as byte[]).Length / 4];
+                    var values = new double[(prop.Value as byte[]).Length / 4];
                     for (int k = 0; k < values.Length; k++)
                     {
                         // The device sends each word most significant byte first. The bytes are
@@ -435,7 +435,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 var prop = args.UpdatedProperties.FirstOrDefault(t => t.Name == COEFFICIENT_IN_PREFIX + (_numberOfChannelsExternal * _numberOfChannels));
                 if (prop is not null)
                 {
-                    var values = new double[(int)(prop.Value as byte[]).Length / 4];
+                    var values = new double[(prop.Value as byte[]).Length / 4];
                     for (int k = 0; k < values.Length; k++)
                     {
                         var bytes = new byte[4];

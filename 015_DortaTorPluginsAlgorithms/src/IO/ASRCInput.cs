@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Algorithms.IO
                     DataType = EDataType.Audio,
                     IsTarget = false,
                     IsSource = true,
-                    IsEnabled = (bool)channelEnabled[i-offset],
+                    IsEnabled = channelEnabled[i-offset],
                     ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel),
                     RelativePosition = new Position(1.0,0.1388888888888889 + 0.052910052910052914 * i)

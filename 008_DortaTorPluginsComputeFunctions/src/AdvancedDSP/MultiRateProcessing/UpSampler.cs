@@ -73,7 +73,7 @@ namespace DortaTor.Plugins.ComputeFunctions.AdvancedDSP.MultiRateProcessing
                     // The module stores the switch as a number, so true becomes 1 and false 0.
                     if ((item as BooleanParameter).Value)
                         FilterOnOff = 1;
-                    (moduleParameters.Single(t => t.Name.Contains("FilterOnOff")) as NumericParameter).Value = (double)FilterOnOff;
+                    (moduleParameters.Single(t => t.Name.Contains("FilterOnOff")) as NumericParameter).Value = FilterOnOff;
                 }
             }
         }

@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             // End is exclusive. Address fixed at 0x200 with a length of 16
                             // occupies 0x200 through 0x20F.
                             uint endAddress = fixedAddress + nAddressLen;
-                            if (IsOffsetListFree(sdOffsetArea, (uint)fixedAddress,
+                            if (IsOffsetListFree(sdOffsetArea, fixedAddress,
                                                                 (uint)(endAddress)))
                             {
                                 m_htParamMemoryAddress.Add(galgo.Text, fixedAddress);

@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 {
                     // Every element must be a boxed byte, or the cast throws. An empty list leaves
                     // the data null, just as null does.
-                    ArrayList tempList = (ArrayList)value;
+                    ArrayList tempList = value;
                     if (tempList.Count > 0)
                     {
                         _gmapData = new byte[tempList.Count];
@@ -1087,7 +1087,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             }
             set
             {
-                ArrayList nBlocks = (ArrayList)value;
+                ArrayList nBlocks = value;
                 _MEM_BUFFERS = null;
                 if (nBlocks != null && nBlocks.Count > 0)
                 {

@@ -487,7 +487,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // The overlay and symbol translation sizes are doubled here. Every other figure is the
             // running word total turned into bytes.
             modules.Add(getModuleMemory("Total", "Common", "Total",
-                overlaySizes * 2, (int)configOverlayTags,
+                overlaySizes * 2, configOverlayTags,
                 (int)(sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) * 4,
                 (int)(sizeState48MemSize + circ48MemSize) * 6,
                 (int)sizeState32BMemSize * 4,

@@ -84,7 +84,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
             {
                 // The cast throws if IsTarget is a nullable bool without a value. A pin that is
                 // neither Array nor Float emits nothing.
-                if ((bool)_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     lines.Add(code[9] + base.Uid + code[10] + _pinDefinitions[i].Name + code[6]);
                     lines.Add(code[11]);
@@ -137,7 +137,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
                 }
                 // This is a separate if, not an else, but an Array pin cannot also be Float, so
                 // each pin emits at most one block.
-                if ((bool)_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
+                if (_pinDefinitions[i].IsTarget && _pinDefinitions[i].DataType == EDataType.Control)
                 {
                     lines.Add(code[48] + base.Uid + code[10] + _pinDefinitions[i].Name + code[6]);
                     lines.Add(code[49]);

@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Sample
                 // Unlike the RMS block, the data type is not checked: every pin marked as a
                 // target, Float or Array, gets the same sequence. The cast throws if IsTarget has
                 // no value.
-                if ((bool)_pinDefinitions[i].IsTarget)
+                if (_pinDefinitions[i].IsTarget)
                 {
                     // The header line names the instance Uid and the pin name, so each pin's block
                     // is tied to its own instance and pin.
