@@ -164,25 +164,25 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 prev48MemSize = sizeState48MemSize + circ48MemSize;
 
                 // which mem shows DMA'ed memory sizes? 16 bit or 32 bit?
-                sizeState32MemSize += (alg as GriffinAlgorithm).SizeState32Mem;
-                sizeState32BMemSize += (alg as GriffinAlgorithm).SizeState32BMem;
-                sizeState32CMemSize += (alg as GriffinAlgorithm).SizeState32CMem;
-                sizeState48MemSize += (alg as GriffinAlgorithm).SizeState48Mem;
-                paramMemorySize += (alg as GriffinAlgorithm).SizeParamMem;
-                circ32MemSize += (alg as GriffinAlgorithm).SizeCirc32Mem;
-                circ48MemSize += (alg as GriffinAlgorithm).SizeCirc48Mem;
-                sizeSIMDCirc32MemSize += (alg as GriffinAlgorithm).SizeSIMDCirc32Mem;
+                sizeState32MemSize += alg.SizeState32Mem;
+                sizeState32BMemSize += alg.SizeState32BMem;
+                sizeState32CMemSize += alg.SizeState32CMem;
+                sizeState48MemSize += alg.SizeState48Mem;
+                paramMemorySize += alg.SizeParamMem;
+                circ32MemSize += alg.SizeCirc32Mem;
+                circ48MemSize += alg.SizeCirc48Mem;
+                sizeSIMDCirc32MemSize += alg.SizeSIMDCirc32Mem;
                 // Scratch memory is shared, not stacked, so only the largest request across all
                 // modules is kept.
-                maxScratchSize = (uint) Math.Max(maxScratchSize, (int) (alg as GriffinAlgorithm).SizeScratchMem);
-                maxScratchExtPreMemSize = (uint) Math.Max(maxScratchExtPreMemSize, (int) (alg as GriffinAlgorithm).SizeScratchExtPreMem);
-                maxScratchMemPMSize = (uint) Math.Max(maxScratchMemPMSize, (int) (alg as GriffinAlgorithm).SizeScratchMemPM);
+                maxScratchSize = (uint) Math.Max(maxScratchSize, (int) alg.SizeScratchMem);
+                maxScratchExtPreMemSize = (uint) Math.Max(maxScratchExtPreMemSize, (int) alg.SizeScratchExtPreMem);
+                maxScratchMemPMSize = (uint) Math.Max(maxScratchMemPMSize, (int) alg.SizeScratchMemPM);
 
-                for (int i = 0; i < (alg as GriffinAlgorithm).PinCount; i++)
+                for (int i = 0; i < alg.PinCount; i++)
                 {
                     if ((
-                        ((alg as GriffinAlgorithm).Pins[i].Direction == EPinDirection.Output)
-                        && ((alg as GriffinAlgorithm).Pins[i].Active)
+                        (alg.Pins[i].Direction == EPinDirection.Output)
+                        && (alg.Pins[i].Active)
                         ))
                     {
                         // Each active output pin takes one extra 32-bit data word. That word
@@ -199,9 +199,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 uint mem32C = (uint) (sizeState32CMemSize - prev32CMemSize) * 4;
                 uint mem48 = (uint) ((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
 
-                modules.Add(getModuleMemory((alg as GriffinAlgorithm).DisplayName,
-                    (alg as GriffinAlgorithm).Text,
-                    (alg as GriffinAlgorithm).Label,
+                modules.Add(getModuleMemory(alg.DisplayName,
+                    alg.Text,
+                    alg.Label,
                     -1,
                     (int)param,
                     (int)mem32,
@@ -235,14 +235,14 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     case 1:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 0 && (!(alg as GriffinAlgorithm).BlkOutAlg))
+                            if (alg.CoreID != 0 && (!alg.BlkOutAlg))
                                 continue;
                         }
                         break;
                     case 2:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 1 && (!(alg as GriffinAlgorithm).BlkOutAlg))
+                            if (alg.CoreID != 1 && (!alg.BlkOutAlg))
                                 continue;
                         }
                         break;
@@ -250,15 +250,15 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 
                 // which mem shows DMA'ed memory sizes? 16 bit or 32 bit?
                 // for variable state setting modules
-                if (((alg as GriffinAlgorithm).IsDesignerModule)||((alg as GriffinAlgorithm).IDiffDXEExt))
+                if ((alg.IsDesignerModule)||(alg.IDiffDXEExt))
                 {
-                    sizeState32MemSize += (alg as GriffinAlgorithm).SizeState32Mem;
-                    sizeState32BMemSize += (alg as GriffinAlgorithm).SizeState32BMem;
-                    sizeState32CMemSize += (alg as GriffinAlgorithm).SizeState32CMem;
+                    sizeState32MemSize += alg.SizeState32Mem;
+                    sizeState32BMemSize += alg.SizeState32BMem;
+                    sizeState32CMemSize += alg.SizeState32CMem;
                 }
-                else if ((alg as GriffinAlgorithm).SizeState32Mem > 0)
+                else if (alg.SizeState32Mem > 0)
                 {
-                    string secName = (string)htStateAlgSectionMap[(alg as GriffinAlgorithm).Text];
+                    string secName = (string)htStateAlgSectionMap[alg.Text];
                     if (secName == null)
                     {
                         secName = "DefaultInternalState";
@@ -266,50 +266,50 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
 
                     // FIR64 state always stays in the main 32-bit bank, whatever its section maps
                     // to.
-                    if ((alg as GriffinAlgorithm).AlgorithmType == "FIR64")
+                    if (alg.AlgorithmType == "FIR64")
                     {
-                            sizeState32MemSize += (alg as GriffinAlgorithm).SizeState32Mem;
+                            sizeState32MemSize += alg.SizeState32Mem;
                     }
                     else if ((string)rules.StateSectionBufferMap[secName] == "L0_B_CACHE")
                     {
-                        sizeState32MemSize += (alg as GriffinAlgorithm).SizeState32Mem;
+                        sizeState32MemSize += alg.SizeState32Mem;
                     }
                     else if ((string)rules.StateSectionBufferMap[secName] == "L1_CACHE")
                     {
 						// The module's 32-bit state size is charged to the B bank here, not its
 						// SizeState32BMem. A section that maps to none of these three buffers adds
 						// no 32-bit state at all.
-						sizeState32BMemSize += (alg as GriffinAlgorithm).SizeState32Mem;
+						sizeState32BMemSize += alg.SizeState32Mem;
                     }
                     else if ((string)rules.StateSectionBufferMap[secName] == "L2_CACHE")
                     {
-						sizeState32CMemSize += (alg as GriffinAlgorithm).SizeState32Mem;
+						sizeState32CMemSize += alg.SizeState32Mem;
                     }
                 }
-                sizeState48MemSize += (alg as GriffinAlgorithm).SizeState48Mem;
-                if ((alg as GriffinAlgorithm).IncludeBypassOption &&
-                        !(alg as GriffinAlgorithm).IInput &&
-                        !(alg as GriffinAlgorithm).IOutput &&
-                        !(alg as GriffinAlgorithm).IFeedback)
+                sizeState48MemSize += alg.SizeState48Mem;
+                if (alg.IncludeBypassOption &&
+                        !alg.IInput &&
+                        !alg.IOutput &&
+                        !alg.IFeedback)
                 {
                     // For bypass instr param mem + 1
-                    paramMemorySize += (alg as GriffinAlgorithm).SizeParamMem + 1;
+                    paramMemorySize += alg.SizeParamMem + 1;
                 }
                 else
                 {
-                    paramMemorySize += (alg as GriffinAlgorithm).SizeParamMem;
+                    paramMemorySize += alg.SizeParamMem;
                 }
-                circ32MemSize += (alg as GriffinAlgorithm).SizeCirc32Mem;
-                circ48MemSize += (alg as GriffinAlgorithm).SizeCirc48Mem;
-                sizeSIMDCirc32MemSize += (alg as GriffinAlgorithm).SizeSIMDCirc32Mem;
+                circ32MemSize += alg.SizeCirc32Mem;
+                circ48MemSize += alg.SizeCirc48Mem;
+                sizeSIMDCirc32MemSize += alg.SizeSIMDCirc32Mem;
                 // Scratch again keeps only the maximum, so the largest module sets the shared
                 // area.
                 maxScratchSize =
-                    (uint)Math.Max(maxScratchSize, (int)(alg as GriffinAlgorithm).SizeScratchMem);
+                    (uint)Math.Max(maxScratchSize, (int)alg.SizeScratchMem);
                 maxScratchExtPreMemSize =
-                    (uint)Math.Max(maxScratchExtPreMemSize, (int)(alg as GriffinAlgorithm).SizeScratchExtPreMem);
+                    (uint)Math.Max(maxScratchExtPreMemSize, (int)alg.SizeScratchExtPreMem);
                 maxScratchMemPMSize =
-                    (uint)Math.Max(maxScratchMemPMSize, (int)(alg as GriffinAlgorithm).SizeScratchMemPM);
+                    (uint)Math.Max(maxScratchMemPMSize, (int)alg.SizeScratchMemPM);
 
                 uint param = (paramMemorySize - prevParamMem) * 4;
                 uint mem32 = (uint)((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
@@ -317,9 +317,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 uint mem32C = (uint) (sizeState32CMemSize - prev32CMemSize) * 4;
                 uint mem48 = (uint)((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
 
-                modules.Add(getModuleMemory((alg as GriffinAlgorithm).DisplayName,
-                    (alg as GriffinAlgorithm).Text,
-                    (alg as GriffinAlgorithm).Label,
+                modules.Add(getModuleMemory(alg.DisplayName,
+                    alg.Text,
+                    alg.Label,
                     -1,
                     (int)param,
                     (int)mem32,
@@ -347,24 +347,24 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     case 1:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 0 && (!(alg as GriffinAlgorithm).BlkOutAlg))
+                            if (alg.CoreID != 0 && (!alg.BlkOutAlg))
                                 continue;
                         }
                         break;
                     case 2:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 1 && (!(alg as GriffinAlgorithm).BlkOutAlg))
+                            if (alg.CoreID != 1 && (!alg.BlkOutAlg))
                                 continue;
                         }
                         break;
                 }
-                for (int i = 0; i < (alg as GriffinAlgorithm).PinCount; i++)
+                for (int i = 0; i < alg.PinCount; i++)
                 {
                     if ((
-                        ((alg as GriffinAlgorithm).Pins[i].Direction == EPinDirection.Output)
-                        && ((alg as GriffinAlgorithm).Pins[i].Link == null)
-                        && ((alg as GriffinAlgorithm).Pins[i].Active)
+                        (alg.Pins[i].Direction == EPinDirection.Output)
+                        && (alg.Pins[i].Link == null)
+                        && (alg.Pins[i].Active)
                         ))
                     {
                         paramMemorySize++;
@@ -380,10 +380,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
             // added for each linked output on every module, whichever core it runs on.
             foreach (GriffinAlgorithm alg in algs)
             {
-                for (int i = 0; i < (alg as GriffinAlgorithm).PinCount; i++)
+                for (int i = 0; i < alg.PinCount; i++)
                 {
-                    if (((alg as GriffinAlgorithm).Pins[i].Direction == EPinDirection.Output)
-                        && ((alg as GriffinAlgorithm).Pins[i].Link != null))
+                    if ((alg.Pins[i].Direction == EPinDirection.Output)
+                        && (alg.Pins[i].Link != null))
                     {
                         paramMemorySize++;
                     }
@@ -394,21 +394,21 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     case 1:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 0 && (!(alg as GriffinAlgorithm).BlkOutAlg))
+                            if (alg.CoreID != 0 && (!alg.BlkOutAlg))
                                 continue;
                         }
                         break;
                     case 2:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 1 && (!(alg as GriffinAlgorithm).BlkOutAlg))
+                            if (alg.CoreID != 1 && (!alg.BlkOutAlg))
                                 continue;
                         }
                         break;
                 }
                 // max out putpins
-                if (!(alg as GriffinAlgorithm).IsDesignerModule)
-                    maxOutputPins = (uint)Math.Max(maxOutputPins, (alg as GriffinAlgorithm).PinCount);
+                if (!alg.IsDesignerModule)
+                    maxOutputPins = (uint)Math.Max(maxOutputPins, alg.PinCount);
             }
 
             maxOutputPins = maxOutputPins + 1;
@@ -422,21 +422,21 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     case 1:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 0)
+                            if (alg.CoreID != 0)
                                 continue;
                         }
                         break;
                     case 2:
                         if (rules.IsDualCoreMode)
                         {
-                            if ((alg as GriffinAlgorithm).CoreID != 1)
+                            if (alg.CoreID != 1)
                                 continue;
                         }
                         break;
                 }
-                for (int i = 0; i < (alg as GriffinAlgorithm).PinCount; i++)
+                for (int i = 0; i < alg.PinCount; i++)
                 {
-                    if (((alg as GriffinAlgorithm).Pins[i].Direction == EPinDirection.Output) && (alg as GriffinAlgorithm).IsDesignerModule)
+                    if ((alg.Pins[i].Direction == EPinDirection.Output) && alg.IsDesignerModule)
                     {
                         // The first designer module with an output pin adds 4 parameter words once
                         // for the whole design.
