@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
         protected override void CalculateTF()
         {
             var argsTF = new TransferFunctionEventArgs(Uid);
-            var param = PluginProperties.FirstOrDefault(t => t.Name == "N") as PluginProperty;
+            var param = PluginProperties.FirstOrDefault(t => t.Name == "N");
             // N is read with the invariant culture, while the "N" parameters are filled with the
             // current culture; both parse the same boxed integer 6 the constructor seeds, so they
             // agree for the default.

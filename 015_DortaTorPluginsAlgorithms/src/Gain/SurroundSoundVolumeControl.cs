@@ -299,7 +299,7 @@ namespace DortaTor.Plugins.Algorithms.Gain
             {
                 (this._abstractedParameters.Single((t) => t.Name == i.Name) as NumericParameter).Value = Convert.ToDouble(i.Value, CultureInfo.CurrentCulture);
                 (this._abstractedParameters.Single((t) => t.Name == i.Name) as NumericParameter).ModuleId = this.Uid;
-                (_moduleParameters.Single((t) => ((IParameter)t).Name == "Gain")as NumericArrayParameter).ModuleId = this.Uid;
+                (_moduleParameters.Single((t) => t.Name == "Gain")as NumericArrayParameter).ModuleId = this.Uid;
             }
             else if (i.Name == "Center or Surround" || i.Name == "Level Trim")
             {
