@@ -21,14 +21,14 @@ namespace DortaTor.Plugins.ComputeFunctions.BasicAlgorithms
             double fSample = 1000.0 / ((NumericParameter)abstractedParameters.Single(t => t.Name == "SamplingPeriod")).Value;
             // When set, the delay is taken as a whole count already; otherwise it is multiplied by
             // fSample first.
-            bool flag = ((BooleanParameter)abstractedParameters.Single(t => t.Name == "InClkAsMemSel")).Value;
+            bool inClkAsMemSel = ((BooleanParameter)abstractedParameters.Single(t => t.Name == "InClkAsMemSel")).Value;
             foreach (IParameter t in abstractedParameters)
                 if (t.Name == "Delay")
                 {
                     // Convert.ToUInt32 rounds half to even and throws OverflowException on
                     // negative or too-large results.
                     double value = ((NumericParameter)t).Value;
-                    ((NumericParameter)moduleParameters.Single(p => p.Name == "Delay")).Value = flag ? Convert.ToUInt32(value) : Convert.ToUInt32(value * fSample);
+                    ((NumericParameter)moduleParameters.Single(p => p.Name == "Delay")).Value = inClkAsMemSel ? Convert.ToUInt32(value) : Convert.ToUInt32(value * fSample);
                 }
         }
     }

@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
             // Both branches of this flag append the same two lines, so the first target pin and
             // every later one produce identical code.
-            bool flag = true;
+            bool firstTargetPin = true;
             for (int i = 0; i < this._pinDefinitions.Count; i++)
             {
                 if (this._pinDefinitions[i].IsTarget)
@@ -89,13 +89,13 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                     // Every target pin gets a label, the first one included, unlike the condition
                     // and logic blocks.
                     str.AppendLine("" + this.Uid + "_" + this._pinDefinitions[i].Name + ":");
-                    if (flag == true)
+                    if (firstTargetPin == true)
                     {
                         // Each section copies one word read through M7 and I7 into the location
                         // addressed by M6 and I6, with R8 holding the value in between.
                         str.AppendLine("R8= PM(M7, I7);");
                         str.AppendLine("DM(M6, I6)=R8;");
-                        flag = false;
+                        firstTargetPin = false;
                     }
                     else
                     {

@@ -83,17 +83,17 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             StringBuilder str = new StringBuilder();
             // The first target pin only contributes its label; operations are emitted for the
             // second and later target pins, and each of those combines one more input into R1.
-            bool flag = true;
+            bool firstTargetPin = true;
             bool loaded = false;
 
             for (int i = 0; i < this._pinDefinitions.Count; i++)
             {
                 if (this._pinDefinitions[i].IsTarget)
                 {
-                    if (flag == true)
+                    if (firstTargetPin == true)
                     {
                         str.AppendLine("" + this.Uid + "_" + this._pinDefinitions[i].Name + ":");
-                        flag = false;
+                        firstTargetPin = false;
                     }
                     else
                     {

@@ -142,7 +142,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
             var code = new StringBuilder();
             // This is true only until the first target pin is written. That one pin gets the
             // TWOVALS define, and every later target pin gets THREEVALS.
-            var flag = true;
+            var firstTargetPin = true;
             // With no target pins, or an empty pin list, the loop adds nothing, and the result is
             // only the blank line appended after it.
             for (var i = 0; i < _pinDefinitions.Count; i++)
@@ -154,7 +154,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
                     code.AppendLine("#define _" + Uid + "_" + _pinDefinitions[i].Name + " _SHARC_XI_ZEROCOMP");
                     // Which define a pin gets depends on where it sits in the list. Reordering the
                     // pins changes which one receives TWOVALS.
-                    if (flag)
+                    if (firstTargetPin)
                     {
                         // This line is written literally and does not read preprocessorVal, so
                         // both Code members emit identical text for the same pins.
@@ -165,7 +165,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Sample
 
                         // Clearing the flag here is what keeps TWOVALS to a single pin. Without
                         // it, every target pin would get TWOVALS.
-                        flag = false;
+                        firstTargetPin = false;
                     }
                     else
                     {

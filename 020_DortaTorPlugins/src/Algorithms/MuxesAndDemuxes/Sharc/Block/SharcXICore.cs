@@ -1113,7 +1113,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
         {
             // The setting is read once, so both branches below see the same value even if the
             // property changes during the build.
-            bool flag = this.IsEnableSolo();
+            bool soloEnabled = this.IsEnableSolo();
             StringBuilder sb = new StringBuilder();
             // Unlike the switch blocks, this text does not depend on Uid. Every instance produces
             // the same names, and only the EnableSolo setting changes the output.
@@ -1139,7 +1139,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             sb.AppendLine("SoloParams_t *const Solo = (SoloParams_t *)(&Solo_paramInit);");
             // This branch is taken only when EnableSolo is exactly "Off". It emits the reset and
             // mute layout instead of the state buffer.
-            if (!flag)
+            if (!soloEnabled)
             {
                 sb.AppendLine("#pragma file_attr(\"ExternalMemory=Solo_resetmute\")");
                 sb.AppendLine("#pragma section(\"seg_extprgm\")");
