@@ -48,7 +48,7 @@ namespace DortaTor.SigmaStudio.Views {
             if (!nonExistingConnector) {
                 var connector = new DiagramConnectorEx();
                 connector.SetDiagramControl(_canvas);
-                connector.SetViewModel(Y8Ot7YeKXc);
+                connector.SetViewModel(_viewModel);
                 connector.BeginItem = _canvas.Items.FirstOrDefault(x => x.Uid == c.SourceUid);
                 connector.BeginItemPointIndex = c.SourceIndex;
                 connector.EndItem = _canvas.Items.FirstOrDefault(x => x.Uid == c.TargetUid);
@@ -115,13 +115,13 @@ namespace DortaTor.SigmaStudio.Views {
         }
 
         public event RoutedEventHandler CopySettingsEvent {
-            add { jZotJc5w7L += value; }
-            remove { jZotJc5w7L -= value; }
+            add { _copySettingsHandler += value; }
+            remove { _copySettingsHandler -= value; }
         }
 
         public event RoutedEventHandler PasteSettingsEvent {
-            add { NB8t92Dmaf += value; }
-            remove { NB8t92Dmaf -= value; }
+            add { _pasteSettingsHandler += value; }
+            remove { _pasteSettingsHandler -= value; }
         }
     }
 }

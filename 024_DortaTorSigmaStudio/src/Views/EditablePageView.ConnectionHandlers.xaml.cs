@@ -29,8 +29,8 @@ namespace DortaTor.SigmaStudio.Views
         {
             // Only connectors the model already tracks by name are handled; a wire still being
             // drawn has no model entry yet and is ignored here.
-            if (!Y8Ot7YeKXc.Connectors.Any(c => c.Name == e.Connector.Uid)) return;
-            var activeConnector = Y8Ot7YeKXc.Connectors.Single(c => c.Name == e.Connector.Uid);
+            if (!_viewModel.Connectors.Any(c => c.Name == e.Connector.Uid)) return;
+            var activeConnector = _viewModel.Connectors.Single(c => c.Name == e.Connector.Uid);
 
             // A null new item or an index of -1 means this end was pulled off every block, so the
             // wire is removed from the model instead of re-attached.
@@ -38,9 +38,9 @@ namespace DortaTor.SigmaStudio.Views
             {
                 // Detach the collection handler while the model drops the wire, so the removal
                 // made here is not fed back into the canvas as a second change.
-                Y8Ot7YeKXc.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
-                Y8Ot7YeKXc.RemoveConnection(e.Connector.Uid, false);
-                Y8Ot7YeKXc.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+                _viewModel.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+                _viewModel.RemoveConnection(e.Connector.Uid, false);
+                _viewModel.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
             }
             else
             {
@@ -58,13 +58,13 @@ namespace DortaTor.SigmaStudio.Views
                 {
                     connItem = (e.NewItem as DiagramContentItem).Uid;
                     sourceObject =
-                        Y8Ot7YeKXc.Diagram.Single(
+                        _viewModel.Diagram.Single(
                             item =>
                                 item.Uid ==
                                 (e.NewItem as DiagramContentItem).Uid);
                     realConnItem = (e.Connector.EndItem as DiagramContentItem).Uid;
                     destinationObject =
-                        Y8Ot7YeKXc.Diagram.Single(item => item.Uid == realConnItem);
+                        _viewModel.Diagram.Single(item => item.Uid == realConnItem);
                     srcPointUid = sourceObject.ConnectionPoints.ElementAt(e.NewIndex).Name;
                     destPointUid = destinationObject.ConnectionPoints.ElementAt(activeConnector.TargetIndex).Name;
                 }
@@ -72,11 +72,11 @@ namespace DortaTor.SigmaStudio.Views
                 {
                     connItem = (e.Connector.BeginItem as DiagramContentItem).Uid;
                     sourceObject =
-                        Y8Ot7YeKXc.Diagram.Single(item => item.Uid ==
+                        _viewModel.Diagram.Single(item => item.Uid ==
                                                           (e.Connector.BeginItem as DiagramContentItem).Uid);
                     realConnItem = (e.NewItem as DiagramContentItem).Uid;
                     destinationObject =
-                        Y8Ot7YeKXc.Diagram.Single(item => item.Uid == realConnItem);
+                        _viewModel.Diagram.Single(item => item.Uid == realConnItem);
                     srcPointUid = sourceObject.ConnectionPoints.ElementAt(activeConnector.SourceIndex).Name;
                     destPointUid = destinationObject.ConnectionPoints.ElementAt(e.NewIndex).Name;
                 }
@@ -108,17 +108,17 @@ namespace DortaTor.SigmaStudio.Views
 
                 // The handler is detached around the update so the model's change to Connectors
                 // does not re-enter this view while the canvas is mid-edit.
-                Y8Ot7YeKXc.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
-                var target = Y8Ot7YeKXc.UpdateConnection(e.Connector.Uid, sourceObject, srcPointUid, destinationObject,
+                _viewModel.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+                var target = _viewModel.UpdateConnection(e.Connector.Uid, sourceObject, srcPointUid, destinationObject,
                     destPointUid, sourceType, sourceChannel);
-                Y8Ot7YeKXc.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+                _viewModel.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
                 // The model may give the connection a new uid; the wire's canvas item is
                 // renamed to it so later lookups by uid stay in step.
                 _canvas.Items.Single(item => item.Uid == e.Connector.Uid).Uid = target;
 
                 // On a system shape every connector is restyled, otherwise only the wire that
                 // changed.
-                if (ViewModelGlobals.Helper.GetShape(Y8Ot7YeKXc.VMUid) is ISystemShapeModel)
+                if (ViewModelGlobals.Helper.GetShape(_viewModel.VMUid) is ISystemShapeModel)
                 {
                     foreach (DevExpress.Xpf.Diagram.DiagramConnector connector in _canvas.Items.Where(c => c is DevExpress.Xpf.Diagram.DiagramConnector))
                     {
@@ -142,10 +142,10 @@ namespace DortaTor.SigmaStudio.Views
             DiagramConnector connector = sender as DiagramConnector;
             DiagramContentItem beginItem = connector.BeginItem as DiagramContentItem;
             CanvasObject sourceObject =
-                Y8Ot7YeKXc.Diagram.Single(item => item.Uid == beginItem.Uid);
+                _viewModel.Diagram.Single(item => item.Uid == beginItem.Uid);
             DiagramContentItem endItem = connector.EndItem as DiagramContentItem;
             CanvasObject destinationObject =
-                Y8Ot7YeKXc.Diagram.Single(item => item.Uid == endItem.Uid);
+                _viewModel.Diagram.Single(item => item.Uid == endItem.Uid);
             List<Position> connectionPositions = new List<Position>();
             e.NewPoints.ToList().ForEach(point => connectionPositions.Add(point));
 
@@ -156,9 +156,9 @@ namespace DortaTor.SigmaStudio.Views
             {
                 connectionPositions = connectionPositions.Reverse<Position>().ToList();
             }
-            Y8Ot7YeKXc.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
-            Y8Ot7YeKXc.UpdateConnectionPoints(connector.Uid, connectionPositions, false);
-            Y8Ot7YeKXc.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+            _viewModel.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+            _viewModel.UpdateConnectionPoints(connector.Uid, connectionPositions, false);
+            _viewModel.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
         }
 
         /// <summary>
@@ -169,10 +169,10 @@ namespace DortaTor.SigmaStudio.Views
             DiagramConnector connector = sender as DiagramConnector;
             DiagramContentItem beginItem = connector.BeginItem as DiagramContentItem;
             CanvasObject sourceObject =
-                Y8Ot7YeKXc.Diagram.Single(item => item.Uid == beginItem.Uid);
+                _viewModel.Diagram.Single(item => item.Uid == beginItem.Uid);
             DiagramContentItem endItem = connector.EndItem as DiagramContentItem;
             CanvasObject destinationObject =
-                Y8Ot7YeKXc.Diagram.Single(item => item.Uid == endItem.Uid);
+                _viewModel.Diagram.Single(item => item.Uid == endItem.Uid);
             List<Position> connectionPositions = new List<Position>();
             e.NewPoints.ToList().ForEach(point => connectionPositions.Add(point));
 
@@ -185,15 +185,15 @@ namespace DortaTor.SigmaStudio.Views
                 connectionPositions = connectionPositions.Reverse<Position>().ToList();
             }
 
-            Y8Ot7YeKXc.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+            _viewModel.Connectors.CollectionChanged -= new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
             // The model update is marshalled to the UI thread, where the Connectors collection is
             // owned.
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
-                Y8Ot7YeKXc.UpdateConnectionPoints(connector.Uid, connectionPositions, false);
+                _viewModel.UpdateConnectionPoints(connector.Uid, connectionPositions, false);
             }));
 
-            Y8Ot7YeKXc.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
+            _viewModel.Connectors.CollectionChanged += new NotifyCollectionChangedEventHandler(Connectors_CollectionChanged);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private bool IsInternalMemoryCountGreater()
         {
-            return (Y8Ot7YeKXc.Diagram.Count(d => d.Uid != d.Name && d.Type == DEV_TYPE.INTERNALMEMORY) > Y8Ot7YeKXc.Diagram.Count(d => d.Uid != d.Name && d.Type == DEV_TYPE.EXTERNALMEMORY));
+            return (_viewModel.Diagram.Count(d => d.Uid != d.Name && d.Type == DEV_TYPE.INTERNALMEMORY) > _viewModel.Diagram.Count(d => d.Uid != d.Name && d.Type == DEV_TYPE.EXTERNALMEMORY));
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace DortaTor.SigmaStudio.Views
                 // by.
                 if (!string.IsNullOrEmpty(connector.Uid))
                 {
-                    if (ViewModelGlobals.Helper.GetShape(Y8Ot7YeKXc.VMUid) is ISystemShapeModel)
+                    if (ViewModelGlobals.Helper.GetShape(_viewModel.VMUid) is ISystemShapeModel)
                     {
                         foreach (DevExpress.Xpf.Diagram.DiagramConnector connectorEx in _canvas.Items.Where(c => c is DevExpress.Xpf.Diagram.DiagramConnector))
                         {

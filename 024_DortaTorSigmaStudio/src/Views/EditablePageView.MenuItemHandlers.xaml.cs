@@ -83,7 +83,7 @@ namespace DortaTor.SigmaStudio.Views
                 // gather menu items from editable children.
                 if (!(plugin is ISchematic))
                 {
-                    foreach (string childPlugin in Y8Ot7YeKXc.GetChildPlugins(plugin.Uid))
+                    foreach (string childPlugin in _viewModel.GetChildPlugins(plugin.Uid))
                     {
                         var obj = ViewModelGlobals.Helper.GetPluginInstance(childPlugin) as IDiagramPlugin;
                         if (obj != null)
@@ -107,7 +107,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ViewSettingsPage_Click(object c, RoutedEventArgs d)
         {
-            Y8Ot7YeKXc.OpenSettingsPage((c as MenuItem).Name);
+            _viewModel.OpenSettingsPage((c as MenuItem).Name);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ViewCanvas_Click(object c, RoutedEventArgs d)
         {
-            Y8Ot7YeKXc.OpenCanvasPage((c as MenuItem).Name);
+            _viewModel.OpenCanvasPage((c as MenuItem).Name);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ViewAlternateCanvas_Click(object c, RoutedEventArgs e)
         {
-            My6tYhocVL = new Window()
+            _alternateCanvasNameWindow = new Window()
             {
                 Width = 200,
                 Height = 80,
@@ -136,14 +136,14 @@ namespace DortaTor.SigmaStudio.Views
                 WindowStyle = WindowStyle.None,
                 Content = FindResource("SaveChildPageWindow") as Grid
             };
-            // ShowDialog blocks until the dialog closes; the text it leaves in T90tByY0a8 is read
+            // ShowDialog blocks until the dialog closes; the text it leaves in _alternateCanvasName is read
             // only after that.
-            My6tYhocVL.ShowDialog();
-            if (!string.IsNullOrEmpty(T90tByY0a8))
+            _alternateCanvasNameWindow.ShowDialog();
+            if (!string.IsNullOrEmpty(_alternateCanvasName))
             {
                 // The "Enter Text" text is stripped from the entered name, so an untouched box
                 // yields an empty name here rather than that text.
-                Y8Ot7YeKXc.CreateAlternateCanvasPage((c as MenuItem).Uid, T90tByY0a8.Replace("Enter Text", String.Empty));
+                _viewModel.CreateAlternateCanvasPage((c as MenuItem).Uid, _alternateCanvasName.Replace("Enter Text", String.Empty));
             }
         }
 
@@ -152,7 +152,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ChileMenuItem_Click(object c, System.Windows.RoutedEventArgs e)
         {
-            Y8Ot7YeKXc.SwapAlternateCanvas((c as MenuItem).Uid, (c as MenuItem).Name);
+            _viewModel.SwapAlternateCanvas((c as MenuItem).Uid, (c as MenuItem).Name);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ChileMenuItemBase_Click(object c, System.Windows.RoutedEventArgs e)
         {
-            Y8Ot7YeKXc.DeleteAlternateCanvas((c as MenuItem).Uid, (c as MenuItem).Name);
+            _viewModel.DeleteAlternateCanvas((c as MenuItem).Uid, (c as MenuItem).Name);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace DortaTor.SigmaStudio.Views
                     return;
                 }
 
-                Y8Ot7YeKXc.ShowPopUpResponse((item as UIElement).Uid);
+                _viewModel.ShowPopUpResponse((item as UIElement).Uid);
             }
         }
 
@@ -223,7 +223,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void Diagram_ItemMouseLeave(object c, MouseEventArgs d)
         {
-            Y8Ot7YeKXc.ClosePopupResponse();
+            _viewModel.ClosePopupResponse();
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace DortaTor.SigmaStudio.Views
         private void InitializeContextMenu(DiagramContentItem c)
         {
             var handled = false;
-            IEnumerable<PluginProperty> list = Y8Ot7YeKXc.ObtainMenuItems(c.Uid);
+            IEnumerable<PluginProperty> list = _viewModel.ObtainMenuItems(c.Uid);
             MenuItem main = null;
             foreach (PluginProperty property in list)
             {
@@ -306,7 +306,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ContextMenuPropagate(object c, System.Windows.RoutedEventArgs e)
         {
-            Y8Ot7YeKXc.TriggerPropertyChange(c as MenuItem);
+            _viewModel.TriggerPropertyChange(c as MenuItem);
             // The property change is raised before the item is locked. Once "Enabled" is checked,
             // the first selected diagram item can no longer be edited, deleted, resized, rotated
             // or moved. Unchecking does not restore these flags here.
@@ -327,7 +327,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ContextMenuItem_Click(object c, System.Windows.RoutedEventArgs e)
         {
-            Y8Ot7YeKXc.TriggerPropertyChange(c as MenuItem);
+            _viewModel.TriggerPropertyChange(c as MenuItem);
         }
 
         /// <summary>
@@ -335,10 +335,10 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void PasteProperties_Click(object c, System.Windows.RoutedEventArgs e)
         {
-            var clipboardResponse = Y8Ot7YeKXc.PasteProperties((c as MenuItem).Name);
+            var clipboardResponse = _viewModel.PasteProperties((c as MenuItem).Name);
             if (clipboardResponse.Passed)
             {
-                Y8Ot7YeKXc.PasteProperties((c as MenuItem).Name);
+                _viewModel.PasteProperties((c as MenuItem).Name);
             }
         }
 
@@ -347,7 +347,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void CopyProperties_Click(object c, System.Windows.RoutedEventArgs e)
         {
-            Y8Ot7YeKXc.CopyProperties((c as MenuItem).Name);
+            _viewModel.CopyProperties((c as MenuItem).Name);
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void Download_Click(object c, System.Windows.RoutedEventArgs e)
         {
-            Y8Ot7YeKXc.Download((c as MenuItem).Name);
+            _viewModel.Download((c as MenuItem).Name);
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace DortaTor.SigmaStudio.Views
 
             if (Convert.ToString(elem.Header) == "Subscribe Property Changes")
             {
-                Y8Ot7YeKXc.TriggerContextActions(elem.Uid);
+                _viewModel.TriggerContextActions(elem.Uid);
             }
             else
             {
@@ -407,14 +407,14 @@ namespace DortaTor.SigmaStudio.Views
             // cases use a thickness of 3.
             if (!enable)
             {
-                AbKt34U2cw = new SolidColorBrush(Colors.Aqua);
+                _highlightColorBrush = new SolidColorBrush(Colors.Aqua);
             }
             else
             {
-                AbKt34U2cw = new SolidColorBrush(Colors.LightCoral);
+                _highlightColorBrush = new SolidColorBrush(Colors.LightCoral);
             }
 
-            BwytdpZLjF = new Thickness(3);
+            _highlightBorderThickness = new Thickness(3);
         }
 
         /// <summary>
@@ -422,8 +422,8 @@ namespace DortaTor.SigmaStudio.Views
         /// </summary>
         private void ClearAll()
         {
-            AbKt34U2cw = new SolidColorBrush(Colors.Transparent);
-            BwytdpZLjF = new Thickness(0);
+            _highlightColorBrush = new SolidColorBrush(Colors.Transparent);
+            _highlightBorderThickness = new Thickness(0);
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace DortaTor.SigmaStudio.Views
                 {
                     if (item is DiagramContentItem)
                     {
-                        ((item as DiagramContentItem).Content as DiagramContentInfo).Border = AbKt34U2cw;
+                        ((item as DiagramContentItem).Content as DiagramContentInfo).Border = _highlightColorBrush;
                     }
                 }
             }

@@ -28,12 +28,12 @@ namespace DortaTor.SigmaStudio.Views
         void _createEdge(DiagramConnector c)
         {
             var beginItem = c.BeginItem as DiagramContentItem;
-            var sourceObject = Y8Ot7YeKXc.Diagram.Single(x => x.Uid == beginItem.Uid);
+            var sourceObject = _viewModel.Diagram.Single(x => x.Uid == beginItem.Uid);
             var endItem = c.EndItem as DiagramContentItem;
-            var targetObject = Y8Ot7YeKXc.Diagram.Single(x => x.Uid == endItem.Uid);
+            var targetObject = _viewModel.Diagram.Single(x => x.Uid == endItem.Uid);
 
             // A second wire between the same two pins of the same two blocks is dropped silently.
-            if (Y8Ot7YeKXc.Connectors.Any(x => x.SourceUid == sourceObject.Uid && x.TargetUid == targetObject.Uid && x.SourcePin == sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).Name && x.TargetPin == targetObject.ConnectionPoints.ElementAt(c.EndItemPointIndex).Name))
+            if (_viewModel.Connectors.Any(x => x.SourceUid == sourceObject.Uid && x.TargetUid == targetObject.Uid && x.SourcePin == sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).Name && x.TargetPin == targetObject.ConnectionPoints.ElementAt(c.EndItemPointIndex).Name))
             {
                 return;
             }
@@ -79,9 +79,9 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 			}
 			// The handler is detached while the model adds this connection, so _onObjectAdded does
 			// not react to a connector this method is already placing on the canvas.
-			Y8Ot7YeKXc.Connectors.CollectionChanged -= _onObjectAdded;
-			uid = Y8Ot7YeKXc.AddConnection(sourceObject, sourcePinName, targetObject, targetPinName, typeInfo, channelName, points, true, false);
-			Y8Ot7YeKXc.Connectors.CollectionChanged += _onObjectAdded;
+			_viewModel.Connectors.CollectionChanged -= _onObjectAdded;
+			uid = _viewModel.AddConnection(sourceObject, sourcePinName, targetObject, targetPinName, typeInfo, channelName, points, true, false);
+			_viewModel.Connectors.CollectionChanged += _onObjectAdded;
 			if (!string.IsNullOrEmpty(uid))
 			{
 				// The canvas connector takes the uid returned by the model, so later lookups by
@@ -89,7 +89,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 				_canvas.Items.Single(b => b.Uid == c.Uid.ToString()).Uid = uid;
 				// For a system shape every connector on the canvas is recoloured; otherwise only
 				// the new one is.
-				if (ViewModelGlobals.Helper.GetShape(Y8Ot7YeKXc.VMUid) is ISystemShapeModel)
+				if (ViewModelGlobals.Helper.GetShape(_viewModel.VMUid) is ISystemShapeModel)
 				{
 					foreach (var item in _canvas.Items.Where(x => x is DiagramConnector))
 					{
@@ -116,7 +116,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 				{
 					if (!sourceObject.ConnectionPoints.ElementAt(indx).IsTarget && sourceObject.ConnectionPoints.ElementAt(indx).IsEnabled)
 					{
-						if (Y8Ot7YeKXc.Connectors.Any(x => x.SourcePinID == sourceObject.ConnectionPoints.ElementAt(indx).ID))
+						if (_viewModel.Connectors.Any(x => x.SourcePinID == sourceObject.ConnectionPoints.ElementAt(indx).ID))
 						{
 							// Once any pin in the sequence is already wired, isValid stays false
 							// and no more automatic connections are made.
@@ -127,7 +127,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 							if (!targetObject.ConnectionPoints.ElementAt(j).IsSource)
 							{
 								// An input pin that already has a wire clears isValid as well.
-								if (Y8Ot7YeKXc.Connectors.Any(x => x.TargetPinID == targetObject.ConnectionPoints.ElementAt(j).ID))
+								if (_viewModel.Connectors.Any(x => x.TargetPinID == targetObject.ConnectionPoints.ElementAt(j).ID))
 								{
 									isValid = false;
 								}
@@ -138,7 +138,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 									targetPinName = targetObject.ConnectionPoints.ElementAt(j).Name;
 									// Automatic connections pass no route points, so the route is
 									// left to be computed.
-									uid = Y8Ot7YeKXc.AddConnection(sourceObject, sourcePinName, targetObject, targetPinName, typeInfo, channelName, null, false, false);
+									uid = _viewModel.AddConnection(sourceObject, sourcePinName, targetObject, targetPinName, typeInfo, channelName, null, false, false);
 									// The next search starts after this target pin, so each input
 									// pin is used at most once.
 									targetPointIndx = j;
@@ -160,7 +160,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
             var shape = (sender as DiagramControl).CalcHitItem(deviceP);
             if (shape is DiagramContentItem)
             {
-                Y8Ot7YeKXc.ItemClicked(shape.Uid);
+                _viewModel.ItemClicked(shape.Uid);
             }
         }
 
@@ -199,12 +199,12 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
         private void _loadChannelContents(object sender, RoutedEventArgs e)
         {
             var menuItem = sender as MenuItem;
-            Y8Ot7YeKXc.HandleLoadChannelContents(menuItem.Name);
+            _viewModel.HandleLoadChannelContents(menuItem.Name);
         }
         private void _saveChannelContents(object sender, RoutedEventArgs e)
         {
             var menuItem = sender as MenuItem;
-            Y8Ot7YeKXc.HandleSaveChannelContents(menuItem.Name);
+            _viewModel.HandleSaveChannelContents(menuItem.Name);
         }
 
         private void _alignMemoryAddresses(object sender, RoutedEventArgs e)
@@ -216,7 +216,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
         {
             var edge = sender as DiagramConnectorEx;
             // A sender that is not a DiagramConnectorEx counts as not an A2B channel.
-            return edge != null && Y8Ot7YeKXc.IsA2BChannel(edge.Uid);
+            return edge != null && _viewModel.IsA2BChannel(edge.Uid);
         }
 
         /// <summary>
@@ -232,10 +232,10 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
             var endPoint = edge.ActualEndPoint;
             var beginShape = edge.BeginItem as DiagramItem;
             var beginObject =
-               Y8Ot7YeKXc.Diagram.Single(
+               _viewModel.Diagram.Single(
                    o => o.Uid == beginShape.Uid);
             var endShape = edge.EndItem as DiagramItem;
-            var endObject =Y8Ot7YeKXc.Diagram.Single(
+            var endObject =_viewModel.Diagram.Single(
                    s => s.Uid == endShape.Uid);
             var points = new List<Position>();
             edge.Points.ToList().ForEach(m => points.Add(ModelGlobals.ConvertPointToViewPoint(m, ZoomLevel)));
@@ -256,7 +256,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
                     points = points.Reverse<Position>().ToList();
                 }
             }
-            Y8Ot7YeKXc.AlignSourceAndTargetShape
+            _viewModel.AlignSourceAndTargetShape
                 (alignDirection, beginShape.Uid, endShape.Uid, beginPoint, endPoint, beginShape.Position, endShape.Position, edge.Uid, points);
             // When alignDirection is true the end shape is the one that moves, so its wires are
             // rerouted. Otherwise the begin shape moves and its wires are rerouted.
@@ -295,7 +295,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
             // for the new shape position.
             c.UpdateRoute();
             c.Points.ToList().ForEach(m => points.Add(ModelGlobals.ConvertPointToViewPoint(m, ZoomLevel)));
-            Y8Ot7YeKXc.UpdateConnectionPoints(c.Uid, points, true);
+            _viewModel.UpdateConnectionPoints(c.Uid, points, true);
         }
 
         private void _FromBeginAlign(object sender, RoutedEventArgs e)
@@ -339,7 +339,7 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
 
             var contentInfo = new DiagramContentInfo(leftPins, rightPins, c.Control);
             // A locked shape cannot be moved, resized, rotated, deleted or clicked.
-            var isUnused = Y8Ot7YeKXc.IsShapeLocked(c.Uid);
+            var isUnused = _viewModel.IsShapeLocked(c.Uid);
             var content = new DiagramContentItem
             {
                 Content = contentInfo,
@@ -353,8 +353,8 @@ if (sourceObject.ConnectionPoints.ElementAt(c.BeginItemPointIndex).IsTarget && t
                 CanEdit = false,
                 IsEnabled = !isUnused,
                 CanDelete = !isUnused && c.IsRemovable,
-                BorderBrush = YMotgU1DKx,
-                Background = YMotgU1DKx,// if the background is black, the item will be selectable => get selected[HitTest] when clicked even outside content boundaries(ConnectionPoints are not part of content or contentinfo)
+                BorderBrush = _highlightBorderBrush,
+                Background = _highlightBorderBrush,// if the background is black, the item will be selectable => get selected[HitTest] when clicked even outside content boundaries(ConnectionPoints are not part of content or contentinfo)
                 ConnectionPoints = new DiagramPointCollection(locations),
                 ToolTip = $"{_getShapeDisplayName(c)}{Environment.NewLine}{LocalizedResources.Txt_Address}{c.Uid}",
                 ClipToBounds = false,

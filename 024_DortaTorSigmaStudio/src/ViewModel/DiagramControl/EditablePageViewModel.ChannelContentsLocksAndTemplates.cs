@@ -27,7 +27,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <param name="linkUid">The link UID.</param>
         public void HandleSaveChannelContents(string linkUid)
         {
-            var channelModel = this.KI5uEUmgYC.GetChannels().FirstOrDefault(i => i.ChannelUid == linkUid);
+            var channelModel = this._sourceShape.GetChannels().FirstOrDefault(i => i.ChannelUid == linkUid);
 
             if (channelModel != null)
             {
@@ -42,9 +42,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 bool? result = saveFileDialog.ShowDialog();
 
                 // Saving also requires the channel list to be non-empty when the dialog closes.
-                if (result == true && this.KI5uEUmgYC.GetChannels() != null && this.KI5uEUmgYC.GetChannels().Count > 0)
+                if (result == true && this._sourceShape.GetChannels() != null && this._sourceShape.GetChannels().Count > 0)
                 {
-                    this.TQXu8vEYit.SaveChannel(channelModel.Uid, saveFileDialog.FileName);
+                    this._sDK.SaveChannel(channelModel.Uid, saveFileDialog.FileName);
                 }
             }
         }
@@ -66,12 +66,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // The channel is looked up after the dialog closes, so the current channel list is
             // used.
-            if (result == true && this.KI5uEUmgYC.GetChannels() != null && this.KI5uEUmgYC.GetChannels().Count > 0)
+            if (result == true && this._sourceShape.GetChannels() != null && this._sourceShape.GetChannels().Count > 0)
             {
-                var channelModel = this.KI5uEUmgYC.GetChannels().FirstOrDefault(i => i.ChannelUid == linkUid);
+                var channelModel = this._sourceShape.GetChannels().FirstOrDefault(i => i.ChannelUid == linkUid);
                 if (channelModel != null)
                 {
-                    this.TQXu8vEYit.LoadChannel(channelModel.Uid, openFileDialog.FileName);
+                    this._sDK.LoadChannel(channelModel.Uid, openFileDialog.FileName);
                 }
             }
         }
@@ -81,7 +81,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public bool IsShapeLocked(string shapeUid)
         {
-            IPlugin plugin = this.TQXu8vEYit.GetPluginInstance(shapeUid);
+            IPlugin plugin = this._sDK.GetPluginInstance(shapeUid);
             if (plugin != null)
             {
                 // The lock value is read only if some property carries the ShapeLock usage flag
@@ -105,8 +105,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <param name="shapeUid">The shape UID.</param>
         public bool IsLoadShapeSupported(string shapeUid)
         {
-            IPlugin plugin = this.TQXu8vEYit.GetPluginInstance(shapeUid);
-            string type = this.TQXu8vEYit.GetPluginType(plugin);
+            IPlugin plugin = this._sDK.GetPluginInstance(shapeUid);
+            string type = this._sDK.GetPluginType(plugin);
 
             // Boards, global modules and analog I/O blocks never support loading; decoders only
             // when editable.
@@ -139,7 +139,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // The board counts as lockable only if its shape carries the lock token property;
             // without it the error for modified lock properties is shown and false is returned.
-            if (((this.TQXu8vEYit.GetShape(boardUid) as IShapeModel).GetProperties().Any(Propertypluginproperty => Propertypluginproperty.Key == ViewModelConstants.ShapeLockRMSToken)))
+            if (((this._sDK.GetShape(boardUid) as IShapeModel).GetProperties().Any(Propertypluginproperty => Propertypluginproperty.Key == ViewModelConstants.ShapeLockRMSToken)))
             {
                 // Single throws if the plugin has no lock key property or has more than one; an
                 // empty key here makes the check fail with the empty-key message.
@@ -165,7 +165,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public bool CheckBoardUnLock(string boardUid)
         {
             // Unlocking is allowed only when the shape still carries the lock property.
-            if ((this.TQXu8vEYit.GetShape(boardUid) as IShapeModel).GetProperties().Any(Propertypluginproperty => Propertypluginproperty.Key == ViewModelConstants.ShapeLock))
+            if ((this._sDK.GetShape(boardUid) as IShapeModel).GetProperties().Any(Propertypluginproperty => Propertypluginproperty.Key == ViewModelConstants.ShapeLock))
             {
                 // An empty unlock key fails the check, since nothing could match it.
                 if (string.IsNullOrEmpty(Convert.ToString((ViewModelGlobals.Helper.GetPluginInstance(boardUid) as IDiagramPlugin).PluginProperties.Single(i => i.Name == ViewModelConstants.LockBoardUnLockKey).Value, CultureInfo.CurrentCulture)))
@@ -190,7 +190,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <param name="boardKey">The boardKey</param>
         public void handleLockBoard(string boardUid, string boardKey)
         {
-            var boardShape = this.TQXu8vEYit.GetShape(boardUid) as IShapeModel;
+            var boardShape = this._sDK.GetShape(boardUid) as IShapeModel;
             // The key is written only when the shape exposes the lock-key property among its
             // writable properties; otherwise the property set is treated as tampered and an error
             // is shown.
@@ -203,7 +203,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     // single update.
                     eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardKey, Value = boardKey, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
                     eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.ShapeLock, Value = true, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
-                    this.TQXu8vEYit.UpdateProperties(boardShape, eventArgs);
+                    this._sDK.UpdateProperties(boardShape, eventArgs);
                     // Listeners are told after the properties are updated, so the project window
                     // sees the board already locked.
                     var arg = new ViewModelEventArgs { VMEventType = EViewModelEventType.ProjectWindowNodeLock, Uid = boardUid };
@@ -227,7 +227,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <param name="boardKey">The boardKey</param>
         public void handleUnlockBoard(string boardUid, string boardKey)
         {
-            var boardShape = this.TQXu8vEYit.GetShape(boardUid) as IShapeModel;
+            var boardShape = this._sDK.GetShape(boardUid) as IShapeModel;
             if ((boardShape as ShapeModel).WritableProperties.Any(Propertypluginproperty => Propertypluginproperty.Key == ViewModelConstants.ShapeLock))
             {
                 // Unlocking requires an exact, case-sensitive match between the stored unlock key
@@ -240,7 +240,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardKey, Value = string.Empty, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
                     eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.LockBoardUnLockKey, Value = string.Empty, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
                     eventArgs.UpdatedProperties.Add(new PluginProperty { Name = ViewModelConstants.ShapeLock, Value = false, OwnerUid = boardUid, PropertyType = EPluginPropertyType.PluginSpecific });
-                    this.TQXu8vEYit.UpdateProperties(boardShape, eventArgs);
+                    this._sDK.UpdateProperties(boardShape, eventArgs);
                     var arg = new ViewModelEventArgs { VMEventType = EViewModelEventType.ProjectWindowNodeUnlock, Uid = boardUid };
                     this.AVDuqVQUC5?.Invoke(this, arg);
                 }
@@ -292,20 +292,20 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 }
 
                 // With no factory the response is computed but nothing is shown.
-                if (this.V5quTtMCmw == null)
+                if (this._uiLoader == null)
                 {
                     return;
                 }
 
                 // The popup is created once and reused on later calls.
-                if (this.WXiuikLMr6 == null)
+                if (this._sigmaStudioControl == null)
                 {
-                    this.WXiuikLMr6 = this.V5quTtMCmw.Create(PluginNames.FlyoutProbeUI);
+                    this._sigmaStudioControl = this._uiLoader.Create(PluginNames.FlyoutProbeUI);
                 }
 
-                (this.WXiuikLMr6 as BaseSigmaStudioControl).ReceiveData(new Collection<object>());
-                (this.WXiuikLMr6 as BaseSigmaStudioControl).ReceiveData(transferFunctions);
-                (this.WXiuikLMr6 as BaseSigmaStudioControl).ShowWindow();
+                (this._sigmaStudioControl as BaseSigmaStudioControl).ReceiveData(new Collection<object>());
+                (this._sigmaStudioControl as BaseSigmaStudioControl).ReceiveData(transferFunctions);
+                (this._sigmaStudioControl as BaseSigmaStudioControl).ShowWindow();
             }
         }
 
@@ -314,12 +314,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public void ClosePopupResponse()
         {
-            if (this.WXiuikLMr6 == null)
+            if (this._sigmaStudioControl == null)
             {
                 return;
             }
 
-            (this.WXiuikLMr6 as BaseSigmaStudioControl).CloseWindow();
+            (this._sigmaStudioControl as BaseSigmaStudioControl).CloseWindow();
         }
 
         #region Undo Align
@@ -345,8 +345,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 // The new Y places the target pin at the source pin height: the pin's offset
                 // inside its shape is subtracted from the source pin Y.
                 var moveDeltaY = sourcePinPoint.Y - (targetPinPoint.Y - targetShapePosition.Y);
-                var targetShape = this.TQXu8vEYit.GetShape(targetUid) as IShapeModel;
-                var moveShape = new MoveShapeCommand(this.TQXu8vEYit, targetShape, new Position(targetShapePosition.X, moveDeltaY)) { Uid = this.VMUid };
+                var targetShape = this._sDK.GetShape(targetUid) as IShapeModel;
+                var moveShape = new MoveShapeCommand(this._sDK, targetShape, new Position(targetShapePosition.X, moveDeltaY)) { Uid = this.VMUid };
                 iUndoList.Add(moveShape);
             }
             else
@@ -354,8 +354,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 // Mirror of the branch above: the source shape moves so its pin lines up with the
                 // target pin.
                 var moveDelta = targetPinPoint.Y - (sourcePinPoint.Y - sourceShapePosition.Y);
-                var sourceShape = this.TQXu8vEYit.GetShape(sourceUid) as IShapeModel;
-                var moveShape = new MoveShapeCommand(this.TQXu8vEYit, sourceShape, new Position(sourceShapePosition.X, moveDelta)) { Uid = this.VMUid };
+                var sourceShape = this._sDK.GetShape(sourceUid) as IShapeModel;
+                var moveShape = new MoveShapeCommand(this._sDK, sourceShape, new Position(sourceShapePosition.X, moveDelta)) { Uid = this.VMUid };
                 iUndoList.Add(moveShape);
             }
 
@@ -468,12 +468,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         // is the output flow.
                         if (selectedBlock is IAlgorithm && item.Name == "Decimator Factor")
                         {
-                            var parentShape = this.TQXu8vEYit.GetParentShape(uid);
+                            var parentShape = this._sDK.GetParentShape(uid);
                             // Walks up the parent chain until a transceiver shape is reached; the
                             // loop assumes one exists above the block.
                             while ((parentShape as IShapeModel).InterfaceType != typeof(ITransceiver).ToString())
                             {
-                                parentShape = this.TQXu8vEYit.GetParentShape(parentShape.Uid);
+                                parentShape = this._sDK.GetParentShape(parentShape.Uid);
                             }
 
                             // If the transceiver has no data-flow property the item is kept.

@@ -28,25 +28,25 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public EditablePageViewModel(string uid, bool readOnly = false, bool isAutoRendered = false)
         {
             UndoManager = ViewModelGlobals.Manager.Create<IUndoManager>();
-            TQXu8vEYit = ViewModelGlobals.Manager.Create<ISdkFacade>();
-            V5quTtMCmw = ViewModelGlobals.Manager.Create<IUiLoader>();
+            _sDK = ViewModelGlobals.Manager.Create<ISdkFacade>();
+            _uiLoader = ViewModelGlobals.Manager.Create<IUiLoader>();
 
             // Auto-rendered pages do not subscribe to project, settings, plugin or pin events and
             // so do not track later project changes; the helper property-changed event below is
             // subscribed in both cases.
             if (!isAutoRendered)
             {
-                TQXu8vEYit.ProjectModifiedEvent += OnProjectModifiedEvent;
+                _sDK.ProjectModifiedEvent += OnProjectModifiedEvent;
                 ViewModelHelper.HelperEvent += this.HandleEvent;
-                this.TQXu8vEYit.ProjectChangedEvent += this.OnProjectChangedEvent;
-                TQXu8vEYit.AppSettingsModifiedEvent += OnAppSettingsModifiedEvent;
-                TQXu8vEYit.ProjectStateChangedEvent += OnProjectStateChangedEvent;
-                TQXu8vEYit.RemovePluginMenuItems += OnRemovePluginMenuItemsEvent;
-                TQXu8vEYit.TransferFunctionReceiveDataEvent += OnTransferFunctionReceiveDataEvent;
-                TQXu8vEYit.PinChangedEvent += OnPinChangedEvent;
+                this._sDK.ProjectChangedEvent += this.OnProjectChangedEvent;
+                _sDK.AppSettingsModifiedEvent += OnAppSettingsModifiedEvent;
+                _sDK.ProjectStateChangedEvent += OnProjectStateChangedEvent;
+                _sDK.RemovePluginMenuItems += OnRemovePluginMenuItemsEvent;
+                _sDK.TransferFunctionReceiveDataEvent += OnTransferFunctionReceiveDataEvent;
+                _sDK.PinChangedEvent += OnPinChangedEvent;
             }
 
-            this.KI5uEUmgYC = this.TQXu8vEYit.GetShape(uid);
+            this._sourceShape = this._sDK.GetShape(uid);
             ViewModelHelper.PropertyChangedEvent += OnP2012PropertyChangedEvent;
 
             this.VMUid = uid;
@@ -61,8 +61,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // Enables the WPF binding engine to lock these collections so they can be changed from
             // threads other than the UI thread.
-            System.Windows.Data.BindingOperations.EnableCollectionSynchronization(Connectors, gwPuAdQAYx);
-            System.Windows.Data.BindingOperations.EnableCollectionSynchronization(Diagram, abauPXThWN);
+            System.Windows.Data.BindingOperations.EnableCollectionSynchronization(Connectors, _connectorsLock);
+            System.Windows.Data.BindingOperations.EnableCollectionSynchronization(Diagram, _diagramLock);
             
             if (isAutoRendered)
             {
@@ -108,12 +108,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Invalid links are collected and removed after the loop rather than during it, so the
             // sequence returned by GetLinks is not changed while it is being enumerated.
-            if (this.KI5uEUmgYC.GetLinks().Any())
+            if (this._sourceShape.GetLinks().Any())
             {
                 ICollection<ILinkModel> toBeDeletedLinkModels = new Collection<ILinkModel>();
 
                 ICollection<ILinkModel> links = new Collection<ILinkModel>();
-                foreach (var link in this.KI5uEUmgYC.GetLinks())
+                foreach (var link in this._sourceShape.GetLinks())
                 {
                     // A connector is built here only to test IsValid; valid links get a second
                     // CanvasConnector inside the dispatcher call, and this first instance is
@@ -141,16 +141,16 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 });
 
                 // delete invalid links
-                this.TQXu8vEYit.ProjectModifiedEvent -= this.OnProjectModifiedEvent;
+                this._sDK.ProjectModifiedEvent -= this.OnProjectModifiedEvent;
                 // Detaching the project-modified handler first means removing invalid links does
                 // not trigger OnProjectModifiedEvent back into this page while it is still
                 // loading; it is reattached straight after, so a throw inside the loop would leave
                 // it detached.
                 foreach (var toBeDeletedLink in toBeDeletedLinkModels)
                 {
-                    this.TQXu8vEYit.RemoveConnection(this.KI5uEUmgYC, toBeDeletedLink);
+                    this._sDK.RemoveConnection(this._sourceShape, toBeDeletedLink);
                 }
-                this.TQXu8vEYit.ProjectModifiedEvent += this.OnProjectModifiedEvent;
+                this._sDK.ProjectModifiedEvent += this.OnProjectModifiedEvent;
             }
 
             // Update IO
@@ -165,24 +165,24 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public EditablePageViewModel(string uid, ISdkFacade sdkFacade, IUndoManager undoManager)
         {
             UndoManager = undoManager;
-            TQXu8vEYit = sdkFacade;
-            V5quTtMCmw = null;
+            _sDK = sdkFacade;
+            _uiLoader = null;
 
-            TQXu8vEYit.ProjectModifiedEvent += OnProjectModifiedEvent;
-            TQXu8vEYit.ProjectChangedEvent += OnProjectChangedEvent;
-            KI5uEUmgYC = TQXu8vEYit.GetShape(uid);
+            _sDK.ProjectModifiedEvent += OnProjectModifiedEvent;
+            _sDK.ProjectChangedEvent += OnProjectChangedEvent;
+            _sourceShape = _sDK.GetShape(uid);
 
             // Load all the plugins for this mem map
-            if (KI5uEUmgYC.GetShapes().Any())
+            if (_sourceShape.GetShapes().Any())
             {
-                foreach (var plugin in KI5uEUmgYC.GetShapes())
+                foreach (var plugin in _sourceShape.GetShapes())
                 {
-                    AddPluginsRecursive(plugin, KI5uEUmgYC, false);
+                    AddPluginsRecursive(plugin, _sourceShape, false);
                 }
             }
 
             // If this is a blank mem map page, place the DAC plugin
-            if (KI5uEUmgYC.Uid.Contains(AD2525Plugins.MemMap) && !KI5uEUmgYC.GetShapes().Any())
+            if (_sourceShape.Uid.Contains(AD2525Plugins.MemMap) && !_sourceShape.GetShapes().Any())
             {
                 string pluginUid = GetPluginUid(PluginNames.PC, typeof(Components.SsSignalGenDac));
                 if (string.IsNullOrEmpty(pluginUid))
@@ -193,9 +193,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 AddElement(new System.Windows.Point(800, 300), pluginUid, typeof(Components.SsSignalGenDac).ToString(), false);
             }
 
-            if (KI5uEUmgYC.GetLinks().Any())
+            if (_sourceShape.GetLinks().Any())
             {
-                foreach (var link in KI5uEUmgYC.GetLinks())
+                foreach (var link in _sourceShape.GetLinks())
                 {
                     Connectors.Add(new CanvasConnector(Diagram, link));
                 }
@@ -208,18 +208,18 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         #region PUBLIC PROPERTIES
         public bool IsReadOnly
         {
-            get { return this.b1ASIH4hKb; }
-            set { this.b1ASIH4hKb = value; }
+            get { return this._isReadOnly; }
+            set { this._isReadOnly = value; }
         }
 
         public Visibility ReadOnlyIndicatorVisibility
         {
-            get { return this.jXvuZ8LSs4; }
+            get { return this._readOnlyIndicatorVisibility; }
             set
             {
-                if (this.jXvuZ8LSs4 != value)
+                if (this._readOnlyIndicatorVisibility != value)
                 {
-                    this.jXvuZ8LSs4 = value;
+                    this._readOnlyIndicatorVisibility = value;
                     NotifyPropertyChanged(PropertyNames.ReadOnlyIndicatorVisibility);
                 }
             }
@@ -227,28 +227,28 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         public string VMUid 
         { 
-            get { return sTMSb4ZBBA; } 
-            set { sTMSb4ZBBA = value; } 
+            get { return _vmUid; } 
+            set { _vmUid = value; } 
         }
 
         public bool IsFromModel
         {
-            get { return QgrSfj66g3; }
-            set { QgrSfj66g3 = value; }
+            get { return _isFromModel; }
+            set { _isFromModel = value; }
         }
 
         public double WindowHeight
         {
             get
             {
-                return this.PH4uFQeiNl;
+                return this._windowHeight;
             }
 
             set
             {
-                if (this.PH4uFQeiNl != value)
+                if (this._windowHeight != value)
                 {
-                    this.PH4uFQeiNl = value;
+                    this._windowHeight = value;
                     NotifyPropertyChanged(PropertyNames.WindowHeight);
                 }
             }
@@ -258,14 +258,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.coSusCSliB;
+                return this._windowWidth;
             }
 
             set
             {
-                if (this.coSusCSliB != value)
+                if (this._windowWidth != value)
                 {
-                    this.coSusCSliB = value;
+                    this._windowWidth = value;
                     NotifyPropertyChanged(PropertyNames.WindowWidth);
                 }
             }
@@ -275,14 +275,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.L9PupTqEmV;
+                return this._activeTool;
             }
 
             set
             {
-                if (this.L9PupTqEmV != value)
+                if (this._activeTool != value)
                 {
-                    this.L9PupTqEmV = value;
+                    this._activeTool = value;
                     NotifyPropertyChanged(PropertyNames.ActiveTool);
                 }
             }
@@ -292,14 +292,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.zxFukacBOk;
+                return this._canvasEnabled;
             }
 
             set
             {
-                if (this.zxFukacBOk != value)
+                if (this._canvasEnabled != value)
                 {
-                    this.zxFukacBOk = value;
+                    this._canvasEnabled = value;
                     NotifyPropertyChanged(PropertyNames.CanvasEnabled);
                 }
             }
@@ -309,17 +309,17 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.zRgurgP3Ss;
+                return this._canvasSize;
             }
 
             set
             {
                 // Compares width and height separately, so change notification fires only when one
                 // of them actually changes.
-                if (this.zRgurgP3Ss.Width != value.Width || 
-                    this.zRgurgP3Ss.Height != value.Height)
+                if (this._canvasSize.Width != value.Width || 
+                    this._canvasSize.Height != value.Height)
                 {
-                    this.zRgurgP3Ss = value;
+                    this._canvasSize = value;
                     NotifyPropertyChanged(PropertyNames.CanvasSize);
                 }
             }
@@ -329,14 +329,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.S4eucI0N9F;
+                return this._showRulers;
             }
 
             set
             {
-                if (this.S4eucI0N9F != value)
+                if (this._showRulers != value)
                 {
-                    this.S4eucI0N9F = value;
+                    this._showRulers = value;
                     NotifyPropertyChanged(PropertyNames.ShowRulers);
                 }
             }
@@ -346,11 +346,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.uyaSOIujFU;
+                return this._canvasBackground;
             }
             private set
             {
-                this.uyaSOIujFU = value;
+                this._canvasBackground = value;
             }
         }
 
@@ -358,14 +358,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.bAwuXjWl9A;
+                return this._isControlsInActive;
             }
 
             set
             {
-                if (this.bAwuXjWl9A != value)
+                if (this._isControlsInActive != value)
                 {
-                    this.bAwuXjWl9A = value;
+                    this._isControlsInActive = value;
                     NotifyPropertyChanged(PropertyNames.IsControlsInActive);
                 }
             }
@@ -375,7 +375,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.HqlSt1gMIR;
+                return this._canvasItems;
             }
         }
 
@@ -383,7 +383,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.J1hSmCreeY;
+                return this._canvasConnectors;
             }
         }
 
@@ -391,12 +391,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.QtSSjXiOKi;
+                return this._selectedDiagramItemUid;
             }
 
             private set
             {
-                this.QtSSjXiOKi = value;
+                this._selectedDiagramItemUid = value;
             }
         }
 
@@ -404,29 +404,29 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get 
             { 
-                return this.tITSlQRjQ4; 
+                return this._undoManager; 
             }
             private set 
             { 
-                this.tITSlQRjQ4 = value; 
+                this._undoManager = value; 
             }
         }
 
         public string PartnerUid
         {
-            get { return this.VU0SeeBF3B; }
-            set { this.VU0SeeBF3B = value; }
+            get { return this._partnerUid; }
+            set { this._partnerUid = value; }
         }
 
         public bool MiniMapVisibility
         {
             get
             {
-                return this.CuCuoUcQEg;
+                return this._miniMapVisibility;
             }
             set
             {
-                this.CuCuoUcQEg = value;
+                this._miniMapVisibility = value;
                 NotifyPropertyChanged("MiniMapVisibility");
             }
         }
@@ -435,11 +435,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 		{
             get
             {
-                return this.PpCu7BqqKL;
+                return this._resizeEnable;
             }
             set
             {
-                this.PpCu7BqqKL = value;
+                this._resizeEnable = value;
                 NotifyPropertyChanged("ResizeEnable");
             }
         }
@@ -448,11 +448,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             get
             {
-                return this.OYHu3Hc2LW;
+                return this._rotateEnable;
             }
             set
             {
-                this.OYHu3Hc2LW = value;
+                this._rotateEnable = value;
                 NotifyPropertyChanged("RotateEnable");
             }
         }
@@ -471,7 +471,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             ICollection<string> uids = new Collection<string>();
 
-            ((this.TQXu8vEYit.GetShape(uid) as IShapeModel).GetShapes()).ToList().ForEach((IShapeModel shp) =>
+            ((this._sDK.GetShape(uid) as IShapeModel).GetShapes()).ToList().ForEach((IShapeModel shp) =>
             {
                 uids.Add(shp.Uid);
             });
@@ -486,17 +486,17 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <returns></returns>
         public bool IsChildTypeSupported(string draggedType)
         {
-            IBaseShapeModel shp = this.TQXu8vEYit.GetShape(VMUid);
+            IBaseShapeModel shp = this._sDK.GetShape(VMUid);
             ICollection<System.Type> types = null;
             if (shp as IShapeModel != null)
             {
                 // Child-type lookup is keyed by the page's interface type name; pages that are not
                 // IShapeModel fall back to the IBaseModel key.
-                types = TQXu8vEYit.FindChildType[(shp as IShapeModel).InterfaceType];
+                types = _sDK.FindChildType[(shp as IShapeModel).InterfaceType];
             }
             else
             {
-                types = TQXu8vEYit.FindChildType[typeof(IBaseModel).ToString()];
+                types = _sDK.FindChildType[typeof(IBaseModel).ToString()];
             }
 
             // if no child types are found return false by default
@@ -522,11 +522,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public string AddElement(System.Windows.Point p, string name, string type, bool isRemoveable, bool isappendToStack = false, bool checkOverlap = true)
         {
             // An empty string is returned when the type does not create a diagram plugin.
-            IDiagramPlugin newPlugin = (TQXu8vEYit.CreatePluginInstance(type, name) as IDiagramPlugin);
+            IDiagramPlugin newPlugin = (_sDK.CreatePluginInstance(type, name) as IDiagramPlugin);
             if (newPlugin != null)
             {
                 newPlugin.IsRemovable = isRemoveable;
-                return AddNode(newPlugin, type, p, KI5uEUmgYC, true, isappendToStack, checkOverlap);
+                return AddNode(newPlugin, type, p, _sourceShape, true, isappendToStack, checkOverlap);
             }
 
             return string.Empty;
@@ -534,7 +534,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         public string AddCopiedElement(System.Windows.Point p, string name, string type, bool isRemoveable, bool isAppend, IShapeModel shape)
         {
-            IDiagramPlugin newPlugin = (TQXu8vEYit.CreatePluginInstance(type, name) as IDiagramPlugin);
+            IDiagramPlugin newPlugin = (_sDK.CreatePluginInstance(type, name) as IDiagramPlugin);
             if (newPlugin != null)
             {
                 newPlugin.IsRemovable = isRemoveable;
@@ -544,7 +544,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     (newPlugin as BaseDiagramPlugin).PluginProperties.FirstOrDefault(x => x.ModelName == AliasInput.PropertyNames.Status).Value = new List<string> { SignalPathStatus.External };
                 }
 
-                return AddDuplicateNode(newPlugin, type, p, KI5uEUmgYC, isAppend);
+                return AddDuplicateNode(newPlugin, type, p, _sourceShape, isAppend);
             }
 
             return string.Empty;
@@ -614,7 +614,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Single throws if no direct child, or more than one, has a Uid containing item.UID;
             // the match is by substring, so one UID that is contained in another can match both.
-            var figure = KI5uEUmgYC.GetShapes().Single(x => x.Uid.Contains(item.UID));
+            var figure = _sourceShape.GetShapes().Single(x => x.Uid.Contains(item.UID));
 
             AdiError adiError = ValidateSuperHarvardHardwareErrors(figure);
 
@@ -636,7 +636,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // The same Single lookup as in ValidateDeleteElement, but here a missing or
                 // duplicate match is caught and passed to HandleErrors instead of propagating.
-                var figure = KI5uEUmgYC.GetShapes().Single(x => x.Uid.Contains(item.UID));
+                var figure = _sourceShape.GetShapes().Single(x => x.Uid.Contains(item.UID));
                 AddChildSheetPage(figure);
             }
             catch (Exception e)
@@ -647,11 +647,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         public bool IsA2BChannel(string uid)
         {
-            IBaseShapeModel shape = this.TQXu8vEYit.GetShape(this.VMUid);
+            IBaseShapeModel shape = this._sDK.GetShape(this.VMUid);
 
             if (shape != null)
             {
-                ILinkModel link = TQXu8vEYit.GetLink(shape, uid);
+                ILinkModel link = _sDK.GetLink(shape, uid);
 
                 if (link != null)
                 {

@@ -28,7 +28,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // Single throws when no shape or more than one shape has this Uid, so the null check
             // below never takes effect. A missing shape surfaces as an exception, not as a false
             // return.
-            IShapeModel shapeModel = KI5uEUmgYC.GetShapes().Single(i => i.Uid.Equals(item.Uid));
+            IShapeModel shapeModel = _sourceShape.GetShapes().Single(i => i.Uid.Equals(item.Uid));
             if (null == shapeModel)
             {
                 return false;
@@ -36,10 +36,10 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // The handler is detached while the commands run so this view model does not react to
             // its own edits. The finally block reattaches it on every exit path.
-            TQXu8vEYit.ProjectModifiedEvent -= ProjectModifiedHandler;
+            _sDK.ProjectModifiedEvent -= ProjectModifiedHandler;
             try
             {
-                MoveShapeCommand moveShapeCommand = new MoveShapeCommand(TQXu8vEYit, shapeModel, new Position(newPosition.X, newPosition.Y))
+                MoveShapeCommand moveShapeCommand = new MoveShapeCommand(_sDK, shapeModel, new Position(newPosition.X, newPosition.Y))
                 {
                     Uid = this.VMUid
                 };
@@ -52,7 +52,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     // Connector points are truncated to int. For example, (10.7, 3.2) is stored as
                     // (10, 3).
                     newConnectionPoints[connectorIndex++].ToList().ForEach(i => connectionPointList.Add(new Position((int)i.X, (int)i.Y)));
-                    commands.Add(new UpdateConnectionCommand(TQXu8vEYit, KI5uEUmgYC, canvasConnector.Uid, connectionPointList) { Uid = this.VMUid });
+                    commands.Add(new UpdateConnectionCommand(_sDK, _sourceShape, canvasConnector.Uid, connectionPointList) { Uid = this.VMUid });
                 }
 
                 // The move and all connector updates go to the undo manager as one collection.
@@ -79,7 +79,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             finally
             {
-                TQXu8vEYit.ProjectModifiedEvent += ProjectModifiedHandler;
+                _sDK.ProjectModifiedEvent += ProjectModifiedHandler;
             }
         }
 
@@ -89,16 +89,16 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public void RotateItem(CanvasObject item, Point newPosition, double newAngle, bool isAppend)
         {
-            IShapeModel shapeModel = KI5uEUmgYC.GetShapes().Single(i => i.Uid.Equals(item.Uid));
-            RotateShapeCommand command = new RotateShapeCommand(TQXu8vEYit, shapeModel, new Position(newPosition.X, newPosition.Y), newAngle) { Uid = this.VMUid };
+            IShapeModel shapeModel = _sourceShape.GetShapes().Single(i => i.Uid.Equals(item.Uid));
+            RotateShapeCommand command = new RotateShapeCommand(_sDK, shapeModel, new Position(newPosition.X, newPosition.Y), newAngle) { Uid = this.VMUid };
             ICollection<IUndoCommand> commands = new Collection<IUndoCommand>();
             commands.Add(command);
 
             // Unlike MoveItem, there is no try/finally here. If Execute throws,
             // ProjectModifiedHandler stays detached.
-            TQXu8vEYit.ProjectModifiedEvent -= ProjectModifiedHandler;
+            _sDK.ProjectModifiedEvent -= ProjectModifiedHandler;
             var result = isAppend ? UndoManager.ExecuteAndAppendToLast(command) : UndoManager.Execute(commands);
-            TQXu8vEYit.ProjectModifiedEvent += ProjectModifiedHandler;
+            _sDK.ProjectModifiedEvent += ProjectModifiedHandler;
             if (result.Errors.Any())
             {
                 ViewModelHelper.HandleErrors(Resources.RotateErrorMessage);
@@ -107,7 +107,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         public void ResizeItem(CanvasObject item, Point newPosition, Size newSize, bool isAppend)
         {
-            IShapeModel shapeModel = KI5uEUmgYC.GetShapes().Single(i => i.Uid.Equals(item.Uid));
+            IShapeModel shapeModel = _sourceShape.GetShapes().Single(i => i.Uid.Equals(item.Uid));
             ResizeItem(newPosition, newSize, isAppend, shapeModel);
         }
 
@@ -117,13 +117,13 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         private void ResizeItem(Point newPosition, Size newSize, bool isAppend, IShapeModel shapeModel)
         {
-            ResizeShapeCommand command = new ResizeShapeCommand(TQXu8vEYit, shapeModel, new Position(newPosition.X, newPosition.Y), newSize) { Uid = this.VMUid };
+            ResizeShapeCommand command = new ResizeShapeCommand(_sDK, shapeModel, new Position(newPosition.X, newPosition.Y), newSize) { Uid = this.VMUid };
             ICollection<IUndoCommand> commands = new Collection<IUndoCommand>();
             commands.Add(command);
 
-            TQXu8vEYit.ProjectModifiedEvent -= ProjectModifiedHandler;
+            _sDK.ProjectModifiedEvent -= ProjectModifiedHandler;
             var result = isAppend ? UndoManager.ExecuteAndAppendToLast(command) : UndoManager.Execute(commands);
-            TQXu8vEYit.ProjectModifiedEvent += ProjectModifiedHandler;
+            _sDK.ProjectModifiedEvent += ProjectModifiedHandler;
             if (result.Errors.Any())
             {
                 ViewModelHelper.HandleErrors(Resources.ResizeErrorMessage);
@@ -202,7 +202,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                 // FirstOrDefault is used here, so a uid with no shape behind it simply raises no
                 // properties event.
-                var shapeModel = KI5uEUmgYC.GetShapes().FirstOrDefault(i => i.Uid.Equals(uid));
+                var shapeModel = _sourceShape.GetShapes().FirstOrDefault(i => i.Uid.Equals(uid));
                 if (null != shapeModel)
                 {
                     ViewModelEventArgs eventArgs = new ViewModelEventArgs
@@ -212,7 +212,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         VMEventType = EViewModelEventType.DisplayProperties,
                         Type = shapeModel.InterfaceType
                     };
-                    eventArgs.IsEditable = TQXu8vEYit.IsShapeEditable(shapeModel);
+                    eventArgs.IsEditable = _sDK.IsShapeEditable(shapeModel);
                     this.AVDuqVQUC5?.Invoke(this, eventArgs);
                 }
             }
@@ -224,8 +224,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public void UpdateSelectedList(ICollection<string> selectedItems)
         {
-            F4puuUyuUN.Clear();
-            selectedItems.ToList().ForEach(i => F4puuUyuUN.Add(i));
+            _selectedItemsList.Clear();
+            selectedItems.ToList().ForEach(i => _selectedItemsList.Add(i));
         }
 
         public void ItemClicked(string uid)
@@ -243,9 +243,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     Label = GetModuleInstanceName(shapeModel.Uid),
                     VMEventType = EViewModelEventType.DoubleClick,
                     Type = shapeModel.InterfaceType,
-                    IsEditable = TQXu8vEYit.IsShapeEditable(shapeModel),
+                    IsEditable = _sDK.IsShapeEditable(shapeModel),
                     IsConfigurable = false,
-                    IsViewable = TQXu8vEYit.IsShapeViewable(shapeModel)
+                    IsViewable = _sDK.IsShapeViewable(shapeModel)
                 };
                 this.AVDuqVQUC5?.Invoke(this, eventArgs);
             }
@@ -271,8 +271,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         Label = shapeModel.Label,
                         VMEventType = EViewModelEventType.ItemClicked,
                         Type = shapeModel.InterfaceType,
-                        IsEditable = TQXu8vEYit.IsShapeEditable(shapeModel),
-                        IsConfigurable = TQXu8vEYit.IsShapeConfigurable(shapeModel)
+                        IsEditable = _sDK.IsShapeEditable(shapeModel),
+                        IsConfigurable = _sDK.IsShapeConfigurable(shapeModel)
                     };
                     this.AVDuqVQUC5?.Invoke(this, eventArgs);
                 }
@@ -285,8 +285,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         Label = shapeModel.Uid,
                         VMEventType = EViewModelEventType.ItemClicked,
                         Type = shapeModel.InterfaceType,
-                        IsEditable = TQXu8vEYit.IsShapeEditable(shapeModel),
-                        IsConfigurable = TQXu8vEYit.IsShapeConfigurable(shapeModel)
+                        IsEditable = _sDK.IsShapeEditable(shapeModel),
+                        IsConfigurable = _sDK.IsShapeConfigurable(shapeModel)
                     };
                     this.AVDuqVQUC5?.Invoke(this, eventArgs);
                 }
@@ -294,12 +294,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             else
             {
                 // Reached when uid has no shape in the page model. The lookup then goes through
-                // TQXu8vEYit, and only plugins flagged IsDoubleClickToConfigure open a
+                // _sDK, and only plugins flagged IsDoubleClickToConfigure open a
                 // configuration view.
-                var shape = TQXu8vEYit.GetPluginInstance(uid) as IDiagramPlugin;
+                var shape = _sDK.GetPluginInstance(uid) as IDiagramPlugin;
                 if (null != shape && shape.IsDoubleClickToConfigure)
                 {
-                    var shapeItem = TQXu8vEYit.GetShape(uid) as IShapeModel;
+                    var shapeItem = _sDK.GetShape(uid) as IShapeModel;
                     if (null != shapeItem)
                     {
                         ViewModelEventArgs eventArgs = new ViewModelEventArgs
@@ -325,7 +325,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public void OpenSettingsPage(string uid)
         {
-            IShapeModel shapeModel = TQXu8vEYit.GetShape(uid) as IShapeModel;
+            IShapeModel shapeModel = _sDK.GetShape(uid) as IShapeModel;
             if (null != shapeModel)
             {
                 ViewModelEventArgs eventArgs = new ViewModelEventArgs
@@ -346,7 +346,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         public void OpenCanvasPage(string uid)
         {
-            IShapeModel shapeModel = TQXu8vEYit.GetShape(uid) as IShapeModel;
+            IShapeModel shapeModel = _sDK.GetShape(uid) as IShapeModel;
             if (shapeModel != null)
             {
                 ViewModelEventArgs eventArgs = new ViewModelEventArgs
@@ -367,23 +367,23 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
         public void CreateAlternateCanvasPage(string uid, string altCanvasName)
         {
-            var shapeModel = TQXu8vEYit.GetShape(uid) as IShapeModel;
-            UndoManager.Execute(new AddAlternateShape(TQXu8vEYit, shapeModel, altCanvasName) { Uid = this.VMUid });
+            var shapeModel = _sDK.GetShape(uid) as IShapeModel;
+            UndoManager.Execute(new AddAlternateShape(_sDK, shapeModel, altCanvasName) { Uid = this.VMUid });
         }
 
         public void SwapAlternateCanvas(string uid, string altCanvasName)
         {
-            var shapeModel = TQXu8vEYit.GetShape(uid) as IShapeModel;
-            UndoManager.Execute(new SwapAlternateShape(TQXu8vEYit, shapeModel, altCanvasName) { Uid = this.VMUid });
+            var shapeModel = _sDK.GetShape(uid) as IShapeModel;
+            UndoManager.Execute(new SwapAlternateShape(_sDK, shapeModel, altCanvasName) { Uid = this.VMUid });
         }
 
         public void DeleteAlternateCanvas(string uid, string altCanvasName)
         {
-            var shapeModel = TQXu8vEYit.GetShape(uid) as IShapeModel;
+            var shapeModel = _sDK.GetShape(uid) as IShapeModel;
             // The alternate is looked up before deletion, because its Uid is needed afterwards to
             // close its open tab.
             var shapeAlternate = shapeModel.GetAlternateShapes().FirstOrDefault(i => i.Name.Equals(altCanvasName));
-            UndoManager.Execute(new DeleteAlternateShape(TQXu8vEYit, shapeModel, altCanvasName) { Uid = this.VMUid });
+            UndoManager.Execute(new DeleteAlternateShape(_sDK, shapeModel, altCanvasName) { Uid = this.VMUid });
             if (shapeAlternate != null)
             {
                 ViewModelEventArgs eventArgs = new ViewModelEventArgs
@@ -408,33 +408,33 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 if (moduleIdToHighlight.Contains(PluginNames.InputGroup) || moduleIdToHighlight.Contains(PluginNames.OutputGroup))
                 {
                     SetHighLightEventArgs eventArgs = new SetHighLightEventArgs(true, isErrorInfo);
-                    this.l94uHlHHGl?.Invoke(moduleIdToHighlight, eventArgs);
+                    this.SetCanvasItemHighlight?.Invoke(moduleIdToHighlight, eventArgs);
                 }
                 else
                 {
                     SetHighLightEventArgs eventArgs = new SetHighLightEventArgs(false, isErrorInfo);
-                    this.l94uHlHHGl?.Invoke(moduleIdToHighlight, eventArgs);
+                    this.SetCanvasItemHighlight?.Invoke(moduleIdToHighlight, eventArgs);
                 }
 
                 return;
             }
 
-            this.F1ZuNcWR8c?.Invoke(null, null);
+            this.ResetCanvasItemHighlight?.Invoke(null, null);
         }
 
         public void ZoomOut()
         {
-            this.ksxuMc7F45?.Invoke(this, null);
+            this.ZoomOutEvent?.Invoke(this, null);
         }
 
         public void ZoomIn()
         {
-            this.uL8uBKrMaG?.Invoke(this, null);
+            this.ZoomInEvent?.Invoke(this, null);
         }
 
         public void Print()
         {
-            this.Wi6uh2BCII?.Invoke(this, null);
+            this.PrintEvent?.Invoke(this, null);
         }
     }
 }

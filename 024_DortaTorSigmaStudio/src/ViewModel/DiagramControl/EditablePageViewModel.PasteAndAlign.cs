@@ -60,7 +60,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public bool CanPaste()
         {
             // Pasting is allowed only when the current page Uid resolves to an IShapeModel.
-            return this.TQXu8vEYit.GetShape(this.VMUid) is IShapeModel;
+            return this._sDK.GetShape(this.VMUid) is IShapeModel;
         }
 
         public void SelectedShapeSizeReset()
@@ -69,9 +69,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // shape.
             bool resetSizeOfSelectedElementsInCanvas = false;
 
-            foreach (var selectedShapeUid in this.F4puuUyuUN)
+            foreach (var selectedShapeUid in this._selectedItemsList)
             {
-                IShapeModel shape = this.TQXu8vEYit.GetShape(selectedShapeUid) as IShapeModel;
+                IShapeModel shape = this._sDK.GetShape(selectedShapeUid) as IShapeModel;
                 if (shape != null)
                 {
                     this.ResetElementsInDiagram(resetSizeOfSelectedElementsInCanvas, shape);
@@ -126,13 +126,13 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             }
         }
 
-        internal void LeftAlign() => e0DuxP2nGd?.Invoke(this, null);
+        internal void LeftAlign() => LeftAlignEvent?.Invoke(this, null);
 
-        internal void RightAlign() => xGsu4D2KDb?.Invoke(this, null);
+        internal void RightAlign() => RightAlignEvent?.Invoke(this, null);
 
-        internal void TopAlign() => DkCuQxydT3?.Invoke(this, null);
+        internal void TopAlign() => TopAlignEvent?.Invoke(this, null);
 
-        internal void BottomAlign() => MBiuVaS87B?.Invoke(this, null);
+        internal void BottomAlign() => BottomAlignEvent?.Invoke(this, null);
 
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     }
 
                     link.TargetPinName = nodeId + "." + link.TargetPinName.Split('.').Last();
-                    plugin = this.TQXu8vEYit.CreatePluginInstance(typeof(SsmmGui.PortComponent), ownerUid);
+                    plugin = this._sDK.CreatePluginInstance(typeof(SsmmGui.PortComponent), ownerUid);
                 }
 
                 if (link.SourcePinName.Contains(Alias) || link.SourcePinName.Contains(Port))
@@ -231,7 +231,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     }
 
                     link.SourcePinName = nodeId + "." + link.SourcePinName.Split('.').Last();
-                    plugin = this.TQXu8vEYit.CreatePluginInstance(typeof(SsmmGui.PortComponent), ownerUid);
+                    plugin = this._sDK.CreatePluginInstance(typeof(SsmmGui.PortComponent), ownerUid);
                 }
 
                 // When both ends were pasted, the link is moved onto the new shapes. Its owner
@@ -242,31 +242,31 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     link.TargetUid = shapeUidMap[link.TargetUid];
                     ownerUid = Diagram.FirstOrDefault(p => p.Uid == VMUid).ConnectionPoints
                         .FirstOrDefault(p => p.Type == ConnectionPointType.Input).ChannelName;
-                    plugin = this.TQXu8vEYit.CreatePluginInstance(typeof(SsmmGui.PortComponent), ownerUid);
+                    plugin = this._sDK.CreatePluginInstance(typeof(SsmmGui.PortComponent), ownerUid);
                 }
 
-                this.TQXu8vEYit.CreateAddConnectionData(this.TQXu8vEYit.GetShape(link.SourceUid) as IShapeModel, link.SourcePinName,
-                    this.TQXu8vEYit.GetShape(link.TargetUid) as IShapeModel, link.TargetPinName, link.LinkType, plugin, out var ownerShape,
+                this._sDK.CreateAddConnectionData(this._sDK.GetShape(link.SourceUid) as IShapeModel, link.SourcePinName,
+                    this._sDK.GetShape(link.TargetUid) as IShapeModel, link.TargetPinName, link.LinkType, plugin, out var ownerShape,
                     out var channel,
                     out var newLink, out var network, out var chain, null);
-                AddConnectionCommand addConnectionCommand = new AddConnectionCommand(this.TQXu8vEYit, ownerShape, channel,
+                AddConnectionCommand addConnectionCommand = new AddConnectionCommand(this._sDK, ownerShape, channel,
                     newLink, network, chain) { Uid = this.VMUid };
                 // The project-modified handler is detached while the command runs and reattached
                 // afterwards, so the handler is not run for each pasted connection.
-                this.TQXu8vEYit.ProjectModifiedEvent -= this.SystemExplorerViewModelProjectModifiedEvent;
+                this._sDK.ProjectModifiedEvent -= this.SystemExplorerViewModelProjectModifiedEvent;
                 // The connection is appended to the last undo entry instead of becoming a separate
                 // undo step.
                 var modelResultAdd = UndoManager.ExecuteAndAppendToLast(addConnectionCommand);
-                this.TQXu8vEYit.ProjectModifiedEvent += this.SystemExplorerViewModelProjectModifiedEvent;
+                this._sDK.ProjectModifiedEvent += this.SystemExplorerViewModelProjectModifiedEvent;
 
                 if (modelResultAdd.Errors.Count == 0)
                 {
                     // A canvas connector is added only if a link with exactly these pins and Uids
                     // now exists in the model.
-                    if (this.KI5uEUmgYC.GetLinks().Any(p =>
+                    if (this._sourceShape.GetLinks().Any(p =>
                         p.SourcePinName == link.SourcePinName && p.SourceUid == link.SourceUid && p.TargetUid == link.TargetUid && p.TargetPinName == link.TargetPinName))
                     {
-                        ILinkModel linkModel = this.KI5uEUmgYC.GetLinks().Single(p =>
+                        ILinkModel linkModel = this._sourceShape.GetLinks().Single(p =>
                             p.SourcePinName == link.SourcePinName && p.SourceUid == link.SourceUid && p.TargetUid == link.TargetUid && p.TargetPinName == link.TargetPinName);
                         Connectors.Add(new CanvasConnector(Diagram, linkModel));
                     }
@@ -362,7 +362,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             foreach (var shape in shapes)
             {
-                IDiagramPlugin plugin = this.TQXu8vEYit.GetPluginInstance(shape.Uid) as IDiagramPlugin;
+                IDiagramPlugin plugin = this._sDK.GetPluginInstance(shape.Uid) as IDiagramPlugin;
                 if (plugin != null)
                 {
                     // Alias inputs and outputs get no property copy here.
@@ -373,7 +373,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         if (shapeUidMap.ContainsKey(shape.Uid))
                         {
                             // Updating the properties with the new UID
-                            var currentShape = this.TQXu8vEYit.GetShape(shapeUidMap[shape.Uid]) as IShapeModel;
+                            var currentShape = this._sDK.GetShape(shapeUidMap[shape.Uid]) as IShapeModel;
                             if (currentShape != null)
                             {
                                 foreach (var property in plugin.PluginProperties)
@@ -420,7 +420,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                                     pluginPropertyChangedEventArgs.UpdatedProperties.Remove(updatedProperty);
                                 }
 
-                                this.TQXu8vEYit.UpdateProperties(currentShape, pluginPropertyChangedEventArgs);
+                                this._sDK.UpdateProperties(currentShape, pluginPropertyChangedEventArgs);
                                 // The content id is sent in a second update, after the other
                                 // properties, together with the properties the new shape lacked.
                                 // Its owner is reassigned to the new Uid first.
@@ -433,7 +433,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                                     }
                                 }
 
-                                this.TQXu8vEYit.UpdateProperties(currentShape, newPluginPropertyChangedEventArgs);
+                                this._sDK.UpdateProperties(currentShape, newPluginPropertyChangedEventArgs);
                             }
                         }
                     }

@@ -44,7 +44,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             var model = new PluginPropertyChangedEventArgs { isAppendRequired = true };
             var args = new PluginPropertyChangedEventArgs { isAppendRequired = true };
 
-            var shape = this.TQXu8vEYit.GetShape(ownerUid) as IShapeModel;
+            var shape = this._sDK.GetShape(ownerUid) as IShapeModel;
             if (shape != null)
             {
                 var properties = modelItem.GetPluginProperties().ToList();
@@ -123,7 +123,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     model.UpdatedProperties.Remove(argon);
                 }
 
-                this.TQXu8vEYit.UpdateProperties(shape, model);
+                this._sDK.UpdateProperties(shape, model);
 
                 // The host uid property is re-owned by the target uid before being sent, so it
                 // points at the new shape.
@@ -135,7 +135,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         args.UpdatedProperties.Add(prop);
                     }
                 }
-                this.TQXu8vEYit.UpdateProperties(shape, args);
+                this._sDK.UpdateProperties(shape, args);
             }
         }
 
@@ -162,22 +162,22 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // NullReferenceException.
             var channelName = this.Diagram.FirstOrDefault(item => item.UID == tempTargetUId).ConnectionPoints.FirstOrDefault(p => p.Name == tempTargetPinName).ChannelName;
 
-            var sourceShape = this.TQXu8vEYit.GetShape(sourceUid) as IShapeModel;
-            var targetShape = this.TQXu8vEYit.GetShape(tempTargetUId) as IShapeModel;
+            var sourceShape = this._sDK.GetShape(sourceUid) as IShapeModel;
+            var targetShape = this._sDK.GetShape(tempTargetUId) as IShapeModel;
 
             IPlugin sourcePlugin = null;
             // Same rule as in AddUploadedConnectors: designer sources use IBlockTress, all others
             // IAlias, so the two places must agree.
             if (sourceShape.InterfaceType == typeof(IChannelDesigner).ToString() || sourceShape.InterfaceType == typeof(IBlockDesigner).ToString())
             {
-                sourcePlugin = this.TQXu8vEYit.CreatePluginInstance(typeof(IBlockTress), channelName);
+                sourcePlugin = this._sDK.CreatePluginInstance(typeof(IBlockTress), channelName);
             }
             else
             {
-                sourcePlugin = this.TQXu8vEYit.CreatePluginInstance(typeof(IAlias), channelName);
+                sourcePlugin = this._sDK.CreatePluginInstance(typeof(IAlias), channelName);
             }
 
-            return this.TQXu8vEYit.IsInvalidNetworkConnection(sourceShape, sourcePinName, targetShape, tempTargetPinName, sourcePinType, sourcePlugin);
+            return this._sDK.IsInvalidNetworkConnection(sourceShape, sourcePinName, targetShape, tempTargetPinName, sourcePinType, sourcePlugin);
         }
 
         /// <summary>
@@ -201,8 +201,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                     // Single throws unless exactly one shape on the page has the mapped uid, so
                     // the pasted shapes must already be added before this runs.
-                    var sourceShape = this.KI5uEUmgYC.GetShapes().Single(s => s.Uid == sourceUid);
-                    var targetShape = this.KI5uEUmgYC.GetShapes().Single(t => t.Uid == targetUid);
+                    var sourceShape = this._sourceShape.GetShapes().Single(s => s.Uid == sourceUid);
+                    var targetShape = this._sourceShape.GetShapes().Single(t => t.Uid == targetUid);
 
                     if (targetShape.PluginName.Contains(PluginNames.HierarchyBoard + "."))
                     {
@@ -239,16 +239,16 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     // PluginOperationExecuted.
                     if (sourceShape.InterfaceType == typeof(IChannelDesigner).ToString() || sourceShape.InterfaceType == typeof(IBlockDesigner).ToString())
                     {
-                        plugin = this.TQXu8vEYit.CreatePluginInstance(typeof(IBlockTress), channelName);
+                        plugin = this._sDK.CreatePluginInstance(typeof(IBlockTress), channelName);
                     }
                     else
                     {
-                        plugin = this.TQXu8vEYit.CreatePluginInstance(typeof(IAlias), channelName);
+                        plugin = this._sDK.CreatePluginInstance(typeof(IAlias), channelName);
                         (plugin as IChannel).ApplicationOperationEvent += this.PluginOperationExecuted;
                     }
 
 
-                    this.TQXu8vEYit.CreateAddConnectionData(
+                    this._sDK.CreateAddConnectionData(
                                     sourceShape,
                                     sourcePinName,
                                     targetShape,
@@ -262,7 +262,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                                     out IChainModel newTemplateChain,
                                     null);
                     var cmd = new AddConnectionCommand(
-                                    this.TQXu8vEYit,
+                                    this._sDK,
                                     newTemplateShape,
                                     newTemplateChannel,
                                     newTemplateLink,
@@ -271,17 +271,17 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     { Uid = this.VMUid };
 
                     // To avoid addition commands appearing after the paste operation
-                    this.TQXu8vEYit.ProjectModifiedEvent -= this.OnProjectModified;
+                    this._sDK.ProjectModifiedEvent -= this.OnProjectModified;
                     // ProjectModifiedEvent is unhooked around this call so the appended connection
                     // command raises no OnProjectModified and adds no separate entry after the
                     // paste; it is re-hooked straight after, so an exception thrown here would
                     // leave the page unsubscribed.
                     var result = UndoManager.ExecuteAndAppendToLast(cmd);
-                    this.TQXu8vEYit.ProjectModifiedEvent += this.OnProjectModified;
+                    this._sDK.ProjectModifiedEvent += this.OnProjectModified;
                     if (result.Errors.Count == 0)
                     {
                         // to update the connectors accordingly when a node is copy and pasted
-                        var link = this.KI5uEUmgYC.GetLinks().Where(l => l.SourceUid == sourceUid &&
+                        var link = this._sourceShape.GetLinks().Where(l => l.SourceUid == sourceUid &&
                         l.SourcePinName == sourcePinName && l.TargetUid == targetUid &&
                         l.TargetPinName == targetPinName).Single();
 
@@ -310,7 +310,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             pastedModelHeight = 100;
 
             // The default 100 by 100 is kept when nothing is pasted or the page has no shapes yet.
-            if (shapeModels.Any() && this.KI5uEUmgYC.GetShapes().Any())
+            if (shapeModels.Any() && this._sourceShape.GetShapes().Any())
             {
                 // assumption : The first shape in the list will be the parent shape, whose size is biggest
                 var parentShapeOfCopiedItems =
@@ -322,14 +322,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 // The start slot moves right in steps of 10 while a shape sits exactly on it, then
                 // down in steps of 10; for example with shapes at (10,10) and (20,10) it ends at
                 // (30,10). Only exact position matches count as taken.
-                while (this.KI5uEUmgYC.GetShapes().Any(
+                while (this._sourceShape.GetShapes().Any(
                     shape => shape.Position.X == portPlacementStartPositionLeft &&
                     shape.Position.Y == portPlacementStartPositionTop))
                 {
                     portPlacementStartPositionLeft += 10;
                 }
 
-                while (this.KI5uEUmgYC.GetShapes().Any(
+                while (this._sourceShape.GetShapes().Any(
                     shape => shape.Position.X == portPlacementStartPositionLeft &&
                     shape.Position.Y == portPlacementStartPositionTop))
                 {
@@ -348,7 +348,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public void ExportImage()
         {
-            this.mYeuJGfc4d?.Invoke(this, null);
+            this.ExportImageEvent?.Invoke(this, null);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         internal void RaiseViewRequest()
         {
-            this.PM6u9Qmj0h?.Invoke(this, null);
+            this.ViewRequested?.Invoke(this, null);
         }
 
         // Changed for SigmaStudio: To scroll to center
@@ -365,7 +365,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         internal void ScrollToCentre()
         {
-            this.x7FuaCJ3CI?.Invoke(this, null);
+            this.ScrollToCenterEvent?.Invoke(this, null);
         }
 
 		// Changed for SigmaStudio: To show or invert toggle properties
@@ -377,7 +377,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 			if (ViewModelGlobals.ToggleProperty.ContainsKey(SelectedDiagramItemUid))
 			{
 				var property = ViewModelGlobals.ToggleProperty[SelectedDiagramItemUid];
-				var item = this.TQXu8vEYit.GetShape(this.SelectedDiagramItemUid);
+				var item = this._sDK.GetShape(this.SelectedDiagramItemUid);
 				if (item == null)
 				{
 					return;
@@ -390,7 +390,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 					var propertyArgs = new PluginPropertyChangedEventArgs();
 					propertyArgs.UpdatedProperties.Add(property);
 					ICollection<IUndoCommand> commands = new Collection<IUndoCommand>();
-					commands.Add(new UpdatePropertiesCommand(this.TQXu8vEYit, item as IModelProperty, propertyArgs) { Uid = this.VMUid });
+					commands.Add(new UpdatePropertiesCommand(this._sDK, item as IModelProperty, propertyArgs) { Uid = this.VMUid });
 					UndoManager.Execute(commands);
 				}
 			}
@@ -442,7 +442,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <param name="uID">The u identifier.</param>
         internal void Download(string uID)
         {
-            this.TQXu8vEYit.LinkCompileDownload(false, uID, EApplicationEventType.Download, null); // ApplicationEventType.Download
+            this._sDK.LinkCompileDownload(false, uID, EApplicationEventType.Download, null); // ApplicationEventType.Download
         }
 
         /// <summary>
@@ -452,8 +452,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         public void RemoveUnInsertedConnection(string connectorUid)
         {
             // When no link has this uid, null is passed to RemoveConnection.
-            var link = this.KI5uEUmgYC.GetLinks().SingleOrDefault(c => c.Uid == connectorUid);
-            this.TQXu8vEYit.RemoveConnection(this.KI5uEUmgYC, link);
+            var link = this._sourceShape.GetLinks().SingleOrDefault(c => c.Uid == connectorUid);
+            this._sDK.RemoveConnection(this._sourceShape, link);
         }
 
         /// <summary>
@@ -466,15 +466,15 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Unhooked so the resize raises no project-modified handling; re-hooked after, also
             // when no shape has the uid.
-            this.TQXu8vEYit.ProjectModifiedEvent -= this.OnProjectModified;
-            var diagramModel = this.TQXu8vEYit.GetShape(uid);
+            this._sDK.ProjectModifiedEvent -= this.OnProjectModified;
+            var diagramModel = this._sDK.GetShape(uid);
             if (diagramModel != null)
             {
                 var newSize = new TypeDefinitions.Size(updatedSize.Width, updatedSize.Height);
-                this.TQXu8vEYit.ResizeShape(diagramModel as IShapeModel, updatedPosition, newSize);
+                this._sDK.ResizeShape(diagramModel as IShapeModel, updatedPosition, newSize);
             }
 
-            this.TQXu8vEYit.ProjectModifiedEvent += this.OnProjectModified;
+            this._sDK.ProjectModifiedEvent += this.OnProjectModified;
         }
 
         // changed for SigmaStudio: To start/stop stream
@@ -485,7 +485,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Only shapes whose plugin name holds "Alias" or "E2PROM" and whose plugin is
             // ICommunication are toggled; each flips on its own state, so mixed states stay mixed.
-            foreach (var shape in this.KI5uEUmgYC.GetShapes().Where(s => s.PluginName.Contains("Alias") || s.PluginName.Contains("E2PROM")))
+            foreach (var shape in this._sourceShape.GetShapes().Where(s => s.PluginName.Contains("Alias") || s.PluginName.Contains("E2PROM")))
             {
                 if (ViewModelGlobals.Helper.GetPluginInstance(shape.Uid) is ICommunication plugin)
                 {
@@ -502,12 +502,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <param name="label">The label.</param>
         public void UpdateShapeLabel(string uid, string label)
         {
-            var diagramModel = this.TQXu8vEYit.GetShape(uid) as IShapeModel;
+            var diagramModel = this._sDK.GetShape(uid) as IShapeModel;
             // Only a changed label creates an undo command, so renaming to the same text adds no
             // undo entry. A missing shape throws NullReferenceException here.
             if (diagramModel.Label != label)
             {
-                var cmd = new RenameLabelCommand(this.TQXu8vEYit, diagramModel, label) { Uid = this.VMUid };
+                var cmd = new RenameLabelCommand(this._sDK, diagramModel, label) { Uid = this.VMUid };
                 ICollection<IUndoCommand> commands = new Collection<IUndoCommand>();
                 commands.Add(cmd);
                 UndoManager.Execute(commands);
@@ -521,7 +521,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// <returns>The label or the uid.</returns>
         public string GetShapeLabel(string uid)
         {
-            var diagramModel = this.TQXu8vEYit.GetShape(uid) as IShapeModel;
+            var diagramModel = this._sDK.GetShape(uid) as IShapeModel;
             // Labels that are empty or match @...@ or <...> show the uid instead; for example
             // "@Gain@" returns the uid and "Gain" returns itself.
             if (string.IsNullOrEmpty(diagramModel.Label) ||
@@ -547,16 +547,16 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // Only the last Wires network is searched, and only for its chain with link, group and
             // channel index all 0; the link found merely gates that lookup.
-            if (this.TQXu8vEYit.Project.Diagram.GetNetworks().Any(x => x.NetworkType == NetworkType.Wires))
+            if (this._sDK.Project.Diagram.GetNetworks().Any(x => x.NetworkType == NetworkType.Wires))
             {
-                var link = this.TQXu8vEYit.Project.Diagram.GetLinks().LastOrDefault(y =>
+                var link = this._sDK.Project.Diagram.GetLinks().LastOrDefault(y =>
                                 y.TargetPinName == connectionType &&
                                 y.SourceUid == beginItemUid &&
                                 y.TargetUid == endItemUid);
 
                 if (link != null)
                 {
-                    reference = this.TQXu8vEYit.Project.Diagram.GetNetworks().LastOrDefault(x => x.NetworkType == NetworkType.Wires).Chains.LastOrDefault(c => c.LinkIndex == 0 &&
+                    reference = this._sDK.Project.Diagram.GetNetworks().LastOrDefault(x => x.NetworkType == NetworkType.Wires).Chains.LastOrDefault(c => c.LinkIndex == 0 &&
                     c.ChannelGroupIndex == 0 &&
                     c.ChannelIndex == 0);
                 }
@@ -606,7 +606,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             if (dialogResult.HasValue && dialogResult.Value)
             {
                 savedDirectory = System.IO.Path.GetDirectoryName(saveFileDialog.FileName);
-                this.TQXu8vEYit.SaveShape(shapeUid, saveFileDialog.FileName);
+                this._sDK.SaveShape(shapeUid, saveFileDialog.FileName);
             }
         }
 
@@ -629,7 +629,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             if (dialogResult.HasValue && dialogResult.Value)
             {
                 savedDirectory = System.IO.Path.GetDirectoryName(openFileDialog.FileName);
-                this.TQXu8vEYit.LoadShape(shapeUid, openFileDialog.FileName);
+                this._sDK.LoadShape(shapeUid, openFileDialog.FileName);
             }
         }
 

@@ -71,7 +71,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 {
                     // The plugin GUI is closed before the block is removed from the canvas.
                     CloseGuiControl(shape);
-                    hJ3uWSk31l?.Invoke(this, new EventArgs());
+                    CloseInactiveTabs?.Invoke(this, new EventArgs());
 
                     // The Any check lets a shape that is absent from this page be deleted without
                     // Single throwing.
@@ -129,14 +129,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         // The source of change should be send as EventArgs.
         private void Plugin_PropertyChanged(object sender, PluginPropertyChangedEventArgs e)
         {
-            if (TQXu8vEYit.Project == null) return;
+            if (_sDK.Project == null) return;
             if (sender is not ISigmaStudioControl guiObject) return;
-            var gui = TQXu8vEYit.GetShape(guiObject.Uid) as IShapeModel;
+            var gui = _sDK.GetShape(guiObject.Uid) as IShapeModel;
             if (gui == null) return;
-            var parentShapeModel = TQXu8vEYit.GetParentShape(gui.Uid);
+            var parentShapeModel = _sDK.GetParentShape(gui.Uid);
             // Changes are applied only for shapes whose parent is the shape this page shows.
             // Events from plugins on other pages are ignored.
-            if (parentShapeModel == null || parentShapeModel.Uid != KI5uEUmgYC.Uid) return;
+            if (parentShapeModel == null || parentShapeModel.Uid != _sourceShape.Uid) return;
             // Only an event with at least one undoable updated property goes through the command
             // path. Added and deleted properties are handled further down without undo.
             if (e.UpdatedProperties.Any(prop => prop.IsUndoable))
@@ -159,7 +159,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     filteredProprty.IsUndoRequired = newProperty.IsUndoRequired;
                 }
 
-                IUndoCommand command = new UpdatePropertiesCommand(TQXu8vEYit, gui, filteredProprty) { Uid = this.VMUid };
+                IUndoCommand command = new UpdatePropertiesCommand(_sDK, gui, filteredProprty) { Uid = this.VMUid };
                 updatecomposite.Add(command);
                 // With IsUndoRequired the command goes through UndoManager so it can be undone.
                 // Otherwise it runs directly and leaves no undo entry.
@@ -177,7 +177,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // No undo support added. For composite commands, add shape command and update properties command
                 var updatedPropertiesOnlyForShape = FilterPluginSpecificProperties(e, guiObject.Uid);
-                TQXu8vEYit.UpdateProperties(gui, updatedPropertiesOnlyForShape);
+                _sDK.UpdateProperties(gui, updatedPropertiesOnlyForShape);
             }
 
             if ((e.UpdatedProperties.Any(prop => prop.IsHierarchicalProperty)) ||
@@ -186,7 +186,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // No undo support added. For composite commands, add shape command and update properties command
                 var updatedPropertiesOnlyForShape = ViewModelBase.FilterHierarchicalProperties(e);
-                TQXu8vEYit.UpdateProperties(gui, updatedPropertiesOnlyForShape);
+                _sDK.UpdateProperties(gui, updatedPropertiesOnlyForShape);
             }
         }
 
@@ -195,7 +195,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         private void Plugin_PinChanged(object sender, PinChangedEventArgs e)
         {
             if (sender is not IDiagramPlugin dparent) return;
-            var parent = TQXu8vEYit.GetShape(dparent.Uid);
+            var parent = _sDK.GetShape(dparent.Uid);
             if (parent is not IShapeModel) return;
             var parentObject = Diagram.FirstOrDefault(diag => diag.Uid == parent.Uid);
             if (parentObject == null) return;
@@ -277,7 +277,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 }
             }
 
-            MaFSwni3Yn?.Invoke(parentObject, new EventArgs());
+            ShapePinsChanged?.Invoke(parentObject, new EventArgs());
         }
 
         // Event handler that gets called on some common application events like compile, link, download or scan.
@@ -286,19 +286,19 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             switch (e.EventType)
             {
                 case EApplicationEventType.NetworkScan:
-                    this.TQXu8vEYit.ScanNetwork(e.PluginUid);
+                    this._sDK.ScanNetwork(e.PluginUid);
                     break;
                 case EApplicationEventType.Link:
-                    this.TQXu8vEYit.Link();
+                    this._sDK.Link();
                     break;
                 case EApplicationEventType.LinkCompileDownload:
-                    this.TQXu8vEYit.LinkCompileConnect();
+                    this._sDK.LinkCompileConnect();
                     break;
                 case EApplicationEventType.Download:
-                    this.TQXu8vEYit.LinkCompileDownload(false, e.PluginUid);
+                    this._sDK.LinkCompileDownload(false, e.PluginUid);
                     break;
                 case EApplicationEventType.CompileDownloadWithoutParamLoad:
-                    this.TQXu8vEYit.LinkCompileDownload(true, e.PluginUid);
+                    this._sDK.LinkCompileDownload(true, e.PluginUid);
                     break;
             }
         }
@@ -368,9 +368,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         // selected alias module is selected together with all of its partners.
         private bool IsCompleteModuleSel(bool checkForFatalShorting)
         {
-            foreach (var moduleUid in F4puuUyuUN)
+            foreach (var moduleUid in _selectedItemsList)
             {
-                var curModule = TQXu8vEYit.GetShape(moduleUid) as IShapeModel;
+                var curModule = _sDK.GetShape(moduleUid) as IShapeModel;
                 if (curModule == null) continue;
 
                 if (checkForFatalShorting)
@@ -394,7 +394,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     var partnerGuis = Diagram.Single(i => i.Uid == moduleUid).PartnerGroup;
                     foreach (var partnerGui in partnerGuis)
                     {
-                        if (!F4puuUyuUN.Any(item => item == partnerGui.Uid))
+                        if (!_selectedItemsList.Any(item => item == partnerGui.Uid))
                         {
                             return false;
                         }
@@ -410,7 +410,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // The Uid is the fallback name when the shape is missing or has none of the known
             // interface types.
             var moduleName = moduleUid;
-            if(TQXu8vEYit.GetShape(moduleUid) is IShapeModel shapeModel)
+            if(_sDK.GetShape(moduleUid) is IShapeModel shapeModel)
             {
                 if (shapeModel.InterfaceType == typeof(IMuteDrop).ToString())
                 {

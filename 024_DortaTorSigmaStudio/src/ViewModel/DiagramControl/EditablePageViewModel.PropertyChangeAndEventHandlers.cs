@@ -32,7 +32,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         public void TriggerPropertyChange(MenuItem itemselected)
         {
-            var selectedShape = this.TQXu8vEYit.GetShape(itemselected.Uid) as IShapeModel;
+            var selectedShape = this._sDK.GetShape(itemselected.Uid) as IShapeModel;
 
             if (selectedShape != null)
             {
@@ -101,7 +101,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                         // One command per menu choice, run through the document group, so a single
                         // undo reverts it.
-                        ICollection<IUndoCommand> commands = new Collection<IUndoCommand> { new UpdatePropertiesCommand(TQXu8vEYit, selectedShape, pluginArg) { Uid = VMUid } };
+                        ICollection<IUndoCommand> commands = new Collection<IUndoCommand> { new UpdatePropertiesCommand(_sDK, selectedShape, pluginArg) { Uid = VMUid } };
 
                         DocumentGroupViewModel.Instance.Execute(commands);
                     }
@@ -156,11 +156,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                 if (raiseEvent.UpdatedProperties.Any())
                 {
-                    var childShape = TQXu8vEYit.GetShape(uid);
+                    var childShape = _sDK.GetShape(uid);
 
                     // The update goes straight to the model and records no undo command, unlike
                     // TriggerPropertyChange.
-                    retErrors.CopyErrors(TQXu8vEYit.UpdateProperties(childShape as IModelProperty, raiseEvent));
+                    retErrors.CopyErrors(_sDK.UpdateProperties(childShape as IModelProperty, raiseEvent));
 
 				    // Errors are shown here and also returned to the caller.
 				    if (retErrors.Errors.Count > 0)
@@ -194,8 +194,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         this.CanvasBackground = Convert.ToString(entry.Value);
                         // Listeners are told after CanvasBackground is set, so they read the new
                         // value.
-                        if (this.npYu0eljR9 != null)
-                            this.npYu0eljR9(this, new EventArgs());
+                        if (this.UpdateCanvasBackground != null)
+                            this.UpdateCanvasBackground(this, new EventArgs());
                     }
                     else if (entry.Key == Resources.AppSettingControlResizability)
                     {
@@ -239,7 +239,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // Only shapes on this page's diagram that have a diagram plugin get data. Other
                 // Uids in the collection are skipped.
-                if (KI5uEUmgYC.GetShapes().Any(p => p.Uid == currShapeUid)
+                if (_sourceShape.GetShapes().Any(p => p.Uid == currShapeUid)
                     && ViewModelGlobals.Helper.GetPluginInstance(currShapeUid) is IDiagramPlugin)
                 {
                     var control = ViewModelGlobals.Helper.GetControlPluginInstance(currShapeUid) as BaseSigmaStudioControl;
@@ -280,42 +280,42 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             this.UndoClear();
             this.RedoClear();
 
-            if (this.UyIun960Cd)
+            if (this._isDisposed)
             {
                 return;
             }
 
-            if (this.TQXu8vEYit.Project == null)
+            if (this._sDK.Project == null)
             {
                 return;
             }
 
             // The page follows the loaded project's diagram.
-            this.KI5uEUmgYC = this.TQXu8vEYit.Project.Diagram;
+            this._sourceShape = this._sDK.Project.Diagram;
         }
 
         private void HelperObj_ShapeModified(object sender, ShapeModifiedEventArgs e)
         {
-            if (this.UyIun960Cd)
+            if (this._isDisposed)
             {
                 return;
             }
 
             // Update LINKS onto the canvas
-            if (e.ShapesChanged && (sender as IBaseShapeModel).Uid == this.KI5uEUmgYC.Uid)
+            if (e.ShapesChanged && (sender as IBaseShapeModel).Uid == this._sourceShape.Uid)
             {
                 // Dispatcher.Invoke blocks the raising thread until the UI thread has handled the
                 // change.
                 System.Windows.Application.Current.Dispatcher.Invoke(this.SdkFacade_ShapesChanged);
             }
 
-            if (e.LinksChanged && (sender as IBaseShapeModel).Uid == this.KI5uEUmgYC.Uid)
+            if (e.LinksChanged && (sender as IBaseShapeModel).Uid == this._sourceShape.Uid)
             {
                 System.Windows.Application.Current.Dispatcher.Invoke(this.SdkFacade_LinksChanged);
             }
 
             // Update PROPERTIES
-            if (e.PropertiesChanged && !(sender is IChannelModel) && !(sender is INetworkModel) && this.TQXu8vEYit.GetParentShape((sender as IBaseShapeModel).Uid) != null && this.TQXu8vEYit.GetParentShape((sender as IBaseShapeModel).Uid).Uid == this.KI5uEUmgYC.Uid)
+            if (e.PropertiesChanged && !(sender is IChannelModel) && !(sender is INetworkModel) && this._sDK.GetParentShape((sender as IBaseShapeModel).Uid) != null && this._sDK.GetParentShape((sender as IBaseShapeModel).Uid).Uid == this._sourceShape.Uid)
             {
                 System.Windows.Application.Current.Dispatcher.Invoke(() => this.HelperObj_PropertiesChange(sender, e));
             }
@@ -325,7 +325,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // Position, angle, size and name changes are handled only for direct children of
                 // this diagram.
-                if (this.TQXu8vEYit.GetParentShape((sender as IBaseShapeModel).Uid) != null && this.TQXu8vEYit.GetParentShape((sender as IBaseShapeModel).Uid).Uid == this.KI5uEUmgYC.Uid)
+                if (this._sDK.GetParentShape((sender as IBaseShapeModel).Uid) != null && this._sDK.GetParentShape((sender as IBaseShapeModel).Uid).Uid == this._sourceShape.Uid)
                 {
                     System.Windows.Application.Current.Dispatcher.Invoke(() => this.ShapeModifiedEventHandler(sender, e));
                 }
@@ -349,9 +349,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 
                 int curCountType = prop.Count;
 
-                IShapeModel selectedShape = this.TQXu8vEYit.GetShape(selectedItemUid) as IShapeModel;
+                IShapeModel selectedShape = this._sDK.GetShape(selectedItemUid) as IShapeModel;
 
-                AddPartnerCommand addPartnerCommand = new AddPartnerCommand(this.TQXu8vEYit, selectedShape)
+                AddPartnerCommand addPartnerCommand = new AddPartnerCommand(this._sDK, selectedShape)
                 {
                     Uid = this.VMUid
                 };
@@ -393,17 +393,17 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // The resize waits 70 ms so the control can settle after the partner change. Each
                 // such update replaces the timer held in the field.
-                this.F3LuSQ0a0E = new DispatcherTimer
+                this._lensesTimer = new DispatcherTimer
                 {
                     Interval = new TimeSpan(0, 0, 0, 0, 70),
                     IsEnabled = true
                 };
 
-                this.F3LuSQ0a0E.Start();
-                this.F3LuSQ0a0E.Tick += this.TimerForLenses_Tick;
+                this._lensesTimer.Start();
+                this._lensesTimer.Tick += this.TimerForLenses_Tick;
 
                 // Remembers the shape so the tick can size its control.
-                this.tiKuD6sUPb = sender;
+                this._lensesTimerShape = sender;
             }
 
             // Shapes named for removal are added to the sender's partner group if they are still
@@ -432,9 +432,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 && sender is IShapeModel
                 && Diagram.Any(hh => hh.Uid == theShape.Uid))
             {
-                if(this.Hu4S5bDvIV!=null)
+                if(this.PotentialPinsEnabledChanged!=null)
                 { 
-                    this.Hu4S5bDvIV(sender, e);
+                    this.PotentialPinsEnabledChanged(sender, e);
                 }
             }
         }
@@ -442,11 +442,11 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         private void ShapeModifiedEventHandler(object sender, ShapeModifiedEventArgs e)
         {
             IShapeModel theShape = sender as IShapeModel;
-            if (theShape != null && this.KI5uEUmgYC.GetShapes().Any(currShape => currShape.Uid == theShape.Uid))
+            if (theShape != null && this._sourceShape.GetShapes().Any(currShape => currShape.Uid == theShape.Uid))
             {
-                if (this.WYKuYOToKa != null)
+                if (this.ShapeModifiedOnUndoRedo != null)
                 {
-                    this.WYKuYOToKa(theShape, null);
+                    this.ShapeModifiedOnUndoRedo(theShape, null);
                 }
             }
         }
@@ -460,23 +460,23 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // A null field means the pending resize was already handled, so this tick does
             // nothing.
-            if (this.F3LuSQ0a0E == null)
+            if (this._lensesTimer == null)
             {
                 return;
             }
 
             try
             {
-                var myShape = this.tiKuD6sUPb as IBaseShapeModel;
+                var myShape = this._lensesTimerShape as IBaseShapeModel;
                 var currShapeModel = myShape.Uid;
                 // Resizes only if the shape is still on this page's diagram and has a control
                 // plugin.
-                if (this.KI5uEUmgYC.GetShapes().Any(compareUids => compareUids.Uid == currShapeModel))
+                if (this._sourceShape.GetShapes().Any(compareUids => compareUids.Uid == currShapeModel))
                 {
                     var currPlugin = ViewModelGlobals.Helper.GetControlPluginInstance(currShapeModel) as ISigmaStudioControl;
                     if (currPlugin != null)
                     {
-                        this.OnSizeChanged(this.tiKuD6sUPb, GetPreferredControlSize(currPlugin));
+                        this.OnSizeChanged(this._lensesTimerShape, GetPreferredControlSize(currPlugin));
                     }
                 }
 
@@ -484,8 +484,8 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             finally
             {
                 // The field is cleared even if resizing throws, which marks the resize as done.
-                this.F3LuSQ0a0E.Stop();
-                this.F3LuSQ0a0E = null;
+                this._lensesTimer.Stop();
+                this._lensesTimer = null;
             }
         }
 
@@ -496,7 +496,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // Looks the shape up again by Uid. If it has been removed meanwhile, nothing is
                 // raised.
-                theShape = this.TQXu8vEYit.GetShape((theShape as IBaseShapeModel).Uid) as IShapeModel;
+                theShape = this._sDK.GetShape((theShape as IBaseShapeModel).Uid) as IShapeModel;
                 if (theShape == null)
                 {
                     return;
@@ -510,9 +510,9 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     liLocObj.Uid = (theShape as IBaseShapeModel).Uid;
                     liLocObj.Size = new Size(newSize.Width, newSize.Height);
 
-                    if (this.OZmu2kV2Sx != null)
+                    if (this.ControlSizeModified != null)
                     {
-                        this.OZmu2kV2Sx(null, liLocObj);
+                        this.ControlSizeModified(null, liLocObj);
                     }
                 }
             }

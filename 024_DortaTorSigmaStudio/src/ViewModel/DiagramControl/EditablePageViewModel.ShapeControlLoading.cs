@@ -27,7 +27,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Shapes whose parent is not this member are left alone, and the method reports
             // success for them.
-            if (parent == KI5uEUmgYC)
+            if (parent == _sourceShape)
             {
                 var plugin = ViewModelGlobals.Helper.GetPluginInstance(shape.Uid);
                 var controlPlugin = plugin as IDiagramPlugin;
@@ -44,7 +44,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                         // A placeholder control is built only when the caller asks for one with
                         // createDefault; otherwise a missing control is reported as an error
                         // below.
-                        var defaultUi = createDefault ? V5quTtMCmw?.Create(PluginNames.DummyUI) : null;
+                        var defaultUi = createDefault ? _uiLoader?.Create(PluginNames.DummyUI) : null;
                         if (defaultUi != null)
                         {
                             // The placeholder is given the plugin caption so the block still shows
@@ -169,7 +169,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         private void ReloadShapeControl(IShapeModel shape, IBaseShapeModel parent)
         {
-            if (parent == KI5uEUmgYC)
+            if (parent == _sourceShape)
             {
                 var controlPlugin = ViewModelGlobals.Helper.GetPluginInstance(shape.Uid) as IDiagramPlugin;
                 if (controlPlugin != null)
@@ -188,7 +188,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             var name = pluginName;
             var result = string.Empty;
 
-            var plugins = TQXu8vEYit.GetLatestPlugins(t);
+            var plugins = _sDK.GetLatestPlugins(t);
 
             // The plugin is matched by Caption here, but the returned text uses the first plugin
             // whose Name contains that caption. The result is an empty string if nothing matches.
@@ -254,7 +254,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Shapes held directly by this member size themselves from their control instance. All
             // other shapes size themselves from the plugin's UiReference.
-            if (KI5uEUmgYC.GetShapes().Any(m => m.Uid == shape.Uid))
+            if (_sourceShape.GetShapes().Any(m => m.Uid == shape.Uid))
             {
                 OnUiControlSizeChanged(sizeChanged, shape);
                 return;
@@ -284,29 +284,29 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // The flag makes a second Dispose do nothing, so the handlers are removed only once.
             // The flag is set even when disposing is false; in that case the handlers stay
             // attached.
-            if (!UyIun960Cd)
+            if (!_isDisposed)
             {
                 if (disposing)
                 {
                     // Removing these handlers stops the helper and the events below from keeping
                     // this view model alive and calling into it after disposal.
                     ViewModelHelper.HelperEvent -= HandleEvent;
-                    TQXu8vEYit.ProjectModifiedEvent -= OnProjectModified;
-                    TQXu8vEYit.ProjectChangedEvent -= OnProjectChanged;
-                    TQXu8vEYit.AppSettingsModifiedEvent -= OnAppSettingsModified;
-                    TQXu8vEYit.ProjectStateChangedEvent -= OnProjectStateChanged;
-                    TQXu8vEYit.RemovePluginMenuItems -= OnRemovePluginMenuItems;
-                    TQXu8vEYit.TransferFunctionReceiveDataEvent -= OnTransferFunctionReceiveData;
-                    TQXu8vEYit.PinChangedEvent -= OnPinChanged;
+                    _sDK.ProjectModifiedEvent -= OnProjectModified;
+                    _sDK.ProjectChangedEvent -= OnProjectChanged;
+                    _sDK.AppSettingsModifiedEvent -= OnAppSettingsModified;
+                    _sDK.ProjectStateChangedEvent -= OnProjectStateChanged;
+                    _sDK.RemovePluginMenuItems -= OnRemovePluginMenuItems;
+                    _sDK.TransferFunctionReceiveDataEvent -= OnTransferFunctionReceiveData;
+                    _sDK.PinChangedEvent -= OnPinChanged;
                     ViewModelHelper.PropertyChangedEvent -= OnPluginPropertyChanged;
                 }
-                UyIun960Cd = true;
+                _isDisposed = true;
             }
         }
 
         private void AddEntry(string entry)
         {
-            F4puuUyuUN.Add(entry);
+            _selectedItemsList.Add(entry);
         }
     }
 }

@@ -26,16 +26,16 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Nothing is drawn or removed when the page has no shapes; the system-page check below
             // still runs.
-            if (KI5uEUmgYC.GetShapes().Any())
+            if (_sourceShape.GetShapes().Any())
             {
                 ICollection<IShapeModel> extraShapes = new Collection<IShapeModel>();
 
-                foreach (var shape in KI5uEUmgYC.GetShapes())
+                foreach (var shape in _sourceShape.GetShapes())
                 {
                     // Passing false asks for a normal placement. A shape the diagram refuses is
                     // collected for removal rather than removed here, because the shape collection
                     // is still being enumerated.
-                    if (!AddPluginToDiagram(shape, KI5uEUmgYC, false))
+                    if (!AddPluginToDiagram(shape, _sourceShape, false))
                     {
                         extraShapes.Add(shape);
                     }
@@ -52,19 +52,19 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                     // The project-modified handler is detached while the refused shapes are
                     // deleted, so these clean-up removals are not handled as user edits. It is
                     // reattached right after, so keep every removal between the two lines.
-                    TQXu8vEYit.ProjectModifiedEvent -= _sdk_ProjectModifiedEvent;
+                    _sDK.ProjectModifiedEvent -= _sdk_ProjectModifiedEvent;
                     foreach (var shape in extraShapes)
                     {
-                        TQXu8vEYit.RemoveShape(KI5uEUmgYC, shape);
+                        _sDK.RemoveShape(_sourceShape, shape);
                     }
-                    TQXu8vEYit.ProjectModifiedEvent += _sdk_ProjectModifiedEvent;
+                    _sDK.ProjectModifiedEvent += _sdk_ProjectModifiedEvent;
                 }
             }
 
             // A system page that ends up empty, either from the start or after the refused shapes
             // were removed, gets its system plugin back at (300, 200). It is added without undo
             // and without launching configuration.
-            if (KI5uEUmgYC.Uid.Contains(Constants.SigmaStudioPageUid) && !KI5uEUmgYC.GetShapes().Any())
+            if (_sourceShape.Uid.Contains(Constants.SigmaStudioPageUid) && !_sourceShape.GetShapes().Any())
             {
                 AddElement(new Point(300, 200), Constants.SigmaStudioSystemPluginUid, typeof(IDiagramPlugin).ToString(),false,false);
             }
@@ -75,19 +75,19 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         /// </summary>
         private void ArrangeShapes()
         {
-            if (KI5uEUmgYC.GetShapes().Any())
+            if (_sourceShape.GetShapes().Any())
             {
                 // Shapes are laid out in one row starting at (400, 400), each 200 units to the
                 // right of the previous one. For example, the third shape lands at (800, 400).
                 int x = 400;
                 int y = 400;
 
-                foreach (var shape in KI5uEUmgYC.GetShapes())
+                foreach (var shape in _sourceShape.GetShapes())
                 {
                     (shape as ShapeModel).Position = new Position(x, y);
                     // Passing true here, unlike the false in FormatScreen, places the shape at the
                     // position just forced on it.
-                    AddPluginToDiagram(shape, KI5uEUmgYC, true);
+                    AddPluginToDiagram(shape, _sourceShape, true);
                     x += 200;
                 }
             }
@@ -100,7 +100,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
 
             // FirstOrDefault gives null when no shape has this uid.
-            var formattingChildShape = KI5uEUmgYC.GetShapes().FirstOrDefault(shape => shape.Uid.Equals(uid));
+            var formattingChildShape = _sourceShape.GetShapes().FirstOrDefault(shape => shape.Uid.Equals(uid));
             if (formattingChildShape == null)
             {
                 return null;
@@ -110,7 +110,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // gets null.
             if (!String.IsNullOrEmpty(topMostChildShapeUid))
             {
-                return TQXu8vEYit.GetShape(topMostChildShapeUid) as IShapeModel;
+                return _sDK.GetShape(topMostChildShapeUid) as IShapeModel;
             }
             return null;
         }
@@ -122,7 +122,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // A shape that can itself be edited or viewed is returned at once, and its children
             // are not searched.
-            if (TQXu8vEYit.IsShapeEditable(shape) || TQXu8vEYit.IsShapeViewable(shape))
+            if (_sDK.IsShapeEditable(shape) || _sDK.IsShapeViewable(shape))
             {
                 return shape.Uid;
             }
@@ -164,19 +164,19 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             // A null setting leaves the current property value untouched. Non-null values are
             // converted with the invariant culture, so stored text must be "True" or "False" in
             // any letter case.
-            object showRulers = TQXu8vEYit.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyRulers, true);
+            object showRulers = _sDK.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyRulers, true);
             if (showRulers != null)
             {
                 ShowRulers = Convert.ToBoolean(showRulers, CultureInfo.InvariantCulture);
             }
 
-            object resizeEnable = TQXu8vEYit.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyResizeEnable, true);
+            object resizeEnable = _sDK.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyResizeEnable, true);
             if (resizeEnable != null)
             {
                 ResizeEnable = Convert.ToBoolean(resizeEnable, CultureInfo.InvariantCulture);
             }
 
-            object rotateEnable = TQXu8vEYit.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyRotateEnable, true);
+            object rotateEnable = _sDK.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyRotateEnable, true);
             if (rotateEnable != null)
             {
                 RotateEnable = Convert.ToBoolean(rotateEnable, CultureInfo.InvariantCulture);
@@ -190,12 +190,12 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
         {
             // Without a stored background the canvas keeps its current colour and no notification
             // is raised.
-            object background = TQXu8vEYit.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyCanvasBackground, null);
+            object background = _sDK.GetAppSettings(Constants.AttributeKeyCustomPropertyMenuCategory, Constants.AttributeKeyCanvasBackground, null);
             if (background != null)
             {
                 CanvasBackground = Convert.ToString(background);
                 // Listeners are told only after CanvasBackground already holds the new value.
-                npYu0eljR9?.Invoke(this, new EventArgs());
+                UpdateCanvasBackground?.Invoke(this, new EventArgs());
             }
         }
 
@@ -239,14 +239,14 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
                 // Licence-restricted algorithms are refused before any shape is created, so a
                 // refusal leaves nothing behind to clean up.
-                if (plugin is IAlgorithm && !String.IsNullOrEmpty((plugin as IAlgorithm).LicenseCategory) && !TQXu8vEYit.CanInsert((plugin as IAlgorithm).LicenseCategory))
+                if (plugin is IAlgorithm && !String.IsNullOrEmpty((plugin as IAlgorithm).LicenseCategory) && !_sDK.CanInsert((plugin as IAlgorithm).LicenseCategory))
                 {
-                    ViewModelHelper.HandleErrorNotification(TQXu8vEYit.LicenseExpiryMessage((plugin as IAlgorithm).LicenseCategory));
+                    ViewModelHelper.HandleErrorNotification(_sDK.LicenseExpiryMessage((plugin as IAlgorithm).LicenseCategory));
                     return string.Empty;
                 }
 
                 //create backend and ui objects if not found in system.xml
-                shape = TQXu8vEYit.CreateShape(plugin.Caption, plugin, name, GetGeneralViewModelSize(newSize), new Position((int)pt.X, (int)pt.Y), parentShape);
+                shape = _sDK.CreateShape(plugin.Caption, plugin, name, GetGeneralViewModelSize(newSize), new Position((int)pt.X, (int)pt.Y), parentShape);
             }
             catch (ArgumentException)
             {
@@ -264,7 +264,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             //undo not applicable for system plugin else add to undomanager
             if (canUndo)
             {
-                AddShapeCommand cmd = new AddShapeCommand(TQXu8vEYit, parentShape, shape) { Uid = VMUid };
+                AddShapeCommand cmd = new AddShapeCommand(_sDK, parentShape, shape) { Uid = VMUid };
                 undoList.Add(cmd);
                 AdiError adiErr = new AdiError();
                 if (launchConfig)
@@ -288,7 +288,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             {
                 // The non-undoable path adds the shape straight to the model, bypassing
                 // UndoManager.
-                AdiError adiErr = TQXu8vEYit.AddShape(parentShape, shape, true);
+                AdiError adiErr = _sDK.AddShape(parentShape, shape, true);
                 if (adiErr.Errors.Any())
                 {
                     ViewModelHelper.HandleErrors(adiErr);
@@ -572,7 +572,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
                 }
 
                 //create backend and ui objects if not found in system.xml
-                shape = TQXu8vEYit.CreateShape(plugin.Caption, plugin, name, GetGeneralViewModelSize(newSize), new Position((int)pt.X, (int)pt.Y), parentShape);
+                shape = _sDK.CreateShape(plugin.Caption, plugin, name, GetGeneralViewModelSize(newSize), new Position((int)pt.X, (int)pt.Y), parentShape);
             }
             catch (ArgumentException)
             {
@@ -588,7 +588,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             // Unlike AddElement, this path is always undoable and never checks for overlap or
             // licences.
-            AddShapeCommand cmd = new AddShapeCommand(TQXu8vEYit, parentShape, shape) { Uid = VMUid };
+            AddShapeCommand cmd = new AddShapeCommand(_sDK, parentShape, shape) { Uid = VMUid };
             if (!launchConfig)
             {
                 undoList.Add(cmd);
@@ -630,7 +630,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             Size size = new Size(1, 1);
 
             // With no factory or no control created, the size stays 1 x 1.
-            ISigmaStudioControl control = V5quTtMCmw?.Create(uiReference);
+            ISigmaStudioControl control = _uiLoader?.Create(uiReference);
 
             if (control?.GetView(null) is UserControl view)
             {
