@@ -31,7 +31,7 @@ namespace DortaTor.SigmaStudio.Views
         private void ShowContextMenu(object sender, MouseButtonEventArgs e)
         {
             DiagramContentItem item = sender as DiagramContentItem;
-            _allwaysInMvvmStimulatorEditablePageViewModel.SourceShapePosition = new Position(item.Position.X, item.Position.Y);
+            _viewModel.SourceShapePosition = new Position(item.Position.X, item.Position.Y);
             if (item == null)
             {
                 return;
@@ -57,7 +57,7 @@ namespace DortaTor.SigmaStudio.Views
             // across clicks and each opening reflects the current state.
             item.ContextMenu = new ContextMenu() { Style = FindResource(Encoding.EncodingGlobals.GetEncodingRule(3000)) as Style };
             // On a read-only page none of the entries below are added.
-            if (!_allwaysInMvvmStimulatorEditablePageViewModel.IsReadOnly)
+            if (!_viewModel.IsReadOnly)
             {
                 // With more than one block selected, only the cut and copy entries appear.
                 // Settings, resize, pin lock and the other per-block entries need a single block.
@@ -137,7 +137,7 @@ namespace DortaTor.SigmaStudio.Views
 
                     // Whether the settings pair is shown and whether each entry is enabled are
                     // decided separately. The entries can appear greyed out.
-                    if (_allwaysInMvvmStimulatorEditablePageViewModel.ShowCopySettingsMenu((sender as DiagramContentItem).Uid))
+                    if (_viewModel.ShowCopySettingsMenu((sender as DiagramContentItem).Uid))
                     {
                         var menuItemCopySettings = new MenuItem()
                         {
@@ -169,7 +169,7 @@ namespace DortaTor.SigmaStudio.Views
 
                     // The reset entry is added only when resizing is allowed, so its IsEnabled is
                     // always true where it is set.
-                    if (_allwaysInMvvmStimulatorEditablePageViewModel.ResizeEnable)
+                    if (_viewModel.ResizeEnable)
                     {
                         var menuItemReset = new MenuItem()
                         {
@@ -178,7 +178,7 @@ namespace DortaTor.SigmaStudio.Views
                             VerticalAlignment = VerticalAlignment.Stretch,
                             Header = Encoding.EncodingGlobals.GetEncodingRule(21158),
                             Style = FindResource(Encoding.EncodingGlobals.GetEncodingRule(3036)) as Style,
-                            IsEnabled = _allwaysInMvvmStimulatorEditablePageViewModel.ResizeEnable
+                            IsEnabled = _viewModel.ResizeEnable
                         };
 
                         menuItemReset.Click += MenuItemResetClick;
@@ -191,7 +191,7 @@ namespace DortaTor.SigmaStudio.Views
                     // locked block gets the unlock entry, any other gets the lock entry.
                     if (item.Uid.Contains(Encoding.EncodingGlobals.GetEncodingRule(21182)))
                     {
-                        if (_allwaysInMvvmStimulatorEditablePageViewModel.CheckBoardLock((sender as DiagramContentItem).Uid))
+                        if (_viewModel.CheckBoardLock((sender as DiagramContentItem).Uid))
                         {
                             var menuItemBoardUnlockPin = new MenuItem()
                             {
@@ -224,7 +224,7 @@ namespace DortaTor.SigmaStudio.Views
                     }
                 }
 
-                if (_allwaysInMvvmStimulatorEditablePageViewModel.ShowDiagramSizeAndPositionInfo((sender as DiagramContentItem).Uid))
+                if (_viewModel.ShowDiagramSizeAndPositionInfo((sender as DiagramContentItem).Uid))
                 {
                     var menuItemPropertyGrid = new MenuItem()
                     {
@@ -292,7 +292,7 @@ namespace DortaTor.SigmaStudio.Views
                     }
                 }
 
-                if (_allwaysInMvvmStimulatorEditablePageViewModel.IsLoadShapeSupported((sender as DiagramContentItem).Uid))
+                if (_viewModel.IsLoadShapeSupported((sender as DiagramContentItem).Uid))
                 {
                     var menuItemLoadShape = new MenuItem()
                     {
@@ -394,10 +394,10 @@ namespace DortaTor.SigmaStudio.Views
         }
         private void MenuItemResetClick(object sender, RoutedEventArgs e)
         {
-            _allwaysInMvvmStimulatorEditablePageViewModel.SelectedShapeSizeReset();
+            _viewModel.SelectedShapeSizeReset();
             // The selection handler runs again after the reset, so views bound to the selected
             // item pick up the restored size.
-            EditablePageViewModel_OnSelectedItemHandler(_allwaysInMvvmStimulatorEditablePageViewModel.SelectedDiagramItemUid);
+            EditablePageViewModel_OnSelectedItemHandler(_viewModel.SelectedDiagramItemUid);
         }
 
         private ICollection<MenuItem> GetConfigMenuItems(string uid)
@@ -471,7 +471,7 @@ namespace DortaTor.SigmaStudio.Views
                 // here.
                 if (!(plugin is ISchematic))
                 {
-                    var childPlugins = _allwaysInMvvmStimulatorEditablePageViewModel.GetChildPlugins(plugin.Uid);
+                    var childPlugins = _viewModel.GetChildPlugins(plugin.Uid);
 
                     foreach (var pluginUid in childPlugins)
                     {
