@@ -116,7 +116,7 @@ namespace DortaTor.Tests
         [Fact]
         public void ContinueWithTheHiddenWordCommandsStopAfterPlainTrue()
         {
-            // the six verbs of Commands/SStudioPlus.cs compare -c with a hidden word: "true" ends the session
+            // the six verbs of Commands/ProjectCommands.cs compare -c with a hidden word: "true" ends the session
             string output = Run("getpresets\n", "getshapes", "-p", project, "-u", "CustomPlatform_0", "-c", "true");
             Assert.Contains("Gain_0[hidden 426]", output);
             Assert.DoesNotContain("1 P1", output);
