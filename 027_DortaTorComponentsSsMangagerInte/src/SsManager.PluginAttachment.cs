@@ -47,14 +47,14 @@ namespace DortaTor.Components.SsMangagerInternals
                 }
                 else
                 {
-                    IDiagramPlugin _diagramPlugin1 = TryUpgradeChannelPlugin(channelModel);
-                    if (_diagramPlugin1 != null)
+                    IDiagramPlugin _upgradedChannelPlugin = TryUpgradeChannelPlugin(channelModel);
+                    if (_upgradedChannelPlugin != null)
                     {
                         // The original, now upgraded-away, plugin name is recorded per uid;
                         // Dictionary-style Add throws if the same uid is recorded twice, for
                         // example on a second load without clearing.
                         missingPluginVersions.Add(channelModel.Uid,channelModel.PluginName);
-                        pluginManager.AddPluginRelationship(channelModel.Uid, _diagramPlugin1);
+                        pluginManager.AddPluginRelationship(channelModel.Uid, _upgradedChannelPlugin);
                     }
                 }
             }
@@ -76,15 +76,15 @@ namespace DortaTor.Components.SsMangagerInternals
                 }
                 else
                 {
-                    IDiagramPlugin _shapePlugin1 = TryUpgradeShapePlugin(subShape);
-                    if (_shapePlugin1 != null)
+                    IDiagramPlugin _upgradedShapePlugin = TryUpgradeShapePlugin(subShape);
+                    if (_upgradedShapePlugin != null)
                     {
                         missingPluginVersions.Add(subShape.Uid, subShape.PluginName);
-                        pluginManager.AddPluginRelationship(subShape.Uid, _shapePlugin1);
+                        pluginManager.AddPluginRelationship(subShape.Uid, _upgradedShapePlugin);
 
-                        if (!(_shapePlugin1 is DortaTor.TypeDefinitions.Plugins.BasePlatformChildPlugin))
+                        if (!(_upgradedShapePlugin is DortaTor.TypeDefinitions.Plugins.BasePlatformChildPlugin))
                         {
-                            _shapePlugin1.FinishUpdates();
+                            _upgradedShapePlugin.FinishUpdates();
                         }
                     }
                 }
@@ -110,15 +110,15 @@ namespace DortaTor.Components.SsMangagerInternals
                 }
                 else
                 {
-                    IDiagramPlugin _shapePlugin1 = TryUpgradeShapePlugin(subShape);
-                    if (_shapePlugin1 != null)
+                    IDiagramPlugin _upgradedShapePlugin = TryUpgradeShapePlugin(subShape);
+                    if (_upgradedShapePlugin != null)
                     {
                         missingPluginVersions.Add(subShape.Uid, subShape.PluginName);
-                        pluginManager.AddPluginRelationship(subShape.Uid, _shapePlugin1);
+                        pluginManager.AddPluginRelationship(subShape.Uid, _upgradedShapePlugin);
 
-                        if (!(_shapePlugin1 is DortaTor.TypeDefinitions.Plugins.BasePlatformChildPlugin))
+                        if (!(_upgradedShapePlugin is DortaTor.TypeDefinitions.Plugins.BasePlatformChildPlugin))
                         {
-                            _shapePlugin1.FinishUpdates();
+                            _upgradedShapePlugin.FinishUpdates();
                         }
                     }
                 }
