@@ -28,7 +28,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             
             Clipboard.Clear();
 
-            foreach (LinkModel linkModel in this.sourceBaseShapeModel.GetLinks())
+            foreach (LinkModel linkModel in this._sourceShape.GetLinks())
             {
                 if (_selectedItemsList.Contains(linkModel.SourceUid) && _selectedItemsList.Contains(linkModel.TargetUid) && (!_selectedItemsList.Contains(linkModel.Uid)))
                 {
@@ -53,7 +53,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             if (fromHierarchyBoardAddition)
             {
-                foreach (LinkModel linkModel in this.sourceBaseShapeModel.GetLinks())
+                foreach (LinkModel linkModel in this._sourceShape.GetLinks())
                 {
                     if (linkModelList.Any(l => l.Uid == linkModel.Uid))
                     {
@@ -159,7 +159,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             copyItems.Add(shapeModelObjectlist);
             copyItems.Add(linkModelObjectlist);
 
-            string copyShapeModelInfo = JsonConvert.SerializeObject(copyItems, this.jsonSerializerSettings);
+            string copyShapeModelInfo = JsonConvert.SerializeObject(copyItems, this._jsonSerializerSettings);
 
             DataObject data = new DataObject();
             data.SetData(DescriptionConstants.shapeModelKey, (object)copyShapeModelInfo);
@@ -292,7 +292,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
             copyItems.Add(shapeModelObjectlist);
             copyItems.Add(linkModelObjectlist);
 
-            string copyShapeModelInfo = JsonConvert.SerializeObject(copyItems, this.jsonSerializerSettings);
+            string copyShapeModelInfo = JsonConvert.SerializeObject(copyItems, this._jsonSerializerSettings);
 
             DataObject data = new DataObject();
             data.SetData(DescriptionConstants.shapeModelKey, (object)copyShapeModelInfo);
@@ -340,7 +340,7 @@ namespace DortaTor.SigmaStudio.ViewModel.DiagramControl
 
             if (dataObject.GetDataPresent(DescriptionConstants.shapeModelKey))
             {
-                copyItems = JsonConvert.DeserializeObject<List<List<object>>>(Convert.ToString(dataObject.GetData(DescriptionConstants.shapeModelKey)), this.jsonSerializerSettings);
+                copyItems = JsonConvert.DeserializeObject<List<List<object>>>(Convert.ToString(dataObject.GetData(DescriptionConstants.shapeModelKey)), this._jsonSerializerSettings);
             }
 
             if (dataObject.GetDataPresent(DescriptionConstants.ModelUIDKey))
