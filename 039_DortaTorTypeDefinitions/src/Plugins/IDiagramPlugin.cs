@@ -4,7 +4,7 @@ namespace DortaTor.TypeDefinitions.Plugins
 {
     /// <summary>
     /// Contract the host uses for diagram blocks. Read/write and Matlab event sourcing come from
-    /// the inherited interfaces; the members stand in IDiagramPlugin.2.cs.
+    /// the inherited interfaces; the members stand in IDiagramPlugin.Members.cs.
     /// </summary>
     public partial interface IDiagramPlugin : IPlugin, IReadWriteEventSource, IMatlabExecuteEventSource
     {
