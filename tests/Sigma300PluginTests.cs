@@ -101,7 +101,7 @@ namespace DortaTor.Tests
         [Fact]
         public void SignalAddFromThePluginFolderWritesAHalvingAdderForEachExtraInput()
         {
-            // A Step 20 algorithm as the PluginManager creates it; its code text is markers, its pin wiring is its own.
+            // An algorithm as the PluginManager creates it; its code text is markers, its pin wiring is its own.
             var add = (BaseDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SignalAdd_ADI_1.0.0.0");
             add.SetUniqueID("Add_0");
             var lines = ((ISigma300Algorithm)add).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
