@@ -491,7 +491,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 // A port with the in-use bit set belongs to another process and is skipped.
                 if ((availableDeviceList[i] & PortNotFree) == 0) { port = (int)availableDeviceList[i]; }
                 connectedDevice[i] = -1;
-                if (port != -1) { connectedDevice[i] = TotalPhase.AardvarkApi.aa_open((int)port); }
+                if (port != -1) { connectedDevice[i] = TotalPhase.AardvarkApi.aa_open(port); }
 
                 // Any adapter that opens sets the flag to true, so the flag means at
                 // least one adapter is open.

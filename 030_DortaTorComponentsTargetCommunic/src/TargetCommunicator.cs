@@ -93,7 +93,7 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                     if (commPlugin == null)
                     {
                         //Create plugin instance
-                        commPlugin = (ICommunication)this.pluginManager.Create<ICommunication>(shape.PluginName);
+                        commPlugin = this.pluginManager.Create<ICommunication>(shape.PluginName);
                         commPlugin.ClearProperties();
                         commPlugin.Configure(this, eventArgs);
                         commPlugin.SetUniqueID(shape.Uid);

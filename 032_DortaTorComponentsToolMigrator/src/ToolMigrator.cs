@@ -1779,7 +1779,7 @@ namespace DortaTor.Components.ToolMigrator
                             {
                                 // Algorithms on a core other than 0 get the core property only if
                                 // the shape already exposes that key. No new key is added.
-                                IDictionary<string, object> writableProperties = (IDictionary<string, object>)((Internals.BaseModelProperty)(shape as Internals.ShapeModel)).WritableProperties;
+                                IDictionary<string, object> writableProperties = ((Internals.BaseModelProperty)(shape as Internals.ShapeModel)).WritableProperties;
                                 if (writableProperties.Any(t => t.Key == "<core-key>"))
                                 {
                                     writableProperties["<core-key>"] = "<core-value>";

@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Visuals
                                                    UpdateDirection = EPropertyUpdateDirection.Samelevel,
                                                    PropertyUsage = EPropertyUsage.UserSetting,
                                                    Description = "This properties defines the there will be how many video streams in the diagram.",
-                                                   ItemSource = GenerateUIntCollection (_numberOfConnectedVideos, 5) as IList<object>
+                                                   ItemSource = GenerateUIntCollection (_numberOfConnectedVideos, 5)
                                                });
             // Properties are registered before the pins. When Configure sees
             // NumberOfConnectedVideos among the new properties, it already runs

@@ -2381,9 +2381,9 @@ namespace DortaTor.TypeDefinitions.Operations
             finalarray[1] = new List<double>();
             finalarray[2] = new List<double>();
 
-            insectArray[0] = HighOrderShelfLow(Fs, (int)Order, MinGaindB, Fc);
-            insectArray[1] = HighOrderShelfLow(Fs, (int)Order, 0, Fc);
-            insectArray[2] = HighOrderShelfLow(Fs, (int)Order, MaxGaindB, Fc);
+            insectArray[0] = HighOrderShelfLow(Fs, Order, MinGaindB, Fc);
+            insectArray[1] = HighOrderShelfLow(Fs, Order, 0, Fc);
+            insectArray[2] = HighOrderShelfLow(Fs, Order, MaxGaindB, Fc);
 
             // Both slope rows are scaled by this factor. Example: a coefficient moving from 1.0 at
             // 0 dB to 1.2 at MaxGaindB = 12 gives 16 * 0.2 / 12, about 0.267.
@@ -2440,9 +2440,9 @@ namespace DortaTor.TypeDefinitions.Operations
             double Fl = Fc * Math.Pow(2, -BW / 2);
             double Fu = Fc * Math.Pow(2, BW / 2);
 
-            insectArray[0] = HighOrderShelfBandFlFu(Fs, (int)Order, MinGaindB, Fl, Fu);
-            insectArray[1] = HighOrderShelfBandFlFu(Fs, (int)Order, 0, Fl, Fu);
-            insectArray[2] = HighOrderShelfBandFlFu(Fs, (int)Order, MaxGaindB, Fl, Fu);
+            insectArray[0] = HighOrderShelfBandFlFu(Fs, Order, MinGaindB, Fl, Fu);
+            insectArray[1] = HighOrderShelfBandFlFu(Fs, Order, 0, Fl, Fu);
+            insectArray[2] = HighOrderShelfBandFlFu(Fs, Order, MaxGaindB, Fl, Fu);
 
             double linear = 16; //This is to cover an 8 times boost
 
@@ -2490,9 +2490,9 @@ namespace DortaTor.TypeDefinitions.Operations
             finalarray[1] = new List<double>();
             finalarray[2] = new List<double>();
 
-            insectArray[0] = HighOrderShelfBandFlFu(Fs, (int)Order, MinGaindB, Fl, Fu);
-            insectArray[1] = HighOrderShelfBandFlFu(Fs, (int)Order, 0, Fl, Fu);
-            insectArray[2] = HighOrderShelfBandFlFu(Fs, (int)Order, MaxGaindB, Fl, Fu);
+            insectArray[0] = HighOrderShelfBandFlFu(Fs, Order, MinGaindB, Fl, Fu);
+            insectArray[1] = HighOrderShelfBandFlFu(Fs, Order, 0, Fl, Fu);
+            insectArray[2] = HighOrderShelfBandFlFu(Fs, Order, MaxGaindB, Fl, Fu);
 
             double linear = 16; //This is to cover an 8 times boost
 
@@ -2538,9 +2538,9 @@ namespace DortaTor.TypeDefinitions.Operations
             finalarray[1] = new List<double>();
             finalarray[2] = new List<double>();
 
-            insectArray[0] = HighOrderShelfHigh(Fs, (int)Order, MinGaindB, Fc);
-            insectArray[1] = HighOrderShelfHigh(Fs, (int)Order, 0, Fc);
-            insectArray[2] = HighOrderShelfHigh(Fs, (int)Order, MaxGaindB, Fc);
+            insectArray[0] = HighOrderShelfHigh(Fs, Order, MinGaindB, Fc);
+            insectArray[1] = HighOrderShelfHigh(Fs, Order, 0, Fc);
+            insectArray[2] = HighOrderShelfHigh(Fs, Order, MaxGaindB, Fc);
 
             double linear = 16; //This is to cover an 8 times boost
 
@@ -2599,7 +2599,7 @@ namespace DortaTor.TypeDefinitions.Operations
                     filterLPass[temp] = Math.Sin(wc * (temp - M)) / (PI * (temp - M));
                     filterLPass[filterLength - 1 - temp] = filterLPass[temp];
                 }
-                filterLPass[(int)M] = wc / PI;
+                filterLPass[M] = wc / PI;
             }
             else
             {
@@ -2646,7 +2646,7 @@ namespace DortaTor.TypeDefinitions.Operations
             }
             // The high-pass is a delta minus a low-pass: the centre tap is 1 - wc/pi and every
             // other tap is the negated low-pass sinc.
-            filterHPass[(int)M] = 1 - wc / PI;
+            filterHPass[M] = 1 - wc / PI;
             window = Windowing(filterLength, windowType, orderHighpass);
             for (int i = 0; i < filterLength; i++)
             {
@@ -2685,7 +2685,7 @@ namespace DortaTor.TypeDefinitions.Operations
                     filterBPass[filterLength - 1 - temp] = filterBPass[temp];
                 }
                 // The centre tap is the limit of the difference of two sincs, (wc2 - wc1)/pi.
-                filterBPass[(int)M] = (wc2 - wc1) / PI;
+                filterBPass[M] = (wc2 - wc1) / PI;
             }
             else
             {
@@ -2727,7 +2727,7 @@ namespace DortaTor.TypeDefinitions.Operations
                 filterBStop[filterLength - 1 - temp] = filterBStop[temp];
             }
             // The band-stop is a delta minus a band-pass, so the centre tap is 1 - (wc2 - wc1)/pi.
-            filterBStop[(int)M] = (PI - (wc2 - wc1)) / PI;
+            filterBStop[M] = (PI - (wc2 - wc1)) / PI;
             window = Windowing(filterLength, windowType, orderBandstop);
             for (int i = 0; i < filterLength; i++)
             {

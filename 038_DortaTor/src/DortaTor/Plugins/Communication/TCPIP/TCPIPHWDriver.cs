@@ -907,7 +907,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
                     // count plus 14. Bytes 6 to 9 of a read frame hold that count, most
                     // significant byte first. For example, bytes 0,0,1,4 give size 260 and a
                     // receive of 274 bytes.
-                    int size = (int)(command[9] | (command[8] << 8) | (command[7] << 16) | (command[6] << 24));
+                    int size = command[9] | (command[8] << 8) | (command[7] << 16) | (command[6] << 24);
 
                     SocketReadState SAS = new SocketReadState();
                     SAS.SetSocket(clientSocket);

@@ -148,7 +148,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "ReceiveASAPID",
-                Value = (int)0,
+                Value = 0,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
@@ -158,7 +158,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "Refresh",
-                Value = (int)0,
+                Value = 0,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
@@ -168,7 +168,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
             args.NewProperties.Add(new PluginProperty()
             {
                 Name = "CloseCommunication",
-                Value = (int)0,
+                Value = 0,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
