@@ -210,7 +210,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
             {
                 if (shapeModel.InterfaceType == typeof(IProcessor).ToString())
                 {
-                    var processorModels = ((IBaseShapeModel)shapeModel).GetShapes();
+                    var processorModels = shapeModel.GetShapes();
                     var coreCompileResults = this.CollectCoreAndCompile(t, processorModels, isCleanBuild);
                     var processor = this.m_pluginManager.GetPluginInstance(shapeModel.Uid) as IProcessor;
                     if (processor != null)
@@ -277,7 +277,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                 var core = this.m_pluginManager.GetPluginInstance(shapeModel.Uid) as ICore;
                 if (core != null && core.IsEnabled)
                 {
-                    var schematicModels = ((IBaseShapeModel)shapeModel).GetShapes();
+                    var schematicModels = shapeModel.GetShapes();
                     var schematicCompileResults = this.CollectSchematicAndCompile(t, schematicModels, isCleanBuild);
                     var coreResult = core.Compile(schematicCompileResults);
                     coreCompileResultsCollection.Add(coreResult);
@@ -403,17 +403,17 @@ namespace DortaTor.Components.CodeGeneratorInternals
                 foreach (var link in cc.LinkReference)
                 {
                     // Single throws unless the system holds exactly one link with this uid.
-                    var schematicLink = ((IBaseShapeModel)system).GetLinks().Single(t => t.Uid == link);
+                    var schematicLink = system.GetLinks().Single(t => t.Uid == link);
                     // When the link's target feeds further links, the channel or comm channel
                     // owning each of those links is recorded; otherwise the target shape itself is
                     // recorded.
-                    if (((IBaseShapeModel)system).GetLinks().Any(t => t.SourceUid == schematicLink.TargetUid))
+                    if (system.GetLinks().Any(t => t.SourceUid == schematicLink.TargetUid))
                     {
-                        foreach (var channel in ((IBaseShapeModel)system).GetLinks().Where(t => t.SourceUid == schematicLink.TargetUid))
+                        foreach (var channel in system.GetLinks().Where(t => t.SourceUid == schematicLink.TargetUid))
                         {
                             // A plain channel is preferred over a comm channel when both reference
                             // the same link.
-                            if (((IBaseShapeModel)system).GetChannels().Any(t => t.LinkReference.Contains(channel.Uid)))
+                            if (system.GetChannels().Any(t => t.LinkReference.Contains(channel.Uid)))
                             {
                                 cc.ChannelReference.Add(system.GetChannels().FirstOrDefault(t => t.LinkReference.Contains(channel.Uid)).Uid);
                             }
@@ -542,32 +542,32 @@ namespace DortaTor.Components.CodeGeneratorInternals
             {
                 IDictionary<ILinkModel, string> platformLinkToNewUid = new Dictionary<ILinkModel, string>();
                 var platformTopologicalSorter = new TopologicalSorter(shapeModel, this.m_pluginManager);
-                foreach (var platformLink in ((IBaseShapeModel)shapeModel).GetLinks())
+                foreach (var platformLink in shapeModel.GetLinks())
                 {
                     platformLinkToNewUid.Add(platformLink, platformLink.Uid);
                 }
 
-                linkResults.Add(new LinkResult(((IBaseShapeModel)shapeModel).Uid, platformTopologicalSorter.Sort(), platformTopologicalSorter.ReplaceLinks(), platformLinkToNewUid));
+                linkResults.Add(new LinkResult(shapeModel.Uid, platformTopologicalSorter.Sort(), platformTopologicalSorter.ReplaceLinks(), platformLinkToNewUid));
 
-                foreach (var coreModel in ((IBaseShapeModel)shapeModel).GetShapes())
+                foreach (var coreModel in shapeModel.GetShapes())
                 {
                     // Only processors are searched for cores; other platform children get no
                     // schematic link results.
                     if (coreModel.InterfaceType == typeof(IProcessor).ToString())
                     {
-                        foreach (var microCoreModel in ((IBaseShapeModel)coreModel).GetShapes())
+                        foreach (var microCoreModel in coreModel.GetShapes())
                         {
                             var microCore = this.m_pluginManager.GetPluginInstance(microCoreModel.Uid) as ICore;
                             if (microCore != null && microCore.IsEnabled)
                             {
-                                foreach (var scmModel in ((IBaseShapeModel)microCoreModel).GetShapes())
+                                foreach (var scmModel in microCoreModel.GetShapes())
                                 {
                                     var coreTopologicalSorter = new TopologicalSorter(scmModel, this.m_pluginManager);
                                     var coreValidationErrors = coreTopologicalSorter.ValidateSchematic(errorOnEmptySchematic);
                                     if (coreValidationErrors.Any())
                                     {
                                         coreValidationErrors.ToList().ForEach(t => linkResults.Add(new LinkResult(t.Split(' ')[0], t)));
-                                        linkResults.Add(new LinkResult(((IBaseShapeModel)scmModel).Uid, EmulatorString.SchematicHasLoop));
+                                        linkResults.Add(new LinkResult(scmModel.Uid, EmulatorString.SchematicHasLoop));
                                     }
 
                                     // Sorted link results are made only when both the schematic
@@ -592,7 +592,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                                             }
                                         }
 
-                                        linkResults.Add(new LinkResult(((IBaseShapeModel)scmModel).Uid, scmSortedList, scmReplaceList, coreLinkToNewUid));
+                                        linkResults.Add(new LinkResult(scmModel.Uid, scmSortedList, scmReplaceList, coreLinkToNewUid));
                                     }
                                 }
                             }
@@ -838,7 +838,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
         private ICollection<ModuleResult> GetModuleParameters(IShapeModel t, string x, EDataFormat dataFormat)
         {
             ICollection<ModuleResult> paramCollection = new Collection<ModuleResult>();
-            foreach (var shapeModel in ((IBaseShapeModel)t).GetShapes())
+            foreach (var shapeModel in t.GetShapes())
             {
                 if (shapeModel.InterfaceType == typeof(IAlgorithm).ToString())
                 {
@@ -903,7 +903,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                     // Assign the applicable schematic uid to x, so algorithms can get the correct address
                     if (shapeModel.InterfaceType == typeof(ISchematic).ToString())
                     {
-                        x = ((IBaseShapeModel)shapeModel).Uid;
+                        x = shapeModel.Uid;
                     }
 
                     if (shapeModel.InterfaceType == typeof(ICore).ToString())
@@ -930,13 +930,13 @@ namespace DortaTor.Components.CodeGeneratorInternals
 
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     if (nextCoreModels.InterfaceType == typeof(IProcessor).ToString())
                     {
-                        foreach (var nextSCMModels in ((IBaseShapeModel)nextCoreModels).GetShapes())
+                        foreach (var nextSCMModels in nextCoreModels.GetShapes())
                         {
-                            foreach (var nextAlgoModels in ((IBaseShapeModel)nextSCMModels).GetShapes())
+                            foreach (var nextAlgoModels in nextSCMModels.GetShapes())
                             {
                                 if (this.CheckForAlgorithm(n, nextAlgoModels) != null)
                                 {
@@ -980,13 +980,13 @@ namespace DortaTor.Components.CodeGeneratorInternals
 
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     if (nextCoreModels.InterfaceType == typeof(IProcessor).ToString())
                     {
-                        foreach (var nextSCMModels in ((IBaseShapeModel)nextCoreModels).GetShapes())
+                        foreach (var nextSCMModels in nextCoreModels.GetShapes())
                         {
-                            foreach (var nextAlgoModels in ((IBaseShapeModel)nextSCMModels).GetShapes())
+                            foreach (var nextAlgoModels in nextSCMModels.GetShapes())
                             {
                                 if (this.CheckForAlgorithm(n, nextAlgoModels) != null)
                                 {
@@ -1030,11 +1030,11 @@ namespace DortaTor.Components.CodeGeneratorInternals
 
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     if (nextCoreModels.InterfaceType == typeof(IProcessor).ToString())
                     {
-                        foreach (var nextSCMModels in ((IBaseShapeModel)nextCoreModels).GetShapes())
+                        foreach (var nextSCMModels in nextCoreModels.GetShapes())
                         {
                             // Matches a direct child uid of the processor and returns that
                             // processor.
@@ -1072,13 +1072,13 @@ namespace DortaTor.Components.CodeGeneratorInternals
 
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     // Unlike the sibling searches, this tests the plugin instance instead of the
                     // shape's interface type name.
                     if (this.m_pluginManager.GetPluginInstance(nextCoreModels.Uid) is IProcessor)
                     {
-                        foreach (var nextSCMModels in ((IBaseShapeModel)nextCoreModels).GetShapes())
+                        foreach (var nextSCMModels in nextCoreModels.GetShapes())
                         {
                             if (nextSCMModels.Uid == n)
                             {
@@ -1112,13 +1112,13 @@ namespace DortaTor.Components.CodeGeneratorInternals
         {
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     if (this.m_pluginManager.GetPluginInstance(nextCoreModels.Uid) is IProcessor)
                     {
-                        foreach (var nextSCMModels in ((IBaseShapeModel)nextCoreModels).GetShapes())
+                        foreach (var nextSCMModels in nextCoreModels.GetShapes())
                         {
-                            foreach (var nextAlgoModels in ((IBaseShapeModel)nextSCMModels).GetShapes())
+                            foreach (var nextAlgoModels in nextSCMModels.GetShapes())
                             {
                                 if (nextAlgoModels.Uid == n)
                                 {
@@ -1142,7 +1142,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
         {
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     if (nextCoreModels.InterfaceType == typeof(IProcessor).ToString() && nextCoreModels.Uid == n)
                     {
@@ -1165,13 +1165,13 @@ namespace DortaTor.Components.CodeGeneratorInternals
 
             foreach (var nextPlatformModels in this.m_system.GetShapes())
             {
-                foreach (var nextCoreModels in ((IBaseShapeModel)nextPlatformModels).GetShapes())
+                foreach (var nextCoreModels in nextPlatformModels.GetShapes())
                 {
                     if (nextCoreModels.InterfaceType == typeof(IProcessor).ToString())
                     {
-                        foreach (var nextSCMModels in ((IBaseShapeModel)nextCoreModels).GetShapes())
+                        foreach (var nextSCMModels in nextCoreModels.GetShapes())
                         {
-                            foreach (var nextSCMModelsMicro in ((IBaseShapeModel)nextSCMModels).GetShapes())
+                            foreach (var nextSCMModelsMicro in nextSCMModels.GetShapes())
                             {
                                 // The search reaches one level deeper than
                                 // DiscoverControlProcessorAndSchematic, so the shape returned sits
@@ -1252,11 +1252,11 @@ namespace DortaTor.Components.CodeGeneratorInternals
         {
             // Direct children are searched first, then each subtree depth-first, so the shallowest
             // match under the first child subtree wins.
-            var foundAlgoShapeModel = ((IBaseShapeModel)prototype).GetShapes().FirstOrDefault(nextAlgoModel => ((IBaseShapeModel)nextAlgoModel).Uid == uidKey);
+            var foundAlgoShapeModel = prototype.GetShapes().FirstOrDefault(nextAlgoModel => nextAlgoModel.Uid == uidKey);
 
             if (foundAlgoShapeModel == null)
             {
-                foreach (var nextShapeModel in ((IBaseShapeModel)prototype).GetShapes())
+                foreach (var nextShapeModel in prototype.GetShapes())
                 {
                     foundAlgoShapeModel = this.CheckForAlgorithm(uidKey, nextShapeModel);
 
@@ -1278,12 +1278,12 @@ namespace DortaTor.Components.CodeGeneratorInternals
         private IReadOnlyCollection<ILinkModel> GetAllLinks(IShapeModel t)
         {
             ICollection<ILinkModel> linkModels = new Collection<ILinkModel>();
-            foreach (ILinkModel link in ((IBaseShapeModel)t).GetLinks())
+            foreach (ILinkModel link in t.GetLinks())
             {
                 linkModels.Add(link);
             }
 
-            foreach (IShapeModel shapeModel in ((IBaseShapeModel)t).GetShapes())
+            foreach (IShapeModel shapeModel in t.GetShapes())
             {
                 foreach (ILinkModel link in this.GetAllLinks(shapeModel))
                 {

@@ -691,7 +691,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                 // several links, or left with none, makes the counts differ.
                 if (this.CalculateEnabledTargetPins(shape) != GetModelTargetLinksCount(system, shape))
                 {
-                    validationErrorMessages.Add(((IBaseShapeModel)shape).Uid + "->IntPort cannot contain multiple links and do not apply knots in sheet " + system.Uid);
+                    validationErrorMessages.Add(shape.Uid + "->IntPort cannot contain multiple links and do not apply knots in sheet " + system.Uid);
                 }
 
                 if (this.ContainsMoreThanSourcePort1(shape, system))
@@ -703,7 +703,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
                         validationErrorMessages.Add(ExceptionText.FEEDBACKLOOP);
                     }
 
-                    validationErrorMessages.Add(((IBaseShapeModel)shape).Uid + "->Sigma300Algorithm cannot contain multiple source/sink ports in sheet " + system.Uid);
+                    validationErrorMessages.Add(shape.Uid + "->Sigma300Algorithm cannot contain multiple source/sink ports in sheet " + system.Uid);
                     allowCycles = false;
                 }
 

@@ -1779,7 +1779,7 @@ namespace DortaTor.Components.ToolMigrator
                             {
                                 // Algorithms on a core other than 0 get the core property only if
                                 // the shape already exposes that key. No new key is added.
-                                IDictionary<string, object> writableProperties = ((Internals.BaseModelProperty)(shape as Internals.ShapeModel)).WritableProperties;
+                                IDictionary<string, object> writableProperties = (shape as Internals.ShapeModel).WritableProperties;
                                 if (writableProperties.Any(t => t.Key == "<core-key>"))
                                 {
                                     writableProperties["<core-key>"] = "<core-value>";
@@ -1789,7 +1789,7 @@ namespace DortaTor.Components.ToolMigrator
                             this.ssManager.AddShape(modelShape, shape, false);
                             this.shapeModels.Add(a.UniqueName, shape);
 
-                            this.UpdateFileWindowInterface(shape.InterfaceType, a.Name, a.UniqueName, shape.PluginName, (shape as IBaseShapeModel).Uid);
+                            this.UpdateFileWindowInterface(shape.InterfaceType, a.Name, a.UniqueName, shape.PluginName, shape.Uid);
 
                             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
                             PluginPropertyChangedEventArgs args1 = new PluginPropertyChangedEventArgs();
@@ -1803,7 +1803,7 @@ namespace DortaTor.Components.ToolMigrator
                                 {
                                     PluginProperty property = new PluginProperty()
                                     {
-                                        OwnerUid = (shape as IBaseShapeModel).Uid,
+                                        OwnerUid = shape.Uid,
                                         Name = divisions[1].TrimStart(),
                                         Value = entry.Value,
                                     };
@@ -1816,7 +1816,7 @@ namespace DortaTor.Components.ToolMigrator
                             {
                                 PluginProperty prop = new PluginProperty()
                                 {
-                                    OwnerUid = (shape as IBaseShapeModel).Uid,
+                                    OwnerUid = shape.Uid,
                                     Name = moduleMap.MappingProperties[ModuleMapConstants.GROWTH],
                                     Value = a.GrowthCount,
                                 };
@@ -1828,7 +1828,7 @@ namespace DortaTor.Components.ToolMigrator
                             {
                                 PluginProperty prop = new PluginProperty()
                                 {
-                                    OwnerUid = (shape as IBaseShapeModel).Uid,
+                                    OwnerUid = shape.Uid,
                                     Name = moduleMap.MappingProperties[ModuleMapConstants.GROWTHB],
                                     Value = a.GrowthBCount,
                                 };
@@ -1840,7 +1840,7 @@ namespace DortaTor.Components.ToolMigrator
                             {
                                 PluginProperty prop = new PluginProperty()
                                 {
-                                    OwnerUid = (shape as IBaseShapeModel).Uid,
+                                    OwnerUid = shape.Uid,
                                     Name = PluginConstants.BoardSamplingRateProperty,
                                     Value = a.FS
                                 };
@@ -1851,7 +1851,7 @@ namespace DortaTor.Components.ToolMigrator
                             {
                                 PluginProperty prop = new PluginProperty()
                                 {
-                                    OwnerUid = (shape as IBaseShapeModel).Uid,
+                                    OwnerUid = shape.Uid,
                                     Name = PluginConstants.BoardBlockSizeProperty,
                                     Value = a.BlockSize
                                 };
@@ -1893,7 +1893,7 @@ namespace DortaTor.Components.ToolMigrator
 
                                         PluginProperty param = new PluginProperty()
                                         {
-                                            OwnerUid = (shape as IBaseShapeModel).Uid,
+                                            OwnerUid = shape.Uid,
                                             Name = propertyName,
                                             Value = entry.Value
                                         };
@@ -1906,7 +1906,7 @@ namespace DortaTor.Components.ToolMigrator
                                 {
                                     PluginProperty propData = new PluginProperty()
                                     {
-                                        OwnerUid = (shape as IBaseShapeModel).Uid,
+                                        OwnerUid = shape.Uid,
                                         Name = moduleMap.ComputePropertyName(property, h, algorithmCount),
                                         Value = moduleMap.ComputeProperty(property, h),
                                     };
@@ -1923,8 +1923,8 @@ namespace DortaTor.Components.ToolMigrator
                             moduleMap.GenerateParameters(args, args1, a.ParameterValues, a.GrowthCount, a.GrowthBCount, a.InputPins, a.OutputPins);
                             moduleMap.GenerateFromModuleParameters(args1, a.ModuleParameterValues, icPart, a.GrowthCount, a.GrowthBCount, a.InputPins, a.OutputPins);
                             moduleMap.GenerateFromConnectionInformation(args1, a.ConnectionInfo, a.Name, a.GrowthCount, a.GrowthBCount, a.InputPins, a.OutputPins);
-                            ManagePropertyArgument(args, (shape as IBaseShapeModel).Uid);
-                            ManagePropertyArgument(args1, (shape as IBaseShapeModel).Uid);
+                            ManagePropertyArgument(args, shape.Uid);
+                            ManagePropertyArgument(args1, shape.Uid);
                             this.ssManager.UpdateProperties(shape, args);
                             this.ssManager.UpdateProperties(shape, args1);
 
@@ -1938,15 +1938,15 @@ namespace DortaTor.Components.ToolMigrator
                                 string[] divisions = error.Split(new char[] { '$' });
                                 if (divisions != null && divisions.Length == 2 && divisions[0].TrimEnd() == a.Name)
                                 {
-                                    err.AddWarning((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + divisions[1].TrimStart());
-                                    this.WriteTimeMessage((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + divisions[1].TrimStart());
+                                    err.AddWarning(shape.Uid, a.UniqueName + "-" + divisions[1].TrimStart());
+                                    this.WriteTimeMessage(shape.Uid, a.UniqueName + "-" + divisions[1].TrimStart());
                                 }
                             }
 
                             foreach (string error in moduleMap.Messages)
                             {
-                                err.AddWarning((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + error);
-                                this.WriteTimeMessage((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + error);
+                                err.AddWarning(shape.Uid, a.UniqueName + "-" + error);
+                                this.WriteTimeMessage(shape.Uid, a.UniqueName + "-" + error);
                             }
 
                             shapeCreated = true;
@@ -1962,7 +1962,7 @@ namespace DortaTor.Components.ToolMigrator
                                 (shape as Internals.ShapeModel).Label = a.UniqueName.Replace(PluginConstants.DotSeparator, PluginConstants.DotSeparatorAlternate);
                                 this.ssManager.AddShape(modelShape, shape, false);
                                 this.shapeModels.Add(a.UniqueName, shape);
-                                this.UpdateFileWindowInterface(shape.InterfaceType, a.Name, a.UniqueName, shape.PluginName, (shape as IBaseShapeModel).Uid);
+                                this.UpdateFileWindowInterface(shape.InterfaceType, a.Name, a.UniqueName, shape.PluginName, shape.Uid);
                                 pos++;
 
                                 foreach (string error in moduleMap.PluginMessages)
@@ -1970,15 +1970,15 @@ namespace DortaTor.Components.ToolMigrator
                                     string[] divisions = error.Split(new char[] { '$' });
                                     if (divisions != null && divisions.Length == 2 && divisions[0].TrimEnd() == a.Name)
                                     {
-                                        err.AddWarning((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + divisions[1].TrimStart());
-                                        this.WriteTimeMessage((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + divisions[1].TrimStart());
+                                        err.AddWarning(shape.Uid, a.UniqueName + "-" + divisions[1].TrimStart());
+                                        this.WriteTimeMessage(shape.Uid, a.UniqueName + "-" + divisions[1].TrimStart());
                                     }
                                 }
 
                                 foreach (string error in moduleMap.Messages)
                                 {
-                                    err.AddWarning((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + error);
-                                    this.WriteTimeMessage((shape as IBaseShapeModel).Uid, a.UniqueName + "-" + error);
+                                    err.AddWarning(shape.Uid, a.UniqueName + "-" + error);
+                                    this.WriteTimeMessage(shape.Uid, a.UniqueName + "-" + error);
                                 }
 
                                 shapeCreated = true;
@@ -2004,8 +2004,8 @@ namespace DortaTor.Components.ToolMigrator
                         (dummyShape as Internals.ShapeModel).Label = a.UniqueName.Replace(PluginConstants.DotSeparator, PluginConstants.DotSeparatorAlternate);
                         this.ssManager.AddShape(modelShape, dummyShape, false);
                         this.shapeModels.Add(a.UniqueName, dummyShape);
-                        err.AddWarning((dummyShape as IBaseShapeModel).Uid, a.Name + "<not-mapped-message>");
-                        this.WriteTimeMessage((dummyShape as IBaseShapeModel).Uid, a.Name + "<not-mapped-message>");
+                        err.AddWarning(dummyShape.Uid, a.Name + "<not-mapped-message>");
+                        this.WriteTimeMessage(dummyShape.Uid, a.Name + "<not-mapped-message>");
                     }
                 }
             }
@@ -2056,8 +2056,8 @@ namespace DortaTor.Components.ToolMigrator
                                 foreach (ConnectionInfo connectInfo in connect)
                                 {
                                     IShapeModel shape = this.shapeModels[algo.UniqueName];
-                                    IBaseShapeModel parent = this.ssprjManager.GetParentShape((shape as IBaseShapeModel).Uid);
-                                    IDiagramPlugin plugin = this.pluginManager.GetPluginInstance((shape as IBaseShapeModel).Uid) as IDiagramPlugin;
+                                    IBaseShapeModel parent = this.ssprjManager.GetParentShape(shape.Uid);
+                                    IDiagramPlugin plugin = this.pluginManager.GetPluginInstance(shape.Uid) as IDiagramPlugin;
                                     if (this.shapeModels.ContainsKey(connectInfo.ConnectedAlgorithm))
                                     {
                                         this.ConnectAlgorithms(connectInfo, icIndex, parent, plugin, ref sourcePin, ref targetPin, shape, channelPlugin, algo);
@@ -2088,8 +2088,8 @@ namespace DortaTor.Components.ToolMigrator
         private void ConnectAlgorithms(ConnectionInfo connectInfo, int icIndex, IBaseShapeModel sourceParent, IDiagramPlugin sourcePlugin, ref string sourcePin, ref string targetPin, IShapeModel sourceShape, IDiagramPlugin channelPlugin, AlgorithmInfo sourceAlgo)
         {
             IShapeModel targetShape = this.shapeModels[connectInfo.ConnectedAlgorithm];
-            IBaseShapeModel targetParent = this.ssprjManager.GetParentShape((targetShape as IBaseShapeModel).Uid);
-            IDiagramPlugin targetPlugin = this.pluginManager.GetPluginInstance((targetShape as IBaseShapeModel).Uid) as IDiagramPlugin;
+            IBaseShapeModel targetParent = this.ssprjManager.GetParentShape(targetShape.Uid);
+            IDiagramPlugin targetPlugin = this.pluginManager.GetPluginInstance(targetShape.Uid) as IDiagramPlugin;
             // The target algorithm is searched only in this IC's modules. A target created under
             // another IC makes First throw InvalidOperationException.
             AlgorithmInfo targetAlgo = this.schematicInfo.ICs[icIndex].ModuleInfo.First(m => m.AlgorithmInfo.Any(t => t.UniqueName == connectInfo.ConnectedAlgorithm)).AlgorithmInfo.First(t => t.UniqueName == connectInfo.ConnectedAlgorithm);
@@ -2202,18 +2202,18 @@ namespace DortaTor.Components.ToolMigrator
                 IDiagramPlugin pluginBI = this.boardElementPlugins.FirstOrDefault(t => t.Name == PluginConstants.BoardInputPlugin) as IDiagramPlugin;
                 IDiagramPlugin boardInput = this.pluginManager.Create(typeof(IBoardElement).ToString(), PluginHelper.RegisterName(pluginBI)) as IDiagramPlugin;
                 boardInput.IsRemovable = true;
-                IShapeModel boardInputShape = this.ssprjManager.CreateShape((targetShape as IBaseShapeModel).Uid + targetPin + "ExpansionInputChannel", boardInput, typeof(IBoardElement).ToString(), new Position((this.horizSep * targetAlgo.XPosition) - 100, this.vertSep * targetAlgo.YPosition), targetParent);
+                IShapeModel boardInputShape = this.ssprjManager.CreateShape(targetShape.Uid + targetPin + "ExpansionInputChannel", boardInput, typeof(IBoardElement).ToString(), new Position((this.horizSep * targetAlgo.XPosition) - 100, this.vertSep * targetAlgo.YPosition), targetParent);
                 this.ssManager.AddShape(targetParent, boardInputShape, false);
-                boardInput = this.pluginManager.GetPluginInstance((boardInputShape as IBaseShapeModel).Uid) as IDiagramPlugin;
+                boardInput = this.pluginManager.GetPluginInstance(boardInputShape.Uid) as IDiagramPlugin;
                 string inputPin = boardInput.PinDefinitions.First().Name;
 
                 this.ssprjManager.CreateAddConnectionData(boardInputShape, inputPin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
 
                 targetShape = targetParent as IShapeModel;
-                targetParent = this.ssprjManager.GetParentShape((targetShape as IBaseShapeModel).Uid);
+                targetParent = this.ssprjManager.GetParentShape(targetShape.Uid);
                 // The parent shape's pin is derived from the board input's uid.
-                targetPin = (boardInputShape as IBaseShapeModel).Uid + ".InPin";
+                targetPin = boardInputShape.Uid + ".InPin";
             }
 
             count = 0;
@@ -2263,9 +2263,9 @@ namespace DortaTor.Components.ToolMigrator
                 IDiagramPlugin pluginBO = this.boardElementPlugins.FirstOrDefault(t => t.Name == PluginConstants.BoardOutputPlugin) as IDiagramPlugin;
                 IDiagramPlugin boardOutput = this.pluginManager.Create(typeof(IBoardElement).ToString(), PluginHelper.RegisterName(pluginBO)) as IDiagramPlugin;
                 boardOutput.IsRemovable = true;
-                IShapeModel boardOuptutShape = this.ssprjManager.CreateShape((sourceShape as IBaseShapeModel).Uid + sourcePin + "ExpansionOutputChannel", boardOutput, typeof(IBoardElement).ToString(), new Position((this.horizSep * sourceAlgo.XPosition) + 400, this.vertSep * sourceAlgo.YPosition), sourceParent);
+                IShapeModel boardOuptutShape = this.ssprjManager.CreateShape(sourceShape.Uid + sourcePin + "ExpansionOutputChannel", boardOutput, typeof(IBoardElement).ToString(), new Position((this.horizSep * sourceAlgo.XPosition) + 400, this.vertSep * sourceAlgo.YPosition), sourceParent);
                 this.ssManager.AddShape(sourceParent, boardOuptutShape, false);
-                boardOutput = this.pluginManager.GetPluginInstance((boardOuptutShape as IBaseShapeModel).Uid) as IDiagramPlugin;
+                boardOutput = this.pluginManager.GetPluginInstance(boardOuptutShape.Uid) as IDiagramPlugin;
                 string outputPin = boardOutput.PinDefinitions.First().Name;
 
                 // This connection is skipped when either pin name is empty, but the climb still
@@ -2277,8 +2277,8 @@ namespace DortaTor.Components.ToolMigrator
                 }
 
                 sourceShape = sourceParent as IShapeModel;
-                sourceParent = this.ssprjManager.GetParentShape((sourceShape as IBaseShapeModel).Uid);
-                sourcePin = (boardOuptutShape as IBaseShapeModel).Uid + "<out-pin-suffix>";
+                sourceParent = this.ssprjManager.GetParentShape(sourceShape.Uid);
+                sourcePin = boardOuptutShape.Uid + "<out-pin-suffix>";
             }
 
             count = 0;
@@ -2331,17 +2331,17 @@ namespace DortaTor.Components.ToolMigrator
                 IDiagramPlugin pluginBO = this.boardElementPlugins.FirstOrDefault(t => t.Name == PluginConstants.BoardOutputPlugin) as IDiagramPlugin;
                 IDiagramPlugin boardOutput = this.pluginManager.Create(typeof(IBoardElement).ToString(), PluginHelper.RegisterName(pluginBO)) as IDiagramPlugin;
                 boardOutput.IsRemovable = true;
-                IShapeModel boardOuptutShape = this.ssprjManager.CreateShape((sourceShape as IBaseShapeModel).Uid + sourcePin + "ExpansionOutputChannel", boardOutput, typeof(IBoardElement).ToString(), new Position((this.horizSep * sourceAlgo.XPosition) + 400, this.vertSep * sourceAlgo.YPosition), sourceParent);
+                IShapeModel boardOuptutShape = this.ssprjManager.CreateShape(sourceShape.Uid + sourcePin + "ExpansionOutputChannel", boardOutput, typeof(IBoardElement).ToString(), new Position((this.horizSep * sourceAlgo.XPosition) + 400, this.vertSep * sourceAlgo.YPosition), sourceParent);
                 this.ssManager.AddShape(sourceParent, boardOuptutShape, false);
-                boardOutput = this.pluginManager.GetPluginInstance((boardOuptutShape as IBaseShapeModel).Uid) as IDiagramPlugin;
+                boardOutput = this.pluginManager.GetPluginInstance(boardOuptutShape.Uid) as IDiagramPlugin;
                 string outputPin = boardOutput.PinDefinitions.First().Name;
 
                 this.ssprjManager.CreateAddConnectionData(boardOuptutShape, outputPin, sourceShape, sourcePin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
 
                 sourceShape = sourceParent as IShapeModel;
-                sourceParent = this.ssprjManager.GetParentShape((sourceShape as IBaseShapeModel).Uid);
-                sourcePin = (boardOuptutShape as IBaseShapeModel).Uid + "<out-pin-suffix>";
+                sourceParent = this.ssprjManager.GetParentShape(sourceShape.Uid);
+                sourcePin = boardOuptutShape.Uid + "<out-pin-suffix>";
             }
 
             count = 0;
@@ -2360,17 +2360,17 @@ namespace DortaTor.Components.ToolMigrator
                 IDiagramPlugin pluginBI = this.boardElementPlugins.FirstOrDefault(t => t.Name == PluginConstants.BoardInputPlugin) as IDiagramPlugin;
                 IDiagramPlugin boardInput = this.pluginManager.Create(typeof(IBoardElement).ToString(), PluginHelper.RegisterName(pluginBI)) as IDiagramPlugin;
                 boardInput.IsRemovable = true;
-                IShapeModel boardInputShape = this.ssprjManager.CreateShape((targetShape as IBaseShapeModel).Uid + targetPin + "ExpansionInputChannel", boardInput, typeof(IBoardElement).ToString(), new Position((this.horizSep * targetAlgo.XPosition) - 100, this.vertSep * targetAlgo.YPosition), targetParent);
+                IShapeModel boardInputShape = this.ssprjManager.CreateShape(targetShape.Uid + targetPin + "ExpansionInputChannel", boardInput, typeof(IBoardElement).ToString(), new Position((this.horizSep * targetAlgo.XPosition) - 100, this.vertSep * targetAlgo.YPosition), targetParent);
                 this.ssManager.AddShape(targetParent, boardInputShape, false);
-                boardInput = this.pluginManager.GetPluginInstance((boardInputShape as IBaseShapeModel).Uid) as IDiagramPlugin;
+                boardInput = this.pluginManager.GetPluginInstance(boardInputShape.Uid) as IDiagramPlugin;
                 string inputPin = boardInput.PinDefinitions.First().Name;
 
                 this.ssprjManager.CreateAddConnectionData(boardInputShape, inputPin, targetShape, targetPin, EPinType.Audio.ToString(), channelPlugin, null, out IBaseShapeModel baseShape, out IChannelModel channel, out ILinkModel link, out INetworkModel network, out IChainModel chain, null);
                 this.ssManager.AddConnection(baseShape, channel, link, network, chain);
 
                 targetShape = targetParent as IShapeModel;
-                targetParent = this.ssprjManager.GetParentShape((targetShape as IBaseShapeModel).Uid);
-                targetPin = (boardInputShape as IBaseShapeModel).Uid + ".InPin";
+                targetParent = this.ssprjManager.GetParentShape(targetShape.Uid);
+                targetPin = boardInputShape.Uid + ".InPin";
             }
 
             // Unlike the same-level and out-of-shape cases, the final connection here is made

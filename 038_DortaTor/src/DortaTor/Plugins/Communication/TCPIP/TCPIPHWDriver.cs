@@ -1055,7 +1055,7 @@ namespace DortaTor.Plugins.Communication.TCPIP
                             };
                             // The request's properties are copied onto the response so subscribers
                             // see the same metadata they sent.
-                            pack.Properties.ToList().ForEach(t => ((ICollection<KeyValuePair<string, object>>)responsePackage.Properties).Add(t));
+                            pack.Properties.ToList().ForEach(t => responsePackage.Properties.Add(t));
                         }
                         else
                         {

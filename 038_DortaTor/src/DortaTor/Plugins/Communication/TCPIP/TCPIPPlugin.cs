@@ -268,10 +268,10 @@ namespace DortaTor.Plugins.Communication.TCPIP
         /// </summary>
         public override void FinishUpdates()
         {
-            ((IAsyncReadWriteSource)TCPIPDriver).AsyncReadWriteEvent -= HandleReadWriteEvent;
-            ((IAsyncReadWriteSource)TCPIPDriver).AsyncReadWriteEvent += HandleReadWriteEvent;
-            ((IOutputMessageEventSource)TCPIPDriver).OutputMessagesEvent -= HandleOutputMessagesEvent;
-            ((IOutputMessageEventSource)TCPIPDriver).OutputMessagesEvent += HandleOutputMessagesEvent;
+            TCPIPDriver.AsyncReadWriteEvent -= HandleReadWriteEvent;
+            TCPIPDriver.AsyncReadWriteEvent += HandleReadWriteEvent;
+            TCPIPDriver.OutputMessagesEvent -= HandleOutputMessagesEvent;
+            TCPIPDriver.OutputMessagesEvent += HandleOutputMessagesEvent;
         }
 
         /// <summary>
@@ -279,8 +279,8 @@ namespace DortaTor.Plugins.Communication.TCPIP
         /// </summary>
         public override void HandleDelete()
         {
-            ((IAsyncReadWriteSource)TCPIPDriver).AsyncReadWriteEvent -= HandleReadWriteEvent;
-            ((IOutputMessageEventSource)TCPIPDriver).OutputMessagesEvent -= HandleOutputMessagesEvent;
+            TCPIPDriver.AsyncReadWriteEvent -= HandleReadWriteEvent;
+            TCPIPDriver.OutputMessagesEvent -= HandleOutputMessagesEvent;
         }
 
         public void ResetSubscriptions()
