@@ -121,8 +121,7 @@ namespace DortaTor.Components.CodeGeneratorInternals
         /// <returns>Collection of error messages from the validation.</returns>
         public ICollection<string> ValidateSystem(IBaseShapeModel system)
         {
-            var systemValidationErrorMessages = this.CheckAdheriance(system, false);
-            return systemValidationErrorMessages;
+            return this.CheckAdheriance(system, false);
         }
 
         /// <summary>

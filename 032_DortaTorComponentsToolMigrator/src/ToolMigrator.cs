@@ -403,8 +403,7 @@ namespace DortaTor.Components.ToolMigrator
         /// <returns>The adierror message information</returns>
         private static AdiError WarnNotify()
         {
-           AdiError err = new AdiError();
-            return err;
+            return new AdiError();
         }
 
         /// <summary>

@@ -70,8 +70,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
                 // The old Modes value counts from zero and the new channel count from one, so
                 // Modes 0 gives 1 channel and Modes 3 gives 4. A missing Modes converts to 0 and
                 // gives 1.
-                var data = Convert.ToInt32(parameters["Modes"], CultureInfo.CurrentCulture) + 1;
-                return data;
+                return Convert.ToInt32(parameters["Modes"], CultureInfo.CurrentCulture) + 1;
             }
 
             // Any name other than NumberOfChannels yields null.

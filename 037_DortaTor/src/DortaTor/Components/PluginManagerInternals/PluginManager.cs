@@ -92,8 +92,7 @@ namespace DortaTor.Components.PluginManagerInternals
             // Until CleanUpAddinsBrowserInfo has run, an empty list is returned instead of null.
             if (_GPR_PluginManager == null)
             {
-                IList<string> emptylist = new List<string>();
-                return emptylist;
+                return new List<string>();
             }
             return _GPR_PluginManager.PluginFolders;
         }

@@ -120,8 +120,7 @@ namespace DortaTor.TypeDefinitions.Dom.SsprjDom.Internals
         /// </summary>
         public AdiError Validate(string prefix = "")
         {
-            var error = new AdiError();
-            return error;
+            return new AdiError();
         }
 
         public ChannelModel()

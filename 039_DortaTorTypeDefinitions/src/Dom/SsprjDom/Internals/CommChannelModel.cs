@@ -136,8 +136,7 @@ namespace DortaTor.TypeDefinitions.Dom.SsprjDom.Internals
         /// </summary>
         public static AdiError Validate()
         {
-            var error = new AdiError();
-            return error;
+            return new AdiError();
         }
 
         /// <summary>
