@@ -906,7 +906,7 @@ namespace DortaTor.Tests
         public void ATwoInputSharcXiMixerStartsItsSumAtTheFirstInput()
         {
             var mixer = Plugins.Value.Create<IAlgorithm>("Mixer No Slew (SHARC XI)_ADI_1.0.0.0");
-            ((IDiagramPlugin)mixer).SetUniqueID("Mixer_0");
+            mixer.SetUniqueID("Mixer_0");
             var lines = ((ISharcXIAlgorithm)mixer).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
             // The first input loads the accumulator, the second adds to it.

@@ -180,7 +180,7 @@ namespace DortaTor.Tests
         {
             var hold = (IDiagramPlugin)Plugins.Value.Create(typeof(IAlgorithm), "SIMD: Abs Peak Detect_ADI_1.0.0.0");
             hold.SetUniqueID("Hold_0");
-            ((IPlugin)hold).Configure(this, new PluginPropertyChangedEventArgs { NewProperties = { new PluginProperty { Name = "Size", Value = 2, OwnerUid = "Hold_0" } } });
+            hold.Configure(this, new PluginPropertyChangedEventArgs { NewProperties = { new PluginProperty { Name = "Size", Value = 2, OwnerUid = "Hold_0" } } });
 
             // Control and two inputs: three modules, each with its loads and its own end.
             var lines = ((ISharcXIAlgorithm)hold).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
