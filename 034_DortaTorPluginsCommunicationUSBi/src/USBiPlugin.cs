@@ -175,13 +175,13 @@ namespace DortaTor.Plugins.Communication.USBi
             SendIsConnectedMessage(IsConnected);
             // UpdatedProperties takes precedence over NewProperties. The setting is true only when
             // the value's string is exactly "True", matching the dropdown items.
-            if (args.UpdatedProperties.Any(zzzzzz => zzzzzz.Name == "Automatic Protocol Selection"))
+            if (args.UpdatedProperties.Any(property => property.Name == "Automatic Protocol Selection"))
             {
-                autoProtocol = Convert.ToString(args.UpdatedProperties.FirstOrDefault(zzzzzz => zzzzzz.Name == "Automatic Protocol Selection").Value, CultureInfo.CurrentCulture) == "True";
+                autoProtocol = Convert.ToString(args.UpdatedProperties.FirstOrDefault(property => property.Name == "Automatic Protocol Selection").Value, CultureInfo.CurrentCulture) == "True";
             }
-            else if(args.NewProperties.Any(zzzzzz => zzzzzz.Name == "Automatic Protocol Selection"))
+            else if(args.NewProperties.Any(property => property.Name == "Automatic Protocol Selection"))
             {
-                autoProtocol = Convert.ToString(args.NewProperties.FirstOrDefault(zzzzzz => zzzzzz.Name == "Automatic Protocol Selection").Value, CultureInfo.CurrentCulture) == "True";
+                autoProtocol = Convert.ToString(args.NewProperties.FirstOrDefault(property => property.Name == "Automatic Protocol Selection").Value, CultureInfo.CurrentCulture) == "True";
             }
         }
 
@@ -189,7 +189,7 @@ namespace DortaTor.Plugins.Communication.USBi
         {
             // Answers a connection-state request with the cached state and does not query the
             // hardware.
-            if (args.Messages.Any(zzzzzz => zzzzzz.Key == _requestIsConnectedMessage))
+            if (args.Messages.Any(message => message.Key == _requestIsConnectedMessage))
             {
                 SendIsConnectedMessage(IsConnected);
             }
