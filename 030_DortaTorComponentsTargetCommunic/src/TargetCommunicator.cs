@@ -128,12 +128,12 @@ namespace DortaTor.Components.TargetCommunicatorInternals
                             else
                             {
                                 //Check if a platform is selected by user
-                                ICompileResult result001 = this.GetCompileResult(compileResult, link);
-                                if (result001 != null)
+                                ICompileResult selectedResult = this.GetCompileResult(compileResult, link);
+                                if (selectedResult != null)
                                 {
                                     // Only the first sub result is connected here, and only if it
                                     // is a platform child result; any others are ignored.
-                                    IPlatformChildCompileResult platform = result001.SubCompileResults.FirstOrDefault() as IPlatformChildCompileResult;
+                                    IPlatformChildCompileResult platform = selectedResult.SubCompileResults.FirstOrDefault() as IPlatformChildCompileResult;
                                     if (platform != null)
                                     {
                                         EPartProtocol protocol = platform.CommunicationProtocol;
