@@ -55,7 +55,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    		// A nil root acts as a list holder. RulePostProcessing later collapses it
     		    		// to the single child tree, so this rule adds no node of its own and its
     		    		// result is exactly the sub-rule's tree.
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		// The follow set is pushed for the length of the sub-rule call so that
     		    		// error recovery inside it knows which tokens may legally follow. It must
@@ -74,7 +74,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 2 :
     		    	// S300/S300.g:59:4: acc_store_idx
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_acc_store_idx_in_assign_mem1599);
     		    		acc_store_idx15 = acc_store_idx();
@@ -86,7 +86,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 3 :
     		    	// S300/S300.g:60:4: mov_reg_store_ix
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_mov_reg_store_ix_in_assign_mem1603);
     		    		mov_reg_store_ix16 = mov_reg_store_ix();
@@ -98,7 +98,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 4 :
     		    	// S300/S300.g:61:4: xy_misc_store_idx
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_xy_misc_store_idx_in_assign_mem1607);
     		    		xy_misc_store_idx17 = xy_misc_store_idx();
@@ -110,7 +110,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 5 :
     		    	// S300/S300.g:65:4: mov_reg_store_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_mov_reg_store_imm_in_assign_mem1616);
     		    		mov_reg_store_imm18 = mov_reg_store_imm();
@@ -122,7 +122,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 6 :
     		    	// S300/S300.g:68:4: accum_store_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_accum_store_imm_in_assign_mem1620);
     		    		accum_store_imm19 = accum_store_imm();
@@ -134,7 +134,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 7 :
     		    	// S300/S300.g:69:4: xym_store_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_xym_store_imm_in_assign_mem1624);
     		    		xym_store_imm20 = xym_store_imm();
@@ -146,7 +146,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 8 :
     		    	// S300/S300.g:70:4: cplx_st_ab_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_cplx_st_ab_imm_in_assign_mem1628);
     		    		cplx_st_ab_imm21 = cplx_st_ab_imm();
@@ -158,7 +158,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 9 :
     		    	// S300/S300.g:71:4: cplx_st_xy_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_cplx_st_xy_imm_in_assign_mem1636);
     		    		cplx_st_xy_imm22 = cplx_st_xy_imm();
@@ -170,7 +170,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 10 :
     		    	// S300/S300.g:72:4: cplx_store_xy_idx
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_cplx_store_xy_idx_in_assign_mem1640);
     		    		cplx_store_xy_idx23 = cplx_store_xy_idx();
@@ -182,7 +182,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 11 :
     		    	// S300/S300.g:76:4: immed_to_immed
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_immed_to_immed_in_assign_mem1644);
     		    		immed_to_immed24 = immed_to_immed();
@@ -194,7 +194,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 12 :
     		    	// S300/S300.g:77:4: immed_to_idx
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_immed_to_idx_in_assign_mem1648);
     		    		immed_to_idx25 = immed_to_idx();
@@ -206,7 +206,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 13 :
     		    	// S300/S300.g:78:4: idx_to_immed
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_idx_to_immed_in_assign_mem1656);
     		    		idx_to_immed26 = idx_to_immed();
@@ -218,7 +218,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 14 :
     		    	// S300/S300.g:79:4: idx_to_idx
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_idx_to_idx_in_assign_mem1660);
     		    		idx_to_idx27 = idx_to_idx();
@@ -230,7 +230,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 15 :
     		    	// S300/S300.g:82:4: pointer_store_ix
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_pointer_store_ix_in_assign_mem1664);
     		    		pointer_store_ix28 = pointer_store_ix();
@@ -244,7 +244,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 16 :
     		    	// S300/S300.g:82:23: pointer_store_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_pointer_store_imm_in_assign_mem1668);
     		    		pointer_store_imm29 = pointer_store_imm();
@@ -256,7 +256,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 17 :
     		    	// S300/S300.g:85:4: dynamic_release
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_dynamic_release_in_assign_mem1672);
     		    		dynamic_release30 = dynamic_release();
@@ -273,7 +273,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
     		// Here the nil root becomes the sub-rule's tree. If nothing was added, the nil node
     		// itself is the result.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -287,7 +287,7 @@ public partial class S300Parser : Sigma300.SigmaParser
             Recover(input,re);
     	// The error node covers every token from Start up to the last one consumed during
     	// recovery. This keeps the tree shape usable by later passes that walk it.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
 
         finally 
@@ -331,7 +331,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    	{
     		    		// Each alternative builds a fresh nil root. Only one case ever runs, so
     		    		// root_0 is assigned exactly once on the success path.
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_dagInstructions_in_assign_ptr1680);
     		    		dagInstructions31 = dagInstructions();
@@ -343,7 +343,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 2 :
     		    	// S300/S300.g:91:4: reg_move_to_iblm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_reg_move_to_iblm_in_assign_ptr1684);
     		    		reg_move_to_iblm32 = reg_move_to_iblm();
@@ -355,7 +355,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 3 :
     		    	// S300/S300.g:94:4: mov_reg_load_ix
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_mov_reg_load_ix_in_assign_ptr1688);
     		    		mov_reg_load_ix33 = mov_reg_load_ix();
@@ -367,7 +367,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 4 :
     		    	// S300/S300.g:95:4: mov_reg_load_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_mov_reg_load_imm_in_assign_ptr1692);
     		    		mov_reg_load_imm34 = mov_reg_load_imm();
@@ -379,7 +379,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 5 :
     		    	// S300/S300.g:99:4: dag_copy_ionly
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_dag_copy_ionly_in_assign_ptr1699);
     		    		dag_copy_ionly35 = dag_copy_ionly();
@@ -391,7 +391,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 6 :
     		    	// S300/S300.g:100:4: dag_copy_iblm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_dag_copy_iblm_in_assign_ptr1703);
     		    		dag_copy_iblm36 = dag_copy_iblm();
@@ -403,7 +403,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 7 :
     		    	// S300/S300.g:103:4: ptr_set_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_ptr_set_imm_in_assign_ptr1707);
     		    		ptr_set_imm37 = ptr_set_imm();
@@ -415,7 +415,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 8 :
     		    	// S300/S300.g:109:4: pointer_load_ix
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_pointer_load_ix_in_assign_ptr1711);
     		    		pointer_load_ix38 = pointer_load_ix();
@@ -427,7 +427,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 9 :
     		    	// S300/S300.g:109:22: pointer_load_imm
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_pointer_load_imm_in_assign_ptr1715);
     		    		pointer_load_imm39 = pointer_load_imm();
@@ -439,7 +439,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		    case 10 :
     		    	// S300/S300.g:113:4: dynamic_array
     		    	{
-    		    		root_0 = (object)adaptor.GetNilNode();
+    		    		root_0 = adaptor.GetNilNode();
 
     		    		PushFollow(FOLLOW_dynamic_array_in_assign_ptr1719);
     		    		dynamic_array40 = dynamic_array();
@@ -454,7 +454,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		// alternative was consumed completely.
     		retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -464,7 +464,7 @@ public partial class S300Parser : Sigma300.SigmaParser
             // resynchronized, and an error node is returned in place of an exception.
             ReportError(re);
             Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
 
         finally 

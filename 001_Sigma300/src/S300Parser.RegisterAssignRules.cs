@@ -82,7 +82,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	    {
             	    	// A fresh nil node serves as a list root for this rule's children. Only
             	    	// one case runs per call, so at most one child is ever added.
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	// Before the call, this pushes the set of tokens allowed after move_to_ab
             	    	// at this call site. Error recovery inside the sub-rule resyncs against
@@ -105,7 +105,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 2 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12413:4: single_single
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_single_single_in_assign_ab_reg1309);
             	    	single_single19 = single_single();
@@ -119,7 +119,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 3 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12414:4: dbl_sgl
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dbl_sgl_in_assign_ab_reg1313);
             	    	dbl_sgl20 = dbl_sgl();
@@ -133,7 +133,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 4 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12415:4: dots2
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dots2_in_assign_ab_reg1317);
             	    	dots221 = dots2();
@@ -147,7 +147,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 5 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12416:4: dots3
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dots3_in_assign_ab_reg1321);
             	    	dots322 = dots3();
@@ -161,7 +161,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 6 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12417:4: dots4
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dots4_in_assign_ab_reg1325);
             	    	dots423 = dots4();
@@ -175,7 +175,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 7 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12418:5: dual_cond
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_cond_in_assign_ab_reg1329);
             	    	dual_cond24 = dual_cond();
@@ -189,7 +189,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 8 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12419:5: dot2_dble_prec
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dot2_dble_prec_in_assign_ab_reg1333);
             	    	dot2_dble_prec25 = dot2_dble_prec();
@@ -203,7 +203,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 9 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12420:7: dualmult_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dualmult_a_in_assign_ab_reg1340);
             	    	dualmult_a26 = dualmult_a();
@@ -217,7 +217,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 10 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12421:7: dualmult_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dualmult_b_in_assign_ab_reg1344);
             	    	dualmult_b27 = dualmult_b();
@@ -231,7 +231,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 11 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12422:7: strm_mult_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_strm_mult_a_in_assign_ab_reg1348);
             	    	strm_mult_a28 = strm_mult_a();
@@ -245,7 +245,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 12 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12423:7: strm_mult_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_strm_mult_b_in_assign_ab_reg1352);
             	    	strm_mult_b29 = strm_mult_b();
@@ -259,7 +259,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 13 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12424:7: dual_mult_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_mult_a_in_assign_ab_reg1356);
             	    	dual_mult_a30 = dual_mult_a();
@@ -273,7 +273,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 14 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12425:7: dual_mult_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_mult_b_in_assign_ab_reg1359);
             	    	dual_mult_b31 = dual_mult_b();
@@ -287,7 +287,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 15 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12426:7: alu_real_eval_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_a_in_assign_ab_reg1365);
             	    	alu_real_eval_a32 = alu_real_eval_a();
@@ -301,7 +301,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 16 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12427:7: alu_real_eval_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_b_in_assign_ab_reg1369);
             	    	alu_real_eval_b33 = alu_real_eval_b();
@@ -315,7 +315,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 17 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12428:7: alu_rhs_eval_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_rhs_eval_a_in_assign_ab_reg1373);
             	    	alu_rhs_eval_a34 = alu_rhs_eval_a();
@@ -329,7 +329,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 18 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12429:7: alu_rhs_eval_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_rhs_eval_b_in_assign_ab_reg1377);
             	    	alu_rhs_eval_b35 = alu_rhs_eval_b();
@@ -343,7 +343,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 19 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12430:7: alu_real_eval_a_cmp
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_a_cmp_in_assign_ab_reg1384);
             	    	alu_real_eval_a_cmp36 = alu_real_eval_a_cmp();
@@ -357,7 +357,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 20 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12431:7: alu_real_eval_b_cmp
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_real_eval_b_cmp_in_assign_ab_reg1388);
             	    	alu_real_eval_b_cmp37 = alu_real_eval_b_cmp();
@@ -371,7 +371,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 21 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12432:7: alu_logic_eval_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_a_in_assign_ab_reg1394);
             	    	alu_logic_eval_a38 = alu_logic_eval_a();
@@ -385,7 +385,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 22 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12433:7: alu_logic_eval_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_b_in_assign_ab_reg1398);
             	    	alu_logic_eval_b39 = alu_logic_eval_b();
@@ -399,7 +399,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 23 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12434:7: alu_logic_eval_a_cmp
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_a_cmp_in_assign_ab_reg1402);
             	    	alu_logic_eval_a_cmp40 = alu_logic_eval_a_cmp();
@@ -413,7 +413,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 24 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12435:7: alu_logic_eval_b_cmp
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_logic_eval_b_cmp_in_assign_ab_reg1406);
             	    	alu_logic_eval_b_cmp41 = alu_logic_eval_b_cmp();
@@ -427,7 +427,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 25 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12436:7: dual_alu_reg_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_reg_a_in_assign_ab_reg1413);
             	    	dual_alu_reg_a42 = dual_alu_reg_a();
@@ -441,7 +441,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 26 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12437:7: dual_alu_reg_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_reg_b_in_assign_ab_reg1417);
             	    	dual_alu_reg_b43 = dual_alu_reg_b();
@@ -455,7 +455,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 27 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12438:7: dual_alu_abs_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_abs_a_in_assign_ab_reg1423);
             	    	dual_alu_abs_a44 = dual_alu_abs_a();
@@ -469,7 +469,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 28 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12439:7: dual_alu_abs_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_abs_b_in_assign_ab_reg1427);
             	    	dual_alu_abs_b45 = dual_alu_abs_b();
@@ -483,7 +483,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 29 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12440:7: dual_alu_shift_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_shift_a_in_assign_ab_reg1433);
             	    	dual_alu_shift_a46 = dual_alu_shift_a();
@@ -497,7 +497,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 30 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12441:7: dual_alu_shift_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_shift_b_in_assign_ab_reg1437);
             	    	dual_alu_shift_b47 = dual_alu_shift_b();
@@ -511,7 +511,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 31 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12442:7: dual_alu_asym_a
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_asym_a_in_assign_ab_reg1443);
             	    	dual_alu_asym_a48 = dual_alu_asym_a();
@@ -525,7 +525,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 32 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12443:7: dual_alu_asym_b
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_dual_alu_asym_b_in_assign_ab_reg1447);
             	    	dual_alu_asym_b49 = dual_alu_asym_b();
@@ -539,7 +539,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 33 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12444:7: accum_set_imm
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_accum_set_imm_in_assign_ab_reg1451);
             	    	accum_set_imm50 = accum_set_imm();
@@ -553,7 +553,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 34 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12445:7: acc_load_idx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_acc_load_idx_in_assign_ab_reg1457);
             	    	acc_load_idx51 = acc_load_idx();
@@ -567,7 +567,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 35 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12446:7: accum_load_imm
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_accum_load_imm_in_assign_ab_reg1461);
             	    	accum_load_imm52 = accum_load_imm();
@@ -581,7 +581,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 36 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12447:7: singlealu_real
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_singlealu_real_in_assign_ab_reg1465);
             	    	singlealu_real53 = singlealu_real();
@@ -595,7 +595,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 37 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12448:7: singlealu_logic
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_singlealu_logic_in_assign_ab_reg1469);
             	    	singlealu_logic54 = singlealu_logic();
@@ -609,7 +609,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 38 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12449:7: singlealu_cplx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_singlealu_cplx_in_assign_ab_reg1473);
             	    	singlealu_cplx55 = singlealu_cplx();
@@ -629,7 +629,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             // A nil root with one child collapses to that child, so this rule adds no node of its
             // own and hands up the chosen sub-rule's tree unchanged. With no children, the result
             // is null.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             // Token indexes are stored on the tree so later passes can map a node back to its
             // source text. This has to happen after RulePostProcessing, because that call may
             // replace the root.
@@ -647,7 +647,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
     		// position cannot loop forever.
     		Recover(input,re);
     		// ANTLR-Generated/S300/S300Parser.cs:12450:1: error
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 	
         }
         finally 
@@ -670,7 +670,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
         /// </summary>
         public override object Tree {
         	get { return tree; }
-        	set { tree = (object) value; }
+        	set { tree = value; }
         }
     };
 
@@ -716,7 +716,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 1 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12455:4: update_cdb
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	// The push before the call and the decrement after it must stay paired so
             	    	// the follow stack is balanced for later error recovery.
@@ -732,7 +732,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 2 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12456:4: reg_move_to_cdb
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_cdb_in_assign_xym_reg1487);
             	    	reg_move_to_cdb57 = reg_move_to_cdb();
@@ -746,7 +746,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 3 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12457:5: reg_move_to_xy
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_xy_in_assign_xym_reg1493);
             	    	reg_move_to_xy58 = reg_move_to_xy();
@@ -760,7 +760,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 4 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12458:7: reg_move_to_xy_dbl
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_xy_dbl_in_assign_xym_reg1497);
             	    	reg_move_to_xy_dbl59 = reg_move_to_xy_dbl();
@@ -774,7 +774,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 5 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12459:7: reg_move_to_misc
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_reg_move_to_misc_in_assign_xym_reg1501);
             	    	reg_move_to_misc60 = reg_move_to_misc();
@@ -788,7 +788,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 6 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12460:7: xy_misc_load_idx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_xy_misc_load_idx_in_assign_xym_reg1507);
             	    	xy_misc_load_idx61 = xy_misc_load_idx();
@@ -802,7 +802,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 7 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12461:7: complex_complex
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_complex_complex_in_assign_xym_reg1511);
             	    	complex_complex62 = complex_complex();
@@ -816,7 +816,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 8 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12462:7: cplx_load_xy_idx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_load_xy_idx_in_assign_xym_reg1515);
             	    	cplx_load_xy_idx63 = cplx_load_xy_idx();
@@ -830,7 +830,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 9 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12463:7: xym_load_imm
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_xym_load_imm_in_assign_xym_reg1521);
             	    	xym_load_imm64 = xym_load_imm();
@@ -844,7 +844,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 10 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12464:7: cplx_ld_xy_imm
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_ld_xy_imm_in_assign_xym_reg1525);
             	    	cplx_ld_xy_imm65 = cplx_ld_xy_imm();
@@ -858,7 +858,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 11 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12465:7: xym_set_imm
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_xym_set_imm_in_assign_xym_reg1529);
             	    	xym_set_imm66 = xym_set_imm();
@@ -876,7 +876,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
 
             // A nil root with a single child collapses to that child, so no extra node wraps the
             // chosen form.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException re) 
@@ -886,7 +886,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
     		ReportError(re);
     		Recover(input,re);
     		// ANTLR-Generated/S300/S300Parser.cs:12466:1: error
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 	
         }
         finally 
@@ -905,7 +905,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
         private object tree;
         public override object Tree {
         	get { return tree; }
-        	set { tree = (object) value; }
+        	set { tree = value; }
         }
     };
 
@@ -950,7 +950,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 1 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12471:4: move_to_complex
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	// The pushed follow set guides recovery inside the sub-rule; the decrement
             	    	// after the call keeps the stack balanced.
@@ -966,7 +966,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 2 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12472:4: cplx_real
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_real_in_assign_ab_cmplx1544);
             	    	cplx_real68 = cplx_real();
@@ -980,7 +980,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 3 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12473:12: cplxconj_real
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplxconj_real_in_assign_ab_cmplx1548);
             	    	cplxconj_real69 = cplxconj_real();
@@ -994,7 +994,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 4 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12474:7: cplx_cplx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_cplx_in_assign_ab_cmplx1552);
             	    	cplx_cplx70 = cplx_cplx();
@@ -1008,7 +1008,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 5 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12475:7: cplxconj_cplx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplxconj_cplx_in_assign_ab_cmplx1556);
             	    	cplxconj_cplx71 = cplxconj_cplx();
@@ -1022,7 +1022,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 6 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12476:9: alu_cplx_eval
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_cplx_eval_in_assign_ab_cmplx1562);
             	    	alu_cplx_eval72 = alu_cplx_eval();
@@ -1036,7 +1036,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 7 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12477:7: alu_cplx_rhs_eval
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_cplx_rhs_eval_in_assign_ab_cmplx1566);
             	    	alu_cplx_rhs_eval73 = alu_cplx_rhs_eval();
@@ -1050,7 +1050,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 8 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12478:7: alu_cplx_eval_cmp
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_alu_cplx_eval_cmp_in_assign_ab_cmplx1570);
             	    	alu_cplx_eval_cmp74 = alu_cplx_eval_cmp();
@@ -1064,7 +1064,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 9 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12479:7: cplx_load_acc_idx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_load_acc_idx_in_assign_ab_cmplx1577);
             	    	cplx_load_acc_idx75 = cplx_load_acc_idx();
@@ -1078,7 +1078,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 10 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12480:7: cplx_store_acc_idx
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_store_acc_idx_in_assign_ab_cmplx1581);
             	    	cplx_store_acc_idx76 = cplx_store_acc_idx();
@@ -1092,7 +1092,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
             	case 11 :
             	    // ANTLR-Generated/S300/S300Parser.cs:12481:7: cplx_ld_ab_imm
             	    {
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    			    
             	    	PushFollow(FOLLOW_cplx_ld_ab_imm_in_assign_ab_cmplx1585);
             	    	cplx_ld_ab_imm77 = cplx_ld_ab_imm();
@@ -1110,7 +1110,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
 
             // The nil root collapses to its one child, so the chosen form's tree is returned
             // directly.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException re) 
@@ -1120,7 +1120,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
     		ReportError(re);
     		Recover(input,re);
     		// ANTLR-Generated/S300/S300Parser.cs:12482:1: error
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 	
         }
         finally 
@@ -1139,7 +1139,7 @@ public partial class S300Parser : Sigma300.SigmaParser {
         private object tree;
         public override object Tree {
         	get { return tree; }
-        	set { tree = (object) value; }
+        	set { tree = value; }
         }
     };
 }

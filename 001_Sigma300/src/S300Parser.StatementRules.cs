@@ -9,7 +9,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.end_do_return end_do()
     {
         S300Parser.end_do_return retval = new S300Parser.end_do_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         Antlr.Runtime.IToken ENDDO1 = null;
@@ -19,7 +19,7 @@ public partial class S300Parser : Sigma300.SigmaParser
             {
                 // A mismatch here throws a RecognitionException. The catch block then reports it,
                 // resyncs the input and returns an error node, so the caller keeps going.
-                ENDDO1 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input, ENDDO, FOLLOW_ENDDO_in_end_do939);
+                ENDDO1 = (Antlr.Runtime.IToken)Match(input, ENDDO, FOLLOW_ENDDO_in_end_do939);
                 stream_ENDDO.Add(ENDDO1);
                 // AST REWRITE
                 // elements : ENDDO
@@ -28,45 +28,45 @@ public partial class S300Parser : Sigma300.SigmaParser
                 // token list labels : 
                 // rule list labels : 
                 // wildcard labels :
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
 
                 // This stream is built for the rewrite, but the tree below is assembled without
                 // reading from it.
-                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (((Antlr.Runtime.RuleReturnScope)retval != null) ? ((Antlr.Runtime.RuleReturnScope)retval).Tree : null));
+                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), ((retval != null) ? retval.Tree : null));
 
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 {
-                    object root_1 = (object)adaptor.GetNilNode();
+                    object root_1 = adaptor.GetNilNode();
                     // BecomeRoot with a nil root_1 makes the ENDDO node the new root. Children
                     // added after this line hang beneath ENDDO, so the order of these two steps
                     // matters.
-                    root_1 = (object)adaptor.BecomeRoot(stream_ENDDO.NextNode(), root_1);
+                    root_1 = adaptor.BecomeRoot(stream_ENDDO.NextNode(), root_1);
 
                     // The NOP child is built from a type and text alone, not from an input token.
                     // It therefore carries no position of its own, and its location comes from the
                     // ENDDO root.
-                    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(1188)));
+                    adaptor.AddChild(root_1, adaptor.Create(NOP, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(1188)));
 
                     adaptor.AddChild(root_0, root_1);
                 }
 
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
             }
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Tree = root_0;
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             // Reporting comes before Recover so the message points at the offending token before
             // any tokens are consumed during resync.
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -83,7 +83,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.statement_return statement()
     {
         S300Parser.statement_return retval = new S300Parser.statement_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         S300_S300Memory.memory_instruction_return memory_instruction2 = default(S300_S300Memory.memory_instruction_return);
@@ -125,7 +125,7 @@ public partial class S300Parser : Sigma300.SigmaParser
                     // Each branch starts from a fresh nil root. A nil root with one child is
                     // collapsed by RulePostProcessing, so the statement tree is the child subtree
                     // itself.
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_memory_instruction_in_statement962);
                     memory_instruction2 = memory_instruction();
@@ -135,126 +135,126 @@ public partial class S300Parser : Sigma300.SigmaParser
                     // chooses wrong stop tokens.
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)memory_instruction2).Tree);
+                    adaptor.AddChild(root_0, memory_instruction2.Tree);
 
                 }
                 break;
                 case 2:
                     // trunk/Sigma300/S300Parser.g:93:5: cond_block
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_cond_block_in_statement966);
                     cond_block3 = cond_block();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)cond_block3).Tree);
+                    adaptor.AddChild(root_0, cond_block3.Tree);
 
                 }
                 break;
                 case 3:
                     // trunk/Sigma300/S300Parser.g:94:5: instruction
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_instruction_in_statement970);
                     instruction4 = instruction();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)instruction4).Tree);
+                    adaptor.AddChild(root_0, instruction4.Tree);
 
                 }
                 break;
                 case 4:
                     // trunk/Sigma300/S300Parser.g:95:5: module
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_module_in_statement974);
                     module5 = module();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)module5).Tree);
+                    adaptor.AddChild(root_0, module5.Tree);
 
                 }
                 break;
                 case 5:
                     // trunk/Sigma300/S300Parser.g:96:5: empty_instr
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_empty_instr_in_statement978);
                     empty_instr6 = empty_instr();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)empty_instr6).Tree);
+                    adaptor.AddChild(root_0, empty_instr6.Tree);
 
                 }
                 break;
                 case 6:
                     // trunk/Sigma300/S300Parser.g:97:5: report
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_report_in_statement982);
                     report7 = report();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)report7).Tree);
+                    adaptor.AddChild(root_0, report7.Tree);
 
                 }
                 break;
                 case 7:
                     // trunk/Sigma300/S300Parser.g:98:5: config
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_config_in_statement986);
                     config8 = config();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)config8).Tree);
+                    adaptor.AddChild(root_0, config8.Tree);
 
                 }
                 break;
                 case 8:
                     // trunk/Sigma300/S300Parser.g:99:5: debug
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_debug_in_statement990);
                     debug9 = debug();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)debug9).Tree);
+                    adaptor.AddChild(root_0, debug9.Tree);
 
                 }
                 break;
                 case 9:
                     // trunk/Sigma300/S300Parser.g:100:5: region
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_region_in_statement994);
                     region10 = region();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)region10).Tree);
+                    adaptor.AddChild(root_0, region10.Tree);
 
                 }
                 break;
                 case 10:
                     // trunk/Sigma300/S300Parser.g:101:5: end_do
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_end_do_in_statement998);
                     // end_do catches its own recognition errors. This call therefore returns
@@ -263,24 +263,24 @@ public partial class S300Parser : Sigma300.SigmaParser
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)end_do11).Tree);
+                    adaptor.AddChild(root_0, end_do11.Tree);
 
                 }
                 break;
 
             }
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             // This is reached only when the prediction itself fails. Errors inside a chosen
             // sub-rule are already handled there and never reach this catch.
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -297,7 +297,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.value_return value()
     {
         S300Parser.value_return retval = new S300Parser.value_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         Antlr.Runtime.IToken set13 = null;
@@ -305,16 +305,16 @@ public partial class S300Parser : Sigma300.SigmaParser
         try
         {
             // trunk/Sigma300/S300Parser.g:103:1: value : ( INTEGER | HEXNUMBER );
-            root_0 = (object)adaptor.GetNilNode();
+            root_0 = adaptor.GetNilNode();
 
-            set13 = (Antlr.Runtime.IToken)input.LT(1);
+            set13 = input.LT(1);
             // Both token types are tested on the same lookahead without consuming. Only a match
             // consumes, so on failure the input position is unchanged when the exception is
             // raised.
-            if (((Antlr.Runtime.IIntStream)input).LA(1) == INTEGER || ((Antlr.Runtime.IIntStream)input).LA(1) == HEXNUMBER)
+            if (input.LA(1) == INTEGER || input.LA(1) == HEXNUMBER)
             {
-                ((Antlr.Runtime.IIntStream)input).Consume();
-                adaptor.AddChild(root_0, (object)adaptor.Create(set13));
+                input.Consume();
+                adaptor.AddChild(root_0, adaptor.Create(set13));
                 // Clearing errorRecovery after a good match ends the error-suppression mode. This
                 // lets the next genuine error be reported instead of being silenced as a
                 // follow-on.
@@ -325,19 +325,19 @@ public partial class S300Parser : Sigma300.SigmaParser
             {
                 // The set exception is built with a null BitSet, so the error message cannot list
                 // the expected token types.
-                throw new Antlr.Runtime.MismatchedSetException((Antlr.Runtime.BitSet)null, (Antlr.Runtime.IIntStream)input);
+                throw new Antlr.Runtime.MismatchedSetException(null, input);
 
             }
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -354,7 +354,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.instruction_return instruction()
     {
         S300Parser.instruction_return retval = new S300Parser.instruction_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         Antlr.Runtime.IToken SEMI19 = null;
@@ -396,7 +396,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
                         state._fsp--;
 
-                        stream_label.Add(((Antlr.Runtime.RuleReturnScope)label14).Tree);
+                        stream_label.Add(label14.Tree);
 
                     }
                     break;
@@ -425,7 +425,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
                         state._fsp--;
 
-                        stream_cond.Add(((Antlr.Runtime.RuleReturnScope)cond15).Tree);
+                        stream_cond.Add(cond15.Tree);
 
                     }
                     break;
@@ -437,7 +437,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
                 state._fsp--;
 
-                stream_operation.Add(((Antlr.Runtime.RuleReturnScope)operation16).Tree);
+                stream_operation.Add(operation16.Tree);
 
                 // trunk/Sigma300/S300Parser.g:112:7: ( pipeline )?
                 int alt16 = 2;
@@ -459,7 +459,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
                         state._fsp--;
 
-                        stream_pipeline.Add(((Antlr.Runtime.RuleReturnScope)pipeline17).Tree);
+                        stream_pipeline.Add(pipeline17.Tree);
 
                     }
                     break;
@@ -468,7 +468,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
                 // The closing SEMI is required. A missing semicolon throws, and the whole
                 // instruction becomes an error node rather than a partial tree.
-                SEMI19 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input, SEMI, FOLLOW_SEMI_in_instruction1033);
+                SEMI19 = (Antlr.Runtime.IToken)Match(input, SEMI, FOLLOW_SEMI_in_instruction1033);
                 stream_SEMI.Add(SEMI19);
 
                 // AST REWRITE
@@ -478,18 +478,18 @@ public partial class S300Parser : Sigma300.SigmaParser
                 // token list labels : 
                 // rule list labels : 
                 // wildcard labels :
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
 
-                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (((Antlr.Runtime.RuleReturnScope)retval != null) ? ((Antlr.Runtime.RuleReturnScope)retval).Tree : null));
+                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), ((retval != null) ? retval.Tree : null));
 
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 {
-                    object root_1 = (object)adaptor.GetNilNode();
+                    object root_1 = adaptor.GetNilNode();
                     // The INST node is created from the SEMI token. Its text and position
                     // therefore come from the semicolon rather than from the start of the
                     // instruction.
-                    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(INST, SEMI19), root_1);
+                    root_1 = adaptor.BecomeRoot(adaptor.Create(INST, SEMI19), root_1);
 
                     // Optional parts are added only if they were parsed. In an instruction without
                     // a label or condition, the operation is the first child, so consumers cannot
@@ -523,20 +523,20 @@ public partial class S300Parser : Sigma300.SigmaParser
                     adaptor.AddChild(root_0, root_1);
                 }
 
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
             }
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Tree = root_0;
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -554,7 +554,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.operation_return operation()
     {
         S300Parser.operation_return retval = new S300Parser.operation_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         S300Parser.assign_ops_return assign_ops20 = default(S300Parser.assign_ops_return);
@@ -587,127 +587,127 @@ public partial class S300Parser : Sigma300.SigmaParser
                 case 1:
                     // trunk/Sigma300/S300Parser.g:124:5: assign_ops
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_assign_ops_in_operation1063);
                     assign_ops20 = assign_ops();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)assign_ops20).Tree);
+                    adaptor.AddChild(root_0, assign_ops20.Tree);
 
                 }
                 break;
                 case 2:
                     // trunk/Sigma300/S300Parser.g:125:7: specinstr
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_specinstr_in_operation1065);
                     specinstr21 = specinstr();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)specinstr21).Tree);
+                    adaptor.AddChild(root_0, specinstr21.Tree);
 
                 }
                 break;
                 case 3:
                     // trunk/Sigma300/S300Parser.g:126:7: single_cond
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_single_cond_in_operation1067);
                     single_cond22 = single_cond();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)single_cond22).Tree);
+                    adaptor.AddChild(root_0, single_cond22.Tree);
 
                 }
                 break;
                 case 4:
                     // trunk/Sigma300/S300Parser.g:127:7: ctrl_inst_g1
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_ctrl_inst_g1_in_operation1074);
                     ctrl_inst_g123 = ctrl_inst_g1();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)ctrl_inst_g123).Tree);
+                    adaptor.AddChild(root_0, ctrl_inst_g123.Tree);
 
                 }
                 break;
                 case 5:
                     // trunk/Sigma300/S300Parser.g:128:7: ctrl_inst_g2
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_ctrl_inst_g2_in_operation1076);
                     ctrl_inst_g224 = ctrl_inst_g2();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)ctrl_inst_g224).Tree);
+                    adaptor.AddChild(root_0, ctrl_inst_g224.Tree);
 
                 }
                 break;
                 case 6:
                     // trunk/Sigma300/S300Parser.g:129:7: stack_push_pop
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_stack_push_pop_in_operation1078);
                     stack_push_pop25 = stack_push_pop();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)stack_push_pop25).Tree);
+                    adaptor.AddChild(root_0, stack_push_pop25.Tree);
 
                 }
                 break;
                 case 7:
                     // trunk/Sigma300/S300Parser.g:130:7: cplx_parallel
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_cplx_parallel_in_operation1080);
                     cplx_parallel26 = cplx_parallel();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)cplx_parallel26).Tree);
+                    adaptor.AddChild(root_0, cplx_parallel26.Tree);
 
                 }
                 break;
                 case 8:
                     // trunk/Sigma300/S300Parser.g:131:7: real_parallel
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_real_parallel_in_operation1082);
                     real_parallel27 = real_parallel();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)real_parallel27).Tree);
+                    adaptor.AddChild(root_0, real_parallel27.Tree);
 
                 }
                 break;
 
             }
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -724,7 +724,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.label_return label()
     {
         S300Parser.label_return retval = new S300Parser.label_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         Antlr.Runtime.IToken TEXT28 = null;
@@ -740,10 +740,10 @@ public partial class S300Parser : Sigma300.SigmaParser
                 // The token type is written as the literal 9, not as a named constant. The label
                 // check in instruction() compares against the same number, so the two places must
                 // change together.
-                TEXT28 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input, 9, FOLLOW_TEXT_in_label1095);
+                TEXT28 = (Antlr.Runtime.IToken)Match(input, 9, FOLLOW_TEXT_in_label1095);
                 stream_TEXT.Add(TEXT28);
 
-                COLON29 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input, COLON, FOLLOW_COLON_in_label1097);
+                COLON29 = (Antlr.Runtime.IToken)Match(input, COLON, FOLLOW_COLON_in_label1097);
                 stream_COLON.Add(COLON29);
 
                 // AST REWRITE
@@ -753,37 +753,37 @@ public partial class S300Parser : Sigma300.SigmaParser
                 // token list labels : 
                 // rule list labels : 
                 // wildcard labels :
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
 
-                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (((Antlr.Runtime.RuleReturnScope)retval != null) ? ((Antlr.Runtime.RuleReturnScope)retval).Tree : null));
+                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), ((retval != null) ? retval.Tree : null));
 
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 {
-                    object root_1 = (object)adaptor.GetNilNode();
+                    object root_1 = adaptor.GetNilNode();
                     // The LABEL root is created from fixed text rather than from an input token.
                     // The source position stays on the TEXT child.
-                    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(LABEL, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(16016)), root_1);
+                    root_1 = adaptor.BecomeRoot(adaptor.Create(LABEL, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(16016)), root_1);
 
-                    adaptor.AddChild(root_1, (object)stream_TEXT.NextNode());
+                    adaptor.AddChild(root_1, stream_TEXT.NextNode());
 
                     adaptor.AddChild(root_0, root_1);
                 }
 
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
             }
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Tree = root_0;
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -800,7 +800,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.cond_return cond()
     {
         S300Parser.cond_return retval = new S300Parser.cond_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         S300Parser.skipifcb_return skipifcb30 = default(S300Parser.skipifcb_return);
@@ -849,57 +849,57 @@ public partial class S300Parser : Sigma300.SigmaParser
                 case 1:
                     // trunk/Sigma300/S300Parser.g:153:5: skipifcb
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_skipifcb_in_cond1115);
                     skipifcb30 = skipifcb();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)skipifcb30).Tree);
+                    adaptor.AddChild(root_0, skipifcb30.Tree);
 
                 }
                 break;
                 case 2:
                     // trunk/Sigma300/S300Parser.g:154:5: doifcb
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_doifcb_in_cond1117);
                     doifcb31 = doifcb();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)doifcb31).Tree);
+                    adaptor.AddChild(root_0, doifcb31.Tree);
 
                 }
                 break;
                 case 3:
                     // trunk/Sigma300/S300Parser.g:155:5: skip
                 {
-                    root_0 = (object)adaptor.GetNilNode();
+                    root_0 = adaptor.GetNilNode();
 
                     PushFollow(FOLLOW_skip_in_cond1119);
                     skip32 = skip();
 
                     state._fsp--;
 
-                    adaptor.AddChild(root_0, (object)((Antlr.Runtime.RuleReturnScope)skip32).Tree);
+                    adaptor.AddChild(root_0, skip32.Tree);
 
                 }
                 break;
 
             }
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally
@@ -916,7 +916,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     public S300Parser.skipifcb_return skipifcb()
     {
         S300Parser.skipifcb_return retval = new S300Parser.skipifcb_return();
-        ((Antlr.Runtime.RuleReturnScope)retval).Start = (object)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         Antlr.Runtime.IToken SKIPIFCB33 = null;
@@ -929,12 +929,12 @@ public partial class S300Parser : Sigma300.SigmaParser
             // trunk/Sigma300/S300Parser.g:159:11: ( SKIPIFCB COLON -> ^( COND SKIPIFCB ) )
             // trunk/Sigma300/S300Parser.g:160:7: SKIPIFCB COLON
             {
-                SKIPIFCB33 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input, SKIPIFCB, FOLLOW_SKIPIFCB_in_skipifcb1130);
+                SKIPIFCB33 = (Antlr.Runtime.IToken)Match(input, SKIPIFCB, FOLLOW_SKIPIFCB_in_skipifcb1130);
                 stream_SKIPIFCB.Add(SKIPIFCB33);
 
                 // The colon is required after the keyword. Without it the whole condition becomes
                 // an error node, and instruction() goes on to parse the operation.
-                COLON34 = (Antlr.Runtime.IToken)Match((Antlr.Runtime.IIntStream)input, COLON, FOLLOW_COLON_in_skipifcb1132);
+                COLON34 = (Antlr.Runtime.IToken)Match(input, COLON, FOLLOW_COLON_in_skipifcb1132);
                 stream_COLON.Add(COLON34);
 
                 // AST REWRITE
@@ -944,37 +944,37 @@ public partial class S300Parser : Sigma300.SigmaParser
                 // token list labels : 
                 // rule list labels : 
                 // wildcard labels :
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
 
-                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), (((Antlr.Runtime.RuleReturnScope)retval != null) ? ((Antlr.Runtime.RuleReturnScope)retval).Tree : null));
+                Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), ((retval != null) ? retval.Tree : null));
 
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 {
-                    object root_1 = (object)adaptor.GetNilNode();
+                    object root_1 = adaptor.GetNilNode();
                     // The COND node takes its text and position from the SKIPIFCB token. The
                     // SKIPIF child beneath it is created without any input token.
-                    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(S300TokenTypes.COND, SKIPIFCB33), root_1);
+                    root_1 = adaptor.BecomeRoot(adaptor.Create(S300TokenTypes.COND, SKIPIFCB33), root_1);
 
-                    adaptor.AddChild(root_1, (object)adaptor.Create(SKIPIF, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(16062)));
+                    adaptor.AddChild(root_1, adaptor.Create(SKIPIF, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(16062)));
 
                     adaptor.AddChild(root_0, root_1);
                 }
 
-                ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
             }
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = root_0;
-            ((Antlr.Runtime.RuleReturnScope)retval).Stop = (object)input.LT(-1);
+            retval.Tree = root_0;
+            retval.Stop = input.LT(-1);
 
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)((Antlr.Runtime.RuleReturnScope)retval).Tree, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             ReportError(re);
-            Recover((Antlr.Runtime.IIntStream)input, re);
-            ((Antlr.Runtime.RuleReturnScope)retval).Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)retval).Start, input.LT(-1), re);
+            Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
         }
         finally

@@ -206,13 +206,13 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	// token and subtree streams alone.
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 315:2: -> ^( COND_BLOCK ( INV )? ( ( statement )+ )? )
     	            	{
     	            	    // Sigma300.g:315:5: ^( COND_BLOCK ( INV )? ( ( statement )+ )? )
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(COND_BLOCK, "COND_BLOCK"), root_1);
+    	            	    object root_1 = adaptor.GetNilNode();
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(COND_BLOCK, "COND_BLOCK"), root_1);
 
     	            	    // Sigma300.g:315:21: ( INV )?
     	            	    if ( stream_INV.HasNext )
@@ -326,16 +326,16 @@ public partial class S300Parser : Sigma300.SigmaParser
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 317:2: -> ^( ELSE_BLOCK ( ( statement )+ )? )
     	            	{
     	            	    // Sigma300.g:317:5: ^( ELSE_BLOCK ( ( statement )+ )? )
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
+    	            	    object root_1 = adaptor.GetNilNode();
     	            	    // ELSE_BLOCK is a separate node and is not attached to any COND_BLOCK.
     	            	    // Pairing an else with its preceding if is left to whoever consumes
     	            	    // the sequence of blocks.
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(ELSE_BLOCK, "ELSE_BLOCK"), root_1);
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(ELSE_BLOCK, "ELSE_BLOCK"), root_1);
 
     	            	    // Sigma300.g:317:18: ( ( statement )+ )?
     	            	    if ( stream_statement.HasNext )
@@ -366,7 +366,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
     		// This collapses the nil wrapper. A single child becomes the result, so callers
     		// receive the block node directly.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException e) 
@@ -375,7 +375,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		// look for an error node in the tree instead of catching an exception.
     		ReportError(e);
     		Recover(input,e);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 
@@ -438,20 +438,20 @@ public partial class S300Parser : Sigma300.SigmaParser
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// Sigma300.g:321:3: -> ^( REPORT NOP )
                     	{
                     	    // Sigma300.g:321:6: ^( REPORT NOP )
                     	    {
-                    	    object root_1 = (object)adaptor.GetNilNode();
+                    	    object root_1 = adaptor.GetNilNode();
                     	    // The matched token itself becomes the root, so the node keeps the
                     	    // directive token's text and position.
-                    	    root_1 = (object)adaptor.BecomeRoot(stream_REPORT.NextNode(), root_1);
+                    	    root_1 = adaptor.BecomeRoot(stream_REPORT.NextNode(), root_1);
 
                     	    // NOP is created fresh instead of coming from the input. That means it
                     	    // has no source position, and every one of these directive nodes
                     	    // always has exactly one child.
-                    	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+                    	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
 
                     	    adaptor.AddChild(root_0, root_1);
                     	    }
@@ -470,17 +470,17 @@ public partial class S300Parser : Sigma300.SigmaParser
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// Sigma300.g:323:3: -> ^( REPORT_TEXT NOP )
                     	{
                     	    // Sigma300.g:323:6: ^( REPORT_TEXT NOP )
                     	    {
-                    	    object root_1 = (object)adaptor.GetNilNode();
+                    	    object root_1 = adaptor.GetNilNode();
                     	    // Same shape as REPORT: the REPORT_TEXT token is the root with a
                     	    // single synthetic NOP child.
-                    	    root_1 = (object)adaptor.BecomeRoot(stream_REPORT_TEXT.NextNode(), root_1);
+                    	    root_1 = adaptor.BecomeRoot(stream_REPORT_TEXT.NextNode(), root_1);
 
-                    	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+                    	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
 
                     	    adaptor.AddChild(root_0, root_1);
                     	    }
@@ -492,14 +492,14 @@ public partial class S300Parser : Sigma300.SigmaParser
             }
             retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException e) 
     	{
     		ReportError(e);
     		Recover(input,e);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 
@@ -535,17 +535,17 @@ public partial class S300Parser : Sigma300.SigmaParser
             	retval.Tree = root_0;
             	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// Sigma300.g:327:3: -> ^( CONFIG NOP )
             	{
             	    // Sigma300.g:328:3: ^( CONFIG NOP )
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // NextNode takes the single CONFIG token added just above. A second call would
             	    // fail, because each rewrite alternative reads the stream only once.
-            	    root_1 = (object)adaptor.BecomeRoot(stream_CONFIG.NextNode(), root_1);
+            	    root_1 = adaptor.BecomeRoot(stream_CONFIG.NextNode(), root_1);
 
-            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+            	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
 
             	    adaptor.AddChild(root_0, root_1);
             	    }
@@ -557,14 +557,14 @@ public partial class S300Parser : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException e) 
     	{
     		ReportError(e);
     		Recover(input,e);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 
@@ -600,17 +600,17 @@ public partial class S300Parser : Sigma300.SigmaParser
             	retval.Tree = root_0;
             	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// Sigma300.g:335:3: -> ^( DEBUG NOP )
             	{
             	    // Sigma300.g:336:3: ^( DEBUG NOP )
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // The DEBUG token becomes the root, which keeps its text and line information
             	    // on the node.
-            	    root_1 = (object)adaptor.BecomeRoot(stream_DEBUG.NextNode(), root_1);
+            	    root_1 = adaptor.BecomeRoot(stream_DEBUG.NextNode(), root_1);
 
-            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+            	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
 
             	    adaptor.AddChild(root_0, root_1);
             	    }
@@ -622,14 +622,14 @@ public partial class S300Parser : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException e) 
     	{
     		ReportError(e);
     		Recover(input,e);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 
@@ -665,17 +665,17 @@ public partial class S300Parser : Sigma300.SigmaParser
             	retval.Tree = root_0;
             	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// Sigma300.g:342:3: -> ^( REGION NOP )
             	{
             	    // Sigma300.g:343:3: ^( REGION NOP )
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // The REGION token becomes the root, and the NOP child is added below it. This
             	    // gives the same two-level shape as the other directive nodes.
-            	    root_1 = (object)adaptor.BecomeRoot(stream_REGION.NextNode(), root_1);
+            	    root_1 = adaptor.BecomeRoot(stream_REGION.NextNode(), root_1);
 
-            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+            	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
 
             	    adaptor.AddChild(root_0, root_1);
             	    }
@@ -687,7 +687,7 @@ public partial class S300Parser : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
         catch (RecognitionException e) 
@@ -696,7 +696,7 @@ public partial class S300Parser : Sigma300.SigmaParser
     		Recover(input,e);
     	// On failure the result is an error node spanning from the start token to the last
     	// consumed token, so the caller always gets a non-null tree.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 

@@ -54,8 +54,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					// The offset counts only when the optional child was matched. For example,
 					// address 100 with "-4" gives 96 before CheckMemAddress.
 					if( ((b != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)b).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)b).Start)) : null) != null ) {
+				input.TreeAdaptor.GetTokenStartIndex(b.Start),
+				input.TreeAdaptor.GetTokenStopIndex(b.Start)) : null) != null ) {
 						value += ((b != null) ? b.offset : default(int));
 					}
 
@@ -134,8 +134,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					int value = _alloc.GetMemAddress( (a!=null?a.Text:null), _memory, _module, _line, true );
 
 					if( ((b != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)b).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)b).Start)) : null) != null ) {
+				input.TreeAdaptor.GetTokenStartIndex(b.Start),
+				input.TreeAdaptor.GetTokenStopIndex(b.Start)) : null) != null ) {
 						value += ((b != null) ? b.offset : default(int));
 					}
 
@@ -392,8 +392,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				// Without an offset a zero argument is recorded, so both copy forms supply the
 				// same argument count.
 				if( ((a != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)a).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)a).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(a.Start),
+				input.TreeAdaptor.GetTokenStopIndex(a.Start)) : null) == null ) {
 					Args( 0 );
 				}
 
@@ -712,8 +712,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 					// With no width token MODE.SINGLE is added, so the argument list has the same
 					// shape whether or not a width is written.
 					if( ((move_width3 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)move_width3).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)move_width3).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(move_width3.Start),
+				input.TreeAdaptor.GetTokenStopIndex(move_width3.Start)) : null) == null ) {
 						Args( MODE.SINGLE );
 					}
 					Type( Instructions.move_imm_imm );
@@ -786,8 +786,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				// The defaults of offset 0 and flag false are added only when no pre/post offset
 				// was matched, so the indexed side always has two offset slots.
 				if( ((pre_post_offset4 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset4).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset4).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset4.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset4.Start)) : null) == null ) {
 					Args( 0 );
 					Args( false );
 				}
@@ -818,8 +818,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 					// The width argument comes after the offset slots, and SINGLE is the default.
 					if( ((move_width3 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)move_width3).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)move_width3).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(move_width3.Start),
+				input.TreeAdaptor.GetTokenStopIndex(move_width3.Start)) : null) == null ) {
 						Args( MODE.SINGLE );
 					}
 					Type( Instructions.move_imm_idx );
@@ -892,8 +892,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				// Same default offset slots as the other side of the move, added only when no
 				// pre/post offset was matched.
 				if( ((pre_post_offset5 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset5).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset5).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset5.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset5.Start)) : null) == null ) {
 					Args( 0 );
 					Args( false );
 				}
@@ -923,8 +923,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 
 					if( ((move_width4 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)move_width4).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)move_width4).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(move_width4.Start),
+				input.TreeAdaptor.GetTokenStopIndex(move_width4.Start)) : null) == null ) {
 						Args( MODE.SINGLE );
 					}
 					Type( Instructions.move_idx_imm );
@@ -998,8 +998,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				// A missing pre/post offset still needs two argument slots (offset 0 and the flag
 				// false), so the pointer's arguments keep a fixed position for later indexing.
 				if( ((pre_post_offset6 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset6).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset6).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset6.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset6.Start)) : null) == null ) {
 					Args( 0 );
 					Args( false );
 				}
@@ -1032,8 +1032,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 
 				if( ((pre_post_offset7 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset7).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset7).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset7.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset7.Start)) : null) == null ) {
 					Args( 0 );
 					Args( false );
 				}
@@ -1062,8 +1062,8 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 				// With no width token the move defaults to MODE.SINGLE, so a width argument is
 				// always present after the offsets.
 				if( ((move_width8 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)move_width8).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)move_width8).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(move_width8.Start),
+				input.TreeAdaptor.GetTokenStopIndex(move_width8.Start)) : null) == null ) {
 					Args( MODE.SINGLE );
 				}
 
@@ -1120,21 +1120,21 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 					// Ptr Post offset (pointer_index vs. no pointer_index)
 					if( ((pre_post_offset6 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset6).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset6).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset6.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset6.Start)) : null) == null ) {
 						if( ((ptr_increment10 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)ptr_increment10).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)ptr_increment10).Start)) : null) != null ) {
+				input.TreeAdaptor.GetTokenStartIndex(ptr_increment10.Start),
+				input.TreeAdaptor.GetTokenStopIndex(ptr_increment10.Start)) : null) != null ) {
 							_args[2] = dest_inc;
 							_args[3] = false;
 						}
 					}
 					if( ((pre_post_offset7 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset7).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset7).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset7.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset7.Start)) : null) == null ) {
 						if( ((ptr_increment9 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)ptr_increment9).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)ptr_increment9).Start)) : null) != null ) {
+				input.TreeAdaptor.GetTokenStartIndex(ptr_increment9.Start),
+				input.TreeAdaptor.GetTokenStopIndex(ptr_increment9.Start)) : null) != null ) {
 							_args[6] = send_inc;
 							_args[7] = false;
 						}
@@ -1142,14 +1142,14 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
 					// Ptr Pre offset (pointer_index vs. no pointer_index)
 					if( ((pre_post_offset6 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset6).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset6).Start)) : null) == null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset6.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset6.Start)) : null) == null ) {
 						if( ((pre_post_offset7 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)pre_post_offset7).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)pre_post_offset7).Start)) : null) != null ) {
+				input.TreeAdaptor.GetTokenStartIndex(pre_post_offset7.Start),
+				input.TreeAdaptor.GetTokenStopIndex(pre_post_offset7.Start)) : null) != null ) {
 							if( ((ptr_increment9 != null) ? input.TokenStream.ToString(
-				input.TreeAdaptor.GetTokenStartIndex(((RuleReturnScope)ptr_increment9).Start),
-				input.TreeAdaptor.GetTokenStopIndex(((RuleReturnScope)ptr_increment9).Start)) : null) != null ) {
+				input.TreeAdaptor.GetTokenStartIndex(ptr_increment9.Start),
+				input.TreeAdaptor.GetTokenStopIndex(ptr_increment9.Start)) : null) != null ) {
 								_args[2] = send_inc;
 								_args[3] = false;
 							}

@@ -755,7 +755,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                 	// offset stays true unless a ptr_offset was matched and its text span is
                 	// non-null. A stack increment therefore always returns true, and only a
                 	// pointer offset can return false.
-                	if ((ptr_offset4 != null ? input.TokenStream.ToString(input.TreeAdaptor.GetTokenStartIndex(((S300TreeParser.ptr_offset_return)ptr_offset4).Start),input.TreeAdaptor.GetTokenStopIndex(((S300TreeParser.ptr_offset_return)ptr_offset4).Start)) : null) != null)
+                	if ((ptr_offset4 != null ? input.TokenStream.ToString(input.TreeAdaptor.GetTokenStartIndex(ptr_offset4.Start),input.TreeAdaptor.GetTokenStopIndex(ptr_offset4.Start)) : null) != null)
                 	{ 
                 		offset = ptr_offset4!=null ? ptr_offset4.offset : false;
                 	}

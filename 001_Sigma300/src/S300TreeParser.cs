@@ -1000,11 +1000,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
                         // parsed.
                         if ( ( accum_fields13 != null ? input.TokenStream.ToString(
                             input.TreeAdaptor.GetTokenStartIndex(accum_fields13.Start),
-                            input.TreeAdaptor.GetTokenStopIndex(accum_fields13.Start)) : (string)null ) != null )
+                            input.TreeAdaptor.GetTokenStopIndex(accum_fields13.Start)) : null) != null )
                         {
                             vresult = TokenDecode.GetFld(  ( accum_fields13 != null ? input.TokenStream.ToString(
                             input.TreeAdaptor.GetTokenStartIndex(accum_fields13.Start),
-                            input.TreeAdaptor.GetTokenStopIndex(accum_fields13.Start)) : (string)null ) );
+                            input.TreeAdaptor.GetTokenStopIndex(accum_fields13.Start)) : null) );
                         }
                         else
                         {
@@ -1073,11 +1073,11 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
                         if ( ( accum_fields14 != null ? input.TokenStream.ToString(
                             input.TreeAdaptor.GetTokenStartIndex(accum_fields14.Start),
-                            input.TreeAdaptor.GetTokenStopIndex(accum_fields14.Start)) : (string)null ) != null )
+                            input.TreeAdaptor.GetTokenStopIndex(accum_fields14.Start)) : null) != null )
                         {
                             vresult = TokenDecode.GetFld(  ( accum_fields14 != null ? input.TokenStream.ToString(
                             input.TreeAdaptor.GetTokenStartIndex(accum_fields14.Start),
-                            input.TreeAdaptor.GetTokenStopIndex(accum_fields14.Start)) : (string)null ) );
+                            input.TreeAdaptor.GetTokenStopIndex(accum_fields14.Start)) : null) );
                         }
                         else
                         {
@@ -1146,7 +1146,7 @@ public partial class S300TreeParser : Antlr.Runtime.Tree.TreeParser
 
                         if ( ( acc_sat_flds15 != null ? input.TokenStream.ToString(
                             input.TreeAdaptor.GetTokenStartIndex(acc_sat_flds15.Start),
-                            input.TreeAdaptor.GetTokenStopIndex(acc_sat_flds15.Start)) : (string)null ) == null )
+                            input.TreeAdaptor.GetTokenStopIndex(acc_sat_flds15.Start)) : null) == null )
                         {
                             Args( Sigma300.FLD.SAT32 );
                         }

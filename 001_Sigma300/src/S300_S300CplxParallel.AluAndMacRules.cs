@@ -242,13 +242,13 @@ public partial class S300_S300CplxParallel : SigmaParser
           RewriteRuleTokenStream stream_x1 = new RewriteRuleTokenStream(adaptor, "token x1", x1);
           RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-          root_0 = (object)adaptor.GetNilNode();
+          root_0 = adaptor.GetNilNode();
           // -> ^( DUALALU_REG[\"DUALALU_REG\"] $x0 $x1 $px1 $px0 )
           {
-              object root_1 = (object)adaptor.GetNilNode();
+              object root_1 = adaptor.GetNilNode();
               // The child order x0, x1, px1, px0 is the layout that code generation reads: the add
               // destination, the subtract destination, then the two shared sources.
-              root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(DUALALU_REG, "DUALALU_REG"), root_1);
+              root_1 = adaptor.BecomeRoot(adaptor.Create(DUALALU_REG, "DUALALU_REG"), root_1);
 
               adaptor.AddChild(root_1, stream_x0.NextNode());
               adaptor.AddChild(root_1, stream_x1.NextNode());
@@ -264,7 +264,7 @@ public partial class S300_S300CplxParallel : SigmaParser
 
           retval.Stop = input.LT(-1);
 
-          retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+          retval.Tree = adaptor.RulePostProcessing(root_0);
           adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     }
     catch (RecognitionException re) 
@@ -273,7 +273,7 @@ public partial class S300_S300CplxParallel : SigmaParser
         Recover(input,re);
 	// After a failure the rule still returns an error node covering the tokens consumed so far, so
 	// callers always get a non-null tree.
-	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     }
     return retval;
   }
@@ -423,11 +423,11 @@ public partial class S300_S300CplxParallel : SigmaParser
           	retval.Tree = root_0;
           	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-          	root_0 = (object)adaptor.GetNilNode();
+          	root_0 = adaptor.GetNilNode();
           	// -> ^( SINGLEMULT_CC[\"SINGLEMULT_CC\"] ACCUMAB cplx_mac_op cplx_xy )
           	{
-          	    object root_1 = (object)adaptor.GetNilNode();
-          	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLEMULT_CC, "SINGLEMULT_CC"), root_1);
+          	    object root_1 = adaptor.GetNilNode();
+          	    root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLEMULT_CC, "SINGLEMULT_CC"), root_1);
 
           	    // The destination goes first, then the cplx_mac_op pair, then the cplx_xy operand,
           	    // whatever order the source text used.
@@ -443,14 +443,14 @@ public partial class S300_S300CplxParallel : SigmaParser
 
           retval.Stop = input.LT(-1);
 
-          retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+          retval.Tree = adaptor.RulePostProcessing(root_0);
           adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     }
     catch (RecognitionException re) 
     {
         ReportError(re);
         Recover(input,re);
-	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     }
     return retval;
   }
@@ -535,13 +535,13 @@ public partial class S300_S300CplxParallel : SigmaParser
           	    	retval.Tree = root_0;
           	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-          	    	root_0 = (object)adaptor.GetNilNode();
+          	    	root_0 = adaptor.GetNilNode();
           	    	// -> cplx_xy NONE
           	    	{
           	    	    // A plain XY operand gets a synthesised NONE node, so its shape matches
           	    	    // the conjugated case.
           	    	    adaptor.AddChild(root_0, stream_cplx_xy.NextTree());
-          	    	    adaptor.AddChild(root_0, (object)adaptor.Create(NONE, "NONE"));
+          	    	    adaptor.AddChild(root_0, adaptor.Create(NONE, "NONE"));
           	    	}
 
           	    	retval.Tree = root_0;retval.Tree = root_0;}
@@ -574,7 +574,7 @@ public partial class S300_S300CplxParallel : SigmaParser
           	    	retval.Tree = root_0;
           	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-          	    	root_0 = (object)adaptor.GetNilNode();
+          	    	root_0 = adaptor.GetNilNode();
           	    	// -> cplx_xy CONJ
           	    	{
           	    	    // The operand comes before CONJ, which reverses the source order, so the
@@ -600,13 +600,13 @@ public partial class S300_S300CplxParallel : SigmaParser
           	    	retval.Tree = root_0;
           	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-          	    	root_0 = (object)adaptor.GetNilNode();
+          	    	root_0 = adaptor.GetNilNode();
           	    	// -> ACCUMAB NONE
           	    	{
           	    	    adaptor.AddChild(root_0, stream_ACCUMAB.NextNode());
           	    	    // An accumulator operand also gets NONE, because conjugation is only
           	    	    // accepted on XY registers.
-          	    	    adaptor.AddChild(root_0, (object)adaptor.Create(NONE, "NONE"));
+          	    	    adaptor.AddChild(root_0, adaptor.Create(NONE, "NONE"));
           	    	}
 
           	    	retval.Tree = root_0;retval.Tree = root_0;}
@@ -616,14 +616,14 @@ public partial class S300_S300CplxParallel : SigmaParser
           }
           retval.Stop = input.LT(-1);
 
-          retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+          retval.Tree = adaptor.RulePostProcessing(root_0);
           adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     }
     catch (RecognitionException re) 
     {
         ReportError(re);
         Recover(input,re);
-	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     }
     return retval;
   }

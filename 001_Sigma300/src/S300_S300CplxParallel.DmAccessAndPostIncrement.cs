@@ -73,12 +73,12 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	retval.Tree = root_0;
     	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// -> ^( PRLL_ST1 cplx_prll_str cplx_prll_dm1 )
     	    	{
     	    	    {
-    	    	    object root_1 = (object)adaptor.GetNilNode();
-    	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_ST1, "PRLL_ST1"), root_1);
+    	    	    object root_1 = adaptor.GetNilNode();
+    	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_ST1, "PRLL_ST1"), root_1);
 
     	    	    // The rewrite puts the store operand first and the DM1 operand second under
     	    	    // PRLL_ST1. This is the reverse of the source order, so code generation reads
@@ -96,7 +96,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
@@ -105,7 +105,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     		// node. SigmaParseExcpetion is not caught in this rule, so it is passed to the caller.
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{
@@ -291,7 +291,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	retval.Tree = root_0;
     	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// -> ptrindex ( ptr_mod_cp )?
     	    	{
     	    	    adaptor.AddChild(root_0, stream_ptrindex.NextTree());
@@ -309,14 +309,14 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{
@@ -491,7 +491,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    	retval.Tree = root_0;
     	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// -> ptrindex ( ptr_mod_cp )?
     	    	{
     	    	    adaptor.AddChild(root_0, stream_ptrindex.NextTree());
@@ -509,14 +509,14 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{
@@ -585,7 +585,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    {
     	        case 1 :
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	PushFollow(FOLLOW_pre_offset_in_ptr_mod_cp1315);
     	            	pre_offset24 = gS300.pre_offset();
@@ -597,7 +597,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	            break;
     	        case 2 :
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	PushFollow(FOLLOW_ptr_modify_in_ptr_mod_cp1319);
     	            	ptr_modify23 = gS300.ptr_modify();
@@ -621,14 +621,14 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{
@@ -655,7 +655,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 		try 
     	{
     	    {
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
 
     	    	// The separator is matched only for its syntax. Its result adds nothing to the
     	    	// tree.
@@ -676,14 +676,14 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{
@@ -734,7 +734,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    {
     	        case 1 :
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	PushFollow(FOLLOW_cplx_norm_inc_in_cplx_post_inc1420);
     	            	cplx_norm_inc27 = cplx_norm_inc(memix);
@@ -747,7 +747,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	            break;
     	        case 2 :
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	PushFollow(FOLLOW_cplx_rb_inc_in_cplx_post_inc1435);
     	            	cplx_rb_inc28 = cplx_rb_inc();
@@ -765,14 +765,14 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	    }
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{

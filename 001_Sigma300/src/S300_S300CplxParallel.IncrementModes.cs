@@ -22,7 +22,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cplx_norm_inc_return cplx_norm_inc(int memix)
     {
         S300_S300CplxParallel.cplx_norm_inc_return retval = new S300_S300CplxParallel.cplx_norm_inc_return();
-        ((RuleReturnScope)retval).Start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         S300_S300DAGInstructions.ptrindex_return ptrindex10 = default(S300_S300DAGInstructions.ptrindex_return);
@@ -36,7 +36,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
         {
             // ptrindex ( cplx_inc_dec | cplx_inc_mod )
             {
-                root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 // ptrindex
                 {
@@ -45,20 +45,20 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                     state._fsp--;
 
-                    ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)ptrindex10).Tree);
+                    adaptor.AddChild(root_0, ptrindex10.Tree);
 
                 }
 
                 // ( cplx_inc_dec | cplx_inc_mod )
                 int alt2 = 2;
-                int LA2_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
+                int LA2_0 = input.LA(1);
 
                 // INCREASE alone cannot pick the branch because both sub-rules may start with it,
                 // so the second token decides: POINTER_MOD selects the modulo form, INTEGER or
                 // MINUS the numeric one.
                 if (LA2_0 == S300TokenTypes.INCREASE)
                 {
-                    int LA2_1 = ((Antlr.Runtime.IIntStream)input).LA(2);
+                    int LA2_1 = input.LA(2);
 
                     if (LA2_1 == S300TokenTypes.POINTER_MOD)
                     {
@@ -102,7 +102,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                             state._fsp--;
 
-                            ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)cplx_inc_dec12).Tree);
+                            adaptor.AddChild(root_0, cplx_inc_dec12.Tree);
 
                         }
                         break;
@@ -114,7 +114,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                             state._fsp--;
 
-                            ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)cplx_inc_mod11).Tree);
+                            adaptor.AddChild(root_0, cplx_inc_mod11.Tree);
 
                         }
                         break;
@@ -123,7 +123,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // The slot is the ptrindex text up to the first '.', e.g. "p3.x" gives "p3"; text
                 // with no '.' is kept whole, so the result is never null once ptrindex has
                 // matched.
-                retval.index = input.ToString((IToken)((RuleReturnScope)ptrindex10).Start, (IToken)((RuleReturnScope)ptrindex10).Stop).Split(new char[] { '.' })[0];
+                retval.index = input.ToString((IToken)ptrindex10.Start, (IToken)ptrindex10.Stop).Split(new char[] { '.' })[0];
                 // Only the modulo form carries a slot of its own; after the numeric form
                 // cplx_inc_mod11 stays null and no comparison is made.
                 if ((cplx_inc_mod11 != null ? cplx_inc_mod11.index : null) != null)
@@ -142,11 +142,11 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
             }
 
-            ((RuleReturnScope)retval).Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).RulePostProcessing(root_0);
-            ((ITreeAdaptor)adaptor).SetTokenBoundaries(((RuleReturnScope)retval).Tree, (IToken)((RuleReturnScope)retval).Start,
-                (IToken)((RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start,
+                (IToken)retval.Stop);
         }
         catch (RecognitionException e)
         {
@@ -154,7 +154,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             // tree, so callers keep parsing after a syntax error.
             ReportError(e);
             Recover(input, e);
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).ErrorNode(input, (IToken)((RuleReturnScope)retval).Start,
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start,
                 input.LT(-1), e);
         }
 
@@ -168,7 +168,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cplx_rb_inc_return cplx_rb_inc()
     {
         S300_S300CplxParallel.cplx_rb_inc_return retval = new S300_S300CplxParallel.cplx_rb_inc_return();
-        ((RuleReturnScope)retval).Start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken POINTER_MOD14 = null;
@@ -198,7 +198,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 // ( OPENPAREN )?
                 int alt4 = 2;
-                int LA4_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
+                int LA4_0 = input.LA(1);
 
                 // Token types 4 and 6 are matched by number here; the OPENPAREN and CLOSEPAREN
                 // labels are taken from the comments and follow labels beside them.
@@ -225,7 +225,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 // ( DIV INTEGER )?
                 int alt3 = 2;
-                int LA3_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
+                int LA3_0 = input.LA(1);
 
                 if (LA3_0 == S300TokenTypes.DIV)
                 {
@@ -249,7 +249,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 // ( CLOSEPAREN )?
                 int alt5 = 2;
-                int LA5_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
+                int LA5_0 = input.LA(1);
 
                 // The parentheses are optional and checked one at a time, so an opening paren with
                 // no closing one, or the reverse, is accepted.
@@ -291,37 +291,37 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 // AST REWRITE
                 // elements:          INCREASE, POINTER_LEN, POINTER_MOD
                 // rule labels:       retval
-                ((RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
                 // stream_retval is created but the rewrite below does not read it.
                 RewriteRuleSubtreeStream stream_retval =
-                    new RewriteRuleSubtreeStream(adaptor, "token retval", (object)retval != null ? ((RuleReturnScope)retval).Tree : null);
+                    new RewriteRuleSubtreeStream(adaptor, "token retval", retval != null ? retval.Tree : null);
 
                 // The rewrite keeps only the modulo register, INCREASE and the length register.
                 // Parentheses, DIV and the divisor INTEGER are matched and buffered but left out
                 // of the tree, so later stages do not see the divisor.
-                root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                root_0 = adaptor.GetNilNode();
                 // -> POINTER_MOD INCREASE POINTER_LEN
                 {
-                    ((ITreeAdaptor)adaptor).AddChild(root_0, stream_POINTER_MOD.NextNode());
-                    ((ITreeAdaptor)adaptor).AddChild(root_0, stream_INCREASE.NextNode());
-                    ((ITreeAdaptor)adaptor).AddChild(root_0, stream_POINTER_LEN.NextNode());
+                    adaptor.AddChild(root_0, stream_POINTER_MOD.NextNode());
+                    adaptor.AddChild(root_0, stream_INCREASE.NextNode());
+                    adaptor.AddChild(root_0, stream_POINTER_LEN.NextNode());
 
                 }
 
-                ((RuleReturnScope)retval).Tree = root_0;
+                retval.Tree = root_0;
             }
 
-            ((RuleReturnScope)retval).Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).RulePostProcessing(root_0);
-            ((ITreeAdaptor)adaptor).SetTokenBoundaries(((RuleReturnScope)retval).Tree, (IToken)((RuleReturnScope)retval).Start,
-                (IToken)((RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start,
+                (IToken)retval.Stop);
         }
         catch (RecognitionException e)
         {
             ReportError(e);
             Recover(input, e);
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).ErrorNode(input, (IToken)((RuleReturnScope)retval).Start,
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start,
                 input.LT(-1), e);
         }
 
@@ -335,7 +335,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cplx_inc_mod_return cplx_inc_mod()
     {
         S300_S300CplxParallel.cplx_inc_mod_return retval = new S300_S300CplxParallel.cplx_inc_mod_return();
-        ((RuleReturnScope)retval).Start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken POINTER_MOD21 = null;
@@ -348,31 +348,31 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
         {
             // INCREASE POINTER_MOD
             {
-                root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 INCREASE22 = (IToken)Match(input, S300TokenTypes.INCREASE, FOLLOW_INCREASE_in_cplx_inc_mod1541);
-                INCREASE22_tree = (object)((ITreeAdaptor)adaptor).Create(INCREASE22);
-                ((ITreeAdaptor)adaptor).AddChild(root_0, INCREASE22_tree);
+                INCREASE22_tree = adaptor.Create(INCREASE22);
+                adaptor.AddChild(root_0, INCREASE22_tree);
 
                 POINTER_MOD21 = (IToken)Match(input, S300TokenTypes.POINTER_MOD, FOLLOW_POINTER_MOD_in_cplx_inc_mod1545);
-                POINTER_MOD21_tree = (object)((ITreeAdaptor)adaptor).Create(POINTER_MOD21);
-                ((ITreeAdaptor)adaptor).AddChild(root_0, POINTER_MOD21_tree);
+                POINTER_MOD21_tree = adaptor.Create(POINTER_MOD21);
+                adaptor.AddChild(root_0, POINTER_MOD21_tree);
 
                 retval.index = ((POINTER_MOD21 != null) ? POINTER_MOD21.Text : null).Split(new char[] { '.' })[0];
 
             }
 
-            ((RuleReturnScope)retval).Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).RulePostProcessing(root_0);
-            ((ITreeAdaptor)adaptor).SetTokenBoundaries(((RuleReturnScope)retval).Tree, (IToken)((RuleReturnScope)retval).Start,
-                (IToken)((RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start,
+                (IToken)retval.Stop);
         }
         catch (RecognitionException e)
         {
             ReportError(e);
             Recover(input, e);
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).ErrorNode(input, (IToken)((RuleReturnScope)retval).Start,
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start,
                 input.LT(-1), e);
         }
 
@@ -386,7 +386,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cplx_inc_dec_return cplx_inc_dec()
     {
         S300_S300CplxParallel.cplx_inc_dec_return retval = new S300_S300CplxParallel.cplx_inc_dec_return();
-        ((RuleReturnScope)retval).Start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken set23 = null;
@@ -399,17 +399,17 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
         {
             // ( INCREASE | DECREASE ) number
             {
-                root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 // The token is read before the type test so it can be turned into a tree node once
                 // the test passes.
-                set23 = (IToken)input.LT(1);
+                set23 = input.LT(1);
                 if (input.LA(1) ==
                     S300TokenTypes.INCREASE || input.LA(1) == S300TokenTypes.DECREASE)
                 {
                     input.Consume();
-                    set23_tree = (object)((ITreeAdaptor)adaptor).Create(set23);
-                    ((ITreeAdaptor)adaptor).AddChild(root_0, set23_tree);
+                    set23_tree = adaptor.Create(set23);
+                    adaptor.AddChild(root_0, set23_tree);
                     // After a token has matched, error recovery ends and later errors are reported
                     // again instead of being held back.
                     state.errorRecovery = false;
@@ -426,21 +426,21 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 state._fsp--;
 
-                ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)number24).Tree);
+                adaptor.AddChild(root_0, number24.Tree);
 
             }
 
-            ((RuleReturnScope)retval).Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).RulePostProcessing(root_0);
-            ((ITreeAdaptor)adaptor).SetTokenBoundaries(((RuleReturnScope)retval).Tree, (IToken)((RuleReturnScope)retval).Start,
-                (IToken)((RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start,
+                (IToken)retval.Stop);
         }
         catch (RecognitionException e)
         {
             ReportError(e);
             Recover(input, e);
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).ErrorNode(input, (IToken)((RuleReturnScope)retval).Start,
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start,
                 input.LT(-1), e);
         }
 
@@ -454,7 +454,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cplx_prll_str_return cplx_prll_str()
     {
         S300_S300CplxParallel.cplx_prll_str_return retval = new S300_S300CplxParallel.cplx_prll_str_return();
-        ((RuleReturnScope)retval).Start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken ACCUMAB25 = null;
@@ -467,15 +467,15 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
         {
             // ACCUMAB ( cplx_accum_fld_ )?
             {
-                root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 ACCUMAB25 = (IToken)Match(input, S300TokenTypes.ACCUMAB, FOLLOW_ACCUMAB_in_cplx_prll_str1770);
-                ACCUMAB25_tree = (object)((ITreeAdaptor)adaptor).Create(ACCUMAB25);
-                ((ITreeAdaptor)adaptor).AddChild(root_0, ACCUMAB25_tree);
+                ACCUMAB25_tree = adaptor.Create(ACCUMAB25);
+                adaptor.AddChild(root_0, ACCUMAB25_tree);
 
                 // ( cplx_accum_fld_ )?
                 int alt5 = 2;
-                int LA5_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
+                int LA5_0 = input.LA(1);
 
                 // This range test depends on RF through RHL having consecutive token numbers, with
                 // RH checked on its own; renumbering the tokens would change which fields start
@@ -495,7 +495,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                             state._fsp--;
 
-                            ((ITreeAdaptor)adaptor).AddChild(root_0, ((RuleReturnScope)cplx_accum_fld_26).Tree);
+                            adaptor.AddChild(root_0, cplx_accum_fld_26.Tree);
 
                         }
                         break;
@@ -503,17 +503,17 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
             }
 
-            ((RuleReturnScope)retval).Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).RulePostProcessing(root_0);
-            ((ITreeAdaptor)adaptor).SetTokenBoundaries(((RuleReturnScope)retval).Tree, (IToken)((RuleReturnScope)retval).Start,
-                (IToken)((RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start,
+                (IToken)retval.Stop);
         }
         catch (RecognitionException e)
         {
             ReportError(e);
             Recover(input, e);
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).ErrorNode(input, (IToken)((RuleReturnScope)retval).Start,
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start,
                 input.LT(-1), e);
         }
 
@@ -526,7 +526,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cplx_accum_fld__return cplx_accum_fld_()
     {
         S300_S300CplxParallel.cplx_accum_fld__return retval = new S300_S300CplxParallel.cplx_accum_fld__return();
-        ((RuleReturnScope)retval).Start = input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken RH27 = null;
@@ -543,7 +543,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             int alt6 = 3;
             // The branch is decided before any tree is built, so an unexpected token throws
             // NoViableAltException and becomes an error node with nothing consumed by this rule.
-            switch (((Antlr.Runtime.IIntStream)input).LA(1))
+            switch (input.LA(1))
             {
                 case S300TokenTypes.RH:
                     {
@@ -574,33 +574,33 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 case 1:
                     // RH
                     {
-                        root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                        root_0 = adaptor.GetNilNode();
 
                         RH27 = (IToken)Match(input, S300TokenTypes.RH, FOLLOW_RH_in_cplx_accum_fld_1784);
-                        RH27_tree = (object)((ITreeAdaptor)adaptor).Create(RH27);
-                        ((ITreeAdaptor)adaptor).AddChild(root_0, RH27_tree);
+                        RH27_tree = adaptor.Create(RH27);
+                        adaptor.AddChild(root_0, RH27_tree);
 
                     }
                     break;
                 case 2:
                     // RF
                     {
-                        root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                        root_0 = adaptor.GetNilNode();
 
                         RF28 = (IToken)Match(input, S300TokenTypes.RF, FOLLOW_RF_in_cplx_accum_fld_1786);
-                        RF28_tree = (object)((ITreeAdaptor)adaptor).Create(RF28);
-                        ((ITreeAdaptor)adaptor).AddChild(root_0, RF28_tree);
+                        RF28_tree = adaptor.Create(RF28);
+                        adaptor.AddChild(root_0, RF28_tree);
 
                     }
                     break;
                 case 3:
                     // RHL
                     {
-                        root_0 = (object)((ITreeAdaptor)adaptor).GetNilNode();
+                        root_0 = adaptor.GetNilNode();
 
                         RHL29 = (IToken)Match(input, S300TokenTypes.RHL, FOLLOW_RHL_in_cplx_accum_fld_1788);
-                        RHL29_tree = (object)((ITreeAdaptor)adaptor).Create(RHL29);
-                        ((ITreeAdaptor)adaptor).AddChild(root_0, RHL29_tree);
+                        RHL29_tree = adaptor.Create(RHL29);
+                        adaptor.AddChild(root_0, RHL29_tree);
 
                     }
                     break;
@@ -613,17 +613,17 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 rhFieldSeen = true;
             }
 
-            ((RuleReturnScope)retval).Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).RulePostProcessing(root_0);
-            ((ITreeAdaptor)adaptor).SetTokenBoundaries(((RuleReturnScope)retval).Tree, (IToken)((RuleReturnScope)retval).Start,
-                (IToken)((RuleReturnScope)retval).Stop);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start,
+                (IToken)retval.Stop);
         }
         catch (RecognitionException e)
         {
             ReportError(e);
             Recover(input, e);
-            ((RuleReturnScope)retval).Tree = (object)((ITreeAdaptor)adaptor).ErrorNode(input, (IToken)((RuleReturnScope)retval).Start,
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start,
                 input.LT(-1), e);
         }
 

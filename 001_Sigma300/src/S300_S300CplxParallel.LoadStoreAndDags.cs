@@ -144,14 +144,14 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
             	    	RewriteRuleSubtreeStream stream_x = new RewriteRuleSubtreeStream(adaptor, "rule x", x!=null ? x.Tree : null);
 
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    	// -> ^( PRLL_LDST_OFF cplx_ldst_dm0 ( $x )? NOP ( $y )? )
             	    	{
-            	    	    object root_1 = (object)adaptor.GetNilNode();
+            	    	    object root_1 = adaptor.GetNilNode();
             	    	    // Child layout for the DM0-only form: DM0 access, optional x, NOP,
             	    	    // optional y. The NOP fills the DM1 position so DM1 still comes after
             	    	    // the first increment.
-            	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+            	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
             	    	    adaptor.AddChild(root_1, stream_cplx_ldst_dm0.NextTree());
             	    	    // ( $x )?
@@ -167,7 +167,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	    // NOP
             	    	    {
             	    	    // The NOP stands in for the DM1 access, which this form does not have.
-            	    	    object NOP5_tree = (object)adaptor.Create(NOP, "NOP");
+            	    	    object NOP5_tree = adaptor.Create(NOP, "NOP");
             	    	    adaptor.AddChild(root_1, NOP5_tree);
             	    	    }
             	    	    // ( $y )?
@@ -250,18 +250,18 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
             	    	RewriteRuleSubtreeStream stream_x = new RewriteRuleSubtreeStream(adaptor, "rule x", x!=null ? x.Tree : null);
 
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    	// -> ^( PRLL_LDST_OFF NOP ( $x )? cplx_ldst_dm1 ( $y )? )
             	    	{
-            	    	    object root_1 = (object)adaptor.GetNilNode();
+            	    	    object root_1 = adaptor.GetNilNode();
             	    	    // Child layout for the DM1-only form: NOP, optional x, DM1 access,
             	    	    // optional y. The NOP fills the DM0 position, so the DM1 access sits
             	    	    // after the first increment, as in the combined forms.
-            	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+            	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
             	    	    // NOP
             	    	    {
-            	    	    object NOP6_tree = (object)adaptor.Create(NOP, "NOP");
+            	    	    object NOP6_tree = adaptor.Create(NOP, "NOP");
             	    	    adaptor.AddChild(root_1, NOP6_tree);
             	    	    }
             	    	    // ( $x )?
@@ -426,13 +426,13 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	RewriteRuleSubtreeStream stream_x = new RewriteRuleSubtreeStream(adaptor, "rule x", x!=null ? x.Tree : null);
             	    	RewriteRuleSubtreeStream stream_dm1_1 = new RewriteRuleSubtreeStream(adaptor, "rule dm1_1", dm1_1!=null ? dm1_1.Tree : null);
 
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    	// -> ^( PRLL_LDST_OFF $dm0_1 ( $x )? $dm1_1 ( $y )? )
             	    	{
-            	    	    object root_1 = (object)adaptor.GetNilNode();
+            	    	    object root_1 = adaptor.GetNilNode();
             	    	    // Child layout: DM0 access, optional x, DM1 access, optional y. For
             	    	    // input written as DM1 first, this reorders the operands to DM0 first.
-            	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+            	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
             	    	    adaptor.AddChild(root_1, stream_dm0_1.NextTree());
             	    	    // ( $x )?
@@ -546,11 +546,11 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    	RewriteRuleSubtreeStream stream_dm1_1 = new RewriteRuleSubtreeStream(adaptor, "rule dm1_1", dm1_1!=null ? dm1_1.Tree : null);
             	    	RewriteRuleSubtreeStream stream_x = new RewriteRuleSubtreeStream(adaptor, "rule x", x!=null ? x.Tree : null);
 
-            	    	root_0 = (object)adaptor.GetNilNode();
+            	    	root_0 = adaptor.GetNilNode();
             	    	// -> ^( PRLL_LDST_OFF $dm0_1 ( $x )? $dm1_1 ( $y )? )
             	    	{
-            	    	    object root_1 = (object)adaptor.GetNilNode();
-            	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+            	    	    object root_1 = adaptor.GetNilNode();
+            	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
             	    	    // The optional guards on x and y are kept from the shared rewrite
             	    	    // pattern. In this form both streams always hold a tree.
@@ -586,7 +586,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
 
             	// RulePostProcessing collapses the nil root_0, so the caller receives the
             	// PRLL_LDST_OFF node itself.
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
             	adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 
@@ -599,7 +599,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	// the place of the tree. No exception reaches the caller.
             	ReportError(e);
             	Recover(input,e);
-            	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+            	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 
@@ -679,18 +679,18 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	retval.Tree = root_0;
             	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// 1466:3: -> ^( PRLL_LDST_OFF NOP cplx_norm_inc NOP ( cplx_post_inc )? )
             	{
             	    // S300_S300CplxParallel.g:1466:6: ^( PRLL_LDST_OFF NOP cplx_norm_inc NOP ( cplx_post_inc )? )
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // The NOP here occupies the DM0 access position.
-            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
             	    // S300_S300CplxParallel.g:1467:11: NOP
             	    {
-            	    object NOP7_tree = (object)adaptor.Create(NOP, "NOP");
+            	    object NOP7_tree = adaptor.Create(NOP, "NOP");
             	    adaptor.AddChild(root_1, NOP7_tree);
             	    }
             	    adaptor.AddChild(root_1, stream_cplx_norm_inc.NextTree());
@@ -698,7 +698,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	    {
             	    // This NOP occupies the DM1 access position, which puts the post-increment in
             	    // the second-increment position.
-            	    object NOP8_tree = (object)adaptor.Create(NOP, "NOP");
+            	    object NOP8_tree = adaptor.Create(NOP, "NOP");
             	    adaptor.AddChild(root_1, NOP8_tree);
             	    }
             	    // S300_S300CplxParallel.g:1470:13: ( cplx_post_inc )?
@@ -720,7 +720,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
             	adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 
@@ -732,7 +732,7 @@ public partial class S300_S300CplxParallel : global::Sigma300.SigmaParser
             	// replaces the tree, rather than the exception propagating.
             	ReportError(e);
             	Recover(input,e);
-            	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+            	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         finally 

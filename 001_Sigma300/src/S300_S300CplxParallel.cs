@@ -20,7 +20,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 	public S300_S300CplxParallel.parll_seperator_return parll_seperator()
 	{
         parll_seperator_return retval = new parll_seperator_return();
-        retval.Start = (IToken)input.LT(1);
+        retval.Start = input.LT(1);
 
         object root_0 = null;
 
@@ -59,7 +59,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 {
                 // The nil root lets each separator be added as a sibling. RulePostProcessing
                 // collapses it to the single token node when the run has length one.
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 int cnt246 = 0;
                 // Loops while the next token has the same type. For three such tokens in a row it
@@ -83,7 +83,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     }
 
                     COMMA209=(IToken)Match(input,COMMA,FOLLOW_COMMA_in_parll_seperator305);
-                    COMMA209_tree = (object)adaptor.Create(COMMA209);
+                    COMMA209_tree = adaptor.Create(COMMA209);
                     adaptor.AddChild(root_0, COMMA209_tree);
 
                     cnt246++;
@@ -94,7 +94,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             case 2 :
                 // ( PP )+
                 {
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 int cnt247 = 0;
                 while (true)
@@ -116,7 +116,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                     }
 
                     PP210=(IToken)Match(input,PP,FOLLOW_PP_in_parll_seperator310);
-                    PP210_tree = (object)adaptor.Create(PP210);
+                    PP210_tree = adaptor.Create(PP210);
                     adaptor.AddChild(root_0, PP210_tree);
 
                     cnt247++;
@@ -127,9 +127,9 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             }
 
             // LT(-1) is the last token consumed, so Start..Stop spans the whole run.
-            retval.Stop = (IToken)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException re) 
@@ -138,7 +138,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             // Recover skips tokens to resynchronise. The error node then covers Start up to
             // whatever was consumed before or during recovery.
             Recover(input,re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -149,7 +149,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.alu_inst_prll_return alu_inst_prll()
     {
         alu_inst_prll_return retval = new alu_inst_prll_return();
-        retval.Start = (IToken)input.LT(1);
+        retval.Start = input.LT(1);
 
         object root_0 = null;
 
@@ -165,7 +165,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             case 1 :
                 // single_alu_prll
                 {
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 // PushFollow and the decrement after the call must stay paired. Otherwise error
                 // recovery in nested rules sees the wrong follow sets.
@@ -179,7 +179,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             case 2 :
                 // dual_alu_prll
                 {
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
                 PushFollow(FOLLOW_dual_alu_prll_in_alu_inst_prll328);
                 dual_alu_prll212 = dual_alu_prll();
@@ -190,16 +190,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 break;
             }
 
-            retval.Stop = (IToken)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException re) 
         {
             ReportError(re);
             Recover(input,re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -211,7 +211,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.single_alu_prll_return single_alu_prll()
     {   
         S300_S300CplxParallel.single_alu_prll_return retval = new S300_S300CplxParallel.single_alu_prll_return();
-        retval.Start = (IToken)input.LT(1);
+        retval.Start = input.LT(1);
 
         object root_0 = null;
 
@@ -304,13 +304,13 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
             RewriteRuleTokenStream stream_ACCUMAB217 = new RewriteRuleTokenStream(adaptor, StringPool.StringTable.seZu4cy4cv(45038), ACCUMAB217);
             RewriteRuleTokenStream stream_ACCUMAB215 = new RewriteRuleTokenStream(adaptor, StringPool.StringTable.seZu4cy4cv(45062), ACCUMAB215);
             RewriteRuleTokenStream stream_ACCUMAB213 = new RewriteRuleTokenStream(adaptor, StringPool.StringTable.seZu4cy4cv(45086), ACCUMAB213);
-            RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.seZu4cy4cv(15452), (retval != null ? (object)retval.Tree : null));
+            RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.seZu4cy4cv(15452), (retval != null ? retval.Tree : null));
 
-            root_0 = (object)adaptor.GetNilNode();
+            root_0 = adaptor.GetNilNode();
             // -> ^( SINGLE_ALU_CMPX ACCUMAB ACCUMAB ACCUMAB pom ( cpx_alu_op )? )
             {
-                object root_1 = (object)adaptor.GetNilNode();
-                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_CMPX, StringPool.StringTable.seZu4cy4cv(19646)), root_1);
+                object root_1 = adaptor.GetNilNode();
+                root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_CMPX, StringPool.StringTable.seZu4cy4cv(19646)), root_1);
 
                 adaptor.AddChild(root_1, stream_ACCUMAB213.NextNode());
                 adaptor.AddChild(root_1, stream_ACCUMAB215.NextNode());
@@ -330,18 +330,18 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
             retval.Tree = root_0;retval.Tree = root_0;
 
-            retval.Stop = (IToken)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             // The nil root holds exactly one child, so post-processing returns the SINGLE_ALU_CMPX
             // node itself.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException re) 
         {
             ReportError(re);
             Recover(input,re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -353,7 +353,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
     public S300_S300CplxParallel.cpx_alu_op_return ComplexAluOp()
     {
         S300_S300CplxParallel.cpx_alu_op_return retval = new S300_S300CplxParallel.cpx_alu_op_return();
-        retval.Start = (IToken)input.LT(1);
+        retval.Start = input.LT(1);
 
         object root_0 = null;
 
@@ -426,11 +426,11 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 // AST REWRITE
                 retval.Tree = root_0;
-                RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.seZu4cy4cv(15452), (retval != null ? (object)retval.Tree : null));
+                RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.seZu4cy4cv(15452), (retval != null ? retval.Tree : null));
 
                 // The rewrite replaces the matched sequence with the J token alone. Later stages
                 // see no trace of MULT or of the optional type-4 token.
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
                 // -> J
                 {
                     adaptor.AddChild(root_0, stream_J.NextNode());
@@ -470,9 +470,9 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
 
                 // AST REWRITE
                 retval.Tree = root_0;
-                RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.seZu4cy4cv(15452), (retval != null ? (object)retval.Tree : null));
+                RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.seZu4cy4cv(15452), (retval != null ? retval.Tree : null));
 
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
                 // -> CONJ
                 {
                     adaptor.AddChild(root_0, stream_CONJ.NextNode());
@@ -484,16 +484,16 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser
                 break;
             }
 
-            retval.Stop = (IToken)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException re) 
         {
             ReportError(re);
             Recover(input,re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }

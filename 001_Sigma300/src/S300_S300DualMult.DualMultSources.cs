@@ -193,7 +193,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	// The rewrite starts from a nil root, so the accumulator, RH and register
                     	// become flat siblings rather than a parent with children.
                     	// RulePostProcessing later collapses a nil root that has a single child.
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 63:3: -> ACCUMA ( RH )? regy
                     	{
                     	    // Only the accumulator, an optional RH and the Y register make it into
@@ -316,7 +316,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 64:37: -> ACCUMA ( RH )? regy
                     	{
                     	    // Same rewrite as the first form: the accumulator first, then RH if
@@ -343,7 +343,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
             // operand text in either order.
             retval.Stop = input.LT(-1);
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
             	// The token boundaries are set after post-processing, so they apply to the final
             	// root rather than the nil placeholder.
             	adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
@@ -357,7 +357,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
     	    // consumed token, instead of an exception.
     	    ReportError(re);
     	    Recover(input,re);
-        retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{
@@ -522,7 +522,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 108:2: -> ACCUMB ( RH )? regy
                     	{
                     	    // Only ACCUMB, an optional RH and the register are emitted. RF, RHL
@@ -640,7 +640,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 109:37: -> ACCUMB ( RH )? regy
                     	{
                     	    // Same node order as the ACCUMB-first form, so later stages need not
@@ -665,7 +665,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
             // Stop marks the last consumed token for the span set on the tree below.
             retval.Stop = input.LT(-1);
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
             	adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
         }
@@ -676,7 +676,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
     	    // tokens is returned in place of the tree.
     	    ReportError(re);
     	    Recover(input,re);
-        retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         finally 
     	{

@@ -74,19 +74,19 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             	// so changing this order changes the meaning.
             	retval.Tree = root_0;RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// -> ^( DUALMUTLT_STRM strm_mult_opsa ACCUMA strm_mult_opsb ACCUMB )
             	{
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // The DUALMUTLT_STRM root takes its position data from the ACCUMB token,
             	    // because that is where the instruction starts in the source.
-            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(DUALMUTLT_STRM, ACCUMB1), root_1);
+            	    root_1 = adaptor.BecomeRoot(adaptor.Create(DUALMUTLT_STRM, ACCUMB1), root_1);
 
             	    // Each stream holds exactly one element because each was added once above.
             	    // Calling NextTree or NextNode a second time would raise a cardinality error.
-            	    adaptor.AddChild(root_1, (object)stream_strm_mult_opsa.NextTree());
+            	    adaptor.AddChild(root_1, stream_strm_mult_opsa.NextTree());
             	    adaptor.AddChild(root_1, stream_ACCUMA.NextNode());
-            	    adaptor.AddChild(root_1, (object)stream_strm_mult_opsb.NextTree());
+            	    adaptor.AddChild(root_1, stream_strm_mult_opsb.NextTree());
             	    adaptor.AddChild(root_1, stream_ACCUMB.NextNode());
 
             	    adaptor.AddChild(root_0, root_1);
@@ -100,7 +100,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             // LT(-1) is the last token consumed, which is the final token of the A operand.
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -109,7 +109,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             ReportError(e);
             Recover(input,e);
     		// Conversion of the second argument necessary, but harmless
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;
@@ -201,7 +201,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     	// rule holds only the rewritten children.
                     	retval.Tree = root_0;RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// -> strm_mult_src0a strm_mult_src1
                     	{
                     	    adaptor.AddChild(root_0, stream_strm_mult_src0a.NextTree());
@@ -234,7 +234,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     	{
                     	retval.Tree = root_0;RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// -> strm_mult_src0a strm_mult_src1
                     	{
                     	    adaptor.AddChild(root_0, stream_strm_mult_src0a.NextTree());
@@ -251,7 +251,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
 
             // A nil root with two children comes back as a flat list, and the two operands are
             // spliced into the parent tree as siblings.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -260,7 +260,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             ReportError(e);
             Recover(input,e);
     		// Conversion of the second argument necessary, but harmless
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;
@@ -346,7 +346,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     	{
                     	retval.Tree = root_0;RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// -> strm_mult_src0b strm_mult_src1
                     	{
                     	    adaptor.AddChild(root_0, stream_strm_mult_src0b.NextTree());
@@ -379,7 +379,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
                     	{
                     	retval.Tree = root_0;RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// -> strm_mult_src0b strm_mult_src1
                     	{
                     	    adaptor.AddChild(root_0, stream_strm_mult_src0b.NextTree());
@@ -394,7 +394,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             }
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -403,7 +403,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             ReportError(e);
             Recover(input,e);
     		// Conversion of the second argument necessary, but harmless
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;
@@ -425,7 +425,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             {
             	// The OPENBRAC and CLOSEBRAC tokens are matched but never added to the tree. The
             	// result is only the tree from strm_src0a, so no bracket nodes reach later stages.
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
 
             	Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_strm_mult_src0a432);
             	PushFollow(FOLLOW_strm_src0a_in_strm_mult_src0a435);
@@ -437,7 +437,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -446,7 +446,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             ReportError(e);
             Recover(input,e);
     		// Conversion of the second argument necessary, but harmless
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;
@@ -468,7 +468,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             {
             	// As in strm_mult_src0a, the brackets are consumed and left out of the tree; only
             	// the strm_src0b subtree is kept.
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
 
             	Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_strm_mult_src0b446);
             	PushFollow(FOLLOW_strm_src0b_in_strm_mult_src0b449);
@@ -480,7 +480,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -489,7 +489,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             ReportError(e);
             Recover(input,e);
     		// Conversion of the second argument necessary, but harmless
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;
@@ -511,7 +511,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             {
             	// The coefficient operand must be one bracketed yevenpairs item. The brackets are
             	// dropped, and only the register pair reaches the tree.
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
 
             	Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_strm_mult_src1460);
             	PushFollow(FOLLOW_yevenpairs_in_strm_mult_src1463);
@@ -523,7 +523,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -532,7 +532,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser
             ReportError(e);
             Recover(input,e);
     		// Conversion of the second argument necessary, but harmless
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;

@@ -72,14 +72,14 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	retval.Tree = root_0;
 	    	// Each stream holds exactly one operand list. NextTree must be called once per stream
 	    	// in the rewrite below.
-	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1528!=null ? ((ParserRuleReturnScope)dmult_ops1528).Tree : null));
-	    	RewriteRuleSubtreeStream stream_retval2 = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1529!=null ? ((ParserRuleReturnScope)dmult_ops1529).Tree : null));
+	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1528!=null ? dmult_ops1528.Tree : null));
+	    	RewriteRuleSubtreeStream stream_retval2 = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1529!=null ? dmult_ops1529.Tree : null));
 
-	    	root_0 = (object)adaptor.GetNilNode();
+	    	root_0 = adaptor.GetNilNode();
 	    	{
 	    	    {
-	    	    object root_1 = (object)adaptor.GetNilNode();
-	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(DUALMUTLT_DD, ACCUMA1523), root_1);
+	    	    object root_1 = adaptor.GetNilNode();
+	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(DUALMUTLT_DD, ACCUMA1523), root_1);
 
 	    	    // Child order is fixed at A-operands, ACCUMA, B-operands, ACCUMB. For ACCUMA =
 	    	    // x1*y1, ACCUMB = y2*x2 the tree is (DUALMUTLT_DD x1 y1 ACCUMA x2 y2 ACCUMB).
@@ -100,7 +100,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	  // This collapses the nil root that has a single child into that child. Token
 	    	  // boundaries then cover from the first token to the last one consumed.
-	    	  retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	    	  retval.Tree = adaptor.RulePostProcessing(root_0);
 	    	  adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 	    	}
@@ -177,16 +177,16 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	// AST REWRITE
 	    	retval.Tree = root_0;
-	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1535!=null ? ((ParserRuleReturnScope)dmult_ops1535).Tree : null));
-	    	RewriteRuleSubtreeStream stream_retval2 = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1536!=null ? ((ParserRuleReturnScope)dmult_ops1536).Tree : null));
+	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1535!=null ? dmult_ops1535.Tree : null));
+	    	RewriteRuleSubtreeStream stream_retval2 = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops1536!=null ? dmult_ops1536.Tree : null));
 
-	    	root_0 = (object)adaptor.GetNilNode();
+	    	root_0 = adaptor.GetNilNode();
 	    	{
 	    	    {
-	    	    object root_1 = (object)adaptor.GetNilNode();
+	    	    object root_1 = adaptor.GetNilNode();
 	    	    // The root node takes its text and position from the leading ACCUMB token, while
 	    	    // its children keep the A-then-B order.
-	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(DUALMUTLT_DD, ACCUMB1530), root_1);
+	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(DUALMUTLT_DD, ACCUMB1530), root_1);
 
 	    	    // The children are reordered so the tree matches dualmult_a's: the operands
 	    	    // written after ACCUMA come first, then ACCUMA, then the operands written after
@@ -206,7 +206,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	retval.Tree = root_0;retval.Stop = input.LT(-1);
 
-	    	  retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	    	  retval.Tree = adaptor.RulePostProcessing(root_0);
 	    	  adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 	    	}
@@ -293,12 +293,12 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	        // AST REWRITE
 	    	        retval.Tree = root_0;
-	    	        RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops_return)retval != null ? retval.Tree : null);
+	    	        RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
 	    	        // This nil root has two children, so RulePostProcessing leaves it a nil list.
 	    	        // AddChild in the caller then splices regx and regy straight into the parent
 	    	        // node instead of nesting them.
-	    	        root_0 = (object)adaptor.GetNilNode();
+	    	        root_0 = adaptor.GetNilNode();
 	    	        adaptor.AddChild(root_0, stream_regx.NextTree());
 	    	        adaptor.AddChild(root_0, stream_regy.NextTree());
 
@@ -328,9 +328,9 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	        // AST REWRITE
 	    	        retval.Tree = root_0;
-	    	        RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (dmult_ops_return)retval != null ? retval.Tree : null);
+	    	        RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-	    	        root_0 = (object)adaptor.GetNilNode();
+	    	        root_0 = adaptor.GetNilNode();
 	    	        // The operands were written as regy * regx, but regx is still added before
 	    	        // regy. Both alternatives thus give the same [regx, regy] order.
 	    	        adaptor.AddChild(root_0, stream_regx.NextTree());
@@ -347,7 +347,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 	    	}
 	    	retval.Stop = input.LT(-1);
 
-	    	  retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	    	  retval.Tree = adaptor.RulePostProcessing(root_0);
 	    	  adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 	    	}
 
@@ -421,16 +421,16 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	// AST REWRITE
 	    	retval.Tree = root_0;
-	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", (strm_mult_a_return)retval != null ? retval.Tree : null);
+	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-	    	root_0 = (object)adaptor.GetNilNode();
+	    	root_0 = adaptor.GetNilNode();
 	    	{
 	    	    {
-	    	    object root_1 = (object)adaptor.GetNilNode();
+	    	    object root_1 = adaptor.GetNilNode();
 	    	    // The root uses DUALMUTLT_STRM so later stages can tell this form from
 	    	    // DUALMUTLT_DD. The children keep the same A-operands, ACCUMA, B-operands, ACCUMB
 	    	    // layout.
-	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(DUALMUTLT_STRM, ACCUMA1543), root_1);
+	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(DUALMUTLT_STRM, ACCUMA1543), root_1);
 
 	    	    adaptor.AddChild(root_1, stream_strm_mult_opsa.NextTree());
 	    	    adaptor.AddChild(root_1, stream_ACCUMA.NextNode());
@@ -447,7 +447,7 @@ public partial class S300_S300DualMult : Sigma300.SigmaParser {
 
 	    	retval.Tree = root_0;retval.Stop = input.LT(-1);
 
-	    	  retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	    	  retval.Tree = adaptor.RulePostProcessing(root_0);
 	    	  adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 	    	}

@@ -238,16 +238,16 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 1188:5: -> ^( PUSHPOP_ACCUM[$POP] ( sat_signext )? ^( STACK_OFFSET STACK_M1 ) POP accum_single )
                     	{
                     	    // Lexer.g:1188:8: ^( PUSHPOP_ACCUM[$POP] ( sat_signext )? ^( STACK_OFFSET STACK_M1 ) POP accum_single )
                     	    {
-                    	    object root_1 = (object)adaptor.GetNilNode();
+                    	    object root_1 = adaptor.GetNilNode();
                     	    // The new PUSHPOP_ACCUM node takes its token from the matched POP.
                     	    // Source position and text for later messages therefore come from the
                     	    // mnemonic.
-                    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, POP273), root_1);
+                    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_ACCUM, POP273), root_1);
 
                     	    // ( sat_signext )?
                     	    if ( stream_sat_signext.HasNext )
@@ -261,8 +261,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	    stream_sat_signext.Reset();
                     	    // Lexer.g:1189:9: ^( STACK_OFFSET STACK_M1 )
                     	    {
-                    	    object root_2 = (object)adaptor.GetNilNode();
-                    	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+                    	    object root_2 = adaptor.GetNilNode();
+                    	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
                     	    // The single-accumulator pop has no offset in the source text. The
                     	    // tree always records the fixed offset STACK_M1.
@@ -376,13 +376,13 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	retval.Tree = root_0;
                     	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 1197:35: -> ^( PUSHPOP_ACCUM[$POP] ( sat_signext )? ^( STACK_OFFSET STACK_M2 ) POP accum_wide )
                     	{
                     	    // Lexer.g:1198:3: ^( PUSHPOP_ACCUM[$POP] ( sat_signext )? ^( STACK_OFFSET STACK_M2 ) POP accum_wide )
                     	    {
-                    	    object root_1 = (object)adaptor.GetNilNode();
-                    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, POP278), root_1);
+                    	    object root_1 = adaptor.GetNilNode();
+                    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_ACCUM, POP278), root_1);
 
                     	    // ( sat_signext )?
                     	    if ( stream_sat_signext.HasNext )
@@ -393,8 +393,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                     	    stream_sat_signext.Reset();
                     	    // Lexer.g:1199:3: ^( STACK_OFFSET STACK_M2 )
                     	    {
-                    	    object root_2 = (object)adaptor.GetNilNode();
-                    	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+                    	    object root_2 = adaptor.GetNilNode();
+                    	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
                     	    // The wide pop records STACK_M2, not STACK_M1. This fixed offset is
                     	    // the only difference between the two pop trees apart from the
@@ -422,7 +422,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
             // RulePostProcessing flattens the nil root_0 wrapper, so callers receive the
             // PUSHPOP_ACCUM node itself.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -433,7 +433,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	    // failure.
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -529,15 +529,15 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	retval.Tree = root_0;
             	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// 1206:5: -> ^( PUSHPOP_ACCUM[$SET] ( sat_signext )? ^( STACK_OFFSET sp_offset ) SET accum )
             	{
             	    // Lexer.g:1207:3: ^( PUSHPOP_ACCUM[$SET] ( sat_signext )? ^( STACK_OFFSET sp_offset ) SET accum )
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // The node is built the same way as the pop trees, but it is rooted on the SET
             	    // token.
-            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, SET283), root_1);
+            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_ACCUM, SET283), root_1);
 
             	    // ( sat_signext )?
             	    if ( stream_sat_signext.HasNext )
@@ -548,8 +548,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	    stream_sat_signext.Reset();
             	    // Lexer.g:1208:5: ^( STACK_OFFSET sp_offset )
             	    {
-            	    object root_2 = (object)adaptor.GetNilNode();
-            	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+            	    object root_2 = adaptor.GetNilNode();
+            	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
             	    // Here the STACK_OFFSET child is the parsed sp_offset subtree instead of a
             	    // fixed STACK_M1 or STACK_M2 node. Consumers must handle both shapes under
@@ -573,7 +573,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -581,7 +581,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	{
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -670,15 +670,15 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	retval.Tree = root_0;
             	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// 1212:5: -> ^( PUSHPOP_ACCUM[$GET] ( sat_signext )? ^( STACK_OFFSET sp_off_or_mod ) GET accum )
             	{
             	    // Lexer.g:1213:3: ^( PUSHPOP_ACCUM[$GET] ( sat_signext )? ^( STACK_OFFSET sp_off_or_mod ) GET accum )
             	    {
-            	    object root_1 = (object)adaptor.GetNilNode();
+            	    object root_1 = adaptor.GetNilNode();
             	    // The node is rooted on the GET token so errors and positions point at the
             	    // mnemonic.
-            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_ACCUM, GET290), root_1);
+            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_ACCUM, GET290), root_1);
 
             	    // ( sat_signext )?
             	    if ( stream_sat_signext.HasNext )
@@ -689,8 +689,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             	    stream_sat_signext.Reset();
             	    // Lexer.g:1214:9: ^( STACK_OFFSET sp_off_or_mod )
             	    {
-            	    object root_2 = (object)adaptor.GetNilNode();
-            	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+            	    object root_2 = adaptor.GetNilNode();
+            	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
             	    // The STACK_OFFSET child holds whatever sp_off_or_mod built. It may differ in
             	    // shape from an sp_offset subtree.
@@ -711,7 +711,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -721,7 +721,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	    // the following instructions.
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }

@@ -10,7 +10,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
     public cplx_load_acc_idx_return cplx_load_acc_idx()
     {
         cplx_load_acc_idx_return return2 = new cplx_load_acc_idx_return();
-        ((RuleReturnScope) return2).Start = input.LT(1);
+        return2.Start = input.LT(1);
         object earg = null;
         IToken obj2 = null;
         memory_arg_return return4 = null;
@@ -90,17 +90,17 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
                     throw new SigmaParseExcpetion(Conversions.ToString(0xe9aa), input);
                 }
             }
-            ((RuleReturnScope) return2).Tree = earg;
-            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? ((RuleReturnScope) return2).Tree : null);
+            return2.Tree = earg;
+            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? return2.Tree : null);
             earg = this.adaptor.GetNilNode();
             object newRoot = this.adaptor.GetNilNode();
             // The ASSIGN token becomes the root, so the built node keeps the source position of
             // the '='.
-            newRoot = this.adaptor.BecomeRoot((object) this.adaptor.Create(0x104, obj2), newRoot);
+            newRoot = this.adaptor.BecomeRoot(this.adaptor.Create(0x104, obj2), newRoot);
             // Children go in a fixed order that later stages depend on: an imaginary marker node,
             // the memory operand, the optional post-increment, the optional sat_signext, then the
             // accumulator last even though it was parsed first.
-            this.adaptor.AddChild(newRoot, (object) this.adaptor.Create(0xfe, Conversions.ToString(0x4dde)));
+            this.adaptor.AddChild(newRoot, this.adaptor.Create(0xfe, Conversions.ToString(0x4dde)));
             this.adaptor.AddChild(newRoot, stream5.NextTree());
             if (stream3.HasNext)
             {
@@ -116,19 +116,19 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             stream2.Reset();
             this.adaptor.AddChild(newRoot, stream4.NextTree());
             this.adaptor.AddChild(earg, newRoot);
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Stop = input.LT(-1);
-            ((RuleReturnScope) return2).Tree = this.adaptor.RulePostProcessing(earg);
+            return2.Tree = earg;
+            return2.Tree = earg;
+            return2.Stop = input.LT(-1);
+            return2.Tree = this.adaptor.RulePostProcessing(earg);
             // Start and Stop cover every token the rule consumed, including any optional suffixes,
             // so errors reported on this tree point at the whole instruction.
-            this.adaptor.SetTokenBoundaries(((RuleReturnScope) return2).Tree, (IToken) ((RuleReturnScope) return2).Start, (IToken) ((RuleReturnScope) return2).Stop);
+            this.adaptor.SetTokenBoundaries(return2.Tree, (IToken)return2.Start, (IToken)return2.Stop);
         }
         catch (RecognitionException exception)
         {
             this.ReportError(exception);
             this.Recover(input, exception);
-            ((RuleReturnScope) return2).Tree = this.adaptor.ErrorNode(input, (IToken) ((RuleReturnScope) return2).Start, input.LT(-1), exception);
+            return2.Tree = this.adaptor.ErrorNode(input, (IToken)return2.Start, input.LT(-1), exception);
         }
         return return2;
     }
@@ -141,7 +141,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
     public cplx_store_acc_idx_return cplx_store_acc_idx()
     {
         cplx_store_acc_idx_return return2 = new cplx_store_acc_idx_return();
-        ((RuleReturnScope) return2).Start = input.LT(1);
+        return2.Start = input.LT(1);
         object earg = null;
         IToken obj2 = null;
         memory_arg_return return4 = null;
@@ -216,8 +216,8 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
                     throw new SigmaParseExcpetion(Conversions.ToString(0xeaba), this.input);
                 }
             }
-            ((RuleReturnScope) return2).Tree = earg;
-            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? ((RuleReturnScope) return2).Tree : null);
+            return2.Tree = earg;
+            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? return2.Tree : null);
             earg = this.adaptor.GetNilNode();
             object newRoot = this.adaptor.GetNilNode();
             newRoot = this.adaptor.BecomeRoot(this.adaptor.Create(0x104, obj2), newRoot);
@@ -237,17 +237,17 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             stream2.Reset();
             this.adaptor.AddChild(newRoot, stream4.NextTree());
             this.adaptor.AddChild(earg, newRoot);
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Stop = input.LT(-1);
-            ((RuleReturnScope) return2).Tree = this.adaptor.RulePostProcessing(earg);
-            this.adaptor.SetTokenBoundaries(((RuleReturnScope) return2).Tree, (IToken) ((RuleReturnScope) return2).Start, (IToken) ((RuleReturnScope) return2).Stop);
+            return2.Tree = earg;
+            return2.Tree = earg;
+            return2.Stop = input.LT(-1);
+            return2.Tree = this.adaptor.RulePostProcessing(earg);
+            this.adaptor.SetTokenBoundaries(return2.Tree, (IToken)return2.Start, (IToken)return2.Stop);
         }
         catch (RecognitionException exception)
         {
             this.ReportError(exception);
             this.Recover(input, exception);
-            ((RuleReturnScope) return2).Tree = this.adaptor.ErrorNode(input, (IToken) ((RuleReturnScope) return2).Start, input.LT(-1), exception);
+            return2.Tree = this.adaptor.ErrorNode(input, (IToken)return2.Start, input.LT(-1), exception);
         }
         return return2;
     }
@@ -259,7 +259,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
     public cplx_load_xy_idx_return cplx_load_xy_idx()
     {
         cplx_load_xy_idx_return return2 = new cplx_load_xy_idx_return();
-        ((RuleReturnScope) return2).Start = input.LT(1);
+        return2.Start = input.LT(1);
         object earg = null;
         IToken obj2 = null;
         memory_arg_return return4 = null;
@@ -314,8 +314,8 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
                     throw new SigmaParseExcpetion(Conversions.ToString(0xe9aa), this.input);
                 }
             }
-            ((RuleReturnScope) return2).Tree = earg;
-            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? ((RuleReturnScope) return2).Tree : null);
+            return2.Tree = earg;
+            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? return2.Tree : null);
             earg = this.adaptor.GetNilNode();
             object newRoot = this.adaptor.GetNilNode();
             newRoot = this.adaptor.BecomeRoot(this.adaptor.Create(0x104, obj2), newRoot);
@@ -332,17 +332,17 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             this.adaptor.AddChild(newRoot, this.adaptor.Create(0x99, Conversions.ToString(0x684)));
             this.adaptor.AddChild(newRoot, stream3.NextTree());
             this.adaptor.AddChild(earg, newRoot);
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Stop = input.LT(-1);
-            ((RuleReturnScope) return2).Tree = this.adaptor.RulePostProcessing(earg);
-            this.adaptor.SetTokenBoundaries(((RuleReturnScope) return2).Tree, (IToken) ((RuleReturnScope) return2).Start, (IToken) ((RuleReturnScope) return2).Stop);
+            return2.Tree = earg;
+            return2.Tree = earg;
+            return2.Stop = input.LT(-1);
+            return2.Tree = this.adaptor.RulePostProcessing(earg);
+            this.adaptor.SetTokenBoundaries(return2.Tree, (IToken)return2.Start, (IToken)return2.Stop);
         }
         catch (RecognitionException exception)
         {
             this.ReportError(exception);
             this.Recover(input, exception);
-            ((RuleReturnScope) return2).Tree = this.adaptor.ErrorNode(input, (IToken) ((RuleReturnScope) return2).Start, input.LT(-1), exception);
+            return2.Tree = this.adaptor.ErrorNode(input, (IToken)return2.Start, input.LT(-1), exception);
         }
         return return2;
     }
@@ -354,7 +354,7 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
     public cplx_store_xy_idx_return cplx_store_xy_idx()
     {
         cplx_store_xy_idx_return return2 = new cplx_store_xy_idx_return();
-        ((RuleReturnScope) return2).Start = input.LT(1);
+        return2.Start = input.LT(1);
         object earg = null;
         IToken obj2 = null;
         memory_arg_return return4 = null;
@@ -409,8 +409,8 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
                     throw new SigmaParseExcpetion(Conversions.ToString(0xeaba), this.input);
                 }
             }
-            ((RuleReturnScope) return2).Tree = earg;
-            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? ((RuleReturnScope) return2).Tree : null);
+            return2.Tree = earg;
+            new RewriteRuleSubtreeStream(this.adaptor, Conversions.ToString(0x3c44), (return2 != null) ? return2.Tree : null);
             earg = this.adaptor.GetNilNode();
             object newRoot = this.adaptor.GetNilNode();
             newRoot = this.adaptor.BecomeRoot(this.adaptor.Create(0x104, obj2), newRoot);
@@ -425,17 +425,17 @@ public partial class S300_S300Indx_LoadStore : SigmaParser
             this.adaptor.AddChild(newRoot, this.adaptor.Create(0x99, Conversions.ToString(0x684)));
             this.adaptor.AddChild(newRoot, stream4.NextTree());
             this.adaptor.AddChild(earg, newRoot);
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Tree = earg;
-            ((RuleReturnScope) return2).Stop = input.LT(-1);
-            ((RuleReturnScope) return2).Tree = this.adaptor.RulePostProcessing(earg);
-            this.adaptor.SetTokenBoundaries(((RuleReturnScope) return2).Tree, (IToken) ((RuleReturnScope) return2).Start, (IToken) ((RuleReturnScope) return2).Stop);
+            return2.Tree = earg;
+            return2.Tree = earg;
+            return2.Stop = input.LT(-1);
+            return2.Tree = this.adaptor.RulePostProcessing(earg);
+            this.adaptor.SetTokenBoundaries(return2.Tree, (IToken)return2.Start, (IToken)return2.Stop);
         }
         catch (RecognitionException exception)
         {
             this.ReportError(exception);
             this.Recover(input, exception);
-            ((RuleReturnScope) return2).Tree = this.adaptor.ErrorNode(input, (IToken) ((RuleReturnScope) return2).Start, input.LT(-1), exception);
+            return2.Tree = this.adaptor.ErrorNode(input, (IToken)return2.Start, input.LT(-1), exception);
         }
         return return2;
     }

@@ -271,7 +271,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			switch (LA1_)
 			{
 					case 1:
-						n = (object) adaptor.GetNilNode();
+						n = adaptor.GetNilNode();
 						PushFollow(FOLLOW_mov_regs_pop_in_reg_pop798);
 						mov_regs_pop1 = mov_regs_pop();
 						// Each PushFollow must be balanced by this decrement, or error recovery
@@ -280,28 +280,28 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 						adaptor.AddChild(n, mov_regs_pop1.Tree);
 						break;
 					case 2:
-						n = (object) adaptor.GetNilNode();
+						n = adaptor.GetNilNode();
 						PushFollow(FOLLOW_accum_pop_in_reg_pop802);
 						accum_pop2 = accum_pop();
 						state._fsp--;
 						adaptor.AddChild(n, accum_pop2.Tree);
 						break;
 					case 3:
-						n = (object) adaptor.GetNilNode();
+						n = adaptor.GetNilNode();
 						PushFollow(FOLLOW_xym_regs_pop_in_reg_pop806);
 						xym_regs_pop3 = xym_regs_pop();
 						state._fsp--;
 						adaptor.AddChild(n, xym_regs_pop3.Tree);
 						break;
 					case 4:
-						n = (object) adaptor.GetNilNode();
+						n = adaptor.GetNilNode();
 						PushFollow(FOLLOW_cplx_reg_pop_in_reg_pop810);
 						cplx_reg_pop4 = cplx_reg_pop();
 						state._fsp--;
 						adaptor.AddChild(n, cplx_reg_pop4.Tree);
 						break;
 					case 5:
-						n = (object) adaptor.GetNilNode();
+						n = adaptor.GetNilNode();
 						PushFollow(FOLLOW_pointer_pop_in_reg_pop814);
 						pointer_pop5 = pointer_pop();
 						state._fsp--;
@@ -310,9 +310,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			}
 			// LT(-1) is the last token consumed by the sub-rule, so the tree's token range covers
 			// the whole instruction including any closing parenthesis.
-			general_return.Stop = (object) input.LT(-1);
+			general_return.Stop = input.LT(-1);
 
-			general_return.Tree = (object) adaptor.RulePostProcessing(n);
+			general_return.Tree = adaptor.RulePostProcessing(n);
 			adaptor.SetTokenBoundaries(general_return.Tree, (IToken) general_return.Start, (IToken) general_return.Stop);
 		}
 		catch (RecognitionException e) {
@@ -348,7 +348,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			switch (LA2_)
 			{
 				case 1:
-					n = (object) adaptor.GetNilNode();
+					n = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_mov_regs_get_in_reg_get823);
 					mov_regs_get6 = mov_regs_get();
@@ -356,7 +356,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(n, mov_regs_get6.Tree);
 					break;
 				case 2:
-					n = (object) adaptor.GetNilNode();
+					n = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_accum_get_in_reg_get827);
 					accum_get7 = accum_get();
@@ -364,7 +364,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(n, accum_get7.Tree);
 					break;
 				case 3:
-					n = (object) adaptor.GetNilNode();
+					n = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_xym_regs_get_in_reg_get831);
 					xym_regs_get8 = xym_regs_get();
@@ -372,7 +372,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(n, xym_regs_get8.Tree);
 					break;
 				case 4:
-					n = (object) adaptor.GetNilNode();
+					n = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_cplx_reg_get_in_reg_get835);
 					cplx_reg_get9 = cplx_reg_get();
@@ -380,7 +380,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(n, cplx_reg_get9.Tree);
 					break;
 				case 5:
-					n = (object) adaptor.GetNilNode();
+					n = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_pointer_get_in_reg_get839);
 					pointer_get10 = pointer_get();
@@ -388,9 +388,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(n, pointer_get10.Tree);
 					break;
 			}
-			rtnval.Stop = (object) input.LT(-1);
+			rtnval.Stop = input.LT(-1);
 
-			rtnval.Tree = (object) adaptor.RulePostProcessing(n);
+			rtnval.Tree = adaptor.RulePostProcessing(n);
 			adaptor.SetTokenBoundaries(rtnval.Tree, (IToken) rtnval.Start, (IToken) rtnval.Stop);
 		}
 		catch (RecognitionException re) {
@@ -424,7 +424,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			switch (LA3_)
 			{
 				case 1:
-					nil = (object) adaptor.GetNilNode();
+					nil = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_mov_regs_set_in_reg_set848);
 					mov_regs_set11 = mov_regs_set();
@@ -432,7 +432,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(nil, mov_regs_set11.Tree);
 					break;
 				case 2:
-					nil = (object) adaptor.GetNilNode();
+					nil = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_accum_set_in_reg_set852);
 					accum_set12 = accum_set();
@@ -440,7 +440,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(nil, accum_set12.Tree);
 					break;
 				case 3:
-					nil = (object) adaptor.GetNilNode();
+					nil = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_xym_regs_set_in_reg_set856);
 					xym_regs_set13 = xym_regs_set();
@@ -448,7 +448,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(nil, xym_regs_set13.Tree);
 					break;
 				case 4:
-					nil = (object) adaptor.GetNilNode();
+					nil = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_cplx_reg_set_in_reg_set860);
 					cplx_reg_set14 = cplx_reg_set();
@@ -456,7 +456,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(nil, cplx_reg_set14.Tree);
 					break;
 				case 5:
-					nil = (object) adaptor.GetNilNode();
+					nil = adaptor.GetNilNode();
 
 					PushFollow(FOLLOW_pointer_set_in_reg_set864);
 					pointer_set15 = pointer_set();
@@ -464,8 +464,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 					adaptor.AddChild(nil, pointer_set15.Tree);
 					break;
 			}
-			retval.Stop = (object) input.LT(-1);
-			retval.Tree = (object) adaptor.RulePostProcessing(nil);
+			retval.Stop = input.LT(-1);
+			retval.Tree = adaptor.RulePostProcessing(nil);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re) {
@@ -504,7 +504,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			int LA4_ = 2;
 			// The opening parenthesis is optional and dropped from the tree; it is matched only
 			// when token 4 is next, so an unparenthesised operand skips straight to the pointer.
-			if ((int) input.LA(1) == 4) 
+			if (input.LA(1) == 4) 
 			{
 				LA4_ = 1;
 			}
@@ -527,7 +527,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 			int LA5_ = 2;
 			// The closing parenthesis is checked independently of the opening one, so an
 			// unbalanced form such as a single opening parenthesis is accepted.
-			if ((int) input.LA(1) == 6) 
+			if (input.LA(1) == 6) 
 			{
 				LA5_ = 1;
 			}
@@ -548,30 +548,30 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 			// The tree is rebuilt from scratch: PUSHPOP_PTR takes the PUSH token as its source,
 			// then holds the stack offset, the PUSH node and the pointer subtree, in that order.
-			nil = (object) adaptor.GetNilNode();
-			object root_1 = (object) adaptor.GetNilNode();
-			root_1 = adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_PTR, tokpush), root_1);
+			nil = adaptor.GetNilNode();
+			object root_1 = adaptor.GetNilNode();
+			root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_PTR, tokpush), root_1);
 
-			object root_2 = (object) adaptor.GetNilNode();
-			root_2 = adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+			object root_2 = adaptor.GetNilNode();
+			root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
 			// A push records STACK_1 as its offset, while mov_regs_pop records STACK_M1; later
 			// stages tell the two directions apart by this child as well as by the token.
-			adaptor.AddChild(root_2, (object)adaptor.Create(STACK_1, "STACK_1"));
+			adaptor.AddChild(root_2, adaptor.Create(STACK_1, "STACK_1"));
 
 			adaptor.AddChild(root_1, root_2);
 			// NextNode takes the single PUSH token added above; calling it a second time would
 			// need a second token in the stream.
-			adaptor.AddChild(root_1, (object)stream_PUSH.NextNode());
-			adaptor.AddChild(root_1, (object)stream_pointer.NextTree());
+			adaptor.AddChild(root_1, stream_PUSH.NextNode());
+			adaptor.AddChild(root_1, stream_pointer.NextTree());
 
 			adaptor.AddChild(nil, root_1);
 			rtnval.Tree = nil;
 			rtnval.Tree = nil;
 
-			rtnval.Stop = (object) input.LT(-1);
+			rtnval.Stop = input.LT(-1);
 
-			rtnval.Tree = (object) adaptor.RulePostProcessing(nil);
+			rtnval.Tree = adaptor.RulePostProcessing(nil);
 			adaptor.SetTokenBoundaries(rtnval.Tree, (IToken) rtnval.Start, (IToken) rtnval.Stop);
 		}
 		catch (RecognitionException re) {
@@ -608,7 +608,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 			// ( OPENPAREN !)?
 			int LA6_ = 2;
-			if ((int) input.LA(1) == 4) 
+			if (input.LA(1) == 4) 
 			{
 				LA6_ = 1;
 			}
@@ -630,7 +630,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 			// ( CLOSEPAREN !)?
 			int LA7_ = 2;
-			if ((int) input.LA(1) == 6) 
+			if (input.LA(1) == 6) 
 			{
 				LA7_ = 1;
 			}
@@ -648,30 +648,30 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
 			RewriteRuleSubtreeStream stream_rtnval = new RewriteRuleSubtreeStream(adaptor, "rule rtnval", rtnval != null ? rtnval.Tree : null);
 
-			nil = (object) adaptor.GetNilNode();
-			object root_1 = (object) adaptor.GetNilNode();
+			nil = adaptor.GetNilNode();
+			object root_1 = adaptor.GetNilNode();
 			// Same tree shape as mov_regs_push, rooted at PUSHPOP_PTR created from the POP token.
-			root_1 = adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_PTR, tokpop), root_1);
+			root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_PTR, tokpop), root_1);
 
-			object root_2 = (object) adaptor.GetNilNode();
-			root_2 = adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+			object root_2 = adaptor.GetNilNode();
+			root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
 			// STACK_M1 marks the pop direction, the counterpart of STACK_1 used for push.
-			adaptor.AddChild(root_2, (object)adaptor.Create(STACK_M1, "STACK_M1"));
+			adaptor.AddChild(root_2, adaptor.Create(STACK_M1, "STACK_M1"));
 
 			adaptor.AddChild(root_1, root_2);
-			adaptor.AddChild(root_1, (object)stream_POP.NextNode());
-			adaptor.AddChild(root_1, (object)stream_pointer.NextTree());
+			adaptor.AddChild(root_1, stream_POP.NextNode());
+			adaptor.AddChild(root_1, stream_pointer.NextTree());
 
 			adaptor.AddChild(nil, root_1);
 			rtnval.Tree = nil;
 			rtnval.Tree = nil;
 
-			rtnval.Stop = (object) input.LT(-1);
+			rtnval.Stop = input.LT(-1);
 
 			// RulePostProcessing collapses the nil wrapper so the caller receives the PUSHPOP_PTR
 			// node as the root.
-			rtnval.Tree = (object) adaptor.RulePostProcessing(nil);
+			rtnval.Tree = adaptor.RulePostProcessing(nil);
 			adaptor.SetTokenBoundaries(rtnval.Tree, (IToken) rtnval.Start, (IToken) rtnval.Stop);
 		}
 		catch (RecognitionException re) {

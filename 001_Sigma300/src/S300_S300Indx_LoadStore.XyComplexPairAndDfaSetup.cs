@@ -98,7 +98,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         // The rewrite emits just the even register's node under a nil root.
                         // RulePostProcessing then turns that single-child nil root into the node
                         // itself.
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         adaptor.AddChild(root_0, reg_xy0.NextNode());
 
                         retval.Tree = root_0;}
@@ -116,7 +116,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         adaptor.AddChild(root_0, reg_xy2.NextNode());
 
                         retval.Tree = root_0;}
@@ -134,7 +134,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         adaptor.AddChild(root_0, reg_xy4.NextNode());
 
                         retval.Tree = root_0;}
@@ -152,7 +152,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         adaptor.AddChild(root_0, reg_xy6.NextNode());
 
                         retval.Tree = root_0;}
@@ -167,13 +167,13 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // The combined token is replaced by a newly created REGXY0 node, so
                         // REGXY01 yields the same node type as the spelled-out pair REGXY0 REGXY1.
                         // The created node is built from a type and text only and is not tied to
                         // the source token, so its position comes only from the boundaries set
                         // after the switch.
-                        adaptor.AddChild(root_0, (object)adaptor.Create(REGXY0, "REGXY0"));
+                        adaptor.AddChild(root_0, adaptor.Create(REGXY0, "REGXY0"));
 
                         retval.Tree = root_0;}
                         retval.Tree = root_0;
@@ -187,9 +187,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // Same mapping as the REGXY01 case: REGXY23 becomes a REGXY2 node.
-                        adaptor.AddChild(root_0, (object)adaptor.Create(REGXY2, "REGXY2"));
+                        adaptor.AddChild(root_0, adaptor.Create(REGXY2, "REGXY2"));
 
                         retval.Tree = root_0;}
                         retval.Tree = root_0;
@@ -203,9 +203,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // REGXY45 becomes a REGXY4 node.
-                        adaptor.AddChild(root_0, (object)adaptor.Create(REGXY4, "REGXY4"));
+                        adaptor.AddChild(root_0, adaptor.Create(REGXY4, "REGXY4"));
 
                         retval.Tree = root_0;}
                         retval.Tree = root_0;
@@ -219,9 +219,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
                         retval.Tree = root_0;
                         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null?retval.Tree:null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // REGXY67 becomes a REGXY6 node.
-                        adaptor.AddChild(root_0, (object)adaptor.Create(REGXY6, "REGXY6"));
+                        adaptor.AddChild(root_0, adaptor.Create(REGXY6, "REGXY6"));
 
                         retval.Tree = root_0;}
                         retval.Tree = root_0;
@@ -233,7 +233,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser {
             // combined token itself.
             retval.Stop = input.LT(-1);
 
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             // Because the result always has a single node, this span is what keeps the full source
             // range for diagnostics, covering both tokens in the two-register form.
             adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);

@@ -135,21 +135,21 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
     	            	// The rewrite replaces whatever the matched tokens would have built. The
     	            	// output tree has a fresh nil root holding one PUSHPOP_XYM node.
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PUSHPOP_XYM[PUSH] ^( STACK_OFFSET STACK_1 ) PUSH reg_single )
     	            	{
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
+    	            	    object root_1 = adaptor.GetNilNode();
     	            	    // The PUSHPOP_XYM node is created from the PUSH token, so it keeps
     	            	    // that token's text and position for later error reporting.
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_XYM, PUSH176), root_1);
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_XYM, PUSH176), root_1);
 
     	            	    // ^( STACK_OFFSET STACK_1 )
     	            	    {
-    	            	    object root_2 = (object)adaptor.GetNilNode();
-    	            	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+    	            	    object root_2 = adaptor.GetNilNode();
+    	            	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
-    	            	    adaptor.AddChild(root_2, (object)adaptor.Create(STACK_1, "STACK_1"));
+    	            	    adaptor.AddChild(root_2, adaptor.Create(STACK_1, "STACK_1"));
 
     	            	    // STACK_OFFSET has to be added first, ahead of the PUSH node and the
     	            	    // register subtree. Anything that walks this tree depends on that
@@ -234,21 +234,21 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PUSHPOP_XYM[PUSH] ^( STACK_OFFSET STACK_2 ) PUSH reg_double )
     	            	{
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
+    	            	    object root_1 = adaptor.GetNilNode();
     	            	    // The same tree shape as alternative 1. Only STACK_2 and the
     	            	    // reg_double subtree are different.
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_XYM, PUSH180), root_1);
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_XYM, PUSH180), root_1);
 
     	            	    // ^( STACK_OFFSET STACK_2 )
     	            	    {
-    	            	    object root_2 = (object)adaptor.GetNilNode();
-    	            	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+    	            	    object root_2 = adaptor.GetNilNode();
+    	            	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
-    	            	    adaptor.AddChild(root_2, (object)adaptor.Create(STACK_2, "STACK_2"));
+    	            	    adaptor.AddChild(root_2, adaptor.Create(STACK_2, "STACK_2"));
 
     	            	    adaptor.AddChild(root_1, root_2);
     	            	    }
@@ -325,21 +325,21 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PUSHPOP_XYM[PUSH] ^( STACK_OFFSET STACK_3 ) PUSH reg_triple )
     	            	{
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
+    	            	    object root_1 = adaptor.GetNilNode();
     	            	    // The same tree shape as alternative 1. Only STACK_3 and the
     	            	    // reg_triple subtree are different.
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_XYM, PUSH184), root_1);
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_XYM, PUSH184), root_1);
 
     	            	    // ^( STACK_OFFSET STACK_3 )
     	            	    {
-    	            	    object root_2 = (object)adaptor.GetNilNode();
-    	            	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+    	            	    object root_2 = adaptor.GetNilNode();
+    	            	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
-    	            	    adaptor.AddChild(root_2, (object)adaptor.Create(STACK_3, "STACK_3"));
+    	            	    adaptor.AddChild(root_2, adaptor.Create(STACK_3, "STACK_3"));
 
     	            	    adaptor.AddChild(root_1, root_2);
     	            	    }
@@ -416,21 +416,21 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PUSHPOP_XYM[PUSH] ^( STACK_OFFSET STACK_4 ) PUSH reg_quad )
     	            	{
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
+    	            	    object root_1 = adaptor.GetNilNode();
     	            	    // The same tree shape as alternative 1. Only STACK_4 and the reg_quad
     	            	    // subtree are different.
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_XYM, PUSH188), root_1);
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_XYM, PUSH188), root_1);
 
     	            	    // ^( STACK_OFFSET STACK_4 )
     	            	    {
-    	            	    object root_2 = (object)adaptor.GetNilNode();
-    	            	    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+    	            	    object root_2 = adaptor.GetNilNode();
+    	            	    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
-    	            	    adaptor.AddChild(root_2, (object)adaptor.Create(STACK_4, "STACK_4"));
+    	            	    adaptor.AddChild(root_2, adaptor.Create(STACK_4, "STACK_4"));
 
     	            	    adaptor.AddChild(root_1, root_2);
     	            	    }
@@ -452,7 +452,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
     		// RulePostProcessing collapses the nil root, so when there is exactly one child the
     		// caller gets the PUSHPOP_XYM node itself.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		// Records which tokens the tree covers, from the PUSH token through the last token
     		// consumed, so the source text can be recovered from the node.
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
@@ -467,7 +467,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     		// On failure the caller gets an error node that spans from the start token to the last
     		// token consumed, never a null tree. Any partial tree built in the failing alternative
     		// is thrown away.
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
     	}
 
     	return retval;

@@ -94,7 +94,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             // different register and each combined form is its own token. For example, Y4 can only
             // begin "Y4 Y5", so a pair written as "Y4 X4" has no matching alternative.
             int alt2 = 16;
-            switch (((IIntStream)input).LA(1))
+            switch (input.LA(1))
             {
                 case Y0:
                     {
@@ -358,8 +358,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                             // the matched token. They carry no source position of their own, so
                             // error messages that point at them rely on the rule's token range set
                             // at the end.
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y0, "Y0"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y1, "Y1"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y0, "Y0"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y1, "Y1"));
                         }
 
                         // From here on the rule's tree is the rewritten list. The post-processing
@@ -379,8 +379,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 106:64: -> Y2 Y3
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y2, "Y2"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y3, "Y3"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y2, "Y2"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y3, "Y3"));
                         }
 
                         retval.Tree = root_0;
@@ -398,8 +398,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 108:64: -> Y4 Y5
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y4, "Y4"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y5, "Y5"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y4, "Y4"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y5, "Y5"));
                         }
 
                         retval.Tree = root_0;
@@ -417,8 +417,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 109:64: -> Y6 Y7
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y6, "Y6"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y7, "Y7"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y6, "Y6"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y7, "Y7"));
                         }
 
                         retval.Tree = root_0;
@@ -438,8 +438,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 110:64: -> X4 Y4
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X4, "X4"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y4, "Y4"));
+                            adaptor.AddChild(root_0, adaptor.Create(X4, "X4"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y4, "Y4"));
                         }
 
                         retval.Tree = root_0;
@@ -457,8 +457,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 111:64: -> X5 Y5
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X5, "X5"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y5, "Y5"));
+                            adaptor.AddChild(root_0, adaptor.Create(X5, "X5"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y5, "Y5"));
                         }
 
                         retval.Tree = root_0;
@@ -476,8 +476,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 112:64: -> X6 Y6
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X6, "X6"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y6, "Y6"));
+                            adaptor.AddChild(root_0, adaptor.Create(X6, "X6"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y6, "Y6"));
                         }
 
                         retval.Tree = root_0;
@@ -495,8 +495,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 113:64: -> X7 Y7
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X7, "X7"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(Y7, "Y7"));
+                            adaptor.AddChild(root_0, adaptor.Create(X7, "X7"));
+                            adaptor.AddChild(root_0, adaptor.Create(Y7, "Y7"));
                         }
 
                         retval.Tree = root_0;
@@ -512,7 +512,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             retval.Tree = adaptor.RulePostProcessing(root_0);
             // The token range covers the whole pair as written, including both tokens in the
             // separate form.
-            adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
         catch (RecognitionException re)
         {
@@ -576,7 +576,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             // only begin "X0 X1 X2", X2 can only begin "X2 X3 X4", and X4 can only begin "X4 X5
             // X6". The triples overlap in registers but not in their first register.
             int alt3 = 6;
-            switch (((IIntStream)input).LA(1))
+            switch (input.LA(1))
             {
                 case X0:
                     {
@@ -713,9 +713,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                             // These are new nodes built from the token type with fixed text. They
                             // are not copies of the combined token and have no source position of
                             // their own.
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X0, "X0"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X1, "X1"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X2, "X2"));
+                            adaptor.AddChild(root_0, adaptor.Create(X0, "X0"));
+                            adaptor.AddChild(root_0, adaptor.Create(X1, "X1"));
+                            adaptor.AddChild(root_0, adaptor.Create(X2, "X2"));
                         }
 
                         retval.Tree = root_0;
@@ -733,9 +733,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 145:59: -> X2 X3 X4
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X2, "X2"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X3, "X3"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X4, "X4"));
+                            adaptor.AddChild(root_0, adaptor.Create(X2, "X2"));
+                            adaptor.AddChild(root_0, adaptor.Create(X3, "X3"));
+                            adaptor.AddChild(root_0, adaptor.Create(X4, "X4"));
                         }
 
                         retval.Tree = root_0;
@@ -753,9 +753,9 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         root_0 = adaptor.GetNilNode();
                         // 146:59: -> X4 X5 X6
                         {
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X4, "X4"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X5, "X5"));
-                            adaptor.AddChild(root_0, (object)adaptor.Create(X6, "X6"));
+                            adaptor.AddChild(root_0, adaptor.Create(X4, "X4"));
+                            adaptor.AddChild(root_0, adaptor.Create(X5, "X5"));
+                            adaptor.AddChild(root_0, adaptor.Create(X6, "X6"));
                         }
 
                         retval.Tree = root_0;
@@ -769,7 +769,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             // A nil root with three children stays a list, and its children are spliced into
             // whatever node it is added to.
             retval.Tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
         catch (RecognitionException re)
         {

@@ -171,7 +171,7 @@ public partial class S300_S300RealParallel : SigmaParser
 			}
 
 			retval.Stop = input.LT(-1);
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re)
@@ -328,7 +328,7 @@ public partial class S300_S300RealParallel : SigmaParser
 			}
 
 			retval.Stop = input.LT(-1);
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re)
@@ -368,7 +368,7 @@ public partial class S300_S300RealParallel : SigmaParser
 			// thrown on the line above.
 			retval.index =  post_inc46 != null?post_inc46.index: null;
 			retval.Stop = input.LT(-1);
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re)
@@ -463,7 +463,7 @@ public partial class S300_S300RealParallel : SigmaParser
 			        throw new SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(46898), input);}
 			    }
 			retval.Stop = input.LT(-1);
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re)
@@ -567,7 +567,7 @@ public partial class S300_S300RealParallel : SigmaParser
 					break;
 			}
 			retval.Stop = input.LT(-1);
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re)
@@ -619,7 +619,7 @@ public partial class S300_S300RealParallel : SigmaParser
 					break;
 			}
 			retval.Stop = input.LT(-1);
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 		}
 		catch (RecognitionException re)

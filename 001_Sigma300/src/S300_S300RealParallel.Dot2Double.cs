@@ -69,15 +69,15 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	retval.Tree = root_0;
     	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, ProtectedStrings.Decoder.Get(15452), retval!=null ? retval.Tree : null);
 
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// 733:3: -> ^( PRLLMULT_DOTS2_DBL[\"PRLLMULT_DOTS2_DBL\"] dot2_dble_oprds accums )
     	    	{
     	    	    // S300_S300RealParallel.g:733:6: ^( PRLLMULT_DOTS2_DBL[\"PRLLMULT_DOTS2_DBL\"] dot2_dble_oprds accums )
     	    	    {
-    	    	    object root_1 = (object)adaptor.GetNilNode();
+    	    	    object root_1 = adaptor.GetNilNode();
     	    	    // The operands subtree is added before the accumulator, so code generation can
     	    	    // read child 0 as the operands and child 1 as the destination.
-    	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLLMULT_DOTS2_DBL, ProtectedStrings.Decoder.Get(20802)), root_1);
+    	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLLMULT_DOTS2_DBL, ProtectedStrings.Decoder.Get(20802)), root_1);
 
     	    	    adaptor.AddChild(root_1, stream_dot2_dble_oprds.NextTree());
     	    	    adaptor.AddChild(root_1, stream_accums.NextTree());
@@ -94,7 +94,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    // token span runs from the accumulator to the end of the instruction.
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	
@@ -104,7 +104,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     		Recover(input,re);
     	// The error node spans from the rule's first token to the last token consumed before or
     	// during recovery, so callers get a tree rather than an exception.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -206,7 +206,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, ProtectedStrings.Decoder.Get(15452), retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 738:5: -> dpfields dp_y_dbl
     	            	{
     	            	    // The order here is fixed regardless of source order; changing it
@@ -247,7 +247,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, ProtectedStrings.Decoder.Get(15452), retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 741:5: -> dpfields dp_y_dbl
     	            	{
     	            	    // Same child order as the first alternative even though the source
@@ -264,7 +264,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    }
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	
@@ -272,7 +272,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -341,7 +341,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	// The brackets are matched but never added to root_0, so the tree holds
     	            	// only the yfields subtree.
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	OPENBRAC247=(Antlr.Runtime.IToken)Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_dp_y_dbl3664);
     	            	PushFollow(FOLLOW_yfields_in_dp_y_dbl3667);
@@ -357,7 +357,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            {
     	            	// The opening and closing brackets are checked independently, so "[acc",
     	            	// "acc]" and "acc" are all accepted alongside "[acc]".
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	// S300_S300RealParallel.g:750:3: ( OPENBRAC )?
     	            	int alt63 = 2;
@@ -412,7 +412,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    }
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	
@@ -420,7 +420,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -458,7 +458,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    // S300_S300RealParallel.g:754:3: ( OPENBRAC ( dots2_dbl_src00 ( dots2_dbl_src01 | dots2_dbl_final ) | dots2_dbl_src10 ( dots2_dbl_src11 | dots2_dbl_final ) | dots2_dbl_src20 ( dots2_dbl_src21 | dots2_dbl_final ) | dots2_dbl_src30 ( dots2_dbl_src31 | dots2_dbl_final ) ) CLOSEBRAC )
     	    // S300_S300RealParallel.g:754:5: OPENBRAC ( dots2_dbl_src00 ( dots2_dbl_src01 | dots2_dbl_final ) | dots2_dbl_src10 ( dots2_dbl_src11 | dots2_dbl_final ) | dots2_dbl_src20 ( dots2_dbl_src21 | dots2_dbl_final ) | dots2_dbl_src30 ( dots2_dbl_src31 | dots2_dbl_final ) ) CLOSEBRAC
     	    {
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
 
     	    	OPENBRAC253=(Antlr.Runtime.IToken)Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_dpfields3700);
     	    	// S300_S300RealParallel.g:755:3: ( dots2_dbl_src00 ( dots2_dbl_src01 | dots2_dbl_final ) | dots2_dbl_src10 ( dots2_dbl_src11 | dots2_dbl_final ) | dots2_dbl_src20 ( dots2_dbl_src21 | dots2_dbl_final ) | dots2_dbl_src30 ( dots2_dbl_src31 | dots2_dbl_final ) )
@@ -810,7 +810,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	
@@ -818,7 +818,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }
@@ -957,7 +957,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	    	// The rewrite keeps only the accumulator, so RF and RHL leave no trace in the tree
     	    	// handed to code generation.
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// 790:3: -> accums
     	    	{
     	    	    adaptor.AddChild(root_0, stream_accums.NextTree());
@@ -969,7 +969,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	
@@ -977,7 +977,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(re);
     		Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
         }
         return retval;
     }

@@ -102,8 +102,8 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	        // The output ignores the matched tokens collected in the streams above. Only a
     	        // fixed imaginary token type is emitted, which is why both spellings produce
     	        // identical trees.
-    	        root_0 = (object)adaptor.GetNilNode();
-    	        adaptor.AddChild(root_0, (object)adaptor.Create(X0X1X2X3, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17730)));
+    	        root_0 = adaptor.GetNilNode();
+    	        adaptor.AddChild(root_0, adaptor.Create(X0X1X2X3, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17730)));
 
     	        retval.Tree = root_0;
     	    }
@@ -114,7 +114,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
 
     	    // A nil root holding exactly one child collapses to that child, so callers receive the
     	    // group node itself rather than a list wrapper.
-    	    retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	    retval.Tree = adaptor.RulePostProcessing(root_0);
     	    // Ties the node to the source range from the bracket to the bracket, for later error
     	    // positions.
     	    adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
@@ -130,7 +130,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	    Recover(input,re);
     	// The error node spans from the rule's start to whatever was consumed before or during
     	// recovery. retval.Stop is left unset on this path.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         // Returned on both paths. Callers detect failure through the error node or the reported
         // error, never through an exception.
@@ -220,15 +220,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	        RewriteRuleSubtreeStream stream_retval =
     	            new RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-    	        root_0 = (object)adaptor.GetNilNode();
-    	        adaptor.AddChild(root_0, (object)adaptor.Create(X0, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(1744)));
+    	        root_0 = adaptor.GetNilNode();
+    	        adaptor.AddChild(root_0, adaptor.Create(X0, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(1744)));
 
     	        retval.Tree = root_0;
     	    }
 
     	    retval.Stop = input.LT(-1);
 
-    	    retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	    retval.Tree = adaptor.RulePostProcessing(root_0);
     	    adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
     	
@@ -236,7 +236,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	{
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         return retval;
     }
@@ -321,15 +321,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	        RewriteRuleSubtreeStream stream_retval =
     	            new RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-    	        root_0 = (object)adaptor.GetNilNode();
-    	        adaptor.AddChild(root_0, (object)adaptor.Create(X4X5X6X7, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17770)));
+    	        root_0 = adaptor.GetNilNode();
+    	        adaptor.AddChild(root_0, adaptor.Create(X4X5X6X7, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17770)));
 
     	        retval.Tree = root_0;
     	    }
 
     	    retval.Stop = input.LT(-1);
 
-    	    retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	    retval.Tree = adaptor.RulePostProcessing(root_0);
     	    adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
     	
@@ -337,7 +337,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	{
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         return retval;
     }
@@ -421,15 +421,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	        RewriteRuleSubtreeStream stream_retval =
     	            new RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-    	        root_0 = (object)adaptor.GetNilNode();
-    	        adaptor.AddChild(root_0, (object)adaptor.Create(X0, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(1744)));
+    	        root_0 = adaptor.GetNilNode();
+    	        adaptor.AddChild(root_0, adaptor.Create(X0, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(1744)));
 
     	        retval.Tree = root_0;
     	    }
 
     	    retval.Stop = input.LT(-1);
 
-    	    retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	    retval.Tree = adaptor.RulePostProcessing(root_0);
     	    adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
     	
@@ -437,7 +437,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	{
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         return retval;
     }
@@ -525,15 +525,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	        RewriteRuleSubtreeStream stream_retval =
     	            new RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-    	        root_0 = (object)adaptor.GetNilNode();
-    	        adaptor.AddChild(root_0, (object)adaptor.Create(Y0Y1Y2Y3, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17954)));
+    	        root_0 = adaptor.GetNilNode();
+    	        adaptor.AddChild(root_0, adaptor.Create(Y0Y1Y2Y3, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17954)));
 
     	        retval.Tree = root_0;
     	    }
 
     	    retval.Stop = input.LT(-1);
 
-    	    retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	    retval.Tree = adaptor.RulePostProcessing(root_0);
     	    adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	}
     	
@@ -541,7 +541,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser
     	{
     	    ReportError(re);
     	    Recover(input,re);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
     	}
         return retval;
     }

@@ -40,9 +40,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
         S300_S300RealParallel.dots3_sp_src_return dots3_sp_src3 = default(S300_S300RealParallel.dots3_sp_src_return);
 
 
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_ASSIGN = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(43836));
-        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dots3_sp_src = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(67868));
-        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_accums = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(55688));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_ASSIGN = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(43836));
+        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dots3_sp_src = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(67868));
+        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_accums = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(55688));
         try {
             // S300_S300RealParallel.g:158:2: ( accums ASSIGN dots3_sp_src -> ^( PRLLMULT_DOTS3_SPL dots3_sp_src accums ) )
             // S300_S300RealParallel.g:159:2: accums ASSIGN dots3_sp_src
@@ -77,17 +77,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
             	// rule list labels:  
             	// wildcard labels: 
             	retval.Tree = root_0;
-            	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.dot3_special_return) ? retval.Tree : null);
+            	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.dot3_special_return) ? retval.Tree : null);
 
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
             	// 161:2: -> ^( PRLLMULT_DOTS3_SPL dots3_sp_src accums )
             	{
             		// S300_S300RealParallel.g:161:5: ^( PRLLMULT_DOTS3_SPL dots3_sp_src accums )
             		{
-            		object root_1 = (object)adaptor.GetNilNode();
+            		object root_1 = adaptor.GetNilNode();
             		// The new node becomes the root, so the operand and accumulator subtrees below
             		// are attached as its children.
-            		root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLLMULT_DOTS3_SPL, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(20922)), root_1);
+            		root_1 = adaptor.BecomeRoot(adaptor.Create(PRLLMULT_DOTS3_SPL, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(20922)), root_1);
 
             		// Children go in the order operands first, accumulator last, which reverses
             		// the source order. Code reading this node relies on that position.
@@ -104,11 +104,11 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             // LT(-1) is the last token consumed, which marks the end of the range given to
             // SetTokenBoundaries.
-            retval.Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
-            	adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
+            	adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
 
             catch (RecognitionException re) {
@@ -116,7 +116,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 // still gets a return value, with an error node as its tree.
                 ReportError(re);
                 Recover(input,re);
-        	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
         
@@ -144,9 +144,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
         S300_S300RealParallel.dots3_sp_src0_return dots3_sp_src010 = default(S300_S300RealParallel.dots3_sp_src0_return);
 
 
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_DOT = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(57668));
-        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dots3_sp_src1 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(67906));
-        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dots3_sp_src0 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(67946));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_DOT = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(57668));
+        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dots3_sp_src1 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(67906));
+        Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dots3_sp_src0 = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(67946));
         try {
             // S300_S300RealParallel.g:164:5: ( dots3_sp_src0 DOT dots3_sp_src1 -> dots3_sp_src0 dots3_sp_src1 | dots3_sp_src1 DOT dots3_sp_src0 -> dots3_sp_src0 dots3_sp_src1 )
             int alt1 = 2;
@@ -213,9 +213,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     	// rule list labels:  
                     	// wildcard labels: 
                     	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.dots3_sp_src_return) ? retval.Tree : null);
+                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.dots3_sp_src_return) ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 167:5: -> dots3_sp_src0 dots3_sp_src1
                     	{
                     	    adaptor.AddChild(root_0, stream_dots3_sp_src0.NextTree());
@@ -255,9 +255,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     	// rule list labels:  
                     	// wildcard labels: 
                     	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.dots3_sp_src_return) ? retval.Tree : null);
+                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.dots3_sp_src_return) ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 170:5: -> dots3_sp_src0 dots3_sp_src1
                     	{
                     	    // Order here is fixed as X then Y regardless of source order; swapping
@@ -273,17 +273,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     break;
 
             }
-            retval.Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
-            	adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
+            	adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
 
             catch (RecognitionException re) {
                 ReportError(re);
                 Recover(input,re);
-        	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
         
@@ -308,7 +308,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
         try {
             // S300_S300RealParallel.g:172:3: OPENBRAC x3_sp ( RH )? CLOSEBRAC
             {
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
 
             	OPENBRAC11=(Antlr.Runtime.IToken)Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_dots3_sp_src04691); 
 
@@ -345,17 +345,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             }
 
-            retval.Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
-            	adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
+            	adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
 
             catch (RecognitionException re) {
                 ReportError(re);
                 Recover(input,re);
-        	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
         
@@ -378,7 +378,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
         try {
             // S300_S300RealParallel.g:175:3: OPENBRAC y3_sp CLOSEBRAC
             {
-            	root_0 = (object)adaptor.GetNilNode();
+            	root_0 = adaptor.GetNilNode();
 
             	OPENBRAC15=(Antlr.Runtime.IToken)Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_dots3_sp_src14709); 
 
@@ -393,17 +393,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
             }
 
-            retval.Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
-            	adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
+            	adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
 
             catch (RecognitionException re) {
                 ReportError(re);
                 Recover(input,re);
-        	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
         
@@ -499,7 +499,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 1 :
                     // S300_S300RealParallel.g:182:5: x_sp accums
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	PushFollow(FOLLOW_x_sp_in_x3_sp4725);
                     	x_sp18 = x_sp();
@@ -520,10 +520,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 2 :
                     // S300_S300RealParallel.g:183:4: X0X2A
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	X0X2A19=(Antlr.Runtime.IToken)Match(input,X0X2A,FOLLOW_X0X2A_in_x3_sp4730); 
-                    		X0X2A19_tree = (object)adaptor.Create(X0X2A19);
+                    		X0X2A19_tree = adaptor.Create(X0X2A19);
                     		adaptor.AddChild(root_0, X0X2A19_tree);
 
 
@@ -532,10 +532,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 3 :
                     // S300_S300RealParallel.g:184:4: X2X4A
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	X2X4A20=(Antlr.Runtime.IToken)Match(input,X2X4A,FOLLOW_X2X4A_in_x3_sp4732); 
-                    		X2X4A20_tree = (object)adaptor.Create(X2X4A20);
+                    		X2X4A20_tree = adaptor.Create(X2X4A20);
                     		adaptor.AddChild(root_0, X2X4A20_tree);
 
 
@@ -544,10 +544,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 4 :
                     // S300_S300RealParallel.g:185:4: X4X6A
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	X4X6A21=(Antlr.Runtime.IToken)Match(input,X4X6A,FOLLOW_X4X6A_in_x3_sp4734); 
-                    		X4X6A21_tree = (object)adaptor.Create(X4X6A21);
+                    		X4X6A21_tree = adaptor.Create(X4X6A21);
                     		adaptor.AddChild(root_0, X4X6A21_tree);
 
 
@@ -556,10 +556,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 5 :
                     // S300_S300RealParallel.g:186:4: X0X2B
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	X0X2B22=(Antlr.Runtime.IToken)Match(input,X0X2B,FOLLOW_X0X2B_in_x3_sp4736); 
-                    		X0X2B22_tree = (object)adaptor.Create(X0X2B22);
+                    		X0X2B22_tree = adaptor.Create(X0X2B22);
                     		adaptor.AddChild(root_0, X0X2B22_tree);
 
 
@@ -568,10 +568,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 6 :
                     // S300_S300RealParallel.g:187:4: X2X4B
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	X2X4B23=(Antlr.Runtime.IToken)Match(input,X2X4B,FOLLOW_X2X4B_in_x3_sp4738); 
-                    		X2X4B23_tree = (object)adaptor.Create(X2X4B23);
+                    		X2X4B23_tree = adaptor.Create(X2X4B23);
                     		adaptor.AddChild(root_0, X2X4B23_tree);
 
 
@@ -580,10 +580,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 7 :
                     // S300_S300RealParallel.g:188:4: X4X6B
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	X4X6B24=(Antlr.Runtime.IToken)Match(input,X4X6B,FOLLOW_X4X6B_in_x3_sp4740); 
-                    		X4X6B24_tree = (object)adaptor.Create(X4X6B24);
+                    		X4X6B24_tree = adaptor.Create(X4X6B24);
                     		adaptor.AddChild(root_0, X4X6B24_tree);
 
 
@@ -591,17 +591,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     break;
 
             }
-            retval.Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
-            	adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
+            	adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
 
             catch (RecognitionException re) {
                 ReportError(re);
                 Recover(input,re);
-        	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
         
@@ -628,12 +628,12 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
 
         object Y0Y1Y231_tree=null;
         object Y4Y5Y632_tree=null;
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y0 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(57980));
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y1 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58000));
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y2 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58020));
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y4 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58060));
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y5 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58080));
-        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y6 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58100));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y0 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(57980));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y1 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58000));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y2 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58020));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y4 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58060));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y5 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58080));
+        Antlr.Runtime.Tree.RewriteRuleTokenStream stream_Y6 = new Antlr.Runtime.Tree.RewriteRuleTokenStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(58100));
         try {
             // S300_S300RealParallel.g:193:3: ( Y0Y1Y2 | Y4Y5Y6 | Y0 Y1 Y2 -> Y0Y1Y2 | Y4 Y5 Y6 -> Y4Y5Y6 )
             int alt4 = 4;
@@ -673,10 +673,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 1 :
                     // S300_S300RealParallel.g:194:3: Y0Y1Y2
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	Y0Y1Y231=(Antlr.Runtime.IToken)Match(input,Y0Y1Y2,FOLLOW_Y0Y1Y2_in_y3_sp4749); 
-                    		Y0Y1Y231_tree = (object)adaptor.Create(Y0Y1Y231);
+                    		Y0Y1Y231_tree = adaptor.Create(Y0Y1Y231);
                     		adaptor.AddChild(root_0, Y0Y1Y231_tree);
 
 
@@ -685,10 +685,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                 case 2 :
                     // S300_S300RealParallel.g:195:3: Y4Y5Y6
                     {
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
 
                     	Y4Y5Y632=(Antlr.Runtime.IToken)Match(input,Y4Y5Y6,FOLLOW_Y4Y5Y6_in_y3_sp4751); 
-                    		Y4Y5Y632_tree = (object)adaptor.Create(Y4Y5Y632);
+                    		Y4Y5Y632_tree = adaptor.Create(Y4Y5Y632);
                     		adaptor.AddChild(root_0, Y4Y5Y632_tree);
 
 
@@ -718,15 +718,15 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     	// rule list labels:  
                     	// wildcard labels: 
                     	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.y3_sp_return) ? retval.Tree : null);
+                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.y3_sp_return) ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 197:4: -> Y0Y1Y2
                     	{
                     	    // The new node has the Y0Y1Y2 type but no source token behind it, so
                     	    // it carries no position of its own; SetTokenBoundaries below ties the
                     	    // result to the token range that was consumed.
-                    	    adaptor.AddChild(root_0, (object)adaptor.Create(Y0Y1Y2, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17666)));
+                    	    adaptor.AddChild(root_0, adaptor.Create(Y0Y1Y2, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17666)));
 
                     	}
 
@@ -755,14 +755,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     	// rule list labels:  
                     	// wildcard labels: 
                     	retval.Tree = root_0;
-                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.y3_sp_return) ? retval.Tree : null);
+                    	RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=default(S300_S300RealParallel.y3_sp_return) ? retval.Tree : null);
 
-                    	root_0 = (object)adaptor.GetNilNode();
+                    	root_0 = adaptor.GetNilNode();
                     	// 200:4: -> Y4Y5Y6
                     	{
                     	    // Same as the Y0 Y1 Y2 case: the three registers collapse into one
                     	    // Y4Y5Y6 node.
-                    	    adaptor.AddChild(root_0, (object)adaptor.Create(Y4Y5Y6, (string)FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17698)));
+                    	    adaptor.AddChild(root_0, adaptor.Create(Y4Y5Y6, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17698)));
 
                     	}
 
@@ -771,17 +771,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser {
                     break;
 
             }
-            retval.Stop = (object)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
 
-            	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
-            	adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            	retval.Tree = adaptor.RulePostProcessing(root_0);
+            	adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
 
             catch (RecognitionException re) {
                 ReportError(re);
                 Recover(input,re);
-        	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+        	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
         

@@ -30,7 +30,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             else if (LA82_0 == ACCUMB)
                 alt82 = 2;
             else
-                throw new Antlr.Runtime.NoViableAltException("", X2B, 0, (Antlr.Runtime.IIntStream)input);
+                throw new Antlr.Runtime.NoViableAltException("", X2B, 0, input);
             // Whichever order was written, a and b both end up set, so the checks after the switch
             // do not depend on the order.
             switch (alt82)
@@ -75,25 +75,25 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // index. Otherwise the pair is rejected even though each half parsed on its own.
             if (a.destix != b.destix || a.accix != b.accix)
             {
-                throw new Sigma300.SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(68070), (Antlr.Runtime.IIntStream)base.input);
+                throw new Sigma300.SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(68070), input);
             }
             
             // The two halves must also name the same Y operand, compared by its first two
             // characters only. Any later text in the operand span does not count here.
             if (a.xyix != b.xyix)
             {
-                throw new Sigma300.SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(68254), (Antlr.Runtime.IIntStream)base.input);
+                throw new Sigma300.SigmaParseExcpetion(FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(68254), input);
             }
             
             retval.Tree = root_0;
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
-            root_0 = ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).GetNilNode();
-            object root_1 = ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).GetNilNode();
+            root_0 = adaptor.GetNilNode();
+            object root_1 = adaptor.GetNilNode();
             // The instruction node is typed PRLLMULT_DUAL_ACCUM and becomes the parent of the
             // rewritten children.
-            root_1 = ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).BecomeRoot((object)((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).Create(PRLLMULT_DUAL_ACCUM, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(20962)), root_1);
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).AddChild(root_1, (object)stream_dual_accum_aop.NextTree());
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).AddChild(root_0, root_1);
+            root_1 = adaptor.BecomeRoot(adaptor.Create(PRLLMULT_DUAL_ACCUM, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(20962)), root_1);
+            adaptor.AddChild(root_1, stream_dual_accum_aop.NextTree());
+            adaptor.AddChild(root_0, root_1);
             retval.Tree = root_0;
             retval.Tree = root_0;
             // LT(-1) is the last token consumed by this rule. Together with Start it gives the
@@ -101,16 +101,16 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             retval.Stop = base.input.LT(-1);
             // RulePostProcessing lets ANTLR unwrap a nil root that has a single child before token
             // boundaries are attached.
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)this.adaptor).RulePostProcessing(root_0);
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
+            retval.Tree = this.adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             // Reports the error, skips input to resynchronise, and returns an error node so the
             // caller can keep parsing. Fields not set before the failure stay null.
             this.ReportError(re);
-            this.Recover((Antlr.Runtime.IIntStream)base.input, (Antlr.Runtime.RecognitionException)re);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)base.input.LT(-1), re);
+            this.Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, base.input.LT(-1), re);
         }
         
         return retval;
@@ -133,10 +133,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dual_accum_asrc = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(68432));
         try
         {
-            ACCUMA387 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ACCUMA, FOLLOW_ACCUMA_in_dual_accum_aop4851);
+            ACCUMA387 = (Antlr.Runtime.IToken)this.Match(input, ACCUMA, FOLLOW_ACCUMA_in_dual_accum_aop4851);
             stream_ACCUMA.Add(ACCUMA387);
             
-            ASSIGN388 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ASSIGN, FOLLOW_ASSIGN_in_dual_accum_aop4853);
+            ASSIGN388 = (Antlr.Runtime.IToken)this.Match(input, ASSIGN, FOLLOW_ASSIGN_in_dual_accum_aop4853);
             stream_ASSIGN.Add(ASSIGN388);
             
             base.PushFollow(FOLLOW_dual_accum_asrc_in_dual_accum_aop4857);
@@ -156,22 +156,22 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
             // A nil root holds the source subtree followed by the destination token. The nil root
             // lets these children splice directly into the caller's tree.
-            root_0 = ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).GetNilNode();
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).AddChild(root_0, (object)stream_dual_accum_asrc.NextTree());
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).AddChild(root_0, (object)stream_ACCUMA.NextNode());
+            root_0 = adaptor.GetNilNode();
+            adaptor.AddChild(root_0, stream_dual_accum_asrc.NextTree());
+            adaptor.AddChild(root_0, stream_ACCUMA.NextNode());
             retval.Tree = root_0;
             retval.Tree = root_0;
             retval.Stop = base.input.LT(-1);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)this.adaptor).RulePostProcessing(root_0);
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
+            retval.Tree = this.adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             // On a recognition error destix, accix and xyix may still be null. The mult rule then
             // compares null values.
             this.ReportError(re);
-            this.Recover((Antlr.Runtime.IIntStream)base.input, (Antlr.Runtime.RecognitionException)re);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)base.input.LT(-1), re);
+            this.Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, base.input.LT(-1), re);
         }
         
         return retval;
@@ -208,11 +208,11 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             else if (LA87_0 >= Y0 && LA87_0 <= Y7)
                 alt87 = 2;
             else
-                throw new Antlr.Runtime.NoViableAltException("", X0X1X2, 0, (Antlr.Runtime.IIntStream)input);
+                throw new Antlr.Runtime.NoViableAltException("", X0X1X2, 0, input);
             switch (alt87)
             {
             case 1:
-                ACCUMA396 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ACCUMA, FOLLOW_ACCUMA_in_dual_accum_asrc4889);
+                ACCUMA396 = (Antlr.Runtime.IToken)this.Match(input, ACCUMA, FOLLOW_ACCUMA_in_dual_accum_asrc4889);
                 stream_ACCUMA.Add(ACCUMA396);
                 
                 // The RH marker after the accumulator is optional. It is consumed only when it is
@@ -226,13 +226,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 switch (alt85)
                 {
                 case 1:
-                    RH397 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, RH, FOLLOW_RH_in_dual_accum_asrc4891);
+                    RH397 = (Antlr.Runtime.IToken)this.Match(input, RH, FOLLOW_RH_in_dual_accum_asrc4891);
                     stream_RH.Add(RH397);
                     break;
                 default:
                     break;
                 }
-                MULT398 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, MULT, FOLLOW_MULT_in_dual_accum_asrc4894);
+                MULT398 = (Antlr.Runtime.IToken)this.Match(input, MULT, FOLLOW_MULT_in_dual_accum_asrc4894);
                 stream_MULT.Add(MULT398);
                 
                 base.PushFollow(FOLLOW_y_single_pll_in_dual_accum_asrc4898);
@@ -245,10 +245,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 y_single_pll399 = this.y_single_pll();
                 this.state._fsp--;
                 stream_y_single_pll.Add(y_single_pll399.Tree);
-                MULT400 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, MULT, FOLLOW_MULT_in_dual_accum_asrc4906);
+                MULT400 = (Antlr.Runtime.IToken)this.Match(input, MULT, FOLLOW_MULT_in_dual_accum_asrc4906);
                 stream_MULT.Add(MULT400);
                 
-                ACCUMA396 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ACCUMA, FOLLOW_ACCUMA_in_dual_accum_asrc4910);
+                ACCUMA396 = (Antlr.Runtime.IToken)this.Match(input, ACCUMA, FOLLOW_ACCUMA_in_dual_accum_asrc4910);
                 stream_ACCUMA.Add(ACCUMA396);
                 
                 // In the operand-first form the optional RH comes after the accumulator, at the
@@ -262,7 +262,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 switch (alt86)
                 {
                 case 1:
-                    RH402 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, RH, FOLLOW_RH_in_dual_accum_asrc4912);
+                    RH402 = (Antlr.Runtime.IToken)this.Match(input, RH, FOLLOW_RH_in_dual_accum_asrc4912);
                     stream_RH.Add(RH402);
                     break;
                 default:
@@ -280,7 +280,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // Keeps only the first two characters of the source text matched by y_single_pll. A
             // span shorter than two characters makes Substring throw ArgumentOutOfRangeException,
             // which is not a RecognitionException and so is not caught below.
-            retval.xyix = (y_single_pll399 != null ? base.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll399).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll399).Stop) : null)?.Substring(0, 2);
+            retval.xyix = (y_single_pll399 != null ? base.input.ToString((Antlr.Runtime.IToken)y_single_pll399.Start, (Antlr.Runtime.IToken)y_single_pll399.Stop) : null)?.Substring(0, 2);
             
             retval.Tree = root_0;
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
@@ -289,18 +289,18 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // are not placed in the tree.
             root_0 = adaptor.GetNilNode();
             adaptor.AddChild(root_0, stream_ACCUMA.NextNode());
-            adaptor.AddChild(root_0, (object)stream_y_single_pll.NextTree());
+            adaptor.AddChild(root_0, stream_y_single_pll.NextTree());
             retval.Tree = root_0;
             retval.Tree = root_0;
             retval.Stop = base.input.LT(-1);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)this.adaptor).RulePostProcessing(root_0);
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
+            retval.Tree = this.adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             this.ReportError(re);
-            this.Recover((Antlr.Runtime.IIntStream)base.input, (Antlr.Runtime.RecognitionException)re);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)base.input.LT(-1), re);
+            this.Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, base.input.LT(-1), re);
         }
         
         return retval;
@@ -323,10 +323,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
         Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_dual_accum_bsrc = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(68514));
         try
         {
-            ACCUMB404 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ACCUMB, FOLLOW_ACCUMB_in_dual_accum_bop4947);
+            ACCUMB404 = (Antlr.Runtime.IToken)this.Match(input, ACCUMB, FOLLOW_ACCUMB_in_dual_accum_bop4947);
             stream_ACCUMB.Add(ACCUMB404);
             
-            ASSIGN405 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ASSIGN, FOLLOW_ASSIGN_in_dual_accum_bop4949);
+            ASSIGN405 = (Antlr.Runtime.IToken)this.Match(input, ASSIGN, FOLLOW_ASSIGN_in_dual_accum_bop4949);
             stream_ASSIGN.Add(ASSIGN405);
             
             base.PushFollow(FOLLOW_dual_accum_bsrc_in_dual_accum_bop4953);
@@ -346,19 +346,19 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
             // Same layout as dual_accum_aop: the source subtree first, then the destination token.
             root_0 = adaptor.GetNilNode();
-            adaptor.AddChild(root_0, (object)stream_dual_accum_bsrc.NextTree());
-            adaptor.AddChild(root_0, (object)stream_ACCUMB.NextNode());
+            adaptor.AddChild(root_0, stream_dual_accum_bsrc.NextTree());
+            adaptor.AddChild(root_0, stream_ACCUMB.NextNode());
             retval.Tree = root_0;
             retval.Tree = root_0;
             retval.Stop = base.input.LT(-1);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)this.adaptor).RulePostProcessing(root_0);
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
+            retval.Tree = this.adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             this.ReportError(re);
-            this.Recover((Antlr.Runtime.IIntStream)base.input, (Antlr.Runtime.RecognitionException)re);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)base.input.LT(-1), re);
+            this.Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, base.input.LT(-1), re);
         }
         
         return retval;
@@ -394,11 +394,11 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             else if (LA94_0 >= Y0 && LA94_0 <= Y7)
                 alt94 = 2;
             else
-                throw new Antlr.Runtime.NoViableAltException("", X0X2X4, 0, (Antlr.Runtime.IIntStream)input);
+                throw new Antlr.Runtime.NoViableAltException("", X0X2X4, 0, input);
             switch (alt94)
             {
             case 1:
-                ACCUMB412 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ACCUMB, FOLLOW_ACCUMB_in_dual_accum_bsrc4983);
+                ACCUMB412 = (Antlr.Runtime.IToken)this.Match(input, ACCUMB, FOLLOW_ACCUMB_in_dual_accum_bsrc4983);
                 stream_ACCUMB.Add(ACCUMB412);
                 
                 // Optional RH after the B accumulator, handled the same way as in the A rule.
@@ -411,13 +411,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 switch (alt92)
                 {
                 case 1:
-                    RH413 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, RH, FOLLOW_RH_in_dual_accum_bsrc4985);
+                    RH413 = (Antlr.Runtime.IToken)this.Match(input, RH, FOLLOW_RH_in_dual_accum_bsrc4985);
                     stream_RH.Add(RH413);
                     break;
                 default:
                     break;
                 }
-                MULT414 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, MULT, FOLLOW_MULT_in_dual_accum_bsrc4988);
+                MULT414 = (Antlr.Runtime.IToken)this.Match(input, MULT, FOLLOW_MULT_in_dual_accum_bsrc4988);
                 stream_MULT.Add(MULT414);
                 
                 base.PushFollow(FOLLOW_y_single_pll_in_dual_accum_bsrc4992);
@@ -430,10 +430,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 y_single_pll415 = this.y_single_pll();
                 this.state._fsp--;
                 stream_y_single_pll.Add(y_single_pll415.Tree);
-                MULT416 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, MULT, FOLLOW_MULT_in_dual_accum_bsrc5000);
+                MULT416 = (Antlr.Runtime.IToken)this.Match(input, MULT, FOLLOW_MULT_in_dual_accum_bsrc5000);
                 stream_MULT.Add(MULT416);
                 
-                ACCUMB412 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, ACCUMB, FOLLOW_ACCUMB_in_dual_accum_bsrc5004);
+                ACCUMB412 = (Antlr.Runtime.IToken)this.Match(input, ACCUMB, FOLLOW_ACCUMB_in_dual_accum_bsrc5004);
                 stream_ACCUMB.Add(ACCUMB412);
                 
                 // Optional RH at the end of the operand-first B form.
@@ -446,7 +446,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 switch (alt93)
                 {
                 case 1:
-                    RH418 = (Antlr.Runtime.IToken)this.Match((Antlr.Runtime.IIntStream)base.input, RH, FOLLOW_RH_in_dual_accum_bsrc5006);
+                    RH418 = (Antlr.Runtime.IToken)this.Match(input, RH, FOLLOW_RH_in_dual_accum_bsrc5006);
                     stream_RH.Add(RH418);
                     break;
                 default:
@@ -461,7 +461,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // its first character, and the operand is the first two characters of the y_single_pll
             // span.
             retval.accix = (ACCUMB412 != null ? ACCUMB412.Text : null).Substring(1);
-            retval.xyix = (y_single_pll415 != null ? base.input.ToString((Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll415).Start, (Antlr.Runtime.IToken)((Antlr.Runtime.RuleReturnScope)y_single_pll415).Stop) : null)?.Substring(0, 2);
+            retval.xyix = (y_single_pll415 != null ? base.input.ToString((Antlr.Runtime.IToken)y_single_pll415.Start, (Antlr.Runtime.IToken)y_single_pll415.Stop) : null)?.Substring(0, 2);
             
             retval.Tree = root_0;
             new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
@@ -469,18 +469,18 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             // dual_accum_asrc.
             root_0 = adaptor.GetNilNode();
             adaptor.AddChild(root_0, stream_ACCUMB.NextNode());
-            adaptor.AddChild(root_0, (object)stream_y_single_pll.NextTree());
+            adaptor.AddChild(root_0, stream_y_single_pll.NextTree());
             retval.Tree = root_0;
             retval.Tree = root_0;
             retval.Stop = base.input.LT(-1);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)this.adaptor).RulePostProcessing(root_0);
-            ((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
+            retval.Tree = this.adaptor.RulePostProcessing(root_0);
+            adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
         }
         catch (Antlr.Runtime.RecognitionException re)
         {
             this.ReportError(re);
-            this.Recover((Antlr.Runtime.IIntStream)base.input, (Antlr.Runtime.RecognitionException)re);
-            retval.Tree = (object)((Antlr.Runtime.Tree.ITreeAdaptor)adaptor).ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)base.input.LT(-1), re);
+            this.Recover(input, re);
+            retval.Tree = adaptor.ErrorNode(base.input, (Antlr.Runtime.IToken)retval.Start, base.input.LT(-1), re);
         }
         
         return retval;

@@ -117,12 +117,12 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
             retval.Tree = root_0;
             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
-            root_0 = (object)adaptor.GetNilNode();
+            root_0 = adaptor.GetNilNode();
 
-            object root_1 = (object)adaptor.GetNilNode();
+            object root_1 = adaptor.GetNilNode();
             // Builds a PRLLMULT_DUAL_DATA node with the A product first and the B product second,
             // whatever order they were written in, so code generation sees one fixed child order.
-            root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLLMULT_DUAL_DATA, "PRLLMULT_DUAL_DATA"), root_1);
+            root_1 = adaptor.BecomeRoot(adaptor.Create(PRLLMULT_DUAL_DATA, "PRLLMULT_DUAL_DATA"), root_1);
 
             // Each stream holds exactly one subtree, because each branch above adds a single aop
             // and a single bop.
@@ -144,13 +144,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             retval.Stop = input.LT(-1);
 
             retval.Tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
         catch (RecognitionException re)
         {
             ReportError(re);
             Recover(input, re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally
         {
@@ -205,7 +205,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
                 retval.Tree = root_0;
                 RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
 
                 // The rewrite ^(dual_data_src ACCUMA) puts the product subtree first and the
@@ -226,14 +226,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 retval.Stop = input.LT(-1);
 
                 retval.Tree = adaptor.RulePostProcessing(root_0);
-                adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
             }
         }
         catch (RecognitionException re)
         {
             ReportError(re);
             Recover(input, re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally
         {
@@ -286,7 +286,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
                 retval.Tree = root_0;
                 RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
-                root_0 = (object)adaptor.GetNilNode();
+                root_0 = adaptor.GetNilNode();
 
 
                 adaptor.AddChild(root_0, stream_dual_data_src.NextTree());
@@ -302,14 +302,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
                 retval.Stop = input.LT(-1);
 
                 retval.Tree = adaptor.RulePostProcessing(root_0);
-                adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
             }
         }
         catch (RecognitionException re)
         {
             ReportError(re);
             Recover(input, re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally
         {
@@ -412,7 +412,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             }
             retval.Tree = root_0;
             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
-            root_0 = (object)adaptor.GetNilNode();
+            root_0 = adaptor.GetNilNode();
 
 
             // Only the regx subtree goes into the result; since the base check above has already
@@ -429,13 +429,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
             retval.Stop = input.LT(-1);
 
             retval.Tree = adaptor.RulePostProcessing(root_0);
-            adaptor.SetTokenBoundaries((object)retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
+            adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
         }
         catch (RecognitionException re)
         {
             ReportError(re);
             Recover(input, re);
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally
         {

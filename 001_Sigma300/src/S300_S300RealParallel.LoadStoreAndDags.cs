@@ -145,13 +145,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	
     	            	// Any earlier tree in root_0 is dropped here, because the rewrite's output
     	            	// replaces it.
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PRLL_LDST_OFF prll_ldst_dm0 ( $i1)? NOP ( $i2)? )
     	            	{
     	            	    // ^( PRLL_LDST_OFF prll_ldst_dm0 ( $i1)? NOP ( $i2)? )
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+    	            	    object root_1 = adaptor.GetNilNode();
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_prll_ldst_dm0.NextTree());
     	            	    if ( stream_i1.HasNext )
@@ -163,7 +163,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	    stream_i1.Reset();
     	            	    // The NOP marks the empty dm1 slot. It keeps dm1 in the third child
     	            	    // position so that later code can read the children by position.
-    	            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+    	            	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
     	            	    if ( stream_i2.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i2.NextTree());
@@ -251,17 +251,17 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	RewriteRuleSubtreeStream stream_i2 = new RewriteRuleSubtreeStream(adaptor, "token i2", i2!=null ? i2.Tree : null);
     	            	RewriteRuleSubtreeStream stream_i1 = new RewriteRuleSubtreeStream(adaptor, "token i1", i1!=null ? i1.Tree : null);
     	            	
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PRLL_LDST_OFF NOP ( $i1)? prll_ldst_dm1 ( $i2)? )
     	            	{
     	            	    // ^( PRLL_LDST_OFF NOP ( $i1)? prll_ldst_dm1 ( $i2)? )
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+    	            	    object root_1 = adaptor.GetNilNode();
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    // Here the NOP fills the dm0 slot so that the dm1 operand stays in the
     	            	    // third position.
-    	            	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+    	            	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
     	            	    if ( stream_i1.HasNext )
     	            	    {
     	            	        adaptor.AddChild(root_1, stream_i1.NextTree());
@@ -431,13 +431,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	RewriteRuleSubtreeStream stream_i2 = new RewriteRuleSubtreeStream(adaptor, "token i2", i2!=null ? i2.Tree : null);
     	            	RewriteRuleSubtreeStream stream_i1 = new RewriteRuleSubtreeStream(adaptor, "token i1", i1!=null ? i1.Tree : null);
     	            	
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PRLL_LDST_OFF $dmoff ( $i1)? $dm1off ( $i2)? )
     	            	{
     	            	    // ^( PRLL_LDST_OFF $dmoff ( $i1)? $dm1off ( $i2)? )
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+    	            	    object root_1 = adaptor.GetNilNode();
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_dmoff.NextTree());
     	            	    if ( stream_i1.HasNext )
@@ -555,13 +555,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	RewriteRuleSubtreeStream stream_i2 = new RewriteRuleSubtreeStream(adaptor, "token i2", i2!=null ? i2.Tree : null);
     	            	RewriteRuleSubtreeStream stream_i1 = new RewriteRuleSubtreeStream(adaptor, "token i1", i1!=null ? i1.Tree : null);
     	            	
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PRLL_LDST_OFF $dmoff ( $i1)? $dm1off ( $i2)? )
     	            	{
     	            	    // ^( PRLL_LDST_OFF $dmoff ( $i1)? $dm1off ( $i2)? )
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+    	            	    object root_1 = adaptor.GetNilNode();
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_dmoff.NextTree());
     	            	    if ( stream_i1.HasNext )
@@ -594,7 +594,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     		// RulePostProcessing can simplify the nil root that wraps the single PRLL_LDST_OFF
     		// child, so the tree is set again from its result.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	
     	}
@@ -699,22 +699,22 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	RewriteRuleSubtreeStream stream_i2 = new RewriteRuleSubtreeStream(adaptor, "token i2", i21!=null ? i21.Tree : null);
     	    	RewriteRuleSubtreeStream stream_i1 = new RewriteRuleSubtreeStream(adaptor, "token i1", i11!=null ? i11.Tree : null);
     	    	
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// 2908:12: -> ^( PRLL_LDST_OFF NOP $i1 NOP ( $i2)? )
     	    	{
     	    	    // C.g:2909:16: ^( PRLL_LDST_OFF NOP $i1 NOP ( $i2)? )
     	    	    {
-    	    	    object root_1 = (object)adaptor.GetNilNode();
-    	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
+    	    	    object root_1 = adaptor.GetNilNode();
+    	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_LDST_OFF, "PRLL_LDST_OFF"), root_1);
 
-    	    	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+    	    	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
     	    	    // i1 is required by the grammar, so NextTree is called without a HasNext
     	    	    // check. The first post_inc always succeeds before this point or the handler
     	    	    // runs.
     	    	    adaptor.AddChild(root_1, stream_i1.NextTree());
     	    	    // This NOP is the empty dm1 slot, so i2, when present, takes the fourth
     	    	    // position, just as in prll_load_store.
-    	    	    adaptor.AddChild(root_1, (object)adaptor.Create(NOP, "NOP"));
+    	    	    adaptor.AddChild(root_1, adaptor.Create(NOP, "NOP"));
     	    	    if ( stream_i2.HasNext )
     	    	    {
     	    	        adaptor.AddChild(root_1, stream_i2.NextTree());
@@ -734,7 +734,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
 
     		// This replaces the tree assigned above with the post-processed one, and only this
     		// tree gets the token boundaries.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
     	
     	}

@@ -178,7 +178,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	// the resulting tree.
     	    	retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -190,7 +190,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     		// tree and parsing carries on.
     		ReportError(e);
     		Recover(input,e);
-    	    retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	    retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
     	finally 
     	{
@@ -202,9 +202,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     public class prll_dbl_sgl_return : ParserRuleReturnScope
     {
         private object stop;
-        public override object Stop { get { return stop; } set { stop = (object)value; } }
+        public override object Stop { get { return stop; } set { stop = value; } }
         private object tree;
-		public override object Tree { get { return tree; } set { tree = (object)value; } }
+		public override object Tree { get { return tree; } set { tree = value; } }
     };
 
     // $ANTLR start "prll_dbl_sgl"
@@ -253,15 +253,15 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	// rule labels:       retval
     	    	retval.Tree = root_0;
 
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// 208:2: -> ^( SINGLEMULT_DS[$ASSIGN] prll_dbl_sgl_oprds accums )
     	    	{
     	    	    // Sigma300.g:209:3: ^( SINGLEMULT_DS[$ASSIGN] prll_dbl_sgl_oprds accums )
     	    	    {
-    	    	    object root_1 = (object)adaptor.GetNilNode();
+    	    	    object root_1 = adaptor.GetNilNode();
     	    	    // The SINGLEMULT_DS root is made from the ASSIGN token, so the node carries
     	    	    // the position of the "=" for error messages.
-    	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLEMULT_DS, ASSIGN21), root_1);
+    	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLEMULT_DS, ASSIGN21), root_1);
 
     	    	    // The operands are placed before the accumulator in the SINGLEMULT_DS node,
     	    	    // although the accumulator is written first in the source. Code that walks
@@ -279,7 +279,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    	
     	    	retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	    }
@@ -290,7 +290,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(e);
     		Recover(input,e);
-    	    retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	    retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
     	finally 
     	{
@@ -302,9 +302,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     public class prll_dbl_sgl_oprds_return : ParserRuleReturnScope
     {
         private object stop;
-        public override object Stop { get { return stop; } set { stop = (object)value; } }
+        public override object Stop { get { return stop; } set { stop = value; } }
         private object tree;
-		public override object Tree { get { return tree; } set { tree = (object)value; } }
+		public override object Tree { get { return tree; } set { tree = value; } }
     };
 
     // $ANTLR start "prll_dbl_sgl_oprds"
@@ -379,7 +379,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// rule labels:       retval
     	            	retval.Tree = root_0;
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 215:2: -> prll_src0_double source1_single
     	            	{
     	            	    // Both alternatives emit the double operand before the single one, so
@@ -417,7 +417,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// rule labels:       retval
     	            	retval.Tree = root_0;
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 219:2: -> prll_src0_double source1_single
     	            	{
     	            	    // The order is swapped back here so the double operand is the first
@@ -435,7 +435,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    }
     	    	retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -444,7 +444,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(e);
     		Recover(input,e);
-    	    retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	    retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
     	finally 
     	{
@@ -456,9 +456,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     public class prll_src0_double_return : ParserRuleReturnScope
     {
         private object stop;
-        public override object Stop { get { return stop; } set { stop = (object)value; } }
+        public override object Stop { get { return stop; } set { stop = value; } }
         private object tree;
-		public override object Tree { get { return tree; } set { tree = (object)value; } }
+		public override object Tree { get { return tree; } set { tree = value; } }
     };
 
     // $ANTLR start "prll_src0_double"
@@ -504,7 +504,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	        case 1 :
     	            // Sigma300.g:221:4: acc_full
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	PushFollow(FOLLOW_acc_full_in_prll_src0_double3415);
     	            	acc_full29 = gS300.acc_full();
@@ -517,7 +517,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	        case 2 :
     	            // Sigma300.g:222:7: OPENBRAC ( xpairs | ypairs ) CLOSEBRAC
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	OPENBRAC30=(IToken)Match(input,OPENBRAC,FOLLOW_OPENBRAC_in_prll_src0_double3420); 
 
@@ -582,7 +582,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    }
     	    	retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -591,7 +591,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(e);
     		Recover(input,e);
-    	    retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	    retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
     	finally 
     	{
@@ -603,9 +603,9 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     public class xpairs_return : ParserRuleReturnScope
     {
         private object stop;
-        public override object Stop { get { return stop; } set { stop = (object)value; } }
+        public override object Stop { get { return stop; } set { stop = value; } }
         private object tree;
-		public override object Tree { get { return tree; } set { tree = (object)value; } }
+		public override object Tree { get { return tree; } set { tree = value; } }
     };
 
     // $ANTLR start "xpairs"
@@ -705,7 +705,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	        case 1 :
     	            // Sigma300.g:229:4: xfields
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	PushFollow(FOLLOW_xfields_in_xpairs3459);
     	            	xfields34 = gS300.xfields();
@@ -718,10 +718,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	        case 2 :
     	            // Sigma300.g:230:6: X1X2
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	X1X234=(IToken)Match(input,X1X2,FOLLOW_X1X2_in_xpairs3463); 
-    	            		X1X234_tree = (object)adaptor.Create(X1X234);
+    	            		X1X234_tree = adaptor.Create(X1X234);
     	            		adaptor.AddChild(root_0, X1X234_tree);
 
 
@@ -730,10 +730,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	        case 3 :
     	            // Sigma300.g:231:6: X3X4
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	X3X435=(IToken)Match(input,X3X4,FOLLOW_X3X4_in_xpairs3465); 
-    	            		X3X435_tree = (object)adaptor.Create(X3X435);
+    	            		X3X435_tree = adaptor.Create(X3X435);
     	            		adaptor.AddChild(root_0, X3X435_tree);
 
 
@@ -742,10 +742,10 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	        case 4 :
     	            // Sigma300.g:232:6: X5X6
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	X5X636=(IToken)Match(input,X5X6,FOLLOW_X5X6_in_xpairs3467); 
-    	            		X5X636_tree = (object)adaptor.Create(X5X636);
+    	            		X5X636_tree = adaptor.Create(X5X636);
     	            		adaptor.AddChild(root_0, X5X636_tree);
 
 
@@ -766,14 +766,14 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// rule labels:       retval
     	            	retval.Tree = root_0;
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 235:4: -> X1X2
     	            	{
     	            	    // The two separate registers X1 and X2 are folded into one X1X2 node,
     	            	    // so later passes see the same tree shape as for the combined X1X2
     	            	    // token. The node gets a fixed text rather than the matched tokens, so
     	            	    // its token boundaries come only from SetTokenBoundaries below.
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X1X2, (">1")));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X1X2, (">1")));
 
     	            	}
 
@@ -796,13 +796,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// rule labels:       retval
     	            	retval.Tree = root_0;
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 239:4: -> X3X4
     	            	{
     	            	    // X3 X4 is rewritten to a single X3X4 node with fixed text, giving the
     	            	    // same tree as the combined X3X4 token; the X3 and X4 tokens matched
     	            	    // above are not placed in the tree.
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X3X4, (">3")));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X3X4, (">3")));
 
     	            	}
 
@@ -825,13 +825,13 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	            	// rule labels:       retval
     	            	retval.Tree = root_0;
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 242:8: -> X5X6
     	            	{
     	            	    // X5 X6 is rewritten to a single X5X6 node with fixed text, giving the
     	            	    // same tree as the combined X5X6 token; the X5 and X6 tokens matched
     	            	    // above are not placed in the tree.
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X5X6, (">5")));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X5X6, (">5")));
 
     	            	}
 
@@ -843,7 +843,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	    }
     	    	retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -852,7 +852,7 @@ public partial class S300_S300RealParallel : Sigma300.SigmaParser
     	{
     		ReportError(e);
     		Recover(input,e);
-    	    retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	    retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
     	finally 
     	{

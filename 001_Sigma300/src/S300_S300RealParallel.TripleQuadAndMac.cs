@@ -72,18 +72,18 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    // A nil root makes the matched tokens siblings; after RulePostProcessing
 	                    // the caller adds them directly as children rather than as one nested
 	                    // node.
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 
 	                    Y0151=(global::Antlr.Runtime.IToken)Match(input,Y0,FOLLOW_Y0_in_prll_y_tri1709); 
-	                    Y0151_tree = (object)adaptor.Create(Y0151);
+	                    Y0151_tree = adaptor.Create(Y0151);
 	                    adaptor.AddChild(root_0, Y0151_tree);
 
 	                    Y1152=(global::Antlr.Runtime.IToken)Match(input,Y1,FOLLOW_Y1_in_prll_y_tri1711); 
-	                    Y1152_tree = (object)adaptor.Create(Y1152);
+	                    Y1152_tree = adaptor.Create(Y1152);
 	                    adaptor.AddChild(root_0, Y1152_tree);
 
 	                    Y2153=(global::Antlr.Runtime.IToken)Match(input,Y2,FOLLOW_Y2_in_prll_y_tri1713); 
-	                    Y2153_tree = (object)adaptor.Create(Y2153);
+	                    Y2153_tree = adaptor.Create(Y2153);
 	                    adaptor.AddChild(root_0, Y2153_tree);
 
 
@@ -91,18 +91,18 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    break;
 	                case 2:
 	                    {
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 
 	                    Y4154=(global::Antlr.Runtime.IToken)Match(input,Y4,FOLLOW_Y4_in_prll_y_tri1717); 
-	                    Y4154_tree = (object)adaptor.Create(Y4154);
+	                    Y4154_tree = adaptor.Create(Y4154);
 	                    adaptor.AddChild(root_0, Y4154_tree);
 
 	                    Y5155=(global::Antlr.Runtime.IToken)Match(input,Y5,FOLLOW_Y5_in_prll_y_tri1719); 
-	                    Y5155_tree = (object)adaptor.Create(Y5155);
+	                    Y5155_tree = adaptor.Create(Y5155);
 	                    adaptor.AddChild(root_0, Y5155_tree);
 
 	                    Y6156=(global::Antlr.Runtime.IToken)Match(input,Y6,FOLLOW_Y6_in_prll_y_tri1721); 
-	                    Y6156_tree = (object)adaptor.Create(Y6156);
+	                    Y6156_tree = adaptor.Create(Y6156);
 	                    adaptor.AddChild(root_0, Y6156_tree);
 
 
@@ -120,15 +120,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    retval.Tree = root_0;
 	                    global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 	                    // -> Y0 Y1 Y2
 	                    {
 	                        // Order of these children matters: downstream code reading the
 	                        // register group by position expects Y0, Y1, Y2 in that order,
 	                        // matching the order alternative 1 requires in the source.
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y0, "Y0"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y1, "Y1"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y2, "Y2"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y0, "Y0"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y1, "Y1"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y2, "Y2"));
 
 	                    }
 
@@ -151,12 +151,12 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    retval.Tree = root_0;
 	                    global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 	                    // -> Y4 Y5 Y6
 	                    {
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y4, "Y4"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y5, "Y5"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y6, "Y6"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y4, "Y4"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y5, "Y5"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y6, "Y6"));
 
 	                    }
 
@@ -170,7 +170,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	            retval.Stop = input.LT(-1);
 
 
-	            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	            retval.Tree = adaptor.RulePostProcessing(root_0);
 		        adaptor.SetTokenBoundaries(retval.Tree, (global::Antlr.Runtime.IToken) retval.Start, (global::Antlr.Runtime.IToken) retval.Stop);
 
 	        }
@@ -181,7 +181,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 		        // instead of throwing, so parsing of the enclosing instruction can continue.
 		        ReportError(re);
 		        Recover(input,re);
-				retval.Tree = (object)adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+				retval.Tree = adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		    }
 	        finally 
 	    	{
@@ -259,22 +259,22 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    {
 	                    // Tokens are matched strictly in order, so X0 X2 X1 X3 is rejected at X2
 	                    // rather than reordered.
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 
 	                    X0159=(global::Antlr.Runtime.IToken)Match(input,X0,FOLLOW_X0_in_prll_x_quad1767); 
-	                    X0159_tree = (object)adaptor.Create(X0159);
+	                    X0159_tree = adaptor.Create(X0159);
 	                    adaptor.AddChild(root_0, X0159_tree);
 
 	                    X1160=(global::Antlr.Runtime.IToken)Match(input,X1,FOLLOW_X1_in_prll_x_quad1769); 
-	                    X1160_tree = (object)adaptor.Create(X1160);
+	                    X1160_tree = adaptor.Create(X1160);
 	                    adaptor.AddChild(root_0, X1160_tree);
 
 	                    X2161=(global::Antlr.Runtime.IToken)Match(input,X2,FOLLOW_X2_in_prll_x_quad1771); 
-	                    X2161_tree = (object)adaptor.Create(X2161);
+	                    X2161_tree = adaptor.Create(X2161);
 	                    adaptor.AddChild(root_0, X2161_tree);
 
 	                    X3162=(global::Antlr.Runtime.IToken)Match(input,X3,FOLLOW_X3_in_prll_x_quad1773); 
-	                    X3162_tree = (object)adaptor.Create(X3162);
+	                    X3162_tree = adaptor.Create(X3162);
 	                    adaptor.AddChild(root_0, X3162_tree);
 
 
@@ -282,22 +282,22 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    break;
 	                case 2:
 	                    {
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 
 	                    X4163=(global::Antlr.Runtime.IToken)Match(input,X4,FOLLOW_X4_in_prll_x_quad1777); 
-	                    X4163_tree = (object)adaptor.Create(X4163);
+	                    X4163_tree = adaptor.Create(X4163);
 	                    adaptor.AddChild(root_0, X4163_tree);
 
 	                    X5164=(global::Antlr.Runtime.IToken)Match(input,X5,FOLLOW_X5_in_prll_x_quad1779); 
-	                    X5164_tree = (object)adaptor.Create(X5164);
+	                    X5164_tree = adaptor.Create(X5164);
 	                    adaptor.AddChild(root_0, X5164_tree);
 
 	                    X6165=(global::Antlr.Runtime.IToken)Match(input,X6,FOLLOW_X6_in_prll_x_quad1781); 
-	                    X6165_tree = (object)adaptor.Create(X6165);
+	                    X6165_tree = adaptor.Create(X6165);
 	                    adaptor.AddChild(root_0, X6165_tree);
 
 	                    X7166=(global::Antlr.Runtime.IToken)Match(input,X7,FOLLOW_X7_in_prll_x_quad1783); 
-	                    X7166_tree = (object)adaptor.Create(X7166);
+	                    X7166_tree = adaptor.Create(X7166);
 	                    adaptor.AddChild(root_0, X7166_tree);
 
 
@@ -315,16 +315,16 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    retval.Tree = root_0;
 	                    global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 	                    // -> X0 X1 X2 X3
 	                    {
 	                        // Expands X0X1X2X3 into four separate register nodes so the tree is
 	                        // identical to writing X0 X1 X2 X3 one by one; keep this order in step
 	                        // with alternative 1.
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X0, "X0"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X1, "X1"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X2, "X2"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X3, "X3"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X0, "X0"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X1, "X1"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X2, "X2"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X3, "X3"));
 
 	                    }
 
@@ -342,15 +342,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    retval.Tree = root_0;
 	                    global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 	                    // -> X4 X5 X6 X7
 	                    {
 	                        // Same expansion for the upper group: the combined token yields X4,
 	                        // X5, X6, X7 as four sibling nodes, matching alternative 2.
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X4, "X4"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X5, "X5"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X6, "X6"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(X7, "X7"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X4, "X4"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X5, "X5"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X6, "X6"));
+	                        adaptor.AddChild(root_0, adaptor.Create(X7, "X7"));
 
 	                    }
 
@@ -361,7 +361,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	            retval.Stop = input.LT(-1);
 
 
-	            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	            retval.Tree = adaptor.RulePostProcessing(root_0);
 		        adaptor.SetTokenBoundaries(retval.Tree, (global::Antlr.Runtime.IToken) retval.Start, (global::Antlr.Runtime.IToken) retval.Stop);
 
 	        }
@@ -369,7 +369,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	    	{
 		        ReportError(re);
 		        Recover(input,re);
-				retval.Tree = (object)adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+				retval.Tree = adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		    }
 	        finally 
 	    	{
@@ -446,22 +446,22 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	            {
 	                case 1:
 	                    {
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 
 	                    Y0169=(global::Antlr.Runtime.IToken)Match(input,Y0,FOLLOW_Y0_in_prll_y_quad1835); 
-	                    Y0169_tree = (object)adaptor.Create(Y0169);
+	                    Y0169_tree = adaptor.Create(Y0169);
 	                    adaptor.AddChild(root_0, Y0169_tree);
 
 	                    Y1170=(global::Antlr.Runtime.IToken)Match(input,Y1,FOLLOW_Y1_in_prll_y_quad1837); 
-	                    Y1170_tree = (object)adaptor.Create(Y1170);
+	                    Y1170_tree = adaptor.Create(Y1170);
 	                    adaptor.AddChild(root_0, Y1170_tree);
 
 	                    Y2171=(global::Antlr.Runtime.IToken)Match(input,Y2,FOLLOW_Y2_in_prll_y_quad1839); 
-	                    Y2171_tree = (object)adaptor.Create(Y2171);
+	                    Y2171_tree = adaptor.Create(Y2171);
 	                    adaptor.AddChild(root_0, Y2171_tree);
 
 	                    Y3172=(global::Antlr.Runtime.IToken)Match(input,Y3,FOLLOW_Y3_in_prll_y_quad1841); 
-	                    Y3172_tree = (object)adaptor.Create(Y3172);
+	                    Y3172_tree = adaptor.Create(Y3172);
 	                    adaptor.AddChild(root_0, Y3172_tree);
 
 
@@ -469,22 +469,22 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    break;
 	                case 2:
 	                    {
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 
 	                    Y4173=(global::Antlr.Runtime.IToken)Match(input,Y4,FOLLOW_Y4_in_prll_y_quad1845); 
-	                    Y4173_tree = (object)adaptor.Create(Y4173);
+	                    Y4173_tree = adaptor.Create(Y4173);
 	                    adaptor.AddChild(root_0, Y4173_tree);
 
 	                    Y5174=(global::Antlr.Runtime.IToken)Match(input,Y5,FOLLOW_Y5_in_prll_y_quad1847); 
-	                    Y5174_tree = (object)adaptor.Create(Y5174);
+	                    Y5174_tree = adaptor.Create(Y5174);
 	                    adaptor.AddChild(root_0, Y5174_tree);
 
 	                    Y6175=(global::Antlr.Runtime.IToken)Match(input,Y6,FOLLOW_Y6_in_prll_y_quad1849); 
-	                    Y6175_tree = (object)adaptor.Create(Y6175);
+	                    Y6175_tree = adaptor.Create(Y6175);
 	                    adaptor.AddChild(root_0, Y6175_tree);
 
 	                    Y7176=(global::Antlr.Runtime.IToken)Match(input,Y7,FOLLOW_Y7_in_prll_y_quad1851); 
-	                    Y7176_tree = (object)adaptor.Create(Y7176);
+	                    Y7176_tree = adaptor.Create(Y7176);
 	                    adaptor.AddChild(root_0, Y7176_tree);
 
 
@@ -502,15 +502,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    retval.Tree = root_0;
 	                    global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 	                    // -> Y0 Y1 Y2 Y3
 	                    {
 	                        // Expands Y0Y1Y2Y3 into four sibling nodes in register order so the
 	                        // quad tree has one form for both spellings.
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y0, "Y0"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y1, "Y1"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y2, "Y2"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y3, "Y3"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y0, "Y0"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y1, "Y1"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y2, "Y2"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y3, "Y3"));
 
 	                    }
 
@@ -528,15 +528,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	                    retval.Tree = root_0;
 	                    global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	                    root_0 = (object)adaptor.GetNilNode();
+	                    root_0 = adaptor.GetNilNode();
 	                    // -> Y4 Y5 Y6 Y7
 	                    {
 	                        // Expands Y4Y5Y6Y7 into Y4, Y5, Y6, Y7, matching what alternative 2
 	                        // produces from the listed form.
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y4, "Y4"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y5, "Y5"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y6, "Y6"));
-	                        adaptor.AddChild(root_0, (object)adaptor.Create(Y7, "Y7"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y4, "Y4"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y5, "Y5"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y6, "Y6"));
+	                        adaptor.AddChild(root_0, adaptor.Create(Y7, "Y7"));
 
 	                    }
 
@@ -547,7 +547,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	            retval.Stop = input.LT(-1);
 
 
-	            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	            retval.Tree = adaptor.RulePostProcessing(root_0);
 		        adaptor.SetTokenBoundaries(retval.Tree, (global::Antlr.Runtime.IToken) retval.Start, (global::Antlr.Runtime.IToken) retval.Stop);
 
 	        }
@@ -555,7 +555,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	    	{
 		        ReportError(re);
 		        Recover(input,re);
-				retval.Tree = (object)adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+				retval.Tree = adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		    }
 	        finally 
 	    	{
@@ -598,15 +598,15 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	            retval.Tree = root_0;
 	            global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new global::Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval",retval!=null? retval.Tree:null);
 
-	            root_0 = (object)adaptor.GetNilNode();
+	            root_0 = adaptor.GetNilNode();
 	            // -> ^( PRLL_MAC parall_mac )
 	            {
 	                {
-	                object root_1 = (object)adaptor.GetNilNode();
+	                object root_1 = adaptor.GetNilNode();
 	                // BecomeRoot makes PRLL_MAC the parent, so the result is PRLL_MAC over the
 	                // parall_mac tree. If parall_mac returned a nil list, its elements become
 	                // direct children of PRLL_MAC.
-	                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_MAC, "PRLL_MAC"), root_1);
+	                root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_MAC, "PRLL_MAC"), root_1);
 
 	                // The stream holds exactly the one tree added above; NextTree takes it, so the
 	                // wrapper always has the parall_mac result as its content.
@@ -624,7 +624,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	            retval.Stop = input.LT(-1);
 
 
-	            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+	            retval.Tree = adaptor.RulePostProcessing(root_0);
 		        adaptor.SetTokenBoundaries(retval.Tree, (global::Antlr.Runtime.IToken) retval.Start, (global::Antlr.Runtime.IToken) retval.Stop);
 
 	        }
@@ -632,7 +632,7 @@ public partial class S300_S300RealParallel : global::Sigma300.SigmaParser {
 	    	{
 		        ReportError(re);
 		        Recover(input,re);
-				retval.Tree = (object)adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+				retval.Tree = adaptor.ErrorNode(input, (global::Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		    }
 	        finally 
 	    	{

@@ -76,7 +76,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     		// rule used. SetTokenBoundaries copies that range onto the tree for diagnostics.
     		retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 
     	}
@@ -89,7 +89,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     		// callers never get a null tree from a failed parse.
     		ReportError(re);
     		Recover(input,re);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
     	}
     	finally 
@@ -152,7 +152,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     		    adaptor.AddChild(root_0, stream_alu_cplx_shift.NextTree());
     		    // The minus token is not copied into the tree. The synthetic NEGLHS_RHS node
     		    // records the sign, so "shift - ACCUMAB" becomes ACCUMAB, shift, NEGLHS_RHS.
-    		    adaptor.AddChild(root_0, (object)adaptor.Create(NEGLHS_RHS, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21314)));
+    		    adaptor.AddChild(root_0, adaptor.Create(NEGLHS_RHS, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21314)));
 
     		}
 
@@ -160,7 +160,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     		retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 
     	}
@@ -170,7 +170,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	{
     		ReportError(re);
     		Recover(input,re);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
     	}
     	finally 
@@ -301,7 +301,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	        	    // A bare accumulator gets a synthetic NONE node after it, so both
     	        	    // alternatives give later stages an accumulator followed by a function
     	        	    // slot.
-    	        	    adaptor.AddChild(root_0, (object)adaptor.Create(NONE, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
+    	        	    adaptor.AddChild(root_0, adaptor.Create(NONE, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
 
     	        	}
 
@@ -312,14 +312,14 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     	}
     	 retval.Stop = input.LT(-1); 
-    	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	retval.Tree = adaptor.RulePostProcessing(root_0);
     	adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
     	}
     	finally 
@@ -389,7 +389,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     		    // "- ACCUMAB + f" has the same meaning as "f - ACCUMAB". It gets the same
     		    // NEGLHS_RHS marker as alu_cplx_math0_swap_sr, so both spellings reach code
     		    // generation as the same tree.
-    		    adaptor.AddChild(root_0, (object)adaptor.Create(NEGLHS_RHS, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21314)));
+    		    adaptor.AddChild(root_0, adaptor.Create(NEGLHS_RHS, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21314)));
 
     		}
 
@@ -397,7 +397,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     		retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 
     	}
@@ -407,7 +407,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	{
     		ReportError(re);
     		Recover(input,re);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
     	}
     	finally 
@@ -485,7 +485,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     		retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 
     	}
@@ -495,7 +495,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	{
     		ReportError(re);
     		Recover(input,re);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
     	}
     	finally 
@@ -589,7 +589,7 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
     	        	    // This gives the same ACCUMAB NONE shape as the bare case in
     	        	    // alu_cplx_funcs0, so code generation sees one layout for an unused
     	        	    // function slot.
-    	        	    adaptor.AddChild(root_0, (object)adaptor.Create(NONE, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
+    	        	    adaptor.AddChild(root_0, adaptor.Create(NONE, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
 
     	        	}
 
@@ -630,14 +630,14 @@ public partial class S300_S300SingleALU : global::Sigma300.SigmaParser {
 
     	}
     	 retval.Stop = input.LT(-1); 
-    	retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    	retval.Tree = adaptor.RulePostProcessing(root_0);
     	adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
     	}
     	catch (Antlr.Runtime.RecognitionException re) 
     	{
     		ReportError(re);
     		Recover(input,re);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+    		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
     	}
     	finally 

@@ -57,12 +57,12 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			{
-				object root_1 = (object)adaptor.GetNilNode();
+				object root_1 = adaptor.GetNilNode();
 				// The root takes its position and text from the accumulator token. Errors reported
 				// against this tree then point at the start of the statement.
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU, ACCUMA196), root_1);
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU, ACCUMA196), root_1);
 
 				// The child order is fixed: update subtree, target accumulator, STORE, condition
 				// code. Each stream holds exactly one element, so each is read exactly once.
@@ -70,7 +70,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 				adaptor.AddChild(root_1, stream_ACCUMA.NextNode());
 				// STORE is an imaginary node built here rather than read from input, so it carries
 				// no source position.
-				adaptor.AddChild(root_1, (object)adaptor.Create(STORE, StringPool.StringTable.Get(19946)));
+				adaptor.AddChild(root_1, adaptor.Create(STORE, StringPool.StringTable.Get(19946)));
 				adaptor.AddChild(root_1, stream_CCA.NextNode());
 
 				adaptor.AddChild(root_0, root_1);
@@ -83,7 +83,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Stop = input.LT(-1);
 			// RulePostProcessing drops the nil root that holds the single SINGLE_ALU subtree, so
 			// callers receive the SINGLE_ALU node itself.
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException e) 
@@ -94,7 +94,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
     		Recover(input,e);
     		// The error node covers the span from the rule's first token to the last one consumed.
     		// It is returned in place of a tree, and the exception is not rethrown.
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
 		return retval;
 
@@ -143,16 +143,16 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		retval.Tree = root_0;
 		RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-		root_0 = (object)adaptor.GetNilNode();
+		root_0 = adaptor.GetNilNode();
 		{
-			object root_1 = (object)adaptor.GetNilNode();
+			object root_1 = adaptor.GetNilNode();
 			// Same tree shape as in alu_rhs_eval_a, but with ACCUMB and CCB. A change to one rule
 			// should be mirrored in the other.
-			root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU, ACCUMB201), root_1);
+			root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU, ACCUMB201), root_1);
 
 			adaptor.AddChild(root_1, stream_alu_rhs_update.NextTree());
 			adaptor.AddChild(root_1, stream_ACCUMB.NextNode());
-			adaptor.AddChild(root_1, (object)adaptor.Create(STORE, StringPool.StringTable.Get(19946)));
+			adaptor.AddChild(root_1, adaptor.Create(STORE, StringPool.StringTable.Get(19946)));
 			adaptor.AddChild(root_1, stream_CCB.NextNode());
 
 			adaptor.AddChild(root_0, root_1);
@@ -161,14 +161,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		retval.Tree = root_0;retval.Tree = root_0;
 
 		retval.Stop = input.LT(-1);
-		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+		retval.Tree = adaptor.RulePostProcessing(root_0);
 		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException e) 
     	{
     		ReportError(e);
     		Recover(input,e);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
 		return retval;
 
@@ -190,7 +190,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 		try
 		{
-		root_0 = (object)adaptor.GetNilNode();
+		root_0 = adaptor.GetNilNode();
 
 		int alt19 = 4;
 		// The DFA looks ahead as far as needed to pick an alternative, and the initial value 4 is
@@ -237,14 +237,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		}
 
 		retval.Stop = input.LT(-1);
-		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+		retval.Tree = adaptor.RulePostProcessing(root_0);
 		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException e) 
     	{
     		ReportError(e);
     		Recover(input,e);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
 		return retval;
 
@@ -313,14 +313,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			{
-				object root_1 = (object)adaptor.GetNilNode();
+				object root_1 = adaptor.GetNilNode();
 				// Every tree built in this method has the same shape whatever the source order:
 				// the accumulator first, then the function or shift operand, then the operator.
 				// Keep all five alternatives in step so that tree walkers can read children by
 				// position.
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_REAL, StringPool.StringTable.Get(19576)), root_1);
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_REAL, StringPool.StringTable.Get(19576)), root_1);
 
 				adaptor.AddChild(root_1, stream_accums.NextTree());
 				adaptor.AddChild(root_1, stream_alu_math0_funcs.NextTree());
@@ -354,10 +354,10 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			{
-				object root_1 = (object)adaptor.GetNilNode();
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_REAL, StringPool.StringTable.Get(19576)), root_1);
+				object root_1 = adaptor.GetNilNode();
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_REAL, StringPool.StringTable.Get(19576)), root_1);
 
 				adaptor.AddChild(root_1, stream_accums.NextTree());
 				adaptor.AddChild(root_1, stream_alu_math0_funcs.NextTree());
@@ -390,17 +390,17 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			{
-				object root_1 = (object)adaptor.GetNilNode();
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_REAL, StringPool.StringTable.Get(19576)), root_1);
+				object root_1 = adaptor.GetNilNode();
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_REAL, StringPool.StringTable.Get(19576)), root_1);
 
 				adaptor.AddChild(root_1, stream_accums.NextTree());
 				adaptor.AddChild(root_1, stream_alu_math1_funcs.NextTree());
 				// No operator token exists to reuse here, so an imaginary NEGLHS_RHS node fills
 				// the operator slot. Subtraction from the function result is then told apart from
 				// addition by node type alone.
-				adaptor.AddChild(root_1, (object)adaptor.Create(NEGLHS_RHS, StringPool.StringTable.Get(21314)));
+				adaptor.AddChild(root_1, adaptor.Create(NEGLHS_RHS, StringPool.StringTable.Get(21314)));
 
 				adaptor.AddChild(root_0, root_1);
 			}
@@ -428,10 +428,10 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			{
-				object root_1 = (object)adaptor.GetNilNode();
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_SHIFT, StringPool.StringTable.Get(19680)), root_1);
+				object root_1 = adaptor.GetNilNode();
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_SHIFT, StringPool.StringTable.Get(19680)), root_1);
 
 				adaptor.AddChild(root_1, stream_accums.NextTree());
 				adaptor.AddChild(root_1, stream_alu_imm_shift.NextTree());
@@ -462,10 +462,10 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, StringPool.StringTable.Get(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			{
-				object root_1 = (object)adaptor.GetNilNode();
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_SHIFT, StringPool.StringTable.Get(19680)), root_1);
+				object root_1 = adaptor.GetNilNode();
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_SHIFT, StringPool.StringTable.Get(19680)), root_1);
 
 				adaptor.AddChild(root_1, stream_accums.NextTree());
 				adaptor.AddChild(root_1, stream_alu_imm_shift.NextTree());
@@ -483,14 +483,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		// Reached only after one alternative completed, so root_0 holds exactly one
 		// SINGLE_ALU_REAL or SINGLE_ALU_SHIFT subtree.
 		retval.Stop = input.LT(-1);
-		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+		retval.Tree = adaptor.RulePostProcessing(root_0);
 		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         catch (RecognitionException e) 
     	{
     		ReportError(e);
     		Recover(input,e);
-    		retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    		retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
     	}
 		return retval;
 

@@ -71,7 +71,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1143:5: -> cplxconj cplx_xy
 			        	{
 			        	    adaptor.AddChild(root_0, stream_cplxconj.NextTree());
@@ -104,7 +104,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1145:5: -> cplxconj cplx_xy
 			        	{
 			        	    adaptor.AddChild(root_0, stream_cplxconj.NextTree());
@@ -120,7 +120,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			
 			retval.Stop = input.LT(-1);
 			
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 			
 		}
@@ -128,7 +128,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 		{
 		    ReportError(re);
 		    Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		}
 		finally 
 		{
@@ -202,13 +202,13 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 				retval.Tree = root_0;
 				Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 				
-				root_0 = (object)adaptor.GetNilNode();
+				root_0 = adaptor.GetNilNode();
 				// 1148:5: -> ^( SINGLEMULT_DOTS2 ASSIGN dots2_src accums )
 				{
 				    // A:\\19-01-08 Tranistor Sigma300\\S300_S300SingleMult.g:1149:9: ^( SINGLEMULT_DOTS2 ASSIGN dots2_src accums )
 				    {
-				    object root_1 = (object)adaptor.GetNilNode();
-				    root_1 = (object)adaptor.BecomeRoot((Antlr.Runtime.Tree.CommonTree)adaptor.Create(SINGLEMULT_DOTS2, ASSIGN86), root_1);
+				    object root_1 = adaptor.GetNilNode();
+				    root_1 = adaptor.BecomeRoot((Antlr.Runtime.Tree.CommonTree)adaptor.Create(SINGLEMULT_DOTS2, ASSIGN86), root_1);
 				    
 				    adaptor.AddChild(root_1, stream_dots2_src.NextTree());
 				    adaptor.AddChild(root_1, stream_accums.NextTree());
@@ -223,7 +223,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			
 			retval.Stop = input.LT(-1);
 			
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 			
 		}
@@ -231,7 +231,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 		{
 		    ReportError(re);
 		    Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		}
 		finally 
 		{
@@ -320,7 +320,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1154:5: -> dots2_src0 dots2_src1
 			        	{
 			        	    adaptor.AddChild(root_0, stream_dots2_src0.NextTree());
@@ -353,7 +353,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1157:5: -> dots2_src0 dots2_src1
 			        	{
 			        	    adaptor.AddChild(root_0, stream_dots2_src0.NextTree());
@@ -369,7 +369,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			
 			retval.Stop = input.LT(-1);
 			
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 			
 		}
@@ -377,7 +377,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 		{
 		    ReportError(re);
 		    Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		}
 		finally 
 		{
@@ -424,7 +424,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 				retval.Tree = root_0;
 				Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 				
-				root_0 = (object)adaptor.GetNilNode();
+				root_0 = adaptor.GetNilNode();
 				// 1161:7: -> dots2_factors
 				{
 				    adaptor.AddChild(root_0, stream_dots2_factors.NextTree());
@@ -436,7 +436,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			
 			retval.Stop = input.LT(-1);
 			
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 			
 		}
@@ -444,7 +444,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 		{
 		    ReportError(re);
 		    Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		}
 		finally 
 		{
@@ -626,7 +626,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1165:5: -> xfields
 			        	{
 			        	    adaptor.AddChild(root_0, stream_xfields.NextTree());
@@ -675,7 +675,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1168:5: -> regx_fields accums
 			        	{
 			        	    adaptor.AddChild(root_0, stream_regx_fields.NextTree());
@@ -701,7 +701,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			        	retval.Tree = root_0;
 			        	Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 			        	
-			        	root_0 = (object)adaptor.GetNilNode();
+			        	root_0 = adaptor.GetNilNode();
 			        	// 1171:5: -> regx_accum
 			        	{
 			        	    adaptor.AddChild(root_0, stream_regx_accum.NextTree());
@@ -715,7 +715,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 			}
 			retval.Stop = input.LT(-1);
 			
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 			
 		}
@@ -723,7 +723,7 @@ public partial class S300_S300SingleMult:Sigma300.SigmaParser
 		{
 		    ReportError(re);
 		    Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 		}
 		finally 
 		{

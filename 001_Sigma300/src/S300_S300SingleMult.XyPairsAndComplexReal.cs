@@ -173,11 +173,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            {
     	            	// The joined form keeps the matched token itself as the node, so that node
     	            	// carries the token's source text and position.
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X0Y02=(IToken)Match(input,X0Y0,FOLLOW_X0Y0_in_xypairs508); 
-    	            		X0Y02_tree = (object)adaptor.Create(X0Y02);
+    	            		X0Y02_tree = adaptor.Create(X0Y02);
     	            		adaptor.AddChild(root_0, X0Y02_tree);
 
 
@@ -187,11 +187,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 2 :
     	            // S300_S300SingleMult.g:164:3: X1Y1
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X1Y14=(IToken)Match(input,X1Y1,FOLLOW_X1Y1_in_xypairs511); 
-    	            		X1Y14_tree = (object)adaptor.Create(X1Y14);
+    	            		X1Y14_tree = adaptor.Create(X1Y14);
     	            		adaptor.AddChild(root_0, X1Y14_tree);
 
 
@@ -201,11 +201,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 3 :
     	            // S300_S300SingleMult.g:165:3: X2Y2
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X2Y26=(IToken)Match(input,X2Y2,FOLLOW_X2Y2_in_xypairs513); 
-    	            		X2Y26_tree = (object)adaptor.Create(X2Y26);
+    	            		X2Y26_tree = adaptor.Create(X2Y26);
     	            		adaptor.AddChild(root_0, X2Y26_tree);
 
 
@@ -215,11 +215,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 4 :
     	            // S300_S300SingleMult.g:166:3: X3Y3
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X3Y38=(IToken)Match(input,X3Y3,FOLLOW_X3Y3_in_xypairs515); 
-    	            		X3Y38_tree = (object)adaptor.Create(X3Y38);
+    	            		X3Y38_tree = adaptor.Create(X3Y38);
     	            		adaptor.AddChild(root_0, X3Y38_tree);
 
 
@@ -229,11 +229,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 5 :
     	            // S300_S300SingleMult.g:167:3: X4Y4
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X4Y410=(IToken)Match(input,X4Y4,FOLLOW_X4Y4_in_xypairs517); 
-    	            		X4Y410_tree = (object)adaptor.Create(X4Y410);
+    	            		X4Y410_tree = adaptor.Create(X4Y410);
     	            		adaptor.AddChild(root_0, X4Y410_tree);
 
 
@@ -243,11 +243,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 6 :
     	            // S300_S300SingleMult.g:168:3: X5Y5
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X5Y512=(IToken)Match(input,X5Y5,FOLLOW_X5Y5_in_xypairs519); 
-    	            		X5Y512_tree = (object)adaptor.Create(X5Y512);
+    	            		X5Y512_tree = adaptor.Create(X5Y512);
     	            		adaptor.AddChild(root_0, X5Y512_tree);
 
 
@@ -257,11 +257,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 7 :
     	            // S300_S300SingleMult.g:169:3: X6Y6
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X6Y614=(IToken)Match(input,X6Y6,FOLLOW_X6Y6_in_xypairs521); 
-    	            		X6Y614_tree = (object)adaptor.Create(X6Y614);
+    	            		X6Y614_tree = adaptor.Create(X6Y614);
     	            		adaptor.AddChild(root_0, X6Y614_tree);
 
 
@@ -271,11 +271,11 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	        case 8 :
     	            // S300_S300SingleMult.g:170:3: X7Y7
     	            {
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
 
     	            	 
     	            	X7Y716=(IToken)Match(input,X7Y7,FOLLOW_X7Y7_in_xypairs523); 
-    	            		X7Y716_tree = (object)adaptor.Create(X7Y716);
+    	            		X7Y716_tree = adaptor.Create(X7Y716);
     	            		adaptor.AddChild(root_0, X7Y716_tree);
 
 
@@ -311,12 +311,12 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	// either source token; only the boundaries set at the end of the rule tie
     	            	// it to the input.
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 172:8: -> X0Y0
     	            	{
     	            	    // This is the same token type the joined alternative produces, which
     	            	    // is what makes "X0 Y0" and "X0Y0" interchangeable downstream.
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X0Y0, "X0Y0"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X0Y0, "X0Y0"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -348,10 +348,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 173:11: -> X1Y1
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X1Y1, "X1Y1"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X1Y1, "X1Y1"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -383,10 +383,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 174:11: -> X2Y2
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X2Y2, "X2Y2"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X2Y2, "X2Y2"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -418,10 +418,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 175:11: -> X3Y3
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X3Y3, "X3Y3"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X3Y3, "X3Y3"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -453,10 +453,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 176:11: -> X4Y4
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X4Y4, "X4Y4"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X4Y4, "X4Y4"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -488,10 +488,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 177:11: -> X5Y5
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X5Y5, "X5Y5"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X5Y5, "X5Y5"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -523,10 +523,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 178:11: -> X6Y6
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X6Y6, "X6Y6"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X6Y6, "X6Y6"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -558,10 +558,10 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 179:11: -> X7Y7
     	            	{
-    	            	    adaptor.AddChild(root_0, (object)adaptor.Create(X7Y7, "X7Y7"));
+    	            	    adaptor.AddChild(root_0, adaptor.Create(X7Y7, "X7Y7"));
     	            	}
 
     	            	retval.Tree = root_0;
@@ -578,7 +578,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
 
     		// A nil root holding a single child collapses to that child here, so callers receive
     		// the pair node itself rather than a list.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -588,7 +588,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
             Recover(input,re);
     	// After resynchronising, an error node spanning from the rule's first token to the last
     	// consumed token replaces the tree. Callers always get a non-null Tree, even on bad input.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally 
     	{
@@ -650,15 +650,15 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	    	retval.Tree = root_0;
 
     	    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	    	root_0 = (object)adaptor.GetNilNode();
+    	    	root_0 = adaptor.GetNilNode();
     	    	// 183:43: -> ^( SINGLEMULT_CR ACCUMAB cplx_real_oprds )
     	    	{
     	    	    // S300_S300SingleMult.g:183:46: ^( SINGLEMULT_CR ACCUMAB cplx_real_oprds )
     	    	    {
-    	    	    object root_1 = (object)adaptor.GetNilNode();
+    	    	    object root_1 = adaptor.GetNilNode();
     	    	    // The root node takes type SINGLEMULT_CR but is created from the ACCUMAB
     	    	    // token, so it keeps that token's text and position for diagnostics.
-    	    	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLEMULT_CR, ACCUMAB749), root_1);
+    	    	    root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLEMULT_CR, ACCUMAB749), root_1);
 
     	    	    // Adding a nil-rooted list adds its children one by one. The resulting child
     	    	    // order is: complex operand, single operand, then ACCUMAB. Code that walks
@@ -681,7 +681,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
 
     	    retval.Stop = input.LT(-1);
 
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -690,7 +690,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
             ReportError(re);
             Recover(input,re);
     	// On failure the whole statement becomes one error node, with no SINGLEMULT_CR root.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally 
     	{
@@ -789,7 +789,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 184:36: -> source0_cplx source1_single
     	            	{
     	            	    // The rewrite emits two sibling subtrees under a nil root and no root
@@ -837,7 +837,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
     	            	retval.Tree = root_0;
 
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// 185:36: -> source0_cplx source1_single
     	            	{
     	            	    // This deliberately matches the order used by the first alternative,
@@ -859,7 +859,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
 
     		// The nil root holds two children, so unlike xypairs it is returned as a list rather
     		// than collapsed to a single node.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
     	}
@@ -869,7 +869,7 @@ public partial class S300_S300SingleMult : global::Sigma300.SigmaParser
             Recover(input,re);
     	// On error, the caller receives a single error node in place of the two operand subtrees,
     	// so the caller's tree ends up with fewer children than normal.
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
         finally 
     	{

@@ -102,10 +102,10 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			{
 			// A nil root lets RulePostProcessing below collapse it to its single child, so the
 			// rule returns the bare token node.
-			root_0 = (object) adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 
 			Y0Y1239=(Antlr.Runtime.IToken)Match(input, Y0Y1, FOLLOW_Y0Y1_in_yfields440); 
-			Y0Y1239_tree = (object)adaptor.Create(Y0Y1239);
+			Y0Y1239_tree = adaptor.Create(Y0Y1239);
 			adaptor.AddChild(root_0, Y0Y1239_tree);
 
 
@@ -114,10 +114,10 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 		case 2 :
 			// 106:5: Y2Y3
 			{
-			root_0 = (object) adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 
 			Y2Y3240=(Antlr.Runtime.IToken)Match(input, Y2Y3, FOLLOW_Y2Y3_in_yfields442); 
-			Y2Y3240_tree = (object)adaptor.Create(Y2Y3240);
+			Y2Y3240_tree = adaptor.Create(Y2Y3240);
 			adaptor.AddChild(root_0, Y2Y3240_tree);
 
 
@@ -126,10 +126,10 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 		case 3 :
 			// 107:5: Y4Y5
 			{
-			root_0 = (object) adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 
 			Y4Y5241=(Antlr.Runtime.IToken)Match(input, Y4Y5, FOLLOW_Y4Y5_in_yfields444); 
-			Y4Y5241_tree = (object)adaptor.Create(Y4Y5241);
+			Y4Y5241_tree = adaptor.Create(Y4Y5241);
 			adaptor.AddChild(root_0, Y4Y5241_tree);
 
 
@@ -138,10 +138,10 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 		case 4 :
 			// 108:5: Y6Y7
 			{
-			root_0 = (object) adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 
 			Y6Y7242=(Antlr.Runtime.IToken)Match(input, Y6Y7, FOLLOW_Y6Y7_in_yfields446); 
-			Y6Y7242_tree = (object)adaptor.Create(Y6Y7242);
+			Y6Y7242_tree = adaptor.Create(Y6Y7242);
 			adaptor.AddChild(root_0, Y6Y7242_tree);
 
 
@@ -166,16 +166,16 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			// This stream wraps the previous tree but is never read; the rewrite below builds its
 			// result from a new nil root.
-			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? (object) retval.Tree : null);
+			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
 			// The matched halves are discarded and a fresh combined-pair node is built, so later
 			// passes see the same node type for Y0 Y1 as for Y0Y1. The rewritten node carries no
 			// position from the source tokens; token boundaries are set from Start and Stop after
 			// the switch.
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			// 110:9: -> Y0Y1
 			{
-				adaptor.AddChild(root_0, (object)adaptor.Create(Y0Y1, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17120)));
+				adaptor.AddChild(root_0, adaptor.Create(Y0Y1, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17120)));
 			}
 
 			retval.Tree = root_0;
@@ -199,12 +199,12 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			// elements:          Y3, Y2
 			// rule labels:       retval
 			retval.Tree = root_0;
-			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? (object) retval.Tree : null);
+			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			// 111:11: -> Y2Y3
 			{
-				adaptor.AddChild(root_0, (object)adaptor.Create(Y2Y3, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17132)));
+				adaptor.AddChild(root_0, adaptor.Create(Y2Y3, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17132)));
 			}
 
 			retval.Tree = root_0;
@@ -226,12 +226,12 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			// elements:          Y4, Y5
 			// rule labels:       retval
 			retval.Tree = root_0;
-			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? (object) retval.Tree : null);
+			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			// 112:11: -> Y4Y5
 			{
-				adaptor.AddChild(root_0, (object)adaptor.Create(Y4Y5, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17144)));
+				adaptor.AddChild(root_0, adaptor.Create(Y4Y5, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17144)));
 			}
 
 			retval.Tree = root_0;
@@ -253,12 +253,12 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			// elements:          Y7, Y6
 			// rule labels:       retval
 			retval.Tree = root_0;
-			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? (object) retval.Tree : null);
+			Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			// 113:11: -> Y6Y7
 			{
-				adaptor.AddChild(root_0, (object)adaptor.Create(Y6Y7, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17156)));
+				adaptor.AddChild(root_0, adaptor.Create(Y6Y7, FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(17156)));
 			}
 
 			retval.Tree = root_0;
@@ -274,7 +274,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 
 		// Runs for every successful alternative; a nil root with one child is reduced to that
 		// child.
-		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+		retval.Tree = adaptor.RulePostProcessing(root_0);
 		adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken) retval.Start, (Antlr.Runtime.IToken) retval.Stop);
 
 		}
@@ -287,7 +287,7 @@ public partial class S300_S300SingleMult : Sigma300.SigmaParser
 			Recover(input,re);
 		// The error node spans from the rule's first token to the last token consumed by recovery,
 		// keeping the tree shape valid for callers.
-		retval.Tree = (object)adaptor.ErrorNode(input, (Antlr.Runtime.IToken) retval.Start, input.LT(-1), re);
+		retval.Tree = adaptor.ErrorNode(input, (Antlr.Runtime.IToken)retval.Start, input.LT(-1), re);
 
 		}
 		// retval is always returned, with either a combined-pair node or an error node as its

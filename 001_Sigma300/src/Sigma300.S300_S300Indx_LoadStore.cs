@@ -11,7 +11,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
     public cplx_reg_push_return cplx_reg_push()
     {
         cplx_reg_push_return retval = new cplx_reg_push_return();
-        retval.Start = (IToken)input.LT(1);
+        retval.Start = input.LT(1);
         object root_0 = null;
 
         IToken PUSH148 = null;
@@ -253,18 +253,18 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
 
                         // Each alternative discards any tree built so far and rebuilds the output
                         // from the rewrite streams.
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // 1216:3: -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_2 ) PUSH cplx_accum_sgl )
                         {
                             // S300_S300Indx_LoadStore.g:1216:6: ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_2 ) PUSH cplx_accum_sgl )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
+                                object root_1 = adaptor.GetNilNode();
                                 // PUSHPOP_CMPX becomes the root. Its children are, in order: an
                                 // optional suffix, then the stack offset, then PUSH, then the
                                 // register operand. Tree walkers that read children by index
                                 // depend on this order, and the suffix shifts every later child by
                                 // one when present.
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH148), root_1);
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, PUSH148), root_1);
 
                                 // ( sat_signext )?
                                 if (stream_sat_signext.HasNext)
@@ -277,8 +277,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 stream_sat_signext.Reset();
                                 // ^( STACK_OFFSET STACK_2 )
                                 {
-                                    object root_2 = (object)adaptor.GetNilNode();
-                                    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+                                    object root_2 = adaptor.GetNilNode();
+                                    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
                                     // A single-width operand records an offset of STACK_2, two
                                     // words. The wide alternatives record STACK_4 instead.
@@ -377,13 +377,13 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         retval.Tree = root_0;
                         RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // 1218:3: -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_4 ) PUSH cplx_accum_wide )
                         {
                             // S300_S300Indx_LoadStore.g:1218:6: ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_4 ) PUSH cplx_accum_wide )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH154), root_1);
+                                object root_1 = adaptor.GetNilNode();
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, PUSH154), root_1);
 
                                 // ( sat_signext )?
                                 if (stream_sat_signext.HasNext)
@@ -393,8 +393,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 stream_sat_signext.Reset();
                                 // ^( STACK_OFFSET STACK_4 )
                                 {
-                                    object root_2 = (object)adaptor.GetNilNode();
-                                    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+                                    object root_2 = adaptor.GetNilNode();
+                                    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
                                     // A wide accumulator takes twice the stack space of a single
                                     // one, so its offset is four words instead of two.
@@ -489,13 +489,13 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         retval.Tree = root_0;
                         RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // 1219:59: -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_2 ) PUSH xy_complex_sgl )
                         {
                             // S300_S300Indx_LoadStore.g:1220:3: ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_2 ) PUSH xy_complex_sgl )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH160), root_1);
+                                object root_1 = adaptor.GetNilNode();
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, PUSH160), root_1);
 
                                 // ( sat_signext )?
                                 if (stream_sat_signext.HasNext)
@@ -505,8 +505,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 stream_sat_signext.Reset();
                                 // ^( STACK_OFFSET STACK_2 )
                                 {
-                                    object root_2 = (object)adaptor.GetNilNode();
-                                    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+                                    object root_2 = adaptor.GetNilNode();
+                                    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
                                     // A single-width XY register uses the same two-word offset as
                                     // a single-width accumulator.
@@ -601,13 +601,13 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                         retval.Tree = root_0;
                         RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-                        root_0 = (object)adaptor.GetNilNode();
+                        root_0 = adaptor.GetNilNode();
                         // 1222:3: -> ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_4 ) PUSH xy_complex_wide )
                         {
                             // S300_S300Indx_LoadStore.g:1223:4: ^( PUSHPOP_CMPX[$PUSH] ( sat_signext )? ^( STACK_OFFSET STACK_4 ) PUSH xy_complex_wide )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PUSHPOP_CMPX, PUSH166), root_1);
+                                object root_1 = adaptor.GetNilNode();
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(PUSHPOP_CMPX, PUSH166), root_1);
 
                                 // ( sat_signext )?
                                 if (stream_sat_signext.HasNext)
@@ -617,8 +617,8 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
                                 stream_sat_signext.Reset();
                                 // ^( STACK_OFFSET STACK_4 )
                                 {
-                                    object root_2 = (object)adaptor.GetNilNode();
-                                    root_2 = (object)adaptor.BecomeRoot((object)adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
+                                    object root_2 = adaptor.GetNilNode();
+                                    root_2 = adaptor.BecomeRoot(adaptor.Create(STACK_OFFSET, "STACK_OFFSET"), root_2);
 
                                     // A wide XY register uses the same four-word offset as a wide
                                     // accumulator.
@@ -644,10 +644,10 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             }
             // LT(-1) is the last token consumed, which is the close bracket if present, otherwise
             // the final token of the operand or suffix.
-            retval.Stop = (IToken)input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             // RulePostProcessing collapses the nil root down to the single PUSHPOP_CMPX subtree.
-            retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+            retval.Tree = adaptor.RulePostProcessing(root_0);
             // The token range covers every matched token, brackets included, even though the
             // brackets do not appear in the tree.
             adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
@@ -660,7 +660,7 @@ public partial class S300_S300Indx_LoadStore : Sigma300.SigmaParser
             // On failure, the returned tree is an error node spanning from the rule's first token
             // to the last consumed one. Callers therefore always get a non-null result and must
             // check its node type rather than relying on catching an exception.
-            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
+            retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
         }
         return retval;

@@ -350,12 +350,12 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	                // ops subtree.
     	                RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	                root_0 = (object)adaptor.GetNilNode();
+    	                root_0 = adaptor.GetNilNode();
     	                // -> ^( PRLL_CMPLX cplx_parll_ops )
     	                {
     	                    {
-    	                    object root_1 = (object)adaptor.GetNilNode();
-    	                    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_CMPLX, "PRLL_CMPLX"), root_1);
+    	                    object root_1 = adaptor.GetNilNode();
+    	                    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_CMPLX, "PRLL_CMPLX"), root_1);
 
     	                    adaptor.AddChild(root_1, stream_cplx_parll_ops.NextTree());
 
@@ -453,12 +453,12 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	            	retval.Tree = root_0;
     	            	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-    	            	root_0 = (object)adaptor.GetNilNode();
+    	            	root_0 = adaptor.GetNilNode();
     	            	// -> ^( PRLL_CMPLX cplx_parll_ops )
     	            	{
     	            	    {
-    	            	    object root_1 = (object)adaptor.GetNilNode();
-    	            	    root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_CMPLX, "PRLL_CMPLX"), root_1);
+    	            	    object root_1 = adaptor.GetNilNode();
+    	            	    root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_CMPLX, "PRLL_CMPLX"), root_1);
 
     	            	    adaptor.AddChild(root_1, stream_cplx_parll_ops.NextTree());
 
@@ -478,7 +478,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     		// RecognitionException the rule returns an error node spanning from the start token to
     		// the last token consumed. SigmaParseExcpetion is not caught here and propagates to
     		// the caller unless it derives from RecognitionException.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -486,7 +486,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	{
     	    ReportError(e);
     	    Recover(input,e);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;
@@ -569,7 +569,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
             {
            	    case 1 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops121);
            	        	alu_inst_prll10 = alu_inst_prll();
@@ -581,7 +581,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 2 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops128);
            	        	mac_inst_prll11 = mac_inst_prll();
@@ -593,7 +593,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 3 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_load_store_inst_in_cplx_parll_ops135);
            	        	load_store_inst12 = load_store_inst();
@@ -605,7 +605,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 4 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops142);
            	        	alu_inst_prll13 = alu_inst_prll();
@@ -629,7 +629,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 5 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops155);
            	        	alu_inst_prll16 = alu_inst_prll();
@@ -650,7 +650,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 6 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops170);
            	        	alu_inst_prll19 = alu_inst_prll();
@@ -671,7 +671,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 7 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops183);
            	        	alu_inst_prll22 = alu_inst_prll();
@@ -692,7 +692,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 8 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops196);
            	        	mac_inst_prll25 = mac_inst_prll();
@@ -713,7 +713,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 9 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops209);
            	        	mac_inst_prll28 = mac_inst_prll();
@@ -734,7 +734,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 10 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_mac_inst_prll_in_cplx_parll_ops224);
            	        	mac_inst_prll31 = mac_inst_prll();
@@ -755,7 +755,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 11 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops237);
            	        	alu_inst_prll34 = alu_inst_prll();
@@ -785,7 +785,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 12 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops255);
            	        	alu_inst_prll39 = alu_inst_prll();
@@ -815,7 +815,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 13 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_alu_inst_prll_in_cplx_parll_ops273);
            	        	alu_inst_prll44 = alu_inst_prll();
@@ -845,7 +845,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 14 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_cplx_prll_dags_in_cplx_parll_ops290);
            	        	cplx_prll_dags49 = cplx_prll_dags();
@@ -857,7 +857,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
            	        break;
            	    case 15 :
            	        {
-           	        	root_0 = (object)adaptor.GetNilNode();
+           	        	root_0 = adaptor.GetNilNode();
 
            	        	PushFollow(FOLLOW_cplx_prll_rb_dags_in_cplx_parll_ops296);
            	        	cplx_prll_rb_dags50 = cplx_prll_rb_dags();
@@ -873,7 +873,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
 
     		// RulePostProcessing collapses a nil root that has a single child, so a one-op
     		// instruction returns that op's tree directly instead of a list.
-    		retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+    		retval.Tree = adaptor.RulePostProcessing(root_0);
     		adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
 
@@ -881,7 +881,7 @@ public partial class S300_S300CplxParallel : Sigma300.SigmaParser {
     	{
     	    ReportError(e);
     	    Recover(input,e);
-    	retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+    	retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 
         }
         return retval;

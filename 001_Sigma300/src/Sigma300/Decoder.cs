@@ -148,7 +148,7 @@ namespace Sigma300
 			get
 			{
 				if (ix >= _fields.Count)
-					return new FieldData((Type)null, 0);
+					return new FieldData(null, 0);
 
 				Dictionary<string, FieldData>.Enumerator it;
 				it = _fields.GetEnumerator();
@@ -169,7 +169,7 @@ namespace Sigma300
 					return _fields[value];
 				}
 
-				return new FieldData((Type)null, 0);
+				return new FieldData(null, 0);
 			} 
 		}
 

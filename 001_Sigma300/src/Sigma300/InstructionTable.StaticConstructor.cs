@@ -40,7 +40,7 @@ namespace Sigma300
             {
                 // The opcode is widened to uint before ulong, so a negative opcode becomes a large
                 // positive key instead of being sign-extended.
-                instructionsByOpcode.Add((ulong) (uint) Instructions[i]._opcode, Instructions[i]);
+                instructionsByOpcode.Add((uint)Instructions[i]._opcode, Instructions[i]);
             }
             // Marks where the instructions added by RegisterInstructions2 begin, so the loop below sees only
             // those.

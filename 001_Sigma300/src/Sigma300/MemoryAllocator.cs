@@ -565,7 +565,7 @@ namespace Sigma300
 								{
 									//valf 24 bit integer
 									info.unsigned = fileFormat == 4;
-									dval = (double)valf;
+									dval = valf;
 									SetMemValue(info, index++, dval, linenum, code);
 									if (index >= info.length)
 										return;
@@ -1508,7 +1508,7 @@ namespace Sigma300
 						group_info.modulo = info.modulo;
 						// Computes the same key as line 1357, but in int arithmetic, so a very
 						// large modulo could give a different key than the lookup uses.
-						moduloPools.Add(((((int)(info.modulo)) << 4) | (uint)info.memory), group_info);
+						moduloPools.Add(((info.modulo << 4) | (uint)info.memory), group_info);
 						MemoryPools.Add(gname, group_info);
 					}
 					group_info.length += info.length;
@@ -1589,7 +1589,7 @@ namespace Sigma300
 						group_info.length = 0;
 						group_info.modulo = info.modulo;
 						group_info.srate = linenumber;
-						moduloPools.Add((((long)linenumber << 32) + ((int)(info.modulo) << 4) + (uint)info.memory), group_info);
+						moduloPools.Add((((long)linenumber << 32) + (info.modulo << 4) + (uint)info.memory), group_info);
 						MemoryPools.Add(gname, group_info);
 					}
 					group_info.length += info.length;

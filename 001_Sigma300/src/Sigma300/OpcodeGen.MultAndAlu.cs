@@ -17,7 +17,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         // Source 1 numbers of 16 or more are folded down by 16, so 18 is encoded as 2 and picks up
         // its alias and index from the lower register.
         if (16 <= (int)src1)
-            src1 = (REG)(0 + (src1 - 16));
+            src1 = 0 + (src1 - 16);
 
         // n counts the encoded fields. It is kept for macro-style use and is not read here.
         int n = 0; /* Needed by macro */
@@ -262,7 +262,7 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         op |=
           encodeFieldInt(inf, ri, "expb", exp_b); n++;
         op |=
-          encodeFieldEnum(inf, ri, "modb", (MODE)modb); n++;
+          encodeFieldEnum(inf, ri, "modb", modb); n++;
 
         return op;
       }

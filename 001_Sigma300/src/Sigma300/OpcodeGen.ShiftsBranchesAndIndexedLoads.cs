@@ -27,7 +27,7 @@ namespace Sigma300
             // value 5. A negative shift goes through uint first, so -1 gives select 3 and value
             // 15.
             uint shiftSelect = (uint) shift;
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc", cc);
@@ -76,7 +76,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc", cc);
@@ -113,7 +113,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "rg_tsti", RegisterGroup(src));
@@ -134,7 +134,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeIntField(inf, instruction, "n_count", count);
@@ -152,7 +152,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc_reg", cc_reg);
@@ -171,7 +171,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc_reg", cc_reg);
@@ -194,7 +194,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc_reg", cc_reg);
@@ -213,7 +213,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc_reg", cc_reg);
@@ -235,7 +235,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc_reg", cc_reg);
@@ -258,7 +258,7 @@ namespace Sigma300
             if (instruction == null) {
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeEnumField(inf, instruction, "cc_reg", cc_reg);
@@ -339,7 +339,7 @@ namespace Sigma300
                 reportError(msg, inf);
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             // This form always writes mod as false, and the modify flag only changes the offset.
@@ -353,7 +353,7 @@ namespace Sigma300
             opcode opcode5 = opcode4 | this.EncodeEnumField(inf, instruction, "memory_source", src_mem);
             i = (byte) (i + 1);
             // The m bit holds the inverse of pre_inc, so it is set when pre_inc is false.
-            opcode opcode6 = opcode5 | this.EncodeBoolField(inf, instruction, "m", !((bool) pre_inc));
+            opcode opcode6 = opcode5 | this.EncodeBoolField(inf, instruction, "m", !pre_inc);
             i = (byte) (i + 1);
             opcode opcode7 = opcode6 | this.EncodeIntField(inf, instruction, "n_offset", offset);
             i = (byte) (i + 1);
@@ -387,7 +387,7 @@ namespace Sigma300
                 reportError(msg, inf);
                 return null;
             }
-            byte i = (byte) 0;
+            byte i = 0;
             opcode opcode = instruction._opcode | this.EncodeEnumField(inf, instruction, "skip", skip);
             i = (byte) (i + 1);
             opcode opcode2 = opcode | this.EncodeBoolField(inf, instruction, "mod", true);
@@ -400,7 +400,7 @@ namespace Sigma300
             i = (byte) (i + 1);
             opcode opcode5 = opcode4 | this.EncodeEnumField(inf, instruction, "memory_source", src_mem);
             i = (byte) (i + 1);
-            opcode opcode6 = opcode5 | this.EncodeBoolField(inf, instruction, "m", !((bool) pre_inc));
+            opcode opcode6 = opcode5 | this.EncodeBoolField(inf, instruction, "m", !pre_inc);
             i = (byte) (i + 1);
             opcode opcode7 = opcode6 | this.EncodeIntField(inf, instruction, "n_offset", offset);
             i = (byte) (i + 1);

@@ -381,7 +381,7 @@ namespace Sigma300
             // This arithmetic is done on a uint. The value is first cut to its low _length bits
             // and then moved to _position, and anything placed above bit 31 is lost before the
             // widening to ulong.
-            return (ulong)((num7 << num) >> num << field._position);
+            return (num7 << num) >> num << field._position;
         }
 
         private ulong RetrieveFieldFromNumbericalValue(IErrorInfo a, Instr b, string e, int l)
@@ -409,7 +409,7 @@ namespace Sigma300
             {
                 // Going through uint sign-extends nothing. A negative value keeps only its 32-bit
                 // two's-complement pattern, which the next line cuts to the field length.
-                ulong num3 = (ulong)((uint)l);
+                ulong num3 = (uint)l;
                 int num = 0x40 - field._length;
                 ulong num4 = (num3 << num) >> num;
                 ulong num5 = ((num4 << field._position) & 0xFFFFFFFF0000000UL) << 4;
@@ -420,7 +420,7 @@ namespace Sigma300
             // The left shift is done on a signed int, and the right shift on a uint, so it is
             // logical. This keeps the low _length bits of the two's-complement value. For example,
             // -1 in a 4-bit field encodes as 0xF, and -2 encodes as 0xE.
-            return (ulong)(((uint)(l << num7) >> num7) << field._position);
+            return ((uint)(l << num7) >> num7) << field._position;
         }
 
         private ulong RetrieveFieldFromBooleanValue(IErrorInfo a, Instr b, string e, bool l)

@@ -23,7 +23,7 @@ namespace Sigma300
                 {
                     // The cast to object changes nothing. Any node type the tree adaptor produces
                     // is stored as given, and null is kept as null.
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -42,7 +42,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -61,7 +61,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -80,7 +80,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -118,7 +118,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -156,7 +156,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -175,7 +175,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -194,7 +194,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -213,7 +213,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -232,7 +232,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -251,7 +251,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -270,7 +270,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -289,7 +289,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -308,7 +308,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -327,7 +327,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -346,7 +346,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -384,7 +384,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -403,7 +403,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -422,7 +422,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -453,7 +453,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }
@@ -472,7 +472,7 @@ namespace Sigma300
                 }
                 set
                 {
-                    tree = (object)value;
+                    tree = value;
                 }
             }
         }

@@ -130,7 +130,7 @@ namespace Sigma300
 				// src\\Parser\\S300.g:126:3: ( ( statement )+ )
 				// src\\Parser\\S300.g:126:6: ( statement )+
 				{
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 
 					// src\\Parser\\S300.g:126:6: ( statement )+
 					int cnt1 = 0;
@@ -178,7 +178,7 @@ namespace Sigma300
 					// span.
 					retval.Stop = input.LT(-1);
 
-					retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+					retval.Tree = adaptor.RulePostProcessing(root_0);
 					adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 				}
@@ -191,7 +191,7 @@ namespace Sigma300
 				// consumed so far.
 				ReportError(re);
 				Recover(input,re);
-				retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+				retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
 			}
 			return retval;
@@ -335,13 +335,13 @@ namespace Sigma300
 
 					// The rewrite drops the braces: the tree is MODULE as root with TEXT, the
 					// optional value, then each statement as children in source order.
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// 135:3: -> ^( MODULE TEXT ( value )? ( ( statement )+ )? )
 					{
 						// src\\Parser\\S300.g:136:5: ^( MODULE TEXT ( value )? ( ( statement )+ )? )
 						{
-							object root_1 = (object)adaptor.GetNilNode();
-							root_1 = (object)adaptor.BecomeRoot(stream_MODULE.NextNode(), root_1);
+							object root_1 = adaptor.GetNilNode();
+							root_1 = adaptor.BecomeRoot(stream_MODULE.NextNode(), root_1);
 
 							adaptor.AddChild(root_1, stream_TEXT.NextNode());
 							// src\\Parser\\S300.g:136:19: ( value )?
@@ -376,7 +376,7 @@ namespace Sigma300
 
 					retval.Stop = input.LT(-1);
 
-					retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+					retval.Tree = adaptor.RulePostProcessing(root_0);
 					adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 
 				}
@@ -386,7 +386,7 @@ namespace Sigma300
 			{
 				ReportError(re);
 				Recover(input,re);
-				retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+				retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
 			}
 			return retval;

@@ -90,9 +90,9 @@ namespace Sigma300
 					retval.Tree = root_0;
 					// The rewrite has no rule elements, so this stream is never read. The output
 					// depends only on which rule matched, not on the tokens inside the bracket.
-					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? (object)retval.Tree : null);
+					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// 94:13: -> ACCUMA
 					{
 						adaptor.AddChild(root_0, adaptor.Create(Y0, "ACCUMA"));
@@ -104,7 +104,7 @@ namespace Sigma300
 
 				retval.Stop = input.LT(-1);
 
-				retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+				retval.Tree = adaptor.RulePostProcessing(root_0);
 				adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
 			}
 			catch (RecognitionException re)
@@ -198,9 +198,9 @@ namespace Sigma300
 					// rule list labels:  
 					// wildcard labels: 
 					retval.Tree = root_0;
-					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? (object)retval.Tree : null);
+					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// 100:13: -> Y4Y5Y6Y7
 					{
 						adaptor.AddChild(root_0, adaptor.Create(Y4Y5Y6Y7, "Y4Y5Y6Y7"));
@@ -212,7 +212,7 @@ namespace Sigma300
 
 				retval.Stop = input.LT(-1);
 
-				retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+				retval.Tree = adaptor.RulePostProcessing(root_0);
 				adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
 			}
 			catch (RecognitionException re)
@@ -303,9 +303,9 @@ namespace Sigma300
 					// rule list labels:  
 					// wildcard labels: 
 					retval.Tree = root_0;
-					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? (object)retval.Tree : null);
+					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// 107:13: -> ACCUMA
 					{
 						adaptor.AddChild(root_0, adaptor.Create(Y0, "ACCUMA"));
@@ -317,7 +317,7 @@ namespace Sigma300
 
 				retval.Stop = input.LT(-1);
 
-				retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+				retval.Tree = adaptor.RulePostProcessing(root_0);
 				adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
 			}
 			catch (RecognitionException re)
@@ -363,15 +363,15 @@ namespace Sigma300
 					// rule list labels:  
 					// wildcard labels: 
 					retval.Tree = root_0;
-					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? (object)retval.Tree : null);
+					Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// 113:13: -> ^( PRLLMULT_DUAL_DATA dual_data_oprd )
 					{
 						// ADAU145XRealParallelsFxn.g3:113:16: ^( PRLLMULT_DUAL_DATA dual_data_oprd )
 						{
-							object root_1 = (object)adaptor.GetNilNode();
-							root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(S300TokenTypes.PRLLMULT_DUAL_DATA, "PRLLMULT_DUAL_DATA"), root_1);
+							object root_1 = adaptor.GetNilNode();
+							root_1 = adaptor.BecomeRoot(adaptor.Create(S300TokenTypes.PRLLMULT_DUAL_DATA, "PRLLMULT_DUAL_DATA"), root_1);
 
 							adaptor.AddChild(root_1, stream_dual_data_oprd.NextTree());
 
@@ -386,7 +386,7 @@ namespace Sigma300
 
 				retval.Stop = input.LT(-1);
 
-				retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+				retval.Tree = adaptor.RulePostProcessing(root_0);
 				adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
 			}
 			catch (RecognitionException re)
@@ -425,7 +425,7 @@ namespace Sigma300
 					case 1:
 						// ADAU145XRealParallelsFxn.g3:120:8: dual_data_0
 						{
-							root_0 = (object)adaptor.GetNilNode();
+							root_0 = adaptor.GetNilNode();
 
 							PushFollow(FOLLOW_dual_data_0_in_dual_data_oprd4039);
 							dual_data_053 = dual_data_0();
@@ -438,7 +438,7 @@ namespace Sigma300
 					case 2:
 						// ADAU145XRealParallelsFxn.g3:122:8: dual_data_1
 						{
-							root_0 = (object)adaptor.GetNilNode();
+							root_0 = adaptor.GetNilNode();
 
 							PushFollow(FOLLOW_dual_data_1_in_dual_data_oprd4043);
 							dual_data_154 = dual_data_1();
@@ -452,7 +452,7 @@ namespace Sigma300
 				}
 				retval.Stop = input.LT(-1);
 
-				retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+				retval.Tree = adaptor.RulePostProcessing(root_0);
 				adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
 			}
 			catch (RecognitionException re)
@@ -583,12 +583,12 @@ namespace Sigma300
 				// rule list labels:  
 				// wildcard labels: 
 				retval.Tree = root_0;
-				Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? (object)retval.Tree : null);
+				Antlr.Runtime.Tree.RewriteRuleSubtreeStream stream_retval = new Antlr.Runtime.Tree.RewriteRuleSubtreeStream(adaptor, "rule retval", retval != null ? retval.Tree : null);
 
 				// The rewrite rebuilds the output from scratch on a new nil root. Only the A
 				// subtree is pulled from its stream, so in the B-first order the A operand still
 				// lands second, after MODE_R0.
-				root_0 = (object)adaptor.GetNilNode();
+				root_0 = adaptor.GetNilNode();
 				// -> MODE_R0 dual_data_0A
 				{
 					adaptor.AddChild(root_0, adaptor.Create(S300TokenTypes.MODE_R0, "MODE_R0"));
@@ -601,7 +601,7 @@ namespace Sigma300
 				// below, and the error node in the catch block, both rely on it.
 				retval.Stop = input.LT(-1);
 
-				retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+				retval.Tree = adaptor.RulePostProcessing(root_0);
 				adaptor.SetTokenBoundaries(retval.Tree, (Antlr.Runtime.IToken)retval.Start, (Antlr.Runtime.IToken)retval.Stop);
 			}
 			catch (RecognitionException re)

@@ -30,7 +30,7 @@ namespace Sigma300
             {
                 get { return tree; }
                 // The cast to object does nothing. Any value, including null, is stored as given.
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -42,7 +42,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -54,7 +54,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -68,7 +68,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -80,7 +80,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_ldst_dm0_return : ParserRuleReturnScope
@@ -89,7 +89,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_ldst_dm1_return : ParserRuleReturnScope
@@ -98,7 +98,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_load_dm0_return : ParserRuleReturnScope
@@ -107,7 +107,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_load_dm1_return : ParserRuleReturnScope
@@ -116,7 +116,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_store_dm0_return : ParserRuleReturnScope
@@ -125,7 +125,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_store_dm1_return : ParserRuleReturnScope
@@ -134,7 +134,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_dm0_return : ParserRuleReturnScope
@@ -143,7 +143,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_dm1_return : ParserRuleReturnScope
@@ -152,7 +152,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -173,7 +173,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -193,7 +193,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_ld_return : ParserRuleReturnScope
@@ -202,7 +202,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_str_return : ParserRuleReturnScope
@@ -211,7 +211,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_accum_fld_return : ParserRuleReturnScope
@@ -220,7 +220,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -238,7 +238,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -251,7 +251,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class x_single_pll_return : ParserRuleReturnScope
@@ -260,7 +260,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class y_single_pll_return : ParserRuleReturnScope
@@ -269,7 +269,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class xy_double_pll_return : ParserRuleReturnScope
@@ -278,7 +278,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class xy_triple_pll_return : ParserRuleReturnScope
@@ -287,7 +287,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class xy_quad_pll_return : ParserRuleReturnScope
@@ -296,7 +296,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -309,7 +309,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_y_dbl_return : ParserRuleReturnScope
@@ -318,7 +318,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_x_tri_return : ParserRuleReturnScope
@@ -327,7 +327,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_y_tri_return : ParserRuleReturnScope
@@ -336,7 +336,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_x_quad_return : ParserRuleReturnScope
@@ -345,7 +345,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class prll_y_quad_return : ParserRuleReturnScope
@@ -354,7 +354,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -366,7 +366,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class parall_mac_return : ParserRuleReturnScope
@@ -375,7 +375,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -388,7 +388,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dot2_dble_oprds_return : ParserRuleReturnScope
@@ -397,7 +397,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dp_y_dbl_return : ParserRuleReturnScope
@@ -406,7 +406,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dpfields_return : ParserRuleReturnScope
@@ -415,7 +415,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_final_return : ParserRuleReturnScope
@@ -424,7 +424,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src00_return : ParserRuleReturnScope
@@ -433,7 +433,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src01_return : ParserRuleReturnScope
@@ -442,7 +442,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src10_return : ParserRuleReturnScope
@@ -451,7 +451,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src11_return : ParserRuleReturnScope
@@ -460,7 +460,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src20_return : ParserRuleReturnScope
@@ -469,7 +469,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src21_return : ParserRuleReturnScope
@@ -478,7 +478,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src30_return : ParserRuleReturnScope
@@ -487,7 +487,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_dbl_src31_return : ParserRuleReturnScope
@@ -496,7 +496,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -509,7 +509,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_oprd_return : ParserRuleReturnScope
@@ -518,7 +518,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_0_return : ParserRuleReturnScope
@@ -527,7 +527,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_1_return : ParserRuleReturnScope
@@ -536,7 +536,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_0A_return : ParserRuleReturnScope
@@ -545,7 +545,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_0B_return : ParserRuleReturnScope
@@ -554,7 +554,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_1A_return : ParserRuleReturnScope
@@ -563,7 +563,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_data_1B_return : ParserRuleReturnScope
@@ -572,7 +572,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -584,7 +584,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class x_1_pairs_return : ParserRuleReturnScope
@@ -593,7 +593,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class x_2_pairs_return : ParserRuleReturnScope
@@ -602,7 +602,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class x_3_pairs_return : ParserRuleReturnScope
@@ -611,7 +611,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class y_0_pairs_return : ParserRuleReturnScope
@@ -620,7 +620,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_x0_return : ParserRuleReturnScope
@@ -629,7 +629,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_x2_return : ParserRuleReturnScope
@@ -638,7 +638,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_x4_return : ParserRuleReturnScope
@@ -647,7 +647,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_x6_return : ParserRuleReturnScope
@@ -656,7 +656,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dual_y0_return : ParserRuleReturnScope
@@ -665,7 +665,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -677,7 +677,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_spl_src_return : ParserRuleReturnScope
@@ -686,7 +686,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_spl_src0_return : ParserRuleReturnScope
@@ -695,7 +695,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots2_spl_src1_return : ParserRuleReturnScope
@@ -704,7 +704,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class x_sp_return : ParserRuleReturnScope
@@ -713,7 +713,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         /// <summary>
@@ -725,7 +725,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public class dots3_sp_src_return : ParserRuleReturnScope
@@ -734,7 +734,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
         public partial class dots3_sp_src0_return : ParserRuleReturnScope
@@ -744,7 +744,7 @@ namespace Sigma300
             public override object Tree
             {
                 get { return tree; }
-                set { tree = ((object)value); }
+                set { tree = value; }
             }
         };
     };

@@ -309,12 +309,12 @@ namespace Sigma300
 			    retval.Tree = root_0;
 			    RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 			    // -> ^( PRLL_REAL real_parll_ops )
 			    {
 			        {
-			        object root_1 = (object)adaptor.GetNilNode();
-			        root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_REAL, "PRLL_REAL"), root_1);
+			        object root_1 = adaptor.GetNilNode();
+			        root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_REAL, "PRLL_REAL"), root_1);
 
 			        // Separator and brace tokens are matched but left out of the tree. The tree
 			        // holds only PRLL_REAL over the operations.
@@ -405,12 +405,12 @@ namespace Sigma300
 			    retval.Tree = root_0;
 			    RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 			    // -> ^( PRLL_REAL real_parll_ops )
 			    {
 			        {
-			        object root_1 = (object)adaptor.GetNilNode();
-			        root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_REAL, "PRLL_REAL"), root_1);
+			        object root_1 = adaptor.GetNilNode();
+			        root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_REAL, "PRLL_REAL"), root_1);
 
 			        adaptor.AddChild(root_1, stream_real_parll_ops.NextTree());
 
@@ -495,12 +495,12 @@ namespace Sigma300
 			    retval.Tree = root_0;
 			    RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 			    // -> ^( PRLL_REAL prll_dags )
 			    {
 			        {
-			        object root_1 = (object)adaptor.GetNilNode();
-			        root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(PRLL_REAL, "PRLL_REAL"), root_1);
+			        object root_1 = adaptor.GetNilNode();
+			        root_1 = adaptor.BecomeRoot(adaptor.Create(PRLL_REAL, "PRLL_REAL"), root_1);
 
 			        adaptor.AddChild(root_1, stream_prll_dags.NextTree());
 
@@ -516,7 +516,7 @@ namespace Sigma300
 			}
 			retval.Stop = input.LT(-1);
 
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 			}
 
@@ -524,7 +524,7 @@ namespace Sigma300
 			{
 			  ReportError(e);
 			  Recover(input,e);
-			retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+			retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 			}
 			return retval;
 
@@ -574,7 +574,7 @@ namespace Sigma300
 			    // Every alternative builds a nil root with the operations as siblings.
 			    // RulePostProcessing flattens a single child, so a one-operation group yields that
 			    // operation's tree directly.
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops147);
 			    alu_realinst73 = alu_realinst();
@@ -587,7 +587,7 @@ namespace Sigma300
 			case 2 :
 			    // mac_realinst
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops153);
 			    mac_realinst74 = mac_realinst();
@@ -600,7 +600,7 @@ namespace Sigma300
 			case 3 :
 			    // prll_load_store
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_prll_load_store_in_real_parll_ops159);
 			    prll_load_store75 = prll_load_store();
@@ -613,7 +613,7 @@ namespace Sigma300
 			case 4 :
 			    // alu_realinst parll_seperator mac_realinst
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops166);
 			    alu_realinst76 = alu_realinst();
@@ -637,7 +637,7 @@ namespace Sigma300
 			case 5 :
 			    // alu_realinst parll_seperator prll_load_store
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops179);
 			    alu_realinst79 = alu_realinst();
@@ -659,7 +659,7 @@ namespace Sigma300
 			case 6 :
 			    // alu_realinst parll_seperator prll_dags
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops192);
 			    alu_realinst82 = alu_realinst();
@@ -681,7 +681,7 @@ namespace Sigma300
 			case 7 :
 			    // mac_realinst parll_seperator prll_load_store
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops205);
 			    mac_realinst85 = mac_realinst();
@@ -703,7 +703,7 @@ namespace Sigma300
 			case 8 :
 			    // mac_realinst parll_seperator prll_dags
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_mac_realinst_in_real_parll_ops218);
 			    mac_realinst88 = mac_realinst();
@@ -725,7 +725,7 @@ namespace Sigma300
 			case 9 :
 			    // alu_realinst parll_seperator mac_realinst parll_seperator prll_dags
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops231);
 			    alu_realinst91 = alu_realinst();
@@ -756,7 +756,7 @@ namespace Sigma300
 			case 10 :
 			    // alu_realinst parll_seperator mac_realinst parll_seperator prll_load_store
 			    {
-			    root_0 = (object)adaptor.GetNilNode();
+			    root_0 = adaptor.GetNilNode();
 
 			    PushFollow(FOLLOW_alu_realinst_in_real_parll_ops249);
 			    alu_realinst96 = alu_realinst();
@@ -788,7 +788,7 @@ namespace Sigma300
 			}
 			retval.Stop = input.LT(-1);
 
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
 			}
 
@@ -796,7 +796,7 @@ namespace Sigma300
 			{
 			  ReportError(e);
 			  Recover(input,e);
-			retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), e);
+			retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), e);
 			}
 			return retval;
 

@@ -98,7 +98,7 @@ namespace Sigma300
 
                             // Each alternative begins a fresh nil root. Building the new tree
                             // never mixes with the earlier value of retval.Tree.
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> alu_func
                             {
                                 adaptor.AddChild(root_0, stream_alu_func.NextTree());
@@ -125,7 +125,7 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> alu_abs
                             {
                                 adaptor.AddChild(root_0, stream_alu_abs.NextTree());
@@ -152,13 +152,13 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> accums NONE
                             {
                                 // NONE marks that no function was applied. The bare-accumulator
                                 // result then has the same two-child shape as the function result.
                                 adaptor.AddChild(root_0, stream_accums.NextTree());
-                                adaptor.AddChild(root_0, (object)adaptor.Create(NONE, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
+                                adaptor.AddChild(root_0, adaptor.Create(NONE, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
 
                             }
 
@@ -174,7 +174,7 @@ namespace Sigma300
 
                 // RulePostProcessing collapses a nil root that has a single child. A nil root that
                 // has two children, as in the accums NONE case, stays a flat list.
-                retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+                retval.Tree = adaptor.RulePostProcessing(root_0);
                 adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
             }
             catch (RecognitionException re) 
@@ -184,7 +184,7 @@ namespace Sigma300
                 // enclosing rule continues.
                 ReportError(re);
                 Recover(input,re);
-                retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+                retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
             return retval;
@@ -264,14 +264,14 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> ^( SINGLE_ALU_REAL accums alu_math1_funcs NEGLHS_RHS )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
+                                object root_1 = adaptor.GetNilNode();
                                 // BecomeRoot makes SINGLE_ALU_REAL the parent. The children are
                                 // then added in a fixed order: accumulator, operand, and sign
                                 // marker. Code generation reads them by position.
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_REAL, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19576)), root_1);
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_REAL, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19576)), root_1);
 
                                 adaptor.AddChild(root_1, stream_accums.NextTree());
                                 // alu_math1_funcs may add two nodes, such as an accumulator
@@ -281,7 +281,7 @@ namespace Sigma300
                                 // A new NEGLHS_RHS node is created here rather than reusing the
                                 // MINUS token. This keeps the first form distinct from the forms
                                 // that reorder their operands.
-                                adaptor.AddChild(root_1, (object)adaptor.Create(NEGLHS_RHS, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21314)));
+                                adaptor.AddChild(root_1, adaptor.Create(NEGLHS_RHS, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21314)));
 
                                 adaptor.AddChild(root_0, root_1);
 
@@ -321,11 +321,11 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> ^( SINGLE_ALU_REAL accums alu_math0_funcs MINUS )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_REAL, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19576)), root_1);
+                                object root_1 = adaptor.GetNilNode();
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_REAL, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19576)), root_1);
 
                                 // The accumulator that appears last in the source is added first,
                                 // so every SINGLE_ALU_REAL node has its accumulator at child 0.
@@ -373,14 +373,14 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> ^( SINGLE_ALU_SHIFT accums alu_imm_shift MINUS )
                             {
-                                object root_1 = (object)adaptor.GetNilNode();
+                                object root_1 = adaptor.GetNilNode();
                                 // A shift operand produces SINGLE_ALU_SHIFT rather than
                                 // SINGLE_ALU_REAL. The child layout is the same: accumulator,
                                 // shift, MINUS.
-                                root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_SHIFT, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19680)), root_1);
+                                root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_SHIFT, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(19680)), root_1);
 
                                 adaptor.AddChild(root_1, stream_accums.NextTree());
                                 adaptor.AddChild(root_1, stream_alu_imm_shift.NextTree());
@@ -398,7 +398,7 @@ namespace Sigma300
                 }
                 retval.Stop = input.LT(-1);
 
-                retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+                retval.Tree = adaptor.RulePostProcessing(root_0);
                 adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
             }
 
@@ -406,7 +406,7 @@ namespace Sigma300
             {
                 ReportError(re);
                 Recover(input,re);
-                retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+                retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 
             }
             return retval;
@@ -487,7 +487,7 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> alu_func
                             {
                                 adaptor.AddChild(root_0, stream_alu_func.NextTree());
@@ -514,13 +514,13 @@ namespace Sigma300
                             retval.Tree = root_0;
                             RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(15452), retval != null ? retval.Tree : null);
 
-                            root_0 = (object)adaptor.GetNilNode();
+                            root_0 = adaptor.GetNilNode();
                             // -> accums NONE
                             {
                                 adaptor.AddChild(root_0, stream_accums.NextTree());
                                 // The NONE node keeps the operand slot at two siblings, matching
                                 // the function case for code generation.
-                                adaptor.AddChild(root_0, (object)adaptor.Create(NONE, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
+                                adaptor.AddChild(root_0, adaptor.Create(NONE, global::Sigma300.FMFAc4RxdnBjmJOeYE.D9eETQ8t1ZpOiRCOsF.seZu4cy4cv(21364)));
 
                             }
 
@@ -532,7 +532,7 @@ namespace Sigma300
                 }
                 retval.Stop = input.LT(-1);
 
-                retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+                retval.Tree = adaptor.RulePostProcessing(root_0);
                 adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
             }
             catch (RecognitionException re) 
@@ -541,7 +541,7 @@ namespace Sigma300
                 // return an error node rather than throwing.
                 ReportError(re);
                 Recover(input,re);
-                retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+                retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
             }
             return retval;
         }

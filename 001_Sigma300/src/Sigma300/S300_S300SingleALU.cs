@@ -226,12 +226,12 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 					// The nil root collects the single SINGLE_ALU subtree. The matched parentheses
 					// and the comma are dropped from the tree because the template never reads
 					// their streams.
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// -> ^( SINGLE_ALU alu_real_ops update_cond )
 					{
 						{
-						object root_1 = (object)adaptor.GetNilNode();
-						root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU, "SINGLE_ALU"), root_1);
+						object root_1 = adaptor.GetNilNode();
+						root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU, "SINGLE_ALU"), root_1);
 
 						// Operation first, condition second: a consumer of SINGLE_ALU reads the
 						// children by position, so swapping them changes the meaning.
@@ -305,12 +305,12 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 					retval.Tree = root_0;
 					RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// -> ^( SINGLE_ALU alu_rhs_update update_cond )
 					{
 						{
-						object root_1 = (object)adaptor.GetNilNode();
-						root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU, "SINGLE_ALU"), root_1);
+						object root_1 = adaptor.GetNilNode();
+						root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU, "SINGLE_ALU"), root_1);
 
 						adaptor.AddChild(root_1, stream_alu_rhs_update.NextTree());
 						adaptor.AddChild(root_1, stream_update_cond.NextTree());
@@ -331,7 +331,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 			// RulePostProcessing unwraps the nil root when it has a single child, so callers
 			// receive the SINGLE_ALU node itself.
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -342,7 +342,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			// On a syntax error the rule still returns, with an error node spanning from the start
 			// token to the last token consumed. Callers never get null for the tree and must check
 			// for error nodes themselves.
-			retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 		}
         return retval;
     }
@@ -428,15 +428,15 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			retval.Tree = root_0;
 			RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 			// -> ^( SINGLE_ALU_LOGIC alu_real_logic update_cond )
 			{
 				{
-				object root_1 = (object)adaptor.GetNilNode();
+				object root_1 = adaptor.GetNilNode();
 				// The logic form gets its own root type, SINGLE_ALU_LOGIC, so that later stages
 				// can tell it apart from SINGLE_ALU. The children are always in the order
 				// operation, condition.
-				root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_LOGIC, "SINGLE_ALU_LOGIC"), root_1);
+				root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_LOGIC, "SINGLE_ALU_LOGIC"), root_1);
 
 				adaptor.AddChild(root_1, stream_alu_real_logic.NextTree());
 				adaptor.AddChild(root_1, stream_update_cond.NextTree());
@@ -451,7 +451,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 			retval.Stop = input.LT(-1);
 
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -459,7 +459,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		{
 			ReportError(re);
 			Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 		}
         return retval;
     }
@@ -628,14 +628,14 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 					retval.Tree = root_0;
 					RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// -> ^( SINGLE_ALU_CMPX alu_cplx_math update_cplx_cond )
 					{
 						{
-						object root_1 = (object)adaptor.GetNilNode();
+						object root_1 = adaptor.GetNilNode();
 						// Both complex alternatives build the same SINGLE_ALU_CMPX root. Which
 						// form was parsed is known only from the type of its first child.
-						root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_CMPX, "SINGLE_ALU_CMPX"), root_1);
+						root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_CMPX, "SINGLE_ALU_CMPX"), root_1);
 
 						adaptor.AddChild(root_1, stream_alu_cplx_math.NextTree());
 						adaptor.AddChild(root_1, stream_update_cplx_cond.NextTree());
@@ -709,12 +709,12 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 					retval.Tree = root_0;
 					RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "rule retval", retval!=null ? retval.Tree : null);
 
-					root_0 = (object)adaptor.GetNilNode();
+					root_0 = adaptor.GetNilNode();
 					// -> ^( SINGLE_ALU_CMPX alu_cplx_rhs update_cplx_cond )
 					{
 						{
-						object root_1 = (object)adaptor.GetNilNode();
-						root_1 = (object)adaptor.BecomeRoot((object)adaptor.Create(SINGLE_ALU_CMPX, "SINGLE_ALU_CMPX"), root_1);
+						object root_1 = adaptor.GetNilNode();
+						root_1 = adaptor.BecomeRoot(adaptor.Create(SINGLE_ALU_CMPX, "SINGLE_ALU_CMPX"), root_1);
 
 						adaptor.AddChild(root_1, stream_alu_cplx_rhs.NextTree());
 						adaptor.AddChild(root_1, stream_update_cplx_cond.NextTree());
@@ -731,7 +731,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 			}
 			retval.Stop = input.LT(-1);
 
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -739,7 +739,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		{
 			ReportError(re);
 			Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 		}
         return retval;
     }
@@ -761,7 +761,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		try 
     	{
 			{
-			root_0 = (object)adaptor.GetNilNode();
+			root_0 = adaptor.GetNilNode();
 
 			// Match without AddChild drops the comma, so only the cond_code subtree becomes the
 			// result of this rule.
@@ -777,7 +777,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 
 			// With only one child, post-processing returns the cond_code tree directly. The
 			// calling rule then receives the bare condition rather than a wrapper node.
-			retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+			retval.Tree = adaptor.RulePostProcessing(root_0);
 			adaptor.SetTokenBoundaries(retval.Tree, (IToken) retval.Start, (IToken) retval.Stop);
         }
         
@@ -785,7 +785,7 @@ public partial class S300_S300SingleALU : Sigma300.SigmaParser
 		{
 			ReportError(re);
 			Recover(input,re);
-			retval.Tree = (object)adaptor.ErrorNode(input, (IToken) retval.Start, input.LT(-1), re);
+			retval.Tree = adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
 		}
         return retval;
     }

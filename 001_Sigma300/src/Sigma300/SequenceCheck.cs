@@ -653,7 +653,7 @@ namespace Sigma300
                         // The branch bit in the rb field selects which increment register it
                         // updates. When the bit is clear, the i3 field replaces the addition-side
                         // result; when it is set, i6 replaces the multiply-side result.
-                        if (((long)ff & (1 << dummy._fields["branch"]._position)) == 0)
+                        if ((ff & (1 << dummy._fields["branch"]._position)) == 0)
                         {
                             destBlock1 = (REG)((int)REG.I0 + f1["i3"].field_value);
                             adds = -1;
