@@ -69,9 +69,9 @@ namespace DortaTor.Plugins.Processors
             {
                 if (_registers != null)
                 {
-                    ((SigmaRegisters) (_registers as ADAU1467Registers)).Configure(property.Name, property.Value);
+                    (_registers as ADAU1467Registers).Configure(property.Name, property.Value);
 
-                    var dataResult = ((SigmaRegisters) (_registers as ADAU1467Registers)).GetRegisterPack(property.Name);
+                    var dataResult = (_registers as ADAU1467Registers).GetRegisterPack(property.Name);
 
                     // A null pack means the property names no register that can be sent, so
                     // nothing is announced.
@@ -89,7 +89,7 @@ namespace DortaTor.Plugins.Processors
             // them.
             foreach (var property in args.NewProperties)
                 if (_registers != null)
-                    ((SigmaRegisters) (_registers as ADAU1467Registers)).Configure(property.Name, property.Value);
+                    (_registers as ADAU1467Registers).Configure(property.Name, property.Value);
         }
 
         #endregion
