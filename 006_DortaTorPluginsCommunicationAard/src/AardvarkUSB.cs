@@ -305,7 +305,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
                 buf.CopyTo(writeBuf, 0);
                 byte[] readBuf = new byte[buf.Length];
                 // A negative SPI write result is reported as a failure.
-                int status = TotalPhase.AardvarkApi.aa_spi_write(idx, (ushort)len, writeBuf, (ushort)0, readBuf);
+                int status = TotalPhase.AardvarkApi.aa_spi_write(idx, (ushort)len, writeBuf, 0, readBuf);
                 if (status < 0) { return false; }
             }
             else
@@ -489,7 +489,7 @@ namespace DortaTor.Plugins.Communication.Aardvark
             {
                 int port = -1;
                 // A port with the in-use bit set belongs to another process and is skipped.
-                if ((availableDeviceList[i] & PortNotFree) == 0) { port = (int)availableDeviceList[i]; }
+                if ((availableDeviceList[i] & PortNotFree) == 0) { port = availableDeviceList[i]; }
                 connectedDevice[i] = -1;
                 if (port != -1) { connectedDevice[i] = TotalPhase.AardvarkApi.aa_open(port); }
 
