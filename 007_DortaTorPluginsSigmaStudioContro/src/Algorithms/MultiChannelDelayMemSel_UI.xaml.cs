@@ -192,7 +192,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                                 PropertyInfo propInfo = outputChannel.GetType().GetProperty(e.PropertyName);
                                 // The selection index is stored as uint, the type used for the
                                 // mixer property.
-                                originalProperty.Value = (uint)Convert.ToUInt32(outputChannel.InputSelectionIndex);
+                                originalProperty.Value = Convert.ToUInt32(outputChannel.InputSelectionIndex);
 
                                 //Push Back To The Backend
                                 PluginProperty projProperty = new PluginProperty

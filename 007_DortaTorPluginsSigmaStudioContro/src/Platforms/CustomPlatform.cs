@@ -79,7 +79,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Platforms
                     {
                         // The value is stored as text; Convert.ToString turns a null value into an
                         // empty string.
-                        _minimized.ViewModel.CustomPlatformColor = (string)Convert.ToString(p.Value);
+                        _minimized.ViewModel.CustomPlatformColor = Convert.ToString(p.Value);
                     }
                 }
             }
@@ -92,7 +92,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Platforms
                 {
                     if (p.Name == "Background Color")
                     {
-                        _minimized.ViewModel.CustomPlatformColor = (string)Convert.ToString(p.Value);
+                        _minimized.ViewModel.CustomPlatformColor = Convert.ToString(p.Value);
                     }
                 }
             }

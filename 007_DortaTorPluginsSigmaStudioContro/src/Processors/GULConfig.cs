@@ -82,27 +82,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
         public override void Configure(object sender, DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            ((GULInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged -= ViewPropertyChanged;
+            this._view.ViewModel.PropertyChanged -= ViewPropertyChanged;
             foreach (PluginProperty pp in args.NewProperties)
             {
                 // New properties: Theme and IsReadOnly are handled specially, and names containing
                 // "_hasDynamicGenerator" are skipped.
                 if (pp.Name == "Theme")
                 {
-                    ((GULInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                    this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                 }
                 else if (pp.Name == "IsReadOnly")
                 {
-                    ((GULInternals.MaximizedViewModel)this._view.ViewModel).IsEnabled = !Convert.ToBoolean(pp.Value);
+                    this._view.ViewModel.IsEnabled = !Convert.ToBoolean(pp.Value);
                 }
                 else if (!pp.Name.Contains("_hasDynamicGenerator"))
                 {
-                    ((GULInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                    this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                     // The toolchain property also carries its list of choices in ItemSource; only
                     // the string entries are kept.
                     if (pp.Name == "ADSPSC5XX_Processor_Toolchain")
                     {
-                        ((GULInternals.MaximizedViewModel)this._view.ViewModel).ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                        this._view.ViewModel.ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
                     }
                 }
 
@@ -116,21 +116,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                     // IsReadOnly is inverted, so a read-only value of true disables the panel.
                     if (pp.Name == "IsReadOnly")
                     {
-                        ((GULInternals.MaximizedViewModel)this._view.ViewModel).IsEnabled = !Convert.ToBoolean(pp.Value);
+                        this._view.ViewModel.IsEnabled = !Convert.ToBoolean(pp.Value);
                     }
                     else
                     {
-                        ((GULInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                        this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                         if (pp.Name == "ADSPSC5XX_Processor_Toolchain")
                         {
-                            ((GULInternals.MaximizedViewModel)this._view.ViewModel).ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                            this._view.ViewModel.ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
                         }
                     }
                 }
 
 
             }
-            ((GULInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged += ViewPropertyChanged;
+            this._view.ViewModel.PropertyChanged += ViewPropertyChanged;
 
         }
 

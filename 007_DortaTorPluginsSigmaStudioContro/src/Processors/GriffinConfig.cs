@@ -62,27 +62,27 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
         public override void Configure(object sender, DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged -= ViewPropertyChanged;
+            this._view.ViewModel.PropertyChanged -= ViewPropertyChanged;
             // New properties: Theme and IsReadOnly are handled specially, and names containing
             // "_hasDynamicGenerator" are skipped.
             foreach (PluginProperty pp in args.NewProperties)
             {
                 if (pp.Name == "Theme")
                 {
-                    ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                    this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                 }
                 else if (pp.Name == "IsReadOnly")
                 {
-                    ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).IsEnabled = !Convert.ToBoolean(pp.Value);
+                    this._view.ViewModel.IsEnabled = !Convert.ToBoolean(pp.Value);
                 }
                 else if (!pp.Name.Contains("_hasDynamicGenerator"))
                 {
-                    ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                    this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                     // The toolchain property also carries its list of choices in ItemSource; only
                     // the string entries are kept.
                     if (pp.Name == "ADSPSC5XX_Processor_Toolchain")
                     {
-                        ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                        this._view.ViewModel.ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
                     }
                 }
 
@@ -96,21 +96,21 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
                     // IsReadOnly is inverted, so a read-only value of true disables the panel.
                     if (pp.Name == "IsReadOnly")
                     {
-                        ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).IsEnabled = !Convert.ToBoolean(pp.Value);
+                        this._view.ViewModel.IsEnabled = !Convert.ToBoolean(pp.Value);
                     }
                     else
                     {
-                        ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                        this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                         if (pp.Name == "ADSPSC5XX_Processor_Toolchain")
                         {
-                            ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                            this._view.ViewModel.ADSPSC5XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
                         }
                     }
                 }
 
 
             }
-            ((GriffinInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged += ViewPropertyChanged;
+            this._view.ViewModel.PropertyChanged += ViewPropertyChanged;
 
         }
 

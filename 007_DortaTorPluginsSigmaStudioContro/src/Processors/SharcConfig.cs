@@ -78,26 +78,26 @@ namespace DortaTor.Plugins.SigmaStudioControls.Processors
         public override void Configure(object sender, DortaTor.TypeDefinitions.Events.PluginPropertyChangedEventArgs args)
         {
             base.Configure(sender, args);
-            ((SharcInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged -= ViewPropertyChanged;
+            this._view.ViewModel.PropertyChanged -= ViewPropertyChanged;
             foreach (PluginProperty pp in args.NewProperties)
             {
-                ((SharcInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                 // The SHARC panel reads its toolchain choices from the ADSP214XX property, keeping
                 // only the string entries of ItemSource.
                 if (pp.Name == "ADSP214XX_Processor_Toolchain")
                 {
-                    ((SharcInternals.MaximizedViewModel)this._view.ViewModel).ADSP214XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                    this._view.ViewModel.ADSP214XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
                 }
             }
             foreach (PluginProperty pp in args.UpdatedProperties)
             {
-                ((SharcInternals.MaximizedViewModel)this._view.ViewModel).ConfigureUIFromPlugin(pp.Name, pp.Value);
+                this._view.ViewModel.ConfigureUIFromPlugin(pp.Name, pp.Value);
                 if (pp.Name == "ADSP214XX_Processor_Toolchain")
                 {
-                    ((SharcInternals.MaximizedViewModel)this._view.ViewModel).ADSP214XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
+                    this._view.ViewModel.ADSP214XX_PROCESSOR_TOOLCHAIN_List = pp.ItemSource.OfType<string>().ToList();
                 }
             }
-            ((SharcInternals.MaximizedViewModel)this._view.ViewModel).PropertyChanged += ViewPropertyChanged;
+            this._view.ViewModel.PropertyChanged += ViewPropertyChanged;
         }
 
         /// <summary>

@@ -1880,7 +1880,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         {
             Thread.Sleep(3000);
             this.Dispatcher.Invoke(
-                (Action)(() => { ProcessFilts(viewModel.DesignSettings[0].DFilters, 0); })
+                () => { ProcessFilts(viewModel.DesignSettings[0].DFilters, 0); }
             );
         }
 
@@ -1888,7 +1888,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         {
             Thread.Sleep(3000);
             this.Dispatcher.Invoke(
-                (Action)(() => { ProcessFilts(viewModel.DesignSettings[1].DFilters, 1); })
+                () => { ProcessFilts(viewModel.DesignSettings[1].DFilters, 1); }
             );
         }
 
@@ -1896,14 +1896,14 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         {
             Thread.Sleep(3000);
             this.Dispatcher.Invoke(
-                (Action)(() =>
+                () =>
                 {
                     ProcessFilts(viewModel.DesignSettings[2].DFilters, 2);
                     if (viewModel.DesignSettings[0].DesignCompleted && viewModel.DesignSettings[1].DesignCompleted && viewModel.DesignSettings[2].DesignCompleted)
                     {
                         PlotEqualizedFullBandwidth(false);
                     }
-                })
+                }
             );
         }
 

@@ -144,7 +144,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 // The corner sits a little below the crossing, e.g. 100 Hz becomes 80 Hz, but it
                 // is never moved below Fini.
                 eQFilter.Frequency = Freqs[list[0]] / 1.25;
-                if (eQFilter.Frequency < (double)Fini)
+                if (eQFilter.Frequency < Fini)
                 {
                     eQFilter.Frequency = Freqs[list[0]];
                 }
@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 double num4 = Math.Abs(Utils.Mean(PhaseCorrection.SimpleDerivative(dBSpl, Freqs), list[list.Count - 1], I_End));
                 EQFilter eQFilter2 = new EQFilter();
                 eQFilter2.Frequency = Freqs[list[list.Count - 1]] * 1.25;
-                if (eQFilter2.Frequency > (double)Fend)
+                if (eQFilter2.Frequency > Fend)
                 {
                     eQFilter2.Frequency = Freqs[list[list.Count - 1]];
                 }
@@ -192,11 +192,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
         {
             for (int i = 0; i < Freqs.Length; i++)
             {
-                if (Freqs[i] <= (double)Fini)
+                if (Freqs[i] <= Fini)
                 {
                     I_Ini = i;
                 }
-                if (Freqs[i] >= (double)Fend)
+                if (Freqs[i] >= Fend)
                 {
                     I_End = i;
                     break;

@@ -294,7 +294,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 CartesianChart chart = (sender as CartesianChart);
                 if (chart != null)
                 {
-                    Point pixelPoint = e.GetPosition(chart as IInputElement);
+                    Point pixelPoint = e.GetPosition(chart);
                     Point chartPoint = LiveCharts.Wpf.Extentions.ConvertToChartValues(chart, pixelPoint);
                     
                     //move filters on the pixel domain

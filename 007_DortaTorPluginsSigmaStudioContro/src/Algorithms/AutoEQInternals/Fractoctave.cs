@@ -63,7 +63,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             freqr = new double[num4];
             for (int i = 0; i < num4; i++)
             {
-                freqr[i] = value * Math.Pow(2.0, (double)i / (double)res);
+                freqr[i] = value * Math.Pow(2.0, i / (double)res);
             }
             ComplexArray complexArray = CalculateMagAndPhase(impulse, num, fs);
             if (complexArray == null)
@@ -91,8 +91,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 double num10 = array[num8 - 1];
                 double num11 = array[num9 - 1];
                 // When num7 is a whole number, the weight of num9 is zero and the point equals bin num8.
-                _impulser[j] = num10 + (num11 - num10) / (double)(num9 - num8) * (num7 - (double)num8);
-                phaser[j] = array2[num8 - 1] + (array2[num9 - 1] - array2[num8 - 1]) / (double)(num9 - num8) * (num7 - (double)num8);
+                _impulser[j] = num10 + (num11 - num10) / (num9 - num8) * (num7 - num8);
+                phaser[j] = array2[num8 - 1] + (array2[num9 - 1] - array2[num8 - 1]) / (num9 - num8) * (num7 - num8);
             }
             for (int k = num6; k < num4; k++)
             {
@@ -111,8 +111,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                     num14 += array[l - 1];
                     num15 += array2[l - 1];
                 }
-                _impulser[k] = num14 / (double)(num13 - num12 + 1);
-                phaser[k] = num15 / (double)(num13 - num12 + 1);
+                _impulser[k] = num14 / (num13 - num12 + 1);
+                phaser[k] = num15 / (num13 - num12 + 1);
             }
             // The stored values are magnitudes, so 20·log10 gives dB; a value of zero gives −∞.
             PowToDecibels(ref _impulser);

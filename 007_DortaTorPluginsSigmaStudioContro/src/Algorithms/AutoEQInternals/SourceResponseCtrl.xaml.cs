@@ -691,10 +691,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
             // Index to milliseconds is (index - 0.5) * 1000 / SampleRate. For example, index 480.5
             // at 48000 Hz gives 10 ms. The half-sample offset undoes the + 0.5 rounding in
             // GetWindowStart.
-            _responseInfo.ImpulseRespWindowStart = (start - 0.5) / 0.001f / (float)_responseInfo.SampleRate;
-            _responseInfo.ImpulseRespWindowLength = (length - 0.5) / 0.001f / (float)_responseInfo.SampleRate;
-            _responseInfo.ImpulseRespWindowStartMin = (startMin - 0.5) / 0.001f / (float)_responseInfo.SampleRate;
-            _responseInfo.ImpulseRespWindowStartMax = (startMax - 0.5) / 0.001f / (float)_responseInfo.SampleRate;
+            _responseInfo.ImpulseRespWindowStart = (start - 0.5) / 0.001f / _responseInfo.SampleRate;
+            _responseInfo.ImpulseRespWindowLength = (length - 0.5) / 0.001f / _responseInfo.SampleRate;
+            _responseInfo.ImpulseRespWindowStartMin = (startMin - 0.5) / 0.001f / _responseInfo.SampleRate;
+            _responseInfo.ImpulseRespWindowStartMax = (startMax - 0.5) / 0.001f / _responseInfo.SampleRate;
         }
 
         /// <summary>

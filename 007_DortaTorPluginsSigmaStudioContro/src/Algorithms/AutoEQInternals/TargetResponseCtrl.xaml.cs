@@ -310,7 +310,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
 
                 // Remembers the pixel position so that MouseMove inserts the next brush point only
                 // after the mouse has moved more than _index_search pixels.
-                _mouse_x = (double)_point.X;
+                _mouse_x = _point.X;
             }
             else if (_CURSOR == CURSOR.WEIGHTING)
             {

@@ -116,7 +116,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.AutoEQInternals
                 num2 += 1L;
                 num += values[i];
             }
-            return num / (double)num2;
+            return num / num2;
         }
         /// <summary>
         /// Starts from zero, so an array of only negative values returns 0.

@@ -329,7 +329,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms {
                     item.X = Xcoord;
                     Xcoord = Xcoord + xincr;
                 }
-                for (int i = 0; i < (int)(c - ch); i++) {
+                for (int i = 0; i < c - ch; i++) {
                     CoordinatesChartValues.Add(new ObservablePoint(Xcoord, 1));                    
                     Xcoord = Xcoord + xincr;
                 }
@@ -338,7 +338,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms {
 
             // When shrinking, points are removed from the end and the rest are re-spaced.
             if (ch > c) {
-                for (int i = 0; i < (int)(ch - c); i++) {
+                for (int i = 0; i < ch - c; i++) {
                     CoordinatesChartValues.RemoveAt(CoordinatesChartValues.Count - 1);
                 }
                 double Xcoord = XMinValue;
@@ -373,7 +373,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms {
                     item.X = Xcoord;
                     Xcoord = Xcoord + valueofxincr;
                 }
-                for (int i = 0; i < (int)(cc - ch); i++) {
+                for (int i = 0; i < cc - ch; i++) {
                     CoordinatesChartValues.Add(new ObservablePoint(Xcoord, 0));
                     Xcoord = Xcoord + valueofxincr;
                 }
@@ -385,7 +385,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms {
                 }
             }
             if (ch > cc) {
-                for (int i = 0; i < (int)(ch - cc); i++) {
+                for (int i = 0; i < ch - cc; i++) {
                     CoordinatesChartValues.RemoveAt(CoordinatesChartValues.Count - 1);
                 }
                 Xcoord = XMinValue;

@@ -21,7 +21,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Buffer
         public BlockToSampleUI()
         {
             _view = new BlockToSampleInternals.Minimized();
-            var blockToSampleView = _view as BlockToSampleInternals.Minimized;
+            var blockToSampleView = _view;
             if (blockToSampleView != null)
             {
                 // The "as" cast yields null when the resource is missing or not a Path, and that

@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IndexSelectableIndpMul
         // Relies on iconResource holding Path entries under these keys. If a key is missing or is
         // not a Path, the "as" cast gives null and reading .Data throws, after the flag and text
         // have already changed.
-        this.FilterEnabledImage = this._enabledOrBypassed ? (((this.iconResource[(object) "iconResonanceEnabled"] as Path).Data)) : (((this.iconResource[(object) "iconResonance"] as Path).Data));
+        this.FilterEnabledImage = this._enabledOrBypassed ? (((this.iconResource["iconResonanceEnabled"] as Path).Data)) : (((this.iconResource["iconResonance"] as Path).Data));
       }
     }
 
@@ -187,7 +187,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.IndexSelectableIndpMul
         this.PhaseText = this.Phase ? "Inverted" : "Normal";
         // The phase flag picks the cut icon stored in FilterBypassedImage, not anything to do with
         // bypass.
-        this.FilterBypassedImage = this.Phase ? (((this.iconResource[(object) "iconCutInverted"] as Path).Data)) : (((this.iconResource[(object) "iconCut"] as Path).Data));
+        this.FilterBypassedImage = this.Phase ? (((this.iconResource["iconCutInverted"] as Path).Data)) : (((this.iconResource["iconCut"] as Path).Data));
         // Inverted gives a blue fill and normal gives green. A new brush is parsed on each set, so
         // the reference check in PhaseFill never matches and the change is always raised.
         this.PhaseFill = this.Phase ? ((SolidColorBrush) new BrushConverter().ConvertFromString("#006EFA")) : ((SolidColorBrush) new BrushConverter().ConvertFromString("GREEN"));

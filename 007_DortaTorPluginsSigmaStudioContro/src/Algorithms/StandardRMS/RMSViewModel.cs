@@ -562,8 +562,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardRMS
             Base = 10;
             // The ratio is truncated to an integer. For example, 2^(166.1/25) is about 100.0,
             // which becomes 100. With the expander level at 0 the ratio is 1.
-            CompressorRatio = (int)Math.Pow(2, (-(double)compressorRatioSliderLevel / 25));
-            ExpanderRatio = (int)Math.Pow(2, (-(double)expanderRatioSliderLevel / 25));
+            CompressorRatio = (int)Math.Pow(2, (-compressorRatioSliderLevel / 25));
+            ExpanderRatio = (int)Math.Pow(2, (-expanderRatioSliderLevel / 25));
 
             //Allow binding observable collection across multiple threads.
             BindingOperations.EnableCollectionSynchronization(Table, _lockCollection);

@@ -37,11 +37,11 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.GriffinSchematic
             maximized.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             foreach (DortaTor.TypeDefinitions.Plugins.PluginProperty item in args.NewProperties)
             {
-                maximized.ViewModel.ConfigureUIFromPlugin(item.Name, item.Value as Object);
+                maximized.ViewModel.ConfigureUIFromPlugin(item.Name, item.Value);
             }
             foreach (DortaTor.TypeDefinitions.Plugins.PluginProperty item in args.UpdatedProperties)
             {
-                maximized.ViewModel.ConfigureUIFromPlugin(item.Name, item.Value as Object);
+                maximized.ViewModel.ConfigureUIFromPlugin(item.Name, item.Value);
             }
             maximized.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
         }

@@ -145,7 +145,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Schematic.SharcSchematicInternals
             // A name that matches a writable public property is applied directly; all other names
             // fall through to the per-channel enable and list checks below.
             var propertyInfo = this.GetType().GetProperties().SingleOrDefault(x => x.Name == objectNameToUpdate);
-            if (propertyInfo != (PropertyInfo)null && propertyInfo.CanWrite)
+            if (propertyInfo != null && propertyInfo.CanWrite)
             {
                 // UInt32 properties are converted first because the host value may arrive as
                 // another numeric or string type and SetValue needs an exact type.

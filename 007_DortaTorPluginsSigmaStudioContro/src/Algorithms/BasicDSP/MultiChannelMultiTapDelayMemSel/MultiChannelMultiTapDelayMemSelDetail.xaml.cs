@@ -660,7 +660,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
                 // Rebuilds the shared label dictionary with keys 0, 1, 2 in the order of the
                 // incoming collection, then raises change notices so the ComboBox re-reads its
                 // selection. Example: ["A","B"] becomes {0:"A", 1:"B"}.
-                if ((object)this.InputLabels != (object)value)
+                if (this.InputLabels != value)
                 {
                     uint dictionaryIndex = 0;
                     this.InputLabels.Clear();

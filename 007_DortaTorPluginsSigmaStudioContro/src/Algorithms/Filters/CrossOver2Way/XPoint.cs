@@ -41,12 +41,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
         do
         {
           comparand = changedEventHandler;
-          PropertyChangedEventHandler changedEventHandler2 = (PropertyChangedEventHandler) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          PropertyChangedEventHandler changedEventHandler2 = (PropertyChangedEventHandler) Delegate.Combine(comparand, value);
           // Lock-free subscribe: if another thread changed the handler list since it was read, the
           // exchange fails and the loop retries with the new list, so no subscription is lost.
           changedEventHandler = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, changedEventHandler2, comparand);
         }
-        while ((object) changedEventHandler != (object) comparand);
+        while (changedEventHandler != (object) comparand);
       }
       remove
       {
@@ -55,12 +55,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
         do
         {
           comparand = changedEventHandler;
-          PropertyChangedEventHandler changedEventHandler2 = (PropertyChangedEventHandler) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          PropertyChangedEventHandler changedEventHandler2 = (PropertyChangedEventHandler) Delegate.Remove(comparand, value);
           // Same retry loop as add; removing a handler that is not subscribed leaves the list
           // unchanged.
           changedEventHandler = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, changedEventHandler2, comparand);
         }
-        while ((object) changedEventHandler != (object) comparand);
+        while (changedEventHandler != (object) comparand);
       }
     }
 
@@ -71,7 +71,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.CrossOver2Way
       PropertyChangedEventHandler propertyChanged = this._propertyChanged;
       if (propertyChanged == null)
         return;
-      propertyChanged((object) this, new PropertyChangedEventArgs(propertyName));
+      propertyChanged(this, new PropertyChangedEventArgs(propertyName));
     }
 
     public XPoint(double x, double y)

@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFrequency
             // sorted. A point with X at or beyond the last point's X is never added.
             for (int i = 0; i < FrequencyPoints.Count; i++)
             {
-                if (x < ((ChimePoint)(FrequencyPoints[i])).X)
+                if (x < FrequencyPoints[i].X)
                 {
                     FrequencyPoints.Insert(i, new ChimePoint(x, y));
                     break;
