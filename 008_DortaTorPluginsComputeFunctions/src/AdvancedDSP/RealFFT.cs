@@ -36,10 +36,10 @@ namespace DortaTor.Plugins.ComputeFunctions.AdvancedDSP
 			{
 				// The odd slot holds -0.5*cos and the even slot holds 0.5*(1 -/+ sin) of the angle
 				// 2*pi*i/size.
-				minusSinTable[2 * i + 1] = -0.5 * Math.Cos(Math.PI * 2.0 / (double)size * (double)i);
-				minusSinTable[2 * i] = 0.5 * (1.0 - Math.Sin(Math.PI * 2.0 / (double)size * (double)i));
-				plusSinTable[2 * i + 1] = -0.5 * Math.Cos(Math.PI * 2.0 / (double)size * (double)i);
-				plusSinTable[2 * i] = 0.5 * (1.0 + Math.Sin(Math.PI * 2.0 / (double)size * (double)i));
+				minusSinTable[2 * i + 1] = -0.5 * Math.Cos(Math.PI * 2.0 / size * i);
+				minusSinTable[2 * i] = 0.5 * (1.0 - Math.Sin(Math.PI * 2.0 / size * i));
+				plusSinTable[2 * i + 1] = -0.5 * Math.Cos(Math.PI * 2.0 / size * i);
+				plusSinTable[2 * i] = 0.5 * (1.0 + Math.Sin(Math.PI * 2.0 / size * i));
 			}
 			(moduleParameters.First(p => p.Name.StartsWith(StringTable.Get(29324), StringComparison.CurrentCulture)) as NumericArrayParameter).Values = minusSinTable;
 			(moduleParameters.First(p => p.Name.StartsWith(StringTable.Get(29352), StringComparison.CurrentCulture)) as NumericArrayParameter).Values = plusSinTable;

@@ -66,15 +66,15 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 			// Gain and frequency steps divide by variableCount - 1, so a count of 1 gives a zero
 			// divisor and the steps become infinite or NaN; with start 0, end 12 and 4 entries the
 			// gain step is 4.
-			double gainStep = (endingGain - startingGain) / (double)(variableCount - 1);
+			double gainStep = (endingGain - startingGain) / (variableCount - 1);
 			// Frequencies step evenly in log10, so entries are spaced geometrically; from 100 to
 			// 10000 over 3 entries this gives 100, 1000 and 10000. Low-pass runs from high to low,
 			// high-pass from low to high.
-			double lowPassLogStep = (Math.Log10(lowFrequency) - Math.Log10(highFrequency)) / (double)(variableCount - 1);
-			double highPassLogStep = (Math.Log10(highFrequency) - Math.Log10(lowFrequency)) / (double)(variableCount - 1);
+			double lowPassLogStep = (Math.Log10(lowFrequency) - Math.Log10(highFrequency)) / (variableCount - 1);
+			double highPassLogStep = (Math.Log10(highFrequency) - Math.Log10(lowFrequency)) / (variableCount - 1);
 			for (int i = 0; i < variableCount; i++)
 			{
-				double variableGain = startingGain + gainStep * (double)i;
+				double variableGain = startingGain + gainStep * i;
 				switch (filterType)
 				{
 				// Shelf and peaking entries step the gain at a fixed lowFrequency, while the other
@@ -96,12 +96,12 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 				{
 					if (direction == 0)
 					{
-						double frequency2 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * (double)i);
+						double frequency2 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * i);
 						cf = FilterMath.GeneralLowPass(frequency2, gain, Q, samplingRate);
 					}
 					else
 					{
-						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * (double)i);
+						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * i);
 						cf = FilterMath.GeneralHighPass(frequency, gain, Q, samplingRate);
 					}
 					break;
@@ -109,36 +109,36 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 				case 3:
 					if (direction == 0)
 					{
-						double frequency3 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * (double)i);
+						double frequency3 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * i);
 						cf = FilterMath.ButterWorthLowPass(frequency3, Q, samplingRate);
 					}
 					else
 					{
-						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * (double)i);
+						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * i);
 						cf = FilterMath.ButterWorthHighPass(frequency, Q, samplingRate);
 					}
 					break;
 				case 4:
 					if (direction == 0)
 					{
-						double frequency4 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * (double)i);
+						double frequency4 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * i);
 						cf = FilterMath.BesselLowPass(frequency4, Q, samplingRate);
 					}
 					else
 					{
-						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * (double)i);
+						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * i);
 						cf = FilterMath.BesselHighPass(frequency, Q, samplingRate);
 					}
 					break;
 				case 5:
 					if (direction == 0)
 					{
-						double frequency5 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * (double)i);
+						double frequency5 = Math.Pow(10.0, Math.Log10(highFrequency) + lowPassLogStep * i);
 						cf = FilterMath.ChebyshevLowPass(frequency5, Q, ripple, samplingRate);
 					}
 					else
 					{
-						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * (double)i);
+						double frequency = Math.Pow(10.0, Math.Log10(lowFrequency) + highPassLogStep * i);
 						cf = FilterMath.ChebyshevHighPass(frequency, Q, ripple, samplingRate);
 					}
 					break;

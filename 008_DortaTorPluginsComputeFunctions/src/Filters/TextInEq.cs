@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
 
                 // The option index must be inside the option list; an index past the end throws
                 // here, outside the try, so it is not reset to zeros.
-                string filterType = (((IEnumerable<String>)_options).ElementAt<String>(_selectedOption));
+                string filterType = (_options.ElementAt<String>(_selectedOption));
                 try {
                     FilterCoefficients coefficients = CalculateCoefficients(filterType, _filterFrequency, _frequency, _filterResonance, _chebyshevRipple, _chasingRatio, _sampleRate);
                     foreach (IParameter parameter in parameters) {

@@ -43,7 +43,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Gain
             int noOfChannels = 0;
             // A missing or non-numeric NoChannels parameter makes the cast yield null and this
             // line throw; zero or negative counts skip all mute and address work.
-            noOfChannels = Convert.ToInt32(((IParameter)abstractedParameters.SingleOrDefault(t => t.Name == "NoChannels") as NumericParameter).Value, CultureInfo.CurrentCulture);
+            noOfChannels = Convert.ToInt32((abstractedParameters.SingleOrDefault(t => t.Name == "NoChannels") as NumericParameter).Value, CultureInfo.CurrentCulture);
 
             if (noOfChannels > 0)
             {

@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Gain
         // The compute executed on selected parameter change, which writes the channel gains and the start address to the module parameters.
         public override void Compute(IReadOnlyCollection<IParameter> abstractedParameters, ICollection<IParameter> moduleParameters)
         {
-            int noOfChannels = Convert.ToInt32(((IParameter)abstractedParameters.SingleOrDefault(t => t.Name == "NoChannels") as NumericParameter).Value, CultureInfo.CurrentCulture);
+            int noOfChannels = Convert.ToInt32((abstractedParameters.SingleOrDefault(t => t.Name == "NoChannels") as NumericParameter).Value, CultureInfo.CurrentCulture);
 
             if (noOfChannels > 0)
             {
@@ -55,7 +55,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Gain
                     gainIndex = "M4817_" + i.ToString(CultureInfo.CurrentCulture);
                     // A missing M5_ switch for a channel makes the cast yield null and the bool
                     // cast below throw.
-                    bool_isInDecibels = ((IParameter)abstractedParameters.SingleOrDefault(s => s.Name == gain) as BooleanParameter).Value;
+                    bool_isInDecibels = (abstractedParameters.SingleOrDefault(s => s.Name == gain) as BooleanParameter).Value;
                     if ((bool)bool_isInDecibels)
                     {
                         var decibels = (abstractedParameters.SingleOrDefault(s => s.Name == input) as NumericParameter).Value;
@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Gain
             // channel option exists.
             if (abstractedParameters.Any(t => t.Name == "gainmute_mcs_gainmute_control_ch_index"))
             {
-                string inputChannelMethod = ((IParameter)abstractedParameters.Single(t => t.Name == "gainmute_mcs_gainmute_control_ch_index") as ListParameter).SelectedValues.First();
+                string inputChannelMethod = (abstractedParameters.Single(t => t.Name == "gainmute_mcs_gainmute_control_ch_index") as ListParameter).SelectedValues.First();
                 // An option that matches no branch writes 0 to start_addr.
                 double startIndex = 0;
 

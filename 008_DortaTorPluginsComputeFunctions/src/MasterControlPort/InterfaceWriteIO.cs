@@ -44,15 +44,15 @@ namespace DortaTor.Plugins.ComputeFunctions.MasterControlPort
             // keep their precision. For example, 1500 * 48 / 1000 gives 72. The product is int
             // arithmetic and can overflow for large inputs.
             ReadInputs(abstractedParameters);
-            ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21634))).Value = (double)sharedValue;
+            ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21634))).Value = sharedValue;
             ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21662))).Value = 4.0;
-            ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21686))).Value = (double)(multiplicand * multiplier / 1000);
+            ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21686))).Value = multiplicand * multiplier / 1000;
             // A nonzero mode input takes this branch. Only the two shared outputs are written
             // here, and the other outputs keep whatever value they already held.
             if (!useComputedValues)
             {
-                ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21706))).Value = (double)directValue;
-                ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21742))).Value = (double)baseValue;
+                ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21706))).Value = directValue;
+                ((NumericParameter)moduleParameters.Single((DortaTor.TypeDefinitions.Parameters.IParameter t) => t.Name == StringTable.Get(21742))).Value = baseValue;
                 return;
             }
             // Converting to float keeps the division by 5000 from truncating before the final

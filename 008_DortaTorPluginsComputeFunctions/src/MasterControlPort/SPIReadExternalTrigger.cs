@@ -34,13 +34,13 @@ namespace DortaTor.Plugins.ComputeFunctions.MasterControlPort
 
             (moduleParameters.Single(t => t.Name == "SPI Clock Gain") as NumericParameter).Value = eventMulFactor;
             (moduleParameters.Single(t => t.Name == "Number of SPI Clocks per Packet") as NumericParameter).Value =
-                (int)((abstractedParameters.Single(t => t.Name == "Payload bits per Word") as StringParameter).Value == "16" ? 1 : 0);
+                (abstractedParameters.Single(t => t.Name == "Payload bits per Word") as StringParameter).Value == "16" ? 1 : 0;
 
             var transferLengthWords = Convert.ToInt32((abstractedParameters.Single(t => t.Name == "Transfer Length in Words") as NumericParameter).Value);
             (moduleParameters.Single(t => t.Name == "Length Count") as NumericParameter).Value =
-                (int)((abstractedParameters.Single(t => t.Name == "Payload bits per Word") as StringParameter).Value == "16"
+                (abstractedParameters.Single(t => t.Name == "Payload bits per Word") as StringParameter).Value == "16"
                     ? 0
-                    : transferLengthWords + 1);
+                    : transferLengthWords + 1;
 
             var tCap = Convert.ToInt32((abstractedParameters.Single(t => t.Name == "SETUP_tCAP") as NumericParameter).Value);
             var tSPITAlways = Convert.ToInt32((abstractedParameters.Single(t => t.Name == "SETUP_tSPITALWAYS") as NumericParameter).Value);
@@ -51,11 +51,11 @@ namespace DortaTor.Plugins.ComputeFunctions.MasterControlPort
             // their low five bits.
             var addressValue = Convert.ToInt32((abstractedParameters.Single(t => t.Name == "REGISTER_ADDRESS_8B_VALUE_HEX") as NumericParameter).Value);
 
-            (moduleParameters.Single(t => t.Name == "Number of SPI Clocks per Word") as NumericParameter).Value = (int)(tCap << 8 * (4 - (tSPITAlways + tSPIMinus)));
-            (moduleParameters.Single(t => t.Name == "SETUP tSPITALWAYS") as NumericParameter).Value = (int)tSPITAlways;
-            (moduleParameters.Single(t => t.Name == "SETUP tSPIPLUS") as NumericParameter).Value = (int)tSPIPlus;
-            (moduleParameters.Single(t => t.Name == "SETUP tSPIMINUS") as NumericParameter).Value = (int)tSPIMinus;
-            (moduleParameters.Single(t => t.Name == "Register Address0 Value") as NumericParameter).Value = (int)(addressValue << 8 * tSPITAlways + 8 * (4 - (tSPITAlways + tSPIMinus)));
+            (moduleParameters.Single(t => t.Name == "Number of SPI Clocks per Word") as NumericParameter).Value = tCap << 8 * (4 - (tSPITAlways + tSPIMinus));
+            (moduleParameters.Single(t => t.Name == "SETUP tSPITALWAYS") as NumericParameter).Value = tSPITAlways;
+            (moduleParameters.Single(t => t.Name == "SETUP tSPIPLUS") as NumericParameter).Value = tSPIPlus;
+            (moduleParameters.Single(t => t.Name == "SETUP tSPIMINUS") as NumericParameter).Value = tSPIMinus;
+            (moduleParameters.Single(t => t.Name == "Register Address0 Value") as NumericParameter).Value = addressValue << 8 * tSPITAlways + 8 * (4 - (tSPITAlways + tSPIMinus));
         }
     }
 }

@@ -56,7 +56,7 @@ namespace DortaTor.Plugins.ComputeFunctions.AdvancedDSP.MultiRateProcessing
             // to 1 at the edge, divided by I0(beta).
             for (int i = 0; i <= Len_2; i++)
             {
-                double x = Math.Sqrt(1.0 - ((double)(i * i)) / (double)(Len_2 * Len_2));
+                double x = Math.Sqrt(1.0 - i * i / (double)(Len_2 * Len_2));
                 Lp[Len_2 + i] = Ham[i] * I0(Beta * x) / Den_I0;
             }
 

@@ -55,14 +55,14 @@ namespace DortaTor.Plugins.ComputeFunctions.AdvancedDSP.MultiRateProcessing
                 {
                     // get filter parameters
                     InterpolRate = Convert.ToInt32((item as NumericParameter).Value);
-                    (moduleParameters.Single(t => t.Name.Contains("InterpolRate")) as NumericParameter).Value = (double)InterpolRate;
+                    (moduleParameters.Single(t => t.Name.Contains("InterpolRate")) as NumericParameter).Value = InterpolRate;
 
                     // calculate filter coefficients
                     FilterCoeff = MultiRateFilterCoeff.CalcFilterCoefficients(InterpolRate, TransFWBW * InterpolRate);
 
                     // set filter length and coefficients
                     (moduleParameters.Single(t => t.Name.Contains("FilterCoefficients")) as NumericArrayParameter).Values = FilterCoeff;
-                    (moduleParameters.Single(t => t.Name.Contains("FilterLength")) as NumericParameter).Value = (double)FilterCoeff.Length;
+                    (moduleParameters.Single(t => t.Name.Contains("FilterLength")) as NumericParameter).Value = FilterCoeff.Length;
                 }
 
                 // get parameters with menu items
