@@ -204,7 +204,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 			var result = new Collection<string>();
 			this.projectDom.WriteablePlugins.ToList().ForEach(t => result.Add(t.Name));
 
-			return result as IReadOnlyCollection<string>;
+			return result;
 		}
 
 		/// <summary>
@@ -398,7 +398,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 				result.Add(this.designerPlugin.RepCount2Property);
 			}
 
-			return result as IReadOnlyCollection<string>;
+			return result;
 		}
 		#endregion //Dependency Properties
 

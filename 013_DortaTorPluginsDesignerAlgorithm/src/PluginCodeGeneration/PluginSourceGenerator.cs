@@ -103,25 +103,25 @@ namespace PluginCodeGeneration
         {
             // Each region helper wraps one member in a new collection, so every member gets its
             // own region.
-            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { (CodeTypeMember)CreateControlField(plugin) };
+            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { CreateControlField(plugin) };
             AddRegion(typeDeclaration, members, StringTable.LZfiw83VHF(49356));
         }
 
         private void AddConstructorRegion(ISsPlugin plugin, CodeTypeDeclaration typeDeclaration)
         {
-            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { (CodeTypeMember)CreateConstructor(plugin) };
+            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { CreateConstructor(plugin) };
             AddRegion(typeDeclaration, members, StringTable.LZfiw83VHF(35120));
         }
 
         private void AddMethodRegion(ISsPlugin plugin, CodeTypeDeclaration typeDeclaration)
         {
-            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { (CodeTypeMember)CreateClientMethod(plugin) };
+            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { CreateClientMethod(plugin) };
             AddRegion(typeDeclaration, members, StringTable.LZfiw83VHF(49394));
         }
 
         private void AddAssignmentRegion(ISsPlugin plugin, CodeTypeDeclaration typeDeclaration)
         {
-            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { (CodeTypeMember)CreateAssignmentMethod(plugin) };
+            CodeTypeMemberCollection        members = new CodeTypeMemberCollection { CreateAssignmentMethod(plugin) };
             AddRegion(typeDeclaration, members, StringTable.LZfiw83VHF(35216));
         }
 
