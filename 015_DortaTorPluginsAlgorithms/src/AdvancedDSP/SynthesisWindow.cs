@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 IsSource = false,
                 IsEnabled = true,
                 RelativePosition = new Position(0.0, 0.5),
-                ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel)
             });
             pinArgs.NewPins.Add(new PinDefinition
@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
                 IsSource = true,
                 IsEnabled = true,
                 RelativePosition = new Position(1.0, 0.5),
-                ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel)
             });
             // The pins are configured before the properties, so that pin state exists when the

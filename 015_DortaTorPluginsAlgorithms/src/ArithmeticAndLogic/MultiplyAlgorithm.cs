@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
 
             // Spacing is 1/(n+1), so n inputs sit evenly between the top and bottom edges; for n =
             // 3 they land at 0.25, 0.5 and 0.75.
-            double _dPositionOffset = 1.0 / ((double)_mul_factor + 1.0);
+            double _dPositionOffset = 1.0 / (_mul_factor + 1.0);
             for (int _ii = 0; _ii < _mul_factor; _ii++)
             {
                 _pinChangedEventArgs.NewPins.Add(new PinDefinition()
@@ -188,7 +188,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             }
 
             // Redistribute any stranded pins.
-            for (int _ii = 0; _ii < Math.Min((long)_mul_factor, _oldPinCount); _ii++)
+            for (int _ii = 0; _ii < Math.Min(_mul_factor, _oldPinCount); _ii++)
             {
                 // Pins already present are moved to the new spacing as well, so inputs left from
                 // before do not overlap the new ones.
@@ -212,10 +212,10 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             int _oldPinCount = this._pinDefinitions.Count - 1;
             // Uses the same 1/(n+1) spacing as numPinsChanged, so a block looks the same whether
             // it was built fresh or resized.
-            double _dPositionOffset = 1.0 / ((double)_mul_factor + 1.0);
+            double _dPositionOffset = 1.0 / (_mul_factor + 1.0);
 
             // Redistribute the remaining pins.
-            for (int _ii = 0; _ii < Math.Min((long)_mul_factor, _oldPinCount); _ii++)
+            for (int _ii = 0; _ii < Math.Min(_mul_factor, _oldPinCount); _ii++)
             {
                 this._pinDefinitions[_ii + 1].RelativePosition = new Position(0, ((double)_ii + 1) * _dPositionOffset);
                 _pinChangedEventArgs.UpdatedPins.Add(this._pinDefinitions[_ii + 1]);

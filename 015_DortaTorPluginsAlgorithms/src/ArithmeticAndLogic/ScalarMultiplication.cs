@@ -352,7 +352,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                         IsSource = false,
                         IsEnabled = true,
                         RelativePosition = new Position(0.0, (index + 1) * targetHeight),
-                        ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
 
@@ -365,7 +365,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                         IsSource = true,
                         IsEnabled = true,
                         RelativePosition = new Position(1.0, (index + 1) * sourceHeight),
-                        ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
                 }

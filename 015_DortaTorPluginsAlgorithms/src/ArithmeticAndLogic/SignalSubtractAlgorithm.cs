@@ -40,7 +40,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.UserSetting,
                 Description = Strings.SignalSubtract_NoOfChannels_Description,
-                ItemSource = (IList<object>)GenerateUIntCollection(rep, PluginDefaults.ArithmeticAndLogicMaxChannels)
+                ItemSource = GenerateUIntCollection(rep, PluginDefaults.ArithmeticAndLogicMaxChannels)
             });
 
             Configure(this, args);

@@ -458,7 +458,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         IsSource = false,
                         IsEnabled = true,
                         RelativePosition = new Position(0.0, (i + 1) * inputPositionStep),
-                        ChannelName = PluginHelper.RegisterName(new AudioChannel() as IPlugin),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
 
@@ -471,7 +471,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         IsSource = true,
                         IsEnabled = true,
                         RelativePosition = new Position(1.0, (i + 1) * outputPositionStep),
-                        ChannelName = PluginHelper.RegisterName(new AudioChannel() as IPlugin),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
                 }

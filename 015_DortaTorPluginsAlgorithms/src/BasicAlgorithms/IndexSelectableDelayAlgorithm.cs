@@ -104,7 +104,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.Tune
             });
-            ((BasePlugin)this).Configure(this, pluginArgs);
+            this.Configure(this, pluginArgs);
         }
 
         #endregion
@@ -429,7 +429,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // notify owner algorithm that there was a new pin added and need to set PluginProperties accordingly
             if (o.NewProperties.Any() || o.DeletedProperties.Any())
             {
-                ((BasePlugin)this).Configure(this, o);
+                this.Configure(this, o);
                 // The nested Configure re-enters this class, whose new and deleted handlers add or
                 // remove the matching parameters before listeners are notified.
                 NotifyPropertyChanged(o);

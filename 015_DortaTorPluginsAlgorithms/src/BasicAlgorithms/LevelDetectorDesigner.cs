@@ -201,7 +201,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     }
 
                     (_abstractedParameters.SingleOrDefault(t => t.Name.Contains(propertyChangedEvent.Name)) as
-                        NumericParameter).Value = (double) _noOfChannels;
+                        NumericParameter).Value = _noOfChannels;
                     // NoOfChannels arriving as a new property only grows the channel set. An equal
                     // or smaller value stops here after storing the count. Shrinking is handled in
                     // ReconfigureChannels.
@@ -383,7 +383,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 var previousCount = _noOfChannels;
                 _noOfChannels = Convert.ToUInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
                 (_abstractedParameters.SingleOrDefault(t => t.Name.Contains(updatedProperty.Name)) as
-                    NumericParameter).Value = (double) _noOfChannels;
+                    NumericParameter).Value = _noOfChannels;
 
                 if (previousCount < _noOfChannels)
                 {

@@ -141,7 +141,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 // properties share that name.
                 if (!this._pluginProperties.Any<PluginProperty>(x => x.Name == StringTable.Get(4632)))
                     return 0;
-                return Convert.ToInt32(this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(4632)).Value, (IFormatProvider)CultureInfo.CurrentCulture);
+                return Convert.ToInt32(this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(4632)).Value, CultureInfo.CurrentCulture);
             }
         }
 
@@ -165,7 +165,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 // from RepCount.
                 this._readParameters = new List<IParameter>();
                 for (int index = 0; index < this.RepCount; ++index)
-                    this._readParameters.Add((IParameter)new NumericParameter()
+                    this._readParameters.Add(new NumericParameter()
                     {
                         Name = StringTable.Get(143774) + index.ToString(),
                         Value = 1.0,
@@ -173,7 +173,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         SkipCaptureDisplay = true,
                         Mode = EPackageMode.MemWrite
                     });
-                this.NotifyReadEvent((ICollection<IParameter>)this._readParameters);
+                this.NotifyReadEvent(this._readParameters);
                 return;
             }
             // Updates whose sender is the target communicator carry the band levels that were read
@@ -198,26 +198,26 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 IsSource = false,
                 IsEnabled = true,
                 RelativePosition = new Position(0.0, 0.5),
-                ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                 type = typeof(IChannel)
             });
             // Spreads the output pins evenly down the right edge with a step of 1/(n+1). For
             // example, 3 bands give 0.25, 0.5 and 0.75.
-            double outputSpacing = 1.0 / ((double)this._bandCount + 1.0);
-            for (int index = 0; (long)index < (long)this._bandCount; ++index)
+            double outputSpacing = 1.0 / (this._bandCount + 1.0);
+            for (int index = 0; index < this._bandCount; ++index)
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
-                    Name = StringTable.Get(1016) + index.ToString((IFormatProvider)CultureInfo.CurrentCulture),
+                    Name = StringTable.Get(1016) + index.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
                     DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (double)(index + 1) * outputSpacing),
-                    ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                    RelativePosition = new Position(1.0, (index + 1) * outputSpacing),
+                    ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
-            this.Configure((object)this, pinChangedEventArgs);
+            this.Configure(this, pinChangedEventArgs);
             return pinChangedEventArgs;
         }
 
@@ -227,47 +227,47 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // This is the number of output pins that exist now. Output pin i is stored at index i
             // + 1.
             int outputCount = this._pinDefinitions.Count - 1;
-            double outputSpacing = 1.0 / ((double)this._bandCount + 1.0);
+            double outputSpacing = 1.0 / (this._bandCount + 1.0);
             // Moves the outputs that are kept to the new spacing.
-            for (int index = 0; (long)index < Math.Min((long)this._bandCount, (long)outputCount); ++index)
+            for (int index = 0; index < Math.Min(this._bandCount, outputCount); ++index)
             {
-                this._pinDefinitions[index + 1].RelativePosition = new Position(1.0, (double)(index + 1) * outputSpacing);
+                this._pinDefinitions[index + 1].RelativePosition = new Position(1.0, (index + 1) * outputSpacing);
                 pinChangedEventArgs.UpdatedPins.Add(this._pinDefinitions[index + 1]);
             }
             // Adds outputs only when the band count grew. The new names continue from the old
             // output count.
-            for (int index = outputCount; (long)index < (long)this._bandCount; ++index)
+            for (int index = outputCount; index < this._bandCount; ++index)
                 pinChangedEventArgs.NewPins.Add(new PinDefinition()
                 {
-                    Name = StringTable.Get(1016) + index.ToString((IFormatProvider)CultureInfo.CurrentCulture),
+                    Name = StringTable.Get(1016) + index.ToString(CultureInfo.CurrentCulture),
                     PinType = EPinType.Analog,
                     DataType = EDataType.Control,
                     IsTarget = false,
                     IsSource = true,
                     IsEnabled = true,
-                    RelativePosition = new Position(1.0, (double)(index + 1) * outputSpacing),
-                    ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                    RelativePosition = new Position(1.0, (index + 1) * outputSpacing),
+                    ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
             // When the band count shrank, removes the highest pins first, down to the new count.
             // For example, with 5 outputs and 3 bands, the pins at indices 5 and 4 are removed.
             for (; outputCount > this._bandCount; --outputCount)
                 pinChangedEventArgs.DeletedPins.Add(this._pinDefinitions[outputCount]);
-            this.Configure((object)this, pinChangedEventArgs);
+            this.Configure(this, pinChangedEventArgs);
             return pinChangedEventArgs;
         }
 
         private void AddNewProperties(object sender, PluginPropertyChangedEventArgs args)
         {
             if (!this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(93882)))
-                this.AddListParam(StringTable.Get(93882), true, (IReadOnlyCollection<string>)LevelDetectorDesignerRTAtoOutput.FilterTypes, (ICollection<string>)new List<string>()
+                this.AddListParam(StringTable.Get(93882), true, FilterTypes, new List<string>()
             {
                     // The default filter type is the third name in the enum, so the enum needs at
                     // least three members.
                     LevelDetectorDesignerRTAtoOutput.FilterTypes.ElementAt<string>(2)
             });
             if (!this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(1076)))
-                this.AddNumericParam(StringTable.Get(1076), true, 0.0, 0.0, (double)Convert.ToUInt32(this._pluginProperties.FirstOrDefault<PluginProperty>(x => x.Name.Contains(StringTable.Get(1076))).Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                this.AddNumericParam(StringTable.Get(1076), true, 0.0, 0.0, Convert.ToUInt32(this._pluginProperties.FirstOrDefault<PluginProperty>(x => x.Name.Contains(StringTable.Get(1076))).Value, CultureInfo.CurrentCulture));
             foreach (PluginProperty property in args.NewProperties)
             {
                 if (property.Name.Equals(StringTable.Get(4632), StringComparison.InvariantCultureIgnoreCase))
@@ -275,25 +275,25 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     // Keeps the old count so the code can tell whether bands were added or
                     // removed.
                     uint index1 = this._bandCount;
-                    this._bandCount = Convert.ToUInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture);
+                    this._bandCount = Convert.ToUInt32(property.Value, CultureInfo.CurrentCulture);
                     // Pins are created from scratch here, while ApplyUpdatedProperties uses
                     // UpdatePins for later changes.
                     PinChangedEventArgs pinArgs = this.CreatePins();
                     this.NotifyPinChange(pinArgs);
                     if (!this._abstractedParameters.Any<IParameter>(x => x.Name == StringTable.Get(4632)))
-                        this.AddNumericParam(StringTable.Get(4632), true, 0.0, 0.0, (double)Convert.ToUInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                        this.AddNumericParam(StringTable.Get(4632), true, 0.0, 0.0, Convert.ToUInt32(property.Value, CultureInfo.CurrentCulture));
                     if (this._bandCount > index1)
                     {
-                        for (int index2 = 0; (long)index2 < (long)this._bandCount; ++index2)
+                        for (int index2 = 0; index2 < this._bandCount; ++index2)
                         {
-                            string bandName = StringTable.Get(92870) + index2.ToString((IFormatProvider)CultureInfo.CurrentCulture) + StringTable.Get(40634);
+                            string bandName = StringTable.Get(92870) + index2.ToString(CultureInfo.CurrentCulture) + StringTable.Get(40634);
                             // Skips bands that already have properties, so a band is never added
                             // twice and _levels does not get an extra entry.
                             if (!this.PluginProperties.Any<PluginProperty>(x => x.Name.Contains(bandName)))
                             {
                                 this.AddBandProperties(bandName);
                                 this._levels.Add(0.0);
-                                this._moduleParameters.Add((IParameter)new NumericParameter()
+                                this._moduleParameters.Add(new NumericParameter()
                                 {
                                     Name = StringTable.Get(143774) + index2.ToString(),
                                     Value = 0.0,
@@ -303,7 +303,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             }
                             // The levels property holds a reference to _levels, so later edits to
                             // the list show up through it.
-                            this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
+                            this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = this._levels;
                         }
                     }
                     else if (this._bandCount < index1)
@@ -321,7 +321,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                             this._moduleParameters.Remove(parameter);
                             band = band - 1U;
                         }
-                        this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
+                        this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = this._levels;
                         this.NotifyPropertyChanged(eventArgs);
                     }
                 }
@@ -331,52 +331,52 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                     // created. After that, only the abstracted value is updated.
                     if (!this._moduleParameters.Any<IParameter>(t => t.Name == StringTable.Get(143796)))
                     {
-                        this.AddNumericParam(property.Name, true, 0.001, 1000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
-                        this.AddNumericParam(StringTable.Get(143796), false, 0.001, 1000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                        this.AddNumericParam(property.Name, true, 0.001, 1000.0, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
+                        this.AddNumericParam(StringTable.Get(143796), false, 0.001, 1000.0, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
                         (this._moduleParameters.First<IParameter>(x => x.Name == StringTable.Get(143796)) as NumericParameter).DataFormat = EDataFormat.Integer32;
                     }
                     else if (this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                     {
-                        (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.InvariantCulture);
+                        (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture);
                     }
                 }
                 else if (property.Name.Contains(StringTable.Get(115964)))
                 {
                     if (!this._moduleParameters.Any<IParameter>(t => t.Name == StringTable.Get(125940)))
                     {
-                        this.AddNumericParam(property.Name, true, 0.0, 1000.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
-                        this.AddNumericParam(StringTable.Get(125940), false, 0.0, 1000.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                        this.AddNumericParam(property.Name, true, 0.0, 1000.0, Convert.ToInt32(property.Value, CultureInfo.CurrentCulture));
+                        this.AddNumericParam(StringTable.Get(125940), false, 0.0, 1000.0, Convert.ToInt32(property.Value, CultureInfo.CurrentCulture));
                         (this._moduleParameters.First<IParameter>(x => x.Name == StringTable.Get(125940)) as NumericParameter).DataFormat = EDataFormat.Integer32;
                     }
                     else if (this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
                     {
-                        (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.InvariantCulture);
+                        (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture);
                     }
                 }
                 else if (property.Name.Contains(StringTable.Get(94008)) && !property.Name.Contains(StringTable.Get(143812)))
                 {
                     if (!this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
-                        this.AddNumericParam(property.Name, true, 0.0, 0.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                        this.AddNumericParam(property.Name, true, 0.0, 0.0, Convert.ToInt32(property.Value, CultureInfo.CurrentCulture));
                 }
                 else if (property.Name.Contains(StringTable.Get(143824)))
                 {
                     if (!this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
-                        this.AddBooleanParam(property.Name, false, Convert.ToBoolean(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                        this.AddBooleanParam(property.Name, false, Convert.ToBoolean(property.Value, CultureInfo.CurrentCulture));
                 }
                 else if (property.Name.Contains(StringTable.Get(7026)) || property.Name.Contains(StringTable.Get(7034)) || property.Name.Contains(StringTable.Get(7042)) || property.Name.Contains(StringTable.Get(7010)) || property.Name.Contains(StringTable.Get(7018)))
                 {
                     // Gain values are registered both as an abstracted parameter and as a module
                     // parameter, limited to -100..100. The module copy is then formatted.
-                    this.AddNumericParam(property.Name, true, -100.0, 100.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
-                    this.AddNumericParam(property.Name, false, -100.0, 100.0, (double)Convert.ToInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                    this.AddNumericParam(property.Name, true, -100.0, 100.0, Convert.ToInt32(property.Value, CultureInfo.CurrentCulture));
+                    this.AddNumericParam(property.Name, false, -100.0, 100.0, Convert.ToInt32(property.Value, CultureInfo.CurrentCulture));
                     this.FormatGainParameter(property.Name);
                 }
                 else if (property.Name.Contains(StringTable.Get(143866)) || property.Name.Contains(StringTable.Get(107010)) || property.Name.Contains(StringTable.Get(94580)))
                 {
                     if (!this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
-                        this.AddNumericParam(property.Name, true, 0.0, 10000.0, Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.CurrentCulture));
+                        this.AddNumericParam(property.Name, true, 0.0, 10000.0, Convert.ToDouble(property.Value, CultureInfo.CurrentCulture));
                     else if (this._abstractedParameters.Any<IParameter>(t => t.Name.Contains(property.Name)))
-                        (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, (IFormatProvider)CultureInfo.InvariantCulture);
+                        (this._abstractedParameters.SingleOrDefault<IParameter>(t => t.Name.Contains(property.Name)) as NumericParameter).Value = Convert.ToDouble(property.Value, CultureInfo.InvariantCulture);
                 }
             }
             // Pushes every parameter to compute and tune after a batch of new properties.
@@ -390,7 +390,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 if (property.Name.Equals(StringTable.Get(4632), StringComparison.InvariantCultureIgnoreCase))
                 {
                     uint index1 = this._bandCount;
-                    this._bandCount = Convert.ToUInt32(property.Value, (IFormatProvider)CultureInfo.CurrentCulture);
+                    this._bandCount = Convert.ToUInt32(property.Value, CultureInfo.CurrentCulture);
                     PinChangedEventArgs pinArgs = this.UpdatePins();
                     this.NotifyPinChange(pinArgs);
                     if (index1 < this._bandCount)
@@ -399,9 +399,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         // new band indices, from the old count up to the new count.
                         for (uint index2 = index1; index2 < this._bandCount; ++index2)
                         {
-                            this.AddBandProperties(StringTable.Get(92870) + index2.ToString((IFormatProvider)CultureInfo.CurrentCulture) + StringTable.Get(40634));
+                            this.AddBandProperties(StringTable.Get(92870) + index2.ToString(CultureInfo.CurrentCulture) + StringTable.Get(40634));
                             this._levels.Add(0.0);
-                            this._moduleParameters.Add((IParameter)new NumericParameter()
+                            this._moduleParameters.Add(new NumericParameter()
                             {
                                 Name = StringTable.Get(143774) + ((int)index2).ToString(),
                                 Value = 0.0,
@@ -409,7 +409,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 DataFormat = EDataFormat.SinglePrecisionFloat
                             });
                         }
-                        this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
+                        this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = this._levels;
                     }
                     else
                     {
@@ -427,7 +427,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                                 this._moduleParameters.Remove(parameter);
                                 band = band - 1U;
                             }
-                            this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = (object)this._levels;
+                            this._pluginProperties.Single<PluginProperty>(x => x.Name == StringTable.Get(143900)).Value = this._levels;
                             this.NotifyPropertyChanged(eventArgs);
                         }
                     }
@@ -470,7 +470,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             // Assumes the prefix has five characters followed by the band number. Any other form
             // makes the conversion throw.
-            int bandIndex = Convert.ToInt32(bandPrefix.Substring(5), (IFormatProvider)CultureInfo.InvariantCulture);
+            int bandIndex = Convert.ToInt32(bandPrefix.Substring(5), CultureInfo.InvariantCulture);
             List<IParameter> abstractedMatches = this._abstractedParameters.Where<IParameter>(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString())).ToList<IParameter>();
             List<IParameter> moduleMatches = this._moduleParameters.Where<IParameter>(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString())).ToList<IParameter>();
             foreach (IParameter parameter in abstractedMatches)
@@ -482,9 +482,9 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         private void NotifyComputeAndTune(List<IParameter> abstractedParameters, List<IParameter> moduleParameters)
         {
             // Compute runs before tune, so tuning uses the parameters computed from the same set.
-            ComputeEventArgs e = new ComputeEventArgs((ICollection<IParameter>)abstractedParameters, (ICollection<IParameter>)moduleParameters, ComputeReference);
+            ComputeEventArgs e = new ComputeEventArgs(abstractedParameters, moduleParameters, ComputeReference);
             this.NotifyComputeEvent(e);
-            this.NotifyTuneEvent((ICollection<IParameter>)moduleParameters);
+            this.NotifyTuneEvent(moduleParameters);
         }
 
         private void FormatGainParameter(string parameterName)
@@ -514,12 +514,12 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                         int int32 = Convert.ToInt32(updatedProperty.Name.Split(new char[1]
                         {
                 '_'
-                        }).Last<string>(), (IFormatProvider)CultureInfo.InvariantCulture);
+                        }).Last<string>(), CultureInfo.InvariantCulture);
                         // Reverses the first four bytes in place, so the value received from the
                         // target is read with the opposite byte order before converting it to a
                         // float. This changes the property's byte array itself, so running it
                         // twice on the same array would undo the swap.
-                        Array.Reverse((Array)(byte[])updatedProperty.Value, 0, 4);
+                        Array.Reverse((byte[])updatedProperty.Value, 0, 4);
                         float single = BitConverter.ToSingle((byte[])updatedProperty.Value, 0);
                         // Maps the raw reading to a percentage: level = (x - 32) * 6.25 + 100. For
                         // example, 32 gives 100, 16 gives 0 and 48 gives 200, and the result is
@@ -534,7 +534,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 {
                     Name = StringTable.Get(143900),
                     OwnerUid = this.Uid,
-                    Value = (object)this._levels
+                    Value = this._levels
                 });
                 this.NotifyPropertyChanged(eventArgs);
             }
@@ -550,17 +550,17 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(4632),
-                    Value = (object)this._bandCount,
+                    Value = this._bandCount,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     PropertyUsage = EPropertyUsage.UserSetting,
                     Description = StringTable.Get(143912),
-                    ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1U, 14U)
+                    ItemSource = BaseAlgorithm.GenerateUIntCollection(1U, 14U)
                 });
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(143824),
-                    Value = (object)false,
+                    Value = false,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     PropertyUsage = EPropertyUsage.UserSetting,
@@ -569,7 +569,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(120864),
-                    Value = (object)10,
+                    Value = 10,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     PropertyUsage = EPropertyUsage.UserSetting,
@@ -578,7 +578,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(115964),
-                    Value = (object)0,
+                    Value = 0,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     PropertyUsage = EPropertyUsage.UserSetting,
@@ -587,7 +587,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(83274),
-                    Value = (object)false,
+                    Value = false,
                     OwnerUid = this.Uid,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
@@ -596,7 +596,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 e.NewProperties.Add(new PluginProperty()
                 {
                     Name = StringTable.Get(143900),
-                    Value = (object)this._levels,
+                    Value = this._levels,
                     OwnerUid = this.Uid,
                     PropertyType = EPluginPropertyType.PluginSpecific,
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
@@ -605,24 +605,24 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
             // Each band gets its own set of properties with default values, keyed by the band
             // name.
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143866), (object)100, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(107010), (object)0.7, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94580), (object)2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94008), (object)2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143900), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143866), 100, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(107010), 0.7, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94580), 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(94008), 2, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(bandName + StringTable.Get(143900), 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Parses the band number after the first five characters, up to the first '_'.
             int bandNumber = Convert.ToInt32(bandName.Substring(5).Split(new char[1]
             {
         '_'
-            }).ElementAt<string>(0), (IFormatProvider)CultureInfo.InvariantCulture);
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123400) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99704) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99714) + bandNumber.ToString(), (object)1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123410) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99724) + bandNumber.ToString(), (object)0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            }).ElementAt<string>(0), CultureInfo.InvariantCulture);
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123400) + bandNumber.ToString(), 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99704) + bandNumber.ToString(), 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99714) + bandNumber.ToString(), 1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(123410) + bandNumber.ToString(), 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            e.NewProperties.Add(this.AddPluginProperty(StringTable.Get(99724) + bandNumber.ToString(), 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
             // Runs the new properties through Configure first, so parameters exist before the host
             // is notified.
-            this.Configure((object)this, e);
+            this.Configure(this, e);
             this.NotifyPropertyChanged(e);
         }
 
@@ -632,7 +632,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             uint bandIndex = band - 1U;
             // Matches properties by band name and index. The removed entries are only collected in
             // eventArgs, and the caller sends them.
-            List<PluginProperty> list = this._pluginProperties.Where<PluginProperty>(x => x.Name.Contains(StringTable.Get(92870) + bandIndex.ToString((IFormatProvider)CultureInfo.CurrentCulture) + StringTable.Get(40634))).ToList<PluginProperty>();
+            List<PluginProperty> list = this._pluginProperties.Where<PluginProperty>(x => x.Name.Contains(StringTable.Get(92870) + bandIndex.ToString(CultureInfo.CurrentCulture) + StringTable.Get(40634))).ToList<PluginProperty>();
             if (list != null && list.Any<PluginProperty>())
                 list.ForEach(x => eventArgs.DeletedProperties.Add(x));
             this.RemoveBandParameters(bandIndex);
@@ -642,13 +642,13 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
         {
             // Matches on the text plus the index as a substring. An index like 1 could therefore
             // also match names for 10 to 14.
-            bool flag1 = this._abstractedParameters.Any<IParameter>(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString((IFormatProvider)CultureInfo.CurrentCulture)));
-            bool flag2 = this._moduleParameters.Any<IParameter>(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString((IFormatProvider)CultureInfo.CurrentCulture)));
+            bool flag1 = this._abstractedParameters.Any<IParameter>(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString(CultureInfo.CurrentCulture)));
+            bool flag2 = this._moduleParameters.Any<IParameter>(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString(CultureInfo.CurrentCulture)));
             if (flag1)
-                this._abstractedParameters.RemoveAll(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString((IFormatProvider)CultureInfo.CurrentCulture)));
+                this._abstractedParameters.RemoveAll(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString(CultureInfo.CurrentCulture)));
             if (!flag2)
                 return;
-            this._moduleParameters.RemoveAll(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString((IFormatProvider)CultureInfo.CurrentCulture)));
+            this._moduleParameters.RemoveAll(x => x.Name.Contains(StringTable.Get(40634) + bandIndex.ToString(CultureInfo.CurrentCulture)));
         }
 
         private void AssignModuleId(IParameter parameter)

@@ -239,7 +239,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             pinLocation = -1;
             // Existing inputs are repositioned in list order, which assumes the reset pin is the
             // first target, as it is when created by this method.
-            for (int i = 0; i < Math.Min((long)_numInputs, currentInputs); i++)
+            for (int i = 0; i < Math.Min(_numInputs, currentInputs); i++)
             {
                 for (int j = pinLocation + 1; j < _pinDefinitions.Count; j++)
                 {
@@ -256,7 +256,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
 
             pinLocation = -1;
-            for (int i = 0; i < Math.Min((long)_numOutputs, currentOutputs); i++)
+            for (int i = 0; i < Math.Min(_numOutputs, currentOutputs); i++)
             {
                 for (int j = pinLocation + 1; j < _pinDefinitions.Count; j++)
                 {

@@ -184,7 +184,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 pinChangedArgs.UpdatedPins.Add(_pinDefinitions[outIndex]);
             }
             //##### add missing input pins
-            for (int j = (int)inCount; j < _inputPins_m; j++)
+            for (int j = inCount; j < _inputPins_m; j++)
             {
                 // Slot 0 is the array input only. Every later slot adds an INT input together with
                 // its matching output, so outputs are created only through this input loop.
@@ -238,7 +238,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // Surplus inputs are taken from the end of the list backwards, so the last target pins
             // are the ones listed as deleted. Each pass resumes below the previous hit, so no pin
             // is listed twice.
-            for (var j = (int)inCount; j > _inputPins_m; j--)
+            for (var j = inCount; j > _inputPins_m; j--)
             {
                 for (var k = nIndex - 1; k >= 0; k--)
                 {
@@ -254,7 +254,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             nIndex = _pinDefinitions.Count;
             // Outputs are trimmed the same way from the end of the list, independently of the
             // input pass.
-            for (var j = (int)outCount; j > _outputPins_n; j--)
+            for (var j = outCount; j > _outputPins_n; j--)
             {
                 for (var k = nIndex - 1; k >= 0; k--)
                 {
@@ -266,7 +266,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 }
                 pinChangedArgs.DeletedPins.Add(_pinDefinitions[nIndex]);
             }
-            ((BaseDiagramPlugin)this).Configure(this, pinChangedArgs);
+            this.Configure(this, pinChangedArgs);
             return pinChangedArgs;
         }
     }

@@ -223,7 +223,7 @@ MultiTapGain is a line-balancing utility. It allows for a single output signal t
                         _tapDelayValues.Clear();
                         for (int i = 0; i < _delayTapRef.Count; i++)
                         {
-                            _tapDelayValues.Add((double)_delayTapRef[i]);
+                            _tapDelayValues.Add(_delayTapRef[i]);
                         }
                         _abstractedParameters.Add(new NumericArrayParameter()
                         {

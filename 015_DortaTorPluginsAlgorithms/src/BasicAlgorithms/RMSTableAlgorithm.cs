@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             Name = Coefficients,
             Values = Logcoeffs,
             ModuleId = Uid,
-            Offset = (uint)1,
+            Offset = 1,
           });
 
       // This expects a plugin property whose name contains "value". Without one, FirstOrDefault

@@ -121,7 +121,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 new NumericParameter
                 {
                     Name = @"Enable",
-                    Value = (double)1,
+                    Value = 1,
                     ModuleId = this.Uid,
                     Mode = EPackageMode.ReadWrite,
                     SkipCaptureDisplay = true,
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             _moduleParameters.Add(new NumericParameter
             {
                 Name = @"Enable",
-                Value = (double)1,
+                Value = 1,
                 ModuleId = this.Uid,
                 Offset = Convert.ToUInt32(coefficientsList.Length + 3)
             });

@@ -106,7 +106,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.UserSetting,
                 Description = "Increase number of mix input pins",
-                ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 20)
+                ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20)
             };
             eventArgsProperties.NewProperties.Add(numberOfHRLayersProperty);
 

@@ -623,7 +623,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                     // CreateTargetSourcePins reads it.
                     _numberOfChannels = Convert.ToInt32(item.Value, CultureInfo.CurrentCulture);
 
-                    (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter)!.Value = (double)Convert.ToInt32(item.Value, CultureInfo.CurrentCulture);
+                    (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter)!.Value = Convert.ToInt32(item.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == item.Name) as NumericParameter)!.ModuleId = Uid;
 
                     var args2 = CreateTargetSourcePins();

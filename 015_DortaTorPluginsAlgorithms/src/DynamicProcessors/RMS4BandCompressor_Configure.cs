@@ -248,7 +248,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                             // The reverse changes the array itself, so handling the same update
                             // twice would reverse it back.
                             Array.Reverse((byte[])propertyValue.Value, 0, 4);
-                            double fraction = Convert.ToSingle((double)BitConverter.ToInt32((byte[])propertyValue.Value, 0) / Math.Pow(2, 24), CultureInfo.CurrentCulture);
+                            double fraction = Convert.ToSingle(BitConverter.ToInt32((byte[])propertyValue.Value, 0) / Math.Pow(2, 24), CultureInfo.CurrentCulture);
                             this.thresholdFraction = fraction;
                             this.makeupGainSquared = Math.Pow(this.outputGain, 2);
 
@@ -262,7 +262,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         else if (propertyValue.Name.Contains(Constants.OverlapMid1Thrshld))
                         {
                             Array.Reverse((byte[])propertyValue.Value, 0, 4);
-                            double threshold = Convert.ToSingle((double)BitConverter.ToInt32((byte[])propertyValue.Value, 0) / Math.Pow(2, 24), CultureInfo.CurrentCulture);
+                            double threshold = Convert.ToSingle(BitConverter.ToInt32((byte[])propertyValue.Value, 0) / Math.Pow(2, 24), CultureInfo.CurrentCulture);
                             // Joins the stored fraction, scaled down by 2^-24 more, to this
                             // integer-derived part.
                             this.thresholdLevel = (this.thresholdFraction * Math.Pow(2, -24)) + threshold;
@@ -272,7 +272,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         else if (propertyValue.Name.Contains(Constants.OutGainThrshld))
                         {
                             Array.Reverse((byte[])propertyValue.Value, 0, 4);
-                            double gain = Convert.ToSingle((double)BitConverter.ToInt32((byte[])propertyValue.Value, 0) / Math.Pow(2, 24), CultureInfo.CurrentCulture);
+                            double gain = Convert.ToSingle(BitConverter.ToInt32((byte[])propertyValue.Value, 0) / Math.Pow(2, 24), CultureInfo.CurrentCulture);
                             this.outputGain = gain;
                             // Zero gain gives negative infinity dB.
                             gain = 20 * Math.Log10(gain);

@@ -735,7 +735,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     {
                         Name = p.Name,
                         ModuleId = Uid,
-                        Value = (double)Convert.ToInt32(p.Value, CultureInfo.CurrentCulture),
+                        Value = Convert.ToInt32(p.Value, CultureInfo.CurrentCulture),
                     });
                 }
 

@@ -160,7 +160,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             {
                 if (property.Name == "Regularization_term")
                 {
-                    if (_abstractedParameters.All((Func<IParameter, bool>)(t => t.Name != property.Name)))
+                    if (_abstractedParameters.All(t => t.Name != property.Name))
                         _abstractedParameters.Add(new NumericParameter
                         {
                             Name = property.Name,
@@ -180,7 +180,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 }
                 else if (property.Name == "Step_size")
                 {
-                    if (_abstractedParameters.All((Func<IParameter, bool>)(t => t.Name != property.Name)))
+                    if (_abstractedParameters.All(t => t.Name != property.Name))
                         _abstractedParameters.Add(new NumericParameter
                         {
                             Name = property.Name,

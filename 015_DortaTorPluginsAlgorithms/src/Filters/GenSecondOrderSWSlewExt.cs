@@ -771,7 +771,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             }
 
             // Apply the pin changes
-            ((BaseDiagramPlugin)this).Configure(this, args);
+            this.Configure(this, args);
 
             return args;
         }
@@ -898,7 +898,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
             args.NewProperties.Add(AddPluginProperty(Property + "gAmp", 0, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
 
             // Apply and notify on property changes
-            ((BasePlugin)this).Configure(this, args);
+            this.Configure(this, args);
             this.NotifyPropertyChanged(args);
         }
 

@@ -868,7 +868,7 @@ The equalizer uses two banks and users can configure it manually by specifying t
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "GUI item - Stages",
-                    ItemSource = (IList<object>)GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
+                    ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxStages)
                 });
 
                 prop.NewProperties.Add(new PluginProperty
@@ -879,7 +879,7 @@ The equalizer uses two banks and users can configure it manually by specifying t
                     UpdateDirection = EPropertyUpdateDirection.Samelevel,
                     PropertyUsage = EPropertyUsage.UserSetting,
                     Description = "GUI item - Channels",
-                    ItemSource = (IList<object>)GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
+                    ItemSource = GenerateUIntCollection(1, PluginDefaults.FilterMaxChannels)
                 });
             }
 

@@ -395,7 +395,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 // The gain value is the first property whose name contains the gain name. If none
                 // exists, FirstOrDefault returns null and reading Value throws. The value must
                 // also fit a UInt32, so a negative gain throws.
-                AddNumericParam(Resources.Gain, true, 0, 0, (double)Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Resources.Gain)).Value, CultureInfo.CurrentCulture));
+                AddNumericParam(Resources.Gain, true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Resources.Gain)).Value, CultureInfo.CurrentCulture));
             }
 
             foreach (var property in args.NewProperties)

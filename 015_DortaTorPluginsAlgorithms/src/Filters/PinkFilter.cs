@@ -31,7 +31,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 Name = "Gain",
                 Value = 0,
                 ModuleId = Uid,
-                Offset = (uint)0,
+                Offset = 0,
                 Mode = EPackageMode.MemWrite
             });
 

@@ -573,7 +573,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
                     if (_abstractedParameters.Any(t => t.Name.Contains(property.Name)))
                     {
-                        (_abstractedParameters.SingleOrDefault(t => t.Name.Contains(property.Name)) as NumericParameter).Value = (double)_previousStages;
+                        (_abstractedParameters.SingleOrDefault(t => t.Name.Contains(property.Name)) as NumericParameter).Value = _previousStages;
                     }
 
                     if (tempStages < _previousStages)

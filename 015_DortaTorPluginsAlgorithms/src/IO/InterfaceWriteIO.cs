@@ -143,8 +143,8 @@ namespace DortaTor.Plugins.Algorithms.IO
             // Channel_Number_Display exists both as an abstracted parameter and as a module
             // parameter. The register-map handler writes the same computed value to both.
             _abstractedParameters.Add(new NumericParameter { Name = "Channel_Number_Display", Value = 0.0, ModuleId = Uid, Group = "Interface Channel Parameters" });
-            _abstractedParameters.Add(new NumericParameter { Name = "ISP_IW0_Enable", Value = (double)StackBase, ModuleId = Uid });
-            _abstractedParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate", Value = (double)48000, ModuleId = Uid });
+            _abstractedParameters.Add(new NumericParameter { Name = "ISP_IW0_Enable", Value = StackBase, ModuleId = Uid });
+            _abstractedParameters.Add(new NumericParameter { Name = "Audio_Sampling_Rate", Value = 48000, ModuleId = Uid });
 
             _moduleParameters.Add(new NumericParameter { Name = "Channel_Number_Display", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32, Group = "Interface Channel Parameters" });
             _moduleParameters.Add(new NumericParameter { Name = "ADC Analog Gain", Value = 0.0, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });

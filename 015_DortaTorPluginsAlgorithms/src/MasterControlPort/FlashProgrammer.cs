@@ -82,7 +82,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
 
             // General
             PluginPropertyChangedEventArgs args = new PluginPropertyChangedEventArgs();
-            args.NewProperties.Add(new PluginProperty() { Name = "Number of lanes", Value = this._lanes, PropertyUsage = EPropertyUsage.UserSetting, OwnerUid = this.Uid, ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 32) });
+            args.NewProperties.Add(new PluginProperty() { Name = "Number of lanes", Value = this._lanes, PropertyUsage = EPropertyUsage.UserSetting, OwnerUid = this.Uid, ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 32) });
             args.NewProperties.Add(new PluginProperty() { Name = "Programming mode", Value = "Single File", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             args.NewProperties.Add(new PluginProperty() { Name = "Processor type", Value = "ASCII", OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
             args.NewProperties.Add(new PluginProperty() { Name = "Download clock rate (kHz)", Value = 10000, OwnerUid = this.Uid, PropertyUsage = EPropertyUsage.UserSetting });
@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort
                 this._moduleParameters.Add(new NumericParameter() { Name = "neoOpId", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 // Sends a 512-entry zeroed cfgData array as the initial module state.
                 code_startup = new double[512];
-                for (int i = 0; i < 512; i++) code_startup[i] = (double)0;
+                for (int i = 0; i < 512; i++) code_startup[i] = 0;
                 this._moduleParameters.Add(new NumericArrayParameter() { Name = "cfgData", Values = code_startup, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 this._moduleParameters.Add(new NumericParameter() { Name = "cfgDataCount", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });
                 this._moduleParameters.Add(new NumericParameter() { Name = "tProcTestMode", Value = 0, ModuleId = this.Uid, DataFormat = EDataFormat.Integer32 });

@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                 UpdateDirection = Plugins.EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = Plugins.EPropertyUsage.UserSetting,
                 Description = "Set Number of Inputs",
-                ItemSource = (IList<object>)Plugins.BaseAlgorithm.GenerateUIntCollection(1, 20)
+                ItemSource = Plugins.BaseAlgorithm.GenerateUIntCollection(1, 20)
             });
             // The constructor creates _n by _m hidden gain entries, here 1 by 2, each starting at
             // 1.

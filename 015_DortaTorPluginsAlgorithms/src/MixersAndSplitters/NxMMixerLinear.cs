@@ -99,7 +99,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
             args.NewProperties.Add(new PluginProperty
             {
                 Name = "Lower Data Range Bound",
-                Value = (int) -128,
+                Value = -128,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,

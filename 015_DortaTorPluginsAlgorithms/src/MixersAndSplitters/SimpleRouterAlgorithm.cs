@@ -762,7 +762,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters
                     {
                         // This adds a limited CutBoost module parameter each time an update
                         // carries the SlewType24dB value.
-                        this._moduleParameters.Add((IParameter)this.nPinParameterHelper.LimitTheGain(CutBoost, 12.0, 0));
+                        this._moduleParameters.Add(this.nPinParameterHelper.LimitTheGain(CutBoost, 12.0, 0));
                     }
                 }
 

@@ -38,7 +38,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.UserSetting | EPropertyUsage.UserSetting,
-                ItemSource = GenerateUIntCollection((uint)2, MaxGrowth),
+                ItemSource = GenerateUIntCollection(2, MaxGrowth),
                 Description = L.Loc.TextMuxChannelSelectDes,
             });
             args.NewProperties.Add(new PluginProperty()

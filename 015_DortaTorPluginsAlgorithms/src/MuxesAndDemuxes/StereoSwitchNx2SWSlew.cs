@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,
                 PropertyUsage = EPropertyUsage.UserSetting,
-                ItemSource = (IList<object>)GenerateUIntCollection(2u, 20u),
+                ItemSource = GenerateUIntCollection(2u, 20u),
                 Description = "Number of channels"
             });
 

@@ -56,35 +56,35 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "samplingFrequency", ModuleId = Uid,
-                Offset = (uint)4,
+                Offset = 4,
                 Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicEnableControl", ModuleId = Uid,
-                Offset = (uint)5,
+                Offset = 5,
                 Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicEnhancementThresholdControl", ModuleId = Uid,
-                Offset = (uint)1,
+                Offset = 1,
                 Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicNoiseSuppressorControl", ModuleId = Uid,
-                Offset = (uint)2,
+                Offset = 2,
                 Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });
             _moduleParameters.Add(new NumericParameter()
             {
                 Name = "dynamicRatioControl", ModuleId = Uid,
-                Offset = (uint)3,
+                Offset = 3,
                 Mode = TypeDefinitions.Package.EPackageMode.MemWrite,
                 Group = "Skip Control"
             });

@@ -378,7 +378,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                 // null.
                 var temp = i.Value as List<double>;
                 var t = _abstractedParameters.Single(p => p.Name == i.Name);
-                (t as NumericArrayParameter).Values = (ICollection<double>)temp;
+                (t as NumericArrayParameter).Values = temp;
                 (t as NumericArrayParameter).ModuleId = Uid;
 
             }

@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             _abstractedParameters.Add(new NumericParameter
             {
                 Name = StringTable.Get(7882),
-                Value = (double)_signalLength,
+                Value = _signalLength,
                 ModuleId = Uid,
                 MinValue = 0d,
                 MaxValue = 4400d
@@ -123,7 +123,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             _abstractedParameters.Add(new NumericParameter
             {
                 Name = StringTable.Get(7766),
-                Value = (double)_chimeTimeSamples,
+                Value = _chimeTimeSamples,
                 ModuleId = Uid,
                 MinValue = 3d,
                 MaxValue = 15d
@@ -145,7 +145,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             _abstractedParameters.Add(new NumericParameter
             {
                 Name = StringTable.Get(8786),
-                Value = (double)_modFreqTimeSamples,
+                Value = _modFreqTimeSamples,
                 ModuleId = Uid,
                 MinValue = 3d,
                 MaxValue = 15d

@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
             pluginPropertyChanged.NewProperties.Add(new PluginProperty
             {
                 Name = "Frequency",
-                Value = (int)500,
+                Value = 500,
                 OwnerUid = Uid,
                 PropertyType = EPluginPropertyType.PluginSpecific,
                 UpdateDirection = EPropertyUpdateDirection.Samelevel,

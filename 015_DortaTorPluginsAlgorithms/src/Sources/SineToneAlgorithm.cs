@@ -458,7 +458,7 @@ namespace DortaTor.Plugins.Algorithms.Sources
                     IsSource = true,
                     IsEnabled = true,
                     RelativePosition = new Position(1, (i + 1) * y1),
-                    ChannelName = PluginHelper.RegisterName(new AudioChannel() as IPlugin),
+                    ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                     type = typeof(IChannel)
                 });
 
