@@ -273,7 +273,7 @@ namespace DortaTor.Plugins.Schematics
                 {
                     // The indexer throws if a qualifying algorithm has no address, which after a
                     // successful download is not expected.
-                    AddressInfo addressInfo = addressMap[(pair.Key as IDiagramPlugin).Uid];
+                    AddressInfo addressInfo = addressMap[pair.Key.Uid];
                     this._parameters.AddParameterInfo(pair.Key, addressInfo.Address);
                 }
             }

@@ -47,7 +47,7 @@ namespace DortaTor.Plugins.Schematics
                 uint oldValue = this.bytesNumber;
 
                 // Get the new number of bytes.
-                this.bytesNumber = Convert.ToUInt32(((IDictionary<string, object>)(message.MessageInfo))[AudioCoreSchematicsConstants.NoChannelsKey],
+                this.bytesNumber = Convert.ToUInt32(message.MessageInfo[AudioCoreSchematicsConstants.NoChannelsKey],
                 CultureInfo.InvariantCulture);
 
                 // Create the plugin property.
@@ -112,7 +112,7 @@ namespace DortaTor.Plugins.Schematics
                 uint oldValue = this.spBytesNumber;
 
                 // Get the new number of bytes.
-                this.spBytesNumber = Convert.ToUInt32(((IDictionary<string, object>)(message.MessageInfo))[AudioCoreSchematicsConstants.SPNoChannelsKey],
+                this.spBytesNumber = Convert.ToUInt32(message.MessageInfo[AudioCoreSchematicsConstants.SPNoChannelsKey],
                 CultureInfo.InvariantCulture);
 
                 // Create the plugin property.
@@ -179,10 +179,10 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ChangeFromKey, StringComparison.Ordinal));
 
                 // Get the text.
-                string text = (string)((IDictionary<string, object>)(message.MessageInfo))[AudioCoreSchematicsConstants.SportKey];
+                string text = (string)message.MessageInfo[AudioCoreSchematicsConstants.SportKey];
                 // The value under NewSportKey names the entry being replaced. It may be null or
                 // empty, and only the equal-count branch below reads it.
-                string data = (string)((IDictionary<string, object>)(messageFrom.MessageInfo))[AudioCoreSchematicsConstants.NewSportKey];
+                string data = (string)messageFrom.MessageInfo[AudioCoreSchematicsConstants.NewSportKey];
 
                 // Are we less than number of bytes?
                 if (this.sportConfigurations.Count < this.bytesNumber)
@@ -305,10 +305,10 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ChangeFromKey, StringComparison.Ordinal));
 
                 // Get the text.
-                string text = (string)((IDictionary<string, object>)(message.MessageInfo))[AudioCoreSchematicsConstants.SPSportKey];
+                string text = (string)message.MessageInfo[AudioCoreSchematicsConstants.SPSportKey];
                 // This reads SPNewSportKey rather than NewSportKey. The null or empty check below
                 // is the only guard on it.
-                string data = (string)((IDictionary<string, object>)(messageFrom.MessageInfo))[AudioCoreSchematicsConstants.SPNewSportKey];
+                string data = (string)messageFrom.MessageInfo[AudioCoreSchematicsConstants.SPNewSportKey];
 
                 // Are we less than number of bytes?
                 if (this.spSportConfigurations.Count < this.spBytesNumber)
@@ -431,12 +431,12 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureSelectPinForDataKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Get the value.
-                string data = (string)((IDictionary<string, object>)(messageData.MessageInfo))
+                string data = (string)messageData.MessageInfo
                 [SigmaConstants.ConfigureKeySelectForData];
 
                 // Is it valid?
@@ -499,12 +499,12 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureSelectPinForDataPinKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Get the value.
-                string data = (string)((IDictionary<string, object>)(messageData.MessageInfo))[SigmaConstants.ConfigureKeyPin];
+                string data = (string)messageData.MessageInfo[SigmaConstants.ConfigureKeyPin];
 
                 // Is it valid?
                 if (config != null)
@@ -565,13 +565,13 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureClockPolarityKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Get the value.
-                Int32 data = Convert.ToInt32(((IDictionary<string, object>)
-                (messageData.MessageInfo))[SigmaConstants.ConfigureKeyClockPolarity], CultureInfo.InvariantCulture);
+                Int32 data = Convert.ToInt32(
+                messageData.MessageInfo[SigmaConstants.ConfigureKeyClockPolarity], CultureInfo.InvariantCulture);
 
                 // Is it valid?
                 if (config != null)
@@ -632,13 +632,13 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureFrameSyncPolarityKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Get the value.
-                Int32 data = Convert.ToInt32(((IDictionary<string, object>)
-                (messageData.MessageInfo))[SigmaConstants.ConfigureKeyFrameSyncPolarity], CultureInfo.InvariantCulture);
+                Int32 data = Convert.ToInt32(
+                messageData.MessageInfo[SigmaConstants.ConfigureKeyFrameSyncPolarity], CultureInfo.InvariantCulture);
 
                 // Is it valid?
                 if (config != null)
@@ -698,16 +698,16 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureSportModeSourceKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Is it valid?
                 if (config != null)
                 {
                     // Set the mode.
-                    string text = ((IDictionary<string, object>)
-                    (messageData.MessageInfo))[SigmaConstants.ConfigureKeySportMode] as string;
+                    string text =
+                    messageData.MessageInfo[SigmaConstants.ConfigureKeySportMode] as string;
 
                     // Set the modes.
                     switch (text)
@@ -800,16 +800,16 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureNumChannelsKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Is it valid?
                 if (config != null)
                 {
                     // Set the data.
-                    config.NumSportChannels = (Int32)((IDictionary<string, object>)
-                    (messageData.MessageInfo))[SigmaConstants.ConfigureKeyNumChannels];
+                    config.NumSportChannels = (Int32)
+                    messageData.MessageInfo[SigmaConstants.ConfigureKeyNumChannels];
 
                     // Create the plugin property.
                     PluginProperty doStuff = new PluginProperty
@@ -862,16 +862,16 @@ namespace DortaTor.Plugins.Schematics
                 (SigmaConstants.ConfigureWordLengthKey, StringComparison.Ordinal));
 
                 // Configure the data.
-                SportConfig config = FindSportConfig((Int32)((IDictionary<string, object>)
-                (messageSportDevice.MessageInfo))[SigmaConstants.ConfigureKeySportDevice],
-                (char)((IDictionary<string, object>)(messageSportNumber.MessageInfo))[SigmaConstants.ConfigureKeySportNumber]);
+                SportConfig config = FindSportConfig((Int32)
+                messageSportDevice.MessageInfo[SigmaConstants.ConfigureKeySportDevice],
+                (char)messageSportNumber.MessageInfo[SigmaConstants.ConfigureKeySportNumber]);
 
                 // Is it valid?
                 if (config != null)
                 {
                     // Set the data.
-                    config.SerialWordLength = (Int32)((IDictionary<string, object>)
-                    (messageData.MessageInfo))[SigmaConstants.ConfigureKeyWordLength];
+                    config.SerialWordLength = (Int32)
+                    messageData.MessageInfo[SigmaConstants.ConfigureKeyWordLength];
 
                     // Create the plugin property.
                     PluginProperty doStuff = new PluginProperty
@@ -921,9 +921,9 @@ namespace DortaTor.Plugins.Schematics
                 // request. Both values are added to the MessageInfo of this single message.
                 message.Messages.Add(new InterPlugInMessage { Name = SigmaConstants.BitFillFormatKey,
                 Direction = EInterPlugInMessageDirection.Samelevel});
-                ((IDictionary<string, object>)(message.Messages.Last().MessageInfo)).Add
+                message.Messages.Last().MessageInfo.Add
                 (SigmaConstants.DataKey, this.bitFillData);
-                ((IDictionary<string, object>)(message.Messages.Last().MessageInfo)).Add
+                message.Messages.Last().MessageInfo.Add
                 (SigmaConstants.DataKey2, this.bitFillData2);
                 // The reply is sent whatever else the request holds. The current bitFillData and
                 // bitFillData2 values are returned, including their defaults if nothing has set
@@ -942,15 +942,15 @@ namespace DortaTor.Plugins.Schematics
                 if (message != null)
                 {
                     // Get the size.
-                    UInt32 bytesRestrictions = Convert.ToUInt32(((IDictionary<String, Object>)(message.MessageInfo))
+                    UInt32 bytesRestrictions = Convert.ToUInt32(message.MessageInfo
                     .First(i => i.Key.Equals(AudioCoreSchematicsConstants.BytesRestrictionMsgInfoKey, StringComparison.CurrentCulture)).Value, CultureInfo.CurrentCulture);
 
                     // Get the size.
-                    UInt32 bytesPerChannel = Convert.ToUInt32(((IDictionary<String, Object>)(message.MessageInfo))
+                    UInt32 bytesPerChannel = Convert.ToUInt32(message.MessageInfo
                     .First(i => i.Key.Equals(AudioCoreSchematicsConstants.BytesPerChannelMsgInfoKey, StringComparison.CurrentCulture)).Value, CultureInfo.CurrentCulture);
 
                     // Get the path.
-                    String path = Convert.ToString(((IDictionary<String, Object>)(message.MessageInfo))
+                    String path = Convert.ToString(message.MessageInfo
                     .First(i => i.Key.Equals(AudioCoreSchematicsConstants.OutputPath, StringComparison.CurrentCulture)).Value, CultureInfo.CurrentCulture);
 
                     // Are we asking for new data?

@@ -931,8 +931,8 @@ namespace DortaTor.Plugins.Schematics
                                 DataFormat = groupParam.DataFormat == EDataFormat.TargetDefined ? EDataFormat.SinglePrecisionFloat : groupParam.DataFormat,
                                 RegisterByteLength = 4
                             };
-                            ((IDictionary<string, object>)result.Properties).Add(Strings.CoreIdKey, this.coreIdSelection);
-                            ((IDictionary<string, object>)result.Properties).Add(Strings.InstanceIdKey, this.instanceId);
+                            result.Properties.Add(Strings.CoreIdKey, this.coreIdSelection);
+                            result.Properties.Add(Strings.InstanceIdKey, this.instanceId);
                             result.Values.Add(groupParam.Value);
                             result.FormByteArray();
                             dataResults.Add(result);
@@ -976,8 +976,8 @@ namespace DortaTor.Plugins.Schematics
                             ProcessingPlugin = singleParam.Mode == EPackageMode.ReadRequest ? this.Uid : null
                         };
                         result.Values.Add(numericParam.Value);
-                        ((IDictionary<string, object>)result.Properties).Add(Strings.CoreIdKey, this.coreIdSelection);
-                        ((IDictionary<string, object>)result.Properties).Add(Strings.InstanceIdKey, this.instanceId);
+                        result.Properties.Add(Strings.CoreIdKey, this.coreIdSelection);
+                        result.Properties.Add(Strings.InstanceIdKey, this.instanceId);
                         result.FormByteArray();
                         dataResults.Add(result);
                         // The raw result is added first and its protocol-wrapped packets follow it
@@ -1006,8 +1006,8 @@ namespace DortaTor.Plugins.Schematics
                                 result.Values.Add(value);
                             }
 
-                            ((IDictionary<string, object>)result.Properties).Add(Strings.CoreIdKey, this.coreIdSelection);
-                            ((IDictionary<string, object>)result.Properties).Add(Strings.InstanceIdKey, this.instanceId);
+                            result.Properties.Add(Strings.CoreIdKey, this.coreIdSelection);
+                            result.Properties.Add(Strings.InstanceIdKey, this.instanceId);
                             result.FormByteArray();
                             dataResults.Add(result);
                             this.protocolLayer.WrapProtocol(result).ToList().ForEach(t => dataResults.Add(t));

@@ -425,7 +425,7 @@ namespace DortaTor.Plugins.Cores.Sharc
                 // to zero.
                 for (int i = 0; i + 4 <= expectedLengthInBytes; i += 4)
                 {
-                    uint toBeSent = (uint)e.Data[i + 3] + ((uint)e.Data[i + 2] << 8) + ((uint)e.Data[i + 1] << 16) +
+                    uint toBeSent = e.Data[i + 3] + ((uint)e.Data[i + 2] << 8) + ((uint)e.Data[i + 1] << 16) +
                                     ((uint)e.Data[i] << 24);
                     dummyEntry.Add(toBeSent);
                 }

@@ -186,7 +186,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                             // occupies 0x200 through 0x20F.
                             uint endAddress = fixedAddress + nAddressLen;
                             if (IsOffsetListFree(sdOffsetArea, fixedAddress,
-                                                                (uint)(endAddress)))
+                                                                endAddress))
                             {
                                 m_htParamMemoryAddress.Add(galgo.Text, fixedAddress);
                                 m_htParamCellMemAddress.Add(galgo.Text + "_" + galgo.Cell + ".", fixedAddress);
@@ -300,9 +300,9 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     }
                     if (galgo.IncludeBypassOption
                         && !(galgo.IInput || galgo.IOutput || galgo.IFeedback))
-                        nUnAllocatedParamAddress += (uint)(galgo.SizeParamMem) + 1;
+                        nUnAllocatedParamAddress += galgo.SizeParamMem + 1;
                     else
-                        nUnAllocatedParamAddress += (uint)(galgo.SizeParamMem);
+                        nUnAllocatedParamAddress += galgo.SizeParamMem;
                 }
             }
 

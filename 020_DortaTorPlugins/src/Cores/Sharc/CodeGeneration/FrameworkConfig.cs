@@ -14,23 +14,23 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         /// </summary>
         public enum ADI_SS_FW_PROCESS_MODE
         {
-            ADI_SS_FW_PROCESSMODE_SINGLE = unchecked((int)0x70000000),
-            ADI_SS_FW_PROCESSMODE_SERIAL = unchecked((int)0x70000001),
-            ADI_SS_FW_PROCESSMODE_PARALLEL = unchecked((int)0x70000002),
-            ADI_SS_FW_PROCESSMODE_HYBRID1 = unchecked((int)0x70000003),
-            ADI_SS_FW_PROCESSMODE_HYBRID2 = unchecked((int)0x70000004)
+            ADI_SS_FW_PROCESSMODE_SINGLE = unchecked(0x70000000),
+            ADI_SS_FW_PROCESSMODE_SERIAL = unchecked(0x70000001),
+            ADI_SS_FW_PROCESSMODE_PARALLEL = unchecked(0x70000002),
+            ADI_SS_FW_PROCESSMODE_HYBRID1 = unchecked(0x70000003),
+            ADI_SS_FW_PROCESSMODE_HYBRID2 = unchecked(0x70000004)
         }
 
         public enum ADI_SS_FW_AUDIOMODE
         {
-            ADI_SS_FW_ADCOEXIST = unchecked((int)0x70000000),
-            ADI_SS_FW_ADCOEXIST_DIGICLOCK = unchecked((int)0x70000001)
+            ADI_SS_FW_ADCOEXIST = unchecked(0x70000000),
+            ADI_SS_FW_ADCOEXIST_DIGICLOCK = unchecked(0x70000001)
         }
 
         public enum ADI_SS_DUAL_CORE_MODE
         {
-            ADI_SS_FW_SINGLE_CORE = unchecked((int)0x70000000),
-            ADI_SS_FW_DUAL_CORE = unchecked((int)0x70000001)
+            ADI_SS_FW_SINGLE_CORE = unchecked(0x70000000),
+            ADI_SS_FW_DUAL_CORE = unchecked(0x70000001)
         }
 
         private const UInt32 ADI_SS_FW_MAX_INSTANCES = 3;

@@ -398,7 +398,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         {
             get
             {
-                return ((BaseDiagramPlugin)(this.algorithm as BaseAlgorithm)).Uid;
+                return (this.algorithm as BaseAlgorithm).Uid;
             }
         }
 

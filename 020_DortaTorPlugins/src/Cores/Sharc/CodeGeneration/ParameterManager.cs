@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                                 (int)(_regByteLength * nRegs));
 
                 // Maximum parameter address accessed.
-                _maxParam = (UInt32)Math.Max(_maxParam, baseAddress + paramAddress + nRegs);
+                _maxParam = Math.Max(_maxParam, baseAddress + paramAddress + nRegs);
             } // of if (param as NumericParameter != null)
 
             NumericArrayParameter paramArrayTest = param as NumericArrayParameter;
@@ -181,7 +181,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                                 (int)((baseAddress + paramAddress) * _regByteLength),
                                 (int)(_regByteLength));
                 // Maximum parameter address accessed.
-                _maxParam = (UInt32)Math.Max(_maxParam, baseAddress + paramAddress + 1);
+                _maxParam = Math.Max(_maxParam, baseAddress + paramAddress + 1);
 
                 return;
             }
@@ -194,7 +194,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                                 (int)((baseAddress + paramAddress) * _regByteLength),
                                 (int)_regByteLength);
                 // Maximum parameter address accessed.
-                _maxParam = (UInt32)Math.Max(_maxParam, baseAddress + paramAddress + 1);
+                _maxParam = Math.Max(_maxParam, baseAddress + paramAddress + 1);
 
                 return;
             }
@@ -214,7 +214,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                                     (int)_regByteLength);
                 }
                 // Maximum parameter address accessed.
-                _maxParam = (UInt32)Math.Max(_maxParam, baseAddress + paramAddress + fixIntArrayParamTest.Length);
+                _maxParam = Math.Max(_maxParam, baseAddress + paramAddress + fixIntArrayParamTest.Length);
             }
         }
 
@@ -226,7 +226,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
         public void SetParameterLength(uint paramLen)
         {
             // Only ever grows the length; a smaller value leaves it as it is.
-            _maxParam = (UInt32)Math.Max(_maxParam, paramLen);
+            _maxParam = Math.Max(_maxParam, paramLen);
         }
 
         public ICollection<byte> GetParamBytes()

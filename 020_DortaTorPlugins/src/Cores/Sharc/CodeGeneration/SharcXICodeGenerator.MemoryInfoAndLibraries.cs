@@ -194,10 +194,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // Sizes are counted in words. They become bytes at 4 per 32-bit word and 6 per
                 // 48-bit word, so 10 words give 40 and 60 bytes.
                 uint param = (paramMemorySize - prevParamMem) * 4;
-                uint mem32 = (uint) ((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
-                uint mem32B = (uint) (sizeState32BMemSize - prev32BMemSize) * 4;
-                uint mem32C = (uint) (sizeState32CMemSize - prev32CMemSize) * 4;
-                uint mem48 = (uint) ((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
+                uint mem32 = ((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
+                uint mem32B = (sizeState32BMemSize - prev32BMemSize) * 4;
+                uint mem32C = (sizeState32CMemSize - prev32CMemSize) * 4;
+                uint mem48 = ((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
 
                 modules.Add(getModuleMemory(alg.DisplayName,
                     alg.Text,
@@ -312,10 +312,10 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                     (uint)Math.Max(maxScratchMemPMSize, (int)alg.SizeScratchMemPM);
 
                 uint param = (paramMemorySize - prevParamMem) * 4;
-                uint mem32 = (uint)((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
-                uint mem32B = (uint) (sizeState32BMemSize - prev32BMemSize) * 4;
-                uint mem32C = (uint) (sizeState32CMemSize - prev32CMemSize) * 4;
-                uint mem48 = (uint)((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
+                uint mem32 = ((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
+                uint mem32B = (sizeState32BMemSize - prev32BMemSize) * 4;
+                uint mem32C = (sizeState32CMemSize - prev32CMemSize) * 4;
+                uint mem48 = ((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
 
                 modules.Add(getModuleMemory(alg.DisplayName,
                     alg.Text,
@@ -408,7 +408,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 }
                 // max out putpins
                 if (!alg.IsDesignerModule)
-                    maxOutputPins = (uint)Math.Max(maxOutputPins, alg.PinCount);
+                    maxOutputPins = Math.Max(maxOutputPins, alg.PinCount);
             }
 
             maxOutputPins = maxOutputPins + 1;
@@ -469,11 +469,11 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 paramMemorySize += maxScratchMemPMSize + maxOutputPins + 1;
             }
 
-            uint nBufsizeParam = (uint)(paramMemorySize - prevParamMem) * 4;
-            uint nBufsize32Mem = (uint)((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
-            uint nBufsize32BMem = (uint)(sizeState32BMemSize - prev32BMemSize) * 4;
-            uint nBufsize32CMem = (uint)(sizeState32CMemSize - prev32CMemSize) * 4;
-            uint nBufsize48Mem = (uint)((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
+            uint nBufsizeParam = (paramMemorySize - prevParamMem) * 4;
+            uint nBufsize32Mem = ((sizeState32MemSize + circ32MemSize + sizeSIMDCirc32MemSize) - prev32MemSize) * 4;
+            uint nBufsize32BMem = (sizeState32BMemSize - prev32BMemSize) * 4;
+            uint nBufsize32CMem = (sizeState32CMemSize - prev32CMemSize) * 4;
+            uint nBufsize48Mem = ((sizeState48MemSize + circ48MemSize) - prev48MemSize) * 6;
 
             modules.Add(getModuleMemory("Common", "Common", "Common",
                 -1, (int)nBufsizeParam, (int)nBufsize32Mem, (int)nBufsize48Mem, (int)nBufsize32BMem, (int)nBufsize32CMem, -1));

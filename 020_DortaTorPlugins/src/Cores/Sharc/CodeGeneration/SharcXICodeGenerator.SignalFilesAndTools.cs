@@ -41,7 +41,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 // Integer division truncates the argument count to whole groups of four, so 10
                 // arguments gives "2" and 3 gives "0". The invariant culture keeps the digits free
                 // of locale formatting.
-                string nEntries = (argumentCount/4).ToString((IFormatProvider) CultureInfo.InvariantCulture);
+                string nEntries = (argumentCount/4).ToString(CultureInfo.InvariantCulture);
 
                 // The delayed-branch call runs the following NOP and the loop-count POP in its
                 // delay slots, so those two lines must stay directly after it.

@@ -710,7 +710,7 @@ namespace DortaTor.Plugins.Cores.Sharc.CodeGeneration
                 Mode = EPackageMode.Custom,
                 PacketSender = this.rules.SchematicName
             };
-            dataResult.Data.Add((byte)0x00);
+            dataResult.Data.Add(0x00);
             dataResult.Data.Add(0xC8);
 
             result.MetadataBuffers.Add(dataResult);

@@ -170,7 +170,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             stringBuilder.AppendLine("/* MP addresses */");
             // The bracket value is derived from BlockSize. It is widened to long before negation,
             // so the unsigned size is not negated as an unsigned value.
-            stringBuilder.AppendLine(base.Uid + "_InMUL[" + (-(long)base.BlockSize).ToString(CultureInfo.InvariantCulture) + "]; /* _" + INPUTSTR + " */");
+            stringBuilder.AppendLine(base.Uid + "_InMUL[" + (-BlockSize).ToString(CultureInfo.InvariantCulture) + "]; /* _" + INPUTSTR + " */");
             stringBuilder.AppendLine("/* Pin count */");
             // The bracket value is derived from the number of pin definitions inherited from the
             // base algorithm.

@@ -272,7 +272,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             builder.AppendLine(Resources.Resource.WordZero);
             // The pointer moves back by the block size; the cast to long is done before the
             // negation. A block size of 64 prints -64.
-            builder.AppendLine(base.Uid + Resources.Resource.SymblOpenBraces + (-(long)base.BlockSize).ToString(CultureInfo.InvariantCulture) + Resources.Resource.CommaZeroCloseBraces + time + Resources.Resource.EndLine);
+            builder.AppendLine(base.Uid + Resources.Resource.SymblOpenBraces + (-BlockSize).ToString(CultureInfo.InvariantCulture) + Resources.Resource.CommaZeroCloseBraces + time + Resources.Resource.EndLine);
             // The pointer moves back one step per pin definition: with 3 pins this prints -3, and
             // with no pins it prints 0.
             builder.AppendLine(Resources.Resource.OpenBraces + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + Resources.Resource.CommaZeroCloseBraces + time + Resources.Resource.EndLine);

@@ -162,7 +162,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
 				  // BlockSize is widened to long before it is negated, so the emitted count is a
 				  // negative number and not an unsigned wrap-around. A block size of 64 writes
 				  // "-64".
-				  stringBuilder.AppendLine( Uid + Strings.XI_Algorithm_Code_Call + (-(long) BlockSize).ToString(CultureInfo.InvariantCulture)  + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );
+				  stringBuilder.AppendLine( Uid + Strings.XI_Algorithm_Code_Call + (-BlockSize).ToString(CultureInfo.InvariantCulture)  + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );
 		      // The processing call gets the pin count as a negative number. With two pins defined
 		      // it writes "-2".
 		      stringBuilder.AppendLine ( Strings.XI_Algorithm_Code_Call_Process + (-1 * _pinDefinitions.Count).ToString( CultureInfo.InvariantCulture) + Strings.XI_Algorithm_Code_Separator + s + Strings.XI_Code_Label_StateDef );

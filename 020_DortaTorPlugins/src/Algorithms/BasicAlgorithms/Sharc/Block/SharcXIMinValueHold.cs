@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block
             sb.AppendLine("                NOP;");
             // The modify step is the negated block size, e.g. BlockSize 64 gives MODIFY(I2, -64);
             // the cast to long happens before negation.
-            sb.AppendLine(Uid + "_modify:     MODIFY(I2, " + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + ");" + pinSizes + " ");
+            sb.AppendLine(Uid + "_modify:     MODIFY(I2, " + (-BlockSize).ToString(CultureInfo.InvariantCulture) + ");" + pinSizes + " ");
             // The counter value is the pin count negated, e.g. three pins give CNTR = (-3).
             sb.AppendLine("                    CNTR = (" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.InvariantCulture) + ");" + pinSizes + " ");
             sb.AppendLine("                RTS;");

@@ -264,7 +264,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
 
             // A negative stride equal to the block length. BlockSize 64 gives -64. The cast to
             // Int64 keeps the sign once it is negated.
-            codeBuilder.AppendLine(Resource.WriteIR1c + (-(Int64)BlockSize).ToString(CultureInfo.InvariantCulture) +Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.WriteIR1c + (-BlockSize).ToString(CultureInfo.InvariantCulture) +Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.MunsC);
             codeBuilder.AppendLine(Resource.TransABS1);
             codeBuilder.AppendLine(Resource.TransABS0);
@@ -310,7 +310,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             // Rewinds by one block. BlockSize 64 gives -64.
             codeBuilder.AppendLine(Resource.CircMod + (-1L * BlockSize).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             // One step further back than the block. BlockSize 64 gives -65.
-            codeBuilder.AppendLine(Resource.WriteIR1c + (-(Int64)(BlockSize + 1u)).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.WriteIR1c + (-(BlockSize + 1u)).ToString(CultureInfo.InvariantCulture) + Resource.LateReadExtended + cSource + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.IncrementIRForLoop);
             codeBuilder.AppendLine(Resource.ALImm);
             
@@ -389,7 +389,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
             // The scale is 0.0069444445 times the last table index. For example, TableSize 145
             // gives 144 × 0.0069444445 ≈ 1.0. TableSize is expected to be at least 1, because
             // TableSize - 1 is unsigned.
-            codeBuilder.AppendLine(Resource.GenericFloatToInt + (0.0069444445f * (float)(TableSize - 1u)).ToString(Resource.FloatFormat, CultureInfo.InvariantCulture) + Resource.CMacroClosing);
+            codeBuilder.AppendLine(Resource.GenericFloatToInt + (0.0069444445f * (TableSize - 1u)).ToString(Resource.FloatFormat, CultureInfo.InvariantCulture) + Resource.CMacroClosing);
             codeBuilder.AppendLine(Resource.MaxAvgPrologue03);
             // The spread loop counts half blocks. BlockSize 64 gives 32.
             codeBuilder.AppendLine(Resource.PreAmbleModifyLoopCount + (BlockSize / 2u).ToString(CultureInfo.CurrentCulture) + Resource.UniqueParamModuleOpening + Uid + Resource.SpreadMacroIncrementMid);

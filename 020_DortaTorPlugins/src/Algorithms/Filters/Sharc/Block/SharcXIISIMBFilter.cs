@@ -996,9 +996,9 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 stringBuilder.AppendLine(SdkResources.SharcXII.BufferTerminalParam + Uid + SdkResources.SharcXII.TerminalDependencyString);
                 // The begin index is the negated last sample position. For example, BlockSize 64
                 // gives "-63". The cast to long before negation keeps the result signed.
-                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(long)(BlockSize - 1u)).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(BlockSize - 1u)).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
                 // For example, BlockSize 64 gives "-64".
-                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.Quote);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SimdFloatLine36 + Uid + SdkResources.SharcXII.Semicolon);
                 stringBuilder.AppendLine(SdkResources.SharcXII.DeclHashAlign);
@@ -1117,14 +1117,14 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 stringBuilder.AppendLine(SdkResources.SharcXII.ProcessSampleFixedPoint + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine37);
                 stringBuilder.AppendLine(SdkResources.SharcXII.BufferTerminalParam + Uid + SdkResources.SharcXII.TerminalDependencyString);
-                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(long)(BlockSize - 1u)).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
-                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.IndexBegin + (-(BlockSize - 1u)).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.BufferSize32 + (-BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.Quote);
                 // This first output line carries the block size positive. For example, 64 is
                 // written "64", whereas the line two below writes "-64".
                 stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + BlockSize.ToString(CultureInfo.CurrentCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.InNcFrameDef);
-                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
+                stringBuilder.AppendLine(SdkResources.SharcXII.Out32Nc + (-BlockSize).ToString(CultureInfo.InvariantCulture) + SdkResources.SharcXII.PragmaAlign5 + firmware + SdkResources.SharcXII.Postfix);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine45);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine46);
                 stringBuilder.AppendLine(SdkResources.SharcXII.SequentialFloatLine47);

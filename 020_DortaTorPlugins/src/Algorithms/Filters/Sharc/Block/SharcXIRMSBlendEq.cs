@@ -125,7 +125,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 				// Parameter size does not depend on precision: 15 words per RepCount plus 5, plus
 				// the length of LogTable. With RepCount = 3 and a 32-entry table: 3 * 15 + 5 + 32
 				// = 82.
-				return (long)(RepCount * 15 + 5 + LogTable.Length);
+				return RepCount * 15 + 5 + LogTable.Length;
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
 				{
 					return 0L;
 				}
-				return (long)base.BlockSize;
+				return BlockSize;
 			}
 		}
 

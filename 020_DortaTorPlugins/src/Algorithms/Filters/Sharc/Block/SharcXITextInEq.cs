@@ -230,7 +230,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sharc.Block
                 }
                 // The BlockSize cast fits the long return type; the value is not checked against
                 // zero or a negative.
-                return (long)BlockSize;
+                return BlockSize;
             }
         }
 

@@ -290,7 +290,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         // BlockSize is cast to long before it is negated. If it is unsigned,
                         // negating it directly would wrap instead of giving, say, -64 for a block
                         // of 64.
-                        code.AppendLine("m13 = " + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
+                        code.AppendLine("m13 = " + (-BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
                         code.AppendLine(" LCNTR = " + RepCount.ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_134 UNTIL LCE;");
                         code.AppendLine(" .INIT _i_54: 0.0;");
                         code.AppendLine("    MODIFY(I6, M13);");
@@ -402,7 +402,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sharc.Block
                         code.AppendLine(Uid + "_i_94: DM(M13, I6) = F12;");
                         // As in generateCode, BlockSize is negated as a long so that the modifier
                         // value stays negative.
-                        code.AppendLine("m13 = " + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
+                        code.AppendLine("m13 = " + (-BlockSize).ToString(CultureInfo.InvariantCulture) + ";");
                         code.AppendLine(" LCNTR = " + RepCount.ToString(CultureInfo.CurrentCulture) + ", DO " + Uid + "_i_134 UNTIL LCE;");
                         code.AppendLine(" .INIT _i_54: 0.0;");
                         code.AppendLine("    MODIFY(I6, M13);");

@@ -171,7 +171,7 @@ namespace DortaTor.Plugins.Algorithms.IO.Sharc.Sample
                     result.AppendLine("/codeconcat/");
                     // The channel index is formatted with the current culture, and
                     // moreInfoDefinition follows the "=" sign.
-                    result.AppendLine("// i" + i.ToString((IFormatProvider)CultureInfo.CurrentCulture) + "=" + moreInfoDefinition + ";");
+                    result.AppendLine("// i" + i.ToString(CultureInfo.CurrentCulture) + "=" + moreInfoDefinition + ";");
                     result.AppendLine("B0 = B4;");
                     result.AppendLine("L0 = L4;");
                     result.AppendLine("M6 = 1;");

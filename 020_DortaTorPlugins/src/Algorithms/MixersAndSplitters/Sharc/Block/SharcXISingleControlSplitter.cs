@@ -208,7 +208,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             result.AppendLine("                                              // RAMP_DATA is 64 bit aligned");
             // PM count is RepCount, formatted with the current culture. Uid is appended so each
             // instance gets its own RAMP_DATA label.
-            result.AppendLine("PM(" + RepCount.ToString((IFormatProvider)CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + ";");
+            result.AppendLine("PM(" + RepCount.ToString(CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + ";");
             result.AppendLine("                                              // pData0-(RAMP_DATA_BLOCK_LENGTH + INDEX_SHIFT + pData0) 16 fractional word, sample output, 32 bit MSB left justified");
             result.AppendLine("                                              // index for I0, M0, L0, B0 registers is stored here");
             result.AppendLine("// val_rampdone " + moreInfoDefinition + ";");
@@ -216,7 +216,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             result.AppendLine("   // Setup Working Area");
             // Working-area count is BlockSize / 4 - 1 in integer division. For example, BlockSize
             // 64 gives 15 and BlockSize 3 gives -1.
-            result.AppendLine("PM(" + (BlockSize / 4 - 1).ToString((IFormatProvider)CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + " + INDEX_SHIFT;");
+            result.AppendLine("PM(" + (BlockSize / 4 - 1).ToString(CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + " + INDEX_SHIFT;");
             result.AppendLine();
             result.AppendLine("   JUMP scsr_ramp;");
             result.AppendLine();
@@ -229,7 +229,7 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             result.AppendLine(Uid + "_DONE:");
             result.AppendLine("   // Save Ramp Value For Next Time");
             // The register number is the negated pin count, so 4 pins writes "r-4".
-            result.AppendLine("// r" + (-1 * _pinDefinitions.Count).ToString((IFormatProvider)CultureInfo.CurrentCulture) + "=" + moreInfoDefinition + ";");
+            result.AppendLine("// r" + (-1 * _pinDefinitions.Count).ToString(CultureInfo.CurrentCulture) + "=" + moreInfoDefinition + ";");
             if (generateSharc46xIntComments)
                 result.AppendLine("// no active channels");
             return result.ToString();
@@ -292,19 +292,19 @@ namespace DortaTor.Plugins.Algorithms.MixersAndSplitters.Sharc.Block
             result.AppendLine("   L2 = 0;                                                // restore mode 1");
             // First PM count is RepCount. The second one below uses BlockSize / 2, so BlockSize 64
             // gives 32.
-            result.AppendLine("PM(" + RepCount.ToString((IFormatProvider)CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + ";");
+            result.AppendLine("PM(" + RepCount.ToString(CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + ";");
             result.AppendLine("   m14 = 0;");
             result.AppendLine("                                              // pData0-(RAMP_DATA_BLOCK_LENGTH + INDEX_SHIFT + pData0) 16 fractional word, sample output, 32 bit MSB left justified");
             result.AppendLine("                                              // index for I0, M0, L0, B0 registers is stored here");
             result.AppendLine("// val_rampdone " + moreInfoDefinition + ";");
-            result.AppendLine("PM(" + (BlockSize / 2).ToString((IFormatProvider)CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + ";");
+            result.AppendLine("PM(" + (BlockSize / 2).ToString(CultureInfo.CurrentCulture) + ") = RAMP_DATA" + Uid + ";");
             result.AppendLine("   r13 = m6;                                              // this is a pointer to the control and ramp data");
             result.AppendLine("   m12 = r13;                                             // so we can store ramp value correctly");
             result.AppendLine(Uid + "_CONTROL_FUNCTION_PC:");
             result.AppendLine(Uid + "_DONE:");
             result.AppendLine("   // Save Ramp Value For Next Time");
             // Register number is -RepCount - 1, so RepCount 3 writes "r-4".
-            result.AppendLine("// r" + (-RepCount - 1).ToString((IFormatProvider)CultureInfo.CurrentCulture) + "=" + moreInfoDefinition + ";");
+            result.AppendLine("// r" + (-RepCount - 1).ToString(CultureInfo.CurrentCulture) + "=" + moreInfoDefinition + ";");
             if (generateSharc46xIntComments)
                 result.AppendLine("// no active channels");
             result.AppendLine(".ENDMOD;");

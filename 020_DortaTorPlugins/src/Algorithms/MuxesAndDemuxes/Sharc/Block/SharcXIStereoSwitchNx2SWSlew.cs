@@ -358,7 +358,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
             c.AppendLine();
             // The cast to long happens before negation, so the block size is negated as a 64-bit
             // value; BlockSize 64 emits "-64" followed by the start text.
-            c.AppendLine((-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + start + ";");
+            c.AppendLine((-BlockSize).ToString(CultureInfo.InvariantCulture) + start + ";");
             c.AppendLine(start + ";");
             c.AppendLine(this.Uid);
             c.AppendLine();

@@ -311,9 +311,9 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             // The lower bound is the negated BlockSize; the cast to long comes before negation
             // because negating the unsigned value directly would not give a negative number. With
             // BlockSize 64 this writes -64.
-            stringBuilder.AppendLine("\tORAM_Min_0\t\t\t" + (-(long)this.BlockSize).ToString(CultureInfo.InvariantCulture) + "\t\"" + t + "\"");
+            stringBuilder.AppendLine("\tORAM_Min_0\t\t\t" + (-this.BlockSize).ToString(CultureInfo.InvariantCulture) + "\t\"" + t + "\"");
             // Same bound as ORAM_Min_0, one line per output, so both outputs carry the same range.
-            stringBuilder.AppendLine("\tORAM_Min_1\t\t\t" + (-(long)this.BlockSize).ToString(CultureInfo.InvariantCulture) + "\t\"" + t + "\"");
+            stringBuilder.AppendLine("\tORAM_Min_1\t\t\t" + (-this.BlockSize).ToString(CultureInfo.InvariantCulture) + "\t\"" + t + "\"");
             stringBuilder.AppendLine("\tInterface A");
             stringBuilder.AppendLine("// ");
             // The html flag only adds one more comment line here, so the two variants differ in

@@ -187,10 +187,10 @@ namespace DortaTor.Plugins.Algorithms.NorraTor.Sharc.Block
             code.AppendLine("");
             // The cast to long comes before negation because negating a uint would stay unsigned;
             // for BlockSize 64 this writes "-64", then suffix and a semicolon.
-            code.AppendLine("" + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + "" + suffix + ";");
+            code.AppendLine("" + (-BlockSize).ToString(CultureInfo.InvariantCulture) + "" + suffix + ";");
             // This repeats the line above, so the same negated block size and suffix appear twice
             // in a row.
-            code.AppendLine("" + (-(long)BlockSize).ToString(CultureInfo.InvariantCulture) + "" + suffix + ";");
+            code.AppendLine("" + (-BlockSize).ToString(CultureInfo.InvariantCulture) + "" + suffix + ";");
             code.AppendLine("");
             code.AppendLine("");
             // Only the 46x variant gets this extra empty line, so every later line sits one line

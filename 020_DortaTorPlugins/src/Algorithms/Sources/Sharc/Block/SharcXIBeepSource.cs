@@ -35,62 +35,62 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Block
         /// </summary>
         public long SizeState32Mem
         {
-            get { return (long)0x2L; }
+            get { return 0x2L; }
         }
 
         public long SizeState48Mem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeParamMem
         {
-            get { return (long)0x3L; }
+            get { return 0x3L; }
         }
 
         public long SizeCirc32Mem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeCirc48Mem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeSIMDCirc32Mem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeScratchMem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeScratchExtPreMem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeScratchMemPM
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeTableMem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeState32BMem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public long SizeState32CMem
         {
-            get { return (long)0x0L; }
+            get { return 0x0L; }
         }
 
         public EAlgorithmSource SourceType

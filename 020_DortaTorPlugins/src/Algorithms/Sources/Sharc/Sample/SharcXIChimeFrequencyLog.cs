@@ -143,7 +143,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sharc.Sample
                 result.AppendLine("		SE = 0;");
                 // The cast goes to BasePlugin for Name. Both calls here land on this class's
                 // override, which gives "SharcXIChimeFrequencyLog".
-                result.AppendLine("    		I3 = da_" + ((BasePlugin)this).Name + "_0;      // pointer to Log flags in pm(I7,M7)");
+                result.AppendLine("    		I3 = da_" + this.Name + "_0;      // pointer to Log flags in pm(I7,M7)");
                 result.AppendLine("    		M6 = 1;");
                 result.AppendLine("    		m5 = 6;");
                 // I7 is loaded with the "da_" + Uid + "_PM" symbol. This name is built from Uid,
