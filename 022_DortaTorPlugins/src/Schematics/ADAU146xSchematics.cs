@@ -551,7 +551,7 @@ namespace DortaTor.Plugins.Schematics
 
                 foreach (var property in registerBlock.Properties)
                 {
-                    ((ICollection<KeyValuePair<string, object>>)eepromResult.Properties).Add(property);
+                    eepromResult.Properties.Add(property);
                 }
 
                 eepromResult.PayloadType = registerBlock.PayloadType;
@@ -955,7 +955,7 @@ namespace DortaTor.Plugins.Schematics
         {
             // The whole array fits below the page end, so it is written in one block. If the
             // address is tagged with delay, that block is bracketed by paging switches.
-            if (((long)addrInfo.Address + param.Values.Count) <= this.GetDataPageSize())
+            if ((addrInfo.Address + param.Values.Count) <= this.GetDataPageSize())
             {
                 if ((int)addrInfo.AddressProperties.FirstOrDefault(a => a.Name.Equals("delay", StringComparison.CurrentCulture)).Value == 1)
                 {

@@ -581,7 +581,7 @@ namespace DortaTor.Plugins.Schematics
             if (_assembler.ErrorMgr.NumErrors != 0)
             {
                 string ErrorsWarningsWebLink = $"{_assembler.ErrorMgr.NumErrors} Errors, {_assembler.ErrorMgr.NumWarnings} Warnings";
-                ((BaseCompileResult)compileresult).CompileErrors.AddError(Uid, ErrorsWarningsWebLink);
+                compileresult.CompileErrors.AddError(Uid, ErrorsWarningsWebLink);
 
             }
         }

@@ -1254,7 +1254,7 @@ namespace DortaTor.Plugins.Schematics
                     if (_slotAssignments.Any(x => x.Key == ownerUid))
                     {
                         int releasedSlot = _slotAssignments.Single(x => x.Key == ownerUid).Value;
-                        ((ICollection<KeyValuePair<string, int>>)_slotAssignments).Remove(_slotAssignments.Single(x => x.Key == ownerUid));
+                        _slotAssignments.Remove(_slotAssignments.Single(x => x.Key == ownerUid));
                         monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                         {
                             Name = "SlotCount",
@@ -1273,7 +1273,7 @@ namespace DortaTor.Plugins.Schematics
                             if (slot.Value > releasedSlot)
                             {
                                 int newSlot = slot.Value - 1;
-                                ((ICollection<KeyValuePair<string, int>>)_slotAssignments).Remove(slot);
+                                _slotAssignments.Remove(slot);
                                 _slotAssignments.Add(slot.Key, newSlot);
                                 monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                                 {
@@ -1303,8 +1303,8 @@ namespace DortaTor.Plugins.Schematics
                     {
                         KeyValuePair<string, int> ownerSlot = _slotAssignments.Single(x => x.Key == ownerUid);
                         KeyValuePair<string, int> occupiedSlot = _slotAssignments.Single(x => x.Value == slotIndex);
-                        ((ICollection<KeyValuePair<string, int>>)_slotAssignments).Remove(ownerSlot);
-                        ((ICollection<KeyValuePair<string, int>>)_slotAssignments).Remove(occupiedSlot);
+                        _slotAssignments.Remove(ownerSlot);
+                        _slotAssignments.Remove(occupiedSlot);
                         _slotAssignments.Add(ownerSlot.Key, occupiedSlot.Value);
                         _slotAssignments.Add(occupiedSlot.Key, ownerSlot.Value);
                         monitoredProperties.UpdatedProperties.Add(new PluginProperty()
@@ -1383,7 +1383,7 @@ namespace DortaTor.Plugins.Schematics
                 bool allMatched = true;
                 foreach (PluginProperty updatedProperty in args.UpdatedProperties)
                 {
-                    if ((object)updatedProperty != null)
+                    if (updatedProperty != null)
                     {
                         byte[] ValueArray = (byte[])updatedProperty.Value;
                         // The bytes are reversed in place on the property's own array before they
@@ -1474,7 +1474,7 @@ namespace DortaTor.Plugins.Schematics
                         UpdateDirection = EPropertyUpdateDirection.Samelevel
                     });
                 }
-                if ((object)DM1TargetPack != null)
+                if (DM1TargetPack != null)
                 {
                     monitoredProperties.UpdatedProperties.Add(new PluginProperty()
                     {

@@ -636,7 +636,7 @@ namespace DortaTor.Plugins.Schematics
                         PropertyType = global::DortaTor.TypeDefinitions.Plugins.EPluginPropertyType.PluginSpecific,
                         UpdateDirection = global::DortaTor.TypeDefinitions.Plugins.EPropertyUpdateDirection.Samelevel,
             });
-            ((global::DortaTor.TypeDefinitions.Plugins.BasePlugin)this).Configure(this, evnt);
+            this.Configure(this, evnt);
         }
     }
 }

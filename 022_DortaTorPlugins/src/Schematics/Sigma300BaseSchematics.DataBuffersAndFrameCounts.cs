@@ -68,7 +68,7 @@ namespace DortaTor.Plugins.Schematics
                             moduleInstructionCounts[linkedEntry.CellName] = linkedEntry.InstructionCount;
 
                         if (linkedEntry.RecursiveCalls > 0)
-                            moduleRecursiveCalls[linkedEntry.CellName] = (long)linkedEntry.RecursiveCalls;
+                            moduleRecursiveCalls[linkedEntry.CellName] = linkedEntry.RecursiveCalls;
                     }
                 }
             }
@@ -122,7 +122,7 @@ namespace DortaTor.Plugins.Schematics
                             moduleInstructionCounts[linkedEntry.CellName] = linkedEntry.InstructionCount;
 
                         if (linkedEntry.RecursiveCalls > 0)
-                            moduleRecursiveCalls[linkedEntry.CellName] = (long)linkedEntry.RecursiveCalls;
+                            moduleRecursiveCalls[linkedEntry.CellName] = linkedEntry.RecursiveCalls;
                     }
                 }
 

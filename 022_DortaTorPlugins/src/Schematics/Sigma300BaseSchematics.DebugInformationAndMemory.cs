@@ -94,7 +94,7 @@ mem_info = kvp.Value
 };
 dm1DebugLines.Add(line);
 }
-address = (int)(kvp.Value.address + DspInfo.DM1StartAddress);
+address = kvp.Value.address + DspInfo.DM1StartAddress;
 string name = kvp.Value.module.Name + kvp.Value.name;
 t_dm1AddressMap.Add(name, (uint)address);
 }

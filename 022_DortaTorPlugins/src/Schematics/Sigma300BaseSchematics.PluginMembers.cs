@@ -238,7 +238,7 @@ namespace DortaTor.Plugins.Schematics
                 }
                 _memoryAllocator = null;
 
-                _assembler = new Assembler((IDSPDescription)DspInfo);
+                _assembler = new Assembler(DspInfo);
                 _assembler.PipelineCheckEnbable = true;
                 _assembler.IsMultiRate = ismultirate;
                 _assembler.FixedSafeLoadAddress = fixedSafeLoadAddress;
@@ -307,7 +307,7 @@ namespace DortaTor.Plugins.Schematics
                     PopulateSigmaStudioProperties();
                     gCompileResult.AddressMap.Clear();
                     foreach (var item in SetAllAlgorithmMemory(algorithms, gCompileResult.DSPParamTables))
-                        ((ICollection<KeyValuePair<string, AddressInfo>>)gCompileResult.AddressMap).Add(item);
+                        gCompileResult.AddressMap.Add(item);
 
                     Populate_Parameters(gCompileResult.SchematicParameters, gCompileResult.AddressMap);
                     SaveSafeLoadInfo(gCompileResult);
@@ -496,7 +496,7 @@ namespace DortaTor.Plugins.Schematics
                         };
 
                         // try to group
-                        for (int k = 0; k < (int)maxSafeloadSize && ((i + k) < items.Count); k++)
+                        for (int k = 0; k < maxSafeloadSize && ((i + k) < items.Count); k++)
                         {
                             var wp = items.Values.ElementAt(i + k);
                             if (addressMap.ContainsKey(wp.ModuleId + wp.Name))
@@ -526,7 +526,7 @@ namespace DortaTor.Plugins.Schematics
                         data.FormByteArray();
                         SplitIntoSafeloads(data, tuneData, info);
                     }
-                    i = i + (int)maxSafeloadSize;
+                    i = i + maxSafeloadSize;
                 }
             }
 
@@ -546,7 +546,7 @@ namespace DortaTor.Plugins.Schematics
                     RegisterByteLength = 4,
                     AddressByteLength = 2
                 };
-                foreach (var value in (rwp as NumericArrayParameter).Values)
+                foreach (var value in rwp.Values)
                 {
                     data.Values.Add(value);
                 }

@@ -80,7 +80,7 @@ namespace DortaTor.Plugins.Schematics
                 // The companion write targets the block's destination, so it advances by the same
                 // offset as the values copied into the data block, e.g. source 0x1000 with block
                 // size 5 gives 0x1000, 0x1005, 0x100A.
-                fs.Values.Add((double)(i.Address + by));
+                fs.Values.Add(i.Address + by);
                 UpdateSafeLoadAddressLength(fs, @do.Values.Count, s);
                 fs.Properties.Add(Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(308984), 0);
                 fs.FormByteArray();

@@ -467,10 +467,10 @@ namespace Sigma300 {
 
             // All percentages are rounded up to whole percent. Instruction size and PM both divide
             // by ProgMemSize.
-            double DmUsePct = 100.0 * Math.Round((float)DM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
-            double PmUsePct = 100.0 * Math.Round((double)PMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
-            double Dm1UsePct = 100.0 * Math.Round((double)DM1TotalSample / (float)CoreInfo.DM1Size + 0.005, 2);
-            double Pm1UsePct = 100.0 * Math.Round((double)ParamTotalSample / (float)CoreInfo.ProgMemSize + 0.005, 2);
+            double DmUsePct = 100.0 * Math.Round(DM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
+            double PmUsePct = 100.0 * Math.Round(PMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
+            double Dm1UsePct = 100.0 * Math.Round((double)DM1TotalSample / CoreInfo.DM1Size + 0.005, 2);
+            double Pm1UsePct = 100.0 * Math.Round((double)ParamTotalSample / CoreInfo.ProgMemSize + 0.005, 2);
             // The single-rate budget uses the configured Fs, which defaults to 48000. Example:
             // MaxMips 1000 gives 1000 * 44100 / 48000 ≈ 918.75 instructions per sample.
             double totalInstcount = CoreInfo.MaxMips * 44100.0 / Fs;
@@ -749,10 +749,10 @@ namespace Sigma300 {
                     }
                 }
 
-                double dmUsePctFB = 100.0 * Math.Round((float)blockDM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
-                double pmUsePctFB = 100.0 * Math.Round((double)blockPMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
-                double dm1UsePctFB = 100.0 * Math.Round((double)blockDM1TotalSample / (float)CoreInfo.DM1Size + 0.005, 2);
-                double pm1UsePctFB = 100.0 * Math.Round((double)blockParamTotalSample / (float)CoreInfo.ProgMemSize + 0.005, 2);
+                double dmUsePctFB = 100.0 * Math.Round(blockDM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
+                double pmUsePctFB = 100.0 * Math.Round(blockPMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
+                double dm1UsePctFB = 100.0 * Math.Round((double)blockDM1TotalSample / CoreInfo.DM1Size + 0.005, 2);
+                double pm1UsePctFB = 100.0 * Math.Round((double)blockParamTotalSample / CoreInfo.ProgMemSize + 0.005, 2);
                 // The block budget is the per-sample budget times BlockSize. Example: 918.75 with
                 // a block size of 64 gives 58800 instructions per block.
                 double totalInstcountFB = totalInstcount * BlockSize;
@@ -779,7 +779,7 @@ namespace Sigma300 {
                 retString.Add("Total Blocks (%)".PadRight(30, ' ') + (instCycleUsePctFB.ToString() + "%").PadRight(10, ' ') + (pmUsePctFB.ToString() + "%").PadRight(10, ' ') + (dmUsePctFB.ToString() + "%").PadRight(8, ' ') + (dm1UsePctFB.ToString() + "%").PadRight(8, ' ') + pm1UsePctFB.ToString() + "%");
                 // The block count is the rounded number of blocks of instructions, with a minimum
                 // of 1.
-                int blockCount = (int)Math.Max((float)blockTotalSample / (float)BlockSize + 0.5f, 1f);
+                int blockCount = (int)Math.Max(blockTotalSample / (float)BlockSize + 0.5f, 1f);
                 retString.Add(String.Format("Blocks/Slot: {0}", blockCount));
                 OutputExtra.Add("Blocks/Slot: " + blockCount.ToString() + " (block-rate modules)");
                 Estimate.Add(new ResourceVariables {
@@ -1314,10 +1314,10 @@ namespace Sigma300 {
                         }
                     }
 
-                    double DmUsePct = 100.0 * Math.Round((float)DM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
-                    double PmUsePct = 100.0 * Math.Round((double)PMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
-                    double Dm1UsePct = 100.0 * Math.Round((double)DM1TotalSample / (float)CoreInfo.DM1Size + 0.005, 2);
-                    double Pm1UsePct = 100.0 * Math.Round((double)ParamTotalSample / (float)CoreInfo.ProgMemSize + 0.005, 2);
+                    double DmUsePct = 100.0 * Math.Round(DM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
+                    double PmUsePct = 100.0 * Math.Round(PMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
+                    double Dm1UsePct = 100.0 * Math.Round((double)DM1TotalSample / CoreInfo.DM1Size + 0.005, 2);
+                    double Pm1UsePct = 100.0 * Math.Round((double)ParamTotalSample / CoreInfo.ProgMemSize + 0.005, 2);
                     // This is the instruction budget per sample at this region's rate. It scales
                     // MaxMips by 44100 / fs, so halving the rate doubles the budget. Example:
                     // MaxMips 1000 at 88200 Hz gives 500 instructions per sample.
@@ -1603,10 +1603,10 @@ namespace Sigma300 {
                         }
                     }
 
-                    double dmUsePctFB = 100.0 * Math.Round((float)DM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
-                    double pmUsePctFB = 100.0 * Math.Round((double)PMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
-                    double dm1UsePctFB = 100.0 * Math.Round((double)DM1TotalSample / (float)CoreInfo.DM1Size + 0.005, 2);
-                    double pm1UsePctFB = 100.0 * Math.Round((double)ParamTotalSample / (float)CoreInfo.ProgMemSize + 0.005, 2);
+                    double dmUsePctFB = 100.0 * Math.Round(DM0TotalSample / (float)CoreInfo.DM0Size + 0.005, 2);
+                    double pmUsePctFB = 100.0 * Math.Round(PMTotalSample / (double)CoreInfo.ProgMemSize + 0.005, 2);
+                    double dm1UsePctFB = 100.0 * Math.Round((double)DM1TotalSample / CoreInfo.DM1Size + 0.005, 2);
+                    double pm1UsePctFB = 100.0 * Math.Round((double)ParamTotalSample / CoreInfo.ProgMemSize + 0.005, 2);
                     double totalInstcount = CoreInfo.MaxMips * 44100.0 / currentfs;
                     // A block-rate region runs once per block, so its budget is the per-sample
                     // budget times the block size. Example: 500 per sample with a block size of 64

@@ -1004,7 +1004,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
         protected override List<string> DefaultBlockEndCode()
         {
             List<string> rv = new List<string>();
-            rv.Add(string.Format(@"M4=@goRead{0}_{1};M5=1;m4=5;l4=0;l5=0;b5=i5;NOP;dm(I7,M5)=AX0;dm(I4,M4)=AX0;dm(I6,M5)=AY0;dm(I4,M4)=AY0;dm(I0,M5)=AR;dm(I4,M4)=AR;", (int)_activeSamplingRate, (int)_activeBlockSize));
+            rv.Add(string.Format(@"M4=@goRead{0}_{1};M5=1;m4=5;l4=0;l5=0;b5=i5;NOP;dm(I7,M5)=AX0;dm(I4,M4)=AX0;dm(I6,M5)=AY0;dm(I4,M4)=AY0;dm(I0,M5)=AR;dm(I4,M4)=AR;", (int)_activeSamplingRate, _activeBlockSize));
 
             if (numRates > 2)
             {

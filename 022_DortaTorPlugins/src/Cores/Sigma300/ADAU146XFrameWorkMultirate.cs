@@ -896,7 +896,7 @@ namespace DortaTor.Plugins.Cores.Sigma300
                 if ((ActiveSamplingRate == 48000.0) && (Rates.Key == 44100.0))
                 {
                     int SlowerRate = (int)Rates.Key;
-                    int BlockSize = (int)Math.Round(ActiveSamplingRate / (double)SlowerRate);
+                    int BlockSize = (int)Math.Round(ActiveSamplingRate / SlowerRate);
                     // previous quantity of bit reverse copy stages
                     Code.Add(".segment/pm seg_init;");
                     Code.Add(String.Format("\tIO(PWAIT7) = {0};//{0} pm wait states for flash boot, zero for RAM boot", SlowerRate));
@@ -971,10 +971,10 @@ namespace DortaTor.Plugins.Cores.Sigma300
                     if (Rates.Key != ActiveSamplingRate && Rates.Value.Count > 0)
                     {
                         int SlowerRate = (int)Rates.Key;
-                        int BlockSize = (int)Math.Round(ActiveSamplingRate / (double)SlowerRate);
+                        int BlockSize = (int)Math.Round(ActiveSamplingRate / SlowerRate);
 
                         //non commomn rate, only 16bit bit rev done here
-                        if ((ActiveSamplingRate / (double)SlowerRate * 10 % 10) == 0.0)
+                        if ((ActiveSamplingRate / SlowerRate * 10 % 10) == 0.0)
                         {
                             // previous quantity of bit reverse copy stages
 

@@ -135,7 +135,7 @@ namespace Sigma300Core.Statistics
                     }
                     else
                     {
-                        this.InstructionCycles += (long)(loopInfo.Cycles * loopInfo.Iterations);
+                        this.InstructionCycles += loopInfo.Cycles * loopInfo.Iterations;
                     }
                 }
             }

@@ -45,7 +45,7 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             // yields indexes 0, 1 and 2; zero or negative adds none.
             for (int index = 0; index < slavecount; ++index)
             {
-                code.Add((object)(Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(528290) + (object)index + Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(376388)));
+                code.Add(Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(528290) + index + Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(376388));
                 code.Add(Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(22318));
             }
             code.Add(Rq8aQTaDPyj55XI775.vBPaytykltxI7e2QgV.CrqjlSgfS7P(29034));

@@ -53,11 +53,11 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.SubRoutines
             _code.Add($".param/pm/ct/dpc pData_w_i = write_ibuf + 4 * cbuf_i;");
 
             byte[] iicDMensetupSettings = new byte[4];
-            int Divider = (int)(294896700); // Safeload rate.
+            int Divider = 294896700; // Safeload rate.
             if (!bSPI) {
 
                 // Integer division of a fixed constant gives the same divider for every speed.
-                int clkdiv = ((int)(Divider / 10000000));
+                int clkdiv = Divider / 10000000;
 
                 // Bytes are filled from the high index down. These values are computed but never
                 // added to _code.

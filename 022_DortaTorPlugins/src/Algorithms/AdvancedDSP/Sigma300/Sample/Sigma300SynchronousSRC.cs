@@ -77,7 +77,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
                 // Strictly lower studio rates add an input switch select and a multichannel line
                 // for each output pin. Higher rates are handled by the else branch, and so are
                 // equal ones, even though equal rates return before the converter script.
-                if ((long)FS < MasterCaseFS)
+                if (FS < MasterCaseFS)
                 {
                     for (var i = 0; i < _pinDefinitions.Count; i++)
                     {
@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
 
                 // With equal rates, only the pass-through wiring is emitted and the converter
                 // script is skipped.
-                if ((long)FS == MasterCaseFS)
+                if (FS == MasterCaseFS)
                 {
                     code.AppendLine(string.Format(CodeNode._safeload, Uid));
 
@@ -168,7 +168,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
 
                 // A higher studio rate than MasterCaseFS takes the output-rate branch. A lower one
                 // takes the input-rate branch, which also writes FSMAX.
-                if ((long)FS > MasterCaseFS)
+                if (FS > MasterCaseFS)
                 {
                     //INITIALISATION
                     code.AppendLine("MOD_SAMPLING_RATE_CONVERTER_BUILTIN_ALG0_MUTEN_ADDR=0;");
@@ -482,7 +482,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP.Sigma300.Sample
             // _rateDivider and _coeffBits change only for a pair listed in the switches. Any other
             // combination, or equal rates, leaves the values from the previous Code read in place,
             // and both start at 0.
-            if ((long)FS != MasterCaseFS)
+            if (FS != MasterCaseFS)
             {
                 if (FSi == 48000)
                 {

@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
                 codeBuilder.AppendLine(@".ENTRY");
                 // BlockSize / 2 is integer division, and the cast truncates the logarithm. For
                 // example, BlockSize 64 gives 32, log2 is 5, and the line is 19.
-                codeBuilder.AppendLine(string.Format("{0}", 24 - (int)Math.Log((double)(BlockSize / 2), 2))); //samplerate
+                codeBuilder.AppendLine(string.Format("{0}", 24 - (int)Math.Log(BlockSize / 2, 2))); //samplerate
                 codeBuilder.AppendLine(@"$REVERB_CONTROL");
 
                 // Targets are handled in groups of four. Each group gets its own TYPE/SOURCE lines

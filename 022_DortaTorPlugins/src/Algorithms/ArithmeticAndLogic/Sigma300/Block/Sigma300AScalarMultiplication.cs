@@ -95,7 +95,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sigma300.Block
 
                 //algotihm code
                 codeBuilder.AppendLine(@".ENTRY");
-                codeBuilder.AppendLine(string.Format("{0}", 24 - (int)Math.Log((double)(BlockSize / 4), 2))); //samplerate
+                codeBuilder.AppendLine(string.Format("{0}", 24 - (int)Math.Log(BlockSize / 4, 2))); //samplerate
 
                 // Targets are processed in pairs, and each pair gets its own mixer block and
                 // globals.

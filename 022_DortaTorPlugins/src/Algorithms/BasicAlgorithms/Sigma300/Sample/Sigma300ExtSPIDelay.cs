@@ -93,8 +93,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             get
             {
                 int spikhz = SpeedKhz;
-                int spinumaddbytes = (int)SPIAddressBytes;
-                int ramnumaddbytes = (int)AddressBytes;
+                int spinumaddbytes = SPIAddressBytes;
+                int ramnumaddbytes = AddressBytes;
                 int readinstruct = ReadInstruction;
                 int csnum = SlaveSelect;
                 int writeinstruct = WriteInstruction;

@@ -24,7 +24,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
             // Registers an "Integer Bits" property with a default of 1 through the same Configure
             // path that later pin updates use.
             PluginPropertyChangedEventArgs e = new PluginPropertyChangedEventArgs();
-            e.NewProperties.Add(new PluginProperty() { Name = "Integer Bits", Value = 1, PropertyUsage = EPropertyUsage.UserSetting, Description = "Log2 of number of ADSP-21469| cores.", ItemSource = (IList<object>)BaseAlgorithm.GenerateUIntCollection(1, 20) });
+            e.NewProperties.Add(new PluginProperty() { Name = "Integer Bits", Value = 1, PropertyUsage = EPropertyUsage.UserSetting, Description = "Log2 of number of ADSP-21469| cores.", ItemSource = BaseAlgorithm.GenerateUIntCollection(1, 20) });
             this.Configure(this, e);
         }
 
@@ -157,7 +157,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                         IsSource = false,
                         IsEnabled = true,
                         RelativePosition = new Position(0.0, (i + 1) * stepY),
-                        ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
                     e.NewPins.Add(new PinDefinition()
@@ -169,7 +169,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                         IsSource = true,
                         IsEnabled = true,
                         RelativePosition = new Position(1.0, 0.5),
-                        ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
                 }
@@ -185,7 +185,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                         IsSource = false,
                         IsEnabled = true,
                         RelativePosition = new Position(0.0, (i + 1) * stepY),
-                        ChannelName = PluginHelper.RegisterName((IPlugin)new AudioChannel()),
+                        ChannelName = PluginHelper.RegisterName(new AudioChannel()),
                         type = typeof(IChannel)
                     });
                 }

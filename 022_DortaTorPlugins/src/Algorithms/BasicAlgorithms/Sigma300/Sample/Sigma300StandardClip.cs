@@ -47,8 +47,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 // RepCount entries. For example, RepCount 3 reads pins 0 to 5.
                 for (var ch = 0; ch < 2 * RepCount; ch = ch + 2)
                 {
-                    code.Add(@"compute " + Uid + _pinDefinitions[(Int32)ch].Name + ";");
-                    code.Add(@"compute " + Uid + _pinDefinitions[(Int32)(ch + 1)].Name + ";");
+                    code.Add(@"compute " + Uid + _pinDefinitions[ch].Name + ";");
+                    code.Add(@"compute " + Uid + _pinDefinitions[ch + 1].Name + ";");
                 }
 
                 code.Add(string.Format(@"&{0}_clipLevel_GAIN_L(!) = @decibel2linear_{0};", Uid));
@@ -65,29 +65,29 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     case 0:
                         for (var ch = 0; ch < 2 * RepCount; ch = ch + 2)
                         {
-                            code.Add(@"switch_node " + Uid + _pinDefinitions[(Int32)ch].Name + " -> output_node;");
+                            code.Add(@"switch_node " + Uid + _pinDefinitions[ch].Name + " -> output_node;");
                             code.Add("@INTERPOLATION_OFF;");
                             code.Add(@"xpoint _clipLevel -> mul_node;");
                             code.Add("@INTERPOLATION_OFF;");
-                            code.Add(@"mul_node output_node " + Uid + _pinDefinitions[(Int32)(ch + 1)].Name + ";");
+                            code.Add(@"mul_node output_node " + Uid + _pinDefinitions[ch + 1].Name + ";");
                         }
                         break;
                     case 1:
                         for (var ch = 0; ch < 2 * RepCount; ch = ch + 2)
                         {
-                            code.Add(@"switch_node " + Uid + _pinDefinitions[(Int32)ch].Name + " -> output_node;");
+                            code.Add(@"switch_node " + Uid + _pinDefinitions[ch].Name + " -> output_node;");
                             code.Add("@INTERPOLATION_OFF;");
                             code.Add(@"xpoint _clipLevel -> mul_node;");
                             // Modes 1 and 2 add the mux(0.0) line into output_node that mode 0
                             // lacks.
                             code.Add(@"mux(0.0) -> output_node;");
-                            code.Add(@"mul_node output_node " + Uid + _pinDefinitions[(Int32)(ch + 1)].Name + ";");
+                            code.Add(@"mul_node output_node " + Uid + _pinDefinitions[ch + 1].Name + ";");
                         }
                         break;
                     case 2:
                         for (var ch = 0; ch < 2 * RepCount; ch = ch + 2)
                         {
-                            code.Add(@"switch_node " + Uid + _pinDefinitions[(Int32)ch].Name + " -> output_node;");
+                            code.Add(@"switch_node " + Uid + _pinDefinitions[ch].Name + " -> output_node;");
                             code.Add("@INTERPOLATION_OFF;");
                             // Mode 2 alone routes add_node through the clip level and adds a
                             // second @INTERPOLATION_OFF before the output.
@@ -96,7 +96,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                             code.Add(@"mux(0.0) -> output_node;");
                             code.Add(@"add_node output_node;");
                             code.Add("@INTERPOLATION_OFF;");
-                            code.Add(@"mul_node output_node " + Uid + _pinDefinitions[(Int32)(ch + 1)].Name + ";");
+                            code.Add(@"mul_node output_node " + Uid + _pinDefinitions[ch + 1].Name + ";");
                         }
                         break;
                 }

@@ -48,8 +48,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
 
                 for (var ch = 0; ch < 2 * RepCount; ch = ch + 2)
                 {
-                    code.Add(@"compute " + Uid + _pinDefinitions[(Int32)ch].Name + ";");
-                    code.Add(@"compute " + Uid + _pinDefinitions[(Int32)(ch + 1)].Name + ";");
+                    code.Add(@"compute " + Uid + _pinDefinitions[ch].Name + ";");
+                    code.Add(@"compute " + Uid + _pinDefinitions[ch + 1].Name + ";");
                 }
 
                 // Only cubic_tuneKnee is bound here. TuneHardAttack is registered but not
@@ -65,7 +65,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                 // needed.
                 for (var ch = 0; ch < 2 * RepCount; ch = ch + 2)
                 {
-                    code.Add(@"switch_node " + Uid + _pinDefinitions[(Int32)ch].Name + " -> output_node;");
+                    code.Add(@"switch_node " + Uid + _pinDefinitions[ch].Name + " -> output_node;");
                     code.Add(@"@INTERPOLATION_OFF;");
                     code.Add(@"mux(0.0) -> output_node;");
                     code.Add(@"switch_node -> dac1 _det;");
@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sigma300.Sample
                     code.Add(@"@INTERPOLATION_ON;");
                     code.Add(@"decibel2linear(0.02) -> dac2 _clipLevel_GAIN;");
                     code.Add(@"@INTERPOLATION_OFF;");
-                    code.Add(@"mul_node " + Uid + _pinDefinitions[(Int32)(1 + ch)].Name + ";");
+                    code.Add(@"mul_node " + Uid + _pinDefinitions[1 + ch].Name + ";");
                 }
 
                 code.Add(@"@END;");

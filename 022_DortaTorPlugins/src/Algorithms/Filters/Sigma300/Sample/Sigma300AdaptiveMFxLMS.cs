@@ -78,7 +78,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             // Reports the count saved by the last code generation. Before any generation the field
             // still holds 0.
-            return (Int64)this.workingMemoryOfAlgorithm;
+            return this.workingMemoryOfAlgorithm;
         }
 
         /// <summary>

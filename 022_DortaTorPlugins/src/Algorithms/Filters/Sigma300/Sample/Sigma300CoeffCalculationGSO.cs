@@ -242,7 +242,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 
                     // The stage count parameter is registered with range 1–16, which matches
                     // MaxStages.
-                    AddNumericParam(item.Name, true, 1, 16, (double)_numStages);
+                    AddNumericParam(item.Name, true, 1, 16, _numStages);
 
                     // When the stage count grows, all stages up to the new count are checked.
                     // Properties are created only for prefixes that do not exist yet, so stages
@@ -277,7 +277,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                     
                     else if (item.Name.Contains(FILTER_HELPER_N0_TEXT_FOR_PROPERTIES))
                 {                   
-                    AddNumericParam(item.Name, true, 0, 0, (double)Convert.ToInt32(item.Value, CultureInfo.CurrentCulture));
+                    AddNumericParam(item.Name, true, 0, 0, Convert.ToInt32(item.Value, CultureInfo.CurrentCulture));
                 }
                 else if (item.Name.Contains(FILTER_HELPER_BYPASSENABLE_TEXT_FOR_PROPERTIES) || item.Name.Contains(FILTER_HELPER_SINBASS_TEXT_FOR_PROPERTIES))
                 {

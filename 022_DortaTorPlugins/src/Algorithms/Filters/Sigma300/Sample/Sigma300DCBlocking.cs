@@ -52,26 +52,26 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
                 // this getter throws.
                 return BaseAlgorithm.ArrayListToString(new ArrayList()
         {
-          (object) string.Concat((object) this._sAdiInPinType, (object) this.Uid),
-          (object) "[N] -> 1.0",
-          (object) string.Concat((object) this._sAdiInPinType, (object) this.Uid, (object) ".slew_status_write"),
-          (object) string.Concat((object) this._sRegister, (object) this.Uid, (object) _pinDefinitions[0].Name, (object) ",1.0"),
-          (object) "SpeedAdjust_enable_dc.slew_cycle_count_write",
-          (object) string.Concat((object) this._sRegister, (object) this.Uid, (object) _pinDefinitions[1].Name, (object) ",1.0"),
-          (object) string.Format("{0}{1},1", (object) this._sADAU145XMemoryBlock, (object) this.Uid),
-          (object) this._sADAU145XMemoryBlock,
-          (object) ".cycle_count_write",
-          (object) "1",
-          (object) this._sADAU145XMemoryBlock,
-          (object) ".slew_mode_write",
-          (object) "0",
-          (object) string.Concat((object) "alpha,", (object) this.Uid, (object) ",Alpha"),
-          (object) string.Concat((object) "dec_helper,", (object) this.Uid, (object) _pinDefinitions[0].Name, (object) ",DCBlocking_alpha_a1_b2_sr1_mr1"),
-          (object) this._sADAU145XDataTypePlugin,
-          (object) " ch19 = dm(gh(i0,dec_helper+(dm(i0,alpha)*mr0)))",
-          (object) ".data",
-          (object) string.Concat((object) this._sRegister, (object) this.Uid, (object) _pinDefinitions[1].Name, (object) ", 1"),
-          (object) "SpeedAdjust_enable_dc.slew_cycle_count_write"
+           string.Concat( _sAdiInPinType, (object) this.Uid),
+           "[N] -> 1.0",
+           string.Concat( _sAdiInPinType,  Uid, (object) ".slew_status_write"),
+           string.Concat( _sRegister,  Uid,  _pinDefinitions[0].Name, (object) ",1.0"),
+           "SpeedAdjust_enable_dc.slew_cycle_count_write",
+           string.Concat( _sRegister,  Uid,  _pinDefinitions[1].Name, (object) ",1.0"),
+           string.Format("{0}{1},1",  _sADAU145XMemoryBlock,  Uid),
+           _sADAU145XMemoryBlock,
+           ".cycle_count_write",
+           "1",
+           _sADAU145XMemoryBlock,
+           ".slew_mode_write",
+           "0",
+           string.Concat( "alpha,",  Uid, (object) ",Alpha"),
+           string.Concat( "dec_helper,",  Uid,  _pinDefinitions[0].Name, (object) ",DCBlocking_alpha_a1_b2_sr1_mr1"),
+           _sADAU145XDataTypePlugin,
+           " ch19 = dm(gh(i0,dec_helper+(dm(i0,alpha)*mr0)))",
+           ".data",
+           string.Concat( _sRegister,  Uid,  _pinDefinitions[1].Name, (object) ", 1"),
+           "SpeedAdjust_enable_dc.slew_cycle_count_write"
         });
             }
         }

@@ -18,7 +18,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         {
             get
             {
-                return Convert.ToInt32(Enumerable.Single<PluginProperty>((IEnumerable<PluginProperty>)this.PluginProperties, (Func<PluginProperty, bool>)(t => t.Name == "Filter Length")).Value);
+                return Convert.ToInt32(Enumerable.Single<PluginProperty>(this.PluginProperties, t => t.Name == "Filter Length").Value);
             }
         }
 

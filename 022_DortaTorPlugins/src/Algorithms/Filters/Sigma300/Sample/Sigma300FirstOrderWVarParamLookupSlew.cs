@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample {
                 ArrayList code = new ArrayList();
 
                 // print uid/block name (avoid double quotes)
-                code.Add(string.Format("// '{0}' ({1})", ((BasePlugin)this).Name, Uid));
+                code.Add(string.Format("// '{0}' ({1})", this.Name, Uid));
 
                 List<string> outputTargets = new List<string>();
                 List<string> outputs = new List<string>(); // populated PinName for each output

@@ -28,7 +28,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
     {
       // Reads the COMP_MODE property by case-insensitive name; Single throws if the property is
       // absent or present more than once.
-      return Convert.ToString(Enumerable.Single<PluginProperty>((IEnumerable<PluginProperty>)this.PluginProperties, (Func<PluginProperty, bool>)(x => x.Name.Equals("COMP_MODE", StringComparison.CurrentCultureIgnoreCase))).Value, (IFormatProvider)CultureInfo.CurrentCulture);
+      return Convert.ToString(Enumerable.Single<PluginProperty>(this.PluginProperties, x => x.Name.Equals("COMP_MODE", StringComparison.CurrentCultureIgnoreCase)).Value, CultureInfo.CurrentCulture);
     }
 
     public override string Name
@@ -52,7 +52,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
       base.Configure(sender, args);
       // Recomputes only when a new or updated property belongs to this instance, so edits to other
       // blocks do not retrigger tuning.
-      if (Enumerable.Any<PluginProperty>((IEnumerable<PluginProperty>)args.NewProperties, (Func<PluginProperty, bool>)(x => x.OwnerUid == this.Uid)) || Enumerable.Any<PluginProperty>((IEnumerable<PluginProperty>)args.UpdatedProperties, (Func<PluginProperty, bool>)(x => x.OwnerUid == this.Uid)))
+      if (Enumerable.Any<PluginProperty>(args.NewProperties, x => x.OwnerUid == this.Uid) || Enumerable.Any<PluginProperty>(args.UpdatedProperties, x => x.OwnerUid == this.Uid))
         this.ComputeAndTuneNotify();
     }
 
@@ -97,7 +97,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         // it.
         if (this.getAlgortihým().ToLower(CultureInfo.CurrentCulture) == "interpolation")
         {
-          stringBuilder.AppendLine(string.Format("\n.var/dm {0}_func_lin_table[] = \n", (object)this.Uid));
+          stringBuilder.AppendLine(string.Format("\n.var/dm {0}_func_lin_table[] = \n", this.Uid));
           stringBuilder.AppendLine("{");
           stringBuilder.AppendLine("\t/* number of entries */ " + this.RepCount.ToString() + ",");
           // One pointer entry per table, named ord_table_0 to ord_table_(RepCount-1), in the same
@@ -115,7 +115,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             stageCounts.Add(this.GendataArrCalc()[index][0].Count / 5);
           double num1 = 0.0;
           for (int index = 0; index < stageCounts.Count; ++index)
-            num1 += (double) stageCounts[index];
+            num1 += stageCounts[index];
           // All four table lengths are the total stage count times five coefficients, so they stay
           // equal; 3 tables of 4 stages give 60 for each.
           double num2 = num1 * 5.0;
@@ -211,7 +211,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         }
         else
         {
-          stringBuilder.AppendLine(string.Format("\n.var/dm {0}_func_lin_table[] = \n", (object)this.Uid));
+          stringBuilder.AppendLine(string.Format("\n.var/dm {0}_func_lin_table[] = \n", this.Uid));
           stringBuilder.AppendLine("{");
           stringBuilder.AppendLine("\t/* number of entries */ " + this.RepCount.ToString() + ",");
           for (int index = 0; index < this.RepCount; ++index)
@@ -224,7 +224,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
             stageCounts.Add(this.GendataArrCalc()[index][0].Count / 5);
           double num1 = 0.0;
           for (int index = 0; index < stageCounts.Count; ++index)
-            num1 += (double) stageCounts[index];
+            num1 += stageCounts[index];
           double num2 = num1 * 5.0;
           stringBuilder.AppendLine("\t/* target_table_length */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
           stringBuilder.AppendLine("\t/* gain_table_length */ " + num2.ToString(CultureInfo.InvariantCulture) + ",");
@@ -354,7 +354,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
         int num = 0;
         for (int index = 0; index < this.GendataArrCalc().Count; ++index)
           num += this.GendataArrCalc()[index][0].Count / 5;
-        return (long) num;
+        return num;
       }
       catch
       {

@@ -29,7 +29,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 			get
 			{
 				StringBuilder code = new StringBuilder();
-				code.AppendLine(string.Format("# Module {0}", (object)this.Uid));
+				code.AppendLine(string.Format("# Module {0}", this.Uid));
 				code.AppendLine("delta = 1");
 				code.AppendLine("DL 0x1e00");
 				code.AppendLine("alg0 TRACKING" + this.Uid + ".TRACK_METHOD 1");
@@ -46,7 +46,7 @@ namespace DortaTor.Plugins.Algorithms.Filters.Sigma300.Sample
 				code.AppendLine("alg0 TRACKING" + this.Uid + ".FILTER_BANDWIDTH 5e-3");
 				code.AppendLine("alg0_" + this.Uid + this._pinDefinitions[2].Name + ",");
 				code.AppendLine("#\r\n#");
-				code.AppendLine(string.Format("# Module {0}", (object)this.Uid));
+				code.AppendLine(string.Format("# Module {0}", this.Uid));
 				code.AppendLine("#\r\n#Memories:");
 				code.AppendLine("	MAC {");
 				code.AppendLine("	}");

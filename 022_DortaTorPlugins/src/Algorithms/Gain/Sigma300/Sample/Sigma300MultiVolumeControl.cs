@@ -88,7 +88,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
             {
                 // RepCount - i stays positive inside the loop, so dataLen is always 1 to 4 and the
                 // switch default only handles the full four-channel block.
-                int dataLen = (int)System.Math.Min(RepCount - i, 4);
+                int dataLen = System.Math.Min(RepCount - i, 4);
 
                 for (int j = 0; j < dataLen; j++)
                 {
@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.Algorithms.Gain.Sigma300.Sample
             // final block for the remainder.
             for (int i = 0; i < RepCount; i += 4)
             {
-                int dataLen = (int)System.Math.Min(RepCount - i, 4);
+                int dataLen = System.Math.Min(RepCount - i, 4);
 
                 // The width passed to readFractionalParameter equals dataLen, so a partial block
                 // reads only as many gain values as it has channels.

@@ -193,18 +193,18 @@ namespace DortaTor.Plugins.Algorithms.IO.Sigma300.Sample {
                  } else if(this_cp.speed_khz <= 800){
                      // 294896700 / 2400000 = 122, so byte 2 is 0x80 | 122 = 0xFA.
                      dsp_core_divider = (byte)(dsp_core_clock_ns/ 2400000);
-                     clock_bytes[3] = (byte)0x01;
+                     clock_bytes[3] = 0x01;
                      clock_bytes[2] = (byte)(0x80 | dsp_core_divider);
-                     clock_bytes[1] = (byte)0x01;
-                     clock_bytes[0] = (byte)0x01;
+                     clock_bytes[1] = 0x01;
+                     clock_bytes[0] = 0x01;
                  }
                  else{
                      // 294896700 / 2000000 = 147 (0x93). OR-ing 0x80 leaves it at 0x93.
                      dsp_core_divider = (byte)(dsp_core_clock_ns/2000000);
-                     clock_bytes[3] = (byte)0x01;
+                     clock_bytes[3] = 0x01;
                      clock_bytes[2] = (byte)(0x80 | dsp_core_divider);
-                     clock_bytes[1] = (byte)0x01;
-                     clock_bytes[0] = (byte)0x01;
+                     clock_bytes[1] = 0x01;
+                     clock_bytes[0] = 0x01;
                  }
                  
                  arList.Add(";delay for 400 Mhz control port clock");

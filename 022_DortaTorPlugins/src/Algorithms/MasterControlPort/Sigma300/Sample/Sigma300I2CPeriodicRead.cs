@@ -190,19 +190,19 @@
                   {
                       // 294896700 / 2400000 is 122, so byte 2 becomes 0x80 | 122, which is 0xFA.
                       outData = key/(2400000);
-                      varIxDblWord[3] = (byte)1;
+                      varIxDblWord[3] = 1;
                       varIxDblWord[2] = (byte)(0x80 | outData);
-                      varIxDblWord[1] = (byte)1;
-                      varIxDblWord[0] = (byte)1;
+                      varIxDblWord[1] = 1;
+                      varIxDblWord[0] = 1;
                   }
                   else
                   {
                       // 294896700 / 2000000 is 147, or 0x93, so byte 2 becomes 0x93.
                       outData = key/2000000;
-                      varIxDblWord[3] = (byte)1;
+                      varIxDblWord[3] = 1;
                       varIxDblWord[2] = (byte)(0x80 | outData);
-                      varIxDblWord[1] = (byte)1;
-                      varIxDblWord[0] = (byte)1;
+                      varIxDblWord[1] = 1;
+                      varIxDblWord[0] = 1;
                   }
                   
                   code.Add("MOV " + " " +"A1"+","+ "DM"+"(INT_CLK_CONSTANT" + Uid+")");

@@ -170,18 +170,18 @@ namespace DortaTor.Plugins.Algorithms.MasterControlPort.Sigma300.Sample
                     if(RepCount <= 800)
                     {
                         tempByte1 = bxClk / 2400000;
-                        tempBytes[3] = (byte)1;
+                        tempBytes[3] = 1;
                         tempBytes[2] = (byte)(0x80 | tempByte1);
-                        tempBytes[1] = (byte)(0x01);
-                        tempBytes[0] = (byte)(0x01);
+                        tempBytes[1] = 0x01;
+                        tempBytes[0] = 0x01;
                     }
                     else
                     {
                         tempByte1 = bxClk / 2000000;
-                        tempBytes[3] = (byte)1;
+                        tempBytes[3] = 1;
                         tempBytes[2] = (byte)(0x80 | tempByte1);
-                        tempBytes[1] = (byte)(0x01);
-                        tempBytes[0] = (byte)(0x01);
+                        tempBytes[1] = 0x01;
+                        tempBytes[0] = 0x01;
                     }
                     
                 }

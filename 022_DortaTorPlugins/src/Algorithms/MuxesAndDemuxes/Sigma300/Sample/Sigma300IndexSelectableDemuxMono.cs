@@ -134,7 +134,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                         break;
                     case "25 dB/Octave":
                     case "Instant":
-                        (_moduleParameters.Single((IParameter t) => t.Name == SLEW_TIME_PARAMETER_NAME) as NumericParameter).Value = (double)Convert.ToInt32(_pluginProperties.Single((PluginProperty t) => t.Name == SLEW_TIME).Value);
+                        (_moduleParameters.Single((IParameter t) => t.Name == SLEW_TIME_PARAMETER_NAME) as NumericParameter).Value = Convert.ToInt32(_pluginProperties.Single((PluginProperty t) => t.Name == SLEW_TIME).Value);
                         break;
                 }
             }
@@ -177,7 +177,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sigma300.Sample
                         break;
                     case "25 dB/Octave":
                     case "Instant":
-                        (_moduleParameters.Single((IParameter t) => t.Name == SLEW_TIME_PARAMETER_NAME) as NumericParameter).Value = (double)Convert.ToInt32(_pluginProperties.Single((PluginProperty t) => t.Name == SLEW_TIME).Value);
+                        (_moduleParameters.Single((IParameter t) => t.Name == SLEW_TIME_PARAMETER_NAME) as NumericParameter).Value = Convert.ToInt32(_pluginProperties.Single((PluginProperty t) => t.Name == SLEW_TIME).Value);
                         break;
                 }
             }

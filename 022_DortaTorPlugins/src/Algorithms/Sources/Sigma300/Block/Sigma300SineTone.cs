@@ -167,7 +167,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Block
 
                     // GainMax / 2 is integer division done before the cast, so an odd value loses
                     // its half: 7 gives a MaxValue of 3.0.
-                    this._abstractedParameters.Add(new NumericParameter() { Name = addProperty.Name, Value = Convert.ToDouble(addProperty.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1.0, MaxValue = (Double)(GainMax / 2) });
+                    this._abstractedParameters.Add(new NumericParameter() { Name = addProperty.Name, Value = Convert.ToDouble(addProperty.Value, CultureInfo.CurrentCulture), ModuleId = Uid, MinValue = 1.0, MaxValue = GainMax / 2 });
                     this._abstractedParameters.Add(new NumericParameter()
                     {
 

@@ -219,7 +219,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                     this._abstractedParameters.Add(new NumericParameter
                     {
                         Name = property.Name,
-                        Value = (double)Convert.ToInt32(property.Value, CultureInfo.CurrentCulture),
+                        Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         MinValue = 1,
                         MaxValue = 14
@@ -349,7 +349,7 @@ namespace DortaTor.Plugins.Algorithms.Sources.Sigma300.Sample
                 // throws when there is no match.
                 if (property.Name.Equals(NumberOfChannels, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    (_abstractedParameters.Single(t => t.Name == property.Name) as NumericParameter).Value = (double)Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
+                    (_abstractedParameters.Single(t => t.Name == property.Name) as NumericParameter).Value = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
                     (_abstractedParameters.Single(t => t.Name == property.Name) as NumericParameter).ModuleId = Uid;
                     // Records the count before this update, so the add and remove ranges below
                     // cover only the channels that changed.
