@@ -36,7 +36,7 @@ namespace DortaTor.SigmaStudio.Commands
             m_sdkFacade = sdkFacade;
             m_shape = shape;
             m_targetUid = altCanvasName;
-            m_currUid = (shape as IBaseShapeModel).Uid;
+            m_currUid = shape.Uid;
         }
         public string Name
         {
@@ -45,7 +45,7 @@ namespace DortaTor.SigmaStudio.Commands
 
         public string ActionId
         {
-            get { return (m_shape as IBaseShapeModel).Uid; }
+            get { return m_shape.Uid; }
         }
 
         public AdiError Execute()
@@ -53,7 +53,7 @@ namespace DortaTor.SigmaStudio.Commands
             var result = m_sdkFacade.SwapAlternateShape(m_shape, m_targetUid);
             // After the swap, the shape that was replaced is read back as the last alternate; Undo
             // swaps to it. This depends on the swap appending the replaced shape at the end.
-            m_currUid = ((m_shape as IBaseShapeModel).GetAlternateShapes().Last() as IBaseShapeModel).Uid;
+            m_currUid = m_shape.GetAlternateShapes().Last().Uid;
             return result;
         }
 
@@ -61,7 +61,7 @@ namespace DortaTor.SigmaStudio.Commands
         {
             var result = m_sdkFacade.SwapAlternateShape(m_shape, m_currUid);
             // The mirror of Execute: redo targets the alternate that the undo just displaced.
-            m_targetUid = ((m_shape as IBaseShapeModel).GetAlternateShapes().Last() as IBaseShapeModel).Uid;
+            m_targetUid = m_shape.GetAlternateShapes().Last().Uid;
             return result;
         }
     }
@@ -97,7 +97,7 @@ namespace DortaTor.SigmaStudio.Commands
             m_altUid = altCanvasName;
             // Captured before removal. It is null when no alternate has that uid, and Undo then
             // passes null on.
-            m_removedShape = (shape as IBaseShapeModel).GetAlternateShapes().FirstOrDefault(t => (t as IBaseShapeModel).Uid == altCanvasName);
+            m_removedShape = shape.GetAlternateShapes().FirstOrDefault(t => t.Uid == altCanvasName);
         }
         public string Name
         {
@@ -106,7 +106,7 @@ namespace DortaTor.SigmaStudio.Commands
 
         public string ActionId
         {
-            get { return (m_shape as IBaseShapeModel).Uid; }
+            get { return m_shape.Uid; }
         }
 
         public AdiError Execute()

@@ -447,7 +447,7 @@ namespace DortaTor.SigmaStudio.Scripting
                 }
                 flag = false;
                 stringBuilder.Append("Stream: ");
-                stringBuilder.Append(this.Stream == null ? (object)"<null>" : (object)this.Stream.ToString());
+                stringBuilder.Append(this.Stream == null ? "<null>" : (object)this.Stream.ToString());
             }
             if (this.Tunnels != null && this.__isset.Tunnels)
             {
@@ -457,7 +457,7 @@ namespace DortaTor.SigmaStudio.Scripting
                 }
                 flag = false;
                 stringBuilder.Append("Tunnels: ");
-                stringBuilder.Append(this.Tunnels == null ? (object)"<null>" : (object)this.Tunnels.ToString());
+                stringBuilder.Append(this.Tunnels == null ? "<null>" : (object)this.Tunnels.ToString());
             }
             if (this.DestID != null && this.__isset.DestID)
             {
@@ -467,7 +467,7 @@ namespace DortaTor.SigmaStudio.Scripting
                 }
                 flag = false;
                 stringBuilder.Append("DestID: ");
-                stringBuilder.Append((object)this.DestID);
+                stringBuilder.Append(this.DestID);
             }
             stringBuilder.Append(")");
             return stringBuilder.ToString();

@@ -244,7 +244,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "SelfPowrdNodes";
           field.Type = TType.List;
-          field.ID = (short) 1;
+          field.ID = 1;
           oprot.WriteFieldBegin(field);
           // The element count goes out before the elements. The list must not change while it is
           // being written, or the count and the payload will disagree.
@@ -261,7 +261,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "BusPower";
           field.Type = TType.List;
-          field.ID = (short) 2;
+          field.ID = 2;
           oprot.WriteFieldBegin(field);
           oprot.WriteListBegin(new TList(TType.Double, this.BusPower.Count));
           using (List<double>.Enumerator enumerator = this.BusPower.GetEnumerator())
@@ -276,7 +276,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "NodePwrMax";
           field.Type = TType.Double;
-          field.ID = (short) 3;
+          field.ID = 3;
           oprot.WriteFieldBegin(field);
           oprot.WriteDouble(this.NodePwrMax);
           oprot.WriteFieldEnd();
@@ -285,7 +285,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "EnoughVin";
           field.Type = TType.Bool;
-          field.ID = (short) 4;
+          field.ID = 4;
           oprot.WriteFieldBegin(field);
           oprot.WriteBool(this.EnoughVin);
           oprot.WriteFieldEnd();
@@ -294,7 +294,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "VinMin";
           field.Type = TType.Double;
-          field.ID = (short) 5;
+          field.ID = 5;
           oprot.WriteFieldBegin(field);
           oprot.WriteDouble(this.VinMin);
           oprot.WriteFieldEnd();
@@ -303,7 +303,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "PwrMargin";
           field.Type = TType.Double;
-          field.ID = (short) 6;
+          field.ID = 6;
           oprot.WriteFieldBegin(field);
           oprot.WriteDouble(this.PwrMargin);
           oprot.WriteFieldEnd();
@@ -312,7 +312,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "PowStatus";
           field.Type = TType.Bool;
-          field.ID = (short) 7;
+          field.ID = 7;
           oprot.WriteFieldBegin(field);
           oprot.WriteBool(this.PowStatus);
           oprot.WriteFieldEnd();
@@ -343,7 +343,7 @@ namespace DortaTor.SigmaStudio.Scripting
           stringBuilder.Append(", ");
         flag = false;
         stringBuilder.Append("SelfPowrdNodes: ");
-        stringBuilder.Append((object) this.SelfPowrdNodes);
+        stringBuilder.Append(this.SelfPowrdNodes);
       }
       if (this.BusPower != null && this.__isset.BusPower)
       {
@@ -351,7 +351,7 @@ namespace DortaTor.SigmaStudio.Scripting
           stringBuilder.Append(", ");
         flag = false;
         stringBuilder.Append("BusPower: ");
-        stringBuilder.Append((object) this.BusPower);
+        stringBuilder.Append(this.BusPower);
       }
       if (this.__isset.NodePwrMax)
       {

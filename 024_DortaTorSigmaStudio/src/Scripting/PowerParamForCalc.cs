@@ -128,7 +128,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "PowerCalcSettings";
           field.Type = TType.List;
-          field.ID = (short) 1;
+          field.ID = 1;
           oprot.WriteFieldBegin(field);
           // Each element writes itself as a struct, so a null entry in the list would throw
           // partway through the field.
@@ -145,7 +145,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "bStandbyMode";
           field.Type = TType.Bool;
-          field.ID = (short) 2;
+          field.ID = 2;
           oprot.WriteFieldBegin(field);
           oprot.WriteBool(this.BStandbyMode);
           oprot.WriteFieldEnd();
@@ -172,7 +172,7 @@ namespace DortaTor.SigmaStudio.Scripting
           stringBuilder.Append(", ");
         flag = false;
         stringBuilder.Append("PowerCalcSettings: ");
-        stringBuilder.Append((object) this.PowerCalcSettings);
+        stringBuilder.Append(this.PowerCalcSettings);
       }
       if (this.__isset.bStandbyMode)
       {

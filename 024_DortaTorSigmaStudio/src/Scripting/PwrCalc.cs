@@ -126,7 +126,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "PwrOut";
           field.Type = TType.List;
-          field.ID = (short) 1;
+          field.ID = 1;
           oprot.WriteFieldBegin(field);
           oprot.WriteListBegin(new TList(TType.Struct, this.PwrOut.Count));
           using (List<PowerCalcOutPuts>.Enumerator enumerator = this.PwrOut.GetEnumerator())
@@ -141,7 +141,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "PwrSummary";
           field.Type = TType.Struct;
-          field.ID = (short) 2;
+          field.ID = 2;
           oprot.WriteFieldBegin(field);
           this.PwrSummary.Write(oprot);
           oprot.WriteFieldEnd();
@@ -165,7 +165,7 @@ namespace DortaTor.SigmaStudio.Scripting
           stringBuilder.Append(", ");
         flag = false;
         stringBuilder.Append("PwrOut: ");
-        stringBuilder.Append((object) this.PwrOut);
+        stringBuilder.Append(this.PwrOut);
       }
       if (this.PwrSummary != null && this.__isset.pwrSummary)
       {
@@ -174,7 +174,7 @@ namespace DortaTor.SigmaStudio.Scripting
         stringBuilder.Append("PwrSummary: ");
         // The null branch cannot be reached here, because the enclosing condition has already
         // excluded null.
-        stringBuilder.Append(this.PwrSummary == null ? (object) "<null>" : (object) this.PwrSummary.ToString());
+        stringBuilder.Append(this.PwrSummary == null ? "<null>" : (object) this.PwrSummary.ToString());
       }
       stringBuilder.Append(")");
       return stringBuilder.ToString();

@@ -116,7 +116,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "RegAddr";
           field.Type = TType.I32;
-          field.ID = (short) 1;
+          field.ID = 1;
           oprot.WriteFieldBegin(field);
           oprot.WriteI32(this.RegAddr);
           oprot.WriteFieldEnd();
@@ -125,7 +125,7 @@ namespace DortaTor.SigmaStudio.Scripting
         {
           field.Name = "RegVal";
           field.Type = TType.I32;
-          field.ID = (short) 2;
+          field.ID = 2;
           oprot.WriteFieldBegin(field);
           oprot.WriteI32(this.RegVal);
           oprot.WriteFieldEnd();
