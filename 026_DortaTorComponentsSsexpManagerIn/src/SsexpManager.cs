@@ -366,7 +366,7 @@ namespace DortaTor.Components.SsexpManagerInternals
             // own Add.
             foreach (KeyValuePair<string, AddressInfo> item in result.AddressMap)
             {
-                ((ICollection<KeyValuePair<string, AddressInfo>>)schematic.AddressMap).Add(item);
+                schematic.AddressMap.Add(item);
             }
 
             // Sequence data must be prepared before the Program check below, since that check
