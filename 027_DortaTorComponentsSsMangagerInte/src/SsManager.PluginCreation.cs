@@ -210,13 +210,13 @@ namespace DortaTor.Components.SsMangagerInternals
                 // after the replacement, it picks up the rewritten values.
                 SyncPluginProperties(plugin.PluginProperties, args.NewProperties);
 
-                ((IPlugin)plugin).ClearProperties();
+                plugin.ClearProperties();
                 // The id and label are set after ClearProperties, so the clear does not undo them.
                 plugin.SetUniqueID(shape.Uid);
                 plugin.SetLabel(shape.Label);
 
-                ((IPlugin)plugin).InterPlugInMessageEvent += ForwardInterPlugInMessage;
-                ((IPlugin)plugin).IntraPluginMessageEvent += RaiseIntraPluginMessage;
+                plugin.InterPlugInMessageEvent += ForwardInterPlugInMessage;
+                plugin.IntraPluginMessageEvent += RaiseIntraPluginMessage;
 
                 var algorithm = plugin as IAlgorithm;
 
@@ -246,10 +246,10 @@ namespace DortaTor.Components.SsMangagerInternals
                     }
                 }
 
-                ((IPlugin)plugin).Configure(this, args);
+                plugin.Configure(this, args);
 
-                ((IPlugin)plugin).PropertyChangedEvent += OnPluginPropertyChanged;
-                ((IPlugin)plugin).ChildChangedEvent += OnPluginChildChanged;
+                plugin.PropertyChangedEvent += OnPluginPropertyChanged;
+                plugin.ChildChangedEvent += OnPluginChildChanged;
                 // These handlers are attached after Configure, so any property change raised
                 // during Configure does not reach them.
                 plugin.ApplicationOperationEvent += OnApplicationOperation;
@@ -342,17 +342,17 @@ namespace DortaTor.Components.SsMangagerInternals
 
                 SyncPluginProperties(plugin.PluginProperties, args.NewProperties);
 
-                ((IPlugin)plugin).ClearProperties();
+                plugin.ClearProperties();
                 plugin.SetUniqueID(channel.Uid);
 
-                ((IPlugin)plugin).InterPlugInMessageEvent += ForwardInterPlugInMessage;
+                plugin.InterPlugInMessageEvent += ForwardInterPlugInMessage;
 
-                ((IPlugin)plugin).Configure(this, args);
+                plugin.Configure(this, args);
 
-                ((IPlugin)plugin).PropertyChangedEvent += OnPluginPropertyChanged;
-                ((IPlugin)plugin).ChildChangedEvent += OnPluginChildChanged;
+                plugin.PropertyChangedEvent += OnPluginPropertyChanged;
+                plugin.ChildChangedEvent += OnPluginChildChanged;
                 plugin.ApplicationOperationEvent +=  OnApplicationOperation;
-                ((IPlugin) plugin).IntraPluginMessageEvent += RaiseIntraPluginMessage;
+                plugin.IntraPluginMessageEvent += RaiseIntraPluginMessage;
 
                 var outputMessageEvent = plugin as IOutputMessageEventSource;
                 if (outputMessageEvent != null)
@@ -387,16 +387,16 @@ namespace DortaTor.Components.SsMangagerInternals
                                                                                                null,
                                                                                                null);
 
-                ((IPlugin)plugin).ClearProperties();
+                plugin.ClearProperties();
                 plugin.SetUniqueID(network.Uid);
 
-                ((IPlugin)plugin).InterPlugInMessageEvent += ForwardInterPlugInMessage;
+                plugin.InterPlugInMessageEvent += ForwardInterPlugInMessage;
 
-                ((IPlugin)plugin).Configure(this, args);
+                plugin.Configure(this, args);
 
-                ((IPlugin)plugin).PropertyChangedEvent += OnPluginPropertyChanged;
+                plugin.PropertyChangedEvent += OnPluginPropertyChanged;
                 plugin.ApplicationOperationEvent += OnApplicationOperation;
-                ((IPlugin) plugin).IntraPluginMessageEvent += RaiseIntraPluginMessage;
+                plugin.IntraPluginMessageEvent += RaiseIntraPluginMessage;
 
                 var outputMessageEvent = plugin as IOutputMessageEventSource;
                 if (outputMessageEvent != null)

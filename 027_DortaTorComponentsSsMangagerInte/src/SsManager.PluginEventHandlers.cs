@@ -294,7 +294,7 @@ namespace DortaTor.Components.SsMangagerInternals {
                     ICollection<object> receiveData = new Collection<object>();
                     // Only output pins are collected, and pins whose transfer function is null are
                     // included too.
-                    foreach (var output in ((IDiagramPlugin)visualPluginInstance).PinDefinitions.Where(pin => pin.IsSource)) {
+                    foreach (var output in visualPluginInstance.PinDefinitions.Where(pin => pin.IsSource)) {
                         receiveData.Add(output.TransferFunction);
                     }
 

@@ -262,7 +262,7 @@ namespace DortaTor.Components.SsMangagerInternals
                         // throws.
                         addPartnerShapes = false;
 
-                        ((BaseModelProperty)(shape as ShapeModel)).WritableProperties[StaticConstants.SampleShapes] = new List<string>();
+                        (shape as ShapeModel).WritableProperties[StaticConstants.SampleShapes] = new List<string>();
                     }
                 }
             }

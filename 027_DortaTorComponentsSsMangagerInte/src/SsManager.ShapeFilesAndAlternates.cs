@@ -446,7 +446,7 @@ namespace DortaTor.Components.SsMangagerInternals
         /// <param name="args">Changed Plugin Props such as new, updated and deleted</param>
         private void ApplyToPluginShapes(IModelProperty modelProperty, PluginPropertyChangedEventArgs args)
         {
-            var plugin = pluginManager.GetPluginInstance(((IBaseShapeModel)(modelProperty as IShapeModel)).Uid) as IDiagramPlugin;
+            var plugin = pluginManager.GetPluginInstance((modelProperty as IShapeModel).Uid) as IDiagramPlugin;
             if (plugin != null)
             {
                 var algorithm = plugin as IAlgorithm;
@@ -471,7 +471,7 @@ namespace DortaTor.Components.SsMangagerInternals
             var shape = sprjManager.GetShape(uid) as IShapeModel;
             if (shape != null)
             {
-                var plugin = pluginManager.GetPluginInstance((shape as IBaseShapeModel).Uid) as IDiagramPlugin;
+                var plugin = pluginManager.GetPluginInstance(shape.Uid) as IDiagramPlugin;
                 if (plugin != null)
                 {
                     InterPlugInMessageEventArgs args = new InterPlugInMessageEventArgs()

@@ -117,7 +117,7 @@ namespace DortaTor.Components.SsMangagerInternals
                     // WritableProperties.
                     if (property.Name.StartsWith(pair.Key, StringComparison.CurrentCulture))
                     {
-                        ((copiedModel as ShapeModel).WritableProperties as IDictionary<string, object>).Remove(property.Name);
+                        (copiedModel as ShapeModel).WritableProperties.Remove(property.Name);
                     }
                 }
             }
