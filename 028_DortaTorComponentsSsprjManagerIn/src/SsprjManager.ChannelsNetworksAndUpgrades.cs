@@ -228,7 +228,7 @@ namespace DortaTor.Components.SsprjManagerInternals
         private ICollection<IBaseShapeModel> CollectShapesWithPluginProperty(IShapeModel parent, string pluginId)
         {
             var foundChildShape = new Collection<IBaseShapeModel>();
-            foreach (ShapeModel shape in ((IBaseShapeModel)parent).GetShapes())
+            foreach (ShapeModel shape in parent.GetShapes())
             {
                 if (!shape.GetPluginProperties().Any(item => item.Name == pluginId))
                 {
@@ -350,7 +350,7 @@ namespace DortaTor.Components.SsprjManagerInternals
         /// </summary>
         private void UpgradeShapePlugins(IShapeModel shapeModel)
         {
-            foreach (var shape in ((IBaseShapeModel)shapeModel).GetShapes())
+            foreach (var shape in shapeModel.GetShapes())
             {
                 var foundPlugin = _pluginManager.GetPlugin(shape.PluginName);
                 // Only shapes whose plugin cannot be resolved are migrated, and only when a map

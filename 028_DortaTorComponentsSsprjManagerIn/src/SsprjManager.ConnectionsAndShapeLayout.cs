@@ -333,7 +333,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                     args.UpdatedProperties.Add(new PluginProperty
                     {
                         Name = Resources.SHAPESIZE_PROPERTY,
-                        OwnerUid = (shape as IBaseShapeModel).Uid,
+                        OwnerUid = shape.Uid,
                         PropertyType = EPluginPropertyType.PluginSpecific,
                         UpdateDirection = EPropertyUpdateDirection.Samelevel,
                         Value = newSize
@@ -396,10 +396,10 @@ namespace DortaTor.Components.SsprjManagerInternals
             if (ic != null && ic.InterfaceType.ToString(CultureInfo.InvariantCulture) == typeof(IPlatform).ToString())
             {
                 // This cast gives null if WritableShapes is not a List<ShapeModel>.
-                var list = (ic as BaseShapeModel).WritableShapes as List<ShapeModel>;
+                var list = ic.WritableShapes as List<ShapeModel>;
                 foreach (ShapeModel icModel in list)
                 {
-                    if ((icModel as BaseShapeModel).Uid == icUid)
+                    if (icModel.Uid == icUid)
                     {
                         ShapeModel temp;
                         // Moving the first entry up or the last entry down indexes outside the

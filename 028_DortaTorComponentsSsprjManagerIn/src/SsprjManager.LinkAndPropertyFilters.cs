@@ -311,7 +311,7 @@ namespace DortaTor.Components.SsprjManagerInternals
             /// </summary>
             internal bool HasLinkReferenceCommChannel(ICommChannelModel channel)
             {
-                return ((IChannelModel)channel).LinkReference.Any(LinkReferencePredicateCopy ?? (LinkReferencePredicateCopy = new Func<string, bool>(MatchesLinkUidCopy)));
+                return channel.LinkReference.Any(LinkReferencePredicateCopy ?? (LinkReferencePredicateCopy = new Func<string, bool>(MatchesLinkUidCopy)));
             }
 
             internal bool MatchesLinkUidCopy(string linkUid)
@@ -390,7 +390,7 @@ namespace DortaTor.Components.SsprjManagerInternals
 
             internal bool MatchesShapeUid(IShapeModel shape)
             {
-                return ((IBaseShapeModel)shape).Uid == ((IBaseShapeModel)Shape).Uid;
+                return shape.Uid == Shape.Uid;
             }
         }
 
@@ -471,12 +471,12 @@ namespace DortaTor.Components.SsprjManagerInternals
 
             internal bool MatchesShapeKey(KeyValuePair<string, IDictionary<string, object>> entry)
             {
-                return entry.Key == ((IBaseShapeModel)Shape).Uid;
+                return entry.Key == Shape.Uid;
             }
 
             internal bool MatchesShapeKeyCopy(KeyValuePair<string, IDictionary<string, object>> entry)
             {
-                return entry.Key == ((IBaseShapeModel)Shape).Uid;
+                return entry.Key == Shape.Uid;
             }
         }
 
@@ -566,12 +566,12 @@ namespace DortaTor.Components.SsprjManagerInternals
             /// </summary>
             internal bool MatchesChannelName(ICommChannelModel channel)
             {
-                return ((IChannelModel)channel).Name == ChannelName;
+                return channel.Name == ChannelName;
             }
 
             internal bool MatchesChannelNameCopy(ICommChannelModel channel)
             {
-                return ((IChannelModel)channel).Name == ChannelName;
+                return channel.Name == ChannelName;
             }
         }
 

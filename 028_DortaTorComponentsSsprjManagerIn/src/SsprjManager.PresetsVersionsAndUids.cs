@@ -317,7 +317,7 @@ namespace DortaTor.Components.SsprjManagerInternals
             // Each direct child of the diagram is added if it has the property itself. Otherwise
             // its nested shapes are searched, so a matching child hides any matching descendants
             // below it.
-            foreach (ShapeModel shape in  (ssprjModel.Diagram as IBaseShapeModel).GetShapes())
+            foreach (ShapeModel shape in  ssprjModel.Diagram.GetShapes())
             {
                 if (shape.GetPluginProperties().Any(p => p.Name == propertyName))
                 {
@@ -379,7 +379,7 @@ namespace DortaTor.Components.SsprjManagerInternals
             // A missing project is not an error here, and the returned error is always empty.
             if (ssprjModel != null)
             {
-                foreach (IShapeModel shape in (ssprjModel.Diagram as IBaseShapeModel).GetShapes())
+                foreach (IShapeModel shape in ssprjModel.Diagram.GetShapes())
                 {
                     // An unresolvable plugin name is reduced to the text before its first
                     // underscore and checked against the old names in the map tables. Whether or
@@ -430,7 +430,7 @@ namespace DortaTor.Components.SsprjManagerInternals
 
                     if (link != null)
                     {
-                        ((parentShape as ShapeModel).WriteableLinks as ICollection<LinkModel>).Remove(link as LinkModel);
+                        (parentShape as ShapeModel).WriteableLinks.Remove(link as LinkModel);
                     }
                 }
             }
@@ -715,7 +715,7 @@ namespace DortaTor.Components.SsprjManagerInternals
 
         private AdiError AddShapeToParent(BaseShapeModel destination, ShapeModel shape)
         {
-            (destination as BaseShapeModel).WritableShapes.Add(shape);
+            destination.WritableShapes.Add(shape);
             // Returns the validation result for the whole project, not only for the added shape.
             return ssprjModel.Validate(string.Empty);
         }

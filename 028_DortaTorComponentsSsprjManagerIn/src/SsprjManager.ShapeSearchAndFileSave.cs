@@ -151,14 +151,14 @@ namespace DortaTor.Components.SsprjManagerInternals
 							// nothing was found.
 							if (keyValueProperty.Count != 0)
 							{
-								presets.Add((item as IBaseShapeModel).Uid, keyValueProperty);
+								presets.Add(item.Uid, keyValueProperty);
 							}
 						}
 						else
 						{
 							if ((item as BaseShapeModel).PropertyPresets.Any(i => i.Key == uid))
 							{
-								presets.Add((item as IBaseShapeModel).Uid, (item as BaseShapeModel).PropertyPresets.FirstOrDefault(i => i.Key == uid).Value);
+								presets.Add(item.Uid, (item as BaseShapeModel).PropertyPresets.FirstOrDefault(i => i.Key == uid).Value);
 							}
 						}
 					}
