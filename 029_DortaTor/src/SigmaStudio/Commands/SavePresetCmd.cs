@@ -179,7 +179,7 @@ namespace DortaTor.SigmaStudio.Commands
                     // Matches by the full interface name as text, as given by Type.ToString.
                     if (iShape.InterfaceType == typeof(ISigmaStudioControl).ToString())
                     {
-                        resultShapes.Add(((IBaseShapeModel)iShape).Uid);
+                        resultShapes.Add(iShape.Uid);
                         continue;
                     }
 
