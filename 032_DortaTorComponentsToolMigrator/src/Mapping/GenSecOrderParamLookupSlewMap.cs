@@ -71,7 +71,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             // here yields null.
             return propertyName == "GainParameter"
                 ? Convert.ToInt32(parameters["InitialOutput"], CultureInfo.CurrentCulture)
-                : (object)null;
+                : null;
         }
     }
 }

@@ -70,7 +70,7 @@ namespace DortaTor.Components.ToolMigrator.Mapping
             }
             // The source key here is spelled "UseIntegercoeffs" with a lowercase c. The mapped
             // "useIntegerCoeffs" is a different key.
-            return propertyName == "InvertedUseIntegerCoeffs" ? !Convert.ToBoolean(parameters["UseIntegercoeffs"], CultureInfo.CurrentCulture) : (object)null;
+            return propertyName == "InvertedUseIntegerCoeffs" ? !Convert.ToBoolean(parameters["UseIntegercoeffs"], CultureInfo.CurrentCulture) : null;
         }
     }
 }
