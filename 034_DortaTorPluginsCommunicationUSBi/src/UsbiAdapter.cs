@@ -81,7 +81,7 @@ namespace DortaTor.Plugins.Communication.USBi
 
             int totalInPackBytes;
 
-            if ((ushort)format == (ushort)CommsFormat.I2C)
+            if (format == (ushort)CommsFormat.I2C)
                 totalInPackBytes = _maxDataBytes;
             else
                 totalInPackBytes = 0x1000;
@@ -137,8 +137,8 @@ namespace DortaTor.Plugins.Communication.USBi
             ushort latchVal = (ushort)((clatch << 8) | 0xFF);
             Val &= latchVal;
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestReadAddress;
 
             var bAddLen = byteAddress.Length;
@@ -156,7 +156,7 @@ namespace DortaTor.Plugins.Communication.USBi
                 return false;
             // A short pause after the address write is used only for I2C at the default 64-byte
             // packet size.
-            if (((ushort)format == (ushort)CommsFormat.I2C) && (_maxDataBytes == _i2cMaxDataBytes))
+            if ((format == (ushort)CommsFormat.I2C) && (_maxDataBytes == _i2cMaxDataBytes))
                 Thread.Sleep(1);
 
             // The address write is waited on first so the read that follows does not start before
@@ -166,8 +166,8 @@ namespace DortaTor.Plugins.Communication.USBi
                     return false;
 
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestRead;
             _controlEndPoint.Value = (ushort)(chipAddress >> 1);
             _controlEndPoint.Index = Val;
@@ -184,8 +184,8 @@ namespace DortaTor.Plugins.Communication.USBi
             if (!_isConnected || _controlEndPoint == null)
                 return false;
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestWrite;
             if (format == CommsFormat.SPI1p5)
                 _controlEndPoint.Value = command[0];
@@ -200,7 +200,7 @@ namespace DortaTor.Plugins.Communication.USBi
                 return false;
 
             int maxInLen;
-            if ((ushort)format == (ushort)CommsFormat.I2C)
+            if (format == (ushort)CommsFormat.I2C)
                 maxInLen = _maxDataBytes;
             else
                 maxInLen = 0x1000;
@@ -237,7 +237,7 @@ namespace DortaTor.Plugins.Communication.USBi
                    
                     // Between I2C chunks the caller-set split delay is applied; it stays 0 until
                     // SetSplitPackDelay is called.
-                    if ((ushort)format == (ushort)CommsFormat.I2C)
+                    if (format == (ushort)CommsFormat.I2C)
                         Thread.Sleep(_splitPackDelay);
 
                     // Advance by registers written: 60 payload bytes of 2-byte registers moves the
@@ -274,8 +274,8 @@ namespace DortaTor.Plugins.Communication.USBi
             if (_controlEndPoint == null)
                 return false;
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestResetDevice;
             _controlEndPoint.Value = 0;
             _controlEndPoint.Index = 0;
@@ -290,8 +290,8 @@ namespace DortaTor.Plugins.Communication.USBi
             if (_controlEndPoint == null)
                 return false;
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestResetToggle;
             _controlEndPoint.Value = (ushort)(bEnabled ? 1 : 0);
             _controlEndPoint.Index = 0;
@@ -306,8 +306,8 @@ namespace DortaTor.Plugins.Communication.USBi
             if (_controlEndPoint == null)
                 return false;
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestPowerBoard;
             _controlEndPoint.Value = (ushort)(bEnablePower ? 1 : 0);
             _controlEndPoint.Index = 0;
@@ -322,8 +322,8 @@ namespace DortaTor.Plugins.Communication.USBi
             if (_controlEndPoint == null)
                 return false;
 
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestEnableLed;
             _controlEndPoint.Value = (ushort)(bEnable ? 1 : 0);
             _controlEndPoint.Index = 0;
@@ -361,8 +361,8 @@ namespace DortaTor.Plugins.Communication.USBi
 
         private TransferStatus GetReadStatus(int chipAddress)
         {
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestReadStatus;
             _controlEndPoint.Value = (ushort)(chipAddress >> 1);
             _controlEndPoint.Index = 0x00;
@@ -378,8 +378,8 @@ namespace DortaTor.Plugins.Communication.USBi
 
         private TransferStatus GetWriteStatus(int chipAddress)
         {
-            _controlEndPoint.Target = (byte)CyConst.TGT_DEVICE;
-            _controlEndPoint.ReqType = (byte)CyConst.REQ_VENDOR;
+            _controlEndPoint.Target = CyConst.TGT_DEVICE;
+            _controlEndPoint.ReqType = CyConst.REQ_VENDOR;
             _controlEndPoint.ReqCode = _requestWriteStatus;
             _controlEndPoint.Value = (ushort)(chipAddress >> 1);
             _controlEndPoint.Index = 0x00;
