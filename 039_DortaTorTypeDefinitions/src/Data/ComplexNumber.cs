@@ -150,7 +150,7 @@ namespace DortaTor.TypeDefinitions.Data
 		{
 			bool bRes = false;
 			if ((object)arg1 == null || (object)arg2 == null)
-				return (object)arg1 == (object)arg2;
+				return arg1 == (object)arg2;
 			if (arg1.Imaginary == arg2.Imaginary && arg1.Real == arg2.Real)
 				bRes = true;
 

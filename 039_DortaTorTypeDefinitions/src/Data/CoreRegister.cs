@@ -89,7 +89,7 @@ namespace DortaTor.TypeDefinitions.Data
 				// BitValue comes from BitConverter.GetBytes, low byte first, so it is read from the end.
 				foreach (var bit in property.BitValue.Reverse())
 				{
-					bitvalue = (bitvalue << 0x08) + (uint)bit;
+					bitvalue = (bitvalue << 0x08) + bit;
 				}
 
 				// The shift uses this property's own length.
