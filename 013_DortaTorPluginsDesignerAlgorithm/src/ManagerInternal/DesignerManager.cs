@@ -7,6 +7,7 @@ using DortaTor.TypeDefinitions;
 using DortaTor.TypeDefinitions.Data;
 using DortaTor.TypeDefinitions.Plugins;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 
 using System;
 using System.Collections.Generic;
@@ -40,6 +41,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 			this.jsonSettingsWrite = new JsonSerializerSettings()
 			{
 				TypeNameHandling = TypeNameHandling.Auto,
+				SerializationBinder = new ProjectTypeBinder(),
 				Formatting = Formatting.Indented
 			};
 		}
@@ -1051,6 +1053,40 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ManagerInternal
 				DefaultValue = defaultValue
 			};
         }
+
+		/// <summary>
+		/// Resolves a "$type" only to the project model's own types, and to lists, collections,
+		/// dictionaries and arrays of them or of plain values; any other name fails the open.
+		/// </summary>
+		private sealed class ProjectTypeBinder : DefaultSerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = base.BindToType(assemblyName, typeName);
+				if (!IsProjectType(type))
+				{
+					throw new JsonSerializationException("Type '" + typeName + "' is not allowed in a designer project.");
+				}
+				return type;
+			}
+
+			private static bool IsProjectType(Type type)
+			{
+				if (type.IsArray)
+				{
+					return IsProjectType(type.GetElementType());
+				}
+				if (type.IsGenericType)
+				{
+					Type definition = type.GetGenericTypeDefinition();
+					return (definition == typeof(List<>) || definition == typeof(Collection<>) || definition == typeof(Dictionary<,>))
+						&& type.GetGenericArguments().All(IsProjectType);
+				}
+				return type.IsPrimitive || type == typeof(string) || type == typeof(object)
+					|| (type.Assembly == typeof(SsDesignerDom).Assembly
+						&& (type.Namespace == typeof(SsDesignerDom).Namespace || type.Namespace == typeof(ISsDesignerDom).Namespace));
+			}
+		}
 		#endregion //Internals
 
 		#region Constants
