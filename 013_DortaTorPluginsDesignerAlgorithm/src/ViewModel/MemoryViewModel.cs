@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Manager;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Model;
@@ -220,6 +221,13 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
     public class MemoryEntry : ViewModelBase
     {
+        /// <summary>
+        /// The only text a parsed formula may carry into the compiled check: numbers, variable
+        /// slots "[k]", arithmetic, Math members and the check's own muMemory, param (with a quoted
+        /// name), sum and sum2.
+        /// </summary>
+        private static readonly Regex FormulaPattern = new Regex(@"^(?>\s|\d+(?:\.\d+)?(?:[eE][-+]?\d+)?|\[\d+\]|[-+*/%^(),]|muMemory|param|sum2?|true|false|Math\.[A-Za-z]+|""\w*"")*$");
+
         private readonly IDictionary<string, double> _variables;
         private IList<string> _names;
         private IList<double> _values;
@@ -308,8 +316,8 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
             }
         }
         ";
-            var result = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, script);
-            this.IsValid = !result.Errors.HasErrors;
+            var result = input != null && FormulaPattern.IsMatch(input) ? new CSharpCodeProvider().CompileAssemblyFromSource(parameters, script) : null;
+            this.IsValid = result != null && !result.Errors.HasErrors;
             this.IsValidated = true;
 
             if (this.IsValid)
