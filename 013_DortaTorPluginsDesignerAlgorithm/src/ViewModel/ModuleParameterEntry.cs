@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Input;
 using DortaTor.Plugins.Designer.AlgorithmDesigner.Definition;
 using DortaTor.TypeDefinitions.Data;
@@ -16,6 +17,12 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 {
     public class ModuleParameterEntry : ViewModelBase
     {
+        /// <summary>
+        /// The only text a parsed formula may carry into the compiled computation: numbers,
+        /// variable slots "[k]", arithmetic and Math members.
+        /// </summary>
+        private static readonly Regex FormulaPattern = new Regex(@"^(?>\s|\d+(?:\.\d+)?(?:[eE][-+]?\d+)?|\[\d+\]|[-+*/%^(),]|Math\.[A-Za-z]+)*$");
+
         private readonly IDictionary<string, double> _variables;
         private readonly IDictionary<string, string> _buffers;
 
@@ -226,9 +233,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 
             CSharpCodeProvider provider = new CSharpCodeProvider();
 
-            _results = provider.CompileAssemblyFromSource(compilerParams, code);
+            _results = parsedString != null && FormulaPattern.IsMatch(parsedString) ? provider.CompileAssemblyFromSource(compilerParams, code) : null;
 
-            IsValid = !_results.Errors.HasErrors;
+            IsValid = _results != null && !_results.Errors.HasErrors;
             IsValidated = true;
         }
 
