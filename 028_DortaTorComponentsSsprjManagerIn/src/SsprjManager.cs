@@ -14,6 +14,7 @@ using DortaTor.TypeDefinitions.Events;
 using DortaTor.TypeDefinitions.Plugins;
 
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 
 namespace DortaTor.Components.SsprjManagerInternals
 {
@@ -44,11 +45,12 @@ namespace DortaTor.Components.SsprjManagerInternals
         private readonly double canvasHeight = 1080;
 
         /// <summary>
-        /// Serialization settings
+        /// Serialization settings; the binder reads back only the project's own types
         /// </summary>
         private readonly JsonSerializerSettings jsonSettings = new JsonSerializerSettings()
         {
             TypeNameHandling = TypeNameHandling.Auto,
+            SerializationBinder = new ProjectTypeBinder(),
             Formatting = Formatting.Indented
         };
 
@@ -695,5 +697,38 @@ namespace DortaTor.Components.SsprjManagerInternals
             }
         }
         #endregion
+
+        /// <summary>
+        /// Resolves a "$type" name only to a DortaTor type, a primitive or string, or an array or
+        /// System.Collections generic of those; any other name fails the read.
+        /// </summary>
+        private sealed class ProjectTypeBinder : DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = base.BindToType(assemblyName, typeName);
+                if (!IsProjectType(type))
+                {
+                    throw new JsonSerializationException("Type '" + typeName + "' is not allowed in a project file.");
+                }
+                return type;
+            }
+
+            private static bool IsProjectType(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsProjectType(type.GetElementType());
+                }
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                {
+                    Type definition = type.GetGenericTypeDefinition();
+                    return (IsProjectType(definition) || (definition.Namespace ?? string.Empty).StartsWith("System.Collections", StringComparison.Ordinal)) &&
+                           type.GetGenericArguments().All(IsProjectType);
+                }
+                return type.IsPrimitive || type == typeof(string) || type == typeof(decimal) ||
+                       (type.Namespace ?? string.Empty).StartsWith("DortaTor.", StringComparison.Ordinal);
+            }
+        }
     }
 }
