@@ -80,13 +80,13 @@ namespace DortaTor.Components.ComponentManagerInternals
                         }
                     }
                 }
-                // register dummy matlab if not registered
-                if (!_container.IsRegistered<IMatlabManager>())
-                {
-                    var matlabInterfaceManagerType = typeof(IMatlabManager);
-                    Register(matlabInterfaceManagerType, typeof(MatlabManagerDummy),
-                        _interfacesTypeAllowExtend[matlabInterfaceManagerType]);
-                }
+            }
+            // register dummy matlab if not registered
+            if (!_container.IsRegistered<IMatlabManager>())
+            {
+                var matlabInterfaceManagerType = typeof(IMatlabManager);
+                Register(matlabInterfaceManagerType, typeof(MatlabManagerDummy),
+                    _interfacesTypeAllowExtend[matlabInterfaceManagerType]);
             }
         }
         #endregion
