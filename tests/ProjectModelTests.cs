@@ -124,5 +124,19 @@ namespace DortaTor.Tests
             Assert.True(again.Passed, string.Join("; ", again.Errors));
             Assert.Equal(0.5, Gain(reopened, "Gain_1"));
         }
+
+        [Fact]
+        public void TypeNameOutsideTheProjectTypesIsRefused()
+        {
+            string path = Path.Combine(home, "typed.ssprj");
+            string typed = projectText.Replace("\"WritableProperties\": { \"Gain\": 0.5 }",
+                "\"WritableProperties\": { \"Gain\": 0.5, \"Note\": { \"$type\": \"System.Text.StringBuilder, mscorlib\" } }");
+            Assert.NotEqual(projectText, typed);
+            File.WriteAllText(path, typed);
+
+            var (_, project) = Open(path, out AdiError error);
+            Assert.False(error.Passed);
+            Assert.Null(project.Project);
+        }
     }
 }
