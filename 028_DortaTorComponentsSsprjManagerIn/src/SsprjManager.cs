@@ -227,7 +227,7 @@ namespace DortaTor.Components.SsprjManagerInternals
                 string fileText = File.ReadAllText(Path.GetFullPath(restorePath));
 
                 // convert the text to sysdef
-                this.ssprjModel = JsonConvert.DeserializeObject<SsprjModel>(fileText, this.jsonSettings);
+                this.ssprjModel = JsonConvert.DeserializeObject<SsprjModel>(fileText, this.jsonSettings) ?? throw new JsonSerializationException("Blank file");
                 this.ssprjModel.Name = Path.GetFileNameWithoutExtension(filePath);
 
                 // check if the file name contains the the resource filePath
