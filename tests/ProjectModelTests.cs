@@ -138,5 +138,16 @@ namespace DortaTor.Tests
             Assert.False(error.Passed);
             Assert.Null(project.Project);
         }
+
+        [Fact]
+        public void BlankProjectFileIsRefused()
+        {
+            string path = Path.Combine(home, "blank.ssprj");
+            File.WriteAllText(path, "");
+
+            Open(path, out AdiError error);
+            Assert.False(error.Passed);
+            Assert.Contains("Not an XML or blank file", error.Errors.Values);
+        }
     }
 }
