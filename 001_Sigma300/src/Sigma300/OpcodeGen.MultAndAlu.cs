@@ -176,6 +176,10 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         {
             /* Precise multiply */
             ri = fields["MULTIPLY_DUAL_P"];
+            if (null == ri)
+            {
+                return null;
+            }
             op = ri._opcode;
             op |=
                 encodeFieldEnum(inf, ri, "modp", precision); n++;
@@ -184,13 +188,11 @@ public partial class OpcodeGen : ErrorReporter, ISuperSyntaxFunctions {
         {
             /* 1.31 multiply */
             ri = fields["MULTIPLY_DUAL"];
+            if (null == ri)
+            {
+                return null;
+            }
             op = ri._opcode;
-        }
-        // This check comes after ri._opcode has already been read, so a missing dual-multiply
-        // template fails before reaching it.
-        if (null == ri)
-        {
-            return null;
         }
 
         op |=
