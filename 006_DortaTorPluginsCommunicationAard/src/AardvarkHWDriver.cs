@@ -109,16 +109,13 @@ namespace DortaTor.Plugins.Communication.Aardvark
             {
                 Name = packs[0].Name
             };
-            // Read data is copied back only into packages of HWWrite mode; the returned
+            // Read data is copied back into every package, in array order; the returned
             // package carries just the first name.
             int currentIndx = 0;
             for (int i = 0; i < packs.Length; i++)
             {
-                if (packs[i].Mode == EPackageMode.HWWrite)
-                {
-                    packs[i].Values = SubArray(arr, currentIndx, currentIndx + packs[i].Values.Count);
-                    currentIndx += packs[i].Values.Count;
-                }
+                packs[i].Values = SubArray(arr, currentIndx, currentIndx + packs[i].Values.Count);
+                currentIndx += packs[i].Values.Count;
 
 
             }
