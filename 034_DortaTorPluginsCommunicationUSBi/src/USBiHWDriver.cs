@@ -247,13 +247,10 @@ namespace DortaTor.Plugins.Communication.USBi
             int p = 0;
             for (int i = 0; i < packs.Length; i++)
             {
-                // Only ReadRequest-mode packages receive a slice. Slices are taken in array order, so the
+                // Every package receives its slice. Slices are taken in array order, so the
                 // offsets follow the order of the packs.
-                if (packs[i].Mode == EPackageMode.ReadRequest)
-                {
-                    packs[i].Values = ExtractPart(arrr, p, p + packs[i].Values.Count);
-                    p += packs[i].Values.Count;
-                }
+                packs[i].Values = ExtractPart(arrr, p, p + packs[i].Values.Count);
+                p += packs[i].Values.Count;
             }
 
             return temppackage;
