@@ -110,5 +110,33 @@ namespace DortaTor.Tests
                 SetAttached("Aardvark", "TotalPhase.AardvarkApi", true);
             }
         }
+
+        [Theory]
+        [InlineData("USBi", "2_I2C_3.3V", "hwInterface", EPackageMode.ReadRequest)]
+        [InlineData("Aardvark", "I2C", "hWdriver", EPackageMode.HWWrite)]
+        public void BatchReadGivesEveryPackageItsOwnBytes(string which, string pin, string driverField, EPackageMode mode)
+        {
+            var plugin = which == "USBi"
+                ? Create("DortaTor.Plugins.Communication.USBi", "DortaTor.Plugins.Communication.USBi.USBiPlugin")
+                : Aardvark();
+            Assert.True(plugin.Connect(EPartProtocol.I2C, "IC_0", 0x70, pin).Passed);
+            var first = Package(EPackageMode.MemWrite, 0x11, 0x22, 0x33, 0x44);
+            first.Address = 0x2000;
+            var second = Package(EPackageMode.MemWrite, 0x55, 0x66, 0x77, 0x88);
+            second.Address = 0x2100;
+            Assert.True(plugin.Send(first, pin));
+            Assert.True(plugin.Send(second, pin));
+
+            // the plug-in's driver, set up for this pin by the sends above
+            var driver = plugin.GetType().GetField(driverField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plugin);
+            var readFirst = Package(EPackageMode.MemWrite, 0, 0, 0, 0);
+            readFirst.Address = 0x2000;
+            var readSecond = Package(mode, 0, 0, 0, 0);
+            readSecond.Address = 0x2100;
+            driver.GetType().GetMethod("Read", new[] { typeof(TargetPackage[]) }).Invoke(driver, new object[] { new[] { readFirst, readSecond } });
+
+            Assert.Equal(new byte[] { 0x11, 0x22, 0x33, 0x44 }, readFirst.Values.ToArray());
+            Assert.Equal(new byte[] { 0x55, 0x66, 0x77, 0x88 }, readSecond.Values.ToArray());
+        }
     }
 }
