@@ -242,6 +242,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.ParamU
             {
                 SelectedControlIndex = ParamUpdateDictionary.Keys.SingleOrDefault();
             }
+            // A selected channel that was just removed gives way to the last channel left, so the
+            // setters never look up a removed entry.
+            else if (!string.IsNullOrEmpty(SelectedControlIndex) && !ParamUpdateDictionary.ContainsKey(SelectedControlIndex))
+            {
+                SelectedControlIndex = ControlIndex.LastOrDefault();
+            }
 
             SerialzeHelper();
         }
