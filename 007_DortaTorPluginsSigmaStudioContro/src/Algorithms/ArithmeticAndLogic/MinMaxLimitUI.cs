@@ -77,13 +77,15 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.ArithmeticAndLogic
         {
             if (sender is Minimized minMaxLimtMinimized)
             {
-                // Only names already held in _pluginProperties are reported; SingleOrDefault
-                // throws if two entries share a name.
-                var objR = _pluginProperties.SingleOrDefault(t => t.Name == e.PropertyName);
+                // The view's names are mapped to the host's, as Configure reads them. Only names
+                // already held in _pluginProperties are reported; SingleOrDefault throws if two
+                // entries share a name.
+                string hostName = e.PropertyName == nameof(Minimized.MaxLimit) ? "MinMaxLimit_PropName2/1"
+                    : e.PropertyName == nameof(Minimized.MinLimit) ? "MinMaxLimit_PropName1/1" : e.PropertyName;
+                var objR = _pluginProperties.SingleOrDefault(t => t.Name == hostName);
                 if (objR != null)
                 {
-                    // Reflection reads the value by the property's name, so view properties must
-                    // be named exactly like the plugin properties.
+                    // Reflection reads the value by the view property's own name.
                     var propertyInfo = minMaxLimtMinimized.GetType().GetProperty(e.PropertyName);
                     // The stored entry is updated in place before a copy is sent to the host.
                     objR.Value = propertyInfo.GetValue(minMaxLimtMinimized);
