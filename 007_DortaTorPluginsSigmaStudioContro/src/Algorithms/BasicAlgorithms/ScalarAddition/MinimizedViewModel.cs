@@ -16,9 +16,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.Scalar
                 if (_scalar != value)
                 {
                     _scalar = value;
-                    // The change is raised under the name "gau", not "Scalar", so listeners must
-                    // match on that name.
-                    _notifyPropertyChange("gau");
+                    // The change is raised under the host property name "Scalar_PropName", not
+                    // "Scalar", which is the name ScalarAddition_UI matches and sends to the host.
+                    _notifyPropertyChange("Scalar_PropName");
                 }
             }
         }
