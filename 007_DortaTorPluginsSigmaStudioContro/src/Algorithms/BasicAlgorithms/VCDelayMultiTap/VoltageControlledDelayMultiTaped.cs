@@ -68,16 +68,18 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicAlgorithms.VCDela
                 _voltageControlledDelay.ViewModel.IsSample = Convert.ToBoolean(property.Value);
                 if (_voltageControlledDelay.ViewModel.IsSample)
                 {
-                    // Loading IsSample sets only the step and label; MaxDelayMax and MaxDelay are
-                    // left as they are, so a stored value is assumed to already be in the loaded
-                    // unit.
+                    // Loading IsSample sets the step, label and the memory's limit in the loaded
+                    // unit; MaxDelay is left as it is, so a stored value is assumed to already be
+                    // in the loaded unit.
                     _voltageControlledDelay.ViewModel.Set_Resolution = 1;
                     _voltageControlledDelay.ViewModel.DataType_Display = MinimizedViewModel.dataInSamples;
+                    _voltageControlledDelay.ViewModel.MaxDelayMax = _voltageControlledDelay.ViewModel.MemorySelection == "EXT SPI" ? 8144 : 20480;
                 }
                 else
                 {
                     _voltageControlledDelay.ViewModel.Set_Resolution = 0.1;
                     _voltageControlledDelay.ViewModel.DataType_Display = MinimizedViewModel.dataInMili;
+                    _voltageControlledDelay.ViewModel.MaxDelayMax = _voltageControlledDelay.ViewModel.MemorySelection == "EXT SPI" ? 169.7 : 426.7;
                 }
             }
             _voltageControlledDelay.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
