@@ -75,10 +75,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.BasicDSP.MultiChannelM
         private void ioLayoutTabItem_Delete(object sender, RoutedEventArgs e)
         {
             TabItem tabSender = sender as TabItem;
-            // Removes the TabItem directly from Items. The TabControl is bound through
-            // ItemsSource, and WPF does not allow direct Items changes while an ItemsSource is
-            // set.
-            ioLayoutTabItem.Items.Remove(tabSender);
+            // The TabControl is bound through ItemsSource, so the set behind the tab is removed
+            // from the bound OutputSets; WPF does not allow direct Items changes while an
+            // ItemsSource is set.
+            viewModel.OutputSets.Remove(ioLayoutTabItem.ItemContainerGenerator.ItemFromContainer(tabSender) as OutputSet);
             e.Handled = true;
         }
 
