@@ -88,10 +88,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             var eventArgs = new PluginPropertyChangedEventArgs();
-            if (e.PropertyName == "Read_Enable")
+            if (e.PropertyName == "Read_Enable" || e.PropertyName == "DSPReadBackBut")
             {
-                // Turning the read switch sends an intra-plugin message rather than a property
-                // update.
+                // Turning the read switch, a Read click or a timer tick sends an intra-plugin
+                // message rather than a property update.
                 NotifyIntraPlugInMessage(new IntraPluginMessageEventArgs("Read_Enable", true));
             }
             else if (e.PropertyName == "Value_Disp")
