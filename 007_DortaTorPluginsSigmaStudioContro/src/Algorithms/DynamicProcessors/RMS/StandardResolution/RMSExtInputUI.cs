@@ -50,6 +50,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS.
             base.Configure(sender, args);
             PluginProperty pluginProperty = new PluginProperty();
 
+            // The handler is detached while the host's values are applied, so none of them is
+            // reported back to the host as an edit.
+            _theView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             // As with updates, the properties of this Uid in the batch are applied once any property
             // in it belongs to this Uid.
             if (args.NewProperties.Any(t => t.OwnerUid == Uid))
@@ -83,10 +86,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.DynamicProcessors.RMS.
             }
 
 
-            // The handler is detached only around UpdatedProperties. While NewProperties are
-            // applied above, any view model change raised there is still reported to the host as
-            // an edit.
-            _theView.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             if (args.UpdatedProperties.Any(t => t.OwnerUid == Uid))
             {
                 foreach (var property in args.UpdatedProperties.Where(t => t.OwnerUid == Uid))
