@@ -157,17 +157,17 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
             if (Pausebtn.Content.ToString() == HVACIcons.ANC_Runtime.Training.Start)
             {
                 Pausebtn.Content = HVACIcons.ANC_Runtime.Training.Pause;
-                // Reading current coefficients is blocked while paused.
+                // Reading current coefficients is blocked while runtime runs.
                 CurrentLMSbtn.IsEnabled = false;
                 CurrentLMSbtn.Opacity = 0.5;
-                ViewModel.IsPaused = true;
+                ViewModel.IsPaused = false;
             }
             else if (Pausebtn.Content.ToString() == HVACIcons.ANC_Runtime.Training.Pause)
             {
                 Pausebtn.Content = HVACIcons.ANC_Runtime.Training.Start;
                 CurrentLMSbtn.IsEnabled = true;
                 CurrentLMSbtn.Opacity = 1;
-                ViewModel.IsPaused = false;
+                ViewModel.IsPaused = true;
             }
 
 
