@@ -64,12 +64,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
                     if (newProperty.Name.Equals(Resources.Algorithms.Filters.HighOrderShelvingTableInterpolator.Strings.NumOfStages, StringComparison.InvariantCultureIgnoreCase))
                     {
                         // Detaching again here is harmless because removing a handler that is not
-                        // attached does nothing; the reattach below leaves one subscription
-                        // because the method detaches again before the loop continues, and the
-                        // final line adds the last one.
+                        // attached does nothing; the final line of the method adds the only
+                        // subscription.
                         _userControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         _userControl.ViewModel.NumStages = Convert.ToInt32(newProperty.Value, CultureInfo.CurrentCulture);
-                        _userControl.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
                     }
                     else
                     {
@@ -85,7 +83,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
                     {
                         _userControl.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         _userControl.ViewModel.NumStages = Convert.ToInt32(updatedProperty.Value, CultureInfo.CurrentCulture);
-                        _userControl.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
                     }
                     else
                     {
