@@ -90,7 +90,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
                         // The value is parsed with the current culture; a count stored as text
                         // must match that culture's number format or Convert.ToInt32 throws.
                         CachedHighOrderPlugin.ViewModel.NumStages = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
-                        CachedHighOrderPlugin.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
                         }
                     else
                         {
@@ -109,7 +108,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
                         {
                         CachedHighOrderPlugin.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
                         CachedHighOrderPlugin.ViewModel.NumStages = Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
-                        CachedHighOrderPlugin.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
                         }
                     else
                         {
@@ -118,8 +116,8 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters.HighOrderShelv
                     }
                 }
 
-            // Re-attached exactly once here. The earlier detach and attach pairs around NumStages
-            // leave one subscription in place, so this does not double it.
+            // Re-attached exactly once here. The earlier detaches around NumStages add no
+            // subscription, so this does not double it.
             CachedHighOrderPlugin.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             }
 
