@@ -399,9 +399,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Filters
                 string id = indexProp != null ? indexProp.OwnerUid : Uid;
                 if (e.PropertyName == StringResources.PeakingShelvingFilterTypesProperty)
                 {
-                    // When the peaking option is selected, the stored index is FilterType + 1.
+                    // When the shelving option is selected, the stored index is FilterType + 1.
                     // When it is not, the index is 0. A FilterType of 2 is stored as 3.
-                    if (peq.PeakingShelvingFilterType.Equals(StringResources.PeakingTxt, StringComparison.InvariantCultureIgnoreCase))
+                    if (peq.PeakingShelvingFilterType.Equals(MediumEqControlModel.PeakingShelvingFilterTypes.ElementAt(1), StringComparison.InvariantCultureIgnoreCase))
                     {
                         PluginProperty shelvingPeakingFilterType = new PluginProperty
                         {
