@@ -86,7 +86,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
         {
             var selectedGraphProperty = ViewModel.GetCurrentSelectedFilter();
             // Index maps to the pair (SubType1, SubType2): 0 gives (0,0), 1 gives (0,1), 2 gives
-            // (1,0), 3 gives (0,1). Any other index, including -1 from a cleared selection, leaves
+            // (1,0), 3 gives (1,1). Any other index, including -1 from a cleared selection, leaves
             // both subtypes unchanged.
             switch (index)
             {
@@ -103,7 +103,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                     selectedGraphProperty.SubType2 = 0;
                     break;
                 case 3:
-                    selectedGraphProperty.SubType1 = 0;
+                    selectedGraphProperty.SubType1 = 1;
                     selectedGraphProperty.SubType2 = 1;
                     break;
             }
@@ -125,8 +125,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
             // example before the popup has been shown; the index is then left alone.
             if (null != cbSubType)
             {
-                // Reverse of ChangeSubType. The pair (0,1) always matches the branch that selects
-                // index 1 first, so index 3 is never selected here.
+                // Reverse of ChangeSubType.
                 if (selectedGraphProperty.SubType1 == 0 && selectedGraphProperty.SubType2 == 0)
                 {
                     cbSubType.SelectedIndex = 0;
@@ -139,7 +138,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.General2ndOrderIndexSe
                 {
                     cbSubType.SelectedIndex = 2;
                 }
-                else if (selectedGraphProperty.SubType1 == 0 && selectedGraphProperty.SubType2 == 1)
+                else if (selectedGraphProperty.SubType1 == 1 && selectedGraphProperty.SubType2 == 1)
                 {
                     cbSubType.SelectedIndex = 3;
                 }
