@@ -1075,6 +1075,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendExtInter
                 if (_boostMax != value)
                 {
                     _boostMax = value;
+                    _notifyPropertyChange("Boost_Max");
                 }
             }
         }
