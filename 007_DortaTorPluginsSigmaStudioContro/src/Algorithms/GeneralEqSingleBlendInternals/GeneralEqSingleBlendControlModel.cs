@@ -990,9 +990,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
         }
 
         private double _boost_Max = 5;
-        /// <summary>
-        /// This setter raises no PropertyChanged, so a binding does not see changes to Boost_Max.
-        /// </summary>
         public double Boost_Max
         {
             get { return _boost_Max; }
@@ -1001,6 +998,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqSingleBlendIn
                 if (_boost_Max != value)
                 {
                     _boost_Max = value;
+                    _notifyPropertyChange("Boost_Max");
                 }
             }
         }
