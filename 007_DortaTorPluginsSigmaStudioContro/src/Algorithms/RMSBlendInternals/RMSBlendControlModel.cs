@@ -1054,9 +1054,6 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
             }
         }
 
-        /// <summary>
-        /// Boost_Max updates its value without raising PropertyChanged, unlike Boost_Min.
-        /// </summary>
         public double Boost_Max 
         { 
             get { return _Boost_Max; }
@@ -1065,6 +1062,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.RMSBlendInternals
                 if (_Boost_Max != value)
                 {
                     _Boost_Max = value;
+                    _notifyPropertyChange("Boost_Max");
                 }
             }
         }
