@@ -1150,10 +1150,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralEqBlendInternal
             }
             set
             {
-                // Boost_Max updates its field but raises no change notification.
                 if (_boost_Max != value)
                 {
                     this._boost_Max = value;
+                    _notifyPropertyChange("Boost_Max");
                 }
             }
         }
