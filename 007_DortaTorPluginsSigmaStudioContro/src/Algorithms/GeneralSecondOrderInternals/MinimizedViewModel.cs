@@ -344,7 +344,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -375,7 +375,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -406,7 +406,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -437,7 +437,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     GeneralFiltertypes.Remove(EGeneralFilterType.GeneralLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.FilterTypeText == EGeneralFilterType.GeneralLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.General.ToString() && t.GeneralFilterTypeSelected == EGeneralFilterType.GeneralLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
