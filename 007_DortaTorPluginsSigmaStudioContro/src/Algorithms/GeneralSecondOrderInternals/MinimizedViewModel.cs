@@ -471,7 +471,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     ButterworthFiltertypes.Remove(EButterworthFilterType.BesselHighPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.BesselHighPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.ButterworthFilterTypeSelected == EButterworthFilterType.BesselHighPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -502,7 +502,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     ButterworthFiltertypes.Remove(EButterworthFilterType.BesselLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.BesselLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.ButterworthFilterTypeSelected == EButterworthFilterType.BesselLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -533,7 +533,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     ButterworthFiltertypes.Remove(EButterworthFilterType.ButterworthLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.ButterworthLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -564,7 +564,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     ButterworthFiltertypes.Remove(EButterworthFilterType.ButterworthLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.FilterTypeText == EButterworthFilterType.ButterworthLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Butterworth.ToString() && t.ButterworthFilterTypeSelected == EButterworthFilterType.ButterworthLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -660,7 +660,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     ChebyshevFiltertypes.Remove(EChebyshevFilterType.ChebyshevLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.FilterTypeText == EChebyshevFilterType.ChebyshevLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
@@ -691,7 +691,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.GeneralSecondOrderInte
                                 {
                                     ChebyshevFiltertypes.Remove(EChebyshevFilterType.ChebyshevLowPass.ToString());
                                 }
-                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.FilterTypeText == EChebyshevFilterType.ChebyshevLowPass.ToString()))
+                                foreach (GeneralSecondOrderControlModel controlmodel in ControlModels.Where(t => t.FilterTypeText == EGeneralSecondOrderFilterTypes.Chebyshev.ToString() && t.ChebyshevFilterTypeSelected == EChebyshevFilterType.ChebyshevLowPass.ToString()))
                                 {
                                     controlmodel.FilterTypeText = Enum.GetNames(typeof(EGeneralSecondOrderFilterTypes)).ToList().FirstOrDefault(Filtertypes.Contains);  // The selection of the first enable Filter within the possible filters
                                 }
