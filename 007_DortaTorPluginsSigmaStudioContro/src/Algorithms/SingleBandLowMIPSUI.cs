@@ -124,7 +124,7 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             {
                 // Only these three view model properties are sent to the host; all other changes
                 // stay local to the panel.
-                if (e.PropertyName.Equals("BandOneFreq", StringComparison.CurrentCulture) || e.PropertyName.Equals("SampleRate", StringComparison.CurrentCulture) || e.PropertyName.Equals("BandOneIsPassInvertMixer", StringComparison.CurrentCulture))
+                if (e.PropertyName.Equals("Band", StringComparison.CurrentCulture) || e.PropertyName.Equals("Average", StringComparison.CurrentCulture) || e.PropertyName.Equals("EnableLevelDetector", StringComparison.CurrentCulture))
                 {
                     // The stored host property must exist under the same name, and the view model
                     // property of that name is read by reflection.
@@ -140,9 +140,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
                             OwnerUid = pluginProperty.OwnerUid
                         };
                         eventArgs = new PluginPropertyChangedEventArgs();
-                        // Frequency changes are sent without an undo entry; sample rate and mixer
+                        // Band changes are sent without an undo entry; Average and level detector
                         // changes keep the default undo behaviour.
-                        if (pluginProperty.Name.Equals("BandOneFreq", StringComparison.CurrentCulture))
+                        if (pluginProperty.Name.Equals("Band", StringComparison.CurrentCulture))
                         {
                             eventArgs.IsUndoRequired = false;
                         }
