@@ -145,15 +145,13 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms
             else if (e.PropertyName == "Gain_Resolution")
             {
                 
-                // The resolution and the custom value both write Slew_Resolution, so whichever
-                // changed last is what the panel keeps.
                 args.UpdatedProperties.Add(new PluginProperty { Name = "Slew_Resolution", Value = singleControlSplitterSWMinimizedControl.ViewModel.Gain_Resolution, OwnerUid = Uid });
            
             }
             else if (e.PropertyName == "CustomVal")
             {
 
-                args.UpdatedProperties.Add(new PluginProperty { Name = "Slew_Resolution", Value = singleControlSplitterSWMinimizedControl.ViewModel.CustomVal, OwnerUid = Uid });
+                args.UpdatedProperties.Add(new PluginProperty { Name = "CustomVal", Value = singleControlSplitterSWMinimizedControl.ViewModel.CustomVal, OwnerUid = Uid });
                
             }
 
