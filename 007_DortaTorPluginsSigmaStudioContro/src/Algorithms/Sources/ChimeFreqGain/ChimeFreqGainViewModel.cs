@@ -180,13 +180,12 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFreqGain
 
         public ChimeFreqGainViewModel()
         {
-            // Lets these collections be changed from a non-UI thread while WPF bindings read them.
-            // The locks are tied to the instances that exist now, and Configure replaces both
-            // collections right afterwards.
+            Configure();
+
+            // Lets the collections Configure created be changed from a non-UI thread while WPF
+            // bindings read them.
             BindingOperations.EnableCollectionSynchronization(GainPoints, _gainLock);
             BindingOperations.EnableCollectionSynchronization(FrequencyPoints, _pointLock);
-
-            Configure();
         }
 
         /// <summary>
