@@ -149,10 +149,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.Sources.ChimeFrequency
             _frequencyPointCount = 5;
             FrequencyPoints = new ChartValues<ChimePoint>();
             _lock = new object();
-            // The lock is registered on this first collection, but Configure then replaces
-            // FrequencyPoints with a new one.
-            BindingOperations.EnableCollectionSynchronization(FrequencyPoints, _lock);
             Configure();
+            // The lock is registered on the collection Configure put in FrequencyPoints.
+            BindingOperations.EnableCollectionSynchronization(FrequencyPoints, _lock);
         }
 
         private void AdjustFrequency(int xFrom, int xTo)
