@@ -114,13 +114,9 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.StandardCubicInternals
                     _maxLinearValue = value;
                     _notifyPropertyChange(ksrPhdWvwPcsUvpH96.h9YsiKJFb2idrbVPPA.J8t8bNyjk4I(322838)); //MaxLinearValue
 
-                    // Only an assignment of exactly 0.9 recomputes the dB maximum, as 20*log10 of
-                    // the linear value: 0.9 gives about -0.92 dB. Any other value leaves
-                    // MaxDBValue as it was.
-                    if (value == 0.9)
-                    {
-                        MaxDBValue = 20 * Math.Log10(_maxLinearValue);
-                    }
+                    // The dB maximum follows as 20*log10 of the linear value: 0.9 gives about
+                    // -0.92 dB, 10 gives 20 dB.
+                    MaxDBValue = 20 * Math.Log10(_maxLinearValue);
 
                     // The slider limit follows the active unit, so a linear maximum set while dB
                     // is shown updates Max_Val to the dB maximum instead.
