@@ -3,6 +3,7 @@ using DortaTor.TypeDefinitions.Events;
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 
 namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.MultipleControlLinearGain
@@ -168,9 +169,10 @@ namespace DortaTor.Plugins.SigmaStudioControls.Algorithms.VolumeControls.Multipl
                 GainClass New = sender as GainClass;
                 if (New != null)
                 {
-                    // Channel properties are looked up as name plus "_" plus the channel index; a
-                    // channel not in the collection gives index -1 and matches nothing.
-                    pp = this._pluginProperties.SingleOrDefault(t => t.Name == e.PropertyName + "_" + this.min.ViewModel.GainCollection.IndexOf(New));
+                    // Channel properties are looked up as name plus "_" with the channel index in
+                    // brackets, the form ConfigureUIPropertiesFromPluginProperties reads; a channel
+                    // not in the collection gives index -1 and matches nothing.
+                    pp = this._pluginProperties.SingleOrDefault(t => t.Name.StartsWith(e.PropertyName + "_") && Regex.Match(t.Name, @"(?<=\[)(.*)(?=\])").Value == this.min.ViewModel.GainCollection.IndexOf(New).ToString());
                     if (pp != null)
                     {
                         System.Reflection.PropertyInfo pi = New.GetType().GetProperty(e.PropertyName);
