@@ -32,8 +32,9 @@ namespace DortaTor.Plugins.SigmaStudioControls
 			{
 				return DependencyProperty.UnsetValue;
 			}
-			// Any value, including false, is converted back to the parameter's member.
-			return Enum.Parse(targetType, checkValue);
+			// Only a checked button writes the parameter's member; unchecking writes nothing, so
+			// the button being cleared does not overwrite the new choice.
+			return true.Equals(value) ? Enum.Parse(targetType, checkValue) : Binding.DoNothing;
 		}
 	}
 }
