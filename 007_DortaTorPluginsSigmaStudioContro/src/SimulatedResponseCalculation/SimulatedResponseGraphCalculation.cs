@@ -313,7 +313,7 @@ namespace SimulatedResponseCalculation
 
             if ((imaginary < 0) && (real > 0))
             {
-                xx = 180 - xx + 90;
+                xx = 360 + xx;
             }
 
             return xx;
