@@ -245,11 +245,9 @@ namespace SimulatedResponseCalculation
         }
         public static Complex operator /(Complex arg2, double arg1)
         {
-            // This overload changes the left operand in place and returns that same object.
-            arg2.real = arg2.real / arg1;
-            arg2.imaginary = arg2.imaginary / arg1;
+            Complex arg4 = new Complex(arg2.real / arg1, arg2.imaginary / arg1);
 
-            return arg2;
+            return arg4;
         }
         public static Complex operator /(double arg1, Complex arg2)
         {
