@@ -108,9 +108,8 @@ namespace SimulatedResponseCalculation
             int j;
             ObservablePoint prev_volGraphdataplot = null;
 
-            // The scan stops two points before the end, so x values in the last gap are not found
-            // and give 0.
-            for (j = 0; j < currarray.Length - 2; j++)
+            // The scan covers every gap between neighbouring points, the last one included.
+            for (j = 0; j < currarray.Length - 1; j++)
             {
                 //If you find the value, great
                 if (x_val == currarray[j].X)
