@@ -127,7 +127,7 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
                 args.UpdatedProperties.Add(new PluginProperty()
                 {
                     Name = ExternalResources.RawData,
-                    Value = Encoding.UTF8.GetString(_rawData.ToArray()),
+                    Value = Convert.ToBase64String(_rawData.ToArray()),
                     OwnerUid = Uid
                 });
                 // Memory size counts 4-byte words, e.g. 20 bytes gives 5.
