@@ -186,9 +186,13 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
                 // throws.
                 var value = entry.GetType().GetProperty(e.PropertyName).GetValue(entry, null);
 
-                // The changed value is written back under the same property name, so BuildEntry
-                // property names double as design keys.
+                // The changed value is written back under the same property name to the plugin the
+                // entry is named after, so BuildEntry property names double as design keys. That
+                // plugin is active only for the write; the active plugin is restored afterwards.
+                var activePlugin = _designManager.Plugin?.Name;
+                _designManager.ActivatePlugin(entry.Name);
                 _designManager.SetPluginProperty(e.PropertyName, value);
+                _designManager.ActivatePlugin(activePlugin);
             }
         }
 
