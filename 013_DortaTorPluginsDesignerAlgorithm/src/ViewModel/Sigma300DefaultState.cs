@@ -65,15 +65,16 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
 		static Sigma300DefaultState()
 		{
 			// Nested lexer states, built once by the static constructor. The getters never rebuild
-			// them, so every editor shares these same instances.
+			// them, so every editor shares these same instances. The directive states that start
+			// with # come before the comment state, which opens at any #.
 			stateInfo = new System.Collections.ObjectModel.Collection<ISyntaxTokenState>()
 			{
 				new Sigma300MultiLineCommentState(),
+				new Sigma300PreProcessorDirectiveState(),
+				new Sigma300PreProcessorDirectiveState3(),
 				new Sigma300CommentState(),
 				new Sigma300TableState(),
-				new Sigma300PreProcessorDirectiveState(),
 				new Sigma300PreProcessorDirectiveState1(),
-				new Sigma300PreProcessorDirectiveState3(),
 				new Sigma300PreProcessorDirectiveState4()
 			};
 
