@@ -96,16 +96,16 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.ViewModel
         /// </summary>
         public Sigma300MultiLineCommentState()
         {
-            // The start definition pairs the open marker with the close marker as its second
-            // argument, and the end definition below pairs them the other way round.
+            // These definitions are searched as plain text by their second argument: the start by
+            // the open marker and the end below by the close marker.
             _startScopes = new Collection<SyntaxTokenDefinition>()
                        {
                                             new SyntaxTokenDefinition(
-                                                @"/\*", @"\*/", false),
+                                                @"/\*", @"/*", false),
                        };
 
             _endScope = new SyntaxTokenDefinition(
-                @"\*/", @"/\*", false);
+                @"\*/", @"*/", false);
 
             // An empty child collection means nothing inside a block comment is highlighted
             // differently.
