@@ -68,8 +68,9 @@ namespace DortaTor.Plugins.Designer.AlgorithmDesigner.Plugin
 
         public override void Configure(object sender, PluginPropertyChangedEventArgs args)
         {
+            base.Configure(sender, args);
             // Only a non-empty project path loads a project; other properties arriving here are
-            // ignored.
+            // only stored.
             if (args.NewProperties.Any(t => t.Name == ExternalResources.ProjectPath))
             {
                 string projectFile = Convert.ToString(args.NewProperties.First(t => t.Name == ExternalResources.ProjectPath).Value, CultureInfo.CurrentCulture);
