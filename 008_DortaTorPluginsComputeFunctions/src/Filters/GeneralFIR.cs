@@ -64,7 +64,7 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
             DB = Convert.ToDouble((abstractedParameters.Single(x => x.Name.Contains(GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(2964))) as NumericParameter).Value);
             PassThroughCoef = (abstractedParameters.Single(x => x.Name.Contains(GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(25620))) as BooleanParameter).Value;
 
-            // When the flag is off, the output is a unit impulse: tapCount zeros then a 1 before
+            // When the flag is off, the output is a unit impulse: a 1 then tapCount zeros before
             // reversing, so tapCount = 3 gives 0, 0, 0, 1.
             if (PassThroughCoef == false) // without the passthrough coefficient
             {
@@ -75,9 +75,9 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 {
                     tempList.Add(0);
                 }
-                // Reverse here resolves to the LINQ extension, which returns a new sequence that
-                // is discarded, so tempList keeps its insertion order.
-                tempList.Reverse();
+                // Reverse here resolves to the LINQ extension, which returns a new sequence, so
+                // tempList is replaced by it.
+                tempList = new System.Collections.ObjectModel.Collection<double>(tempList.Reverse().ToList());
                 var moduleParam = moduleParameters.Single(t => t.Name == GUPavClh52ZL8hepxu.cVPjjb9c0MjEkfRGjc.NPI9ruvVur2(17832)) as NumericArrayParameter;
                 moduleParam.Values = tempList;
             
@@ -113,8 +113,8 @@ namespace DortaTor.Plugins.ComputeFunctions.Filters
                 {
                     tempList.Add(coeffs.coeff[i]);
                 }
-                // As above, the discarded LINQ result leaves the list order unchanged.
-                tempList.Reverse();
+                // As above, tempList is replaced by the reversed LINQ sequence.
+                tempList = new System.Collections.ObjectModel.Collection<double>(tempList.Reverse().ToList());
 
                 // .values returns an array with the fir filter coefficients
                 // .values has one more element.. so array goes from 0 to array.length
