@@ -238,5 +238,24 @@ namespace DortaTor.Tests
             Assert.Equal(coefficients.B0, module[0].Value, 12);
             Assert.Equal(-coefficients.A1, module[3].Value, 12);
         }
+
+        [Fact]
+        public void GeneralFIRWithoutPassThroughPutsTheImpulseLast()
+        {
+            // GeneralFIR's parameter names are hidden strings; the placeholder gives "[hidden N]".
+            var taps = new NumericArrayParameter { Name = "[hidden 17832]" };
+            ComputeByRegisterName("[hidden 11570]_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "[hidden 25570]", Value = 3 },
+                new NumericParameter { Name = "[hidden 11136]", Value = 0 },
+                new NumericParameter { Name = "[hidden 25596]", Value = 0 },
+                new NumericParameter { Name = "[hidden 1592]", Value = 1000 },
+                new NumericParameter { Name = "[hidden 552]", Value = 48000 },
+                new NumericParameter { Name = "[hidden 11302]", Value = 1 },
+                new NumericParameter { Name = "[hidden 2964]", Value = 0 },
+                new BooleanParameter { Name = "[hidden 25620]", Value = false },
+            }, new List<IParameter> { taps });
+            Assert.Equal(new double[] { 0, 0, 0, 1 }, taps.Values);
+        }
     }
 }
