@@ -103,7 +103,6 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
                         break;
                     case "Block Length [s]":
                         _attack = (p as NumericParameter).Value;
-                        (moduleParameters.Single(t => t.Name == "Attack Time [s]") as NumericParameter).Value = ComputeArtime(_attack);
                         break;
                     case "Max Gain [dB]":
                         _maxGain = (p as NumericParameter).Value;
@@ -241,6 +240,8 @@ namespace DortaTor.Plugins.ComputeFunctions.NorraTor
             NumericParameter).Value = 1 - Math.Exp(-1 / (_tauI * _fs));
             (moduleParameters.Single(t => t.Name == "Beta") as
             NumericParameter).Value = _ratio;
+            (moduleParameters.Single(t => t.Name == "Attack Time [s]") as
+            NumericParameter).Value = ComputeArtime(_attack);
         }
         /// <summary>
         /// Calculates the high-cut filter coefficients.
