@@ -257,5 +257,22 @@ namespace DortaTor.Tests
             }, new List<IParameter> { taps });
             Assert.Equal(new double[] { 0, 0, 0, 1 }, taps.Values);
         }
+
+        [Fact]
+        public void AutomaticVolumeControlTimesTheAttackAtASampleRateListedAfterTheBlockLength()
+        {
+            var module = new[] { "Volume B0", "Volume B1", "Volume B2", "LcB0", "LcB1", "LcB2", "HcB0", "HcB1", "HcB2", "Dynamic Range[dB]",
+                "Desired Ripple SSB Ccde[Hz]", "Target Linear", "Max Gain Linear", "Max SPL Attenuation Linear", "TimeConstant", "IpB0", "IpB1", "Beta" }
+                .Select(n => (IParameter)new NumericParameter { Name = n }).ToList();
+            var attack = new NumericParameter { Name = "Attack Time [s]" };
+            module.Add(attack);
+            module.Add(new NumericArrayParameter { Name = "Filter bank LPFs" });
+            ComputeByRegisterName(Cf + "NorraTor.AutomaticVolumeControl_ADI_1.0.0.0").Compute(new List<IParameter>
+            {
+                new NumericParameter { Name = "Block Length [s]", Value = 2 },
+                new NumericParameter { Name = "Sample Rate", Value = 48000 },
+            }, module);
+            Assert.Equal(1 / (2 * 12000.0), attack.Value, 12);
+        }
     }
 }
