@@ -53,7 +53,7 @@ namespace DortaTor.Plugins.Algorithms.AdvancedDSP
             });
 
             eventargs.NewProperties.Add(AddPluginProperty("FsOut (kHz)", 44.1, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
-            eventargs.NewProperties.Add(AddPluginProperty("FsIn", "-", EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
+            eventargs.NewProperties.Add(AddPluginProperty("FsIn (Hz)", _fsIn, EPluginPropertyType.PluginSpecific, EPropertyUsage.UserSetting));
                 
             Configure(this, eventargs);
 
