@@ -1094,5 +1094,13 @@ namespace DortaTor.Tests
             Assert.Equal(3, lines.Count(l => l.StartsWith("b8 = ")));
             Assert.Equal(3, lines.Count(l => l == "CALL $ADI_DualChannel_VolCtrl_Exp;"));
         }
+
+        [Fact]
+        public void ASynchronousSrcIsMadeWithTheWeightsForItsDefaultInputRate()
+        {
+            // The input rate starts at 48000 Hz, one of the two rates that carry the weight arrays.
+            var src = Leaf("DortaTor.Plugins.Algorithms.AdvancedDSP.SynchronousSRC");
+            Assert.Equal(new[] { "fcomp_weights_q28", "hcomp_weights_q28" }, src.ModuleParameters.Select(p => p.Name));
+        }
     }
 }
