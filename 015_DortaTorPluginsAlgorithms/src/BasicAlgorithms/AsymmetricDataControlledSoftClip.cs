@@ -48,7 +48,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                  EDataType.Audio)
         );
             pinArgs.NewPins.Add(
-            InsertPin(@"Output", true, new Position(0, 0.5), EPinType.Analog, EDataType.Audio)
+            InsertPin(@"Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Audio)
         );
             Configure(this, pinArgs);
 
