@@ -19,7 +19,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             addedArgs.NewPins.Add(InsertPin("Data Input", true, new TypeDefinitions.Position(0, 0.25), EPinType.Analog, EDataType.Complex));
             
-            addedArgs.NewPins.Add(InsertPin("Output", true, new TypeDefinitions.Position(0, 0.5), EPinType.Analog, EDataType.Complex));
+            addedArgs.NewPins.Add(InsertPin("Output", false, new TypeDefinitions.Position(1, 0.5), EPinType.Analog, EDataType.Complex));
 
             Configure(this, addedArgs);
 
