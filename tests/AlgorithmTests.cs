@@ -1102,5 +1102,12 @@ namespace DortaTor.Tests
             var src = Leaf("DortaTor.Plugins.Algorithms.AdvancedDSP.SynchronousSRC");
             Assert.Equal(new[] { "fcomp_weights_q28", "hcomp_weights_q28" }, src.ModuleParameters.Select(p => p.Name));
         }
+
+        [Fact]
+        public void AnAsymmetricDataControlledSoftClipFeedsDownstreamFromItsOutputPin()
+        {
+            var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.AsymmetricDataControlledSoftClip");
+            Assert.Equal(new[] { ("Input", true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
+        }
     }
 }
