@@ -1109,5 +1109,12 @@ namespace DortaTor.Tests
             var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.AsymmetricDataControlledSoftClip");
             Assert.Equal(new[] { ("Input", true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
         }
+
+        [Fact]
+        public void ADataControlledClipFeedsDownstreamFromItsOutputPin()
+        {
+            var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.DataControlledClipAlgorithm");
+            Assert.Equal(new[] { ("Data Input", true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
+        }
     }
 }
