@@ -79,8 +79,7 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             // first Configure does not move any parameter away from its starting value.
             properties.NewProperties.Add(AddPluginProperty("UseNumFrames", false, EPluginPropertyType.PluginSpecific,
                                                            EPropertyUsage.Tune));
-            // NumFrames is registered with the Boolean property type even though it carries the
-            // numeric value 64.
+            // NumFrames carries the numeric value 64 under the same plugin-specific property type.
             properties.NewProperties.Add(AddPluginProperty("NumFrames", 64, EPluginPropertyType.PluginSpecific,
                                                            EPropertyUsage.Tune));
             // This function configures the plugin with the specified properties, most particularly the input 
