@@ -48,8 +48,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             //Update the pins to be displayed
             PinChangedEventArgs pinChangedArgs = new PinChangedEventArgs();
             pinChangedArgs.NewPins.Add(this.InsertPin("Input", true, new Position(0, 0.5), EPinType.Analog, EDataType.Control));
-            // The output pin is inserted with EPinType.Input but as a non-target at the right
-            // edge, so it acts as the source side of the block.
+            // The output pin is inserted as a non-target at the right edge, so it is the source
+            // side of the block.
             pinChangedArgs.NewPins.Add(this.InsertPin("Output", false, new Position(1, 0.5), EPinType.Analog, EDataType.Control));
             this.Configure(this, pinChangedArgs);
         }
