@@ -102,10 +102,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
                 ProcessProperty(upre);
             }
 
-            // A Read of ReadyToProcess is echoed back as a Write Set with the same value. The
-            // reissued property is a Write, so this recursive Configure call does not match this
-            // check again.
-            if (args.UpdatedProperties.Any(t => t.Name == "ReadyToProcess" && t.PropertyType == EPluginPropertyType.PluginSpecific))
+            // A Read of ReadyToProcess owned by this block is echoed back as a Write Set with the
+            // same value, so reads belonging to other blocks are ignored. The reissued property is
+            // a Write, so this recursive Configure call does not match this check again.
+            if (args.UpdatedProperties.Any(t => t.Name == "ReadyToProcess" && t.PropertyType == EPluginPropertyType.PluginSpecific && t.OwnerUid == Uid))
             {
                 PluginPropertyChangedEventArgs npcea = new PluginPropertyChangedEventArgs();
                 npcea.UpdatedProperties.Add(new PluginProperty
