@@ -1116,5 +1116,19 @@ namespace DortaTor.Tests
             var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.DataControlledClipAlgorithm");
             Assert.Equal(new[] { ("Data Input", true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
         }
+
+        [Fact]
+        public void AVoltageControlledSpiDelayIgnoresAnotherBlocksReadyToProcessRead()
+        {
+            var delay = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.VoltageControlledSPIDelay");
+            delay.SetUniqueID("SpiDelay_0");
+            var announced = new List<PluginProperty>();
+            delay.PropertyChangedEvent += (s, e) => announced.AddRange(e.UpdatedProperties);
+
+            // Another block's deletion read (-1) is not taken as this block's readiness.
+            delay.Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "ReadyToProcess", Value = -1, OwnerUid = "SpiDelay_1" } } });
+            Assert.Empty(announced);
+            Assert.Equal(0, delay.PluginProperties.Single(p => p.Name == "ReadyToProcess").Value);
+        }
     }
 }
