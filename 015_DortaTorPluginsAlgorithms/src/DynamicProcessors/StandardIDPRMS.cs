@@ -863,7 +863,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
 
                     string name = string.Empty;
                     uint offset = 0;
-                    if (property.Name == TotalRelease)
+                    if (property.Name == Resources.StdIdpRmsTotalHold)
                     {
                         name = Resources.LhRmsLblTotalHold;
                         offset = this.OffsetHold;
@@ -873,7 +873,7 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
                         name = Resources.LhRmsLblAttackCS;
                         offset = this.OffsetAttack;
                     }
-                    else if (property.Name == Resources.StdIdpRmsTotalHold)
+                    else if (property.Name == TotalRelease)
                     {
                         name = Resources.LhRmsLblReleaseCS;
                         offset = this.OffsetRelease;
