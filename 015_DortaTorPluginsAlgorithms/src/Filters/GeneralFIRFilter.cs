@@ -260,11 +260,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
     {
       foreach (DortaTor.TypeDefinitions.Plugins.PluginProperty property in args.NewProperties)
       {
-        // This check sits inside the loop but only adds "Maximum" once. Its limit is read from the
-        // plugin property of the same name.
+        // This check sits inside the loop but only adds "Maximum" once. Its value is read from the
+        // plugin property of the same name, 0 while there is none.
         if (!_abstractedParameters.Any(x => x.Name == "Maximum"))
         {
-          base.AddNumericParam("Maximum", true, 0.0, 0.0, System.Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name == "Maximum").Value, CultureInfo.CurrentCulture));
+          base.AddNumericParam("Maximum", true, 0.0, 0.0, System.Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name == "Maximum")?.Value, CultureInfo.CurrentCulture));
         }
 
         // Names are matched with Contains, so the order of these branches decides which handler
