@@ -221,8 +221,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
             if (!_abstractedParameters.Any(x => x.Name == "MaximumDelay"))
             {
                 // MaximumDelay takes its value from the first plugin property whose name contains
-                // "MaximumDelay". If no such property exists, this throws.
-                AddNumericParam("MaximumDelay", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("MaximumDelay")).Value, CultureInfo.CurrentCulture));
+                // "MaximumDelay", 0 while there is none.
+                AddNumericParam("MaximumDelay", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("MaximumDelay"))?.Value, CultureInfo.CurrentCulture));
             }
 
             foreach (var item in args.NewProperties)
