@@ -345,9 +345,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     if (!_abstractedParameters.Any(t => t.Name == Resources.ParamNameRepCount))
                     {
                         // RepCount is seeded from the first plugin property whose name contains
-                        // ParamNameRepCount. If no such property exists, FirstOrDefault returns
-                        // null and this line throws.
-                        AddNumericParam(Resources.ParamNameRepCount, true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Resources.ParamNameRepCount)).Value, CultureInfo.CurrentCulture));
+                        // ParamNameRepCount, 0 while there is none.
+                        AddNumericParam(Resources.ParamNameRepCount, true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Resources.ParamNameRepCount))?.Value, CultureInfo.CurrentCulture));
                     }
 
                     // Setting _numChannels here makes later NumStages updates count added or
