@@ -754,8 +754,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     if (!_abstractedParameters.Any(x => x.Name == "RepCount"))
                     {
                         // RepCount is seeded from an existing property whose name contains
-                        // "RepCount". The guard stops the parameter from being added twice.
-                        AddNumericParam("RepCount", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(t => t.Name.Contains("RepCount")).Value, CultureInfo.CurrentCulture));
+                        // "RepCount", 0 while there is none. The guard stops the parameter from
+                        // being added twice.
+                        AddNumericParam("RepCount", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(t => t.Name.Contains("RepCount"))?.Value, CultureInfo.CurrentCulture));
                     }
                     NumStages_ = Convert.ToInt32(newProperty.Value, CultureInfo.CurrentCulture);
                     _moduleParameters.Add(new NumericArrayParameter { Name = "a0Arr_", Group = "DynamicFilterGroup", Mode = EPackageMode.MemWrite, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
