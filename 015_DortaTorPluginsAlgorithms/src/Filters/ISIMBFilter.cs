@@ -869,9 +869,8 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             if (!_abstractedParameters.Any(x => x.Name == Resources.NumCascadeCoefficients))
             {
-                // Throws NullReferenceException if no property name contains
-                // NumCascadeCoefficients.
-                AddNumericParam(Resources.NumCascadeCoefficients, true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Resources.NumCascadeCoefficients)).Value, CultureInfo.CurrentCulture));
+                // The value is 0 while no property name contains NumCascadeCoefficients.
+                AddNumericParam(Resources.NumCascadeCoefficients, true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains(Resources.NumCascadeCoefficients))?.Value, CultureInfo.CurrentCulture));
             }
 
             // One entry per cascade-count property, in property order, giving the reduction factor
