@@ -314,9 +314,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             if (!_abstractedParameters.Any(x => x.Name == "Parameter0"))
             {
-                // This needs a plugin property whose name contains "Parameter0". FirstOrDefault
-                // returns null otherwise, and reading Value then throws.
-                this.AddNumericParam("Parameter0", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("Parameter0")).Value, CultureInfo.CurrentCulture));
+                // The value comes from a plugin property whose name contains "Parameter0", 0 while
+                // there is none.
+                this.AddNumericParam("Parameter0", true, 0, 0, Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("Parameter0"))?.Value, CultureInfo.CurrentCulture));
             }
 
             // Parameters Templates
