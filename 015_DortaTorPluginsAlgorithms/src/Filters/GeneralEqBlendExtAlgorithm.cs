@@ -319,15 +319,15 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
             if (!_abstractedParameters.Any(x => x.Name == Strings.Offset))
             {
-                // The offset value comes from the first property whose name contains Offset. If
-                // none exists, FirstOrDefault returns null and reading Value throws.
+                // The offset value comes from the first property whose name contains Offset, 0
+                // while there is none.
                 AddNumericParam(
                     Strings.Offset,
                     true,
                     0,
                     0,
                     Convert.ToUInt32(
-                        _pluginProperties.FirstOrDefault(x => x.Name.Contains(Strings.Offset)).Value,
+                        _pluginProperties.FirstOrDefault(x => x.Name.Contains(Strings.Offset))?.Value,
                         CultureInfo.CurrentCulture));
             }
 
