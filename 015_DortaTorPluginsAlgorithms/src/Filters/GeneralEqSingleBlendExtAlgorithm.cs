@@ -438,10 +438,9 @@ eg. If Cutoff is set at 300Hz (low) to 1000Hz (high), this represents 300-1000Hz
             }
             if (!_abstractedParameters.Any(x => x.Name == "ALGMMAXCHANNELS"))
             {
-                // ALGMMAXCHANNELS must already be present among the plugin properties. If it is
-                // not, FirstOrDefault returns null and .Value throws.
+                // The value comes from the ALGMMAXCHANNELS plugin property, 0 while there is none.
                 AddNumericParam("ALGMMAXCHANNELS", true, 0, 0,
-                    Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("ALGMMAXCHANNELS")).Value,
+                    Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("ALGMMAXCHANNELS"))?.Value,
                         CultureInfo.CurrentCulture));
             }
 
