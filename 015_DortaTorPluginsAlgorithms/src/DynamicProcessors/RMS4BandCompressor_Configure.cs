@@ -290,9 +290,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors
         {
             if (!this._abstractedParameters.Any(x => x.Name == Constants.DeviceSr))
             {
-                // FirstOrDefault returns null when DeviceSr was never registered, and reading
-                // .Value then throws.
-                this.AddNumericParam(Constants.DeviceSr, true, 0, 0, Convert.ToUInt32(this._pluginProperties.FirstOrDefault(x => x.Name == Constants.DeviceSr).Value, CultureInfo.CurrentCulture));
+                // The value is 0 while DeviceSr was never registered.
+                this.AddNumericParam(Constants.DeviceSr, true, 0, 0, Convert.ToUInt32(this._pluginProperties.FirstOrDefault(x => x.Name == Constants.DeviceSr)?.Value, CultureInfo.CurrentCulture));
             }
 
             if (i.NewProperties.Any(t => t.Name == Constants.SrPropertyName))
