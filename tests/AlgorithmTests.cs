@@ -1130,5 +1130,17 @@ namespace DortaTor.Tests
             Assert.Empty(announced);
             Assert.Equal(0, delay.PluginProperties.Single(p => p.Name == "ReadyToProcess").Value);
         }
+
+        [Fact]
+        public void AnRMSTotalReleaseGoesToTheReleaseCoefficient()
+        {
+            var rms = Leaf("DortaTor.Plugins.Algorithms.DynamicProcessors.StandardIdpRMS");
+            rms.SetUniqueID("Rms_0");
+            rms.Configure(rms, new PluginPropertyChangedEventArgs { NewProperties = { new PluginProperty { Name = "TotalRelease", Value = 50.0, OwnerUid = "Rms_0" } } });
+
+            // The module parameter made for the release time is the release coefficient at its offset (7), not the hold one (8).
+            var coefficient = (NumericParameter)rms.ModuleParameters.Last();
+            Assert.Equal(("LhRmsLblReleaseCS", 7u), (coefficient.Name, coefficient.Offset));
+        }
     }
 }
