@@ -1142,5 +1142,13 @@ namespace DortaTor.Tests
             var coefficient = (NumericParameter)rms.ModuleParameters.Last();
             Assert.Equal(("LhRmsLblReleaseCS", 7u), (coefficient.Name, coefficient.Offset));
         }
+        [Fact]
+        public void AGeneralFIRFilterIsCreatedWithoutAMaximumProperty()
+        {
+            var fir = Leaf("DortaTor.Plugins.Algorithms.Filters.GeneralFIRFilter");
+
+            // No plugin property is named Maximum: its parameter starts at 0, inside its 0 to 0 range.
+            Assert.Equal(0.0, ((NumericParameter)fir.AbstractedParameters.Single(p => p.Name == "Maximum")).Value);
+        }
     }
 }
