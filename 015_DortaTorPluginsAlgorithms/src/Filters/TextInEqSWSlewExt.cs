@@ -422,10 +422,9 @@ namespace DortaTor.Plugins.Algorithms.Filters
 
         private void AddAbstractedPinProperties(string stage)
         {
-            // The stage index is read from the fifth character on of the text before the first
-            // underscore, so a prefix shorter than five characters makes Substring throw; callers
-            // here pass names such as "F0" or "F1", which are that short.
-            int stageIndex = Convert.ToInt32(stage.Split('_')[0].Substring(5), System.Globalization.CultureInfo.CurrentCulture);
+            // The stage index is read from the text after the "F" before the first underscore;
+            // callers here pass names such as "F0" or "F1".
+            int stageIndex = Convert.ToInt32(stage.Split('_')[0].Substring(1), System.Globalization.CultureInfo.CurrentCulture);
             NumericParameter g = new NumericParameter
             {
                 Name = stage + "_B0",
