@@ -311,10 +311,11 @@ namespace DortaTor.Plugins.Algorithms.Filters
                 || (newProperty.Name.Contains("_B1") && !newProperty.Name.Contains("_B1_Exp") && !newProperty.Name.Contains("_B1_ExpSign")
                 || newProperty.Name.Contains("_B0") && !newProperty.Name.Contains("_B0_Exp") && !newProperty.Name.Contains("_B0_ExpSign")))))
                 {
-                    // The _Min and _Max entries must arrive in the same batch as the coefficient,
-                    // or FirstOrDefault gives null and reading Value throws.
-                    var minV = Convert.ToDouble(e.NewProperties.FirstOrDefault(t => t.Name == newProperty.Name + "_Min").Value, System.Globalization.CultureInfo.CurrentCulture);
-                    var maxV = Convert.ToDouble(e.NewProperties.FirstOrDefault(t => t.Name == newProperty.Name + "_Max").Value, System.Globalization.CultureInfo.CurrentCulture);
+                    // The bounds are the _ExpSign (lower) and _Exp (upper) entries AddNewChannel
+                    // writes; they must arrive in the same batch as the coefficient, or
+                    // FirstOrDefault gives null and reading Value throws.
+                    var minV = Convert.ToDouble(e.NewProperties.FirstOrDefault(t => t.Name == newProperty.Name + "_ExpSign").Value, System.Globalization.CultureInfo.CurrentCulture);
+                    var maxV = Convert.ToDouble(e.NewProperties.FirstOrDefault(t => t.Name == newProperty.Name + "_Exp").Value, System.Globalization.CultureInfo.CurrentCulture);
                     AddNumericParam(newProperty.Name, true, minV, maxV, Convert.ToDouble(newProperty.Value, System.Globalization.CultureInfo.CurrentCulture));
                 }
                 else if (newProperty.Name.Contains("F0_FilterType"))
