@@ -238,7 +238,7 @@ namespace DortaTor.Plugins.Algorithms.Filters
                     true,
                     0,
                     0,
-                    Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("FilterSlewRate")).Value, System.Globalization.CultureInfo.CurrentCulture));
+                    Convert.ToUInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("FilterSlewRate"))?.Value, System.Globalization.CultureInfo.CurrentCulture));
             }
 
             foreach (var newProperty in e.NewProperties)
