@@ -1150,5 +1150,16 @@ namespace DortaTor.Tests
             // No plugin property is named Maximum: its parameter starts at 0, inside its 0 to 0 range.
             Assert.Equal(0.0, ((NumericParameter)fir.AbstractedParameters.Single(p => p.Name == "Maximum")).Value);
         }
+
+        [Fact]
+        public void ASlewTextInEqIsMadeWithFiveCoefficientWordsPerFilterChannel()
+        {
+            var eq = Leaf("DortaTor.Plugins.Algorithms.Filters.TextInEqSWSlewExt");
+            eq.SetUniqueID("Eq_0");
+            eq.Configure(eq, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "NoOfFilterChannels", Value = 2, OwnerUid = "Eq_0" } } });
+
+            // Channel n owns the words 5n to 5n + 4.
+            Assert.Equal(Enumerable.Range(0, 10).Select(i => (uint)i), eq.ModuleParameters.Cast<NumericParameter>().Select(p => p.Offset).OrderBy(o => o));
+        }
     }
 }
