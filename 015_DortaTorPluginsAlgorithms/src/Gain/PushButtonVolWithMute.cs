@@ -61,8 +61,8 @@ namespace DortaTor.Plugins.Algorithms.Gain
             // Initialize module parameters
             _moduleParameters.Add(new NumericParameter { Name = Resources.VolumeDecay, Value = 500, ModuleId = Uid, MaxValue = 10000, MinValue = 1, DataFormat = EDataFormat.TargetDefined });
             _moduleParameters.Add(new NumericParameter { Name = Resources.VolumeDecayUnmute, Value = 250, ModuleId = Uid, MaxValue = 10000, MinValue = 1, DataFormat = EDataFormat.TargetDefined });
-            _moduleParameters.Add(new NumericParameter { Name = Resources.Numberofsteps, Value = _Numberofsteps, ModuleId = Uid, MaxValue = 23, MinValue = 0, DataFormat = EDataFormat.Integer32 });
-            _moduleParameters.Add(new NumericParameter { Name = Resources.Gainchangepath, Value = 22, ModuleId = Uid, MaxValue = 800, MinValue = 2, DataFormat = EDataFormat.TargetDefined });
+            _moduleParameters.Add(new NumericParameter { Name = Resources.Numberofsteps, Value = _Numberofsteps, ModuleId = Uid, MaxValue = 800, MinValue = 2, DataFormat = EDataFormat.Integer32 });
+            _moduleParameters.Add(new NumericParameter { Name = Resources.Gainchangepath, Value = 22, ModuleId = Uid, MaxValue = 23, MinValue = 0, DataFormat = EDataFormat.TargetDefined });
             _moduleParameters.Add(new NumericArrayParameter { Name = Resources.Weightsarray, Values = _Weights, ModuleId = Uid, DataFormat = EDataFormat.Integer32 });
 
             var pinToInitialize = new PinChangedEventArgs();
