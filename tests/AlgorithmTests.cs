@@ -1161,5 +1161,15 @@ namespace DortaTor.Tests
             // Channel n owns the words 5n to 5n + 4.
             Assert.Equal(Enumerable.Range(0, 10).Select(i => (uint)i), eq.ModuleParameters.Cast<NumericParameter>().Select(p => p.Offset).OrderBy(o => o));
         }
+
+        [Fact]
+        public void APushButtonVolumeStepCountPassesValidationAtItsDefault()
+        {
+            var volume = Leaf("DortaTor.Plugins.Algorithms.Gain.PushButtonVolWithMute");
+            volume.SetUniqueID("PushVol_0");
+
+            // The 33 default steps lie in the step count's own range, in the module parameter as in the abstracted one.
+            Assert.All(new[] { volume.AbstractedParameters, volume.ModuleParameters }, list => Assert.Empty(((NumericParameter)list.Single(p => p.Name == "Numberofsteps")).Validate().Errors));
+        }
     }
 }
