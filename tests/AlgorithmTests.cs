@@ -1103,18 +1103,13 @@ namespace DortaTor.Tests
             Assert.Equal(new[] { "fcomp_weights_q28", "hcomp_weights_q28" }, src.ModuleParameters.Select(p => p.Name));
         }
 
-        [Fact]
-        public void AnAsymmetricDataControlledSoftClipFeedsDownstreamFromItsOutputPin()
+        [Theory]
+        [InlineData("AsymmetricDataControlledSoftClip", "Input")]
+        [InlineData("DataControlledClipAlgorithm", "Data Input")]
+        public void AClipFeedsDownstreamFromItsOutputPin(string algorithm, string input)
         {
-            var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.AsymmetricDataControlledSoftClip");
-            Assert.Equal(new[] { ("Input", true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
-        }
-
-        [Fact]
-        public void ADataControlledClipFeedsDownstreamFromItsOutputPin()
-        {
-            var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.DataControlledClipAlgorithm");
-            Assert.Equal(new[] { ("Data Input", true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
+            var clip = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms." + algorithm);
+            Assert.Equal(new[] { (input, true), ("Output", false) }, clip.PinDefinitions.Select(p => (p.Name, p.IsTarget)));
         }
 
         [Fact]
