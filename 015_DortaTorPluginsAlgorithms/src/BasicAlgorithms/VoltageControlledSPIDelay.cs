@@ -104,8 +104,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
 
             // A Read of ReadyToProcess owned by this block is echoed back as a Write Set with the
             // same value, so reads belonging to other blocks are ignored. The reissued property is
-            // a Write, so this recursive Configure call does not match this check again.
-            if (args.UpdatedProperties.Any(t => t.Name == "ReadyToProcess" && t.PropertyType == EPluginPropertyType.PluginSpecific && t.OwnerUid == Uid))
+            // sent by this block, so this recursive Configure call does not match this check again.
+            if (sender != this && args.UpdatedProperties.Any(t => t.Name == "ReadyToProcess" && t.PropertyType == EPluginPropertyType.PluginSpecific && t.OwnerUid == Uid))
             {
                 PluginPropertyChangedEventArgs npcea = new PluginPropertyChangedEventArgs();
                 npcea.UpdatedProperties.Add(new PluginProperty
@@ -121,8 +121,8 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms
             }
 
             // This echo applies only to reads owned by this block, so WriteInstructEnable updates
-            // belonging to other blocks are ignored.
-            if (args.UpdatedProperties.Any(IsOwnWriteInstructEnableRead))
+            // belonging to other blocks are ignored, and not to the echo this block sends itself.
+            if (sender != this && args.UpdatedProperties.Any(IsOwnWriteInstructEnableRead))
             {
                 PluginPropertyChangedEventArgs npcea = new PluginPropertyChangedEventArgs();
                 npcea.UpdatedProperties.Add(new PluginProperty
