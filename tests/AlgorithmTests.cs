@@ -1113,7 +1113,7 @@ namespace DortaTor.Tests
         }
 
         [Fact]
-        public void AVoltageControlledSpiDelayIgnoresAnotherBlocksReadyToProcessRead()
+        public void AVoltageControlledSpiDelayEchoesOnlyItsOwnReadyToProcessReadOnce()
         {
             var delay = Leaf("DortaTor.Plugins.Algorithms.BasicAlgorithms.VoltageControlledSPIDelay");
             delay.SetUniqueID("SpiDelay_0");
@@ -1124,6 +1124,10 @@ namespace DortaTor.Tests
             delay.Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "ReadyToProcess", Value = -1, OwnerUid = "SpiDelay_1" } } });
             Assert.Empty(announced);
             Assert.Equal(0, delay.PluginProperties.Single(p => p.Name == "ReadyToProcess").Value);
+
+            // Its own read is echoed once, and the echo is not taken as a new read.
+            delay.Configure(this, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "ReadyToProcess", Value = 1, OwnerUid = "SpiDelay_0" } } });
+            Assert.Equal(1, announced.Single().Value);
         }
 
         [Fact]
