@@ -91,20 +91,18 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic
             {
                 // Copy of the TF of input pin defintition
                 var sum = (_moduleParameters.FirstOrDefault(t => t.Name == Constants.PropKey_SignalInversion) as NumericParameter).Value;
-                // Copies the input's transfer function and then adds the input to it once more, so
-                // pin0 holds twice the input before the product below is formed.
+                // The copy starts at zero on the input's grid, so adding the input makes pin0 equal
+                // to the input.
                 var pin0 = new ComplexArray(_pinDefinitions[0].TransferFunction);
                 pin0 = pin0 + _pinDefinitions[0].TransferFunction;
                 var tf2 = new ComplexArray(pin0);
-                // Passing 0 as the second argument builds a separate array from pin0; the lines
-                // below scale it by the parameter value and add it to the copy.
+                // tf2 starts at zero; passing 0 as the second argument builds an array of ones
+                // (each point raised to the power 0), which the line below scales by the parameter.
                 var imag = new ComplexArray(pin0, 0);
                 // The parameter value is the NumericParameter created in Configure, which starts
-                // at 0 and is declared with a range of -1 to 1. With a value of 0 this line leaves
-                // tf2 equal to pin0.
+                // at 0 and is declared with a range of -1 to 1; tf2 is that value at every point.
                 tf2 = tf2 + imag * sum;
-                // The output is the product of pin0 and tf2, not a scaled copy of the input, so it
-                // depends on both arrays built above.
+                // The output is the input scaled by the parameter: negated at -1, unchanged at 1.
                 _pinDefinitions[1].TransferFunction = pin0 * tf2;
                 transferFunctionEventArgs.Pins.Add(_pinDefinitions[1]);
             }
