@@ -173,8 +173,8 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
             // get in TF
             if (_pinDefinitions[ 0 ].TransferFunction != null)
             {
-                // The working transfer function is a copy of the input plus the input again, so
-                // the input is added to itself.
+                // The copy starts at zero on the input's grid, so adding the input makes the
+                // working transfer function equal to the input.
                 tfv_out = new ComplexArray(_pinDefinitions[ 0 ].TransferFunction);
                 tfv_out += _pinDefinitions[ 0 ].TransferFunction;
                 // Only the output whose index equals modIndex gets reOut = 1. Every other output
