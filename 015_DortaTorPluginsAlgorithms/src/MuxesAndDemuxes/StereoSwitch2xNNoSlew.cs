@@ -284,12 +284,11 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes
                     continue;
                 }
 
-                // On update the stored value is twice the property value, so 1 becomes 2, whereas
-                // creation stores the value unchanged.
+                // On update the stored value is the property value, as at creation.
                 if (property.Name == "1HzBlink")
                 {
                     ((NumericParameter)_abstractedParameters.Single(t => t.Name == property.Name)).Value =
-                        2 * Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
+                        Convert.ToInt32(property.Value, CultureInfo.CurrentCulture);
                     ((NumericParameter)_abstractedParameters.Single(t => t.Name == property.Name)).ModuleId = Uid;
                 }
             }
