@@ -1170,5 +1170,15 @@ namespace DortaTor.Tests
             // The 33 default steps lie in the step count's own range, in the module parameter as in the abstracted one.
             Assert.All(new[] { volume.AbstractedParameters, volume.ModuleParameters }, list => Assert.Empty(((NumericParameter)list.Single(p => p.Name == "Numberofsteps")).Validate().Errors));
         }
+
+        [Fact]
+        public void AStereoSwitch2xNBlinkEditIsStoredAsGiven()
+        {
+            var sw = Leaf("DortaTor.Plugins.Algorithms.MuxesAndDemuxes.StereoSwitch2xNNoSlew");
+            sw.SetUniqueID("Switch_0");
+            sw.Configure(sw, new PluginPropertyChangedEventArgs { UpdatedProperties = { new PluginProperty { Name = "1HzBlink", Value = 1, OwnerUid = "Switch_0" } } });
+
+            Assert.Equal(1.0, ((NumericParameter)sw.AbstractedParameters.Single(p => p.Name == "1HzBlink")).Value);
+        }
     }
 }
