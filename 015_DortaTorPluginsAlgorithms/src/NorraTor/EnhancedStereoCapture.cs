@@ -108,13 +108,12 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         MaxValue = 20.0,
                         DataFormat = EDataFormat.SinglePrecisionFloat
                     });
-                    // This needs a property whose name contains "Sampling Frequency" in
-                    // _pluginProperties. If none exists, FirstOrDefault returns null and reading
-                    // .Name throws.
+                    // This reads the block's sample rate property, "SampleRate", which the base
+                    // class adds to _pluginProperties.
                     _abstractedParameters.Add(new NumericParameter
                     {
-                        Name = _pluginProperties.FirstOrDefault(x => x.Name.Contains("Sampling Frequency")).Name,
-                        Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("Sampling Frequency")).Value, CultureInfo.CurrentCulture),
+                        Name = _pluginProperties.FirstOrDefault(x => x.Name.Contains("SampleRate")).Name,
+                        Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("SampleRate")).Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                         MinValue = 1.0,
                         MaxValue = 100000.0
