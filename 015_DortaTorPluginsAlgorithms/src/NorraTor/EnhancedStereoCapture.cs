@@ -22,7 +22,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             PinChangedEventArgs pinChangedEventArgs = new PinChangedEventArgs();
             // Pins sit at one third and two thirds of the block height. Left-edge pins pass true
-            // and right-edge pins pass false; all four are created with EPinType.Input.
+            // and right-edge pins pass false, so A1 and A2 are inputs and B1 and B2 outputs.
             pinChangedEventArgs.NewPins.Add(InsertPin("A1", true, new Position( 0.00, 0.333 ), EPinType.Analog, EDataType.Audio));
             pinChangedEventArgs.NewPins.Add(InsertPin("A2", true, new Position( 0.00, 0.666 ), EPinType.Analog, EDataType.Audio));
             pinChangedEventArgs.NewPins.Add(InsertPin("B1", false, new Position( 1.00, 0.333 ), EPinType.Analog, EDataType.Audio));
