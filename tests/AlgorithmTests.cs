@@ -1180,5 +1180,13 @@ namespace DortaTor.Tests
 
             Assert.Equal(1.0, ((NumericParameter)sw.AbstractedParameters.Single(p => p.Name == "1HzBlink")).Value);
         }
+
+        [Fact]
+        public void AnEnhancedStereoCaptureIsCreatedWithItsRightEdgePinsAsOutputs()
+        {
+            var capture = Leaf("DortaTor.Plugins.Algorithms.NorraTor.EnhancedStereoCapture");
+
+            Assert.Equal(new[] { "B1", "B2" }, capture.PinDefinitions.Where(p => p.IsSource).Select(p => p.Name));
+        }
     }
 }
