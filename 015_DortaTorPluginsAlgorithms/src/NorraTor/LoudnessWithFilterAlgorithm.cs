@@ -202,7 +202,7 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                     property.Name.Equals("SigGenChannel", StringComparison.InvariantCultureIgnoreCase))
                 {
                     // Min and max are read from companion properties in this same batch, named as
-                    // this property's name plus the Min or Max suffix.
+                    // this property's name plus the Min or Max suffix; 0 while there is none.
                     _abstractedParameters.Add(new NumericParameter
                     {
                         Name = property.Name,
@@ -210,11 +210,11 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         MinValue =
                             Convert.ToDouble(
                                 args.NewProperties.FirstOrDefault(x => x.Name == property.Name + LoudnessPropertyNames.Min)
-                                    .Value, CultureInfo.CurrentCulture),
+                                    ?.Value, CultureInfo.CurrentCulture),
                         MaxValue =
                             Convert.ToDouble(
                                 args.NewProperties.FirstOrDefault(x => x.Name == property.Name + LoudnessPropertyNames.Max)
-                                    .Value, CultureInfo.CurrentCulture),
+                                    ?.Value, CultureInfo.CurrentCulture),
                         ModuleId = Uid
                     });
                 }
