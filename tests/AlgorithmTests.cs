@@ -1188,5 +1188,14 @@ namespace DortaTor.Tests
 
             Assert.Equal(new[] { "B1", "B2" }, capture.PinDefinitions.Where(p => p.IsSource).Select(p => p.Name));
         }
-    }
+    
+
+        [Fact]
+        public void ALoudnessWithFilterIsMadeFromItsDefaultsWithoutBoundProperties()
+        {
+            // Its defaults hold no WireSampleRateMin or WireSampleRateMax.
+            var loudness = Leaf("DortaTor.Plugins.Algorithms.NorraTor.LoudnessWithFilterAlgorithm");
+            Assert.Equal(1000.0, ((NumericParameter)loudness.AbstractedParameters.Single(p => p.Name == "WireSampleRate")).Value);
+        }
+}
 }
