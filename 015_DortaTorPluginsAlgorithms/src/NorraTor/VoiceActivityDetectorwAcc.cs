@@ -215,8 +215,8 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
         {
             foreach (var pluginProperty in i.NewProperties)
             {
-                // On a new threshold property, four entries are added: two abstracted parameters
-                // and two module parameters. The abstracted threshold is paired here with the
+                // On a new threshold property, one or two abstracted parameters and two module
+                // parameters are added. The abstracted threshold is paired here with the
                 // "Detection" and "PresenceDetAlpha" module parameters, not with a module
                 // parameter of the same name.
                 if (pluginProperty.Name.Equals("TriggerAViadThreshold_dB", StringComparison.CurrentCultureIgnoreCase))
@@ -229,19 +229,23 @@ namespace DortaTor.Plugins.Algorithms.NorraTor
                         Value = Convert.ToDouble(pluginProperty.Value, System.Globalization.CultureInfo.CurrentCulture),
                         ModuleId = Uid,
                     });
-                    // AConfidence is looked up in _pluginProperties, not in the incoming args, so
-                    // that list must already hold an entry whose name contains "AConfidence"
-                    // before the threshold branch runs, or FirstOrDefault returns null and .Name
-                    // throws. Its value goes through Convert.ToInt32, which rounds to the nearest
-                    // even integer: the default .5 becomes 0, which falls below the MinValue of 1.
-                    _abstractedParameters.Add(new NumericParameter
+                    // AConfidence is added here only when it does not arrive in this batch, where
+                    // its own branch adds it. It is looked up in _pluginProperties, not in the
+                    // incoming args, so that list must already hold an entry whose name contains
+                    // "AConfidence", or FirstOrDefault returns null and .Name throws. Its value
+                    // goes through Convert.ToInt32, which rounds to the nearest even integer: .5
+                    // becomes 0, which falls below the MinValue of 1.
+                    if (!i.NewProperties.Any(x => x.Name.Equals("AConfidence", StringComparison.CurrentCultureIgnoreCase)))
                     {
-                        Name = _pluginProperties.FirstOrDefault(x => x.Name.Contains("AConfidence")).Name,
-                        Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("AConfidence")).Value, System.Globalization.CultureInfo.CurrentCulture),
-                        ModuleId = Uid,
-                        MinValue = 1,
-                        MaxValue = 100000
-                    });
+                        _abstractedParameters.Add(new NumericParameter
+                        {
+                            Name = _pluginProperties.FirstOrDefault(x => x.Name.Contains("AConfidence")).Name,
+                            Value = Convert.ToInt32(_pluginProperties.FirstOrDefault(x => x.Name.Contains("AConfidence")).Value, System.Globalization.CultureInfo.CurrentCulture),
+                            ModuleId = Uid,
+                            MinValue = 1,
+                            MaxValue = 100000
+                        });
+                    }
                     _moduleParameters.Add(new NumericParameter
                     {
                         Name = "Detection", ModuleId = Uid
