@@ -1197,5 +1197,12 @@ namespace DortaTor.Tests
             var loudness = Leaf("DortaTor.Plugins.Algorithms.NorraTor.LoudnessWithFilterAlgorithm");
             Assert.Equal(1000.0, ((NumericParameter)loudness.AbstractedParameters.Single(p => p.Name == "WireSampleRate")).Value);
         }
+
+        [Fact]
+        public void AVoiceActivityDetectorWithAccIsMadeWithOneConfidenceParameter()
+        {
+            var vad = Leaf("DortaTor.Plugins.Algorithms.NorraTor.VoiceActivityDetectorwAcc");
+            Assert.Equal(0.5, ((NumericParameter)Assert.Single(vad.AbstractedParameters, p => p.Name == "AConfidence")).Value);
+        }
 }
 }
