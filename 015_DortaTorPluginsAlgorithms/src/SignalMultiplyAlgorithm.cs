@@ -49,7 +49,7 @@ namespace DortaTor.Plugins.Algorithms
             {
                 Name = "Product",
                 PinType = EPinType.Analog,
-                DataType = EDataType.Logic,
+                DataType = EDataType.Audio,
                 IsTarget = false,
                 IsSource = true,
                 IsEnabled = true,
