@@ -1204,5 +1204,13 @@ namespace DortaTor.Tests
             var vad = Leaf("DortaTor.Plugins.Algorithms.NorraTor.VoiceActivityDetectorwAcc");
             Assert.Equal(0.5, ((NumericParameter)Assert.Single(vad.AbstractedParameters, p => p.Name == "AConfidence")).Value);
         }
+
+        [Fact]
+        public void ASignalMultiplyProductCarriesTheDataTypeOfItsInput()
+        {
+            var multiply = Leaf("DortaTor.Plugins.Algorithms.SignalMultiplyAlgorithm");
+            var pins = multiply.PinDefinitions.ToDictionary(p => p.Name);
+            Assert.Equal(pins["Input"].DataType, pins["Product"].DataType);
+        }
 }
 }
