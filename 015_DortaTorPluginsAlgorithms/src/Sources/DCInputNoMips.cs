@@ -193,10 +193,11 @@ namespace DortaTor.Plugins.Algorithms.Sources
 
 		public override void ReceiveIntraPluginMessage(IntraPluginMessageEventArgs args) {
 			if (args.Messages.Any(t => t.Key == "UIParams")) {
-				// The property is created with no Value, so it carries only the direction and type
-				// tag back to side A.
+				// The property carries the received binding info back to side A, where Configure
+				// forwards it.
 				var newProperty = new PluginProperty {
 					Name = "UIParams",
+					Value = args.Messages.Single(t => t.Key == "UIParams").Value,
 					OwnerUid = Uid,
 					PropertyType = EPluginPropertyType.PluginSpecific,
 					UpdateDirection = EPropertyUpdateDirection.Samelevel,
