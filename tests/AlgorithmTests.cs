@@ -1212,5 +1212,21 @@ namespace DortaTor.Tests
             var pins = multiply.PinDefinitions.ToDictionary(p => p.Name);
             Assert.Equal(pins["Input"].DataType, pins["Product"].DataType);
         }
+
+        [Fact]
+        public void ADCInputNoMipsForwardsTheUIParamsItReceived()
+        {
+            var dc = Leaf("DortaTor.Plugins.Algorithms.Sources.DCInputNoMips");
+            dc.SetUniqueID("DcInput_0");
+            PluginPropertyChangedEventArgs sent = null;
+            object forwarded = null;
+            dc.PropertyChangedEvent += (s, e) => sent = e;
+            dc.IntraPluginMessageEvent += (s, e) => forwarded = e.Messages["UIParams"];
+
+            // The update the block announces for a UIParams message comes back to its Configure.
+            dc.ReceiveIntraPluginMessage(new IntraPluginMessageEventArgs("UIParams", "Gain:0x4000"));
+            dc.Configure(dc, sent);
+            Assert.Equal("Gain:0x4000", forwarded);
+        }
 }
 }
