@@ -179,9 +179,9 @@ namespace DortaTor.Plugins.Algorithms.Sources
 			}
 
 
-			// Only a UIParams update of type NotSpecified is forwarded, which is the shape
-			// ReceiveIntraPluginMessage sends. The Int-typed UIParams made in the constructor does
-			// not match.
+			// A UIParams update of type PluginSpecific is forwarded, which is the shape
+			// ReceiveIntraPluginMessage sends. The UIParams made in the constructor has the same
+			// type, so an update to it is forwarded too.
 			if (args.UpdatedProperties.Any(t => t.PropertyType == EPluginPropertyType.PluginSpecific && t.Name == "UIParams"))
 			{
 				// Single throws if two UIParams entries arrive in one update.
