@@ -43,8 +43,8 @@ namespace DortaTor.Plugins.Channels
         )
         {
             // The result is named through PluginHelper.RegisterName for this plugin and takes the
-            // Uid property.
-            CommChannelCompileResult commChannelCompileResult = new CommChannelCompileResult(PluginHelper.RegisterName(this), Uid);
+            // uid it is given.
+            CommChannelCompileResult commChannelCompileResult = new CommChannelCompileResult(PluginHelper.RegisterName(this), uid);
 
             // Results are added in the collection's enumeration order, one by one. An empty
             // collection gives a result with no sub-results, and a null collection throws before
