@@ -1188,7 +1188,6 @@ namespace DortaTor.Tests
 
             Assert.Equal(new[] { "B1", "B2" }, capture.PinDefinitions.Where(p => p.IsSource).Select(p => p.Name));
         }
-    
 
         [Fact]
         public void ALoudnessWithFilterIsMadeFromItsDefaultsWithoutBoundProperties()
@@ -1228,5 +1227,13 @@ namespace DortaTor.Tests
             dc.Configure(dc, sent);
             Assert.Equal("Gain:0x4000", forwarded);
         }
-}
+
+        [Fact]
+        public void AControlCommChannelTagsItsCompileResultWithTheUidItIsGiven()
+        {
+            // The 016 comm channel, compiled as the CodeGenerator does, under its shape's Uid.
+            var channel = (BaseCommunicationChannel)Plugins.Value.Create(typeof(ICommChannel), "DortaTor.Plugins.Channels.ControlChannel_ADI_1.0.0.0");
+            Assert.Equal("Control_0", channel.Compile(new List<DortaTor.TypeDefinitions.CodeGenerator.ICompileResult>(), "Control_0").Uid);
+        }
+    }
 }
