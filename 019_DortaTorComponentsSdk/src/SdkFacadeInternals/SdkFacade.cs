@@ -541,12 +541,18 @@ namespace DortaTor.Components.Sdk.SdkFacadeInternals
                 this.projectManager.IncrementVersion(true, false, datetimestos);
             }
 
-            this.logger.Information("Project saved at {PathOfProject}", filePath);
-            // The path and modified flag are updated before SaveDom runs, so they change even if
-            // SaveDom returns errors.
-            this.UpdateProjectPath(filePath);
-            this.isProjectModified = false;
-            return this.projectManager.SaveDom(filePath);
+            AdiError error = this.projectManager.SaveDom(filePath);
+
+            // The path and modified flag are updated only once SaveDom passes, so a failed save
+            // leaves the project flagged as unsaved.
+            if (error.Passed)
+            {
+                this.logger.Information("Project saved at {PathOfProject}", filePath);
+                this.UpdateProjectPath(filePath);
+                this.isProjectModified = false;
+            }
+
+            return error;
         }
 
         /// <summary>
