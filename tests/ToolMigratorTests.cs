@@ -164,5 +164,19 @@ namespace DortaTor.Tests
 
             Assert.Equal(6, new SecondOrderMultiChMap().ComputeProperty("Filter_Type", parameters));
         }
+
+        [Fact]
+        public void AProjectWhoseSaveFailsStaysModifiedAndKeepsItsPath()
+        {
+            SdkFacade facade = StartFacade(out SsprjManager project);
+            Assert.True(facade.Import(CopyExample()).Passed);
+            facade.MoveShape(project.Project.Diagram.GetShapes().First(), new Position(10, 10));
+
+            // A link with no ends fails the project's validation, so nothing is saved.
+            ((DortaTor.TypeDefinitions.Dom.SsprjDom.Internals.SystemShapeModel)project.Project.Diagram).WriteableLinks.Add(new DortaTor.TypeDefinitions.Dom.SsprjDom.Internals.LinkModel());
+            Assert.False(facade.SaveProject(Path.Combine(home, "twolimits.ssprj")).Passed);
+            Assert.True(facade.ProjectIsModified);
+            Assert.NotEqual(Path.Combine(home, "twolimits.ssprj"), facade.ProjectPath);
+        }
     }
 }
