@@ -9,7 +9,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
 {
     /// <summary>
     /// Block plugin for the AbsoluteValue block. Its two Code properties share one builder that
-    /// differs only in the section suffix and a repeated chip list.
+    /// differs only in the section suffix and the 46x chip list.
     /// </summary>
     public sealed class SharcXIAbsoluteValue : AbsoluteValueAlgorithm, ISharcXIAlgorithm, ISharc46xAlgorithm
     {
@@ -40,8 +40,7 @@ namespace DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block
             builder.AppendLine(".var in_shift[1] = \"8\".De;");
             builder.AppendLine(",");
             builder.AppendLine("\"; \"");
-            // Emitted for both targets, so the 46x build ends up with this chip list twice.
-            builder.AppendLine("Chips = (\r\n{\r\n\"SHARC46x\",\r\n\"SHARC48x\",\r\n\"SHARC44x\",\r\n\"SHARC47x\",\r\n\"SHARC41x\"\r\n};");
+            // The chip list is only added for the 46x build, so the XI build never carries one.
             if (forSharc46x)
             {
                 builder.AppendLine("Chips = (\r\n{\r\n\"SHARC46x\",\r\n\"SHARC48x\",\r\n\"SHARC44x\",\r\n\"SHARC47x\",\r\n\"SHARC41x\"\r\n};");
