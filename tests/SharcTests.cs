@@ -425,5 +425,16 @@ namespace DortaTor.Tests
             Assert.Equal(new uint[] { 3, 0x01020304, 0x05060000 }, words.Skip(2).Take(3));
             Assert.Equal(0u, words.Aggregate(0u, (sum, w) => unchecked(sum + w)));
         }
+
+        [Fact]
+        public void ASharcAbsoluteValueBlockListsItsChipsOnceAndOnlyForThe46xBuild()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var abs = (BaseDiagramPlugin)Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.ArithmeticAndLogic.Sharc.Block.SharcXIAbsoluteValue", true));
+            abs.SetUniqueID("Abs_0");
+
+            Assert.DoesNotContain("Chips = (", ((ISharcXIAlgorithm)abs).Code);
+            Assert.Equal(2, ((ISharc46xAlgorithm)abs).Code.Split(new[] { "Chips = (" }, StringSplitOptions.None).Length);
+        }
     }
 }
