@@ -220,10 +220,10 @@ namespace DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample
           // The last macro argument is the threshold count, 5, taken from the array rather than
           // from the literal table above.
           code.AppendLine("   .SEVEN_BAND_LEVEL_DETECTOR_"+Uid+ "(" + "dm_sevenBand_" + Uid + "_" + _pinDefinitions[x].Name + ", 1, dm_sevenBandParams" + Uid + ", dm_sevenBandState, " + _posThresholdsInDB.Length.ToString(CultureInfo.CurrentCulture)+ ");");
-          // Jumps straight to the per-block label, so the jump to SevenBandLevelDetector on the
-          // next line is not reached by falling through.
-          code.AppendLine("   jump __"+Uid+";");
+          // Jumps on to SevenBandLevelDetector, so the detector runs and its return goes back to
+          // the caller of this block.
           code.AppendLine("   jump SevenBandLevelDetector ;");
+          code.AppendLine("   jump __"+Uid+";");
           code.AppendLine("__"+Uid +":");
           code.AppendLine("rts;");
           code.AppendLine(".ENDSEG;");
