@@ -436,5 +436,20 @@ namespace DortaTor.Tests
             Assert.DoesNotContain("Chips = (", ((ISharcXIAlgorithm)abs).Code);
             Assert.Equal(2, ((ISharc46xAlgorithm)abs).Code.Split(new[] { "Chips = (" }, StringSplitOptions.None).Length);
         }
-    }
+    
+
+        [Fact]
+        public void SharcStopWatchExtResetSourceKeepsItsHeaderInsideAClosedMemorySection()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var watch = Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Block.SharcXIStopWatchExtReset", true));
+            var lines = ((string)watch.GetType().GetProperty("CSource").GetValue(watch)).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
+
+            // The header sits between a start and an end marker, and every start has its end.
+            var header = lines.IndexOf("[hidden HeaderCSource]");
+            Assert.Equal("[hidden AlgStartMemLocation]", lines[header - 1]);
+            Assert.Equal("[hidden EndMemLocation]", lines[header + 1]);
+            Assert.Equal(lines.Count(l => l == "[hidden AlgStartMemLocation]"), lines.Count(l => l == "[hidden EndMemLocation]"));
+        }
+}
 }
