@@ -451,5 +451,17 @@ namespace DortaTor.Tests
             Assert.Equal("[hidden EndMemLocation]", lines[header + 1]);
             Assert.Equal(lines.Count(l => l == "[hidden AlgStartMemLocation]"), lines.Count(l => l == "[hidden EndMemLocation]"));
         }
+
+        [Fact]
+        public void SharcSevenBandLevelDetectorGoesOnToTheDetectorRoutine()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var detector = (BaseDiagramPlugin)Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.BasicAlgorithms.Sharc.Sample.SharcSevenBandLevelDetector", true));
+            detector.SetUniqueID("Levels_0");
+            var lines = ((ISharcXIAlgorithm)detector).Code.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToList();
+
+            // The first jump after the detector macro leads into the detector, not past it.
+            Assert.Equal("jump SevenBandLevelDetector ;", lines.First(l => l.StartsWith("jump ")));
+        }
 }
 }
