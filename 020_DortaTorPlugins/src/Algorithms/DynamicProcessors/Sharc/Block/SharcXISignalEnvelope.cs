@@ -68,8 +68,8 @@ namespace DortaTor.Plugins.Algorithms.DynamicProcessors.Sharc.Block
         {
             get
             {
-                // The XI target passes a pre-mask fragment and disables instruction alignment; the
-                // 46x target on line 191 does the opposite and passes no mask.
+                // The XI target passes a pre-mask fragment and the 46x target passes none; GetCode
+                // does not read its alignment flag, so the pre-mask is the only difference.
                 return GetCode( false,
                     Resources.SafeLoad2119 );
             }
