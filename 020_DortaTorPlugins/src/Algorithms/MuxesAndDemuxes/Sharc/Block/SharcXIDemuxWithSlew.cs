@@ -72,6 +72,7 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
                 stringBuilder.AppendLine("	float _SRCV[ 1 ];");
                 stringBuilder.AppendLine("#else");
                 stringBuilder.AppendLine("	float _SRCV[ 2 ];");
+                stringBuilder.AppendLine("#endif");
                 stringBuilder.AppendLine("};");
                 stringBuilder.AppendLine("struct SourceArray _internalIO;");
                 stringBuilder.AppendLine("#pragma file_attr(\"RequiresAlignment=4\")");
@@ -87,7 +88,6 @@ namespace DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block
                 stringBuilder.AppendLine("static int _INDEXER;");
                 stringBuilder.AppendLine("#pragma file_attr(\"RequiresAlignment=4\")");
                 stringBuilder.AppendLine("static int _OUTSIZE;");
-                stringBuilder.AppendLine("#endif");
                 return stringBuilder.ToString();
             }
         }
