@@ -436,7 +436,6 @@ namespace DortaTor.Tests
             Assert.DoesNotContain("Chips = (", ((ISharcXIAlgorithm)abs).Code);
             Assert.Equal(2, ((ISharc46xAlgorithm)abs).Code.Split(new[] { "Chips = (" }, StringSplitOptions.None).Length);
         }
-    
 
         [Fact]
         public void SharcStopWatchExtResetSourceKeepsItsHeaderInsideAClosedMemorySection()
@@ -463,5 +462,26 @@ namespace DortaTor.Tests
             // The first jump after the detector macro leads into the detector, not past it.
             Assert.Equal("jump SevenBandLevelDetector ;", lines.First(l => l.StartsWith("jump ")));
         }
-}
+
+        [Fact]
+        public void SharcDemuxWithSlewClosesItsStructWithSmallVectorsDefined()
+        {
+            var sharc = Plugins.Value.Create(typeof(IAlgorithm), "[hidden SharcXIValueHold.Cr.U Name]_ADI_1.0.0.0").GetType().Assembly;
+            var demux = Activator.CreateInstance(sharc.GetType("DortaTor.Plugins.Algorithms.MuxesAndDemuxes.Sharc.Block.SharcXIDemuxWithSlew", true));
+            var lines = ((string)demux.GetType().GetProperty("CSource").GetValue(demux)).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            // With SMALL_VECTOR_USED defined only the #ifdef arms stay: the struct still closes and
+            // the later declarations are kept.
+            var kept = new List<string>();
+            var skip = false;
+            foreach (var line in lines)
+            {
+                if (line == "#else") skip = true;
+                else if (line == "#endif") skip = false;
+                else if (!skip) kept.Add(line);
+            }
+            Assert.Contains("};", kept);
+            Assert.Contains("static int _OUTSIZE;", kept);
+        }
+    }
 }
